@@ -1,0 +1,6 @@
+namespace MelraLia
+{
+    public unsafe partial class MController
+    {
+    }
+}

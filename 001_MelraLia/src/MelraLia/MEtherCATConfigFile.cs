@@ -1,0 +1,10 @@
+using FensaDexFileService;
+
+namespace MelraLia;
+
+/// <summary>
+/// Declares no members.
+/// </summary>
+public class MEtherCATConfigFile
+{
+}

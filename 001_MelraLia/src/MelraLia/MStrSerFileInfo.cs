@@ -1,0 +1,13 @@
+using FensaDexFileService;
+
+namespace MelraLia;
+
+/// <summary>
+/// Has no members apart from an empty constructor.
+/// </summary>
+public class MStrSerFileInfo
+{
+    public MStrSerFileInfo()
+    {
+    }
+}

@@ -1,0 +1,170 @@
+using FennoRex;
+using System;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using System.Security;
+
+namespace MelraLia
+{
+    /// <summary>
+    /// Relays zero-point calibration state, success and exit notifications. The argument of each
+    /// notification is boxed as the sender.
+    /// </summary>
+    public class MZeroPointCalibrate : IDisposable
+    {
+        private EventHandler _signalZeroPointStateChanged;
+
+        private EventHandler _signalZeroPointCalibrateIsSuccessed;
+
+        private EventHandler _signalZeroPointCalibrateIsExit;
+
+        /// <summary>
+        /// _zeroPoint is non-owning, so it is only set to null on dispose.
+        /// </summary>
+        private unsafe IZeroPoint* _zeroPoint;
+
+        private unsafe MZeroPointCalibrateHandleEvents* _events;
+
+        ~MZeroPointCalibrate()
+        {
+            this.DisposeManaged();
+        }
+
+        private void DisposeManaged()
+        {
+            this.DisposeNative();
+        }
+
+        /// <summary>
+        /// Detaches all three zero-point callbacks from _events. Unlike the other wrappers, this
+        /// method never frees or nulls _events, and it dereferences _zeroPoint without checking it
+        /// for null first.
+        /// </summary>
+        private unsafe void DisposeNative()
+        {
+            Module1.fof(&this._zeroPoint->OnStateChange, this._events);
+            Module1.drk(&this._zeroPoint->OnCalibrateIsSuccessed, this._events);
+            Module1.drk(&this._zeroPoint->OnCalibrateIsExit, this._events);
+            if (this._zeroPoint != null)
+            {
+                this._zeroPoint = null;
+            }
+        }
+
+        public event EventHandler SignalZeroPointStateChanged
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            add
+            {
+                this._signalZeroPointStateChanged = (EventHandler)Delegate.Combine((Delegate)this._signalZeroPointStateChanged, (Delegate)value);
+            }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove
+            {
+                this._signalZeroPointStateChanged = (EventHandler)Delegate.Remove((Delegate)this._signalZeroPointStateChanged, (Delegate)value);
+            }
+        }
+
+        [SpecialName]
+        protected void raise_SignalZeroPointStateChanged(object value0, EventArgs value1)
+        {
+            EventHandler eventHandler = null;
+            eventHandler = this._signalZeroPointStateChanged;
+            if (eventHandler != null)
+            {
+                eventHandler(value0, value1);
+            }
+        }
+
+        /// <summary>
+        /// The calibration parameter struct is boxed into the sender of
+        /// SignalZeroPointStateChanged.
+        /// </summary>
+        public void OnStateChange(M_ZeroPointCalibrateParam config)
+        {
+            this.raise_SignalZeroPointStateChanged(config, null);
+        }
+
+        public event EventHandler SignalZeroPointCalibrateIsSuccessed
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            add
+            {
+                this._signalZeroPointCalibrateIsSuccessed = (EventHandler)Delegate.Combine((Delegate)this._signalZeroPointCalibrateIsSuccessed, (Delegate)value);
+            }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove
+            {
+                this._signalZeroPointCalibrateIsSuccessed = (EventHandler)Delegate.Remove((Delegate)this._signalZeroPointCalibrateIsSuccessed, (Delegate)value);
+            }
+        }
+
+        [SpecialName]
+        protected void raise_SignalZeroPointCalibrateIsSuccessed(object value0, EventArgs value1)
+        {
+            EventHandler eventHandler = null;
+            eventHandler = this._signalZeroPointCalibrateIsSuccessed;
+            if (eventHandler != null)
+            {
+                eventHandler(value0, value1);
+            }
+        }
+
+        /// <summary>
+        /// The U1 marshalling reads the native bool as a single byte.
+        /// </summary>
+        public void OnCalibrateIsSuccessed([MarshalAs(UnmanagedType.U1)] bool isSucceseed)
+        {
+            this.raise_SignalZeroPointCalibrateIsSuccessed(isSucceseed, null);
+        }
+
+        public event EventHandler SignalZeroPointCalibrateIsExit
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            add
+            {
+                this._signalZeroPointCalibrateIsExit = (EventHandler)Delegate.Combine((Delegate)this._signalZeroPointCalibrateIsExit, (Delegate)value);
+            }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove
+            {
+                this._signalZeroPointCalibrateIsExit = (EventHandler)Delegate.Remove((Delegate)this._signalZeroPointCalibrateIsExit, (Delegate)value);
+            }
+        }
+
+        [SpecialName]
+        protected void raise_SignalZeroPointCalibrateIsExit(object value0, EventArgs value1)
+        {
+            EventHandler eventHandler = null;
+            eventHandler = this._signalZeroPointCalibrateIsExit;
+            if (eventHandler != null)
+            {
+                eventHandler(value0, value1);
+            }
+        }
+
+        public void OnCalibrateIsExit([MarshalAs(UnmanagedType.U1)] bool isExit)
+        {
+            this.raise_SignalZeroPointCalibrateIsExit(isExit, null);
+        }
+
+        [HandleProcessCorruptedStateExceptions]
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                this.DisposeManaged();
+                return;
+            }
+            this.DisposeNative();
+        }
+
+        public void Dispose()
+        {
+            this.Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+}

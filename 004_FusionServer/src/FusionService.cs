@@ -1,0 +1,63 @@
+using System;
+using System.Linq;
+using System.ServiceModel;
+using System.ServiceModel.Description;
+using System.ServiceModel.Channels;
+using FusionService;
+
+namespace FusionServer
+{
+    /// <summary>
+    /// One shared instance serves every client with concurrent calls, so all calls share the same
+    /// Handler and its current client.
+    /// </summary>
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple)]
+    class FusionService : IFusionService
+    {
+        private Handler _handler;
+
+        public FusionService(Handler handler)
+        {
+            _handler = handler;
+        }
+
+        /// <summary>
+        /// The closing handler is attached only here, so a client that never asks for device info
+        /// is never reported when it drops.
+        /// </summary>
+        public void GetDeviceInfo()
+        {
+            IFusionServiceCallback callback = OperationContext.Current.GetCallbackChannel<IFusionServiceCallback>();
+            // Each call adds the handler again, so a channel used for several calls raises OnClose
+            // once per call.
+            OperationContext.Current.Channel.Closed += OnClose;
+            if (_handler != null)
+            {
+                // The most recent caller becomes the only client that receives replies and the
+                // exit notice.
+                _handler.Client = null;
+                _handler.Client = callback;
+                _handler.OnGetDeviceInfo();
+            }
+        }
+
+        public void GetWorkDirectory()
+        {
+            IFusionServiceCallback callback = OperationContext.Current.GetCallbackChannel<IFusionServiceCallback>();
+            if (_handler != null)
+            {
+                _handler.Client = null;
+                _handler.Client = callback;
+                _handler.GetWorkDirectory();
+            }
+        }
+
+        private void OnClose(object sender, EventArgs e)
+        {
+            if (_handler != null)
+            {
+                _handler.OnClose();
+            }
+        } 
+    }
+}

@@ -1,0 +1,17 @@
+using SyvaTia.IBusiness;
+using SyvaTia.Model;
+
+namespace SyvaTia.Business
+{
+   /// <summary>
+   /// Creates an empty GraphicGroup covering the given rectangle, exposed through IGraphicDrawing.
+   /// </summary>
+   public class GraphicGroupFactory:IGraphicGroupFactory
+    {
+        public IGraphicDrawing CreateGraphicGroup(ConfigRect rect)
+        {
+            GraphicDrawing graphicGroup = new GraphicGroup(rect);
+            return graphicGroup;
+        }
+    }
+}

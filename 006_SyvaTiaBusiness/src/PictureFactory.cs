@@ -1,0 +1,17 @@
+using SyvaTia.IBusiness;
+using SyvaTia.Model;
+
+namespace SyvaTia.Business
+{
+   /// <summary>
+   /// Wraps Picture construction so callers only depend on IPictureFactory.
+   /// </summary>
+   public class PictureFactory:IPictureFactory
+    {
+       public IGraphicDrawing CreatePicture(string sPath, ConfigRect rect)
+        {
+            GraphicDrawing graphic = new Picture(sPath, rect);
+            return graphic;
+        }
+    }
+}

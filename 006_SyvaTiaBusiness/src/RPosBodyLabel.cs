@@ -1,0 +1,92 @@
+using System.Windows.Forms;
+using System.Drawing;
+using System.Text;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+
+namespace SyvaTia.Business
+{
+    /// <summary>
+    /// machine position control :机器人姿态X-C
+    /// </summary>
+    public class RPosBodyLabel : Control
+    {
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        private double[] posData;
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public double[] PosData
+        {
+            get
+            {
+                return posData;
+            }
+            set
+            {
+                posData = value;
+                this.Invalidate();
+            }
+        }
+
+
+        /// <summary>
+        /// Starts with six zeros so the control can paint before data is set. Layout setup is
+        /// shared and runs only once across all position labels.
+        /// </summary>
+        public RPosBodyLabel()
+        {
+            PosLabelMsg.InitPosLabelLocationInSize9F();
+            posData = new double[6];
+            Margin = new Padding(5);
+            base.Paint += new PaintEventHandler(this.InoPaint);
+            base.EnabledChanged += new EventHandler(this.InoEnabled);
+        }
+        /// <summary>
+        /// 不能进行控件停靠
+        /// </summary>
+        public virtual DockStyle Dock
+        {
+            get
+            {
+                return DockStyle.None;
+            }
+        }
+        #region Paint
+
+        /// <summary>
+        /// Draws one row of six X to C entries. PosData needs at least six values, and any values
+        /// after index 5 are ignored.
+        /// </summary>
+        public void InoPaint(object sender, PaintEventArgs e)
+        {
+            if (!Enabled) return;
+            // Sets the size back to 480 by 16 on every paint, replacing any size given by layout.
+            if (Size != PosLabelMsg.FixSizeOneRowsSixCol) Size = PosLabelMsg.FixSizeOneRowsSixCol;
+            List<Point> rowLocation_1 = PosLabelMsg.GetPointRowLocation_1;
+
+            Graphics g = e.Graphics;
+            Brush textBrush = new SolidBrush(Color.Black);
+            StringBuilder stringBuilder = new StringBuilder();
+
+            for (int i = 0; i < 6; i++)
+            {
+                string text = PosLabelMsg.RName[i] + PosData[i].ToString("0.000");
+                g.DrawString(text, Font, textBrush, rowLocation_1[i]);
+                stringBuilder.Append(text);
+                stringBuilder.Append(" ");
+            }
+            // Text mirrors the drawn row, for example "X :1.000 Y :2.000 ... C :6.000 ", including
+            // the trailing space.
+            Text = stringBuilder.ToString();
+        }
+        #endregion
+        public void InoEnabled(object sender, EventArgs e)
+        {
+            Invalidate();
+        }
+    }
+}

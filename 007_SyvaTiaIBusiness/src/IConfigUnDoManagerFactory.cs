@@ -1,0 +1,10 @@
+namespace SyvaTia.IBusiness
+{
+    /// <summary>
+    /// Creates undo managers.
+    /// </summary>
+    public interface IConfigUnDoManagerFactory
+    {
+        IConfigUndoManager CreateConfigUndoManager();
+    }
+}

@@ -1,0 +1,12 @@
+namespace SyvaTia.IBusiness
+{
+    /// <summary>
+    /// Empty class, despite the interface-style name.
+    /// </summary>
+    public class INetworkDp
+    {
+        public INetworkDp()
+        {
+        }
+    }
+}

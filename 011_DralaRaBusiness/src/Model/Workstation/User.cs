@@ -1,0 +1,10 @@
+namespace DralaRa.Business.Model.Workstation
+{
+    /// <summary>
+    /// 用户
+    /// </summary>
+    public class User
+    {
+
+    }
+}

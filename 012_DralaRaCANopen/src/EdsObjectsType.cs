@@ -1,0 +1,12 @@
+namespace DralaRa.CANopen
+{
+    /// <summary>
+    /// 解析Eds参数
+    /// </summary>
+    internal enum EdsObjectsType
+    {
+        Mandatory,
+        Manufacturer,
+        Options
+    }
+}

@@ -1,0 +1,325 @@
+namespace DralaRa.EtherCAT
+{
+    using SyvaTia.Business;
+    using SyvaTia.IBusiness;
+    using SyvaTia.Model;
+    using MelraLia;
+    using System;
+    using System.Collections.Generic;
+    using System.IO;
+    using System.Text.RegularExpressions;
+    using System.Windows.Forms;
+
+    public class EtherCATTreeviewHelper
+    {
+        public EtherCATTreeviewHelper()
+        {
+        }
+
+        private static void addEtherCATNode(TreeNode branezaSlaveNode, TreeNode theThirdParySlaveNode, int portNo, IConfigDevTreeFileParser fileParser)
+        {
+            string startupPath = Application.StartupPath;
+            string path = Path.Combine(startupPath, ComDataPath.EcatSlaveDevicePath);
+            if (Directory.Exists(path))
+            {
+                string[] files = Directory.GetFiles(path, "*.xml");
+                for (int i = 0; i < files.Length; i++)
+                {
+                    IEtherCATSlaveConfig config = new EtherCATSlaveConfig();
+                    EtherCATSlaveInfo deviceInfo = config.GetDeviceInfo(files[i], true, true);
+                    if (deviceInfo == null)
+                    {
+                        LogHelper.LogError(string.Format("Ecat Slave File:{0},Parse Failed", files[i]));
+                    }
+                    else
+                    {
+                        GlobalEtherCAT.EtherCATSlavesInfo.Add(deviceInfo);
+                        if ((deviceInfo.coe != null) && (deviceInfo.coe.initcmds != null))
+                        {
+                            // Only devices that have a CoE init command list get a count. In this
+                            // folder, only those devices also get a tree node; vendor devices
+                            // without one are recorded in EtherCATSlavesInfo but not shown.
+                            GlobalEtherCAT.ProductInitCmdsCount.Add(deviceInfo.productCode.ToString(), deviceInfo.coe.initcmds.Count);
+                            if (deviceInfo.VendorId == "1048576")
+                            {
+                                AddEtherCATNode(deviceInfo, files[i], branezaSlaveNode, portNo, true, fileParser);
+                            }
+                        }
+                    }
+                }
+                path = Path.Combine(startupPath, ComDataPath.EcatCardBoardPath);
+                if (!Directory.Exists(path))
+                {
+                    // Returning here also skips the mech-unit, follow-craft and third-party
+                    // folders that follow.
+                    return;
+                }
+                files = Directory.GetFiles(path, "*.xml");
+                for (int i = 0; i < files.Length; i++)
+                {
+                    // Only the board files are wrapped in try/catch. The slave loops rely on
+                    // GetDeviceInfo returning null on failure.
+                    try
+                    {
+                        CGL20Card item = XmlHelper.XmlRead<CGL20Card>(files[i]);
+                        if (item == null)
+                        {
+                            LogHelper.LogError(string.Format("Ecat Slave File:{0},Parse Failed", files[i]));
+                        }
+                        else
+                        {
+                            // The board is stored before the product code is converted. If the
+                            // conversion or a later Add throws, the entries already added stay in
+                            // place and the error is logged.
+                            GlobalEtherCAT.ECATCardBoardsDictionary.Add(item);
+                            string key = item.Info.Productcode;
+                            string value = item.Info.Name.Data;
+                            GlobalEtherCAT.CardBoardNameDictionary.Add(Convert.ToInt32(key), value);
+                            if ((item.initcmds != null) && (item.initcmds.List != null))
+                            {
+                                GlobalEtherCAT.ProductInitCmdsCount.Add(item.Info.Productcode, item.initcmds.List.Length);
+                            }
+                        }
+                    }
+                    catch (Exception exception)
+                    {
+                        LogHelper.LogError(files[i] + exception.Message);
+                    }
+                }
+                MMechUnitManage manage = new MMechUnitManage();
+                path = Path.Combine(startupPath, ComDataPath.EcatSlaveDeviceMechUnitPath);
+                // This folder, and the two after it, are not checked for existence.
+                // Directory.GetFiles throws DirectoryNotFoundException when the folder is missing.
+                files = Directory.GetFiles(path, "*.xml");
+                for (int i = 0; i < files.Length; i++)
+                {
+                    IEtherCATSlaveConfig config2 = new EtherCATSlaveConfig();
+                    EtherCATSlaveInfo info3 = config2.GetDeviceInfo(files[i], true, true);
+                    if (info3 == null)
+                    {
+                        LogHelper.LogError(string.Format("Ecat Slave File:{0},Parse Failed", files[i]));
+                    }
+                    else
+                    {
+                        GlobalEtherCAT.EtherCATSlavesInfo.Add(info3);
+                        if (info3.VendorId == "1048576")
+                        {
+                            // Spot-gun drives are left out of the tree when the mech-unit spot-gun
+                            // flag is set. They are still recorded in EtherCATSlavesInfo above.
+                            if (info3.name.Contains(GlobalEtherCAT.SV660N_SPOT) && manage.ReadSpotGunFlag())
+                            {
+                                continue;
+                            }
+                            // Example: "InoAB" becomes "AB_1Axis". A name without the prefix only
+                            // gets the suffix.
+                            info3.name = info3.name.StartsWith("Ino") ? info3.name.Substring("Ino".Length) : info3.name;
+                            info3.name = info3.name + "_1Axis";
+                            AddEtherCATNode(info3, files[i], branezaSlaveNode, portNo, true, fileParser);
+                        }
+                    }
+                }
+                path = Path.Combine(startupPath, ComDataPath.EcatSlaveDeviceFollowCraftPath);
+                files = Directory.GetFiles(path, "*.xml");
+                for (int i = 0; i < files.Length; i++)
+                {
+                    IEtherCATSlaveConfig config3 = new EtherCATSlaveConfig();
+                    EtherCATSlaveInfo info4 = config3.GetDeviceInfo(files[i], true, true);
+                    if (info4 == null)
+                    {
+                        LogHelper.LogError(string.Format("Ecat Slave File:{0},Parse Failed", files[i]));
+                    }
+                    else
+                    {
+                        GlobalEtherCAT.EtherCATSlavesInfo.Add(info4);
+                        if (info4.VendorId == "1048576")
+                        {
+                            // The regex captures the text inside the first pair of parentheses.
+                            // For example, "Drive (InoAB)" gives "AB". A name with no parentheses
+                            // is kept unchanged.
+                            Regex regex = new Regex(@"\(([^)]*)\)");
+                            Match match = regex.Match(info4.name);
+                            if (match.Success)
+                            {
+                                if (match.Groups.Count == 0)
+                                {
+                                    return;
+                                }
+                                string str2 = match.Groups[1].Value;
+                                info4.name = str2.StartsWith("Ino") ? str2.Substring("Ino".Length) : str2;
+                            }
+                            AddEtherCATNode(info4, files[i], branezaSlaveNode, portNo, true, fileParser);
+                        }
+                    }
+                }
+                path = Path.Combine(startupPath, ComDataPath.EcatSlaveDeviceThirdParty);
+                files = Directory.GetFiles(path, "*.xml");
+                for (int i = 0; i < files.Length; i++)
+                {
+                    IEtherCATSlaveConfig config4 = new EtherCATSlaveConfig();
+                    EtherCATSlaveInfo deviceInfo = config4.GetDeviceInfo(files[i], true, true);
+                    if (deviceInfo == null)
+                    {
+                        LogHelper.LogError(string.Format("Ecat Slave File:{0},Parse Failed", files[i]));
+                    }
+                    else
+                    {
+                        GlobalEtherCAT.EtherCATSlavesInfo.Add(deviceInfo);
+                        // Third-party devices are grouped by vendor, not by product type, and
+                        // always get the General device type.
+                        AddEtherCATNode(deviceInfo, files[i], theThirdParySlaveNode, portNo, false, fileParser);
+                    }
+                }
+            }
+        }
+
+        private static void AddEtherCATNode(EtherCATSlaveInfo etherCATDevInfo, string sFilePath, TreeNode parentnNode, int nPortNo, bool bBranezaDevice, IConfigDevTreeFileParser fileParser)
+        {
+            TreeNode node = null;
+            TreeNode node2 = null;
+            ECATDevType ecatDevType = ECATDevType.General;
+            if (!bBranezaDevice)
+            {
+                // The search covers all descendants, so a device leaf whose Name equals the vendor
+                // id would also match.
+                TreeNode[] nodeArray = parentnNode.Nodes.Find(etherCATDevInfo.VendorId, true);
+                if ((nodeArray == null) || (nodeArray.Length == 0))
+                {
+                    node = new TreeNode();
+                    // The node Name keeps the decimal vendor id string used for lookup, while the
+                    // Text shows it in hex. For example, "4660" is displayed as "1234". A
+                    // non-numeric id makes Convert.ToInt64 throw.
+                    node.Text = Convert.ToInt64(etherCATDevInfo.VendorId).ToString("X");
+                    node.Name = etherCATDevInfo.VendorId;
+                    node.ImageIndex = 1;
+                    node.SelectedImageIndex = 1;
+                    parentnNode.Nodes.Add(node);
+                }
+                else
+                {
+                    node = nodeArray[0];
+                }
+                node2 = new TreeNode();
+                node2.ImageIndex = 2;
+                node2.SelectedImageIndex = 2;
+                node.Nodes.Add(node2);
+                // Device leaves are not looked up first, so the same name can appear more than
+                // once under one group.
+                node2.Text = etherCATDevInfo.name;
+                node2.Name = etherCATDevInfo.name;
+            }
+            else
+            {
+                // The product code is mapped to a group name and device type. Products that map to
+                // the same name share one group node.
+                EtherCATTypeModel productTypeName = EtherCATHelper.GetProductTypeName(etherCATDevInfo.productCode.ToString());
+                ecatDevType = productTypeName.ECATDevType;
+                string productTypeStr = productTypeName.ProductTypeName;
+                TreeNode[] nodeArray2 = parentnNode.Nodes.Find(productTypeStr, true);
+                if ((nodeArray2 == null) || (nodeArray2.Length == 0))
+                {
+                    node = new TreeNode();
+                    node.Text = productTypeStr;
+                    node.Name = productTypeStr;
+                    node.ImageIndex = 1;
+                    node.SelectedImageIndex = 1;
+                    parentnNode.Nodes.Add(node);
+                }
+                else
+                {
+                    node = nodeArray2[0];
+                }
+                node2 = new TreeNode();
+                node2.ImageIndex = 2;
+                node2.SelectedImageIndex = 2;
+                node.Nodes.Add(node2);
+                node2.Text = etherCATDevInfo.name;
+                node2.Name = etherCATDevInfo.name;
+            }
+            // The tag holds the description file path and port number that later configuration
+            // reads from the selected node.
+            node2.Tag = new NetworkEtherCATTag(HwDevType.SyvaTiaMasterCard, "Ethercat_protocol", fileParser, sFilePath, CommunicationPortType.ECAT, nPortNo, etherCATDevInfo.productCode.ToString(), etherCATDevInfo.name, ecatDevType);
+            string str2 = "Name: " + etherCATDevInfo.name + "\n";
+            str2 = str2 + "Vendor: " + etherCATDevInfo.productCode.ToString() + "\n";
+            node2.ToolTipText = str2;
+            // Every device that is added to the tree is also registered here, keyed by name, file
+            // and product code.
+            GlobalData.AddDeviceCustomInfo(new SlaveDeviceCustomInfo { 
+                DeviceName = etherCATDevInfo.name,
+                EdsFilePath = sFilePath,
+                ProductCode = etherCATDevInfo.productCode,
+                ECATDevType = ecatDevType,
+                BusType = BusMsType.EtherCATSlaveTree
+            });
+        }
+
+        public static void InitEtherCATNode(System.Windows.Forms.TreeView treeView, ICpuModule cpuModule, IConfigDevTreeFileParser fileParser)
+        {
+            // The global device lists are reset before any folder is read, so a rebuild starts
+            // from empty collections rather than appending to the last load.
+            GlobalEtherCAT.InitDictionary();
+            TreeNode[] nodeArray = treeView.Nodes.Find(ComConst.TREE_NODE_ECAT_PROT, false);
+            // Any earlier EtherCAT root is removed first so that calling this again replaces the
+            // tree instead of adding a second copy.
+            if (nodeArray.Length != 0)
+            {
+                treeView.Nodes.Remove(nodeArray[0]);
+            }
+            TreeNode node = new TreeNode();
+            node.Text = ComConst.TREE_NODE_ECAT_PROT;
+            node.Name = ComConst.TREE_NODE_ECAT_PROT;
+            node.Tag = null;
+            node.ImageIndex = 0;
+            node.SelectedImageIndex = 0;
+            treeView.Nodes.Add(node);
+            TreeNode node2 = new TreeNode();
+            node2.Text = ComConst.BRANEZA;
+            node2.Name = ComConst.BRANEZA;
+            node2.Tag = null;
+            node2.ImageIndex = 1;
+            node2.SelectedImageIndex = 1;
+            node.Nodes.Add(node2);
+            TreeNode node3 = new TreeNode();
+            node3.Text = ComConst.THE_THIRD_PARTY_COMPANY;
+            node3.Name = ComConst.THE_THIRD_PARTY_COMPANY;
+            node3.Tag = null;
+            node3.ImageIndex = 1;
+            node3.SelectedImageIndex = 1;
+            node.Nodes.Add(node3);
+            ElectricInterface[] electricInterFaceArray = cpuModule.ElectricInterFaceArray;
+            int nTotalInterfaceNum = 0;
+            foreach (ElectricInterface interface2 in electricInterFaceArray)
+            {
+                if (interface2.interfaceType == CommunicationPortType.ECAT)
+                {
+                    // If several interfaces are of type ECAT, the last one in the array sets the
+                    // port count.
+                    nTotalInterfaceNum = interface2.nTotalInterfaceNum;
+                }
+            }
+            // A single port puts devices straight under the vendor groups with port number 0. With
+            // zero ECAT interfaces neither branch loads anything, so the catalogue stays empty.
+            if (nTotalInterfaceNum == 1)
+            {
+                addEtherCATNode(node2, node3, 0, fileParser);
+            }
+            else
+            {
+                // Each port pass reloads every folder into the same two group nodes. Group nodes
+                // are reused through Find, but each pass adds its own device leaves, tagged with
+                // that pass's port number.
+                for (int i = 0; i < nTotalInterfaceNum; i++)
+                {
+                    TreeNode node4 = new TreeNode();
+                    // These port nodes carry no Name and no Tag. The devices are not placed under
+                    // them.
+                    node4.Text = "ECAT_" + i.ToString();
+                    node4.Tag = null;
+                    node4.ImageIndex = 0;
+                    node4.SelectedImageIndex = 0;
+                    node.Nodes.Add(node4);
+                    addEtherCATNode(node2, node3, i, fileParser);
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,141 @@
+using SyvaTia.Business;
+
+namespace DralaRa.EthernetIP
+{
+    partial class EIPScanPage
+    {
+        private InoTableLayoutPanel inoTableLayoutPanel1;
+        private InoGroupControl inoGroupControl1;
+        private RenroRix gridCtrScan;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridViewScan;
+        private InoSimpleButton btnConfirm;
+        private InoSimpleButton btnCancel;
+
+        private System.ComponentModel.IContainer components = null;
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.inoTableLayoutPanel1 = new InoTableLayoutPanel();
+            this.inoGroupControl1 = new InoGroupControl();
+            this.gridCtrScan = new RenroRix();
+            this.gridViewScan = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.btnConfirm = new InoSimpleButton();
+            this.btnCancel = new InoSimpleButton();
+            this.inoTableLayoutPanel1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.inoGroupControl1)).BeginInit();
+            this.inoGroupControl1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gridCtrScan)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridViewScan)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // inoTableLayoutPanel1
+            // 
+            this.inoTableLayoutPanel1.AutoSize = true;
+            this.inoTableLayoutPanel1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.inoTableLayoutPanel1.ColumnCount = 2;
+            this.inoTableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            this.inoTableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            this.inoTableLayoutPanel1.Controls.Add(this.inoGroupControl1, 0, 0);
+            this.inoTableLayoutPanel1.Controls.Add(this.btnConfirm, 1, 0);
+            this.inoTableLayoutPanel1.Controls.Add(this.btnCancel, 1, 1);
+            this.inoTableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.inoTableLayoutPanel1.Location = new System.Drawing.Point(0, 0);
+            this.inoTableLayoutPanel1.Margin = new System.Windows.Forms.Padding(0);
+            this.inoTableLayoutPanel1.Name = "inoTableLayoutPanel1";
+            this.inoTableLayoutPanel1.RowCount = 4;
+            this.inoTableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.inoTableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.inoTableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.inoTableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.inoTableLayoutPanel1.Size = new System.Drawing.Size(412, 405);
+            this.inoTableLayoutPanel1.TabIndex = 1;
+            // 
+            // inoGroupControl1
+            // 
+            this.inoGroupControl1.AppearanceCaption.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
+            this.inoGroupControl1.AppearanceCaption.Options.UseFont = true;
+            this.inoGroupControl1.AutoSize = true;
+            this.inoGroupControl1.Controls.Add(this.gridCtrScan);
+            this.inoGroupControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.inoGroupControl1.Location = new System.Drawing.Point(5, 5);
+            this.inoGroupControl1.Margin = new System.Windows.Forms.Padding(5);
+            this.inoGroupControl1.MinimumSize = new System.Drawing.Size(300, 200);
+            this.inoGroupControl1.Name = "inoGroupControl1";
+            this.inoGroupControl1.Padding = new System.Windows.Forms.Padding(5);
+            this.inoTableLayoutPanel1.SetRowSpan(this.inoGroupControl1, 4);
+            this.inoGroupControl1.Size = new System.Drawing.Size(300, 395);
+            this.inoGroupControl1.TabIndex = 0;
+            this.inoGroupControl1.Text = UITools.GTR("选取扫描结果");
+            // 
+            // gridCtrScan
+            // 
+            this.gridCtrScan.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gridCtrScan.Location = new System.Drawing.Point(7, 28);
+            this.gridCtrScan.MainView = this.gridViewScan;
+            this.gridCtrScan.Margin = new System.Windows.Forms.Padding(5);
+            this.gridCtrScan.Name = "gridCtrScan";
+            this.gridCtrScan.Size = new System.Drawing.Size(286, 360);
+            this.gridCtrScan.TabIndex = 0;
+            this.gridCtrScan.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gridViewScan});
+            // 
+            // gridViewScan
+            // 
+            this.gridViewScan.GridControl = this.gridCtrScan;
+            this.gridViewScan.Name = "gridViewScan";
+            // 
+            // btnConfirm
+            // 
+            this.btnConfirm.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.btnConfirm.AutoSize = true;
+            this.btnConfirm.Location = new System.Drawing.Point(315, 5);
+            this.btnConfirm.Margin = new System.Windows.Forms.Padding(5);
+            this.btnConfirm.MinimumSize = new System.Drawing.Size(80, 25);
+            this.btnConfirm.Name = "btnConfirm";
+            this.btnConfirm.Padding = new System.Windows.Forms.Padding(9, 0, 9, 0);
+            this.btnConfirm.Size = new System.Drawing.Size(80, 25);
+            this.btnConfirm.TabIndex = 1;
+            this.btnConfirm.Text = UITools.GTR("确定");
+            // 
+            // btnCancel
+            // 
+            this.btnCancel.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.btnCancel.AutoSize = true;
+            this.btnCancel.Location = new System.Drawing.Point(315, 40);
+            this.btnCancel.Margin = new System.Windows.Forms.Padding(5);
+            this.btnCancel.MinimumSize = new System.Drawing.Size(80, 25);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Padding = new System.Windows.Forms.Padding(9, 0, 9, 0);
+            this.btnCancel.Size = new System.Drawing.Size(80, 25);
+            this.btnCancel.TabIndex = 3;
+            this.btnCancel.Text = UITools.GTR("取消");
+            // 
+            // EIPScanPage
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(412, 405);
+            this.Controls.Add(this.inoTableLayoutPanel1);
+            this.IconOptions.Image = global::DralaRa.EthernetIP.Properties.Resources.Logo;
+            this.Name = "EIPScanPage";
+            this.Text = UITools.GTR("扫描结果");
+            this.inoTableLayoutPanel1.ResumeLayout(false);
+            this.inoTableLayoutPanel1.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.inoGroupControl1)).EndInit();
+            this.inoGroupControl1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.gridCtrScan)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridViewScan)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+    }
+}

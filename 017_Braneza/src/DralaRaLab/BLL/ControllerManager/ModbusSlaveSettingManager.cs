@@ -1,0 +1,88 @@
+using Braneza.DralaRaLab.BLL.Core;
+using MelraLia;
+
+namespace Braneza.DralaRaLab.BLL.ControllerManager
+{
+    /// <summary>
+    /// Reads and writes the controller's Modbus slave settings under the same config node that the
+    /// remote I/O settings use.
+    /// </summary>
+    public class ModbusSlaveSettingManager
+    {
+        private Controller _controller;
+
+        public ModbusSlaveSettingManager(Controller controller)
+        {
+            _controller = controller;
+        }
+
+        private string GetConfigPathcode()
+        {
+            string temp1 = Command.GetItemPathCode(_controller.PathCode, 301989888);
+            string temp2 = Command.GetItemPathCode(temp1, 302055424);
+            string temp3 = Command.GetItemPathCode(temp2, 302055936);
+            return temp3;
+        }
+        /// <summary>
+        /// 读取当前Modbus Tcp参数
+        /// </summary>
+        /// <returns></returns>
+        public int GetModbusTcpInfo(ref M_MODBUS_TCP_PARA tcpPara)//暂时只做TCP方案，暂定输出参数为引用
+        {
+            int error = 0;
+            if (!_controller.IsConnected())
+            {
+                return error = -1;
+            }
+
+            object getParam = new object();
+            error = Command.GetData(GetConfigPathcode(), asynReadEnum.ID_PERI_MODBUS_TCP_INFO, ref getParam);
+            // The cast runs even when GetData reports an error, so a failed read can throw or null
+            // out tcpPara instead of leaving the old value in place.
+            tcpPara = (M_MODBUS_TCP_PARA)getParam;
+            return error;
+        }
+
+        /// <summary>
+        /// 读取当前Modbus Rtu参数
+        /// </summary>
+        /// <returns></returns>
+        public int GetModbusRtuInfo(ref M_MODBUS_RTU_PARA rtuPara)//暂时只做TCP方案，暂定输出参数为引用
+        {
+            int error = 0;
+            if (!_controller.IsConnected())
+            {
+                return error = -1;
+            }
+
+            object getParam = new object();
+            error = Command.GetData(GetConfigPathcode(), asynReadEnum.ID_PERI_MODBUS_RTU_INFO, ref getParam);
+            // As in the TCP read, the result is cast without checking the error first.
+            rtuPara = (M_MODBUS_RTU_PARA)getParam;
+            return error;
+        }
+
+
+
+        public int SetModbusConfig(M_MODBUS_TCP_PARA tcpPara,M_MODBUS_RTU_PARA rtuPara)
+        {
+            int error = 0;
+            if (!_controller.IsConnected())
+            {
+                return error = -1;
+            }
+
+
+            // TCP and RTU settings go out together in a single write. To change only one of them,
+            // read both first and send the other back unchanged.
+            error = Command.SetData(GetConfigPathcode(), asynReadEnum.ID_PERI_MODBUS_COMBO_INFO,
+                                        tcpPara, rtuPara);
+
+            return error;
+        }
+
+
+
+    }
+
+}

@@ -1,0 +1,129 @@
+using Braneza.DralaRaLab.BLL.Define;
+using System;
+using System.Collections.Generic;
+using MelraLia;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.BLL.Core;
+
+namespace Braneza.DralaRaLab.BLL.ControllerManager.Parameters.AxisParameter
+{
+    /// <summary>
+    /// 关节坐标参数类
+    /// </summary>
+    public class AxisParameter : RobotParamCollection
+    {
+        private bool isTotalParmInitialized = false;
+        public static IDictionary<M_RBTTYPE_E, ParameterListCreator> Templates;
+        private bool _isContainOverHeat = false;//limLoadRate/limTorqRate
+        /// <summary>
+        /// Queries item 137 once in the constructor to learn whether the controller has the load
+        /// and torque rate limits. A failed read counts as absent.
+        /// </summary>
+        public AxisParameter(Controller controller, M_RBTTYPE_E robotType) : base(controller, robotType)
+        {
+            object data = new object();
+            int result;
+            string getPathCode = Command.GetItemPathCode(Controller.PathCode, 301989888u);//get module path code
+            string getPathCode2 = Command.GetItemPathCode(getPathCode, 302055424u); 
+            string getPathCode3 =  Command.GetItemPathCode(getPathCode2, 302056192u);
+
+            result = Command.GetData(getPathCode3, 137u,ref data,null);
+
+            if(result != 0)
+            {
+                _isContainOverHeat = false;
+            }
+            else
+            {
+                // Only a value of exactly 1 turns the extra limits on.
+                _isContainOverHeat =(Convert.ToInt16(data) == 1) ? true : false;
+            }
+        }
+        protected override void InitParameter()
+        {
+            // The templates are built once per instance, using the overheat flag read in the
+            // constructor. Templates is static, so the most recently initialized instance replaces
+            // the shared table.
+            if (isTotalParmInitialized) return;
+            Templates = new Dictionary<M_RBTTYPE_E, ParameterListCreator>
+            {
+                {M_RBTTYPE_E.robotScara, new ScaraAxisParamCreator(_isContainOverHeat)},
+                {M_RBTTYPE_E.robotScaraParallel, new ScaraAxisParamCreator(_isContainOverHeat)},
+                {M_RBTTYPE_E.robotArm, new SixJointAxisParamCreator(_isContainOverHeat)},
+            };
+            ParamCreators = Templates;
+            base.InitParameter();
+            isTotalParmInitialized = true;
+            
+        }
+
+        protected override bool ReadParameter()
+        {
+            // Without a connection nothing is read and the call still counts as successful.
+            if (!Controller.IsConnected())
+                return true;
+
+            string getPathCode = Command.GetItemPathCode(Controller.PathCode, 301989888u);//get module path code
+            string getPathCode2 = Command.GetItemPathCode(getPathCode, 302055424u); 
+            string getPathCode3 =  Command.GetItemPathCode(getPathCode2, 302056192u);
+            object _samplingAcc = new object();       
+            object _maxJointVel= new object(); 
+            object _maxJointAccel = new object(); 
+            object _maxFilterForce= new object(); 
+            object _angleLimit = new object();
+            object _limLoadRate = new object();
+            object _limTorqRate = new object();
+
+            // Return codes are not checked, so a failed read leaves a bare object in the list.
+            Command.GetData(getPathCode3, 130u,ref _samplingAcc,null);
+
+            Command.GetData(getPathCode3, 131u,ref _maxJointVel,null);
+
+            Command.GetData(getPathCode3, 134u,ref _maxJointAccel,null);
+
+            Command.GetData(getPathCode3, 132u,ref _maxFilterForce,null);
+
+            Command.GetData(getPathCode3, 133u,ref _angleLimit,null);
+
+            if (_isContainOverHeat)
+            {         
+                Command.GetData(getPathCode3, 135u, ref _limLoadRate, null);           
+                Command.GetData(getPathCode3, 136u, ref _limTorqRate, null);            
+            }
+
+            if (_isContainOverHeat)
+            {
+                // The list order (items 130, 131, 134, 132, 133, then 135 and 136) must match the
+                // order the creator's FillParameterCollect expects.
+                Templates[RobotType].FillParameterCollect(ParameterList, new List<object>
+                {
+                     _samplingAcc, _maxJointVel, _maxJointAccel, _maxFilterForce, _angleLimit, _limLoadRate, _limTorqRate
+                });
+            }
+            else
+            {
+                Templates[RobotType].FillParameterCollect(ParameterList, new List<object>
+                {
+                     _samplingAcc, _maxJointVel, _maxJointAccel, _maxFilterForce, _angleLimit
+                });
+            }          
+            return true;
+        }
+        protected override bool WriteParameter()
+        {
+
+            string getPathCode = Command.GetItemPathCode(Controller.PathCode, 301989888u);//get module path code
+            string getPathCode2 = Command.GetItemPathCode(getPathCode, 302055424u); 
+            string getPathCode3 =  Command.GetItemPathCode(getPathCode2, 302056192u);
+            // Throws KeyNotFoundException for robot types other than the three registered in
+            // InitParameter.
+            Templates[RobotType].SaveParameters(getPathCode3, ParameterList);
+            return true;
+        }
+
+        public override void UpdateAuthority()
+        {
+            //处理权限预留接口
+        }
+    }
+}

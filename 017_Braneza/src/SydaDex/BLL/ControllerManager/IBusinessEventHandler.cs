@@ -1,0 +1,10 @@
+namespace Braneza.SydaDex.BLL.ControllerManager
+{
+    public interface IBusinessEventHandler
+    {
+        /// <summary>
+        /// The event parameter is untyped; each handler casts it to what it expects.
+        /// </summary>
+        void Handle(object eventParam);
+    }
+}

@@ -1,0 +1,35 @@
+using MelraLia;
+using System.Collections.Generic;
+using Braneza.SydaDex.BLL.Core;
+using Braneza.SydaDex.DTO.Core;
+
+namespace Braneza.SydaDex.BLL.ControllerManager
+{
+    /// <summary>
+    /// Parameter set for the user permission level, one entry per supported robot type.
+    /// </summary>
+    public class UserSettingsParameter : RobotParamCollection
+    {
+
+        #region 成员
+        /// <summary>
+        /// Static, so every instance shares these creators. All three robot types map to the same
+        /// creator because the permission setting does not depend on the arm.
+        /// </summary>
+        private static readonly IDictionary<M_RBTTYPE_E, ParameterListCreator> Templates = new Dictionary<M_RBTTYPE_E, ParameterListCreator>
+        {
+            {M_RBTTYPE_E.SCARA, new UserSettingsParameterCreator() },
+            {M_RBTTYPE_E.SCARASTANDARD, new UserSettingsParameterCreator() },
+            {M_RBTTYPE_E.SIXJOINT, new UserSettingsParameterCreator() }
+        };
+        #endregion
+
+        public UserSettingsParameter(Controller controller, M_RBTTYPE_E robotType)
+            : base(controller, robotType)
+        {
+            // Set after the base constructor has run. Anything the base constructor does with
+            // ParamCreators will not see this table yet.
+            ParamCreators = Templates;
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+using Braneza.DralaRaLab.DTO.Core.RobotDataService;
+using static Braneza.DralaRaLab.DTO.Core.RobotDataService.MelraLia;
+
+namespace Braneza.DralaRaLab.BLL.Core
+{
+    /// <summary>
+    /// One jog request naming the axis, its direction and its press state.
+    /// </summary>
+    public struct TeachAxisParameters
+    {
+        public Int32 AxisId;
+        public M_ROTATE_DIR TurnDir;
+        public M_PRESS_STATE PressState;
+    }
+}

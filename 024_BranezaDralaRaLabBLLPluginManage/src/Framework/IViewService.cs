@@ -1,0 +1,30 @@
+namespace Braneza.DralaRaLab.BLL.PluginManager.Framework
+{
+    public interface IViewService 
+    {
+        /// <summary>
+        /// Keyed by type: one view per type T.
+        /// </summary>
+        void RegisterView<T>(T View) where T : IView;
+        void UnRegisterView<T>() where T : IView;
+        T GetViewService<T>() where T : IView;
+        bool ContainsViewService<T>() where T : IView;
+    }
+
+    public interface IView
+    {
+        void InitMvvmContext();
+        void InitialView();
+        void DoDataBind();
+        void DoAfterDisposed();
+    }
+
+    /// <summary>
+    /// Covariant, so a presenter of a derived view can be used where one of a base view is
+    /// expected.
+    /// </summary>
+    public interface IPresenter<out T> where T : IView
+    {
+         T View { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Braneza.DralaRaLab.UI.Presenter
+{
+	public interface IAlignView : IView
+	{
+		void InitControls();
+	}
+}

@@ -1,0 +1,105 @@
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.DTO.Core;
+using MelraLia;
+using System;
+
+namespace Braneza.DralaRaLab.UI.Presenter
+{
+    /// <summary>
+    /// Presenter for sending a ping from the controller to an address and showing the text result.
+    /// </summary>
+    public class NetworkDebugPresenter : SimpleParamPresenter<INetworkDebugView>
+    {
+        public Controller Controller { get; set; }
+
+        public NetworkDebugPresenter(INetworkDebugView view) : base(view)
+        {
+        }
+
+        #region 控件事件
+        /// <summary>
+        /// 保存
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        public override void SaveData(object sender, EventArgs e)
+        {
+
+        }
+
+        /// <summary>
+        /// 刷新
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        public override void RefreshData(object sender, EventArgs e)
+        {
+
+        }
+
+        /// <summary>
+        /// Ping按钮
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        public void OnPingClicked(object sender, EventArgs e)
+        {
+            // The returned success flag is ignored; the result is read back from the controller
+            // either way.
+            SendPingCmd();
+            View.Result = GetPingResult();
+        }
+
+        /// <summary>
+        /// VIEW载入
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        public void OnSubViewLoad(object sender, EventArgs e)
+        {
+            View.Ip = Controller.Ip();
+        }
+        #endregion
+
+        #region 处理事件
+
+        /// <summary>
+        /// 执行PING指令
+        /// </summary>
+        /// <returns></returns>
+        private bool SendPingCmd()
+        {
+            // The view shows this placeholder until GetPingResult overwrites it.
+            View.Result = DTOTools.GTR("Ping执行中...");
+            var pathCode = Command.GetItemPathCode(Controller.PathCode,
+                (uint)M_CTL_OBJECT_TYPE.OBJ_SYSCONFIG_CLASS);
+            // The address is sent exactly as typed in the view; any checking is left to the
+            // controller.
+            var rtn = Command.SendCommand(pathCode, (uint)CtrlCmd.C_NETWORK_PING, View.Ip);
+            if (rtn != (int)MDRALARA_ERROR_CODE.ET_NOERR)
+            {
+                return false;
+            }
+
+            return true;
+        }
+
+        /// <summary>
+        /// 获取执行结果
+        /// </summary>
+        /// <returns></returns>
+        private string GetPingResult()
+        {
+            var pathCode = Command.GetItemPathCode(Controller.PathCode,
+                (uint)M_CTL_OBJECT_TYPE.OBJ_SYSCONFIG_CLASS);
+            var result = new object();
+            // The error code of the read is not checked, so the cast below assumes the controller
+            // filled result with a string.
+            Command.GetData(pathCode, (uint)CtrlProp.P_SYSCFG_NEWWORK_PING_RESULT, ref result);
+            return (string)result;
+        }
+        #endregion
+
+    }
+}

@@ -1,0 +1,42 @@
+namespace Braneza.SydaDex.UI.View
+{
+    partial class ArmInstallTypeSettingView
+    {
+        /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region 组件设计器生成的代码
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // ArmInstallTypeSettingView
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Name = "ArmInstallTypeSettingView";
+            this.Size = new System.Drawing.Size(535, 400);
+            this.Load += new System.EventHandler(this.ArmInstallTypeSettingView_Load);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,350 @@
+using DataServiceManage;
+using Braneza.SydaDex.BLL.ControllerManager;
+using Braneza.SydaDex.BLL.Core;
+using Braneza.SydaDex.BLL.Framework;
+using Braneza.SydaDex.BLL.Framework.ErrorHandle;
+using Braneza.SydaDex.BLL.Framework.ErrorHandle.ErrorControlHandle;
+using Braneza.SydaDex.BLL.Framework.ErrorMachine;
+using Braneza.SydaDex.BLL.Framework.SafeMessageProxy;
+using Braneza.SydaDex.BLL.Helper;
+using Braneza.SydaDex.BLL.ICore;
+using Braneza.SydaDex.BLL.Interpreter.DralaRaPublic;
+using Braneza.SydaDex.BLL.PluginManager;
+using Braneza.SydaDex.DTO.Core;
+using Braneza.SydaDex.Nls.Culture.Manager;
+using Braneza.SydaDex.Nls.MultiLanguage.Helper;
+using Braneza.SydaDex.UI.Presenter;
+using SyvaTia.Model;
+using DralaRa.Business.Manager;
+using DralaRa.Business.Model.Project;
+using DralaRa.Model;
+using System.Windows.Forms;
+using static Braneza.SydaDex.UI.Presenter.AxisControlV22Presenter;
+
+namespace Braneza.SydaDex.UI.View
+{
+    public partial class AxisControlViewV22 : DevExpress.XtraEditors.XtraUserControl, IAxisControlViewV22, IView, IPluginViewObserver
+    {
+        #region 初始化与加载
+
+        /// <summary>
+        /// Explicit IView.Name forwards to the control's own Name, so renaming through the
+        /// interface and through the designer always reads and writes the same value.
+        /// </summary>
+        string IView.Name
+        {
+            get
+            {
+                return base.Name;
+
+            }
+            set
+            {
+                base.Name = value;
+            }
+        }
+
+        /// <summary>
+        /// These lock objects are static, so every instance of this view shares them; holding one
+        /// blocks the matching update in all open jog panels, not just this one.
+        /// </summary>
+        private static readonly object speedUpdateLock = new object();
+        private static readonly object robotCoordUpdateLock = new object();
+        private static readonly object robotToolUpdateLock = new object();
+        private static readonly object robotWobjUpdateLock = new object();
+        private static readonly object robotLoadUpdateLock = new object();
+        private static readonly object mechLockUpdateLock = new object();
+        private static readonly object dynamicBrakeUpdateLock = new object();
+        private static readonly object cooperateUpdateLock = new object();
+        private static readonly object singAreaHandleUpdateLock = new object();
+        private static readonly object axisButtonUpdateLock = new object();
+        private static readonly object mechUnitStatusUpdateLock = new object();
+        /// <summary>
+        /// moveStepUpdateLock is the lock that belongs to the step grade display below;
+        /// StepSizeViewUpdate itself takes no lock, so callers that need one must hold it.
+        /// </summary>
+        private static readonly object moveStepUpdateLock = new object();
+        private static readonly object positionFormatUpdateLock = new object();
+        private static readonly object positionUpdateLock = new object();
+
+        /// <summary>
+        ///  步长，输入框更新
+        /// </summary>
+        /// <param name="isRobot"></param>
+        /// <param name="grade"></param>
+        private void StepSizeViewUpdate(bool isRobot, MelraLia.M_MoveStepGrade grade)
+        {
+            // The robot branch and the external axis branch tick the same radio buttons and fill
+            // the same three fields; they differ only in the joint label unit and in whether the
+            // position and pose fields are shown.
+            if (isRobot == true)
+            {
+                // A robot joint step is an angle only, so the unit shown is degrees; the external
+                // axis branch shows degrees or millimetres because such an axis may be rotary or
+                // linear.
+                labJointStepSize.Text = $"{UITools.GTR("关节步长")}(°)";
+
+                // Every case sets all five radio buttons, not just the chosen one, so exactly one
+                // option ends up ticked whatever the previous state was. A grade outside T0 to T4
+                // falls to default and leaves the whole panel, including the label text set above,
+                // as it was.
+                switch (grade)
+                {
+                    // Continuous jog uses no step, so every field is hidden and read-only and
+                    // reset to the minimum value; switching back to a step grade later always
+                    // rewrites the text anyway.
+                    case MelraLia.M_MoveStepGrade.T0: // 连续
+                        rbMoveContinue.Checked = true;
+                        rbMoveStepG1.Checked = false;
+                        rbMoveStepG2.Checked = false;
+                        rbMoveStepG3.Checked = false;
+                        rbMoveStepU.Checked = false;
+                        labJointStepSize.Visible = false;
+                        txtJointStepSize.Text = M_MoveStep.STEP_MIN_VALUE;
+                        txtJointStepSize.ReadOnly = true;
+                        txtJointStepSize.Visible = false;
+                        labPositionStepSize.Visible = false;
+                        txtPositionStepSize.Text = M_MoveStep.STEP_MIN_VALUE;
+                        txtPositionStepSize.ReadOnly = true;
+                        txtPositionStepSize.Visible = false;
+                        labPoseStepSize.Visible = false;
+                        txtPoseStepSize.Text = M_MoveStep.STEP_MIN_VALUE;
+                        txtPoseStepSize.ReadOnly = true;
+                        txtPoseStepSize.Visible = false;
+                        btnStepSizeSave.Visible = false;
+                        break;
+                    // Fixed grades fill all three fields with the same constant and keep them
+                    // read-only, so only the custom grade can ever change what the user sees in
+                    // them.
+                    case MelraLia.M_MoveStepGrade.T1: // 1级
+                        rbMoveContinue.Checked = false;
+                        rbMoveStepG1.Checked = true;
+                        rbMoveStepG2.Checked = false;
+                        rbMoveStepG3.Checked = false;
+                        rbMoveStepU.Checked = false;
+                        labJointStepSize.Visible = true;
+                        txtJointStepSize.Text = M_MoveStep.STEP_G1_VALUE;
+                        txtJointStepSize.ReadOnly = true;
+                        txtJointStepSize.Visible = true;
+                        labPositionStepSize.Visible = true;
+                        txtPositionStepSize.Text = M_MoveStep.STEP_G1_VALUE;
+                        txtPositionStepSize.ReadOnly = true;
+                        txtPositionStepSize.Visible = true;
+                        labPoseStepSize.Visible = true;
+                        txtPoseStepSize.Text = M_MoveStep.STEP_G1_VALUE;
+                        txtPoseStepSize.ReadOnly = true;
+                        txtPoseStepSize.Visible = true;
+                        btnStepSizeSave.Visible = false;
+                        break;
+                    case MelraLia.M_MoveStepGrade.T2: // 2级
+                        rbMoveContinue.Checked = false;
+                        rbMoveStepG1.Checked = false;
+                        rbMoveStepG2.Checked = true;
+                        rbMoveStepG3.Checked = false;
+                        rbMoveStepU.Checked = false;
+                        labJointStepSize.Visible = true;
+                        txtJointStepSize.Text = M_MoveStep.STEP_G2_VALUE;
+                        txtJointStepSize.ReadOnly = true;
+                        txtJointStepSize.Visible = true;
+                        labPositionStepSize.Visible = true;
+                        txtPositionStepSize.Text = M_MoveStep.STEP_G2_VALUE;
+                        txtPositionStepSize.ReadOnly = true;
+                        txtPositionStepSize.Visible = true;
+                        labPoseStepSize.Visible = true;
+                        txtPoseStepSize.Text = M_MoveStep.STEP_G2_VALUE;
+                        txtPoseStepSize.ReadOnly = true;
+                        txtPoseStepSize.Visible = true;
+                        btnStepSizeSave.Visible = false;
+                        break;
+                    case MelraLia.M_MoveStepGrade.T3: // 3级
+                        rbMoveContinue.Checked = false;
+                        rbMoveStepG1.Checked = false;
+                        rbMoveStepG2.Checked = false;
+                        rbMoveStepG3.Checked = true;
+                        rbMoveStepU.Checked = false;
+                        labJointStepSize.Visible = true;
+                        txtJointStepSize.Text = M_MoveStep.STEP_G3_VALUE;
+                        txtJointStepSize.ReadOnly = true;
+                        txtJointStepSize.Visible = true;
+                        labPositionStepSize.Visible = true;
+                        txtPositionStepSize.Text = M_MoveStep.STEP_G3_VALUE;
+                        txtPositionStepSize.ReadOnly = true;
+                        txtPositionStepSize.Visible = true;
+                        labPoseStepSize.Visible = true;
+                        txtPoseStepSize.Text = M_MoveStep.STEP_G3_VALUE;
+                        txtPoseStepSize.ReadOnly = true;
+                        txtPoseStepSize.Visible = true;
+                        btnStepSizeSave.Visible = false;
+                        break;
+                    // The custom grade is the only case that makes the fields editable and shows
+                    // the save button; every other case hides the button so no fixed value can be
+                    // saved as custom.
+                    case MelraLia.M_MoveStepGrade.T4: // 自定义
+                        rbMoveContinue.Checked = false;
+                        rbMoveStepG1.Checked = false;
+                        rbMoveStepG2.Checked = false;
+                        rbMoveStepG3.Checked = false;
+                        rbMoveStepU.Checked = true;
+                        var step = new MelraLia.M_MoveStepSizePara();
+                        bool result = false;
+                        // GetMoveStep is checked for null before use, so with no move step object
+                        // the fields fall back to the minimum value instead of throwing.
+                        if (MelraLia.MController.GetInstance().GetMoveStep() != null)
+                        {
+                            // GetSizePara fills step through ref; result stays false when it fails
+                            // or is never called, and then the stored sizes are ignored even if
+                            // step holds partial data.
+                            result = MelraLia.MController.GetInstance().GetMoveStep().GetSizePara(ref step);
+                        }
+                        labJointStepSize.Visible = true;
+                        // Stored sizes are shown with three decimals, for example a joint size of
+                        // 0.5 appears as 0.500; on failure the minimum value constant is shown
+                        // instead so the field is never empty.
+                        txtJointStepSize.Text = result == true ? step.JointSize.ToString("0.000") : M_MoveStep.STEP_MIN_VALUE;
+                        txtJointStepSize.ReadOnly = false;
+                        txtJointStepSize.Visible = true;
+                        labPositionStepSize.Visible = true;
+                        txtPositionStepSize.Text = result == true ? step.PositionSize.ToString("0.000") : M_MoveStep.STEP_MIN_VALUE;
+                        txtPositionStepSize.ReadOnly = false;
+                        txtPositionStepSize.Visible = true;
+                        labPoseStepSize.Visible = true;
+                        txtPoseStepSize.Text = result == true ? step.PoseSize.ToString("0.000") : M_MoveStep.STEP_MIN_VALUE;
+                        txtPoseStepSize.ReadOnly = false;
+                        txtPoseStepSize.Visible = true;
+                        btnStepSizeSave.Visible = true;
+                        break;
+                    default:
+                        break;
+                }
+            }
+            else
+            {
+                // External axes reuse the joint field for both rotary and linear motion, hence the
+                // combined unit in the label.
+                labJointStepSize.Text = $"{UITools.GTR("关节步长")}(°/mm)";
+
+                switch (grade)
+                {
+                    case MelraLia.M_MoveStepGrade.T0: // 连续
+                        rbMoveContinue.Checked = true;
+                        rbMoveStepG1.Checked = false;
+                        rbMoveStepG2.Checked = false;
+                        rbMoveStepG3.Checked = false;
+                        rbMoveStepU.Checked = false;
+                        labJointStepSize.Visible = false;
+                        txtJointStepSize.Text = M_MoveStep.STEP_MIN_VALUE;
+                        txtJointStepSize.ReadOnly = true;
+                        txtJointStepSize.Visible = false;
+                        labPositionStepSize.Visible = false;
+                        txtPositionStepSize.Text = M_MoveStep.STEP_MIN_VALUE;
+                        txtPositionStepSize.ReadOnly = true;
+                        txtPositionStepSize.Visible = false;
+                        labPoseStepSize.Visible = false;
+                        txtPoseStepSize.Text = M_MoveStep.STEP_MIN_VALUE;
+                        txtPoseStepSize.ReadOnly = true;
+                        txtPoseStepSize.Visible = false;
+                        btnStepSizeSave.Visible = false;
+                        break;
+                    // For an external axis only the joint step is shown; the position and pose
+                    // fields are still written with the grade value while hidden, so their text
+                    // matches the grade if they are shown later.
+                    case MelraLia.M_MoveStepGrade.T1: // 1级
+                        rbMoveContinue.Checked = false;
+                        rbMoveStepG1.Checked = true;
+                        rbMoveStepG2.Checked = false;
+                        rbMoveStepG3.Checked = false;
+                        rbMoveStepU.Checked = false;
+                        labJointStepSize.Visible = true;
+                        txtJointStepSize.Text = M_MoveStep.STEP_G1_VALUE;
+                        txtJointStepSize.ReadOnly = true;
+                        txtJointStepSize.Visible = true;
+                        labPositionStepSize.Visible = false;
+                        txtPositionStepSize.Text = M_MoveStep.STEP_G1_VALUE;
+                        txtPositionStepSize.ReadOnly = true;
+                        txtPositionStepSize.Visible = false;
+                        labPoseStepSize.Visible = false;
+                        txtPoseStepSize.Text = M_MoveStep.STEP_G1_VALUE;
+                        txtPoseStepSize.ReadOnly = true;
+                        txtPoseStepSize.Visible = false;
+                        btnStepSizeSave.Visible = false;
+                        break;
+                    case MelraLia.M_MoveStepGrade.T2: // 2级
+                        rbMoveContinue.Checked = false;
+                        rbMoveStepG1.Checked = false;
+                        rbMoveStepG2.Checked = true;
+                        rbMoveStepG3.Checked = false;
+                        rbMoveStepU.Checked = false;
+                        labJointStepSize.Visible = true;
+                        txtJointStepSize.Text = M_MoveStep.STEP_G2_VALUE;
+                        txtJointStepSize.ReadOnly = true;
+                        txtJointStepSize.Visible = true;
+                        labPositionStepSize.Visible = false;
+                        txtPositionStepSize.Text = M_MoveStep.STEP_G2_VALUE;
+                        txtPositionStepSize.ReadOnly = true;
+                        txtPositionStepSize.Visible = false;
+                        labPoseStepSize.Visible = false;
+                        txtPoseStepSize.Text = M_MoveStep.STEP_G2_VALUE;
+                        txtPoseStepSize.ReadOnly = true;
+                        txtPoseStepSize.Visible = false;
+                        btnStepSizeSave.Visible = false;
+                        break;
+                    case MelraLia.M_MoveStepGrade.T3: // 3级
+                        rbMoveContinue.Checked = false;
+                        rbMoveStepG1.Checked = false;
+                        rbMoveStepG2.Checked = false;
+                        rbMoveStepG3.Checked = true;
+                        rbMoveStepU.Checked = false;
+                        labJointStepSize.Visible = true;
+                        txtJointStepSize.Text = M_MoveStep.STEP_G3_VALUE;
+                        txtJointStepSize.ReadOnly = true;
+                        txtJointStepSize.Visible = true;
+                        labPositionStepSize.Visible = false;
+                        txtPositionStepSize.Text = M_MoveStep.STEP_G3_VALUE;
+                        txtPositionStepSize.ReadOnly = true;
+                        txtPositionStepSize.Visible = false;
+                        labPoseStepSize.Visible = false;
+                        txtPoseStepSize.Text = M_MoveStep.STEP_G3_VALUE;
+                        txtPoseStepSize.ReadOnly = true;
+                        txtPoseStepSize.Visible = false;
+                        btnStepSizeSave.Visible = false;
+                        break;
+                    // The custom grade on an external axis reads the same stored sizes as the
+                    // robot branch and makes all three fields editable, but only the joint field
+                    // is visible, so only the joint size can be typed in here.
+                    case MelraLia.M_MoveStepGrade.T4: // 自定义
+                        rbMoveContinue.Checked = false;
+                        rbMoveStepG1.Checked = false;
+                        rbMoveStepG2.Checked = false;
+                        rbMoveStepG3.Checked = false;
+                        rbMoveStepU.Checked = true;
+                        var step = new MelraLia.M_MoveStepSizePara();
+                        bool result = false;
+                        if (MelraLia.MController.GetInstance().GetMoveStep() != null)
+                        {
+                            result = MelraLia.MController.GetInstance().GetMoveStep().GetSizePara(ref step);
+                        }
+                        labJointStepSize.Visible = true;
+                        txtJointStepSize.Text = result == true ? step.JointSize.ToString("0.000") : M_MoveStep.STEP_MIN_VALUE;
+                        txtJointStepSize.ReadOnly = false;
+                        txtJointStepSize.Visible = true;
+                        // Position and pose stay hidden for external axes even in the custom
+                        // grade; their text still carries the stored sizes or the minimum value.
+                        labPositionStepSize.Visible = false;
+                        txtPositionStepSize.Text = result == true ? step.PositionSize.ToString("0.000") : M_MoveStep.STEP_MIN_VALUE;
+                        txtPositionStepSize.ReadOnly = false;
+                        txtPositionStepSize.Visible = false;
+                        labPoseStepSize.Visible = false;
+                        txtPoseStepSize.Text = result == true ? step.PoseSize.ToString("0.000") : M_MoveStep.STEP_MIN_VALUE;
+                        txtPoseStepSize.ReadOnly = false;
+                        txtPoseStepSize.Visible = false;
+                        btnStepSizeSave.Visible = true;
+                        break;
+                    default:
+                        break;
+                }
+            }
+        }
+        #endregion
+
+    }
+}

@@ -1,0 +1,77 @@
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+
+namespace Braneza.SydaDex.UI.View
+{
+    /// <summary>
+    /// 快速停机触发方式设置的子界面
+    /// </summary>
+    public partial class EmgTrigTypeSubView : UserControl
+    {
+        /// <summary>
+        /// 构造函数
+        /// </summary>
+        public EmgTrigTypeSubView()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// 读取当前选择的触发方式
+        /// </summary>
+        public Presenter.EmgTrigType GetTypeSelection()
+        {
+            // Stays None when neither radio is checked, which is the state SetType leaves behind
+            // for an unknown type.
+            Presenter.EmgTrigType trigType = Presenter.EmgTrigType.None;
+
+            if (ItpAndSydaDexRadio.Checked)
+            {
+                trigType = Presenter.EmgTrigType.SydaDexAndItp;
+            }
+            else if (OnlySydaDexRadio.Checked)
+            {
+                trigType = Presenter.EmgTrigType.SydaDex;
+            }
+            else
+            {
+                trigType = Presenter.EmgTrigType.None;
+            }
+
+            return trigType;
+        }
+
+        /// <summary>
+        /// 设置当前触发方式
+        /// </summary>
+        public void SetType(Presenter.EmgTrigType trigType)
+        {
+            // Each known type checks its radio and shows matching text in the current label, so
+            // the label reflects the last value set rather than the user's pick.
+            switch (trigType)
+            {
+                case Presenter.EmgTrigType.SydaDexAndItp:
+                    {
+                        ItpAndSydaDexRadio.Checked = true;
+                        this.curEmgTrigTypeLabel.Text = UITools.GTR("手持示教器与SydaDex");
+                    }
+                    break;
+                case Presenter.EmgTrigType.SydaDex:
+                    {
+                        OnlySydaDexRadio.Checked = true;
+                        this.curEmgTrigTypeLabel.Text = UITools.GTR("仅SydaDex");
+                    }
+                    break;
+                default:
+                    {
+                        // None or any unlisted value clears both radios and shows unknown.
+                        ItpAndSydaDexRadio.Checked = false;
+                        OnlySydaDexRadio.Checked = false;
+                        this.curEmgTrigTypeLabel.Text = UITools.GTR("未知");
+                    }
+                    break;
+            }
+        }
+    }
+
+}

@@ -1,0 +1,11 @@
+namespace Braneza.SydaDex.UI.View
+{
+    public partial class IDidentifyView : DevExpress.XtraEditors.XtraUserControl
+    {
+        public IDidentifyView()
+        {
+            // Captions are translated once here, in the language active at construction.
+            InitializeComponent();
+        }
+    }
+}

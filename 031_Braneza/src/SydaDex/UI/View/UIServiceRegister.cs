@@ -1,0 +1,14 @@
+namespace Braneza.SydaDex.UI.View
+{
+    public class UIServiceRegister
+    {
+        /// <summary>
+        /// Calling Instance() on each singleton builds it at startup.
+        /// </summary>
+        public static void RegisterUIServices()
+        {
+            DocumentControlFactory.Instance();
+            MessageBoxManager.Instance();
+        }
+    }
+}
