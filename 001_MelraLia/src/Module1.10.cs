@@ -133,7 +133,7 @@ internal partial class Module1
     /// Casts the native format enum straight to the managed one, so both enums must keep the same
     /// numeric values.
     /// </summary>
-    internal unsafe static void OnPosFormatChange(MelraLia.MPositionEvents* e, EvbevioRobUtil.PosFormat posFormat)
+    internal unsafe static void OnPosFormatChange(MelraLia.MPositionEvents* e, InoRobUtil.PosFormat posFormat)
     {
         MelraLia.MPosition mPosition = GetTarget((ud*)e);
         mPosition.OnPosFormatChange((MelraLia.MPosFormat)posFormat);

@@ -1,14 +1,14 @@
 using System;
 using SyvaTia.IBusiness;
-using Braneza.SydaDex.BLL.HardType;
+using Braneza.DralaRaLab.BLL.HardType;
 using Newtonsoft.Json;
 using SyvaTia.Business.Properties;
 using SyvaTia.Model;
 using Newtonsoft.Json.Linq;
 using SyvaTia.Common;
-using Braneza.SydaDex.DTO.Core.Hardware;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Log;
+using Braneza.DralaRaLab.DTO.Core.Hardware;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Log;
 
 
 namespace SyvaTia.Business

@@ -4,7 +4,7 @@ using System.Linq;
 using SyvaTia.IBusiness;
 using SyvaTia.Model;
 using System.Drawing;
-using Braneza.SydaDex.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.ControllerManager;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 

@@ -1,5 +1,5 @@
 using DevExpress.XtraEditors;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.DTO.Core;
 using System.Windows.Forms;
 
 namespace SyvaTia.Business

@@ -2,7 +2,7 @@ using System.Drawing;
 using SyvaTia.Model;
 using System.Windows.Forms;
 using SyvaTia.IBusiness;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.DTO.Core;
 namespace SyvaTia.Business {
     /// <summary>
     /// 网络设备

@@ -1,5 +1,5 @@
 using System;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.DTO.Core;
 
 namespace SyvaTia.Model
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.DTO.Core;
 namespace SyvaTia.Model
 {
     /// <summary>

@@ -6,8 +6,8 @@ using System.Windows.Documents;
 using JalnoNia.Interop;
 using System.Threading;
 using JalnoNia.ViewModel;
-using EvbevioFunctionDiagramControl.View;
-using EvbevioFunctionDiagramControl.Utility;
+using InoFunctionDiagramControl.View;
+using InoFunctionDiagramControl.Utility;
 namespace JalnoNia
 {
     /// <summary>

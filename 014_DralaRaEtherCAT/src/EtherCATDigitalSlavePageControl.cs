@@ -179,7 +179,7 @@ namespace DralaRa.EtherCAT
                 bool channel0 = ((preSetChannel0 >> i) & 1) == 1;
                 // Find searches child controls recursively because the buttons sit inside nested
                 // layout panels. Indexing [0] throws if no control has that name.
-                EvbevioSimpleButton btnChannel0 = this.Controls.Find("btn0" + i, true)[0] as EvbevioSimpleButton;
+                InoSimpleButton btnChannel0 = this.Controls.Find("btn0" + i, true)[0] as InoSimpleButton;
                 if (btnChannel0 == null) return;
                 if (channel0)
                 {
@@ -193,7 +193,7 @@ namespace DralaRa.EtherCAT
                 }
 
                 bool channel1 = ((preSetChannel1 >> i) & 1) == 1;
-                EvbevioSimpleButton btnChannel1 = this.Controls.Find("btn1" + i, true)[0] as EvbevioSimpleButton;
+                InoSimpleButton btnChannel1 = this.Controls.Find("btn1" + i, true)[0] as InoSimpleButton;
                 if (btnChannel1 == null) return;
                 if (channel1)
                 {
@@ -552,7 +552,7 @@ namespace DralaRa.EtherCAT
         private void radioBtnStopOutputMode_Click(object sender, EventArgs e)
         {
             if (sender == null) return;
-            var btn = sender as EvbevioRadioButton;
+            var btn = sender as InoRadioButton;
             if (btn != null)
             {
                 // Edits go straight into the slave's startup command objects, so the change is
@@ -582,7 +582,7 @@ namespace DralaRa.EtherCAT
         private void btnChannel0_Click(object sender, EventArgs e)
         {
             if (sender == null) return;
-            var btn = sender as EvbevioSimpleButton;
+            var btn = sender as InoSimpleButton;
             if (btn != null)
             {
                 // The last character of the button name is the bit number, so btn07 toggles bit 7.
@@ -613,7 +613,7 @@ namespace DralaRa.EtherCAT
         private void btnChannel1_Click(object sender, EventArgs e)
         {
             if (sender == null) return;
-            var btn = sender as EvbevioSimpleButton;
+            var btn = sender as InoSimpleButton;
             if (btn != null)
             {
                 // Same rule as channel 0: the trailing digit of btn10 to btn17 is the bit number

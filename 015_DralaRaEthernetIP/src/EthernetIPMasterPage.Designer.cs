@@ -31,12 +31,12 @@ namespace DralaRa.EthernetIP
          */
         private void InitializeComponent()
         {
-            this.TableLayoutMain = new SyvaTia.Business.EvbevioTableLayoutPanel();
-            this.groupCtrNet = new SyvaTia.Business.EvbevioGroupControl();
-            this.evbevioTableLayoutPanel1 = new SyvaTia.Business.EvbevioTableLayoutPanel();
-            this.LabelIP = new SyvaTia.Business.EvbevioLabelControl();
-            this.labelIPValue = new SyvaTia.Business.EvbevioLabelControl();
-            this.groupCtrStatus = new SyvaTia.Business.EvbevioGroupControl();
+            this.TableLayoutMain = new SyvaTia.Business.InoTableLayoutPanel();
+            this.groupCtrNet = new SyvaTia.Business.InoGroupControl();
+            this.evbevioTableLayoutPanel1 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.LabelIP = new SyvaTia.Business.InoLabelControl();
+            this.labelIPValue = new SyvaTia.Business.InoLabelControl();
+            this.groupCtrStatus = new SyvaTia.Business.InoGroupControl();
             this.gridCtrNodeStatus = new SyvaTia.Business.RenroRix();
             this.gridViewNodeStatus = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.TableLayoutMain.SuspendLayout();
@@ -185,12 +185,12 @@ namespace DralaRa.EthernetIP
 
         #endregion
 
-        private SyvaTia.Business.EvbevioTableLayoutPanel TableLayoutMain;
-        private SyvaTia.Business.EvbevioGroupControl groupCtrNet;
-        private SyvaTia.Business.EvbevioTableLayoutPanel evbevioTableLayoutPanel1;
-        private SyvaTia.Business.EvbevioLabelControl LabelIP;
-        private SyvaTia.Business.EvbevioLabelControl labelIPValue;
-        private SyvaTia.Business.EvbevioGroupControl groupCtrStatus;
+        private SyvaTia.Business.InoTableLayoutPanel TableLayoutMain;
+        private SyvaTia.Business.InoGroupControl groupCtrNet;
+        private SyvaTia.Business.InoTableLayoutPanel evbevioTableLayoutPanel1;
+        private SyvaTia.Business.InoLabelControl LabelIP;
+        private SyvaTia.Business.InoLabelControl labelIPValue;
+        private SyvaTia.Business.InoGroupControl groupCtrStatus;
         private SyvaTia.Business.RenroRix gridCtrNodeStatus;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewNodeStatus;
     }

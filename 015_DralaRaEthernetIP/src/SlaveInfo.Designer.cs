@@ -27,29 +27,29 @@ namespace DralaRa.EthernetIP
         /// </summary>
         private void InitializeComponent()
         {
-            this.evbevioGroupControl1 = new SyvaTia.Business.EvbevioGroupControl();
-            this.evbevioTableLayoutPanel1 = new SyvaTia.Business.EvbevioTableLayoutPanel();
-            this.labelType = new SyvaTia.Business.EvbevioLabelControl();
-            this.labelGroup = new SyvaTia.Business.EvbevioLabelControl();
-            this.labelVendor = new SyvaTia.Business.EvbevioLabelControl();
-            this.labelName = new SyvaTia.Business.EvbevioLabelControl();
-            this.evbevioLabelControl9 = new SyvaTia.Business.EvbevioLabelControl();
-            this.evbevioLabelControl1 = new SyvaTia.Business.EvbevioLabelControl();
-            this.evbevioLabelControl2 = new SyvaTia.Business.EvbevioLabelControl();
-            this.evbevioLabelControl3 = new SyvaTia.Business.EvbevioLabelControl();
-            this.evbevioLabelControl4 = new SyvaTia.Business.EvbevioLabelControl();
-            this.evbevioLabelControl5 = new SyvaTia.Business.EvbevioLabelControl();
-            this.evbevioLabelControl6 = new SyvaTia.Business.EvbevioLabelControl();
-            this.labelID = new SyvaTia.Business.EvbevioLabelControl();
-            this.labelVersion = new SyvaTia.Business.EvbevioLabelControl();
-            this.evbevioLabelControl12 = new SyvaTia.Business.EvbevioLabelControl();
-            this.evbevioLabelControl10 = new SyvaTia.Business.EvbevioLabelControl();
-            this.evbevioLabelControl11 = new SyvaTia.Business.EvbevioLabelControl();
-            this.evbevioLabelControl16 = new SyvaTia.Business.EvbevioLabelControl();
-            this.evbevioLabelControl15 = new SyvaTia.Business.EvbevioLabelControl();
-            this.labelDescription = new SyvaTia.Business.EvbevioLabelControl();
-            this.evbevioLabelControl14 = new SyvaTia.Business.EvbevioLabelControl();
-            this.evbevioLabelControl8 = new SyvaTia.Business.EvbevioLabelControl();
+            this.evbevioGroupControl1 = new SyvaTia.Business.InoGroupControl();
+            this.evbevioTableLayoutPanel1 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.labelType = new SyvaTia.Business.InoLabelControl();
+            this.labelGroup = new SyvaTia.Business.InoLabelControl();
+            this.labelVendor = new SyvaTia.Business.InoLabelControl();
+            this.labelName = new SyvaTia.Business.InoLabelControl();
+            this.evbevioLabelControl9 = new SyvaTia.Business.InoLabelControl();
+            this.evbevioLabelControl1 = new SyvaTia.Business.InoLabelControl();
+            this.evbevioLabelControl2 = new SyvaTia.Business.InoLabelControl();
+            this.evbevioLabelControl3 = new SyvaTia.Business.InoLabelControl();
+            this.evbevioLabelControl4 = new SyvaTia.Business.InoLabelControl();
+            this.evbevioLabelControl5 = new SyvaTia.Business.InoLabelControl();
+            this.evbevioLabelControl6 = new SyvaTia.Business.InoLabelControl();
+            this.labelID = new SyvaTia.Business.InoLabelControl();
+            this.labelVersion = new SyvaTia.Business.InoLabelControl();
+            this.evbevioLabelControl12 = new SyvaTia.Business.InoLabelControl();
+            this.evbevioLabelControl10 = new SyvaTia.Business.InoLabelControl();
+            this.evbevioLabelControl11 = new SyvaTia.Business.InoLabelControl();
+            this.evbevioLabelControl16 = new SyvaTia.Business.InoLabelControl();
+            this.evbevioLabelControl15 = new SyvaTia.Business.InoLabelControl();
+            this.labelDescription = new SyvaTia.Business.InoLabelControl();
+            this.evbevioLabelControl14 = new SyvaTia.Business.InoLabelControl();
+            this.evbevioLabelControl8 = new SyvaTia.Business.InoLabelControl();
             ((System.ComponentModel.ISupportInitialize)(this.evbevioGroupControl1)).BeginInit();
             this.evbevioGroupControl1.SuspendLayout();
             this.evbevioTableLayoutPanel1.SuspendLayout();
@@ -347,28 +347,28 @@ namespace DralaRa.EthernetIP
 
         #endregion
 
-        private SyvaTia.Business.EvbevioGroupControl evbevioGroupControl1;
-        private SyvaTia.Business.EvbevioTableLayoutPanel evbevioTableLayoutPanel1;
-        private SyvaTia.Business.EvbevioLabelControl labelType;
-        private SyvaTia.Business.EvbevioLabelControl labelGroup;
-        private SyvaTia.Business.EvbevioLabelControl labelVendor;
-        private SyvaTia.Business.EvbevioLabelControl labelName;
-        private SyvaTia.Business.EvbevioLabelControl evbevioLabelControl9;
-        private SyvaTia.Business.EvbevioLabelControl evbevioLabelControl1;
-        private SyvaTia.Business.EvbevioLabelControl evbevioLabelControl2;
-        private SyvaTia.Business.EvbevioLabelControl evbevioLabelControl3;
-        private SyvaTia.Business.EvbevioLabelControl evbevioLabelControl4;
-        private SyvaTia.Business.EvbevioLabelControl evbevioLabelControl5;
-        private SyvaTia.Business.EvbevioLabelControl evbevioLabelControl6;
-        private SyvaTia.Business.EvbevioLabelControl evbevioLabelControl8;
-        private SyvaTia.Business.EvbevioLabelControl labelID;
-        private SyvaTia.Business.EvbevioLabelControl labelVersion;
-        private SyvaTia.Business.EvbevioLabelControl labelDescription;
-        private SyvaTia.Business.EvbevioLabelControl evbevioLabelControl12;
-        private SyvaTia.Business.EvbevioLabelControl evbevioLabelControl10;
-        private SyvaTia.Business.EvbevioLabelControl evbevioLabelControl11;
-        private SyvaTia.Business.EvbevioLabelControl evbevioLabelControl16;
-        private SyvaTia.Business.EvbevioLabelControl evbevioLabelControl15;
-        private SyvaTia.Business.EvbevioLabelControl evbevioLabelControl14;
+        private SyvaTia.Business.InoGroupControl evbevioGroupControl1;
+        private SyvaTia.Business.InoTableLayoutPanel evbevioTableLayoutPanel1;
+        private SyvaTia.Business.InoLabelControl labelType;
+        private SyvaTia.Business.InoLabelControl labelGroup;
+        private SyvaTia.Business.InoLabelControl labelVendor;
+        private SyvaTia.Business.InoLabelControl labelName;
+        private SyvaTia.Business.InoLabelControl evbevioLabelControl9;
+        private SyvaTia.Business.InoLabelControl evbevioLabelControl1;
+        private SyvaTia.Business.InoLabelControl evbevioLabelControl2;
+        private SyvaTia.Business.InoLabelControl evbevioLabelControl3;
+        private SyvaTia.Business.InoLabelControl evbevioLabelControl4;
+        private SyvaTia.Business.InoLabelControl evbevioLabelControl5;
+        private SyvaTia.Business.InoLabelControl evbevioLabelControl6;
+        private SyvaTia.Business.InoLabelControl evbevioLabelControl8;
+        private SyvaTia.Business.InoLabelControl labelID;
+        private SyvaTia.Business.InoLabelControl labelVersion;
+        private SyvaTia.Business.InoLabelControl labelDescription;
+        private SyvaTia.Business.InoLabelControl evbevioLabelControl12;
+        private SyvaTia.Business.InoLabelControl evbevioLabelControl10;
+        private SyvaTia.Business.InoLabelControl evbevioLabelControl11;
+        private SyvaTia.Business.InoLabelControl evbevioLabelControl16;
+        private SyvaTia.Business.InoLabelControl evbevioLabelControl15;
+        private SyvaTia.Business.InoLabelControl evbevioLabelControl14;
     }
 }

@@ -1,6 +1,6 @@
 using System;
 using Braneza.DralaRaLab.DTO.Core.RobotDataService;
-using static Braneza.DralaRaLab.DTO.Core.RobotDataService.MelraLia;
+using MelraLia;
 
 namespace Braneza.DralaRaLab.BLL.Core
 {

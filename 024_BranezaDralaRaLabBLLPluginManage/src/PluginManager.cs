@@ -11,7 +11,7 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static InoRobProcessManager.MelraLia;
+using MelraLia;
 
 namespace Braneza.DralaRaLab.BLL.PluginManager
 {

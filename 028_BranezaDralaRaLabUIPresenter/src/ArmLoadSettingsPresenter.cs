@@ -1,7 +1,7 @@
 using System;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Log;
-using Braneza.DralaRaLab.UI.IPresenter;
+using Braneza.DralaRaLab.UI.Presenter;
 
 namespace Braneza.DralaRaLab.UI.Presenter
 {

@@ -2,8 +2,8 @@ using Braneza.DralaRaLab.DTO.Core;
 using MelraLia;
 using System;
 using System.Timers;
-using Braneza.DralaRaLab.UI.IPresenter;
-using Braneza.DralaRaLab.UI.IPresenter.RobotConfig;
+using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.UI.Presenter.RobotConfig;
 using Braneza.DralaRaLab.UI.ShowingStrategy;
 
 namespace Braneza.DralaRaLab.UI.Presenter

@@ -4,7 +4,7 @@ using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.ControllerManager.Parameters.AxisParameter;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRaLab.UI.IPresenter;
+using Braneza.DralaRaLab.UI.Presenter;
 
 namespace Braneza.DralaRaLab.UI.Presenter
 {

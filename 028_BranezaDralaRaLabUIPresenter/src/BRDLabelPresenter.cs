@@ -5,7 +5,7 @@ using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRaLab.UI.IPresenter;
+using Braneza.DralaRaLab.UI.Presenter;
 using DevExpress.XtraGrid.Views.Base;
 using DralaRa.Business.Model.Project;
 using DralaRa.EtherCAT.Model.Device;

@@ -1,6 +1,6 @@
 using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.BLL.Framework;
-using Braneza.DralaRaLab.UI.IPresenter;
+using Braneza.DralaRaLab.UI.Presenter;
 using System;
 
 namespace Braneza.DralaRaLab.UI.Presenter

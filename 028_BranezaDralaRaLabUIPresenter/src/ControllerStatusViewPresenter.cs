@@ -6,7 +6,7 @@ using System.IO;
 using System.Windows.Forms;
 
 
-using Braneza.DralaRaLab.UI.IPresenter;
+using Braneza.DralaRaLab.UI.Presenter;
 using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.DTO.Core;

@@ -3,7 +3,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
     using System;
     using Braneza.DralaRaLab.BLL.ControllerManager;
     using Braneza.DralaRaLab.BLL.Core;
-    using Braneza.DralaRaLab.UI.IPresenter;
+    using Braneza.DralaRaLab.UI.Presenter;
     using DTO.Core;
     using Braneza.DralaRaLab.BLL.Config;
     using System.Threading;

@@ -1,7 +1,7 @@
 using System;
 using Braneza.DralaRaLab.BLL.Framework;
 using Braneza.DralaRaLab.BLL.Log;
-using Braneza.DralaRaLab.UI.IPresenter;
+using Braneza.DralaRaLab.UI.Presenter;
 using Braneza.DralaRaLab.DTO.Core;
 
 namespace Braneza.DralaRaLab.UI.Presenter

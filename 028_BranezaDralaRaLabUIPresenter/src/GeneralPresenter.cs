@@ -1,5 +1,5 @@
 using Braneza.DralaRaLab.BLL.ControllerManager;
-using Braneza.DralaRaLab.UI.IPresenter;
+using Braneza.DralaRaLab.UI.Presenter;
 using System;
 using System.Data;
 

@@ -8,7 +8,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 
-using MInterpreter;
+using TelveRia;
 
 using Braneza.DralaRaLab.BLL.Core;
 

@@ -4,7 +4,7 @@ using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.BLL.Framework;
 using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.DTO.Core.ImageHelper;
-using Braneza.DralaRaLab.UI.IPresenter;
+using Braneza.DralaRaLab.UI.Presenter;
 using System;
 using System.Windows.Forms;
 

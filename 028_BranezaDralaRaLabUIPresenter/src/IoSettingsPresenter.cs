@@ -4,7 +4,7 @@ using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.BLL.Framework;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRaLab.UI.IPresenter;
+using Braneza.DralaRaLab.UI.Presenter;
 using System.IO;
 using MelraLia;
 

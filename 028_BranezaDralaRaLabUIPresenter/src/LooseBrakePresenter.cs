@@ -1,6 +1,6 @@
 using System;
 using Braneza.DralaRaLab.BLL.Core;
-using Braneza.DralaRaLab.UI.IPresenter;
+using Braneza.DralaRaLab.UI.Presenter;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 
 namespace Braneza.DralaRaLab.UI.Presenter

@@ -5,7 +5,7 @@ using DralaRa.Model;
 using DralaRa.Util;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.BLL.Core;
-using Braneza.DralaRaLab.UI.IPresenter;
+using Braneza.DralaRaLab.UI.Presenter;
 
 namespace Braneza.DralaRaLab.UI.Presenter
 {

@@ -3,7 +3,7 @@ using System.Data;
 using System.Collections.Generic;
 using System.Threading;
 
-using Braneza.DralaRaLab.UI.IPresenter;
+using Braneza.DralaRaLab.UI.Presenter;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.DTO.Core;

@@ -9,7 +9,7 @@ using Braneza.DralaRaLab.BLL.Interpreter;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.BLL.Common;
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRaLab.UI.IPresenter;
+using Braneza.DralaRaLab.UI.Presenter;
 using MelraLia;
 using Newtonsoft.Json;
 

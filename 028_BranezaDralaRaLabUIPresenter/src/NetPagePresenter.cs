@@ -3,7 +3,7 @@ using Braneza.DralaRaLab.BLL.Helper;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.BLL.Update;
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRaLab.UI.IPresenter;
+using Braneza.DralaRaLab.UI.Presenter;
 using Braneza.DralaRaLab.UI.ShowingStrategy;
 using System;
 using System.Collections.Generic;

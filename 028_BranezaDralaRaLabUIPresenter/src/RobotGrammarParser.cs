@@ -11,7 +11,7 @@ using System.Text.RegularExpressions;
 using System.Runtime.ExceptionServices;
 using Braneza.DralaRaLab.BLL.Config;
 using Braneza.DralaRaLab.BLL.EventArgs;
-using MInterpreter;
+using TelveRia;
 
 namespace Braneza.DralaRaLab.UI.Presenter
 {

@@ -1,5 +1,5 @@
 using DevExpress.Data.Filtering;
-using Braneza.DralaRaLab.UI.IPresenter;
+using Braneza.DralaRaLab.UI.Presenter;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Helper;
 using Braneza.DralaRaLab.BLL.Log;

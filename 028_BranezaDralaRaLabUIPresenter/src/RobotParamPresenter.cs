@@ -1,4 +1,4 @@
-using Braneza.DralaRaLab.UI.IPresenter;
+using Braneza.DralaRaLab.UI.Presenter;
 
 namespace Braneza.DralaRaLab.UI.Presenter
 {

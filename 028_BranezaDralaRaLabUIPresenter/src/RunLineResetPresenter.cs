@@ -3,7 +3,7 @@ using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.BLL.Log;
-using Braneza.DralaRaLab.UI.IPresenter;
+using Braneza.DralaRaLab.UI.Presenter;
 using MelraLia;
 
 namespace Braneza.DralaRaLab.UI.Presenter

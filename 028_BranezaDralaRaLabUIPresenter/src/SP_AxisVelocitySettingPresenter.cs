@@ -2,7 +2,7 @@ using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.BLL.PluginManager;
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRaLab.UI.IPresenter;
+using Braneza.DralaRaLab.UI.Presenter;
 using Braneza.DralaRaLab.UI.IView;
 using DralaRa.Util;
 using MelraLia;

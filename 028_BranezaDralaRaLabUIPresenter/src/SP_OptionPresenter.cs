@@ -8,7 +8,7 @@ using Braneza.DralaRaLab.BLL.Framework;
 using Braneza.DralaRaLab.BLL.Helper;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRaLab.UI.IPresenter;
+using Braneza.DralaRaLab.UI.Presenter;
 using DralaRa.Business;
 using DralaRa.Model;
 using DralaRa.Util;
@@ -18,7 +18,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using DralaRa.EtherCAT;
-using MInterpreter;
+using TelveRia;
 
 namespace Braneza.DralaRaLab.UI.Presenter
 {

@@ -6,7 +6,7 @@ using Braneza.DralaRaLab.BLL.Log;
 
 namespace Braneza.DralaRaLab.UI.Presenter
 {
-    public class SafetyDoorPresenter : SimpleParamPresenter<UI.IPresenter.ISafetyDoorView>
+    public class SafetyDoorPresenter : SimpleParamPresenter<UI.Presenter.ISafetyDoorView>
     {
 
         /// <summary>
@@ -24,7 +24,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             { DTOTools.GTR("暂停"), StopMachineState.Pause} 
         };
 
-        public SafetyDoorPresenter(UI.IPresenter.ISafetyDoorView view) : base(view)
+        public SafetyDoorPresenter(UI.Presenter.ISafetyDoorView view) : base(view)
         {
         }
 

@@ -8,7 +8,7 @@ using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.BLL.ICore;
 using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.BLL.Common;
-using Braneza.DralaRaLab.UI.IPresenter;
+using Braneza.DralaRaLab.UI.Presenter;
 using Braneza.DralaRaLab.BLL.EventArgs;
 using Braneza.DralaRaLab.BLL.Framework;
 using Braneza.DralaRaLab.BLL.Core;

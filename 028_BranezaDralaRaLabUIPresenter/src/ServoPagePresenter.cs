@@ -1,6 +1,6 @@
 using Braneza.DralaRaLab.BLL.Update;
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRaLab.UI.IPresenter;
+using Braneza.DralaRaLab.UI.Presenter;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -7,7 +7,7 @@ using Braneza.DralaRaLab.BLL.EventArgs;
 using Braneza.DralaRaLab.BLL.Framework;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRaLab.UI.IPresenter;
+using Braneza.DralaRaLab.UI.Presenter;
 using MelraLia;
 
 namespace Braneza.DralaRaLab.UI.Presenter

@@ -14,7 +14,7 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
-using static DataServiceManage.MelraLia;
+using MelraLia;
 using System.Windows.Forms;
 using Braneza.DralaRaLab.BLL.Framework;
 using Braneza.DralaRaLab.UI.View;

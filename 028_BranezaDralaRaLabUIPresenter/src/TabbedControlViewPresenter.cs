@@ -6,7 +6,7 @@ using Braneza.DralaRaLab.BLL.Framework;
 using Braneza.DralaRaLab.BLL.Helper;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRaLab.UI.IPresenter;
+using Braneza.DralaRaLab.UI.Presenter;
 using MelraLia;
 using System;
 using System.Collections.Generic;

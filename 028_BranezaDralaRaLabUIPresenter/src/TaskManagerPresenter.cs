@@ -1,10 +1,10 @@
 using log4net;
-using static MelraLia;
+using MelraLia;
 using System;
 using System.Data;
 using System.Threading.Tasks;
 using Braneza.DralaRaLab.BLL.EventArgs;
-using Braneza.DralaRaLab.UI.IPresenter;
+using Braneza.DralaRaLab.UI.Presenter;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.BLL.Log;

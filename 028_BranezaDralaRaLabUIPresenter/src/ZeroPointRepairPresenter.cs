@@ -2,7 +2,7 @@ using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.BLL.Helper;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRaLab.UI.IPresenter;
+using Braneza.DralaRaLab.UI.Presenter;
 using MelraLia;
 using System;
 using System.Collections.Generic;

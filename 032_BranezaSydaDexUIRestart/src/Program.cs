@@ -2,7 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Threading;
 
-namespace Braneza.SydaDex.UI.Restart
+namespace Braneza.DralaRaLab.UI.Restart
 {
     class Program
     {

@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-using EvbevioRobUtil;
+using InoRobUtil;
 namespace MelraLia
 {
     /// <summary>
@@ -1257,7 +1257,7 @@ namespace MelraLia
         /// <summary>
         /// 清除机器人所有属性
         /// </summary>
-        public int MClearEvbevioRobShopCFG()
+        public int MClearInoRobShopCFG()
         {
             int nErr = TConvertFunc.ToCSharpFunc_hox(s_pDataSrv);
             return nErr;

@@ -1,4 +1,4 @@
-using EvbevioRobUtil;
+using InoRobUtil;
 
 namespace MelraLia
 {

@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using EvbevioFunctionDiagramControl.View;
+using InoFunctionDiagramControl.View;
 using JalnoNia.Interop;
-using EvbevioFunctionDiagramControl.Interface;
+using InoFunctionDiagramControl.Interface;
 using System.Windows.Threading;
 using System.Collections.ObjectModel;
 

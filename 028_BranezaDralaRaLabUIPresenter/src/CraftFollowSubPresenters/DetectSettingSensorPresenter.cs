@@ -5,7 +5,7 @@ using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.DTO.Core.ImageHelper;
-using Braneza.DralaRaLab.UI.IPresenter;
+using Braneza.DralaRaLab.UI.Presenter;
 using Braneza.DralaRaLab.UI.Presenter.CraftFollowSubViews;
 using DralaRa.Util.DataServiceManage;
 

@@ -11,7 +11,7 @@ using Braneza.DralaRaLab.BLL.PluginManager;
 using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.DTO.InoDT.DralaRa.Arguments;
 using Braneza.DralaRaLab.DTO.InoDT.Plugin;
-using Braneza.DralaRaLab.UI.IPresenter;
+using Braneza.DralaRaLab.UI.Presenter;
 using Braneza.DralaRaLab.UI.Presenter.CraftFollowSubViews;
 using DralaRa.Util.DataServiceManage;
 

@@ -17,7 +17,7 @@ using Braneza.DralaRaLab.BLL.Common;
 using Braneza.DralaRaLab.DTO.Core.Common;
 using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.BLL.Interpreter;
-using MInterpreter;
+using TelveRia;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DralaRa.EtherCAT;

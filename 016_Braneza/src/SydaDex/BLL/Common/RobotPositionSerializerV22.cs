@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using MelraLia;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.BLL.Helper;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.BLL.Helper;
+using Braneza.DralaRaLab.DTO.Core;
 
-namespace Braneza.SydaDex.BLL.Common
+namespace Braneza.DralaRaLab.BLL.Common
 {
 	/// <summary>
 	/// Reads and writes Cartesian point lines ("P[n] = ..." or "LP[n] = ..."): six position values,

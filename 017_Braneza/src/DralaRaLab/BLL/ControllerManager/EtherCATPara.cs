@@ -1,5 +1,5 @@
 using MelraLia;
-using MInterpreter;
+using TelveRia;
 using System;
 
 namespace Braneza.DralaRaLab.BLL.ControllerManager

@@ -1,4 +1,4 @@
-using MInterpreter;
+using TelveRia;
 using MelraLia;
 
 namespace Braneza.DralaRaLab.BLL.ControllerManager

@@ -4,7 +4,7 @@ using System.Data;
 using System.Linq;
 using Braneza.DralaRaLab.BLL.Interpreter;
 using Braneza.DralaRaLab.BLL.Log;
-using static MInterpreter.TelveRia;
+using TelveRia;
 using Braneza.DralaRaLab.DTO.Core;
 
 namespace Braneza.DralaRaLab.BLL.ControllerManager

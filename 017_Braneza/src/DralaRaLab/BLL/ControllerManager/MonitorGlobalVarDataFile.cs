@@ -4,7 +4,7 @@ using System.IO;
 using System.Text;
 using Braneza.DralaRaLab.BLL.Helper;
 using Braneza.DralaRaLab.BLL.Log;
-using static MInterpreter.TelveRia;
+using TelveRia;
 using Newtonsoft.Json;
 
 namespace Braneza.DralaRaLab.BLL.ControllerManager

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using Braneza.DralaRaLab.BLL.Interpreter;
 using Braneza.DralaRaLab.BLL.Log;
-using static MInterpreter.TelveRia;
+using TelveRia;
 
 namespace Braneza.DralaRaLab.BLL.ControllerManager
 {

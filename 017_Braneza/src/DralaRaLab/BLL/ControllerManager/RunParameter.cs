@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Braneza.DralaRaLab.BLL.Core;
-using static MelraLia.MelraLia;
+using MelraLia;
 
 namespace Braneza.DralaRaLab.BLL.ControllerManager
 {

@@ -1,12 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.BLL.Log;
-using MelraLia = Braneza.SydaDex.FusionLib.IRServiceEntity;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Log;
 
-namespace Braneza.SydaDex.BLL.ControllerManager
+namespace Braneza.DralaRaLab.BLL.ControllerManager
 {
     /// <summary>
     /// Absolute zero-point values per joint; the robot type chooses which creator builds, reads and

@@ -1,13 +1,13 @@
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.DTO.Core;
 using MelraLia;
 using System;
 using System.Collections.Generic;
-using static Braneza.SydaDex.DTO.Core.ParameterRangeHelper;
-using static Braneza.SydaDex.DTO.Core.DTOTools;
+using static Braneza.DralaRaLab.DTO.Core.ParameterRangeHelper;
+using static Braneza.DralaRaLab.DTO.Core.DTOTools;
 
-namespace Braneza.SydaDex.BLL.ControllerManager
+namespace Braneza.DralaRaLab.BLL.ControllerManager
 {
     /// <summary>
     /// Forward and backward soft travel limits for each joint. SCARA arms have four joints and

@@ -3,7 +3,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Text;
 
-namespace Braneza.SydaDex.BLL.ControllerManager
+namespace Braneza.DralaRaLab.BLL.ControllerManager
 {
     /// <summary>
     /// 采样配置

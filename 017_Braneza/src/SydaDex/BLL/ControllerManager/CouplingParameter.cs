@@ -1,8 +1,8 @@
-using Braneza.SydaDex.BLL.Core;
+using Braneza.DralaRaLab.BLL.Core;
 using MelraLia;
 using System.Collections.Generic;
 
-namespace Braneza.SydaDex.BLL.ControllerManager
+namespace Braneza.DralaRaLab.BLL.ControllerManager
 {
     /// <summary>
     /// 耦合参数

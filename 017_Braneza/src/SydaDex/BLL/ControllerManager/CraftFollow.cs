@@ -3,16 +3,16 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
-using Braneza.SydaDex.BLL.Config;
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.BLL.Config;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.DTO.Core;
 using System.Data;
 using System.Threading;
 using System.Text;
-using Braneza.SydaDex.BLL.Helper;
+using Braneza.DralaRaLab.BLL.Helper;
 
-namespace Braneza.SydaDex.BLL.ControllerManager
+namespace Braneza.DralaRaLab.BLL.ControllerManager
 {
     /// <summary>
     /// 跟随工艺(传送带功能)

@@ -1,4 +1,4 @@
-namespace Braneza.SydaDex.BLL.ControllerManager
+namespace Braneza.DralaRaLab.BLL.ControllerManager
 {    
     /// <summary>
     /// EIP读写地址分配配置

@@ -1,9 +1,9 @@
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.BLL.Log;
-using MInterpreter;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Log;
+using TelveRia;
 using System.Collections.Generic;
 
-namespace Braneza.SydaDex.BLL.ControllerManager
+namespace Braneza.DralaRaLab.BLL.ControllerManager
 {
     /// <summary>
     /// 总线内存管理

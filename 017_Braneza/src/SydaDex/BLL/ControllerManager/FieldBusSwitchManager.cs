@@ -1,7 +1,7 @@
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.BLL.Helper;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Helper;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.DTO.Core;
 using MelraLia;
 using Newtonsoft.Json;
 using System;
@@ -11,7 +11,7 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 
-namespace Braneza.SydaDex.BLL.ControllerManager
+namespace Braneza.DralaRaLab.BLL.ControllerManager
 {
     /// <summary>
     /// 总线开关管理器，用于管理总线配置功能与控制器的通讯操作。

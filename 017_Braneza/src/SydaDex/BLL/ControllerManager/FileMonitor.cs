@@ -5,15 +5,15 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
-using Braneza.SydaDex.BLL.Log;
+using Braneza.DralaRaLab.BLL.Log;
 using MelraLia;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.BLL.Helper;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.BLL.Helper;
 using System.Collections.Generic;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
-namespace Braneza.SydaDex.BLL.ControllerManager
+namespace Braneza.DralaRaLab.BLL.ControllerManager
 {
 	/*********************** Flow Chart ***********************
 	 * A. Polling: Get docu flag. If flag == true -> GO TO B

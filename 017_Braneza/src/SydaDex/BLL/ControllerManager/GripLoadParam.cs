@@ -6,12 +6,12 @@ using Newtonsoft.Json;
 
 using MelraLia;
 
-using Braneza.SydaDex.BLL.Helper;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.BLL.Core;
+using Braneza.DralaRaLab.BLL.Helper;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.BLL.Core;
 
-namespace Braneza.SydaDex.BLL.ControllerManager
+namespace Braneza.DralaRaLab.BLL.ControllerManager
 {
     /// <summary>
     /// 夹持负载参数
@@ -139,7 +139,7 @@ namespace Braneza.SydaDex.BLL.ControllerManager
         {
             SaveData(true);
             // The saved message is logged even if the save failed.
-            Braneza.SydaDex.BLL.Log.Logger.PrintTranslatedMessage("夹持负载参数已保存到本地工程路径");
+            Braneza.DralaRaLab.BLL.Log.Logger.PrintTranslatedMessage("夹持负载参数已保存到本地工程路径");
 
             Synchronized = false;
 
@@ -148,7 +148,7 @@ namespace Braneza.SydaDex.BLL.ControllerManager
                 return;
             }
 
-            if (!Braneza.SydaDex.BLL.Log.Logger.ShowYesNoModal(DTOTools.GTR("已保存到了本地，是否同步夹持负载参数到控制器？"), DTOTools.GTR("提示")))
+            if (!Braneza.DralaRaLab.BLL.Log.Logger.ShowYesNoModal(DTOTools.GTR("已保存到了本地，是否同步夹持负载参数到控制器？"), DTOTools.GTR("提示")))
             {
                 return;
             }
@@ -161,7 +161,7 @@ namespace Braneza.SydaDex.BLL.ControllerManager
 
             if (rcName != activeName)
             {
-                Braneza.SydaDex.BLL.Log.Logger.PrintTranslatedWarning("本地工程与控制器当前使用工程不一致，同步夹持负载参数无效，请先同步整个工程");
+                Braneza.DralaRaLab.BLL.Log.Logger.PrintTranslatedWarning("本地工程与控制器当前使用工程不一致，同步夹持负载参数无效，请先同步整个工程");
                 return;
             }
 

@@ -1,11 +1,11 @@
 using System.Data;
 
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.DTO.Core;
 
 using MelraLia;
-using Braneza.SydaDex.BLL.Helper;
+using Braneza.DralaRaLab.BLL.Helper;
 
-namespace Braneza.SydaDex.BLL.ControllerManager
+namespace Braneza.DralaRaLab.BLL.ControllerManager
 {
 
     /// <summary>

@@ -1,8 +1,8 @@
 using System.Collections;
 using System.Collections.Generic;
-using Braneza.SydaDex.BLL.Core;
+using Braneza.DralaRaLab.BLL.Core;
 
-namespace Braneza.SydaDex.BLL.ControllerManager
+namespace Braneza.DralaRaLab.BLL.ControllerManager
 {
     /// <summary>
     /// 业务处理接口

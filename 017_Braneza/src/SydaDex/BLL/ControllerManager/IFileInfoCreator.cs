@@ -1,10 +1,10 @@
-namespace Braneza.SydaDex.BLL.ControllerManager
+namespace Braneza.DralaRaLab.BLL.ControllerManager
 {
     public interface IFileInfoCreator
     {
         /// <summary>
         /// fileInfo is optional and defaults to null.
         /// </summary>
-        string Create(Braneza.SydaDex.DTO.Core.FileInfo fileInfo =null);
+        string Create(Braneza.DralaRaLab.DTO.Core.FileInfo fileInfo =null);
     }
 }

@@ -1,11 +1,10 @@
 using System;
 using System.Collections.Generic;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.BLL.Log;
-using MelraLia = Braneza.SydaDex.FusionLib.IRServiceEntity;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Log;
 
-namespace Braneza.SydaDex.BLL.ControllerManager
+namespace Braneza.DralaRaLab.BLL.ControllerManager
 {
     /// <summary>
     /// 干涉区设定参数，包含8个干涉区设定参数

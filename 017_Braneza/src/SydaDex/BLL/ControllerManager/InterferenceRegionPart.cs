@@ -1,7 +1,6 @@
-using Braneza.SydaDex.BLL.Log;
-using MelraLia = Braneza.SydaDex.FusionLib.IRServiceEntity;
+using Braneza.DralaRaLab.BLL.Log;
 
-namespace Braneza.SydaDex.BLL.ControllerManager
+namespace Braneza.DralaRaLab.BLL.ControllerManager
 {
     /// <summary>
     /// 干涉区设定参数的其中一个干涉区

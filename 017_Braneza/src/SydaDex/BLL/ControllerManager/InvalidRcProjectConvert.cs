@@ -1,6 +1,6 @@
-using Braneza.SydaDex.BLL.Log;
+using Braneza.DralaRaLab.BLL.Log;
 
-namespace Braneza.SydaDex.BLL.ControllerManager
+namespace Braneza.DralaRaLab.BLL.ControllerManager
 {
 	// 无效工程转换类
     public class InvalidRcProjectConvert : IRcProjectConvert

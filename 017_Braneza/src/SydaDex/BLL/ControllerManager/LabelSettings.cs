@@ -1,9 +1,9 @@
-using Braneza.SydaDex.BLL.Config;
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.BLL.Framework;
-using Braneza.SydaDex.BLL.Helper;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.BLL.Config;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Framework;
+using Braneza.DralaRaLab.BLL.Helper;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.DTO.Core;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -11,9 +11,9 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Text;
-using static Braneza.SydaDex.BLL.Common.CommonType.GeneralType;
+using static Braneza.DralaRaLab.BLL.Common.CommonType.GeneralType;
 
-namespace Braneza.SydaDex.BLL.ControllerManager
+namespace Braneza.DralaRaLab.BLL.ControllerManager
 {
     /// <summary>
     /// 工程标签实现类

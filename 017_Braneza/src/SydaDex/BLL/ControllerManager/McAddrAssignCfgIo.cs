@@ -1,4 +1,4 @@
-namespace Braneza.SydaDex.BLL.ControllerManager
+namespace Braneza.DralaRaLab.BLL.ControllerManager
 {
     /// <summary>
     /// MC读写寄存器地址分配配置

@@ -1,4 +1,4 @@
-namespace Braneza.SydaDex.BLL.ControllerManager
+namespace Braneza.DralaRaLab.BLL.ControllerManager
 {
     /// <summary>
     /// Default sizes, address bounds and limits for I/O areas. Sizes count from MinimumSize 1 to

@@ -1,10 +1,10 @@
 using System.Collections.Generic;
-using Braneza.SydaDex.BLL;
-using Braneza.SydaDex.BLL.Framework;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.BLL;
+using Braneza.DralaRaLab.BLL.Framework;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.DTO.Core;
 
-namespace Braneza.SydaDex.BLL.ControllerManager
+namespace Braneza.DralaRaLab.BLL.ControllerManager
 {
     /// <summary>
     /// Context menu for a multi-task node: offers switching between static and dynamic task types,

@@ -1,11 +1,11 @@
-namespace Braneza.SydaDex.BLL.ControllerManager
+namespace Braneza.DralaRaLab.BLL.ControllerManager
 {
-    using Braneza.SydaDex.BLL.Common;
-    using Braneza.SydaDex.BLL.Config;
-    using Braneza.SydaDex.BLL.Core;
-    using Braneza.SydaDex.BLL.Framework;
-    using Braneza.SydaDex.BLL.Log;
-    using Braneza.SydaDex.DTO.Core;
+    using Braneza.DralaRaLab.BLL.Common;
+    using Braneza.DralaRaLab.BLL.Config;
+    using Braneza.DralaRaLab.BLL.Core;
+    using Braneza.DralaRaLab.BLL.Framework;
+    using Braneza.DralaRaLab.BLL.Log;
+    using Braneza.DralaRaLab.DTO.Core;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Linq;
     using System;

@@ -1,14 +1,14 @@
-using Braneza.SydaDex.BLL.Helper;
-using Braneza.SydaDex.BLL.Interpreter;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.BLL.Log;
+using Braneza.DralaRaLab.BLL.Helper;
+using Braneza.DralaRaLab.BLL.Interpreter;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.BLL.Log;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.IO;
 
-namespace Braneza.SydaDex.BLL.ControllerManager
+namespace Braneza.DralaRaLab.BLL.ControllerManager
 {
     /// <summary>
     /// Singleton holding the parameter ranges of one robot model, read from a JSON file named after

@@ -1,11 +1,11 @@
 using System.Collections.Generic;
-using Braneza.SydaDex.BLL;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.BLL.Framework;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.BLL.Common;
+using Braneza.DralaRaLab.BLL;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.BLL.Framework;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.BLL.Common;
 
-namespace Braneza.SydaDex.BLL.ControllerManager
+namespace Braneza.DralaRaLab.BLL.ControllerManager
 {
     /// <summary>
     /// Menu for the global position-point node: new, load from a local file, and load from the

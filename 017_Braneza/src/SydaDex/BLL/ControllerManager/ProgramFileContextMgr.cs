@@ -1,10 +1,10 @@
-using Braneza.SydaDex.BLL.Framework;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.BLL.Framework;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.DTO.Core;
 using System;
 using System.Collections.Generic;
 
-namespace Braneza.SydaDex.BLL.ControllerManager
+namespace Braneza.DralaRaLab.BLL.ControllerManager
 {
     /// <summary>
     /// Builds the right-click menu for a program file node; which entries appear depends on run or

@@ -4,13 +4,13 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
-using Braneza.SydaDex.BLL.Framework;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.BLL.Framework;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.DTO.Core;
 
 #endregion
 
-namespace Braneza.SydaDex.BLL.ControllerManager;
+namespace Braneza.DralaRaLab.BLL.ControllerManager;
 
 /// <summary>
 /// Context menu for one RcProject node. Every entry and every executor are built around the project

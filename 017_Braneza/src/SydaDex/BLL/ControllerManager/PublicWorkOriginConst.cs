@@ -1,9 +1,8 @@
 using System;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.BLL.Log;
-using MelraLia = Braneza.SydaDex.FusionLib.IRServiceEntity;
-namespace Braneza.SydaDex.BLL.ControllerManager
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Log;
+namespace Braneza.DralaRaLab.BLL.ControllerManager
 {
     /// <summary>
     /// 公用工作原点配置 常量

@@ -1,4 +1,4 @@
-namespace Braneza.SydaDex.BLL.ControllerManager
+namespace Braneza.DralaRaLab.BLL.ControllerManager
 {
     /// <summary>
     /// 返回状态值定义，包含SMEMORY库及其它返回相关状态值

@@ -1,10 +1,10 @@
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.DTO.Core;
 using MelraLia;
 using System;
 using System.Collections.Generic;
 
-namespace Braneza.SydaDex.BLL.ControllerManager
+namespace Braneza.DralaRaLab.BLL.ControllerManager
 {
     /// <summary>
     /// Maps the two SCARA coupling values, J3 numerator and J4 denominator, between the parameter

@@ -1,11 +1,11 @@
-using Braneza.SydaDex.BLL.Common;
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.BLL.Framework;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.BLL.Common;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Framework;
+using Braneza.DralaRaLab.DTO.Core;
 using System;
 using System.Collections.Generic;
 
-namespace Braneza.SydaDex.BLL.ControllerManager
+namespace Braneza.DralaRaLab.BLL.ControllerManager
 {
     /// <summary>
     /// Builds the SCARA motion settings as one flat list of 20 entries, fills it from controller

@@ -1,11 +1,11 @@
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.DTO.Core;
 using MelraLia;
 using System.Data;
-using Parameter = Braneza.SydaDex.DTO.Core.Parameter;
+using Parameter = Braneza.DralaRaLab.DTO.Core.Parameter;
 
 using System.Collections.Generic;
 
-namespace Braneza.SydaDex.BLL.ControllerManager
+namespace Braneza.DralaRaLab.BLL.ControllerManager
 {
     /// <summary>
     /// 坐标系标定功能使用的数据类

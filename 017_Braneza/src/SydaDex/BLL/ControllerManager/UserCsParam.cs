@@ -6,14 +6,14 @@ using Newtonsoft.Json;
 
 using MelraLia;
 
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.BLL.Helper;
-using Braneza.SydaDex.BLL.Interpreter;
-using Braneza.SydaDex.BLL.Config;
-using Braneza.SydaDex.BLL.Core;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.BLL.Helper;
+using Braneza.DralaRaLab.BLL.Interpreter;
+using Braneza.DralaRaLab.BLL.Config;
+using Braneza.DralaRaLab.BLL.Core;
 
-namespace Braneza.SydaDex.BLL.ControllerManager
+namespace Braneza.DralaRaLab.BLL.ControllerManager
 {
     /// <summary>
     /// 基坐标参数
@@ -185,7 +185,7 @@ namespace Braneza.SydaDex.BLL.ControllerManager
         {
             SaveData();
             // The message is logged even when SaveData returned false.
-            Braneza.SydaDex.BLL.Log.Logger.PrintTranslatedMessage("用户参数已保存到本地工程路径");
+            Braneza.DralaRaLab.BLL.Log.Logger.PrintTranslatedMessage("用户参数已保存到本地工程路径");
 
             Synchronized = false;
 
@@ -194,7 +194,7 @@ namespace Braneza.SydaDex.BLL.ControllerManager
                 return;
             }
 
-            if (!Braneza.SydaDex.BLL.Log.Logger.ShowYesNoModal(DTOTools.GTR("已保存到了本地，是否同步用户参数到控制器？"), DTOTools.GTR("提示")))
+            if (!Braneza.DralaRaLab.BLL.Log.Logger.ShowYesNoModal(DTOTools.GTR("已保存到了本地，是否同步用户参数到控制器？"), DTOTools.GTR("提示")))
             {
                 return;
             }
@@ -207,7 +207,7 @@ namespace Braneza.SydaDex.BLL.ControllerManager
 
             if (rcName != activeName)
             {
-                Braneza.SydaDex.BLL.Log.Logger.PrintTranslatedWarning("本地工程与控制器当前使用工程不一致，同步用户参数无效，请先同步整个工程");
+                Braneza.DralaRaLab.BLL.Log.Logger.PrintTranslatedWarning("本地工程与控制器当前使用工程不一致，同步用户参数无效，请先同步整个工程");
                 return;
             }
 

@@ -1,9 +1,9 @@
 using MelraLia;
 using System.Collections.Generic;
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.DTO.Core;
 
-namespace Braneza.SydaDex.BLL.ControllerManager
+namespace Braneza.DralaRaLab.BLL.ControllerManager
 {
     /// <summary>
     /// Parameter set for the user permission level, one entry per supported robot type.

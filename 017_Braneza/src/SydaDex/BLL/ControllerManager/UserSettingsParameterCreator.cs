@@ -1,9 +1,9 @@
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.DTO.Core;
 using MelraLia;
 using System.Collections.Generic;
-using static Braneza.SydaDex.DTO.Core.DTOTools;
+using static Braneza.DralaRaLab.DTO.Core.DTOTools;
 
-namespace Braneza.SydaDex.BLL.ControllerManager
+namespace Braneza.DralaRaLab.BLL.ControllerManager
 {
     /// <summary>
     /// Builds the permission-level list, which holds a single discrete entry.

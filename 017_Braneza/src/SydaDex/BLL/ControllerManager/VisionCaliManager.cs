@@ -5,16 +5,16 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using Braneza.SydaDex.BLL.Config;
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.BLL.Helper;
-using Braneza.SydaDex.BLL.Interpreter;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.BLL.Config;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.BLL.Helper;
+using Braneza.DralaRaLab.BLL.Interpreter;
+using Braneza.DralaRaLab.DTO.Core;
 using MelraLia;
 using Newtonsoft.Json;
 
-namespace Braneza.SydaDex.BLL.ControllerManager
+namespace Braneza.DralaRaLab.BLL.ControllerManager
 {
     /// <summary>
     /// 视觉参数管理器

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace Braneza.SydaDex.BLL.Helper
+namespace Braneza.DralaRaLab.BLL.Helper
 {
     /// <summary>
     /// Helpers that read values from cell lists. The sequential Get* methods consume cells from the

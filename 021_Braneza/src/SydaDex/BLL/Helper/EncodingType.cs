@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Text;
 
-namespace Braneza.SydaDex.BLL.Helper
+namespace Braneza.DralaRaLab.BLL.Helper
 {
     /// <summary>
     /// 用于检测流的编码格式

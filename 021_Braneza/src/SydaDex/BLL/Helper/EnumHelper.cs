@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 
-namespace Braneza.SydaDex.BLL.Helper
+namespace Braneza.DralaRaLab.BLL.Helper
 {
     /// <summary>
     /// 枚举帮助类

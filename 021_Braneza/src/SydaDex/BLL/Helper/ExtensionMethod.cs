@@ -1,7 +1,7 @@
 using System;
 using System.Text;
 
-namespace Braneza.SydaDex.BLL.Helper
+namespace Braneza.DralaRaLab.BLL.Helper
 {
     /// <summary>
     /// 扩展方法

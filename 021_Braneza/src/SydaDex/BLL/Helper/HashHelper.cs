@@ -2,7 +2,7 @@ using System;
 using System.Security.Cryptography;
 using System.Text;
 
-namespace Braneza.SydaDex.BLL.Helper
+namespace Braneza.DralaRaLab.BLL.Helper
 {
     /// <summary>
     /// 摘要 哈希计算

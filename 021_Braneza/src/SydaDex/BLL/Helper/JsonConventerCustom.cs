@@ -2,7 +2,7 @@ using Newtonsoft.Json;
 using System;
 using System.Globalization;
 
-namespace Braneza.SydaDex.BLL.Helper
+namespace Braneza.DralaRaLab.BLL.Helper
 {
     /// <summary>
     /// Json转换器

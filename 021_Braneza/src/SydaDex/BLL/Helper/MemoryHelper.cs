@@ -4,7 +4,7 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
 
-namespace Braneza.SydaDex.BLL.Helper
+namespace Braneza.DralaRaLab.BLL.Helper
 {
     /// <summary>
     /// 内存处理

@@ -1,4 +1,4 @@
-namespace Braneza.SydaDex.BLL.Helper
+namespace Braneza.DralaRaLab.BLL.Helper
 {
     public enum RobotBodyType2
     {

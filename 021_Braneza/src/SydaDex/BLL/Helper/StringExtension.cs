@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 
-namespace Braneza.SydaDex.BLL.Helper
+namespace Braneza.DralaRaLab.BLL.Helper
 {
     /// <summary>
     /// Each method returns "" for a null or empty input. The checks use Contains, not a prefix

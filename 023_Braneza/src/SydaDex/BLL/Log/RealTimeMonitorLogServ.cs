@@ -1,4 +1,4 @@
-using Braneza.SydaDex.BLL.Framework;
+using Braneza.DralaRaLab.BLL.Framework;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -6,7 +6,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading;
 
-namespace Braneza.SydaDex.BLL.Log
+namespace Braneza.DralaRaLab.BLL.Log
 {
     /// <summary>
     /// 示教实时监控日志服务

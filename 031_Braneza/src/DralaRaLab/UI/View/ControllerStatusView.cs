@@ -539,16 +539,16 @@ namespace Braneza.DralaRaLab.UI.View
 
         #region 组件设计器生成的代码
 
-        private EvbevioTextEdit textEditFileTime;
-        private EvbevioLabelControl labelControlTime;
-        private EvbevioSimpleButton simpleButtonOpenDir;
-        private EvbevioLabelControl labelControlDirPath;
-        private EvbevioTextEdit textEditDirPath;
+        private InoTextEdit textEditFileTime;
+        private InoLabelControl labelControlTime;
+        private InoSimpleButton simpleButtonOpenDir;
+        private InoLabelControl labelControlDirPath;
+        private InoTextEdit textEditDirPath;
         private System.Windows.Forms.Panel panelBelow;
-        private EvbevioTreeList treeList;
+        private InoTreeList treeList;
         private DevExpress.XtraEditors.SplitterControl splitterControl;
         private System.Windows.Forms.Panel panelMain;
-        private EvbevioTableLayoutPanel evbevioTableLayoutPanel1;
+        private InoTableLayoutPanel evbevioTableLayoutPanel1;
 
         private System.ComponentModel.IContainer components = null;
 
@@ -567,16 +567,16 @@ namespace Braneza.DralaRaLab.UI.View
 
         private void InitializeComponent()
         {
-            this.textEditDirPath = new EvbevioTextEdit();
-            this.textEditFileTime = new EvbevioTextEdit();
-            this.labelControlTime = new EvbevioLabelControl();
-            this.simpleButtonOpenDir = new EvbevioSimpleButton();
-            this.labelControlDirPath = new EvbevioLabelControl();
+            this.textEditDirPath = new InoTextEdit();
+            this.textEditFileTime = new InoTextEdit();
+            this.labelControlTime = new InoLabelControl();
+            this.simpleButtonOpenDir = new InoSimpleButton();
+            this.labelControlDirPath = new InoLabelControl();
             this.panelBelow = new System.Windows.Forms.Panel();
             this.panelMain = new System.Windows.Forms.Panel();
             this.splitterControl = new DevExpress.XtraEditors.SplitterControl();
-            this.treeList = new EvbevioTreeList();
-            this.evbevioTableLayoutPanel1 = new EvbevioTableLayoutPanel();
+            this.treeList = new InoTreeList();
+            this.evbevioTableLayoutPanel1 = new InoTableLayoutPanel();
             ((System.ComponentModel.ISupportInitialize)(this.textEditDirPath.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.textEditFileTime.Properties)).BeginInit();
             this.panelBelow.SuspendLayout();

@@ -1,5 +1,5 @@
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRaLab.UI.IPresenter;
+using Braneza.DralaRaLab.UI.Presenter;
 using Braneza.DralaRaLab.UI.Presenter.SubPresenters;
 using Braneza.DralaRaLab.UI.Presenter;
 using MelraLia;

@@ -26,7 +26,7 @@ using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.UI.Presenter;
 using Braneza.DralaRaLab.UI.View.Properties;
 using MelraLia;
-using MInterpreter;
+using TelveRia;
 using ScintillaNET.FindReplaceDialog;
 using System;
 using System.Drawing;

@@ -33,8 +33,8 @@ namespace Braneza.DralaRaLab.UI.View
         HistoricalAlarmPresenter _presenter;
         private RenroRix gridControlAlarm;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewAlarm;
-        private EvbevioComboBoxEdit comboBoxFile;
-        private EvbevioTableLayoutPanel evbevioTableLayoutPanel1;
+        private InoComboBoxEdit comboBoxFile;
+        private InoTableLayoutPanel evbevioTableLayoutPanel1;
         private System.ComponentModel.IContainer components = null;
         public SystemDiagnoseFileInfo SystempDiagnoseHisFile { get; set; }
 
@@ -258,8 +258,8 @@ namespace Braneza.DralaRaLab.UI.View
         {
             this.gridControlAlarm = new RenroRix();
             this.gridViewAlarm = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.comboBoxFile = new EvbevioComboBoxEdit();
-            this.evbevioTableLayoutPanel1 = new EvbevioTableLayoutPanel();
+            this.comboBoxFile = new InoComboBoxEdit();
+            this.evbevioTableLayoutPanel1 = new InoTableLayoutPanel();
             ((System.ComponentModel.ISupportInitialize)(this.gridControlAlarm)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridViewAlarm)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.comboBoxFile.Properties)).BeginInit();

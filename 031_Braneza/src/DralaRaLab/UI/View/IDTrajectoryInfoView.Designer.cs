@@ -29,21 +29,21 @@ namespace Braneza.DralaRaLab.UI.View
         private void InitializeComponent()
         {
             this.JPosPage1P1 = new Braneza.DralaRaLab.UI.View.Components.JPosBodyLabelTwoRows();
-            this.panelIDTrajectoryInfo = new Braneza.DralaRaLab.UI.View.Components.EvbevioTableLayoutPanel();
-            this.groupIDBtnTips = new Braneza.DralaRaLab.Controls.EvbevioGroupControl();
-            this.evbevioTableLayoutPanel9 = new Braneza.DralaRaLab.UI.View.Components.EvbevioTableLayoutPanel();
-            this.labelPage1BtnTips = new Braneza.DralaRaLab.Controls.EvbevioLabelControl();
-            this.btnIDReCalibrate = new Braneza.DralaRaLab.Controls.EvbevioSimpleButton();
-            this.groupIDTrajectoryInfo = new Braneza.DralaRaLab.Controls.EvbevioGroupControl();
-            this.evbevioTableLayoutPanel5 = new Braneza.DralaRaLab.UI.View.Components.EvbevioTableLayoutPanel();
+            this.panelIDTrajectoryInfo = new Braneza.DralaRaLab.UI.View.Components.InoTableLayoutPanel();
+            this.groupIDBtnTips = new Braneza.DralaRaLab.Controls.InoGroupControl();
+            this.evbevioTableLayoutPanel9 = new Braneza.DralaRaLab.UI.View.Components.InoTableLayoutPanel();
+            this.labelPage1BtnTips = new Braneza.DralaRaLab.Controls.InoLabelControl();
+            this.btnIDReCalibrate = new Braneza.DralaRaLab.Controls.InoSimpleButton();
+            this.groupIDTrajectoryInfo = new Braneza.DralaRaLab.Controls.InoGroupControl();
+            this.evbevioTableLayoutPanel5 = new Braneza.DralaRaLab.UI.View.Components.InoTableLayoutPanel();
             this.JPosPage1P2 = new Braneza.DralaRaLab.UI.View.Components.JPosBodyLabelTwoRows();
-            this.labelPage1Tips = new Braneza.DralaRaLab.Controls.EvbevioLabelControl();
-            this.labelPage1P2 = new Braneza.DralaRaLab.Controls.EvbevioLabelControl();
-            this.labelNoTrajectoryInfo = new Braneza.DralaRaLab.Controls.EvbevioLabelControl();
-            this.labelIsCalibOrNot = new Braneza.DralaRaLab.Controls.EvbevioLabelControl();
-            this.labelCalibYOrN = new Braneza.DralaRaLab.Controls.EvbevioLabelControl();
-            this.labelCalibTrajectory = new Braneza.DralaRaLab.Controls.EvbevioLabelControl();
-            this.labelPage1P1 = new Braneza.DralaRaLab.Controls.EvbevioLabelControl();
+            this.labelPage1Tips = new Braneza.DralaRaLab.Controls.InoLabelControl();
+            this.labelPage1P2 = new Braneza.DralaRaLab.Controls.InoLabelControl();
+            this.labelNoTrajectoryInfo = new Braneza.DralaRaLab.Controls.InoLabelControl();
+            this.labelIsCalibOrNot = new Braneza.DralaRaLab.Controls.InoLabelControl();
+            this.labelCalibYOrN = new Braneza.DralaRaLab.Controls.InoLabelControl();
+            this.labelCalibTrajectory = new Braneza.DralaRaLab.Controls.InoLabelControl();
+            this.labelPage1P1 = new Braneza.DralaRaLab.Controls.InoLabelControl();
             this.panelIDTrajectoryInfo.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.groupIDBtnTips)).BeginInit();
             this.groupIDBtnTips.SuspendLayout();
@@ -306,20 +306,20 @@ namespace Braneza.DralaRaLab.UI.View
 
         #endregion
 
-        public Components.EvbevioTableLayoutPanel panelIDTrajectoryInfo;
-        public Controls.EvbevioGroupControl groupIDBtnTips;
-        public Components.EvbevioTableLayoutPanel evbevioTableLayoutPanel9;
-        public Controls.EvbevioLabelControl labelPage1BtnTips;
-        public Controls.EvbevioSimpleButton btnIDReCalibrate;
-        public Controls.EvbevioGroupControl groupIDTrajectoryInfo;
-        public Components.EvbevioTableLayoutPanel evbevioTableLayoutPanel5;
-        public Controls.EvbevioLabelControl labelPage1Tips;
-        public Controls.EvbevioLabelControl labelPage1P2;
-        public Controls.EvbevioLabelControl labelNoTrajectoryInfo;
-        public Controls.EvbevioLabelControl labelIsCalibOrNot;
-        public Controls.EvbevioLabelControl labelCalibYOrN;
-        public Controls.EvbevioLabelControl labelCalibTrajectory;
-        public Controls.EvbevioLabelControl labelPage1P1;
+        public Components.InoTableLayoutPanel panelIDTrajectoryInfo;
+        public Controls.InoGroupControl groupIDBtnTips;
+        public Components.InoTableLayoutPanel evbevioTableLayoutPanel9;
+        public Controls.InoLabelControl labelPage1BtnTips;
+        public Controls.InoSimpleButton btnIDReCalibrate;
+        public Controls.InoGroupControl groupIDTrajectoryInfo;
+        public Components.InoTableLayoutPanel evbevioTableLayoutPanel5;
+        public Controls.InoLabelControl labelPage1Tips;
+        public Controls.InoLabelControl labelPage1P2;
+        public Controls.InoLabelControl labelNoTrajectoryInfo;
+        public Controls.InoLabelControl labelIsCalibOrNot;
+        public Controls.InoLabelControl labelCalibYOrN;
+        public Controls.InoLabelControl labelCalibTrajectory;
+        public Controls.InoLabelControl labelPage1P1;
         public Components.JPosBodyLabelTwoRows JPosPage1P1;
         public Components.JPosBodyLabelTwoRows JPosPage1P2;
     }

@@ -25,10 +25,10 @@ namespace Braneza.DralaRaLab.UI.View
         private MemoryZoneType _resetType;
         private IoSettingsPresenter _presenter;
 
-        private EvbevioSimpleButton ExportFileBtn;
-        private EvbevioSimpleButton ImportFileBtn;
-        private EvbevioSimpleButton ResetBtn;
-        private EvbevioTableLayoutPanel evbevioTableLayoutPanel1;
+        private InoSimpleButton ExportFileBtn;
+        private InoSimpleButton ImportFileBtn;
+        private InoSimpleButton ResetBtn;
+        private InoTableLayoutPanel evbevioTableLayoutPanel1;
         private IContainer components = null;
         #endregion Member
 
@@ -136,10 +136,10 @@ namespace Braneza.DralaRaLab.UI.View
 
         private void InitializeComponent()
         {
-            this.ExportFileBtn = new EvbevioSimpleButton();
-            this.ImportFileBtn = new EvbevioSimpleButton();
-            this.ResetBtn = new EvbevioSimpleButton();
-            this.evbevioTableLayoutPanel1 = new EvbevioTableLayoutPanel();
+            this.ExportFileBtn = new InoSimpleButton();
+            this.ImportFileBtn = new InoSimpleButton();
+            this.ResetBtn = new InoSimpleButton();
+            this.evbevioTableLayoutPanel1 = new InoTableLayoutPanel();
             this.evbevioTableLayoutPanel1.SuspendLayout();
             this.SuspendLayout();
 

@@ -7,10 +7,10 @@ namespace Braneza.DralaRaLab.UI.View
     public class IoMapResetTypeView : UserControl
     {
         #region Member
-        private EvbevioRadioButton ResetType2Radio;
-        private EvbevioRadioButton ResetType1Radio;
-        private EvbevioRadioButton ResetType0Radio;
-        private EvbevioTableLayoutPanel evbevioTableLayoutPanel1;
+        private InoRadioButton ResetType2Radio;
+        private InoRadioButton ResetType1Radio;
+        private InoRadioButton ResetType0Radio;
+        private InoTableLayoutPanel evbevioTableLayoutPanel1;
         private IContainer components = null;
         #endregion Member
 
@@ -83,10 +83,10 @@ namespace Braneza.DralaRaLab.UI.View
 
         private void InitializeComponent()
         {
-            this.ResetType2Radio = new EvbevioRadioButton();
-            this.ResetType1Radio = new EvbevioRadioButton();
-            this.ResetType0Radio = new EvbevioRadioButton();
-            this.evbevioTableLayoutPanel1 = new EvbevioTableLayoutPanel();
+            this.ResetType2Radio = new InoRadioButton();
+            this.ResetType1Radio = new InoRadioButton();
+            this.ResetType0Radio = new InoRadioButton();
+            this.evbevioTableLayoutPanel1 = new InoTableLayoutPanel();
             this.evbevioTableLayoutPanel1.SuspendLayout();
             this.SuspendLayout();
 

@@ -43,7 +43,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.tableLayoutPanel15 = new InoTableLayoutPanel();
             this.labelPage1BtnTips = new InoLabelControl();
             this.btnIDReCalibrate = new InoSimpleButton();
-            this.inoTableLayoutPanel1 = new Braneza.DralaRaLab.UI.IPresenter.InoTableLayoutPanel();
+            this.inoTableLayoutPanel1 = new Braneza.DralaRaLab.UI.Presenter.InoTableLayoutPanel();
             ((System.ComponentModel.ISupportInitialize)(this.groupIDTrajectoryInfo)).BeginInit();
             this.groupIDTrajectoryInfo.SuspendLayout();
             this.tableLayoutPanel3.SuspendLayout();

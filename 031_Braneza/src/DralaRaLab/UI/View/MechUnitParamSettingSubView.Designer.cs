@@ -54,7 +54,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.btn_IndAxisPage_6Axis = new DevExpress.XtraEditors.SimpleButton();
             this.btn_GetCurValue_6Axis = new DevExpress.XtraEditors.SimpleButton();
             this.AxisLogicPage = new DevExpress.XtraTab.XtraTabPage();
-            this.evbevioTableLayoutPanel1 = new EvbevioTableLayoutPanel();
+            this.evbevioTableLayoutPanel1 = new InoTableLayoutPanel();
             this.cmb_AxisLogic1 = new DevExpress.XtraEditors.ComboBoxEdit();
             this.label_AxisLogic1 = new DevExpress.XtraEditors.LabelControl();
             this.cmb_AxisLogic6 = new DevExpress.XtraEditors.ComboBoxEdit();
@@ -68,12 +68,12 @@ namespace Braneza.DralaRaLab.UI.View
             this.cmb_AxisLogic3 = new DevExpress.XtraEditors.ComboBoxEdit();
             this.label_AxisLogic4 = new DevExpress.XtraEditors.LabelControl();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
-            this.evbevioTableLayoutPanel2 = new EvbevioTableLayoutPanel();
-            this.evbevioTableLayoutPanel3 = new EvbevioTableLayoutPanel();
-            this.evbevioTableLayoutPanel4 = new EvbevioTableLayoutPanel();
-            this.evbevioTableLayoutPanel5 = new EvbevioTableLayoutPanel();
-            this.evbevioTableLayoutPanel6 = new EvbevioTableLayoutPanel();
-            this.evbevioTableLayoutPanel7 = new EvbevioTableLayoutPanel();
+            this.evbevioTableLayoutPanel2 = new InoTableLayoutPanel();
+            this.evbevioTableLayoutPanel3 = new InoTableLayoutPanel();
+            this.evbevioTableLayoutPanel4 = new InoTableLayoutPanel();
+            this.evbevioTableLayoutPanel5 = new InoTableLayoutPanel();
+            this.evbevioTableLayoutPanel6 = new InoTableLayoutPanel();
+            this.evbevioTableLayoutPanel7 = new InoTableLayoutPanel();
             ((System.ComponentModel.ISupportInitialize)(this.xtraTabControl_MechanicalUnitConfig)).BeginInit();
             this.xtraTabControl_MechanicalUnitConfig.SuspendLayout();
             this.AxisOneAttributePage.SuspendLayout();
@@ -969,12 +969,12 @@ namespace Braneza.DralaRaLab.UI.View
         private DevExpress.XtraEditors.SimpleButton btn_IndAxisPage_4Axis;
         private DevExpress.XtraEditors.SimpleButton btn_IndAxisPage_5Axis;
         private DevExpress.XtraEditors.SimpleButton btn_IndAxisPage_6Axis;
-        private EvbevioTableLayoutPanel evbevioTableLayoutPanel1;
-        private EvbevioTableLayoutPanel evbevioTableLayoutPanel2;
-        private EvbevioTableLayoutPanel evbevioTableLayoutPanel3;
-        private EvbevioTableLayoutPanel evbevioTableLayoutPanel4;
-        private EvbevioTableLayoutPanel evbevioTableLayoutPanel5;
-        private EvbevioTableLayoutPanel evbevioTableLayoutPanel6;
-        private EvbevioTableLayoutPanel evbevioTableLayoutPanel7;
+        private InoTableLayoutPanel evbevioTableLayoutPanel1;
+        private InoTableLayoutPanel evbevioTableLayoutPanel2;
+        private InoTableLayoutPanel evbevioTableLayoutPanel3;
+        private InoTableLayoutPanel evbevioTableLayoutPanel4;
+        private InoTableLayoutPanel evbevioTableLayoutPanel5;
+        private InoTableLayoutPanel evbevioTableLayoutPanel6;
+        private InoTableLayoutPanel evbevioTableLayoutPanel7;
     }
 }

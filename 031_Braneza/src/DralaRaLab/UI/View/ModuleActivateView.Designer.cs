@@ -25,7 +25,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labelModuleDescription = new System.Windows.Forms.Label();
             this.btnRefresh = new DevExpress.XtraEditors.SimpleButton();
             this.btnActivateReverse = new DevExpress.XtraEditors.SimpleButton();
-            this.evbevioTableLayoutPanel1 = new EvbevioTableLayoutPanel();
+            this.evbevioTableLayoutPanel1 = new InoTableLayoutPanel();
             ((System.ComponentModel.ISupportInitialize)(this.checkedListBoxModuleSelect)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.panelControlDescriptionBox)).BeginInit();
             this.panelControlDescriptionBox.SuspendLayout();
@@ -212,7 +212,7 @@ namespace Braneza.DralaRaLab.UI.View
         private System.Windows.Forms.Label labelModuleDescription;
         private DevExpress.XtraEditors.SimpleButton btnRefresh;
         private DevExpress.XtraEditors.SimpleButton btnActivateReverse;
-        private EvbevioTableLayoutPanel evbevioTableLayoutPanel1;
+        private InoTableLayoutPanel evbevioTableLayoutPanel1;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
     }
 }

@@ -14,7 +14,7 @@ using System.Windows.Forms;
 using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.BLL.Common;
 using DevExpress.XtraBars;
-using MInterpreter;
+using TelveRia;
 
 namespace Braneza.DralaRaLab.UI.View
 {

@@ -22,15 +22,15 @@ namespace Braneza.DralaRaLab.UI.View
     {
         #region 联动控件
         private RobotNameListView robotNameListView;
-        private EvbevioGroupControl groupBoxBase;
-        private EvbevioSimpleButton btnAdd;
-        private EvbevioTextEdit textDefine;
-        private EvbevioLabelControl labelDefine;
-        private EvbevioTextEdit textName;
-        private EvbevioLabelControl labelName;
-        private EvbevioPanelControl panelRobotNameList;
-        private EvbevioTableLayoutPanel evbevioTableLayoutPanel1;
-        private EvbevioTableLayoutPanel evbevioTableLayoutPanel2;
+        private InoGroupControl groupBoxBase;
+        private InoSimpleButton btnAdd;
+        private InoTextEdit textDefine;
+        private InoLabelControl labelDefine;
+        private InoTextEdit textName;
+        private InoLabelControl labelName;
+        private InoPanelControl panelRobotNameList;
+        private InoTableLayoutPanel evbevioTableLayoutPanel1;
+        private InoTableLayoutPanel evbevioTableLayoutPanel2;
         #endregion
 
         #region 参数定义
@@ -174,15 +174,15 @@ namespace Braneza.DralaRaLab.UI.View
 
         private void InitializeComponent()
         {
-            this.panelRobotNameList = new EvbevioPanelControl();
-            this.groupBoxBase = new EvbevioGroupControl();
-            this.textDefine = new EvbevioTextEdit();
-            this.labelDefine = new EvbevioLabelControl();
-            this.textName = new EvbevioTextEdit();
-            this.labelName = new EvbevioLabelControl();
-            this.btnAdd = new EvbevioSimpleButton();
-            this.evbevioTableLayoutPanel1 = new EvbevioTableLayoutPanel();
-            this.evbevioTableLayoutPanel2 = new EvbevioTableLayoutPanel();
+            this.panelRobotNameList = new InoPanelControl();
+            this.groupBoxBase = new InoGroupControl();
+            this.textDefine = new InoTextEdit();
+            this.labelDefine = new InoLabelControl();
+            this.textName = new InoTextEdit();
+            this.labelName = new InoLabelControl();
+            this.btnAdd = new InoSimpleButton();
+            this.evbevioTableLayoutPanel1 = new InoTableLayoutPanel();
+            this.evbevioTableLayoutPanel2 = new InoTableLayoutPanel();
             ((System.ComponentModel.ISupportInitialize)(this.panelRobotNameList)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.groupBoxBase)).BeginInit();
             this.groupBoxBase.SuspendLayout();

@@ -18,18 +18,18 @@ namespace Braneza.DralaRaLab.UI.View
     public class RobotParamSimpleView : RobotParamValueBase
     {
         private RobotParamValueRangeModel _currentValueModel;
-        private EvbevioSimpleButton btnSave;
-        private EvbevioGroupControl groupBoxValue;
-        public EvbevioTextEdit textMaxValue;
-        private EvbevioLabelControl labelMaxValue;
-        public EvbevioTextEdit textMinValue;
-        private EvbevioLabelControl labelMinValue;
-        private EvbevioLabelControl labelValue;
-        public EvbevioTextEdit textValue;
-        private EvbevioTableLayoutPanel panelValueRange;
-        private EvbevioComboBoxEdit comboBoxValue;
-        private EvbevioTableLayoutPanel evbevioTableLayoutPanel3;
-        private EvbevioTableLayoutPanel evbevioTableLayoutPanel2;
+        private InoSimpleButton btnSave;
+        private InoGroupControl groupBoxValue;
+        public InoTextEdit textMaxValue;
+        private InoLabelControl labelMaxValue;
+        public InoTextEdit textMinValue;
+        private InoLabelControl labelMinValue;
+        private InoLabelControl labelValue;
+        public InoTextEdit textValue;
+        private InoTableLayoutPanel panelValueRange;
+        private InoComboBoxEdit comboBoxValue;
+        private InoTableLayoutPanel evbevioTableLayoutPanel3;
+        private InoTableLayoutPanel evbevioTableLayoutPanel2;
         private IContainer components = null;
 
         public RobotParamSimpleView(DocumentInfo param) : base(param)
@@ -332,18 +332,18 @@ namespace Braneza.DralaRaLab.UI.View
 
         private void InitializeComponent()
         {
-            this.groupBoxValue = new EvbevioGroupControl();
-            this.evbevioTableLayoutPanel3 = new EvbevioTableLayoutPanel();
-            this.btnSave = new EvbevioSimpleButton();
-            this.labelValue = new EvbevioLabelControl();
-            this.evbevioTableLayoutPanel2 = new EvbevioTableLayoutPanel();
-            this.comboBoxValue = new EvbevioComboBoxEdit();
-            this.textValue = new EvbevioTextEdit();
-            this.panelValueRange = new EvbevioTableLayoutPanel();
-            this.textMaxValue = new EvbevioTextEdit();
-            this.labelMinValue = new EvbevioLabelControl();
-            this.labelMaxValue = new EvbevioLabelControl();
-            this.textMinValue = new EvbevioTextEdit();
+            this.groupBoxValue = new InoGroupControl();
+            this.evbevioTableLayoutPanel3 = new InoTableLayoutPanel();
+            this.btnSave = new InoSimpleButton();
+            this.labelValue = new InoLabelControl();
+            this.evbevioTableLayoutPanel2 = new InoTableLayoutPanel();
+            this.comboBoxValue = new InoComboBoxEdit();
+            this.textValue = new InoTextEdit();
+            this.panelValueRange = new InoTableLayoutPanel();
+            this.textMaxValue = new InoTextEdit();
+            this.labelMinValue = new InoLabelControl();
+            this.labelMaxValue = new InoLabelControl();
+            this.textMinValue = new InoTextEdit();
             ((ISupportInitialize)(this.groupBoxValue)).BeginInit();
             this.groupBoxValue.SuspendLayout();
             this.evbevioTableLayoutPanel3.SuspendLayout();

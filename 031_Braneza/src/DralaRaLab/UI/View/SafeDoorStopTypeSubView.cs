@@ -21,7 +21,7 @@ using Braneza.DralaRa.Model;
 using Braneza.DralaRa.Model.Device;
 using Braneza.DralaRa.Model.Device.Servo;
 using Braneza.DralaRa.Util;
-using Braneza.DralaRaLab.UI.IPresenter;
+using Braneza.DralaRaLab.UI.Presenter;
 using Braneza.DralaRaLab.UI.Presenter;
 using Braneza.Framework.BLL.Core;
 using Braneza.DralaRaLab.DTO.RobotUI.TestDebug;

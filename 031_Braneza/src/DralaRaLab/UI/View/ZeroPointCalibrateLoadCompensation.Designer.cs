@@ -41,7 +41,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labelControl4 = new DevExpress.XtraEditors.LabelControl();
             this.labelControl5 = new DevExpress.XtraEditors.LabelControl();
             this.labelControl6 = new DevExpress.XtraEditors.LabelControl();
-            this.btnSave = new Braneza.DralaRaLab.UI.View.EvbevioSimpleButton();
+            this.btnSave = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
 
             this.tableLayoutPanel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.textJ1.Properties)).BeginInit();
@@ -288,7 +288,7 @@ namespace Braneza.DralaRaLab.UI.View
         private DevExpress.XtraEditors.TextEdit textJ4;
         private DevExpress.XtraEditors.TextEdit textJ5;
         private DevExpress.XtraEditors.TextEdit textJ6;
-        private EvbevioSimpleButton btnSave;
+        private InoSimpleButton btnSave;
         private DevExpress.XtraEditors.LabelControl labelControl6;
         private DevExpress.XtraEditors.LabelControl labelControl5;
         private DevExpress.XtraEditors.LabelControl labelControl4;

@@ -1,8 +1,8 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.Design;
@@ -13,13 +13,13 @@ using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using System.Windows.Forms.Integration;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class ArmOffsetModeSubView : System.Windows.Forms.UserControl
     {
         public SynchronizationContext SyncContext { get; private set; }
 
-        public Braneza.SydaDex.BLL.ControllerManager.Controller Controller { get; set; }
+        public Braneza.DralaRaLab.BLL.ControllerManager.Controller Controller { get; set; }
 
 
 

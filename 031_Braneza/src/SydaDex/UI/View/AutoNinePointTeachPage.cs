@@ -4,14 +4,14 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils.MVVM;
 using DevExpress.XtraEditors;
-using Braneza.SydaDex.BLL.Common;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.DTO.Core.ImageHelper;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.BLL.Common;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.DTO.Core.ImageHelper;
+using Braneza.DralaRaLab.UI.Presenter;
 using MelraLia;
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// 9点自动标定页面

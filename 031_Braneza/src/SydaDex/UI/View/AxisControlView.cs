@@ -7,23 +7,23 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevExpress.Utils.MVVM;
 using DevExpress.XtraEditors;
-using Braneza.SydaDex.BLL.Framework;
-using Braneza.SydaDex.UI.View.Modules.ToolViews;
+using Braneza.DralaRaLab.BLL.Framework;
+using Braneza.DralaRaLab.UI.View.Modules.ToolViews;
 
 using System.Collections;
 
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Helper;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.BLL.EventArgs;
-using Braneza.SydaDex.UI.Presenter;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Helper;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.EventArgs;
+using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRa.BizBase;
 using Braneza.DralaRaCore.BLL.Model;
 using DevExpress.XtraEditors.Controls;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class AxisControlView : DevExpress.XtraEditors.XtraUserControl, IAxisControlView, IView
     {
@@ -962,19 +962,19 @@ ServiceLocator.Instance().GetService<ITabbedControlViewPresenterService>();
             if (!Controller.ConfirmConnected(true, true)) return;
             if (!Controller.IsEnabled())
             {
-                Braneza.SydaDex.BLL.Log.Logger.PrintTranslatedMessage("未上使能情况下，不允许该操作");
+                Braneza.DralaRaLab.BLL.Log.Logger.PrintTranslatedMessage("未上使能情况下，不允许该操作");
             }
             else if (Controller.RunMode() !=(int)ShareMemory.ERobotRunMode.EN_MANUAL)
             {
-                Braneza.SydaDex.BLL.Log.Logger.PrintTranslatedMessage("非手动模式下，不允许该操作");
+                Braneza.DralaRaLab.BLL.Log.Logger.PrintTranslatedMessage("非手动模式下，不允许该操作");
             }
             else if (Controller.VisionCaliManager.IsInAutoRuning)
             {
-                Braneza.SydaDex.BLL.Log.Logger.PrintTranslatedMessage("视觉工艺正处于自动标定中，不允许该操作");
+                Braneza.DralaRaLab.BLL.Log.Logger.PrintTranslatedMessage("视觉工艺正处于自动标定中，不允许该操作");
             }
             else
             {
-                Braneza.SydaDex.BLL.Log.Logger.PrintTranslatedMessage("开始自动校正");
+                Braneza.DralaRaLab.BLL.Log.Logger.PrintTranslatedMessage("开始自动校正");
                 EventTrigger.TriggerEvent(ActAutoCalibrationStart, 1, e);
             }
 
@@ -982,7 +982,7 @@ ServiceLocator.Instance().GetService<ITabbedControlViewPresenterService>();
 
         private void btnAutoMakeSure_MouseUp(object sender, MouseEventArgs e)
         {
-            Braneza.SydaDex.BLL.Log.Logger.PrintTranslatedMessage("结束自动校正");
+            Braneza.DralaRaLab.BLL.Log.Logger.PrintTranslatedMessage("结束自动校正");
             EventTrigger.TriggerEvent(ActAutoCalibrationStart, 0, e);
         }
 

@@ -1,15 +1,15 @@
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.BLL.Helper;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.BLL.PluginManager;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Helper;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.BLL.PluginManager;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
 using MelraLia;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// 轴参数控件.

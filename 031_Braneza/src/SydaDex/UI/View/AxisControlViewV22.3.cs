@@ -4,24 +4,24 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.BLL.Helper;
-using Braneza.SydaDex.BLL.Framework;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.BLL.Helper;
+using Braneza.DralaRaLab.BLL.Framework;
+using Braneza.DralaRaLab.DTO.Core;
 using DevExpress.XtraEditors.Repository;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.UI.Presenter;
 using DralaRa.Business.Service;
 using DralaRa.Model;
 using DralaRa.Business.Model;
 using DralaRa.Business.Model.Project;
-using Braneza.SydaDex.BLL.PluginManager;
-using Braneza.SydaDex.BLL.Config;
+using Braneza.DralaRaLab.BLL.PluginManager;
+using Braneza.DralaRaLab.BLL.Config;
 using DralaRa.Model.Message;
 using MelraLia;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class AxisControlViewV22 : XtraUserControl, IAxisControlViewV22, IPluginViewObserver
     {
@@ -780,7 +780,7 @@ namespace Braneza.SydaDex.UI.View
                     return;
 
                 }
-                if (Braneza.SydaDex.BLL.Core.RobotController.IsVritualController)
+                if (Braneza.DralaRaLab.BLL.Core.RobotController.IsVritualController)
                 {
                     this.btnIndAxisReset.Visible = false;
                     return;

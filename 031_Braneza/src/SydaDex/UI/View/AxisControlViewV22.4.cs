@@ -2,17 +2,17 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
-using Braneza.SydaDex.BLL.Core.Common;
-using Braneza.SydaDex.BLL.PluginManager;
-using Braneza.SydaDex.BLL.ProjectService;
-using Braneza.SydaDex.BLL.Framework.View;
-using Braneza.SydaDex.BLL.Helper;
-using Braneza.SydaDex.BLL.Framework.Presenter;
-using Braneza.SydaDex.Robot;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.BLL.Core.Common;
+using Braneza.DralaRaLab.BLL.PluginManager;
+using Braneza.DralaRaLab.BLL.ProjectService;
+using Braneza.DralaRaLab.BLL.Framework.View;
+using Braneza.DralaRaLab.BLL.Helper;
+using Braneza.DralaRaLab.BLL.Framework.Presenter;
+using Braneza.DralaRaLab.Robot;
+using Braneza.DralaRaLab.UI.Presenter;
 using DralaRa.Model;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// 带轴控的界面调试控制

@@ -1,27 +1,27 @@
 using DataServiceManage;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.BLL.Framework;
-using Braneza.SydaDex.BLL.Framework.ErrorHandle;
-using Braneza.SydaDex.BLL.Framework.ErrorHandle.ErrorControlHandle;
-using Braneza.SydaDex.BLL.Framework.ErrorMachine;
-using Braneza.SydaDex.BLL.Framework.SafeMessageProxy;
-using Braneza.SydaDex.BLL.Helper;
-using Braneza.SydaDex.BLL.ICore;
-using Braneza.SydaDex.BLL.Interpreter.DralaRaPublic;
-using Braneza.SydaDex.BLL.PluginManager;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.Nls.Culture.Manager;
-using Braneza.SydaDex.Nls.MultiLanguage.Helper;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Framework;
+using Braneza.DralaRaLab.BLL.Framework.ErrorHandle;
+using Braneza.DralaRaLab.BLL.Framework.ErrorHandle.ErrorControlHandle;
+using Braneza.DralaRaLab.BLL.Framework.ErrorMachine;
+using Braneza.DralaRaLab.BLL.Framework.SafeMessageProxy;
+using Braneza.DralaRaLab.BLL.Helper;
+using Braneza.DralaRaLab.BLL.ICore;
+using Braneza.DralaRaLab.BLL.Interpreter.DralaRaPublic;
+using Braneza.DralaRaLab.BLL.PluginManager;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.Nls.Culture.Manager;
+using Braneza.DralaRaLab.Nls.MultiLanguage.Helper;
+using Braneza.DralaRaLab.UI.Presenter;
 using SyvaTia.Model;
 using DralaRa.Business.Manager;
 using DralaRa.Business.Model.Project;
 using DralaRa.Model;
 using System.Windows.Forms;
-using static Braneza.SydaDex.UI.Presenter.AxisControlV22Presenter;
+using static Braneza.DralaRaLab.UI.Presenter.AxisControlV22Presenter;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class AxisControlViewV22 : DevExpress.XtraEditors.XtraUserControl, IAxisControlViewV22, IView, IPluginViewObserver
     {

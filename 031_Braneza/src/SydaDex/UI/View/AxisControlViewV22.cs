@@ -2,14 +2,14 @@ using DevExpress.Utils.MVVM;
 using DevExpress.XtraEditors;
 using DevExpress.XtraSplashScreen;
 using DevExpress.XtraTab;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.BLL.Helper;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.BLL.PluginManager;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.UI.Presenter;
-using Braneza.SydaDex.UI.View;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Helper;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.BLL.PluginManager;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.UI.View;
 using MelraLia;
 using System;
 using System.Collections.Generic;
@@ -17,9 +17,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
-using static Braneza.SydaDex.BLL.Core.RobotController;
+using static Braneza.DralaRaLab.BLL.Core.RobotController;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class AxisControlViewV22 : XtraUserControl, IAxisControlViewV22, IView, IPluginViewObserver
     {

@@ -1,10 +1,10 @@
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.UI.View.Common;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.View.Common;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Ribbon;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public class BackstageView : BackstageViewControl
     {

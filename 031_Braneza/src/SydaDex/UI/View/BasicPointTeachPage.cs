@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using UI = Braneza.SydaDex.UI;
-using BLL = Braneza.SydaDex.BLL;
+using UI = Braneza.DralaRaLab.UI;
+using BLL = Braneza.DralaRaLab.BLL;
 using DevExpress.XtraEditors;
 using DevExpress.Utils.MVVM;
 using DevExpress.XtraBars.Navigation;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class BasicPointTeachPage : DevExpress.XtraEditors.XtraUserControl, UI.Presenter.ISubPage, UI.Presenter.IBasicPointTeachPage
     {

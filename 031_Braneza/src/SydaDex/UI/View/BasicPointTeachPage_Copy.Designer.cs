@@ -1,4 +1,4 @@
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
 	partial class BasicPointTeachPage_Copy
 	{
@@ -16,8 +16,8 @@ namespace Braneza.SydaDex.UI.View
 		private void InitializeComponent()
 		{
 			this.tabPane1 = new DevExpress.XtraBars.Navigation.TabPane();
-			this.labelControl6 = new EvbevioLabelControl();
-			this.comboBox_UserType = new EvbevioComboBoxEdit();
+			this.labelControl6 = new InoLabelControl();
+			this.comboBox_UserType = new InoComboBoxEdit();
 			this.panelDown = new DevExpress.XtraEditors.PanelControl();
 			this.panelControlRightTop = new DevExpress.XtraEditors.PanelControl();
 			((System.ComponentModel.ISupportInitialize)(this.tabPane1)).BeginInit();
@@ -98,8 +98,8 @@ namespace Braneza.SydaDex.UI.View
 		}
 
 		private DevExpress.XtraBars.Navigation.TabPane tabPane1;
-		private EvbevioLabelControl labelControl6;
-		private EvbevioComboBoxEdit comboBox_UserType;
+		private InoLabelControl labelControl6;
+		private InoComboBoxEdit comboBox_UserType;
 		private DevExpress.XtraEditors.PanelControl panelDown;
 		private DevExpress.XtraEditors.PanelControl panelControlRightTop;
 	}

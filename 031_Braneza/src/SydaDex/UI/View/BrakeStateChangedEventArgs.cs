@@ -1,6 +1,6 @@
 using System;
 
-namespace Braneza.SydaDex.UI.View;
+namespace Braneza.DralaRaLab.UI.View;
 
 /// <summary>
 /// Carries the joint index and the new brake state.

@@ -4,10 +4,10 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Log;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Log;
 
-namespace Braneza.SydaDex.UI.View;
+namespace Braneza.DralaRaLab.UI.View;
 
 public partial class BrakeSubView : XtraForm
 {

@@ -1,5 +1,5 @@
 using DevExpress.XtraEditors;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.UI.Presenter;
 using System;
 using System.Drawing;
 using System.Threading;
@@ -10,7 +10,7 @@ using Model = SyvaTia.Model;
 using Business = SyvaTia.Business;
 using DSManager = DataServiceManage;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// 主站串口配置类【所有CPU通用】

@@ -1,9 +1,9 @@
 using DevExpress.XtraEditors;
-using Braneza.SydaDex.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.ControllerManager;
 using System;
 using System.Windows.Forms;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// 标定方式设置界面

@@ -1,13 +1,13 @@
 using DevExpress.Utils.MVVM;
 using DevExpress.XtraEditors;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
 using System;
 using System.ComponentModel;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class ClearPlcView : DataView, IClearPlcView, IParamSettingsChildView, IView
     {

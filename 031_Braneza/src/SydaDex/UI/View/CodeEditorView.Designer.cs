@@ -9,7 +9,7 @@ using System.Runtime.ExceptionServices;
 using System.Security.Permissions;
 using System.Windows.Forms;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     partial class CodeEditorView
     {

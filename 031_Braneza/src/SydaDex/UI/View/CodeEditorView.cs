@@ -14,19 +14,19 @@ using DevExpress.Utils.ToolTips;
 using DevExpress.Utils.WXPaint;
 using DevExpress.XtraBars.Docking2010.Customization;
 using DevExpress.XtraEditors;
-using Braneza.SydaDex.UI.Presenter;
-using Braneza.SydaDex.BLL.Log;
+using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.BLL.Log;
 using System.Linq;
 using System.Drawing;
 using System.Threading;
 using System.Text.RegularExpressions;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.BLL.EventArgs;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.BLL.EventArgs;
 using System.Collections.Generic;
-using Braneza.SydaDex.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.ControllerManager;
 using ScintillaNET;
 using AutocompleteMenuNS;
-using Braneza.SydaDex.BLL.Interpreter;
+using Braneza.DralaRaLab.BLL.Interpreter;
 using System.IO;
 using ScintillaNET.FindReplaceDialog;
 using System.Resources;
@@ -34,11 +34,11 @@ using MelraLia;
 using DevExpress.XtraBars;
 using System.Runtime.ExceptionServices;
 using System.Security;
-using Braneza.SydaDex.BLL.Framework;
+using Braneza.DralaRaLab.BLL.Framework;
 
 #endregion
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class CodeEditorView : DevExpress.XtraEditors.XtraUserControl, ICodeEditorView
     {

@@ -5,7 +5,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 
-namespace Braneza.SydaDex.UI.View {
+namespace Braneza.DralaRaLab.UI.View {
   public partial class CommMgrClientView : XtraUserControl {
     public event EventHandler ClientNewConnEvent;
     public event EventHandler ClientCloseEvent;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-namespace Braneza.SydaDex.UI.View {
+namespace Braneza.DralaRaLab.UI.View {
   public partial class CommMgrClientView : DevExpress.XtraEditors.XtraUserControl {
     /// <summary>
     /// Grid of connections; BindDt makes every column non-editable, so the list stays read-only

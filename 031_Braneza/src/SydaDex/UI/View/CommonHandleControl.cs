@@ -3,12 +3,12 @@ using DevExpress.Utils.Extensions;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraEditors.Repository;
-using Braneza.SydaDex.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.ControllerManager;
 using MelraLia;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public class CommonHandleControl
     {

@@ -1,14 +1,14 @@
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors.Repository;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.UI.Presenter;
 using MelraLia;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// Panel of per-function debug log switches. Row 0 is the "all" row (labelAll, checkAll,

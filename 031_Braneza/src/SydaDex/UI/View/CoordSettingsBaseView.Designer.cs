@@ -1,7 +1,7 @@
 using System.ComponentModel;
 
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     partial class CoordSettingsBaseView
     {

@@ -1,15 +1,15 @@
 using DevExpress.Utils.MVVM;
 using DevExpress.XtraEditors;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.UI.Presenter;
-using Braneza.SydaDex.UI.View.CraftFollowSubViews;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.UI.View.CraftFollowSubViews;
 using System;
 using System.Windows.Forms;
 using System.Threading;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class CraftFollowView : XtraUserControl, ICraftFollowView, IView
     {

@@ -1,14 +1,14 @@
 using DevExpress.Utils.MVVM;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
 using MelraLia;
 using System;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public class CrashDetectionSettingView : DataView, ICrashDetectionSettingView
     {

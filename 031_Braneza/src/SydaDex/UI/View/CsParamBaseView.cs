@@ -15,16 +15,16 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraTab;
 using DevExpress.XtraTab.ViewInfo;
 using DevExpress.XtraTreeList;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Config;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Config;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.Mvvm.Native;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraEditors.Controls;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class CsParamBaseView : XtraUserControl
     {
@@ -92,7 +92,7 @@ namespace Braneza.SydaDex.UI.View
         protected event System.EventHandler SaveDataEvent;
         protected event System.EventHandler ClearCalibPtsEvent;
 
-        protected Braneza.SydaDex.BLL.ControllerManager.Controller Controller { get; set; }
+        protected Braneza.DralaRaLab.BLL.ControllerManager.Controller Controller { get; set; }
 
         private void OnCalResult(object sender, EventArgs e)
         {

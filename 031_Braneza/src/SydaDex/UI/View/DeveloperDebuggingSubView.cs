@@ -1,10 +1,10 @@
 using DevExpress.XtraEditors;
-using Braneza.SydaDex.BLL.Common;
-using Braneza.SydaDex.BLL.Log;
+using Braneza.DralaRaLab.BLL.Common;
+using Braneza.DralaRaLab.BLL.Log;
 using MelraLia;
 using System.Windows.Forms;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class DeveloperDebuggingSubView : UserControl
     {

@@ -1,4 +1,4 @@
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     partial class EmgTrigTypeSubView
     {
@@ -28,13 +28,13 @@ namespace Braneza.SydaDex.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.curEmgTrigTypeLabel = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelControl1 = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.groupControl1 = new Braneza.SydaDex.UI.View.InoGroupControl();
-            this.ItpAndSydaDexRadio = new Braneza.SydaDex.UI.View.InoRadioButton();
-            this.OnlySydaDexRadio = new Braneza.SydaDex.UI.View.InoRadioButton();
-            this.inoTableLayoutPanel1 = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
-            this.inoTableLayoutPanel2 = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
+            this.curEmgTrigTypeLabel = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelControl1 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.groupControl1 = new Braneza.DralaRaLab.UI.View.InoGroupControl();
+            this.ItpAndDralaRaLabRadio = new Braneza.DralaRaLab.UI.View.InoRadioButton();
+            this.OnlyDralaRaLabRadio = new Braneza.DralaRaLab.UI.View.InoRadioButton();
+            this.inoTableLayoutPanel1 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.inoTableLayoutPanel2 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
             ((System.ComponentModel.ISupportInitialize)(this.groupControl1)).BeginInit();
             this.groupControl1.SuspendLayout();
             this.inoTableLayoutPanel1.SuspendLayout();
@@ -69,25 +69,25 @@ namespace Braneza.SydaDex.UI.View
             // 
             // ItpAndSydaDexRadio
             // 
-            this.ItpAndSydaDexRadio.AutoSize = true;
-            this.ItpAndSydaDexRadio.Location = new System.Drawing.Point(3, 3);
-            this.ItpAndSydaDexRadio.Name = "ItpAndSydaDexRadio";
-            this.ItpAndSydaDexRadio.Size = new System.Drawing.Size(191, 18);
-            this.ItpAndSydaDexRadio.TabIndex = 0;
-            this.ItpAndSydaDexRadio.TabStop = true;
-            this.ItpAndSydaDexRadio.Text = UITools.GTR("手持示教器与SydaDex有效");
-            this.ItpAndSydaDexRadio.UseVisualStyleBackColor = true;
+            this.ItpAndDralaRaLabRadio.AutoSize = true;
+            this.ItpAndDralaRaLabRadio.Location = new System.Drawing.Point(3, 3);
+            this.ItpAndDralaRaLabRadio.Name = "ItpAndSydaDexRadio";
+            this.ItpAndDralaRaLabRadio.Size = new System.Drawing.Size(191, 18);
+            this.ItpAndDralaRaLabRadio.TabIndex = 0;
+            this.ItpAndDralaRaLabRadio.TabStop = true;
+            this.ItpAndDralaRaLabRadio.Text = UITools.GTR("手持示教器与SydaDex有效");
+            this.ItpAndDralaRaLabRadio.UseVisualStyleBackColor = true;
             // 
             // OnlySydaDexRadio
             // 
-            this.OnlySydaDexRadio.AutoSize = true;
-            this.OnlySydaDexRadio.Location = new System.Drawing.Point(3, 27);
-            this.OnlySydaDexRadio.Name = "OnlySydaDexRadio";
-            this.OnlySydaDexRadio.Size = new System.Drawing.Size(131, 18);
-            this.OnlySydaDexRadio.TabIndex = 1;
-            this.OnlySydaDexRadio.TabStop = true;
-            this.OnlySydaDexRadio.Text = UITools.GTR("仅SydaDex有效");
-            this.OnlySydaDexRadio.UseVisualStyleBackColor = true;
+            this.OnlyDralaRaLabRadio.AutoSize = true;
+            this.OnlyDralaRaLabRadio.Location = new System.Drawing.Point(3, 27);
+            this.OnlyDralaRaLabRadio.Name = "OnlySydaDexRadio";
+            this.OnlyDralaRaLabRadio.Size = new System.Drawing.Size(131, 18);
+            this.OnlyDralaRaLabRadio.TabIndex = 1;
+            this.OnlyDralaRaLabRadio.TabStop = true;
+            this.OnlyDralaRaLabRadio.Text = UITools.GTR("仅SydaDex有效");
+            this.OnlyDralaRaLabRadio.UseVisualStyleBackColor = true;
             // 
             // inoTableLayoutPanel1
             // 
@@ -96,8 +96,8 @@ namespace Braneza.SydaDex.UI.View
             this.inoTableLayoutPanel1.ColumnCount = 2;
             this.inoTableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             this.inoTableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            this.inoTableLayoutPanel1.Controls.Add(this.OnlySydaDexRadio, 0, 1);
-            this.inoTableLayoutPanel1.Controls.Add(this.ItpAndSydaDexRadio, 0, 0);
+            this.inoTableLayoutPanel1.Controls.Add(this.OnlyDralaRaLabRadio, 0, 1);
+            this.inoTableLayoutPanel1.Controls.Add(this.ItpAndDralaRaLabRadio, 0, 0);
             this.inoTableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.inoTableLayoutPanel1.Location = new System.Drawing.Point(2, 23);
             this.inoTableLayoutPanel1.Margin = new System.Windows.Forms.Padding(0);
@@ -153,8 +153,8 @@ namespace Braneza.SydaDex.UI.View
         }
 
         #endregion
-        private InoRadioButton ItpAndSydaDexRadio;
-        private InoRadioButton OnlySydaDexRadio;
+        private InoRadioButton ItpAndDralaRaLabRadio;
+        private InoRadioButton OnlyDralaRaLabRadio;
         private InoGroupControl groupControl1;
         private InoLabelControl curEmgTrigTypeLabel;
         private InoLabelControl labelControl1;

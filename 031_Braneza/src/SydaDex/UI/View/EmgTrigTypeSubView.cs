@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// 快速停机触发方式设置的子界面
@@ -25,13 +25,13 @@ namespace Braneza.SydaDex.UI.View
             // for an unknown type.
             Presenter.EmgTrigType trigType = Presenter.EmgTrigType.None;
 
-            if (ItpAndSydaDexRadio.Checked)
+            if (ItpAndDralaRaLabRadio.Checked)
             {
-                trigType = Presenter.EmgTrigType.SydaDexAndItp;
+                trigType = Presenter.EmgTrigType.DralaRaLabAndItp;
             }
-            else if (OnlySydaDexRadio.Checked)
+            else if (OnlyDralaRaLabRadio.Checked)
             {
-                trigType = Presenter.EmgTrigType.SydaDex;
+                trigType = Presenter.EmgTrigType.DralaRaLab;
             }
             else
             {
@@ -50,23 +50,23 @@ namespace Braneza.SydaDex.UI.View
             // the label reflects the last value set rather than the user's pick.
             switch (trigType)
             {
-                case Presenter.EmgTrigType.SydaDexAndItp:
+                case Presenter.EmgTrigType.DralaRaLabAndItp:
                     {
-                        ItpAndSydaDexRadio.Checked = true;
+                        ItpAndDralaRaLabRadio.Checked = true;
                         this.curEmgTrigTypeLabel.Text = UITools.GTR("手持示教器与SydaDex");
                     }
                     break;
-                case Presenter.EmgTrigType.SydaDex:
+                case Presenter.EmgTrigType.DralaRaLab:
                     {
-                        OnlySydaDexRadio.Checked = true;
+                        OnlyDralaRaLabRadio.Checked = true;
                         this.curEmgTrigTypeLabel.Text = UITools.GTR("仅SydaDex");
                     }
                     break;
                 default:
                     {
                         // None or any unlisted value clears both radios and shows unknown.
-                        ItpAndSydaDexRadio.Checked = false;
-                        OnlySydaDexRadio.Checked = false;
+                        ItpAndDralaRaLabRadio.Checked = false;
+                        OnlyDralaRaLabRadio.Checked = false;
                         this.curEmgTrigTypeLabel.Text = UITools.GTR("未知");
                     }
                     break;

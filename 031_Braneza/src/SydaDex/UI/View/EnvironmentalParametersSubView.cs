@@ -1,15 +1,15 @@
 using System;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Framework;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Framework;
+using Braneza.DralaRaLab.UI.Presenter;
 using DevExpress.Utils;
 using System.Windows.Forms;
 using System.Drawing;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class EnvironmentalParametersSubView : XtraUserControl
     {

@@ -1,7 +1,7 @@
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public class ErrorDetailInfoView : XtraUserControl
     {

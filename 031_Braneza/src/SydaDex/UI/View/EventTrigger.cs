@@ -1,10 +1,10 @@
 using System;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
-using Braneza.SydaDex.BLL.Common;
-using Braneza.SydaDex.BLL.Framework;
+using Braneza.DralaRaLab.BLL.Common;
+using Braneza.DralaRaLab.BLL.Framework;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public class EventTrigger
     {

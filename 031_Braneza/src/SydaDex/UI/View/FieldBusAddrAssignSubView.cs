@@ -7,15 +7,15 @@ using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
 
-using Braneza.SydaDex.UI.Presenter;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.UI.IPresenter;
+using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.UI.Presenter;
 
 using DralaRa.Model;
 using DralaRa.Util;
 
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public class FieldBusAddrAssignSubView : UserControl
     {

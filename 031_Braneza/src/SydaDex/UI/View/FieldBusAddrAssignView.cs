@@ -1,4 +1,4 @@
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     using DevExpress.Utils.MVVM;
     using DTO.Core;
@@ -6,7 +6,7 @@ namespace Braneza.SydaDex.UI.View
     using System.ComponentModel;
     using System.Windows.Forms;
 
-    using Braneza.SydaDex.BLL.ControllerManager;
+    using Braneza.DralaRaLab.BLL.ControllerManager;
     using DevExpress.XtraEditors;
     using UI.Presenter;
     using BLL.Log;
@@ -15,8 +15,8 @@ namespace Braneza.SydaDex.UI.View
     {
         private MVVMContext _mvvmContext;
         private FieldBusAddrAssignPresenter _presenter { get; set; }
-        public Braneza.SydaDex.UI.Presenter.IPresenter<Braneza.SydaDex.UI.Presenter.IView> Presenter { get; private set; }
-        public Braneza.SydaDex.BLL.ControllerManager.Controller Controller { get; set; }
+        public Braneza.DralaRaLab.UI.Presenter.IPresenter<Braneza.DralaRaLab.UI.Presenter.IView> Presenter { get; private set; }
+        public Braneza.DralaRaLab.BLL.ControllerManager.Controller Controller { get; set; }
 
         /// <summary>
         /// Created once with the view. CreateDataPanel hands out this same instance and the

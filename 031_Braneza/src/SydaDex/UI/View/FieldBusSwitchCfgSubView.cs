@@ -2,26 +2,26 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
-using Braneza.SydaDex.BLL.Config;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.BLL.Config;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Text.RegularExpressions;
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.BLL.ICore;
-using Braneza.SydaDex.BLL.Framework;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.ICore;
+using Braneza.DralaRaLab.BLL.Framework;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class FieldBusSwitchCfgSubView : System.Windows.Forms.UserControl
     {
         #region 变量定义
         #region 公共属性
-        public Braneza.SydaDex.UI.Presenter.FieldBusSwitchCfgPresenter Presenter { get; set; }
+        public Braneza.DralaRaLab.UI.Presenter.FieldBusSwitchCfgPresenter Presenter { get; set; }
         #endregion
 
         private RepositoryItemCheckEdit _checkEdit; //修改颜色
@@ -89,10 +89,10 @@ namespace Braneza.SydaDex.UI.View
             // Captures the UI thread context. This must run on the UI thread.
             _syncContext = System.Threading.SynchronizationContext.Current;
             _msgServerResp = new MsgServerRespForFieldbusSwitchCfgSubView(this);
-            SydaDexBllCore.MsgServerRecvied += OnMsgServerRecvied;
+            DralaRaLabBllCore.MsgServerRecvied += OnMsgServerRecvied;
             // Unsubscribes from the static event when the handle goes, so the core does not keep
             // this view alive.
-            HandleDestroyed += (sender, args) => SydaDexBllCore.MsgServerRecvied -= OnMsgServerRecvied;
+            HandleDestroyed += (sender, args) => DralaRaLabBllCore.MsgServerRecvied -= OnMsgServerRecvied;
         }
         private void OnMsgServerRecvied(object sender, EventArgs e)
         {
@@ -230,8 +230,8 @@ namespace Braneza.SydaDex.UI.View
             // check的Repository，其他控件可以复用（重复使用要改变repository名）
             _checkEdit = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             _checkEdit.CheckStyle = DevExpress.XtraEditors.Controls.CheckStyles.Style15;
-            _checkEdit.PictureChecked = Braneza.SydaDex.UI.View.Properties.Resources.StatusGreen;
-            _checkEdit.PictureUnchecked = Braneza.SydaDex.UI.View.Properties.Resources.StatusRed;
+            _checkEdit.PictureChecked = Braneza.DralaRaLab.UI.View.Properties.Resources.StatusGreen;
+            _checkEdit.PictureUnchecked = Braneza.DralaRaLab.UI.View.Properties.Resources.StatusRed;
             gridControl.RepositoryItems.Add(_checkEdit);
             // The same check editor is shared by the Modbus TCP grid and the MC grid.
             MC_gridControl.RepositoryItems.Add(_checkEdit);
@@ -1244,14 +1244,14 @@ namespace Braneza.SydaDex.UI.View
         public void SetEipConSts(bool bCon, string strIpPort)
         {
             _eipConnState = bCon;
-            EipConStsPic.Image = bCon ? Braneza.SydaDex.UI.View.Properties.Resources.StatusGreen : Braneza.SydaDex.UI.View.Properties.Resources.StatusRed;
+            EipConStsPic.Image = bCon ? Braneza.DralaRaLab.UI.View.Properties.Resources.StatusGreen : Braneza.DralaRaLab.UI.View.Properties.Resources.StatusRed;
             EipConStsLabel.Text = bCon ? UITools.GTR("已连接:") + strIpPort : UITools.GTR("未连接");
         }
 
         public void SetEcatConSts(bool bCon)
         {
             _ecatConnState = bCon;
-            EcatConStsPic.Image = bCon ? Braneza.SydaDex.UI.View.Properties.Resources.StatusGreen : Braneza.SydaDex.UI.View.Properties.Resources.StatusRed;
+            EcatConStsPic.Image = bCon ? Braneza.DralaRaLab.UI.View.Properties.Resources.StatusGreen : Braneza.DralaRaLab.UI.View.Properties.Resources.StatusRed;
 
             EcatConStsLabel.Text = bCon ? UITools.GTR("已连接") : UITools.GTR("未连接");
         }
@@ -1384,7 +1384,7 @@ namespace Braneza.SydaDex.UI.View
                 pnGateWayTextEdit.Text = "";
                 pnMACTextEdit.Text = "";
                 pnVersionLabel.Text = "";
-                pnConStsPicEdit.Image = Braneza.SydaDex.UI.View.Properties.Resources.StatusRed;
+                pnConStsPicEdit.Image = Braneza.DralaRaLab.UI.View.Properties.Resources.StatusRed;
                 pnConStsLabel.Text = UITools.GTR("未连接");
             }
             else
@@ -1399,7 +1399,7 @@ namespace Braneza.SydaDex.UI.View
                 pnGateWayTextEdit.Text = string.Join("", pnCfg.DefaultGateWay);
                 pnMACTextEdit.Text = string.Join("", pnCfg.MacAddress);
                 pnVersionLabel.Text = pnCfg.VersionID + "";
-                pnConStsPicEdit.Image = isConnect ? Braneza.SydaDex.UI.View.Properties.Resources.StatusGreen : Braneza.SydaDex.UI.View.Properties.Resources.StatusRed;
+                pnConStsPicEdit.Image = isConnect ? Braneza.DralaRaLab.UI.View.Properties.Resources.StatusGreen : Braneza.DralaRaLab.UI.View.Properties.Resources.StatusRed;
                 pnConStsLabel.Text = isConnect ? UITools.GTR("已连接") : UITools.GTR("未连接");
             }
         }

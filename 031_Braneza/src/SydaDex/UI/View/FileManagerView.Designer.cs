@@ -1,4 +1,4 @@
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     partial class FileManagerView
     {
@@ -78,37 +78,37 @@ namespace Braneza.SydaDex.UI.View
             this.toolStrip.Name = "toolStrip";
             this.toolStrip.Size = new System.Drawing.Size(669, 25);
             this.toolStrip.TabIndex = 0;
-            this.toolStrip.Text = Braneza.SydaDex.UI.View.UITools.GTR("toolStrip");
+            this.toolStrip.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("toolStrip");
             // 
             // btnLeftArrow
             // 
             this.btnLeftArrow.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.btnLeftArrow.Image = global::Braneza.SydaDex.UI.View.Properties.Resources.left_arrow;
+            this.btnLeftArrow.Image = global::Braneza.DralaRaLab.UI.View.Properties.Resources.left_arrow;
             this.btnLeftArrow.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnLeftArrow.Name = "btnLeftArrow";
             this.btnLeftArrow.Size = new System.Drawing.Size(23, 22);
-            this.btnLeftArrow.Text = Braneza.SydaDex.UI.View.UITools.GTR("后退");
+            this.btnLeftArrow.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("后退");
             this.btnLeftArrow.Click += new System.EventHandler(this.btnLeftArrow_Click);
             // 
             // btnRightArrow
             // 
             this.btnRightArrow.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.btnRightArrow.Image = global::Braneza.SydaDex.UI.View.Properties.Resources.right_arrow;
+            this.btnRightArrow.Image = global::Braneza.DralaRaLab.UI.View.Properties.Resources.right_arrow;
             this.btnRightArrow.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnRightArrow.Name = "btnRightArrow";
             this.btnRightArrow.Size = new System.Drawing.Size(23, 22);
-            this.btnRightArrow.Text = Braneza.SydaDex.UI.View.UITools.GTR("前进");
+            this.btnRightArrow.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("前进");
             this.btnRightArrow.Click += new System.EventHandler(this.btnRightArrow_Click);
             // 
             // toolStripBtnUpArrow
             // 
             this.toolStripBtnUpArrow.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripBtnUpArrow.Image = global::Braneza.SydaDex.UI.View.Properties.Resources.up_arrow;
+            this.toolStripBtnUpArrow.Image = global::Braneza.DralaRaLab.UI.View.Properties.Resources.up_arrow;
             this.toolStripBtnUpArrow.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripBtnUpArrow.Name = "toolStripBtnUpArrow";
             this.toolStripBtnUpArrow.Size = new System.Drawing.Size(23, 22);
-            this.toolStripBtnUpArrow.Text = Braneza.SydaDex.UI.View.UITools.GTR("toolStripButton1");
-            this.toolStripBtnUpArrow.ToolTipText = Braneza.SydaDex.UI.View.UITools.GTR("转到上一层");
+            this.toolStripBtnUpArrow.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("toolStripButton1");
+            this.toolStripBtnUpArrow.ToolTipText = Braneza.DralaRaLab.UI.View.UITools.GTR("转到上一层");
             this.toolStripBtnUpArrow.Click += new System.EventHandler(this.toolStripBtnUpArrow_Click);
             // 
             // toolStripSeparator1
@@ -136,16 +136,16 @@ namespace Braneza.SydaDex.UI.View
             // splitContainerControl1.Panel1
             // 
             this.splitContainerControl1.Panel1.Controls.Add(this.treeViewDirectory);
-            this.splitContainerControl1.Panel1.Text = Braneza.SydaDex.UI.View.UITools.GTR("Panel1");
+            this.splitContainerControl1.Panel1.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("Panel1");
             // 
             // splitContainerControl1.Panel2
             // 
             this.splitContainerControl1.Panel2.Controls.Add(this.listViewFiles);
-            this.splitContainerControl1.Panel2.Text = Braneza.SydaDex.UI.View.UITools.GTR("Panel2");
+            this.splitContainerControl1.Panel2.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("Panel2");
             this.splitContainerControl1.Size = new System.Drawing.Size(697, 418);
             this.splitContainerControl1.SplitterPosition = 187;
             this.splitContainerControl1.TabIndex = 1;
-            this.splitContainerControl1.Text = Braneza.SydaDex.UI.View.UITools.GTR("splitContainerControl1");
+            this.splitContainerControl1.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("splitContainerControl1");
             // 
             // treeViewDirectory
             // 
@@ -201,22 +201,22 @@ namespace Braneza.SydaDex.UI.View
             // 
             // colName
             // 
-            this.colName.Text = Braneza.SydaDex.UI.View.UITools.GTR("名称");
+            this.colName.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("名称");
             this.colName.Width = 260;
             // 
             // colModifyTime
             // 
-            this.colModifyTime.Text = Braneza.SydaDex.UI.View.UITools.GTR("修改日期");
+            this.colModifyTime.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("修改日期");
             this.colModifyTime.Width = 150;
             // 
             // colType
             // 
-            this.colType.Text = Braneza.SydaDex.UI.View.UITools.GTR("类型");
+            this.colType.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("类型");
             this.colType.Width = 65;
             // 
             // colSize
             // 
-            this.colSize.Text = Braneza.SydaDex.UI.View.UITools.GTR("大小");
+            this.colSize.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("大小");
             this.colSize.Width = 75;
             // 
             // contextMenu
@@ -240,14 +240,14 @@ namespace Braneza.SydaDex.UI.View
             // 
             this.tsmiOpen.Name = "tsmiOpen";
             this.tsmiOpen.Size = new System.Drawing.Size(136, 22);
-            this.tsmiOpen.Text = Braneza.SydaDex.UI.View.UITools.GTR("打开");
+            this.tsmiOpen.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("打开");
             this.tsmiOpen.Click += new System.EventHandler(this.tsmiOpen_Click);
             // 
             // tsmiRefresh1
             // 
             this.tsmiRefresh1.Name = "tsmiRefresh1";
             this.tsmiRefresh1.Size = new System.Drawing.Size(136, 22);
-            this.tsmiRefresh1.Text = Braneza.SydaDex.UI.View.UITools.GTR("刷新");
+            this.tsmiRefresh1.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("刷新");
             this.tsmiRefresh1.Click += new System.EventHandler(this.tsmiRefresh1_Click);
             // 
             // tssLine3
@@ -259,35 +259,35 @@ namespace Braneza.SydaDex.UI.View
             // 
             this.tsmiCopy1.Name = "tsmiCopy1";
             this.tsmiCopy1.Size = new System.Drawing.Size(136, 22);
-            this.tsmiCopy1.Text = Braneza.SydaDex.UI.View.UITools.GTR("复制");
+            this.tsmiCopy1.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("复制");
             this.tsmiCopy1.Click += new System.EventHandler(this.tsmiCopy1_Click);
             // 
             // tsmiPaste1
             // 
             this.tsmiPaste1.Name = "tsmiPaste1";
             this.tsmiPaste1.Size = new System.Drawing.Size(136, 22);
-            this.tsmiPaste1.Text = Braneza.SydaDex.UI.View.UITools.GTR("粘贴");
+            this.tsmiPaste1.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("粘贴");
             this.tsmiPaste1.Click += new System.EventHandler(this.tsmiPaste1_Click);
             // 
             // tsmiCut1
             // 
             this.tsmiCut1.Name = "tsmiCut1";
             this.tsmiCut1.Size = new System.Drawing.Size(136, 22);
-            this.tsmiCut1.Text = Braneza.SydaDex.UI.View.UITools.GTR("剪切");
+            this.tsmiCut1.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("剪切");
             this.tsmiCut1.Click += new System.EventHandler(this.tsmiCut1_Click);
             // 
             // tsmiDelete1
             // 
             this.tsmiDelete1.Name = "tsmiDelete1";
             this.tsmiDelete1.Size = new System.Drawing.Size(136, 22);
-            this.tsmiDelete1.Text = Braneza.SydaDex.UI.View.UITools.GTR("删除");
+            this.tsmiDelete1.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("删除");
             this.tsmiDelete1.Click += new System.EventHandler(this.tsmiDelete1_Click);
             // 
             // tsmiRename
             // 
             this.tsmiRename.Name = "tsmiRename";
             this.tsmiRename.Size = new System.Drawing.Size(136, 22);
-            this.tsmiRename.Text = Braneza.SydaDex.UI.View.UITools.GTR("重命名");
+            this.tsmiRename.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("重命名");
             this.tsmiRename.Click += new System.EventHandler(this.tsmiRename_Click);
             // 
             // tssLine4
@@ -299,7 +299,7 @@ namespace Braneza.SydaDex.UI.View
             // 
             this.tsmiNewFolder1.Name = "tsmiNewFolder1";
             this.tsmiNewFolder1.Size = new System.Drawing.Size(136, 22);
-            this.tsmiNewFolder1.Text = Braneza.SydaDex.UI.View.UITools.GTR("新建文件夹");
+            this.tsmiNewFolder1.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("新建文件夹");
             this.tsmiNewFolder1.Click += new System.EventHandler(this.tsmiNewFolder1_Click);
             // 
             // FileManagerView

@@ -8,10 +8,10 @@ using System.Windows.Forms;
 using System.Threading.Tasks;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.Devices;
-using Braneza.SydaDex.BLL.Helper;
-using Braneza.SydaDex.BLL.Log;
+using Braneza.DralaRaLab.BLL.Helper;
+using Braneza.DralaRaLab.BLL.Log;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// 文件管理器通用类
@@ -347,7 +347,7 @@ namespace Braneza.SydaDex.UI.View
                             item.SubItems.Add(f.Extension + UITools.GTR("文件"));
                             // The text before the first '(' of the size string is shown. If the
                             // string has no '(', the whole string is used.
-                            item.SubItems.Add(Braneza.SydaDex.BLL.Helper.FileHelper.FileSizeStr(f.Length).Split('(')[0]);
+                            item.SubItems.Add(Braneza.DralaRaLab.BLL.Helper.FileHelper.FileSizeStr(f.Length).Split('(')[0]);
                         }
                         catch (Exception ex)
                         {

@@ -1,8 +1,8 @@
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.BLL.Framework;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Framework;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
 using DralaRa.Business.Model.Project;
 using DralaRa.Model;
 using System;
@@ -17,15 +17,15 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList.Columns;
 using ScintillaNET_FindReplaceDialog.FindAllResults;
-using Braneza.SydaDex.UI.Presenter.Main;
-using Braneza.SydaDex.BLL.Common;
+using Braneza.DralaRaLab.UI.Presenter.Main;
+using Braneza.DralaRaLab.BLL.Common;
 using DralaRa.Business.Model.Workstation;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.Utils;
 using DevExpress.Utils.MVVM;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public class FindResultsView : XtraUserControl, IFindResultsView
     {

@@ -1,4 +1,4 @@
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     partial class FlyShotIoSubView
     {
@@ -28,13 +28,13 @@ namespace Braneza.SydaDex.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.inoTableLayoutPanel2 = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
-            this.groupControl = new Braneza.SydaDex.UI.View.InoGroupControl();
-            this.inoTableLayoutPanel1 = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
-            this.radioOut15 = new Braneza.SydaDex.UI.View.InoRadioButton();
-            this.radioOut14 = new Braneza.SydaDex.UI.View.InoRadioButton();
-            this.labelStatus = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelStatusInfo = new Braneza.SydaDex.UI.View.InoLabelControl();
+            this.inoTableLayoutPanel2 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.groupControl = new Braneza.DralaRaLab.UI.View.InoGroupControl();
+            this.inoTableLayoutPanel1 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.radioOut15 = new Braneza.DralaRaLab.UI.View.InoRadioButton();
+            this.radioOut14 = new Braneza.DralaRaLab.UI.View.InoRadioButton();
+            this.labelStatus = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelStatusInfo = new Braneza.DralaRaLab.UI.View.InoLabelControl();
             this.inoTableLayoutPanel2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.groupControl)).BeginInit();
             this.groupControl.SuspendLayout();

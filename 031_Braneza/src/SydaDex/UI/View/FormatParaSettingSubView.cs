@@ -15,11 +15,11 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Data;
 
-using Braneza.SydaDex.BLL.Framework;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.BLL.Log;
+using Braneza.DralaRaLab.BLL.Framework;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.BLL.Log;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
 	public class FormatParaSettingSubView : UserControl
 	{

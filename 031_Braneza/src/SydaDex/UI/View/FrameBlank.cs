@@ -1,10 +1,10 @@
 using DevExpress.XtraEditors;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.DTO.Core;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public class FrameBlank : XtraForm
     {

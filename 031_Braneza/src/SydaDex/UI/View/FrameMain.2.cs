@@ -6,31 +6,31 @@ using System.Drawing;
 using System.IO;
 using System.Threading;
 using System.Threading.Tasks;
-using Braneza.SydaDex.UI.View.Properties;
+using Braneza.DralaRaLab.UI.View.Properties;
 using DevExpress.XtraBars.Docking;
-using Braneza.SydaDex.UI.Presenter;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.BLL.Framework;
+using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.BLL.Framework;
 using ScintillaControlPlugin;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.DTO.Core;
 using DralaRa.Business;
 using DevExpress.XtraGrid.Views.WinExplorer;
 using DevExpress.XtraEditors.Repository;
 using DralaRa.Model;
 using DevExpress.XtraLayout;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.DTO.Output;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.DTO.Output;
 using DevExpress.XtraBars.Docking2010;
 using DevExpress.XtraBars.Ribbon;
 using System.Windows.Forms;
-using Braneza.SydaDex.BLL.Common;
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.BLL.Helper;
-using Braneza.SydaDex.BLL.PluginManager;
+using Braneza.DralaRaLab.BLL.Common;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Helper;
+using Braneza.DralaRaLab.BLL.PluginManager;
 using MelraLia;
-using LayerValue = Braneza.SydaDex.BLL.Log.LayerValue;
+using LayerValue = Braneza.DralaRaLab.BLL.Log.LayerValue;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class FrameMain : DevExpress.XtraBars.Ribbon.RibbonForm, IMainView, IView, IPopupMsgDlg, IPluginService, IService
     {

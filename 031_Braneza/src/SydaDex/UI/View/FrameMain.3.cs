@@ -5,48 +5,48 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Braneza.SydaDex.BLL.Common.Cultural;
-using Braneza.SydaDex.BLL.Common.Hook;
-using Braneza.SydaDex.BLL.Common.Language;
-using Braneza.SydaDex.BLL.Common.Message;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.BLL.Framework;
-using Braneza.SydaDex.BLL.Helper;
-using Braneza.SydaDex.BLL.Helper.Dialog;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.BLL.PluginManager;
-using Braneza.SydaDex.BLL.Script;
-using Braneza.SydaDex.BLL.Utility;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.DTO.Project;
-using Braneza.SydaDex.DTO.Core.Data;
-using Braneza.SydaDex.UI.Presenter;
-using Braneza.SydaDex.UI.View;
-using Braneza.SydaDex.UI.View.Docking;
-using Braneza.SydaDex.UI.View.Modules;
-using Braneza.SydaDex.UI.View.Modules.RemoteIO;
-using Braneza.SydaDex.UI.View.TabbedPaneControl;
-using Braneza.SydaDex.UI.View.View;
+using Braneza.DralaRaLab.BLL.Common.Cultural;
+using Braneza.DralaRaLab.BLL.Common.Hook;
+using Braneza.DralaRaLab.BLL.Common.Language;
+using Braneza.DralaRaLab.BLL.Common.Message;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Framework;
+using Braneza.DralaRaLab.BLL.Helper;
+using Braneza.DralaRaLab.BLL.Helper.Dialog;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.BLL.PluginManager;
+using Braneza.DralaRaLab.BLL.Script;
+using Braneza.DralaRaLab.BLL.Utility;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.DTO.Project;
+using Braneza.DralaRaLab.DTO.Core.Data;
+using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.UI.View;
+using Braneza.DralaRaLab.UI.View.Docking;
+using Braneza.DralaRaLab.UI.View.Modules;
+using Braneza.DralaRaLab.UI.View.Modules.RemoteIO;
+using Braneza.DralaRaLab.UI.View.TabbedPaneControl;
+using Braneza.DralaRaLab.UI.View.View;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraSplashScreen;
-using static Braneza.SydaDex.BLL.Common.Common.ToolUtils;
+using static Braneza.DralaRaLab.BLL.Common.Common.ToolUtils;
 using static MelraLia.MController;
 using DralaRa.Business;
-using Braneza.SydaDex.BLL.Common.Global;
-using static Braneza.SydaDex.BLL.Common.Global.SafetyUtils;
+using Braneza.DralaRaLab.BLL.Common.Global;
+using static Braneza.DralaRaLab.BLL.Common.Global.SafetyUtils;
 using SyvaTia.Model;
-using Braneza.SydaDex.BLL.Helper.Common;
+using Braneza.DralaRaLab.BLL.Helper.Common;
 using DralaRa.Model;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid;
-using Braneza.SydaDex.BLL.ControllerManager.Base;
+using Braneza.DralaRaLab.BLL.ControllerManager.Base;
 using DevExpress.XtraTreeList.Data;
-using Braneza.SydaDex.BLL.PluginManager.LinAPP;
-using Braneza.SydaDex.BLL.PluginManager.LinAPP.UIJsonObject;
+using Braneza.DralaRaLab.BLL.PluginManager.LinAPP;
+using Braneza.DralaRaLab.BLL.PluginManager.LinAPP.UIJsonObject;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.Data.Mask;
 using DevExpress.XtraEditors.Repository;
@@ -55,7 +55,7 @@ using System.Drawing.Printing;
 using Newtonsoft.Json;
 using SyvaTia.Business;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class FrameMain : DevExpress.XtraBars.Ribbon.RibbonForm, IMainView
     {
@@ -464,7 +464,7 @@ namespace Braneza.SydaDex.UI.View
             // is off, the form always opens.
             if (RobotParamCommonData.IsSoftUpdateAccessOn)
             {
-                var controller = Braneza.SydaDex.BLL.ControllerManager.ControllerManager.GetActiveController();
+                var controller = Braneza.DralaRaLab.BLL.ControllerManager.ControllerManager.GetActiveController();
                 if (controller.IsConnected())
                 {
                     if (controller.UserAuthority.Authority >= UserAuthorityEnum.Admin)

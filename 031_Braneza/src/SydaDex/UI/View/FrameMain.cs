@@ -7,29 +7,29 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.BLL.EventArgs;
-using Braneza.SydaDex.BLL.Helper;
-using Braneza.SydaDex.BLL.PluginManager;
-using Braneza.SydaDex.DAL;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.EventArgs;
+using Braneza.DralaRaLab.BLL.Helper;
+using Braneza.DralaRaLab.BLL.PluginManager;
+using Braneza.DralaRaLab.DAL;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
 using DralaRa.Business;
 using MelraLia;
 using Newtonsoft.Json;
-using MInterpreter;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.BLL.Framework;
+using TelveRia;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.BLL.Framework;
 using System.Configuration;
-using Braneza.SydaDex.BLL.Helper.Dependency;
+using Braneza.DralaRaLab.BLL.Helper.Dependency;
 using DevExpress.XtraBars;
-using Braneza.SydaDex.BLL.Update;
+using Braneza.DralaRaLab.BLL.Update;
 using DralaRa.Model;
-using Braneza.SydaDex.BLL.ControllerManager.PHM;
+using Braneza.DralaRaLab.BLL.ControllerManager.PHM;
 
 
-namespace Braneza.SydaDex.UI.View {
+namespace Braneza.DralaRaLab.UI.View {
     /****************基础框架类*************/
 
     /// <summary>

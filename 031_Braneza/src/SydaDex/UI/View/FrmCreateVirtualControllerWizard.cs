@@ -6,14 +6,14 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.UI.Presenter;
-using static Braneza.SydaDex.UI.View.EventTrigger;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
+using static Braneza.DralaRaLab.UI.View.EventTrigger;
 using System.Linq;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// 创建新的虚拟控制器向导窗体
@@ -1185,7 +1185,7 @@ namespace Braneza.SydaDex.UI.View
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(521, 499);
             this.Controls.Add(this.splitContainer1);
-            this.IconOptions.Image = global::Braneza.SydaDex.UI.View.Properties.Resources.WorkstationBig;
+            this.IconOptions.Image = global::Braneza.DralaRaLab.UI.View.Properties.Resources.WorkstationBig;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "FrmCreateVirtualControllerWizard";

@@ -1,6 +1,6 @@
 using System.Drawing;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     partial class GeneralView
     {
@@ -39,10 +39,10 @@ namespace Braneza.SydaDex.UI.View
             this.gridControlCommNetStatus = new RenroRix();
             this.gridViewCommNetStatus = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.inoTableLayoutPanel1 = new InoTableLayoutPanel();
-            this.labelControl4 = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelControl2 = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelControl3 = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelControl1 = new Braneza.SydaDex.UI.View.InoLabelControl();
+            this.labelControl4 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelControl2 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelControl3 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelControl1 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
             ((System.ComponentModel.ISupportInitialize)(this.gridControlBasic)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridViewBasic)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridControlCommStatus)).BeginInit();

@@ -1,11 +1,11 @@
 using DevExpress.Utils.MVVM;
 using DevExpress.XtraEditors;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
 using System;
 using System.ComponentModel;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class GeneralView : XtraUserControl, IGeneralView
     {

@@ -1,6 +1,6 @@
 #pragma warning disable  1591
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     partial class GetProjectFromControllerView
     {
@@ -226,6 +226,6 @@ namespace Braneza.SydaDex.UI.View
         private InoTableLayoutPanel panel;
         private InoSimpleButton btn_Cancel;
         private InoSimpleButton btnBrowse;
-        string Braneza.SydaDex.UI.Presenter.IView.Name { get => base.Name; set => base.Name = value; }
+        string Braneza.DralaRaLab.UI.Presenter.IView.Name { get => base.Name; set => base.Name = value; }
     }
 }

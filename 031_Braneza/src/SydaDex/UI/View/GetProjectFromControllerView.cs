@@ -1,24 +1,24 @@
 using DevExpress.XtraEditors;
-using Braneza.SydaDex.BLL.Helper;
-using Braneza.SydaDex.BLL.Log;
+using Braneza.DralaRaLab.BLL.Helper;
+using Braneza.DralaRaLab.BLL.Log;
 using System;
 using System.Collections.Concurrent;
 using System.IO;
 using System.Windows.Forms;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
-    public partial class GetProjectFromControllerView : DevExpress.XtraEditors.XtraForm, Braneza.SydaDex.UI.Presenter.IGetProjectFromControllerView, Braneza.SydaDex.UI.Presenter.IView
+    public partial class GetProjectFromControllerView : DevExpress.XtraEditors.XtraForm, Braneza.DralaRaLab.UI.Presenter.IGetProjectFromControllerView, Braneza.DralaRaLab.UI.Presenter.IView
     {
         #region 构造
         private DevExpress.Utils.MVVM.MVVMContext _mvvmContext;
 
-        private Braneza.SydaDex.UI.Presenter.GetProjectFromControllerPresenter _presenter;
+        private Braneza.DralaRaLab.UI.Presenter.GetProjectFromControllerPresenter _presenter;
         /// <summary>
         /// The controller is stored before InitializeComponent so it is already set when the
         /// presenter is created from this view in DoDataBind.
         /// </summary>
-        public GetProjectFromControllerView(Braneza.SydaDex.BLL.ControllerManager.Controller controller)
+        public GetProjectFromControllerView(Braneza.DralaRaLab.BLL.ControllerManager.Controller controller)
         {
             this.Controller = controller;
 
@@ -28,14 +28,14 @@ namespace Braneza.SydaDex.UI.View
             DoAfterDisposed();
         }
 
-        public Braneza.SydaDex.UI.Presenter.IPresenter<Braneza.SydaDex.UI.Presenter.IView> Presenter { get; private set; }
+        public Braneza.DralaRaLab.UI.Presenter.IPresenter<Braneza.DralaRaLab.UI.Presenter.IView> Presenter { get; private set; }
 
         public void InitMvvmContext()
         {
             this._mvvmContext = new DevExpress.Utils.MVVM.MVVMContext()
             {
                 ViewModelConstructorParameter = this,
-                ViewModelType = typeof(Braneza.SydaDex.UI.Presenter.GetProjectFromControllerPresenter)
+                ViewModelType = typeof(Braneza.DralaRaLab.UI.Presenter.GetProjectFromControllerPresenter)
             };
         }
 
@@ -43,7 +43,7 @@ namespace Braneza.SydaDex.UI.View
         {
             // GetViewModel creates the presenter with this view as its constructor argument, so
             // InitMvvmContext must run first or the context is null.
-            this._presenter = this._mvvmContext.GetViewModel<Braneza.SydaDex.UI.Presenter.GetProjectFromControllerPresenter>();
+            this._presenter = this._mvvmContext.GetViewModel<Braneza.DralaRaLab.UI.Presenter.GetProjectFromControllerPresenter>();
             // Handlers are attached here, before Load fires, so the presenter receives ViewLoad;
             // attaching after the form is shown would miss it.
             this.ViewLoad += this._presenter.OnViewLoad;
@@ -90,16 +90,16 @@ namespace Braneza.SydaDex.UI.View
             // only the name and modify-time columns are shown again.
             for (int aI = 1; aI < this.treeList.Columns.Count; aI++)
                 this.treeList.Columns[aI].Visible = false;
-            this.treeList.Columns[Braneza.SydaDex.UI.Presenter.GetProjectFromControllerPresenter.ProjectName].Visible = true;
-            this.treeList.Columns[Braneza.SydaDex.UI.Presenter.GetProjectFromControllerPresenter.LastModifyTime].Visible = true;
+            this.treeList.Columns[Braneza.DralaRaLab.UI.Presenter.GetProjectFromControllerPresenter.ProjectName].Visible = true;
+            this.treeList.Columns[Braneza.DralaRaLab.UI.Presenter.GetProjectFromControllerPresenter.LastModifyTime].Visible = true;
 
-            this.treeList.Columns[Braneza.SydaDex.UI.Presenter.GetProjectFromControllerPresenter.ProjectName].Caption = Braneza.SydaDex.UI.Presenter.GetProjectFromControllerPresenter.ProjectName;
-            this.treeList.Columns[Braneza.SydaDex.UI.Presenter.GetProjectFromControllerPresenter.LastModifyTime].Caption = Braneza.SydaDex.UI.Presenter.GetProjectFromControllerPresenter.LastModifyTime;
+            this.treeList.Columns[Braneza.DralaRaLab.UI.Presenter.GetProjectFromControllerPresenter.ProjectName].Caption = Braneza.DralaRaLab.UI.Presenter.GetProjectFromControllerPresenter.ProjectName;
+            this.treeList.Columns[Braneza.DralaRaLab.UI.Presenter.GetProjectFromControllerPresenter.LastModifyTime].Caption = Braneza.DralaRaLab.UI.Presenter.GetProjectFromControllerPresenter.LastModifyTime;
 
             // Only one image is added, so ImageIndex values in the table other than 0 have no
             // image to show.
             ImageList aImageList = new ImageList();
-            aImageList.Images.Add(global::Braneza.SydaDex.UI.View.Properties.Resources.Project);
+            aImageList.Images.Add(global::Braneza.DralaRaLab.UI.View.Properties.Resources.Project);
             this.treeList.SelectImageList = aImageList;
         }
 
@@ -126,10 +126,10 @@ namespace Braneza.SydaDex.UI.View
         public string ProjectInControllerSelected
         {
             // Throws if no node is focused, for example when the tree is empty.
-            get => (string)this.treeList.FocusedNode[Braneza.SydaDex.UI.Presenter.GetProjectFromControllerPresenter.ProjectName];
+            get => (string)this.treeList.FocusedNode[Braneza.DralaRaLab.UI.Presenter.GetProjectFromControllerPresenter.ProjectName];
         }
 
-        public Braneza.SydaDex.BLL.ControllerManager.Controller Controller { get; set; }
+        public Braneza.DralaRaLab.BLL.ControllerManager.Controller Controller { get; set; }
 
         public event System.EventHandler ViewLoad;
         public event System.EventHandler ConfirmSelect;
@@ -165,7 +165,7 @@ namespace Braneza.SydaDex.UI.View
         {
             // Updating ProjectName before raising the event lets the presenter read the new name
             // from the view.
-            ProjectName = (string)e.Node[Braneza.SydaDex.UI.Presenter.GetProjectFromControllerPresenter.ProjectName];
+            ProjectName = (string)e.Node[Braneza.DralaRaLab.UI.Presenter.GetProjectFromControllerPresenter.ProjectName];
 
             EventTrigger.TriggerEvent(this.SelectedProjectChangedEvent, null, System.EventArgs.Empty);
         }
@@ -176,7 +176,7 @@ namespace Braneza.SydaDex.UI.View
             // folder and the .prj file name.
             if (string.IsNullOrWhiteSpace(this.ProjectName))
             {
-                Braneza.SydaDex.BLL.Log.Logger.PrintTranslatedMessage("当前没有选中的控制器工程，打开路径浏览无效");
+                Braneza.DralaRaLab.BLL.Log.Logger.PrintTranslatedMessage("当前没有选中的控制器工程，打开路径浏览无效");
                 return;
             }
 
@@ -189,9 +189,9 @@ namespace Braneza.SydaDex.UI.View
 
         private string GetFullNameFromSaveDlg(string title)
         {
-            var aDefaultDir = Braneza.SydaDex.BLL.ControllerManager.RcProject.GetDefaultProjectDir();
+            var aDefaultDir = Braneza.DralaRaLab.BLL.ControllerManager.RcProject.GetDefaultProjectDir();
             var aProjectName = this.ProjectName;
-            var aService = Braneza.SydaDex.BLL.Framework.ServiceLocator.Instance().GetService<Braneza.SydaDex.BLL.Framework.IMainViewPresenterService>();
+            var aService = Braneza.DralaRaLab.BLL.Framework.ServiceLocator.Instance().GetService<Braneza.DralaRaLab.BLL.Framework.IMainViewPresenterService>();
             using (var aSaveFileDlg = aService.CreateSaveFileDlg())
             {
                 try
@@ -218,12 +218,12 @@ namespace Braneza.SydaDex.UI.View
                     var aFileName = System.IO.Path.GetFileName(aFullName);
 
                     string aErrorText = string.Empty;
-                    var aBool = Braneza.SydaDex.BLL.Helper.StringHelper.IsValidProjectName(aFileName, ref aErrorText);
+                    var aBool = Braneza.DralaRaLab.BLL.Helper.StringHelper.IsValidProjectName(aFileName, ref aErrorText);
                     // An invalid folder name is logged and null is returned, so the local path
                     // field keeps its previous value.
                     if (true != aBool)
                     {
-                        Braneza.SydaDex.BLL.Log.Logger.PrintMessage(aErrorText);
+                        Braneza.DralaRaLab.BLL.Log.Logger.PrintMessage(aErrorText);
                         return null;
                     }
 
@@ -240,7 +240,7 @@ namespace Braneza.SydaDex.UI.View
                 {
                     // Any failure while building the path is logged and treated as a cancelled
                     // choice.
-                    Braneza.SydaDex.BLL.Log.Logger.LogException(ex);
+                    Braneza.DralaRaLab.BLL.Log.Logger.LogException(ex);
                     return null;
                 }
             }

@@ -1,4 +1,4 @@
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     partial class IDMassSetView
     {
@@ -28,14 +28,14 @@ namespace Braneza.SydaDex.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.panelIDMassSet = new Braneza.SydaDex.UI.View.InoGroupControl();
-            this.inoTableLayoutPanel13 = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
-            this.labelIDSetMass = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.txtPage5Mass = new Braneza.SydaDex.UI.View.InoTextEdit();
-            this.labelIDMassKnow = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelIDEnterMass = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.radiobtnMassNo = new Braneza.SydaDex.UI.View.InoCheckEdit();
-            this.radiobtnMassYes = new Braneza.SydaDex.UI.View.InoCheckEdit();
+            this.panelIDMassSet = new Braneza.DralaRaLab.UI.View.InoGroupControl();
+            this.inoTableLayoutPanel13 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.labelIDSetMass = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.txtPage5Mass = new Braneza.DralaRaLab.UI.View.InoTextEdit();
+            this.labelIDMassKnow = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelIDEnterMass = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.radiobtnMassNo = new Braneza.DralaRaLab.UI.View.InoCheckEdit();
+            this.radiobtnMassYes = new Braneza.DralaRaLab.UI.View.InoCheckEdit();
             ((System.ComponentModel.ISupportInitialize)(this.panelIDMassSet)).BeginInit();
             this.panelIDMassSet.SuspendLayout();
             this.inoTableLayoutPanel13.SuspendLayout();

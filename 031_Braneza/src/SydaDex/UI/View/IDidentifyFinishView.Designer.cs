@@ -1,6 +1,6 @@
 using DevExpress.XtraEditors;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public class IDidentifyFinishView : XtraUserControl
     {
@@ -49,19 +49,19 @@ namespace Braneza.SydaDex.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.panelIDidentifyFinish = new Braneza.SydaDex.UI.View.InoGroupControl();
-            this.inoTableLayoutPanel16 = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
-            this.labelPage8Tips = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelIDCurIdentify = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelControl8 = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelControl10 = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelControl9 = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelControl11 = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelIDCurToolNum = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.txtIDResultMass = new Braneza.SydaDex.UI.View.InoTextEdit();
-            this.btnPage8GoBack = new Braneza.SydaDex.UI.View.InoSimpleButton();
-            this.btnIDidentifyApply = new Braneza.SydaDex.UI.View.InoSimpleButton();
-            this.IDResult = new Braneza.SydaDex.UI.View.LoadEdit();
+            this.panelIDidentifyFinish = new Braneza.DralaRaLab.UI.View.InoGroupControl();
+            this.inoTableLayoutPanel16 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.labelPage8Tips = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelIDCurIdentify = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelControl8 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelControl10 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelControl9 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelControl11 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelIDCurToolNum = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.txtIDResultMass = new Braneza.DralaRaLab.UI.View.InoTextEdit();
+            this.btnPage8GoBack = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.btnIDidentifyApply = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.IDResult = new Braneza.DralaRaLab.UI.View.LoadEdit();
             ((System.ComponentModel.ISupportInitialize)(this.panelIDidentifyFinish)).BeginInit();
             this.panelIDidentifyFinish.SuspendLayout();
             this.inoTableLayoutPanel16.SuspendLayout();

@@ -1,6 +1,6 @@
 using DevExpress.XtraEditors;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public class IDidentifyOngoingView : XtraUserControl
     {
@@ -32,11 +32,11 @@ namespace Braneza.SydaDex.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.panelIDidentifyOngoing = new Braneza.SydaDex.UI.View.InoGroupControl();
-            this.inoTableLayoutPanel15 = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
-            this.btnIDidentifyEnd = new Braneza.SydaDex.UI.View.InoSimpleButton();
-            this.labelPage7Tips = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.inoLabelControl2 = new Braneza.SydaDex.UI.View.InoLabelControl();
+            this.panelIDidentifyOngoing = new Braneza.DralaRaLab.UI.View.InoGroupControl();
+            this.inoTableLayoutPanel15 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.btnIDidentifyEnd = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.labelPage7Tips = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.inoLabelControl2 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
             ((System.ComponentModel.ISupportInitialize)(this.panelIDidentifyOngoing)).BeginInit();
             this.panelIDidentifyOngoing.SuspendLayout();
             this.inoTableLayoutPanel15.SuspendLayout();

@@ -1,4 +1,4 @@
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     partial class IDidentifyView
     {
@@ -28,17 +28,17 @@ namespace Braneza.SydaDex.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.panelIDidentify = new Braneza.SydaDex.UI.View.InoGroupControl();
-            this.inoTableLayoutPanel14 = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
-            this.btnIDidentifyStart = new Braneza.SydaDex.UI.View.InoSimpleButton();
-            this.labelIDidentifyTrajectory = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelPage6P1 = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelPage6Tips = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.btnIDGotoP1 = new Braneza.SydaDex.UI.View.InoSimpleButton();
-            this.JPosPage6P1 = new Braneza.SydaDex.UI.View.JPosBodyLabelTwoRows();
-            this.labelPage6P2 = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.JPosPage6P2 = new Braneza.SydaDex.UI.View.JPosBodyLabelTwoRows();
-            this.btnIDGotoP2 = new Braneza.SydaDex.UI.View.InoSimpleButton();
+            this.panelIDidentify = new Braneza.DralaRaLab.UI.View.InoGroupControl();
+            this.inoTableLayoutPanel14 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.btnIDidentifyStart = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.labelIDidentifyTrajectory = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelPage6P1 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelPage6Tips = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.btnIDGotoP1 = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.JPosPage6P1 = new Braneza.DralaRaLab.UI.View.JPosBodyLabelTwoRows();
+            this.labelPage6P2 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.JPosPage6P2 = new Braneza.DralaRaLab.UI.View.JPosBodyLabelTwoRows();
+            this.btnIDGotoP2 = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.panelIDidentify)).BeginInit();
             this.panelIDidentify.SuspendLayout();
             this.inoTableLayoutPanel14.SuspendLayout();

@@ -1,12 +1,12 @@
 using DevExpress.XtraEditors;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.UI.Presenter;
-using Braneza.SydaDex.UI.View.Properties;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.UI.View.Properties;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// A dialog that adds a control cabinet model name to the shared list file, then reports the
@@ -16,10 +16,10 @@ namespace Braneza.SydaDex.UI.View
     {
         private System.Action<string> _updateIRCB = null;
 
-        private EvbevioLabelControl labelControl1;
-        private EvbevioSimpleButton btnConfirm;
-        private EvbevioTextEdit textEditIRCBName;
-        private EvbevioTableLayoutPanel evbevioTableLayoutPanel1;
+        private InoLabelControl labelControl1;
+        private InoSimpleButton btnConfirm;
+        private InoTextEdit textEditIRCBName;
+        private InoTableLayoutPanel evbevioTableLayoutPanel1;
         private IContainer components = null;
 
         public IRCBAddView(Action<string> updateIRCB)
@@ -86,10 +86,10 @@ namespace Braneza.SydaDex.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.labelControl1 = new Braneza.SydaDex.UI.View.EvbevioLabelControl();
-            this.btnConfirm = new Braneza.SydaDex.UI.View.EvbevioSimpleButton();
-            this.textEditIRCBName = new Braneza.SydaDex.UI.View.EvbevioTextEdit();
-            this.evbevioTableLayoutPanel1 = new Braneza.SydaDex.UI.View.EvbevioTableLayoutPanel();
+            this.labelControl1 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.btnConfirm = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.textEditIRCBName = new Braneza.DralaRaLab.UI.View.InoTextEdit();
+            this.evbevioTableLayoutPanel1 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
             ((System.ComponentModel.ISupportInitialize)(this.textEditIRCBName.Properties)).BeginInit();
             this.evbevioTableLayoutPanel1.SuspendLayout();
             this.SuspendLayout();

@@ -1,11 +1,11 @@
-using Braneza.SydaDex.BLL.Helper;
+using Braneza.DralaRaLab.BLL.Helper;
 using MelraLia;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class IRLink8ADConfigView : UserControl
     {

@@ -2,7 +2,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     partial class IndAxisResetView
     {
@@ -35,13 +35,13 @@ namespace Braneza.SydaDex.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.btnReset = new Braneza.SydaDex.UI.View.InoSimpleButton();
-            this.gridControlIndAxisReset = new Braneza.SydaDex.UI.View.RenroRix();
+            this.btnReset = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.gridControlIndAxisReset = new Braneza.DralaRaLab.UI.View.RenroRix();
             this.gridViewIndAxisReset = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.btnViewRefresh = new Braneza.SydaDex.UI.View.InoSimpleButton();
-            this.btnIndAxisResetAll = new Braneza.SydaDex.UI.View.InoSimpleButton();
-            this.btnEnableState = new Braneza.SydaDex.UI.View.InoSimpleButton();
-            this.inoTableLayoutPanel1 = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
+            this.btnViewRefresh = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.btnIndAxisResetAll = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.btnEnableState = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.inoTableLayoutPanel1 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
             ((System.ComponentModel.ISupportInitialize)(this.gridControlIndAxisReset)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridViewIndAxisReset)).BeginInit();
             this.inoTableLayoutPanel1.SuspendLayout();
@@ -57,7 +57,7 @@ namespace Braneza.SydaDex.UI.View
             this.btnReset.Name = "btnReset";
             this.btnReset.Size = new System.Drawing.Size(80, 25);
             this.btnReset.TabIndex = 0;
-            this.btnReset.Text = global::Braneza.SydaDex.UI.View.UITools.GTR("复位");
+            this.btnReset.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("复位");
             this.btnReset.Click += new System.EventHandler(this.btnReset_Click);
             // 
             // gridControlIndAxisReset
@@ -91,7 +91,7 @@ namespace Braneza.SydaDex.UI.View
             this.btnViewRefresh.Name = "btnViewRefresh";
             this.btnViewRefresh.Size = new System.Drawing.Size(80, 25);
             this.btnViewRefresh.TabIndex = 2;
-            this.btnViewRefresh.Text = global::Braneza.SydaDex.UI.View.UITools.GTR("刷新");
+            this.btnViewRefresh.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("刷新");
             this.btnViewRefresh.Click += new System.EventHandler(this.btnViewRefresh_Click);
             // 
             // btnIndAxisResetAll
@@ -104,7 +104,7 @@ namespace Braneza.SydaDex.UI.View
             this.btnIndAxisResetAll.Name = "btnIndAxisResetAll";
             this.btnIndAxisResetAll.Size = new System.Drawing.Size(80, 25);
             this.btnIndAxisResetAll.TabIndex = 3;
-            this.btnIndAxisResetAll.Text = global::Braneza.SydaDex.UI.View.UITools.GTR("复位全部");
+            this.btnIndAxisResetAll.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("复位全部");
             this.btnIndAxisResetAll.Click += new System.EventHandler(this.btnIndAxisResetAll_Click);
             // 
             // btnEnableState
@@ -117,7 +117,7 @@ namespace Braneza.SydaDex.UI.View
             this.btnEnableState.Name = "btnEnableState";
             this.btnEnableState.Size = new System.Drawing.Size(80, 25);
             this.btnEnableState.TabIndex = 4;
-            this.btnEnableState.Text = global::Braneza.SydaDex.UI.View.UITools.GTR("使能");
+            this.btnEnableState.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("使能");
             this.btnEnableState.Click += new System.EventHandler(this.btnEnableState_Click);
             // 
             // inoTableLayoutPanel1

@@ -1,13 +1,13 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.UI.Presenter;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class IndAxisResetView : XtraForm, IIndAxisResetView
     {
@@ -75,18 +75,18 @@ namespace Braneza.SydaDex.UI.View
         {
             // Each reset runs only if OperationEnter(400) succeeds, and OperationExit is reached
             // only on that path. If ResetItems throws, OperationExit is skipped.
-            if (!SydaDexBllCore.OperationEnter(400)) return;
+            if (!DralaRaLabBllCore.OperationEnter(400)) return;
             _presenter.ResetItems();
-            SydaDexBllCore.OperationExit();
+            DralaRaLabBllCore.OperationExit();
         }
 
         private void btnIndAxisResetAll_Click(object sender, EventArgs e)
         {
             // Same guard as a single reset: nothing is sent when OperationEnter(400) fails, and an
             // exception from ResetAllItems skips OperationExit.
-            if (!SydaDexBllCore.OperationEnter(400)) return;
+            if (!DralaRaLabBllCore.OperationEnter(400)) return;
             _presenter.ResetAllItems();
-            SydaDexBllCore.OperationExit();
+            DralaRaLabBllCore.OperationExit();
         }
         public void btnViewRefresh_Click(object sender, EventArgs e)
         {

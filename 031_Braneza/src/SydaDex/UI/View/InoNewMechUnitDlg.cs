@@ -1,11 +1,11 @@
 using DevExpress.XtraEditors;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.UI.Presenter;
 using MelraLia;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// Modal dialog for a new mechanical unit: the user picks a type and the name box is filled
@@ -24,7 +24,7 @@ namespace Braneza.SydaDex.UI.View
         private IContainer components = null;
         #region 构造函数
 
-        public InoNewMechUnitDlg(Braneza.SydaDex.UI.Presenter.MechUnitConfigPresenter presenter)
+        public InoNewMechUnitDlg(Braneza.DralaRaLab.UI.Presenter.MechUnitConfigPresenter presenter)
         {
             InitializeComponent();
             this.Presenter = presenter;

@@ -1,4 +1,4 @@
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     partial class InoOpenFileDlg
     {
@@ -42,8 +42,8 @@ namespace Braneza.SydaDex.UI.View
             this.textEdit = new DevExpress.XtraEditors.TextEdit();
             this.btnCancel = new DevExpress.XtraEditors.SimpleButton();
             this.btnOpen = new DevExpress.XtraEditors.SimpleButton();
-            this.fileManagerView = new Braneza.SydaDex.UI.View.FileManagerView();
-            this.panelBottom = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
+            this.fileManagerView = new Braneza.DralaRaLab.UI.View.FileManagerView();
+            this.panelBottom = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit.Properties)).BeginInit();
             this.panelBottom.SuspendLayout();
             this.SuspendLayout();
@@ -60,7 +60,7 @@ namespace Braneza.SydaDex.UI.View
             this.labelFileName.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.labelFileName.Size = new System.Drawing.Size(100, 15);
             this.labelFileName.TabIndex = 6;
-            this.labelFileName.Text = global::Braneza.SydaDex.UI.UITools.GTR("文件名");
+            this.labelFileName.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("文件名");
             // 
             // labelInfo
             // 
@@ -69,7 +69,7 @@ namespace Braneza.SydaDex.UI.View
             this.labelInfo.Name = "labelInfo";
             this.labelInfo.Size = new System.Drawing.Size(16, 14);
             this.labelInfo.TabIndex = 5;
-            this.labelInfo.Text = global::Braneza.SydaDex.UI.UITools.GTR("    ");
+            this.labelInfo.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("    ");
             // 
             // comboBoxFileFilter
             // 
@@ -100,7 +100,7 @@ namespace Braneza.SydaDex.UI.View
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(90, 30);
             this.btnCancel.TabIndex = 1;
-            this.btnCancel.Text = global::Braneza.SydaDex.UI.UITools.GTR("取消");
+            this.btnCancel.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("取消");
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
             // btnOpen
@@ -112,7 +112,7 @@ namespace Braneza.SydaDex.UI.View
             this.btnOpen.Name = "btnOpen";
             this.btnOpen.Size = new System.Drawing.Size(90, 30);
             this.btnOpen.TabIndex = 0;
-            this.btnOpen.Text = global::Braneza.SydaDex.UI.UITools.GTR("打开");
+            this.btnOpen.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("打开");
             this.btnOpen.Click += new System.EventHandler(this.btnOpen_Click);
             // 
             // fileManagerView
@@ -165,7 +165,7 @@ namespace Braneza.SydaDex.UI.View
             this.MinimumSize = new System.Drawing.Size(777, 499);
             this.Name = "InoOpenFileDlg";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = global::Braneza.SydaDex.UI.UITools.GTR("打开文件");
+            this.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("打开文件");
             this.Activated += new System.EventHandler(this.InoOpenFileDlg_Activated);
             this.Load += new System.EventHandler(this.InoOpenFileDlg_Load);
             ((System.ComponentModel.ISupportInitialize)(this.textEdit.Properties)).EndInit();
@@ -175,8 +175,8 @@ namespace Braneza.SydaDex.UI.View
             this.PerformLayout();
 
         }
-        System.Windows.Forms.DialogResult Braneza.SydaDex.BLL.Core.IInoFileDlg.ShowDialog() => base.ShowDialog();
-        void Braneza.SydaDex.BLL.Core.IInoFileDlg.Show() => base.Show();
+        System.Windows.Forms.DialogResult Braneza.DralaRaLab.BLL.Core.IInoFileDlg.ShowDialog() => base.ShowDialog();
+        void Braneza.DralaRaLab.BLL.Core.IInoFileDlg.Show() => base.Show();
         #endregion
         private InoTableLayoutPanel panelBottom;
     }

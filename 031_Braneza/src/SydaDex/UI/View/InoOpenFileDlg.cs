@@ -1,6 +1,6 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Mask;
-using Braneza.SydaDex.BLL.Core;
+using Braneza.DralaRaLab.BLL.Core;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -9,7 +9,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class InoOpenFileDlg : XtraForm, IInoFileDlg
     {

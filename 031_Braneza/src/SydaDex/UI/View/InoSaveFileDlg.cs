@@ -1,5 +1,5 @@
 using DevExpress.XtraEditors;
-using Braneza.SydaDex.BLL.Core;
+using Braneza.DralaRaLab.BLL.Core;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -9,7 +9,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// 文件保存对话框
@@ -361,8 +361,8 @@ namespace Braneza.SydaDex.UI.View
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(InoSaveFileDlg));
-            panelBottom = new SydaDex.UI.View.InoTableLayoutPanel();
-            fileManagerView = new SydaDex.UI.View.FileManagerView();
+            panelBottom = new DralaRaLab.UI.View.InoTableLayoutPanel();
+            fileManagerView = new DralaRaLab.UI.View.FileManagerView();
             labelFileName = new System.Windows.Forms.TextBox();
             btnCancel = new DevExpress.XtraEditors.SimpleButton();
             comboBoxFileFilter = new System.Windows.Forms.ComboBox();

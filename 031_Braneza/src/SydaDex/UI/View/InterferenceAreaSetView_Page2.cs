@@ -3,22 +3,22 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraLayout.Converter;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.UI.Presenter;
-using Braneza.SydaDex.UI.View;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.UI.View;
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
-using Braneza.SydaDex.Init;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.Init;
+using Braneza.DralaRaLab.DTO.Core;
 using MelraLia;
-using Braneza.SydaDex.DTO.Core.ImageHelper;
-using Log = Braneza.SydaDex.BLL.Log;
+using Braneza.DralaRaLab.DTO.Core.ImageHelper;
+using Log = Braneza.DralaRaLab.BLL.Log;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class InterferenceAreaSetView_Page2 : UserControl, InterferenceZoneSubView
     {

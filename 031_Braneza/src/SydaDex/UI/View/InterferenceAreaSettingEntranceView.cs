@@ -1,14 +1,14 @@
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.UI.Presenter;
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using System.Data;
 using DevExpress.XtraEditors.Repository;
 using System.Threading;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.DTO.Core;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class InterferenceAreaSettingEntranceView : UserControl, InterferenceZoneSubView
     {

@@ -1,11 +1,11 @@
-using Braneza.SydaDex.BLL.Common;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.BLL.PluginManager;
-using Braneza.SydaDex.DataServiceManage.Model;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.DTO.Extends;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.BLL.Common;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.BLL.PluginManager;
+using Braneza.DralaRaLab.DataServiceManage.Model;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.DTO.Extends;
+using Braneza.DralaRaLab.UI.Presenter;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -13,7 +13,7 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using static SyvaTia.Model.InoBusConst;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class InterferenceAreaSettingsV25View : DataView, IParamSettingsChildView, IInterferenceRegionSettingsView, IView
     {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     partial class InterferenceToolSetView_MTCPPanel
     {

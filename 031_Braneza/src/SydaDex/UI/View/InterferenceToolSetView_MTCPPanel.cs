@@ -2,16 +2,16 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using Braneza.SydaDex.BLL.Common;
-using Braneza.SydaDex.BLL.Log;
+using Braneza.DralaRaLab.BLL.Common;
+using Braneza.DralaRaLab.BLL.Log;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.DTO.Core;
 using MelraLia;
 using System.Drawing;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class InterferenceToolSetView_MTCPPanel : UserControl, InterferenceZoneSubView
     {        

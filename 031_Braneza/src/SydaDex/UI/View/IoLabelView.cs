@@ -9,17 +9,17 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Helper;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Helper;
+using Braneza.DralaRaLab.DTO.Core;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DralaRa.Business.Model.Project;
 using DralaRa.Model;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.UI.Presenter;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class IoLabelView : TreeSwitchGridView, IIoLabelView
     {

@@ -6,12 +6,12 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
-using Braneza.SydaDex.BLL.Common;
-using Braneza.SydaDex.BLL.EventArgs;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.BLL.Common;
+using Braneza.DralaRaLab.BLL.EventArgs;
+using Braneza.DralaRaLab.DTO.Core;
 using DralaRa.Model.Enum;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// 负载辨识校准向导页面：
@@ -64,19 +64,19 @@ namespace Braneza.SydaDex.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.groupIDTrajectorySet = new Braneza.SydaDex.UI.View.InoGroupControl();
-            this.tableLayoutPanel7 = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
-            this.labelPage2Tips = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelPage2P1 = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.btnIDCalibStart = new Braneza.SydaDex.UI.View.InoSimpleButton();
-            this.txtP2 = new Braneza.SydaDex.UI.View.J1J6Edit();
-            this.labelPage2P2 = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.btnGetCurJP2 = new Braneza.SydaDex.UI.View.InoSimpleButton();
-            this.btnIDGoToCalibP2 = new Braneza.SydaDex.UI.View.InoSimpleButton();
-            this.btnGetCurJP1 = new Braneza.SydaDex.UI.View.InoSimpleButton();
-            this.btnPage2GoBack = new Braneza.SydaDex.UI.View.InoSimpleButton();
-            this.txtP1 = new Braneza.SydaDex.UI.View.J1J6Edit();
-            this.btnIDGoToCalibP1 = new Braneza.SydaDex.UI.View.InoSimpleButton();
+            this.groupIDTrajectorySet = new Braneza.DralaRaLab.UI.View.InoGroupControl();
+            this.tableLayoutPanel7 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.labelPage2Tips = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelPage2P1 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.btnIDCalibStart = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.txtP2 = new Braneza.DralaRaLab.UI.View.J1J6Edit();
+            this.labelPage2P2 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.btnGetCurJP2 = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.btnIDGoToCalibP2 = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.btnGetCurJP1 = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.btnPage2GoBack = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.txtP1 = new Braneza.DralaRaLab.UI.View.J1J6Edit();
+            this.btnIDGoToCalibP1 = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.groupIDTrajectorySet)).BeginInit();
             this.groupIDTrajectorySet.SuspendLayout();
             this.tableLayoutPanel7.SuspendLayout();

@@ -1,9 +1,9 @@
 using DevExpress.XtraEditors;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.UI.Presenter;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     partial class LoadIDMassSetView
     {

@@ -1,7 +1,7 @@
 using DevExpress.XtraEditors;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.UI.Presenter;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class LoadIDMassSetView : XtraUserControl
     {

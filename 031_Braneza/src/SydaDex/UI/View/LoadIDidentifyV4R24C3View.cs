@@ -1,6 +1,6 @@
 using DevExpress.XtraEditors;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class LoadIDidentifyV4R24C3View : XtraUserControl
     {

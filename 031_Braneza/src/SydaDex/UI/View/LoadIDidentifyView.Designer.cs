@@ -1,4 +1,4 @@
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public class LoadIDidentifyView : DevExpress.XtraEditors.XtraUserControl
     {
@@ -33,17 +33,17 @@ namespace Braneza.SydaDex.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.groupIDidentify = new Braneza.SydaDex.UI.View.InoGroupControl();
-            this.tableLayoutPanel12 = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
-            this.labelPage6Tips = new Braneza.SydaDex.UI.View.InoLabelControl();
+            this.groupIDidentify = new Braneza.DralaRaLab.UI.View.InoGroupControl();
+            this.tableLayoutPanel12 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.labelPage6Tips = new Braneza.DralaRaLab.UI.View.InoLabelControl();
             this.JposPage6P1 = new JPosBodyLabelTwoRows();
-            this.labelIDidentifyTrajectory = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelPage6P1 = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelPage6P2 = new Braneza.SydaDex.UI.View.InoLabelControl();
+            this.labelIDidentifyTrajectory = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelPage6P1 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelPage6P2 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
             this.JposPage6P2 = new JPosBodyLabelTwoRows();
-            this.btnIDGotoP1 = new Braneza.SydaDex.UI.View.InoSimpleButton();
-            this.btnIDGotoP2 = new Braneza.SydaDex.UI.View.InoSimpleButton();
-            this.btnIDidentifyStart = new Braneza.SydaDex.UI.View.InoSimpleButton();
+            this.btnIDGotoP1 = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.btnIDGotoP2 = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.btnIDidentifyStart = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.groupIDidentify)).BeginInit();
             this.groupIDidentify.SuspendLayout();
             this.tableLayoutPanel12.SuspendLayout();

@@ -1,6 +1,6 @@
 using DevExpress.XtraGrid.Views.BandedGrid;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     partial class LoadParamView
     {
@@ -174,7 +174,7 @@ namespace Braneza.SydaDex.UI.View
         private InoLabelControl labelControl1;
         private InoTableLayoutPanel layoutControl1;
 
-        string Braneza.SydaDex.UI.Presenter.ILoadParamView.Name
+        string Braneza.DralaRaLab.UI.Presenter.ILoadParamView.Name
         {
             get
             {
@@ -187,7 +187,7 @@ namespace Braneza.SydaDex.UI.View
             }
         }
 
-        string Braneza.SydaDex.UI.Presenter.IView.Name
+        string Braneza.DralaRaLab.UI.Presenter.IView.Name
         {
             get
             {

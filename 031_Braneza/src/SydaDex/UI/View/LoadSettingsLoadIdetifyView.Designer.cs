@@ -1,4 +1,4 @@
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// 负载设置的负载辨识视图
@@ -34,15 +34,15 @@ namespace Braneza.SydaDex.UI.View
 
         public System.Windows.Forms.Panel panel1;
         public System.Windows.Forms.Panel panelLoadIdtifyMain;
-        public Braneza.SydaDex.UI.View.InoGroupControl groupIdentifyStep;
-        public Braneza.SydaDex.UI.View.InoTableLayoutPanel tableLayoutPanel5;
-        public Braneza.SydaDex.UI.View.InoSimpleButton btnNextStep;
-        public Braneza.SydaDex.UI.View.InoLabelControl labelIDCalibStep;
-        public Braneza.SydaDex.UI.View.InoSimpleButton btnPrevStep;
-        public Braneza.SydaDex.UI.View.InoLabelControl labelIDMassSetStep;
-        public Braneza.SydaDex.UI.View.InoLabelControl labelIDidentifyStep;
-        public Braneza.SydaDex.UI.View.InoLabelControl labelIDLine2;
-        public Braneza.SydaDex.UI.View.InoLabelControl labelIDLine1;
+        public Braneza.DralaRaLab.UI.View.InoGroupControl groupIdentifyStep;
+        public Braneza.DralaRaLab.UI.View.InoTableLayoutPanel tableLayoutPanel5;
+        public Braneza.DralaRaLab.UI.View.InoSimpleButton btnNextStep;
+        public Braneza.DralaRaLab.UI.View.InoLabelControl labelIDCalibStep;
+        public Braneza.DralaRaLab.UI.View.InoSimpleButton btnPrevStep;
+        public Braneza.DralaRaLab.UI.View.InoLabelControl labelIDMassSetStep;
+        public Braneza.DralaRaLab.UI.View.InoLabelControl labelIDidentifyStep;
+        public Braneza.DralaRaLab.UI.View.InoLabelControl labelIDLine2;
+        public Braneza.DralaRaLab.UI.View.InoLabelControl labelIDLine1;
         public InoSimpleButton btnIDExit;
 
         /// <summary> 
@@ -53,16 +53,16 @@ namespace Braneza.SydaDex.UI.View
         {
             this.panel1 = new System.Windows.Forms.Panel();
             this.panelLoadIdtifyMain = new System.Windows.Forms.Panel();
-            this.groupIdentifyStep = new Braneza.SydaDex.UI.View.InoGroupControl();
-            this.tableLayoutPanel5 = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
-            this.btnNextStep = new Braneza.SydaDex.UI.View.InoSimpleButton();
-            this.labelIDCalibStep = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.btnPrevStep = new Braneza.SydaDex.UI.View.InoSimpleButton();
-            this.labelIDMassSetStep = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelIDidentifyStep = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelIDLine2 = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelIDLine1 = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.btnIDExit = new Braneza.SydaDex.UI.View.InoSimpleButton();
+            this.groupIdentifyStep = new Braneza.DralaRaLab.UI.View.InoGroupControl();
+            this.tableLayoutPanel5 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.btnNextStep = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.labelIDCalibStep = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.btnPrevStep = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.labelIDMassSetStep = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelIDidentifyStep = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelIDLine2 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelIDLine1 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.btnIDExit = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
             this.panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.groupIdentifyStep)).BeginInit();
             this.groupIdentifyStep.SuspendLayout();

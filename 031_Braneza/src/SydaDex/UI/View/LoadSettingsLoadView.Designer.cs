@@ -1,7 +1,7 @@
 using DevExpress.XtraEditors;
-using Braneza.SydaDex.BLL.Common;
+using Braneza.DralaRaLab.BLL.Common;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public class LoadSettingsLoadView : XtraUserControl
     {
@@ -43,23 +43,23 @@ namespace Braneza.SydaDex.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.panelLoad = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
-            this.flowLayoutPanel1 = new Braneza.SydaDex.UI.View.InoFlowLayoutPanel();
-            this.labelTool = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.combLoad = new Braneza.SydaDex.UI.View.InoComboBoxEdit();
-            this.txtDescription = new Braneza.SydaDex.UI.View.InoTextEdit();
-            this.btnClear = new Braneza.SydaDex.UI.View.InoSimpleButton();
-            this.groupTLoad = new Braneza.SydaDex.UI.View.InoGroupControl();
-            this.tableLayoutPanel1 = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
-            this.labelTLoadCog = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelTLoadOrient = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelTLoadInertia = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelTLoadMass = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.picLoad = new Braneza.SydaDex.UI.View.InoPictureEdit();
-            this.txtTLoadMass = new Braneza.SydaDex.UI.View.InoTextEdit();
-            this.btnIdentifyFuntion = new Braneza.SydaDex.UI.View.InoSimpleButton();
-            this.inoLabelControl1 = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.loadEdit = new Braneza.SydaDex.UI.View.LoadEdit();
+            this.panelLoad = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.flowLayoutPanel1 = new Braneza.DralaRaLab.UI.View.InoFlowLayoutPanel();
+            this.labelTool = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.combLoad = new Braneza.DralaRaLab.UI.View.InoComboBoxEdit();
+            this.txtDescription = new Braneza.DralaRaLab.UI.View.InoTextEdit();
+            this.btnClear = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.groupTLoad = new Braneza.DralaRaLab.UI.View.InoGroupControl();
+            this.tableLayoutPanel1 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.labelTLoadCog = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelTLoadOrient = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelTLoadInertia = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelTLoadMass = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.picLoad = new Braneza.DralaRaLab.UI.View.InoPictureEdit();
+            this.txtTLoadMass = new Braneza.DralaRaLab.UI.View.InoTextEdit();
+            this.btnIdentifyFuntion = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.inoLabelControl1 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.loadEdit = new Braneza.DralaRaLab.UI.View.LoadEdit();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
             this.panelLoad.SuspendLayout();
             this.flowLayoutPanel1.SuspendLayout();

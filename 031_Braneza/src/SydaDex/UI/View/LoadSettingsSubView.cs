@@ -9,24 +9,24 @@ using DevExpress.Utils.Extensions;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTreeList.Nodes.Operations;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.BLL.Helper;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.DTO.Core.ImageHelper;
-using Braneza.SydaDex.DTO.Core.MessageBoxHelper;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Helper;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.DTO.Core.ImageHelper;
+using Braneza.DralaRaLab.DTO.Core.MessageBoxHelper;
+using Braneza.DralaRaLab.UI.Presenter;
 using ScintillaNET;
-using SydaDexUI = Braneza.SydaDex.BLL.Core.RobotController;
-using Logger = Braneza.SydaDex.BLL.Log.Logger;
-using IPresenter = Braneza.SydaDex.UI.IPresenter;
+using DralaRaLabUI = Braneza.DralaRaLab.BLL.Core.RobotController;
+using Logger = Braneza.DralaRaLab.BLL.Log.Logger;
+using IPresenter = Braneza.DralaRaLab.UI.Presenter;
 using MelraLia;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.ViewInfo;
 using System.Runtime.Remoting.Messaging;
-using MInterpreter;
+using TelveRia;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public class LoadSettingsSubView : DevExpress.XtraEditors.XtraUserControl
     {
@@ -378,7 +378,7 @@ namespace Braneza.SydaDex.UI.View
             }
             else
             {
-                if (!SydaDexUI.IsVritualController)
+                if (!DralaRaLabUI.IsVritualController)
                     this._panelLoad.btnIdentifyFuntion.Visible = true;
                 else
                     this._panelLoad.btnIdentifyFuntion.Visible = false;

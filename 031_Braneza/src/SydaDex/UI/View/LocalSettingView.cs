@@ -1,11 +1,11 @@
 using DevExpress.XtraEditors;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.DTO.Core;
 using MelraLia;
 using System;
 using System.Configuration;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// Settings page for exit behaviour and connection lock; every change is gated by

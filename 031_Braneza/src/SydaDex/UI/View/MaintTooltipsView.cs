@@ -1,9 +1,9 @@
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.DTO.Core;
 
 using System;
 using System.Windows.Forms;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class MaintTooltipsView : DevExpress.XtraEditors.XtraUserControl
     {

@@ -5,14 +5,14 @@
 // 窗口程序
 //********************************************************************
 using DevExpress.XtraEditors;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.BLL.Helper;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.BLL.PluginManager;
-using Braneza.SydaDex.BLL.Update;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Helper;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.BLL.PluginManager;
+using Braneza.DralaRaLab.BLL.Update;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -22,7 +22,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class MakeSoftPackage : DevExpress.XtraEditors.XtraForm
     {
@@ -58,7 +58,7 @@ namespace Braneza.SydaDex.UI.View
             //窗口位置，居中显示
             this.StartPosition = FormStartPosition.CenterScreen;
             //图标
-            this.Icon = global::Braneza.SydaDex.UI.View.Properties.Resources.Logo;
+            this.Icon = global::Braneza.DralaRaLab.UI.View.Properties.Resources.Logo;
             //框体名称
             this.Text = UITools.GTR("制作版本包");
 

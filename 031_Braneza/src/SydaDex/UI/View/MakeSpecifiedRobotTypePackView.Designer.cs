@@ -1,6 +1,6 @@
-using Braneza.SydaDex.BLL.UI;
+using Braneza.DralaRaLab.BLL.UI;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     partial class MakeSpecifiedRobotTypePackView
     {

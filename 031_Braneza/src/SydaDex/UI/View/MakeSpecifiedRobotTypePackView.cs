@@ -6,13 +6,13 @@ using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
-using Braneza.SydaDex.Base;
-using Braneza.SydaDex.BLL.Update;
-using Braneza.SydaDex.BLL.UI;
-using Braneza.SydaDex.Core;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.Base;
+using Braneza.DralaRaLab.BLL.Update;
+using Braneza.DralaRaLab.BLL.UI;
+using Braneza.DralaRaLab.Core;
+using Braneza.DralaRaLab.UI.Presenter;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class MakeSpecifiedRobotTypePackView : BaseWizardPage, IMakeSpecifiedRobotTypePackView, IWizardPage
     {
@@ -267,7 +267,7 @@ namespace Braneza.SydaDex.UI.View
             Msg = string.Empty;
             // The wait form stays open while the export runs synchronously on the UI thread. It is
             // closed after either outcome.
-            Braneza.SydaDex.BLL.Update.WizardManager.Instance.PopupWaitForm(UITools.GTR("正在导出指定机型的更新包..."));
+            Braneza.DralaRaLab.BLL.Update.WizardManager.Instance.PopupWaitForm(UITools.GTR("正在导出指定机型的更新包..."));
             var r = _presenter.Export(OutputPath);
             if (!r.Item1)
             {
@@ -279,7 +279,7 @@ namespace Braneza.SydaDex.UI.View
                 // path is quoted so spaces in it stay part of one argument.
                 System.Diagnostics.Process.Start("Explorer", "/select,\"" + OutputPath + "\"");
             }
-            Braneza.SydaDex.BLL.Update.WizardManager.Instance.CloseWaitForm();
+            Braneza.DralaRaLab.BLL.Update.WizardManager.Instance.CloseWaitForm();
         }
 
 

@@ -1,4 +1,4 @@
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     partial class ManualNinePointTeachPage
     {
@@ -28,37 +28,37 @@ namespace Braneza.SydaDex.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.editCoord6 = new Braneza.SydaDex.UI.View.InoTextEdit();
-            this.labelControl2 = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.editCoord5 = new Braneza.SydaDex.UI.View.InoTextEdit();
-            this.editCoord1 = new Braneza.SydaDex.UI.View.InoTextEdit();
-            this.editCoord3 = new Braneza.SydaDex.UI.View.InoTextEdit();
-            this.editCoord4 = new Braneza.SydaDex.UI.View.InoTextEdit();
-            this.editCoord2 = new Braneza.SydaDex.UI.View.InoTextEdit();
-            this.labelControl1 = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.editCoordCamaraY = new Braneza.SydaDex.UI.View.InoTextEdit();
-            this.labelControl3 = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.editCoordCamaraX = new Braneza.SydaDex.UI.View.InoTextEdit();
-            this.checkEditGetCamaraCoord = new Braneza.SydaDex.UI.View.InoCheckEdit();
-            this.btnGetPresentPoint = new Braneza.SydaDex.UI.View.InoSimpleButton();
-            this.pictureCoord9 = new Braneza.SydaDex.UI.View.InoPictureEdit();
-            this.pictureCoord8 = new Braneza.SydaDex.UI.View.InoPictureEdit();
-            this.pictureCoord7 = new Braneza.SydaDex.UI.View.InoPictureEdit();
-            this.pictureCoord4 = new Braneza.SydaDex.UI.View.InoPictureEdit();
-            this.pictureCoord5 = new Braneza.SydaDex.UI.View.InoPictureEdit();
-            this.pictureCoord6 = new Braneza.SydaDex.UI.View.InoPictureEdit();
-            this.pictureCoord3 = new Braneza.SydaDex.UI.View.InoPictureEdit();
-            this.pictureCoord2 = new Braneza.SydaDex.UI.View.InoPictureEdit();
-            this.pictureCoord1 = new Braneza.SydaDex.UI.View.InoPictureEdit();
-            this.tableLayoutPanelRight = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
-            this.tableLayoutPanelLeft = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
-            this.labelControl6 = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelControl8 = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelControl7 = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelControl4 = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelControl5 = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelControlJ1 = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.flowLayoutPanel = new Braneza.SydaDex.UI.View.InoFlowLayoutPanel();
+            this.editCoord6 = new Braneza.DralaRaLab.UI.View.InoTextEdit();
+            this.labelControl2 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.editCoord5 = new Braneza.DralaRaLab.UI.View.InoTextEdit();
+            this.editCoord1 = new Braneza.DralaRaLab.UI.View.InoTextEdit();
+            this.editCoord3 = new Braneza.DralaRaLab.UI.View.InoTextEdit();
+            this.editCoord4 = new Braneza.DralaRaLab.UI.View.InoTextEdit();
+            this.editCoord2 = new Braneza.DralaRaLab.UI.View.InoTextEdit();
+            this.labelControl1 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.editCoordCamaraY = new Braneza.DralaRaLab.UI.View.InoTextEdit();
+            this.labelControl3 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.editCoordCamaraX = new Braneza.DralaRaLab.UI.View.InoTextEdit();
+            this.checkEditGetCamaraCoord = new Braneza.DralaRaLab.UI.View.InoCheckEdit();
+            this.btnGetPresentPoint = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.pictureCoord9 = new Braneza.DralaRaLab.UI.View.InoPictureEdit();
+            this.pictureCoord8 = new Braneza.DralaRaLab.UI.View.InoPictureEdit();
+            this.pictureCoord7 = new Braneza.DralaRaLab.UI.View.InoPictureEdit();
+            this.pictureCoord4 = new Braneza.DralaRaLab.UI.View.InoPictureEdit();
+            this.pictureCoord5 = new Braneza.DralaRaLab.UI.View.InoPictureEdit();
+            this.pictureCoord6 = new Braneza.DralaRaLab.UI.View.InoPictureEdit();
+            this.pictureCoord3 = new Braneza.DralaRaLab.UI.View.InoPictureEdit();
+            this.pictureCoord2 = new Braneza.DralaRaLab.UI.View.InoPictureEdit();
+            this.pictureCoord1 = new Braneza.DralaRaLab.UI.View.InoPictureEdit();
+            this.tableLayoutPanelRight = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.tableLayoutPanelLeft = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.labelControl6 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelControl8 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelControl7 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelControl4 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelControl5 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelControlJ1 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.flowLayoutPanel = new Braneza.DralaRaLab.UI.View.InoFlowLayoutPanel();
             ((System.ComponentModel.ISupportInitialize)(this.editCoord6.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.editCoord5.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.editCoord1.Properties)).BeginInit();

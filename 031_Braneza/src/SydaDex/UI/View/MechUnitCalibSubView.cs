@@ -12,23 +12,23 @@ using System.Drawing;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Braneza.SydaDex.BLL.Common;
-using Braneza.SydaDex.BLL.Config;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.EventArgs;
-using Braneza.SydaDex.BLL.Helper;
-using Braneza.SydaDex.BLL.Interpreter;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.BLL.PluginManager;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.UI.Presenter;
-using MInterpreter;
+using Braneza.DralaRaLab.BLL.Common;
+using Braneza.DralaRaLab.BLL.Config;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.EventArgs;
+using Braneza.DralaRaLab.BLL.Helper;
+using Braneza.DralaRaLab.BLL.Interpreter;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.BLL.PluginManager;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
+using TelveRia;
 using MDralaRa.RPCLib.InoDsRobotContract;
 using MDralaRa.RPCLib.InoDsRobotContract.InterpretModel;
 using MelraLia;
 using MInterpreter.PanelInterpreter.MechUnit;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class MechUnitCalibSubView : System.Windows.Forms.UserControl
     {

@@ -1,16 +1,16 @@
 using DevExpress.XtraEditors;
-using Braneza.SydaDex.BLL.EventArgs;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.DTO.Core.MechanicalPlanningModel;
-using Braneza.SydaDex.UI.Model;
-using Braneza.SydaDex.UI.Presenter;
-using Braneza.SydaDex.UI.View;
+using Braneza.DralaRaLab.BLL.EventArgs;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.DTO.Core.MechanicalPlanningModel;
+using Braneza.DralaRaLab.UI.Model;
+using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.UI.View;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     ///机械单元配置界面

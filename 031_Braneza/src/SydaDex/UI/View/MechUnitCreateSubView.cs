@@ -6,16 +6,16 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
-using Braneza.SydaDex.DTO;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.DTO;
+using Braneza.DralaRaLab.UI.Presenter;
 using DevExpress.XtraGrid.Views.Grid;
 using DralaRa.Core;
-using Braneza.SydaDex.BLL.Common;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.BLL.ICore;
+using Braneza.DralaRaLab.BLL.Common;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.BLL.ICore;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// 机械单元配置控件

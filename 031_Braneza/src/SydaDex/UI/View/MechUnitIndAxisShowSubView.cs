@@ -5,15 +5,15 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
-using Braneza.SydaDex.BLL.Common;
-using Braneza.SydaDex.DTO;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.BLL.Common;
+using Braneza.DralaRaLab.DTO;
+using Braneza.DralaRaLab.UI.Presenter;
 using DevExpress.XtraGrid.Views.Grid;
 using DralaRa.Core;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.DTO.Core;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public class MechUnitIndAxisShowSubView : UserControl
     {

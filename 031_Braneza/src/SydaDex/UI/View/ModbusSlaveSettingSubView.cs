@@ -1,13 +1,13 @@
-using Braneza.SydaDex.UI.Presenter;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.DTO.Core;
 using MelraLia;
-using Braneza.SydaDex.BLL.Log;
+using Braneza.DralaRaLab.BLL.Log;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Windows.Forms;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class ModbusSlaveSettingSubView : UserControl
     {

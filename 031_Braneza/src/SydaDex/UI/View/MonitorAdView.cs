@@ -3,9 +3,9 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.BLL.EventArgs;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.BLL.EventArgs;
 using DevExpress.Utils.MVVM;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
@@ -13,17 +13,17 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.UI.Presenter;
-using Braneza.SydaDex.BLL.Framework;
-using Braneza.SydaDex.BLL.Helper;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.BLL.Framework;
+using Braneza.DralaRaLab.BLL.Helper;
 using DevExpress.Utils.Menu;
 using DevExpress.Utils;
-using Braneza.SydaDex.BLL.Core;
+using Braneza.DralaRaLab.BLL.Core;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using Braneza.SydaDex.BLL.Config;
+using Braneza.DralaRaLab.BLL.Config;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public class MonitorAdView : TreeSwitchShowView, IMonitorAdView
     {

@@ -3,10 +3,10 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.UI.Presenter;
-namespace Braneza.SydaDex.UI.View
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class MonitorCraftFollowViewR25 : XtraUserControl, IMonitorCraftFollowViewR25
     {
@@ -19,7 +19,7 @@ namespace Braneza.SydaDex.UI.View
         private MonitorCraftFollowPresenterR25 _presenter;
         private MonitorCraftFollowView _monitorWorkingDataView;
         private VisionDataView _visionDataView;
-        public Braneza.SydaDex.BLL.ControllerManager.Controller Controller
+        public Braneza.DralaRaLab.BLL.ControllerManager.Controller Controller
         {
             get;
             set;

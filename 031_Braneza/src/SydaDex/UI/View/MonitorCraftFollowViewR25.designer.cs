@@ -2,7 +2,7 @@ using DevExpress.Utils.MVVM;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     partial class MonitorCraftFollowViewR25
     {

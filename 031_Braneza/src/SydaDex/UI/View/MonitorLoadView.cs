@@ -3,11 +3,11 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.Utils.MVVM;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
 #endregion
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// 工具、工件、负载界面
@@ -120,7 +120,7 @@ namespace Braneza.SydaDex.UI.View
         {
             this.Name = param.Name;
             this.Text = param.Text;
-            _presenter.Controller = param.Tag as Braneza.SydaDex.BLL.ControllerManager.Controller;
+            _presenter.Controller = param.Tag as Braneza.DralaRaLab.BLL.ControllerManager.Controller;
         }
         #endregion
 

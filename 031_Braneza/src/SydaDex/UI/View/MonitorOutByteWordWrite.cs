@@ -1,4 +1,4 @@
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
 using System;
 using System.Windows.Forms;
@@ -6,10 +6,10 @@ using System.ComponentModel;
 using System.Drawing;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.DTO.Core;
 
 public class MonitorOutByteWordWrite : XtraDialogForm
 {

@@ -13,14 +13,14 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList.ViewInfo;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.UI.Presenter;
-using Logger = Braneza.SydaDex.BLL.Log.Logger;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.UI.Presenter;
+using Logger = Braneza.DralaRaLab.BLL.Log.Logger;
 
 #endregion
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// Pop-up tree of variable values that sizes itself to its rows and asks the presenter for

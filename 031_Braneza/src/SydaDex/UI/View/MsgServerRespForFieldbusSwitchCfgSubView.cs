@@ -1,9 +1,9 @@
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.BLL.Helper;
-using Braneza.SydaDex.BLL.Log;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Helper;
+using Braneza.DralaRaLab.BLL.Log;
 using System;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// 处理Sever网页端发过来的命令回应
@@ -54,7 +54,7 @@ namespace Braneza.SydaDex.UI.View
                 
                 // The reply echoes the original key so the server can match it to its request.
                 var serverWriteResp = StringHelper.EncoderMsgServerResp(cmdContent.Item1, respValObj);
-                SydaDexBllCore.MsgServerCmdResp(serverWriteResp);
+                DralaRaLabBllCore.MsgServerCmdResp(serverWriteResp);
             }
             else
             {

@@ -3,16 +3,16 @@
 using DevExpress.Utils;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using MenuItem = Braneza.SydaDex.DTO.Core.MenuItem;
+using MenuItem = Braneza.DralaRaLab.DTO.Core.MenuItem;
 
 #endregion
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// 生成器

@@ -1,8 +1,8 @@
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     using System;
     using System.Windows.Forms;
-    using Braneza.SydaDex.UI.Presenter;
+    using Braneza.DralaRaLab.UI.Presenter;
 
     /// <summary>
     /// Passive view for the ping panel. It holds no logic and forwards the load and the Ping click
@@ -10,12 +10,12 @@ namespace Braneza.SydaDex.UI.View
     /// </summary>
     public class NetworkDebugSubView : DevExpress.XtraEditors.XtraUserControl
     {
-        private EvbevioLabelControl labelControl1;
-        private EvbevioSimpleButton btnPing;
+        private InoLabelControl labelControl1;
+        private InoSimpleButton btnPing;
         private DevExpress.XtraEditors.MemoEdit editResult;
-        private EvbevioTextEdit editIp;
-        private EvbevioLabelControl labelControl2;
-        private EvbevioTableLayoutPanel evbevioTableLayoutPanel1;
+        private InoTextEdit editIp;
+        private InoLabelControl labelControl2;
+        private InoTableLayoutPanel evbevioTableLayoutPanel1;
         private System.ComponentModel.IContainer components = null;
 
         public NetworkDebugSubView()
@@ -117,12 +117,12 @@ namespace Braneza.SydaDex.UI.View
 
         private void InitializeComponent()
         {
-            this.labelControl1 = new EvbevioLabelControl();
-            this.btnPing = new EvbevioSimpleButton();
+            this.labelControl1 = new InoLabelControl();
+            this.btnPing = new InoSimpleButton();
             this.editResult = new DevExpress.XtraEditors.MemoEdit();
-            this.editIp = new EvbevioTextEdit();
-            this.labelControl2 = new EvbevioLabelControl();
-            this.evbevioTableLayoutPanel1 = new EvbevioTableLayoutPanel();
+            this.editIp = new InoTextEdit();
+            this.labelControl2 = new InoLabelControl();
+            this.evbevioTableLayoutPanel1 = new InoTableLayoutPanel();
             ((System.ComponentModel.ISupportInitialize)(this.editResult.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.editIp.Properties)).BeginInit();
             this.evbevioTableLayoutPanel1.SuspendLayout();

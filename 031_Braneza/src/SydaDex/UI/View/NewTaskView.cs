@@ -4,19 +4,19 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Nodes;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
 using DevExpress.Utils.MVVM;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.Utils.Paint;
-using Braneza.SydaDex.BLL.Framework;
-using Braneza.SydaDex.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Framework;
+using Braneza.DralaRaLab.BLL.ControllerManager;
 using DralaRa.Model.Program;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// 新任务

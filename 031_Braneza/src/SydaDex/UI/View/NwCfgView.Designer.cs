@@ -1,4 +1,4 @@
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     partial class NwCfgView
     {
@@ -28,17 +28,17 @@ namespace Braneza.SydaDex.UI.View
         private void InitializeComponent()
         {
             this.panelControlBottom = new DevExpress.XtraEditors.PanelControl();
-            this.inoTableLayoutPanel2 = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
-            this.labelControlMessage = new Braneza.SydaDex.UI.View.InoLabelControl();
+            this.inoTableLayoutPanel2 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.labelControlMessage = new Braneza.DralaRaLab.UI.View.InoLabelControl();
             this.textMessage = new System.Windows.Forms.RichTextBox();
-            this.importFileBtn = new Braneza.SydaDex.UI.View.InoSimpleButton();
-            this.exportFileBtn = new Braneza.SydaDex.UI.View.InoSimpleButton();
-            this.xtraTabControlNetwork = new Braneza.SydaDex.UI.View.InoXtraTabControl();
+            this.importFileBtn = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.exportFileBtn = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.xtraTabControlNetwork = new Braneza.DralaRaLab.UI.View.InoXtraTabControl();
             this.xtraTabPageNetworkCfg = new DevExpress.XtraTab.XtraTabPage();
-            this.networkConfigForm1 = new Braneza.SydaDex.UI.View.NetworkConfigForm();
-            this.netWorkDeviceTreeWnd1 = new Braneza.SydaDex.UI.View.NetWorkDeviceTreeWnd();
-            this.inoTableLayoutPanel1 = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
-            this.treeList = new Braneza.SydaDex.UI.View.InoTreeList();
+            this.networkConfigForm1 = new Braneza.DralaRaLab.UI.View.NetworkConfigForm();
+            this.netWorkDeviceTreeWnd1 = new Braneza.DralaRaLab.UI.View.NetWorkDeviceTreeWnd();
+            this.inoTableLayoutPanel1 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.treeList = new Braneza.DralaRaLab.UI.View.InoTreeList();
             ((System.ComponentModel.ISupportInitialize)(this.panelControlBottom)).BeginInit();
             this.panelControlBottom.SuspendLayout();
             this.inoTableLayoutPanel2.SuspendLayout();
@@ -94,7 +94,7 @@ namespace Braneza.SydaDex.UI.View
             this.labelControlMessage.Name = "labelControlMessage";
             this.labelControlMessage.Size = new System.Drawing.Size(60, 14);
             this.labelControlMessage.TabIndex = 1;
-            this.labelControlMessage.Text = global::Braneza.SydaDex.UI.View.UITools.GTR("信息输出：");
+            this.labelControlMessage.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("信息输出：");
             // 
             // textMessage
             // 
@@ -108,7 +108,7 @@ namespace Braneza.SydaDex.UI.View
             this.inoTableLayoutPanel2.SetRowSpan(this.textMessage, 2);
             this.textMessage.Size = new System.Drawing.Size(650, 58);
             this.textMessage.TabIndex = 2;
-            this.textMessage.Text = global::Braneza.SydaDex.UI.View.UITools.GTR("");
+            this.textMessage.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("");
             // 
             // importFileBtn
             // 
@@ -122,7 +122,7 @@ namespace Braneza.SydaDex.UI.View
             this.importFileBtn.Padding = new System.Windows.Forms.Padding(9, 0, 9, 0);
             this.importFileBtn.Size = new System.Drawing.Size(80, 25);
             this.importFileBtn.TabIndex = 5;
-            this.importFileBtn.Text = global::Braneza.SydaDex.UI.View.UITools.GTR("导入配置");
+            this.importFileBtn.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("导入配置");
             this.importFileBtn.Click += new System.EventHandler(this.importFileBtn_Click);
             // 
             // exportFileBtn
@@ -137,7 +137,7 @@ namespace Braneza.SydaDex.UI.View
             this.exportFileBtn.Padding = new System.Windows.Forms.Padding(9, 0, 9, 0);
             this.exportFileBtn.Size = new System.Drawing.Size(80, 25);
             this.exportFileBtn.TabIndex = 4;
-            this.exportFileBtn.Text = global::Braneza.SydaDex.UI.View.UITools.GTR("导出配置");
+            this.exportFileBtn.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("导出配置");
             this.exportFileBtn.Click += new System.EventHandler(this.exportFileBtn_Click);
             // 
             // xtraTabControlNetwork
@@ -160,7 +160,7 @@ namespace Braneza.SydaDex.UI.View
             this.xtraTabPageNetworkCfg.Controls.Add(this.networkConfigForm1);
             this.xtraTabPageNetworkCfg.Name = "xtraTabPageNetworkCfg";
             this.xtraTabPageNetworkCfg.Size = new System.Drawing.Size(232, 592);
-            this.xtraTabPageNetworkCfg.Text = global::Braneza.SydaDex.UI.View.UITools.GTR("总线网络配置");
+            this.xtraTabPageNetworkCfg.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("总线网络配置");
             // 
             // networkConfigForm1
             // 

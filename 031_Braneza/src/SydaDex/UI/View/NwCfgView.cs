@@ -5,22 +5,22 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Framework;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.Principal;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Framework;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.Principal;
+using Braneza.DralaRaLab.UI.Presenter;
 using DevExpress.Utils.MVVM;
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.BLL.Helper;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Helper;
 using System.Data;
 using DevExpress.XtraTab;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList;
 using System.Threading;
-using Braneza.SydaDex.BLL.Update;
-using Braneza.SydaDex.UI.View.Modules;
+using Braneza.DralaRaLab.BLL.Update;
+using Braneza.DralaRaLab.UI.View.Modules;
 using SyvaTia.Business;
 using SyvaTia.IBusiness;
 using SyvaTia.Model;
@@ -30,12 +30,12 @@ using DralaRa.EtherCAT;
 using DralaRa.EthernetIP;
 using MelraLia;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class NwCfgView : DevExpress.XtraEditors.XtraUserControl, INwCfgView
     {
         #region 私有字段
-        private Braneza.SydaDex.BLL.ControllerManager.Controller _controller;  //控制器类
+        private Braneza.DralaRaLab.BLL.ControllerManager.Controller _controller;  //控制器类
         private List<NetWorkTreeNode> _netWorkTreeNodes = new List<NetWorkTreeNode>();      //网络节点显示集合，为了提高交互性能，避免每次都遍历dt
 
 

@@ -6,11 +6,11 @@ using DevExpress.Utils;
 using DevExpress.Utils.MVVM;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.UI.Presenter;
 
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class OperationLogView : XtraUserControl, IOperationLogView
     {

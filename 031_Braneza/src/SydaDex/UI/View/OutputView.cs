@@ -7,14 +7,14 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.Utils.MVVM;
-using Braneza.SydaDex.UI.Presenter;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.DTO.Core;
 using System.Threading.Tasks;
 
 // 输出窗口V2：针对输出内容量大的场景，进行了大幅优化
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// One queued message. Level picks the colour, and Content is written exactly as given with no

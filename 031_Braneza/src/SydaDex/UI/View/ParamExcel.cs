@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// One spreadsheet parameter; limits stay as text, unlike the numeric value.

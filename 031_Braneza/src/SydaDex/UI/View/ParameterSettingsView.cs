@@ -7,19 +7,19 @@ using DevExpress.LookAndFeel;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Nodes;
-using Braneza.SydaDex.BLL.Common;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.BLL.Common;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
 using System.Threading;
 using DevExpress.Utils.MVVM;
 using Newtonsoft.Json;
 using System.Security;
 using SyvaTia.Business;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class ParameterSettingsView : XtraUserControl, IParameterSettingsView
     {
@@ -135,7 +135,7 @@ namespace Braneza.SydaDex.UI.View
             }
             // These subscriptions to static events are removed in the Disposed handler. Without
             // that, this view would be kept alive by the static events.
-            SydaDexBllCore.MsgServerRecvied += OnMsgServerRecvied;
+            DralaRaLabBllCore.MsgServerRecvied += OnMsgServerRecvied;
             _msgServerResp = new MsgServerRespForParameterSettingsView(this);
             RobotController.IsVirtualControllerDelegate += IsVirtualController;
         }
@@ -276,7 +276,7 @@ namespace Braneza.SydaDex.UI.View
             Disposed += (object sender, EventArgs args) =>
             {
                 // 消息事件反注册
-                SydaDexBllCore.MsgServerRecvied -= OnMsgServerRecvied;
+                DralaRaLabBllCore.MsgServerRecvied -= OnMsgServerRecvied;
 
                 // 反注册虚实拟化事件
                 RobotController.IsVirtualControllerDelegate -= IsVirtualController;
@@ -836,7 +836,7 @@ namespace Braneza.SydaDex.UI.View
 
             // The operation gate is taken only after the connection check passes, so an early
             // return on either check never leaves it held.
-            if (!SydaDexBllCore.OperationEnter(100))
+            if (!DralaRaLabBllCore.OperationEnter(100))
                 return;
 
             foreach (Control ctl in panelMain.Controls)
@@ -859,12 +859,12 @@ namespace Braneza.SydaDex.UI.View
                 // Exit is called here and again after the loop so that OperationEnter is always
                 // matched by one OperationExit. The return keeps a second call from running. If
                 // SaveData throws, the exit is skipped.
-                SydaDexBllCore.OperationExit();
+                DralaRaLabBllCore.OperationExit();
 
                 return;
             }
 
-            SydaDexBllCore.OperationExit();
+            DralaRaLabBllCore.OperationExit();
         }
 
         /// <summary>
@@ -972,13 +972,13 @@ namespace Braneza.SydaDex.UI.View
             Logger.LogTranslatedOperation("点击 控制器参数设置->外设配置->主站总线配置->下载");
             // The fieldbus buttons also hold the shared operation gate while they run. This gives
             // them the same exclusion as Save.
-            if (!SydaDexBllCore.OperationEnter(100)) return;
+            if (!DralaRaLabBllCore.OperationEnter(100)) return;
 
             NwCfgView view = getNwCfgView();
             if (view != null)
                 view.Download();
 
-            SydaDexBllCore.OperationExit();
+            DralaRaLabBllCore.OperationExit();
         }
 
         /// <summary>
@@ -993,13 +993,13 @@ namespace Braneza.SydaDex.UI.View
             if (!FieldBusHelper.HasConnect(Controller)) return;
 
             Logger.LogTranslatedOperation("点击 控制器参数设置->外设配置->主站总线配置->上载");
-            if (!SydaDexBllCore.OperationEnter(100)) return;
+            if (!DralaRaLabBllCore.OperationEnter(100)) return;
 
             NwCfgView view = getNwCfgView();
             if (view != null)
                 view.Upload(true, false);
 
-            SydaDexBllCore.OperationExit();
+            DralaRaLabBllCore.OperationExit();
         }
 
         /// <summary>

@@ -1,6 +1,6 @@
-using Braneza.SydaDex.Language;
+using Braneza.DralaRaLab.Language;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     partial class PluginManagerView
     {

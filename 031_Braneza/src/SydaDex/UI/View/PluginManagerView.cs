@@ -1,10 +1,10 @@
 using DevExpress.Data.Linq.Helpers;
 using DevExpress.Utils.MVVM;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.PluginManager;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.Language;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.PluginManager;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.Language;
+using Braneza.DralaRaLab.UI.Presenter;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -13,7 +13,7 @@ using System.Linq;
 using System.Timers;
 using System.Windows.Forms;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class PluginManagerView : UserControl, IPluginManagerView
     {

@@ -1,16 +1,16 @@
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.DTO.Core;
 using MelraLia;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// 点位运动操作界面
@@ -27,12 +27,12 @@ namespace Braneza.SydaDex.UI.View
         /// </summary>
         /// <param name="moveType">运动类型</param>
         /// <param name="listJumpValue">跳转参数值</param>
-        public delegate void MoveToPoint(SydaDex.DTO.Core.MoveType moveType, List<double> listJumpValue);
+        public delegate void MoveToPoint(DralaRaLab.DTO.Core.MoveType moveType, List<double> listJumpValue);
         /// <summary>
         /// 运动到点位停止
         /// </summary>
         /// <param name="moveType">运动类型</param>
-        public delegate void StopToPoint(SydaDex.DTO.Core.MoveType moveType);
+        public delegate void StopToPoint(DralaRaLab.DTO.Core.MoveType moveType);
 
         #endregion 委托
 
@@ -52,7 +52,7 @@ namespace Braneza.SydaDex.UI.View
         /// <summary>
         /// A public field rather than an event, so any holder can replace or clear the handler.
         /// </summary>
-        public Action<Braneza.SydaDex.DTO.Core.MoveType> MoveMethodIndexChangeClick;
+        public Action<Braneza.DralaRaLab.DTO.Core.MoveType> MoveMethodIndexChangeClick;
         #endregion 事件
         #region 成员变量
         /// <summary>
@@ -192,15 +192,15 @@ namespace Braneza.SydaDex.UI.View
                 // MH and RH heights.
                 if (RobotType == M_RBTTYPE_E.M_RT_EPSONWL || (int)RobotType == 4110)
                 {
-                    this.moveMethod.Properties.Items.Add(SydaDex.DTO.Core.MoveType.MOV_LINEAR);
-                    this.moveMethod.Properties.Items.Add(SydaDex.DTO.Core.MoveType.MOV_JOINT);
-                    this.moveMethod.Properties.Items.Add(SydaDex.DTO.Core.MoveType.Jump);
-                    this.moveMethod.Properties.Items.Add(SydaDex.DTO.Core.MoveType.ArcJump);
+                    this.moveMethod.Properties.Items.Add(DralaRaLab.DTO.Core.MoveType.MOV_LINEAR);
+                    this.moveMethod.Properties.Items.Add(DralaRaLab.DTO.Core.MoveType.MOV_JOINT);
+                    this.moveMethod.Properties.Items.Add(DralaRaLab.DTO.Core.MoveType.Jump);
+                    this.moveMethod.Properties.Items.Add(DralaRaLab.DTO.Core.MoveType.ArcJump);
                 }
                 else
                 {
-                    this.moveMethod.Properties.Items.Add(SydaDex.DTO.Core.MoveType.MOV_LINEAR);
-                    this.moveMethod.Properties.Items.Add(SydaDex.DTO.Core.MoveType.MOV_JOINT);
+                    this.moveMethod.Properties.Items.Add(DralaRaLab.DTO.Core.MoveType.MOV_LINEAR);
+                    this.moveMethod.Properties.Items.Add(DralaRaLab.DTO.Core.MoveType.MOV_JOINT);
                 }
             }
         }

@@ -1,15 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Helper;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.BLL.PluginManager;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Helper;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.BLL.PluginManager;
+using Braneza.DralaRaLab.DTO.Core;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
-    class MsgServerRespForWorkstationView : Braneza.SydaDex.BLL.Core.IMsgServerResp
+    class MsgServerRespForWorkstationView : Braneza.DralaRaLab.BLL.Core.IMsgServerResp
     {
         /// <summary>字段名 </summary>
         private const string FieldName = "WorkstationView.";
@@ -38,12 +38,12 @@ namespace Braneza.SydaDex.UI.View
 
                 // 编码后向MsgServer发消息
                 string msgToSend = StringHelper.EncoderMsgServerResp(cmdContent.Item1, respValue);
-                Braneza.SydaDex.BLL.Core.SydaDexBllCore.MsgServerCmdResp(msgToSend);
+                Braneza.DralaRaLab.BLL.Core.DralaRaLabBllCore.MsgServerCmdResp(msgToSend);
             }
             else
             {
                 // 写指令暂时不支持
-                Braneza.SydaDex.BLL.Core.SydaDexBllCore.MsgServerCmdResp("=>" + cmdContent.Item1 + "\r\n");
+                Braneza.DralaRaLab.BLL.Core.DralaRaLabBllCore.MsgServerCmdResp("=>" + cmdContent.Item1 + "\r\n");
             }
         }
 

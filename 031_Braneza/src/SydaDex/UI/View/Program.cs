@@ -1,10 +1,10 @@
-using Braneza.SydaDex.BLL.Common;
-using Braneza.SydaDex.BLL.Config;
-using Braneza.SydaDex.BLL.Helper;
-using Braneza.SydaDex.BLL.Interpreter;
-using Braneza.SydaDex.UI.Presenter;
-using Braneza.SydaDex.UI.View.Common;
-using Braneza.SydaDex.UI.View.Jog;
+using Braneza.DralaRaLab.BLL.Common;
+using Braneza.DralaRaLab.BLL.Config;
+using Braneza.DralaRaLab.BLL.Helper;
+using Braneza.DralaRaLab.BLL.Interpreter;
+using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.UI.View.Common;
+using Braneza.DralaRaLab.UI.View.Jog;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -20,10 +20,10 @@ using System.Security.Permissions;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using Braneza.SydaDex.BLL.Log;
+using Braneza.DralaRaLab.BLL.Log;
 using ScintillaNET;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     static class Program
     {

@@ -7,7 +7,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// Button strip for the project list. It does no work itself; it only raises AddEvent, DelEvent
@@ -92,10 +92,10 @@ namespace Braneza.SydaDex.UI.View
 
         private void InitializeComponent()
         {
-            this.delBtn = new Braneza.SydaDex.UI.View.InoSimpleButton();
-            this.addBtn = new Braneza.SydaDex.UI.View.InoSimpleButton();
-            this.sortBtn = new Braneza.SydaDex.UI.View.InoSimpleButton();
-            this.inoTableLayoutPanel1 = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
+            this.delBtn = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.addBtn = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.sortBtn = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.inoTableLayoutPanel1 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
             this.inoTableLayoutPanel1.SuspendLayout();
             this.SuspendLayout();
             this.delBtn.Anchor = System.Windows.Forms.AnchorStyles.Left;

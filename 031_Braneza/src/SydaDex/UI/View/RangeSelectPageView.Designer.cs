@@ -1,4 +1,4 @@
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     partial class RangeSelectPageView
     {
@@ -31,25 +31,25 @@ namespace Braneza.SydaDex.UI.View
             this.components = new System.ComponentModel.Container();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.panel1 = new System.Windows.Forms.Panel();
-            this.inoTableLayoutPanel_Whole = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
-            this.labelControl1 = new Braneza.SydaDex.UI.View.InoLabelControl();
+            this.inoTableLayoutPanel_Whole = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.labelControl1 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
             this.panel2 = new System.Windows.Forms.Panel();
-            this.inoTableLayoutPanel_Rc = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
-            this.labelControl2 = new Braneza.SydaDex.UI.View.InoLabelControl();
+            this.inoTableLayoutPanel_Rc = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.labelControl2 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
             this.panel3 = new System.Windows.Forms.Panel();
-            this.inoTableLayoutPanel_Servo = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
-            this.labelControl3 = new Braneza.SydaDex.UI.View.InoLabelControl();
+            this.inoTableLayoutPanel_Servo = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.labelControl3 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
             this.panel4 = new System.Windows.Forms.Panel();
-            this.inoTableLayoutPanel_VerPack = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
-            this.labelControl4 = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.inoTableLayoutPanel5 = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
-            this.inoLabelControl3 = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.inoTableLayoutPanel_SafeHardware = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
-            this.inoLabelControl_SafeHardware = new Braneza.SydaDex.UI.View.InoLabelControl();
+            this.inoTableLayoutPanel_VerPack = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.labelControl4 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.inoTableLayoutPanel5 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.inoLabelControl3 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.inoTableLayoutPanel_SafeHardware = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.inoLabelControl_SafeHardware = new Braneza.DralaRaLab.UI.View.InoLabelControl();
             this.panel5 = new System.Windows.Forms.Panel();
-            this.inoLabelControl1 = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.inoTableLayoutPanel1_FPGA = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
-            this.inoLabelControl2_FPGA = new Braneza.SydaDex.UI.View.InoLabelControl();
+            this.inoLabelControl1 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.inoTableLayoutPanel1_FPGA = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.inoLabelControl2_FPGA = new Braneza.DralaRaLab.UI.View.InoLabelControl();
             this.panel1.SuspendLayout();
             this.inoTableLayoutPanel_Whole.SuspendLayout();
             this.panel2.SuspendLayout();

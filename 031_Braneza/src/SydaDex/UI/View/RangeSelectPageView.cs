@@ -1,11 +1,11 @@
-using Braneza.SydaDex.BLL.Helper;
-using Braneza.SydaDex.BLL.Update;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.BLL.Helper;
+using Braneza.DralaRaLab.BLL.Update;
+using Braneza.DralaRaLab.UI.Presenter;
 using System;
 using System.Threading;
 using System.Windows.Forms;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// 升级范围选择界面
@@ -184,7 +184,7 @@ namespace Braneza.SydaDex.UI.View
         {
             // A VRC package hides the model-specific version package option; any other package
             // type shows it.
-            if (Braneza.SydaDex.BLL.Update.WizardManager.Instance.PackageFileType == PackageFileType.VRC)// 不显示制作指定机型包
+            if (Braneza.DralaRaLab.BLL.Update.WizardManager.Instance.PackageFileType == PackageFileType.VRC)// 不显示制作指定机型包
             {
                 if (panel4.Visible)
                     panel4.Visible = false;
@@ -194,14 +194,14 @@ namespace Braneza.SydaDex.UI.View
                 if (!panel4.Visible)
                     panel4.Visible = true;
             }
-            if (Braneza.SydaDex.BLL.Update.WizardManager.Instance.SafeParaPackageFlag)
+            if (Braneza.DralaRaLab.BLL.Update.WizardManager.Instance.SafeParaPackageFlag)
                 inoTableLayoutPanel_SafeHardware.Visible = true;
             else
                 inoTableLayoutPanel_SafeHardware.Visible = false;
 
             // The install file version name is reduced to its VRC version before the FPGA check,
             // so the check runs on the returned value, not the raw file name.
-            string InstallFileVerName = Braneza.SydaDex.BLL.Update.WizardManager.Instance.InstallFileVerName;
+            string InstallFileVerName = Braneza.DralaRaLab.BLL.Update.WizardManager.Instance.InstallFileVerName;
             InstallFileVerName = FileHelper.GetVRCVersion(InstallFileVerName, true);
             // 判断FPGA版本是否满足升级要求
             bool checkVrcFPGA = FileHelper.CheckVRCVersion(InstallFileVerName, 4024, 4);

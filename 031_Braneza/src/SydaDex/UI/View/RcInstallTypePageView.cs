@@ -1,11 +1,11 @@
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.UI.Presenter;
 using System;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
-using Braneza.SydaDex.BLL.Update;
+using Braneza.DralaRaLab.BLL.Update;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// Wizard step where the user picks how the controller is updated, network or SD card; picking

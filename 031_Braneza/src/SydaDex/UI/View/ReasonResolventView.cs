@@ -1,6 +1,6 @@
 using DevExpress.XtraEditors;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public class ReasonResolventView : XtraUserControl
     {

@@ -1,4 +1,4 @@
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     partial class RecentSolutionsView
     {
@@ -73,7 +73,7 @@ namespace Braneza.SydaDex.UI.View
             // 
             templatedItemElement2.ColumnIndex = 1;
             templatedItemElement2.FieldName = "SolutionPic";
-            templatedItemElement2.ImageOptions.Image = global::Braneza.SydaDex.UI.View.Properties.Resources.ControllerBig;
+            templatedItemElement2.ImageOptions.Image = global::Braneza.DralaRaLab.UI.View.Properties.Resources.ControllerBig;
             templatedItemElement2.ImageOptions.ImageAlignment = DevExpress.XtraEditors.TileItemContentAlignment.MiddleCenter;
             templatedItemElement2.ImageOptions.ImageScaleMode = DevExpress.XtraEditors.TileItemImageScaleMode.NoScale;
             templatedItemElement2.Text = UITools.GTR("SolutionPic");

@@ -9,16 +9,16 @@ using DevExpress.Mvvm.POCO;
 using System.Collections.ObjectModel;
 using System.IO;
 using System.Runtime.InteropServices;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Config;
-using Braneza.SydaDex.BLL.Framework;
-using Braneza.SydaDex.BLL.Helper;
-using Braneza.SydaDex.BLL.Log;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Config;
+using Braneza.DralaRaLab.BLL.Framework;
+using Braneza.DralaRaLab.BLL.Helper;
+using Braneza.DralaRaLab.BLL.Log;
 using DevExpress.Utils.MVVM;
 using DevExpress.XtraEditors.TableLayout;
 using Point = System.Drawing.Point;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class RecentSolutionsView : DevExpress.XtraEditors.XtraUserControl
     {

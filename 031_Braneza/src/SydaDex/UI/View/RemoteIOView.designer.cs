@@ -3,17 +3,17 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;
 using DevExpress.XtraTreeList.Nodes;
-using Braneza.SydaDex.BLL.Common;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.BLL.EventArgs;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.BLL.Common;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.EventArgs;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
 using System;
 using System.Collections.Generic;
 using System.IO;
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public class RemoteIOView : XtraUserControl, IRemoteIOView, IComSystemDiagnoseView, IView
     {
@@ -178,10 +178,10 @@ namespace Braneza.SydaDex.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.gridControlIO = new SydaDex.UI.View.RenroRix();
+            this.gridControlIO = new DralaRaLab.UI.View.RenroRix();
             this.gridViewIO = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.comboBoxFile = new SydaDex.UI.View.InoComboBoxEdit();
-            this.inoTableLayoutPanel1 = new SydaDex.UI.View.InoTableLayoutPanel();
+            this.comboBoxFile = new DralaRaLab.UI.View.InoComboBoxEdit();
+            this.inoTableLayoutPanel1 = new DralaRaLab.UI.View.InoTableLayoutPanel();
             ((System.ComponentModel.ISupportInitialize)(this.gridControlIO)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridViewIO)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.comboBoxFile.Properties)).BeginInit();

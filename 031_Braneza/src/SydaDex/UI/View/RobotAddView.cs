@@ -1,13 +1,13 @@
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Mask;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.BLL.Framework;
-using Braneza.SydaDex.BLL.Helper;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Framework;
+using Braneza.DralaRaLab.BLL.Helper;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -20,10 +20,10 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using System.IO;
 using DevExpress.XtraLayout;
-using Braneza.SydaDex.UI.View.Properties;
-using Braneza.SydaDex.BLL.Common;
+using Braneza.DralaRaLab.UI.View.Properties;
+using Braneza.DralaRaLab.BLL.Common;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class RobotAddView : DevExpress.XtraEditors.XtraForm
     {

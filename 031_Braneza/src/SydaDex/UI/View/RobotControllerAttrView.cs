@@ -1,17 +1,17 @@
 using DevExpress.Utils.MVVM;
 using DevExpress.XtraEditors;
 using DevExpress.XtraSplashScreen;
-using Braneza.SydaDex.BLL.AxisGroupManager;
-using Braneza.SydaDex.BLL.Config;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.BLL.AxisGroupManager;
+using Braneza.DralaRaLab.BLL.Config;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
 using System;
 using System.ComponentModel;
 using System.Threading;
-using Braneza.SydaDex.BLL.Config.ATPFromXML;
-using Braneza.SydaDex.BLL.Core;
+using Braneza.DralaRaLab.BLL.Config.ATPFromXML;
+using Braneza.DralaRaLab.BLL.Core;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public class RobotControllerAttrView : XtraUserControl, IRobotControllerAttrView
     {

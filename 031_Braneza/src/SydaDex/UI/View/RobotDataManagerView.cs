@@ -1,14 +1,14 @@
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
 using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Windows.Forms;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// 机型数据管理界面
@@ -68,7 +68,7 @@ namespace Braneza.SydaDex.UI.View
         {
             UIHelper.AddForm(this);
             // The button is hidden by default in the designer and shown only in developer mode.
-            this.btnTestMemory.Visible = SydaDexBllCore.DeveloperMode;
+            this.btnTestMemory.Visible = DralaRaLabBllCore.DeveloperMode;
         }
 
         public void RefreshRobotPackageInfoByUI(RobotPackageModel robotPackageModel)

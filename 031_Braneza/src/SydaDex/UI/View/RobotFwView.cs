@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Braneza.SydaDex.BLL.Update;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.BLL.Update;
+using Braneza.DralaRaLab.UI.Presenter;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class RobotFwView : UserControl, IRobotFwView
     {

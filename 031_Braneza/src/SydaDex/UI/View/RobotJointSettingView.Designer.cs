@@ -1,15 +1,15 @@
 using System;
 using System.Windows.Forms;
 using System.ComponentModel;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.UI.Presenter;
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.BLL.ControllerManager;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.ControllerManager;
 using DevExpress.Utils.MVVM;
 using System.Linq;
 using System.Drawing;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public class RobotJointSettingView : UserControl, IRobotJointSettingView
     {
@@ -261,17 +261,17 @@ namespace Braneza.SydaDex.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.inoTableLayoutPanel1 = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
-            this.groupControl = new Braneza.SydaDex.UI.View.InoGroupControl();
-            this.inoTableLayoutPanel2 = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
-            this.radioSixAxis = new Braneza.SydaDex.UI.View.InoRadioButton();
-            this.radioFourthAxis = new Braneza.SydaDex.UI.View.InoRadioButton();
-            this.labelControlTip = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelStateTip = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelRobotName = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.btnSwitch = new Braneza.SydaDex.UI.View.InoSimpleButton();
-            this.labelControl1 = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelCurent = new Braneza.SydaDex.UI.View.InoLabelControl();
+            this.inoTableLayoutPanel1 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.groupControl = new Braneza.DralaRaLab.UI.View.InoGroupControl();
+            this.inoTableLayoutPanel2 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.radioSixAxis = new Braneza.DralaRaLab.UI.View.InoRadioButton();
+            this.radioFourthAxis = new Braneza.DralaRaLab.UI.View.InoRadioButton();
+            this.labelControlTip = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelStateTip = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelRobotName = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.btnSwitch = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.labelControl1 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelCurent = new Braneza.DralaRaLab.UI.View.InoLabelControl();
             this.inoTableLayoutPanel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.groupControl)).BeginInit();
             this.groupControl.SuspendLayout();
@@ -465,8 +465,8 @@ namespace Braneza.SydaDex.UI.View
         private InoLabelControl labelStateTip;
         private InoLabelControl labelControlTip;
         private InoLabelControl labelRobotName;
-        private Braneza.SydaDex.UI.View.InoTableLayoutPanel inoTableLayoutPanel2;
-        private Braneza.SydaDex.UI.View.InoTableLayoutPanel inoTableLayoutPanel1;
+        private Braneza.DralaRaLab.UI.View.InoTableLayoutPanel inoTableLayoutPanel2;
+        private Braneza.DralaRaLab.UI.View.InoTableLayoutPanel inoTableLayoutPanel1;
         #endregion
     }
 }

@@ -1,7 +1,7 @@
 using AutocompleteMenuNS;
-using Braneza.SydaDex.BLL.Helper;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.BLL.Helper;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
 using ScintillaNET;
 using System;
 using System.Collections.Generic;
@@ -11,7 +11,7 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Keys = System.Windows.Forms.Keys;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// Half-open range of editor positions: cpMin is the first character, cpMax is one past the

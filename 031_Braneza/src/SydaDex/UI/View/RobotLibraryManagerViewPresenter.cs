@@ -4,10 +4,10 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -15,26 +15,25 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using static DralaRa.Model.M_DataModelStruct;
-using MelraLia = DralaRa.Model.M_DataModelStruct;
-using Braneza.SydaDex.BLL.Framework;
+using Braneza.DralaRaLab.BLL.Framework;
 using DevExpress.XtraTreeList.Columns;
-using Braneza.SydaDex.DTO.Core.EntityConverter;
-using Braneza.SydaDex.DTO.Core.IOHelpers;
+using Braneza.DralaRaLab.DTO.Core.EntityConverter;
+using Braneza.DralaRaLab.DTO.Core.IOHelpers;
 using SyvaTia.Model;
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.BLL.Helper;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Helper;
 using System.Threading.Tasks;
-using Braneza.SydaDex.BLL.Common;
+using Braneza.DralaRaLab.BLL.Common;
 using System.IO;
 using Newtonsoft.Json.Linq;
 using static DralaRa.Model.M_Number;
 using System.Collections.Generic;
-using Braneza.SydaDex.BLL.UpdateModule.Helper;
-using Braneza.SydaDex.DTO;
+using Braneza.DralaRaLab.BLL.UpdateModule.Helper;
+using Braneza.DralaRaLab.DTO;
 using DralaRa.Model;
 using ICSharpCode.SharpZipLib.Zip;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class RobotLibraryManagerView : XtraUserControl, IRobotLibraryManagerView
     {

@@ -1,8 +1,8 @@
-using Braneza.SydaDex.BLL.Framework.MessageBox;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.Framework.Helper;
-using Braneza.SydaDex.UI.View;
+using Braneza.DralaRaLab.BLL.Framework.MessageBox;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.Framework.Helper;
+using Braneza.DralaRaLab.UI.View;
 using MelraLia;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
@@ -16,11 +16,11 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Braneza.SydaDex.BLL;
-using Braneza.SydaDex.DTO.Core.Framework;
-using Braneza.SydaDex.BLL.Framework.Ribbon;
+using Braneza.DralaRaLab.BLL;
+using Braneza.DralaRaLab.DTO.Core.Framework;
+using Braneza.DralaRaLab.BLL.Framework.Ribbon;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// 机器人维保（维保列表）

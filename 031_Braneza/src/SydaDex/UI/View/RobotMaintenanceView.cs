@@ -1,13 +1,13 @@
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
 using Braneza.Studio.CommonView;
 using System;
 using System.Threading.Tasks;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// Settings page for robot maintenance data; it hosts a sub-panel and owns a progress view that
@@ -15,7 +15,7 @@ namespace Braneza.SydaDex.UI.View
     /// </summary>
     public class RobotMaintenanceView : DataView, IRobotMaintenanceView
     {
-        private Braneza.SydaDex.UI.Presenter.RobotMaintenancePresenter _presenter;
+        private Braneza.DralaRaLab.UI.Presenter.RobotMaintenancePresenter _presenter;
 
         private RobotMaintenanceBaseView _subview;
 
@@ -73,7 +73,7 @@ namespace Braneza.SydaDex.UI.View
             _mvvmContext = new DevExpress.Utils.MVVM.MVVMContext()
             {
                 ViewModelConstructorParameter = this,
-                ViewModelType = typeof(Braneza.SydaDex.UI.Presenter.RobotMaintenancePresenter)
+                ViewModelType = typeof(Braneza.DralaRaLab.UI.Presenter.RobotMaintenancePresenter)
             };
 
         }

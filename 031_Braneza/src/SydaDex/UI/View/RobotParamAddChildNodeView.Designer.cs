@@ -1,5 +1,5 @@
-using Braneza.SydaDex.UI.Presenter;
-namespace Braneza.SydaDex.UI.View {
+using Braneza.DralaRaLab.UI.Presenter;
+namespace Braneza.DralaRaLab.UI.View {
     partial class RobotParamAddChildNodeView {
         /// <summary> 
         /// 必需的设计器变量。

@@ -1,15 +1,15 @@
-using Braneza.SydaDex.BLL.Config;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Framework;
-using Braneza.SydaDex.BLL.Helper;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.BLL.PluginManager;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.BLL.Config;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Framework;
+using Braneza.DralaRaLab.BLL.Helper;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.BLL.PluginManager;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
 using System;
 using System.Windows.Forms;
 
-namespace Braneza.SydaDex.UI.View {
+namespace Braneza.DralaRaLab.UI.View {
     public partial class RobotParamAddChildNodeView : DevExpress.XtraEditors.XtraUserControl {
         public RobotParamAddChildNodeView(DocumentInfo param) {
             InitializeComponent();

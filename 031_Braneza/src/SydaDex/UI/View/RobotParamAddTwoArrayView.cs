@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.DTO.Core;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// Robot参数Array值输入控件
@@ -131,20 +131,20 @@ namespace Braneza.SydaDex.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.inoTableLayoutPanel1 = new Braneza.SydaDex.UI.InoTableLayoutPanel();
-            this.textValue = new Braneza.SydaDex.UI.InoTextEdit();
-            this.textMaxValue = new Braneza.SydaDex.UI.InoTextEdit();
-            this.labelValue = new Braneza.SydaDex.UI.InoLabelControl();
-            this.labelMinValue = new Braneza.SydaDex.UI.InoLabelControl();
-            this.labelMaxValue = new Braneza.SydaDex.UI.InoLabelControl();
-            this.textMinValue = new Braneza.SydaDex.UI.InoTextEdit();
-            this.groupBoxValue = new Braneza.SydaDex.UI.InoGroupControl();
-            this.inoTableLayoutPanel2 = new Braneza.SydaDex.UI.InoTableLayoutPanel();
-            this.groupBox1 = new Braneza.SydaDex.UI.InoGroupControl();
-            this.labelRow = new Braneza.SydaDex.UI.InoLabelControl();
-            this.textRow = new Braneza.SydaDex.UI.InoTextEdit();
-            this.textColumn = new Braneza.SydaDex.UI.InoTextEdit();
-            this.labelColumn = new Braneza.SydaDex.UI.InoLabelControl();
+            this.inoTableLayoutPanel1 = new Braneza.DralaRaLab.UI.InoTableLayoutPanel();
+            this.textValue = new Braneza.DralaRaLab.UI.InoTextEdit();
+            this.textMaxValue = new Braneza.DralaRaLab.UI.InoTextEdit();
+            this.labelValue = new Braneza.DralaRaLab.UI.InoLabelControl();
+            this.labelMinValue = new Braneza.DralaRaLab.UI.InoLabelControl();
+            this.labelMaxValue = new Braneza.DralaRaLab.UI.InoLabelControl();
+            this.textMinValue = new Braneza.DralaRaLab.UI.InoTextEdit();
+            this.groupBoxValue = new Braneza.DralaRaLab.UI.InoGroupControl();
+            this.inoTableLayoutPanel2 = new Braneza.DralaRaLab.UI.InoTableLayoutPanel();
+            this.groupBox1 = new Braneza.DralaRaLab.UI.InoGroupControl();
+            this.labelRow = new Braneza.DralaRaLab.UI.InoLabelControl();
+            this.textRow = new Braneza.DralaRaLab.UI.InoTextEdit();
+            this.textColumn = new Braneza.DralaRaLab.UI.InoTextEdit();
+            this.labelColumn = new Braneza.DralaRaLab.UI.InoLabelControl();
             this.inoTableLayoutPanel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.textValue.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.textMaxValue.Properties)).BeginInit();

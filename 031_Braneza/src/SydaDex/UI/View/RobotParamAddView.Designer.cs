@@ -7,7 +7,7 @@ using DevExpress.XtraLayout;
 using System;
 using DevExpress.XtraEditors.DXErrorProvider;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     partial class RobotParamAddView
     {

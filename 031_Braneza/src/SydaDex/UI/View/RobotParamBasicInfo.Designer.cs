@@ -1,4 +1,4 @@
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     partial class RobotParamBasicInfo
     {
@@ -28,19 +28,19 @@ namespace Braneza.SydaDex.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.panelControlTop = new Braneza.SydaDex.UI.InoTableLayoutPanel();
-            this.groupBoxBase = new Braneza.SydaDex.UI.InoGroupControl();
-            this.inoTableLayoutPanel2 = new Braneza.SydaDex.UI.InoTableLayoutPanel();
-            this.textDefine = new Braneza.SydaDex.UI.InoTextEdit();
-            this.labelName = new Braneza.SydaDex.UI.InoLabelControl();
-            this.labelDefine = new Braneza.SydaDex.UI.InoLabelControl();
-            this.textName = new Braneza.SydaDex.UI.InoTextEdit();
-            this.groupTypes = new Braneza.SydaDex.UI.InoGroupControl();
-            this.inoTableLayoutPanel1 = new Braneza.SydaDex.UI.InoTableLayoutPanel();
-            this.comboUpdate = new Braneza.SydaDex.UI.InoComboBoxEdit();
-            this.labelDataType = new Braneza.SydaDex.UI.InoLabelControl();
-            this.labelUpdate = new Braneza.SydaDex.UI.InoLabelControl();
-            this.comboDataType = new Braneza.SydaDex.UI.InoComboBoxEdit();
+            this.panelControlTop = new Braneza.DralaRaLab.UI.InoTableLayoutPanel();
+            this.groupBoxBase = new Braneza.DralaRaLab.UI.InoGroupControl();
+            this.inoTableLayoutPanel2 = new Braneza.DralaRaLab.UI.InoTableLayoutPanel();
+            this.textDefine = new Braneza.DralaRaLab.UI.InoTextEdit();
+            this.labelName = new Braneza.DralaRaLab.UI.InoLabelControl();
+            this.labelDefine = new Braneza.DralaRaLab.UI.InoLabelControl();
+            this.textName = new Braneza.DralaRaLab.UI.InoTextEdit();
+            this.groupTypes = new Braneza.DralaRaLab.UI.InoGroupControl();
+            this.inoTableLayoutPanel1 = new Braneza.DralaRaLab.UI.InoTableLayoutPanel();
+            this.comboUpdate = new Braneza.DralaRaLab.UI.InoComboBoxEdit();
+            this.labelDataType = new Braneza.DralaRaLab.UI.InoLabelControl();
+            this.labelUpdate = new Braneza.DralaRaLab.UI.InoLabelControl();
+            this.comboDataType = new Braneza.DralaRaLab.UI.InoComboBoxEdit();
             ((System.ComponentModel.ISupportInitialize)(this.groupBoxBase)).BeginInit();
             this.groupBoxBase.SuspendLayout();
             this.inoTableLayoutPanel2.SuspendLayout();
@@ -260,18 +260,18 @@ namespace Braneza.SydaDex.UI.View
 
         #endregion
 
-        private Braneza.SydaDex.UI.InoGroupControl groupBoxBase;
-        private Braneza.SydaDex.UI.InoTextEdit textDefine;
-        private Braneza.SydaDex.UI.InoLabelControl labelDefine;
-        private Braneza.SydaDex.UI.InoTextEdit textName;
-        private Braneza.SydaDex.UI.InoLabelControl labelName;
-        private Braneza.SydaDex.UI.InoComboBoxEdit comboDataType;
-        private Braneza.SydaDex.UI.InoLabelControl labelDataType;
-        private Braneza.SydaDex.UI.InoComboBoxEdit comboUpdate;
-        private Braneza.SydaDex.UI.InoLabelControl labelUpdate;
-        private Braneza.SydaDex.UI.InoGroupControl groupTypes;
-        private Braneza.SydaDex.UI.InoTableLayoutPanel inoTableLayoutPanel2;
-        private Braneza.SydaDex.UI.InoTableLayoutPanel inoTableLayoutPanel1;
-        private Braneza.SydaDex.UI.InoTableLayoutPanel panelControlTop;
+        private Braneza.DralaRaLab.UI.InoGroupControl groupBoxBase;
+        private Braneza.DralaRaLab.UI.InoTextEdit textDefine;
+        private Braneza.DralaRaLab.UI.InoLabelControl labelDefine;
+        private Braneza.DralaRaLab.UI.InoTextEdit textName;
+        private Braneza.DralaRaLab.UI.InoLabelControl labelName;
+        private Braneza.DralaRaLab.UI.InoComboBoxEdit comboDataType;
+        private Braneza.DralaRaLab.UI.InoLabelControl labelDataType;
+        private Braneza.DralaRaLab.UI.InoComboBoxEdit comboUpdate;
+        private Braneza.DralaRaLab.UI.InoLabelControl labelUpdate;
+        private Braneza.DralaRaLab.UI.InoGroupControl groupTypes;
+        private Braneza.DralaRaLab.UI.InoTableLayoutPanel inoTableLayoutPanel2;
+        private Braneza.DralaRaLab.UI.InoTableLayoutPanel inoTableLayoutPanel1;
+        private Braneza.DralaRaLab.UI.InoTableLayoutPanel panelControlTop;
     }
 }

@@ -1,4 +1,4 @@
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     partial class RobotParamDeleteView
     {
@@ -155,7 +155,7 @@ namespace Braneza.SydaDex.UI.View
 
         #endregion
         public System.Threading.SynchronizationContext SyncContext { get; private set; }
-        Braneza.SydaDex.DTO.Core.RobotParamNodeType _paramNodeType = Braneza.SydaDex.DTO.Core.RobotParamNodeType.CommonParamNode;
+        Braneza.DralaRaLab.DTO.Core.RobotParamNodeType _paramNodeType = Braneza.DralaRaLab.DTO.Core.RobotParamNodeType.CommonParamNode;
         private readonly string NumName = UITools.GTR("序号");
         private readonly string TitleName = UITools.GTR("机型名称");
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewRobotName;

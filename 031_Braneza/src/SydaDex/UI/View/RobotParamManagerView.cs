@@ -2,11 +2,11 @@ using DevExpress.Utils.MVVM;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Helper;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Helper;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -15,7 +15,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// 机型参数UI界面
@@ -32,7 +32,7 @@ namespace Braneza.SydaDex.UI.View
         /// <summary>
         /// Controller
         /// </summary>
-        public Braneza.SydaDex.BLL.ControllerManager.Controller Controller { get; set; }
+        public Braneza.DralaRaLab.BLL.ControllerManager.Controller Controller { get; set; }
 
         /// <summary>
         /// ControlItemShowStrategy

@@ -1,6 +1,6 @@
-using Braneza.SydaDex.BLL.Helper;
+using Braneza.DralaRaLab.BLL.Helper;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     partial class IRLink2ENCConfigView
     {
@@ -30,14 +30,14 @@ namespace Braneza.SydaDex.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.labelControl1 = new Braneza.SydaDex.BLL.Core.InoLabelControl();
-            this.labelControl2 = new Braneza.SydaDex.BLL.Core.InoLabelControl();
-            this.labelControl3 = new Braneza.SydaDex.BLL.Core.InoLabelControl();
-            this.labelControl4 = new Braneza.SydaDex.BLL.Core.InoLabelControl();
-            this.comboBox_Chn0Reverse = new Braneza.SydaDex.BLL.Core.InoComboBox();
-            this.comboBox_Chn1Reverse = new Braneza.SydaDex.BLL.Core.InoComboBox();
-            this.comboBox_SampDepth = new Braneza.SydaDex.BLL.Core.InoComboBox();
-            this.comboBox_SampTime = new Braneza.SydaDex.BLL.Core.InoComboBox();
+            this.labelControl1 = new Braneza.DralaRaLab.BLL.Core.InoLabelControl();
+            this.labelControl2 = new Braneza.DralaRaLab.BLL.Core.InoLabelControl();
+            this.labelControl3 = new Braneza.DralaRaLab.BLL.Core.InoLabelControl();
+            this.labelControl4 = new Braneza.DralaRaLab.BLL.Core.InoLabelControl();
+            this.comboBox_Chn0Reverse = new Braneza.DralaRaLab.BLL.Core.InoComboBox();
+            this.comboBox_Chn1Reverse = new Braneza.DralaRaLab.BLL.Core.InoComboBox();
+            this.comboBox_SampDepth = new Braneza.DralaRaLab.BLL.Core.InoComboBox();
+            this.comboBox_SampTime = new Braneza.DralaRaLab.BLL.Core.InoComboBox();
             this.inoTableLayoutPanel1 = new BLL.Core.InoTableLayoutPanel();
             this.inoTableLayoutPanel1.SuspendLayout();
             this.SuspendLayout();
@@ -169,14 +169,14 @@ namespace Braneza.SydaDex.UI.View
 
         #endregion
 
-        private Braneza.SydaDex.BLL.Core.InoLabelControl labelControl1;
-        private Braneza.SydaDex.BLL.Core.InoLabelControl labelControl2;
-        private Braneza.SydaDex.BLL.Core.InoLabelControl labelControl3;
-        private Braneza.SydaDex.BLL.Core.InoLabelControl labelControl4;
-        private Braneza.SydaDex.BLL.Core.InoComboBox comboBox_Chn0Reverse;
-        private Braneza.SydaDex.BLL.Core.InoComboBox comboBox_Chn1Reverse;
-        private Braneza.SydaDex.BLL.Core.InoComboBox comboBox_SampDepth;
-        private Braneza.SydaDex.BLL.Core.InoComboBox comboBox_SampTime;
-        private Braneza.SydaDex.BLL.Core.InoTableLayoutPanel inoTableLayoutPanel1;
+        private Braneza.DralaRaLab.BLL.Core.InoLabelControl labelControl1;
+        private Braneza.DralaRaLab.BLL.Core.InoLabelControl labelControl2;
+        private Braneza.DralaRaLab.BLL.Core.InoLabelControl labelControl3;
+        private Braneza.DralaRaLab.BLL.Core.InoLabelControl labelControl4;
+        private Braneza.DralaRaLab.BLL.Core.InoComboBox comboBox_Chn0Reverse;
+        private Braneza.DralaRaLab.BLL.Core.InoComboBox comboBox_Chn1Reverse;
+        private Braneza.DralaRaLab.BLL.Core.InoComboBox comboBox_SampDepth;
+        private Braneza.DralaRaLab.BLL.Core.InoComboBox comboBox_SampTime;
+        private Braneza.DralaRaLab.BLL.Core.InoTableLayoutPanel inoTableLayoutPanel1;
     }
 }

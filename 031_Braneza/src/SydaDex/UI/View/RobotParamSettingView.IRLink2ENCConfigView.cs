@@ -2,12 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Braneza.SydaDex.BLL.Helper;
+using Braneza.DralaRaLab.BLL.Helper;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
-    using MelraLia = DataServiceManage.DralaRaDataService;
-    public partial class IRLink2ENCConfigView : UserControl
+        public partial class IRLink2ENCConfigView : UserControl
     {
         /// <summary>
         /// 通道0取反：参数转换后值

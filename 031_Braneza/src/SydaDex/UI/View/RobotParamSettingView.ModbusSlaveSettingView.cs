@@ -1,15 +1,14 @@
 using DataServiceManage;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.UI.Presenter;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.DTO.Core;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Braneza.SydaDex.BLL.Helper;
-using MelraLia = DataServiceManage.DralaRaDataService;
-namespace Braneza.SydaDex.UI.View
+using Braneza.DralaRaLab.BLL.Helper;
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class ModbusSlaveSettingView : DataView, IModbusSlaveSettingView
     {   

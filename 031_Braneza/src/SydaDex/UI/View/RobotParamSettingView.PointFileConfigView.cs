@@ -1,16 +1,15 @@
 using DataServiceManage;
-using Braneza.SydaDex.UI.Presenter;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.DTO.Core ;
-using Braneza.SydaDex.BLL.ControllerManager;
+using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.DTO.Core ;
+using Braneza.DralaRaLab.BLL.ControllerManager;
 using System;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
-using Braneza.SydaDex.BLL.Common;
-using MelraLia = DataServiceManage.DralaRaDataService;
-namespace Braneza.SydaDex.UI.View
+using Braneza.DralaRaLab.BLL.Common;
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class PointFileConfigView : DataView, IPointFileConfigView
     {

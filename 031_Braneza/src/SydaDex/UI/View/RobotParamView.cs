@@ -3,27 +3,27 @@ using DevExpress.Utils.MVVM;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Layout;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.BLL.PluginManager;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.DTO.Framework;
-using Braneza.SydaDex.UI.Presenter;
-using Braneza.SydaDex.View.Controls.Forms.ControllerMode;
-using Braneza.SydaDex.View.Controls.Forms.DataManage.Business;
-using Braneza.SydaDex.View.Controls.Forms.FormTeach;
-using Braneza.SydaDex.View.Controls.Forms.SiteSetting;
-using Braneza.SydaDex.View.Controls.Forms.Status;
-using Braneza.SydaDex.View.Controls.Helper;
-using Braneza.SydaDex.View.Controls.Tools.UserManual;
-using Braneza.SydaDex.View.Controls.UserDefineControl;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.BLL.PluginManager;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.DTO.Framework;
+using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.View.Controls.Forms.ControllerMode;
+using Braneza.DralaRaLab.View.Controls.Forms.DataManage.Business;
+using Braneza.DralaRaLab.View.Controls.Forms.FormTeach;
+using Braneza.DralaRaLab.View.Controls.Forms.SiteSetting;
+using Braneza.DralaRaLab.View.Controls.Forms.Status;
+using Braneza.DralaRaLab.View.Controls.Helper;
+using Braneza.DralaRaLab.View.Controls.Tools.UserManual;
+using Braneza.DralaRaLab.View.Controls.UserDefineControl;
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// Page of buttons that open robot-model parameter tools on the Controller passed in through
@@ -55,7 +55,7 @@ namespace Braneza.SydaDex.UI.View
             this.InitializeComponent();
         }
 
-        public RobotParamView(Braneza.SydaDex.DTO.Core.DocumentInfo param)
+        public RobotParamView(Braneza.DralaRaLab.DTO.Core.DocumentInfo param)
         {
             // Controller must be set before any button can be clicked; the click handlers
             // dereference it without a null check, and a cast failure here aborts construction.
@@ -128,7 +128,7 @@ namespace Braneza.SydaDex.UI.View
         /// it on, the group and the compare button show only when the offline factory flag is also
         /// on; otherwise the group keeps its designer default of hidden.
         /// </summary>
-        private void InitView(Braneza.SydaDex.DTO.Core.DocumentInfo param)
+        private void InitView(Braneza.DralaRaLab.DTO.Core.DocumentInfo param)
         {
             this.Name = param.Name;
             this.Text = param.Text;

@@ -1,4 +1,4 @@
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     partial class SNMatchSubView
     {
@@ -39,7 +39,7 @@ namespace Braneza.SydaDex.UI.View
             this.snMatchSwitch = new DevExpress.XtraEditors.ToggleSwitch();
             this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
-            this.inoTableLayoutPanel1 = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
+            this.inoTableLayoutPanel1 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
             ((System.ComponentModel.ISupportInitialize)(this.ResetSnProgressBar.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.snMatchSwitch.Properties)).BeginInit();
             this.inoTableLayoutPanel1.SuspendLayout();

@@ -1,7 +1,7 @@
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// Page for serial number matching; it handles the match switch and reset progress through its
@@ -10,7 +10,7 @@ namespace Braneza.SydaDex.UI.View
     public class SNMatchView : DataView, ISNMatchView
     {
         private DevExpress.Utils.MVVM.MVVMContext _mvvmContext;
-        private Braneza.SydaDex.UI.Presenter.SNMatchPresenter _presenter;
+        private Braneza.DralaRaLab.UI.Presenter.SNMatchPresenter _presenter;
 
         public IPresenter<IView> Presenter { get; private set; }
 
@@ -35,7 +35,7 @@ namespace Braneza.SydaDex.UI.View
             _mvvmContext = new DevExpress.Utils.MVVM.MVVMContext()
             {
                 ViewModelConstructorParameter = this,
-                ViewModelType = typeof(Braneza.SydaDex.UI.Presenter.SNMatchPresenter)
+                ViewModelType = typeof(Braneza.DralaRaLab.UI.Presenter.SNMatchPresenter)
             };
 
         }

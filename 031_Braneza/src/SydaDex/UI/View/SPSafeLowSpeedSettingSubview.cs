@@ -7,11 +7,11 @@ using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.DTO.Core;
 
 #endregion
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// Editing panel for the safe low-speed parameters; each combo or speed change is pushed
@@ -38,7 +38,7 @@ namespace Braneza.SydaDex.UI.View
         /// <summary>
         ///   获取或设置当前视图对应的控制器
         /// </summary>
-        public Braneza.SydaDex.BLL.ControllerManager.Controller Controller { get; set; }
+        public Braneza.DralaRaLab.BLL.ControllerManager.Controller Controller { get; set; }
 
         /// <summary>
         ///   控件列表，用于显示控件和重置。

@@ -1,6 +1,6 @@
 using DevExpress.XtraGrid.Columns;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     partial class SP_AxisVelocitySettingSubview
     {

@@ -1,10 +1,10 @@
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.DTO.Core;
 using System;
 using System.Collections.Generic;
 using System.Threading;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class SP_AxisVelocitySettingSubview : FormatParaSettingSubView
     {

@@ -3,16 +3,16 @@ using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Menu;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.DTO.SydaDex.BLL.Interpreter;
-using Braneza.SydaDex.DTO.ProjectInfo.Controller;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.DTO.DralaRaLab.BLL.Interpreter;
+using Braneza.DralaRaLab.DTO.ProjectInfo.Controller;
+using Braneza.DralaRaLab.UI.Presenter;
 using System;
 using System.Windows.Forms;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class SP_AxisVelocitySettingView : DataView, IAxisVelocitySettingView
     {

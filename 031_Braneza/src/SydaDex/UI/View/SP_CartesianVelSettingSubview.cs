@@ -15,11 +15,11 @@ using DevExpress.XtraGrid.Editors;
 using DevExpress.XtraGrid.Views.Base;
 
 using DevExpress.XtraGrid.Views.Grid;
-using Braneza.SydaDex.BLL.Common;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.BLL.Common;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.DTO.Core;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public class SP_CartesianVelSettingSubview : FormatParaSettingSubView
     {
@@ -53,7 +53,7 @@ namespace Braneza.SydaDex.UI.View
         private DevExpress.XtraEditors.LabelControl labelControl1;
         private DevExpress.XtraEditors.ComboBoxEdit comboBoxEdit_TriggerWay;
 
-        public Braneza.SydaDex.BLL.ControllerManager.Controller Controller { set; get; }
+        public Braneza.DralaRaLab.BLL.ControllerManager.Controller Controller { set; get; }
 
         private SP_CartesianVelSettingView BaseView = null;
         public List<ControlItemShowStrategy> ListControlItem = new List<ControlItemShowStrategy>();

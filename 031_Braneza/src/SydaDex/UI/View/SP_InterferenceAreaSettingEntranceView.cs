@@ -3,14 +3,14 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using MelraLia;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class SP_InterferenceAreaSettingEntranceView : UserControl, InterferenceZoneSubView
     {
@@ -82,7 +82,7 @@ namespace Braneza.SydaDex.UI.View
             }
             catch (Exception ex)
             {
-                Braneza.SydaDex.BLL.Log.Logger.LogException(ex);
+                Braneza.DralaRaLab.BLL.Log.Logger.LogException(ex);
                 return -1;
             }
         }

@@ -2,17 +2,17 @@ using DevExpress.Utils.MVVM;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Braneza.SydaDex.BLL.Common.Helper;
-using Braneza.SydaDex.DTO.Enums;
+using Braneza.DralaRaLab.BLL.Common.Helper;
+using Braneza.DralaRaLab.DTO.Enums;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class SP_InterferenceAreaSettingsV25View : DataView, IInterferenceRegionSettingsView
     {

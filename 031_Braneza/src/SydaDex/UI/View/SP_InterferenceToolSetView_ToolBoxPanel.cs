@@ -1,10 +1,10 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Mask;
-using Braneza.SydaDex.BLL.Helper;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.UI.View.Info;
+using Braneza.DralaRaLab.BLL.Helper;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.UI.View.Info;
 using MelraLia;
 using System;
 using System.Collections.Generic;
@@ -13,7 +13,7 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public class SP_InterferenceToolSetView_ToolBoxPanel : UserControl, InterferenceZoneSubView
     {

@@ -1,4 +1,4 @@
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     using MelraLia;
     using System;
@@ -69,7 +69,7 @@ namespace Braneza.SydaDex.UI.View
             {
                 // On failure nothing is shown to the user beyond the log entry; the version labels
                 // are left untouched.
-                SydaDex.BLL.Log.Logger.PrintError(SydaDex.DTO.Core.DTOTools.GTR("获取功能安全版本信息失败"));
+                DralaRaLab.BLL.Log.Logger.PrintError(DralaRaLab.DTO.Core.DTOTools.GTR("获取功能安全版本信息失败"));
             }
             else
             {

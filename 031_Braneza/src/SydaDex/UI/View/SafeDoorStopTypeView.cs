@@ -1,9 +1,9 @@
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.Globalization;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.Globalization;
+using Braneza.DralaRaLab.UI.Presenter;
 using System.ComponentModel;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// Settings page for choosing the stop type applied when the safety door is triggered; it
@@ -12,7 +12,7 @@ namespace Braneza.SydaDex.UI.View
     public class SafeDoorStopTypeView : DataView, ISafeDoorStopTypeView
     {
         private DevExpress.Utils.MVVM.MVVMContext _mvvmContext;
-        private Braneza.SydaDex.UI.Presenter.SafeDoorStopTypePresenter _presenter;
+        private Braneza.DralaRaLab.UI.Presenter.SafeDoorStopTypePresenter _presenter;
 
         public IPresenter<IView> Presenter { get; private set; }
 
@@ -43,7 +43,7 @@ namespace Braneza.SydaDex.UI.View
             _mvvmContext = new DevExpress.Utils.MVVM.MVVMContext()
             {
                 ViewModelConstructorParameter = this,
-                ViewModelType = typeof(Braneza.SydaDex.UI.Presenter.SafeDoorStopTypePresenter)
+                ViewModelType = typeof(Braneza.DralaRaLab.UI.Presenter.SafeDoorStopTypePresenter)
             };
         }
 
@@ -68,7 +68,7 @@ namespace Braneza.SydaDex.UI.View
                 }
                 catch (System.Exception e)
                 {
-                    SydaDex.BLL.Log.Logger.LogException(e);
+                    DralaRaLab.BLL.Log.Logger.LogException(e);
                 }
             });
         }

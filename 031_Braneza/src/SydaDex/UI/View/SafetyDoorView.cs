@@ -1,9 +1,9 @@
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.Globalization;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.Globalization;
+using Braneza.DralaRaLab.UI.Presenter;
 using System;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// Safety door page; its properties pass straight through to the sub-panel, so the view model
@@ -12,7 +12,7 @@ namespace Braneza.SydaDex.UI.View
     public class SafetyDoorView : DataView, ISafetyDoorView
     {
         private DevExpress.Utils.MVVM.MVVMContext _mvvmContext;
-        private Braneza.SydaDex.UI.Presenter.SafetyDoorPresenter _presenter;
+        private Braneza.DralaRaLab.UI.Presenter.SafetyDoorPresenter _presenter;
 
         public BLL.ControllerManager.Controller Controller { get; set; }
 
@@ -73,7 +73,7 @@ namespace Braneza.SydaDex.UI.View
             _mvvmContext = new DevExpress.Utils.MVVM.MVVMContext()
             {
                 ViewModelConstructorParameter = this,
-                ViewModelType = typeof(Braneza.SydaDex.UI.Presenter.SafetyDoorPresenter)
+                ViewModelType = typeof(Braneza.DralaRaLab.UI.Presenter.SafetyDoorPresenter)
             };
 
         }

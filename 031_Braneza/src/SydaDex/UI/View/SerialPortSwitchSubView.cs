@@ -1,8 +1,8 @@
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     using System;
     using System.Windows.Forms;
-    using Braneza.SydaDex.UI.Presenter;
+    using Braneza.DralaRaLab.UI.Presenter;
 
     /// <summary>
     /// Passive view for the serial port switch. It shows the status text and forwards the confirm
@@ -10,12 +10,12 @@ namespace Braneza.SydaDex.UI.View
     /// </summary>
     public class SerialPortSwitchSubView : DevExpress.XtraEditors.XtraUserControl
     {
-        private EvbevioLabelControl labelControl1;
-        private EvbevioLabelControl labelStatus;
-        private EvbevioRadioButton radioOpen;
-        private EvbevioRadioButton radioClose;
-        private EvbevioSimpleButton btnOk;
-        private EvbevioTableLayoutPanel evbevioTableLayoutPanel1;
+        private InoLabelControl labelControl1;
+        private InoLabelControl labelStatus;
+        private InoRadioButton radioOpen;
+        private InoRadioButton radioClose;
+        private InoSimpleButton btnOk;
+        private InoTableLayoutPanel evbevioTableLayoutPanel1;
         private System.ComponentModel.IContainer components = null;
 
         public SerialPortSwitchSubView()
@@ -110,12 +110,12 @@ namespace Braneza.SydaDex.UI.View
 
         private void InitializeComponent()
         {
-            this.labelControl1 = new EvbevioLabelControl();
-            this.labelStatus = new EvbevioLabelControl();
-            this.radioOpen = new EvbevioRadioButton();
-            this.radioClose = new EvbevioRadioButton();
-            this.btnOk = new EvbevioSimpleButton();
-            this.evbevioTableLayoutPanel1 = new EvbevioTableLayoutPanel();
+            this.labelControl1 = new InoLabelControl();
+            this.labelStatus = new InoLabelControl();
+            this.radioOpen = new InoRadioButton();
+            this.radioClose = new InoRadioButton();
+            this.btnOk = new InoSimpleButton();
+            this.evbevioTableLayoutPanel1 = new InoTableLayoutPanel();
             this.evbevioTableLayoutPanel1.SuspendLayout();
             this.SuspendLayout();
             // 

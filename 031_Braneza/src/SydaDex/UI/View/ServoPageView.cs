@@ -1,16 +1,16 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Mask;
-using Braneza.SydaDex.BLL.Update;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.UI.Presenter;
-using Braneza.SydaDex.UI.WinFormTools;
+using Braneza.DralaRaLab.BLL.Update;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.UI.WinFormTools;
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// 伺服页面视图类，负责伺服模块的烧录操作和界面展示。
@@ -326,7 +326,7 @@ namespace Braneza.SydaDex.UI.View
             }
             catch (Exception ex)
             {
-                Braneza.SydaDex.BLL.Log.Logger.LogException(ex);
+                Braneza.DralaRaLab.BLL.Log.Logger.LogException(ex);
                 frm.Dispose();
                 frm.Close();
                 frm = null;

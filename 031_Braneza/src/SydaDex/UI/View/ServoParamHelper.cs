@@ -1,18 +1,18 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
-using Braneza.SydaDex.BLL.Common;
-using Braneza.SydaDex.BLL.Helper;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.BLL.Common;
+using Braneza.DralaRaLab.BLL.Helper;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using Braneza.SydaDex.BLL.Log;
+using Braneza.DralaRaLab.BLL.Log;
 using System.Windows.Forms;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public class ServoParamHelper
     {

@@ -1,4 +1,4 @@
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     partial class ServoVerifySubView
     {
@@ -31,9 +31,9 @@ namespace Braneza.SydaDex.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.labelControl1 = new Braneza.SydaDex.UI.View.InoLabelControl();
+            this.labelControl1 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
             this.servoVerifySwitch = new DevExpress.XtraEditors.ToggleSwitch();
-            this.inoTableLayoutPanel1 = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
+            this.inoTableLayoutPanel1 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
             ((System.ComponentModel.ISupportInitialize)(this.servoVerifySwitch.Properties)).BeginInit();
             this.inoTableLayoutPanel1.SuspendLayout();
             this.SuspendLayout();

@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class ServoVerifySubView : UserControl
     {

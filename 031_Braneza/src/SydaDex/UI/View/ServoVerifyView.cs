@@ -1,8 +1,8 @@
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.Globalization;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.Globalization;
+using Braneza.DralaRaLab.UI.Presenter;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// Servo verification page; it exchanges the switch state with its sub-panel and loads data on
@@ -11,7 +11,7 @@ namespace Braneza.SydaDex.UI.View
     public class ServoVerifyView : DataView, IServoVerifyView
     {
         private DevExpress.Utils.MVVM.MVVMContext _mvvmContext;
-        private Braneza.SydaDex.UI.Presenter.ServoVerifyPresenter _presenter;
+        private Braneza.DralaRaLab.UI.Presenter.ServoVerifyPresenter _presenter;
 
         public IPresenter<IView> Presenter { get; private set; }
 
@@ -37,7 +37,7 @@ namespace Braneza.SydaDex.UI.View
             _mvvmContext = new DevExpress.Utils.MVVM.MVVMContext()
             {
                 ViewModelConstructorParameter = this,
-                ViewModelType = typeof(Braneza.SydaDex.UI.Presenter.ServoVerifyPresenter)
+                ViewModelType = typeof(Braneza.DralaRaLab.UI.Presenter.ServoVerifyPresenter)
             };
         }
 

@@ -1,4 +1,4 @@
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     partial class SetDebugButtonModeSubView
     {
@@ -35,13 +35,13 @@ namespace Braneza.SydaDex.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.curDebugButtonModeLabel = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelControl1 = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.groupControl1 = new Braneza.SydaDex.UI.View.InoGroupControl();
-            this.inoTableLayoutPanel1 = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
-            this.ModeClickRadio = new Braneza.SydaDex.UI.View.InoRadioButton();
-            this.ModeHoldRadio = new Braneza.SydaDex.UI.View.InoRadioButton();
-            this.inoTableLayoutPanel2 = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
+            this.curDebugButtonModeLabel = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelControl1 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.groupControl1 = new Braneza.DralaRaLab.UI.View.InoGroupControl();
+            this.inoTableLayoutPanel1 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.ModeClickRadio = new Braneza.DralaRaLab.UI.View.InoRadioButton();
+            this.ModeHoldRadio = new Braneza.DralaRaLab.UI.View.InoRadioButton();
+            this.inoTableLayoutPanel2 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
             ((System.ComponentModel.ISupportInitialize)(this.groupControl1)).BeginInit();
             this.groupControl1.SuspendLayout();
             this.inoTableLayoutPanel1.SuspendLayout();

@@ -1,9 +1,9 @@
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.Globalization;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.Globalization;
+using Braneza.DralaRaLab.UI.Presenter;
 using System.ComponentModel;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// Page for selecting the debug button mode; reads and writes the mode through its sub-panel.
@@ -11,7 +11,7 @@ namespace Braneza.SydaDex.UI.View
     public class SetDebugButtonModeView : DataView, ISetDebugButtonModeView
     {
         private DevExpress.Utils.MVVM.MVVMContext _mvvmContext;
-        private Braneza.SydaDex.UI.Presenter.SetDebugButtonModePresenter _presenter;
+        private Braneza.DralaRaLab.UI.Presenter.SetDebugButtonModePresenter _presenter;
 
         public IPresenter<IView> Presenter { get; private set; }
 
@@ -37,7 +37,7 @@ namespace Braneza.SydaDex.UI.View
             _mvvmContext = new DevExpress.Utils.MVVM.MVVMContext()
             {
                 ViewModelConstructorParameter = this,
-                ViewModelType = typeof(Braneza.SydaDex.UI.Presenter.SetDebugButtonModePresenter)
+                ViewModelType = typeof(Braneza.DralaRaLab.UI.Presenter.SetDebugButtonModePresenter)
             };
         }
 
@@ -66,7 +66,7 @@ namespace Braneza.SydaDex.UI.View
                 }
                 catch (System.Exception e)
                 {
-                    SydaDex.BLL.Log.Logger.LogException(e);
+                    DralaRaLab.BLL.Log.Logger.LogException(e);
                 }
             });
         }

@@ -1,10 +1,10 @@
-using Braneza.SydaDex.BLL.Log;
+using Braneza.DralaRaLab.BLL.Log;
 using System;
 using System.ComponentModel;
 using System.Data.Common;
 using System.Windows.Forms;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// 单个performList的参数设置窗口
@@ -27,13 +27,13 @@ namespace Braneza.SydaDex.UI.View
                 this.GridControl.DataSource = dataSource;
                 // Column lookups by field name assume the bound type exposes these fields; a
                 // missing one throws and lands in the catch below.
-                this.MainGridView.Columns[Braneza.SydaDex.DTO.Core.Parameter.FieldParamName].SortOrder = DevExpress.Data.ColumnSortOrder.None;
+                this.MainGridView.Columns[Braneza.DralaRaLab.DTO.Core.Parameter.FieldParamName].SortOrder = DevExpress.Data.ColumnSortOrder.None;
                 // 隐藏不必要的列
-                this.MainGridView.Columns[Braneza.SydaDex.DTO.Core.Parameter.FieldParamObject].Visible = false;
+                this.MainGridView.Columns[Braneza.DralaRaLab.DTO.Core.Parameter.FieldParamObject].Visible = false;
                 // Grouping columns are hidden because their values already appear as group
                 // headers.
-                this.MainGridView.Columns[Braneza.SydaDex.DTO.Core.Parameter.FieldGroupLevelNameA].Visible = false;
-                this.MainGridView.Columns[Braneza.SydaDex.DTO.Core.Parameter.FieldGroupLevelNameB].Visible = false;
+                this.MainGridView.Columns[Braneza.DralaRaLab.DTO.Core.Parameter.FieldGroupLevelNameA].Visible = false;
+                this.MainGridView.Columns[Braneza.DralaRaLab.DTO.Core.Parameter.FieldGroupLevelNameB].Visible = false;
             }
             catch (Exception)
             {

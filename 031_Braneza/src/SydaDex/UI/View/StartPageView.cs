@@ -1,16 +1,16 @@
 using DevExpress.XtraEditors;
-using Braneza.SydaDex.UI.Presenter;
-using Braneza.SydaDex.BLL.Core;
+using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.BLL.Core;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.BLL.ControllerManager;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.BLL.ControllerManager;
 using DevExpress.Utils.MVVM;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class StartPageView : XtraUserControl, IStartPageView
     {

@@ -1,6 +1,6 @@
-using Braneza.SydaDex.UI.View.Base;
+using Braneza.DralaRaLab.UI.View.Base;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
 	partial class StringInputView
 	{

@@ -1,8 +1,8 @@
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.UI.View.Base;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.UI.View.Base;
 using System;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
 	public partial class StringInputView : DevExpress.XtraEditors.XtraForm, IStringInputToolDlg
 	{

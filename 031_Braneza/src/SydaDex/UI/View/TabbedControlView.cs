@@ -1,24 +1,24 @@
 using DevExpress.Utils.MVVM;
 using DevExpress.XtraBars.Docking2010.Views;
 using DevExpress.XtraBars.Docking2010.Views.Tabbed;
-using Braneza.SydaDex.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.ControllerManager;
 using DevExpress.Utils.Menu;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.DTO.Core;
 using MelraLia;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.UI.Presenter;
-using Braneza.SydaDex.BLL.Framework;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.BLL.Framework;
 using System.IO;
-using Braneza.SydaDex.BLL.Helper;
+using Braneza.DralaRaLab.BLL.Helper;
 using System.Windows.Forms;
 using System.Linq;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public class TabbedControlView : TabbedView, ITabbedControlView, IView
     {
@@ -760,9 +760,9 @@ namespace Braneza.SydaDex.UI.View
                 // changes, so both the plain and the starred extension are checked.
                 if (docName.EndsWith(".pro")|| docName.EndsWith(".pro*"))
                 {
-                    var viewPosMenu = new DXMenuItem(Braneza.SydaDex.DTO.Core.DTOTools.GTR("查看点数据"), this.OpenPosVarEditorView);
-                    var copyPathMenu = new DXMenuItem(Braneza.SydaDex.DTO.Core.DTOTools.GTR("复制完整路径"), this.CopyDocumentFullPath);
-                    var openFolderMenu = new DXMenuItem(Braneza.SydaDex.DTO.Core.DTOTools.GTR("打开所在的文件夹"), this.OpenFolderHasTheDocument);
+                    var viewPosMenu = new DXMenuItem(Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("查看点数据"), this.OpenPosVarEditorView);
+                    var copyPathMenu = new DXMenuItem(Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("复制完整路径"), this.CopyDocumentFullPath);
+                    var openFolderMenu = new DXMenuItem(Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("打开所在的文件夹"), this.OpenFolderHasTheDocument);
                     items.Insert(0, viewPosMenu);
                     items.Insert(0, openFolderMenu);
                     items.Insert(0, copyPathMenu);
@@ -770,8 +770,8 @@ namespace Braneza.SydaDex.UI.View
                 }
                 else if (docName.EndsWith(".pts") || docName.EndsWith(".pts*"))
                 {
-                    var copyAllPointsMenu = new DXMenuItem(Braneza.SydaDex.DTO.Core.DTOTools.GTR("复制所有点位"), this.CopyAllPointsClicked);
-                    var pasteAllPointsMenu = new DXMenuItem(Braneza.SydaDex.DTO.Core.DTOTools.GTR("粘贴所有点位"), this.PasteAllPointClicked);
+                    var copyAllPointsMenu = new DXMenuItem(Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("复制所有点位"), this.CopyAllPointsClicked);
+                    var pasteAllPointsMenu = new DXMenuItem(Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("粘贴所有点位"), this.PasteAllPointClicked);
                     try
                     {
                         // Copy and paste of points are disabled while the controller is busy or
@@ -794,7 +794,7 @@ namespace Braneza.SydaDex.UI.View
                 // so it appears at the very top.
                 if (docName.EndsWith("*"))
                 {
-                    var saveMenu = new DXMenuItem(Braneza.SydaDex.DTO.Core.DTOTools.GTR("保存"), this.SaveDocumentClicked);
+                    var saveMenu = new DXMenuItem(Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("保存"), this.SaveDocumentClicked);
                     items.Insert(0, saveMenu);
                 }
             }

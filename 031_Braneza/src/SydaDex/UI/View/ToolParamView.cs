@@ -1,18 +1,18 @@
 using DevExpress.Utils;
 using DevExpress.Utils.MVVM;
 using DevExpress.XtraGrid.Columns;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.DTO.Core.Core.Model;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.DTO.Core.Core.Model;
+using Braneza.DralaRaLab.UI.Presenter;
 using System;
 using System.Windows.Forms;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.DTO.Core;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DralaRa.Model.Models;
 using DevExpress.Data.ExpressionEditor;
-using Braneza.SydaDex.BLL.Helper;
+using Braneza.DralaRaLab.BLL.Helper;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class ToolParamView : DevExpress.XtraEditors.XtraUserControl, IToolParamView
     {

@@ -1,4 +1,4 @@
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public class ToolSettingsCalibrationView : DevExpress.XtraEditors.XtraUserControl
     {
@@ -524,34 +524,34 @@ namespace Braneza.SydaDex.UI.View
 
         #endregion
 
-        public Braneza.SydaDex.UI.InoTableLayoutPanel panelCalib;
-        public Braneza.SydaDex.UI.InoGroupControl groupCalibResult;
-        public Braneza.SydaDex.UI.InoGroupControl groupCalibPoints;
-        public Braneza.SydaDex.UI.InoTableLayoutPanel inoTableLayoutPanel7;
-        public Braneza.SydaDex.UI.InoSimpleButton btnCalibPoint;
-        public Braneza.SydaDex.UI.InoTextEdit text_RH;
-        public Braneza.SydaDex.UI.InoComboBoxEdit combCalibPointMoveCmd;
-        public Braneza.SydaDex.UI.InoLabelControl label_RH;
-        public Braneza.SydaDex.UI.InoTextEdit text_MH;
-        public Braneza.SydaDex.UI.InoTextEdit text_LH;
-        public Braneza.SydaDex.UI.InoLabelControl label_MH;
-        public Braneza.SydaDex.UI.InoLabelControl label_LH;
-        public Braneza.SydaDex.UI.InoSimpleButton btnCalibPointMove;
-        public Braneza.SydaDex.UI.RenroRix gridPoints;
+        public Braneza.DralaRaLab.UI.InoTableLayoutPanel panelCalib;
+        public Braneza.DralaRaLab.UI.InoGroupControl groupCalibResult;
+        public Braneza.DralaRaLab.UI.InoGroupControl groupCalibPoints;
+        public Braneza.DralaRaLab.UI.InoTableLayoutPanel inoTableLayoutPanel7;
+        public Braneza.DralaRaLab.UI.InoSimpleButton btnCalibPoint;
+        public Braneza.DralaRaLab.UI.InoTextEdit text_RH;
+        public Braneza.DralaRaLab.UI.InoComboBoxEdit combCalibPointMoveCmd;
+        public Braneza.DralaRaLab.UI.InoLabelControl label_RH;
+        public Braneza.DralaRaLab.UI.InoTextEdit text_MH;
+        public Braneza.DralaRaLab.UI.InoTextEdit text_LH;
+        public Braneza.DralaRaLab.UI.InoLabelControl label_MH;
+        public Braneza.DralaRaLab.UI.InoLabelControl label_LH;
+        public Braneza.DralaRaLab.UI.InoSimpleButton btnCalibPointMove;
+        public Braneza.DralaRaLab.UI.RenroRix gridPoints;
         public  DevExpress.XtraGrid.Views.Grid.GridView gridViewPoints;
-        public Braneza.SydaDex.UI.InoLabelControl labelToolCalib;
-        public Braneza.SydaDex.UI.InoLabelControl labelCalibMethodDesc;
-        public Braneza.SydaDex.UI.InoLabelControl labelCalibMethod;
-        public Braneza.SydaDex.UI.InoComboBoxEdit combCalibMethod;
-        public Braneza.SydaDex.UI.InoLabelControl labelCalibToolDesc;
-        public Braneza.SydaDex.UI.InoLabelControl labelCalibTool;
-        public Braneza.SydaDex.UI.InoLabelControl labelCurrentToolDesc;
-        public Braneza.SydaDex.UI.InoLabelControl labelCurrentToolId;
-        public Braneza.SydaDex.UI.InoSimpleButton btnCalibCancel;
+        public Braneza.DralaRaLab.UI.InoLabelControl labelToolCalib;
+        public Braneza.DralaRaLab.UI.InoLabelControl labelCalibMethodDesc;
+        public Braneza.DralaRaLab.UI.InoLabelControl labelCalibMethod;
+        public Braneza.DralaRaLab.UI.InoComboBoxEdit combCalibMethod;
+        public Braneza.DralaRaLab.UI.InoLabelControl labelCalibToolDesc;
+        public Braneza.DralaRaLab.UI.InoLabelControl labelCalibTool;
+        public Braneza.DralaRaLab.UI.InoLabelControl labelCurrentToolDesc;
+        public Braneza.DralaRaLab.UI.InoLabelControl labelCurrentToolId;
+        public Braneza.DralaRaLab.UI.InoSimpleButton btnCalibCancel;
         public RPosAllLabel RPosLabel;
-        public Braneza.SydaDex.UI.InoTableLayoutPanel inoTableLayoutPanel8;
+        public Braneza.DralaRaLab.UI.InoTableLayoutPanel inoTableLayoutPanel8;
         public RPosBodyLabel RPosBodyLabel;
-        public Braneza.SydaDex.UI.InoSimpleButton btnCalibApply;
-        public Braneza.SydaDex.UI.InoSimpleButton btnCalibResultCount;
+        public Braneza.DralaRaLab.UI.InoSimpleButton btnCalibApply;
+        public Braneza.DralaRaLab.UI.InoSimpleButton btnCalibResultCount;
     }
 }

@@ -1,4 +1,4 @@
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     partial class ToolSettingsLoadIdetifyView
     {
@@ -28,18 +28,18 @@ namespace Braneza.SydaDex.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.panelIdentifyStep = new Braneza.SydaDex.UI.View.InoGroupControl();
-            this.inoTableLayoutPanel4 = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
-            this.labelIDCalibStep = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.btnPrevStep = new Braneza.SydaDex.UI.View.InoSimpleButton();
-            this.labelIDMassSetStep = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelIDidentifyStep = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.btnIDExit = new Braneza.SydaDex.UI.View.InoSimpleButton();
-            this.labelIDLine2 = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelIDLine1 = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.btnNextStep = new Braneza.SydaDex.UI.View.InoSimpleButton();
-            this.panelLoadIdetify = new Braneza.SydaDex.UI.View.InoPanelControl();
-            this.panelLoadIdetifySum = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
+            this.panelIdentifyStep = new Braneza.DralaRaLab.UI.View.InoGroupControl();
+            this.inoTableLayoutPanel4 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.labelIDCalibStep = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.btnPrevStep = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.labelIDMassSetStep = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelIDidentifyStep = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.btnIDExit = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.labelIDLine2 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelIDLine1 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.btnNextStep = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.panelLoadIdetify = new Braneza.DralaRaLab.UI.View.InoPanelControl();
+            this.panelLoadIdetifySum = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
             ((System.ComponentModel.ISupportInitialize)(this.panelIdentifyStep)).BeginInit();
             this.panelIdentifyStep.SuspendLayout();
             this.inoTableLayoutPanel4.SuspendLayout();

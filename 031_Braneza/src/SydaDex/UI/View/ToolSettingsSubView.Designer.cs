@@ -1,5 +1,5 @@
 using System;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.UI.Presenter;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -7,21 +7,21 @@ using System.Data;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.DTO.Core.ControllerParams;
-using Braneza.SydaDex.BLL.Log;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.DTO.Core.ControllerParams;
+using Braneza.DralaRaLab.BLL.Log;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Helper;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Helper;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.Utils;
 using System.Drawing;
 using MelraLia;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public class ToolSettingsSubView : DevExpress.XtraEditors.XtraUserControl
     {
@@ -905,7 +905,7 @@ namespace Braneza.SydaDex.UI.View
             bool isHold = _panelTool.switchRobHold.IsOn;
             bool isSixAxisRobot = false;
 
-            Braneza.SydaDex.BLL.ControllerManager.Controller currentController = ControllerManager.GetActiveController();
+            Braneza.DralaRaLab.BLL.ControllerManager.Controller currentController = ControllerManager.GetActiveController();
             if (currentController != null)
             {
                 Robot currentRobot = currentController.RobotCollect.CurrentRobot;
@@ -1728,7 +1728,7 @@ namespace Braneza.SydaDex.UI.View
         {
             if (MController.GetInstance().GetRunMode().GetMode() != M_RunMode.MR_HAND
                 || MController.GetInstance().GetRunStatus() != MControllerRunStatus.UNKNOWN_STATUS
-                || Braneza.SydaDex.BLL.ControllerManager.ControllerManager.GetActiveController().IsDebugging)
+                || Braneza.DralaRaLab.BLL.ControllerManager.ControllerManager.GetActiveController().IsDebugging)
             {
                 Logger.PrintTranslatedWarning("请在手动模式, 非调试状态下, 进行执行运动操作.");
                 return;
@@ -1763,7 +1763,7 @@ namespace Braneza.SydaDex.UI.View
         {
             if (MController.GetInstance().GetRunMode().GetMode() != M_RunMode.MR_HAND
                 || MController.GetInstance().GetRunStatus() != MControllerRunStatus.UNKNOWN_STATUS
-                || Braneza.SydaDex.BLL.ControllerManager.ControllerManager.GetActiveController().IsDebugging)
+                || Braneza.DralaRaLab.BLL.ControllerManager.ControllerManager.GetActiveController().IsDebugging)
             {
                 return;
             }
@@ -2895,7 +2895,7 @@ namespace Braneza.SydaDex.UI.View
         {
             if (MController.GetInstance().GetRunMode().GetMode() != M_RunMode.MR_HAND
                 || MController.GetInstance().GetRunStatus() != MControllerRunStatus.UNKNOWN_STATUS
-                || Braneza.SydaDex.BLL.ControllerManager.ControllerManager.GetActiveController().IsDebugging)
+                || Braneza.DralaRaLab.BLL.ControllerManager.ControllerManager.GetActiveController().IsDebugging)
             {
                 if(printMsg) Logger.PrintTranslatedWarning("请在手动模式，非调试状态下，进行运动到点操作.");
                 return false; 
@@ -3194,7 +3194,7 @@ namespace Braneza.SydaDex.UI.View
         /// <param name="e"></param>
         private void ToolSettingsSubView_EditValueChanging(object sender, ChangingEventArgs e)
         {
-            Braneza.SydaDex.BLL.ControllerManager.Controller controller = ControllerManager.GetActiveController();
+            Braneza.DralaRaLab.BLL.ControllerManager.Controller controller = ControllerManager.GetActiveController();
             if (controller == null)
             {
                 return;

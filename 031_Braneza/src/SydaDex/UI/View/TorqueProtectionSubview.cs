@@ -1,15 +1,15 @@
 using DevExpress.XtraEditors;
 using System;
 using System.Windows.Forms;
-using Braneza.SydaDex.UI.Presenter;
-using Braneza.SydaDex.BLL.Log;
-namespace Braneza.SydaDex.UI.View
+using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.BLL.Log;
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class TorqueProtectionSubview : XtraUserControl
     {
         #region 变量
 
-        public Braneza.SydaDex.UI.Presenter.TorqueProtectionPresenter _presenter = null;
+        public Braneza.DralaRaLab.UI.Presenter.TorqueProtectionPresenter _presenter = null;
         #endregion
 
 

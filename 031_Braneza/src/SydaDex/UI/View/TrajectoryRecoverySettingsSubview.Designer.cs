@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public class TrajectoryRecoverySettingsSubview : System.Windows.Forms.UserControl
     {
@@ -9,7 +9,7 @@ namespace Braneza.SydaDex.UI.View
         ///Required designer variable.
         ///</summary>
         private System.ComponentModel.IContainer components = null;
-        private Braneza.SydaDex.UI.Presenter.TrajecotryRecoveryPresenter _presenter;
+        private Braneza.DralaRaLab.UI.Presenter.TrajecotryRecoveryPresenter _presenter;
         private DevExpress.XtraEditors.PanelControl panelBkground;
         private InoGroupControl groupThresholdSet;
         private DevExpress.XtraEditors.PanelControl panelPositionCheckMode;
@@ -48,7 +48,7 @@ namespace Braneza.SydaDex.UI.View
         private InoTableLayoutPanel inoTableLayoutPanel2;
 
         public TrajectoryRecoverySettingsSubview( 
-            Braneza.SydaDex.UI.Presenter.TrajecotryRecoveryPresenter presenter)
+            Braneza.DralaRaLab.UI.Presenter.TrajecotryRecoveryPresenter presenter)
         {
             _presenter = presenter;
             InitializeComponent();
@@ -154,41 +154,41 @@ namespace Braneza.SydaDex.UI.View
         private void InitializeComponent()
         {
             this.panelBkground = new DevExpress.XtraEditors.PanelControl();
-            this.groupThresholdSet = new Braneza.SydaDex.UI.View.InoGroupControl();
-            this.inoTableLayoutPanel3 = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
-            this.labelCheckMode = new Braneza.SydaDex.UI.View.InoLabelControl();
+            this.groupThresholdSet = new Braneza.DralaRaLab.UI.View.InoGroupControl();
+            this.inoTableLayoutPanel3 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.labelCheckMode = new Braneza.DralaRaLab.UI.View.InoLabelControl();
             this.panelPositionCheckMode = new DevExpress.XtraEditors.PanelControl();
-            this.inoTableLayoutPanel1 = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
-            this.textEditMExtAxisRotation = new Braneza.SydaDex.UI.View.InoTextEdit();
-            this.textEditAExtAxisRotation = new Braneza.SydaDex.UI.View.InoTextEdit();
-            this.labelAExtAxisRotationUnit = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelAutoMode = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelMTcpPosition = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelMTcpRotation = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelMExtAxisPosition = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelAExtAxisPositionUnit = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelMExtAxisRotation = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelATcpRotationUnit = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelATcpPositionUnit = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.textEditMTcpPosition = new Braneza.SydaDex.UI.View.InoTextEdit();
-            this.textEditMExtAxisPosition = new Braneza.SydaDex.UI.View.InoTextEdit();
-            this.textEditMTcpRotation = new Braneza.SydaDex.UI.View.InoTextEdit();
-            this.labelManualMode = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.textEditATcpRotation = new Braneza.SydaDex.UI.View.InoTextEdit();
-            this.labelMTcpPositionUnit = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.textEditATcpPosition = new Braneza.SydaDex.UI.View.InoTextEdit();
-            this.labelMTcpRotationUnit = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelATcpPosition = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelMExtAxisPositionUnit = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelMExtAxisRotationUnit = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelATcpRotation = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelAExtAxisPosition = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelAExtAxisRotation = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.textEditAExtAxisPosition = new Braneza.SydaDex.UI.View.InoTextEdit();
+            this.inoTableLayoutPanel1 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.textEditMExtAxisRotation = new Braneza.DralaRaLab.UI.View.InoTextEdit();
+            this.textEditAExtAxisRotation = new Braneza.DralaRaLab.UI.View.InoTextEdit();
+            this.labelAExtAxisRotationUnit = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelAutoMode = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelMTcpPosition = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelMTcpRotation = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelMExtAxisPosition = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelAExtAxisPositionUnit = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelMExtAxisRotation = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelATcpRotationUnit = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelATcpPositionUnit = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.textEditMTcpPosition = new Braneza.DralaRaLab.UI.View.InoTextEdit();
+            this.textEditMExtAxisPosition = new Braneza.DralaRaLab.UI.View.InoTextEdit();
+            this.textEditMTcpRotation = new Braneza.DralaRaLab.UI.View.InoTextEdit();
+            this.labelManualMode = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.textEditATcpRotation = new Braneza.DralaRaLab.UI.View.InoTextEdit();
+            this.labelMTcpPositionUnit = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.textEditATcpPosition = new Braneza.DralaRaLab.UI.View.InoTextEdit();
+            this.labelMTcpRotationUnit = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelATcpPosition = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelMExtAxisPositionUnit = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelMExtAxisRotationUnit = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelATcpRotation = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelAExtAxisPosition = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelAExtAxisRotation = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.textEditAExtAxisPosition = new Braneza.DralaRaLab.UI.View.InoTextEdit();
             this.panelControlRadio = new DevExpress.XtraEditors.PanelControl();
-            this.inoTableLayoutPanel2 = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
-            this.radioButtonPosition = new Braneza.SydaDex.UI.View.InoRadioButton();
-            this.radioButtonJoint = new Braneza.SydaDex.UI.View.InoRadioButton();
+            this.inoTableLayoutPanel2 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.radioButtonPosition = new Braneza.DralaRaLab.UI.View.InoRadioButton();
+            this.radioButtonJoint = new Braneza.DralaRaLab.UI.View.InoRadioButton();
             ((System.ComponentModel.ISupportInitialize)(this.panelBkground)).BeginInit();
             this.panelBkground.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.groupThresholdSet)).BeginInit();

@@ -7,14 +7,14 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
 using MelraLia;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
-	public partial class UserLoginView : XtraUserControl, Braneza.SydaDex.UI.Presenter.IUserLoginView, Braneza.SydaDex.UI.Presenter.IView
+	public partial class UserLoginView : XtraUserControl, Braneza.DralaRaLab.UI.Presenter.IUserLoginView, Braneza.DralaRaLab.UI.Presenter.IView
 	{
 		public EventHandler ViewLoadEvent;
 
@@ -229,7 +229,7 @@ namespace Braneza.SydaDex.UI.View
 			}
 		}
 
-		string Braneza.SydaDex.UI.Presenter.IView.Name
+		string Braneza.DralaRaLab.UI.Presenter.IView.Name
 		{
 			get
 			{
@@ -528,38 +528,38 @@ namespace Braneza.SydaDex.UI.View
 
 		private void InitializeComponent()
 		{
-			this.inoTableLayoutPanel4 = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
+			this.inoTableLayoutPanel4 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
 			this.panelControl2 = new DevExpress.XtraEditors.PanelControl();
-			this.inoTableLayoutPanel1 = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
-			this.btnLogout = new Braneza.SydaDex.UI.View.InoSimpleButton();
-			this.labelTitleLogin = new Braneza.SydaDex.UI.View.InoLabelControl();
-			this.comboUserType = new Braneza.SydaDex.UI.View.InoComboBoxEdit();
-			this.labelPassword = new Braneza.SydaDex.UI.View.InoLabelControl();
-			this.checkEditFindOldPwd = new Braneza.SydaDex.UI.View.InoCheckEdit();
-			this.editPassword = new Braneza.SydaDex.UI.View.InoTextEdit();
-			this.checkEditPwModify = new Braneza.SydaDex.UI.View.InoCheckEdit();
-			this.labelUserType = new Braneza.SydaDex.UI.View.InoLabelControl();
-			this.btnLogin = new Braneza.SydaDex.UI.View.InoSimpleButton();
+			this.inoTableLayoutPanel1 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+			this.btnLogout = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+			this.labelTitleLogin = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+			this.comboUserType = new Braneza.DralaRaLab.UI.View.InoComboBoxEdit();
+			this.labelPassword = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+			this.checkEditFindOldPwd = new Braneza.DralaRaLab.UI.View.InoCheckEdit();
+			this.editPassword = new Braneza.DralaRaLab.UI.View.InoTextEdit();
+			this.checkEditPwModify = new Braneza.DralaRaLab.UI.View.InoCheckEdit();
+			this.labelUserType = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+			this.btnLogin = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
 			this.pwdFindPanel = new DevExpress.XtraEditors.PanelControl();
-			this.inoTableLayoutPanel3 = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
-			this.labelOldPwdInFinPwd = new Braneza.SydaDex.UI.View.InoLabelControl();
-			this.labelBackupPwd = new Braneza.SydaDex.UI.View.InoLabelControl();
-			this.btnFindOldPassword = new Braneza.SydaDex.UI.View.InoSimpleButton();
-			this.labelTipsInFindPwd = new Braneza.SydaDex.UI.View.InoLabelControl();
-			this.labelShowOldPassword = new Braneza.SydaDex.UI.View.InoLabelControl();
-			this.editBackupPassword = new Braneza.SydaDex.UI.View.InoTextEdit();
-			this.labelTitleFindOldPwd = new Braneza.SydaDex.UI.View.InoLabelControl();
+			this.inoTableLayoutPanel3 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+			this.labelOldPwdInFinPwd = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+			this.labelBackupPwd = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+			this.btnFindOldPassword = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+			this.labelTipsInFindPwd = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+			this.labelShowOldPassword = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+			this.editBackupPassword = new Braneza.DralaRaLab.UI.View.InoTextEdit();
+			this.labelTitleFindOldPwd = new Braneza.DralaRaLab.UI.View.InoLabelControl();
 			this.pwModifyPanel = new DevExpress.XtraEditors.PanelControl();
-			this.inoTableLayoutPanel2 = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
-			this.labelConfirmOldPwd = new Braneza.SydaDex.UI.View.InoLabelControl();
-			this.labelNewPwd = new Braneza.SydaDex.UI.View.InoLabelControl();
-			this.labelOldPwdInModifyPwd = new Braneza.SydaDex.UI.View.InoLabelControl();
-			this.btnConfirmModify = new Braneza.SydaDex.UI.View.InoSimpleButton();
-			this.labelTipsInModifyPwd = new Braneza.SydaDex.UI.View.InoLabelControl();
-			this.editConfirm = new Braneza.SydaDex.UI.View.InoTextEdit();
-			this.labelTitleModeifyPwd = new Braneza.SydaDex.UI.View.InoLabelControl();
-			this.editNewPw = new Braneza.SydaDex.UI.View.InoTextEdit();
-			this.editOldPw = new Braneza.SydaDex.UI.View.InoTextEdit();
+			this.inoTableLayoutPanel2 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+			this.labelConfirmOldPwd = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+			this.labelNewPwd = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+			this.labelOldPwdInModifyPwd = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+			this.btnConfirmModify = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+			this.labelTipsInModifyPwd = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+			this.editConfirm = new Braneza.DralaRaLab.UI.View.InoTextEdit();
+			this.labelTitleModeifyPwd = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+			this.editNewPw = new Braneza.DralaRaLab.UI.View.InoTextEdit();
+			this.editOldPw = new Braneza.DralaRaLab.UI.View.InoTextEdit();
 			this.inoTableLayoutPanel4.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.panelControl2)).BeginInit();
 			this.panelControl2.SuspendLayout();
@@ -651,7 +651,7 @@ namespace Braneza.SydaDex.UI.View
 			this.btnLogout.Padding = new System.Windows.Forms.Padding(9, 0, 9, 0);
 			this.btnLogout.Size = new System.Drawing.Size(75, 22);
 			this.btnLogout.TabIndex = 14;
-			this.btnLogout.Text = Braneza.SydaDex.UI.View.UITools.GTR("注销");
+			this.btnLogout.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("注销");
 			this.btnLogout.Click += new System.EventHandler(btnLogout_Click);
 			this.labelTitleLogin.Anchor = System.Windows.Forms.AnchorStyles.None;
 			this.labelTitleLogin.Appearance.Font = new System.Drawing.Font("宋体", 14f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -662,7 +662,7 @@ namespace Braneza.SydaDex.UI.View
 			this.labelTitleLogin.Name = "labelTitleLogin";
 			this.labelTitleLogin.Size = new System.Drawing.Size(40, 19);
 			this.labelTitleLogin.TabIndex = 22;
-			this.labelTitleLogin.Text = Braneza.SydaDex.UI.View.UITools.GTR("登录");
+			this.labelTitleLogin.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("登录");
 			this.inoTableLayoutPanel1.SetColumnSpan(this.comboUserType, 2);
 			this.comboUserType.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.comboUserType.Location = new System.Drawing.Point(103, 62);
@@ -683,14 +683,14 @@ namespace Braneza.SydaDex.UI.View
 			this.labelPassword.Name = "labelPassword";
 			this.labelPassword.Size = new System.Drawing.Size(24, 14);
 			this.labelPassword.TabIndex = 11;
-			this.labelPassword.Text = Braneza.SydaDex.UI.View.UITools.GTR("密码");
+			this.labelPassword.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("密码");
 			this.checkEditFindOldPwd.Anchor = System.Windows.Forms.AnchorStyles.Left;
 			this.inoTableLayoutPanel1.SetColumnSpan(this.checkEditFindOldPwd, 2);
 			this.checkEditFindOldPwd.Location = new System.Drawing.Point(245, 122);
 			this.checkEditFindOldPwd.Margin = new System.Windows.Forms.Padding(5);
 			this.checkEditFindOldPwd.Name = "checkEditFindOldPwd";
 			this.checkEditFindOldPwd.Properties.AutoWidth = true;
-			this.checkEditFindOldPwd.Properties.Caption = Braneza.SydaDex.UI.View.UITools.GTR("找回密码");
+			this.checkEditFindOldPwd.Properties.Caption = Braneza.DralaRaLab.UI.View.UITools.GTR("找回密码");
 			this.checkEditFindOldPwd.Size = new System.Drawing.Size(70, 19);
 			this.checkEditFindOldPwd.TabIndex = 23;
 			this.checkEditFindOldPwd.CheckStateChanged += new System.EventHandler(this.checkEditFindOldPwd_CheckStateChanged);
@@ -714,7 +714,7 @@ namespace Braneza.SydaDex.UI.View
 			this.checkEditPwModify.Margin = new System.Windows.Forms.Padding(5);
 			this.checkEditPwModify.Name = "checkEditPwModify";
 			this.checkEditPwModify.Properties.AutoWidth = true;
-			this.checkEditPwModify.Properties.Caption = Braneza.SydaDex.UI.View.UITools.GTR("修改密码");
+			this.checkEditPwModify.Properties.Caption = Braneza.DralaRaLab.UI.View.UITools.GTR("修改密码");
 			this.checkEditPwModify.Size = new System.Drawing.Size(70, 19);
 			this.checkEditPwModify.TabIndex = 16;
 			this.checkEditPwModify.CheckStateChanged += new System.EventHandler(this.checkEditPwModify_CheckStateChanged);
@@ -725,7 +725,7 @@ namespace Braneza.SydaDex.UI.View
 			this.labelUserType.Name = "labelUserType";
 			this.labelUserType.Size = new System.Drawing.Size(48, 14);
 			this.labelUserType.TabIndex = 10;
-			this.labelUserType.Text = Braneza.SydaDex.UI.View.UITools.GTR("用户模式");
+			this.labelUserType.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("用户模式");
 			this.btnLogin.Anchor = System.Windows.Forms.AnchorStyles.Left;
 			this.btnLogin.AutoSize = true;
 			this.inoTableLayoutPanel1.SetColumnSpan(this.btnLogin, 2);
@@ -736,7 +736,7 @@ namespace Braneza.SydaDex.UI.View
 			this.btnLogin.Padding = new System.Windows.Forms.Padding(9, 0, 9, 0);
 			this.btnLogin.Size = new System.Drawing.Size(75, 22);
 			this.btnLogin.TabIndex = 13;
-			this.btnLogin.Text = Braneza.SydaDex.UI.View.UITools.GTR("登录");
+			this.btnLogin.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("登录");
 			this.btnLogin.Click += new System.EventHandler(this.btnLogin_Click);
 			this.pwdFindPanel.Controls.Add(this.inoTableLayoutPanel3);
 			this.pwdFindPanel.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -780,14 +780,14 @@ namespace Braneza.SydaDex.UI.View
 			this.labelOldPwdInFinPwd.Name = "labelOldPwdInFinPwd";
 			this.labelOldPwdInFinPwd.Size = new System.Drawing.Size(36, 14);
 			this.labelOldPwdInFinPwd.TabIndex = 21;
-			this.labelOldPwdInFinPwd.Text = Braneza.SydaDex.UI.View.UITools.GTR("旧密码");
+			this.labelOldPwdInFinPwd.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("旧密码");
 			this.labelBackupPwd.Anchor = System.Windows.Forms.AnchorStyles.Left;
 			this.labelBackupPwd.Location = new System.Drawing.Point(98, 92);
 			this.labelBackupPwd.Margin = new System.Windows.Forms.Padding(5);
 			this.labelBackupPwd.Name = "labelBackupPwd";
 			this.labelBackupPwd.Size = new System.Drawing.Size(48, 14);
 			this.labelBackupPwd.TabIndex = 9;
-			this.labelBackupPwd.Text = Braneza.SydaDex.UI.View.UITools.GTR("备用密码");
+			this.labelBackupPwd.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("备用密码");
 			this.btnFindOldPassword.Anchor = System.Windows.Forms.AnchorStyles.None;
 			this.btnFindOldPassword.AutoSize = true;
 			this.inoTableLayoutPanel3.SetColumnSpan(this.btnFindOldPassword, 2);
@@ -798,7 +798,7 @@ namespace Braneza.SydaDex.UI.View
 			this.btnFindOldPassword.Padding = new System.Windows.Forms.Padding(9, 0, 9, 0);
 			this.btnFindOldPassword.Size = new System.Drawing.Size(75, 22);
 			this.btnFindOldPassword.TabIndex = 8;
-			this.btnFindOldPassword.Text = Braneza.SydaDex.UI.View.UITools.GTR("查询");
+			this.btnFindOldPassword.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("查询");
 			this.btnFindOldPassword.Click += new System.EventHandler(this.btnFindOldPassword_Click);
 			this.labelTipsInFindPwd.Anchor = System.Windows.Forms.AnchorStyles.Left;
 			this.labelTipsInFindPwd.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
@@ -808,7 +808,7 @@ namespace Braneza.SydaDex.UI.View
 			this.labelTipsInFindPwd.Name = "labelTipsInFindPwd";
 			this.labelTipsInFindPwd.Size = new System.Drawing.Size(144, 14);
 			this.labelTipsInFindPwd.TabIndex = 20;
-			this.labelTipsInFindPwd.Text = Braneza.SydaDex.UI.View.UITools.GTR("请输入厂商提供的备用密码");
+			this.labelTipsInFindPwd.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("请输入厂商提供的备用密码");
 			this.labelShowOldPassword.Anchor = System.Windows.Forms.AnchorStyles.Left;
 			this.labelShowOldPassword.Appearance.BackColor = System.Drawing.Color.Silver;
 			this.labelShowOldPassword.Appearance.Options.UseBackColor = true;
@@ -835,7 +835,7 @@ namespace Braneza.SydaDex.UI.View
 			this.labelTitleFindOldPwd.Name = "labelTitleFindOldPwd";
 			this.labelTitleFindOldPwd.Size = new System.Drawing.Size(80, 19);
 			this.labelTitleFindOldPwd.TabIndex = 20;
-			this.labelTitleFindOldPwd.Text = Braneza.SydaDex.UI.View.UITools.GTR("找回密码");
+			this.labelTitleFindOldPwd.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("找回密码");
 			this.pwModifyPanel.AutoSize = true;
 			this.pwModifyPanel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			this.pwModifyPanel.Controls.Add(this.inoTableLayoutPanel2);
@@ -884,21 +884,21 @@ namespace Braneza.SydaDex.UI.View
 			this.labelConfirmOldPwd.Name = "labelConfirmOldPwd";
 			this.labelConfirmOldPwd.Size = new System.Drawing.Size(48, 14);
 			this.labelConfirmOldPwd.TabIndex = 3;
-			this.labelConfirmOldPwd.Text = Braneza.SydaDex.UI.View.UITools.GTR("确认密码");
+			this.labelConfirmOldPwd.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("确认密码");
 			this.labelNewPwd.Anchor = System.Windows.Forms.AnchorStyles.Left;
 			this.labelNewPwd.Location = new System.Drawing.Point(83, 131);
 			this.labelNewPwd.Margin = new System.Windows.Forms.Padding(5);
 			this.labelNewPwd.Name = "labelNewPwd";
 			this.labelNewPwd.Size = new System.Drawing.Size(36, 14);
 			this.labelNewPwd.TabIndex = 2;
-			this.labelNewPwd.Text = Braneza.SydaDex.UI.View.UITools.GTR("新密码");
+			this.labelNewPwd.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("新密码");
 			this.labelOldPwdInModifyPwd.Anchor = System.Windows.Forms.AnchorStyles.Left;
 			this.labelOldPwdInModifyPwd.Location = new System.Drawing.Point(83, 101);
 			this.labelOldPwdInModifyPwd.Margin = new System.Windows.Forms.Padding(5);
 			this.labelOldPwdInModifyPwd.Name = "labelOldPwdInModifyPwd";
 			this.labelOldPwdInModifyPwd.Size = new System.Drawing.Size(36, 14);
 			this.labelOldPwdInModifyPwd.TabIndex = 1;
-			this.labelOldPwdInModifyPwd.Text = Braneza.SydaDex.UI.View.UITools.GTR("旧密码");
+			this.labelOldPwdInModifyPwd.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("旧密码");
 			this.btnConfirmModify.Anchor = System.Windows.Forms.AnchorStyles.None;
 			this.btnConfirmModify.AutoSize = true;
 			this.inoTableLayoutPanel2.SetColumnSpan(this.btnConfirmModify, 2);
@@ -909,7 +909,7 @@ namespace Braneza.SydaDex.UI.View
 			this.btnConfirmModify.Padding = new System.Windows.Forms.Padding(9, 0, 9, 0);
 			this.btnConfirmModify.Size = new System.Drawing.Size(75, 22);
 			this.btnConfirmModify.TabIndex = 7;
-			this.btnConfirmModify.Text = Braneza.SydaDex.UI.View.UITools.GTR("确认修改");
+			this.btnConfirmModify.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("确认修改");
 			this.btnConfirmModify.Click += new System.EventHandler(this.btnConfirmModify_Click);
 			this.labelTipsInModifyPwd.Anchor = System.Windows.Forms.AnchorStyles.Left;
 			this.labelTipsInModifyPwd.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
@@ -919,7 +919,7 @@ namespace Braneza.SydaDex.UI.View
 			this.labelTipsInModifyPwd.Name = "labelTipsInModifyPwd";
 			this.labelTipsInModifyPwd.Size = new System.Drawing.Size(174, 14);
 			this.labelTipsInModifyPwd.TabIndex = 0;
-			this.labelTipsInModifyPwd.Text = Braneza.SydaDex.UI.View.UITools.GTR("请输入6位数字密码");
+			this.labelTipsInModifyPwd.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("请输入6位数字密码");
 			this.editConfirm.Anchor = System.Windows.Forms.AnchorStyles.Left;
 			this.editConfirm.Location = new System.Drawing.Point(141, 158);
 			this.editConfirm.Margin = new System.Windows.Forms.Padding(5);
@@ -940,7 +940,7 @@ namespace Braneza.SydaDex.UI.View
 			this.labelTitleModeifyPwd.Name = "labelTitleModeifyPwd";
 			this.labelTitleModeifyPwd.Size = new System.Drawing.Size(80, 19);
 			this.labelTitleModeifyPwd.TabIndex = 19;
-			this.labelTitleModeifyPwd.Text = Braneza.SydaDex.UI.View.UITools.GTR("修改密码");
+			this.labelTitleModeifyPwd.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("修改密码");
 			this.editNewPw.Anchor = System.Windows.Forms.AnchorStyles.Left;
 			this.editNewPw.Location = new System.Drawing.Point(141, 128);
 			this.editNewPw.Margin = new System.Windows.Forms.Padding(5);

@@ -1,9 +1,9 @@
  using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.BLL.Common;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Common;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel;
@@ -13,7 +13,7 @@ using System.Windows.Forms;
 using DevExpress.Utils.MVVM;
 using MelraLia;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <inheritdoc cref="IVersionInfoView" />
     public class VersionInfoView : UserControl, IVersionInfoView, IView
@@ -37,12 +37,12 @@ namespace Braneza.SydaDex.UI.View
             NeedShowOtherVers = false;
         }
 
-        public string SydaDexVer
+        public string DralaRaLabVer
         {
             set
             {
                 if (string.IsNullOrWhiteSpace(value)) return;
-                this.label_SydaDexVer.Text = value;
+                this.label_DralaRaLabVer.Text = value;
             }
         }
 
@@ -322,7 +322,7 @@ namespace Braneza.SydaDex.UI.View
 
         #region 组件事件
 
-        private void label_SydaDexVerName_MouseUp(object sender, MouseEventArgs e)
+        private void label_DralaRaLabVerName_MouseUp(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Right)
             {
@@ -338,7 +338,7 @@ namespace Braneza.SydaDex.UI.View
         /// <param name="e"></param>
         private void label_CopyRight_Click(object sender, EventArgs e)
         {
-            if (false == SydaDexBllCore.DeveloperMode) return;
+            if (false == DralaRaLabBllCore.DeveloperMode) return;
             using (TestCommForm form = new TestCommForm())
             {
                 form.ShowDialog();
@@ -405,11 +405,11 @@ namespace Braneza.SydaDex.UI.View
             this.labelControl1 = new InoLabelControl();
             this.labelRobotParamVer = new InoLabelControl();
             this.labelMsg = new InoLabelControl();
-            this.label_SydaDexVerName = new InoLabelControl();
+            this.label_DralaRaLabVerName = new InoLabelControl();
             this.labelInoRobShopVer = new InoLabelControl();
             this.labelControl13 = new InoLabelControl();
             this.labelControl2 = new InoLabelControl();
-            this.label_SydaDexVer = new InoLabelControl();
+            this.label_DralaRaLabVer = new InoLabelControl();
             this.labelControllerVer = new InoLabelControl();
             this.inoTableLayoutPanel2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.groupOtherVers)).BeginInit();
@@ -429,11 +429,11 @@ namespace Braneza.SydaDex.UI.View
             this.inoTableLayoutPanel2.Controls.Add(this.labelControl1, 0, 2);
             this.inoTableLayoutPanel2.Controls.Add(this.labelRobotParamVer, 1, 3);
             this.inoTableLayoutPanel2.Controls.Add(this.labelMsg, 0, 5);
-            this.inoTableLayoutPanel2.Controls.Add(this.label_SydaDexVerName, 0, 1);
+            this.inoTableLayoutPanel2.Controls.Add(this.label_DralaRaLabVerName, 0, 1);
             this.inoTableLayoutPanel2.Controls.Add(this.labelInoRobShopVer, 1, 4);
             this.inoTableLayoutPanel2.Controls.Add(this.labelControl13, 0, 3);
             this.inoTableLayoutPanel2.Controls.Add(this.labelControl2, 0, 4);
-            this.inoTableLayoutPanel2.Controls.Add(this.label_SydaDexVer, 1, 1);
+            this.inoTableLayoutPanel2.Controls.Add(this.label_DralaRaLabVer, 1, 1);
             this.inoTableLayoutPanel2.Controls.Add(this.labelControllerVer, 1, 2);
             this.inoTableLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.inoTableLayoutPanel2.Location = new System.Drawing.Point(10, 10);
@@ -870,14 +870,14 @@ namespace Braneza.SydaDex.UI.View
             // 
             // label_SydaDexVerName
             // 
-            this.label_SydaDexVerName.Anchor = System.Windows.Forms.AnchorStyles.Left;
-            this.label_SydaDexVerName.Location = new System.Drawing.Point(5, 29);
-            this.label_SydaDexVerName.Margin = new System.Windows.Forms.Padding(5);
-            this.label_SydaDexVerName.Name = "label_SydaDexVerName";
-            this.label_SydaDexVerName.Size = new System.Drawing.Size(110, 14);
-            this.label_SydaDexVerName.TabIndex = 5;
-            this.label_SydaDexVerName.Text = UITools.GTR("SydaDex 版本：");
-            this.label_SydaDexVerName.MouseUp += new System.Windows.Forms.MouseEventHandler(this.label_SydaDexVerName_MouseUp);
+            this.label_DralaRaLabVerName.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.label_DralaRaLabVerName.Location = new System.Drawing.Point(5, 29);
+            this.label_DralaRaLabVerName.Margin = new System.Windows.Forms.Padding(5);
+            this.label_DralaRaLabVerName.Name = "label_SydaDexVerName";
+            this.label_DralaRaLabVerName.Size = new System.Drawing.Size(110, 14);
+            this.label_DralaRaLabVerName.TabIndex = 5;
+            this.label_DralaRaLabVerName.Text = UITools.GTR("SydaDex 版本：");
+            this.label_DralaRaLabVerName.MouseUp += new System.Windows.Forms.MouseEventHandler(this.label_DralaRaLabVerName_MouseUp);
             // 
             // labelInoRobShopVer
             // 
@@ -911,13 +911,13 @@ namespace Braneza.SydaDex.UI.View
             // 
             // label_SydaDexVer
             // 
-            this.label_SydaDexVer.Anchor = System.Windows.Forms.AnchorStyles.Left;
-            this.label_SydaDexVer.Location = new System.Drawing.Point(125, 29);
-            this.label_SydaDexVer.Margin = new System.Windows.Forms.Padding(5);
-            this.label_SydaDexVer.Name = "label_SydaDexVer";
-            this.label_SydaDexVer.Size = new System.Drawing.Size(21, 14);
-            this.label_SydaDexVer.TabIndex = 6;
-            this.label_SydaDexVer.Text = UITools.GTR("***");
+            this.label_DralaRaLabVer.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.label_DralaRaLabVer.Location = new System.Drawing.Point(125, 29);
+            this.label_DralaRaLabVer.Margin = new System.Windows.Forms.Padding(5);
+            this.label_DralaRaLabVer.Name = "label_SydaDexVer";
+            this.label_DralaRaLabVer.Size = new System.Drawing.Size(21, 14);
+            this.label_DralaRaLabVer.TabIndex = 6;
+            this.label_DralaRaLabVer.Text = UITools.GTR("***");
             // 
             // labelControllerVer
             // 
@@ -955,8 +955,8 @@ namespace Braneza.SydaDex.UI.View
         #endregion
 
         private InoLabelControl label_CopyRight;
-        private InoLabelControl label_SydaDexVer;
-        private InoLabelControl label_SydaDexVerName;
+        private InoLabelControl label_DralaRaLabVer;
+        private InoLabelControl label_DralaRaLabVerName;
         private InoLabelControl labelControl1;
         private InoLabelControl labelControllerVer;
         private InoLabelControl labelControl2;

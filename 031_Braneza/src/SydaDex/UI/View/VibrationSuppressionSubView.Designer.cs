@@ -1,7 +1,7 @@
 using System.Windows.Forms;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.UI.Presenter;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public class VibrationSuppressionSubView : System.Windows.Forms.UserControl
     {
@@ -31,14 +31,14 @@ namespace Braneza.SydaDex.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.panelControl1 = new SydaDex.UI.View.InoTableLayoutPanel();
-            this.inoGroupControl1 = new SydaDex.UI.View.InoGroupControl();
-            this.inoTableLayoutPanel2 = new SydaDex.UI.View.InoTableLayoutPanel();
-            this.Class3Radio = new SydaDex.UI.View.InoRadioButton();
-            this.Class0Radio = new SydaDex.UI.View.InoRadioButton();
-            this.Class2Radio = new SydaDex.UI.View.InoRadioButton();
-            this.Class1Radio = new SydaDex.UI.View.InoRadioButton();
-            this.labelControl1 = new SydaDex.UI.View.InoLabelControl();
+            this.panelControl1 = new DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.inoGroupControl1 = new DralaRaLab.UI.View.InoGroupControl();
+            this.inoTableLayoutPanel2 = new DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.Class3Radio = new DralaRaLab.UI.View.InoRadioButton();
+            this.Class0Radio = new DralaRaLab.UI.View.InoRadioButton();
+            this.Class2Radio = new DralaRaLab.UI.View.InoRadioButton();
+            this.Class1Radio = new DralaRaLab.UI.View.InoRadioButton();
+            this.labelControl1 = new DralaRaLab.UI.View.InoLabelControl();
             this.vibCtrlSwitch = new DevExpress.XtraEditors.ToggleSwitch();
             this.panelControl1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.inoGroupControl1)).BeginInit();

@@ -1,5 +1,5 @@
 using DevExpress.XtraEditors;
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
 	partial class VisionDataView
 	{
@@ -31,10 +31,10 @@ namespace Braneza.SydaDex.UI.View
 		{
             this.cmb_Belt = new DevExpress.XtraEditors.ComboBoxEdit();
             this.visionDataShow = new System.Windows.Forms.RichTextBox();
-            this.connectStateGridControl = new Braneza.SydaDex.UI.View.RenroRix();
+            this.connectStateGridControl = new Braneza.DralaRaLab.UI.View.RenroRix();
             this.connectStateGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.btnPauseRefresh = new DevExpress.XtraEditors.SimpleButton();
-            this.panelControl1 = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
+            this.panelControl1 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
             ((System.ComponentModel.ISupportInitialize)(this.cmb_Belt.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.connectStateGridControl)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.connectStateGridView)).BeginInit();

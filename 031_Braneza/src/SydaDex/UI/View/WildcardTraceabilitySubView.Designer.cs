@@ -1,6 +1,6 @@
-using Braneza.SydaDex.Utillty;
+using Braneza.DralaRaLab.Utillty;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     partial class WildcardTraceabilitySubView
     {

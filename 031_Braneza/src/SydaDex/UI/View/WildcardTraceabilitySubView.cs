@@ -1,13 +1,13 @@
 using DevExpress.XtraEditors.ViewInfo;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.UI.Presenter;
-using Braneza.SydaDex.Utillty;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.Utillty;
 using System;
 using System.Windows.Forms;
 
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class WildcardTraceabilitySubView : DevExpress.XtraEditors.XtraUserControl
     {

@@ -4,7 +4,7 @@ using DevExpress.Utils;
 using DevExpress.Data.Mask.Internal;
 using DevExpress.XtraEditors.Mask;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// 撤销权限

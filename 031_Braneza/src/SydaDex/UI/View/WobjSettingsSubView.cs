@@ -6,18 +6,18 @@ using System.Text;
 using System.Windows.Forms;
 using System.ComponentModel;
 using DevExpress.XtraEditors;
-using Braneza.SydaDex.UI.Presenter;
-using Braneza.SydaDex.DTO.Core.ImageHelper;
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.BLL.ControllerManager;
+using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.DTO.Core.ImageHelper;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.BLL.ControllerManager;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Threading.Tasks;
 using System.Threading;
 using MelraLia;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// Settings sub-view for one workpiece. It shows either the coordinate panel (_panelWobj) or

@@ -1,22 +1,22 @@
 using DevExpress.XtraBars;
 using DevExpress.XtraSplashScreen;
 using DevExpress.XtraTreeList.Nodes;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.BLL.EventArgs;
-using Braneza.SydaDex.BLL.Framework;
-using Braneza.SydaDex.BLL.Helper;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.EventArgs;
+using Braneza.DralaRaLab.BLL.Framework;
+using Braneza.DralaRaLab.BLL.Helper;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.Utils.MVVM;
-using Braneza.SydaDex.UI.View.Properties;
-using Braneza.SydaDex.BLL.Common.Extensions;
+using Braneza.DralaRaLab.UI.View.Properties;
+using Braneza.DralaRaLab.BLL.Common.Extensions;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes.Operations;
 using DevExpress.XtraTreeList.Blending;
@@ -24,7 +24,7 @@ using System.Collections;
 using System.IO;
 using System.Drawing;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class WorkstationView : DevExpress.XtraEditors.XtraUserControl, IWorkstationView
     {
@@ -91,7 +91,7 @@ namespace Braneza.SydaDex.UI.View
             // Subscribing here rather than in the constructor means messages are received only
             // after the view has loaded. The handler uses _msgServerResp, which is assigned on the
             // next line.
-            SydaDexBllCore.MsgServerRecvied += OnMsgServerRecvied;
+            DralaRaLabBllCore.MsgServerRecvied += OnMsgServerRecvied;
             _msgServerResp = new MsgServerRespForWorkstationView(this);
         }
 
@@ -107,7 +107,7 @@ namespace Braneza.SydaDex.UI.View
             this.HandleDestroyed += (sender, args) =>
             {
                 if (this.treeList != null) this.treeList.DataSource = null;
-                SydaDexBllCore.MsgServerRecvied -= OnMsgServerRecvied;
+                DralaRaLabBllCore.MsgServerRecvied -= OnMsgServerRecvied;
             };
             // The MVVM context is released on Disposed, not HandleDestroyed, because a handle can
             // be destroyed and recreated while the control itself stays alive.

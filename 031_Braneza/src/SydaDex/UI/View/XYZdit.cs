@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.ComponentModel;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// 基于DevExpress开发的X、Y、Z编辑控件

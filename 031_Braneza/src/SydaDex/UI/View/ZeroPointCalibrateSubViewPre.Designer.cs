@@ -1,4 +1,4 @@
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     partial class ZeroPointCalibrateSubViewPre
     {
@@ -42,7 +42,7 @@ namespace Braneza.SydaDex.UI.View
         {
             this.pictureEdit1 = new DevExpress.XtraEditors.PictureEdit();
             this.groupControl2 = new DevExpress.XtraEditors.GroupControl();
-            this.inoTableLayoutPanel1 = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
+            this.inoTableLayoutPanel1 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
             this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
             this.radioStandardMode = new System.Windows.Forms.RadioButton();
@@ -75,14 +75,14 @@ namespace Braneza.SydaDex.UI.View
             // 
             // groupControl2
             // 
-            this.groupControl2.CaptionImageOptions.Image = global::Braneza.SydaDex.UI.View.Properties.Resources.软件说明文档;
+            this.groupControl2.CaptionImageOptions.Image = global::Braneza.DralaRaLab.UI.View.Properties.Resources.软件说明文档;
             this.groupControl2.Controls.Add(this.inoTableLayoutPanel1);
             this.groupControl2.GroupStyle = DevExpress.Utils.GroupStyle.Title;
             this.groupControl2.Location = new System.Drawing.Point(3, 203);
             this.groupControl2.Name = "groupControl2";
             this.groupControl2.Size = new System.Drawing.Size(343, 194);
             this.groupControl2.TabIndex = 2;
-            this.groupControl2.Text = SydaDex.UI.View.UITools.GTR("使用说明");
+            this.groupControl2.Text = DralaRaLab.UI.View.UITools.GTR("使用说明");
             // 
             // inoTableLayoutPanel1
             // 
@@ -116,7 +116,7 @@ namespace Braneza.SydaDex.UI.View
             this.labelControl1.Name = "labelControl1";
             this.labelControl1.Size = new System.Drawing.Size(300, 36);
             this.labelControl1.TabIndex = 0;
-            this.labelControl1.Text = SydaDex.UI.View.UITools.GTR("1.高精度模式需要获取工具号i的补偿值再进行校准（首次校准需要开启负载记录）");
+            this.labelControl1.Text = DralaRaLab.UI.View.UITools.GTR("1.高精度模式需要获取工具号i的补偿值再进行校准（首次校准需要开启负载记录）");
             // 
             // labelControl2
             // 
@@ -132,7 +132,7 @@ namespace Braneza.SydaDex.UI.View
             this.labelControl2.Name = "labelControl2";
             this.labelControl2.Size = new System.Drawing.Size(300, 60);
             this.labelControl2.TabIndex = 1;
-            this.labelControl2.Text = SydaDex.UI.View.UITools.GTR("2.开启负载记录需保证空载下零点未丢失，否则请拆下负载后进行标准模式校准");
+            this.labelControl2.Text = DralaRaLab.UI.View.UITools.GTR("2.开启负载记录需保证空载下零点未丢失，否则请拆下负载后进行标准模式校准");
             // 
             // radioStandardMode
             // 
@@ -143,7 +143,7 @@ namespace Braneza.SydaDex.UI.View
             this.radioStandardMode.Size = new System.Drawing.Size(89, 30);
             this.radioStandardMode.TabIndex = 1;
             this.radioStandardMode.TabStop = true;
-            this.radioStandardMode.Text = SydaDex.UI.View.UITools.GTR("标准模式");
+            this.radioStandardMode.Text = DralaRaLab.UI.View.UITools.GTR("标准模式");
             this.radioStandardMode.UseVisualStyleBackColor = true;
             this.radioStandardMode.Click += new System.EventHandler(this.radioStandardMode_Click);
             // 
@@ -156,7 +156,7 @@ namespace Braneza.SydaDex.UI.View
             this.radioHighPrecisionMode.Size = new System.Drawing.Size(104, 30);
             this.radioHighPrecisionMode.TabIndex = 2;
             this.radioHighPrecisionMode.TabStop = true;
-            this.radioHighPrecisionMode.Text = SydaDex.UI.View.UITools.GTR("高精度模式");
+            this.radioHighPrecisionMode.Text = DralaRaLab.UI.View.UITools.GTR("高精度模式");
             this.radioHighPrecisionMode.UseVisualStyleBackColor = true;
             this.radioHighPrecisionMode.Click += new System.EventHandler(this.radioHighPrecisionMode_Click);
             // 
@@ -171,7 +171,7 @@ namespace Braneza.SydaDex.UI.View
             this.labelTool.Name = "labelTool";
             this.labelTool.Size = new System.Drawing.Size(60, 24);
             this.labelTool.TabIndex = 3;
-            this.labelTool.Text = SydaDex.UI.View.UITools.GTR("工具号：");
+            this.labelTool.Text = DralaRaLab.UI.View.UITools.GTR("工具号：");
             // 
             // comboBoxTool
             // 
@@ -189,7 +189,7 @@ namespace Braneza.SydaDex.UI.View
             this.checkLoadRecord.AutoSizeInLayoutControl = true;
             this.checkLoadRecord.Location = new System.Drawing.Point(189, 85);
             this.checkLoadRecord.Name = "checkLoadRecord";
-            this.checkLoadRecord.Properties.Caption = SydaDex.UI.View.UITools.GTR("负载记录");
+            this.checkLoadRecord.Properties.Caption = DralaRaLab.UI.View.UITools.GTR("负载记录");
             this.checkLoadRecord.Size = new System.Drawing.Size(94, 24);
             this.checkLoadRecord.TabIndex = 5;
             this.checkLoadRecord.CheckStateChanged += new System.EventHandler(this.checkLoadRecord_CheckStateChanged);
@@ -197,7 +197,7 @@ namespace Braneza.SydaDex.UI.View
             // groupControl1
             // 
             this.groupControl1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.groupControl1.CaptionImageOptions.Image = global::Braneza.SydaDex.UI.View.Properties.Resources.AxisControlBig;
+            this.groupControl1.CaptionImageOptions.Image = global::Braneza.DralaRaLab.UI.View.Properties.Resources.AxisControlBig;
             this.groupControl1.Controls.Add(this.tableLayoutPanel1);
             this.groupControl1.Cursor = System.Windows.Forms.Cursors.Default;
             this.groupControl1.GroupStyle = DevExpress.Utils.GroupStyle.Title;
@@ -205,7 +205,7 @@ namespace Braneza.SydaDex.UI.View
             this.groupControl1.Name = "groupControl1";
             this.groupControl1.Size = new System.Drawing.Size(343, 194);
             this.groupControl1.TabIndex = 1;
-            this.groupControl1.Text = SydaDex.UI.View.UITools.GTR("校准模式");
+            this.groupControl1.Text = DralaRaLab.UI.View.UITools.GTR("校准模式");
             // 
             // tableLayoutPanel1
             // 

@@ -1,9 +1,9 @@
 using System;
 
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
 
 using MelraLia;
 
@@ -12,13 +12,13 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Braneza.SydaDex.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.ControllerManager;
 
 using UIDev;
 
 using DevExpress.Utils.MVVM;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public class ZeroPointCalibrateView : DataView, IZeroPointCalibrateView
     {
@@ -168,7 +168,7 @@ namespace Braneza.SydaDex.UI.View
                                 "当前正在校准中！请勿离开！", "提示", MessageBoxIcon.Asterisk );
                         // The exit command is sent after each refusal dialog as well, matching how
                         // every dialog in this view is closed.
-                        SydaDexBllCore.OperationExit();
+                        DralaRaLabBllCore.OperationExit();
                         return;
                     }
                     if (MController.GetInstance().GetZeroPointCalibrate().GetIsDowelChecking())
@@ -176,7 +176,7 @@ namespace Braneza.SydaDex.UI.View
                         DialogResult res2 =
                             CommFunClass.ShowDialogOK(
                                 "当前正在验证中！请勿离开！", "提示", MessageBoxIcon.Asterisk );
-                        SydaDexBllCore.OperationExit();
+                        DralaRaLabBllCore.OperationExit();
                         return;
                     }
                     ShowPage(ZeroPointCalibratePage.SubView2);
@@ -208,7 +208,7 @@ namespace Braneza.SydaDex.UI.View
                     if (res2 == DialogResult.OK)
                     {
                         //发退出命令
-                        SydaDexBllCore.OperationExit();
+                        DralaRaLabBllCore.OperationExit();
                         //35kg以下机型，点击“下一步”，弹窗提示用户上使能，使能成功后
                         //点击底部“确定”，机械手J5关节往正方向转动40°
                         if (MController.GetInstance().GetZeroPointCalibrate().ControllerIs35kgType())
@@ -220,7 +220,7 @@ namespace Braneza.SydaDex.UI.View
                             if (res2 == DialogResult.OK)
                             {
                                 //发退出命令
-                                SydaDexBllCore.OperationExit();
+                                DralaRaLabBllCore.OperationExit();
                                 // Enable status is read after the confirmation; if drives are
                                 // still off, the step stops here without recording the position or
                                 // advancing.
@@ -233,7 +233,7 @@ namespace Braneza.SydaDex.UI.View
                             else
                             {
                                 //发退出命令
-                                SydaDexBllCore.OperationExit();
+                                DralaRaLabBllCore.OperationExit();
                                 return;
                             }
                         }
@@ -247,7 +247,7 @@ namespace Braneza.SydaDex.UI.View
                     else
                     {
                         //发退出命令
-                        SydaDexBllCore.OperationExit();
+                        DralaRaLabBllCore.OperationExit();
                         return;
                     }
 
@@ -296,12 +296,12 @@ namespace Braneza.SydaDex.UI.View
                                         if (res2 == DialogResult.OK)
                                         {
                                             //发退出命令
-                                            SydaDexBllCore.OperationExit();
+                                            DralaRaLabBllCore.OperationExit();
                                         }
                                         else
                                         {
                                             //发退出命令
-                                            SydaDexBllCore.OperationExit();
+                                            DralaRaLabBllCore.OperationExit();
                                             return;
                                         }
 

@@ -1,12 +1,12 @@
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     using DevExpress.Utils.MVVM;
     using DevExpress.XtraEditors;
-    using Braneza.SydaDex.BLL.ControllerManager;
-    using Braneza.SydaDex.BLL.Core;
-    using Braneza.SydaDex.BLL.Log;
-    using Braneza.SydaDex.DTO.Core;
-    using Braneza.SydaDex.UI.Presenter;
+    using Braneza.DralaRaLab.BLL.ControllerManager;
+    using Braneza.DralaRaLab.BLL.Core;
+    using Braneza.DralaRaLab.BLL.Log;
+    using Braneza.DralaRaLab.DTO.Core;
+    using Braneza.DralaRaLab.UI.Presenter;
     using MelraLia;
     using System;
     using System.Collections.Generic;
@@ -475,10 +475,10 @@ namespace Braneza.SydaDex.UI.View
                         // Sends the developer-mode flag to the controller. A failed write is
                         // reported only when developer mode is on, and the wizard moves on to step
                         // 1 either way.
-                        int res = _zeroPointCalibrate.WriteIsDeveloperMode(SydaDexBllCore.DeveloperMode);
+                        int res = _zeroPointCalibrate.WriteIsDeveloperMode(DralaRaLabBllCore.DeveloperMode);
                         if (res != 0)
                         {
-                            if (SydaDexBllCore.DeveloperMode)
+                            if (DralaRaLabBllCore.DeveloperMode)
                             {
                                 Logger.PrintTranslatedMessage("开发者模式通知控制柜失败!");
                             }

@@ -1,6 +1,6 @@
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;
@@ -15,7 +15,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public class ZeroPointRepairCalibrationView : DevExpress.XtraEditors.XtraUserControl
     {
@@ -498,42 +498,42 @@ namespace Braneza.SydaDex.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.panelCalib = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
-            this.groupCalibResult = new Braneza.SydaDex.UI.View.InoGroupControl();
-            this.inoTableLayoutPanel5 = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
-            this.inoTableLayoutPanel4 = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
-            this.btnCalibApply = new Braneza.SydaDex.UI.View.InoSimpleButton();
-            this.gridAbsZero = new Braneza.SydaDex.UI.View.RenroRix();
+            this.panelCalib = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.groupCalibResult = new Braneza.DralaRaLab.UI.View.InoGroupControl();
+            this.inoTableLayoutPanel5 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.inoTableLayoutPanel4 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.btnCalibApply = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.gridAbsZero = new Braneza.DralaRaLab.UI.View.RenroRix();
             this.gridViewAbsZero = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.gridZeroPointChange = new Braneza.SydaDex.UI.View.RenroRix();
+            this.gridZeroPointChange = new Braneza.DralaRaLab.UI.View.RenroRix();
             this.gridViewZeroPointChange = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.inoLabelControl1 = new Braneza.SydaDex.UI.View.InoLabelControl();
+            this.inoLabelControl1 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
             this.richTextResult = new System.Windows.Forms.RichTextBox();
-            this.inoLabelControl4 = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.gridToolPara = new Braneza.SydaDex.UI.View.RenroRix();
+            this.inoLabelControl4 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.gridToolPara = new Braneza.DralaRaLab.UI.View.RenroRix();
             this.gridViewToolPara = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.inoLabelControl2 = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.inoTableLayoutPanel3 = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
-            this.labelErrMax = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelErrAve = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.inoLabelErrMax = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.labelErr = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.inoLabelControl3 = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.inoLabelErrAve = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.groupCalibPoints = new Braneza.SydaDex.UI.View.InoGroupControl();
-            this.inoTableLayoutPanel2 = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
-            this.gridPoints = new Braneza.SydaDex.UI.View.RenroRix();
+            this.inoLabelControl2 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.inoTableLayoutPanel3 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.labelErrMax = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelErrAve = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.inoLabelErrMax = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelErr = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.inoLabelControl3 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.inoLabelErrAve = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.groupCalibPoints = new Braneza.DralaRaLab.UI.View.InoGroupControl();
+            this.inoTableLayoutPanel2 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.gridPoints = new Braneza.DralaRaLab.UI.View.RenroRix();
             this.gridViewPoints = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.btnCalibResultCount = new Braneza.SydaDex.UI.View.InoSimpleButton();
-            this.btnCalibPoint = new Braneza.SydaDex.UI.View.InoSimpleButton();
-            this.jPosBodyLabel = new Braneza.SydaDex.UI.View.JPosBodyLabel();
-            this.rPosBodyLabel = new Braneza.SydaDex.UI.View.RPosBodyLabel();
-            this.inoTableLayoutPanel7 = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
-            this.labelCalibMethod = new Braneza.SydaDex.UI.View.InoLabelControl();
-            this.combCalibMethod = new Braneza.SydaDex.UI.View.InoComboBoxEdit();
-            this.btnCalibCancel = new Braneza.SydaDex.UI.View.InoSimpleButton();
+            this.btnCalibResultCount = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.btnCalibPoint = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.jPosBodyLabel = new Braneza.DralaRaLab.UI.View.JPosBodyLabel();
+            this.rPosBodyLabel = new Braneza.DralaRaLab.UI.View.RPosBodyLabel();
+            this.inoTableLayoutPanel7 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.labelCalibMethod = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.combCalibMethod = new Braneza.DralaRaLab.UI.View.InoComboBoxEdit();
+            this.btnCalibCancel = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
             this.panelCalibMethod = new DevExpress.XtraEditors.PanelControl();
-            this.inoTableLayoutPanel1 = new Braneza.SydaDex.UI.View.InoTableLayoutPanel();
+            this.inoTableLayoutPanel1 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
             this.panelPoints = new DevExpress.XtraEditors.PanelControl();
             this.panelCalibResult = new DevExpress.XtraEditors.PanelControl();
             ((System.ComponentModel.ISupportInitialize)(this.groupCalibResult)).BeginInit();

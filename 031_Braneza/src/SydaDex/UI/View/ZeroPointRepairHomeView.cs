@@ -1,12 +1,12 @@
-using Braneza.SydaDex.BLL.Log;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.DTO.Core.ImageHelper;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.DTO.Core.ImageHelper;
+using Braneza.DralaRaLab.UI.Presenter;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace Braneza.SydaDex.UI.View
+namespace Braneza.DralaRaLab.UI.View
 {
     public partial class ZeroPointRepairHomeView : DevExpress.XtraEditors.XtraUserControl
     {

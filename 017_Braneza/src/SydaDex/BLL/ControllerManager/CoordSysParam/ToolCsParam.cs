@@ -1,13 +1,13 @@
 using System.IO;
 using System.Text;
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.BLL.Helper;
-using Braneza.SydaDex.BLL.Log;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Helper;
+using Braneza.DralaRaLab.BLL.Log;
 using MelraLia;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.DTO.Core;
 using Newtonsoft.Json;
 
-namespace Braneza.SydaDex.BLL.ControllerManager.CoordSysParam
+namespace Braneza.DralaRaLab.BLL.ControllerManager.CoordSysParam
 {
     /// <summary>
     /// 工具坐标系参数

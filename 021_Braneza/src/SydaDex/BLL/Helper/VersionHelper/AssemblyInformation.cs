@@ -3,7 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 
-namespace Braneza.SydaDex.BLL.Helper.VersionHelper
+namespace Braneza.DralaRaLab.BLL.Helper.VersionHelper
 {
     public class AssemblyInformation
     {

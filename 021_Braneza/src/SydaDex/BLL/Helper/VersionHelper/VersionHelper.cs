@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Text;
 
-namespace Braneza.SydaDex.BLL.Helper.VersionHelper
+namespace Braneza.DralaRaLab.BLL.Helper.VersionHelper
 {
     public class VersionHelper
     {

@@ -1,8 +1,8 @@
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.DTO.Core;
 using System.Data;
 
-namespace Braneza.SydaDex.UI.Presenter
+namespace Braneza.DralaRaLab.UI.Presenter
 {
     /// <summary>
     /// Two-table data set: one row per coordinate frame, with its calibration points as child rows

@@ -1,15 +1,15 @@
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.BLL.Framework;
-using Braneza.SydaDex.BLL.Common;
-using Braneza.SydaDex.BLL.Helper;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Framework;
+using Braneza.DralaRaLab.BLL.Common;
+using Braneza.DralaRaLab.BLL.Helper;
+using Braneza.DralaRaLab.DTO.Core;
 using System;
 using System.Collections.Generic;
 using System.Text;
 using System.IO;
 
-namespace Braneza.SydaDex.UI.Presenter
+namespace Braneza.DralaRaLab.UI.Presenter
 {
     /// <summary>
     /// Presents log text in the output view and, when a build-error line is clicked, opens the
@@ -64,7 +64,7 @@ namespace Braneza.SydaDex.UI.Presenter
                 base.View.AppendText(level, sb.ToString());
 
                 //send msg to server output
-                SydaDexBllCore.MsgServerOutput(sb.ToString());
+                DralaRaLabBllCore.MsgServerOutput(sb.ToString());
             }
         }
 
@@ -85,7 +85,7 @@ namespace Braneza.SydaDex.UI.Presenter
             base.View.AppendText(level, text);
 
             //send msg to server output
-            SydaDexBllCore.MsgServerOutput(text);
+            DralaRaLabBllCore.MsgServerOutput(text);
         }
 
         public void OnLineClicked(object sender, EventArgs e)

@@ -1,16 +1,16 @@
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.BLL.Framework;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Framework;
+using Braneza.DralaRaLab.DTO.Core;
 using System;
 using System.Collections.Generic;
-using Braneza.SydaDex.BLL.Common;
-using Braneza.SydaDex.BLL.Helper;
-using Braneza.SydaDex.BLL.Interpreter;
-using Braneza.SydaDex.BLL.Log;
+using Braneza.DralaRaLab.BLL.Common;
+using Braneza.DralaRaLab.BLL.Helper;
+using Braneza.DralaRaLab.BLL.Interpreter;
+using Braneza.DralaRaLab.BLL.Log;
 using DralaRa;
 
-namespace Braneza.SydaDex.UI.Presenter
+namespace Braneza.DralaRaLab.UI.Presenter
 {
     /// <summary>
     /// Edits one user coordinate frame, as the tool presenter does, but always shows three points.

@@ -1,8 +1,8 @@
-namespace Braneza.SydaDex.UI.ShowingStrategy
+namespace Braneza.DralaRaLab.UI.ShowingStrategy
 {
-    using Braneza.SydaDex.BLL.Core;
-    using Braneza.SydaDex.DTO.Core;
-    using Braneza.SydaDex.UI.Presenter;
+    using Braneza.DralaRaLab.BLL.Core;
+    using Braneza.DralaRaLab.DTO.Core;
+    using Braneza.DralaRaLab.UI.Presenter;
     using MelraLia;
 
     /// <summary>

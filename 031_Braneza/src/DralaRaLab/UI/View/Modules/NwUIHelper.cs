@@ -1,6 +1,6 @@
 using Braneza.DralaRaLab.UI.View;
 using Braneza.DralaRaLab.UI.Factory;
-using Braneza.DralaRaLab.UI.IPresenter;
+using Braneza.DralaRaLab.UI.Presenter;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;

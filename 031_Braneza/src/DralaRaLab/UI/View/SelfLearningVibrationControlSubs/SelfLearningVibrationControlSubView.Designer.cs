@@ -34,18 +34,18 @@ namespace Braneza.DralaRaLab.UI.View.SelfLearningVibrationControlSubs
         /// </summary>
         private void InitializeComponent()
         {
-            this.btnBackup = new Braneza.DralaRaLab.UI.View.EvbevioSimpleButton();
-            this.btnUpload = new Braneza.DralaRaLab.UI.View.EvbevioSimpleButton();
-            this.btnRestore = new Braneza.DralaRaLab.UI.View.EvbevioSimpleButton();
-            this.btnClearCurPos = new Braneza.DralaRaLab.UI.View.EvbevioSimpleButton();
-            this.labelControl1 = new Braneza.DralaRaLab.UI.View.EvbevioLabelControl();
-            this.labelControl4 = new Braneza.DralaRaLab.UI.View.EvbevioLabelControl();
-            this.labelControl2 = new Braneza.DralaRaLab.UI.View.EvbevioLabelControl();
-            this.labelControl3 = new Braneza.DralaRaLab.UI.View.EvbevioLabelControl();
-            this.checkShowToMenu = new Braneza.DralaRaLab.UI.View.EvbevioCheckBox();
-            this.btnUpgrade = new Braneza.DralaRaLab.UI.View.EvbevioSimpleButton();
-            this.labelUpgrade = new Braneza.DralaRaLab.UI.View.EvbevioLabelControl();
-            this.evbevioTableLayoutPanel1 = new Braneza.DralaRaLab.UI.View.EvbevioTableLayoutPanel();
+            this.btnBackup = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.btnUpload = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.btnRestore = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.btnClearCurPos = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.labelControl1 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelControl4 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelControl2 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelControl3 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.checkShowToMenu = new Braneza.DralaRaLab.UI.View.InoCheckBox();
+            this.btnUpgrade = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.labelUpgrade = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.evbevioTableLayoutPanel1 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
             this.evbevioTableLayoutPanel1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -247,24 +247,24 @@ namespace Braneza.DralaRaLab.UI.View.SelfLearningVibrationControlSubs
         }
         #endregion
 
-        private EvbevioSimpleButton btnBackup;
+        private InoSimpleButton btnBackup;
 
-        private EvbevioSimpleButton btnUpload;
+        private InoSimpleButton btnUpload;
 
-        private EvbevioSimpleButton btnRestore;
+        private InoSimpleButton btnRestore;
 
-        private EvbevioSimpleButton btnClearCurPos;
+        private InoSimpleButton btnClearCurPos;
 
-        private EvbevioLabelControl labelControl1;
+        private InoLabelControl labelControl1;
         
-        private EvbevioLabelControl labelControl4;
+        private InoLabelControl labelControl4;
         
-        private EvbevioLabelControl labelControl2;
+        private InoLabelControl labelControl2;
         
-        private EvbevioLabelControl labelControl3;
-        private EvbevioCheckBox checkShowToMenu;
-        private EvbevioSimpleButton btnUpgrade;
-        private EvbevioLabelControl labelUpgrade;
-        private EvbevioTableLayoutPanel evbevioTableLayoutPanel1;
+        private InoLabelControl labelControl3;
+        private InoCheckBox checkShowToMenu;
+        private InoSimpleButton btnUpgrade;
+        private InoLabelControl labelUpgrade;
+        private InoTableLayoutPanel evbevioTableLayoutPanel1;
     }
 }

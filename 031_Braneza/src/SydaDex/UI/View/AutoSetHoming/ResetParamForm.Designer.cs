@@ -1,4 +1,4 @@
-namespace Braneza.SydaDex.UI.View.AutoSetHoming
+namespace Braneza.DralaRaLab.UI.View.AutoSetHoming
 {
     partial class ResetParamForm
     {

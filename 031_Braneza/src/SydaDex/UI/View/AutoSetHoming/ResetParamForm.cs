@@ -2,12 +2,12 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Mask;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
 using System;
 using System.Windows.Forms;
 
-namespace Braneza.SydaDex.UI.View.AutoSetHoming
+namespace Braneza.DralaRaLab.UI.View.AutoSetHoming
 {
     public partial class ResetParamForm : XtraForm
     {

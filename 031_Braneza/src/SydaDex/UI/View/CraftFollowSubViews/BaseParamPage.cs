@@ -1,13 +1,13 @@
 using DevExpress.Mvvm;
 using DevExpress.Utils.MVVM;
 using DevExpress.XtraEditors;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.UI.Presenter;
-using Braneza.SydaDex.UI.Presenter.CraftFollowSubPresenters;
-using Braneza.SydaDex.UI.Presenter.CraftFollowSubViews;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters;
+using Braneza.DralaRaLab.UI.Presenter.CraftFollowSubViews;
 using System;
 
-namespace Braneza.SydaDex.UI.View.CraftFollowSubViews
+namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
 {
     /// <summary>
     /// 工件跟随基础参数页面

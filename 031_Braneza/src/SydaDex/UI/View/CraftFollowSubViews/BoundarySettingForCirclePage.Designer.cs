@@ -1,13 +1,13 @@
-using Braneza.SydaDex.BLL.Common;
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.UI.Presenter;
-using Braneza.SydaDex.UI.Presenter.CraftFollowSubPresenters;
+using Braneza.DralaRaLab.BLL.Common;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters;
 
-namespace Braneza.SydaDex.UI.View.CraftFollowSubViews
+namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
 {
     public partial class BoundarySettingForCirclePage
     {
-        private Braneza.SydaDex.UI.Presenter.CraftFollowSubPresenters.BoundarySettingForCirclePresenter _presenter;
+        private Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters.BoundarySettingForCirclePresenter _presenter;
 
         private DevExpress.Utils.MVVM.MVVMContext _mvvmContext;
 
@@ -289,6 +289,6 @@ namespace Braneza.SydaDex.UI.View.CraftFollowSubViews
         private InoSimpleButton btnGetDownBoundaryPoint;
         private InoTableLayoutPanel inoTableLayoutPanel1;
 
-        string Braneza.SydaDex.UI.Presenter.IView.Name { get => this.Name; set => this.Name = value; }
+        string Braneza.DralaRaLab.UI.Presenter.IView.Name { get => this.Name; set => this.Name = value; }
     }
 }

@@ -1,22 +1,22 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.Utils.MVVM;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.EventArgs;
-using Braneza.SydaDex.UI.Presenter;
-using Braneza.SydaDex.UI.Presenter.CraftFollowSubPresenters;
-using Braneza.SydaDex.UI.Presenter.CraftFollowSubViews;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.EventArgs;
+using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters;
+using Braneza.DralaRaLab.UI.Presenter.CraftFollowSubViews;
 
-using Braneza.SydaDex.BLL.Core;
+using Braneza.DralaRaLab.BLL.Core;
 
-using Braneza.SydaDex.BLL.Framework;
-using Braneza.SydaDex.BLL.ICore;
+using Braneza.DralaRaLab.BLL.Framework;
+using Braneza.DralaRaLab.BLL.ICore;
 
-using Braneza.SydaDex.BLL.Common;
+using Braneza.DralaRaLab.BLL.Common;
 
 
 
-namespace Braneza.SydaDex.UI.View.CraftFollowSubViews
+namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
 {
     /// <summary>
     /// 设置动态跟踪范围界面

@@ -1,4 +1,4 @@
-namespace Braneza.SydaDex.UI.View.CraftFollowSubViews
+namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
 {
     partial class DetectSettingCameraAndSensorPage
     {
@@ -17,31 +17,31 @@ namespace Braneza.SydaDex.UI.View.CraftFollowSubViews
 
         private void InitializeComponent()
         {
-            this.groupControl1 = new EvbevioGroupControl();
-            this.evbevioTableLayoutPanel2 = new EvbevioTableLayoutPanel();
-            this.labelControl1 = new EvbevioLabelControl();
-            this.textSensorRepRejectDist = new EvbevioTextEdit();
-            this.cmbSensorTriggerType = new EvbevioComboBoxEdit();
-            this.labelSensorRepRejectDist = new EvbevioLabelControl();
-            this.textSensorDINo = new EvbevioTextEdit();
-            this.labelControl2 = new EvbevioLabelControl();
-            this.groupControl2 = new EvbevioGroupControl();
-            this.evbevioTableLayoutPanel3 = new EvbevioTableLayoutPanel();
-            this.labelControl4 = new EvbevioLabelControl();
-            this.textIOHoldTime = new EvbevioTextEdit();
-            this.textCameraDONo = new EvbevioTextEdit();
-            this.labelControl3 = new EvbevioLabelControl();
-            this.labelCameraDelayDist = new EvbevioLabelControl();
-            this.textCameraRepDetectDist = new EvbevioTextEdit();
-            this.cmbCameraDataType = new EvbevioComboBoxEdit();
-            this.textCameraDelayDist = new EvbevioTextEdit();
-            this.labelControl8 = new EvbevioLabelControl();
-            this.cmbCameraTriggerType = new EvbevioComboBoxEdit();
-            this.labelControl5 = new EvbevioLabelControl();
-            this.labelCameraRepDetectDist = new EvbevioLabelControl();
-            this.pictureEdit_Line = new EvbevioPictureEdit();
-            this.pictureEdit_Circle = new EvbevioPictureEdit();
-            this.evbevioTableLayoutPanel1 = new EvbevioTableLayoutPanel();
+            this.groupControl1 = new InoGroupControl();
+            this.evbevioTableLayoutPanel2 = new InoTableLayoutPanel();
+            this.labelControl1 = new InoLabelControl();
+            this.textSensorRepRejectDist = new InoTextEdit();
+            this.cmbSensorTriggerType = new InoComboBoxEdit();
+            this.labelSensorRepRejectDist = new InoLabelControl();
+            this.textSensorDINo = new InoTextEdit();
+            this.labelControl2 = new InoLabelControl();
+            this.groupControl2 = new InoGroupControl();
+            this.evbevioTableLayoutPanel3 = new InoTableLayoutPanel();
+            this.labelControl4 = new InoLabelControl();
+            this.textIOHoldTime = new InoTextEdit();
+            this.textCameraDONo = new InoTextEdit();
+            this.labelControl3 = new InoLabelControl();
+            this.labelCameraDelayDist = new InoLabelControl();
+            this.textCameraRepDetectDist = new InoTextEdit();
+            this.cmbCameraDataType = new InoComboBoxEdit();
+            this.textCameraDelayDist = new InoTextEdit();
+            this.labelControl8 = new InoLabelControl();
+            this.cmbCameraTriggerType = new InoComboBoxEdit();
+            this.labelControl5 = new InoLabelControl();
+            this.labelCameraRepDetectDist = new InoLabelControl();
+            this.pictureEdit_Line = new InoPictureEdit();
+            this.pictureEdit_Circle = new InoPictureEdit();
+            this.evbevioTableLayoutPanel1 = new InoTableLayoutPanel();
             ((System.ComponentModel.ISupportInitialize)(this.groupControl1)).BeginInit();
             this.groupControl1.SuspendLayout();
             this.evbevioTableLayoutPanel2.SuspendLayout();
@@ -476,30 +476,30 @@ namespace Braneza.SydaDex.UI.View.CraftFollowSubViews
 
         #endregion
 
-        private EvbevioGroupControl groupControl1;
-        private EvbevioComboBoxEdit cmbSensorTriggerType;
-        private EvbevioTextEdit textSensorRepRejectDist;
-        private EvbevioTextEdit textSensorDINo;
-        private EvbevioLabelControl labelSensorRepRejectDist;
-        private EvbevioLabelControl labelControl2;
-        private EvbevioLabelControl labelControl1;
-        private EvbevioGroupControl groupControl2;
-        private EvbevioComboBoxEdit cmbCameraDataType;
-        private EvbevioComboBoxEdit cmbCameraTriggerType;
-        private EvbevioTextEdit textCameraRepDetectDist;
-        private EvbevioTextEdit textCameraDelayDist;
-        private EvbevioTextEdit textCameraDONo;
-        private EvbevioLabelControl labelControl8;
-        private EvbevioLabelControl labelCameraRepDetectDist;
-        private EvbevioLabelControl labelCameraDelayDist;
-        private EvbevioLabelControl labelControl5;
-        private EvbevioLabelControl labelControl4;
-        private EvbevioPictureEdit pictureEdit_Line;
-        private EvbevioTextEdit textIOHoldTime;
-        private EvbevioLabelControl labelControl3;
-        private EvbevioPictureEdit pictureEdit_Circle;
-        private EvbevioTableLayoutPanel evbevioTableLayoutPanel2;
-        private EvbevioTableLayoutPanel evbevioTableLayoutPanel1;
-        private EvbevioTableLayoutPanel evbevioTableLayoutPanel3;
+        private InoGroupControl groupControl1;
+        private InoComboBoxEdit cmbSensorTriggerType;
+        private InoTextEdit textSensorRepRejectDist;
+        private InoTextEdit textSensorDINo;
+        private InoLabelControl labelSensorRepRejectDist;
+        private InoLabelControl labelControl2;
+        private InoLabelControl labelControl1;
+        private InoGroupControl groupControl2;
+        private InoComboBoxEdit cmbCameraDataType;
+        private InoComboBoxEdit cmbCameraTriggerType;
+        private InoTextEdit textCameraRepDetectDist;
+        private InoTextEdit textCameraDelayDist;
+        private InoTextEdit textCameraDONo;
+        private InoLabelControl labelControl8;
+        private InoLabelControl labelCameraRepDetectDist;
+        private InoLabelControl labelCameraDelayDist;
+        private InoLabelControl labelControl5;
+        private InoLabelControl labelControl4;
+        private InoPictureEdit pictureEdit_Line;
+        private InoTextEdit textIOHoldTime;
+        private InoLabelControl labelControl3;
+        private InoPictureEdit pictureEdit_Circle;
+        private InoTableLayoutPanel evbevioTableLayoutPanel2;
+        private InoTableLayoutPanel evbevioTableLayoutPanel1;
+        private InoTableLayoutPanel evbevioTableLayoutPanel3;
     }
 }

@@ -1,16 +1,16 @@
 using DevExpress.Utils;
 using DevExpress.Utils.MVVM;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.UI.Presenter;
-using Braneza.SydaDex.UI.Presenter.CraftFollowSubPresenters;
-using Braneza.SydaDex.UI.Presenter.CraftFollowSubViews;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters;
+using Braneza.DralaRaLab.UI.Presenter.CraftFollowSubViews;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace Braneza.SydaDex.UI.View.CraftFollowSubViews
+namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
 {
     public partial class DetectSettingCameraAndSensorPage : DevExpress.XtraEditors.XtraUserControl, IDetectSettingCameraAndSensorPage
     {

@@ -1,14 +1,14 @@
 using DevExpress.Utils.MVVM;
 using DevExpress.XtraEditors;
-using Braneza.SydaDex.UI.Presenter;
-using Braneza.SydaDex.UI.Presenter.CraftFollowSubViews;
-using Braneza.SydaDex.UI.Presenter.CraftFollowSubPresenters;
+using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.UI.Presenter.CraftFollowSubViews;
+using Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters;
 using System;
 using System.Windows.Forms;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.BLL.ControllerManager;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.BLL.ControllerManager;
 
-namespace Braneza.SydaDex.UI.View.CraftFollowSubViews
+namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
 {
     public partial class DetectSettingCameraBaseSettingPage : XtraUserControl, IDetectSettingCameraBaseSettingPage
     {

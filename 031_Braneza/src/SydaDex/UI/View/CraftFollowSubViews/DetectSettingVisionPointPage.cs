@@ -6,18 +6,18 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.BLL.Helper;
-using Braneza.SydaDex.UI.Presenter;
-using Braneza.SydaDex.UI.Presenter.CraftFollowSubPresenters;
-using Braneza.SydaDex.UI.Presenter.CraftFollowSubViews;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Helper;
+using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters;
+using Braneza.DralaRaLab.UI.Presenter.CraftFollowSubViews;
 using System;
 using System.ComponentModel;
 using System.Threading;
 using System.Windows.Forms;
 
-namespace Braneza.SydaDex.UI.View.CraftFollowSubViews
+namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
 {
     /// <summary>
     /// 检测参数设置视野点Page
@@ -309,14 +309,14 @@ namespace Braneza.SydaDex.UI.View.CraftFollowSubViews
         {
             // Waits up to 500 for the shared operation gate; if it is not acquired, the click does
             // nothing.
-            if (!SydaDexBllCore.OperationEnter(500))
+            if (!DralaRaLabBllCore.OperationEnter(500))
             {
                 return;
             }
             // OperationExit is only reached when the handler returns normally; if the handler
             // throws, the gate stays held.
             EventTrigger.TriggerEvent(ImmediatelyGetPointEvent, null, EventArgs.Empty);
-            SydaDexBllCore.OperationExit();
+            DralaRaLabBllCore.OperationExit();
         }
 
         /// <summary>

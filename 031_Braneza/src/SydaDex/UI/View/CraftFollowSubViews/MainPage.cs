@@ -2,17 +2,17 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using MelraLia;
-using Braneza.SydaDex.BLL.ControllerManager;
-using Braneza.SydaDex.UI.Presenter;
-using Braneza.SydaDex.UI.Presenter.CraftFollowSubPresenters;
-using Braneza.SydaDex.UI.View.Arg;
-using Braneza.SydaDex.UI.Presenter.CraftFollowSubViews;
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.BLL.Log;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters;
+using Braneza.DralaRaLab.UI.View.Arg;
+using Braneza.DralaRaLab.UI.Presenter.CraftFollowSubViews;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.BLL.Log;
 using DevExpress.XtraGrid.Views.Base;
 using System.Drawing;
 
-namespace Braneza.SydaDex.UI.View.CraftFollowSubViews
+namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
 {
     /// <summary>
     /// 主界面

@@ -1,7 +1,7 @@
 using System;
 using DevExpress.XtraEditors;
 
-namespace Braneza.SydaDex.UI.View.CraftFollowSubViews
+namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
 {
     partial class MasterPage
     {
@@ -41,7 +41,7 @@ namespace Braneza.SydaDex.UI.View.CraftFollowSubViews
             this.deviceIndex = new InoLabelControl();
             this.connStatusGridControl = new RenroRix();
             this.connStatusGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.inoTableLayoutPanel1 = new Braneza.SydaDex.UI.InoTableLayoutPanel();
+            this.inoTableLayoutPanel1 = new Braneza.DralaRaLab.UI.InoTableLayoutPanel();
             ((System.ComponentModel.ISupportInitialize)(this.connStatusGridControl)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.connStatusGridView)).BeginInit();
             this.inoTableLayoutPanel1.SuspendLayout();

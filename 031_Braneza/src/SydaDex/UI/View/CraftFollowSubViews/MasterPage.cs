@@ -1,10 +1,10 @@
 using System;
 using System.Data;
-using Braneza.SydaDex.UI.Presenter;
-using Braneza.SydaDex.UI.Presenter.CraftFollowSubPresenters;
-using Braneza.SydaDex.UI.Presenter.CraftFollowSubViews;
+using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters;
+using Braneza.DralaRaLab.UI.Presenter.CraftFollowSubViews;
 
-namespace Braneza.SydaDex.UI.View.CraftFollowSubViews
+namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
 {
     public partial class MasterPage : DevExpress.XtraEditors.XtraUserControl, IMasterPage, IView
     {

@@ -1,4 +1,4 @@
-namespace Braneza.SydaDex.UI.View.CraftFollowSubViews
+namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
 {
     partial class SubPageMgr
     {
@@ -212,7 +212,7 @@ namespace Braneza.SydaDex.UI.View.CraftFollowSubViews
             // 
             this.pictureEdit1.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.pictureEdit1.Cursor = System.Windows.Forms.Cursors.Default;
-            this.pictureEdit1.EditValue = global::Braneza.SydaDex.UI.View.Properties.Resources.Close;
+            this.pictureEdit1.EditValue = global::Braneza.DralaRaLab.UI.View.Properties.Resources.Close;
             this.pictureEdit1.Location = new System.Drawing.Point(230, 5);
             this.pictureEdit1.Margin = new System.Windows.Forms.Padding(5);
             this.pictureEdit1.Name = "pictureEdit1";

@@ -1,16 +1,16 @@
 using DevExpress.Utils.MVVM;
-using Braneza.SydaDex.UI.Presenter;
-using Braneza.SydaDex.UI.Presenter.CraftFollowSubPresenters;
-using Braneza.SydaDex.UI.Presenter.CraftFollowSubViews;
+using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters;
+using Braneza.DralaRaLab.UI.Presenter.CraftFollowSubViews;
 using System;
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.ControllerManager;
 using System.Drawing;
 using System.Windows.Forms;
 
 
 
-namespace Braneza.SydaDex.UI.View.CraftFollowSubViews
+namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
 {
     public partial class TiltBoundarySettingForLinePage : DevExpress.XtraEditors.XtraUserControl, ITiltBoundarySettingForLinePage
     {

@@ -2,7 +2,7 @@ using SyvaTia.Business;
 using SyvaTia.IBusiness;
 
 
-namespace Braneza.SydaDex.UI.View.FieldBus
+namespace Braneza.DralaRaLab.UI.View.FieldBus
 {
     /// <summary>
     /// 组态树节点的双击创建工厂的具体实现

@@ -1,5 +1,5 @@
-using Braneza.SydaDex.DTO.Core;
-using Braneza.SydaDex.UI.Presenter;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
 using SyvaTia.Business;
 using SyvaTia.IBusiness;
 using SyvaTia.Model;
@@ -9,7 +9,7 @@ using System.Drawing;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-namespace Braneza.SydaDex.UI.View.FieldBus
+namespace Braneza.DralaRaLab.UI.View.FieldBus
 {
     /// <summary>
     /// 网络视图添加从站的工具

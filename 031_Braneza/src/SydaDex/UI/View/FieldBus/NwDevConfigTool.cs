@@ -3,14 +3,14 @@ using System.Collections.Generic;
 using System.Linq;
 using SyvaTia.IBusiness;
 using SyvaTia.Model;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.DTO.Core;
 using System.Windows.Forms;
 using System.Drawing;
 using ScintillaNET;
 using System.Runtime.InteropServices;
-using Braneza.SydaDex.UI.Presenter;
-using Braneza.SydaDex.BLL.Core;
-using Braneza.SydaDex.Common;
+using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.Common;
 using DralaRa.EtherCAT;
 using System.Threading.Tasks;
 using DralaRa.DeviceNet;
@@ -22,7 +22,7 @@ using DralaRa.Modbus;
 using SyvaTia.Business;
 
 
-namespace Braneza.SydaDex.UI.View.FieldBus
+namespace Braneza.DralaRaLab.UI.View.FieldBus
 {
     /// <summary>
     /// DeviceNet从站工具

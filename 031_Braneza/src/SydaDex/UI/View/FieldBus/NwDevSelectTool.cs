@@ -11,10 +11,10 @@ using DralaRa.EtherCAT;
 using DralaRa.EthernetIP;
 using SyvaTia.Business.HardwareView;
 using SyvaTia.Business.NetworkView;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.DTO.Core;
 using DevExpress.XtraEditors.Repository;
 
-namespace Braneza.SydaDex.UI.View.FieldBus
+namespace Braneza.DralaRaLab.UI.View.FieldBus
 {
     /// <summary>
     /// 网络视图选择设备的鼠标工具

@@ -4,7 +4,7 @@ using SyvaTia.Business;
 using SyvaTia.IBusiness;
 using SyvaTia.Model;
 
-namespace Braneza.SydaDex.UI.View.FieldBus
+namespace Braneza.DralaRaLab.UI.View.FieldBus
 {
     /// <summary>
     /// 网络视图添加从站的工具

@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.DTO.Core;
 using MelraLia;
-using Braneza.SydaDex.BLL.Core;
+using Braneza.DralaRaLab.BLL.Core;
 
-namespace Braneza.SydaDex.BLL.ControllerManager.Parameters.AxisParameter
+namespace Braneza.DralaRaLab.BLL.ControllerManager.Parameters.AxisParameter
 {
     public class ScaraAxisParamCreator : ParameterListCreator
     {

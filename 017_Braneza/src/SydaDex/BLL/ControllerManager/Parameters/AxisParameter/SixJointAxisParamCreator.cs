@@ -1,7 +1,7 @@
 using System.Collections.Generic;
-using Braneza.SydaDex.DTO.Core;
+using Braneza.DralaRaLab.DTO.Core;
 
-namespace Braneza.SydaDex.BLL.ControllerManager.Parameters.AxisParameter
+namespace Braneza.DralaRaLab.BLL.ControllerManager.Parameters.AxisParameter
 {
     /// <summary>
     /// Builds the six-joint axis parameter list by appending J5 and J6 entries after each shared
