@@ -1,0 +1,18 @@
+// Stand-in for ScintillaNET's add-on libraries whose namespaces the IDE imports without using a type
+// from them: ScintillaNET.FindReplaceDialog (031 FrameMain.2.cs) and ScintillaControlPlugin (031
+// FrameMain.2.cs).
+namespace ScintillaNET.FindReplaceDialog
+{
+    /// <summary>Holds the namespace that FrameMain imports.</summary>
+    internal static class NamespaceHolder
+    {
+    }
+}
+
+namespace ScintillaControlPlugin
+{
+    /// <summary>Holds the namespace that FrameMain imports.</summary>
+    internal static class NamespaceHolder
+    {
+    }
+}
