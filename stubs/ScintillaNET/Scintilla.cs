@@ -74,6 +74,22 @@ namespace ScintillaNET
 
         public int TextLength => Document.Length;
 
+        /// <summary>The whole document. A read-only document is not replaced: <see cref="ModifyAttempt"/> is
+        /// raised.</summary>
+        public override string Text
+        {
+            get => base.Text;
+            set
+            {
+                if (ReadOnly)
+                {
+                    ModifyAttempt?.Invoke(this, EventArgs.Empty);
+                    return;
+                }
+                base.Text = value;
+            }
+        }
+
         private string Document => _text ?? (_text = base.Text ?? string.Empty);
 
         internal int LineCount => LineStarts.Count;
@@ -183,11 +199,12 @@ namespace ScintillaNET
         {
             int start = SelectionStart;
             ReplaceRange(start, SelectionEnd - start, text);
-            base.Select(start + (text ?? string.Empty).Length, 0);
+            if (!ReadOnly)
+                base.Select(start + (text ?? string.Empty).Length, 0);
         }
 
         /// <summary>Replaces a range of the document as one undo step, keeping the selection where the text around
-        /// it stays.</summary>
+        /// it stays. A read-only document is not changed: <see cref="ModifyAttempt"/> is raised.</summary>
         internal void ReplaceRange(int position, int length, string text)
         {
             text = text ?? string.Empty;
@@ -196,25 +213,25 @@ namespace ScintillaNET
             length = Clamp(length, 0, docLength - position);
             if (length == 0 && text.Length == 0)
                 return;
+            if (ReadOnly)
+            {
+                ModifyAttempt?.Invoke(this, EventArgs.Empty);
+                return;
+            }
 
             int selStart = base.SelectionStart, selEnd = selStart + base.SelectionLength;
             int delta = text.Length - length;
             selStart = MovePosition(selStart, position, length, delta);
             selEnd = MovePosition(selEnd, position, length, delta);
 
-            bool readOnly = base.ReadOnly;
             BeginUndoAction();
             try
             {
-                if (readOnly)
-                    base.ReadOnly = false;
                 base.Select(position, length);
                 base.SelectedText = text;
             }
             finally
             {
-                if (readOnly)
-                    base.ReadOnly = true;
                 EndUndoAction();
             }
             base.Select(selStart, Math.Max(0, selEnd - selStart));
@@ -227,10 +244,10 @@ namespace ScintillaNET
             return position;
         }
 
-        /// <summary>Undoes the last change or undo group.</summary>
+        /// <summary>Undoes the last change or undo group (not in a read-only document).</summary>
         public new void Undo()
         {
-            if (_undo.Count == 0)
+            if (_undo.Count == 0 || ReadOnly)
                 return;
             var group = _undo[_undo.Count - 1];
             _undo.RemoveAt(_undo.Count - 1);
@@ -239,10 +256,10 @@ namespace ScintillaNET
             _lastGroupTyped = false;
         }
 
-        /// <summary>Redoes the last undone change or undo group.</summary>
+        /// <summary>Redoes the last undone change or undo group (not in a read-only document).</summary>
         public void Redo()
         {
-            if (_redo.Count == 0)
+            if (_redo.Count == 0 || ReadOnly)
                 return;
             var group = _redo[_redo.Count - 1];
             _redo.RemoveAt(_redo.Count - 1);
@@ -254,11 +271,8 @@ namespace ScintillaNET
         private void ApplyHistory(List<Change> group, bool undo)
         {
             _applyingHistory = true;
-            bool readOnly = base.ReadOnly;
             try
             {
-                if (readOnly)
-                    base.ReadOnly = false;
                 int caret = 0;
                 if (undo)
                 {
@@ -283,8 +297,6 @@ namespace ScintillaNET
             }
             finally
             {
-                if (readOnly)
-                    base.ReadOnly = true;
                 _applyingHistory = false;
             }
         }
@@ -304,10 +316,10 @@ namespace ScintillaNET
                 _openGroup = null;
         }
 
-        /// <summary>Forgets the undo history.</summary>
+        /// <summary>Forgets the undo history; the document counts as unmodified from here.</summary>
         public void EmptyUndoBuffer()
         {
-            _savePoint = _savePoint == _undo.Count ? 0 : -1;
+            _savePoint = 0;
             _undo.Clear();
             _redo.Clear();
             _openGroup = null;
@@ -396,7 +408,14 @@ namespace ScintillaNET
             int inserted = CountLineBreaks(change.Inserted);
             if (removed == inserted)
                 return;
-            int firstLine = CountLineBreaks(before.Substring(0, change.Position));
+            string head = before.Substring(0, change.Position);
+            int firstLine = CountLineBreaks(head);
+            // A change at the very start of a line: lines inserted go above it, and lines removed take its own
+            // markers, so markers stay with the text they were put on.
+            bool atLineStart = head.Length == 0 || head.EndsWith("\n") ||
+                               (head.EndsWith("\r") && (change.Position >= before.Length || before[change.Position] != '\n'));
+            if (atLineStart)
+                firstLine--;
             var moved = new Dictionary<int, uint>();
             foreach (var pair in _lineMarkers)
             {
