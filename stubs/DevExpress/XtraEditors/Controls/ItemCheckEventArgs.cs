@@ -1,0 +1,21 @@
+// Stand-in for DevExpress.XtraEditors.Controls.ItemCheckEventArgs / ItemCheckEventHandler (DevExpress WinForms):
+// raised after an item of a checked list changed its check state.
+using System;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public class ItemCheckEventArgs : EventArgs
+    {
+        public ItemCheckEventArgs(int index, CheckState state)
+        {
+            Index = index;
+            State = state;
+        }
+
+        public int Index { get; }
+        public CheckState State { get; }
+    }
+
+    public delegate void ItemCheckEventHandler(object sender, ItemCheckEventArgs e);
+}

@@ -1,0 +1,54 @@
+// Stand-in for DevExpress.XtraEditors.Mask.MaskProperties (DevExpress WinForms): the input mask of a text editor.
+// Numeric masks ("f3", "d", "n0", ...) accept a number; RegEx masks accept text that the whole expression matches.
+using System;
+using System.Globalization;
+using System.Text.RegularExpressions;
+
+namespace DevExpress.XtraEditors.Mask
+{
+    public class MaskProperties
+    {
+        public MaskType MaskType { get; set; }
+        public string EditMask { get; set; } = "";
+        public AutoCompleteType AutoComplete { get; set; }
+        public bool BeepOnError { get; set; }
+        public bool IgnoreMaskBlank { get; set; } = true;
+        public char PlaceHolder { get; set; } = '_';
+        public bool SaveLiteral { get; set; } = true;
+        public bool ShowPlaceHolders { get; set; } = true;
+        public bool UseMaskAsDisplayFormat { get; set; }
+
+        /// <summary>Whether the text fits the mask (blank text fits when IgnoreMaskBlank is set).</summary>
+        public bool IsMatch(string text)
+        {
+            text = text ?? "";
+            if (MaskType == MaskType.None) return true;
+            if (text.Length == 0) return IgnoreMaskBlank;
+            if (MaskType == MaskType.Numeric)
+            {
+                if (!decimal.TryParse(text, NumberStyles.Number, CultureInfo.CurrentCulture, out _)
+                    && !decimal.TryParse(text, NumberStyles.Number, CultureInfo.InvariantCulture, out _))
+                    return false;
+                // Integer formats ("d", "n0", "f0") take no fraction.
+                string m = (EditMask ?? "").Trim().ToLowerInvariant();
+                bool integer = m.StartsWith("d") || m == "n0" || m == "f0" || m == "0" || m.StartsWith("#") && !m.Contains(".");
+                return !integer || text.IndexOfAny(new[] { '.', ',' }) < 0;
+            }
+            if (MaskType == MaskType.RegEx)
+            {
+                if (string.IsNullOrEmpty(EditMask)) return true;
+                try { return Regex.IsMatch(text, "^(?:" + EditMask + ")$"); }
+                catch (ArgumentException) { return true; }
+            }
+            return true;
+        }
+
+        /// <summary>Whether a typed character may go into a numeric field (digits, sign, separators).</summary>
+        public bool AcceptsNumericChar(char c)
+        {
+            if (char.IsControl(c) || char.IsDigit(c)) return true;
+            return c == '-' || c == '+' || c == '.' || c == ',' ||
+                   CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator.IndexOf(c) >= 0;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for DevExpress.XtraEditors.Repository.CalendarSelectionMode (DevExpress WinForms): the values the IDE names.
+namespace DevExpress.XtraEditors.Repository
+{
+    public enum CalendarSelectionMode
+    {
+        Default,
+        Single
+    }
+}
