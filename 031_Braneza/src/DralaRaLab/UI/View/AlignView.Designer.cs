@@ -1,3 +1,4 @@
+using SyvaTia.Business;
 namespace Braneza.DralaRaLab.UI.View
 {
 	public partial class AlignView
@@ -28,12 +29,12 @@ namespace Braneza.DralaRaLab.UI.View
 		/// </summary>  
 		private void InitializeComponent( )
 		{
-			this.labToolText = new Braneza.DralaRaLab.UI.InoLabelControl( );
-			this.labStep1 = new Braneza.DralaRaLab.UI.InoLabelControl( );
-			this.labStep2 = new Braneza.DralaRaLab.UI.InoLabelControl( );
-			this.btnAlign = new Braneza.DralaRaLab.UI.InoSimpleButton( );
-			this.combCoord = new Braneza.DralaRaLab.UI.InoComboBoxEdit( );
-			this.labTool = new Braneza.DralaRaLab.UI.InoLabelControl( );
+			this.labToolText = new SyvaTia.Business.InoLabelControl( );
+			this.labStep1 = new SyvaTia.Business.InoLabelControl( );
+			this.labStep2 = new SyvaTia.Business.InoLabelControl( );
+			this.btnAlign = new SyvaTia.Business.InoSimpleButton( );
+			this.combCoord = new SyvaTia.Business.InoComboBoxEdit( );
+			this.labTool = new SyvaTia.Business.InoLabelControl( );
 			this.inoTableLayoutPanel1 = new InoTableLayoutPanel( );
 			( (System.ComponentModel.ISupportInitialize)( this.combCoord.Properties ) ).BeginInit( );
 			this.inoTableLayoutPanel1.SuspendLayout( );

@@ -1,4 +1,5 @@
 using DevExpress.XtraEditors;
+using SyvaTia.Business;
 namespace Braneza.DralaRaLab.UI.View
 {
     partial class ClearPlcSubView

@@ -1,3 +1,4 @@
+using SyvaTia.Business;
 namespace Braneza.DralaRaLab.UI.View
 {
     partial class CommunicationManagerView
@@ -29,13 +30,13 @@ namespace Braneza.DralaRaLab.UI.View
         private void InitializeComponent()
         {
             this.panelSelect = new DevExpress.XtraEditors.PanelControl();
-            this.groupControl1 = new Braneza.DralaRaLab.UI.View.InoGroupControl();
-            this.inoTableLayoutPanel1 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-            this.radioServer = new Braneza.DralaRaLab.UI.View.InoRadioButton();
-            this.radioClient = new Braneza.DralaRaLab.UI.View.InoRadioButton();
-            this.labelControllAs = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.groupControl1 = new SyvaTia.Business.InoGroupControl();
+            this.inoTableLayoutPanel1 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.radioServer = new SyvaTia.Business.InoRadioButton();
+            this.radioClient = new SyvaTia.Business.InoRadioButton();
+            this.labelControllAs = new SyvaTia.Business.InoLabelControl();
             this.panelShow = new DevExpress.XtraEditors.PanelControl();
-            this.inoTableLayoutPanel2 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.inoTableLayoutPanel2 = new SyvaTia.Business.InoTableLayoutPanel();
             ((System.ComponentModel.ISupportInitialize)(this.panelSelect)).BeginInit();
             this.panelSelect.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.groupControl1)).BeginInit();

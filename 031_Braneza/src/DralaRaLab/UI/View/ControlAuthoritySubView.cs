@@ -12,6 +12,7 @@ using DevExpress.Utils.MVVM.Services;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.BLL.Helper;
 using DralaRa.Business;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {

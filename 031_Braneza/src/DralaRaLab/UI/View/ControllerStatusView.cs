@@ -16,6 +16,7 @@ using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using DevExpress.XtraTreeList;
 using Braneza.DralaRaLab.BLL.Log;
+using SyvaTia.Business;
 #endregion
 
 namespace Braneza.DralaRaLab.UI.View

@@ -29,10 +29,10 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.tableLayoutMain = new DralaRa.Util.InoTableLayoutPanel();
+            this.tableLayoutMain = new SyvaTia.Business.InoTableLayoutPanel();
             this.coordView = new Braneza.DralaRaLab.UI.View.MethodComboxView();
-            this.pictureEdit = new DralaRa.Util.InoPictureEdit();
-            this.buttonGenerate = new DralaRa.Util.InoSimpleButton();
+            this.pictureEdit = new SyvaTia.Business.InoPictureEdit();
+            this.buttonGenerate = new SyvaTia.Business.InoSimpleButton();
             this.methodView = new Braneza.DralaRaLab.UI.View.MethodComboxView();
             this.tableLayoutMain.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureEdit.Properties)).BeginInit();
@@ -131,10 +131,10 @@ namespace Braneza.DralaRaLab.UI.View
 
         #endregion
 
-        private DralaRa.Util.InoTableLayoutPanel tableLayoutMain;
+        private SyvaTia.Business.InoTableLayoutPanel tableLayoutMain;
         private MethodComboxView methodView;
         private Braneza.DralaRaLab.UI.View.MethodComboxView coordView;
-        private DralaRa.Util.InoPictureEdit pictureEdit;
-        private DralaRa.Util.InoSimpleButton buttonGenerate;
+        private SyvaTia.Business.InoPictureEdit pictureEdit;
+        private SyvaTia.Business.InoSimpleButton buttonGenerate;
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using System.Drawing;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {
@@ -33,13 +34,13 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.labelControl1 = new DralaRaLab.UI.View.InoLabelControl();
+            this.labelControl1 = new SyvaTia.Business.InoLabelControl();
             this.showRecomSwitch = new DevExpress.XtraEditors.ToggleSwitch();
-            this.openAllBtn = new DralaRaLab.UI.View.InoSimpleButton();
-            this.closeAllBtn = new DralaRaLab.UI.View.InoSimpleButton();
-            this.applyRecomBtn = new DralaRaLab.UI.View.InoSimpleButton();
-            this.resetRecomBtn = new DralaRaLab.UI.View.InoSimpleButton();
-            this.inoTableLayoutPanel1 = new DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.openAllBtn = new SyvaTia.Business.InoSimpleButton();
+            this.closeAllBtn = new SyvaTia.Business.InoSimpleButton();
+            this.applyRecomBtn = new SyvaTia.Business.InoSimpleButton();
+            this.resetRecomBtn = new SyvaTia.Business.InoSimpleButton();
+            this.inoTableLayoutPanel1 = new SyvaTia.Business.InoTableLayoutPanel();
             ((System.ComponentModel.ISupportInitialize)(this.showRecomSwitch.Properties)).BeginInit();
             this.inoTableLayoutPanel1.SuspendLayout();
             this.SuspendLayout();

@@ -1,4 +1,5 @@
 using DralaRa.Util;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {

@@ -1,4 +1,5 @@
 using Braneza.DralaRaLab.UI.Presenter;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {
@@ -30,14 +31,14 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.btnOK = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.labelStatusInfo = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelStatus = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.groupControl = new Braneza.DralaRaLab.UI.View.InoGroupControl();
-            this.inoTableLayoutPanel1 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-            this.radioClose = new Braneza.DralaRaLab.UI.View.InoRadioButton();
-            this.radioOpen = new Braneza.DralaRaLab.UI.View.InoRadioButton();
-            this.inoTableLayoutPanel2 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.btnOK = new SyvaTia.Business.InoSimpleButton();
+            this.labelStatusInfo = new SyvaTia.Business.InoLabelControl();
+            this.labelStatus = new SyvaTia.Business.InoLabelControl();
+            this.groupControl = new SyvaTia.Business.InoGroupControl();
+            this.inoTableLayoutPanel1 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.radioClose = new SyvaTia.Business.InoRadioButton();
+            this.radioOpen = new SyvaTia.Business.InoRadioButton();
+            this.inoTableLayoutPanel2 = new SyvaTia.Business.InoTableLayoutPanel();
             ((System.ComponentModel.ISupportInitialize)(this.groupControl)).BeginInit();
             this.groupControl.SuspendLayout();
             this.inoTableLayoutPanel1.SuspendLayout();

@@ -1,4 +1,5 @@
 using DevExpress.Utils;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {

@@ -1,4 +1,5 @@
 using Braneza.DralaRaLab.UI.Presenter;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {
@@ -30,14 +31,14 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.curEmgStopTypeLabel = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelControl1 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.groupControl1 = new Braneza.DralaRaLab.UI.View.InoGroupControl();
-            this.inoTableLayoutPanel1 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-            this.Type1JointRadio = new Braneza.DralaRaLab.UI.View.InoRadioButton();
-            this.Type0Radio = new Braneza.DralaRaLab.UI.View.InoRadioButton();
-            this.inoTableLayoutPanel2 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-            this.Type1TrajRadio = new Braneza.DralaRaLab.UI.View.InoRadioButton();
+            this.curEmgStopTypeLabel = new SyvaTia.Business.InoLabelControl();
+            this.labelControl1 = new SyvaTia.Business.InoLabelControl();
+            this.groupControl1 = new SyvaTia.Business.InoGroupControl();
+            this.inoTableLayoutPanel1 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.Type1JointRadio = new SyvaTia.Business.InoRadioButton();
+            this.Type0Radio = new SyvaTia.Business.InoRadioButton();
+            this.inoTableLayoutPanel2 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.Type1TrajRadio = new SyvaTia.Business.InoRadioButton();
             ((System.ComponentModel.ISupportInitialize)(this.groupControl1)).BeginInit();
             this.groupControl1.SuspendLayout();
             this.inoTableLayoutPanel1.SuspendLayout();

@@ -20,6 +20,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {

@@ -29,21 +29,21 @@ namespace Braneza.DralaRaLab.UI.View
         private void InitializeComponent()
         {
             this.JPosPage1P1 = new Braneza.DralaRaLab.UI.View.Components.JPosBodyLabelTwoRows();
-            this.panelIDTrajectoryInfo = new Braneza.DralaRaLab.UI.View.Components.InoTableLayoutPanel();
-            this.groupIDBtnTips = new Braneza.DralaRaLab.Controls.InoGroupControl();
-            this.evbevioTableLayoutPanel9 = new Braneza.DralaRaLab.UI.View.Components.InoTableLayoutPanel();
-            this.labelPage1BtnTips = new Braneza.DralaRaLab.Controls.InoLabelControl();
-            this.btnIDReCalibrate = new Braneza.DralaRaLab.Controls.InoSimpleButton();
-            this.groupIDTrajectoryInfo = new Braneza.DralaRaLab.Controls.InoGroupControl();
-            this.evbevioTableLayoutPanel5 = new Braneza.DralaRaLab.UI.View.Components.InoTableLayoutPanel();
+            this.panelIDTrajectoryInfo = new SyvaTia.Business.InoTableLayoutPanel();
+            this.groupIDBtnTips = new SyvaTia.Business.InoGroupControl();
+            this.evbevioTableLayoutPanel9 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.labelPage1BtnTips = new SyvaTia.Business.InoLabelControl();
+            this.btnIDReCalibrate = new SyvaTia.Business.InoSimpleButton();
+            this.groupIDTrajectoryInfo = new SyvaTia.Business.InoGroupControl();
+            this.evbevioTableLayoutPanel5 = new SyvaTia.Business.InoTableLayoutPanel();
             this.JPosPage1P2 = new Braneza.DralaRaLab.UI.View.Components.JPosBodyLabelTwoRows();
-            this.labelPage1Tips = new Braneza.DralaRaLab.Controls.InoLabelControl();
-            this.labelPage1P2 = new Braneza.DralaRaLab.Controls.InoLabelControl();
-            this.labelNoTrajectoryInfo = new Braneza.DralaRaLab.Controls.InoLabelControl();
-            this.labelIsCalibOrNot = new Braneza.DralaRaLab.Controls.InoLabelControl();
-            this.labelCalibYOrN = new Braneza.DralaRaLab.Controls.InoLabelControl();
-            this.labelCalibTrajectory = new Braneza.DralaRaLab.Controls.InoLabelControl();
-            this.labelPage1P1 = new Braneza.DralaRaLab.Controls.InoLabelControl();
+            this.labelPage1Tips = new SyvaTia.Business.InoLabelControl();
+            this.labelPage1P2 = new SyvaTia.Business.InoLabelControl();
+            this.labelNoTrajectoryInfo = new SyvaTia.Business.InoLabelControl();
+            this.labelIsCalibOrNot = new SyvaTia.Business.InoLabelControl();
+            this.labelCalibYOrN = new SyvaTia.Business.InoLabelControl();
+            this.labelCalibTrajectory = new SyvaTia.Business.InoLabelControl();
+            this.labelPage1P1 = new SyvaTia.Business.InoLabelControl();
             this.panelIDTrajectoryInfo.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.groupIDBtnTips)).BeginInit();
             this.groupIDBtnTips.SuspendLayout();
@@ -306,20 +306,20 @@ namespace Braneza.DralaRaLab.UI.View
 
         #endregion
 
-        public Components.InoTableLayoutPanel panelIDTrajectoryInfo;
-        public Controls.InoGroupControl groupIDBtnTips;
-        public Components.InoTableLayoutPanel evbevioTableLayoutPanel9;
-        public Controls.InoLabelControl labelPage1BtnTips;
-        public Controls.InoSimpleButton btnIDReCalibrate;
-        public Controls.InoGroupControl groupIDTrajectoryInfo;
-        public Components.InoTableLayoutPanel evbevioTableLayoutPanel5;
-        public Controls.InoLabelControl labelPage1Tips;
-        public Controls.InoLabelControl labelPage1P2;
-        public Controls.InoLabelControl labelNoTrajectoryInfo;
-        public Controls.InoLabelControl labelIsCalibOrNot;
-        public Controls.InoLabelControl labelCalibYOrN;
-        public Controls.InoLabelControl labelCalibTrajectory;
-        public Controls.InoLabelControl labelPage1P1;
+        public SyvaTia.Business.InoTableLayoutPanel panelIDTrajectoryInfo;
+        public SyvaTia.Business.InoGroupControl groupIDBtnTips;
+        public SyvaTia.Business.InoTableLayoutPanel evbevioTableLayoutPanel9;
+        public SyvaTia.Business.InoLabelControl labelPage1BtnTips;
+        public SyvaTia.Business.InoSimpleButton btnIDReCalibrate;
+        public SyvaTia.Business.InoGroupControl groupIDTrajectoryInfo;
+        public SyvaTia.Business.InoTableLayoutPanel evbevioTableLayoutPanel5;
+        public SyvaTia.Business.InoLabelControl labelPage1Tips;
+        public SyvaTia.Business.InoLabelControl labelPage1P2;
+        public SyvaTia.Business.InoLabelControl labelNoTrajectoryInfo;
+        public SyvaTia.Business.InoLabelControl labelIsCalibOrNot;
+        public SyvaTia.Business.InoLabelControl labelCalibYOrN;
+        public SyvaTia.Business.InoLabelControl labelCalibTrajectory;
+        public SyvaTia.Business.InoLabelControl labelPage1P1;
         public Components.JPosBodyLabelTwoRows JPosPage1P1;
         public Components.JPosBodyLabelTwoRows JPosPage1P2;
     }

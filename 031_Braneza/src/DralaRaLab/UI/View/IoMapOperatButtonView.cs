@@ -9,6 +9,7 @@ using Braneza.DralaRaLab.UI.Presenter;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {

@@ -1,6 +1,7 @@
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using System.ComponentModel;
 using System.Windows.Forms;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {

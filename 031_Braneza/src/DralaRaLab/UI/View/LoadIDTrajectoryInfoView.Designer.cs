@@ -1,3 +1,4 @@
+using SyvaTia.Business;
 namespace Braneza.DralaRaLab.UI.View
 {
     partial class LoadIDTrajectoryInfoView
@@ -43,7 +44,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.tableLayoutPanel15 = new InoTableLayoutPanel();
             this.labelPage1BtnTips = new InoLabelControl();
             this.btnIDReCalibrate = new InoSimpleButton();
-            this.inoTableLayoutPanel1 = new Braneza.DralaRaLab.UI.Presenter.InoTableLayoutPanel();
+            this.inoTableLayoutPanel1 = new SyvaTia.Business.InoTableLayoutPanel();
             ((System.ComponentModel.ISupportInitialize)(this.groupIDTrajectoryInfo)).BeginInit();
             this.groupIDTrajectoryInfo.SuspendLayout();
             this.tableLayoutPanel3.SuspendLayout();
@@ -323,6 +324,6 @@ namespace Braneza.DralaRaLab.UI.View
         public JPosBodyLabelTwoRows JPosPage1P2;
         public InoTableLayoutPanel tableLayoutPanel15;
         public InoTableLayoutPanel tableLayoutPanel3;
-        private IPresenter.InoTableLayoutPanel inoTableLayoutPanel1;
+        private SyvaTia.Business.InoTableLayoutPanel inoTableLayoutPanel1;
     }
 }

@@ -1,5 +1,6 @@
 using DevExpress.XtraEditors;
 using Braneza.DralaRaLab.DTO.Core;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {

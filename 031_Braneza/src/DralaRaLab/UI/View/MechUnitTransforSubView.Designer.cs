@@ -1,3 +1,4 @@
+using SyvaTia.Business;
 namespace Braneza.DralaRaLab.UI.View
 {
     partial class MechUnitTransforSubView
@@ -29,18 +30,18 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.pictureEdit_MechUnit = new Braneza.DralaRaLab.UI.View.InoPictureEdit();
+            this.pictureEdit_MechUnit = new SyvaTia.Business.InoPictureEdit();
             this.gridControl_MechUnitTransfor = new Braneza.DralaRaLab.UI.View.RenroRix();
             this.gridView_MechUnitTransfor = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.btn_CalibAxis1 = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.btn_CalibAxis2 = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.btn_CalibAxis3 = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.btn_CalibAxis4 = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.btn_CalibAxis5 = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.btn_CalibAxis6 = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.btn_CalibRobotBase_Track = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.inoTableLayoutPanel1 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-            this.btn_CalibTrack = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.btn_CalibAxis1 = new SyvaTia.Business.InoSimpleButton();
+            this.btn_CalibAxis2 = new SyvaTia.Business.InoSimpleButton();
+            this.btn_CalibAxis3 = new SyvaTia.Business.InoSimpleButton();
+            this.btn_CalibAxis4 = new SyvaTia.Business.InoSimpleButton();
+            this.btn_CalibAxis5 = new SyvaTia.Business.InoSimpleButton();
+            this.btn_CalibAxis6 = new SyvaTia.Business.InoSimpleButton();
+            this.btn_CalibRobotBase_Track = new SyvaTia.Business.InoSimpleButton();
+            this.inoTableLayoutPanel1 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.btn_CalibTrack = new SyvaTia.Business.InoSimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.pictureEdit_MechUnit.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridControl_MechUnitTransfor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView_MechUnitTransfor)).BeginInit();

@@ -5,6 +5,7 @@ using DevExpress.XtraEditors;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.UI.Presenter;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {
@@ -224,24 +225,24 @@ namespace Braneza.DralaRaLab.UI.View
 
         private void InitializeComponent()
         {
-            this.editXavgError = new Braneza.DralaRaLab.UI.View.InoTextEdit();
-            this.labelControl3 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelControl4 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.editYavgError = new Braneza.DralaRaLab.UI.View.InoTextEdit();
-            this.editXmaxError = new Braneza.DralaRaLab.UI.View.InoTextEdit();
-            this.labelControl6 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelControl5 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.editYmaxError = new Braneza.DralaRaLab.UI.View.InoTextEdit();
-            this.editXmmPerPixel = new Braneza.DralaRaLab.UI.View.InoTextEdit();
-            this.labelControl8 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelControl7 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.editYmmPerPixel = new Braneza.DralaRaLab.UI.View.InoTextEdit();
-            this.editToolOffsetX = new Braneza.DralaRaLab.UI.View.InoTextEdit();
-            this.labelControl10 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelControl9 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.editToolOffsetY = new Braneza.DralaRaLab.UI.View.InoTextEdit();
-            this.groupControlError = new Braneza.DralaRaLab.UI.View.InoGroupControl();
-            this.tableLayoutPanel1 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.editXavgError = new SyvaTia.Business.InoTextEdit();
+            this.labelControl3 = new SyvaTia.Business.InoLabelControl();
+            this.labelControl4 = new SyvaTia.Business.InoLabelControl();
+            this.editYavgError = new SyvaTia.Business.InoTextEdit();
+            this.editXmaxError = new SyvaTia.Business.InoTextEdit();
+            this.labelControl6 = new SyvaTia.Business.InoLabelControl();
+            this.labelControl5 = new SyvaTia.Business.InoLabelControl();
+            this.editYmaxError = new SyvaTia.Business.InoTextEdit();
+            this.editXmmPerPixel = new SyvaTia.Business.InoTextEdit();
+            this.labelControl8 = new SyvaTia.Business.InoLabelControl();
+            this.labelControl7 = new SyvaTia.Business.InoLabelControl();
+            this.editYmmPerPixel = new SyvaTia.Business.InoTextEdit();
+            this.editToolOffsetX = new SyvaTia.Business.InoTextEdit();
+            this.labelControl10 = new SyvaTia.Business.InoLabelControl();
+            this.labelControl9 = new SyvaTia.Business.InoLabelControl();
+            this.editToolOffsetY = new SyvaTia.Business.InoTextEdit();
+            this.groupControlError = new SyvaTia.Business.InoGroupControl();
+            this.tableLayoutPanel1 = new SyvaTia.Business.InoTableLayoutPanel();
             ((System.ComponentModel.ISupportInitialize)(this.editXavgError.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.editYavgError.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.editXmaxError.Properties)).BeginInit();

@@ -13,6 +13,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using Braneza.DralaRaLab.BLL.Config;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {
@@ -310,11 +311,11 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.groupBoxValue = new Braneza.DralaRaLab.UI.View.InoGroupControl();
-            this.inoTableLayoutPanel1 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.groupBoxValue = new SyvaTia.Business.InoGroupControl();
+            this.inoTableLayoutPanel1 = new SyvaTia.Business.InoTableLayoutPanel();
             this.operationGridControl = new Braneza.DralaRaLab.UI.View.RenroRix();
             this.operationGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.SelectDates = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.SelectDates = new SyvaTia.Business.InoSimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.groupBoxValue)).BeginInit();
             this.groupBoxValue.SuspendLayout();
             this.inoTableLayoutPanel1.SuspendLayout();

@@ -16,6 +16,7 @@ using Braneza.DralaRaLab.BLL.CurrentProject;
 using Braneza.DralaRaLab.BLL.ICore;
 using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.UI.Presenter;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {

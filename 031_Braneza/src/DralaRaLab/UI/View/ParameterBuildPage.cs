@@ -13,6 +13,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System.Drawing;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {

@@ -1,3 +1,4 @@
+using SyvaTia.Business;
 namespace Braneza.DralaRaLab.UI.View
 {
     partial class PointFileConfigSetView
@@ -28,10 +29,10 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.addBtn = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.sortBtn = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.delBtn = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.inoTableLayoutPanel1 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.addBtn = new SyvaTia.Business.InoSimpleButton();
+            this.sortBtn = new SyvaTia.Business.InoSimpleButton();
+            this.delBtn = new SyvaTia.Business.InoSimpleButton();
+            this.inoTableLayoutPanel1 = new SyvaTia.Business.InoTableLayoutPanel();
             this.inoTableLayoutPanel1.SuspendLayout();
             this.SuspendLayout();
             // 

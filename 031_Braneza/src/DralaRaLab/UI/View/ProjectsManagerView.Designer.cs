@@ -1,4 +1,5 @@
 using DevExpress.XtraEditors;
+using SyvaTia.Business;
 namespace Braneza.DralaRaLab.UI.View
 {
     partial class ProjectsManagerView
@@ -30,12 +31,12 @@ namespace Braneza.DralaRaLab.UI.View
         private void InitializeComponent()
         {
             this.treeList = new InoTreeList();
-            this.btnPaste = new DralaRaLab.UI.View.InoSimpleButton();
-            this.btnCopy = new DralaRaLab.UI.View.InoSimpleButton();
-            this.btnRefresh = new DralaRaLab.UI.View.InoSimpleButton();
-            this.btnRename = new DralaRaLab.UI.View.InoSimpleButton();
-            this.btnDelete = new DralaRaLab.UI.View.InoSimpleButton();
-            this.inoTableLayoutPanel1 = new DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.btnPaste = new SyvaTia.Business.InoSimpleButton();
+            this.btnCopy = new SyvaTia.Business.InoSimpleButton();
+            this.btnRefresh = new SyvaTia.Business.InoSimpleButton();
+            this.btnRename = new SyvaTia.Business.InoSimpleButton();
+            this.btnDelete = new SyvaTia.Business.InoSimpleButton();
+            this.inoTableLayoutPanel1 = new SyvaTia.Business.InoTableLayoutPanel();
             ((System.ComponentModel.ISupportInitialize)(this.treeList)).BeginInit();
             this.inoTableLayoutPanel1.SuspendLayout();
             this.SuspendLayout();

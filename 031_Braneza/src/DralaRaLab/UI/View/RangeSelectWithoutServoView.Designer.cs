@@ -1,5 +1,6 @@
 using Braneza.DralaRaLab.BLL.Helper;
 using DralaRa.Util;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {
@@ -40,12 +41,12 @@ namespace Braneza.DralaRaLab.UI.View
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.panel4 = new System.Windows.Forms.Panel();
             this.inoTableLayoutPanel2 = new InoTableLayoutPanel();
-            this.labelControl4 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelControl4 = new SyvaTia.Business.InoLabelControl();
             this.panel2 = new System.Windows.Forms.Panel();
             this.inoTableLayoutPanel1 = new InoTableLayoutPanel();
-            this.labelControl2 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.inoLabelControl1 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.inoLabelControl3 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelControl2 = new SyvaTia.Business.InoLabelControl();
+            this.inoLabelControl1 = new SyvaTia.Business.InoLabelControl();
+            this.inoLabelControl3 = new SyvaTia.Business.InoLabelControl();
             this.inoTableLayoutPanel3 = new InoTableLayoutPanel();
             this.panel5 = new System.Windows.Forms.Panel();
             this.panel4.SuspendLayout();

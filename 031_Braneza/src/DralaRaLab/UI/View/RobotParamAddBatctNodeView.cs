@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using SyvaTia.Business;
 using _tip = Braneza.DralaRaLab.UI.Presenter.Resources.MessageLang;
 using _tipMgr = Braneza.DralaRaLab.UI.Presenter.Resources.MessageManager;
 

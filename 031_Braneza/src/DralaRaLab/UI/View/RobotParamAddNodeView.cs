@@ -16,6 +16,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {

@@ -1,3 +1,4 @@
+using SyvaTia.Business;
 namespace Braneza.DralaRaLab.UI.View
 {
     partial class RobotParamDebugView
@@ -28,10 +29,10 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.inoTableLayoutPanel1 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-            this.btnDownload = new DralaRaLab.UI.View.InoSimpleButton();
+            this.inoTableLayoutPanel1 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.btnDownload = new SyvaTia.Business.InoSimpleButton();
             this.panelMain = new DevExpress.XtraEditors.PanelControl();
-            this.btnExport = new DralaRaLab.UI.View.InoSimpleButton();
+            this.btnExport = new SyvaTia.Business.InoSimpleButton();
             this.inoTableLayoutPanel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.panelMain)).BeginInit();
             this.SuspendLayout();

@@ -19,6 +19,7 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using Braneza.DralaRaLab.BLL.EventArgs;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {

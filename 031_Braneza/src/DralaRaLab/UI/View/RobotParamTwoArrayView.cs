@@ -219,14 +219,14 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.btnSave = new Braneza.DralaRaLab.Controls.InoSimpleButton();
-            this.groupBoxValue = new Braneza.DralaRaLab.Controls.InoGroupControl();
-            this.inoTableLayoutPanel1 = new Braneza.DralaRaLab.Controls.InoTableLayoutPanel();
-            this.labelParam = new Braneza.DralaRaLab.Controls.InoLabelControl();
+            this.btnSave = new SyvaTia.Business.InoSimpleButton();
+            this.groupBoxValue = new SyvaTia.Business.InoGroupControl();
+            this.inoTableLayoutPanel1 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.labelParam = new SyvaTia.Business.InoLabelControl();
             this.gridControlValue = new Braneza.DralaRaLab.Controls.RenroRix();
             this.gridViewValue = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.comboBoxValue = new Braneza.DralaRaLab.Controls.InoComboBoxEdit();
+            this.comboBoxValue = new SyvaTia.Business.InoComboBoxEdit();
             ((System.ComponentModel.ISupportInitialize)(this.groupBoxValue)).BeginInit();
             this.groupBoxValue.SuspendLayout();
             this.inoTableLayoutPanel1.SuspendLayout();
@@ -361,13 +361,13 @@ namespace Braneza.DralaRaLab.UI.View
         }
 
         #endregion
-        private Controls.InoSimpleButton btnSave;
-        private Controls.InoGroupControl groupBoxValue;
-        private Controls.InoComboBoxEdit comboBoxValue;
-        private Controls.InoLabelControl labelParam;
+        private SyvaTia.Business.InoSimpleButton btnSave;
+        private SyvaTia.Business.InoGroupControl groupBoxValue;
+        private SyvaTia.Business.InoComboBoxEdit comboBoxValue;
+        private SyvaTia.Business.InoLabelControl labelParam;
         private Controls.RenroRix gridControlValue;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewValue;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
-        private Controls.InoTableLayoutPanel inoTableLayoutPanel1;
+        private SyvaTia.Business.InoTableLayoutPanel inoTableLayoutPanel1;
     }
 }

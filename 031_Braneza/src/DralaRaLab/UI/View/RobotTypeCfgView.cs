@@ -7,6 +7,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {

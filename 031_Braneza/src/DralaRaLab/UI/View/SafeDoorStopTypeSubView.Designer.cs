@@ -1,6 +1,7 @@
 using Braneza.DralaRaLab.DTO.ModelDefinition;
 using Braneza.DralaRaLab.BLL.Common;
 using Braneza.DralaRaLab.UI.Presenter;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {

@@ -1,5 +1,6 @@
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {
@@ -32,7 +33,7 @@ namespace Braneza.DralaRaLab.UI.View
         private void InitializeComponent()
         {
             this.groupBoxValue = new System.Windows.Forms.GroupBox();
-            this.inoTableLayoutPanel1 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.inoTableLayoutPanel1 = new SyvaTia.Business.InoTableLayoutPanel();
             this.gridControlValue = new Braneza.DralaRaLab.UI.View.RenroRix();
             this.gridViewValue = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();

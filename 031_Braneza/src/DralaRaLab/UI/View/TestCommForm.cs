@@ -2,6 +2,7 @@ using Braneza.DralaRaLab.BLL.Helper;
 using System;
 using System.Linq;
 using System.Text;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {

@@ -2,32 +2,32 @@ namespace Braneza.DralaRaLab.UI.View
 {
     public class ToolSettingsToolView : DevExpress.XtraEditors.XtraUserControl
     {
-        public InoDeveloper.Controls.InoTableLayoutPanel panelTool;
+        public SyvaTia.Business.InoTableLayoutPanel panelTool;
         /// <summary> 
         /// 必需的设计器变量。
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        public InoDeveloper.Controls.InoGroupControl groupTLoad;
-        public InoDeveloper.Controls.InoTableLayoutPanel inoTableLayoutPanel1;
-        public InoDeveloper.Controls.InoPictureEdit picTLoad;
-        public InoDeveloper.Controls.InoLabelControl labelControl4;
-        public InoDeveloper.Controls.InoLabelControl labelControl5;
-        public InoDeveloper.Controls.InoLabelControl labelControl7;
-        public InoDeveloper.Controls.InoLabelControl labelControl6;
-        public InoDeveloper.Controls.InoSimpleButton btnIdentifyFuntion;
-        public InoDeveloper.Controls.InoTextEdit txtTLoadMass;
-        public InoDeveloper.Controls.InoGroupControl groupRobHold;
-        public InoDeveloper.Controls.InoTableLayoutPanel inoTableLayoutPanel3;
+        public SyvaTia.Business.InoGroupControl groupTLoad;
+        public SyvaTia.Business.InoTableLayoutPanel inoTableLayoutPanel1;
+        public SyvaTia.Business.InoPictureEdit picTLoad;
+        public SyvaTia.Business.InoLabelControl labelControl4;
+        public SyvaTia.Business.InoLabelControl labelControl5;
+        public SyvaTia.Business.InoLabelControl labelControl7;
+        public SyvaTia.Business.InoLabelControl labelControl6;
+        public SyvaTia.Business.InoSimpleButton btnIdentifyFuntion;
+        public SyvaTia.Business.InoTextEdit txtTLoadMass;
+        public SyvaTia.Business.InoGroupControl groupRobHold;
+        public SyvaTia.Business.InoTableLayoutPanel inoTableLayoutPanel3;
         public DevExpress.XtraEditors.ToggleSwitch switchRobHold;
-        public InoDeveloper.Controls.InoLabelControl labelRobHold;
-        public InoDeveloper.Controls.InoGroupControl groupTFrame;
-        public InoDeveloper.Controls.InoTableLayoutPanel inoTableLayoutPanel2;
-        public InoDeveloper.Controls.InoPictureEdit picTFrame;
-        public InoDeveloper.Controls.InoSimpleButton btnClear;
-        public InoDeveloper.Controls.InoTextEdit txtDescription;
-        public InoDeveloper.Controls.InoSimpleButton btnCalibrate;
-        public InoDeveloper.Controls.InoLabelControl labelTool;
-        public InoDeveloper.Controls.InoComboBoxEdit combTool;
+        public SyvaTia.Business.InoLabelControl labelRobHold;
+        public SyvaTia.Business.InoGroupControl groupTFrame;
+        public SyvaTia.Business.InoTableLayoutPanel inoTableLayoutPanel2;
+        public SyvaTia.Business.InoPictureEdit picTFrame;
+        public SyvaTia.Business.InoSimpleButton btnClear;
+        public SyvaTia.Business.InoTextEdit txtDescription;
+        public SyvaTia.Business.InoSimpleButton btnCalibrate;
+        public SyvaTia.Business.InoLabelControl labelTool;
+        public SyvaTia.Business.InoComboBoxEdit combTool;
         public XYZABCEdit txtTFrame;
         public LoadEdit ToolLoadEdit;
 
@@ -59,30 +59,30 @@ namespace Braneza.DralaRaLab.UI.View
 
         private void InitializeComponent()
         {
-            this.panelTool = new InoDeveloper.Controls.InoTableLayoutPanel();
-            this.groupTLoad = new InoDeveloper.Controls.InoGroupControl();
-            this.inoTableLayoutPanel1 = new InoDeveloper.Controls.InoTableLayoutPanel();
-            this.picTLoad = new InoDeveloper.Controls.InoPictureEdit();
-            this.labelControl5 = new InoDeveloper.Controls.InoLabelControl();
-            this.labelControl7 = new InoDeveloper.Controls.InoLabelControl();
-            this.labelControl6 = new InoDeveloper.Controls.InoLabelControl();
-            this.txtTLoadMass = new InoDeveloper.Controls.InoTextEdit();
-            this.labelControl4 = new InoDeveloper.Controls.InoLabelControl();
-            this.btnIdentifyFuntion = new InoDeveloper.Controls.InoSimpleButton();
+            this.panelTool = new SyvaTia.Business.InoTableLayoutPanel();
+            this.groupTLoad = new SyvaTia.Business.InoGroupControl();
+            this.inoTableLayoutPanel1 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.picTLoad = new SyvaTia.Business.InoPictureEdit();
+            this.labelControl5 = new SyvaTia.Business.InoLabelControl();
+            this.labelControl7 = new SyvaTia.Business.InoLabelControl();
+            this.labelControl6 = new SyvaTia.Business.InoLabelControl();
+            this.txtTLoadMass = new SyvaTia.Business.InoTextEdit();
+            this.labelControl4 = new SyvaTia.Business.InoLabelControl();
+            this.btnIdentifyFuntion = new SyvaTia.Business.InoSimpleButton();
             this.ToolLoadEdit = new Braneza.DralaRaLab.UI.View.LoadEdit();
-            this.groupRobHold = new InoDeveloper.Controls.InoGroupControl();
-            this.inoTableLayoutPanel3 = new InoDeveloper.Controls.InoTableLayoutPanel();
+            this.groupRobHold = new SyvaTia.Business.InoGroupControl();
+            this.inoTableLayoutPanel3 = new SyvaTia.Business.InoTableLayoutPanel();
             this.switchRobHold = new DevExpress.XtraEditors.ToggleSwitch();
-            this.labelRobHold = new InoDeveloper.Controls.InoLabelControl();
-            this.groupTFrame = new InoDeveloper.Controls.InoGroupControl();
-            this.inoTableLayoutPanel2 = new InoDeveloper.Controls.InoTableLayoutPanel();
-            this.picTFrame = new InoDeveloper.Controls.InoPictureEdit();
+            this.labelRobHold = new SyvaTia.Business.InoLabelControl();
+            this.groupTFrame = new SyvaTia.Business.InoGroupControl();
+            this.inoTableLayoutPanel2 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.picTFrame = new SyvaTia.Business.InoPictureEdit();
             this.txtTFrame = new Braneza.DralaRaLab.UI.View.XYZABCEdit();
-            this.btnClear = new InoDeveloper.Controls.InoSimpleButton();
-            this.txtDescription = new InoDeveloper.Controls.InoTextEdit();
-            this.btnCalibrate = new InoDeveloper.Controls.InoSimpleButton();
-            this.labelTool = new InoDeveloper.Controls.InoLabelControl();
-            this.combTool = new InoDeveloper.Controls.InoComboBoxEdit();
+            this.btnClear = new SyvaTia.Business.InoSimpleButton();
+            this.txtDescription = new SyvaTia.Business.InoTextEdit();
+            this.btnCalibrate = new SyvaTia.Business.InoSimpleButton();
+            this.labelTool = new SyvaTia.Business.InoLabelControl();
+            this.combTool = new SyvaTia.Business.InoComboBoxEdit();
             this.panelTool.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)this.groupTLoad).BeginInit();
             this.groupTLoad.SuspendLayout();

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {
@@ -32,9 +33,9 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.autoLearnBtn = new DralaRaLab.UI.View.InoSimpleButton();
-            this.applyLearnResultBtn = new DralaRaLab.UI.View.InoSimpleButton();
-            this.inoTableLayoutPanel1 = new DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.autoLearnBtn = new SyvaTia.Business.InoSimpleButton();
+            this.applyLearnResultBtn = new SyvaTia.Business.InoSimpleButton();
+            this.inoTableLayoutPanel1 = new SyvaTia.Business.InoTableLayoutPanel();
             this.inoTableLayoutPanel1.SuspendLayout();
             this.SuspendLayout();
             // 

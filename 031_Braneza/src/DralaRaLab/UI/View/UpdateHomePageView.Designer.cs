@@ -1,5 +1,6 @@
 using Braneza.DralaRaLab.BLL.Helper;
 using DralaRa.Util;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {
@@ -31,8 +32,8 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.labelControl3 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelControl2 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelControl3 = new SyvaTia.Business.InoLabelControl();
+            this.labelControl2 = new SyvaTia.Business.InoLabelControl();
             this.panel1 = new System.Windows.Forms.Panel();
             this.emptySpaceItem3 = new DevExpress.XtraLayout.EmptySpaceItem();
             this.helpProvider = new System.Windows.Forms.HelpProvider();

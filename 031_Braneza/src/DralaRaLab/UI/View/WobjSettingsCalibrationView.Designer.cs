@@ -1,5 +1,6 @@
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {

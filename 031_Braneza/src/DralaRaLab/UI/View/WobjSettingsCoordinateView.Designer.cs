@@ -1,5 +1,6 @@
 using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.DTO.Core.Attribute;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {
@@ -47,32 +48,32 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.panelWobj = new Braneza.DralaRaLab.UI.InoTableLayoutPanel();
-            this.groupOFrame = new Braneza.DralaRaLab.UI.InoGroupControl();
-            this.inoTableLayoutPanel3 = new Braneza.DralaRaLab.UI.InoTableLayoutPanel();
-            this.picOFrame = new Braneza.DralaRaLab.UI.InoPictureEdit();
+            this.panelWobj = new SyvaTia.Business.InoTableLayoutPanel();
+            this.groupOFrame = new SyvaTia.Business.InoGroupControl();
+            this.inoTableLayoutPanel3 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.picOFrame = new SyvaTia.Business.InoPictureEdit();
             this.txtOFrame = new Braneza.DralaRaLab.UI.XYZABCEdit();
-            this.txtDescription = new Braneza.DralaRaLab.UI.InoTextEdit();
-            this.groupUFrame = new Braneza.DralaRaLab.UI.InoGroupControl();
-            this.inoTableLayoutPanel2 = new Braneza.DralaRaLab.UI.InoTableLayoutPanel();
-            this.picUFrame = new Braneza.DralaRaLab.UI.InoPictureEdit();
+            this.txtDescription = new SyvaTia.Business.InoTextEdit();
+            this.groupUFrame = new SyvaTia.Business.InoGroupControl();
+            this.inoTableLayoutPanel2 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.picUFrame = new SyvaTia.Business.InoPictureEdit();
             this.txtUFrame = new Braneza.DralaRaLab.UI.XYZABCEdit();
-            this.labelWobj = new Braneza.DralaRaLab.UI.InoLabelControl();
-            this.combWobj = new Braneza.DralaRaLab.UI.InoComboBoxEdit();            
-            this.groupRobHold = new Braneza.DralaRaLab.UI.InoGroupControl();
-            this.inoTableLayoutPanel4 = new Braneza.DralaRaLab.UI.InoTableLayoutPanel();
+            this.labelWobj = new SyvaTia.Business.InoLabelControl();
+            this.combWobj = new SyvaTia.Business.InoComboBoxEdit();            
+            this.groupRobHold = new SyvaTia.Business.InoGroupControl();
+            this.inoTableLayoutPanel4 = new SyvaTia.Business.InoTableLayoutPanel();
             this.switchRobHold = new DevExpress.XtraEditors.ToggleSwitch();
-            this.labelRobHold = new Braneza.DralaRaLab.UI.InoLabelControl();
-            this.btnClear = new Braneza.DralaRaLab.UI.InoSimpleButton();
-            this.btnCalibrate = new Braneza.DralaRaLab.UI.InoSimpleButton();
-            this.groupUFFix = new Braneza.DralaRaLab.UI.InoGroupControl();
-            this.inoTableLayoutPanel5 = new Braneza.DralaRaLab.UI.InoTableLayoutPanel();
-            this.labelUFFix = new Braneza.DralaRaLab.UI.InoLabelControl();
-            this.combUFFix = new Braneza.DralaRaLab.UI.InoComboBoxEdit();
-            this.groupControl1 = new Braneza.DralaRaLab.UI.InoGroupControl();
-            this.inoTableLayoutPanel6 = new Braneza.DralaRaLab.UI.InoTableLayoutPanel();
-            this.txtUFMec = new Braneza.DralaRaLab.UI.InoTextEdit();
-            this.labelUFMec = new Braneza.DralaRaLab.UI.InoLabelControl();
+            this.labelRobHold = new SyvaTia.Business.InoLabelControl();
+            this.btnClear = new SyvaTia.Business.InoSimpleButton();
+            this.btnCalibrate = new SyvaTia.Business.InoSimpleButton();
+            this.groupUFFix = new SyvaTia.Business.InoGroupControl();
+            this.inoTableLayoutPanel5 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.labelUFFix = new SyvaTia.Business.InoLabelControl();
+            this.combUFFix = new SyvaTia.Business.InoComboBoxEdit();
+            this.groupControl1 = new SyvaTia.Business.InoGroupControl();
+            this.inoTableLayoutPanel6 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.txtUFMec = new SyvaTia.Business.InoTextEdit();
+            this.labelUFMec = new SyvaTia.Business.InoLabelControl();
             this.panelWobj.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.groupOFrame)).BeginInit();
             this.groupOFrame.SuspendLayout();

@@ -1,3 +1,4 @@
+using SyvaTia.Business;
 namespace Braneza.DralaRaLab.UI.View
 {
     partial class ZeroPointCalibrateDeveloperParam
@@ -28,17 +29,17 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.btnLoadMode0 = new Braneza.DralaRaLab.UI.View.InoRadioButton();
-            this.btnLoadMode1 = new Braneza.DralaRaLab.UI.View.InoRadioButton();
-            this.btnLoadMode2 = new Braneza.DralaRaLab.UI.View.InoRadioButton();
-            this.inoTableLayoutPanel1 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-            this.inoTableLayoutPanel2 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.btnLoadMode0 = new SyvaTia.Business.InoRadioButton();
+            this.btnLoadMode1 = new SyvaTia.Business.InoRadioButton();
+            this.btnLoadMode2 = new SyvaTia.Business.InoRadioButton();
+            this.inoTableLayoutPanel1 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.inoTableLayoutPanel2 = new SyvaTia.Business.InoTableLayoutPanel();
             this.gridControlParam = new Braneza.DralaRaLab.UI.View.RenroRix();
             this.gridViewParam = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.inoTableLayoutPanel3 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-            this.btnCalculate = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.btnApply = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.btnReset = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.inoTableLayoutPanel3 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.btnCalculate = new SyvaTia.Business.InoSimpleButton();
+            this.btnApply = new SyvaTia.Business.InoSimpleButton();
+            this.btnReset = new SyvaTia.Business.InoSimpleButton();
             this.inoTableLayoutPanel1.SuspendLayout();
             this.inoTableLayoutPanel2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gridControlParam)).BeginInit();

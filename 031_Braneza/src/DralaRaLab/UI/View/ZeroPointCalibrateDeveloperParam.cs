@@ -7,6 +7,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {

@@ -1,3 +1,4 @@
+using SyvaTia.Business;
 namespace Braneza.DralaRaLab.UI.View
 {
     partial class ZeroPointCalibrateLoadCompensation
@@ -41,7 +42,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labelControl4 = new DevExpress.XtraEditors.LabelControl();
             this.labelControl5 = new DevExpress.XtraEditors.LabelControl();
             this.labelControl6 = new DevExpress.XtraEditors.LabelControl();
-            this.btnSave = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.btnSave = new SyvaTia.Business.InoSimpleButton();
 
             this.tableLayoutPanel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.textJ1.Properties)).BeginInit();

@@ -1,3 +1,4 @@
+using SyvaTia.Business;
 namespace Braneza.DralaRaLab.UI.View
 {
     partial class ZeroPointCalibrateSubView3
@@ -75,7 +76,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labelStatusJ2 = new DevExpress.XtraEditors.LabelControl();
             this.labelStatusJ1 = new DevExpress.XtraEditors.LabelControl();
             this.tableLayoutPanel3 = new System.Windows.Forms.TableLayoutPanel();
-            this.btnDowelCheck = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.btnDowelCheck = new SyvaTia.Business.InoSimpleButton();
             this.pictureEdit1 = new DevExpress.XtraEditors.PictureEdit();
             this.labelCalibrateMode = new DevExpress.XtraEditors.LabelControl();
             this.tableLayoutPanel2.SuspendLayout();

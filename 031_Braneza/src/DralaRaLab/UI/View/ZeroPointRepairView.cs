@@ -15,6 +15,7 @@ using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.UI.Presenter;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {

@@ -17,6 +17,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
+using SyvaTia.Business;
 using static Braneza.DralaRaLab.BLL.Core.RobotController;
 
 namespace Braneza.DralaRaLab.UI.View

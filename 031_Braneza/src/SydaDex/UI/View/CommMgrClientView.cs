@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View {
   public partial class CommMgrClientView : DevExpress.XtraEditors.XtraUserControl {

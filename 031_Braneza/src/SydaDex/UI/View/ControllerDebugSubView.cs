@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {

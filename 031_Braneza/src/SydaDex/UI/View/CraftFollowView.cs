@@ -8,6 +8,7 @@ using Braneza.DralaRaLab.UI.View.CraftFollowSubViews;
 using System;
 using System.Windows.Forms;
 using System.Threading;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {

@@ -1,3 +1,4 @@
+using SyvaTia.Business;
 namespace Braneza.DralaRaLab.UI.View
 {
     partial class EmgTrigTypeSubView
@@ -28,13 +29,13 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.curEmgTrigTypeLabel = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelControl1 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.groupControl1 = new Braneza.DralaRaLab.UI.View.InoGroupControl();
-            this.ItpAndDralaRaLabRadio = new Braneza.DralaRaLab.UI.View.InoRadioButton();
-            this.OnlyDralaRaLabRadio = new Braneza.DralaRaLab.UI.View.InoRadioButton();
-            this.inoTableLayoutPanel1 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-            this.inoTableLayoutPanel2 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.curEmgTrigTypeLabel = new SyvaTia.Business.InoLabelControl();
+            this.labelControl1 = new SyvaTia.Business.InoLabelControl();
+            this.groupControl1 = new SyvaTia.Business.InoGroupControl();
+            this.ItpAndDralaRaLabRadio = new SyvaTia.Business.InoRadioButton();
+            this.OnlyDralaRaLabRadio = new SyvaTia.Business.InoRadioButton();
+            this.inoTableLayoutPanel1 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.inoTableLayoutPanel2 = new SyvaTia.Business.InoTableLayoutPanel();
             ((System.ComponentModel.ISupportInitialize)(this.groupControl1)).BeginInit();
             this.groupControl1.SuspendLayout();
             this.inoTableLayoutPanel1.SuspendLayout();

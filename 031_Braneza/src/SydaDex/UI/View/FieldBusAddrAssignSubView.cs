@@ -13,6 +13,7 @@ using Braneza.DralaRaLab.UI.Presenter;
 
 using DralaRa.Model;
 using DralaRa.Util;
+using SyvaTia.Business;
 
 
 namespace Braneza.DralaRaLab.UI.View

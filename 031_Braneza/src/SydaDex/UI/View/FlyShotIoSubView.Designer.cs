@@ -1,3 +1,4 @@
+using SyvaTia.Business;
 namespace Braneza.DralaRaLab.UI.View
 {
     partial class FlyShotIoSubView
@@ -28,13 +29,13 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.inoTableLayoutPanel2 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-            this.groupControl = new Braneza.DralaRaLab.UI.View.InoGroupControl();
-            this.inoTableLayoutPanel1 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-            this.radioOut15 = new Braneza.DralaRaLab.UI.View.InoRadioButton();
-            this.radioOut14 = new Braneza.DralaRaLab.UI.View.InoRadioButton();
-            this.labelStatus = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelStatusInfo = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.inoTableLayoutPanel2 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.groupControl = new SyvaTia.Business.InoGroupControl();
+            this.inoTableLayoutPanel1 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.radioOut15 = new SyvaTia.Business.InoRadioButton();
+            this.radioOut14 = new SyvaTia.Business.InoRadioButton();
+            this.labelStatus = new SyvaTia.Business.InoLabelControl();
+            this.labelStatusInfo = new SyvaTia.Business.InoLabelControl();
             this.inoTableLayoutPanel2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.groupControl)).BeginInit();
             this.groupControl.SuspendLayout();

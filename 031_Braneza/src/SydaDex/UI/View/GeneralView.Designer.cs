@@ -1,4 +1,5 @@
 using System.Drawing;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {
@@ -39,10 +40,10 @@ namespace Braneza.DralaRaLab.UI.View
             this.gridControlCommNetStatus = new RenroRix();
             this.gridViewCommNetStatus = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.inoTableLayoutPanel1 = new InoTableLayoutPanel();
-            this.labelControl4 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelControl2 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelControl3 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelControl1 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelControl4 = new SyvaTia.Business.InoLabelControl();
+            this.labelControl2 = new SyvaTia.Business.InoLabelControl();
+            this.labelControl3 = new SyvaTia.Business.InoLabelControl();
+            this.labelControl1 = new SyvaTia.Business.InoLabelControl();
             ((System.ComponentModel.ISupportInitialize)(this.gridControlBasic)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridViewBasic)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridControlCommStatus)).BeginInit();

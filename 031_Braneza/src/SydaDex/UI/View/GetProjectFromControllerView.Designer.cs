@@ -1,3 +1,4 @@
+using SyvaTia.Business;
 #pragma warning disable  1591
 
 namespace Braneza.DralaRaLab.UI.View

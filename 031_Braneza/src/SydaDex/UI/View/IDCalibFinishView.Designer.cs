@@ -5,10 +5,10 @@ namespace Braneza.DralaRaLab.UI.View
         /// <summary> 
         /// 必需的设计器变量。
         /// </summary>
-        public BranezaControls.InoGroupControl panelIDCalibFinish;
-        public BranezaControls.InoTableLayoutPanel inoTableLayoutPanel12;
-        public BranezaControls.InoSimpleButton btnIDCalibOK;
-        public BranezaControls.InoLabelControl labelPage4Tips;
+        public SyvaTia.Business.InoGroupControl panelIDCalibFinish;
+        public SyvaTia.Business.InoTableLayoutPanel inoTableLayoutPanel12;
+        public SyvaTia.Business.InoSimpleButton btnIDCalibOK;
+        public SyvaTia.Business.InoLabelControl labelPage4Tips;
 
         private System.ComponentModel.IContainer components = null;
 
@@ -37,10 +37,10 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.panelIDCalibFinish = new BranezaControls.InoGroupControl();
-            this.inoTableLayoutPanel12 = new BranezaControls.InoTableLayoutPanel();
-            this.btnIDCalibOK = new BranezaControls.InoSimpleButton();
-            this.labelPage4Tips = new BranezaControls.InoLabelControl();
+            this.panelIDCalibFinish = new SyvaTia.Business.InoGroupControl();
+            this.inoTableLayoutPanel12 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.btnIDCalibOK = new SyvaTia.Business.InoSimpleButton();
+            this.labelPage4Tips = new SyvaTia.Business.InoLabelControl();
             ((System.ComponentModel.ISupportInitialize)(this.panelIDCalibFinish)).BeginInit();
             this.panelIDCalibFinish.SuspendLayout();
             this.inoTableLayoutPanel12.SuspendLayout();

@@ -5,11 +5,11 @@ namespace Braneza.DralaRaLab.UI.View
         /// <summary> 
         /// 必需的设计器变量。
         /// </summary>
-        public BranezaControls.InoGroupControl panelIDCalibOngoning;
-        public BranezaControls.InoTableLayoutPanel inoTableLayoutPanel11;
-        public BranezaControls.InoSimpleButton btnIDCalibEnd;
-        public BranezaControls.InoLabelControl labelPage3Tips;
-        public BranezaControls.InoLabelControl inoLabelControl1;
+        public SyvaTia.Business.InoGroupControl panelIDCalibOngoning;
+        public SyvaTia.Business.InoTableLayoutPanel inoTableLayoutPanel11;
+        public SyvaTia.Business.InoSimpleButton btnIDCalibEnd;
+        public SyvaTia.Business.InoLabelControl labelPage3Tips;
+        public SyvaTia.Business.InoLabelControl inoLabelControl1;
 
         private System.ComponentModel.IContainer components = null;
 
@@ -38,11 +38,11 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.panelIDCalibOngoning = new BranezaControls.InoGroupControl();
-            this.inoTableLayoutPanel11 = new BranezaControls.InoTableLayoutPanel();
-            this.btnIDCalibEnd = new BranezaControls.InoSimpleButton();
-            this.labelPage3Tips = new BranezaControls.InoLabelControl();
-            this.inoLabelControl1 = new BranezaControls.InoLabelControl();
+            this.panelIDCalibOngoning = new SyvaTia.Business.InoGroupControl();
+            this.inoTableLayoutPanel11 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.btnIDCalibEnd = new SyvaTia.Business.InoSimpleButton();
+            this.labelPage3Tips = new SyvaTia.Business.InoLabelControl();
+            this.inoLabelControl1 = new SyvaTia.Business.InoLabelControl();
             ((System.ComponentModel.ISupportInitialize)(this.panelIDCalibOngoning)).BeginInit();
             this.panelIDCalibOngoning.SuspendLayout();
             this.inoTableLayoutPanel11.SuspendLayout();

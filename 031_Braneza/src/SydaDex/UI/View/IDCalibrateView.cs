@@ -1,3 +1,4 @@
+using SyvaTia.Business;
 namespace Braneza.DralaRaLab.UI.View
 {
 	/// <summary>
@@ -65,19 +66,19 @@ namespace Braneza.DralaRaLab.UI.View
 
 		private void InitializeComponent()
 		{
-			panelIDCalibrate = new Braneza.DralaRaLab.UI.View.InoGroupControl();
-			inoTableLayoutPanel10 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-			labelPage2Tips = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-			labelPage2P1 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-			labelPage2P2 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+			panelIDCalibrate = new SyvaTia.Business.InoGroupControl();
+			inoTableLayoutPanel10 = new SyvaTia.Business.InoTableLayoutPanel();
+			labelPage2Tips = new SyvaTia.Business.InoLabelControl();
+			labelPage2P1 = new SyvaTia.Business.InoLabelControl();
+			labelPage2P2 = new SyvaTia.Business.InoLabelControl();
 			txtP1 = new Braneza.DralaRaLab.UI.View.J1J6Edit();
-			btnGetCurJP1 = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-			btnIDGoToCalibP1 = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+			btnGetCurJP1 = new SyvaTia.Business.InoSimpleButton();
+			btnIDGoToCalibP1 = new SyvaTia.Business.InoSimpleButton();
 			txtP2 = new Braneza.DralaRaLab.UI.View.J1J6Edit();
-			btnGetCurJP2 = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-			btnIDGoToCalibP2 = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-			btnIDCalibStart = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-			btnPage2GoBack = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+			btnGetCurJP2 = new SyvaTia.Business.InoSimpleButton();
+			btnIDGoToCalibP2 = new SyvaTia.Business.InoSimpleButton();
+			btnIDCalibStart = new SyvaTia.Business.InoSimpleButton();
+			btnPage2GoBack = new SyvaTia.Business.InoSimpleButton();
 			((System.ComponentModel.ISupportInitialize)panelIDCalibrate).BeginInit();
 			panelIDCalibrate.SuspendLayout();
 			inoTableLayoutPanel10.SuspendLayout();

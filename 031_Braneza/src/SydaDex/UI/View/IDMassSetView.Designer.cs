@@ -1,3 +1,4 @@
+using SyvaTia.Business;
 namespace Braneza.DralaRaLab.UI.View
 {
     partial class IDMassSetView
@@ -28,14 +29,14 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.panelIDMassSet = new Braneza.DralaRaLab.UI.View.InoGroupControl();
-            this.inoTableLayoutPanel13 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-            this.labelIDSetMass = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.txtPage5Mass = new Braneza.DralaRaLab.UI.View.InoTextEdit();
-            this.labelIDMassKnow = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelIDEnterMass = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.radiobtnMassNo = new Braneza.DralaRaLab.UI.View.InoCheckEdit();
-            this.radiobtnMassYes = new Braneza.DralaRaLab.UI.View.InoCheckEdit();
+            this.panelIDMassSet = new SyvaTia.Business.InoGroupControl();
+            this.inoTableLayoutPanel13 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.labelIDSetMass = new SyvaTia.Business.InoLabelControl();
+            this.txtPage5Mass = new SyvaTia.Business.InoTextEdit();
+            this.labelIDMassKnow = new SyvaTia.Business.InoLabelControl();
+            this.labelIDEnterMass = new SyvaTia.Business.InoLabelControl();
+            this.radiobtnMassNo = new SyvaTia.Business.InoCheckEdit();
+            this.radiobtnMassYes = new SyvaTia.Business.InoCheckEdit();
             ((System.ComponentModel.ISupportInitialize)(this.panelIDMassSet)).BeginInit();
             this.panelIDMassSet.SuspendLayout();
             this.inoTableLayoutPanel13.SuspendLayout();

@@ -1,4 +1,5 @@
 using DevExpress.XtraEditors;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {
@@ -49,18 +50,18 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.panelIDidentifyFinish = new Braneza.DralaRaLab.UI.View.InoGroupControl();
-            this.inoTableLayoutPanel16 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-            this.labelPage8Tips = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelIDCurIdentify = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelControl8 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelControl10 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelControl9 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelControl11 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelIDCurToolNum = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.txtIDResultMass = new Braneza.DralaRaLab.UI.View.InoTextEdit();
-            this.btnPage8GoBack = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.btnIDidentifyApply = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.panelIDidentifyFinish = new SyvaTia.Business.InoGroupControl();
+            this.inoTableLayoutPanel16 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.labelPage8Tips = new SyvaTia.Business.InoLabelControl();
+            this.labelIDCurIdentify = new SyvaTia.Business.InoLabelControl();
+            this.labelControl8 = new SyvaTia.Business.InoLabelControl();
+            this.labelControl10 = new SyvaTia.Business.InoLabelControl();
+            this.labelControl9 = new SyvaTia.Business.InoLabelControl();
+            this.labelControl11 = new SyvaTia.Business.InoLabelControl();
+            this.labelIDCurToolNum = new SyvaTia.Business.InoLabelControl();
+            this.txtIDResultMass = new SyvaTia.Business.InoTextEdit();
+            this.btnPage8GoBack = new SyvaTia.Business.InoSimpleButton();
+            this.btnIDidentifyApply = new SyvaTia.Business.InoSimpleButton();
             this.IDResult = new Braneza.DralaRaLab.UI.View.LoadEdit();
             ((System.ComponentModel.ISupportInitialize)(this.panelIDidentifyFinish)).BeginInit();
             this.panelIDidentifyFinish.SuspendLayout();

@@ -1,4 +1,5 @@
 using DevExpress.XtraEditors;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {
@@ -32,11 +33,11 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.panelIDidentifyOngoing = new Braneza.DralaRaLab.UI.View.InoGroupControl();
-            this.inoTableLayoutPanel15 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-            this.btnIDidentifyEnd = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.labelPage7Tips = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.inoLabelControl2 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.panelIDidentifyOngoing = new SyvaTia.Business.InoGroupControl();
+            this.inoTableLayoutPanel15 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.btnIDidentifyEnd = new SyvaTia.Business.InoSimpleButton();
+            this.labelPage7Tips = new SyvaTia.Business.InoLabelControl();
+            this.inoLabelControl2 = new SyvaTia.Business.InoLabelControl();
             ((System.ComponentModel.ISupportInitialize)(this.panelIDidentifyOngoing)).BeginInit();
             this.panelIDidentifyOngoing.SuspendLayout();
             this.inoTableLayoutPanel15.SuspendLayout();

@@ -1,3 +1,4 @@
+using SyvaTia.Business;
 namespace Braneza.DralaRaLab.UI.View
 {
     partial class IDidentifyView
@@ -28,17 +29,17 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.panelIDidentify = new Braneza.DralaRaLab.UI.View.InoGroupControl();
-            this.inoTableLayoutPanel14 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-            this.btnIDidentifyStart = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.labelIDidentifyTrajectory = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelPage6P1 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelPage6Tips = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.btnIDGotoP1 = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.panelIDidentify = new SyvaTia.Business.InoGroupControl();
+            this.inoTableLayoutPanel14 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.btnIDidentifyStart = new SyvaTia.Business.InoSimpleButton();
+            this.labelIDidentifyTrajectory = new SyvaTia.Business.InoLabelControl();
+            this.labelPage6P1 = new SyvaTia.Business.InoLabelControl();
+            this.labelPage6Tips = new SyvaTia.Business.InoLabelControl();
+            this.btnIDGotoP1 = new SyvaTia.Business.InoSimpleButton();
             this.JPosPage6P1 = new Braneza.DralaRaLab.UI.View.JPosBodyLabelTwoRows();
-            this.labelPage6P2 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelPage6P2 = new SyvaTia.Business.InoLabelControl();
             this.JPosPage6P2 = new Braneza.DralaRaLab.UI.View.JPosBodyLabelTwoRows();
-            this.btnIDGotoP2 = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.btnIDGotoP2 = new SyvaTia.Business.InoSimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.panelIDidentify)).BeginInit();
             this.panelIDidentify.SuspendLayout();
             this.inoTableLayoutPanel14.SuspendLayout();

@@ -5,6 +5,7 @@ using Braneza.DralaRaLab.UI.View.Properties;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {
@@ -86,10 +87,10 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.labelControl1 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.btnConfirm = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.textEditIRCBName = new Braneza.DralaRaLab.UI.View.InoTextEdit();
-            this.evbevioTableLayoutPanel1 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.labelControl1 = new SyvaTia.Business.InoLabelControl();
+            this.btnConfirm = new SyvaTia.Business.InoSimpleButton();
+            this.textEditIRCBName = new SyvaTia.Business.InoTextEdit();
+            this.evbevioTableLayoutPanel1 = new SyvaTia.Business.InoTableLayoutPanel();
             ((System.ComponentModel.ISupportInitialize)(this.textEditIRCBName.Properties)).BeginInit();
             this.evbevioTableLayoutPanel1.SuspendLayout();
             this.SuspendLayout();

@@ -1,6 +1,7 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {
@@ -35,13 +36,13 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.btnReset = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.btnReset = new SyvaTia.Business.InoSimpleButton();
             this.gridControlIndAxisReset = new Braneza.DralaRaLab.UI.View.RenroRix();
             this.gridViewIndAxisReset = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.btnViewRefresh = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.btnIndAxisResetAll = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.btnEnableState = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.inoTableLayoutPanel1 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.btnViewRefresh = new SyvaTia.Business.InoSimpleButton();
+            this.btnIndAxisResetAll = new SyvaTia.Business.InoSimpleButton();
+            this.btnEnableState = new SyvaTia.Business.InoSimpleButton();
+            this.inoTableLayoutPanel1 = new SyvaTia.Business.InoTableLayoutPanel();
             ((System.ComponentModel.ISupportInitialize)(this.gridControlIndAxisReset)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridViewIndAxisReset)).BeginInit();
             this.inoTableLayoutPanel1.SuspendLayout();

@@ -4,6 +4,7 @@ using MelraLia;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {

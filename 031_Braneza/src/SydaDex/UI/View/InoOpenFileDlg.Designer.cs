@@ -1,3 +1,4 @@
+using SyvaTia.Business;
 namespace Braneza.DralaRaLab.UI.View
 {
     partial class InoOpenFileDlg
@@ -43,7 +44,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.btnCancel = new DevExpress.XtraEditors.SimpleButton();
             this.btnOpen = new DevExpress.XtraEditors.SimpleButton();
             this.fileManagerView = new Braneza.DralaRaLab.UI.View.FileManagerView();
-            this.panelBottom = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.panelBottom = new SyvaTia.Business.InoTableLayoutPanel();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit.Properties)).BeginInit();
             this.panelBottom.SuspendLayout();
             this.SuspendLayout();

@@ -8,6 +8,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {
@@ -361,7 +362,7 @@ namespace Braneza.DralaRaLab.UI.View
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(InoSaveFileDlg));
-            panelBottom = new DralaRaLab.UI.View.InoTableLayoutPanel();
+            panelBottom = new SyvaTia.Business.InoTableLayoutPanel();
             fileManagerView = new DralaRaLab.UI.View.FileManagerView();
             labelFileName = new System.Windows.Forms.TextBox();
             btnCancel = new DevExpress.XtraEditors.SimpleButton();

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {

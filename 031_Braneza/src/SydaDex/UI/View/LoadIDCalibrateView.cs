@@ -10,6 +10,7 @@ using Braneza.DralaRaLab.BLL.Common;
 using Braneza.DralaRaLab.BLL.EventArgs;
 using Braneza.DralaRaLab.DTO.Core;
 using DralaRa.Model.Enum;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {
@@ -64,19 +65,19 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.groupIDTrajectorySet = new Braneza.DralaRaLab.UI.View.InoGroupControl();
-            this.tableLayoutPanel7 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-            this.labelPage2Tips = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelPage2P1 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.btnIDCalibStart = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.groupIDTrajectorySet = new SyvaTia.Business.InoGroupControl();
+            this.tableLayoutPanel7 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.labelPage2Tips = new SyvaTia.Business.InoLabelControl();
+            this.labelPage2P1 = new SyvaTia.Business.InoLabelControl();
+            this.btnIDCalibStart = new SyvaTia.Business.InoSimpleButton();
             this.txtP2 = new Braneza.DralaRaLab.UI.View.J1J6Edit();
-            this.labelPage2P2 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.btnGetCurJP2 = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.btnIDGoToCalibP2 = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.btnGetCurJP1 = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.btnPage2GoBack = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.labelPage2P2 = new SyvaTia.Business.InoLabelControl();
+            this.btnGetCurJP2 = new SyvaTia.Business.InoSimpleButton();
+            this.btnIDGoToCalibP2 = new SyvaTia.Business.InoSimpleButton();
+            this.btnGetCurJP1 = new SyvaTia.Business.InoSimpleButton();
+            this.btnPage2GoBack = new SyvaTia.Business.InoSimpleButton();
             this.txtP1 = new Braneza.DralaRaLab.UI.View.J1J6Edit();
-            this.btnIDGoToCalibP1 = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.btnIDGoToCalibP1 = new SyvaTia.Business.InoSimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.groupIDTrajectorySet)).BeginInit();
             this.groupIDTrajectorySet.SuspendLayout();
             this.tableLayoutPanel7.SuspendLayout();

@@ -2,6 +2,7 @@ using DevExpress.XtraEditors;
 using Braneza.DralaRaLab.UI.Presenter;
 using System.Drawing;
 using System.Windows.Forms;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {

@@ -1,3 +1,4 @@
+using SyvaTia.Business;
 namespace Braneza.DralaRaLab.UI.View
 {
     partial class LoadIDidentifyV4R24C3View
@@ -28,31 +29,31 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.inoTableLayoutPanel1 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-            this.inoLabelSpeedTips = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelPage6Tips = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.inoBtnUseLastValue = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.inoBtnUseRecommendValue = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.groupIDidentify = new Braneza.DralaRaLab.UI.View.InoGroupControl();
-            this.tableLayoutPanel12 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-            this.labelPage6EndC3 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.inoLabelControl4 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.inoLabelTraj2 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.inoLabelControl2 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelPage6StartC3 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelIDidentifyTrajectory = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.inoLabelTraj1 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.inoLabelTraj3 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.inoTableLayoutPanel1 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.inoLabelSpeedTips = new SyvaTia.Business.InoLabelControl();
+            this.labelPage6Tips = new SyvaTia.Business.InoLabelControl();
+            this.inoBtnUseLastValue = new SyvaTia.Business.InoSimpleButton();
+            this.inoBtnUseRecommendValue = new SyvaTia.Business.InoSimpleButton();
+            this.groupIDidentify = new SyvaTia.Business.InoGroupControl();
+            this.tableLayoutPanel12 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.labelPage6EndC3 = new SyvaTia.Business.InoLabelControl();
+            this.inoLabelControl4 = new SyvaTia.Business.InoLabelControl();
+            this.inoLabelTraj2 = new SyvaTia.Business.InoLabelControl();
+            this.inoLabelControl2 = new SyvaTia.Business.InoLabelControl();
+            this.labelPage6StartC3 = new SyvaTia.Business.InoLabelControl();
+            this.labelIDidentifyTrajectory = new SyvaTia.Business.InoLabelControl();
+            this.inoLabelTraj1 = new SyvaTia.Business.InoLabelControl();
+            this.inoLabelTraj3 = new SyvaTia.Business.InoLabelControl();
             this.j1J6EditEndC3 = new Braneza.DralaRaLab.UI.View.J1J6Edit();
             this.j1J6EditStartC3 = new Braneza.DralaRaLab.UI.View.J1J6Edit();
-            this.inoLabelTraj23Speed = new Braneza.DralaRaLab.UI.View.InoCheckBox();
-            this.inoEditTraj23Speed = new Braneza.DralaRaLab.UI.View.InoTextEdit();
-            this.inoBtnGetCurC3 = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.inoBtnLastTraj = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.inoBtnNextTraj = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.btnIDGotoStartC3 = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.btnIDGotoEndC3 = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.btnIDidentifyStartC3 = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.inoLabelTraj23Speed = new SyvaTia.Business.InoCheckBox();
+            this.inoEditTraj23Speed = new SyvaTia.Business.InoTextEdit();
+            this.inoBtnGetCurC3 = new SyvaTia.Business.InoSimpleButton();
+            this.inoBtnLastTraj = new SyvaTia.Business.InoSimpleButton();
+            this.inoBtnNextTraj = new SyvaTia.Business.InoSimpleButton();
+            this.btnIDGotoStartC3 = new SyvaTia.Business.InoSimpleButton();
+            this.btnIDGotoEndC3 = new SyvaTia.Business.InoSimpleButton();
+            this.btnIDidentifyStartC3 = new SyvaTia.Business.InoSimpleButton();
             this.inoTableLayoutPanel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.groupIDidentify)).BeginInit();
             this.groupIDidentify.SuspendLayout();

@@ -1,3 +1,4 @@
+using SyvaTia.Business;
 namespace Braneza.DralaRaLab.UI.View
 {
     public class LoadIDidentifyView : DevExpress.XtraEditors.XtraUserControl
@@ -33,17 +34,17 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.groupIDidentify = new Braneza.DralaRaLab.UI.View.InoGroupControl();
-            this.tableLayoutPanel12 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-            this.labelPage6Tips = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.groupIDidentify = new SyvaTia.Business.InoGroupControl();
+            this.tableLayoutPanel12 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.labelPage6Tips = new SyvaTia.Business.InoLabelControl();
             this.JposPage6P1 = new JPosBodyLabelTwoRows();
-            this.labelIDidentifyTrajectory = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelPage6P1 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelPage6P2 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelIDidentifyTrajectory = new SyvaTia.Business.InoLabelControl();
+            this.labelPage6P1 = new SyvaTia.Business.InoLabelControl();
+            this.labelPage6P2 = new SyvaTia.Business.InoLabelControl();
             this.JposPage6P2 = new JPosBodyLabelTwoRows();
-            this.btnIDGotoP1 = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.btnIDGotoP2 = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.btnIDidentifyStart = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.btnIDGotoP1 = new SyvaTia.Business.InoSimpleButton();
+            this.btnIDGotoP2 = new SyvaTia.Business.InoSimpleButton();
+            this.btnIDidentifyStart = new SyvaTia.Business.InoSimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.groupIDidentify)).BeginInit();
             this.groupIDidentify.SuspendLayout();
             this.tableLayoutPanel12.SuspendLayout();

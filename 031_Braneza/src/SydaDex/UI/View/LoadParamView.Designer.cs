@@ -1,4 +1,5 @@
 using DevExpress.XtraGrid.Views.BandedGrid;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {

@@ -1,3 +1,4 @@
+using SyvaTia.Business;
 namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
@@ -34,15 +35,15 @@ namespace Braneza.DralaRaLab.UI.View
 
         public System.Windows.Forms.Panel panel1;
         public System.Windows.Forms.Panel panelLoadIdtifyMain;
-        public Braneza.DralaRaLab.UI.View.InoGroupControl groupIdentifyStep;
-        public Braneza.DralaRaLab.UI.View.InoTableLayoutPanel tableLayoutPanel5;
-        public Braneza.DralaRaLab.UI.View.InoSimpleButton btnNextStep;
-        public Braneza.DralaRaLab.UI.View.InoLabelControl labelIDCalibStep;
-        public Braneza.DralaRaLab.UI.View.InoSimpleButton btnPrevStep;
-        public Braneza.DralaRaLab.UI.View.InoLabelControl labelIDMassSetStep;
-        public Braneza.DralaRaLab.UI.View.InoLabelControl labelIDidentifyStep;
-        public Braneza.DralaRaLab.UI.View.InoLabelControl labelIDLine2;
-        public Braneza.DralaRaLab.UI.View.InoLabelControl labelIDLine1;
+        public SyvaTia.Business.InoGroupControl groupIdentifyStep;
+        public SyvaTia.Business.InoTableLayoutPanel tableLayoutPanel5;
+        public SyvaTia.Business.InoSimpleButton btnNextStep;
+        public SyvaTia.Business.InoLabelControl labelIDCalibStep;
+        public SyvaTia.Business.InoSimpleButton btnPrevStep;
+        public SyvaTia.Business.InoLabelControl labelIDMassSetStep;
+        public SyvaTia.Business.InoLabelControl labelIDidentifyStep;
+        public SyvaTia.Business.InoLabelControl labelIDLine2;
+        public SyvaTia.Business.InoLabelControl labelIDLine1;
         public InoSimpleButton btnIDExit;
 
         /// <summary> 
@@ -53,16 +54,16 @@ namespace Braneza.DralaRaLab.UI.View
         {
             this.panel1 = new System.Windows.Forms.Panel();
             this.panelLoadIdtifyMain = new System.Windows.Forms.Panel();
-            this.groupIdentifyStep = new Braneza.DralaRaLab.UI.View.InoGroupControl();
-            this.tableLayoutPanel5 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-            this.btnNextStep = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.labelIDCalibStep = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.btnPrevStep = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.labelIDMassSetStep = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelIDidentifyStep = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelIDLine2 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelIDLine1 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.btnIDExit = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.groupIdentifyStep = new SyvaTia.Business.InoGroupControl();
+            this.tableLayoutPanel5 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.btnNextStep = new SyvaTia.Business.InoSimpleButton();
+            this.labelIDCalibStep = new SyvaTia.Business.InoLabelControl();
+            this.btnPrevStep = new SyvaTia.Business.InoSimpleButton();
+            this.labelIDMassSetStep = new SyvaTia.Business.InoLabelControl();
+            this.labelIDidentifyStep = new SyvaTia.Business.InoLabelControl();
+            this.labelIDLine2 = new SyvaTia.Business.InoLabelControl();
+            this.labelIDLine1 = new SyvaTia.Business.InoLabelControl();
+            this.btnIDExit = new SyvaTia.Business.InoSimpleButton();
             this.panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.groupIdentifyStep)).BeginInit();
             this.groupIdentifyStep.SuspendLayout();

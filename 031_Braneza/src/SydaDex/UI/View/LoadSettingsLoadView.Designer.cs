@@ -1,5 +1,6 @@
 using DevExpress.XtraEditors;
 using Braneza.DralaRaLab.BLL.Common;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {
@@ -43,22 +44,22 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.panelLoad = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-            this.flowLayoutPanel1 = new Braneza.DralaRaLab.UI.View.InoFlowLayoutPanel();
-            this.labelTool = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.combLoad = new Braneza.DralaRaLab.UI.View.InoComboBoxEdit();
-            this.txtDescription = new Braneza.DralaRaLab.UI.View.InoTextEdit();
-            this.btnClear = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.groupTLoad = new Braneza.DralaRaLab.UI.View.InoGroupControl();
-            this.tableLayoutPanel1 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-            this.labelTLoadCog = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelTLoadOrient = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelTLoadInertia = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelTLoadMass = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.picLoad = new Braneza.DralaRaLab.UI.View.InoPictureEdit();
-            this.txtTLoadMass = new Braneza.DralaRaLab.UI.View.InoTextEdit();
-            this.btnIdentifyFuntion = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.inoLabelControl1 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.panelLoad = new SyvaTia.Business.InoTableLayoutPanel();
+            this.flowLayoutPanel1 = new SyvaTia.Business.InoFlowLayoutPanel();
+            this.labelTool = new SyvaTia.Business.InoLabelControl();
+            this.combLoad = new SyvaTia.Business.InoComboBoxEdit();
+            this.txtDescription = new SyvaTia.Business.InoTextEdit();
+            this.btnClear = new SyvaTia.Business.InoSimpleButton();
+            this.groupTLoad = new SyvaTia.Business.InoGroupControl();
+            this.tableLayoutPanel1 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.labelTLoadCog = new SyvaTia.Business.InoLabelControl();
+            this.labelTLoadOrient = new SyvaTia.Business.InoLabelControl();
+            this.labelTLoadInertia = new SyvaTia.Business.InoLabelControl();
+            this.labelTLoadMass = new SyvaTia.Business.InoLabelControl();
+            this.picLoad = new SyvaTia.Business.InoPictureEdit();
+            this.txtTLoadMass = new SyvaTia.Business.InoTextEdit();
+            this.btnIdentifyFuntion = new SyvaTia.Business.InoSimpleButton();
+            this.inoLabelControl1 = new SyvaTia.Business.InoLabelControl();
             this.loadEdit = new Braneza.DralaRaLab.UI.View.LoadEdit();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
             this.panelLoad.SuspendLayout();

@@ -1,4 +1,5 @@
 using Braneza.DralaRaLab.BLL.UI;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {

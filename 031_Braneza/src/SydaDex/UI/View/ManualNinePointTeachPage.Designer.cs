@@ -1,3 +1,4 @@
+using SyvaTia.Business;
 namespace Braneza.DralaRaLab.UI.View
 {
     partial class ManualNinePointTeachPage
@@ -28,37 +29,37 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.editCoord6 = new Braneza.DralaRaLab.UI.View.InoTextEdit();
-            this.labelControl2 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.editCoord5 = new Braneza.DralaRaLab.UI.View.InoTextEdit();
-            this.editCoord1 = new Braneza.DralaRaLab.UI.View.InoTextEdit();
-            this.editCoord3 = new Braneza.DralaRaLab.UI.View.InoTextEdit();
-            this.editCoord4 = new Braneza.DralaRaLab.UI.View.InoTextEdit();
-            this.editCoord2 = new Braneza.DralaRaLab.UI.View.InoTextEdit();
-            this.labelControl1 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.editCoordCamaraY = new Braneza.DralaRaLab.UI.View.InoTextEdit();
-            this.labelControl3 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.editCoordCamaraX = new Braneza.DralaRaLab.UI.View.InoTextEdit();
-            this.checkEditGetCamaraCoord = new Braneza.DralaRaLab.UI.View.InoCheckEdit();
-            this.btnGetPresentPoint = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.pictureCoord9 = new Braneza.DralaRaLab.UI.View.InoPictureEdit();
-            this.pictureCoord8 = new Braneza.DralaRaLab.UI.View.InoPictureEdit();
-            this.pictureCoord7 = new Braneza.DralaRaLab.UI.View.InoPictureEdit();
-            this.pictureCoord4 = new Braneza.DralaRaLab.UI.View.InoPictureEdit();
-            this.pictureCoord5 = new Braneza.DralaRaLab.UI.View.InoPictureEdit();
-            this.pictureCoord6 = new Braneza.DralaRaLab.UI.View.InoPictureEdit();
-            this.pictureCoord3 = new Braneza.DralaRaLab.UI.View.InoPictureEdit();
-            this.pictureCoord2 = new Braneza.DralaRaLab.UI.View.InoPictureEdit();
-            this.pictureCoord1 = new Braneza.DralaRaLab.UI.View.InoPictureEdit();
-            this.tableLayoutPanelRight = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-            this.tableLayoutPanelLeft = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-            this.labelControl6 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelControl8 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelControl7 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelControl4 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelControl5 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelControlJ1 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.flowLayoutPanel = new Braneza.DralaRaLab.UI.View.InoFlowLayoutPanel();
+            this.editCoord6 = new SyvaTia.Business.InoTextEdit();
+            this.labelControl2 = new SyvaTia.Business.InoLabelControl();
+            this.editCoord5 = new SyvaTia.Business.InoTextEdit();
+            this.editCoord1 = new SyvaTia.Business.InoTextEdit();
+            this.editCoord3 = new SyvaTia.Business.InoTextEdit();
+            this.editCoord4 = new SyvaTia.Business.InoTextEdit();
+            this.editCoord2 = new SyvaTia.Business.InoTextEdit();
+            this.labelControl1 = new SyvaTia.Business.InoLabelControl();
+            this.editCoordCamaraY = new SyvaTia.Business.InoTextEdit();
+            this.labelControl3 = new SyvaTia.Business.InoLabelControl();
+            this.editCoordCamaraX = new SyvaTia.Business.InoTextEdit();
+            this.checkEditGetCamaraCoord = new SyvaTia.Business.InoCheckEdit();
+            this.btnGetPresentPoint = new SyvaTia.Business.InoSimpleButton();
+            this.pictureCoord9 = new SyvaTia.Business.InoPictureEdit();
+            this.pictureCoord8 = new SyvaTia.Business.InoPictureEdit();
+            this.pictureCoord7 = new SyvaTia.Business.InoPictureEdit();
+            this.pictureCoord4 = new SyvaTia.Business.InoPictureEdit();
+            this.pictureCoord5 = new SyvaTia.Business.InoPictureEdit();
+            this.pictureCoord6 = new SyvaTia.Business.InoPictureEdit();
+            this.pictureCoord3 = new SyvaTia.Business.InoPictureEdit();
+            this.pictureCoord2 = new SyvaTia.Business.InoPictureEdit();
+            this.pictureCoord1 = new SyvaTia.Business.InoPictureEdit();
+            this.tableLayoutPanelRight = new SyvaTia.Business.InoTableLayoutPanel();
+            this.tableLayoutPanelLeft = new SyvaTia.Business.InoTableLayoutPanel();
+            this.labelControl6 = new SyvaTia.Business.InoLabelControl();
+            this.labelControl8 = new SyvaTia.Business.InoLabelControl();
+            this.labelControl7 = new SyvaTia.Business.InoLabelControl();
+            this.labelControl4 = new SyvaTia.Business.InoLabelControl();
+            this.labelControl5 = new SyvaTia.Business.InoLabelControl();
+            this.labelControlJ1 = new SyvaTia.Business.InoLabelControl();
+            this.flowLayoutPanel = new SyvaTia.Business.InoFlowLayoutPanel();
             ((System.ComponentModel.ISupportInitialize)(this.editCoord6.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.editCoord5.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.editCoord1.Properties)).BeginInit();

@@ -14,6 +14,7 @@ using Braneza.DralaRaLab.BLL.Common;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.BLL.ICore;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {

@@ -12,6 +12,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DralaRa.Core;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.DTO.Core;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {

@@ -1,3 +1,4 @@
+using SyvaTia.Business;
 namespace Braneza.DralaRaLab.UI.View
 {
     partial class NwCfgView
@@ -28,16 +29,16 @@ namespace Braneza.DralaRaLab.UI.View
         private void InitializeComponent()
         {
             this.panelControlBottom = new DevExpress.XtraEditors.PanelControl();
-            this.inoTableLayoutPanel2 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-            this.labelControlMessage = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.inoTableLayoutPanel2 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.labelControlMessage = new SyvaTia.Business.InoLabelControl();
             this.textMessage = new System.Windows.Forms.RichTextBox();
-            this.importFileBtn = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.exportFileBtn = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.xtraTabControlNetwork = new Braneza.DralaRaLab.UI.View.InoXtraTabControl();
+            this.importFileBtn = new SyvaTia.Business.InoSimpleButton();
+            this.exportFileBtn = new SyvaTia.Business.InoSimpleButton();
+            this.xtraTabControlNetwork = new SyvaTia.Business.InoXtraTabControl();
             this.xtraTabPageNetworkCfg = new DevExpress.XtraTab.XtraTabPage();
             this.networkConfigForm1 = new Braneza.DralaRaLab.UI.View.NetworkConfigForm();
             this.netWorkDeviceTreeWnd1 = new Braneza.DralaRaLab.UI.View.NetWorkDeviceTreeWnd();
-            this.inoTableLayoutPanel1 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.inoTableLayoutPanel1 = new SyvaTia.Business.InoTableLayoutPanel();
             this.treeList = new Braneza.DralaRaLab.UI.View.InoTreeList();
             ((System.ComponentModel.ISupportInitialize)(this.panelControlBottom)).BeginInit();
             this.panelControlBottom.SuspendLayout();

@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {
@@ -92,10 +93,10 @@ namespace Braneza.DralaRaLab.UI.View
 
         private void InitializeComponent()
         {
-            this.delBtn = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.addBtn = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.sortBtn = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.inoTableLayoutPanel1 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.delBtn = new SyvaTia.Business.InoSimpleButton();
+            this.addBtn = new SyvaTia.Business.InoSimpleButton();
+            this.sortBtn = new SyvaTia.Business.InoSimpleButton();
+            this.inoTableLayoutPanel1 = new SyvaTia.Business.InoTableLayoutPanel();
             this.inoTableLayoutPanel1.SuspendLayout();
             this.SuspendLayout();
             this.delBtn.Anchor = System.Windows.Forms.AnchorStyles.Left;

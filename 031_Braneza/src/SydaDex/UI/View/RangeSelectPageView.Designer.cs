@@ -1,3 +1,4 @@
+using SyvaTia.Business;
 namespace Braneza.DralaRaLab.UI.View
 {
     partial class RangeSelectPageView
@@ -31,25 +32,25 @@ namespace Braneza.DralaRaLab.UI.View
             this.components = new System.ComponentModel.Container();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.panel1 = new System.Windows.Forms.Panel();
-            this.inoTableLayoutPanel_Whole = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-            this.labelControl1 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.inoTableLayoutPanel_Whole = new SyvaTia.Business.InoTableLayoutPanel();
+            this.labelControl1 = new SyvaTia.Business.InoLabelControl();
             this.panel2 = new System.Windows.Forms.Panel();
-            this.inoTableLayoutPanel_Rc = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-            this.labelControl2 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.inoTableLayoutPanel_Rc = new SyvaTia.Business.InoTableLayoutPanel();
+            this.labelControl2 = new SyvaTia.Business.InoLabelControl();
             this.panel3 = new System.Windows.Forms.Panel();
-            this.inoTableLayoutPanel_Servo = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-            this.labelControl3 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.inoTableLayoutPanel_Servo = new SyvaTia.Business.InoTableLayoutPanel();
+            this.labelControl3 = new SyvaTia.Business.InoLabelControl();
             this.panel4 = new System.Windows.Forms.Panel();
-            this.inoTableLayoutPanel_VerPack = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-            this.labelControl4 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.inoTableLayoutPanel5 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-            this.inoLabelControl3 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.inoTableLayoutPanel_SafeHardware = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-            this.inoLabelControl_SafeHardware = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.inoTableLayoutPanel_VerPack = new SyvaTia.Business.InoTableLayoutPanel();
+            this.labelControl4 = new SyvaTia.Business.InoLabelControl();
+            this.inoTableLayoutPanel5 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.inoLabelControl3 = new SyvaTia.Business.InoLabelControl();
+            this.inoTableLayoutPanel_SafeHardware = new SyvaTia.Business.InoTableLayoutPanel();
+            this.inoLabelControl_SafeHardware = new SyvaTia.Business.InoLabelControl();
             this.panel5 = new System.Windows.Forms.Panel();
-            this.inoLabelControl1 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.inoTableLayoutPanel1_FPGA = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-            this.inoLabelControl2_FPGA = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.inoLabelControl1 = new SyvaTia.Business.InoLabelControl();
+            this.inoTableLayoutPanel1_FPGA = new SyvaTia.Business.InoTableLayoutPanel();
+            this.inoLabelControl2_FPGA = new SyvaTia.Business.InoLabelControl();
             this.panel1.SuspendLayout();
             this.inoTableLayoutPanel_Whole.SuspendLayout();
             this.panel2.SuspendLayout();

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using Braneza.DralaRaLab.BLL.Update;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {

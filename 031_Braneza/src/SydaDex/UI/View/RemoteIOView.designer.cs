@@ -13,6 +13,7 @@ using Braneza.DralaRaLab.UI.Presenter;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using SyvaTia.Business;
 namespace Braneza.DralaRaLab.UI.View
 {
     public class RemoteIOView : XtraUserControl, IRemoteIOView, IComSystemDiagnoseView, IView
@@ -180,8 +181,8 @@ namespace Braneza.DralaRaLab.UI.View
         {
             this.gridControlIO = new DralaRaLab.UI.View.RenroRix();
             this.gridViewIO = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.comboBoxFile = new DralaRaLab.UI.View.InoComboBoxEdit();
-            this.inoTableLayoutPanel1 = new DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.comboBoxFile = new SyvaTia.Business.InoComboBoxEdit();
+            this.inoTableLayoutPanel1 = new SyvaTia.Business.InoTableLayoutPanel();
             ((System.ComponentModel.ISupportInitialize)(this.gridControlIO)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridViewIO)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.comboBoxFile.Properties)).BeginInit();

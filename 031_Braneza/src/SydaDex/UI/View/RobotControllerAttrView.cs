@@ -10,6 +10,7 @@ using System.ComponentModel;
 using System.Threading;
 using Braneza.DralaRaLab.BLL.Config.ATPFromXML;
 using Braneza.DralaRaLab.BLL.Core;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {

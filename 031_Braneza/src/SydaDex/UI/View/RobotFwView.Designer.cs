@@ -2,6 +2,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {

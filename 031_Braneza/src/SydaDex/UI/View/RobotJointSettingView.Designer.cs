@@ -8,6 +8,7 @@ using Braneza.DralaRaLab.BLL.ControllerManager;
 using DevExpress.Utils.MVVM;
 using System.Linq;
 using System.Drawing;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {
@@ -261,17 +262,17 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.inoTableLayoutPanel1 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-            this.groupControl = new Braneza.DralaRaLab.UI.View.InoGroupControl();
-            this.inoTableLayoutPanel2 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-            this.radioSixAxis = new Braneza.DralaRaLab.UI.View.InoRadioButton();
-            this.radioFourthAxis = new Braneza.DralaRaLab.UI.View.InoRadioButton();
-            this.labelControlTip = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelStateTip = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelRobotName = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.btnSwitch = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.labelControl1 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelCurent = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.inoTableLayoutPanel1 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.groupControl = new SyvaTia.Business.InoGroupControl();
+            this.inoTableLayoutPanel2 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.radioSixAxis = new SyvaTia.Business.InoRadioButton();
+            this.radioFourthAxis = new SyvaTia.Business.InoRadioButton();
+            this.labelControlTip = new SyvaTia.Business.InoLabelControl();
+            this.labelStateTip = new SyvaTia.Business.InoLabelControl();
+            this.labelRobotName = new SyvaTia.Business.InoLabelControl();
+            this.btnSwitch = new SyvaTia.Business.InoSimpleButton();
+            this.labelControl1 = new SyvaTia.Business.InoLabelControl();
+            this.labelCurent = new SyvaTia.Business.InoLabelControl();
             this.inoTableLayoutPanel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.groupControl)).BeginInit();
             this.groupControl.SuspendLayout();
@@ -465,8 +466,8 @@ namespace Braneza.DralaRaLab.UI.View
         private InoLabelControl labelStateTip;
         private InoLabelControl labelControlTip;
         private InoLabelControl labelRobotName;
-        private Braneza.DralaRaLab.UI.View.InoTableLayoutPanel inoTableLayoutPanel2;
-        private Braneza.DralaRaLab.UI.View.InoTableLayoutPanel inoTableLayoutPanel1;
+        private SyvaTia.Business.InoTableLayoutPanel inoTableLayoutPanel2;
+        private SyvaTia.Business.InoTableLayoutPanel inoTableLayoutPanel1;
         #endregion
     }
 }

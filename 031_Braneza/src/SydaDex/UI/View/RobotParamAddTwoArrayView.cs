@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Braneza.DralaRaLab.DTO.Core;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {
@@ -131,20 +132,20 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.inoTableLayoutPanel1 = new Braneza.DralaRaLab.UI.InoTableLayoutPanel();
-            this.textValue = new Braneza.DralaRaLab.UI.InoTextEdit();
-            this.textMaxValue = new Braneza.DralaRaLab.UI.InoTextEdit();
-            this.labelValue = new Braneza.DralaRaLab.UI.InoLabelControl();
-            this.labelMinValue = new Braneza.DralaRaLab.UI.InoLabelControl();
-            this.labelMaxValue = new Braneza.DralaRaLab.UI.InoLabelControl();
-            this.textMinValue = new Braneza.DralaRaLab.UI.InoTextEdit();
-            this.groupBoxValue = new Braneza.DralaRaLab.UI.InoGroupControl();
-            this.inoTableLayoutPanel2 = new Braneza.DralaRaLab.UI.InoTableLayoutPanel();
-            this.groupBox1 = new Braneza.DralaRaLab.UI.InoGroupControl();
-            this.labelRow = new Braneza.DralaRaLab.UI.InoLabelControl();
-            this.textRow = new Braneza.DralaRaLab.UI.InoTextEdit();
-            this.textColumn = new Braneza.DralaRaLab.UI.InoTextEdit();
-            this.labelColumn = new Braneza.DralaRaLab.UI.InoLabelControl();
+            this.inoTableLayoutPanel1 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.textValue = new SyvaTia.Business.InoTextEdit();
+            this.textMaxValue = new SyvaTia.Business.InoTextEdit();
+            this.labelValue = new SyvaTia.Business.InoLabelControl();
+            this.labelMinValue = new SyvaTia.Business.InoLabelControl();
+            this.labelMaxValue = new SyvaTia.Business.InoLabelControl();
+            this.textMinValue = new SyvaTia.Business.InoTextEdit();
+            this.groupBoxValue = new SyvaTia.Business.InoGroupControl();
+            this.inoTableLayoutPanel2 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.groupBox1 = new SyvaTia.Business.InoGroupControl();
+            this.labelRow = new SyvaTia.Business.InoLabelControl();
+            this.textRow = new SyvaTia.Business.InoTextEdit();
+            this.textColumn = new SyvaTia.Business.InoTextEdit();
+            this.labelColumn = new SyvaTia.Business.InoLabelControl();
             this.inoTableLayoutPanel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.textValue.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.textMaxValue.Properties)).BeginInit();

@@ -6,6 +6,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
 using System;
 using DevExpress.XtraEditors.DXErrorProvider;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {

@@ -28,19 +28,19 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.panelControlTop = new Braneza.DralaRaLab.UI.InoTableLayoutPanel();
-            this.groupBoxBase = new Braneza.DralaRaLab.UI.InoGroupControl();
-            this.inoTableLayoutPanel2 = new Braneza.DralaRaLab.UI.InoTableLayoutPanel();
-            this.textDefine = new Braneza.DralaRaLab.UI.InoTextEdit();
-            this.labelName = new Braneza.DralaRaLab.UI.InoLabelControl();
-            this.labelDefine = new Braneza.DralaRaLab.UI.InoLabelControl();
-            this.textName = new Braneza.DralaRaLab.UI.InoTextEdit();
-            this.groupTypes = new Braneza.DralaRaLab.UI.InoGroupControl();
-            this.inoTableLayoutPanel1 = new Braneza.DralaRaLab.UI.InoTableLayoutPanel();
-            this.comboUpdate = new Braneza.DralaRaLab.UI.InoComboBoxEdit();
-            this.labelDataType = new Braneza.DralaRaLab.UI.InoLabelControl();
-            this.labelUpdate = new Braneza.DralaRaLab.UI.InoLabelControl();
-            this.comboDataType = new Braneza.DralaRaLab.UI.InoComboBoxEdit();
+            this.panelControlTop = new SyvaTia.Business.InoTableLayoutPanel();
+            this.groupBoxBase = new SyvaTia.Business.InoGroupControl();
+            this.inoTableLayoutPanel2 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.textDefine = new SyvaTia.Business.InoTextEdit();
+            this.labelName = new SyvaTia.Business.InoLabelControl();
+            this.labelDefine = new SyvaTia.Business.InoLabelControl();
+            this.textName = new SyvaTia.Business.InoTextEdit();
+            this.groupTypes = new SyvaTia.Business.InoGroupControl();
+            this.inoTableLayoutPanel1 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.comboUpdate = new SyvaTia.Business.InoComboBoxEdit();
+            this.labelDataType = new SyvaTia.Business.InoLabelControl();
+            this.labelUpdate = new SyvaTia.Business.InoLabelControl();
+            this.comboDataType = new SyvaTia.Business.InoComboBoxEdit();
             ((System.ComponentModel.ISupportInitialize)(this.groupBoxBase)).BeginInit();
             this.groupBoxBase.SuspendLayout();
             this.inoTableLayoutPanel2.SuspendLayout();
@@ -260,18 +260,18 @@ namespace Braneza.DralaRaLab.UI.View
 
         #endregion
 
-        private Braneza.DralaRaLab.UI.InoGroupControl groupBoxBase;
-        private Braneza.DralaRaLab.UI.InoTextEdit textDefine;
-        private Braneza.DralaRaLab.UI.InoLabelControl labelDefine;
-        private Braneza.DralaRaLab.UI.InoTextEdit textName;
-        private Braneza.DralaRaLab.UI.InoLabelControl labelName;
-        private Braneza.DralaRaLab.UI.InoComboBoxEdit comboDataType;
-        private Braneza.DralaRaLab.UI.InoLabelControl labelDataType;
-        private Braneza.DralaRaLab.UI.InoComboBoxEdit comboUpdate;
-        private Braneza.DralaRaLab.UI.InoLabelControl labelUpdate;
-        private Braneza.DralaRaLab.UI.InoGroupControl groupTypes;
-        private Braneza.DralaRaLab.UI.InoTableLayoutPanel inoTableLayoutPanel2;
-        private Braneza.DralaRaLab.UI.InoTableLayoutPanel inoTableLayoutPanel1;
-        private Braneza.DralaRaLab.UI.InoTableLayoutPanel panelControlTop;
+        private SyvaTia.Business.InoGroupControl groupBoxBase;
+        private SyvaTia.Business.InoTextEdit textDefine;
+        private SyvaTia.Business.InoLabelControl labelDefine;
+        private SyvaTia.Business.InoTextEdit textName;
+        private SyvaTia.Business.InoLabelControl labelName;
+        private SyvaTia.Business.InoComboBoxEdit comboDataType;
+        private SyvaTia.Business.InoLabelControl labelDataType;
+        private SyvaTia.Business.InoComboBoxEdit comboUpdate;
+        private SyvaTia.Business.InoLabelControl labelUpdate;
+        private SyvaTia.Business.InoGroupControl groupTypes;
+        private SyvaTia.Business.InoTableLayoutPanel inoTableLayoutPanel2;
+        private SyvaTia.Business.InoTableLayoutPanel inoTableLayoutPanel1;
+        private SyvaTia.Business.InoTableLayoutPanel panelControlTop;
     }
 }

@@ -30,15 +30,15 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.labelControl1 = new Braneza.DralaRaLab.BLL.Core.InoLabelControl();
-            this.labelControl2 = new Braneza.DralaRaLab.BLL.Core.InoLabelControl();
-            this.labelControl3 = new Braneza.DralaRaLab.BLL.Core.InoLabelControl();
-            this.labelControl4 = new Braneza.DralaRaLab.BLL.Core.InoLabelControl();
-            this.comboBox_Chn0Reverse = new Braneza.DralaRaLab.BLL.Core.InoComboBox();
-            this.comboBox_Chn1Reverse = new Braneza.DralaRaLab.BLL.Core.InoComboBox();
-            this.comboBox_SampDepth = new Braneza.DralaRaLab.BLL.Core.InoComboBox();
-            this.comboBox_SampTime = new Braneza.DralaRaLab.BLL.Core.InoComboBox();
-            this.inoTableLayoutPanel1 = new BLL.Core.InoTableLayoutPanel();
+            this.labelControl1 = new SyvaTia.Business.InoLabelControl();
+            this.labelControl2 = new SyvaTia.Business.InoLabelControl();
+            this.labelControl3 = new SyvaTia.Business.InoLabelControl();
+            this.labelControl4 = new SyvaTia.Business.InoLabelControl();
+            this.comboBox_Chn0Reverse = new SyvaTia.Business.InoComboBox();
+            this.comboBox_Chn1Reverse = new SyvaTia.Business.InoComboBox();
+            this.comboBox_SampDepth = new SyvaTia.Business.InoComboBox();
+            this.comboBox_SampTime = new SyvaTia.Business.InoComboBox();
+            this.inoTableLayoutPanel1 = new SyvaTia.Business.InoTableLayoutPanel();
             this.inoTableLayoutPanel1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -169,14 +169,14 @@ namespace Braneza.DralaRaLab.UI.View
 
         #endregion
 
-        private Braneza.DralaRaLab.BLL.Core.InoLabelControl labelControl1;
-        private Braneza.DralaRaLab.BLL.Core.InoLabelControl labelControl2;
-        private Braneza.DralaRaLab.BLL.Core.InoLabelControl labelControl3;
-        private Braneza.DralaRaLab.BLL.Core.InoLabelControl labelControl4;
-        private Braneza.DralaRaLab.BLL.Core.InoComboBox comboBox_Chn0Reverse;
-        private Braneza.DralaRaLab.BLL.Core.InoComboBox comboBox_Chn1Reverse;
-        private Braneza.DralaRaLab.BLL.Core.InoComboBox comboBox_SampDepth;
-        private Braneza.DralaRaLab.BLL.Core.InoComboBox comboBox_SampTime;
-        private Braneza.DralaRaLab.BLL.Core.InoTableLayoutPanel inoTableLayoutPanel1;
+        private SyvaTia.Business.InoLabelControl labelControl1;
+        private SyvaTia.Business.InoLabelControl labelControl2;
+        private SyvaTia.Business.InoLabelControl labelControl3;
+        private SyvaTia.Business.InoLabelControl labelControl4;
+        private SyvaTia.Business.InoComboBox comboBox_Chn0Reverse;
+        private SyvaTia.Business.InoComboBox comboBox_Chn1Reverse;
+        private SyvaTia.Business.InoComboBox comboBox_SampDepth;
+        private SyvaTia.Business.InoComboBox comboBox_SampTime;
+        private SyvaTia.Business.InoTableLayoutPanel inoTableLayoutPanel1;
     }
 }

@@ -1,3 +1,4 @@
+using SyvaTia.Business;
 namespace Braneza.DralaRaLab.UI.View
 {
     partial class SNMatchSubView
@@ -39,7 +40,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.snMatchSwitch = new DevExpress.XtraEditors.ToggleSwitch();
             this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
-            this.inoTableLayoutPanel1 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.inoTableLayoutPanel1 = new SyvaTia.Business.InoTableLayoutPanel();
             ((System.ComponentModel.ISupportInitialize)(this.ResetSnProgressBar.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.snMatchSwitch.Properties)).BeginInit();
             this.inoTableLayoutPanel1.SuspendLayout();

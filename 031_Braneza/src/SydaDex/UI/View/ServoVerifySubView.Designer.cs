@@ -1,3 +1,4 @@
+using SyvaTia.Business;
 namespace Braneza.DralaRaLab.UI.View
 {
     partial class ServoVerifySubView
@@ -31,9 +32,9 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.labelControl1 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.labelControl1 = new SyvaTia.Business.InoLabelControl();
             this.servoVerifySwitch = new DevExpress.XtraEditors.ToggleSwitch();
-            this.inoTableLayoutPanel1 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.inoTableLayoutPanel1 = new SyvaTia.Business.InoTableLayoutPanel();
             ((System.ComponentModel.ISupportInitialize)(this.servoVerifySwitch.Properties)).BeginInit();
             this.inoTableLayoutPanel1.SuspendLayout();
             this.SuspendLayout();

@@ -1,3 +1,4 @@
+using SyvaTia.Business;
 namespace Braneza.DralaRaLab.UI.View
 {
     partial class SetDebugButtonModeSubView
@@ -35,13 +36,13 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.curDebugButtonModeLabel = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelControl1 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.groupControl1 = new Braneza.DralaRaLab.UI.View.InoGroupControl();
-            this.inoTableLayoutPanel1 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-            this.ModeClickRadio = new Braneza.DralaRaLab.UI.View.InoRadioButton();
-            this.ModeHoldRadio = new Braneza.DralaRaLab.UI.View.InoRadioButton();
-            this.inoTableLayoutPanel2 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.curDebugButtonModeLabel = new SyvaTia.Business.InoLabelControl();
+            this.labelControl1 = new SyvaTia.Business.InoLabelControl();
+            this.groupControl1 = new SyvaTia.Business.InoGroupControl();
+            this.inoTableLayoutPanel1 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.ModeClickRadio = new SyvaTia.Business.InoRadioButton();
+            this.ModeHoldRadio = new SyvaTia.Business.InoRadioButton();
+            this.inoTableLayoutPanel2 = new SyvaTia.Business.InoTableLayoutPanel();
             ((System.ComponentModel.ISupportInitialize)(this.groupControl1)).BeginInit();
             this.groupControl1.SuspendLayout();
             this.inoTableLayoutPanel1.SuspendLayout();

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using DevExpress.Utils.MVVM;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {

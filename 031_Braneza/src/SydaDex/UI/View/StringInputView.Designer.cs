@@ -1,4 +1,5 @@
 using Braneza.DralaRaLab.UI.View.Base;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {

@@ -1,3 +1,4 @@
+using SyvaTia.Business;
 namespace Braneza.DralaRaLab.UI.View
 {
     public class ToolSettingsCalibrationView : DevExpress.XtraEditors.XtraUserControl
@@ -524,34 +525,34 @@ namespace Braneza.DralaRaLab.UI.View
 
         #endregion
 
-        public Braneza.DralaRaLab.UI.InoTableLayoutPanel panelCalib;
-        public Braneza.DralaRaLab.UI.InoGroupControl groupCalibResult;
-        public Braneza.DralaRaLab.UI.InoGroupControl groupCalibPoints;
-        public Braneza.DralaRaLab.UI.InoTableLayoutPanel inoTableLayoutPanel7;
-        public Braneza.DralaRaLab.UI.InoSimpleButton btnCalibPoint;
-        public Braneza.DralaRaLab.UI.InoTextEdit text_RH;
-        public Braneza.DralaRaLab.UI.InoComboBoxEdit combCalibPointMoveCmd;
-        public Braneza.DralaRaLab.UI.InoLabelControl label_RH;
-        public Braneza.DralaRaLab.UI.InoTextEdit text_MH;
-        public Braneza.DralaRaLab.UI.InoTextEdit text_LH;
-        public Braneza.DralaRaLab.UI.InoLabelControl label_MH;
-        public Braneza.DralaRaLab.UI.InoLabelControl label_LH;
-        public Braneza.DralaRaLab.UI.InoSimpleButton btnCalibPointMove;
+        public SyvaTia.Business.InoTableLayoutPanel panelCalib;
+        public SyvaTia.Business.InoGroupControl groupCalibResult;
+        public SyvaTia.Business.InoGroupControl groupCalibPoints;
+        public SyvaTia.Business.InoTableLayoutPanel inoTableLayoutPanel7;
+        public SyvaTia.Business.InoSimpleButton btnCalibPoint;
+        public SyvaTia.Business.InoTextEdit text_RH;
+        public SyvaTia.Business.InoComboBoxEdit combCalibPointMoveCmd;
+        public SyvaTia.Business.InoLabelControl label_RH;
+        public SyvaTia.Business.InoTextEdit text_MH;
+        public SyvaTia.Business.InoTextEdit text_LH;
+        public SyvaTia.Business.InoLabelControl label_MH;
+        public SyvaTia.Business.InoLabelControl label_LH;
+        public SyvaTia.Business.InoSimpleButton btnCalibPointMove;
         public Braneza.DralaRaLab.UI.RenroRix gridPoints;
         public  DevExpress.XtraGrid.Views.Grid.GridView gridViewPoints;
-        public Braneza.DralaRaLab.UI.InoLabelControl labelToolCalib;
-        public Braneza.DralaRaLab.UI.InoLabelControl labelCalibMethodDesc;
-        public Braneza.DralaRaLab.UI.InoLabelControl labelCalibMethod;
-        public Braneza.DralaRaLab.UI.InoComboBoxEdit combCalibMethod;
-        public Braneza.DralaRaLab.UI.InoLabelControl labelCalibToolDesc;
-        public Braneza.DralaRaLab.UI.InoLabelControl labelCalibTool;
-        public Braneza.DralaRaLab.UI.InoLabelControl labelCurrentToolDesc;
-        public Braneza.DralaRaLab.UI.InoLabelControl labelCurrentToolId;
-        public Braneza.DralaRaLab.UI.InoSimpleButton btnCalibCancel;
+        public SyvaTia.Business.InoLabelControl labelToolCalib;
+        public SyvaTia.Business.InoLabelControl labelCalibMethodDesc;
+        public SyvaTia.Business.InoLabelControl labelCalibMethod;
+        public SyvaTia.Business.InoComboBoxEdit combCalibMethod;
+        public SyvaTia.Business.InoLabelControl labelCalibToolDesc;
+        public SyvaTia.Business.InoLabelControl labelCalibTool;
+        public SyvaTia.Business.InoLabelControl labelCurrentToolDesc;
+        public SyvaTia.Business.InoLabelControl labelCurrentToolId;
+        public SyvaTia.Business.InoSimpleButton btnCalibCancel;
         public RPosAllLabel RPosLabel;
-        public Braneza.DralaRaLab.UI.InoTableLayoutPanel inoTableLayoutPanel8;
+        public SyvaTia.Business.InoTableLayoutPanel inoTableLayoutPanel8;
         public RPosBodyLabel RPosBodyLabel;
-        public Braneza.DralaRaLab.UI.InoSimpleButton btnCalibApply;
-        public Braneza.DralaRaLab.UI.InoSimpleButton btnCalibResultCount;
+        public SyvaTia.Business.InoSimpleButton btnCalibApply;
+        public SyvaTia.Business.InoSimpleButton btnCalibResultCount;
     }
 }

@@ -1,3 +1,4 @@
+using SyvaTia.Business;
 namespace Braneza.DralaRaLab.UI.View
 {
     partial class ToolSettingsLoadIdetifyView
@@ -28,18 +29,18 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.panelIdentifyStep = new Braneza.DralaRaLab.UI.View.InoGroupControl();
-            this.inoTableLayoutPanel4 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-            this.labelIDCalibStep = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.btnPrevStep = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.labelIDMassSetStep = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelIDidentifyStep = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.btnIDExit = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.labelIDLine2 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelIDLine1 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.btnNextStep = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.panelLoadIdetify = new Braneza.DralaRaLab.UI.View.InoPanelControl();
-            this.panelLoadIdetifySum = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.panelIdentifyStep = new SyvaTia.Business.InoGroupControl();
+            this.inoTableLayoutPanel4 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.labelIDCalibStep = new SyvaTia.Business.InoLabelControl();
+            this.btnPrevStep = new SyvaTia.Business.InoSimpleButton();
+            this.labelIDMassSetStep = new SyvaTia.Business.InoLabelControl();
+            this.labelIDidentifyStep = new SyvaTia.Business.InoLabelControl();
+            this.btnIDExit = new SyvaTia.Business.InoSimpleButton();
+            this.labelIDLine2 = new SyvaTia.Business.InoLabelControl();
+            this.labelIDLine1 = new SyvaTia.Business.InoLabelControl();
+            this.btnNextStep = new SyvaTia.Business.InoSimpleButton();
+            this.panelLoadIdetify = new SyvaTia.Business.InoPanelControl();
+            this.panelLoadIdetifySum = new SyvaTia.Business.InoTableLayoutPanel();
             ((System.ComponentModel.ISupportInitialize)(this.panelIdentifyStep)).BeginInit();
             this.panelIdentifyStep.SuspendLayout();
             this.inoTableLayoutPanel4.SuspendLayout();

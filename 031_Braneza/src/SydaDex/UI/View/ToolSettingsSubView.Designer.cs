@@ -20,6 +20,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.Utils;
 using System.Drawing;
 using MelraLia;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {

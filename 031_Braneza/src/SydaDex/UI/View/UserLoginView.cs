@@ -11,6 +11,7 @@ using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.UI.Presenter;
 using MelraLia;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {
@@ -528,38 +529,38 @@ namespace Braneza.DralaRaLab.UI.View
 
 		private void InitializeComponent()
 		{
-			this.inoTableLayoutPanel4 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+			this.inoTableLayoutPanel4 = new SyvaTia.Business.InoTableLayoutPanel();
 			this.panelControl2 = new DevExpress.XtraEditors.PanelControl();
-			this.inoTableLayoutPanel1 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-			this.btnLogout = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-			this.labelTitleLogin = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-			this.comboUserType = new Braneza.DralaRaLab.UI.View.InoComboBoxEdit();
-			this.labelPassword = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-			this.checkEditFindOldPwd = new Braneza.DralaRaLab.UI.View.InoCheckEdit();
-			this.editPassword = new Braneza.DralaRaLab.UI.View.InoTextEdit();
-			this.checkEditPwModify = new Braneza.DralaRaLab.UI.View.InoCheckEdit();
-			this.labelUserType = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-			this.btnLogin = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+			this.inoTableLayoutPanel1 = new SyvaTia.Business.InoTableLayoutPanel();
+			this.btnLogout = new SyvaTia.Business.InoSimpleButton();
+			this.labelTitleLogin = new SyvaTia.Business.InoLabelControl();
+			this.comboUserType = new SyvaTia.Business.InoComboBoxEdit();
+			this.labelPassword = new SyvaTia.Business.InoLabelControl();
+			this.checkEditFindOldPwd = new SyvaTia.Business.InoCheckEdit();
+			this.editPassword = new SyvaTia.Business.InoTextEdit();
+			this.checkEditPwModify = new SyvaTia.Business.InoCheckEdit();
+			this.labelUserType = new SyvaTia.Business.InoLabelControl();
+			this.btnLogin = new SyvaTia.Business.InoSimpleButton();
 			this.pwdFindPanel = new DevExpress.XtraEditors.PanelControl();
-			this.inoTableLayoutPanel3 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-			this.labelOldPwdInFinPwd = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-			this.labelBackupPwd = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-			this.btnFindOldPassword = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-			this.labelTipsInFindPwd = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-			this.labelShowOldPassword = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-			this.editBackupPassword = new Braneza.DralaRaLab.UI.View.InoTextEdit();
-			this.labelTitleFindOldPwd = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+			this.inoTableLayoutPanel3 = new SyvaTia.Business.InoTableLayoutPanel();
+			this.labelOldPwdInFinPwd = new SyvaTia.Business.InoLabelControl();
+			this.labelBackupPwd = new SyvaTia.Business.InoLabelControl();
+			this.btnFindOldPassword = new SyvaTia.Business.InoSimpleButton();
+			this.labelTipsInFindPwd = new SyvaTia.Business.InoLabelControl();
+			this.labelShowOldPassword = new SyvaTia.Business.InoLabelControl();
+			this.editBackupPassword = new SyvaTia.Business.InoTextEdit();
+			this.labelTitleFindOldPwd = new SyvaTia.Business.InoLabelControl();
 			this.pwModifyPanel = new DevExpress.XtraEditors.PanelControl();
-			this.inoTableLayoutPanel2 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-			this.labelConfirmOldPwd = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-			this.labelNewPwd = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-			this.labelOldPwdInModifyPwd = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-			this.btnConfirmModify = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-			this.labelTipsInModifyPwd = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-			this.editConfirm = new Braneza.DralaRaLab.UI.View.InoTextEdit();
-			this.labelTitleModeifyPwd = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-			this.editNewPw = new Braneza.DralaRaLab.UI.View.InoTextEdit();
-			this.editOldPw = new Braneza.DralaRaLab.UI.View.InoTextEdit();
+			this.inoTableLayoutPanel2 = new SyvaTia.Business.InoTableLayoutPanel();
+			this.labelConfirmOldPwd = new SyvaTia.Business.InoLabelControl();
+			this.labelNewPwd = new SyvaTia.Business.InoLabelControl();
+			this.labelOldPwdInModifyPwd = new SyvaTia.Business.InoLabelControl();
+			this.btnConfirmModify = new SyvaTia.Business.InoSimpleButton();
+			this.labelTipsInModifyPwd = new SyvaTia.Business.InoLabelControl();
+			this.editConfirm = new SyvaTia.Business.InoTextEdit();
+			this.labelTitleModeifyPwd = new SyvaTia.Business.InoLabelControl();
+			this.editNewPw = new SyvaTia.Business.InoTextEdit();
+			this.editOldPw = new SyvaTia.Business.InoTextEdit();
 			this.inoTableLayoutPanel4.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.panelControl2)).BeginInit();
 			this.panelControl2.SuspendLayout();

@@ -12,6 +12,7 @@ using System.Windows.Forms;
 
 using DevExpress.Utils.MVVM;
 using MelraLia;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {

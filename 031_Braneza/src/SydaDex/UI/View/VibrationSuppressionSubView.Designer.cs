@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using Braneza.DralaRaLab.UI.Presenter;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {
@@ -31,14 +32,14 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.panelControl1 = new DralaRaLab.UI.View.InoTableLayoutPanel();
-            this.inoGroupControl1 = new DralaRaLab.UI.View.InoGroupControl();
-            this.inoTableLayoutPanel2 = new DralaRaLab.UI.View.InoTableLayoutPanel();
-            this.Class3Radio = new DralaRaLab.UI.View.InoRadioButton();
-            this.Class0Radio = new DralaRaLab.UI.View.InoRadioButton();
-            this.Class2Radio = new DralaRaLab.UI.View.InoRadioButton();
-            this.Class1Radio = new DralaRaLab.UI.View.InoRadioButton();
-            this.labelControl1 = new DralaRaLab.UI.View.InoLabelControl();
+            this.panelControl1 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.inoGroupControl1 = new SyvaTia.Business.InoGroupControl();
+            this.inoTableLayoutPanel2 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.Class3Radio = new SyvaTia.Business.InoRadioButton();
+            this.Class0Radio = new SyvaTia.Business.InoRadioButton();
+            this.Class2Radio = new SyvaTia.Business.InoRadioButton();
+            this.Class1Radio = new SyvaTia.Business.InoRadioButton();
+            this.labelControl1 = new SyvaTia.Business.InoLabelControl();
             this.vibCtrlSwitch = new DevExpress.XtraEditors.ToggleSwitch();
             this.panelControl1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.inoGroupControl1)).BeginInit();

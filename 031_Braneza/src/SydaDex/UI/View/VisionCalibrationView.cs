@@ -16,6 +16,7 @@ using System.Drawing;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using SyvaTia.Business;
 using static Braneza.DralaRaLab.BLL.Log.Logger;
 using static MelraLia.MController;
 

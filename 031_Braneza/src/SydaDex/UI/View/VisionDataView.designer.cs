@@ -1,4 +1,5 @@
 using DevExpress.XtraEditors;
+using SyvaTia.Business;
 namespace Braneza.DralaRaLab.UI.View
 {
 	partial class VisionDataView
@@ -34,7 +35,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.connectStateGridControl = new Braneza.DralaRaLab.UI.View.RenroRix();
             this.connectStateGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.btnPauseRefresh = new DevExpress.XtraEditors.SimpleButton();
-            this.panelControl1 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.panelControl1 = new SyvaTia.Business.InoTableLayoutPanel();
             ((System.ComponentModel.ISupportInitialize)(this.cmb_Belt.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.connectStateGridControl)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.connectStateGridView)).BeginInit();

@@ -1,4 +1,5 @@
 using Braneza.DralaRaLab.Utillty;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {

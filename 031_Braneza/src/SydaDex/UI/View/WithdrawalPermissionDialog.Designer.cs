@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.Data.Mask.Internal;
 using DevExpress.XtraEditors.Mask;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {

@@ -16,6 +16,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using System.Threading.Tasks;
 using System.Threading;
 using MelraLia;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {

@@ -17,6 +17,7 @@ using Braneza.DralaRaLab.BLL.ControllerManager;
 using UIDev;
 
 using DevExpress.Utils.MVVM;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {

@@ -14,6 +14,7 @@ using System.Data;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {
@@ -498,42 +499,42 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.panelCalib = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-            this.groupCalibResult = new Braneza.DralaRaLab.UI.View.InoGroupControl();
-            this.inoTableLayoutPanel5 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-            this.inoTableLayoutPanel4 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-            this.btnCalibApply = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.panelCalib = new SyvaTia.Business.InoTableLayoutPanel();
+            this.groupCalibResult = new SyvaTia.Business.InoGroupControl();
+            this.inoTableLayoutPanel5 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.inoTableLayoutPanel4 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.btnCalibApply = new SyvaTia.Business.InoSimpleButton();
             this.gridAbsZero = new Braneza.DralaRaLab.UI.View.RenroRix();
             this.gridViewAbsZero = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gridZeroPointChange = new Braneza.DralaRaLab.UI.View.RenroRix();
             this.gridViewZeroPointChange = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.inoLabelControl1 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.inoLabelControl1 = new SyvaTia.Business.InoLabelControl();
             this.richTextResult = new System.Windows.Forms.RichTextBox();
-            this.inoLabelControl4 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
+            this.inoLabelControl4 = new SyvaTia.Business.InoLabelControl();
             this.gridToolPara = new Braneza.DralaRaLab.UI.View.RenroRix();
             this.gridViewToolPara = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.inoLabelControl2 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.inoTableLayoutPanel3 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-            this.labelErrMax = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelErrAve = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.inoLabelErrMax = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelErr = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.inoLabelControl3 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.inoLabelErrAve = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.groupCalibPoints = new Braneza.DralaRaLab.UI.View.InoGroupControl();
-            this.inoTableLayoutPanel2 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.inoLabelControl2 = new SyvaTia.Business.InoLabelControl();
+            this.inoTableLayoutPanel3 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.labelErrMax = new SyvaTia.Business.InoLabelControl();
+            this.labelErrAve = new SyvaTia.Business.InoLabelControl();
+            this.inoLabelErrMax = new SyvaTia.Business.InoLabelControl();
+            this.labelErr = new SyvaTia.Business.InoLabelControl();
+            this.inoLabelControl3 = new SyvaTia.Business.InoLabelControl();
+            this.inoLabelErrAve = new SyvaTia.Business.InoLabelControl();
+            this.groupCalibPoints = new SyvaTia.Business.InoGroupControl();
+            this.inoTableLayoutPanel2 = new SyvaTia.Business.InoTableLayoutPanel();
             this.gridPoints = new Braneza.DralaRaLab.UI.View.RenroRix();
             this.gridViewPoints = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.btnCalibResultCount = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.btnCalibPoint = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.btnCalibResultCount = new SyvaTia.Business.InoSimpleButton();
+            this.btnCalibPoint = new SyvaTia.Business.InoSimpleButton();
             this.jPosBodyLabel = new Braneza.DralaRaLab.UI.View.JPosBodyLabel();
             this.rPosBodyLabel = new Braneza.DralaRaLab.UI.View.RPosBodyLabel();
-            this.inoTableLayoutPanel7 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
-            this.labelCalibMethod = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.combCalibMethod = new Braneza.DralaRaLab.UI.View.InoComboBoxEdit();
-            this.btnCalibCancel = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
+            this.inoTableLayoutPanel7 = new SyvaTia.Business.InoTableLayoutPanel();
+            this.labelCalibMethod = new SyvaTia.Business.InoLabelControl();
+            this.combCalibMethod = new SyvaTia.Business.InoComboBoxEdit();
+            this.btnCalibCancel = new SyvaTia.Business.InoSimpleButton();
             this.panelCalibMethod = new DevExpress.XtraEditors.PanelControl();
-            this.inoTableLayoutPanel1 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.inoTableLayoutPanel1 = new SyvaTia.Business.InoTableLayoutPanel();
             this.panelPoints = new DevExpress.XtraEditors.PanelControl();
             this.panelCalibResult = new DevExpress.XtraEditors.PanelControl();
             ((System.ComponentModel.ISupportInitialize)(this.groupCalibResult)).BeginInit();

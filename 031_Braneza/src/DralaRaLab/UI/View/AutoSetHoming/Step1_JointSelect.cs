@@ -6,6 +6,7 @@ using Braneza.DralaRaLab.UI.Presenter;
 using System.Threading.Tasks;
 using System.Threading;
 using Braneza.DralaRaLab.DTO.Core.ImageHelper;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View.AutoSetHoming
 {

@@ -8,6 +8,7 @@ using System.Threading;
 using Braneza.DralaRaLab.DTO.Core.ImageHelper;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using MelraLia;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View.AutoSetHoming
 {

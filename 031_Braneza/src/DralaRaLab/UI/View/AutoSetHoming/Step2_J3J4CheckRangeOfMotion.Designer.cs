@@ -1,3 +1,4 @@
+using SyvaTia.Business;
 namespace Braneza.DralaRaLab.UI.View.AutoSetHoming
 {
     partial class Step2_J3J4CheckRangeOfMotion

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
 {

@@ -3,6 +3,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View.SelfLearningVibrationControlSubs
 {
@@ -34,18 +35,18 @@ namespace Braneza.DralaRaLab.UI.View.SelfLearningVibrationControlSubs
         /// </summary>
         private void InitializeComponent()
         {
-            this.btnBackup = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.btnUpload = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.btnRestore = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.btnClearCurPos = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.labelControl1 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelControl4 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelControl2 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.labelControl3 = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.checkShowToMenu = new Braneza.DralaRaLab.UI.View.InoCheckBox();
-            this.btnUpgrade = new Braneza.DralaRaLab.UI.View.InoSimpleButton();
-            this.labelUpgrade = new Braneza.DralaRaLab.UI.View.InoLabelControl();
-            this.evbevioTableLayoutPanel1 = new Braneza.DralaRaLab.UI.View.InoTableLayoutPanel();
+            this.btnBackup = new SyvaTia.Business.InoSimpleButton();
+            this.btnUpload = new SyvaTia.Business.InoSimpleButton();
+            this.btnRestore = new SyvaTia.Business.InoSimpleButton();
+            this.btnClearCurPos = new SyvaTia.Business.InoSimpleButton();
+            this.labelControl1 = new SyvaTia.Business.InoLabelControl();
+            this.labelControl4 = new SyvaTia.Business.InoLabelControl();
+            this.labelControl2 = new SyvaTia.Business.InoLabelControl();
+            this.labelControl3 = new SyvaTia.Business.InoLabelControl();
+            this.checkShowToMenu = new SyvaTia.Business.InoCheckBox();
+            this.btnUpgrade = new SyvaTia.Business.InoSimpleButton();
+            this.labelUpgrade = new SyvaTia.Business.InoLabelControl();
+            this.evbevioTableLayoutPanel1 = new SyvaTia.Business.InoTableLayoutPanel();
             this.evbevioTableLayoutPanel1.SuspendLayout();
             this.SuspendLayout();
             // 

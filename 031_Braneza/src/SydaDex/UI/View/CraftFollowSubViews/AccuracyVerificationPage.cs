@@ -5,6 +5,7 @@ using Braneza.DralaRaLab.UI.Presenter;
 using Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters;
 using Braneza.DralaRaLab.UI.Presenter.CraftFollowSubViews;
 using System;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
 {

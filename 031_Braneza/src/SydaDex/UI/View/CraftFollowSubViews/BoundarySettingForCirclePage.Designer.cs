@@ -2,6 +2,7 @@ using Braneza.DralaRaLab.BLL.Common;
 using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.UI.Presenter;
 using Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
 {

@@ -6,6 +6,7 @@ using Braneza.DralaRaLab.UI.Presenter.CraftFollowSubViews;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
 {

@@ -6,6 +6,7 @@ using System;
 using System.ComponentModel;
 using System.Threading;
 using System.Windows.Forms;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
 {

@@ -1,5 +1,6 @@
 using System;
 using DevExpress.XtraEditors;
+using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
 {
@@ -41,7 +42,7 @@ namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
             this.deviceIndex = new InoLabelControl();
             this.connStatusGridControl = new RenroRix();
             this.connStatusGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.inoTableLayoutPanel1 = new Braneza.DralaRaLab.UI.InoTableLayoutPanel();
+            this.inoTableLayoutPanel1 = new SyvaTia.Business.InoTableLayoutPanel();
             ((System.ComponentModel.ISupportInitialize)(this.connStatusGridControl)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.connStatusGridView)).BeginInit();
             this.inoTableLayoutPanel1.SuspendLayout();

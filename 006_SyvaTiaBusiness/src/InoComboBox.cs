@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace SyvaTia.Business
+{
+    /// <summary>
+    /// A combo box used for the IDE's choice fields.
+    /// </summary>
+    public class InoComboBox : ComboBox
+    {
+    }
+}
