@@ -1,0 +1,32 @@
+// Stand-in for DevExpress.XtraBars.BarSubItem (DevExpress WinForms): an item that opens a sub-menu of other items;
+// drawn as a drop-down (ToolStripDropDownButton / ToolStripMenuItem with children).
+using System.Windows.Forms;
+
+namespace DevExpress.XtraBars
+{
+    public class BarSubItem : BarItem
+    {
+        public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
+
+        internal override ToolStripItem CreateToolStripItem(BarItemLink link, bool inMenu, bool large)
+        {
+            ToolStripDropDownItem t = inMenu ? (ToolStripDropDownItem)new ToolStripMenuItem() : new ToolStripDropDownButton();
+            t.DropDownOpening += (s, e) => FillDropDown(t);
+            FillDropDown(t);
+            return t;
+        }
+
+        /// <summary>Fills the drop-down with the current sub-items.</summary>
+        internal void FillDropDown(ToolStripDropDownItem t)
+        {
+            t.DropDownItems.Clear();
+            var links = new BarItemLinkCollection(null);
+            foreach (LinkPersistInfo info in LinksPersistInfo)
+            {
+                if (info?.Item == null) continue;
+                if (info.BeginGroup && t.DropDownItems.Count > 0) t.DropDownItems.Add(new ToolStripSeparator());
+                t.DropDownItems.Add(links.Add(info.Item).GetToolStripItem(true, false, false));
+            }
+        }
+    }
+}

@@ -1,0 +1,21 @@
+// Stand-in for DevExpress.XtraBars.Ribbon.RecentControlContainerItem (DevExpress WinForms): an entry that hosts any
+// control (its ControlContainer) with the given height.
+using System.Windows.Forms;
+
+namespace DevExpress.XtraBars.Ribbon
+{
+    public class RecentControlContainerItem : RecentItemBase
+    {
+        public RecentControlItemControlContainer ControlContainer { get; set; }
+        public int ClientHeight { get; set; } = 100;
+
+        internal override Control CreateView()
+        {
+            Control c = ControlContainer ?? new RecentControlItemControlContainer();
+            c.Parent?.Controls.Remove(c);
+            c.Height = ClientHeight;
+            c.Dock = DockStyle.Top;
+            return c;
+        }
+    }
+}
