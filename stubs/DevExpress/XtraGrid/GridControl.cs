@@ -1,0 +1,147 @@
+// Stand-in for DevExpress.XtraGrid.GridControl (DevExpress WinForms): the grid control. A UserControl that hosts
+// one DataGridView; the MainView (a GridView) binds the DataSource to it and drives it (columns, rows, editing,
+// events). Holds the repository editors and the view collection the designers fill.
+using System;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Views.Base;
+
+namespace DevExpress.XtraGrid
+{
+    public class GridControl : UserControl, ISupportInitialize
+    {
+        /// <summary>The row handle that names no row.</summary>
+        public const int InvalidRowHandle = int.MinValue;
+        /// <summary>The row handle of the new-item row.</summary>
+        public const int NewItemRowHandle = int.MinValue + 1;
+
+        private object dataSource;
+        private string dataMember = "";
+        private BaseView mainView;
+
+        public GridControl()
+        {
+            Grid = new DataGridView
+            {
+                Dock = DockStyle.Fill,
+                AllowUserToAddRows = false,
+                AllowUserToDeleteRows = false,
+                AutoGenerateColumns = false,
+                RowHeadersWidth = 24,
+                BackgroundColor = System.Drawing.SystemColors.Window,
+                BorderStyle = BorderStyle.None,
+                SelectionMode = DataGridViewSelectionMode.FullRowSelect,
+                MultiSelect = false,
+                EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2,
+            };
+            Grid.EditingControlShowing += (s, e) =>
+            {
+                e.Control.KeyPress -= OnEditorKeyPress;
+                e.Control.KeyPress += OnEditorKeyPress;
+            };
+            Controls.Add(Grid);
+            ViewCollection = new ViewCollection(this);
+            RepositoryItems = new RepositoryItemCollection();
+            LevelTree = new GridLevelNode();
+            EmbeddedNavigator = new GridEmbeddedNavigator();
+        }
+
+        /// <summary>The DataGridView the main view draws into.</summary>
+        [Browsable(false)]
+        public DataGridView Grid { get; }
+
+        public ViewCollection ViewCollection { get; }
+        public ViewCollection Views => ViewCollection;
+        public RepositoryItemCollection RepositoryItems { get; }
+        public GridLevelNode LevelTree { get; }
+        public GridEmbeddedNavigator EmbeddedNavigator { get; }
+        public bool UseDisabledStatePainter { get; set; } = true;
+
+        public BaseView MainView
+        {
+            get => mainView;
+            set
+            {
+                if (mainView == value) return;
+                mainView?.Detach();
+                mainView = value;
+                if (mainView != null)
+                {
+                    if (!ViewCollection.Contains(mainView)) ViewCollection.Add(mainView);
+                    mainView.Attach(this);
+                }
+            }
+        }
+
+        public BaseView FocusedView => mainView;
+
+        public object DataSource
+        {
+            get => dataSource;
+            set
+            {
+                if (ReferenceEquals(dataSource, value)) return;
+                dataSource = value;
+                mainView?.OnDataSourceChanged();
+                OnDataSourceChanged(EventArgs.Empty);
+            }
+        }
+
+        public string DataMember
+        {
+            get => dataMember;
+            set { dataMember = value ?? ""; mainView?.OnDataSourceChanged(); }
+        }
+
+        public event EventHandler DataSourceChanged;
+        public event KeyPressEventHandler EditorKeyPress;
+
+        protected virtual void OnDataSourceChanged(EventArgs e) => DataSourceChanged?.Invoke(this, e);
+
+        private void OnEditorKeyPress(object sender, KeyPressEventArgs e) => EditorKeyPress?.Invoke(this, e);
+
+        /// <summary>Re-reads the data source (after rows were added or removed behind the grid's back).</summary>
+        public void RefreshDataSource() => mainView?.OnDataSourceChanged();
+
+        public void BeginInit() { }
+
+        public void EndInit()
+        {
+            if (mainView == null && ViewCollection.Count > 0) MainView = ViewCollection[0];
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) MainView = null;
+            base.Dispose(disposing);
+        }
+    }
+
+    /// <summary>The views a grid owns (ViewCollection.AddRange in designers).</summary>
+    public class ViewCollection : Collection<BaseView>
+    {
+        private readonly GridControl owner;
+
+        public ViewCollection(GridControl owner) { this.owner = owner; }
+
+        public void AddRange(BaseView[] views)
+        {
+            foreach (BaseView v in views)
+                if (v != null && !Contains(v)) Add(v);
+        }
+
+        protected override void InsertItem(int index, BaseView item)
+        {
+            base.InsertItem(index, item);
+            if (item != null && item.GridControl == null) item.GridControl = owner;
+        }
+    }
+
+    /// <summary>The data navigator below the grid; only its margin is set.</summary>
+    public class GridEmbeddedNavigator
+    {
+        public Padding Margin { get; set; }
+    }
+}

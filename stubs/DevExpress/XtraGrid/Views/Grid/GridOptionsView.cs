@@ -1,0 +1,28 @@
+// Stand-in for DevExpress.XtraGrid.Views.Grid.GridOptionsView (DevExpress WinForms): display options of a grid view. The values are kept; the view
+// reads the ones it can apply to its WinForms control.
+using DevExpress.Utils;
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public class GridOptionsView
+    {
+        public bool ShowGroupPanel { get; set; } = true;
+        public bool ShowIndicator { get; set; } = true;
+        public bool ColumnAutoWidth { get; set; } = true;
+        public DefaultBoolean ColumnHeaderAutoHeight { get; set; } = DefaultBoolean.Default;
+        public DefaultBoolean ShowHorizontalLines { get; set; } = DefaultBoolean.Default;
+        public DefaultBoolean ShowVerticalLines { get; set; } = DefaultBoolean.Default;
+        public bool EnableAppearanceEvenRow { get; set; }
+        public bool EnableAppearanceOddRow { get; set; }
+        public bool RowAutoHeight { get; set; }
+        public bool ShowColumnHeaders { get; set; } = true;
+        public DefaultBoolean ShowPreviewRowLines { get; set; } = DefaultBoolean.Default;
+        public bool ShowFooter { get; set; }
+        public bool ShowAutoFilterRow { get; set; }
+        public bool ShowDetailButtons { get; set; } = true;
+        public bool ShowViewCaption { get; set; }
+        public bool AllowHtmlDrawHeaders { get; set; }
+        public bool ShowBands { get; set; } = true;
+        public bool AllowCellMerge { get; set; }
+    }
+}

@@ -1,0 +1,20 @@
+// Stand-in for DevExpress.XtraTreeList.TreeListAppearanceCollection (DevExpress WinForms): the appearances of the
+// parts of a tree list (rows, focused cell/row, header panel, ...).
+using DevExpress.Utils;
+
+namespace DevExpress.XtraTreeList
+{
+    public class TreeListAppearanceCollection
+    {
+        public AppearanceObject Row { get; } = new AppearanceObject();
+        public AppearanceObject FocusedRow { get; } = new AppearanceObject();
+        public AppearanceObject FocusedCell { get; } = new AppearanceObject();
+        public AppearanceObject SelectedRow { get; } = new AppearanceObject();
+        public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
+        public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
+        public AppearanceObject EvenRow { get; } = new AppearanceObject();
+        public AppearanceObject OddRow { get; } = new AppearanceObject();
+        public AppearanceObject Empty { get; } = new AppearanceObject();
+        public AppearanceObject TreeLine { get; } = new AppearanceObject();
+    }
+}
