@@ -15,6 +15,7 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
 
 namespace Braneza.DralaRaLab.UI.View
 {
