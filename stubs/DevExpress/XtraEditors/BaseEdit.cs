@@ -28,13 +28,14 @@ namespace DevExpress.XtraEditors
         {
             properties = item ?? CreateRepositoryItem();
             properties.OwnerEdit = this;
-            properties.PropertiesChanged += (s, e) => OnPropertiesChanged();
+            properties.PropertiesChanged += PropertiesChangedHandler;
             InnerControl = CreateInnerControl();
             InnerControl.Dock = DockStyle.Fill;
             HookInner(InnerControl);
             Controls.Add(InnerControl);
             Size = new Size(100, 20);
-            SetStyle(ControlStyles.Selectable, true);
+            // The inner control takes the focus and the tab stop; the editor itself is not selectable.
+            SetStyle(ControlStyles.Selectable, false);
         }
 
         public event EventHandler EditValueChanged;
@@ -65,6 +66,20 @@ namespace DevExpress.XtraEditors
         public bool IsEditorActive => ContainsFocus;
 
         public new bool Focused => ContainsFocus;
+
+        public new bool Focus() => properties.AllowFocused && InnerControl.Focus();
+
+        public new void Select() => InnerControl.Select();
+
+        public new bool TabStop
+        {
+            get => base.TabStop;
+            set
+            {
+                base.TabStop = value;
+                InnerControl.TabStop = value && properties.AllowFocused;
+            }
+        }
 
         public bool ReadOnly
         {
@@ -109,6 +124,7 @@ namespace DevExpress.XtraEditors
         /// <summary>Shows the settings on the inner control (read-only state, colours, ...).</summary>
         protected virtual void OnPropertiesChanged()
         {
+            InnerControl.TabStop = properties.AllowFocused && base.TabStop;
             properties.Appearance.ApplyTo(InnerControl);
             if (properties.ReadOnly) properties.AppearanceReadOnly.ApplyTo(InnerControl);
         }
@@ -213,9 +229,17 @@ namespace DevExpress.XtraEditors
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing) toolTipComponent?.Dispose();
+            if (disposing)
+            {
+                toolTipComponent?.Dispose();
+                // Settings shared with a container outlive the in-place editors made from them.
+                properties.PropertiesChanged -= PropertiesChangedHandler;
+                if (properties.OwnerEdit == this) properties.OwnerEdit = null;
+            }
             base.Dispose(disposing);
         }
+
+        private void PropertiesChangedHandler(object sender, EventArgs e) => OnPropertiesChanged();
 
         private void HookInner(Control c)
         {

@@ -14,7 +14,9 @@ namespace DevExpress.XtraEditors
 
         protected internal CheckEdit(RepositoryItem item) : base(item)
         {
+            // Mono raises only CheckedChanged for some changes, .NET both: listen to both, act once per state.
             Box.CheckStateChanged += BoxCheckStateChanged;
+            Box.CheckedChanged += BoxCheckStateChanged;
             UpdateInner(() => Box.Text = Properties.Caption);
             SetEditValue(false, false);
         }
@@ -72,8 +74,12 @@ namespace DevExpress.XtraEditors
             Box.CheckState = value is bool b ? (b ? CheckState.Checked : CheckState.Unchecked) : CheckState.Indeterminate;
         }
 
+        private CheckState shownState = CheckState.Unchecked;
+
         private void BoxCheckStateChanged(object sender, EventArgs e)
         {
+            if (Box.CheckState == shownState) return;
+            shownState = Box.CheckState;
             if (!IsUpdatingInner)
                 SetEditValue(Box.CheckState == CheckState.Indeterminate ? null : (object)Box.Checked, true);
             if (Box.Checked && Properties.RadioGroupIndex >= 0 && Parent != null)

@@ -10,7 +10,7 @@ namespace DevExpress.XtraEditors
 {
     public class ComboBoxEdit : ButtonEdit
     {
-        private bool codeSelect;
+        private bool codeSelect, refilling;
 
         public ComboBoxEdit() : this(null) { }
 
@@ -103,6 +103,7 @@ namespace DevExpress.XtraEditors
 
         private void RefillItems()
         {
+            refilling = true;
             UpdateInner(() =>
             {
                 Combo.BeginUpdate();
@@ -114,12 +115,17 @@ namespace DevExpress.XtraEditors
                 finally { Combo.EndUpdate(); }
                 ShowValue(EditValue);
             });
+            refilling = false;
         }
 
         private void ComboSelectedIndexChanged(object sender, EventArgs e)
         {
+            // Refilling the list keeps the value and raises nothing.
+            if (refilling) return;
             if (!IsUpdatingInner && Combo.SelectedIndex >= 0)
                 SetEditValue(Combo.SelectedItem, !codeSelect);
+            else if (!IsUpdatingInner && codeSelect)
+                SetEditValue(null, false);
             OnSelectedIndexChanged(e);
         }
 

@@ -66,6 +66,8 @@ namespace DevExpress.XtraEditors
         protected override void ShowValue(object value)
         {
             decimal v = ToDecimal(value);
+            if (string.IsNullOrEmpty(Properties.Mask.EditMask))
+                Spin.DecimalPlaces = Properties.IsFloatValue ? Math.Min(6, (decimal.GetBits(v)[3] >> 16) & 0xFF) : 0;
             Spin.Value = Math.Min(Spin.Maximum, Math.Max(Spin.Minimum, v));
         }
 
@@ -75,7 +77,7 @@ namespace DevExpress.XtraEditors
             if (mask.Length > 0 && (mask[0] == 'f' || mask[0] == 'n'))
                 return mask.Length > 1 && int.TryParse(mask.Substring(1), out int n) ? Math.Min(n, 10) : 2;
             if (mask.StartsWith("d")) return 0;
-            return Properties.IsFloatValue ? 2 : 0;
+            return Properties.IsFloatValue ? Spin.DecimalPlaces : 0;
         }
 
         private static decimal ToDecimal(object value)

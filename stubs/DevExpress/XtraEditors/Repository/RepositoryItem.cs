@@ -39,7 +39,13 @@ namespace DevExpress.XtraEditors.Repository
 
         public string Name { get; set; }
         public string AccessibleName { get; set; }
-        public bool AllowFocused { get; set; } = true;
+        private bool allowFocused = true;
+
+        public bool AllowFocused
+        {
+            get => allowFocused;
+            set { allowFocused = value; OnPropertiesChanged(); }
+        }
         public bool AllowMouseWheel { get; set; } = true;
         public bool AutoHeight { get; set; } = true;
         public BorderStyles BorderStyle { get; set; } = BorderStyles.Default;
