@@ -35,7 +35,7 @@ namespace DevExpress.XtraEditors.Repository
         internal void RaiseCheckStateChanged(object sender, EventArgs e) => CheckStateChanged?.Invoke(sender, e);
     }
 
-    /// <summary>Stand-in for DevExpress.XtraEditors.Controls.CheckBoxOptions: how the check box is drawn.</summary>
+    /// <summary>Stand-in for the CheckBoxOptions of a check editor (DevExpress WinForms): how the check box is drawn.</summary>
     public class CheckBoxOptions
     {
         public CheckBoxStyle Style { get; set; }
