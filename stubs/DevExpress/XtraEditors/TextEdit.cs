@@ -121,13 +121,16 @@ namespace DevExpress.XtraEditors
                     e.Cancel = true;
                     return;
                 }
-                SetEditValue(OldEditValue, false);
+                SetEditValue(valueOnEnter, false);
             }
             base.OnValidating(e);
         }
 
+        private object valueOnEnter;
+
         protected override void OnEnter(EventArgs e)
         {
+            valueOnEnter = EditValue;
             base.OnEnter(e);
             if (Properties.DisplayFormat.FormatType != DevExpress.Utils.FormatType.None)
                 UpdateInner(() => InnerControl.Text = FormatForEdit(EditValue));
