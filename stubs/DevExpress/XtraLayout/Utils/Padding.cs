@@ -1,0 +1,21 @@
+// Stand-in for DevExpress.XtraLayout.Utils.Padding (DevExpress WinForms): the inner spacing of a layout item.
+namespace DevExpress.XtraLayout.Utils
+{
+    public struct Padding
+    {
+        public Padding(int left, int right, int top, int bottom)
+        {
+            Left = left;
+            Right = right;
+            Top = top;
+            Bottom = bottom;
+        }
+
+        public Padding(int all) : this(all, all, all, all) { }
+
+        public int Left { get; set; }
+        public int Right { get; set; }
+        public int Top { get; set; }
+        public int Bottom { get; set; }
+    }
+}
