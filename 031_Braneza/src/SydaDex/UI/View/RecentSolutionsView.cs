@@ -98,7 +98,7 @@ namespace Braneza.DralaRaLab.UI.View
 
     public class ViewModel
     {
-        protected IMessageBoxService MessageBoxService { get { return this.GetService<IMessageBoxService>(); } }
+        protected DevExpress.Mvvm.IMessageBoxService MessageBoxService { get { return this.GetService<DevExpress.Mvvm.IMessageBoxService>(); } }
 
 
 
