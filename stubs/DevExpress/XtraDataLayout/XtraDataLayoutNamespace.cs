@@ -1,0 +1,8 @@
+// Stand-in for the DevExpress.XtraDataLayout namespace (DevExpress WinForms): the code imports it with `using` but
+// names none of its types; this marker only makes the namespace exist.
+namespace DevExpress.XtraDataLayout
+{
+    internal static class XtraDataLayoutNamespace
+    {
+    }
+}
