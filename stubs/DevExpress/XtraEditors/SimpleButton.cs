@@ -15,7 +15,7 @@ namespace DevExpress.XtraEditors
         private bool allowFocus = true;
         private string toolTip, toolTipTitle;
         private ToolTip toolTipComponent;
-        private bool hovered, pressed;
+        private bool hovered, pressed, appearanceBack;
 
         public SimpleButton()
         {
@@ -89,14 +89,23 @@ namespace DevExpress.XtraEditors
 
         private void ApplyAppearance()
         {
-            AppearanceObject a = pressed && AppearancePressed.Options.UseBackColor ? AppearancePressed
+            AppearanceObject back = pressed && AppearancePressed.Options.UseBackColor ? AppearancePressed
                 : hovered && AppearanceHovered.Options.UseBackColor ? AppearanceHovered : Appearance;
-            if (a.Options.UseBackColor && !a.BackColor.IsEmpty)
+            if (back.Options.UseBackColor && !back.BackColor.IsEmpty)
             {
                 UseVisualStyleBackColor = false;
-                BackColor = a.BackColor;
+                BackColor = back.BackColor;
+                appearanceBack = true;
             }
-            if (Appearance.Options.UseForeColor && !Appearance.ForeColor.IsEmpty) ForeColor = a.Options.UseForeColor ? a.ForeColor : Appearance.ForeColor;
+            else if (appearanceBack)
+            {
+                // Back to the plain colour once no appearance colour is in force.
+                ResetBackColor();
+                UseVisualStyleBackColor = true;
+                appearanceBack = false;
+            }
+            AppearanceObject fore = pressed && AppearancePressed.Options.UseForeColor ? AppearancePressed : Appearance;
+            if (fore.Options.UseForeColor && !fore.ForeColor.IsEmpty) ForeColor = fore.ForeColor;
             if (Appearance.Options.UseFont && Appearance.Font != null) Font = Appearance.Font;
             if (Appearance.Options.UseBorderColor && FlatStyle == FlatStyle.Flat) FlatAppearance.BorderColor = Appearance.BorderColor;
             if (Appearance.Options.UseTextOptions) TextAlign = Appearance.TextOptions.ToContentAlignment();
