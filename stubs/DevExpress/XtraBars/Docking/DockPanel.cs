@@ -158,6 +158,7 @@ namespace DevExpress.XtraBars.Docking
             page.Controls.Add(child);
             tabs.TabPages.Add(page);
             if (activeChild == null) activeChild = child;
+            else if (activeChild == child) tabs.SelectedTab = page;
         }
 
         private void SetDockFill() => base.Dock = DockStyle.Fill;

@@ -74,7 +74,7 @@ namespace DevExpress.XtraBars.Ribbon
 
         private void BeginInvokeOrNow(Action a) => a();
 
-        /// <summary>Shows the view over the whole client area of a form.</summary>
+        /// <summary>Shows the view over the client area of a form below the ribbon's caption strip.</summary>
         public void ShowOver(Form form)
         {
             if (form != null && Parent != form)
@@ -82,7 +82,13 @@ namespace DevExpress.XtraBars.Ribbon
                 Parent?.Controls.Remove(this);
                 form.Controls.Add(this);
             }
-            Dock = DockStyle.Fill;
+            if (Parent != null)
+            {
+                int top = OwnerControl != null && OwnerControl.Parent == Parent ? OwnerControl.Top + OwnerControl.CaptionHeight : 0;
+                Dock = DockStyle.None;
+                Bounds = new Rectangle(0, top, Parent.ClientSize.Width, Math.Max(0, Parent.ClientSize.Height - top));
+                Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            }
             if (selectedTab == null) SelectedTab = Items.OfType<BackstageViewTabItem>().FirstOrDefault(t => t.Visible && t.Enabled);
             Visible = true;
             BringToFront();

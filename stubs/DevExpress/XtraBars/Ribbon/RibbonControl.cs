@@ -93,6 +93,9 @@ namespace DevExpress.XtraBars.Ribbon
         }
         private bool minimized;
 
+        /// <summary>Height of the caption strip (application button, quick toolbar).</summary>
+        internal int CaptionHeight => captionStrip.Height;
+
         /// <summary>Finds a group on any page by its name.</summary>
         public RibbonPageGroup GetGroupByName(string name)
         {
