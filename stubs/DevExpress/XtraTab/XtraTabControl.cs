@@ -16,7 +16,7 @@ namespace DevExpress.XtraTab
     public class XtraTabControl : TabControl, ISupportInitialize
     {
         private const int CloseBoxSize = 14;
-        private XtraTabPage lastSelected;
+        private XtraTabPage lastSelected, pendingSelected;
         private TabHeaderLocation headerLocation = TabHeaderLocation.Top;
         private ClosePageButtonShowMode closeMode = ClosePageButtonShowMode.Default;
         private bool refreshing;
@@ -30,6 +30,7 @@ namespace DevExpress.XtraTab
             AppearancePage = new PageAppearance();
             AppearancePage.Changed += (s, e) => Invalidate();
             DrawMode = TabDrawMode.OwnerDrawFixed;
+            base.Padding = new Point(CloseBoxSize, 3); // room for the close button the stand-in draws
         }
 
         public new XtraTabPageCollection TabPages { get; }
@@ -66,8 +67,10 @@ namespace DevExpress.XtraTab
             get => SelectedTab as XtraTabPage;
             set
             {
-                if (value == null || !TabPages.Contains(value)) return;
-                if (!value.PageVisible) return;
+                // A designer may select a page before adding it: the choice waits for the page.
+                pendingSelected = value;
+                if (value == null || !TabPages.Contains(value) || !value.PageVisible) return;
+                pendingSelected = null;
                 SelectedTab = value;
             }
         }
@@ -115,6 +118,11 @@ namespace DevExpress.XtraTab
                     }
                     ResumeLayout();
                     if (selected != null && base.TabPages.Contains(selected) && SelectedTab != selected) SelectedTab = selected;
+                }
+                if (pendingSelected != null && base.TabPages.Contains(pendingSelected))
+                {
+                    SelectedTab = pendingSelected;
+                    pendingSelected = null;
                 }
             }
             finally

@@ -7,6 +7,8 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
@@ -77,10 +79,19 @@ namespace DevExpress.Utils.MVVM
             if (viewModel != null) return viewModel;
             if (viewModelType == null) throw new InvalidOperationException("MVVMContext: ViewModelType is not set.");
             object vm;
-            if (ViewModelConstructorParameter != null)
-                vm = Activator.CreateInstance(viewModelType, ViewModelConstructorParameter);
-            else
-                vm = Activator.CreateInstance(POCOViewModelSource.GetPOCOType(viewModelType));
+            try
+            {
+                if (ViewModelConstructorParameter != null)
+                    vm = Activator.CreateInstance(viewModelType, ViewModelConstructorParameter);
+                else
+                    vm = Activator.CreateInstance(POCOViewModelSource.GetPOCOType(viewModelType));
+            }
+            catch (TargetInvocationException ex) when (ex.InnerException != null)
+            {
+                // The view model's own constructor failed: pass its exception on unwrapped.
+                ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
+                throw;
+            }
             Attach(vm);
             return vm;
         }
