@@ -3,6 +3,7 @@
 // tab's content on the right. Shown docked over the whole form; Escape or a button item closes it.
 using System;
 using System.Collections.ObjectModel;
+using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -10,8 +11,11 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraBars.Ribbon
 {
-    public class BackstageViewControl : Control
+    public class BackstageViewControl : Control, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         private readonly Panel itemColumn;
         private readonly Panel contentArea;
         private BackstageViewTabItem selectedTab;

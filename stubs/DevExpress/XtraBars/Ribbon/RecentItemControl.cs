@@ -1,14 +1,18 @@
 // Stand-in for DevExpress.XtraBars.Ribbon.RecentItemControl (DevExpress WinForms): a backstage page with a title, a
 // main panel of items on the left and a content panel on the right (the selected tab item's panel, else the default
 // content panel).
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraBars.Ribbon
 {
-    public class RecentItemControl : Panel
+    public class RecentItemControl : Panel, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         private readonly Label titleLabel;
         private readonly Panel contentArea;
         private RecentStackPanel mainPanel, defaultContentPanel;

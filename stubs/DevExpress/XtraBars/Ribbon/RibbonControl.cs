@@ -3,6 +3,7 @@
 // the right) above a TabControl with one TabPage per visible RibbonPage.
 using System;
 using System.Collections.ObjectModel;
+using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -10,8 +11,11 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraBars.Ribbon
 {
-    public class RibbonControl : UserControl
+    public class RibbonControl : UserControl, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         private readonly ToolStrip captionStrip;
         private readonly TabControl tabs;
         private readonly ToolStripButton applicationButton;
