@@ -36,6 +36,8 @@ namespace DevExpress.XtraGrid
                 MultiSelect = false,
                 EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2,
             };
+            // Own binding context: the rows are there as soon as the DataSource is set, shown or not.
+            Grid.BindingContext = new BindingContext();
             Grid.EditingControlShowing += (s, e) =>
             {
                 e.Control.KeyPress -= OnEditorKeyPress;

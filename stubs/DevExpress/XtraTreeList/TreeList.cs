@@ -250,9 +250,15 @@ namespace DevExpress.XtraTreeList
                 nextId = list.Count;
             }
             TreeListNode refocus = focusedKey != null ? FindNodeByKeyID(focusedKey) : null;
-            focusedNode = null;
+            TreeListNode oldFocus = focusedNode;
+            focusedNode = refocus;
             Render();
-            SetFocus(refocus ?? Nodes.FirstNode);
+            // The same record keeps the focus quietly; otherwise the focus moves (and is reported).
+            if (refocus == null)
+            {
+                focusedNode = oldFocus;
+                SetFocus(Nodes.FirstNode);
+            }
         }
 
         private object KeyOf(TreeListNode node) =>

@@ -324,7 +324,7 @@ namespace Braneza.DralaRaLab.UI.View
             }
         }
 
-        private void gridView_CellValueChanged(object sender, CellValueChangedEventArgs e)
+        private void gridView_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
         {
             if (!_isInitilized) return;
 

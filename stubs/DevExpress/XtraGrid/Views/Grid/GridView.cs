@@ -248,7 +248,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 PropertyDescriptorCollection fields = null;
                 if (ds != null)
                 {
-                    try { fields = ListBindingHelper.GetListItemProperties(ds, member, null); }
+                    try { fields = ListBindingHelper.GetListItemProperties(ListBindingHelper.GetList(ds, member ?? "")); }
                     catch (ArgumentException) { fields = null; }
                 }
                 if (Columns.Count == 0 && fields != null && OptionsBehavior.AutoPopulateColumns) PopulateColumns(fields);
