@@ -1,5 +1,5 @@
-// Stand-in for DevExpress.Data.Mask.NumericMaskManager (DevExpress WinForms): the numeric mask engine. The code
-// only names it as MaskSettings.Set("MaskManagerType", typeof(NumericMaskManager)); the editors read that type.
+// Stand-in for DevExpress.Data.Mask.NumericMaskManager (DevExpress): named by type in MaskSettings.Set(
+// "MaskManagerType", typeof(NumericMaskManager)) to select a numeric mask.
 namespace DevExpress.Data.Mask
 {
     public class NumericMaskManager

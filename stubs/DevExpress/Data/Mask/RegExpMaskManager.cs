@@ -1,5 +1,5 @@
-// Stand-in for DevExpress.Data.Mask.RegExpMaskManager (DevExpress WinForms): the regular-expression mask engine.
-// The code only names it as MaskSettings.Set("MaskManagerType", typeof(RegExpMaskManager)); the editors read that type.
+// Stand-in for DevExpress.Data.Mask.RegExpMaskManager (DevExpress): named by type in MaskSettings.Set(
+// "MaskManagerType", typeof(RegExpMaskManager)) to select a regular-expression mask.
 namespace DevExpress.Data.Mask
 {
     public class RegExpMaskManager

@@ -1,5 +1,5 @@
-// Stand-in for the DevExpress.Data.Mask.Internal namespace (DevExpress WinForms): the code imports it with `using` but
-// names none of its types; this marker only makes the namespace exist.
+// Stand-in for the namespace DevExpress.Data.Mask.Internal (DevExpress): imported by the IDE's files, no type of
+// it is used.
 namespace DevExpress.Data.Mask.Internal
 {
     internal static class InternalNamespace
