@@ -190,8 +190,14 @@ namespace DevExpress.XtraTreeList
 
         private void BoundList_ListChanged(object sender, ListChangedEventArgs e)
         {
-            if (e.ListChangedType == ListChangedType.ItemChanged) { if (updateCount == 0) RefreshNodeTexts(); }
-            else if (updateCount == 0) LoadData();
+            if (updateCount > 0 || rendering) return;
+            if (e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex >= 0 && e.NewIndex < boundList.Count)
+            {
+                // One record changed: redraw its node only.
+                if (nodeByRecord.TryGetValue(boundList[e.NewIndex], out TreeListNode node)) SyncViewNode(node);
+                else LoadData();
+            }
+            else if (e.ListChangedType != ListChangedType.PropertyDescriptorChanged) LoadData();
         }
 
         /// <summary>Builds the nodes from the data source: records linked by KeyFieldName/ParentFieldName.</summary>
@@ -219,6 +225,7 @@ namespace DevExpress.XtraTreeList
             var checkedKeys = GetNodeList().Where(n => n.CheckState != CheckState.Unchecked).ToDictionary(n => KeyOf(n) ?? n, n => n.CheckState);
             object focusedKey = focusedNode != null ? KeyOf(focusedNode) : null;
             ClearNodesCore();
+            nodeByRecord.Clear();
             if (list != null)
             {
                 var byKey = new Dictionary<object, TreeListNode>();
@@ -228,6 +235,7 @@ namespace DevExpress.XtraTreeList
                     object record = list[i];
                     if (record is DataRowView drv && drv.Row.RowState == DataRowState.Deleted) continue;
                     var node = new TreeListNode(i, Nodes) { Record = record };
+                    if (record != null) nodeByRecord[record] = node;
                     object key = TreeListNode.ReadRecord(record, keyFieldName);
                     if (key != null && !(key is DBNull) && !byKey.ContainsKey(key)) byKey[key] = node;
                     if (!string.IsNullOrEmpty(imageIndexFieldName))
@@ -265,6 +273,7 @@ namespace DevExpress.XtraTreeList
             node.Record != null ? TreeListNode.ReadRecord(node.Record, keyFieldName) : node.GetValue(keyFieldName);
 
         private bool silent;
+        private readonly Dictionary<object, TreeListNode> nodeByRecord = new Dictionary<object, TreeListNode>();
 
         private void AddSilently(TreeListNodes owner, TreeListNode node)
         {

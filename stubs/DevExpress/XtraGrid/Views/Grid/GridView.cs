@@ -166,6 +166,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             dgv.DataError += Dgv_DataError;
             dgv.DataBindingComplete += Dgv_DataBindingComplete;
             dgv.HandleCreated += Dgv_HandleCreated;
+            dgv.RowsAdded += Dgv_RowsChanged;
+            dgv.RowsRemoved += Dgv_RowsChanged;
+            dgv.Sorted += Dgv_RowsChanged;
             Rebuild();
         }
 
@@ -197,6 +200,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             dgv.DataError -= Dgv_DataError;
             dgv.DataBindingComplete -= Dgv_DataBindingComplete;
             dgv.HandleCreated -= Dgv_HandleCreated;
+            dgv.RowsAdded -= Dgv_RowsChanged;
+            dgv.RowsRemoved -= Dgv_RowsChanged;
+            dgv.Sorted -= Dgv_RowsChanged;
+            InvalidateRowMap();
             dgv.DataSource = null;
             dgv.Columns.Clear();
             dgv = null;
@@ -239,6 +246,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (!IsMain || building) return;
             building = true;
+            InvalidateRowMap();
             try
             {
                 int focused = lastFocusedRow;
@@ -385,8 +393,11 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void Dgv_HandleCreated(object sender, EventArgs e) => ApplyOptions();
 
+        private void Dgv_RowsChanged(object sender, EventArgs e) => InvalidateRowMap();
+
         private void Dgv_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
+            InvalidateRowMap();
             if (rowHeight > 0) foreach (DataGridViewRow r in dgv.Rows) r.Height = rowHeight;
             CheckFocusChange();
         }
@@ -456,19 +467,70 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>The index in the data source of the row shown at the handle.</summary>
         public int GetDataSourceRowIndex(int rowHandle)
         {
-            object item = GetRow(rowHandle);
-            if (item == null) return -1;
-            if (item is DataRowView drv) return drv.Row.Table.Rows.IndexOf(drv.Row);
-            IList list = dgv.DataSource == null ? null : ListBindingHelper.GetList(dgv.DataSource, dgv.DataMember) as IList;
-            return list?.IndexOf(item) ?? rowHandle;
+            EnsureRowMap();
+            return rowHandle >= 0 && rowHandle < listIndexByHandle.Length ? listIndexByHandle[rowHandle] : -1;
         }
 
         /// <summary>The row handle of a data source index.</summary>
         public int GetRowHandle(int dataSourceIndex)
         {
-            for (int h = 0; h < RowCount; h++)
-                if (GetDataSourceRowIndex(h) == dataSourceIndex) return h;
-            return GridControl.InvalidRowHandle;
+            EnsureRowMap();
+            return handleByListIndex.TryGetValue(dataSourceIndex, out int h) ? h : GridControl.InvalidRowHandle;
+        }
+
+        // Row handle <-> data source index, built on demand and dropped when rows move.
+        private int[] listIndexByHandle;
+        private Dictionary<int, int> handleByListIndex;
+
+        private void InvalidateRowMap()
+        {
+            listIndexByHandle = null;
+            handleByListIndex = null;
+        }
+
+        private void EnsureRowMap()
+        {
+            if (listIndexByHandle != null) return;
+            int n = RowCount;
+            listIndexByHandle = new int[n];
+            handleByListIndex = new Dictionary<int, int>(n);
+            IList list = dgv?.DataSource == null ? null : ListBindingHelper.GetList(dgv.DataSource, dgv.DataMember) as IList;
+            Dictionary<DataRow, int> tableIndex = null;
+            Dictionary<object, int> listIndex = null;
+            for (int h = 0; h < n; h++)
+            {
+                object item = GetRow(h);
+                int idx;
+                if (item is DataRowView drv)
+                {
+                    if (tableIndex == null)
+                    {
+                        tableIndex = new Dictionary<DataRow, int>();
+                        DataRowCollection rows = drv.Row.Table.Rows;
+                        for (int i = 0; i < rows.Count; i++) tableIndex[rows[i]] = i;
+                    }
+                    idx = tableIndex.TryGetValue(drv.Row, out int ti) ? ti : -1;
+                }
+                else if (item != null && list != null)
+                {
+                    if (listIndex == null)
+                    {
+                        listIndex = new Dictionary<object, int>(new ReferenceComparer());
+                        for (int i = 0; i < list.Count; i++)
+                            if (list[i] != null && !listIndex.ContainsKey(list[i])) listIndex[list[i]] = i;
+                    }
+                    idx = listIndex.TryGetValue(item, out int li) ? li : h;
+                }
+                else idx = h;
+                listIndexByHandle[h] = idx;
+                if (idx >= 0 && !handleByListIndex.ContainsKey(idx)) handleByListIndex[idx] = h;
+            }
+        }
+
+        private sealed class ReferenceComparer : IEqualityComparer<object>
+        {
+            public new bool Equals(object x, object y) => ReferenceEquals(x, y);
+            public int GetHashCode(object obj) => System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(obj);
         }
 
         public int GetVisibleIndex(int rowHandle) => IsValidRowHandle(rowHandle) ? rowHandle : -1;
