@@ -541,6 +541,8 @@ namespace DevExpress.XtraTreeList
         }
 
         // ---- checks ----
+        private TreeListNode pendingCheck;
+
         private void Tree_BeforeCheck(object sender, TreeViewCancelEventArgs e)
         {
             if (rendering || !(e.Node.Tag is TreeListNode node)) return;
@@ -548,14 +550,26 @@ namespace DevExpress.XtraTreeList
             CheckState next = prev == CheckState.Checked ? CheckState.Unchecked : CheckState.Checked;
             var a = new CheckNodeEventArgs(node, prev, next);
             BeforeCheckNode?.Invoke(this, a);
-            e.Cancel = true;
-            if (!a.CanCheck) return;
+            if (!a.CanCheck) { e.Cancel = true; return; }
             SetCheckSilently(node, a.State);
+            if ((a.State == CheckState.Checked) == !e.Node.Checked)
+            {
+                // The TreeView's own toggle gives the wanted state; AfterCheck reports it.
+                pendingCheck = node;
+                return;
+            }
+            e.Cancel = true;
             SyncViewNode(node);
             AfterCheckNode?.Invoke(this, new NodeEventArgs(node));
         }
 
-        private void Tree_AfterCheck(object sender, TreeViewEventArgs e) { }
+        private void Tree_AfterCheck(object sender, TreeViewEventArgs e)
+        {
+            if (rendering || pendingCheck == null || e.Node.Tag != pendingCheck) return;
+            TreeListNode node = pendingCheck;
+            pendingCheck = null;
+            AfterCheckNode?.Invoke(this, new NodeEventArgs(node));
+        }
 
         internal void OnNodeChanged(TreeListNode node, bool structure)
         {
@@ -656,10 +670,7 @@ namespace DevExpress.XtraTreeList
             tree.BeginUpdate();
             try
             {
-                tree.CheckBoxes = OptionsView.ShowCheckBoxes;
-                tree.ShowRootLines = OptionsView.ShowRoot;
-                tree.ShowLines = OptionsView.ShowTreeLines != DefaultBoolean.False;
-                tree.ShowPlusMinus = OptionsView.ShowButtons;
+                ApplyViewOptions();
                 tree.Nodes.Clear();
                 void Build(TreeNodeCollection target, TreeListNodes source)
                 {
@@ -686,6 +697,22 @@ namespace DevExpress.XtraTreeList
                 rendering = false;
             }
             if (focusedNode == null && Nodes.Count > 0 && dataSource == null) SetFocus(Nodes.FirstNode);
+        }
+
+        /// <summary>Puts the view options onto the TreeView.</summary>
+        private void ApplyViewOptions()
+        {
+            if (tree.CheckBoxes != OptionsView.ShowCheckBoxes) tree.CheckBoxes = OptionsView.ShowCheckBoxes;
+            tree.ShowRootLines = OptionsView.ShowRoot;
+            tree.ShowLines = OptionsView.ShowTreeLines != DefaultBoolean.False;
+            tree.ShowPlusMinus = OptionsView.ShowButtons;
+        }
+
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            if (Visible && tree.CheckBoxes != OptionsView.ShowCheckBoxes) Render();
+            else if (Visible) ApplyViewOptions();
+            base.OnVisibleChanged(e);
         }
 
         public override void Refresh()

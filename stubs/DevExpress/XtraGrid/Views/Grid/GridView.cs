@@ -362,10 +362,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             dgv.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
             dgv.AllowUserToResizeColumns = OptionsCustomization.AllowColumnResizing;
             dgv.AllowUserToOrderColumns = OptionsCustomization.AllowColumnMoving;
-            dgv.MultiSelect = OptionsSelection.MultiSelect;
+            SyncMultiSelect();
             dgv.SelectionMode = OptionsSelection.MultiSelectMode == GridMultiSelectMode.CellSelect
                 ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
-            dgv.ReadOnly = !OptionsBehavior.Editable || OptionsBehavior.ReadOnly;
             bool h = horzScroll != ScrollVisibility.Never, v = vertScroll != ScrollVisibility.Never;
             dgv.ScrollBars = h && v ? ScrollBars.Both : h ? ScrollBars.Horizontal : v ? ScrollBars.Vertical : ScrollBars.None;
             ApplyAppearance(Appearance.Row, dgv.DefaultCellStyle, false);
@@ -376,6 +375,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             else if (ha == HorzAlignment.Far) dgv.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             if (Appearance.HeaderPanel.Options.UseFont && Appearance.HeaderPanel.Font != null)
                 dgv.ColumnHeadersDefaultCellStyle.Font = Appearance.HeaderPanel.Font;
+        }
+
+        /// <summary>Editable/ReadOnly are read when an edit starts; MultiSelect is put on the grid here.</summary>
+        private void SyncMultiSelect()
+        {
+            if (dgv != null && dgv.MultiSelect != OptionsSelection.MultiSelect) dgv.MultiSelect = OptionsSelection.MultiSelect;
         }
 
         private static void ApplyAppearance(AppearanceObject a, DataGridViewCellStyle style, bool selection)
@@ -609,8 +614,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void SetFocusedRowCellValue(string fieldName, object value) => SetRowCellValue(FocusedRowHandle, fieldName, value);
         public void SetFocusedRowCellValue(GridColumn column, object value) => SetRowCellValue(FocusedRowHandle, column, value);
 
-        /// <summary>The value of the focused cell.</summary>
-        public object FocusedValue => activeEditor != null ? activeEditor.EditValue : GetRowCellValue(FocusedRowHandle, FocusedColumn);
+        /// <summary>The value of the focused cell (while an editor is open: the value before the edit).</summary>
+        public object FocusedValue => GetRowCellValue(FocusedRowHandle, FocusedColumn);
 
         public string GetFocusedDisplayText() => GetRowCellDisplayText(FocusedRowHandle, FocusedColumn);
 
@@ -775,6 +780,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public void SelectRow(int rowHandle)
         {
+            SyncMultiSelect();
             DataGridViewRow r = DgvRow(rowHandle);
             if (r == null) return;
             if (!OptionsSelection.MultiSelect) dgv.ClearSelection();
@@ -1166,7 +1172,11 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void Dgv_MouseClick(object sender, MouseEventArgs e) => Click?.Invoke(this, e);
         private void Dgv_MouseDoubleClick(object sender, MouseEventArgs e) => DoubleClick?.Invoke(this, e);
-        private void Dgv_MouseDown(object sender, MouseEventArgs e) => MouseDown?.Invoke(this, e);
+        private void Dgv_MouseDown(object sender, MouseEventArgs e)
+        {
+            SyncMultiSelect();
+            MouseDown?.Invoke(this, e);
+        }
         private void Dgv_MouseMove(object sender, MouseEventArgs e) => MouseMove?.Invoke(this, e);
         private void Dgv_KeyDown(object sender, KeyEventArgs e) => KeyDown?.Invoke(this, e);
         private void Dgv_KeyUp(object sender, KeyEventArgs e) => KeyUp?.Invoke(this, e);
