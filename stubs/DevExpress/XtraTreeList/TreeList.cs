@@ -306,6 +306,33 @@ namespace DevExpress.XtraTreeList
 
         internal int NextNodeId() => nextId++;
 
+        /// <summary>Adds a record with the values (in field order) to a bound DataTable source; null when not bound to one.</summary>
+        internal TreeListNode AppendRecord(object[] values, TreeListNode parentNode)
+        {
+            if (silent || !(ListBindingHelper.GetList(dataSource) is DataView view) || view.Table == null) return null;
+            DataTable table = view.Table;
+            DataRow row = table.NewRow();
+            for (int i = 0; values != null && i < values.Length && i < table.Columns.Count; i++)
+                row[i] = values[i] ?? DBNull.Value;
+            if (parentNode != null && table.Columns.Contains(parentFieldName))
+                row[parentFieldName] = KeyOf(parentNode) ?? DBNull.Value;
+            table.Rows.Add(row);
+            if (boundList == null) LoadData();
+            return GetNodeList().FirstOrDefault(n => (n.Record as DataRowView)?.Row == row);
+        }
+
+        /// <summary>Empties a bound DataTable or list source; false when the tree is not bound.</summary>
+        internal bool ClearRecords()
+        {
+            if (silent || dataSource == null) return false;
+            IList list = ListBindingHelper.GetList(dataSource) as IList;
+            if (list is DataView view && view.Table != null) view.Table.Rows.Clear();
+            else if (list != null && !list.IsReadOnly && !list.IsFixedSize) list.Clear();
+            else return false;
+            if (boundList == null) LoadData();
+            return true;
+        }
+
         public DataRow GetDataRow(int nodeId)
         {
             TreeListNode node = FindNodeByID(nodeId);

@@ -21,6 +21,9 @@ namespace DevExpress.XtraTreeList.Nodes
         public TreeListNode Add(object[] nodeData)
         {
             TreeList tl = TreeList ?? ParentNode?.TreeList;
+            // A bound tree adds a record to its data source; the node comes from the record.
+            TreeListNode bound = tl?.AppendRecord(nodeData, ParentNode);
+            if (bound != null) return bound;
             var node = new TreeListNode(tl?.NextNodeId() ?? Count, this);
             Add(node);
             node.SetValues(nodeData);
@@ -36,6 +39,9 @@ namespace DevExpress.XtraTreeList.Nodes
 
         protected override void ClearItems()
         {
+            TreeList tl = TreeList ?? ParentNode?.TreeList;
+            // Clearing the top nodes of a bound tree empties its data source.
+            if (ParentNode == null && tl != null && tl.ClearRecords()) return;
             base.ClearItems();
             (TreeList ?? ParentNode?.TreeList)?.OnNodesChanged();
         }

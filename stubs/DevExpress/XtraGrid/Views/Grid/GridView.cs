@@ -1188,7 +1188,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (e.Button != MouseButtons.Right) return;
             GridHitInfo hit = CalcHitInfo(e.Location);
             if (hit.InRow && IsValidRowHandle(hit.RowHandle) && !IsRowSelected(hit.RowHandle)) FocusedRowHandle = hit.RowHandle;
-            GridMenuType type = hit.InRow ? GridMenuType.Row : hit.InColumn ? GridMenuType.Column : GridMenuType.User;
+            GridMenuType type = hit.InRowCell ? GridMenuType.Row : hit.InColumn ? GridMenuType.Column : GridMenuType.User;
             var menu = new GridViewMenu(this);
             var a = new PopupMenuShowingEventArgs(type, menu, hit, e.Location);
             PopupMenuShowing?.Invoke(this, a);
