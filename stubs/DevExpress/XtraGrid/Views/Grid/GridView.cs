@@ -166,6 +166,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             dgv.DataError += Dgv_DataError;
             dgv.DataBindingComplete += Dgv_DataBindingComplete;
             dgv.HandleCreated += Dgv_HandleCreated;
+            dgv.RowsAdded += Dgv_RowsChanged;
+            dgv.RowsRemoved += Dgv_RowsChanged;
+            dgv.Sorted += Dgv_RowsChanged;
             Rebuild();
         }
 
@@ -197,6 +200,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             dgv.DataError -= Dgv_DataError;
             dgv.DataBindingComplete -= Dgv_DataBindingComplete;
             dgv.HandleCreated -= Dgv_HandleCreated;
+            dgv.RowsAdded -= Dgv_RowsChanged;
+            dgv.RowsRemoved -= Dgv_RowsChanged;
+            dgv.Sorted -= Dgv_RowsChanged;
+            InvalidateRowMap();
             dgv.DataSource = null;
             dgv.Columns.Clear();
             dgv = null;
@@ -239,6 +246,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (!IsMain || building) return;
             building = true;
+            InvalidateRowMap();
             try
             {
                 int focused = lastFocusedRow;
@@ -248,7 +256,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 PropertyDescriptorCollection fields = null;
                 if (ds != null)
                 {
-                    try { fields = ListBindingHelper.GetListItemProperties(ds, member, null); }
+                    try { fields = ListBindingHelper.GetListItemProperties(ListBindingHelper.GetList(ds, member ?? "")); }
                     catch (ArgumentException) { fields = null; }
                 }
                 if (Columns.Count == 0 && fields != null && OptionsBehavior.AutoPopulateColumns) PopulateColumns(fields);
@@ -354,10 +362,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             dgv.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
             dgv.AllowUserToResizeColumns = OptionsCustomization.AllowColumnResizing;
             dgv.AllowUserToOrderColumns = OptionsCustomization.AllowColumnMoving;
-            dgv.MultiSelect = OptionsSelection.MultiSelect;
+            SyncMultiSelect();
             dgv.SelectionMode = OptionsSelection.MultiSelectMode == GridMultiSelectMode.CellSelect
                 ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
-            dgv.ReadOnly = !OptionsBehavior.Editable || OptionsBehavior.ReadOnly;
             bool h = horzScroll != ScrollVisibility.Never, v = vertScroll != ScrollVisibility.Never;
             dgv.ScrollBars = h && v ? ScrollBars.Both : h ? ScrollBars.Horizontal : v ? ScrollBars.Vertical : ScrollBars.None;
             ApplyAppearance(Appearance.Row, dgv.DefaultCellStyle, false);
@@ -368,6 +375,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             else if (ha == HorzAlignment.Far) dgv.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             if (Appearance.HeaderPanel.Options.UseFont && Appearance.HeaderPanel.Font != null)
                 dgv.ColumnHeadersDefaultCellStyle.Font = Appearance.HeaderPanel.Font;
+        }
+
+        /// <summary>Editable/ReadOnly are read when an edit starts; MultiSelect is put on the grid here.</summary>
+        private void SyncMultiSelect()
+        {
+            if (dgv != null && dgv.MultiSelect != OptionsSelection.MultiSelect) dgv.MultiSelect = OptionsSelection.MultiSelect;
         }
 
         private static void ApplyAppearance(AppearanceObject a, DataGridViewCellStyle style, bool selection)
@@ -385,8 +398,11 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void Dgv_HandleCreated(object sender, EventArgs e) => ApplyOptions();
 
+        private void Dgv_RowsChanged(object sender, EventArgs e) => InvalidateRowMap();
+
         private void Dgv_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
+            InvalidateRowMap();
             if (rowHeight > 0) foreach (DataGridViewRow r in dgv.Rows) r.Height = rowHeight;
             CheckFocusChange();
         }
@@ -456,19 +472,70 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>The index in the data source of the row shown at the handle.</summary>
         public int GetDataSourceRowIndex(int rowHandle)
         {
-            object item = GetRow(rowHandle);
-            if (item == null) return -1;
-            if (item is DataRowView drv) return drv.Row.Table.Rows.IndexOf(drv.Row);
-            IList list = dgv.DataSource == null ? null : ListBindingHelper.GetList(dgv.DataSource, dgv.DataMember) as IList;
-            return list?.IndexOf(item) ?? rowHandle;
+            EnsureRowMap();
+            return rowHandle >= 0 && rowHandle < listIndexByHandle.Length ? listIndexByHandle[rowHandle] : -1;
         }
 
         /// <summary>The row handle of a data source index.</summary>
         public int GetRowHandle(int dataSourceIndex)
         {
-            for (int h = 0; h < RowCount; h++)
-                if (GetDataSourceRowIndex(h) == dataSourceIndex) return h;
-            return GridControl.InvalidRowHandle;
+            EnsureRowMap();
+            return handleByListIndex.TryGetValue(dataSourceIndex, out int h) ? h : GridControl.InvalidRowHandle;
+        }
+
+        // Row handle <-> data source index, built on demand and dropped when rows move.
+        private int[] listIndexByHandle;
+        private Dictionary<int, int> handleByListIndex;
+
+        private void InvalidateRowMap()
+        {
+            listIndexByHandle = null;
+            handleByListIndex = null;
+        }
+
+        private void EnsureRowMap()
+        {
+            if (listIndexByHandle != null) return;
+            int n = RowCount;
+            listIndexByHandle = new int[n];
+            handleByListIndex = new Dictionary<int, int>(n);
+            IList list = dgv?.DataSource == null ? null : ListBindingHelper.GetList(dgv.DataSource, dgv.DataMember) as IList;
+            Dictionary<DataRow, int> tableIndex = null;
+            Dictionary<object, int> listIndex = null;
+            for (int h = 0; h < n; h++)
+            {
+                object item = GetRow(h);
+                int idx;
+                if (item is DataRowView drv)
+                {
+                    if (tableIndex == null)
+                    {
+                        tableIndex = new Dictionary<DataRow, int>();
+                        DataRowCollection rows = drv.Row.Table.Rows;
+                        for (int i = 0; i < rows.Count; i++) tableIndex[rows[i]] = i;
+                    }
+                    idx = tableIndex.TryGetValue(drv.Row, out int ti) ? ti : -1;
+                }
+                else if (item != null && list != null)
+                {
+                    if (listIndex == null)
+                    {
+                        listIndex = new Dictionary<object, int>(new ReferenceComparer());
+                        for (int i = 0; i < list.Count; i++)
+                            if (list[i] != null && !listIndex.ContainsKey(list[i])) listIndex[list[i]] = i;
+                    }
+                    idx = listIndex.TryGetValue(item, out int li) ? li : h;
+                }
+                else idx = h;
+                listIndexByHandle[h] = idx;
+                if (idx >= 0 && !handleByListIndex.ContainsKey(idx)) handleByListIndex[idx] = h;
+            }
+        }
+
+        private sealed class ReferenceComparer : IEqualityComparer<object>
+        {
+            public new bool Equals(object x, object y) => ReferenceEquals(x, y);
+            public int GetHashCode(object obj) => System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(obj);
         }
 
         public int GetVisibleIndex(int rowHandle) => IsValidRowHandle(rowHandle) ? rowHandle : -1;
@@ -547,8 +614,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void SetFocusedRowCellValue(string fieldName, object value) => SetRowCellValue(FocusedRowHandle, fieldName, value);
         public void SetFocusedRowCellValue(GridColumn column, object value) => SetRowCellValue(FocusedRowHandle, column, value);
 
-        /// <summary>The value of the focused cell.</summary>
-        public object FocusedValue => activeEditor != null ? activeEditor.EditValue : GetRowCellValue(FocusedRowHandle, FocusedColumn);
+        /// <summary>The value of the focused cell (while an editor is open: the value before the edit).</summary>
+        public object FocusedValue => GetRowCellValue(FocusedRowHandle, FocusedColumn);
 
         public string GetFocusedDisplayText() => GetRowCellDisplayText(FocusedRowHandle, FocusedColumn);
 
@@ -713,6 +780,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public void SelectRow(int rowHandle)
         {
+            SyncMultiSelect();
             DataGridViewRow r = DgvRow(rowHandle);
             if (r == null) return;
             if (!OptionsSelection.MultiSelect) dgv.ClearSelection();
@@ -1104,7 +1172,11 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void Dgv_MouseClick(object sender, MouseEventArgs e) => Click?.Invoke(this, e);
         private void Dgv_MouseDoubleClick(object sender, MouseEventArgs e) => DoubleClick?.Invoke(this, e);
-        private void Dgv_MouseDown(object sender, MouseEventArgs e) => MouseDown?.Invoke(this, e);
+        private void Dgv_MouseDown(object sender, MouseEventArgs e)
+        {
+            SyncMultiSelect();
+            MouseDown?.Invoke(this, e);
+        }
         private void Dgv_MouseMove(object sender, MouseEventArgs e) => MouseMove?.Invoke(this, e);
         private void Dgv_KeyDown(object sender, KeyEventArgs e) => KeyDown?.Invoke(this, e);
         private void Dgv_KeyUp(object sender, KeyEventArgs e) => KeyUp?.Invoke(this, e);
@@ -1116,7 +1188,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (e.Button != MouseButtons.Right) return;
             GridHitInfo hit = CalcHitInfo(e.Location);
             if (hit.InRow && IsValidRowHandle(hit.RowHandle) && !IsRowSelected(hit.RowHandle)) FocusedRowHandle = hit.RowHandle;
-            GridMenuType type = hit.InRow ? GridMenuType.Row : hit.InColumn ? GridMenuType.Column : GridMenuType.User;
+            GridMenuType type = hit.InRowCell ? GridMenuType.Row : hit.InColumn ? GridMenuType.Column : GridMenuType.User;
             var menu = new GridViewMenu(this);
             var a = new PopupMenuShowingEventArgs(type, menu, hit, e.Location);
             PopupMenuShowing?.Invoke(this, a);
