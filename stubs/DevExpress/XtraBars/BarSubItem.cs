@@ -6,6 +6,8 @@ namespace DevExpress.XtraBars
 {
     public class BarSubItem : BarItem
     {
+        private readonly BarItemLinkCollection subLinks = new BarItemLinkCollection(null);
+
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
 
         internal override ToolStripItem CreateToolStripItem(BarItemLink link, bool inMenu, bool large)
@@ -19,8 +21,9 @@ namespace DevExpress.XtraBars
         /// <summary>Fills the drop-down with the current sub-items.</summary>
         internal void FillDropDown(ToolStripDropDownItem t)
         {
+            subLinks.Clear(); // drops the links (and menu items) of the previous opening
             t.DropDownItems.Clear();
-            var links = new BarItemLinkCollection(null);
+            BarItemLinkCollection links = subLinks;
             foreach (LinkPersistInfo info in LinksPersistInfo)
             {
                 if (info?.Item == null) continue;

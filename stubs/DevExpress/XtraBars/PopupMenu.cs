@@ -31,7 +31,12 @@ namespace DevExpress.XtraBars
                 strip.Items.Add(links.Add(info.Item).GetToolStripItem(true, false, false));
             }
             ContextMenuStrip shown = strip;
-            shown.Closed += (s, e) => { links.Clear(); if (strip == shown) strip = null; shown.BeginInvoke((MethodInvoker)shown.Dispose); };
+            shown.Closed += (s, e) =>
+            {
+                if (strip == shown) strip = null;
+                // The clicked item's Click may still be on its way: tidy up once the click is handled.
+                shown.BeginInvoke((MethodInvoker)(() => { links.Clear(); shown.Dispose(); }));
+            };
             shown.Show(screenPoint);
         }
 
