@@ -3,6 +3,7 @@
 // the right) above a TabControl with one TabPage per visible RibbonPage.
 using System;
 using System.Collections.ObjectModel;
+using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -10,8 +11,11 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraBars.Ribbon
 {
-    public class RibbonControl : UserControl
+    public class RibbonControl : UserControl, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         private readonly ToolStrip captionStrip;
         private readonly TabControl tabs;
         private readonly ToolStripButton applicationButton;
@@ -92,6 +96,9 @@ namespace DevExpress.XtraBars.Ribbon
             set { minimized = value; Height = value ? captionStrip.Height + tabs.ItemSize.Height + 6 : 150; }
         }
         private bool minimized;
+
+        /// <summary>Height of the caption strip (application button, quick toolbar).</summary>
+        internal int CaptionHeight => captionStrip.Height;
 
         /// <summary>Finds a group on any page by its name.</summary>
         public RibbonPageGroup GetGroupByName(string name)
