@@ -15,7 +15,6 @@ namespace DevExpress.XtraGrid
         /// <summary>The row handle that names no row.</summary>
         public const int InvalidRowHandle = int.MinValue;
         /// <summary>The row handle of the new-item row.</summary>
-        public const int NewItemRowHandle = int.MinValue + 1;
 
         private object dataSource;
         private string dataMember = "";

@@ -339,19 +339,12 @@ namespace DevExpress.XtraTreeList
             return node?.Record is DataRowView drv ? drv.Row : node?.Record as DataRow;
         }
 
-        public object GetDataRecordByNode(TreeListNode node) => node?.Record;
 
         // ---- nodes ----
         public void ClearNodes()
         {
             ClearNodesCore();
             Render();
-        }
-
-        public TreeListNode AppendNode(object nodeData, TreeListNode parentNode)
-        {
-            TreeListNodes owner = parentNode?.Nodes ?? Nodes;
-            return owner.Add(nodeData as object[] ?? new[] { nodeData });
         }
 
         public void DeleteNode(TreeListNode node)
@@ -435,7 +428,7 @@ namespace DevExpress.XtraTreeList
             set => focusedColumn = value;
         }
 
-        public IEnumerable<TreeListColumn> VisibleColumns =>
+        internal IEnumerable<TreeListColumn> VisibleColumns =>
             Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ThenBy(c => Columns.IndexOf(c));
 
         public string GetFocusedDisplayText() => focusedNode?.GetDisplayText(FocusedColumn) ?? "";
@@ -480,13 +473,6 @@ namespace DevExpress.XtraTreeList
             List<TreeListNode> list = VisibleNodeList();
             int i = list.IndexOf(node);
             return i >= 0 && i + 1 < list.Count ? list[i + 1] : null;
-        }
-
-        internal TreeListNode PrevVisible(TreeListNode node)
-        {
-            List<TreeListNode> list = VisibleNodeList();
-            int i = list.IndexOf(node);
-            return i > 0 ? list[i - 1] : null;
         }
 
         public int TopVisibleNodeIndex
@@ -623,14 +609,10 @@ namespace DevExpress.XtraTreeList
             if (updateCount > 0 && --updateCount == 0) Render();
         }
 
-        public void BeginUnboundLoad() => BeginUpdate();
-        public void EndUnboundLoad() => EndUpdate();
         public void BeginInit() => BeginUpdate();
         public void EndInit() => EndUpdate();
 
         public void RefreshDataSource() => LoadData();
-
-        public void RefreshNode(TreeListNode node) => SyncViewNode(node);
 
         /// <summary>The text a node shows: the display texts of the visible columns.</summary>
         internal string GetNodeText(TreeListNode node)
@@ -820,7 +802,7 @@ namespace DevExpress.XtraTreeList
             if (!closingEditor) CloseEditor();
         }
 
-        public bool PostEditor()
+        private bool PostEditor()
         {
             if (activeEditor == null) return true;
             var a = new BaseContainerValidateEditorEventArgs(activeEditor.EditValue);

@@ -6,15 +6,8 @@ namespace DevExpress.XtraTreeList
 {
     public class TreeListAppearanceCollection
     {
-        public AppearanceObject Row { get; } = new AppearanceObject();
         public AppearanceObject FocusedRow { get; } = new AppearanceObject();
         public AppearanceObject FocusedCell { get; } = new AppearanceObject();
-        public AppearanceObject SelectedRow { get; } = new AppearanceObject();
         public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
-        public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
-        public AppearanceObject EvenRow { get; } = new AppearanceObject();
-        public AppearanceObject OddRow { get; } = new AppearanceObject();
-        public AppearanceObject Empty { get; } = new AppearanceObject();
-        public AppearanceObject TreeLine { get; } = new AppearanceObject();
     }
 }

@@ -21,6 +21,5 @@ namespace DevExpress.XtraTreeList
         public TreeListColumn Column { get; }
         public HitInfoType HitInfoType { get; }
         public bool InRow => Node != null;
-        public bool InRowCell => HitInfoType == HitInfoType.Cell;
     }
 }

@@ -12,7 +12,5 @@ namespace DevExpress.XtraTreeList
         public bool AllowIndeterminateCheckState { get; set; }
         public bool ReadOnly { get; set; }
         public bool ShowToolTips { get; set; } = true;
-        public bool AllowRecursiveNodeChecking { get; set; }
-        public bool PopulateServiceColumns { get; set; }
     }
 }

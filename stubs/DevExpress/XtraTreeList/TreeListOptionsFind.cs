@@ -9,6 +9,5 @@ namespace DevExpress.XtraTreeList
         public bool AllowFindPanel { get; set; } = true;
         public bool ExpandNodesOnIncrementalSearch { get; set; }
         public bool HighlightFindResults { get; set; } = true;
-        public bool AlwaysVisible { get; set; }
     }
 }

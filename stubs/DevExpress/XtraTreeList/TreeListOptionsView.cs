@@ -19,6 +19,5 @@ namespace DevExpress.XtraTreeList
         public DefaultBoolean ShowBandsMode { get; set; } = DefaultBoolean.Default;
         public bool ShowRoot { get; set; } = true;
         public bool ShowButtons { get; set; } = true;
-        public bool ShowFocusedFrame { get; set; } = true;
     }
 }

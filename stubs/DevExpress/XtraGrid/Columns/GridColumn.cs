@@ -114,8 +114,6 @@ namespace DevExpress.XtraGrid.Columns
         /// <summary>Groups the view by this column (the stand-in sorts by it).</summary>
         public void Group() => GroupIndex = 0;
 
-        public void UnGroup() => GroupIndex = -1;
-
         /// <summary>Sizes the column to its content.</summary>
         public void BestFit()
         {
@@ -139,6 +137,5 @@ namespace DevExpress.XtraGrid.Columns
         public DefaultBoolean AllowSort { get; set; } = DefaultBoolean.Default;
         public bool FixedWidth { get; set; }
         public bool ReadOnly { get; set; }
-        public bool ShowCaption { get; set; } = true;
     }
 }

@@ -24,29 +24,6 @@ namespace DevExpress.XtraGrid.Columns
             return null;
         }
 
-        public GridColumn ColumnByName(string name)
-        {
-            foreach (GridColumn c in this)
-                if (c.Name == name) return c;
-            return null;
-        }
-
-        /// <summary>Adds a visible column bound to the field.</summary>
-        public GridColumn AddField(string fieldName)
-        {
-            var c = new GridColumn { FieldName = fieldName };
-            Add(c);
-            c.Visible = true;
-            return c;
-        }
-
-        public GridColumn AddVisible(string fieldName, string caption)
-        {
-            GridColumn c = AddField(fieldName);
-            c.Caption = caption;
-            return c;
-        }
-
         public void AddRange(GridColumn[] columns)
         {
             foreach (GridColumn c in columns) Add(c);

@@ -25,8 +25,6 @@ namespace DevExpress.XtraTreeList.Columns
         public string FieldName { get; set; } = "";
         public string Caption { get => caption ?? FieldName; set { caption = value; TreeList?.OnColumnsChanged(); } }
         public string GetCaption() => Caption;
-        /// <summary>The position of the column in the tree list's column collection.</summary>
-        public int AbsoluteIndex => TreeList?.Columns.IndexOf(this) ?? -1;
         public int Width { get; set; } = 75;
         public int MinWidth { get; set; } = 20;
         public int MaxWidth { get; set; }
@@ -75,6 +73,5 @@ namespace DevExpress.XtraTreeList.Columns
         public bool AllowSort { get; set; } = true;
         public bool ReadOnly { get; set; }
         public bool FixedWidth { get; set; }
-        public bool ShowInCustomizationForm { get; set; } = true;
     }
 }

@@ -20,7 +20,7 @@ namespace DevExpress.XtraTreeList.Columns
             return null;
         }
 
-        public TreeListColumn ColumnByName(string name)
+        internal TreeListColumn ColumnByName(string name)
         {
             foreach (TreeListColumn c in this)
                 if (c.Name == name) return c;
@@ -31,21 +31,6 @@ namespace DevExpress.XtraTreeList.Columns
         {
             var c = new TreeListColumn();
             Add(c);
-            return c;
-        }
-
-        public TreeListColumn AddField(string fieldName)
-        {
-            var c = new TreeListColumn { FieldName = fieldName };
-            Add(c);
-            return c;
-        }
-
-        public TreeListColumn AddVisible(string fieldName, string caption)
-        {
-            TreeListColumn c = AddField(fieldName);
-            c.Caption = caption;
-            c.Visible = true;
             return c;
         }
 

@@ -33,7 +33,6 @@ namespace DevExpress.XtraTreeList.Nodes
         public object Tag { get; set; }
         public int ImageIndex { get; set; } = -1;
         public int SelectImageIndex { get; set; } = -1;
-        public int StateImageIndex { get; set; } = -1;
 
         /// <summary>The bound record (DataRowView, DataRow or list item), or null for unbound nodes.</summary>
         internal object Record { get; set; }
@@ -43,7 +42,6 @@ namespace DevExpress.XtraTreeList.Nodes
         public int Level => ParentNode == null ? 0 : ParentNode.Level + 1;
         public bool HasChildren => Nodes.Count > 0;
         public TreeListNode FirstNode => Nodes.FirstNode;
-        public TreeListNode LastNode => Nodes.LastNode;
 
         public TreeListNode PrevNode
         {
@@ -56,7 +54,6 @@ namespace DevExpress.XtraTreeList.Nodes
         }
 
         public TreeListNode NextVisibleNode => TreeList?.NextVisible(this);
-        public TreeListNode PrevVisibleNode => TreeList?.PrevVisible(this);
 
         public bool Expanded
         {

@@ -15,7 +15,6 @@ namespace DevExpress.XtraTreeList.Nodes
         public TreeList TreeList { get; internal set; }
         public TreeListNode ParentNode { get; }
         public TreeListNode FirstNode => Count > 0 ? this[0] : null;
-        public TreeListNode LastNode => Count > 0 ? this[Count - 1] : null;
 
         /// <summary>Adds an unbound node with one value per column.</summary>
         public TreeListNode Add(object[] nodeData)

@@ -12,7 +12,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
     {
         public BandedGridView()
         {
-            Bands = new GridBandCollection(this, null);
+            Bands = new GridBandCollection(this);
         }
 
         public BandedGridView(GridControl grid) : this() { GridControl = grid; }
@@ -22,24 +22,10 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public int BandPanelRowHeight { get; set; }
 
         /// <summary>The band a column stands under, or null.</summary>
-        public GridBand GetColumnBand(GridColumn column)
+        internal GridBand GetColumnBand(GridColumn column)
         {
             foreach (GridBand b in Bands)
-            {
-                GridBand found = Find(b, column);
-                if (found != null) return found;
-            }
-            return null;
-        }
-
-        private static GridBand Find(GridBand band, GridColumn column)
-        {
-            if (band.Columns.Contains(column)) return band;
-            foreach (GridBand child in band.Children)
-            {
-                GridBand found = Find(child, column);
-                if (found != null) return found;
-            }
+                if (b.Columns.Contains(column)) return b;
             return null;
         }
 
@@ -55,7 +41,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         internal protected override string GetHeaderText(GridColumn column)
         {
             GridBand band = GetColumnBand(column);
-            return band == null || string.IsNullOrEmpty(band.Caption) || !band.Visible
+            return band == null || string.IsNullOrEmpty(band.Caption)
                 ? column.Caption : band.Caption + ": " + column.Caption;
         }
     }

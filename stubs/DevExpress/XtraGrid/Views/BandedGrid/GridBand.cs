@@ -12,7 +12,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public GridBand()
         {
             Columns = new GridBandColumnCollection(this);
-            Children = new GridBandCollection(null, this);
             AppearanceHeader = new AppearanceObject();
             OptionsBand = new GridBandOptions();
         }
@@ -20,15 +19,12 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public string Name { get; set; }
         public string Caption { get; set; } = "";
         public int VisibleIndex { get; set; }
-        public bool Visible { get; set; } = true;
         public int Width { get; set; } = 75;
         public int MinWidth { get; set; } = 20;
         public GridBandColumnCollection Columns { get; }
-        public GridBandCollection Children { get; }
-        public GridBand ParentBand { get; internal set; }
         public AppearanceObject AppearanceHeader { get; }
         public GridBandOptions OptionsBand { get; }
-        public BandedGridView View { get; internal set; }
+        internal BandedGridView View { get; set; }
 
         public override string ToString() => Caption;
     }
@@ -39,11 +35,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         private readonly GridBand band;
 
         public GridBandColumnCollection(GridBand band) { this.band = band; }
-
-        public void AddRange(GridColumn[] columns)
-        {
-            foreach (GridColumn c in columns) Add(c);
-        }
 
         protected override void InsertItem(int index, GridColumn item)
         {
@@ -56,8 +47,5 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
     public class GridBandOptions
     {
         public bool FixedWidth { get; set; }
-        public bool AllowMove { get; set; } = true;
-        public bool AllowSize { get; set; } = true;
-        public bool ShowCaption { get; set; } = true;
     }
 }

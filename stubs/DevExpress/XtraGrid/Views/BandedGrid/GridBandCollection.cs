@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.XtraGrid.Views.BandedGrid.GridBandCollection (DevExpress WinForms): the bands of a banded
-// grid view (or the child bands of a band).
+// grid view.
 using System.Collections.ObjectModel;
 
 namespace DevExpress.XtraGrid.Views.BandedGrid
@@ -7,36 +7,18 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
     public class GridBandCollection : Collection<GridBand>
     {
         private readonly BandedGridView view;
-        private readonly GridBand parent;
 
-        public GridBandCollection(BandedGridView view, GridBand parent)
-        {
-            this.view = view;
-            this.parent = parent;
-        }
+        public GridBandCollection(BandedGridView view) { this.view = view; }
 
+        /// <summary>The band with the name, or null.</summary>
         public GridBand this[string name]
         {
             get
             {
                 foreach (GridBand b in this)
-                    if (b.Name == name || b.Caption == name) return b;
+                    if (b.Name == name) return b;
                 return null;
             }
-        }
-
-        public GridBand AddBand(string caption)
-        {
-            var b = new GridBand { Caption = caption };
-            Add(b);
-            return b;
-        }
-
-        public GridBand Add()
-        {
-            var b = new GridBand();
-            Add(b);
-            return b;
         }
 
         public void AddRange(GridBand[] bands)
@@ -47,15 +29,14 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         protected override void InsertItem(int index, GridBand item)
         {
             base.InsertItem(index, item);
-            item.ParentBand = parent;
-            item.View = view ?? parent?.View;
-            (view ?? parent?.View)?.OnBandsChanged();
+            item.View = view;
+            view?.OnBandsChanged();
         }
 
         protected override void ClearItems()
         {
             base.ClearItems();
-            (view ?? parent?.View)?.OnBandsChanged();
+            view?.OnBandsChanged();
         }
     }
 }

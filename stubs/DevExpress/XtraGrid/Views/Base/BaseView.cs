@@ -26,7 +26,7 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>The data the view shows: the grid's data source.</summary>
         public object DataSource => gridControl?.DataSource;
 
-        public bool IsUpdateLocked => updateCount > 0;
+        internal bool IsUpdateLocked => updateCount > 0;
 
         public void BeginUpdate() => updateCount++;
 

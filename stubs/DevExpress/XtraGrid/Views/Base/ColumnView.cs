@@ -22,7 +22,7 @@ namespace DevExpress.XtraGrid.Views.Base
         protected virtual ColumnViewOptionsSelection CreateOptionsSelection() => new ColumnViewOptionsSelection();
 
         /// <summary>The visible columns in display order.</summary>
-        public GridColumn[] VisibleColumns =>
+        internal GridColumn[] VisibleColumns =>
             Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ThenBy(c => Columns.IndexOf(c)).ToArray();
 
         internal int VisibleColumnCount() => Columns.Count(c => c.Visible);
@@ -39,7 +39,6 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         public bool MultiSelect { get; set; }
         public bool EnableAppearanceFocusedCell { get; set; } = true;
-        public bool EnableAppearanceFocusedRow { get; set; } = true;
         public bool EnableAppearanceHideSelection { get; set; } = true;
     }
 }

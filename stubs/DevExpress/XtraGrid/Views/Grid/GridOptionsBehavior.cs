@@ -11,10 +11,5 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool KeepGroupExpandedOnSorting { get; set; } = true;
         public EditorShowMode EditorShowMode { get; set; } = EditorShowMode.Default;
         public bool AutoSelectAllInEditor { get; set; } = true;
-        public bool AllowIncrementalSearch { get; set; }
-        public bool ImmediateUpdateRowPosition { get; set; } = true;
-        public bool AutoPopulateColumns { get; set; } = true;
-        public bool AllowDeleteRows { get; set; }
-        public bool AllowAddRows { get; set; }
     }
 }

@@ -13,7 +13,5 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AllowQuickHideColumns { get; set; } = true;
         public bool AllowColumnResizing { get; set; } = true;
         public bool AllowBandMoving { get; set; } = true;
-        public bool AllowBandResizing { get; set; } = true;
-        public bool AllowRowSizing { get; set; }
     }
 }

@@ -9,6 +9,5 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DetailMode DetailMode { get; set; } = DetailMode.Default;
         public bool ShowDetailTabs { get; set; } = true;
         public DefaultBoolean ShowEmbeddedDetailIndent { get; set; } = DefaultBoolean.Default;
-        public bool EnableMasterViewMode { get; set; } = true;
     }
 }

@@ -7,7 +7,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridOptionsFind
     {
         public bool AllowFindPanel { get; set; } = true;
-        public bool AlwaysVisible { get; set; }
         public bool HighlightFindResults { get; set; } = true;
     }
 }

@@ -13,6 +13,5 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowDateTimeGroupIntervalItems { get; set; } = true;
         public bool ShowGroupSortSummaryItems { get; set; } = true;
         public bool ShowSplitItem { get; set; } = true;
-        public bool EnableGroupRowMenu { get; set; }
     }
 }

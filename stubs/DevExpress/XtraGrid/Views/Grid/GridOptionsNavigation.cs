@@ -8,6 +8,5 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public bool AutoMoveRowFocus { get; set; }
         public bool AutoFocusNewRow { get; set; }
-        public bool EnterMoveNextColumn { get; set; }
     }
 }

@@ -10,6 +10,5 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int CheckBoxSelectorColumnWidth { get; set; }
         public DefaultBoolean ShowCheckBoxSelectorInColumnHeader { get; set; } = DefaultBoolean.Default;
         public DefaultBoolean ShowCheckBoxSelectorInGroupRow { get; set; } = DefaultBoolean.Default;
-        public bool InvertSelection { get; set; }
     }
 }

@@ -13,16 +13,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DefaultBoolean ShowHorizontalLines { get; set; } = DefaultBoolean.Default;
         public DefaultBoolean ShowVerticalLines { get; set; } = DefaultBoolean.Default;
         public bool EnableAppearanceEvenRow { get; set; }
-        public bool EnableAppearanceOddRow { get; set; }
         public bool RowAutoHeight { get; set; }
         public bool ShowColumnHeaders { get; set; } = true;
         public DefaultBoolean ShowPreviewRowLines { get; set; } = DefaultBoolean.Default;
-        public bool ShowFooter { get; set; }
-        public bool ShowAutoFilterRow { get; set; }
-        public bool ShowDetailButtons { get; set; } = true;
-        public bool ShowViewCaption { get; set; }
-        public bool AllowHtmlDrawHeaders { get; set; }
-        public bool ShowBands { get; set; } = true;
-        public bool AllowCellMerge { get; set; }
     }
 }

@@ -81,7 +81,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public BorderStyles BorderStyle { get; set; } = BorderStyles.Default;
         public ScrollStyleFlags ScrollStyle { get; set; }
         public DrawFocusRectStyle FocusRectStyle { get; set; } = DrawFocusRectStyle.CellFocus;
-        public string ViewCaption { get; set; }
 
         private ScrollVisibility horzScroll = ScrollVisibility.Auto, vertScroll = ScrollVisibility.Auto;
         public ScrollVisibility HorzScrollVisibility { get => horzScroll; set { horzScroll = value; ApplyOptions(); } }
@@ -109,7 +108,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event FocusedColumnChangedEventHandler FocusedColumnChanged;
         public event CellValueChangedEventHandler CellValueChanged;
-        public event CellValueChangedEventHandler CellValueChanging;
         public event RowCellCustomDrawEventHandler CustomDrawCell;
         public event RowStyleEventHandler RowStyle;
         public event RowCellStyleEventHandler RowCellStyle;
@@ -127,7 +125,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event ColumnEventHandler ColumnWidthChanged;
         public event EventHandler TopRowChanged;
         public event EventHandler DataSourceChanged;
-        public event EventHandler SelectionChanged;
         public event EventHandler Click;
         public event EventHandler DoubleClick;
         public event MouseEventHandler MouseDown;
@@ -150,7 +147,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             dgv.CellValueChanged += Dgv_CellValueChanged;
             dgv.CurrentCellDirtyStateChanged += Dgv_CurrentCellDirtyStateChanged;
             dgv.CurrentCellChanged += Dgv_CurrentCellChanged;
-            dgv.SelectionChanged += Dgv_SelectionChanged;
             dgv.CellMouseClick += Dgv_CellMouseClick;
             dgv.CellMouseDoubleClick += Dgv_CellMouseDoubleClick;
             dgv.MouseClick += Dgv_MouseClick;
@@ -184,7 +180,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             dgv.CellValueChanged -= Dgv_CellValueChanged;
             dgv.CurrentCellDirtyStateChanged -= Dgv_CurrentCellDirtyStateChanged;
             dgv.CurrentCellChanged -= Dgv_CurrentCellChanged;
-            dgv.SelectionChanged -= Dgv_SelectionChanged;
             dgv.CellMouseClick -= Dgv_CellMouseClick;
             dgv.CellMouseDoubleClick -= Dgv_CellMouseDoubleClick;
             dgv.MouseClick -= Dgv_MouseClick;
@@ -259,7 +254,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     try { fields = ListBindingHelper.GetListItemProperties(ListBindingHelper.GetList(ds, member ?? "")); }
                     catch (ArgumentException) { fields = null; }
                 }
-                if (Columns.Count == 0 && fields != null && OptionsBehavior.AutoPopulateColumns) PopulateColumns(fields);
+                if (Columns.Count == 0 && fields != null) PopulateColumns(fields);
 
                 if (!ReferenceEquals(dgv.DataSource, ds) || dgv.DataMember != member)
                 {
@@ -419,18 +414,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             CheckFocusChange();
         }
 
-        public void RefreshRow(int rowHandle)
-        {
-            if (IsValidRowHandle(rowHandle)) dgv.InvalidateRow(rowHandle);
-        }
-
-        public void LayoutChanged() => Rebuild();
-
-        public void PopulateColumns()
-        {
-            Columns.Clear();
-            Rebuild();
-        }
 
         // ---- rows ----
         private DataGridViewRow DgvRow(int rowHandle) =>
@@ -448,13 +431,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             dgv != null && dgvColumnIndex >= 0 && dgvColumnIndex < dgv.Columns.Count ? dgv.Columns[dgvColumnIndex].Tag as GridColumn : null;
 
         public int RowCount => dgv == null ? 0 : dgv.Rows.Count - (dgv.AllowUserToAddRows ? 1 : 0);
-        public int DataRowCount => RowCount;
         public int GroupCount => Columns.Count(c => c.GroupIndex >= 0);
 
         public bool IsValidRowHandle(int rowHandle) => DgvRow(rowHandle) != null;
-        public bool IsDataRow(int rowHandle) => IsValidRowHandle(rowHandle);
-        public bool IsGroupRow(int rowHandle) => false;
-        public bool IsNewItemRow(int rowHandle) => rowHandle == GridControl.NewItemRowHandle;
 
         /// <summary>The bound item of a row (a DataRowView for tables), or null.</summary>
         public object GetRow(int rowHandle) => DgvRow(rowHandle)?.DataBoundItem;
@@ -470,7 +449,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
 
         /// <summary>The index in the data source of the row shown at the handle.</summary>
-        public int GetDataSourceRowIndex(int rowHandle)
+        private int GetDataSourceRowIndex(int rowHandle)
         {
             EnsureRowMap();
             return rowHandle >= 0 && rowHandle < listIndexByHandle.Length ? listIndexByHandle[rowHandle] : -1;
@@ -538,8 +517,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             public int GetHashCode(object obj) => System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(obj);
         }
 
-        public int GetVisibleIndex(int rowHandle) => IsValidRowHandle(rowHandle) ? rowHandle : -1;
-        public int GetVisibleRowHandle(int visibleIndex) => IsValidRowHandle(visibleIndex) ? visibleIndex : GridControl.InvalidRowHandle;
 
         private static object ReadField(object item, string fieldName)
         {
@@ -578,22 +555,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public object GetRowCellValue(int rowHandle, GridColumn column) => column == null ? null : GetRowCellValue(rowHandle, column.FieldName);
 
-        public string GetRowCellDisplayText(int rowHandle, string fieldName) => GetRowCellDisplayText(rowHandle, Columns[fieldName]);
-
-        public string GetRowCellDisplayText(int rowHandle, GridColumn column)
-        {
-            if (column == null) return "";
-            object value = GetRowCellValue(rowHandle, column);
-            string text = column.DisplayFormat.GetDisplayText(value);
-            if (CustomColumnDisplayText != null)
-            {
-                var a = new CustomColumnDisplayTextEventArgs(column, value, text, GetDataSourceRowIndex(rowHandle));
-                CustomColumnDisplayText(this, a);
-                text = a.DisplayText;
-            }
-            return text;
-        }
-
         public void SetRowCellValue(int rowHandle, string fieldName, object value)
         {
             object item = GetRow(rowHandle);
@@ -610,16 +571,14 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(FocusedRowHandle, fieldName);
         public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(FocusedRowHandle, column);
-        public string GetFocusedRowCellDisplayText(string fieldName) => GetRowCellDisplayText(FocusedRowHandle, fieldName);
         public void SetFocusedRowCellValue(string fieldName, object value) => SetRowCellValue(FocusedRowHandle, fieldName, value);
         public void SetFocusedRowCellValue(GridColumn column, object value) => SetRowCellValue(FocusedRowHandle, column, value);
 
         /// <summary>The value of the focused cell (while an editor is open: the value before the edit).</summary>
         public object FocusedValue => GetRowCellValue(FocusedRowHandle, FocusedColumn);
 
-        public string GetFocusedDisplayText() => GetRowCellDisplayText(FocusedRowHandle, FocusedColumn);
 
-        public void DeleteRow(int rowHandle)
+        private void DeleteRow(int rowHandle)
         {
             object item = GetRow(rowHandle);
             if (item is DataRowView drv) drv.Delete();
@@ -715,19 +674,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void Dgv_CurrentCellChanged(object sender, EventArgs e) => CheckFocusChange();
 
-        public void MoveFirst() => FocusedRowHandle = 0;
-        public void MoveLast() => FocusedRowHandle = RowCount - 1;
-        public void MoveNext() => FocusedRowHandle = FocusedRowHandle + 1;
-        public void MovePrev() => FocusedRowHandle = FocusedRowHandle - 1;
-
-        public void MakeRowVisible(int rowHandle)
-        {
-            if (IsValidRowHandle(rowHandle) && !dgv.Rows[rowHandle].Displayed)
-            {
-                try { dgv.FirstDisplayedScrollingRowIndex = rowHandle; }
-                catch (InvalidOperationException) { }
-            }
-        }
 
         public RowVisibleState IsRowVisible(int rowHandle)
         {
@@ -770,7 +716,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             return rows.ToArray();
         }
 
-        public int SelectedRowsCount => GetSelectedRows().Length;
 
         public bool IsRowSelected(int rowHandle)
         {
@@ -793,22 +738,14 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (r != null) r.Selected = false;
         }
 
-        public void SelectRange(int startRowHandle, int endRowHandle)
-        {
-            for (int h = Math.Min(startRowHandle, endRowHandle); h <= Math.Max(startRowHandle, endRowHandle); h++) SelectRow(h);
-        }
-
-        public void SelectAll() => dgv?.SelectAll();
 
         public void ClearSelection() => dgv?.ClearSelection();
 
-        private void Dgv_SelectionChanged(object sender, EventArgs e) => SelectionChanged?.Invoke(this, EventArgs.Empty);
 
         // ---- grouping / sizing / detail ----
         public void ExpandAllGroups() { }
         public void CollapseAllGroups() { }
         public void SetMasterRowExpanded(int rowHandle, bool expand) { }
-        public bool GetMasterRowExpanded(int rowHandle) => false;
 
         public void BestFitColumns()
         {
@@ -947,7 +884,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public bool IsEditing => activeEditor != null || (dgv != null && dgv.IsCurrentCellInEditMode);
 
-        public bool PostEditor()
+        private bool PostEditor()
         {
             if (activeEditor != null) return PostActiveEditor();
             if (dgv != null && dgv.IsCurrentCellInEditMode) return dgv.CommitEdit(DataGridViewDataErrorContexts.Commit);

@@ -13,6 +13,5 @@ namespace DevExpress.XtraGrid.Views.BandedGrid.ViewInfo
         }
 
         public GridBand Band { get; }
-        public bool InBandPanel => false;
     }
 }

@@ -24,8 +24,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public bool InRowCell => HitTest == GridHitTest.RowCell;
         public bool InDataRow => InRow && RowHandle >= 0;
         public bool InColumn => HitTest == GridHitTest.Column;
-        public bool InColumnPanel => HitTest == GridHitTest.Column;
-        public bool IsValid => HitTest != GridHitTest.None;
     }
 
     /// <summary>The kinds of grid parts a point can be over.</summary>
