@@ -241,7 +241,7 @@ namespace DevExpress.XtraTreeList
                     if (!string.IsNullOrEmpty(imageIndexFieldName))
                     {
                         object img = TreeListNode.ReadRecord(record, imageIndexFieldName);
-                        if (img != null && !(img is DBNull)) { try { node.ImageIndex = node.SelectImageIndex = Convert.ToInt32(img); } catch (FormatException) { } }
+                        if (img != null && !(img is DBNull)) { try { node.ImageIndex = node.SelectImageIndex = Convert.ToInt32(img); } catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException) { } }
                     }
                     all.Add(node);
                 }
@@ -484,7 +484,7 @@ namespace DevExpress.XtraTreeList
                 if (n?.ViewNode != null)
                 {
                     try { tree.TopNode = n.ViewNode; }
-                    catch (InvalidOperationException) { }
+                    catch (Exception ex) when (ex is InvalidOperationException || ex is ArgumentException) { }
                     TopVisibleNodeIndexChanged?.Invoke(this, EventArgs.Empty);
                 }
             }

@@ -334,7 +334,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 dgv.Sort(dc, sortCol.SortOrder == DevExpress.Data.ColumnSortOrder.Descending
                     ? ListSortDirection.Descending : ListSortDirection.Ascending);
             }
-            catch (InvalidOperationException) { }
+            catch (Exception ex) when (ex is InvalidOperationException || ex is ArgumentException) { }
         }
 
         /// <summary>Puts the stored options onto the DataGridView.</summary>
@@ -533,7 +533,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (item is DataRowView drv)
             {
-                drv[fieldName] = value ?? DBNull.Value;
+                drv.Row[fieldName] = value ?? DBNull.Value;
                 return;
             }
             if (item is DataRow row)
@@ -624,7 +624,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             DataGridViewColumn c = DgvColumn(FocusedColumnCore()) ?? dgv.Columns.Cast<DataGridViewColumn>().FirstOrDefault(x => x.Visible);
             if (c == null) { lastFocusedRow = rowHandle; return; }
             try { dgv.CurrentCell = dgv.Rows[rowHandle].Cells[c.Index]; }
-            catch (InvalidOperationException) { }
+            catch (Exception ex) when (ex is InvalidOperationException || ex is ArgumentException) { }
             lastFocusedRow = rowHandle;
         }
 
@@ -645,7 +645,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (c != null && IsValidRowHandle(row))
                 {
                     try { dgv.CurrentCell = dgv.Rows[row].Cells[c.Index]; }
-                    catch (InvalidOperationException) { }
+                    catch (Exception ex) when (ex is InvalidOperationException || ex is ArgumentException) { }
                 }
                 lastFocusedColumn = value;
                 CheckFocusChange();
@@ -692,7 +692,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (IsValidRowHandle(value))
                 {
                     try { dgv.FirstDisplayedScrollingRowIndex = value; }
-                    catch (InvalidOperationException) { }
+                    catch (Exception ex) when (ex is InvalidOperationException || ex is ArgumentException) { }
                 }
             }
         }
