@@ -81,16 +81,7 @@ namespace MelraLia
     /// <summary>
     /// 数据值类型
     /// </summary>
-    public enum M_VALUE_KIND : int
-    {
-        VALUE_ERR = 0,
-        VALUE_BOOL,
-        VALUE_BYTE,
-        VALUE_INT,
-        VALUE_FLOAT,
-        VALUE_DOUBLE,
-        VALUE_CHAR
-    }
+    // M_VALUE_KIND: the copy built is the one in M_SetVarNameValue.cs.
 
     /// <summary>
     /// 机器人类型

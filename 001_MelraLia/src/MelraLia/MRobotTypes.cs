@@ -923,21 +923,7 @@ public enum M_IO_CTRL_STATE
     IO_DEFAULT_VOID = -1
 }
 
-public enum M_IO_MOD_TYPE
-{
-    /// 未知类型
-    UNKNOWN_IO,
-    /// 数字输出
-    DO_TYPE_IO,
-    /// 数字输入
-    DI_TYPE_IO,
-    /// 模拟输出
-    DA_TYPE_IO,
-    /// 模拟输入
-    AD_TYPE_IO,
-    /// 环网智能单元
-    AT_TYPE_IO
-}
+// M_IO_MOD_TYPE: the copy built is the one in M_EvbefenRobDataDef.cs.
 
 public enum M_IR_CTRL_SET
 {

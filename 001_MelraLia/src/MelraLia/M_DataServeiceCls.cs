@@ -915,6 +915,20 @@ namespace MelraLia
         /// Native layout is mass at byte 0, cog at 8, orient at 32 and inertia at 56, for 80 bytes
         /// in all.
         /// </summary>
+        /// <summary>
+        /// Same layout as ToUm: mass at byte 0, cog at 8, orient at 32 and inertia at 56.
+        /// </summary>
+        public unsafe void FromUm(_Load_Para um)
+        {
+            byte* p = (byte*)&um;
+            mass = *(double*)p;
+            for (uint i = 0; i < 3; i++)
+            {
+                cog[i] = *(double*)(p + 8 + i * 8);
+                orient[i] = *(double*)(p + 8 + 24 + i * 8);
+                inertia[i] = *(double*)(p + 8 + 24 + 24 + i * 8);
+            }
+        }
         public unsafe void ToUm(_Load_Para*um)
         {
             *(double*)um = mass;
@@ -1047,6 +1061,19 @@ namespace MelraLia
         public M_UserInstallParam()
         {
             Description = "";
+        }
+        /// <summary>
+        /// The description is written as a native ANSI string; longer text is cut to what the
+        /// native string holds.
+        /// </summary>
+        public unsafe void ToUm(void* um)
+        {
+            std.basic_string* str = (std.basic_string*)um;
+            byte[] text = System.Text.Encoding.Default.GetBytes(Description ?? "");
+            int n = System.Math.Min(text.Length, 63);
+            for (int i = 0; i < n; i++)
+                str->Chars[i] = (sbyte)text[i];
+            str->Chars[n] = 0;
         }
     }
     public class M_LoadUserData

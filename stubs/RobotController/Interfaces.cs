@@ -1,0 +1,479 @@
+// Stand-in for the native client SDK's controller interfaces (IController and the sub-objects it
+// hands out: ITool, IWobj, ILoad, IRunMode, ISpeed, IPosition, IEnable, IEmergency, IMechLock,
+// IDynamicBrake, IMoveStep, ICoord, ...). Each is a native object the wrappers in 001 hold by pointer;
+// its members act on the VirtualController and its event members are raised when that state changes.
+// Only the members 001 calls are here.
+using System;
+using System.Runtime.InteropServices;
+
+namespace FennoRex
+{
+    /// <summary>Listener-slot layout shared by the simple sub-objects: a kind word, then 16-byte event slots.</summary>
+    internal static unsafe class Native
+    {
+        internal static VirtualController Vc { get { return VirtualController.Instance; } }
+
+        /// <summary>Raises the slot at offset when the controller reports a change of what.</summary>
+        internal static void Bind(void* obj, int offset, string what, string name)
+        {
+            IntPtr slot = (IntPtr)((byte*)obj + offset);
+            Vc.Changed += (w, v) =>
+            {
+                if (w == what) ((NativeEvent*)slot)->Raise(name, v);
+            };
+        }
+    }
+
+    [StructLayout(LayoutKind.Explicit, Size = 84)]
+    public unsafe struct ITool
+    {
+        [FieldOffset(0)] public int Kind;
+        [FieldOffset(4)] public NativeEvent CurrentIdChangedEvent;
+        [FieldOffset(20)] public NativeEvent DataChangedEvent;
+        [FieldOffset(36)] public NativeEvent IdentifyStatusEvent;
+        [FieldOffset(52)] public NativeEvent CalibErrorEvent;
+        [FieldOffset(68)] public NativeEvent DataEvent;
+
+        public static ITool* Create()
+        {
+            var p = NativeHeap.New<ITool>();
+            Native.Bind(p, 4, "CurrentTool", "CurrentIdChanged");
+            Native.Bind(p, 20, "ToolData", "ToolDataChanged");
+            Native.Bind(p, 36, "ToolIdentifyStatus", "IdentifyStatusChanged");
+            Native.Bind(p, 52, "ToolCalibError", "ToolCalibErr");
+            return p;
+        }
+
+        public ushort GetCurrentId() { return (ushort)Native.Vc.CurrentTool; }
+        public ushort GetCount() { return (ushort)Native.Vc.ToolCount; }
+
+        public bool SetCurrentId(ushort id)
+        {
+            var vc = Native.Vc;
+            if (!vc.Connected || id >= vc.ToolCount) return false;
+            vc.CurrentTool = id;
+            vc.Raise("CurrentTool", id);
+            return true;
+        }
+
+        /// <summary>Copies tool id's record (_ToolData_ bytes) out; false for an id the controller lacks.</summary>
+        public bool GetToolData(ushort id, void* data, int size)
+        {
+            if (id >= Native.Vc.ToolCount) return false;
+            Native.Vc.ReadBlob("Tool/" + id, data, size);
+            return true;
+        }
+
+        public bool SetToolData(ushort id, void* data, int size)
+        {
+            var vc = Native.Vc;
+            if (!vc.Connected || id >= vc.ToolCount) return false;
+            vc.WriteBlob("Tool/" + id, data, size);
+            vc.Raise("ToolData", id);
+            return true;
+        }
+    }
+
+    [StructLayout(LayoutKind.Explicit, Size = 36)]
+    public unsafe struct IWobj
+    {
+        [FieldOffset(0)] public int Kind;
+        [FieldOffset(4)] public NativeEvent CurrentIdChangedEvent;
+        [FieldOffset(20)] public NativeEvent DataChangedEvent;
+
+        public static IWobj* Create()
+        {
+            var p = NativeHeap.New<IWobj>();
+            Native.Bind(p, 4, "CurrentWobj", "CurrentIdChanged");
+            Native.Bind(p, 20, "WobjData", "WobjDataChanged");
+            return p;
+        }
+
+        public ushort GetCurrentId() { return (ushort)Native.Vc.CurrentWobj; }
+        public ushort GetCount() { return (ushort)Native.Vc.WobjCount; }
+
+        public bool SetCurrentId(ushort id)
+        {
+            var vc = Native.Vc;
+            if (!vc.Connected || id >= vc.WobjCount) return false;
+            vc.CurrentWobj = id;
+            vc.Raise("CurrentWobj", id);
+            return true;
+        }
+
+        public bool GetWobjData(ushort id, void* data, int size)
+        {
+            if (id >= Native.Vc.WobjCount) return false;
+            Native.Vc.ReadBlob("Wobj/" + id, data, size);
+            return true;
+        }
+
+        public bool SetWobjData(ushort id, void* data, int size)
+        {
+            var vc = Native.Vc;
+            if (!vc.Connected || id >= vc.WobjCount) return false;
+            vc.WriteBlob("Wobj/" + id, data, size);
+            vc.Raise("WobjData", id);
+            return true;
+        }
+    }
+
+    [StructLayout(LayoutKind.Explicit, Size = 52)]
+    public unsafe struct ILoad
+    {
+        [FieldOffset(0)] public int Kind;
+        [FieldOffset(4)] public NativeEvent CurrentIdChangedEvent;
+        [FieldOffset(36)] public NativeEvent DataChangedEvent;
+
+        public static ILoad* Create()
+        {
+            var p = NativeHeap.New<ILoad>();
+            Native.Bind(p, 4, "CurrentLoad", "CurrentIdChanged");
+            Native.Bind(p, 36, "LoadData", "LoadDataChanged");
+            return p;
+        }
+
+        public ushort GetCurrentId() { return (ushort)Native.Vc.CurrentLoad; }
+        public ushort GetCount() { return (ushort)Native.Vc.LoadCount; }
+
+        public bool SetCurrentId(ushort id)
+        {
+            var vc = Native.Vc;
+            if (!vc.Connected || id >= vc.LoadCount) return false;
+            vc.CurrentLoad = id;
+            vc.Raise("CurrentLoad", id);
+            return true;
+        }
+
+        public bool GetLoadData(ushort id, _Load_Para* data)
+        {
+            if (id >= Native.Vc.LoadCount) return false;
+            Native.Vc.ReadBlob("Load/" + id, data, sizeof(_Load_Para));
+            return true;
+        }
+
+        public bool SetLoadData(ushort id, _Load_Para* data)
+        {
+            var vc = Native.Vc;
+            if (!vc.Connected || id >= vc.LoadCount) return false;
+            vc.WriteBlob("Load/" + id, data, sizeof(_Load_Para));
+            vc.Raise("LoadData", id);
+            return true;
+        }
+    }
+
+    /// <summary>A sub-object with one value and one changed event at offset 4 (run mode, speed, enable, ...).</summary>
+    [StructLayout(LayoutKind.Explicit, Size = 20)]
+    public unsafe struct IRunMode
+    {
+        [FieldOffset(0)] public int Kind;
+        [FieldOffset(4)] public NativeEvent ModeChangedEvent;
+
+        public static IRunMode* Create()
+        {
+            var p = NativeHeap.New<IRunMode>();
+            Native.Bind(p, 4, "RunMode", "ModeChanged");
+            return p;
+        }
+
+        public int GetMode() { return Native.Vc.RunMode; }
+
+        public bool SetMode(int mode)
+        {
+            var vc = Native.Vc;
+            if (!vc.Connected) return false;
+            vc.RunMode = mode;
+            vc.Raise("RunMode", mode);
+            return true;
+        }
+    }
+
+    [StructLayout(LayoutKind.Explicit, Size = 20)]
+    public unsafe struct ISpeed
+    {
+        [FieldOffset(0)] public int Kind;
+        [FieldOffset(4)] public NativeEvent ValueChangedEvent;
+
+        public static ISpeed* Create()
+        {
+            var p = NativeHeap.New<ISpeed>();
+            Native.Bind(p, 4, "Speed", "ValueChanged");
+            return p;
+        }
+
+        public ushort GetValue() { return (ushort)Native.Vc.Speed; }
+
+        public bool SetValue(ushort value)
+        {
+            var vc = Native.Vc;
+            if (!vc.Connected || value > 100) return false;
+            vc.Speed = value;
+            vc.Raise("Speed", value);
+            return true;
+        }
+    }
+
+    [StructLayout(LayoutKind.Explicit, Size = 20)]
+    public unsafe struct IMoveStep
+    {
+        [FieldOffset(0)] public int Kind;
+        [FieldOffset(4)] public NativeEvent GradeChangedEvent;
+
+        public static IMoveStep* Create()
+        {
+            var p = NativeHeap.New<IMoveStep>();
+            Native.Bind(p, 4, "MoveStepGrade", "GradeChanged");
+            return p;
+        }
+
+        public int GetGrade() { return Native.Vc.MoveStepGrade; }
+
+        public bool SetGrade(int grade)
+        {
+            var vc = Native.Vc;
+            if (!vc.Connected) return false;
+            vc.MoveStepGrade = grade;
+            vc.Raise("MoveStepGrade", grade);
+            return true;
+        }
+    }
+
+    /// <summary>A sub-object holding one on/off status with its changed event (enable, emergency stop, mech lock, brake).</summary>
+    [StructLayout(LayoutKind.Explicit, Size = 20)]
+    public unsafe struct IEnable
+    {
+        [FieldOffset(0)] public int Kind;
+        [FieldOffset(4)] public NativeEvent StatusChangedEvent;
+
+        public static IEnable* Create()
+        {
+            var p = NativeHeap.New<IEnable>();
+            Native.Bind(p, 4, "ServoEnabled", "StatusChanged");
+            return p;
+        }
+
+        public bool GetStatus() { return Native.Vc.ServoEnabled; }
+
+        public bool SetStatus(bool on)
+        {
+            var vc = Native.Vc;
+            if (!vc.Connected) return false;
+            vc.ServoEnabled = on;
+            vc.Raise("ServoEnabled", on);
+            return true;
+        }
+    }
+
+    [StructLayout(LayoutKind.Explicit, Size = 20)]
+    public unsafe struct IEmergency
+    {
+        [FieldOffset(0)] public int Kind;
+        [FieldOffset(4)] public NativeEvent StatusChangedEvent;
+
+        public static IEmergency* Create()
+        {
+            var p = NativeHeap.New<IEmergency>();
+            Native.Bind(p, 4, "EmergencyStop", "StatusChanged");
+            return p;
+        }
+
+        public bool GetStatus() { return Native.Vc.EmergencyStop; }
+    }
+
+    [StructLayout(LayoutKind.Explicit, Size = 20)]
+    public unsafe struct IMechLock
+    {
+        [FieldOffset(0)] public int Kind;
+        [FieldOffset(4)] public NativeEvent StatusChangedEvent;
+
+        public static IMechLock* Create()
+        {
+            var p = NativeHeap.New<IMechLock>();
+            Native.Bind(p, 4, "MechLock", "StatusChanged");
+            return p;
+        }
+
+        public bool GetStatus() { return Native.Vc.MechLock; }
+
+        public bool SetStatus(bool on)
+        {
+            var vc = Native.Vc;
+            if (!vc.Connected) return false;
+            vc.MechLock = on;
+            vc.Raise("MechLock", on);
+            return true;
+        }
+    }
+
+    [StructLayout(LayoutKind.Explicit, Size = 20)]
+    public unsafe struct IDynamicBrake
+    {
+        [FieldOffset(0)] public int Kind;
+        [FieldOffset(4)] public NativeEvent StatusChangedEvent;
+
+        public static IDynamicBrake* Create()
+        {
+            var p = NativeHeap.New<IDynamicBrake>();
+            Native.Bind(p, 4, "DynamicBrake", "StatusChanged");
+            return p;
+        }
+
+        public bool GetStatus() { return Native.Vc.DynamicBrake; }
+
+        public bool Toggle()
+        {
+            var vc = Native.Vc;
+            if (!vc.Connected) return false;
+            vc.DynamicBrake = !vc.DynamicBrake;
+            vc.Raise("DynamicBrake", vc.DynamicBrake);
+            return true;
+        }
+    }
+
+    [StructLayout(LayoutKind.Explicit, Size = 36)]
+    public unsafe struct IPosition
+    {
+        [FieldOffset(0)] public int Kind;
+        [FieldOffset(4)] public NativeEvent PosFormatChangedEvent;
+        [FieldOffset(20)] public NativeEvent CurrentPositionChangedEvent;
+
+        public static IPosition* Create()
+        {
+            var p = NativeHeap.New<IPosition>();
+            Native.Bind(p, 4, "PosFormat", "PosFormatChanged");
+            Native.Bind(p, 20, "Position", "CurrentPositionChanged");
+            return p;
+        }
+
+        public int GetPosFormat() { return Native.Vc.PosFormat; }
+
+        public bool SetPosFormat(int format)
+        {
+            var vc = Native.Vc;
+            if (!vc.Connected) return false;
+            vc.PosFormat = format;
+            vc.Raise("PosFormat", format);
+            return true;
+        }
+
+        /// <summary>Copies the joint position (count values) out.</summary>
+        public bool GetCurJPos(double* pos, int count)
+        {
+            var vc = Native.Vc;
+            for (int i = 0; i < count; i++) pos[i] = i < vc.JointPos.Length ? vc.JointPos[i] : 0;
+            return vc.Connected;
+        }
+
+        /// <summary>Copies the Cartesian position (count values) out.</summary>
+        public bool GetCurPos(double* pos, int count)
+        {
+            var vc = Native.Vc;
+            for (int i = 0; i < count; i++) pos[i] = i < vc.CartPos.Length ? vc.CartPos[i] : 0;
+            return vc.Connected;
+        }
+    }
+
+    [StructLayout(LayoutKind.Sequential)]
+    public unsafe struct ICoord
+    {
+        public NativeEvent peComputControlPanelPart;
+
+        public static ICoord* Create()
+        {
+            var p = NativeHeap.New<ICoord>();
+            Native.Bind(p, 0, "CoordType", "CurrentCoordTypeChanged");
+            return p;
+        }
+
+        public int GetCurrentCoordType() { return Native.Vc.CoordType; }
+
+        public bool SetCurrentCoordType(int type)
+        {
+            var vc = Native.Vc;
+            if (!vc.Connected) return false;
+            vc.CoordType = type;
+            vc.Raise("CoordType", type);
+            return true;
+        }
+    }
+
+    /// <summary>The controller object: connection, run status, and the sub-objects.</summary>
+    [StructLayout(LayoutKind.Sequential)]
+    public unsafe struct IController
+    {
+        public NativeEvent ConnectionStatusChangedEvent;
+        public NativeEvent InitDataRefreshedEvent;
+        public NativeEvent RunStatusChangedEvent;
+        public NativeEvent WarningIdChangedEvent;
+        public NativeEvent ErrorIdChangedEvent;
+        public NativeEvent ModuleCommStateChangedEvent;
+        public NativeEvent ToolWobjMatchStatusChangedEvent;
+        public NativeEvent MechUnitStatusChangedEvent;
+        public NativeEvent RealDataUpdatedEvent;
+        public NativeEvent SafeDoorStateChangedEvent;
+        public NativeEvent SystemDegradeProgressRefreshedEvent;
+        private ITool* _tool;
+        private IWobj* _wobj;
+        private ILoad* _load;
+        private IRunMode* _runMode;
+        private ISpeed* _speed;
+        private IPosition* _position;
+        private IEnable* _enable;
+        private IEmergency* _emergency;
+        private IMechLock* _mechLock;
+        private IDynamicBrake* _dynamicBrake;
+        private IMoveStep* _moveStep;
+        private ICoord* _coord;
+
+        public static IController* Create()
+        {
+            var p = NativeHeap.New<IController>();
+            p->_tool = ITool.Create();
+            p->_wobj = IWobj.Create();
+            p->_load = ILoad.Create();
+            p->_runMode = IRunMode.Create();
+            p->_speed = ISpeed.Create();
+            p->_position = IPosition.Create();
+            p->_enable = IEnable.Create();
+            p->_emergency = IEmergency.Create();
+            p->_mechLock = IMechLock.Create();
+            p->_dynamicBrake = IDynamicBrake.Create();
+            p->_moveStep = IMoveStep.Create();
+            p->_coord = ICoord.Create();
+            int size = sizeof(NativeEvent);
+            Native.Bind(p, 0, "Connection", "ConnectionStatusChanged");
+            Native.Bind(p, 2 * size, "RunStatus", "RunStatusChanged");
+            Native.Bind(p, 3 * size, "WarningId", "WarningIdChanged");
+            Native.Bind(p, 4 * size, "ErrorId", "ErrorIdChanged");
+            return p;
+        }
+
+        /// <summary>Connects to the virtual controller (the address is kept, no network is used).</summary>
+        public int Connect(sbyte* ip, int port)
+        {
+            return Native.Vc.Connect(Marshal.PtrToStringAnsi((IntPtr)ip));
+        }
+
+        public void Disconnect() { Native.Vc.Disconnect(); }
+        public bool IsConnected() { return Native.Vc.Connected; }
+        public string GetIp() { return Native.Vc.Ip; }
+        public int GetRunStatus() { return Native.Vc.RunStatus; }
+        public int GetErrorId() { return Native.Vc.ErrorId; }
+        public int GetWarningId() { return Native.Vc.WarningId; }
+        public int GetRobotType() { return Native.Vc.RobotType; }
+        public int GetControlAuthority() { return Native.Vc.ControlAuthority; }
+
+        public ITool* GetTool() { return _tool; }
+        public IWobj* GetWobj() { return _wobj; }
+        public ILoad* GetLoad() { return _load; }
+        public IRunMode* GetRunMode() { return _runMode; }
+        public ISpeed* GetSpeed() { return _speed; }
+        public IPosition* GetPosition() { return _position; }
+        public IEnable* GetEnable() { return _enable; }
+        public IEmergency* GetEmergency() { return _emergency; }
+        public IMechLock* GetMechLock() { return _mechLock; }
+        public IDynamicBrake* GetDynamicBrake() { return _dynamicBrake; }
+        public IMoveStep* GetMoveStep() { return _moveStep; }
+        public ICoord* GetCoord() { return _coord; }
+    }
+}

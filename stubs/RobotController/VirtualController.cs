@@ -1,0 +1,176 @@
+// Stand-in for the robot controller itself (a device): one in-process virtual controller that the
+// native client SDK stand-ins (TConvertFunc, CDataSrvBase, IController, ITool, FTPHelper, ...) talk to.
+// Its state lives in memory; its file system (what FTP reaches) lives in a folder named by the
+// appSetting or environment variable "RobotControllerRoot" (default: <bin>/RobotController).
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+
+namespace FennoRex
+{
+    public sealed class VirtualController
+    {
+        /// <summary>Error code the SDK returns when a call needs a connection and there is none.</summary>
+        public const int ErrNotConnected = -1;
+        /// <summary>Error code for an index or id outside what the controller holds.</summary>
+        public const int ErrBadIndex = -2;
+
+        private static VirtualController _instance;
+        private static readonly object _sync = new object();
+
+        public static VirtualController Instance
+        {
+            get
+            {
+                lock (_sync)
+                {
+                    if (_instance == null) _instance = new VirtualController();
+                    return _instance;
+                }
+            }
+        }
+
+        private readonly Dictionary<string, object[]> _values = new Dictionary<string, object[]>();
+        private readonly List<KeyValuePair<string, object[]>> _commands = new List<KeyValuePair<string, object[]>>();
+
+        public bool Connected;
+        public string Ip = "";
+        public int RunMode;
+        public bool ServoEnabled;
+        public bool EmergencyStop;
+        public bool MechLock;
+        public bool DynamicBrake;
+        public bool SingAreaHandle;
+        public int Speed = 100;
+        public int MoveStepGrade;
+        public int CoordType = 1;
+        public int PosFormat;
+        public int CurrentTool;
+        public int CurrentWobj;
+        public int CurrentLoad;
+        public int Language;
+        public int ControlAuthority;
+        public int RunStatus;
+        public int ErrorId;
+        public int WarningId;
+        public int RobotType;
+        public double[] JointPos = new double[6];
+        public double[] CartPos = new double[6];
+        public readonly Dictionary<int, int> TaskStatus = new Dictionary<int, int>();
+        public readonly Dictionary<int, bool> DigitalOut = new Dictionary<int, bool>();
+        public readonly Dictionary<int, bool> DigitalIn = new Dictionary<int, bool>();
+        public int ToolCount = 16;
+        public int WobjCount = 16;
+        public int LoadCount = 16;
+
+        /// <summary>Raised after the state named by the first argument changed; the second is the new value or the id.</summary>
+        public event Action<string, object> Changed;
+
+        public void Raise(string what, object value)
+        {
+            var h = Changed;
+            if (h != null) h(what, value);
+        }
+
+        public string Root
+        {
+            get
+            {
+                string root = Environment.GetEnvironmentVariable("RobotControllerRoot");
+                if (string.IsNullOrEmpty(root))
+                {
+                    try { root = ConfigurationManager.AppSettings["RobotControllerRoot"]; } catch (ConfigurationException) { root = null; }
+                }
+                if (string.IsNullOrEmpty(root))
+                    root = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RobotController");
+                Directory.CreateDirectory(root);
+                return root;
+            }
+        }
+
+        /// <summary>Maps a controller path ("/a/b.txt" or "a\b.txt") into the folder; refuses paths leaving it.</summary>
+        public string MapPath(string remote)
+        {
+            string rel = (remote ?? "").Replace('\\', '/').TrimStart('/');
+            string root = Path.GetFullPath(Root);
+            string full = Path.GetFullPath(Path.Combine(root, rel));
+            if (!full.StartsWith(root, StringComparison.Ordinal))
+                throw new UnauthorizedAccessException(remote);
+            return full;
+        }
+
+        public int Connect(string ip)
+        {
+            Ip = ip ?? "";
+            Connected = true;
+            Raise("Connection", true);
+            return 0;
+        }
+
+        public void Disconnect()
+        {
+            Connected = false;
+            Raise("Connection", false);
+        }
+
+        /// <summary>Stores a written value set; returns 0 or ErrNotConnected.</summary>
+        public int Write(string key, params object[] values)
+        {
+            if (!Connected) return ErrNotConnected;
+            lock (_values) { _values[key] = values; }
+            Raise(key, values.Length == 1 ? values[0] : values);
+            return 0;
+        }
+
+        /// <summary>Records a command with its arguments; returns 0 or ErrNotConnected.</summary>
+        public int Command(string key, params object[] args)
+        {
+            if (!Connected) return ErrNotConnected;
+            lock (_commands) { _commands.Add(new KeyValuePair<string, object[]>(key, args)); }
+            Raise(key, args);
+            return 0;
+        }
+
+        public IList<KeyValuePair<string, object[]>> Commands { get { return _commands; } }
+
+        /// <summary>Reads back a value written under key (its index-th part), or the default when none was.</summary>
+        public T Read<T>(string key, int index = 0)
+        {
+            object[] v;
+            lock (_values)
+            {
+                if (!_values.TryGetValue(key, out v) || v.Length <= index || v[index] == null) return default(T);
+            }
+            object o = v[index];
+            if (o is T) return (T)o;
+            if (typeof(T).IsEnum) return (T)Enum.ToObject(typeof(T), Convert.ToInt64(o));
+            return (T)Convert.ChangeType(o, typeof(T));
+        }
+
+        public bool Has(string key)
+        {
+            lock (_values) { return _values.ContainsKey(key); }
+        }
+
+        private readonly Dictionary<string, byte[]> _blobs = new Dictionary<string, byte[]>();
+
+        /// <summary>Stores a native record as its bytes.</summary>
+        public unsafe void WriteBlob(string key, void* data, int size)
+        {
+            var b = new byte[size];
+            for (int i = 0; i < size; i++) b[i] = ((byte*)data)[i];
+            lock (_blobs) { _blobs[key] = b; }
+        }
+
+        /// <summary>Copies a stored native record out; false (and zeroes) when none was stored.</summary>
+        public unsafe bool ReadBlob(string key, void* data, int size)
+        {
+            byte[] b;
+            lock (_blobs) { _blobs.TryGetValue(key, out b); }
+            for (int i = 0; i < size; i++) ((byte*)data)[i] = b != null && i < b.Length ? b[i] : (byte)0;
+            return b != null;
+        }
+
+    }
+}
