@@ -112,18 +112,25 @@ namespace FennoRex
 
         public string Pwd() { return "/" + S.Dir; }
 
-        /// <summary>Names in the current directory; folders when dirs is true, else files.</summary>
-        public bool List(List<string> names, bool dirs)
+        /// <summary>Entries of the current directory: names, or "type>name>date>size" lines
+        /// (type "d" for a folder, "f" for a file) when withAttr is true.</summary>
+        public bool List(List<string> names, bool withAttr)
         {
             if (!Check()) return false;
             string full = Full(".");
             if (!Directory.Exists(full)) return Done(false, ErrNotFound);
-            foreach (var e in dirs ? Directory.GetDirectories(full) : Directory.GetFiles(full))
+            var entries = new List<string>(Directory.GetFileSystemEntries(full));
+            entries.Sort(StringComparer.Ordinal);
+            foreach (var e in entries)
             {
                 string n = Path.GetFileName(e);
-                if (n != ".ftpusers") names.Add(n);
+                if (n == ".ftpusers") continue;
+                if (!withAttr) { names.Add(n); continue; }
+                bool dir = Directory.Exists(e);
+                names.Add(string.Join(">", dir ? "d" : "f", n,
+                    (dir ? Directory.GetLastWriteTime(e) : File.GetLastWriteTime(e)).ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture),
+                    dir ? "0" : new FileInfo(e).Length.ToString()));
             }
-            names.Sort(StringComparer.Ordinal);
             return Done(true, 0);
         }
 

@@ -424,6 +424,27 @@ namespace FennoRex
         private IDynamicBrake* _dynamicBrake;
         private IMoveStep* _moveStep;
         private ICoord* _coord;
+        private ICalibrate* _calibrate;
+        private IMotion* _motion;
+        private ICooperate* _cooperate;
+        private ICustomAction* _customAction;
+        private IWarmUpMachine* _warmUpMachine;
+        private ISingAreaHandle* _singAreaHandle;
+        private IIndAxisStatus* _indAxisStatus;
+        private IRobotControllerEvents* _robotControllerEvents;
+        private IRobPointFileDefault* _robPointFileDefault;
+        private ISoftMove* _softMove;
+        private IZeroPoint* _zeroPoint;
+        private IEtherCAT* _etherCAT;
+        private ILanguage* _language;
+        private IFollowCraft* _followCraft;
+        private ITrajectoryRecovery* _trajectoryRecovery;
+        private IInterferenceZonesAndTools* _interferenceZonesAndTools;
+        private IRobotMaintenance* _robotMaintenance;
+        private IEIP* _eIP;
+        private ISafeParaSettingMgr* _safeParaSettingMgr;
+        private IZeroPointRepair* _zeroPointRepair;
+        private IMechUnitManage* _mechUnitManage;
 
         public static IController* Create()
         {
@@ -440,6 +461,27 @@ namespace FennoRex
             p->_dynamicBrake = IDynamicBrake.Create();
             p->_moveStep = IMoveStep.Create();
             p->_coord = ICoord.Create();
+            p->_calibrate = ICalibrate.Create();
+            p->_motion = IMotion.Create();
+            p->_cooperate = ICooperate.Create();
+            p->_customAction = ICustomAction.Create();
+            p->_warmUpMachine = IWarmUpMachine.Create();
+            p->_singAreaHandle = ISingAreaHandle.Create();
+            p->_indAxisStatus = IIndAxisStatus.Create();
+            p->_robotControllerEvents = IRobotControllerEvents.Create();
+            p->_robPointFileDefault = IRobPointFileDefault.Create();
+            p->_softMove = ISoftMove.Create();
+            p->_zeroPoint = IZeroPoint.Create();
+            p->_etherCAT = IEtherCAT.Create();
+            p->_language = ILanguage.Create();
+            p->_followCraft = IFollowCraft.Create();
+            p->_trajectoryRecovery = ITrajectoryRecovery.Create();
+            p->_interferenceZonesAndTools = IInterferenceZonesAndTools.Create();
+            p->_robotMaintenance = IRobotMaintenance.Create();
+            p->_eIP = IEIP.Create();
+            p->_safeParaSettingMgr = ISafeParaSettingMgr.Create();
+            p->_zeroPointRepair = IZeroPointRepair.Create();
+            p->_mechUnitManage = IMechUnitManage.Create();
             int size = sizeof(NativeEvent);
             Native.Bind(p, 0, "Connection", "ConnectionStatusChanged");
             Native.Bind(p, 2 * size, "RunStatus", "RunStatusChanged");
@@ -475,5 +517,26 @@ namespace FennoRex
         public IDynamicBrake* GetDynamicBrake() { return _dynamicBrake; }
         public IMoveStep* GetMoveStep() { return _moveStep; }
         public ICoord* GetCoord() { return _coord; }
+        public ICalibrate* GetCalibrate() { return _calibrate; }
+        public IMotion* GetMotion() { return _motion; }
+        public ICooperate* GetCooperate() { return _cooperate; }
+        public ICustomAction* GetCustomAction() { return _customAction; }
+        public IWarmUpMachine* GetWarmUpMachine() { return _warmUpMachine; }
+        public ISingAreaHandle* GetSingAreaHandle() { return _singAreaHandle; }
+        public IIndAxisStatus* GetIndAxisStatus() { return _indAxisStatus; }
+        public IRobotControllerEvents* GetRobotControllerEvents() { return _robotControllerEvents; }
+        public IRobPointFileDefault* GetRobPointFileDefault() { return _robPointFileDefault; }
+        public ISoftMove* GetSoftMove() { return _softMove; }
+        public IZeroPoint* GetZeroPoint() { return _zeroPoint; }
+        public IEtherCAT* GetEtherCAT() { return _etherCAT; }
+        public ILanguage* GetLanguage() { return _language; }
+        public IFollowCraft* GetFollowCraft() { return _followCraft; }
+        public ITrajectoryRecovery* GetTrajectoryRecovery() { return _trajectoryRecovery; }
+        public IInterferenceZonesAndTools* GetInterferenceZonesAndTools() { return _interferenceZonesAndTools; }
+        public IRobotMaintenance* GetRobotMaintenance() { return _robotMaintenance; }
+        public IEIP* GetEIP() { return _eIP; }
+        public ISafeParaSettingMgr* GetSafeParaSettingMgr() { return _safeParaSettingMgr; }
+        public IZeroPointRepair* GetZeroPointRepair() { return _zeroPointRepair; }
+        public IMechUnitManage* GetMechUnitManage() { return _mechUnitManage; }
     }
 }

@@ -1,6 +1,6 @@
 // Stand-in for the helpers of the native client SDK and its runtime that 001's managed code calls:
 // the listener (un)registration helpers and std::vector element access (Module1.*, compiled from the
-// SDK headers), the std string and vector types (std.*), LangInfo's string conversion, FensaDexUtil's
+// SDK headers; the wrappers call them when they detach), the std string and vector types (std.*), LangInfo's string conversion, FensaDexUtil's
 // allocator, Crc32 and enums, and InoRobUtil's position format.
 using System;
 using System.Collections.Generic;
@@ -12,13 +12,11 @@ public static unsafe class Module1
     /// <summary>Number of servo axis state entries the SDK reports.</summary>
     public static int zx = 8;
 
-    /// <summary>Registers a sink on an event member.</summary>
-    public static void cvi(NativeEvent* ev, void* sink) { ev->Register(sink); }
-    public static void ewx(NativeEvent* ev, void* sink) { ev->Register(sink); }
-    public static void drk(NativeEvent* ev, void* sink) { ev->Register(sink); }
-    public static void fof(NativeEvent* ev, void* sink) { ev->Register(sink); }
-
-    /// <summary>Unregisters a sink from an event member.</summary>
+    /// <summary>Detaches a sink from an event member (the SDK's helpers for each signal kind).</summary>
+    public static void cvi(NativeEvent* ev, void* sink) { ev->Unregister(sink); }
+    public static void ewx(NativeEvent* ev, void* sink) { ev->Unregister(sink); }
+    public static void drk(NativeEvent* ev, void* sink) { ev->Unregister(sink); }
+    public static void fof(NativeEvent* ev, void* sink) { ev->Unregister(sink); }
     public static void ehc(NativeEvent* ev, void* sink) { ev->Unregister(sink); }
 
     /// <summary>Deletes a sink (flags 1: free its memory too).</summary>

@@ -119,8 +119,28 @@ namespace FennoRex
         {
             if (!Connected) return ErrNotConnected;
             lock (_values) { _values[key] = values; }
-            Raise(key, values.Length == 1 ? values[0] : values);
+            if (!Apply(key, values.Length > 0 ? values[0] : null))
+                Raise(key, values.Length == 1 ? values[0] : values);
             return 0;
+        }
+
+        /// <summary>
+        /// Written values that are part of the controller's own state (run mode, coordinate type,
+        /// servo enable, emergency stop, mechanical lock) change that state, so the sub-objects read
+        /// them back and raise their events.
+        /// </summary>
+        private bool Apply(string key, object value)
+        {
+            switch (key)
+            {
+                case "ChangeMode": RunMode = Convert.ToInt32(value); Raise("RunMode", RunMode); return true;
+                case "CoordType": CoordType = Convert.ToInt32(value); Raise("CoordType", CoordType); return true;
+                case "ElecMachiEnable": ServoEnabled = Convert.ToInt64(value) != 0; Raise("ServoEnabled", ServoEnabled); return true;
+                case "MechaLock": MechLock = Convert.ToInt64(value) != 0; Raise("MechLock", MechLock); return true;
+                case "EmgeStopOn": EmergencyStop = true; Raise("EmergencyStop", true); return true;
+                case "EmgeStopOff": EmergencyStop = false; Raise("EmergencyStop", false); return true;
+                default: return false;
+            }
         }
 
         /// <summary>Records a command with its arguments; returns 0 or ErrNotConnected.</summary>
@@ -128,7 +148,8 @@ namespace FennoRex
         {
             if (!Connected) return ErrNotConnected;
             lock (_commands) { _commands.Add(new KeyValuePair<string, object[]>(key, args)); }
-            Raise(key, args);
+            if (!Apply(key, args.Length > 0 ? args[0] : null))
+                Raise(key, args);
             return 0;
         }
 
@@ -137,6 +158,13 @@ namespace FennoRex
         /// <summary>Reads back a value written under key (its index-th part), or the default when none was.</summary>
         public T Read<T>(string key, int index = 0)
         {
+            object state = null;
+            switch (key)
+            {
+                case "ErroStop": state = EmergencyStop ? 1 : 0; break;
+                case "MechaLock": state = MechLock ? 1 : 0; break;
+            }
+            if (state != null) return (T)Convert.ChangeType(state, typeof(T));
             object[] v;
             lock (_values)
             {

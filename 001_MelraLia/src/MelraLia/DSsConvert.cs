@@ -154,7 +154,7 @@ namespace MelraLia
     /// Passes native prompt messages on as a managed event and owns the native event sink held in
     /// _events.
     /// </summary>
-    public unsafe class MFollowCraft : IDisposable
+    public unsafe partial class MFollowCraft : IDisposable
     {
         private IFollowCraft* _followCraft;
         private MFollowCraftEvents* _events;
@@ -315,7 +315,7 @@ namespace MelraLia
     /// Relays the native safety IO and reset-status changes as managed events and owns the sink
     /// registered for both.
     /// </summary>
-    public unsafe class MSafeParaSettingMgr : IDisposable
+    public unsafe partial class MSafeParaSettingMgr : IDisposable
     {
         private ISafeParaSettingMgr* _safeParaSettingMgr;
 

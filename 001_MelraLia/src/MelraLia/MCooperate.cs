@@ -12,7 +12,7 @@ namespace MelraLia
 	/// Wraps a native cooperation service and exposes RobotCooperateMechUnitNameChanged. Nothing in
 	/// this class raises that event.
 	/// </summary>
-	public class MCooperate : IDisposable
+	public partial class MCooperate : IDisposable
 	{
 		private EventHandler _robotCooperateMechUnitNameChanged;
 

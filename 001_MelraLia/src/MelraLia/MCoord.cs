@@ -12,7 +12,7 @@ namespace MelraLia
 	/// Wraps a native coordinate service and forwards coordinate type changes from it to managed
 	/// subscribers through CurrentCoordTypeChanged.
 	/// </summary>
-	public class MCoord : IDisposable
+	public partial class MCoord : IDisposable
 	{
 		private EventHandler _currentCoordTypeChanged;
 

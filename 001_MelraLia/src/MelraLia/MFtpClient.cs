@@ -9,7 +9,7 @@ namespace MelraLia;
 /// Wraps a native FTPHelper pointer together with a log-on flag; disposing logs off first and then
 /// destroys the native object.
 /// </summary>
-public class MFtpClient : IDisposable
+public partial class MFtpClient : IDisposable
 {
     private unsafe FTPHelper* _FtpClient;
     private bool _isLogOn;

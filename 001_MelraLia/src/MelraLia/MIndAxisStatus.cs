@@ -12,7 +12,7 @@ namespace MelraLia
 	/// Wraps a native independent axis service and reports status refreshes through
 	/// IndAxisStatusRefreshed.
 	/// </summary>
-	public class MIndAxisStatus : IDisposable
+	public partial class MIndAxisStatus : IDisposable
 	{
 		private EventHandler _indAxisStatusRefreshed;
 

@@ -11,7 +11,7 @@ namespace MelraLia
 	/// <summary>
 	/// Wraps a native motion service and reports finished point moves through MoveToPointCompleted.
 	/// </summary>
-	public class MMotion : IDisposable
+	public partial class MMotion : IDisposable
 	{
 		private EventHandler _moveToPointCompleted;
 

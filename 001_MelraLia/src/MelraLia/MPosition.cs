@@ -5,7 +5,7 @@ namespace MelraLia
     /// <summary>
     /// 机器人位置/姿态数据类型.
     /// </summary>
-    public class MPosition:IDisposable
+    public partial class MPosition : IDisposable
     {     
         #region 事件声明,事件的声明用event关键字,注意名称的定义，与component下的无重复
             // These events are marked as instance events because they belong

@@ -12,7 +12,7 @@ namespace MelraLia
     /// Relays the native current point file change as CurRobPointFileRefreshed. The file name is
     /// passed as the sender.
     /// </summary>
-    public class MRobPointFile : IDisposable
+    public partial class MRobPointFile : IDisposable
     {
         private EventHandler _curRobPointFileRefreshed;
 

@@ -15,7 +15,7 @@ namespace MelraLia
     /// Handlers must therefore cast the sender to int, bool or M_WarmUpMachineInfo, depending on
     /// the event.
     /// </summary>
-    public class MRobotControllerEvents : IDisposable
+    public partial class MRobotControllerEvents : IDisposable
     {
         private EventHandler _identifyStatusChanged;
 

@@ -12,7 +12,7 @@ namespace MelraLia
 	/// Wraps a native singularity area handling service and reports its on/off status through
 	/// StatusChanged.
 	/// </summary>
-	public class MSingAreaHandle : IDisposable
+	public partial class MSingAreaHandle : IDisposable
 	{
 		private EventHandler _statusChanged;
 

@@ -12,7 +12,7 @@ namespace MelraLia
 	/// Wraps a native warm-up service and reports refreshed warm-up information through
 	/// WarmUpMachineInfoRefreshed.
 	/// </summary>
-	public class MWarmUpMachine : IDisposable
+	public partial class MWarmUpMachine : IDisposable
 	{
 		private EventHandler _warmUpMachineInfoRefreshed;
 

@@ -5,7 +5,7 @@ namespace MelraLia
     /// <summary>
     /// 用户坐标。
     /// </summary>
-    public class MWobj:IDisposable
+    public partial class MWobj : IDisposable
     {     
 		#region 事件声明,事件的声明用event关键字,注意名称的定义，与component下的无重复
                 // These events are marked as instance events because they belong

@@ -12,7 +12,7 @@ namespace MelraLia
     /// Relays zero-point calibration state, success and exit notifications. The argument of each
     /// notification is boxed as the sender.
     /// </summary>
-    public class MZeroPointCalibrate : IDisposable
+    public partial class MZeroPointCalibrate : IDisposable
     {
         private EventHandler _signalZeroPointStateChanged;
 
