@@ -912,23 +912,28 @@ namespace MelraLia
              inertia = new double[3];
         }
         /// <summary>
+        /// Same layout as ToUm: mass at byte 0, cog at 8, orient at 32 and inertia at 56.
+        /// </summary>
+        public unsafe void FromUm(in _Load_Para um)
+        {
+            // The record is taken by reference (callers pass *(_Load_Para*)ptr): a by-value copy
+            // of it is not read back reliably under Mono.
+            fixed (_Load_Para* pu = &um)
+            {
+                byte* p = (byte*)pu;
+                mass = *(double*)p;
+                for (uint i = 0; i < 3; i++)
+                {
+                    cog[i] = *(double*)(p + 8 + i * 8);
+                    orient[i] = *(double*)(p + 8 + 24 + i * 8);
+                    inertia[i] = *(double*)(p + 8 + 24 + 24 + i * 8);
+                }
+            }
+        }
+        /// <summary>
         /// Native layout is mass at byte 0, cog at 8, orient at 32 and inertia at 56, for 80 bytes
         /// in all.
         /// </summary>
-        /// <summary>
-        /// Same layout as ToUm: mass at byte 0, cog at 8, orient at 32 and inertia at 56.
-        /// </summary>
-        public unsafe void FromUm(_Load_Para um)
-        {
-            byte* p = (byte*)&um;
-            mass = *(double*)p;
-            for (uint i = 0; i < 3; i++)
-            {
-                cog[i] = *(double*)(p + 8 + i * 8);
-                orient[i] = *(double*)(p + 8 + 24 + i * 8);
-                inertia[i] = *(double*)(p + 8 + 24 + 24 + i * 8);
-            }
-        }
         public unsafe void ToUm(_Load_Para*um)
         {
             *(double*)um = mass;

@@ -1,0 +1,162 @@
+using System;
+using System.IO;
+using MelraLia;
+using Xunit;
+
+namespace RobotLab.Tests
+{
+    /// <summary>
+    /// The controller client library (001) as the IDE uses it: MController's sub-objects,
+    /// DataSerManage and MFtpClient, over the in-process virtual controller.
+    /// </summary>
+    public class MelraLiaTests
+    {
+        private static MController Connected()
+        {
+            MController controller = MController.GetInstance();
+            Assert.True(controller.GetConnection().Connect("127.0.0.1", 0));
+            return controller;
+        }
+
+        [Fact]
+        public void ConnectReportsConnectedAndRaisesStatusChanged()
+        {
+            MConnection connection = MController.GetInstance().GetConnection();
+            connection.Disconnect();
+            object reported = null;
+            EventHandler handler = (sender, e) => reported = sender;
+            connection.ConnectionStatusChanged += handler;
+            try
+            {
+                Assert.True(connection.Connect("127.0.0.1", 0));
+            }
+            finally
+            {
+                connection.ConnectionStatusChanged -= handler;
+            }
+            Assert.Equal(MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED, connection.GetConnectionStatus());
+            Assert.Equal(MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED, reported);
+            Assert.Equal("127.0.0.1", connection.GetIp());
+        }
+
+        /// <summary>The mode written through DataSerManage is what MRunMode reads, and ModeChanged fires.</summary>
+        [Fact]
+        public void RunModeChangedThroughDataSerManageIsReadByRunMode()
+        {
+            MRunMode runMode = Connected().GetRunMode();
+            object reported = null;
+            EventHandler handler = (sender, e) => reported = sender;
+            runMode.ModeChanged += handler;
+            try
+            {
+                Assert.Equal(0, DataSerManage.Inst().MChangeMode((int)M_RunMode.RUN_MODE_TEACH_RUN));
+            }
+            finally
+            {
+                runMode.ModeChanged -= handler;
+            }
+            Assert.Equal(M_RunMode.RUN_MODE_TEACH_RUN, runMode.GetMode());
+            Assert.Equal(M_RunMode.RUN_MODE_TEACH_RUN, reported);
+        }
+
+        [Fact]
+        public void ToolDataWrittenIsReadBackAndToolDataChangedFires()
+        {
+            MTool tool = Connected().GetTool();
+            var data = new M_ToolData { RobHold = true };
+            data.TFrame.Data[2] = 125.5;
+            data.TLoad.mass = 3.25;
+            data.TLoad.cog[0] = 10;
+            object changedId = null;
+            EventHandler handler = (sender, e) => changedId = sender;
+            tool.ToolDataChanged += handler;
+            try
+            {
+                Assert.True(tool.SetToolParam(3, data));
+            }
+            finally
+            {
+                tool.ToolDataChanged -= handler;
+            }
+            var read = new M_ToolData();
+            Assert.True(tool.GetToolParam(3, ref read));
+            Assert.True(read.RobHold);
+            Assert.Equal(125.5, read.TFrame.Data[2]);
+            Assert.Equal(3.25, read.TLoad.mass);
+            Assert.True(read.Compare(data));
+            Assert.Equal((ushort)3, changedId);
+        }
+
+        [Fact]
+        public void ToolIdOutsideTheControllersToolsIsRefused()
+        {
+            MTool tool = Connected().GetTool();
+            var read = new M_ToolData();
+            Assert.False(tool.SetCurrentId(tool.GetCount()));
+            Assert.False(tool.GetToolParam(tool.GetCount(), ref read));
+        }
+
+        /// <summary>Calls while not connected are refused and leave the controller's state unchanged.</summary>
+        [Fact]
+        public void CallsWhileNotConnectedAreRefused()
+        {
+            MController controller = Connected();
+            DataSerManage.Inst().MChangeMode((int)M_RunMode.RUN_MODE_TEACH);
+            controller.GetConnection().Disconnect();
+            try
+            {
+                Assert.NotEqual(0, DataSerManage.Inst().MChangeMode((int)M_RunMode.RUN_MODE_HOMING));
+                Assert.False(controller.GetTool().SetToolParam(1, new M_ToolData()));
+                Assert.Equal(M_RunMode.RUN_MODE_TEACH, controller.GetRunMode().GetMode());
+                Assert.Equal(MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CLOSED, controller.GetConnection().GetConnectionStatus());
+            }
+            finally
+            {
+                controller.GetConnection().Connect("127.0.0.1", 0);
+            }
+        }
+
+        private static string ControllerFolder()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "robotcontroller-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(root);
+            File.WriteAllText(Path.Combine(root, ".ftpusers"), "robot:secret\n");
+            Environment.SetEnvironmentVariable("RobotControllerRoot", root);
+            return root;
+        }
+
+        [Fact]
+        public void FtpPutListAndGetAFile()
+        {
+            string root = ControllerFolder();
+            string local = Path.Combine(root + "-local.txt");
+            File.WriteAllText(local, "MoveJ p1;");
+            using (var ftp = new MFtpClient())
+            {
+                Assert.True(ftp.LogOn("127.0.0.1", 21, "robot", "secret"));
+                Assert.True(ftp.MakeDir("Program"));
+                Assert.True(ftp.Cd("Program"));
+                Assert.True(ftp.PutFile("main.prg", local));
+                string[] names = new string[0];
+                Assert.True(ftp.List(ref names));
+                Assert.Equal(new[] { "main.prg" }, names);
+                string back = local + ".back";
+                Assert.True(ftp.GetFile("main.prg", back));
+                Assert.Equal("MoveJ p1;", File.ReadAllText(back));
+                Assert.False(ftp.GetFile("missing.prg", back));
+            }
+            Assert.Equal("MoveJ p1;", File.ReadAllText(Path.Combine(root, "Program", "main.prg")));
+        }
+
+        [Fact]
+        public void FtpLogOnWithAWrongPasswordIsRefused()
+        {
+            ControllerFolder();
+            using (var ftp = new MFtpClient())
+            {
+                Assert.False(ftp.LogOn("127.0.0.1", 21, "robot", "wrong"));
+                Assert.False(ftp.MakeDir("Program"));
+            }
+        }
+    }
+}
