@@ -13,6 +13,28 @@ public unsafe struct CDataSrvBase
         p->Handle = 1;
         return p;
     }
+
+    /// <summary>Whether the controller is connected.</summary>
+    public bool IsDevOnline() { return FennoRex.VirtualController.Instance.Connected; }
+
+    /// <summary>Sets the run mode.</summary>
+    public int SetMode(int mode) { return FennoRex.VirtualController.Instance.Write("Mode", mode); }
+
+    public int ReadTestMode(int* mode)
+    {
+        var vc = FennoRex.VirtualController.Instance;
+        if (!vc.Connected) return FennoRex.VirtualController.ErrNotConnected;
+        *mode = vc.Read<int>("TestMode");
+        return 0;
+    }
+
+    /// <summary>Stores the jog/motion parameters (mode flag, jog distance, 8 joint values).</summary>
+    public int WriteMotionParam(ushort modeFlag, double jogDistance, double* jointPos)
+    {
+        var joints = new double[8];
+        for (int i = 0; i < 8; i++) joints[i] = jointPos[i];
+        return FennoRex.VirtualController.Instance.Write("MotionParam", modeFlag, jogDistance, joints);
+    }
 }
 
 public unsafe struct CGlobalParameter

@@ -504,6 +504,43 @@ namespace FennoRex
         public int GetWarningId() { return Native.Vc.WarningId; }
         public int GetRobotType() { return Native.Vc.RobotType; }
         public int GetControlAuthority() { return Native.Vc.ControlAuthority; }
+        public string GetRobotName() { return Native.Vc.RobotName; }
+        public int GetElectricControlCabinetType() { return Native.Vc.CabinetType; }
+        public int GetToolWobjMatchStatus() { return Native.Vc.ToolWobjMatchStatus; }
+        public bool GetIdentifyState() { return Native.Vc.IdentifyState; }
+        public int GetRmtIoStopEnableState() { return Native.Vc.RmtIoStopEnableState; }
+        public int GetRmtIoSubMode() { return Native.Vc.RmtIoSubMode; }
+
+        /// <summary>Copies the modules' communication states (count values) out.</summary>
+        public int GetModuleCommState(ushort* states, int count)
+        {
+            var vc = Native.Vc;
+            int n = Math.Min(count, vc.ModuleCommState.Length);
+            for (int i = 0; i < n; i++) states[i] = vc.ModuleCommState[i];
+            return n;
+        }
+
+        public int GetMechUnitCount() { return Native.Vc.MechUnits.Count; }
+        public int GetActiveMechUnitIndex() { return Native.Vc.ActiveMechUnit; }
+
+        /// <summary>Name, type and axis count of mechanical unit index.</summary>
+        public bool GetMechUnit(int index, out string name, out int type, out int axisNum)
+        {
+            var units = Native.Vc.MechUnits;
+            name = null; type = 0; axisNum = 0;
+            if (index < 0 || index >= units.Count) return false;
+            name = units[index].Item1; type = units[index].Item2; axisNum = units[index].Item3;
+            return true;
+        }
+
+        /// <summary>Reads the initial data again; raises InitDataRefreshed. False when not connected.</summary>
+        public bool InitDataRead()
+        {
+            var vc = Native.Vc;
+            if (!vc.Connected) return false;
+            fixed (IController* self = &this) self->InitDataRefreshedEvent.Raise("InitDataRefreshed", true);
+            return true;
+        }
 
         public ITool* GetTool() { return _tool; }
         public IWobj* GetWobj() { return _wobj; }

@@ -219,6 +219,9 @@ namespace FennoRex
     {
         public NativeEvent peRobProgInstancePart2;
 
+        /// <summary>Non-zero while an independent axis moves.</summary>
+        public int IsAnyIndAxisOnMoving() { return VirtualController.Instance.IndAxisMoving; }
+
         public static IIndAxisStatus* Create()
         {
             return NativeHeap.New<IIndAxisStatus>();
@@ -251,6 +254,29 @@ namespace FennoRex
     public unsafe struct IMotion
     {
         public NativeEvent peRobProgInstancePart;
+
+        /// <summary>Starts a joint move to the given joint values (count of them); refused when not connected or servo off.</summary>
+        public bool JointMoveToPointStart(double* joints, int count)
+        {
+            var vc = VirtualController.Instance;
+            if (!vc.Connected || !vc.ServoEnabled) return false;
+            var target = new double[count];
+            for (int i = 0; i < count; i++) target[i] = joints[i];
+            return vc.Command("JointMoveToPoint", target) == 0;
+        }
+
+        public bool MoveToPointStop()
+        {
+            return VirtualController.Instance.Command("MoveToPointStop") == 0;
+        }
+
+        /// <summary>Jogs one axis while the key is pressed (press state 1) and stops it on release.</summary>
+        public bool AxisMove(int axis, int direction, int pressState)
+        {
+            var vc = VirtualController.Instance;
+            if (!vc.Connected || (pressState != 0 && !vc.ServoEnabled)) return false;
+            return vc.Command("AxisMove", axis, direction, pressState) == 0;
+        }
 
         public static IMotion* Create()
         {

@@ -55,6 +55,17 @@ namespace FennoRex
         public int ErrorId;
         public int WarningId;
         public int RobotType;
+        public string RobotName = "ROBOT";
+        public int CabinetType = 1;
+        public int ToolWobjMatchStatus;
+        public bool IdentifyState;
+        public int RmtIoStopEnableState;
+        public int RmtIoSubMode;
+        public ushort[] ModuleCommState = new ushort[8];
+        /// <summary>The mechanical units (name, type, axis count); the first is the active one.</summary>
+        public readonly List<Tuple<string, int, int>> MechUnits = new List<Tuple<string, int, int>> { Tuple.Create("ROB_1", 0, 6) };
+        public int ActiveMechUnit;
+        public int IndAxisMoving;
         public double[] JointPos = new double[6];
         public double[] CartPos = new double[6];
         public readonly Dictionary<int, int> TaskStatus = new Dictionary<int, int>();
@@ -133,6 +144,7 @@ namespace FennoRex
         {
             switch (key)
             {
+                case "Mode":
                 case "ChangeMode": RunMode = Convert.ToInt32(value); Raise("RunMode", RunMode); return true;
                 case "CoordType": CoordType = Convert.ToInt32(value); Raise("CoordType", CoordType); return true;
                 case "ElecMachiEnable": ServoEnabled = Convert.ToInt64(value) != 0; Raise("ServoEnabled", ServoEnabled); return true;
