@@ -128,7 +128,7 @@ namespace DralaRa.EthernetIP
             SyncContext.Post(new SendOrPostCallback(delegate(object state) {
                 // sender carries the connection status itself. Any state other than CONNECTED
                 // clears the table.
-                if (MControllerConnectionStatus.CONNECTED != (MControllerConnectionStatus)sender)
+                if (MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED != (MControllerConnectionStatus)sender)
                 {
                     // An empty table means there is nothing to clear, so the offline error is not
                     // printed a second time.

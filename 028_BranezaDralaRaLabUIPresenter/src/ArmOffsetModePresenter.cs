@@ -122,8 +122,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// </summary>
         private bool IsInMonitoring()
         {
-            if (!(MController.GetInstance() == null || (MController.GetInstance().GetRunStatus() != MControllerRunStatus.MRCCONTRLS_ENABLE
-                    && MController.GetInstance().GetRunStatus() != MControllerRunStatus.MRCCONTRLS_DISABLE))
+            if (!(MController.GetInstance() == null || (MController.GetInstance().GetRunStatus() != MControllerRunStatus.CONTROLLER_RUN_STATUS_STOP
+                    && MController.GetInstance().GetRunStatus() != MControllerRunStatus.CONTROLLER_RUN_STATUS_PAUSE))
                     || !Controller.ConfirmCtrlAuthority())
             {
                 return true;

@@ -387,7 +387,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
             if (MController.GetInstance().GetConnection() == null ||
                 MController.GetInstance().GetConnection().GetConnectionStatus() !=
-                MControllerConnectionStatus.CONTROLLER_CONNECTED)
+                MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED)
             {
                 Logger.PrintTranslatedWarning("未连接到控制器, 无法读取独立轴状态.");
                 return false;

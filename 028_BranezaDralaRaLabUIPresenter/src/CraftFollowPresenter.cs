@@ -198,7 +198,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // Showing the main page is posted to the view's synchronization context because this
             // continuation may not run on the UI thread.
             if (MController.GetInstance().GetConnection().GetConnectionStatus() ==
-                MControllerConnectionStatus.MController_CS_CONNECTED && !_isConnectLast)
+                MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED && !_isConnectLast)
             {
                 _isConnectLast = true;
                 View.SyncContext.Post(state => {
@@ -209,7 +209,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         public void OnConnectionStatusChange(object sender, EventArgs e)
         {
             var connStatus = (MControllerConnectionStatus) sender;
-            if (connStatus == MControllerConnectionStatus.MController_CS_LISTED)
+            if (connStatus == MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED)
             {
                 _isConnectLast = false;
             }

@@ -187,7 +187,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     return -1;
                 // When not connected the entry table is left empty but 0 is still returned, so an
                 // empty grid and a disconnected state look the same to the caller.
-                if (MelraLia.MController.GetInstance().GetConnection().GetConnectionStatus() == MelraLia.MControllerConnectionStatus.MControllerConnectionStatus_Connected)
+                if (MelraLia.MController.GetInstance().GetConnection().GetConnectionStatus() == MelraLia.MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED)
                 {
                     for (int i = 0; i < CustomActions.Items.Count; i++)
                     {
@@ -403,7 +403,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         public bool CheckRights()
         {
             // 连接状态
-            if (MelraLia.MController.GetInstance().GetConnection().GetConnectionStatus() != MelraLia.MControllerConnectionStatus.MControllerConnectionStatus_Connected)
+            if (MelraLia.MController.GetInstance().GetConnection().GetConnectionStatus() != MelraLia.MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED)
             {
                 Logger.PrintTranslatedWarning("未连接到控制器");
                 return false;
@@ -430,7 +430,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             MelraLia.M_RunMode modeRun = MelraLia.MController.GetInstance().GetRunMode().GetMode();
             // Only auto mode is rejected here, so manual and any other mode pass. This is looser
             // than the manual-only check in the torque presenter.
-            if (MelraLia.M_RunMode.M_RUN_MODE_AUTO == modeRun)
+            if (MelraLia.M_RunMode.RUN_MODE_REAPPEAR == modeRun)
             {
                 Logger.PrintTranslatedWarning("自动模式不允许设置");
                 return false;
@@ -438,7 +438,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
             // 运行状态检查
             MelraLia.MControllerRunStatus modeStatus = MelraLia.MController.GetInstance().GetRunStatus();
-            if (MelraLia.MControllerRunStatus.MControllerRunStatus_Running == modeStatus)
+            if (MelraLia.MControllerRunStatus.CONTROLLER_RUN_STATUS_START == modeStatus)
             {
                 Logger.PrintTranslatedWarning("程序运行中禁止设置");
                 return false;

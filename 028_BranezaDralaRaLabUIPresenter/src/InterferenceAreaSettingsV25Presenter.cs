@@ -382,7 +382,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         public override void RefreshData(object sender, EventArgs e)
         {
             BLL.Log.Logger.LogTranslatedOperation("控制器参数配置->工作空间->干涉区设置->刷新");
-            if (MController.GetInstance()?.GetConnection()?.GetConnectionStatus() == MelraLia.MControllerConnectionStatus.CONNECT_STATE_CONNECTED)
+            if (MController.GetInstance()?.GetConnection()?.GetConnectionStatus() == MelraLia.MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED)
             {
                 LoadInterferZonesStatus();
                 LoadInterferToolsStatus();
@@ -499,7 +499,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// </summary>
         public int SaveInterferZonesStatus()
         {
-            if (MController.GetInstance()?.GetConnection()?.GetConnectionStatus() != MControllerConnectionStatus.CONNECT_STATE_CONNECTED)
+            if (MController.GetInstance()?.GetConnection()?.GetConnectionStatus() != MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED)
                 return -1;
             int ret = MelraLia.MController.GetInstance().GetInterferenceZonesAndTools().MWriteInterferenceZoneActivateStatus(ref _interferZones);
             if (ret != 0)
@@ -514,7 +514,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// </summary>
         public int SaveInterferToolsStatus()
         {
-            if (MController.GetInstance()?.GetConnection()?.GetConnectionStatus() != MControllerConnectionStatus.CONNECT_STATE_CONNECTED)
+            if (MController.GetInstance()?.GetConnection()?.GetConnectionStatus() != MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED)
                 return -1;
             int ret = MelraLia.MController.GetInstance().GetInterferenceZonesAndTools().MWriteInterferenceToolActivateStatus(ref _interferTools);
             if (ret != 0)
@@ -638,13 +638,13 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 return false;
             }
             var runMode = MController.GetInstance().GetRunMode().GetMode();
-            if (M_RunMode.M_MODE_INV_AUTO == runMode)
+            if (M_RunMode.RUN_MODE_REAPPEAR == runMode)
             {
                 BLL.Log.Logger.PrintTranslatedWarning("自动模式不允许设置");
                 return false;
             }
             MControllerRunStatus runStatus = MelraLia.MController.GetInstance().GetRunStatus();
-            if (MControllerRunStatus.RUN_STATE_RUNNING == runStatus)
+            if (MControllerRunStatus.CONTROLLER_RUN_STATUS_START == runStatus)
             {
                 BLL.Log.Logger.PrintTranslatedWarning("程序运行中禁止设置");
                 return false;

@@ -628,7 +628,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             if (!Controller.ConfirmConnected(true, false)) // 1. 处于连接状态
                 return false;
             // Setting values is refused when the controller is in manual mode.
-            if (Controller.ConfirmRunMode(MelraLia.M_RunMode.M_ManualMode, false)) // 2. RC为手动模式
+            if (Controller.ConfirmRunMode(MelraLia.M_RunMode.RUN_MODE_TEACH, false)) // 2. RC为手动模式
                 return false;
             // Either local or RC control authority is enough.
             if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.M_CTL_LOCAL, false) &&

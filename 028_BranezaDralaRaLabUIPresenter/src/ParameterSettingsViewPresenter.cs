@@ -1425,7 +1425,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 }
             }
             // When this call returns true, the prompt adds the step to switch to manual mode.
-            if (Controller.ConfirmRunMode(M_RunMode.SMANUAL, false))
+            if (Controller.ConfirmRunMode(M_RunMode.RUN_MODE_TEACH, false))
             {
                 listConditions.Add("切至手动模式".GTR());
             }

@@ -605,7 +605,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             }
             // The null check on MController.GetInstance() lets the operation go ahead when no
             // instance exists.
-            if (MController.GetInstance() != null && MController.GetInstance().GetRunStatus() == MelraLia.MControllerRunStatus.MCONTROLLER_OPEN)
+            if (MController.GetInstance() != null && MController.GetInstance().GetRunStatus() == MelraLia.MControllerRunStatus.CONTROLLER_RUN_STATUS_START)
             {
                 Logger.PrintMessage(Language.GTR("程序运行中，无法进行此操作！"));
                 return false;

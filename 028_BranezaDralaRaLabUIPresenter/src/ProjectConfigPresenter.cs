@@ -136,7 +136,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             if (!Controller.ConfirmConnected(true, true)) return false;
             if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.Software, true)) return false;
             if (!Controller.ConfirmUserAuthority(M_EUSER_MODE.Advanced, true)) return false;
-            if (!Controller.ConfirmRunMode(M_RunMode.Teach, true)) return false;
+            if (!Controller.ConfirmRunMode(M_RunMode.RUN_MODE_TEACH, true)) return false;
             if (!Controller.ConfirmDebugging(false, true)) return false;// 调试状态禁止添加
 
             return true;

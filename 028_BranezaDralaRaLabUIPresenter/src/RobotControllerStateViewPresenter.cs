@@ -279,7 +279,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         return;
                     }
                 }
-                if (MelraLia.MController.GetInstance().GetRunMode().GetMode() == MelraLia.M_RunMode.MRM_IDE_SENCOND_POINT)
+                if (MelraLia.MController.GetInstance().GetRunMode().GetMode() == MelraLia.M_RunMode.RUN_MODE_FOUR)
                 {
                     Logger.PrintTranslatedMessage("当前处于零点模式，不允许手动切换模式");
                     return;

@@ -92,7 +92,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             if (!Controller.ConfirmUserAuthority(M_EUSER_MODE.Maintainer))
                 return false;
 
-            if (!Controller.ConfirmRunMode(M_RunMode.M_RUN_EDIT))
+            if (!Controller.ConfirmRunMode(M_RunMode.RUN_MODE_TEACH))
                 return false;
 
             if (!Controller.ConfirmDebugging(false))

@@ -131,7 +131,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
             // Null-conditional calls make a missing controller or connection count as not
             // connected.
-            if (MController.GetInstance()?.GetConnection()?.GetConnectionStatus() == MControllerConnectionStatus.Connected)
+            if (MController.GetInstance()?.GetConnection()?.GetConnectionStatus() == MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED)
             {
                 FormsManage.CreateWaitingForm(DTOTools.GTR("读取{0}配置中").Replace("{0}", ParaCaption), DTOTools.GTR("{0}参数正在传输, 请稍后").Replace("{0}", ParaCaption));
 
@@ -581,14 +581,14 @@ namespace Braneza.DralaRaLab.UI.Presenter
             }
 
             M_RunMode runMode = MelraLia.MController.GetInstance().GetRunMode().GetMode();
-            if (runMode == M_RunMode.AUTO)
+            if (runMode == M_RunMode.RUN_MODE_REAPPEAR)
             {
                 Logger.PrintTranslatedWarning("自动模式不允许设置");
                 return false;
             }
 
             MelraLia.MControllerRunStatus runStatus = MelraLia.MController.GetInstance().GetRunStatus();
-            if (runStatus == MelraLia.MControllerRunStatus.RUN)
+            if (runStatus == MelraLia.MControllerRunStatus.CONTROLLER_RUN_STATUS_START)
             {
                 Logger.PrintTranslatedWarning("程序运行中禁止设置");
                 return false;

@@ -167,7 +167,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
             var runMode = MelraLia.MController.GetInstance().GetRunMode().GetMode();
             // Only Auto mode is rejected here; any other run mode passes.
-            if (M_RunMode.Auto == runMode)
+            if (M_RunMode.RUN_MODE_REAPPEAR == runMode)
             {
                 Logger.PrintTranslatedWarning("自动模式下，操作无效");
                 return false;
@@ -181,7 +181,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             }
 
             var runState = MelraLia.MController.GetInstance().GetRunStatus();
-            if (MControllerRunStatus.RUNNING == runState)
+            if (MControllerRunStatus.CONTROLLER_RUN_STATUS_START == runState)
             {
                 Logger.PrintTranslatedWarning("程序运行中，无法进行此操作！");
                 return false;

@@ -113,7 +113,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             if (!Controller.ConfirmUserAuthority(M_EUSER_MODE.eRun, true))
                 return false;
             //检查运行模式
-            if (!Controller.ConfirmRunMode(M_RunMode.AUTO, true))
+            if (!Controller.ConfirmRunMode(M_RunMode.RUN_MODE_REAPPEAR, true))
                 return false;
             //检查当前设备模式
             if (!Controller.ConfirmDebugging(false, true))

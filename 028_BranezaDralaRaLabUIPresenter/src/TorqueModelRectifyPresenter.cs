@@ -227,7 +227,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             return Controller.ConfirmConnected() &&
                    Controller.ConfirmCtrlAuthority(MelraLia.M_CTL_AUTHORITY.M_CTL_AUTHORITY_LOCAL) &&
                    Controller.ConfirmUserAuthority(MelraLia.M_EUSER_MODE.M_USER_MODE_ADVANCED) &&
-                   Controller.ConfirmRunMode(MelraLia.M_RunMode.M_RUN_MODE_MANUAL) &&
+                   Controller.ConfirmRunMode(MelraLia.M_RunMode.RUN_MODE_TEACH) &&
                    Controller.ConfirmDebugging(false) &&
                    Controller.ConfirmEnable(false);
         }

@@ -32,7 +32,7 @@ namespace Braneza.DralaRaLab.BLL.PluginManager.ControllerService.Service
         /// <returns></returns>
         public bool CheckOperationIsAutoMode()
         {
-            return MelraLia.MController.GetInstance().GetRunMode().GetMode() == MelraLia.M_RunMode.M_AUTO_MODE;
+            return MelraLia.MController.GetInstance().GetRunMode().GetMode() == MelraLia.M_RunMode.RUN_MODE_REAPPEAR;
         }
         /// <summary>
         /// 检查点动任务是否正在执行
@@ -40,7 +40,7 @@ namespace Braneza.DralaRaLab.BLL.PluginManager.ControllerService.Service
         /// <returns></returns>
         public bool CheckProgramIsRuning ()
         {
-            return MelraLia.MController.GetInstance().GetRunStatus() == MelraLia.MControllerRunStatus.MC_RUN;
+            return MelraLia.MController.GetInstance().GetRunStatus() == MelraLia.MControllerRunStatus.CONTROLLER_RUN_STATUS_START;
         } 
 
         public bool ConfirmUserAuthority()

@@ -131,7 +131,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 //检查控制权
                 if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.CTL_START_AUTHORITY, true))
                     return false;
-                if (MController.GetInstance().GetRunMode().GetMode() == M_RunMode.RCRUN_MODE_ZERO_POINS_MODE)
+                if (MController.GetInstance().GetRunMode().GetMode() == M_RunMode.RUN_MODE_HOMING)
                 {
                     Logger.PrintTranslatedMessage("当前处于零点模式中，操作无效");
                     return false;
@@ -202,7 +202,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 //检查控制权
                 if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.CTL_START_AUTHORITY, true))
                     return false;
-                if (MController.GetInstance().GetRunMode().GetMode() == M_RunMode.RCRUN_MODE_ZERO_POINS_MODE)
+                if (MController.GetInstance().GetRunMode().GetMode() == M_RunMode.RUN_MODE_HOMING)
                 {
                     Logger.PrintTranslatedMessage("当前处于零点模式中，操作无效");
                     return false;
@@ -236,7 +236,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                     Logger.PrintTranslatedMessage("当前为自动模式，操作无效");
                     return false;
                 }
-                if (MController.GetInstance().GetRunMode().GetMode() == M_RunMode.RCRUN_MODE_ZERO_POINS_MODE)
+                if (MController.GetInstance().GetRunMode().GetMode() == M_RunMode.RUN_MODE_HOMING)
                 {
                     Logger.PrintTranslatedMessage("当前处于零点模式中，操作无效");
                     return false;
@@ -309,7 +309,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 //检查控制权
                 if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.CTL_START_AUTHORITY, true))
                     return false;
-                if (MController.GetInstance().GetRunMode().GetMode() == M_RunMode.RCRUN_MODE_ZERO_POINS_MODE)
+                if (MController.GetInstance().GetRunMode().GetMode() == M_RunMode.RUN_MODE_HOMING)
                 {
                     Logger.PrintTranslatedMessage("当前处于零点模式中，操作无效");
                     return false;
@@ -353,7 +353,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 //校验同步
                 if (!Controller.ConfirmNeedSync( false, true))
                     return false;
-                if (MController.GetInstance().GetRunMode().GetMode() == M_RunMode.RCRUN_MODE_ZERO_POINS_MODE)
+                if (MController.GetInstance().GetRunMode().GetMode() == M_RunMode.RUN_MODE_HOMING)
                 {
                     Logger.PrintTranslatedMessage("当前处于零点模式中，操作无效");
                     return false;
@@ -420,7 +420,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 //校验通信
                 if (!Controller.ConfirmConnected(true, true))
                     return false;
-                if (MController.GetInstance().GetRunMode().GetMode() == M_RunMode.RCRUN_MODE_ZERO_POINS_MODE)
+                if (MController.GetInstance().GetRunMode().GetMode() == M_RunMode.RUN_MODE_HOMING)
                 {
                     Logger.PrintTranslatedMessage("当前处于零点模式中，操作无效");
                     return false;
@@ -965,7 +965,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         {
             if (!Controller.ConfirmConnected(true, true))
                 return false;
-            if (MController.GetInstance().GetRunMode().GetMode() == M_RunMode.RCRUN_MODE_ZERO_POINS_MODE)
+            if (MController.GetInstance().GetRunMode().GetMode() == M_RunMode.RUN_MODE_HOMING)
             {
                 Logger.PrintTranslatedMessage("当前处于零点模式中，操作无效");
                 return false;

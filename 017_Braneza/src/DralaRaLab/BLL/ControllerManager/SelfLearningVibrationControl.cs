@@ -332,7 +332,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 return false;
 
             // Any operation is refused while the controller reports auto mode.
-            if (_controller.ConfirmRunMode(M_RunMode.M_MODE_AUTO, false))
+            if (_controller.ConfirmRunMode(M_RunMode.RUN_MODE_REAPPEAR, false))
             {
                 Logger.PrintTranslatedMessage("运行模式不符，操作无效");
                 return false;

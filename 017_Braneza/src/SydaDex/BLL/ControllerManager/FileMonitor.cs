@@ -109,7 +109,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 		Task _pollingTask = null; //for _pollingFlag checking
 
 		private static readonly FileMonitor _inst = new FileMonitor();
-		private MControllerConnectionStatus lastConnectionStatus = MControllerConnectionStatus.Disconected;
+		private MControllerConnectionStatus lastConnectionStatus = MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CLOSED;
 		int connectErrTimes = 0;
 		private static readonly object FTPBusinessLock = new object();
 		bool fileMonitorFlag = false;
@@ -163,18 +163,18 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 		private void FileMonitor_ConnectionStatusChanged(object sender, EventArgs e)
 		{
 			// The sender is the connection status value itself, not an object reference.
-			if ((MControllerConnectionStatus)sender == MControllerConnectionStatus.Disconected)//offline
+			if ((MControllerConnectionStatus)sender == MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CLOSED)//offline
 			{
 				// The error is logged only on a change from connected to disconnected while
 				// monitoring was on, so repeated disconnect events log nothing.
-				if (lastConnectionStatus == MControllerConnectionStatus.Connected &&
+				if (lastConnectionStatus == MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED &&
 				FileMonitorFlag)
 					Logger.PrintError(DTOTools.GTR("数据监听停止, 无法连接到控制柜"));
 				ConnectionStatus = 0;
 				FileMonitorFlag = false;
 				ConnectStatusCloseSignal?.Invoke(null, null);
 			}
-			else if ((MControllerConnectionStatus)sender == MControllerConnectionStatus.Connected)//online
+			else if ((MControllerConnectionStatus)sender == MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED)//online
 			{
 				if (!FileMonitorFlag &&
 				RealTimeMonitor.Inst().RealTimeMonitorOn)

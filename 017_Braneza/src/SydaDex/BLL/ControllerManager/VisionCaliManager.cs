@@ -86,7 +86,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 var mconnection = mController.GetConnection();
                 // Without an Ethernet connection an empty position is returned instead of querying
                 // the robot.
-                if (mconnection.GetConnectionStatus() != MControllerConnectionStatus.EtherNet)
+                if (mconnection.GetConnectionStatus() != MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED)
                 {
                     return new M_JPos();
                 }

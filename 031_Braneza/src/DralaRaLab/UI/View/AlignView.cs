@@ -129,7 +129,7 @@ namespace Braneza.DralaRaLab.UI.View
 			combCoord.SelectedItem = combCoord.Properties.Items[ 0 ];
 
 			// 更新工具号
-			if ( MController.GetInstance( ).GetConnection( )?.GetConnectionStatus( ) == MControllerConnectionStatus.CT_CONN_CONNECTED
+			if ( MController.GetInstance( ).GetConnection( )?.GetConnectionStatus( ) == MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED
 				&& MController.GetInstance( ).GetTool( ) != null )
 			{
 				// Only updated while connected with a tool present; otherwise the label keeps its

@@ -51,7 +51,7 @@ namespace Braneza.DralaRaLab.UI.View
 
                     //连接状态判断
                     if (MelraLia.MController.GetInstance().GetConnection() == null ||
-                        MelraLia.MController.GetInstance().GetConnection().GetConnectionStatus() != MelraLia.MControllerConnectionStatus.CONNECTED)
+                        MelraLia.MController.GetInstance().GetConnection().GetConnectionStatus() != MelraLia.MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED)
                         return;
 
                     // 动态制动状态判断
@@ -216,7 +216,7 @@ namespace Braneza.DralaRaLab.UI.View
                     // rules, so when disconnected the label and switch keep whatever visibility
                     // they last had.
                     if (MelraLia.MController.GetInstance().GetConnection() == null ||
-                        MelraLia.MController.GetInstance().GetConnection().GetConnectionStatus() != MelraLia.MControllerConnectionStatus.CONNECTED)
+                        MelraLia.MController.GetInstance().GetConnection().GetConnectionStatus() != MelraLia.MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED)
                         return;
                     //虚拟控制器
                     if (BLL.Core.RobotController.IsVritualController)

@@ -268,13 +268,13 @@ namespace Braneza.DralaRaLab.UI.View
                     return false;
                 }
 
-                if (MController.GetInstance()?.GetRunMode() != null && MController.GetInstance().GetRunMode().GetMode() == M_RunMode.M_RUN_AUTO)
+                if (MController.GetInstance()?.GetRunMode() != null && MController.GetInstance().GetRunMode().GetMode() == M_RunMode.RUN_MODE_REAPPEAR)
                 {
                     Logger.PrintTranslatedMessage("自动模式不允许松抱闸操作");
                     return false;
                 }
                 
-                if (MController.GetInstance() != null && MController.GetInstance().GetRunStatus() == MControllerRunStatus.MCS_RUN)
+                if (MController.GetInstance() != null && MController.GetInstance().GetRunStatus() == MControllerRunStatus.CONTROLLER_RUN_STATUS_START)
                 {
                     Logger.PrintTranslatedMessage("程序运行中不允许松抱闸操作");
                     return false;
@@ -355,12 +355,12 @@ namespace Braneza.DralaRaLab.UI.View
                     Logger.PrintTranslatedMessage("合抱闸操作需要切换至管理员或厂家模式");
                     return false;
                 }
-                if (Controller.RunMode() == (byte)M_RunMode.M_RUN_AUTO)
+                if (Controller.RunMode() == (byte)M_RunMode.RUN_MODE_REAPPEAR)
                 {
                     Logger.PrintTranslatedMessage("自动模式不允许合抱闸操作");
                     return false;
                 }
-                if (Controller.RunStatus == (byte)MControllerRunStatus.MCS_RUN)
+                if (Controller.RunStatus == (byte)MControllerRunStatus.CONTROLLER_RUN_STATUS_START)
                 {
                     Logger.PrintTranslatedMessage("程序运行中不允许合抱闸操作");
                     return false;

@@ -71,7 +71,7 @@ namespace Braneza.DralaRaLab.UI.View
             //表格绑定数据
             var status = MController.GetInstance().GetConnection().GetConnectionStatus();
             // The timeout and enable state are read from CustomActions only while connected.
-            if (status == MControllerConnectionStatus.Connected)
+            if (status == MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED)
             {
                 textEdit_TimeOut.Text = Baseview.PresenterSpe.CustomActions.ExecTimeout.ToString();
                 checkEdit_Activate.Checked = Baseview.PresenterSpe.CustomActions.ActionEnable;

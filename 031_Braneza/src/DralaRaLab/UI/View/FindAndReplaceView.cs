@@ -1550,7 +1550,7 @@ namespace Braneza.DralaRaLab.UI.View
                 // Replacing is refused while the controller is in reproduce (playback) mode or
                 // while the active controller is debugging; these checks come before any search.
                 if (MController.GetInstance() != null && MController.GetInstance().GetRunMode() != null &&
-                    MController.GetInstance().GetRunMode().GetMode() == M_RunMode.MUN_RUN_REPRODUCE)
+                    MController.GetInstance().GetRunMode().GetMode() == M_RunMode.RUN_MODE_REAPPEAR)
                 {
                     XtraMessageBox.Show(UserLookAndFeel.Default, UITools.GTR("再现模式下，不允许进行替换操作"),
                         UITools.GTR("提示"),
@@ -1745,7 +1745,7 @@ namespace Braneza.DralaRaLab.UI.View
             try
             {
                 if (MController.GetInstance() != null && MController.GetInstance().GetRunMode() != null &&
-                    MController.GetInstance().GetRunMode().GetMode() == M_RunMode.MUN_RUN_REPRODUCE)
+                    MController.GetInstance().GetRunMode().GetMode() == M_RunMode.RUN_MODE_REAPPEAR)
                 {
                     XtraMessageBox.Show(UserLookAndFeel.Default, UITools.GTR("再现模式下，不允许进行替换操作"),
                         UITools.GTR("提示"),
@@ -1952,7 +1952,7 @@ namespace Braneza.DralaRaLab.UI.View
             try
             {
                 if (MController.GetInstance() != null && MController.GetInstance().GetRunMode() != null &&
-                    MController.GetInstance().GetRunMode().GetMode() == M_RunMode.MUN_RUN_REPRODUCE)
+                    MController.GetInstance().GetRunMode().GetMode() == M_RunMode.RUN_MODE_REAPPEAR)
                 {
                     XtraMessageBox.Show(UserLookAndFeel.Default, UITools.GTR("再现模式下，不允许进行替换操作"),
                         UITools.GTR("提示"),

@@ -200,7 +200,7 @@ namespace Braneza.DralaRaLab.UI.View
                 {
                     // Position is refreshed only while connected and a position source exists.
                     // Otherwise the last shown text stays.
-                    if (MController.GetInstance().GetConnection() != null && MController.GetInstance().GetConnection().GetConnectionStatus() == MControllerConnectionStatus.Connected && MController.GetInstance().GetPosition() != null)
+                    if (MController.GetInstance().GetConnection() != null && MController.GetInstance().GetConnection().GetConnectionStatus() == MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED && MController.GetInstance().GetPosition() != null)
                     {
                         M_ToolWobjMatchStatus toolWobjMatchStatus = MController.GetInstance().GetToolWobjMatchStatus();
                         MPosFormat mPosFormat = MController.GetInstance().GetPosition().GetPosFormat();
@@ -478,7 +478,7 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 lock (positionUpdateLock)
                 {
-                    if (MController.GetInstance().GetConnection() != null && MController.GetInstance().GetConnection().GetConnectionStatus() == MControllerConnectionStatus.Connected && MController.GetInstance().GetPosition() != null)
+                    if (MController.GetInstance().GetConnection() != null && MController.GetInstance().GetConnection().GetConnectionStatus() == MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED && MController.GetInstance().GetPosition() != null)
                     {
                         M_ToolWobjMatchStatus toolWobjMatchStatus = MController.GetInstance().GetToolWobjMatchStatus();
                         MPosFormat mPosFormat = MController.GetInstance().GetPosition().GetPosFormat();

@@ -722,10 +722,10 @@ namespace Braneza.DralaRaLab.UI.View
         {
             switch ((MelraLia.MControllerConnectionStatus)(sender))
             {
-                case MelraLia.MControllerConnectionStatus.Connecting:
+                case MelraLia.MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTING:
                     notifyIcon.Text = string.Format("DralaRaLab \nController IP: {1}", Application.StartupPath, MelraLia.MController.GetInstance().GetConnection().GetIp());
                     break;
-                case MelraLia.MControllerConnectionStatus.Disconnect:
+                case MelraLia.MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CLOSED:
                     notifyIcon.Text = "DralaRaLab";
                     break;
                 default:

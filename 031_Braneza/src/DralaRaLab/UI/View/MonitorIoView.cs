@@ -825,7 +825,7 @@ namespace Braneza.DralaRaLab.UI.View
                 || e.Column.FieldName == MonitorIoColumnHeaderStr.ForceName)
             {
                 if (MController.GetInstance().GetRunStatus() !=
-                    MControllerRunStatus.M_CTL_STATUS_NOTRUN)
+                    MControllerRunStatus.CONTROLLER_RUN_STATUS_STOP)
                 {
                     Logger.PrintMessage(UITools.GTR("运行中不允许此操作"));
                     return;

@@ -122,7 +122,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             // With no live connection the buttons keep their current state, which is the designer
             // default of world on first show.
-            if (MController.GetInstance().GetConnection() == null || MController.GetInstance().GetConnection().GetConnectionStatus() != MControllerConnectionStatus.Connected)
+            if (MController.GetInstance().GetConnection() == null || MController.GetInstance().GetConnection().GetConnectionStatus() != MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED)
                 return;
             if (MController.GetInstance().GetPosition() == null) return;
             MPosFormat posFormat = MController.GetInstance().GetPosition().GetPosFormat();

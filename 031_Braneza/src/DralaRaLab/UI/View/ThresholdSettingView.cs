@@ -199,7 +199,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             // Each link of the chain is checked in turn, so a missing controller, a missing
             // connection or a failed status all stop the write before any module code runs.
-            if (MController.GetInstance() == null || MController.GetInstance().GetConnection() == null || MController.GetInstance().GetConnection().GetConnectionStatus() != MelraLia.MControllerConnectionStatus.Succeed)
+            if (MController.GetInstance() == null || MController.GetInstance().GetConnection() == null || MController.GetInstance().GetConnection().GetConnectionStatus() != MelraLia.MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show(DTOTools.GTR("控制器未连接，请先连接控制器！"), DTOTools.GTR("提示"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 this.Close();

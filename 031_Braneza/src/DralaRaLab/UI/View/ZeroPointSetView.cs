@@ -112,8 +112,8 @@ namespace Braneza.DralaRaLab.UI.View
             // Moves start on press and stop on release, so the button acts as hold-to-move; it
             // only starts in manual mode, while the controller is idle and the active controller
             // is not debugging, otherwise a warning is logged and nothing is raised.
-            if (MelraLia.MController.GetInstance().GetRunMode().GetMode() != M_RunMode.M_MANUAL
-                || MelraLia.MController.GetInstance().GetRunStatus() != MControllerRunStatus.M_Idle
+            if (MelraLia.MController.GetInstance().GetRunMode().GetMode() != M_RunMode.RUN_MODE_TEACH
+                || MelraLia.MController.GetInstance().GetRunStatus() != MControllerRunStatus.CONTROLLER_RUN_STATUS_STOP
                 || ControllerManager.GetActiveController().IsDebugging)
             {
                 Logger.PrintTranslatedWarning("请在手动模式，非调试状态下，进行运动到点操作.");
@@ -134,8 +134,8 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void btnToPoint_MouseUp(object sender, MouseEventArgs e)
         {
-            if (MelraLia.MController.GetInstance().GetRunMode().GetMode() != M_RunMode.M_MANUAL
-                || MelraLia.MController.GetInstance().GetRunStatus() != MControllerRunStatus.M_Idle
+            if (MelraLia.MController.GetInstance().GetRunMode().GetMode() != M_RunMode.RUN_MODE_TEACH
+                || MelraLia.MController.GetInstance().GetRunStatus() != MControllerRunStatus.CONTROLLER_RUN_STATUS_STOP
                 || ControllerManager.GetActiveController().IsDebugging)
             {
                 return;

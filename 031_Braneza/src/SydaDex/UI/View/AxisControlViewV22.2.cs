@@ -183,7 +183,7 @@ namespace Braneza.DralaRaLab.UI.View
             // Syncing is skipped until a connection exists and reports Connected, so the combo
             // keeps its current item.
             if (MController.GetInstance().GetConnection() == null
-                || MController.GetInstance().GetConnection().GetConnectionStatus() != MControllerConnectionStatus.eControllerConnectionStatus_Connected)
+                || MController.GetInstance().GetConnection().GetConnectionStatus() != MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED)
             {
                 return;
             }
@@ -334,7 +334,7 @@ namespace Braneza.DralaRaLab.UI.View
         private void robotToolSelectCurrent()
         {
             if (MController.GetInstance().GetConnection() == null
-                || MController.GetInstance().GetConnection().GetConnectionStatus() != MControllerConnectionStatus.eControllerConnectionStatus_Connected)
+                || MController.GetInstance().GetConnection().GetConnectionStatus() != MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED)
             {
                 return;
             }
@@ -455,7 +455,7 @@ namespace Braneza.DralaRaLab.UI.View
         private void robotWobjSelectCurrent()
         {
             if (MController.GetInstance().GetConnection() == null
-                || MController.GetInstance().GetConnection().GetConnectionStatus() != MControllerConnectionStatus.eControllerConnectionStatus_Connected)
+                || MController.GetInstance().GetConnection().GetConnectionStatus() != MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED)
             {
                 return;
             }
@@ -571,7 +571,7 @@ namespace Braneza.DralaRaLab.UI.View
         private void robotLoadSelectCurrent()
         {
             if (MController.GetInstance().GetConnection() == null
-                || MController.GetInstance().GetConnection().GetConnectionStatus() != MControllerConnectionStatus.eControllerConnectionStatus_Connected)
+                || MController.GetInstance().GetConnection().GetConnectionStatus() != MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED)
             {
                 return;
             }
@@ -689,7 +689,7 @@ namespace Braneza.DralaRaLab.UI.View
                 lock (mechLockUpdateLock)
                 {
                     if (MController.GetInstance().GetConnection() == null
-                        || MController.GetInstance().GetConnection().GetConnectionStatus() != MControllerConnectionStatus.eControllerConnectionStatus_Connected)
+                        || MController.GetInstance().GetConnection().GetConnectionStatus() != MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED)
                     {
                         return;
                     }

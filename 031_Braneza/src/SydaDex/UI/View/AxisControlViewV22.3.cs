@@ -30,7 +30,7 @@ namespace Braneza.DralaRaLab.UI.View
             try
             {
                 //取点操作在回放模式下不被允许
-                if (null == MController.GetInstance().GetRunMode() || MController.GetInstance().GetRunMode().GetMode() == M_RunMode.RUNMODE_PB)
+                if (null == MController.GetInstance().GetRunMode() || MController.GetInstance().GetRunMode().GetMode() == M_RunMode.RUN_MODE_REAPPEAR)
                 {
                     Logger.PrintTranslatedWarning(UITools.GTR("再现模式下不允许取当前点."));
                     return;
@@ -277,7 +277,7 @@ namespace Braneza.DralaRaLab.UI.View
                 // Moving, teaching, going home and pose calibration are only allowed in teach
                 // mode, while the program is stopped and no debug session is active. In every
                 // other combination all four buttons are disabled together.
-                if (MController.GetInstance().GetRunMode().GetMode() == M_RunMode.RUNMODE_TEACH && MController.GetInstance().GetRunStatus() == MControllerRunStatus.RUNNING_STOPPED && !ControllerManager.GetActiveController().IsDebugging)
+                if (MController.GetInstance().GetRunMode().GetMode() == M_RunMode.RUN_MODE_TEACH && MController.GetInstance().GetRunStatus() == MControllerRunStatus.CONTROLLER_RUN_STATUS_STOP && !ControllerManager.GetActiveController().IsDebugging)
                 {
                     this.btnMovePoint.Enabled = true;
                     this.btnSetPoint.Enabled = true;
@@ -302,7 +302,7 @@ namespace Braneza.DralaRaLab.UI.View
                 // The new mode comes from the event argument, but the run status and debug flag
                 // are read live. A stale mode from an earlier post can therefore be combined with
                 // current values for the other two.
-                if ((M_RunMode)runMode == M_RunMode.RUNMODE_TEACH && MController.GetInstance().GetRunStatus() == MControllerRunStatus.RUNNING_STOPPED && !ControllerManager.GetActiveController().IsDebugging)
+                if ((M_RunMode)runMode == M_RunMode.RUN_MODE_TEACH && MController.GetInstance().GetRunStatus() == MControllerRunStatus.CONTROLLER_RUN_STATUS_STOP && !ControllerManager.GetActiveController().IsDebugging)
                 {
                     this.btnMovePoint.Enabled = true;
                     this.btnSetPoint.Enabled = true;
@@ -332,7 +332,7 @@ namespace Braneza.DralaRaLab.UI.View
                     return;
                 // GetRunMode() is not null-checked here, unlike in runModeInit, so a missing
                 // run-mode object throws inside the posted callback.
-                if (MController.GetInstance().GetRunMode().GetMode() == M_RunMode.RUNMODE_TEACH && MController.GetInstance().GetRunStatus() == MControllerRunStatus.RUNNING_STOPPED && !ControllerManager.GetActiveController().IsDebugging)
+                if (MController.GetInstance().GetRunMode().GetMode() == M_RunMode.RUN_MODE_TEACH && MController.GetInstance().GetRunStatus() == MControllerRunStatus.CONTROLLER_RUN_STATUS_STOP && !ControllerManager.GetActiveController().IsDebugging)
                 {
                     this.btnMovePoint.Enabled = true;
                     this.btnSetPoint.Enabled = true;
@@ -353,7 +353,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             SyncContext.Post((state) =>
             {
-                if (MController.GetInstance().GetRunMode().GetMode() == M_RunMode.RUNMODE_TEACH && (MControllerRunStatus)runStatus == MControllerRunStatus.RUNNING_STOPPED && !ControllerManager.GetActiveController().IsDebugging)
+                if (MController.GetInstance().GetRunMode().GetMode() == M_RunMode.RUN_MODE_TEACH && (MControllerRunStatus)runStatus == MControllerRunStatus.CONTROLLER_RUN_STATUS_STOP && !ControllerManager.GetActiveController().IsDebugging)
                 {
                     this.btnMovePoint.Enabled = true;
                     this.btnSetPoint.Enabled = true;
@@ -427,7 +427,7 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 //控制器未连接
                 if (MController.GetInstance().GetConnection() == null ||
-                    MController.GetInstance().GetConnection().GetConnectionStatus() != MControllerConnectionStatus.CONNECTED)
+                    MController.GetInstance().GetConnection().GetConnectionStatus() != MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED)
                 {
                     this.btnPoseCorrect.Visible = false;
                     return;
@@ -666,7 +666,7 @@ namespace Braneza.DralaRaLab.UI.View
             SyncContext.Post((state) => {
 
                 if (MController.GetInstance().GetConnection() == null || 
-                    MController.GetInstance().GetConnection().GetConnectionStatus() != MControllerConnectionStatus.CONNECTED ||
+                    MController.GetInstance().GetConnection().GetConnectionStatus() != MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED ||
                     MController.GetInstance().GetPosition() == null)
                     return;
 
@@ -767,7 +767,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             SyncContext.Post((state) => {
                 if (MController.GetInstance().GetConnection() == null ||
-                    MController.GetInstance().GetConnection().GetConnectionStatus() != MControllerConnectionStatus.CONNECTED)
+                    MController.GetInstance().GetConnection().GetConnectionStatus() != MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED)
                 {
                     this.btnIndAxisReset.Visible = false;
                     return;

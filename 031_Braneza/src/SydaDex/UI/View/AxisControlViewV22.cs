@@ -431,8 +431,8 @@ namespace Braneza.DralaRaLab.UI.View
                 if (controller == null || MController.GetInstance() == null) return;
 
                 // 自动模式、控制器停止且未在调试时，允许操作
-                if (MController.GetInstance().GetRunMode().GetMode() == M_RunMode.AUTO &&
-                                controller != null && MController.GetInstance().GetRunStatus() == MControllerRunStatus.STOP &&
+                if (MController.GetInstance().GetRunMode().GetMode() == M_RunMode.RUN_MODE_REAPPEAR &&
+                                controller != null && MController.GetInstance().GetRunStatus() == MControllerRunStatus.CONTROLLER_RUN_STATUS_STOP &&
                                 !(controller as Controller).IsDebugging)
                 {
                     btnMovePoint.Enabled = true;

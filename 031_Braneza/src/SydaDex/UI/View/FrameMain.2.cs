@@ -789,7 +789,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             // The manage window opens only while the controller is connected; otherwise a message
             // is printed and nothing is raised.
-            if (MController.GetInstance().GetConnection() == null || MController.GetInstance().GetConnection().GetConnectionStatus() != MControllerConnectionStatus.CONTROLLER_CONNECTED)
+            if (MController.GetInstance().GetConnection() == null || MController.GetInstance().GetConnection().GetConnectionStatus() != MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED)
             {
                 Logger.PrintTranslatedMessage("控制器尚未连接，本次操作无效");
             }

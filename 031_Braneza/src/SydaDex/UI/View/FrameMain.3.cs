@@ -851,7 +851,7 @@ namespace Braneza.DralaRaLab.UI.View
                 lock (positionUpdateLock)
                 {
                     if (MelraLia.MController.GetInstance().GetConnection() != null
-                        && MelraLia.MController.GetInstance().GetConnection().GetConnectionStatus() == MelraLia.MControllerConnectionStatus.CONNECTED
+                        && MelraLia.MController.GetInstance().GetConnection().GetConnectionStatus() == MelraLia.MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED
                         && MelraLia.MController.GetInstance().GetPosition() != null)
                     {
                         var matStatus = MelraLia.MController.GetInstance().GetToolWobjMatchStatus();

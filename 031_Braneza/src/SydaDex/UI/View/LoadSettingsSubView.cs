@@ -333,7 +333,7 @@ namespace Braneza.DralaRaLab.UI.View
             version = FileHelper.GetVRCVersion(version, true);
             _isNewerThan24C3 = FileHelper.CheckVRCVersion(version, 4024, 3);
             _isNewerThan24C4 = FileHelper.CheckVRCVersion(version, 4024,4);
-            if (MelraLia.MController.GetInstance().GetConnection().GetConnectionStatus() == MelraLia.MControllerConnectionStatus.MCONTROLLER_ONLINE)
+            if (MelraLia.MController.GetInstance().GetConnection().GetConnectionStatus() == MelraLia.MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED)
             {
                 // Older controllers allow Next only after an empty-arm calibration has been
                 // recorded (calibrateFlag 1). Newer controllers always allow it.
@@ -480,7 +480,7 @@ namespace Braneza.DralaRaLab.UI.View
                 }
             }
             this.setImage(isSixAxisRobot);
-            if (MController.GetInstance() != null && MController.GetInstance().GetConnection() != null && MController.GetInstance().GetConnection().GetConnectionStatus() == MControllerConnectionStatus.MCONTROLLER_ONLINE)
+            if (MController.GetInstance() != null && MController.GetInstance().GetConnection() != null && MController.GetInstance().GetConnection().GetConnectionStatus() == MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED)
             {
                 switch (MController.GetInstance().GetRobotType())
                 {
@@ -1815,8 +1815,8 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private bool MoveToPointCheck(bool printMsg = true)
         {
-            if (MController.GetInstance().GetRunMode().GetMode() != M_RunMode.MRUNMODE_MANUAL || 
-                MController.GetInstance().GetRunStatus() != MControllerRunStatus.MRUN_STOP ||
+            if (MController.GetInstance().GetRunMode().GetMode() != M_RunMode.RUN_MODE_TEACH || 
+                MController.GetInstance().GetRunStatus() != MControllerRunStatus.CONTROLLER_RUN_STATUS_STOP ||
                  BLL.ControllerManager.ControllerManager.GetActiveController().IsDebugging)
             {
                 if (printMsg)

@@ -178,7 +178,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             // The dialog closes when the controller is not connected, so no write is tried on a
             // missing connection.
-            if (MController.GetInstance() == null || MController.GetInstance().GetConnection() == null || MController.GetInstance().GetConnection().GetConnectionStatus() != MControllerConnectionStatus.Connected)
+            if (MController.GetInstance() == null || MController.GetInstance().GetConnection() == null || MController.GetInstance().GetConnection().GetConnectionStatus() != MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED)
             {
                 XtraMessageBox.Show(DTOTools.GTR("控制器未连接，请先连接控制器！"), DTOTools.GTR("提示"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 this.Close();

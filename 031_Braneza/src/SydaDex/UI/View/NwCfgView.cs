@@ -110,7 +110,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             // Any status other than NOT_CONNECT counts as connected. The manage states are re-read
             // and the config UI refreshes on reconnect.
-            if (!((MControllerConnectionStatus)sender == MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_NOT_CONNECT))
+            if (!((MControllerConnectionStatus)sender == MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CLOSED))
             {
                 EtherCATSlaveHelper.ReadEtherCatManageState(false);
                 EthernetIPSlaveHelper.ReadEthernetIPManageState(false);

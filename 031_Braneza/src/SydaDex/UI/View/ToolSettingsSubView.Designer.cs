@@ -682,7 +682,7 @@ namespace Braneza.DralaRaLab.UI.View
             currentVrcVer = FileHelper.GetVRCVersion(currentVrcVer, true);
             _isNewerThan24C3 = FileHelper.CheckVRCVersion(currentVrcVer, 4024, 3);
             _isNewerThan24C4 = FileHelper.CheckVRCVersion(currentVrcVer, 4024, 4);
-            if (MController.GetInstance().GetConnection().GetConnectionStatus() == MControllerConnectionStatus.MCTRL_STATUS_CONNECTED)
+            if (MController.GetInstance().GetConnection().GetConnectionStatus() == MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED)
             {
                 if (_isNewerThan24C3 == false)
                 {
@@ -936,7 +936,7 @@ namespace Braneza.DralaRaLab.UI.View
 
             if (MController.GetInstance() == null || MController.GetInstance().GetConnection() == null)
                 return;
-            if (MController.GetInstance().GetConnection().GetConnectionStatus() == MControllerConnectionStatus.MCTRL_STATUS_CONNECTED)
+            if (MController.GetInstance().GetConnection().GetConnectionStatus() == MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED)
             {
                 switch (MController.GetInstance().GetRobotType())
                 {
@@ -1726,8 +1726,8 @@ namespace Braneza.DralaRaLab.UI.View
         /// <param name="e"></param>
         private void btnCalibPointMove_MouseDown(object sender, MouseEventArgs e)
         {
-            if (MController.GetInstance().GetRunMode().GetMode() != M_RunMode.MR_HAND
-                || MController.GetInstance().GetRunStatus() != MControllerRunStatus.UNKNOWN_STATUS
+            if (MController.GetInstance().GetRunMode().GetMode() != M_RunMode.RUN_MODE_TEACH
+                || MController.GetInstance().GetRunStatus() != MControllerRunStatus.CONTROLLER_RUN_STATUS_STOP
                 || Braneza.DralaRaLab.BLL.ControllerManager.ControllerManager.GetActiveController().IsDebugging)
             {
                 Logger.PrintTranslatedWarning("请在手动模式, 非调试状态下, 进行执行运动操作.");
@@ -1761,8 +1761,8 @@ namespace Braneza.DralaRaLab.UI.View
         /// <param name="e"></param>
         private void btnCalibPointMove_MouseUp(object sender, MouseEventArgs e)
         {
-            if (MController.GetInstance().GetRunMode().GetMode() != M_RunMode.MR_HAND
-                || MController.GetInstance().GetRunStatus() != MControllerRunStatus.UNKNOWN_STATUS
+            if (MController.GetInstance().GetRunMode().GetMode() != M_RunMode.RUN_MODE_TEACH
+                || MController.GetInstance().GetRunStatus() != MControllerRunStatus.CONTROLLER_RUN_STATUS_STOP
                 || Braneza.DralaRaLab.BLL.ControllerManager.ControllerManager.GetActiveController().IsDebugging)
             {
                 return;
@@ -2893,8 +2893,8 @@ namespace Braneza.DralaRaLab.UI.View
 
         private bool MoveToPointCheck(bool printMsg = true)
         {
-            if (MController.GetInstance().GetRunMode().GetMode() != M_RunMode.MR_HAND
-                || MController.GetInstance().GetRunStatus() != MControllerRunStatus.UNKNOWN_STATUS
+            if (MController.GetInstance().GetRunMode().GetMode() != M_RunMode.RUN_MODE_TEACH
+                || MController.GetInstance().GetRunStatus() != MControllerRunStatus.CONTROLLER_RUN_STATUS_STOP
                 || Braneza.DralaRaLab.BLL.ControllerManager.ControllerManager.GetActiveController().IsDebugging)
             {
                 if(printMsg) Logger.PrintTranslatedWarning("请在手动模式，非调试状态下，进行运动到点操作.");

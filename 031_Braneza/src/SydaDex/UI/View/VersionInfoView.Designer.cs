@@ -267,7 +267,7 @@ namespace Braneza.DralaRaLab.UI.View
 
         private void VersionInfoView_ConnectionStatusChanged(object sender, EventArgs e)
         {
-            if (MController.GetInstance().GetConnection().GetConnectionStatus() == MControllerConnectionStatus.Offline)
+            if (MController.GetInstance().GetConnection().GetConnectionStatus() == MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CLOSED)
             {
                 SyncContext.Post((state) =>
                 {

@@ -183,7 +183,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             // The sender carries the status value rather than the source object; a different type
             // here throws an invalid cast.
-            if ((MControllerConnectionStatus) sender == MControllerConnectionStatus.Disconnected) //控制器掉线（或主动下线）直接关闭控件
+            if ((MControllerConnectionStatus) sender == MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CLOSED) //控制器掉线（或主动下线）直接关闭控件
                 try
                 {
                     // Dispose is posted to the UI thread because this event may arrive on another

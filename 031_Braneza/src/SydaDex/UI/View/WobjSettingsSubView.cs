@@ -770,7 +770,7 @@ namespace Braneza.DralaRaLab.UI.View
             // method returns and the pictures from the structural parameter stay.
             if (null != MController.GetInstance() && null != MController.GetInstance().GetConnection())
             {
-                if (MController.GetInstance().GetConnection().GetConnectionStatus() == MControllerConnectionStatus.MCS_CONNECTED)
+                if (MController.GetInstance().GetConnection().GetConnectionStatus() == MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED)
                 {
                     switch (MController.GetInstance().GetRobotType())
                     {
@@ -1453,8 +1453,8 @@ namespace Braneza.DralaRaLab.UI.View
             // Motion is allowed only in manual mode, with the controller idle and not debugging.
             // The same checks are repeated on MouseUp, so a stop is only sent when a move could
             // have been started.
-            if (MController.GetInstance().GetRunMode().GetMode() != M_RunMode.MANUAL_RUNNING ||
-                MController.GetInstance().GetRunStatus() != MControllerRunStatus.MCRS_IDLE ||
+            if (MController.GetInstance().GetRunMode().GetMode() != M_RunMode.RUN_MODE_TEACH ||
+                MController.GetInstance().GetRunStatus() != MControllerRunStatus.CONTROLLER_RUN_STATUS_STOP ||
                 ControllerManager.GetActiveController().IsDebugging)
             {
                 Logger.PrintTranslatedWarning("请在手动模式, 非调试状态下, 进行执行运动操作.");
@@ -1494,8 +1494,8 @@ namespace Braneza.DralaRaLab.UI.View
         /// <param name="e"></param>
         private void btnCalibPointMove_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            if (MController.GetInstance().GetRunMode().GetMode() != M_RunMode.MANUAL_RUNNING ||
-                MController.GetInstance().GetRunStatus() != MControllerRunStatus.MCRS_IDLE ||
+            if (MController.GetInstance().GetRunMode().GetMode() != M_RunMode.RUN_MODE_TEACH ||
+                MController.GetInstance().GetRunStatus() != MControllerRunStatus.CONTROLLER_RUN_STATUS_STOP ||
                 ControllerManager.GetActiveController().IsDebugging)
             {
                 return;

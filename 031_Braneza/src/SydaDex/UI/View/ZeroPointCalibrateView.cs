@@ -115,7 +115,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             _subView3.btnReset_VisibleChanged();
             if (MController.GetInstance().GetConnection().GetConnectionStatus() ==
-                MControllerConnectionStatus.eConnected)
+                MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED)
             {
                 ShowPage( ZeroPointCalibratePage.SubViewPre );
                 _subView3.RefreshAfterExit();

@@ -232,7 +232,7 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 // When the controller connection is lost, the wizard falls back to step 0 instead
                 // of refreshing the step views.
-                if (MController.GetInstance().GetConnection().GetConnectionStatus() == MControllerConnectionStatus.M_Offline)
+                if (MController.GetInstance().GetConnection().GetConnectionStatus() == MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CLOSED)
                 {
                     switchView(0);
                     return;
@@ -431,7 +431,7 @@ namespace Braneza.DralaRaLab.UI.View
                 // step 2.
                 if (_currentView == 2)
                 {
-                    if (MController.GetInstance().GetRunMode().GetMode() == M_RunMode.M_ZERO)
+                    if (MController.GetInstance().GetRunMode().GetMode() == M_RunMode.RUN_MODE_HOMING)
                     {
                         if (DialogResult.Yes != CommFunClass.ShowDialogYesNo(DTOTools.GTR("返回上一步会退出零点模式，是否继续？"), "提示", MessageBoxIcon.Information))
                         {
@@ -507,7 +507,7 @@ namespace Braneza.DralaRaLab.UI.View
                         //准备工作：选择轴号
                         if (_currentView == 2)
                         {
-                            if (MController.GetInstance().GetRunMode().GetMode() != M_RunMode.M_ZERO)
+                            if (MController.GetInstance().GetRunMode().GetMode() != M_RunMode.RUN_MODE_HOMING)
                             {
                                 Logger.PrintTranslatedMessage("请开启零点模式后再进入下一步!");
                                 return;
@@ -929,7 +929,7 @@ namespace Braneza.DralaRaLab.UI.View
                     {
                         // Switching off sends TransformMode(1) only when the controller is not
                         // already in manual mode.
-                        if (MController.GetInstance().GetRunMode().GetMode() != M_RunMode.M_MANUAL)
+                        if (MController.GetInstance().GetRunMode().GetMode() != M_RunMode.RUN_MODE_TEACH)
                         {
                             if (!_zeroPointCalibrate.TransformMode(1))
                             {
@@ -1060,7 +1060,7 @@ namespace Braneza.DralaRaLab.UI.View
 
                             M_RunMode runMode = MController.GetInstance().GetRunMode().GetMode();
                             bool switchState = false;
-                            if (runMode == M_RunMode.M_ZERO)
+                            if (runMode == M_RunMode.RUN_MODE_HOMING)
                                 switchState = true;
                             else
                                 switchState = false;
