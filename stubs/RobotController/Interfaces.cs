@@ -47,6 +47,15 @@ namespace FennoRex
         public ushort GetCurrentId() { return (ushort)Native.Vc.CurrentTool; }
         public ushort GetCount() { return (ushort)Native.Vc.ToolCount; }
 
+        /// <summary>Non-zero while a tool calibration runs on the controller.</summary>
+        public int GetRunningFlag() { return Native.Vc.ToolCalibRunning; }
+
+        /// <summary>Reads the tools again from the controller: reports the current id once more.</summary>
+        public void Refresh()
+        {
+            fixed (ITool* self = &this) self->CurrentIdChangedEvent.Raise("CurrentIdChanged", (ushort)Native.Vc.CurrentTool);
+        }
+
         public bool SetCurrentId(ushort id)
         {
             var vc = Native.Vc;
@@ -92,6 +101,11 @@ namespace FennoRex
         public ushort GetCurrentId() { return (ushort)Native.Vc.CurrentWobj; }
         public ushort GetCount() { return (ushort)Native.Vc.WobjCount; }
 
+        public void Refresh()
+        {
+            fixed (IWobj* self = &this) self->CurrentIdChangedEvent.Raise("CurrentIdChanged", (ushort)Native.Vc.CurrentWobj);
+        }
+
         public bool SetCurrentId(ushort id)
         {
             var vc = Native.Vc;
@@ -135,6 +149,29 @@ namespace FennoRex
 
         public ushort GetCurrentId() { return (ushort)Native.Vc.CurrentLoad; }
         public ushort GetCount() { return (ushort)Native.Vc.LoadCount; }
+
+        /// <summary>Non-zero while a load identification runs on the controller.</summary>
+        public int GetRunningFlag() { return Native.Vc.LoadIdentifyRunning; }
+
+        public void Refresh()
+        {
+            fixed (ILoad* self = &this) self->CurrentIdChangedEvent.Raise("CurrentIdChanged", (ushort)Native.Vc.CurrentLoad);
+        }
+
+        /// <summary>The load limits: 0/1 mass min/max, 2/3 centroid min/max, 4/5 inertia min/max.</summary>
+        public double GetLimit(int which)
+        {
+            var vc = Native.Vc;
+            switch (which)
+            {
+                case 0: return vc.MinMass;
+                case 1: return vc.MaxMass;
+                case 2: return vc.MinCentroid;
+                case 3: return vc.MaxCentroid;
+                case 4: return vc.MinInertia;
+                default: return vc.MaxInertia;
+            }
+        }
 
         public bool SetCurrentId(ushort id)
         {
@@ -227,6 +264,23 @@ namespace FennoRex
         }
 
         public int GetGrade() { return Native.Vc.MoveStepGrade; }
+
+        /// <summary>Copies the step sizes (joint, position, pose) out.</summary>
+        public bool GetSizePara(double* size)
+        {
+            var vc = Native.Vc;
+            for (int i = 0; i < 3; i++) size[i] = vc.MoveStepSize[i];
+            return vc.Connected;
+        }
+
+        /// <summary>Stores the step sizes; each must be positive.</summary>
+        public bool SetSizePara(double* size)
+        {
+            var vc = Native.Vc;
+            if (!vc.Connected || size[0] <= 0 || size[1] <= 0 || size[2] <= 0) return false;
+            for (int i = 0; i < 3; i++) vc.MoveStepSize[i] = size[i];
+            return true;
+        }
 
         public bool SetGrade(int grade)
         {

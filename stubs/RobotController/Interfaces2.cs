@@ -76,6 +76,15 @@ namespace FennoRex
     {
         public int Kind;
 
+        /// <summary>Reads the electric box type.</summary>
+        public int GetElectrixBoxType(ushort* type)
+        {
+            var vc = VirtualController.Instance;
+            if (!vc.Connected) return VirtualController.ErrNotConnected;
+            *type = vc.ElectricBoxType;
+            return 0;
+        }
+
         public static IEtherCAT* Create()
         {
             return NativeHeap.New<IEtherCAT>();
@@ -118,6 +127,15 @@ namespace FennoRex
     [StructLayout(LayoutKind.Sequential)]
     public unsafe struct IZeroPoint
     {
+        /// <summary>Reads the zero-point calibration mode.</summary>
+        public int ReadCalibrateMode(int* mode)
+        {
+            var vc = VirtualController.Instance;
+            if (!vc.Connected) return VirtualController.ErrNotConnected;
+            *mode = vc.ZeroPointCalibrateMode;
+            return 0;
+        }
+
         public NativeEvent OnStateChange;
         public NativeEvent OnCalibrateIsSuccessed;
         public NativeEvent OnCalibrateIsExit;
@@ -244,6 +262,9 @@ namespace FennoRex
     {
         public NativeEvent peCooperatePowerInitSaftyPathPart;
 
+        /// <summary>Name of the mechanical unit the robot cooperates with ("" when none).</summary>
+        public string GetRobotCooperateMechUnitName() { return VirtualController.Instance.CooperateMechUnitName; }
+
         public static ICooperate* Create()
         {
             return NativeHeap.New<ICooperate>();
@@ -264,6 +285,9 @@ namespace FennoRex
             for (int i = 0; i < count; i++) target[i] = joints[i];
             return vc.Command("JointMoveToPoint", target) == 0;
         }
+
+        /// <summary>Whether a vision calibration is moving the robot.</summary>
+        public bool GetIsVisionCalibrating() { return VirtualController.Instance.VisionCalibrating; }
 
         public bool MoveToPointStop()
         {

@@ -66,6 +66,16 @@ namespace FennoRex
         public readonly List<Tuple<string, int, int>> MechUnits = new List<Tuple<string, int, int>> { Tuple.Create("ROB_1", 0, 6) };
         public int ActiveMechUnit;
         public int IndAxisMoving;
+        public int ZeroPointCalibrateMode;
+        public string CooperateMechUnitName = "";
+        public ushort ElectricBoxType;
+        public bool VisionCalibrating;
+        public int ToolCalibRunning;
+        public int LoadIdentifyRunning;
+        /// <summary>Jog step sizes: joint (degrees), position (mm), pose (degrees).</summary>
+        public double[] MoveStepSize = { 1.0, 1.0, 1.0 };
+        /// <summary>Load limits of the robot: mass (kg), centroid (mm), inertia (kg*m^2), each min and max.</summary>
+        public double MinMass = 0, MaxMass = 20, MinCentroid = -500, MaxCentroid = 500, MinInertia = 0, MaxInertia = 10;
         public double[] JointPos = new double[6];
         public double[] CartPos = new double[6];
         public readonly Dictionary<int, int> TaskStatus = new Dictionary<int, int>();

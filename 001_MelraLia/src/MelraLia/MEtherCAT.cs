@@ -9,7 +9,7 @@ namespace MelraLia
     /// <summary>
     /// Wraps an IEtherCAT pointer without owning it. Dispose only clears the reference.
     /// </summary>
-    public class MEtherCAT : IDisposable
+    public partial class MEtherCAT : IDisposable
     {
         private unsafe IEtherCAT* _etherCat;
 
