@@ -28,6 +28,48 @@ public unsafe struct CDataSrvBase
         return 0;
     }
 
+    /// <summary>Stores a named setting of the data service (the same store the TConvertFunc setters write).</summary>
+    public int WriteValues(string name, params object[] values)
+    {
+        return FennoRex.VirtualController.Instance.Write(name, values);
+    }
+
+    /// <summary>Reads part index of a named setting; ErrNotConnected when not connected.</summary>
+    public int ReadValue<T>(string name, int index, out T value)
+    {
+        var vc = FennoRex.VirtualController.Instance;
+        value = default(T);
+        if (!vc.Connected) return FennoRex.VirtualController.ErrNotConnected;
+        value = vc.Read<T>(name, index);
+        return 0;
+    }
+
+    /// <summary>Runs a command of the data service.</summary>
+    public int Command(string name, params object[] args)
+    {
+        return FennoRex.VirtualController.Instance.Command(name, args);
+    }
+
+    /// <summary>Creates a folder in the controller's file system.</summary>
+    public int CreateDir(string path)
+    {
+        var vc = FennoRex.VirtualController.Instance;
+        if (!vc.Connected) return FennoRex.VirtualController.ErrNotConnected;
+        System.IO.Directory.CreateDirectory(vc.MapPath(path));
+        return 0;
+    }
+
+    /// <summary>Deletes a folder (with its content) in the controller's file system.</summary>
+    public int DeleteDir(string path)
+    {
+        var vc = FennoRex.VirtualController.Instance;
+        if (!vc.Connected) return FennoRex.VirtualController.ErrNotConnected;
+        string full = vc.MapPath(path);
+        if (!System.IO.Directory.Exists(full)) return FennoRex.VirtualController.ErrBadIndex;
+        System.IO.Directory.Delete(full, true);
+        return 0;
+    }
+
     /// <summary>Stores the jog/motion parameters (mode flag, jog distance, 8 joint values).</summary>
     public int WriteMotionParam(ushort modeFlag, double jogDistance, double* jointPos)
     {
