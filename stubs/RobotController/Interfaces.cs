@@ -559,6 +559,16 @@ namespace FennoRex
         public int GetRobotType() { return Native.Vc.RobotType; }
         public int GetControlAuthority() { return Native.Vc.ControlAuthority; }
         public string GetRobotName() { return Native.Vc.RobotName; }
+        public byte GetSafeDoorState() { return Native.Vc.SafeDoorState; }
+        public int GetIdentifyFunctionType() { return Native.Vc.IdentifyFunctionType; }
+        public string GetControllerVersion() { return Native.Vc.ControllerVersion; }
+
+        /// <summary>Number of I/O points: 0 digital in, 1 digital out, 2 analog in, 3 analog out.</summary>
+        public int GetIoNum(int kind)
+        {
+            var vc = Native.Vc;
+            return kind == 0 ? vc.InputNum : kind == 1 ? vc.OutputNum : kind == 2 ? vc.AdNum : vc.DaNum;
+        }
         public int GetElectricControlCabinetType() { return Native.Vc.CabinetType; }
         public int GetToolWobjMatchStatus() { return Native.Vc.ToolWobjMatchStatus; }
         public bool GetIdentifyState() { return Native.Vc.IdentifyState; }

@@ -54,6 +54,39 @@ namespace FennoRex
     {
         public int Kind;
 
+        public int GetLanguageCount() { return VirtualController.Instance.Languages.Count; }
+
+        /// <summary>Fills item with language package index (code, name, factory flag).</summary>
+        public bool GetLanguageItem(int index, LanguageItem* item)
+        {
+            var list = VirtualController.Instance.Languages;
+            if (index < 0 || index >= list.Count) return false;
+            Copy(list[index].Item1, &item->Code);
+            Copy(list[index].Item2, &item->Name);
+            item->IsFactory = (byte)(list[index].Item3 ? 1 : 0);
+            return true;
+        }
+
+        public string GetCurrentLanguage() { return VirtualController.Instance.CurrentLanguage; }
+
+        /// <summary>Switches to the package with that code; false for a code the controller lacks or when not connected.</summary>
+        public bool ChangeCurrentLanguage(string code)
+        {
+            var vc = VirtualController.Instance;
+            if (!vc.Connected || !vc.Languages.Exists(l => l.Item1 == code)) return false;
+            vc.CurrentLanguage = code;
+            vc.Raise("Language", code);
+            return true;
+        }
+
+        private static void Copy(string text, std.basic_string* s)
+        {
+            byte[] b = System.Text.Encoding.Default.GetBytes(text ?? "");
+            int n = System.Math.Min(b.Length, 63);
+            for (int i = 0; i < n; i++) s->Chars[i] = (sbyte)b[i];
+            s->Chars[n] = 0;
+        }
+
         public static ILanguage* Create()
         {
             return NativeHeap.New<ILanguage>();

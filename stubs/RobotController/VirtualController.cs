@@ -67,6 +67,17 @@ namespace FennoRex
         public int ActiveMechUnit;
         public int IndAxisMoving;
         public int ZeroPointCalibrateMode;
+        public byte SafeDoorState;
+        public int IdentifyFunctionType;
+        public string ControllerVersion = "1.0.0";
+        public int InputNum = 16, OutputNum = 16, AdNum = 4, DaNum = 4;
+        /// <summary>The language packages the controller holds (code, name, factory) and the current one.</summary>
+        public readonly List<Tuple<string, string, bool>> Languages = new List<Tuple<string, string, bool>>
+        {
+            Tuple.Create("zh_CN", "简体中文", true),
+            Tuple.Create("en_US", "English", true),
+        };
+        public string CurrentLanguage = "zh_CN";
         public string CooperateMechUnitName = "";
         public ushort ElectricBoxType;
         public bool VisionCalibrating;

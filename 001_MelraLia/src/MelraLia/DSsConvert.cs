@@ -100,7 +100,7 @@ namespace MelraLia
     /// <summary>
     /// Holds a borrowed native pointer; disposal only forgets it and never frees the native object.
     /// </summary>
-    public unsafe class MLanguage : IDisposable
+    public unsafe partial class MLanguage : IDisposable
     {
         private ILanguage* _language;
 

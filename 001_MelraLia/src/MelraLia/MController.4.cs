@@ -1,0 +1,88 @@
+using System;
+using FennoRex;
+
+namespace MelraLia
+{
+    public unsafe partial class MController
+    {
+        /// <summary>
+        /// 本程序(IDE)的安装目录
+        /// </summary>
+        public string GetAppRootPath()
+        {
+            return AppDomain.CurrentDomain.BaseDirectory;
+        }
+
+        /// <summary>
+        /// 安全门状态
+        /// </summary>
+        public byte GetSafeDoorState()
+        {
+            return _controller->GetSafeDoorState();
+        }
+
+        public M_IdentifyFunctionType GetIdentifyFunctionType()
+        {
+            return (M_IdentifyFunctionType)_controller->GetIdentifyFunctionType();
+        }
+
+        /// <summary>
+        /// 是否允许开始辨识：没有辨识在进行时允许
+        /// </summary>
+        public bool GetIdentifyPermitFlag()
+        {
+            return !_controller->GetIdentifyState();
+        }
+
+        /// <summary>
+        /// 控制器版本
+        /// </summary>
+        public string GetControllerVersion()
+        {
+            return _controller->GetControllerVersion();
+        }
+
+        /// <summary>数字输入点数</summary>
+        public int GetInputNum() { return _controller->GetIoNum(0); }
+        /// <summary>数字输出点数</summary>
+        public int GetOutputNum() { return _controller->GetIoNum(1); }
+        /// <summary>模拟输入点数</summary>
+        public int GetAdNum() { return _controller->GetIoNum(2); }
+        /// <summary>模拟输出点数</summary>
+        public int GetDaNum() { return _controller->GetIoNum(3); }
+    }
+
+    public unsafe partial class MLanguage
+    {
+        /// <summary>
+        /// 控制器上的语言包及当前语言
+        /// </summary>
+        public MLanguageInfo GetLanguage()
+        {
+            var info = new MLanguageInfo();
+            info.IsInit = true;
+            string current = _language->GetCurrentLanguage();
+            LanguageItem um;
+            int count = _language->GetLanguageCount();
+            for (int i = 0; i < count; i++)
+            {
+                if (!_language->GetLanguageItem(i, &um))
+                    continue;
+                var item = new MLanguageItem();
+                item.FromUm(&um);
+                info.Items[item.Code] = item;
+                if (item.Code == current)
+                    info.Current = item;
+            }
+            return info;
+        }
+
+        /// <summary>
+        /// 切换控制器的当前语言
+        /// </summary>
+        public bool ChangeCurrentLanguage(string code)
+        {
+            return _language->ChangeCurrentLanguage(code);
+        }
+    }
+}
