@@ -1,63 +1,95 @@
-// Stand-in for the native client SDK's FensaDexFileService: the serialized-string configuration files
-// (field-bus function IO, self-learning vibration control, follow craft, EtherCAT configuration) that
-// the IDE exports and imports. A file is a header line "type|major|minor|robot|version|time" followed
-// by the content.
+// Stand-in for the native client SDK's FensaDexFileService: the configuration files with a header
+// (field-bus function IO, EtherCAT configuration, self-learning vibration data) that the IDE exports
+// and imports. A file is one header line "type|major|minor|system version|robot|time|crc32" followed by
+// the content bytes; the CRC-32 of the content lets a reader check the data.
 using System;
 using System.IO;
 using System.Text;
+using FensaDexUtil;
 
 namespace FensaDexFileService
 {
     public sealed class StrSerFileHeader
     {
-        public int FileType;
-        public int MajVersion;
-        public int MinVersion;
+        public string FileType = "";
+        public ushort MajVersion;
+        public ushort MinVersion;
+        public string SystemVersion = "";
         public string RobotName = "";
-        public string Version = "";
-        public DateTime Time;
+        public string Time = "";
+        public uint CheckCode;
+        public bool CheckResult;
     }
 
-    public static class StrSerFile
+    public static unsafe class StrSerFile
     {
-        /// <summary>Result codes: 0 done, -1 file missing, -2 not such a file, -3 write failed.</summary>
-        public const int Ok = 0, ErrMissing = -1, ErrFormat = -2, ErrWrite = -3;
+        /// <summary>Result codes: 0 done, 1 bad argument, 2 read failed, 3 write failed, 13 not such a file.</summary>
+        public const int Ok = 0, ErrParam = 1, ErrRead = 2, ErrWrite = 3, ErrFormat = 13;
 
-        public static int Write(string path, StrSerFileHeader header, string content)
+        private static uint Crc(byte[] data)
         {
+            var crc = new Crc32();
+            fixed (byte* p = data) return crc.M_FromData(p, (uint)data.Length, 0);
+        }
+
+        private static string Clean(string s) { return (s ?? "").Replace("|", " ").Replace("\n", " "); }
+
+        public static int Write(string path, StrSerFileHeader header, byte[] content)
+        {
+            if (string.IsNullOrEmpty(path) || content == null) return ErrParam;
+            header.CheckCode = Crc(content);
+            string head = string.Join("|", Clean(header.FileType), header.MajVersion, header.MinVersion,
+                Clean(header.SystemVersion), Clean(header.RobotName), Clean(header.Time), header.CheckCode) + "\n";
             try
             {
-                string head = string.Join("|", header.FileType, header.MajVersion, header.MinVersion,
-                    (header.RobotName ?? "").Replace("|", " "), (header.Version ?? "").Replace("|", " "),
-                    header.Time.ToString("yyyy-MM-dd HH:mm:ss"));
-                File.WriteAllText(path, head + "\n" + (content ?? ""), Encoding.UTF8);
+                using (var f = File.Create(path))
+                {
+                    byte[] h = Encoding.UTF8.GetBytes(head);
+                    f.Write(h, 0, h.Length);
+                    f.Write(content, 0, content.Length);
+                }
                 return Ok;
             }
             catch (IOException) { return ErrWrite; }
             catch (UnauthorizedAccessException) { return ErrWrite; }
         }
 
-        public static int Read(string path, out StrSerFileHeader header, out string content)
+        /// <summary>Reads header and content; CheckResult tells whether the content matches the header's CRC.</summary>
+        public static int Read(string path, out StrSerFileHeader header, out byte[] content)
         {
             header = new StrSerFileHeader();
             content = null;
-            if (!File.Exists(path)) return ErrMissing;
-            string all = File.ReadAllText(path, Encoding.UTF8);
-            int nl = all.IndexOf('\n');
-            string[] f = (nl < 0 ? all : all.Substring(0, nl)).Split('|');
-            int type, maj, min;
-            DateTime time;
-            if (f.Length != 6 || !int.TryParse(f[0], out type) || !int.TryParse(f[1], out maj) || !int.TryParse(f[2], out min))
+            if (string.IsNullOrEmpty(path)) return ErrParam;
+            byte[] all;
+            try { all = File.ReadAllBytes(path); }
+            catch (IOException) { return ErrRead; }
+            catch (UnauthorizedAccessException) { return ErrRead; }
+            int nl = Array.IndexOf(all, (byte)'\n');
+            if (nl < 0) return ErrFormat;
+            string[] f = Encoding.UTF8.GetString(all, 0, nl).Split('|');
+            ushort maj, min;
+            uint crc;
+            if (f.Length != 7 || !ushort.TryParse(f[1], out maj) || !ushort.TryParse(f[2], out min) || !uint.TryParse(f[6], out crc))
                 return ErrFormat;
-            DateTime.TryParse(f[5], out time);
-            header.FileType = type;
+            content = new byte[all.Length - nl - 1];
+            Array.Copy(all, nl + 1, content, 0, content.Length);
+            header.FileType = f[0];
             header.MajVersion = maj;
             header.MinVersion = min;
-            header.RobotName = f[3];
-            header.Version = f[4];
-            header.Time = time;
-            content = nl < 0 ? "" : all.Substring(nl + 1);
+            header.SystemVersion = f[3];
+            header.RobotName = f[4];
+            header.Time = f[5];
+            header.CheckCode = crc;
+            header.CheckResult = Crc(content) == crc;
             return Ok;
+        }
+
+        /// <summary>Whether the file starts with a header this service wrote.</summary>
+        public static bool HasHeader(string path)
+        {
+            StrSerFileHeader header;
+            byte[] content;
+            return File.Exists(path) && Read(path, out header, out content) == Ok;
         }
     }
 }

@@ -158,5 +158,34 @@ namespace RobotLab.Tests
                 Assert.False(ftp.MakeDir("Program"));
             }
         }
+
+
+        [Fact]
+        public void FieldBusIoConfigFileRoundTripsWithItsHeader()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "fbio-" + Guid.NewGuid().ToString("N") + ".dat");
+            Assert.Equal(0, MFieldBusFunIoCfgFile.ToFile(file, "{\"io\":[1,2]}", "ROB_A", "2.1"));
+            string content = "";
+            var info = new MFileInfo();
+            Assert.Equal(0, MFieldBusFunIoCfgFile.FromFile(file, ref content, ref info));
+            Assert.Equal("{\"io\":[1,2]}", content);
+            Assert.Equal(MFieldBusFunIoCfgFile.FileType(), info.FileType);
+            Assert.Equal(MFieldBusFunIoCfgFile.MajVersion(), info.MajVersion);
+            Assert.Equal("ROB_A", info.RobotName);
+            Assert.True(info.CheckResult);
+        }
+
+        /// <summary>A file whose data was changed after it was written fails the data check.</summary>
+        [Fact]
+        public void FieldBusIoConfigFileWithChangedDataFailsTheCheck()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "fbio-" + Guid.NewGuid().ToString("N") + ".dat");
+            Assert.Equal(0, MFieldBusFunIoCfgFile.ToFile(file, "{\"io\":[1,2]}", "ROB_A", "2.1"));
+            File.WriteAllText(file, File.ReadAllText(file).Replace("[1,2]", "[1,3]"));
+            string content = "";
+            var info = new MFileInfo();
+            Assert.Equal(0, MFieldBusFunIoCfgFile.FromFile(file, ref content, ref info));
+            Assert.False(info.CheckResult);
+        }
     }
 }

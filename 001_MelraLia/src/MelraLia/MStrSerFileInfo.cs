@@ -5,7 +5,7 @@ namespace MelraLia;
 /// <summary>
 /// Has no members apart from an empty constructor.
 /// </summary>
-public class MStrSerFileInfo
+public partial class MStrSerFileInfo
 {
     public MStrSerFileInfo()
     {

@@ -203,7 +203,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
                 string dataStr = string.Empty;
                 MFileInfo finfo = new MFileInfo();
-                int ret = MFieldBusFunIoCfgFile.FromFile(fileFullNameDat, out dataStr, out finfo);
+                int ret = MFieldBusFunIoCfgFile.FromFile(fileFullNameDat, ref dataStr, ref finfo);
                 if (ret != (int)Mc_Err.Ok)
                 {
                     Logger.PrintTranslatedError("负载参数文件读取失败");
