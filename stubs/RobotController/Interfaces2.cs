@@ -184,6 +184,12 @@ namespace FennoRex
     {
         public NativeEvent peRobProgInstancePart2;
 
+        /// <summary>Turns warm-up on or off; refused when not connected.</summary>
+        public bool SetActiveStatus(bool active)
+        {
+            return VirtualController.Instance.Write("WarmUpActive", active) == 0;
+        }
+
         public static IWarmUpMachine* Create()
         {
             return NativeHeap.New<IWarmUpMachine>();

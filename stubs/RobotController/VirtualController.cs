@@ -170,6 +170,8 @@ namespace FennoRex
                 case "CoordType": CoordType = Convert.ToInt32(value); Raise("CoordType", CoordType); return true;
                 case "ElecMachiEnable": ServoEnabled = Convert.ToInt64(value) != 0; Raise("ServoEnabled", ServoEnabled); return true;
                 case "MechaLock": MechLock = Convert.ToInt64(value) != 0; Raise("MechLock", MechLock); return true;
+                case "RmtIoSubMode": RmtIoSubMode = Convert.ToInt32(value); return true;
+                case "RmtIoStopEnableState": RmtIoStopEnableState = Convert.ToInt32(value); return true;
                 case "EmgeStopOn": EmergencyStop = true; Raise("EmergencyStop", true); return true;
                 case "EmgeStopOff": EmergencyStop = false; Raise("EmergencyStop", false); return true;
                 default: return false;
@@ -196,6 +198,11 @@ namespace FennoRex
             {
                 case "ErroStop": state = EmergencyStop ? 1 : 0; break;
                 case "MechaLock": state = MechLock ? 1 : 0; break;
+                case "RunMode": state = RunMode; break;
+                case "EmergencyStop": state = EmergencyStop ? 1 : 0; break;
+                case "CoordType": state = CoordType; break;
+                case "RmtIoSubMode": state = RmtIoSubMode; break;
+                case "RmtIoStopEnableState": state = RmtIoStopEnableState; break;
             }
             if (state != null) return (T)Convert.ChangeType(state, typeof(T));
             object[] v;

@@ -157,3 +157,17 @@ namespace MelraLia
         }
     }
 }
+
+namespace MelraLia
+{
+    public partial class MWarmUpMachine
+    {
+        /// <summary>
+        /// 开启/关闭暖机功能
+        /// </summary>
+        public unsafe bool SetActiveStatus(bool active)
+        {
+            return _warmUpMachine->SetActiveStatus(active);
+        }
+    }
+}
