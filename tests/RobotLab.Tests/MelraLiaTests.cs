@@ -187,5 +187,20 @@ namespace RobotLab.Tests
             Assert.Equal(0, MFieldBusFunIoCfgFile.FromFile(file, ref content, ref info));
             Assert.False(info.CheckResult);
         }
+
+        /// <summary>A user's password is what was written for that user mode; a mode without one has none to match.</summary>
+        [Fact]
+        public void UserPasswordIsReadBackOnlyForTheModeItWasWrittenFor()
+        {
+            Connected();
+            DataSerManage data = DataSerManage.Inst();
+            Assert.Equal(0, data.MWriteUserPwd(new M_USER_PWD { eUserMode = M_EUSER_MODE.USER_MANAGE, Pwd = "m-123" }));
+            var read = new M_USER_PWD { eUserMode = M_EUSER_MODE.USER_MANAGE };
+            Assert.Equal(0, data.MReadUserPwd(ref read));
+            Assert.Equal("m-123", read.Pwd);
+            var other = new M_USER_PWD { eUserMode = M_EUSER_MODE.USER_FACTORY };
+            Assert.NotEqual(0, data.MReadUserPwd(ref other));
+            Assert.Null(other.Pwd);
+        }
     }
 }
