@@ -43,6 +43,20 @@ namespace FennoRex
     {
         public int Kind;
 
+        /// <summary>Stores the maintenance threshold of a module's axis; refused when not connected or negative.</summary>
+        public bool SetMaintenanceThreshold(int module, byte axis, double threshold)
+        {
+            if (threshold < 0) return false;
+            return VirtualController.Instance.Write("MaintenanceThreshold/" + module + "/" + axis, threshold) == 0;
+        }
+
+        /// <summary>Stores when a module's axis was last maintained (year, month, day, hour, minute, second).</summary>
+        public bool SetMaintenanceTime(int module, byte axis, ushort year, byte month, byte day, byte hour, byte minute, byte second)
+        {
+            if (month < 1 || month > 12 || day < 1 || day > 31 || hour > 23 || minute > 59 || second > 59) return false;
+            return VirtualController.Instance.Write("MaintenanceTime/" + module + "/" + axis, year, month, day, hour, minute, second) == 0;
+        }
+
         public static IRobotMaintenance* Create()
         {
             return NativeHeap.New<IRobotMaintenance>();

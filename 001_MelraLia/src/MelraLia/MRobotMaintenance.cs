@@ -10,7 +10,7 @@ namespace MelraLia
 	/// Wraps a native maintenance service pointer. Disposing clears it without freeing the native
 	/// object.
 	/// </summary>
-	public   class MRobotMaintenance : IDisposable
+	public partial class MRobotMaintenance : IDisposable
 	{
 
 		public unsafe MRobotMaintenance(IRobotMaintenance* robotMaintenance)

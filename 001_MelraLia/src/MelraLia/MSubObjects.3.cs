@@ -171,3 +171,25 @@ namespace MelraLia
         }
     }
 }
+
+namespace MelraLia
+{
+    public partial class MRobotMaintenance
+    {
+        /// <summary>
+        /// 设置维护模块某轴的维护阈值
+        /// </summary>
+        public unsafe bool SetMaintenanceThreshold(M_MaintenanceModule module, byte axis, double threshold)
+        {
+            return m_robotMaintenance->SetMaintenanceThreshold((int)module, axis, threshold);
+        }
+
+        /// <summary>
+        /// 设置维护模块某轴的维护时间
+        /// </summary>
+        public unsafe bool SetMaintenanceTime(M_MaintenanceModule module, byte axis, M_MaintenanceTime time)
+        {
+            return m_robotMaintenance->SetMaintenanceTime((int)module, axis, time.Year, time.Month, time.Day, time.Hour, time.Minute, time.Second);
+        }
+    }
+}
