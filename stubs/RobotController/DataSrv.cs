@@ -1,0 +1,104 @@
+// Stand-in for the native client SDK's data-service objects (CDataSrvBase, CGlobalParameter,
+// IErroQueryer): native objects behind the pointers DataSerManage keeps. They carry no state of their
+// own; the TConvertFunc entry points act on the VirtualController behind them.
+using System.Runtime.InteropServices;
+
+public unsafe struct CDataSrvBase
+{
+    public int Handle;
+
+    public static CDataSrvBase* Create()
+    {
+        var p = (CDataSrvBase*)Marshal.AllocHGlobal(sizeof(CDataSrvBase));
+        p->Handle = 1;
+        return p;
+    }
+
+    /// <summary>Whether the controller is connected.</summary>
+    public bool IsDevOnline() { return FennoRex.VirtualController.Instance.Connected; }
+
+    /// <summary>Sets the run mode.</summary>
+    public int SetMode(int mode) { return FennoRex.VirtualController.Instance.Write("Mode", mode); }
+
+    public int ReadTestMode(int* mode)
+    {
+        var vc = FennoRex.VirtualController.Instance;
+        if (!vc.Connected) return FennoRex.VirtualController.ErrNotConnected;
+        *mode = vc.Read<int>("TestMode");
+        return 0;
+    }
+
+    /// <summary>Stores a named setting of the data service (the same store the TConvertFunc setters write).</summary>
+    public int WriteValues(string name, params object[] values)
+    {
+        return FennoRex.VirtualController.Instance.Write(name, values);
+    }
+
+    /// <summary>Reads part index of a named setting; ErrNotConnected when not connected.</summary>
+    public int ReadValue<T>(string name, int index, out T value)
+    {
+        var vc = FennoRex.VirtualController.Instance;
+        value = default(T);
+        if (!vc.Connected) return FennoRex.VirtualController.ErrNotConnected;
+        value = vc.Read<T>(name, index);
+        return 0;
+    }
+
+    /// <summary>Runs a command of the data service.</summary>
+    public int Command(string name, params object[] args)
+    {
+        return FennoRex.VirtualController.Instance.Command(name, args);
+    }
+
+    /// <summary>Creates a folder in the controller's file system.</summary>
+    public int CreateDir(string path)
+    {
+        var vc = FennoRex.VirtualController.Instance;
+        if (!vc.Connected) return FennoRex.VirtualController.ErrNotConnected;
+        System.IO.Directory.CreateDirectory(vc.MapPath(path));
+        return 0;
+    }
+
+    /// <summary>Deletes a folder (with its content) in the controller's file system.</summary>
+    public int DeleteDir(string path)
+    {
+        var vc = FennoRex.VirtualController.Instance;
+        if (!vc.Connected) return FennoRex.VirtualController.ErrNotConnected;
+        string full = vc.MapPath(path);
+        if (!System.IO.Directory.Exists(full)) return FennoRex.VirtualController.ErrBadIndex;
+        System.IO.Directory.Delete(full, true);
+        return 0;
+    }
+
+    /// <summary>Stores the jog/motion parameters (mode flag, jog distance, 8 joint values).</summary>
+    public int WriteMotionParam(ushort modeFlag, double jogDistance, double* jointPos)
+    {
+        var joints = new double[8];
+        for (int i = 0; i < 8; i++) joints[i] = jointPos[i];
+        return FennoRex.VirtualController.Instance.Write("MotionParam", modeFlag, jogDistance, joints);
+    }
+}
+
+public unsafe struct CGlobalParameter
+{
+    public int Handle;
+
+    public static CGlobalParameter* Create()
+    {
+        var p = (CGlobalParameter*)Marshal.AllocHGlobal(sizeof(CGlobalParameter));
+        p->Handle = 1;
+        return p;
+    }
+}
+
+public unsafe struct IErroQueryer
+{
+    public int Handle;
+
+    public static IErroQueryer* Create()
+    {
+        var p = (IErroQueryer*)Marshal.AllocHGlobal(sizeof(IErroQueryer));
+        p->Handle = 1;
+        return p;
+    }
+}

@@ -1,0 +1,364 @@
+// Stand-in for the native client SDK's other controller interfaces that 001 holds by pointer.
+// Each carries the event members 001 registers its sinks on; the members 001 calls are added as
+// the wrappers use them.
+using System.Runtime.InteropServices;
+
+namespace FennoRex
+{
+    [StructLayout(LayoutKind.Sequential)]
+    public unsafe struct IZeroPointRepair
+    {
+        public int Kind;
+
+        public static IZeroPointRepair* Create()
+        {
+            return NativeHeap.New<IZeroPointRepair>();
+        }
+    }
+
+    [StructLayout(LayoutKind.Sequential)]
+    public unsafe struct ITrajectoryRecovery
+    {
+        public int Kind;
+
+        public static ITrajectoryRecovery* Create()
+        {
+            return NativeHeap.New<ITrajectoryRecovery>();
+        }
+    }
+
+    [StructLayout(LayoutKind.Sequential)]
+    public unsafe struct ISoftMove
+    {
+        public int Kind;
+
+        public static ISoftMove* Create()
+        {
+            return NativeHeap.New<ISoftMove>();
+        }
+    }
+
+    [StructLayout(LayoutKind.Sequential)]
+    public unsafe struct IRobotMaintenance
+    {
+        public int Kind;
+
+        /// <summary>Stores the maintenance threshold of a module's axis; refused when not connected or negative.</summary>
+        public bool SetMaintenanceThreshold(int module, byte axis, double threshold)
+        {
+            if (threshold < 0) return false;
+            return VirtualController.Instance.Write("MaintenanceThreshold/" + module + "/" + axis, threshold) == 0;
+        }
+
+        /// <summary>Stores when a module's axis was last maintained (year, month, day, hour, minute, second).</summary>
+        public bool SetMaintenanceTime(int module, byte axis, ushort year, byte month, byte day, byte hour, byte minute, byte second)
+        {
+            if (month < 1 || month > 12 || day < 1 || day > 31 || hour > 23 || minute > 59 || second > 59) return false;
+            return VirtualController.Instance.Write("MaintenanceTime/" + module + "/" + axis, year, month, day, hour, minute, second) == 0;
+        }
+
+        public static IRobotMaintenance* Create()
+        {
+            return NativeHeap.New<IRobotMaintenance>();
+        }
+    }
+
+    [StructLayout(LayoutKind.Sequential)]
+    public unsafe struct ILanguage
+    {
+        public int Kind;
+
+        public int GetLanguageCount() { return VirtualController.Instance.Languages.Count; }
+
+        /// <summary>Fills item with language package index (code, name, factory flag).</summary>
+        public bool GetLanguageItem(int index, LanguageItem* item)
+        {
+            var list = VirtualController.Instance.Languages;
+            if (index < 0 || index >= list.Count) return false;
+            Copy(list[index].Item1, &item->Code);
+            Copy(list[index].Item2, &item->Name);
+            item->IsFactory = (byte)(list[index].Item3 ? 1 : 0);
+            return true;
+        }
+
+        public string GetCurrentLanguage() { return VirtualController.Instance.CurrentLanguage; }
+
+        /// <summary>Switches to the package with that code; false for a code the controller lacks or when not connected.</summary>
+        public bool ChangeCurrentLanguage(string code)
+        {
+            var vc = VirtualController.Instance;
+            if (!vc.Connected || !vc.Languages.Exists(l => l.Item1 == code)) return false;
+            vc.CurrentLanguage = code;
+            vc.Raise("Language", code);
+            return true;
+        }
+
+        private static void Copy(string text, std.basic_string* s)
+        {
+            byte[] b = System.Text.Encoding.Default.GetBytes(text ?? "");
+            int n = System.Math.Min(b.Length, 63);
+            for (int i = 0; i < n; i++) s->Chars[i] = (sbyte)b[i];
+            s->Chars[n] = 0;
+        }
+
+        public static ILanguage* Create()
+        {
+            return NativeHeap.New<ILanguage>();
+        }
+    }
+
+    [StructLayout(LayoutKind.Sequential)]
+    public unsafe struct IInterferenceZonesAndTools
+    {
+        public int Kind;
+
+        public static IInterferenceZonesAndTools* Create()
+        {
+            return NativeHeap.New<IInterferenceZonesAndTools>();
+        }
+    }
+
+    [StructLayout(LayoutKind.Sequential)]
+    public unsafe struct IEtherCAT
+    {
+        public int Kind;
+
+        /// <summary>Reads the electric box type.</summary>
+        public int GetElectrixBoxType(ushort* type)
+        {
+            var vc = VirtualController.Instance;
+            if (!vc.Connected) return VirtualController.ErrNotConnected;
+            *type = vc.ElectricBoxType;
+            return 0;
+        }
+
+        public static IEtherCAT* Create()
+        {
+            return NativeHeap.New<IEtherCAT>();
+        }
+    }
+
+    [StructLayout(LayoutKind.Sequential)]
+    public unsafe struct IEIP
+    {
+        public int Kind;
+
+        public static IEIP* Create()
+        {
+            return NativeHeap.New<IEIP>();
+        }
+    }
+
+    [StructLayout(LayoutKind.Sequential)]
+    public unsafe struct ICustomAction
+    {
+        public int Kind;
+
+        public static ICustomAction* Create()
+        {
+            return NativeHeap.New<ICustomAction>();
+        }
+    }
+
+    [StructLayout(LayoutKind.Sequential)]
+    public unsafe struct ICalibrate
+    {
+        public int Kind;
+
+        public static ICalibrate* Create()
+        {
+            return NativeHeap.New<ICalibrate>();
+        }
+    }
+
+    [StructLayout(LayoutKind.Sequential)]
+    public unsafe struct IZeroPoint
+    {
+        /// <summary>Reads the zero-point calibration mode.</summary>
+        public int ReadCalibrateMode(int* mode)
+        {
+            var vc = VirtualController.Instance;
+            if (!vc.Connected) return VirtualController.ErrNotConnected;
+            *mode = vc.ZeroPointCalibrateMode;
+            return 0;
+        }
+
+        public NativeEvent OnStateChange;
+        public NativeEvent OnCalibrateIsSuccessed;
+        public NativeEvent OnCalibrateIsExit;
+
+        public static IZeroPoint* Create()
+        {
+            return NativeHeap.New<IZeroPoint>();
+        }
+    }
+
+    [StructLayout(LayoutKind.Sequential)]
+    public unsafe struct IWarmUpMachine
+    {
+        public NativeEvent peRobProgInstancePart2;
+
+        /// <summary>Turns warm-up on or off; refused when not connected.</summary>
+        public bool SetActiveStatus(bool active)
+        {
+            return VirtualController.Instance.Write("WarmUpActive", active) == 0;
+        }
+
+        public static IWarmUpMachine* Create()
+        {
+            return NativeHeap.New<IWarmUpMachine>();
+        }
+    }
+
+    [StructLayout(LayoutKind.Sequential)]
+    public unsafe struct ISingAreaHandle
+    {
+        public NativeEvent peRobProgInstancePart2;
+
+        public static ISingAreaHandle* Create()
+        {
+            return NativeHeap.New<ISingAreaHandle>();
+        }
+    }
+
+    [StructLayout(LayoutKind.Sequential)]
+    public unsafe struct ISafeParaSettingMgr
+    {
+        public NativeEvent SafeIOStatusChangedEvent;
+        public NativeEvent SafeResetStatusChangedEvent;
+
+        public static ISafeParaSettingMgr* Create()
+        {
+            return NativeHeap.New<ISafeParaSettingMgr>();
+        }
+    }
+
+    [StructLayout(LayoutKind.Sequential)]
+    public unsafe struct IRobotControllerEvents
+    {
+        public NativeEvent OnAuthrityChanged;
+        public NativeEvent OnDowelCheckStateChanged;
+        public NativeEvent OnIdentifyStatusChange;
+        public NativeEvent OnIndStatusChange;
+        public NativeEvent OnMSignalMechUnitAuthorityStateChanged;
+        public NativeEvent OnMSignalMechUnitConfigStateChanged;
+        public NativeEvent OnSignalArmOffsetModeChange;
+        public NativeEvent OnSignalECATSlaveManageStateChange;
+        public NativeEvent OnSignalEIPSlaveConnsStateChange;
+        public NativeEvent OnSignalEIPSlaveManageStateChange;
+        public NativeEvent OnSignalInterfereZonesStateChange;
+        public NativeEvent OnSignalMSTStateChanged;
+        public NativeEvent OnSignalMonitorDeviceStateChanged;
+        public NativeEvent OnSignalMonitorMasterDataChanged;
+        public NativeEvent OnSignalMonitorSlaveDataChanged;
+        public NativeEvent OnSignalReducerDataReadyStateChanged;
+        public NativeEvent OnSignalSlaveStateChanged;
+        public NativeEvent OnSignalZeroSensorStateChanged;
+        public NativeEvent OnWarmUpMachineInfoChange;
+
+        public static IRobotControllerEvents* Create()
+        {
+            return NativeHeap.New<IRobotControllerEvents>();
+        }
+    }
+
+    [StructLayout(LayoutKind.Sequential)]
+    public unsafe struct IRobPointFileDefault
+    {
+        public NativeEvent OnCurPointFileChange;
+
+        public static IRobPointFileDefault* Create()
+        {
+            return NativeHeap.New<IRobPointFileDefault>();
+        }
+    }
+
+    [StructLayout(LayoutKind.Sequential)]
+    public unsafe struct IMechUnitManage
+    {
+        public NativeEvent peRobProgInstancePart2;
+        public NativeEvent peMechUnitLockingPart;
+
+        public static IMechUnitManage* Create()
+        {
+            return NativeHeap.New<IMechUnitManage>();
+        }
+    }
+
+    [StructLayout(LayoutKind.Sequential)]
+    public unsafe struct IIndAxisStatus
+    {
+        public NativeEvent peRobProgInstancePart2;
+
+        /// <summary>Non-zero while an independent axis moves.</summary>
+        public int IsAnyIndAxisOnMoving() { return VirtualController.Instance.IndAxisMoving; }
+
+        public static IIndAxisStatus* Create()
+        {
+            return NativeHeap.New<IIndAxisStatus>();
+        }
+    }
+
+    [StructLayout(LayoutKind.Sequential)]
+    public unsafe struct IFollowCraft
+    {
+        public NativeEvent PromptMsgEvent;
+
+        public static IFollowCraft* Create()
+        {
+            return NativeHeap.New<IFollowCraft>();
+        }
+    }
+
+    [StructLayout(LayoutKind.Sequential)]
+    public unsafe struct ICooperate
+    {
+        public NativeEvent peCooperatePowerInitSaftyPathPart;
+
+        /// <summary>Name of the mechanical unit the robot cooperates with ("" when none).</summary>
+        public string GetRobotCooperateMechUnitName() { return VirtualController.Instance.CooperateMechUnitName; }
+
+        public static ICooperate* Create()
+        {
+            return NativeHeap.New<ICooperate>();
+        }
+    }
+
+    [StructLayout(LayoutKind.Sequential)]
+    public unsafe struct IMotion
+    {
+        public NativeEvent peRobProgInstancePart;
+
+        /// <summary>Starts a joint move to the given joint values (count of them); refused when not connected or servo off.</summary>
+        public bool JointMoveToPointStart(double* joints, int count)
+        {
+            var vc = VirtualController.Instance;
+            if (!vc.Connected || !vc.ServoEnabled) return false;
+            var target = new double[count];
+            for (int i = 0; i < count; i++) target[i] = joints[i];
+            return vc.Command("JointMoveToPoint", target) == 0;
+        }
+
+        /// <summary>Whether a vision calibration is moving the robot.</summary>
+        public bool GetIsVisionCalibrating() { return VirtualController.Instance.VisionCalibrating; }
+
+        public bool MoveToPointStop()
+        {
+            return VirtualController.Instance.Command("MoveToPointStop") == 0;
+        }
+
+        /// <summary>Jogs one axis while the key is pressed (press state 1) and stops it on release.</summary>
+        public bool AxisMove(int axis, int direction, int pressState)
+        {
+            var vc = VirtualController.Instance;
+            if (!vc.Connected || (pressState != 0 && !vc.ServoEnabled)) return false;
+            return vc.Command("AxisMove", axis, direction, pressState) == 0;
+        }
+
+        public static IMotion* Create()
+        {
+            return NativeHeap.New<IMotion>();
+        }
+    }
+
+}
