@@ -1,4 +1,3 @@
-using Braneza.DralaRaLab.BLL.Command;
 using Braneza.DralaRaLab.BLL.ICore;
 using System.Collections.Generic;
 

@@ -482,7 +482,7 @@ namespace Braneza.DralaRaLab.BLL.Core
             int iRet = -1;
             // If the command should be executed asynchronously just put the command into the
             // leaf item queue, which will execute the command in the sequence in queue.
-            if (u32XqtMode == (uint)CommandMode.ASYNC)
+            if (u32XqtMode == (uint)CommandXqtMode.ASYNC)
             {
                 CommandInfo asyncCommand;
                 asyncCommand.CommandId = u32Command;
@@ -905,7 +905,7 @@ namespace Braneza.DralaRaLab.BLL.Core
     }
 
     // Event args carrying one object
-    public class ObjectEventArgs : EventArgs
+    public class ObjectEventArgs : System.EventArgs
     {
         public object ObjArg;
 

@@ -103,12 +103,12 @@ namespace Braneza.DralaRaLab.BLL.Core
             _log.LogExceptionEvent += OnLogExcepiton;
         }
 
-        static void OnLogExcepiton(object sender, EventArgs e)
+        static void OnLogExcepiton(object sender, System.EventArgs e)
         {
             if (_delegateLogger != null) _delegateLogger.Invoke(PrintMsgType.LogException, sender);
         }
 
-        static void OnPrintMsg(object sender, EventArgs e)
+        static void OnPrintMsg(object sender, System.EventArgs e)
         {
             var msgItem = sender as MelraLia.MPrintItem;
             if (msgItem == null) return;

@@ -6,7 +6,6 @@ using System.Timers;
 using Timer = System.Timers.Timer;
 using ElapsedEventArgs = System.Timers.ElapsedEventArgs;
 using MelraLia;
-using MInoBoxDataService;
 using System.Threading.Tasks;
 using M_DIOCOMMENTS = MelraLia.M_DIOCOMMENTS;
 using M_DA_STATE = MelraLia.M_DA_STATE;

@@ -1,5 +1,4 @@
 using System.Timers;
-using Braneza.DralaRaLab.BLL.Command;
 using Braneza.DralaRaLab.BLL.Helper;
 using MelraLia;
 

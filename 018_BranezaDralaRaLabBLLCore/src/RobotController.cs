@@ -2763,7 +2763,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                     objData = _iMode;
                     break;
                 case (uint)RobotControllerParaType.SPEED_GRADE:
-                    MPRSpeed speedModel = MController.GetInstance().GetSpeed();//
+                    MSpeed speedModel = MController.GetInstance().GetSpeed();//
                     ushort value = speedModel.GetValue();
 
                     objData = value;//2018年4月12日15:08:21 改为共享内存模式;

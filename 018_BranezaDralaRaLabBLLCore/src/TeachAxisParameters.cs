@@ -1,5 +1,4 @@
 using System;
-using Braneza.DralaRaLab.DTO.Core.RobotDataService;
 using MelraLia;
 
 namespace Braneza.DralaRaLab.BLL.Core

@@ -121,7 +121,7 @@ namespace Braneza.DralaRaLab.BLL.Common
                         }
 
                         //查找文档的名称是否已经存在,存在代表另一个任务的文件文档，不存在代表当前文档文件文档，再处理
-                        if (doc.DebuggingInfo.StateMode == DocumentDebuggingStateMode.Debugging)
+                        if (doc.DebuggingInfo.StateMode == DocumentDebuggingStateMode.DebuggingOpen)
                         {
                             //同一个文档不能被两个任务引用
                             if (GetProgramDocsByFullFileName( StringHelper.RemoveAllAttrs(doc.Name)).Length > 1)
@@ -136,9 +136,9 @@ namespace Braneza.DralaRaLab.BLL.Common
                             }
 
 
-                        }else if (doc.DebuggingInfo.StateMode == DocumentDebuggingStateMode.DebuggingStartup)
+                        }else if (doc.DebuggingInfo.StateMode == DocumentDebuggingStateMode.OringnalOpen)
                         {
-                            doc.DebuggingInfo.StateMode = DocumentDebuggingStateMode.Orignal;
+                            doc.DebuggingInfo.StateMode = DocumentDebuggingStateMode.NotEnter;
                             doc.DebuggingInfo.TaskId = -1;
                             doc.Text = StringHelper.RemoveAttrs(doc.Text);
 
@@ -261,7 +261,7 @@ namespace Braneza.DralaRaLab.BLL.Common
         /// <summary>
         /// Returns the tab bound to taskId, or claims the first unbound (TaskId -1) tab for it.
         /// Claiming adds [TaskID=n] to the title, for example "a.prg[TaskID=2]", and sets the
-        /// DebuggingStartup state. Returns null if the file is missing or every tab belongs to
+        /// OringnalOpen (debugging start-up) state. Returns null if the file is missing or every tab belongs to
         /// other tasks.
         /// </summary>
         public static IProgramDocument GetProgramDocWithTaskId(string fullFileName,int taskId)
@@ -284,7 +284,7 @@ namespace Braneza.DralaRaLab.BLL.Common
                 if (tId == -1)
                 {
                     ped.Text = fileName + $"[{TaskIdAttrName}={taskId}]";
-                    ped.DebuggingInfo.StateMode = DocumentDebuggingStateMode.DebuggingStartup;
+                    ped.DebuggingInfo.StateMode = DocumentDebuggingStateMode.OringnalOpen;
                     ped.DebuggingInfo.TaskId = taskId;
                     return ped;
                 }

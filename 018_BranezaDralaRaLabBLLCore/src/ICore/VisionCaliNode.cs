@@ -1,0 +1,45 @@
+using Braneza.DralaRaLab.BLL.Core;
+
+namespace Braneza.DralaRaLab.BLL.ICore
+{
+    /// <summary>
+    /// The vision calibration node under the controller's resources. Its configuration lives in
+    /// files (VisionCaliResource); the node itself holds no data.
+    /// </summary>
+    public class VisionCaliNode : DralaRaDataItemBase
+    {
+        public VisionCaliNode(string strPathCode, string strLocalCode) : base(strPathCode, strLocalCode)
+        {
+        }
+
+        public static DralaRaDataItemBase ResourceCreator(string strPathCode, string strLocalCode, object objExParameter)
+        {
+            return new VisionCaliNode(strPathCode, strLocalCode);
+        }
+
+        public override uint NodeItemType()
+        {
+            return (uint)Core.NodeItemType.VISION_CALIBRATE;
+        }
+
+        public override int Refresh(object objParameter)
+        {
+            return (int)ErrorCode.SUCCESS;
+        }
+
+        public override int SetData(object objData, uint u32ParameterId, object objExtParameters)
+        {
+            return (int)ErrorCode.SUCCESS;
+        }
+
+        public override int GetData(ref object objData, uint u32ParameterId, object objExtParameters)
+        {
+            return (int)ErrorCode.SUCCESS;
+        }
+
+        public override int SaveData(string strPathCode)
+        {
+            return (int)ErrorCode.SUCCESS;
+        }
+    }
+}
