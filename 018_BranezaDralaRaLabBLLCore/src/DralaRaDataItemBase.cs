@@ -466,7 +466,7 @@ namespace Braneza.DralaRaLab.BLL.Core
         private int EnQueueCommand(CommandInfo cmdInfo)
         {
             // check if the command is valid
-            if (cmdInfo.CommandId >= (uint)CommandType.END || cmdInfo.CommandId == (uint)CommandType.BEGIN)
+            if (cmdInfo.CommandId >= (uint)CommandType.END || cmdInfo.CommandId == (uint)CommandType.UNDEF)
             {
                 SetLastErrorCode(ErrorCode.INVALID_COMMAND);
                 return -1;

@@ -117,7 +117,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                 // seek eth_cat
                 switch ((ModuleActivateStatistic)item)
                 {
-                    case ModuleActivateStatistic.ETH_CAT:
+                    case ModuleActivateStatistic.ETHERCAT_SLAVE:
                         iret = GetAndSetEtherCATSlaveStatus();
                         if (iret != 0) return iret;
                         break;
@@ -194,7 +194,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                 // seek eth_cat
                 switch ((ModuleActivateStatistic)item)
                 {
-                    case ModuleActivateStatistic.ETH_CAT:
+                    case ModuleActivateStatistic.ETHERCAT_SLAVE:
                         byte cExistOrNot = 0;
                         iret = MelraLia.DataSerManage.Inst().MGetECATSlaveExistOrNot(ref cExistOrNot);
                         // A failing query returns with status holding only the modules handled so

@@ -166,7 +166,7 @@ namespace Braneza.DralaRaLab.BLL.Core
         {
             DataSerManage dataService = RobotController.GetDataSvrManage(GetPathCode());
             if (dataService == null)
-                return (int)ErrorCode.PARAMETER_INVALID;
+                return (int)ErrorCode.DEVICE_OFFLINE;
 
             switch ((MonitorServoParaType)u32ParameterId)
             {

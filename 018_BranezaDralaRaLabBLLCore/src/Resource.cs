@@ -41,25 +41,25 @@ namespace Braneza.DralaRaLab.BLL.Core
         public override int Refresh(object objParameter)
         {
             //空方法
-            return (int)ErrorCode.SUCCESS;
+            return (int)ErrorCode.NO_ERROR;
         }
 
         public override int Write(object objParameter)
         {
-            return (int)ErrorCode.SUCCESS;
+            return (int)ErrorCode.NO_ERROR;
         }
 
         public override int SetData(object objData, uint u32ParameterId, object objExtParameters)
         {
-            return (int)ErrorCode.SUCCESS;
+            return (int)ErrorCode.NO_ERROR;
         }
 
         public override int GetData(ref object objData, uint u32ParameterId, object objExtParameters)
         {
-            return (int)ErrorCode.SUCCESS;
+            return (int)ErrorCode.NO_ERROR;
         }
         /// <summary>
-        /// SaveData returns 1 rather than ErrorCode.SUCCESS.
+        /// SaveData returns 1 rather than ErrorCode.NO_ERROR.
         /// </summary>
         public override int SaveData(string strPathCode)
         {

@@ -203,6 +203,9 @@ namespace Braneza.DralaRaLab.BLL.Core
         PROJECT_CONFIG = 0x4100,      // 工程配置
 
         MODE = 0x5000,
+
+        // 命令范围结束(异步命令须小于此值)
+        END,
     }
 
     public enum ControllerConnectStatus : uint
@@ -633,6 +636,7 @@ namespace Braneza.DralaRaLab.BLL.Core
         /// The ZX variants add bit 0x100 to the base method. For example, 0x11 becomes 0x111;
         /// METHOD_ZX_MASK tests for that bit.
         /// </summary>
+        METHOD_INVALID = 0x0000000,
         METHOD_DIRECT = 0x0000010,
         METHOD_3P_TCP = 0x0000011,
         METHOD_5P_TCP = 0x0000012,

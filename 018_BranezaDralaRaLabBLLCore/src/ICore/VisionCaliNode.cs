@@ -24,22 +24,22 @@ namespace Braneza.DralaRaLab.BLL.ICore
 
         public override int Refresh(object objParameter)
         {
-            return (int)ErrorCode.SUCCESS;
+            return (int)ErrorCode.NO_ERROR;
         }
 
         public override int SetData(object objData, uint u32ParameterId, object objExtParameters)
         {
-            return (int)ErrorCode.SUCCESS;
+            return (int)ErrorCode.NO_ERROR;
         }
 
         public override int GetData(ref object objData, uint u32ParameterId, object objExtParameters)
         {
-            return (int)ErrorCode.SUCCESS;
+            return (int)ErrorCode.NO_ERROR;
         }
 
         public override int SaveData(string strPathCode)
         {
-            return (int)ErrorCode.SUCCESS;
+            return (int)ErrorCode.NO_ERROR;
         }
     }
 }

@@ -79,22 +79,22 @@ namespace DralaRa.Util
 
         public override int Refresh(object objParameter)
         {
-            return (int)ErrorCode.SUCCESS;
+            return (int)ErrorCode.NO_ERROR;
         }
 
         public override int SetData(object objData, uint u32ParameterId, object objExtParameters)
         {
-            return (int)ErrorCode.SUCCESS;
+            return (int)ErrorCode.NO_ERROR;
         }
 
         public override int GetData(ref object objData, uint u32ParameterId, object objExtParameters)
         {
-            return (int)ErrorCode.SUCCESS;
+            return (int)ErrorCode.NO_ERROR;
         }
 
         public override int SaveData(string strPathCode)
         {
-            return (int)ErrorCode.SUCCESS;
+            return (int)ErrorCode.NO_ERROR;
         }
     }
 }

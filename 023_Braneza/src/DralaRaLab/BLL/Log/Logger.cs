@@ -128,8 +128,8 @@ namespace Braneza.DralaRaLab.BLL.Log
             string info = msg as string;
             switch (type)
             {
-                case PrintMsgType.ConsoleInfo:
-                    // This init-failure text is dropped; every other ConsoleInfo goes to the
+                case PrintMsgType.Msg:
+                    // This init-failure text is dropped; every other Msg goes to the
                     // output pane.
                     if (info == "获取初始化数据失败")
                     {
@@ -141,7 +141,7 @@ namespace Braneza.DralaRaLab.BLL.Log
                         return;
                     }
                     break;
-                case PrintMsgType.ConsoldError:
+                case PrintMsgType.Err:
                     // These three known controller errors are dropped in real-controller mode; any
                     // other error is printed.
                     if (string.Equals(info, "读初始化数据失败")
@@ -156,25 +156,25 @@ namespace Braneza.DralaRaLab.BLL.Log
                         return;
                     }
                     break;
-                case PrintMsgType.ConsoleWarning:
+                case PrintMsgType.Warning:
                     PrintWarning(msg as string); return;
                 case PrintMsgType.LogMsg:
                     LogMessage(msg as string); return;
-                case PrintMsgType.LogError:
+                case PrintMsgType.LogErr:
                     LogError(msg as string); return;
                 case PrintMsgType.LogException:
                     LogException(msg as Exception); return;
-                case PrintMsgType.ConsoleDebugInfo:
-                case PrintMsgType.LocalLogPingMsg:
-                case PrintMsgType.LocalLogProtocolMsg:
-                case PrintMsgType.LocalLocalDebugLog1:
-                case PrintMsgType.LocalLocalDebugLog2:
-                case PrintMsgType.LocalLocalDebugLog3:
+                case PrintMsgType.LogA:
+                case PrintMsgType.LogB:
+                case PrintMsgType.LogC:
+                case PrintMsgType.LogD:
+                case PrintMsgType.LogE:
+                case PrintMsgType.LogF:
                     // The six debug types map to indices 1..6 by their offset from
-                    // ConsoleDebugInfo. For example, ConsoleDebugInfo gives 0+1 = 1, so it is
+                    // LogA. For example, LogA gives 0+1 = 1, so it is
                     // logged only when LocalDebugLogIndex is 1. This relies on the enum members
                     // being consecutive in this order.
-                    if ((int)type - (int)PrintMsgType.ConsoleDebugInfo + 1 == DralaRaLabBllCore.LocalDebugLogIndex)
+                    if ((int)type - (int)PrintMsgType.LogA + 1 == DralaRaLabBllCore.LocalDebugLogIndex)
                     {
                         LogMessage(msg as string); return;
                     }
@@ -191,7 +191,7 @@ namespace Braneza.DralaRaLab.BLL.Log
             string info = msg as string;
             switch (type)
             {
-                case PrintMsgType.ConsoleInfo:
+                case PrintMsgType.Msg:
 
                     if (info == "获取初始化数据失败")
                     {
@@ -224,7 +224,7 @@ namespace Braneza.DralaRaLab.BLL.Log
                         return;
                     }
                     break;
-                case PrintMsgType.ConsoldError:
+                case PrintMsgType.Err:
                     if (string.Equals(info, "读初始化数据失败")
                         || string.Equals(info, "FTP登录失败")
                         || string.Equals(info, "读取控制器的启动状态信息发生错误"))
@@ -245,21 +245,21 @@ namespace Braneza.DralaRaLab.BLL.Log
                         return;
                     }
                     break;
-                case PrintMsgType.ConsoleWarning:
+                case PrintMsgType.Warning:
                     PrintWarning(msg as string); return;
                 case PrintMsgType.LogMsg:
                     LogMessage(msg as string); return;
-                case PrintMsgType.LogError:
+                case PrintMsgType.LogErr:
                     LogError(msg as string); return;
                 case PrintMsgType.LogException:
                     LogException(msg as Exception); return;
-                case PrintMsgType.ConsoleDebugInfo:
-                case PrintMsgType.LocalLogPingMsg:
-                case PrintMsgType.LocalLogProtocolMsg:
-                case PrintMsgType.LocalLocalDebugLog1:
-                case PrintMsgType.LocalLocalDebugLog2:
-                case PrintMsgType.LocalLocalDebugLog3:
-                    if ((int)type - (int)PrintMsgType.ConsoleDebugInfo + 1 == DralaRaLabBllCore.LocalDebugLogIndex)
+                case PrintMsgType.LogA:
+                case PrintMsgType.LogB:
+                case PrintMsgType.LogC:
+                case PrintMsgType.LogD:
+                case PrintMsgType.LogE:
+                case PrintMsgType.LogF:
+                    if ((int)type - (int)PrintMsgType.LogA + 1 == DralaRaLabBllCore.LocalDebugLogIndex)
                     {
                         LogMessage(msg as string); return;
                     }

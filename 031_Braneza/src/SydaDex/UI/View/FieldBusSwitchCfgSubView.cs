@@ -969,7 +969,7 @@ namespace Braneza.DralaRaLab.UI.View
 
                 // The EtherCAT tab only appears when that bus is installed, whatever the address
                 // table type.
-                if (this.Presenter.IsFiledBusInstalled(FiledBusInstallFlag.ECAT)) EtherCATSlaveTab.PageVisible = isOn;
+                if (this.Presenter.IsFiledBusInstalled(FiledBusInstallFlag.EhtherCATSlave)) EtherCATSlaveTab.PageVisible = isOn;
                 else EtherCATSlaveTab.PageVisible = false;
             }
         }
@@ -1232,7 +1232,7 @@ namespace Braneza.DralaRaLab.UI.View
         private void FieldBusSwitchCfgSubView_Load(object sender, EventArgs e)
         {
             // Runs after DataBind has set Presenter; loading before that would fail.
-            if(!this.Presenter.IsFiledBusInstalled(FiledBusInstallFlag.ECAT)) EtherCATSlaveTab.PageVisible = false;
+            if(!this.Presenter.IsFiledBusInstalled(FiledBusInstallFlag.EhtherCATSlave)) EtherCATSlaveTab.PageVisible = false;
         }
 
         private void FieldBusSwitchCfgSubView_Destroyed(object sender, EventArgs e)
