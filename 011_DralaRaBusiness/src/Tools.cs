@@ -15,7 +15,7 @@ namespace DralaRa.Business
         /// returns one result line holding every match position. A beginPos/endPos window limits
         /// the search to source[beginPos, endPos).
         /// </summary>
-        public static DralaRa.Business.Model.Workstation.SearchResultLine SearchLine(string source, string searchKey, int charPosWithBeforeLine, bool isCaseSensitive, bool isMatchWhole, int lineNumber, int beginPos = 0, int endPos = 0)
+        public static DralaRa.Business.Model.Workstation.SearchResultLine SearchLine(this string source, string searchKey, int charPosWithBeforeLine, bool isCaseSensitive, bool isMatchWhole, int lineNumber, int beginPos = 0, int endPos = 0)
         {
             if (string.IsNullOrEmpty(source) || string.IsNullOrEmpty(searchKey))
             {

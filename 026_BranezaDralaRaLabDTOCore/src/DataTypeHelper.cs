@@ -1,8 +1,6 @@
 using DralaRa.Business;
 using DralaRa.Util;
-using DralaRaLab.DataService.Property;
 using Braneza.DralaRaLab.BLL.Helper;
-using Braneza.DralaRaLab.DataServcieManage;
 using Braneza.DralaRaLab.DTO.Core;
 using Newtonsoft.Json.Linq;
 using System;

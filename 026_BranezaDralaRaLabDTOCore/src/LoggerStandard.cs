@@ -10,7 +10,7 @@ namespace Braneza.DralaRaLab.DTO.Core
         /// lookup, so check with TryGetValue or ContainsKey.
         /// </summary>
         public static readonly Dictionary<InoLogLevel, Color> ColorDict = new Dictionary<InoLogLevel, Color>() { { InoLogLevel.Message, Color.DarkBlue },
-            { InoLogLevel.MessageBox, Color.DarkBlue }, { InoLogLevel.Error, Color.Red }, { InoLogLevel.Alarm, Color.DarkOrange },
-            { InoLogLevel.User, Color.Black } };
+            { InoLogLevel.Print, Color.DarkBlue }, { InoLogLevel.Error, Color.Red }, { InoLogLevel.Warning, Color.DarkOrange },
+            { InoLogLevel.Normal, Color.Black } };
     }
 }

@@ -1,4 +1,3 @@
-using DralaRa.Business.Const;
 using DralaRa.Business.Model;
 
 namespace Braneza.DralaRaLab.DTO.Core

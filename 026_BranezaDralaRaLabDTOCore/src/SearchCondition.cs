@@ -20,7 +20,7 @@ namespace Braneza.DralaRaLab.DTO.Core
         /// <summary>
         /// 检索的范围
         /// </summary>
-        public DralaRa.Business.Model.Workstation.SearchRange SearchRange { get; set; }
+        public SearchRange SearchRange { get; set; }
 
         /// <summary>
         /// 限定范围为当前项目

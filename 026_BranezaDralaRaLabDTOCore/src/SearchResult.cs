@@ -66,7 +66,7 @@ namespace Braneza.DralaRaLab.DTO.Core
                         var fileName = Path.GetFileName(file.Location);
                         // Point-teaching results are shown under the .pts name. Replace changes
                         // every ".pro" in the name, not only the extension.
-                        if (file.SearchSource == SearchSource.PointTeaching)
+                        if (file.SearchSource == SearchSource.ProgramPoint)
                         {
                             //示教点      
                             fileName = fileName.Replace(".pro", ".pts");

@@ -98,7 +98,7 @@ namespace DralaRa.Business.Model
                 if (projectFileFullPath.Length == 0)
                 {
                     // Blank paths are rejected before any file check.
-                    return DralaRa.Model.Tools.BuildResult<IProject>(null, ResultCode.InternalInvalidParameter, GetTranslate.GTR("工程文件路径有误"));
+                    return DralaRa.Model.Tools.BuildResult<IProject>(null, ResultCode.IllegalArgument, GetTranslate.GTR("工程文件路径有误"));
                 }
                 // A new project must not overwrite an existing file. An existing project must
                 // already be on disk.
@@ -106,14 +106,14 @@ namespace DralaRa.Business.Model
                 {
                     if (File.Exists(projectFileFullPath))
                     {
-                        return DralaRa.Model.Tools.BuildResult<IProject>(null, ResultCode.GenericFail, GetTranslate.GTR("工程已存在"));
+                        return DralaRa.Model.Tools.BuildResult<IProject>(null, ResultCode.OperationFailed, GetTranslate.GTR("工程已存在"));
                     }
                 }
                 else
                 {
                     if (!File.Exists(projectFileFullPath))
                     {
-                        return DralaRa.Model.Tools.BuildResult<IProject>(null, ResultCode.GenericFail, GetTranslate.GTR("工程不存在"));
+                        return DralaRa.Model.Tools.BuildResult<IProject>(null, ResultCode.OperationFailed, GetTranslate.GTR("工程不存在"));
                     }
                 }
                 ProjectDefault project = new ProjectDefault();
@@ -121,7 +121,7 @@ namespace DralaRa.Business.Model
                 // when the extension is ".prj".
                 if (!projectFileFullPath.EndsWith(project.ExtensionName, StringComparison.OrdinalIgnoreCase))
                 {
-                    return DralaRa.Model.Tools.BuildResult<IProject>(null, ResultCode.InternalInvalidParameter, GetTranslate.GTR("工程文件类型有误"));
+                    return DralaRa.Model.Tools.BuildResult<IProject>(null, ResultCode.IllegalArgument, GetTranslate.GTR("工程文件类型有误"));
                 }
                 // DirPath must be set before any repository load, because every later step reads
                 // files relative to it.
@@ -133,7 +133,7 @@ namespace DralaRa.Business.Model
                 if (!isCreateNew)
                 {
                     Result result = project.GlobalRobotPointsUpdateFromRepository();
-                    if (result.Code != ResultCode.Success)
+                    if (result.Code != ResultCode.Succ)
                     {
                         return DralaRa.Model.Tools.BuildResult<IProject>(null, result.Code, result.Message);
                     }
@@ -141,7 +141,7 @@ namespace DralaRa.Business.Model
                 if (!isCreateNew)
                 {
                     Result result = project.GlobalJointPointsUpdateFromRepository();
-                    if (result.Code != ResultCode.Success)
+                    if (result.Code != ResultCode.Succ)
                     {
                         return DralaRa.Model.Tools.BuildResult<IProject>(null, result.Code, result.Message);
                     }
@@ -153,10 +153,10 @@ namespace DralaRa.Business.Model
                     // deserializer.
                     if(rawString.Length == 0)
                     {
-                        return DralaRa.Model.Tools.BuildResult<IProject>(null, ResultCode.GenericFail, GetTranslate.GTR("工程文件有误"));
+                        return DralaRa.Model.Tools.BuildResult<IProject>(null, ResultCode.OperationFailed, GetTranslate.GTR("工程文件有误"));
                     }
                     Result<DralaRa.Business.Repository.Project.Project> srcProject = Helper.ProjectDeserialize(rawString);
-                    if (srcProject.Code != ResultCode.Success)
+                    if (srcProject.Code != ResultCode.Succ)
                     {
                         return DralaRa.Model.Tools.BuildResult<IProject>(null, srcProject.Code, srcProject.Message);
                     }
@@ -171,7 +171,7 @@ namespace DralaRa.Business.Model
                             programFile.FileName = item;
                             programFile.ProjectDirPath = project.DirPath;
                             Result result = programFile.UpdateFromRepository();
-                            if (result.Code != ResultCode.Success)
+                            if (result.Code != ResultCode.Succ)
                             {
                                 return DralaRa.Model.Tools.BuildResult<IProject>(null, result.Code, result.Message);
                             }
@@ -185,7 +185,7 @@ namespace DralaRa.Business.Model
                 if (!isCreateNew)
                 {
                     Result result = project.CustomAlarmsUpdateFromRepository();
-                    if (result.Code != ResultCode.Success)
+                    if (result.Code != ResultCode.Succ)
                     {
                         return DralaRa.Model.Tools.BuildResult<IProject>(null, result.Code, result.Message);
                     }
@@ -194,19 +194,19 @@ namespace DralaRa.Business.Model
                 if (!isCreateNew)
                 {
                     Result result = project.LabelsUpdateFromRepository();
-                    if (result.Code != ResultCode.Success)
+                    if (result.Code != ResultCode.Succ)
                     {
                         return DralaRa.Model.Tools.BuildResult<IProject>(null, result.Code, result.Message);
                     }
                 }
 
-                return DralaRa.Model.Tools.BuildResult<IProject>(project, ResultCode.Success, "");
+                return DralaRa.Model.Tools.BuildResult<IProject>(project, ResultCode.Succ, "");
             }
             catch (Exception exc)
             {
                 // Any exception becomes a SystemError result carrying the full exception text, so
                 // callers never see a throw.
-                return DralaRa.Model.Tools.BuildResult<IProject>(null, ResultCode.SystemError, exc.ToString());
+                return DralaRa.Model.Tools.BuildResult<IProject>(null, ResultCode.ExceptionOccur, exc.ToString());
             }
         }
     }

@@ -37,10 +37,10 @@ namespace DralaRa.Business.Model.Project
                 // Both names are needed to build the target path.
                 if (string.IsNullOrEmpty(this.FileName) || string.IsNullOrEmpty(this.ProjectDirPath))
                 {
-                    return ResultCode.GenericFail.BuildResult( GetTranslate.GTR( "文件名或工程目录有误"));
+                    return ResultCode.OperationFailed.BuildResult( GetTranslate.GTR( "文件名或工程目录有误"));
                 }
                 Result<string> serializeResult = Helper.ProgramFileSerialize(this);
-                if(serializeResult.Code != ResultCode.Success)
+                if(serializeResult.Code != ResultCode.Succ)
                 {
                     return serializeResult.Code.BuildResult(serializeResult.Message);
                 }
@@ -48,11 +48,11 @@ namespace DralaRa.Business.Model.Project
                 // Written with Encoding.Default. The read side detects the encoding from the file
                 // itself.
                 Io.TextWrite(Path.Combine(this.ProjectDirPath, this.FileName), serializeResult.Data, false, Encoding.Default);
-                return ResultCode.Success.BuildResult();
+                return ResultCode.Succ.BuildResult();
             }
             catch (Exception exc)
             {
-                return ResultCode.SystemError.BuildResult(exc.ToString());
+                return ResultCode.ExceptionOccur.BuildResult(exc.ToString());
             }
         }
 
@@ -67,7 +67,7 @@ namespace DralaRa.Business.Model.Project
             {
                 if (string.IsNullOrEmpty(this.FileName) || string.IsNullOrEmpty(this.ProjectDirPath))
                 {
-                    return ResultCode.GenericFail.BuildResult( GetTranslate.GTR( "文件名或工程目录有误"));
+                    return ResultCode.OperationFailed.BuildResult( GetTranslate.GTR( "文件名或工程目录有误"));
                 }
                 string programFilePath = Path.Combine(this.ProjectDirPath, this.FileName);
                 // The encoding is detected per file, so files saved in other encodings still read
@@ -77,17 +77,17 @@ namespace DralaRa.Business.Model.Project
                 // An empty file is treated as broken, not as a program with no lines.
                 if (string.IsNullOrEmpty(rawString))
                 {
-                    return ResultCode.GenericFail.BuildResult( GetTranslate.GTR( "程序文件有误"));
+                    return ResultCode.OperationFailed.BuildResult( GetTranslate.GTR( "程序文件有误"));
                 }
                 Result<ProgramFile> repository = Helper.ProgramFileDeserialize(rawString);
-                if (repository.Code != ResultCode.Success)
+                if (repository.Code != ResultCode.Succ)
                 {
                     return repository.Code.BuildResult(repository.Message);
                 }
                 //这不应该出现的情况
                 if (repository.Data == null)
                 {
-                    return ResultCode.GenericFail.BuildResult(GetTranslate.GTR("反序列化结果为空"));
+                    return ResultCode.OperationFailed.BuildResult(GetTranslate.GTR("反序列化结果为空"));
                 }
                 // Only the loaded content is copied. FileName and ProjectDirPath keep the values
                 // set by the caller.
@@ -96,11 +96,11 @@ namespace DralaRa.Business.Model.Project
                 this.UpdateTime = repository.Data.UpdateTime;
                 this.RobotName = repository.Data.RobotName;
                 this.Points = repository.Data.Points;
-                return ResultCode.Success.BuildResult();
+                return ResultCode.Succ.BuildResult();
             }
             catch (Exception exc)
             {
-                return ResultCode.SystemError.BuildResult(exc.ToString());
+                return ResultCode.ExceptionOccur.BuildResult(exc.ToString());
             }
         }
 

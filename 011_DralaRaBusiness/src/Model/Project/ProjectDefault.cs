@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
-using static DralaRa.Business.Repository.Program.ProgramRepository;
 
 namespace DralaRa.Business.Model.Project
 {
@@ -58,17 +57,17 @@ namespace DralaRa.Business.Model.Project
             try
             {
                 Result<string> serializeResult = Helper.GlobalRobotPointsSerialize(GlobalRobotPoints);
-                if (serializeResult.Code != ResultCode.Success)
+                if (serializeResult.Code != ResultCode.Succ)
                 {
-                    return Tools.BuildResult(serializeResult.Code, serializeResult.Message);
+                    return DralaRa.Model.Tools.BuildResult(serializeResult.Code, serializeResult.Message);
                 }
                 // The false argument is passed to Io.TextWrite together with the file text.
                 Io.TextWrite(Path.Combine(DirPath, GLOBAL_ROBOT_POINTS_FILE_PATH), serializeResult.Data, false, Encoding.Default);
-                return Tools.BuildResult(ResultCode.Success, "");
+                return DralaRa.Model.Tools.BuildResult(ResultCode.Succ, "");
             }
             catch (Exception ex)
             {
-                return Tools.BuildResult(ResultCode.Exception, ex.ToString());
+                return DralaRa.Model.Tools.BuildResult(ResultCode.ExceptionOccur, ex.ToString());
             }
         }
         public Result GlobalRobotPointsUpdateFromRepository()
@@ -77,26 +76,26 @@ namespace DralaRa.Business.Model.Project
             {
                 string path = Path.Combine(DirPath, GLOBAL_ROBOT_POINTS_FILE_PATH);
                 Encoding encoding = Io.FileEncoding(path);
-                // A missing file throws here and ends up as ResultCode.Exception, not Failure.
+                // A missing file throws here and ends up as ResultCode.ExceptionOccur, not OperationFailed.
                 string text = File.ReadAllText(path, encoding);
                 // An empty file is a Failure and the previous points are kept.
                 if (String.IsNullOrEmpty(text))
                 {
-                    return Tools.BuildResult(ResultCode.Failure, GetTranslate.GTR("全局位置点文件有误"));
+                    return DralaRa.Model.Tools.BuildResult(ResultCode.OperationFailed, GetTranslate.GTR("全局位置点文件有误"));
                 }
                 Result<GlobalRobotPoints> deserializeResult = Helper.GlobalRobotPointsDeserialize(text);
-                if (deserializeResult.Code != ResultCode.Success)
+                if (deserializeResult.Code != ResultCode.Succ)
                 {
-                    return Tools.BuildResult(deserializeResult.Code, deserializeResult.Message);
+                    return DralaRa.Model.Tools.BuildResult(deserializeResult.Code, deserializeResult.Message);
                 }
                 // Assigned only after the parse succeeds, so a bad file never leaves the project
                 // half loaded.
                 GlobalRobotPoints = deserializeResult.Data;
-                return Tools.BuildResult(ResultCode.Success, "");
+                return DralaRa.Model.Tools.BuildResult(ResultCode.Succ, "");
             }
             catch (Exception ex)
             {
-                return Tools.BuildResult(ResultCode.Exception, ex.ToString());
+                return DralaRa.Model.Tools.BuildResult(ResultCode.ExceptionOccur, ex.ToString());
             }
         }
         /// <summary>
@@ -156,16 +155,16 @@ namespace DralaRa.Business.Model.Project
             try
             {
                 Result<string> serializeResult = Helper.GlobalJointPointsSerialize(GlobalJointPoints);
-                if (serializeResult.Code != ResultCode.Success)
+                if (serializeResult.Code != ResultCode.Succ)
                 {
-                    return Tools.BuildResult(serializeResult.Code, serializeResult.Message);
+                    return DralaRa.Model.Tools.BuildResult(serializeResult.Code, serializeResult.Message);
                 }
                 Io.TextWrite(Path.Combine(DirPath, GLOBAL_JOINT_POINTS_FILE_PATH), serializeResult.Data, false, Encoding.Default);
-                return Tools.BuildResult(ResultCode.Success, "");
+                return DralaRa.Model.Tools.BuildResult(ResultCode.Succ, "");
             }
             catch (Exception ex)
             {
-                return Tools.BuildResult(ResultCode.Exception, ex.ToString());
+                return DralaRa.Model.Tools.BuildResult(ResultCode.ExceptionOccur, ex.ToString());
             }
         }
         public Result GlobalJointPointsUpdateFromRepository()
@@ -174,24 +173,24 @@ namespace DralaRa.Business.Model.Project
             {
                 string path = Path.Combine(DirPath, GLOBAL_JOINT_POINTS_FILE_PATH);
                 Encoding encoding = Io.FileEncoding(path);
-                // A missing file throws and comes back as ResultCode.Exception.
+                // A missing file throws and comes back as ResultCode.ExceptionOccur.
                 string text = File.ReadAllText(path, encoding);
                 // An empty file is a Failure and the previous joint points are kept.
                 if (String.IsNullOrEmpty(text))
                 {
-                    return Tools.BuildResult(ResultCode.Failure, GetTranslate.GTR("全局关节点文件有误"));
+                    return DralaRa.Model.Tools.BuildResult(ResultCode.OperationFailed, GetTranslate.GTR("全局关节点文件有误"));
                 }
                 Result<GlobalJointPoints> deserializeResult = Helper.GlobalJointPointsDeserialize(text);
-                if (deserializeResult.Code != ResultCode.Success)
+                if (deserializeResult.Code != ResultCode.Succ)
                 {
-                    return Tools.BuildResult(deserializeResult.Code, deserializeResult.Message);
+                    return DralaRa.Model.Tools.BuildResult(deserializeResult.Code, deserializeResult.Message);
                 }
                 GlobalJointPoints = deserializeResult.Data;
-                return Tools.BuildResult(ResultCode.Success, "");
+                return DralaRa.Model.Tools.BuildResult(ResultCode.Succ, "");
             }
             catch (Exception ex)
             {
-                return Tools.BuildResult(ResultCode.Exception, ex.ToString());
+                return DralaRa.Model.Tools.BuildResult(ResultCode.ExceptionOccur, ex.ToString());
             }
         }
         public SearchResultFile GlobalJointPointsSearch(string searchKey, Boolean isCaseSensitive, Boolean isMatchWhole)
@@ -260,12 +259,12 @@ namespace DralaRa.Business.Model.Project
                 string text = File.ReadAllText(path, encoding);
                 if (String.IsNullOrEmpty(text))
                 {
-                    return Tools.BuildResult(ResultCode.Failure, GetTranslate.GTR("自定义报警文件有误"));
+                    return DralaRa.Model.Tools.BuildResult(ResultCode.OperationFailed, GetTranslate.GTR("自定义报警文件有误"));
                 }
                 Result<Repository.Project.UserDefineWarning> deserializeResult = Helper.UserDefineWarningDeserialize(text);
-                if (deserializeResult.Code != ResultCode.Success)
+                if (deserializeResult.Code != ResultCode.Succ)
                 {
-                    return Tools.BuildResult(deserializeResult.Code, deserializeResult.Message);
+                    return DralaRa.Model.Tools.BuildResult(deserializeResult.Code, deserializeResult.Message);
                 }
                 // A file that parses but has no warning list still returns Success and leaves
                 // CustomAlarms unchanged.
@@ -278,11 +277,11 @@ namespace DralaRa.Business.Model.Project
                         this.CustomAlarms = deserializeResult.Data.Warings.ToList();
                     }
                 }
-                return Tools.BuildResult(ResultCode.Success, "");
+                return DralaRa.Model.Tools.BuildResult(ResultCode.Succ, "");
             }
             catch (Exception ex)
             {
-                return Tools.BuildResult(ResultCode.Exception, ex.ToString());
+                return DralaRa.Model.Tools.BuildResult(ResultCode.ExceptionOccur, ex.ToString());
             }
         }
         public SearchResultFile CustomAlarmsSearch(string searchKey, Boolean isCaseSensitive, Boolean isMatchWhole)
@@ -340,21 +339,21 @@ namespace DralaRa.Business.Model.Project
                 string text = File.ReadAllText(path, encoding);
                 if (String.IsNullOrEmpty(text))
                 {
-                    return Tools.BuildResult(ResultCode.Failure, GetTranslate.GTR("标签文件有误"));
+                    return DralaRa.Model.Tools.BuildResult(ResultCode.OperationFailed, GetTranslate.GTR("标签文件有误"));
                 }
                 Result<Repository.Project.Labels> deserializeResult = Helper.LabelsDeserialize(text);
-                if (deserializeResult.Code != ResultCode.Success)
+                if (deserializeResult.Code != ResultCode.Succ)
                 {
-                    return Tools.BuildResult(deserializeResult.Code, deserializeResult.Message);
+                    return DralaRa.Model.Tools.BuildResult(deserializeResult.Code, deserializeResult.Message);
                 }
                 // Converts the file layout into the Label list this model uses.
                 List<Label> labels = Helper.LabelsConvert(deserializeResult.Data);
                 Labels = labels;
-                return Tools.BuildResult(ResultCode.Success, "");
+                return DralaRa.Model.Tools.BuildResult(ResultCode.Succ, "");
             }
             catch (Exception ex)
             {
-                return Tools.BuildResult(ResultCode.Exception, ex.ToString());
+                return DralaRa.Model.Tools.BuildResult(ResultCode.ExceptionOccur, ex.ToString());
             }
         }
         /// <summary>

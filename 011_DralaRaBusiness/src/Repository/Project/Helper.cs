@@ -25,7 +25,7 @@ namespace DralaRa.Business.Repository.Project
             // failures from the serializer itself.
             if (proj == null)
             {
-                return Tools.BuildResult<string>(string.Empty, ResultCode.IllegalArgument, GetTranslate.GTR("工程持久化对象不能为空"));
+                return DralaRa.Model.Tools.BuildResult<string>(string.Empty, ResultCode.IllegalArgument, GetTranslate.GTR("工程持久化对象不能为空"));
             }
             try
             {
@@ -34,18 +34,18 @@ namespace DralaRa.Business.Repository.Project
                 // callers never store an empty project file.
                 if (string.IsNullOrEmpty(projSerial))
                 {
-                    return Tools.BuildResult<string>(string.Empty, ResultCode.OperationFailed, GetTranslate.GTR("工程持久化对象序列化失败"));
+                    return DralaRa.Model.Tools.BuildResult<string>(string.Empty, ResultCode.OperationFailed, GetTranslate.GTR("工程持久化对象序列化失败"));
                 }
                 else
                 {
-                    return Tools.BuildResult<string>(projSerial, ResultCode.Succ, string.Empty);
+                    return DralaRa.Model.Tools.BuildResult<string>(projSerial, ResultCode.Succ, string.Empty);
                 }
             }
             catch (Exception ex)
             {
                 // The exception text goes into Message untranslated and includes the stack trace.
                 // Only the IllegalArgument and OperationFailed branches carry translated messages.
-                return Tools.BuildResult<string>(string.Empty, ResultCode.ExceptionOccur, ex.ToString());
+                return DralaRa.Model.Tools.BuildResult<string>(string.Empty, ResultCode.ExceptionOccur, ex.ToString());
             }
         }
 
@@ -63,7 +63,7 @@ namespace DralaRa.Business.Repository.Project
             // alone.
             if (projJson.Length == 0)
             {
-                return Tools.BuildResult<Project>(null, ResultCode.IllegalArgument, GetTranslate.GTR("工程字符串内容不能为空"));
+                return DralaRa.Model.Tools.BuildResult<Project>(null, ResultCode.IllegalArgument, GetTranslate.GTR("工程字符串内容不能为空"));
             }
             else
             {
@@ -75,16 +75,16 @@ namespace DralaRa.Business.Repository.Project
                     // data.
                     if (repoProj == null)
                     {
-                        return Tools.BuildResult<Project>(null, ResultCode.OperationFailed, GetTranslate.GTR("工程持久化对象反序列化失败"));
+                        return DralaRa.Model.Tools.BuildResult<Project>(null, ResultCode.OperationFailed, GetTranslate.GTR("工程持久化对象反序列化失败"));
                     }
                     else
                     {
-                        return Tools.BuildResult<Project>(repoProj, ResultCode.Succ, string.Empty);
+                        return DralaRa.Model.Tools.BuildResult<Project>(repoProj, ResultCode.Succ, string.Empty);
                     }
                 }
                 catch (Exception ex)
                 {
-                    return Tools.BuildResult<Project>(null, ResultCode.ExceptionOccur, ex.ToString());
+                    return DralaRa.Model.Tools.BuildResult<Project>(null, ResultCode.ExceptionOccur, ex.ToString());
                 }
             }
         }
@@ -100,7 +100,7 @@ namespace DralaRa.Business.Repository.Project
             // still serializes, producing only the header.
             if (globalRobotPoints == null)
             {
-                return Tools.BuildResult<string>(string.Empty, ResultCode.IllegalArgument, GetTranslate.GTR("全局位置点对象不能为空"));
+                return DralaRa.Model.Tools.BuildResult<string>(string.Empty, ResultCode.IllegalArgument, GetTranslate.GTR("全局位置点对象不能为空"));
             }
             else
             {
@@ -131,17 +131,17 @@ namespace DralaRa.Business.Repository.Project
                             Result<string> textSerialResult = Helper.RobotPointSerialize(point);
                             if (textSerialResult.Code != ResultCode.Succ)
                             {
-                                return Tools.BuildResult<string>(string.Empty, textSerialResult.Code, textSerialResult.Message);
+                                return DralaRa.Model.Tools.BuildResult<string>(string.Empty, textSerialResult.Code, textSerialResult.Message);
                             }
                             text.Append(textSerialResult.Data);
                         }
                     }
 
-                    return Tools.BuildResult<string>(text.ToString(), ResultCode.Succ, string.Empty);
+                    return DralaRa.Model.Tools.BuildResult<string>(text.ToString(), ResultCode.Succ, string.Empty);
                 }
                 catch (Exception ex)
                 {
-                    return Tools.BuildResult<string>(string.Empty, ResultCode.ExceptionOccur, ex.ToString());
+                    return DralaRa.Model.Tools.BuildResult<string>(string.Empty, ResultCode.ExceptionOccur, ex.ToString());
                 }
             }
         }
@@ -158,7 +158,7 @@ namespace DralaRa.Business.Repository.Project
             globalRobotPointsText = Text.TrimNull(globalRobotPointsText);
             if (globalRobotPointsText.Length == 0)
             {
-                return Tools.BuildResult<Model.Project.GlobalRobotPoints>(null, ResultCode.IllegalArgument, GetTranslate.GTR("全局位置点文本内容不能为空"));
+                return DralaRa.Model.Tools.BuildResult<Model.Project.GlobalRobotPoints>(null, ResultCode.IllegalArgument, GetTranslate.GTR("全局位置点文本内容不能为空"));
             }
 
             try
@@ -178,7 +178,7 @@ namespace DralaRa.Business.Repository.Project
                 // valid point lines.
                 if (startIndex == -1 || endIndex == -1)
                 {
-                    return Tools.BuildResult<Model.Project.GlobalRobotPoints>(null, ResultCode.OperationFailed, GetTranslate.GTR("提取ProgramInfo内容失败"));
+                    return DralaRa.Model.Tools.BuildResult<Model.Project.GlobalRobotPoints>(null, ResultCode.OperationFailed, GetTranslate.GTR("提取ProgramInfo内容失败"));
                 }
 
                 // 去掉开头的 "ProgramInfo" 和末尾的 "EndProgramInfo",并且使用 \r\n 分割
@@ -239,11 +239,11 @@ namespace DralaRa.Business.Repository.Project
                     }
                 }
 
-                return Tools.BuildResult<Model.Project.GlobalRobotPoints>(globalRobotPoints, ResultCode.Succ, string.Empty);
+                return DralaRa.Model.Tools.BuildResult<Model.Project.GlobalRobotPoints>(globalRobotPoints, ResultCode.Succ, string.Empty);
             }
             catch (Exception ex)
             {
-                return Tools.BuildResult<Model.Project.GlobalRobotPoints>(null, ResultCode.ExceptionOccur, ex.ToString());
+                return DralaRa.Model.Tools.BuildResult<Model.Project.GlobalRobotPoints>(null, ResultCode.ExceptionOccur, ex.ToString());
             }
         }
 
@@ -265,7 +265,7 @@ namespace DralaRa.Business.Repository.Project
             }
             if (robotPoint == null)
             {
-                return Tools.BuildResult<string>(string.Empty, ResultCode.IllegalArgument, GetTranslate.GTR("位置点对象不能为空"));
+                return DralaRa.Model.Tools.BuildResult<string>(string.Empty, ResultCode.IllegalArgument, GetTranslate.GTR("位置点对象不能为空"));
             }
             else
             {
@@ -275,7 +275,7 @@ namespace DralaRa.Business.Repository.Project
                     // are not checked.
                     if (robotPoint.PointID < 0)
                     {
-                        return Tools.BuildResult<string>(string.Empty, ResultCode.IllegalArgument, GetTranslate.GTR("点位编号有误"));
+                        return DralaRa.Model.Tools.BuildResult<string>(string.Empty, ResultCode.IllegalArgument, GetTranslate.GTR("点位编号有误"));
                     }
                     // A point line has semicolon-separated groups: "P[id] = X, Y, Z, A, B, C;"
                     // then four arm parameters, then six external axes, then the optional Name and
@@ -317,11 +317,11 @@ namespace DralaRa.Business.Repository.Project
                     // Every point line ends with CRLF. Callers concatenate the results directly
                     // with no separator of their own.
                     pointText.Append("\r\n");
-                    return Tools.BuildResult<string>(pointText.ToString(), ResultCode.Succ, string.Empty);
+                    return DralaRa.Model.Tools.BuildResult<string>(pointText.ToString(), ResultCode.Succ, string.Empty);
                 }
                 catch (Exception ex)
                 {
-                    return Tools.BuildResult<string>(string.Empty, ResultCode.ExceptionOccur, ex.ToString());
+                    return DralaRa.Model.Tools.BuildResult<string>(string.Empty, ResultCode.ExceptionOccur, ex.ToString());
                 }
             }
         }
@@ -338,7 +338,7 @@ namespace DralaRa.Business.Repository.Project
             robotPointText = Text.TrimNull(robotPointText);
             if (robotPointText.Length == 0)
             {
-                return Tools.BuildResult<Model.Project.RobotPoint>(null, ResultCode.OperationFailed, GetTranslate.GTR("位置点字符串内容不能为空"));
+                return DralaRa.Model.Tools.BuildResult<Model.Project.RobotPoint>(null, ResultCode.OperationFailed, GetTranslate.GTR("位置点字符串内容不能为空"));
             }
             try
             {
@@ -350,7 +350,7 @@ namespace DralaRa.Business.Repository.Project
                 var arr1 = Text.ExtractWithSign(robotPointText, "=");
                 if (arr1 == null || arr1.Length != 2)
                 {
-                    return Tools.BuildResult<Model.Project.RobotPoint>(null, ResultCode.OperationFailed, GetTranslate.GTR("点位编号有误"));
+                    return DralaRa.Model.Tools.BuildResult<Model.Project.RobotPoint>(null, ResultCode.OperationFailed, GetTranslate.GTR("点位编号有误"));
                 }
                 // A non-numeric ID makes int.Parse throw, which is reported as ExceptionOccur
                 // rather than the "点位编号有误" message.
@@ -361,14 +361,14 @@ namespace DralaRa.Business.Repository.Project
                 var arr2 = arr1[1].Split(';');
                 if (arr2 == null || arr2.Length < 3)
                 {
-                    return Tools.BuildResult<Model.Project.RobotPoint>(null, ResultCode.OperationFailed, GetTranslate.GTR("点位数据有误"));
+                    return DralaRa.Model.Tools.BuildResult<Model.Project.RobotPoint>(null, ResultCode.OperationFailed, GetTranslate.GTR("点位数据有误"));
                 }
                 var arr3 = arr2[0].Split(',');
                 // Exactly six position values. A count mismatch is OperationFailed, while a
                 // non-numeric value throws in decimal.Parse and becomes ExceptionOccur.
                 if (arr3 == null || arr3.Length != 6)
                 {
-                    return Tools.BuildResult<Model.Project.RobotPoint>(null, ResultCode.OperationFailed, GetTranslate.GTR("位置值有误"));
+                    return DralaRa.Model.Tools.BuildResult<Model.Project.RobotPoint>(null, ResultCode.OperationFailed, GetTranslate.GTR("位置值有误"));
                 }
                 robotPoint.X = decimal.Parse(arr3[0].Trim());
                 robotPoint.Y = decimal.Parse(arr3[1].Trim());
@@ -379,7 +379,7 @@ namespace DralaRa.Business.Repository.Project
                 var arr4 = arr2[1].Split(',');
                 if (arr4 == null || arr4.Length != 4)
                 {
-                    return Tools.BuildResult<Model.Project.RobotPoint>(null, ResultCode.OperationFailed, GetTranslate.GTR("臂参数有误"));
+                    return DralaRa.Model.Tools.BuildResult<Model.Project.RobotPoint>(null, ResultCode.OperationFailed, GetTranslate.GTR("臂参数有误"));
                 }
                 robotPoint.ArmParam1 = int.Parse(arr4[0].Trim());
                 robotPoint.ArmParam2 = int.Parse(arr4[1].Trim());
@@ -388,7 +388,7 @@ namespace DralaRa.Business.Repository.Project
                 var arr5 = arr2[2].Split(',');
                 if (arr5 == null || arr5.Length != 6)
                 {
-                    return Tools.BuildResult<Model.Project.RobotPoint>(null, ResultCode.OperationFailed, GetTranslate.GTR("外部轴关节值有误"));
+                    return DralaRa.Model.Tools.BuildResult<Model.Project.RobotPoint>(null, ResultCode.OperationFailed, GetTranslate.GTR("外部轴关节值有误"));
                 }
                 robotPoint.E1 = decimal.Parse(arr5[0].Trim());
                 robotPoint.E2 = decimal.Parse(arr5[1].Trim());
@@ -424,11 +424,11 @@ namespace DralaRa.Business.Repository.Project
                         robotPoint.Description = robotPoint.Description.Replace("'", string.Empty);
                     }
                 }
-                return Tools.BuildResult<Model.Project.RobotPoint>(robotPoint, ResultCode.Succ, string.Empty);
+                return DralaRa.Model.Tools.BuildResult<Model.Project.RobotPoint>(robotPoint, ResultCode.Succ, string.Empty);
             }
             catch (Exception ex)
             {
-                return Tools.BuildResult<Model.Project.RobotPoint>(null, ResultCode.ExceptionOccur, ex.ToString());
+                return DralaRa.Model.Tools.BuildResult<Model.Project.RobotPoint>(null, ResultCode.ExceptionOccur, ex.ToString());
             }
         }
 
@@ -443,7 +443,7 @@ namespace DralaRa.Business.Repository.Project
             // JointPointSerialize producing the "JP[id]" lines.
             if (globalJointPoints == null)
             {
-                return Tools.BuildResult<string>(string.Empty, ResultCode.IllegalArgument, GetTranslate.GTR("全局关节点对象不能为空"));
+                return DralaRa.Model.Tools.BuildResult<string>(string.Empty, ResultCode.IllegalArgument, GetTranslate.GTR("全局关节点对象不能为空"));
             }
             else
             {
@@ -465,17 +465,17 @@ namespace DralaRa.Business.Repository.Project
                             Result<string> textSerialResult = Helper.JointPointSerialize(point);
                             if (textSerialResult.Code != ResultCode.Succ)
                             {
-                                return Tools.BuildResult<string>(string.Empty, textSerialResult.Code, textSerialResult.Message);
+                                return DralaRa.Model.Tools.BuildResult<string>(string.Empty, textSerialResult.Code, textSerialResult.Message);
                             }
                             text.Append(textSerialResult.Data);
                         }
                     }
 
-                    return Tools.BuildResult<string>(text.ToString(), ResultCode.Succ, string.Empty);
+                    return DralaRa.Model.Tools.BuildResult<string>(text.ToString(), ResultCode.Succ, string.Empty);
                 }
                 catch (Exception ex)
                 {
-                    return Tools.BuildResult<string>(string.Empty, ResultCode.ExceptionOccur, ex.ToString());
+                    return DralaRa.Model.Tools.BuildResult<string>(string.Empty, ResultCode.ExceptionOccur, ex.ToString());
                 }
             }
         }
@@ -492,7 +492,7 @@ namespace DralaRa.Business.Repository.Project
             globalJointPointsText = Text.TrimNull(globalJointPointsText);
             if (globalJointPointsText.Length == 0)
             {
-                return Tools.BuildResult<Model.Project.GlobalJointPoints>(null, ResultCode.IllegalArgument, GetTranslate.GTR("全局关节点文本内容不能为空"));
+                return DralaRa.Model.Tools.BuildResult<Model.Project.GlobalJointPoints>(null, ResultCode.IllegalArgument, GetTranslate.GTR("全局关节点文本内容不能为空"));
             }
 
             try
@@ -506,7 +506,7 @@ namespace DralaRa.Business.Repository.Project
                 int endIndex = globalJointPointsText.IndexOf("EndProgramInfo");
                 if (startIndex == -1 || endIndex == -1)
                 {
-                    return Tools.BuildResult<Model.Project.GlobalJointPoints>(null, ResultCode.OperationFailed, GetTranslate.GTR("提取ProgramInfo内容失败"));
+                    return DralaRa.Model.Tools.BuildResult<Model.Project.GlobalJointPoints>(null, ResultCode.OperationFailed, GetTranslate.GTR("提取ProgramInfo内容失败"));
                 }
 
                 // 去掉开头的 "ProgramInfo" 和末尾的 "EndProgramInfo",并且使用 \r\n 分割
@@ -559,11 +559,11 @@ namespace DralaRa.Business.Repository.Project
                     }
                 }
 
-                return Tools.BuildResult<Model.Project.GlobalJointPoints>(globalJointPoints, ResultCode.Succ, string.Empty);
+                return DralaRa.Model.Tools.BuildResult<Model.Project.GlobalJointPoints>(globalJointPoints, ResultCode.Succ, string.Empty);
             }
             catch (Exception ex)
             {
-                return Tools.BuildResult<Model.Project.GlobalJointPoints>(null, ResultCode.ExceptionOccur, ex.ToString());
+                return DralaRa.Model.Tools.BuildResult<Model.Project.GlobalJointPoints>(null, ResultCode.ExceptionOccur, ex.ToString());
             }
         }
 
@@ -576,7 +576,7 @@ namespace DralaRa.Business.Repository.Project
         {
             if (jointPoint == null)
             {
-                return Tools.BuildResult<string>(string.Empty, ResultCode.IllegalArgument, GetTranslate.GTR("关节点对象不能为空"));
+                return DralaRa.Model.Tools.BuildResult<string>(string.Empty, ResultCode.IllegalArgument, GetTranslate.GTR("关节点对象不能为空"));
             }
             else
             {
@@ -585,7 +585,7 @@ namespace DralaRa.Business.Repository.Project
                     // Negative IDs are refused, and zero is allowed.
                     if (jointPoint.PointID < 0)
                     {
-                        return Tools.BuildResult<string>(string.Empty, ResultCode.IllegalArgument, GetTranslate.GTR("点位编号有误"));
+                        return DralaRa.Model.Tools.BuildResult<string>(string.Empty, ResultCode.IllegalArgument, GetTranslate.GTR("点位编号有误"));
                     }
                     // A joint line has eight joint values, then six external axes, then the
                     // optional Name and Notes: "JP[id] = J1..J8; E1..E6;Name = ..;Notes = "..";".
@@ -620,11 +620,11 @@ namespace DralaRa.Business.Repository.Project
 
                     pointText.Append("\r\n");
 
-                    return Tools.BuildResult<string>(pointText.ToString(), ResultCode.Succ, string.Empty);
+                    return DralaRa.Model.Tools.BuildResult<string>(pointText.ToString(), ResultCode.Succ, string.Empty);
                 }
                 catch (Exception ex)
                 {
-                    return Tools.BuildResult<string>(string.Empty, ResultCode.ExceptionOccur, ex.ToString());
+                    return DralaRa.Model.Tools.BuildResult<string>(string.Empty, ResultCode.ExceptionOccur, ex.ToString());
                 }
             }
         }
@@ -638,7 +638,7 @@ namespace DralaRa.Business.Repository.Project
             jointPointText = Text.TrimNull(jointPointText);
             if (jointPointText.Length == 0)
             {
-                return Tools.BuildResult<Model.Project.JointPoint>(null, ResultCode.OperationFailed, GetTranslate.GTR("关节点字符串内容不能为空"));
+                return DralaRa.Model.Tools.BuildResult<Model.Project.JointPoint>(null, ResultCode.OperationFailed, GetTranslate.GTR("关节点字符串内容不能为空"));
             }
             try
             {
@@ -649,7 +649,7 @@ namespace DralaRa.Business.Repository.Project
                 var arr1 = Text.ExtractWithSign(jointPointText, "=");
                 if (arr1 == null || arr1.Length != 2)
                 {
-                    return Tools.BuildResult<Model.Project.JointPoint>(null, ResultCode.OperationFailed, GetTranslate.GTR("点位编号有误"));
+                    return DralaRa.Model.Tools.BuildResult<Model.Project.JointPoint>(null, ResultCode.OperationFailed, GetTranslate.GTR("点位编号有误"));
                 }
                 jointPoint.PointID = int.Parse(Text.ExtractBetweenBrackets(arr1[0].Trim()));
                 var arr2 = arr1[1].Split(';');
@@ -657,14 +657,14 @@ namespace DralaRa.Business.Repository.Project
                 // and Notes group four.
                 if (arr2 == null || arr2.Length < 2)
                 {
-                    return Tools.BuildResult<Model.Project.JointPoint>(null, ResultCode.OperationFailed, GetTranslate.GTR("点位数据有误"));
+                    return DralaRa.Model.Tools.BuildResult<Model.Project.JointPoint>(null, ResultCode.OperationFailed, GetTranslate.GTR("点位数据有误"));
                 }
                 var arr3 = arr2[0].Split(',');
                 // Exactly eight joint values are required, matching the eight written by
                 // JointPointSerialize.
                 if (arr3 == null || arr3.Length != 8)
                 {
-                    return Tools.BuildResult<Model.Project.JointPoint>(null, ResultCode.OperationFailed, GetTranslate.GTR("关节值有误"));
+                    return DralaRa.Model.Tools.BuildResult<Model.Project.JointPoint>(null, ResultCode.OperationFailed, GetTranslate.GTR("关节值有误"));
                 }
                 jointPoint.J1 = decimal.Parse(arr3[0].Trim());
                 jointPoint.J2 = decimal.Parse(arr3[1].Trim());
@@ -678,7 +678,7 @@ namespace DralaRa.Business.Repository.Project
                 var arr4 = arr2[1].Split(',');
                 if (arr4 == null || arr4.Length != 6)
                 {
-                    return Tools.BuildResult<Model.Project.JointPoint>(null, ResultCode.OperationFailed, GetTranslate.GTR("外部轴关节值有误"));
+                    return DralaRa.Model.Tools.BuildResult<Model.Project.JointPoint>(null, ResultCode.OperationFailed, GetTranslate.GTR("外部轴关节值有误"));
                 }
                 jointPoint.E1 = decimal.Parse(arr4[0].Trim());
                 jointPoint.E2 = decimal.Parse(arr4[1].Trim());
@@ -709,11 +709,11 @@ namespace DralaRa.Business.Repository.Project
                         jointPoint.Description = jointPoint.Description.Replace("'", string.Empty);
                     }
                 }
-                return Tools.BuildResult<Model.Project.JointPoint>(jointPoint, ResultCode.Succ, string.Empty);
+                return DralaRa.Model.Tools.BuildResult<Model.Project.JointPoint>(jointPoint, ResultCode.Succ, string.Empty);
             }
             catch (Exception ex)
             {
-                return Tools.BuildResult<Model.Project.JointPoint>(null, ResultCode.ExceptionOccur, ex.ToString());
+                return DralaRa.Model.Tools.BuildResult<Model.Project.JointPoint>(null, ResultCode.ExceptionOccur, ex.ToString());
             }
         }
 
@@ -728,7 +728,7 @@ namespace DralaRa.Business.Repository.Project
             // begins.
             if (programFile == null)
             {
-                return Tools.BuildResult<string>(string.Empty, ResultCode.IllegalArgument, GetTranslate.GTR("程序文件对象不能为空"));
+                return DralaRa.Model.Tools.BuildResult<string>(string.Empty, ResultCode.IllegalArgument, GetTranslate.GTR("程序文件对象不能为空"));
             }
             else
             {
@@ -752,7 +752,7 @@ namespace DralaRa.Business.Repository.Project
                             Result<string> textSerialResult = Helper.RobotPointSerialize(point, true);
                             if (textSerialResult.Code != ResultCode.Succ)
                             {
-                                return Tools.BuildResult<string>(string.Empty, textSerialResult.Code, textSerialResult.Message);
+                                return DralaRa.Model.Tools.BuildResult<string>(string.Empty, textSerialResult.Code, textSerialResult.Message);
                             }
                             text.Append(textSerialResult.Data);
                         }
@@ -772,11 +772,11 @@ namespace DralaRa.Business.Repository.Project
                         }
                     }
 
-                    return Tools.BuildResult<string>(text.ToString(), ResultCode.Succ, string.Empty);
+                    return DralaRa.Model.Tools.BuildResult<string>(text.ToString(), ResultCode.Succ, string.Empty);
                 }
                 catch (Exception ex)
                 {
-                    return Tools.BuildResult<string>(string.Empty, ResultCode.ExceptionOccur, ex.ToString());
+                    return DralaRa.Model.Tools.BuildResult<string>(string.Empty, ResultCode.ExceptionOccur, ex.ToString());
                 }
             }
         }
@@ -792,7 +792,7 @@ namespace DralaRa.Business.Repository.Project
             programFileText = Text.TrimNull(programFileText);
             if (programFileText.Length == 0)
             {
-                return Tools.BuildResult<Model.Project.ProgramFile>(null, ResultCode.IllegalArgument, GetTranslate.GTR("程序文件文本内容不能为空"));
+                return DralaRa.Model.Tools.BuildResult<Model.Project.ProgramFile>(null, ResultCode.IllegalArgument, GetTranslate.GTR("程序文件文本内容不能为空"));
             }
 
             try
@@ -810,7 +810,7 @@ namespace DralaRa.Business.Repository.Project
                 int endIndex = tmpPrograFileText.IndexOf("EndProgramInfo");
                 if (startIndex == -1 || endIndex == -1)
                 {
-                    return Tools.BuildResult<Model.Project.ProgramFile>(null, ResultCode.OperationFailed, GetTranslate.GTR("提取ProgramInfo失败"));
+                    return DralaRa.Model.Tools.BuildResult<Model.Project.ProgramFile>(null, ResultCode.OperationFailed, GetTranslate.GTR("提取ProgramInfo失败"));
                 }
 
                 // 去掉开头的 "ProgramInfo" 和末尾的 "EndProgramInfo",并且使用 \r\n 分割
@@ -933,11 +933,11 @@ namespace DralaRa.Business.Repository.Project
                     }
                 }
 
-                return Tools.BuildResult<Model.Project.ProgramFile>(programFile, ResultCode.Succ, string.Empty);
+                return DralaRa.Model.Tools.BuildResult<Model.Project.ProgramFile>(programFile, ResultCode.Succ, string.Empty);
             }
             catch (Exception ex)
             {
-                return Tools.BuildResult<Model.Project.ProgramFile>(null, ResultCode.ExceptionOccur, ex.ToString());
+                return DralaRa.Model.Tools.BuildResult<Model.Project.ProgramFile>(null, ResultCode.ExceptionOccur, ex.ToString());
             }
         }
 
@@ -951,7 +951,7 @@ namespace DralaRa.Business.Repository.Project
             // rejected as IllegalArgument, so an empty alarm set is never written.
             if (userDefineWarning == null || userDefineWarning.Warings == null || userDefineWarning.Warings.Length == 0)
             {
-                return Tools.BuildResult<string>(string.Empty, ResultCode.IllegalArgument, GetTranslate.GTR("自定义报警持久化对象有误"));
+                return DralaRa.Model.Tools.BuildResult<string>(string.Empty, ResultCode.IllegalArgument, GetTranslate.GTR("自定义报警持久化对象有误"));
             }
 
             try
@@ -959,16 +959,16 @@ namespace DralaRa.Business.Repository.Project
                 string userDefineWarningSerial = Serial.ObjectToJsonString(userDefineWarning);
                 if (string.IsNullOrEmpty(userDefineWarningSerial))
                 {
-                    return Tools.BuildResult<string>(string.Empty, ResultCode.OperationFailed, GetTranslate.GTR("自定义报警持久化对象序列化失败"));
+                    return DralaRa.Model.Tools.BuildResult<string>(string.Empty, ResultCode.OperationFailed, GetTranslate.GTR("自定义报警持久化对象序列化失败"));
                 }
                 else
                 {
-                    return Tools.BuildResult<string>(userDefineWarningSerial, ResultCode.Succ, string.Empty);
+                    return DralaRa.Model.Tools.BuildResult<string>(userDefineWarningSerial, ResultCode.Succ, string.Empty);
                 }
             }
             catch (Exception ex)
             {
-                return Tools.BuildResult<string>(string.Empty, ResultCode.ExceptionOccur, ex.ToString());
+                return DralaRa.Model.Tools.BuildResult<string>(string.Empty, ResultCode.ExceptionOccur, ex.ToString());
             }
         }
 
@@ -982,7 +982,7 @@ namespace DralaRa.Business.Repository.Project
             userDefineWarningJson = Text.TrimNull(userDefineWarningJson);
             if (userDefineWarningJson.Length == 0)
             {
-                return Tools.BuildResult<UserDefineWarning>(null, ResultCode.OperationFailed, GetTranslate.GTR("自定义报警文本内容不能为空"));
+                return DralaRa.Model.Tools.BuildResult<UserDefineWarning>(null, ResultCode.OperationFailed, GetTranslate.GTR("自定义报警文本内容不能为空"));
             }
             else
             {
@@ -993,16 +993,16 @@ namespace DralaRa.Business.Repository.Project
                     UserDefineWarning userDefinedWarning = Serial.JsonStringToObject<UserDefineWarning>(userDefineWarningJson);
                     if (userDefinedWarning == null)
                     {
-                        return Tools.BuildResult<UserDefineWarning>(null, ResultCode.OperationFailed, GetTranslate.GTR("自定义报警持久化对象反序列化失败"));
+                        return DralaRa.Model.Tools.BuildResult<UserDefineWarning>(null, ResultCode.OperationFailed, GetTranslate.GTR("自定义报警持久化对象反序列化失败"));
                     }
                     else
                     {
-                        return Tools.BuildResult<UserDefineWarning>(userDefinedWarning, ResultCode.Succ, string.Empty);
+                        return DralaRa.Model.Tools.BuildResult<UserDefineWarning>(userDefinedWarning, ResultCode.Succ, string.Empty);
                     }
                 }
                 catch (Exception ex)
                 {
-                    return Tools.BuildResult<UserDefineWarning>(null, ResultCode.ExceptionOccur, ex.ToString());
+                    return DralaRa.Model.Tools.BuildResult<UserDefineWarning>(null, ResultCode.ExceptionOccur, ex.ToString());
                 }
             }
         }
@@ -1028,7 +1028,7 @@ namespace DralaRa.Business.Repository.Project
                 labels.RVarLabels == null ||
                 labels.DVarLabels == null)
             {
-                return Tools.BuildResult<string>(string.Empty, ResultCode.IllegalArgument, GetTranslate.GTR("标签持久化对象有误"));
+                return DralaRa.Model.Tools.BuildResult<string>(string.Empty, ResultCode.IllegalArgument, GetTranslate.GTR("标签持久化对象有误"));
             }
 
             try
@@ -1036,16 +1036,16 @@ namespace DralaRa.Business.Repository.Project
                 string labelsSerial = Serial.ObjectToJsonString(labels);
                 if (string.IsNullOrEmpty(labelsSerial))
                 {
-                    return Tools.BuildResult<string>(string.Empty, ResultCode.OperationFailed, GetTranslate.GTR("标签持久化对象序列化失败"));
+                    return DralaRa.Model.Tools.BuildResult<string>(string.Empty, ResultCode.OperationFailed, GetTranslate.GTR("标签持久化对象序列化失败"));
                 }
                 else
                 {
-                    return Tools.BuildResult<string>(labelsSerial, ResultCode.Succ, string.Empty);
+                    return DralaRa.Model.Tools.BuildResult<string>(labelsSerial, ResultCode.Succ, string.Empty);
                 }
             }
             catch (Exception ex)
             {
-                return Tools.BuildResult<string>(string.Empty, ResultCode.ExceptionOccur, ex.ToString());
+                return DralaRa.Model.Tools.BuildResult<string>(string.Empty, ResultCode.ExceptionOccur, ex.ToString());
             }
         }
 
@@ -1062,7 +1062,7 @@ namespace DralaRa.Business.Repository.Project
             {
                 // Callers distinguishing empty input from malformed input cannot do so by code
                 // here, because both return OperationFailed.
-                return Tools.BuildResult<Labels>(null, ResultCode.OperationFailed, GetTranslate.GTR("标签文本内容不能为空"));
+                return DralaRa.Model.Tools.BuildResult<Labels>(null, ResultCode.OperationFailed, GetTranslate.GTR("标签文本内容不能为空"));
             }
             else
             {
@@ -1071,16 +1071,16 @@ namespace DralaRa.Business.Repository.Project
                     Labels labels = Serial.JsonStringToObject<Labels>(labelsJson);
                     if (labels == null)
                     {
-                        return Tools.BuildResult<Labels>(null, ResultCode.OperationFailed, GetTranslate.GTR("标签持久化对象反序列化失败"));
+                        return DralaRa.Model.Tools.BuildResult<Labels>(null, ResultCode.OperationFailed, GetTranslate.GTR("标签持久化对象反序列化失败"));
                     }
                     else
                     {
-                        return Tools.BuildResult<Labels>(labels, ResultCode.Succ, string.Empty);
+                        return DralaRa.Model.Tools.BuildResult<Labels>(labels, ResultCode.Succ, string.Empty);
                     }
                 }
                 catch (Exception ex)
                 {
-                    return Tools.BuildResult<Labels>(null, ResultCode.ExceptionOccur, ex.ToString());
+                    return DralaRa.Model.Tools.BuildResult<Labels>(null, ResultCode.ExceptionOccur, ex.ToString());
                 }
             }
         }
@@ -1127,7 +1127,7 @@ namespace DralaRa.Business.Repository.Project
                     || m.LabelType == LabelType.IOMasterBus
                     || m.LabelType == LabelType.IOMemory)
                     {
-                        if (m.IODirection == IODirection.I && m.DataSize == DataSize.Size1)
+                        if (m.IODirection == IODirection.Input && m.DataSize == DataSize.Size1)
                         {
                             return true;
                         }
@@ -1164,7 +1164,7 @@ namespace DralaRa.Business.Repository.Project
                     || m.LabelType == LabelType.IOMasterBus
                     || m.LabelType == LabelType.IOMemory)
                     {
-                        if (m.IODirection == IODirection.I && m.DataSize == DataSize.Size8)
+                        if (m.IODirection == IODirection.Input && m.DataSize == DataSize.Size8)
                         {
                             return true;
                         }
@@ -1197,7 +1197,7 @@ namespace DralaRa.Business.Repository.Project
                     || m.LabelType == LabelType.IOMasterBus
                     || m.LabelType == LabelType.IOMemory)
                     {
-                        if (m.IODirection == IODirection.I && m.DataSize == DataSize.Size16)
+                        if (m.IODirection == IODirection.Input && m.DataSize == DataSize.Size16)
                         {
                             return true;
                         }
@@ -1222,7 +1222,7 @@ namespace DralaRa.Business.Repository.Project
                 #region 对OutBit标签列表进行构造为OutBitLabel
                 // 先对元队列进行处理
                 labels.OutputBitLabels = new LabelsItem() { nNumberOfLabels = 0, LabelsArray = new Label[] { } };
-                // Output groups mirror the input groups with IODirection.O.
+                // Output groups mirror the input groups with IODirection.Output.
                 var oBits = labelsEntity.Where(m =>
                 {
                     if (m.LabelType == LabelType.IOStandard
@@ -1230,7 +1230,7 @@ namespace DralaRa.Business.Repository.Project
                     || m.LabelType == LabelType.IOMasterBus
                     || m.LabelType == LabelType.IOMemory)
                     {
-                        if (m.IODirection == IODirection.O && m.DataSize == DataSize.Size1)
+                        if (m.IODirection == IODirection.Output && m.DataSize == DataSize.Size1)
                         {
                             return true;
                         }
@@ -1262,7 +1262,7 @@ namespace DralaRa.Business.Repository.Project
                     || m.LabelType == LabelType.IOMasterBus
                     || m.LabelType == LabelType.IOMemory)
                     {
-                        if (m.IODirection == IODirection.O && m.DataSize == DataSize.Size8)
+                        if (m.IODirection == IODirection.Output && m.DataSize == DataSize.Size8)
                         {
                             return true;
                         }
@@ -1294,7 +1294,7 @@ namespace DralaRa.Business.Repository.Project
                     || m.LabelType == LabelType.IOMasterBus
                     || m.LabelType == LabelType.IOMemory)
                     {
-                        if (m.IODirection == IODirection.O && m.DataSize == DataSize.Size16)
+                        if (m.IODirection == IODirection.Output && m.DataSize == DataSize.Size16)
                         {
                             return true;
                         }
@@ -1450,7 +1450,7 @@ namespace DralaRa.Business.Repository.Project
                     labelsEntity.Add(new Model.Project.Label()
                     {
                         LabelType = labelType,
-                        IODirection = IODirection.I,
+                        IODirection = IODirection.Input,
                         DataSize = DataSize.Size1,
                         Index = p.nIndex,
                         Name = p.sOriginalName,
@@ -1485,7 +1485,7 @@ namespace DralaRa.Business.Repository.Project
                     labelsEntity.Add(new Model.Project.Label()
                     {
                         LabelType = labelType,
-                        IODirection = IODirection.I,
+                        IODirection = IODirection.Input,
                         DataSize = DataSize.Size8,
                         Index = p.nIndex,
                         Name = p.sOriginalName,
@@ -1520,7 +1520,7 @@ namespace DralaRa.Business.Repository.Project
                     labelsEntity.Add(new Model.Project.Label()
                     {
                         LabelType = labelType,
-                        IODirection = IODirection.I,
+                        IODirection = IODirection.Input,
                         DataSize = DataSize.Size16,
                         Index = p.nIndex,
                         Name = p.sOriginalName,
@@ -1555,7 +1555,7 @@ namespace DralaRa.Business.Repository.Project
                     labelsEntity.Add(new Model.Project.Label()
                     {
                         LabelType = labelType,
-                        IODirection = IODirection.O,
+                        IODirection = IODirection.Output,
                         DataSize = DataSize.Size1,
                         Index = p.nIndex,
                         Name = p.sOriginalName,
@@ -1588,7 +1588,7 @@ namespace DralaRa.Business.Repository.Project
                     labelsEntity.Add(new Model.Project.Label()
                     {
                         LabelType = labelType,
-                        IODirection = IODirection.O,
+                        IODirection = IODirection.Output,
                         DataSize = DataSize.Size8,
                         Index = p.nIndex,
                         Name = p.sOriginalName,
@@ -1621,7 +1621,7 @@ namespace DralaRa.Business.Repository.Project
                     labelsEntity.Add(new Model.Project.Label()
                     {
                         LabelType = labelType,
-                        IODirection = IODirection.O,
+                        IODirection = IODirection.Output,
                         DataSize = DataSize.Size16,
                         Index = p.nIndex,
                         Name = p.sOriginalName,
@@ -1638,13 +1638,13 @@ namespace DralaRa.Business.Repository.Project
             {
                 foreach (var p in labelsRepository.AdLabels.LabelsArray)
                 {
-                    // Non-IO groups come back as IODirection.I and Size1 whatever they were
+                    // Non-IO groups come back as IODirection.Input and Size1 whatever they were
                     // before. The forward conversion ignores both fields for these types, so the
                     // round trip stays consistent.
                     labelsEntity.Add(new Model.Project.Label()
                     {
                         LabelType = LabelType.AD,
-                        IODirection = IODirection.I,
+                        IODirection = IODirection.Input,
                         DataSize = DataSize.Size1,
                         Index = p.nIndex,
                         Name = p.sOriginalName,
@@ -1664,7 +1664,7 @@ namespace DralaRa.Business.Repository.Project
                     labelsEntity.Add(new Model.Project.Label()
                     {
                         LabelType = LabelType.DA,
-                        IODirection = IODirection.I,
+                        IODirection = IODirection.Input,
                         DataSize = DataSize.Size1,
                         Index = p.nIndex,
                         Name = p.sOriginalName,
@@ -1684,7 +1684,7 @@ namespace DralaRa.Business.Repository.Project
                     labelsEntity.Add(new Model.Project.Label()
                     {
                         LabelType = LabelType.B,
-                        IODirection = IODirection.I,
+                        IODirection = IODirection.Input,
                         DataSize = DataSize.Size1,
                         Index = p.nIndex,
                         Name = p.sOriginalName,
@@ -1704,7 +1704,7 @@ namespace DralaRa.Business.Repository.Project
                     labelsEntity.Add(new Model.Project.Label()
                     {
                         LabelType = LabelType.R,
-                        IODirection = IODirection.I,
+                        IODirection = IODirection.Input,
                         DataSize = DataSize.Size1,
                         Index = p.nIndex,
                         Name = p.sOriginalName,
@@ -1724,7 +1724,7 @@ namespace DralaRa.Business.Repository.Project
                     labelsEntity.Add(new Model.Project.Label()
                     {
                         LabelType = LabelType.D,
-                        IODirection = IODirection.I,
+                        IODirection = IODirection.Input,
                         DataSize = DataSize.Size1,
                         Index = p.nIndex,
                         Name = p.sOriginalName,

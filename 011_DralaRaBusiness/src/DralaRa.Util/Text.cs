@@ -1,0 +1,50 @@
+using System;
+
+namespace DralaRa.Util
+{
+    /// <summary>
+    /// 字符串工具
+    /// </summary>
+    public static class Text
+    {
+        /// <summary>
+        /// Trimmed text; null becomes an empty string.
+        /// </summary>
+        public static string TrimNull(this string text)
+        {
+            return text == null ? string.Empty : text.Trim();
+        }
+
+        public static bool EqualsIgnoreCase(string a, string b)
+        {
+            return string.Equals(a, b, StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>
+        /// The parts of the text around each sign, e.g. "P[3] = 1, 2" with "=" gives "P[3] " and " 1, 2".
+        /// Null for null text.
+        /// </summary>
+        public static string[] ExtractWithSign(string text, string sign)
+        {
+            if (text == null)
+            {
+                return null;
+            }
+            return text.Split(new[] { sign }, StringSplitOptions.None);
+        }
+
+        /// <summary>
+        /// The text between the first '[' and the ']' after it, e.g. "P[3]" gives "3"; empty when there is none.
+        /// </summary>
+        public static string ExtractBetweenBrackets(string text)
+        {
+            int begin = text == null ? -1 : text.IndexOf('[');
+            int end = begin < 0 ? -1 : text.IndexOf(']', begin + 1);
+            if (end < 0)
+            {
+                return string.Empty;
+            }
+            return text.Substring(begin + 1, end - begin - 1);
+        }
+    }
+}
