@@ -14,7 +14,6 @@ using Braneza.DralaRaLab.BLL.Helper;
 using Braneza.DralaRaLab.DTO.Core;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid;
-using DataServiceManage;
 
 namespace Braneza.DralaRaLab.BLL.Update
 {

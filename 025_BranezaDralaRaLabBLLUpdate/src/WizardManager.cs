@@ -243,6 +243,9 @@ namespace Braneza.DralaRaLab.BLL.Update
         #region 成员变量
         private static WizardManager instance = null;
         private static readonly object obj = new object();
+        private string _strVerSrcPackName;
+        private string _strVerReleaseFolderName;
+        private string _strVerFilesFolder;
 
         public string VerSrcPackName
         {

@@ -109,7 +109,7 @@ namespace TelveRia
         }
     }
 
-    public class MInterpreter
+    public partial class MInterpreter
     {
         /// <summary>
         /// Callback slots for the editor, all null until the host assigns them. Code that raises

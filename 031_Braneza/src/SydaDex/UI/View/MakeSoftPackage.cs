@@ -174,7 +174,7 @@ namespace Braneza.DralaRaLab.UI.View
                     //保存在哪个路径
                     _outputSoftPackageDir = Path.Combine(strReleasePath, Path.GetFileNameWithoutExtension(_softPackageFilePath));
 
-                    bool bRet = ZipHelper.Decompress(_softPackageFilePath, strReleasePath);
+                    bool bRet = Braneza.DralaRaLab.BLL.Update.ZipHelper.Decompress(_softPackageFilePath, strReleasePath);
 
                     return bRet;
                 }
@@ -383,7 +383,7 @@ namespace Braneza.DralaRaLab.UI.View
                         FileHelper.DeleteDir(strReleasePath, true);
                     }
                     Directory.CreateDirectory(strReleasePath);
-                    bool bRet = ZipHelper.Decompress(_paramPackageFilePath, strReleasePath);
+                    bool bRet = Braneza.DralaRaLab.BLL.Update.ZipHelper.Decompress(_paramPackageFilePath, strReleasePath);
 
                     return bRet;
                 }
@@ -556,7 +556,7 @@ namespace Braneza.DralaRaLab.UI.View
                 folderObj.CopyToTargetPath(outputDir);
                 targetZipFile = Path.Combine(tempDir, fileName) + ".zip";
                 //开始压缩
-                ZipHelper.Compress(Path.Combine(tempDir, fileName), targetZipFile);
+                Braneza.DralaRaLab.BLL.Update.ZipHelper.Compress(Path.Combine(tempDir, fileName), targetZipFile);
 
                 pWait.CloseForm();
 
