@@ -42,6 +42,10 @@ namespace Braneza.DralaRaLab.BLL.Update
     public enum RobotInstallRange
     {
         /// <summary>
+        /// 尚未选择安装范围（页面初始状态）
+        /// </summary>
+        None = -1,
+        /// <summary>
         /// The Description texts serve as display labels for the range; MakeSpecifiedRobotTypePack
         /// has none.
         /// </summary>

@@ -1377,11 +1377,11 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             switch (WizardManager.Instance.InstallRange)
             {
-                case RobotInstallRange.BootMachine:
+                case RobotInstallRange.InsRcServo:
                     IsRebootRc();
                     break;
-                case RobotInstallRange.BootRobot:
-                case RobotInstallRange.Robot:
+                case RobotInstallRange.OnlyInsRc:
+                case RobotInstallRange.OnlyInsServo:
                     if (!_opAuto)
                     {
                         if (WizardManager.Instance.SoftPackageType == SoftPackageType.OLD)

@@ -75,7 +75,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                                 // that method reads Range from the view and then completes the
                                 // page.
                                 _view.IsComplete = true;
-                                _view.Range = RobotInstallRange.Both;
+                                _view.Range = RobotInstallRange.InsRcServo;
                                 this.OnRangedSelected(null, EventArgs.Empty);
 
 
@@ -83,19 +83,19 @@ namespace Braneza.DralaRaLab.UI.Presenter
                             else if (ExteralOperation.Data.ExtOpServo.Active)
                             {
                                 _view.IsComplete = true;
-                                _view.Range = RobotInstallRange.Servo;
+                                _view.Range = RobotInstallRange.OnlyInsServo;
                                 this.OnRangedSelected(null, EventArgs.Empty);
                             }
                             else if (ExteralOperation.Data.ExtOpController.Active)
                             {
                                 _view.IsComplete = true;
-                                _view.Range = RobotInstallRange.ControllerOnly;
+                                _view.Range = RobotInstallRange.OnlyInsRc;
                                 this.OnRangedSelected(null, EventArgs.Empty);
                             }
                             else if (ExteralOperation.Data.ExtOpMakePackage.Active)
                             {
                                 _view.IsComplete = true;
-                                _view.Range = RobotInstallRange.MakePackage;
+                                _view.Range = RobotInstallRange.MakeSpecifiedRobotTypePack;
                                 this.OnRangedSelected(null, EventArgs.Empty);
                             }
                             else

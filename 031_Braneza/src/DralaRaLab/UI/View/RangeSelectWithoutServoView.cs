@@ -150,7 +150,7 @@ namespace Braneza.DralaRaLab.UI.View
         private void labelControl2_Click(object sender, EventArgs e)
         {
             this._isComplet = true;
-            this._installRange = RobotInstallRange.InstallController;
+            this._installRange = RobotInstallRange.OnlyInsRc;
             this.RangeSelected.Invoke(null, null);
         }
 
@@ -166,7 +166,7 @@ namespace Braneza.DralaRaLab.UI.View
         private void panel4_Click(object sender, EventArgs e)
         {
             this._isComplet = true;
-            this._installRange = RobotInstallRange.InstallServo;
+            this._installRange = RobotInstallRange.MakeSpecifiedRobotTypePack;
             this.RangeSelected.Invoke(null, null);
         }
 

@@ -17,7 +17,7 @@ namespace Braneza.DralaRaLab.UI.View
         WizardNode _prevNode = null;
         WizardNode _nextNode = null;
         bool _isComplet = false;
-        RobotInstallRange _installRange = RobotInstallRange.VRC;
+        RobotInstallRange _installRange = RobotInstallRange.InsRcServo;
 
         private event EventHandler RangeSelected;
         public System.Action ControlVisibleAction;
@@ -30,7 +30,7 @@ namespace Braneza.DralaRaLab.UI.View
             _isComplet = false;
             // VRC is the default range until the user clicks a tile. IsComplete stays false until
             // then.
-            _installRange = RobotInstallRange.VRC;
+            _installRange = RobotInstallRange.InsRcServo;
             RangeSelected += _presenter.OnRangedSelected;
             ControlVisibleAction = RangeSelectPageView_ControlVisibleEvent;
             // The context is captured on the UI thread during construction so that later callbacks
@@ -131,7 +131,7 @@ namespace Braneza.DralaRaLab.UI.View
         private void labelControl1_Click(object sender, EventArgs e)
         {
             _isComplet = true;
-            _installRange = RobotInstallRange.VRC;
+            _installRange = RobotInstallRange.InsRcServo;
             // The event is raised with null sender and arguments and without a null check. It is
             // subscribed once in the constructor, so it is not null here.
             RangeSelected(null, null);
@@ -145,7 +145,7 @@ namespace Braneza.DralaRaLab.UI.View
         private void labelControl2_Click(object sender, EventArgs e)
         {
             _isComplet = true;
-            _installRange = RobotInstallRange.RC;
+            _installRange = RobotInstallRange.OnlyInsRc;
             RangeSelected(null, null);
         }
 
@@ -157,7 +157,7 @@ namespace Braneza.DralaRaLab.UI.View
         private void labelControl3_Click(object sender, EventArgs e)
         {
             _isComplet = true;
-            _installRange = RobotInstallRange.SERVO;
+            _installRange = RobotInstallRange.OnlyInsServo;
             RangeSelected(null, null);
         }
 
@@ -169,7 +169,7 @@ namespace Braneza.DralaRaLab.UI.View
         private void panel4_Click(object sender, EventArgs e)
         {
             _isComplet = true;
-            _installRange = RobotInstallRange.VER_PACKAGE;
+            _installRange = RobotInstallRange.MakeSpecifiedRobotTypePack;
             RangeSelected(null, null);
         }
 
@@ -211,7 +211,7 @@ namespace Braneza.DralaRaLab.UI.View
         private void inoTableLayoutPanel_SafeHardware_Click(object sender, EventArgs e)
         {
             _isComplet = true;
-            _installRange = RobotInstallRange.SAFE_HARDWARE;
+            _installRange = RobotInstallRange.OnlySafeHardware;
             RangeSelected(null, null);
         }
 
@@ -224,7 +224,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
 
             _isComplet = true;
-            _installRange = RobotInstallRange.FPGA;
+            _installRange = RobotInstallRange.OnlyFPGA;
             RangeSelected(null, null);
         }
 
