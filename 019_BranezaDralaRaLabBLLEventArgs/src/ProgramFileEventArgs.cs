@@ -1,4 +1,5 @@
 using Braneza.DralaRaLab.DTO.Core;
+using DralaRa.Business.Model.Project;
 using System;
 
 namespace Braneza.DralaRaLab.BLL.EventArgs

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Braneza.DralaRaLab.DTO.Core.InterpreterSyntax;
 
 namespace Braneza.DralaRaLab.DTO.Core
 {
@@ -30,28 +31,5 @@ namespace Braneza.DralaRaLab.DTO.Core.InterpreterSyntax
     /// </summary>
     public interface IRcInterpreter
     {
-    }
-
-    /// <summary>
-    /// Kind of a message the interpreter outputs (BuildErrorInfo.InfoKind): 0 a plain message,
-    /// 1 a build result, 2 a line to mark only.
-    /// </summary>
-    public enum M_LabInfoKind
-    {
-        Message = 0,
-        BuildResult = 1,
-        MarkLine = 2,
-    }
-
-    /// <summary>
-    /// The name tables the interpreter fills through the add-a-string callback.
-    /// </summary>
-    public enum M_TableName
-    {
-        CmdTable = 0,
-        VarNameTable = 1,
-        FunTable = 2,
-        MebTable = 3,
-        MebFunTable = 4,
     }
 }

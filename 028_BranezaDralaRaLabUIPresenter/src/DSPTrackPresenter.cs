@@ -211,7 +211,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
                     switch (TrackDataTableList[i].Type)
                     {
-                        case TrackChartType.TwoD:
+                        case TrackChartType.TWO_D:
                             // The final true argument is passed only on import; added pages call
                             // the same method without it and with a 1200x800 size.
                             ControllerManager.GetActiveController()
@@ -219,7 +219,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                                     0,
                                     false, controllerTrackData, true);
                             break;
-                        case TrackChartType.ThreeD:
+                        case TrackChartType.THREE_D:
                             ControllerManager.GetActiveController()
                                 .OpenOnlyOneDocumentTag("Track3DVisualizationView", strformTitle + $"{i + 1}" + ":" + "3D",
                                     0,
@@ -314,7 +314,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     SampleTime = SampleTime,
                     TrackVisualizationDataList = TrackManager.TrackDataList.TrackVisualizationDataList,
                     TrackVisualizationData = null,
-                    TrackChartType = TrackChartType.TwoD
+                    TrackChartType = TrackChartType.TWO_D
                 };
                 ControllerManager.GetActiveController().OpenOnlyOneDocumentTag("TrackVisualizationView", viewTitle, 1200,
                     800, false, controllerTrackData);
@@ -355,7 +355,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     SampleTime = SampleTime,
                     TrackVisualizationDataList = TrackManager.TrackDataList.TrackVisualizationDataList,
                     TrackVisualizationData = null,
-                    TrackChartType = TrackChartType.ThreeD
+                    TrackChartType = TrackChartType.THREE_D
                 };
                 ControllerManager.GetActiveController().OpenOnlyOneDocumentTag("Track3DVisualizationView",
                     viewTitle, 1200, 800, false, controllerTrackData);

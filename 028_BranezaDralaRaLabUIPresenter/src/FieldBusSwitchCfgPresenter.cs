@@ -463,9 +463,9 @@ namespace Braneza.DralaRaLab.UI.Presenter {
             {
                 // On the Profinet tab, an import that turns on Profinet while another bus is on
                 // closes the others without asking. The data is then written at once.
-                if (!CanBusActivated(MonitorBusConnType.Profinet))
+                if (!CanBusActivated(MonitorBusConnType.ProfinetConnectStatus))
                 {
-                    CloseOtherBus(MonitorBusConnType.Profinet);
+                    CloseOtherBus(MonitorBusConnType.ProfinetConnectStatus);
                 }
                 SetDataToView();
                 ChangeProfinet();
@@ -674,13 +674,13 @@ namespace Braneza.DralaRaLab.UI.Presenter {
                 return;
             }
             else {
-                if (CanBusActivated(MonitorBusConnType.ModbusRtu)) {
+                if (CanBusActivated(MonitorBusConnType.ModbusConnectStatus)) {
                     return;
                 }
                 else {
                     var dr = MessageBox.Show(DTOTools.GTR("只能激活一种总线，是否关闭其他总线？"), DTOTools.GTR("激活Modbus提示"), MessageBoxButtons.YesNo);
                     if (dr == DialogResult.Yes) {
-                        CloseOtherBus(MonitorBusConnType.ModbusRtu);
+                        CloseOtherBus(MonitorBusConnType.ModbusConnectStatus);
                         return;
                     }
                     else {
@@ -712,12 +712,12 @@ namespace Braneza.DralaRaLab.UI.Presenter {
                 return;
             }
             else {
-                if (CanBusActivated(MonitorBusConnType.ModbusRtu)) {
+                if (CanBusActivated(MonitorBusConnType.ModbusConnectStatus)) {
                 }
                 else {
                     var dr = MessageBox.Show(DTOTools.GTR("只能激活一种总线，是否关闭其他总线？"), DTOTools.GTR("激活Modbus提示"), MessageBoxButtons.YesNo);
                     if (dr == DialogResult.Yes) {
-                        CloseOtherBus(MonitorBusConnType.ModbusRtu);
+                        CloseOtherBus(MonitorBusConnType.ModbusConnectStatus);
                     }
                     else {
                         View.ModbusTcpSwitchSts = false;
@@ -740,12 +740,12 @@ namespace Braneza.DralaRaLab.UI.Presenter {
                 return;
             }
             else {
-                if (CanBusActivated(MonitorBusConnType.EthernetIP)) {
+                if (CanBusActivated(MonitorBusConnType.EthernetIpConnectStatus)) {
                 }
                 else {
                     var dr = MessageBox.Show(DTOTools.GTR("只能激活一种总线，是否关闭其他总线？"), DTOTools.GTR("激活EtherNet/IP提示"), MessageBoxButtons.YesNo);
                     if (dr == DialogResult.Yes) {
-                        CloseOtherBus(MonitorBusConnType.EthernetIP);
+                        CloseOtherBus(MonitorBusConnType.EthernetIpConnectStatus);
                     }
                     else {
                         View.EthernetIpSwitchSts = false;
@@ -769,12 +769,12 @@ namespace Braneza.DralaRaLab.UI.Presenter {
                 return;
             }
             else {
-                if (CanBusActivated(MonitorBusConnType.EtherCAT)) {
+                if (CanBusActivated(MonitorBusConnType.EthercatConnectStatus)) {
                 }
                 else {
                     var dr = MessageBox.Show(DTOTools.GTR("只能激活一种总线，是否关闭其他总线？"), DTOTools.GTR("激活EtherCAT提示"), MessageBoxButtons.YesNo);
                     if (dr == DialogResult.Yes) {
-                        CloseOtherBus(MonitorBusConnType.EtherCAT);
+                        CloseOtherBus(MonitorBusConnType.EthercatConnectStatus);
                     }
                     else {
                         View.EtherCATSlaveSwitchSts = false;
@@ -805,7 +805,7 @@ namespace Braneza.DralaRaLab.UI.Presenter {
                 DelayRefreshMCAllData();
             }
             else {
-                if (CanBusActivated(MonitorBusConnType.MC)) {
+                if (CanBusActivated(MonitorBusConnType.MCConnectStatus)) {
                     SaveData(sender, e);
                     //因为InovSaveParamFile()在接口中是异步的，发送完成即返回，并没有等下位机完成重启
                     //这里需要确保的是InovSaveParamFile()返回时，下位机已经完成了重新启动抓取数据的操作
@@ -816,7 +816,7 @@ namespace Braneza.DralaRaLab.UI.Presenter {
                 else {
                     var dr = MessageBox.Show(DTOTools.GTR("只能激活一种总线，是否关闭其他总线？"), DTOTools.GTR("激活MC提示"), MessageBoxButtons.YesNo);
                     if (dr == DialogResult.Yes) {
-                        CloseOtherBus(MonitorBusConnType.MC);
+                        CloseOtherBus(MonitorBusConnType.MCConnectStatus);
                         SaveData(sender, e);
                         //因为InovSaveParamFile()在接口中是异步的，发送完成即返回，并没有等下位机完成重启
                         //这里需要确保的是InovSaveParamFile()返回时，下位机已经完成了重新启动抓取数据的操作
@@ -848,14 +848,14 @@ namespace Braneza.DralaRaLab.UI.Presenter {
             if (!View.ProfinetSwitchSts) {
                 return;
             }
-            if (CanBusActivated(MonitorBusConnType.Profinet)) {
+            if (CanBusActivated(MonitorBusConnType.ProfinetConnectStatus)) {
                 return;
             }
             var dr = MessageBox.Show(DTOTools.GTR("只能激活一种总线，是否关闭其他总线？"),
                 DTOTools.GTR("激活Profinet提示"), MessageBoxButtons.YesNo);
             if (dr == DialogResult.Yes)
             {
-                CloseOtherBus(MonitorBusConnType.Profinet);
+                CloseOtherBus(MonitorBusConnType.ProfinetConnectStatus);
             }
             else
             {
@@ -1176,19 +1176,19 @@ namespace Braneza.DralaRaLab.UI.Presenter {
             bool mc = View.MCSwitchSts;
             bool pn = View.ProfinetSwitchSts;
             switch (type) {
-                case MonitorBusConnType.ModbusRtu:
+                case MonitorBusConnType.ModbusConnectStatus:
                     result = eip || ecat || mc || pn;
                     break;
-                case MonitorBusConnType.EthernetIP:
+                case MonitorBusConnType.EthernetIpConnectStatus:
                     result = modbus || ecat || mc || pn;
                     break;
-                case MonitorBusConnType.EtherCAT:
+                case MonitorBusConnType.EthercatConnectStatus:
                     result = modbus || eip || mc || pn;
                     break;
-                case MonitorBusConnType.MC:
+                case MonitorBusConnType.MCConnectStatus:
                     result = modbus || eip || ecat || pn;
                     break;
-                case MonitorBusConnType.Profinet:
+                case MonitorBusConnType.ProfinetConnectStatus:
                     result = modbus || eip || ecat || mc;
                     break;
                 default:
@@ -1204,34 +1204,34 @@ namespace Braneza.DralaRaLab.UI.Presenter {
         /// </summary>
         private void CloseOtherBus(MonitorBusConnType type) {
             switch (type) {
-                case MonitorBusConnType.ModbusRtu:
+                case MonitorBusConnType.ModbusConnectStatus:
                     View.EthernetIpSwitchSts = false;
                     View.EtherCATSlaveSwitchSts = false;
                     View.ProfinetSwitchSts = false;
                     ChangeMCSwitchSts(View.MCSwitchSts);
                     break;
-                case MonitorBusConnType.EthernetIP:
+                case MonitorBusConnType.EthernetIpConnectStatus:
                     View.ModbusRtuSwitchSts = false;
                     View.ModbusTcpSwitchSts = false;
                     View.EtherCATSlaveSwitchSts = false;
                     View.ProfinetSwitchSts = false;
                     ChangeMCSwitchSts(View.MCSwitchSts);
                     break;
-                case MonitorBusConnType.EtherCAT:
+                case MonitorBusConnType.EthercatConnectStatus:
                     View.ModbusRtuSwitchSts = false;
                     View.ModbusTcpSwitchSts = false;
                     View.EthernetIpSwitchSts = false;
                     View.ProfinetSwitchSts = false;
                     ChangeMCSwitchSts(View.MCSwitchSts);
                     break;
-                case MonitorBusConnType.MC:
+                case MonitorBusConnType.MCConnectStatus:
                     View.ModbusRtuSwitchSts = false;
                     View.ModbusTcpSwitchSts = false;
                     View.EtherCATSlaveSwitchSts = false;
                     View.EthernetIpSwitchSts = false;
                     View.ProfinetSwitchSts = false;
                     break;
-                case MonitorBusConnType.Profinet:
+                case MonitorBusConnType.ProfinetConnectStatus:
                     View.ModbusRtuSwitchSts = false;
                     View.ModbusTcpSwitchSts = false;
                     View.EtherCATSlaveSwitchSts = false;

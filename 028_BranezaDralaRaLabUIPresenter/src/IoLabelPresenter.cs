@@ -741,7 +741,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 // then returns false.
                 if (string.IsNullOrWhiteSpace(ioName)) return false;
                 if (ioName.StartsWith("Sys")) return true;
-                IoInputOutputType inputOutputType = IoInputOutputType.Input;
+                IoInputOutputType inputOutputType = IoInputOutputType.In;
                 MemoryLength bitLength = MemoryLength.Bit;
                 int bitAddr = 0;
                 GetIoTypeAddr(ioName, out inputOutputType, out bitLength, out bitAddr);
@@ -753,7 +753,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     case MemoryZoneType.None:
                         return false;
                     case MemoryZoneType.StdIoMemory:
-                        if (inputOutputType == IoInputOutputType.Input)
+                        if (inputOutputType == IoInputOutputType.In)
                         {
                             // Standard I/O is in use when the controller's input or output count
                             // covers this bit address. For example, DiCount 16 covers bit
@@ -795,7 +795,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             int tgtByteAddr = tgtAddr * iBitLength / iUnitLength;
             int tgtByteEndAddr = tgtByteAddr - 1 + iBitLength / iUnitLength;
 
-            int assignedByteSize = type == IoInputOutputType.Input ? _inputBusMemAssignedByteSize : _outputBusMemAssignedByteSize;
+            int assignedByteSize = type == IoInputOutputType.In ? _inputBusMemAssignedByteSize : _outputBusMemAssignedByteSize;
             if (tgtByteAddr >= _busMemByteStartAddr && tgtByteAddr <= _busMemByteEndAddr)
             {
                 if (tgtByteAddr >= _busMemByteStartAddr + assignedByteSize || tgtByteEndAddr >= _busMemByteStartAddr + assignedByteSize)
@@ -926,7 +926,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private void GetIoTypeAddr(string ioName, out IoInputOutputType type, out MemoryLength bitLength, out int bitAddr)
         {
             // Any name that does not start with "In" is treated as an output.
-            type = ioName.StartsWith("In") ? IoInputOutputType.Input : IoInputOutputType.Output;
+            type = ioName.StartsWith("In") ? IoInputOutputType.In : IoInputOutputType.Out;
             // The bracketed bit forms are checked first, so a bit name is never taken as a byte or
             // word by the Contains checks below. A name that contains both "B" and "W" is treated
             // as a byte.

@@ -280,29 +280,29 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // steps below run only after a successful import.
             switch ((FuncActivateErr)ret)
             {
-                case FuncActivateErr.FuncActivateSuccess:                      //激活成功
+                case FuncActivateErr.ACTIVATE_SUCC:                      //激活成功
                     break;
-                case FuncActivateErr.FuncActivateErrCannotGetInfo:             //控制器无法获取模块激活信息
+                case FuncActivateErr.ACTIVATE_FAIL:             //控制器无法获取模块激活信息
                     Logger.PrintTranslatedError("控制柜获取模块激活信息失败");
                     System.Windows.Forms.MessageBox.Show(DTOTools.GTR("控制柜获取模块激活信息失败"));
                     return;
-                case FuncActivateErr.FuncActivateErrLicenseFile:               //激活文件错误
+                case FuncActivateErr.ACTIVATE_ERROR_FILE:               //激活文件错误
                     Logger.PrintTranslatedError("功能激活文件有误");
                     System.Windows.Forms.MessageBox.Show(DTOTools.GTR("功能激活文件有误"));
                     return;
-                case FuncActivateErr.FuncActivateErrDevice:                    //激活设备不对
+                case FuncActivateErr.ACTIVATE_ERROR_DEVICE:                    //激活设备不对
                     Logger.PrintTranslatedError("功能激活设备有误");
                     System.Windows.Forms.MessageBox.Show(DTOTools.GTR("功能激活设备有误"));
                     return;
-                case FuncActivateErr.FuncActivateErrFun:                       //激活功能不对
+                case FuncActivateErr.ACTIVATE_ERROR_FUNC:                       //激活功能不对
                     Logger.PrintTranslatedError("功能激活功能有误");
                     System.Windows.Forms.MessageBox.Show(DTOTools.GTR("功能激活功能有误"));
                     return;
-                case FuncActivateErr.FuncActivateErrFile:                      //重复的激活文件
+                case FuncActivateErr.ACTIVATE_ERROR_REPEAT:                      //重复的激活文件
                     Logger.PrintTranslatedError("功能激活文件有误: 重复的激活文件");
                     System.Windows.Forms.MessageBox.Show(DTOTools.GTR("功能激活文件有误: 重复的激活文件"));
                     return;
-                case FuncActivateErr.FuncActivateErrDefault:                   //激活功能未定义错误
+                case FuncActivateErr.ACTIVATE_ERROR_UNKNOWN:                   //激活功能未定义错误
                     Logger.PrintTranslatedError("功能激活功能未定义错误");
                     System.Windows.Forms.MessageBox.Show(DTOTools.GTR("功能激活功能未定义错误"));
                     return;
@@ -330,7 +330,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             View.CloseWaitForm();
             // This is always true here, because every other value of ret returned in the switch
             // above.
-            if (ret == (int)FuncActivateErr.FuncActivateSuccess)
+            if (ret == (int)FuncActivateErr.ACTIVATE_SUCC)
             {
                 Logger.PrintTranslatedMessage("控制柜获取模块激活信息成功");
                 System.Windows.Forms.MessageBox.Show(DTOTools.GTR("控制柜获取模块激活信息成功"));
@@ -342,7 +342,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             if (ModuleActivateService != null)
                 ret = ModuleActivateService.After_import_activate_file();
 
-            if (ret != (int)FuncActivateErr.FuncActivateSuccess)
+            if (ret != (int)FuncActivateErr.ACTIVATE_SUCC)
             {
                 Logger.PrintTranslatedError("激活模块刷新错误");
                 System.Windows.Forms.MessageBox.Show(DTOTools.GTR("激活模块刷新错误"));

@@ -658,7 +658,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             else if (View.CurNodeType == 17 && View.FocusColName == ValueName)
             {
                 double ChannelValue = Convert.ToDouble((string)View.FocusRow[ValueName]);
-                setDAState(EcatDASetFlag.SetValue, true, ChannelValue);
+                setDAState(EcatDASetFlag.DATA, true, ChannelValue);
             }
         }
 
@@ -793,7 +793,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             }
             else if (View.CurNodeType == 17)
             {
-                setDAState(EcatDASetFlag.SwitchOn, true);
+                setDAState(EcatDASetFlag.SWITCH, true);
             }
         }
 
@@ -816,7 +816,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             }
             else if (View.CurNodeType == 17)
             {
-                setDAState(EcatDASetFlag.SwitchOn, false);
+                setDAState(EcatDASetFlag.SWITCH, false);
             }
         }
 
@@ -838,7 +838,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // Only the field named by the flag is changed. The other fields keep the values last
             // read by the refresh timer, so a switch change resends the last read value and a
             // value change resends the last read switch.
-            if (ecatDaSetFlag == EcatDASetFlag.SwitchOn)
+            if (ecatDaSetFlag == EcatDASetFlag.SWITCH)
             {
                 newState.i32OutSwitch = isSwitchOn ? 1 : 0;
             }

@@ -97,7 +97,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private readonly int _charBitLength = MemoryLength.Char.GetHashCode();
         private readonly int _byteBitLength = MemoryLength.Byte.GetHashCode();
         private readonly int _wordBitLength = MemoryLength.Word.GetHashCode();
-        private readonly int _floatBitLength = MemoryLength.Float.GetHashCode();
+        private readonly int _floatBitLength = MemoryLength.DWord.GetHashCode();
 
         // PN开启标志位
         private bool _isActivePn = false;
@@ -512,52 +512,52 @@ namespace Braneza.DralaRaLab.UI.Presenter
             ResetMemAssignCfg();
 
             InitBitDatatable(ref StdInBitDt,
-                IoInputOutputType.Input, MemoryZoneType.StdIo, MemoryLength.Bit,
+                IoInputOutputType.In, MemoryZoneType.StdIo, MemoryLength.Bit,
                 IoNameStr.InBit);
             InitialIoDatatable(ref StdInByteDt,
-                IoInputOutputType.Input, MemoryZoneType.StdIo, MemoryLength.Byte,
+                IoInputOutputType.In, MemoryZoneType.StdIo, MemoryLength.Byte,
                 IoNameStr.InByte);
             InitialIoDatatable(ref StdInWordDt,
-                IoInputOutputType.Input, MemoryZoneType.StdIo, MemoryLength.Word,
+                IoInputOutputType.In, MemoryZoneType.StdIo, MemoryLength.Word,
                 IoNameStr.InWord);
             // 标准输出区
             InitBitDatatable(ref StdOutBitDt,
-                IoInputOutputType.Output, MemoryZoneType.StdIo, MemoryLength.Bit,
+                IoInputOutputType.Out, MemoryZoneType.StdIo, MemoryLength.Bit,
                 IoNameStr.OutBit);
             InitialIoDatatable(ref StdOutByteDt,
-                IoInputOutputType.Input, MemoryZoneType.StdIo, MemoryLength.Byte,
+                IoInputOutputType.In, MemoryZoneType.StdIo, MemoryLength.Byte,
                 IoNameStr.OutByte);
             InitialIoDatatable(ref StdOutWordDt,
-                IoInputOutputType.Input, MemoryZoneType.StdIo, MemoryLength.Word,
+                IoInputOutputType.In, MemoryZoneType.StdIo, MemoryLength.Word,
                 IoNameStr.OutWord);
 
             // 从站现场总线I/O
             // 现场总线输入区
             InitBitDatatable(ref FieldBusInBitDt,
-                IoInputOutputType.Input, MemoryZoneType.FieldBus, MemoryLength.Bit,
+                IoInputOutputType.In, MemoryZoneType.FieldBus, MemoryLength.Bit,
                 IoNameStr.InBit);
             InitialIoDatatable(ref FieldBusInByteDt,
-                IoInputOutputType.Input, MemoryZoneType.FieldBus, MemoryLength.Byte,
+                IoInputOutputType.In, MemoryZoneType.FieldBus, MemoryLength.Byte,
                 IoNameStr.InByte);
             InitialIoDatatable(ref FieldBusInWordDt,
-                IoInputOutputType.Input, MemoryZoneType.FieldBus, MemoryLength.Word,
+                IoInputOutputType.In, MemoryZoneType.FieldBus, MemoryLength.Word,
                 IoNameStr.InWord);
 
             // 现场总线输出区
             InitBitDatatable(ref FieldBusOutBitDt,
-                IoInputOutputType.Output, MemoryZoneType.FieldBus, MemoryLength.Bit,
+                IoInputOutputType.Out, MemoryZoneType.FieldBus, MemoryLength.Bit,
                 IoNameStr.OutBit);
             InitialIoDatatable(ref FieldBusOutByteDt,
-                IoInputOutputType.Input, MemoryZoneType.FieldBus, MemoryLength.Byte,
+                IoInputOutputType.In, MemoryZoneType.FieldBus, MemoryLength.Byte,
                 IoNameStr.OutByte);
             InitialIoDatatable(ref FieldBusOutWordDt,
-                IoInputOutputType.Input, MemoryZoneType.FieldBus, MemoryLength.Word,
+                IoInputOutputType.In, MemoryZoneType.FieldBus, MemoryLength.Word,
                 IoNameStr.OutWord);
 
             // 主站现场总线I/O
             // 现场总线输入区
             InitBitDatatable(ref FieldBusMasterInBitDt,
-                IoInputOutputType.Input, MemoryZoneType.MasterBus, MemoryLength.Bit,
+                IoInputOutputType.In, MemoryZoneType.MasterBus, MemoryLength.Bit,
                 IoNameStr.InBit);
             InitialIoDatatable(ref FieldBusMasterInByteDt,
                 MemoryZoneType.MasterBus, MemoryLength.Byte,
@@ -568,7 +568,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
             // 现场总线输出区
             InitBitDatatable(ref FieldBusMasterOutBitDt,
-                IoInputOutputType.Output, MemoryZoneType.MasterBus, MemoryLength.Bit,
+                IoInputOutputType.Out, MemoryZoneType.MasterBus, MemoryLength.Bit,
                 IoNameStr.OutBit);
             InitialIoDatatable(ref FieldBusMasterOutByteDt,
                 MemoryZoneType.MasterBus, MemoryLength.Byte,
@@ -580,24 +580,24 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // 内存I/O
             // 内存输入区
             InitBitDatatable(ref MemoryInBitDt,
-                IoInputOutputType.Input, MemoryZoneType.MemoryIo, MemoryLength.Bit,
+                IoInputOutputType.In, MemoryZoneType.MemoryIo, MemoryLength.Bit,
                 IoNameStr.InBit);
             InitialIoDatatable(ref MemoryInByteDt,
-                IoInputOutputType.Input, MemoryZoneType.MemoryIo, MemoryLength.Byte,
+                IoInputOutputType.In, MemoryZoneType.MemoryIo, MemoryLength.Byte,
                 IoNameStr.InByte);
             InitialIoDatatable(ref MemoryInWordDt,
-                IoInputOutputType.Input, MemoryZoneType.MemoryIo, MemoryLength.Word,
+                IoInputOutputType.In, MemoryZoneType.MemoryIo, MemoryLength.Word,
                 IoNameStr.InWord);
 
             // 内存输出区
             InitBitDatatable(ref MemoryOutBitDt,
-                IoInputOutputType.Output, MemoryZoneType.MemoryIo, MemoryLength.Bit,
+                IoInputOutputType.Out, MemoryZoneType.MemoryIo, MemoryLength.Bit,
                 IoNameStr.OutBit);
             InitialIoDatatable(ref MemoryOutByteDt,
-                IoInputOutputType.Input, MemoryZoneType.MemoryIo, MemoryLength.Byte,
+                IoInputOutputType.In, MemoryZoneType.MemoryIo, MemoryLength.Byte,
                 IoNameStr.OutByte);
             InitialIoDatatable(ref MemoryOutWordDt,
-                IoInputOutputType.Input, MemoryZoneType.MemoryIo, MemoryLength.Word,
+                IoInputOutputType.In, MemoryZoneType.MemoryIo, MemoryLength.Word,
                 IoNameStr.OutWord);
             // 系统I/O
             // 系统输入区
@@ -638,7 +638,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // is 16 and Byte is 8, word 5 covers bytes 10..11.
             int tgtStartByte = tgtAddr * tgtBit / secondBit;
             int tgtEndByte = tgtStartByte - 1 + tgtBit / secondBit;
-            int ioMemAssignLen = type == IoInputOutputType.Input ? _inputBusMemAssignedByteSize
+            int ioMemAssignLen = type == IoInputOutputType.In ? _inputBusMemAssignedByteSize
                 : _outputBusMemAssignedByteSize ;
 
             if (tgtStartByte >= _busMemByteStartAddr && tgtStartByte <= _busMemByteEndAddr)
@@ -671,7 +671,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
             // Only standard input bits get the force column, so the row shape differs: six values
             // here and five otherwise.
-            bool isMonitorInputRow = ioType == IoInputOutputType.Input
+            bool isMonitorInputRow = ioType == IoInputOutputType.In
                 && zoneType == MemoryZoneType.StdIo;
 
             dt.Columns.Add(MonitorIoColumnHeaderStr.SelfName, typeof(string));
@@ -752,7 +752,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             // This overload always builds with the Input type, and the shape of the table does not
             // depend on it.
-            InitialIoDatatable(ref dt, IoInputOutputType.Input, zoneType, length, name);
+            InitialIoDatatable(ref dt, IoInputOutputType.In, zoneType, length, name);
         }
         /// <summary>
         /// 初始化系统Bit类型的Datatable
@@ -2159,7 +2159,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 if (ioName.StartsWith("Sys"))
                     return true;
                 //---解读有效性
-                IoInputOutputType type = IoInputOutputType.Input;
+                IoInputOutputType type = IoInputOutputType.In;
                 MemoryLength bitLength = MemoryLength.Bit;
                 int bitAddr = 0;
                 GetIoTypeAddr(ioName, out type, out bitLength, out bitAddr);
@@ -2173,7 +2173,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         return false;
                     case MemoryZoneType.StdIo:
                         {
-                            if (type == IoInputOutputType.Input)
+                            if (type == IoInputOutputType.In)
                             {
                                 // The count is compared with the bit address. With 16 inputs,
                                 // In[015] is in use and In[016] is not.
@@ -2208,7 +2208,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // Names are classified by prefix and letter. "In[" and "Out[" are bits; any other name
             // with 'B' is a byte, checked before 'W' for a word. bitAddr is the index times the
             // unit width, so a byte index 3 becomes bit 24 if a byte is 8 bits.
-            type = ioName.StartsWith("In") ? IoInputOutputType.Input : IoInputOutputType.Output;
+            type = ioName.StartsWith("In") ? IoInputOutputType.In : IoInputOutputType.Out;
             if (ioName.StartsWith("In[") || ioName.StartsWith("Out["))
             {
                 bitLength = MemoryLength.Bit;

@@ -104,7 +104,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                             }
                             else
                             {
-                                FieldBusIo.BusIoFuncMap[j].IoType = IoInputOutputType.Unknown;
+                                FieldBusIo.BusIoFuncMap[j].IoType = IoInputOutputType.Error;
                                 FieldBusIo.BusIoFuncMap[j].Name = DTOTools.GTR("未识别") + $"ID{funcId}";
                             }
                         }
@@ -158,10 +158,10 @@ namespace Braneza.DralaRaLab.UI.Presenter
             string strRes = string.Empty;
             switch (type)
             {
-                case IoInputOutputType.Input:
+                case IoInputOutputType.In:
                     strRes = "1 - " + DTOTools.GTR("输入参数");
                     break;
-                case IoInputOutputType.Output:
+                case IoInputOutputType.Out:
                     strRes = "2 - " + DTOTools.GTR("输出参数");         
                     break;
                 default:
@@ -190,10 +190,10 @@ namespace Braneza.DralaRaLab.UI.Presenter
             StringBuilder stringBuilder = new StringBuilder();
             switch (type)
             {
-                case IoInputOutputType.Input:
+                case IoInputOutputType.In:
                     stringBuilder.Append("In[");
                     break;
-                case IoInputOutputType.Output:
+                case IoInputOutputType.Out:
                     stringBuilder.Append("Out[");
                     break;
             }

@@ -80,7 +80,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         public void OnConnectStatusChangeEvent(object sender, ObjectEventArgs e)
         {
             ControllerConnectStatus status = (ControllerConnectStatus)e.ObjArg;
-            if (status == ControllerConnectStatus.Connected)
+            if (status == ControllerConnectStatus.CONNECTED)
             {
                 ControllerState.Communication = true;
                 RefreshView();

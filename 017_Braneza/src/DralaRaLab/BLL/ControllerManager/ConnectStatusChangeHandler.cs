@@ -92,7 +92,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// </summary>
         private void UpdatePositionMonitor(ControllerConnectStatus connectStatus)
         {
-            if(connectStatus == ControllerConnectStatus.UNCONNECTED)
+            if(connectStatus == ControllerConnectStatus.BREAK)
             {
                 ClearPositionMonitor();
             }
@@ -130,7 +130,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// </summary>
         private void UpdateWorkstationFlag(ControllerConnectStatus connectStatus)
         {
-            if(connectStatus != ControllerConnectStatus.UNCONNECTED)
+            if(connectStatus != ControllerConnectStatus.BREAK)
             {
                 return;
             }

@@ -64,10 +64,10 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             // still appended.
             switch (type)
             {
-                case IoInputOutputType.Input:
+                case IoInputOutputType.In:
                     _optionStrBuilder.Append("In[");
                     break;
-                case IoInputOutputType.Output:
+                case IoInputOutputType.Out:
                     _optionStrBuilder.Append("Out[");
                     break;
             }

@@ -101,22 +101,22 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             // These lists are built only after FormatMemoryAvailable(true), so at this point every
             // address counts as free. Each String list and its Values list must be built in the
             // same availability state, because they are matched by position.
-            _inBitOptionsString = GetInOptionalString(IoInputOutputType.Input, MemoryLength.Bit);
-            _inBitOptionsValues = GetInOptionalValues(IoInputOutputType.Input, MemoryLength.Bit);
-            _outBitOptionsString = GetOutOptionalString(IoInputOutputType.Output, MemoryLength.Bit);
-            _outBitOptionsValues = GetOutOptionValues(IoInputOutputType.Output, MemoryLength.Bit);
-            _inByteOptionsString = GetInOptionalString(IoInputOutputType.Input, MemoryLength.Byte);
-            _inByteOptionsValues = GetInOptionalValues(IoInputOutputType.Input, MemoryLength.Byte);
-            _outByteOptionsString = GetOutOptionalString(IoInputOutputType.Output, MemoryLength.Byte);
-            _outByteOptionsValues = GetOutOptionValues(IoInputOutputType.Output, MemoryLength.Byte);
-            _inWordOptionsString = GetInOptionalString(IoInputOutputType.Input, MemoryLength.Word);
-            _inWordOptionsValues = GetInOptionalValues(IoInputOutputType.Input, MemoryLength.Word);
-            _outWordOptionsString = GetOutOptionalString(IoInputOutputType.Output, MemoryLength.Word);
-            _outWordOptionsValues = GetOutOptionValues(IoInputOutputType.Output, MemoryLength.Word);
-            _inDWordOptionsString = GetInOptionalString(IoInputOutputType.Input, MemoryLength.DWord);
-            _inDWordOptionsValues = GetInOptionalValues(IoInputOutputType.Input, MemoryLength.DWord);
-            _outDWordOptionsString = GetOutOptionalString(IoInputOutputType.Output, MemoryLength.DWord);
-            _outDWordOptionsValues = GetOutOptionValues(IoInputOutputType.Output, MemoryLength.DWord);
+            _inBitOptionsString = GetInOptionalString(IoInputOutputType.In, MemoryLength.Bit);
+            _inBitOptionsValues = GetInOptionalValues(IoInputOutputType.In, MemoryLength.Bit);
+            _outBitOptionsString = GetOutOptionalString(IoInputOutputType.Out, MemoryLength.Bit);
+            _outBitOptionsValues = GetOutOptionValues(IoInputOutputType.Out, MemoryLength.Bit);
+            _inByteOptionsString = GetInOptionalString(IoInputOutputType.In, MemoryLength.Byte);
+            _inByteOptionsValues = GetInOptionalValues(IoInputOutputType.In, MemoryLength.Byte);
+            _outByteOptionsString = GetOutOptionalString(IoInputOutputType.Out, MemoryLength.Byte);
+            _outByteOptionsValues = GetOutOptionValues(IoInputOutputType.Out, MemoryLength.Byte);
+            _inWordOptionsString = GetInOptionalString(IoInputOutputType.In, MemoryLength.Word);
+            _inWordOptionsValues = GetInOptionalValues(IoInputOutputType.In, MemoryLength.Word);
+            _outWordOptionsString = GetOutOptionalString(IoInputOutputType.Out, MemoryLength.Word);
+            _outWordOptionsValues = GetOutOptionValues(IoInputOutputType.Out, MemoryLength.Word);
+            _inDWordOptionsString = GetInOptionalString(IoInputOutputType.In, MemoryLength.DWord);
+            _inDWordOptionsValues = GetInOptionalValues(IoInputOutputType.In, MemoryLength.DWord);
+            _outDWordOptionsString = GetOutOptionalString(IoInputOutputType.Out, MemoryLength.DWord);
+            _outDWordOptionsValues = GetOutOptionValues(IoInputOutputType.Out, MemoryLength.DWord);
         }
 
         /// <summary>
@@ -216,7 +216,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             int bytelen = (int)MemoryLength.Byte;
             int firstByteAddr = tgtAddr * bitlen / bytelen;
             int lastByteAddr = firstByteAddr - 1 + (bitlen / bytelen);
-            int assignedByteSize = (type == IoInputOutputType.Input ? _inputBusMemAssignedByteSize : _outputBusMemAssignedByteSize);
+            int assignedByteSize = (type == IoInputOutputType.In ? _inputBusMemAssignedByteSize : _outputBusMemAssignedByteSize);
             // Only addresses inside the fieldbus I/O area are limited by the assigned size. Any
             // address outside that area always counts as assigned.
             if ((firstByteAddr >= _busMemByteStartAddr) &&
@@ -345,11 +345,11 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
             switch (type)
             {
-                case IoInputOutputType.Input:
+                case IoInputOutputType.In:
                     _optionStrBuilder.Append("In[");
                     break;
 
-                case IoInputOutputType.Output:
+                case IoInputOutputType.Out:
                     _optionStrBuilder.Append("Out[");
                     break;
 
@@ -403,28 +403,28 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             // New list objects are created here. Every parameter of the same direction and width
             // gets the same list instances, so changing one list changes the options for all of
             // them.
-            List<object> localInBitOptionsString = GetInOptionalString(IoInputOutputType.Input, MemoryLength.Bit);
-            List<object> localInBitOptionsValues = GetInOptionalValues(IoInputOutputType.Input, MemoryLength.Bit);
-            List<object> localOutBitOptionsString = GetOutOptionalString(IoInputOutputType.Output, MemoryLength.Bit);
-            List<object> localOutBitOptionsValues = GetOutOptionValues(IoInputOutputType.Output, MemoryLength.Bit);
-            List<object> localInByteOptionsString = GetInOptionalString(IoInputOutputType.Input, MemoryLength.Byte);
-            List<object> localInByteOptionsValues = GetInOptionalValues(IoInputOutputType.Input, MemoryLength.Byte);
-            List<object> localOutByteOptionsString = GetOutOptionalString(IoInputOutputType.Output, MemoryLength.Byte);
-            List<object> localOutByteOptionsValues = GetOutOptionValues(IoInputOutputType.Output, MemoryLength.Byte);
-            List<object> localInWordOptionsString = GetInOptionalString(IoInputOutputType.Input, MemoryLength.Word);
-            List<object> localInWordOptionsValues = GetInOptionalValues(IoInputOutputType.Input, MemoryLength.Word);
-            List<object> localOutWordOptionsString = GetOutOptionalString(IoInputOutputType.Output, MemoryLength.Word);
-            List<object> localOutWordOptionsValues = GetOutOptionValues(IoInputOutputType.Output, MemoryLength.Word);
-            List<object> localInDWordOptionsString = GetInOptionalString(IoInputOutputType.Input, MemoryLength.DWord);
-            List<object> localInDWordOptionsValues = GetInOptionalValues(IoInputOutputType.Input, MemoryLength.DWord);
-            List<object> localOutDWordOptionsString = GetOutOptionalString(IoInputOutputType.Output, MemoryLength.DWord);
-            List<object> localOutDWordOptionsValues = GetOutOptionValues(IoInputOutputType.Output, MemoryLength.DWord);
+            List<object> localInBitOptionsString = GetInOptionalString(IoInputOutputType.In, MemoryLength.Bit);
+            List<object> localInBitOptionsValues = GetInOptionalValues(IoInputOutputType.In, MemoryLength.Bit);
+            List<object> localOutBitOptionsString = GetOutOptionalString(IoInputOutputType.Out, MemoryLength.Bit);
+            List<object> localOutBitOptionsValues = GetOutOptionValues(IoInputOutputType.Out, MemoryLength.Bit);
+            List<object> localInByteOptionsString = GetInOptionalString(IoInputOutputType.In, MemoryLength.Byte);
+            List<object> localInByteOptionsValues = GetInOptionalValues(IoInputOutputType.In, MemoryLength.Byte);
+            List<object> localOutByteOptionsString = GetOutOptionalString(IoInputOutputType.Out, MemoryLength.Byte);
+            List<object> localOutByteOptionsValues = GetOutOptionValues(IoInputOutputType.Out, MemoryLength.Byte);
+            List<object> localInWordOptionsString = GetInOptionalString(IoInputOutputType.In, MemoryLength.Word);
+            List<object> localInWordOptionsValues = GetInOptionalValues(IoInputOutputType.In, MemoryLength.Word);
+            List<object> localOutWordOptionsString = GetOutOptionalString(IoInputOutputType.Out, MemoryLength.Word);
+            List<object> localOutWordOptionsValues = GetOutOptionValues(IoInputOutputType.Out, MemoryLength.Word);
+            List<object> localInDWordOptionsString = GetInOptionalString(IoInputOutputType.In, MemoryLength.DWord);
+            List<object> localInDWordOptionsValues = GetInOptionalValues(IoInputOutputType.In, MemoryLength.DWord);
+            List<object> localOutDWordOptionsString = GetOutOptionalString(IoInputOutputType.Out, MemoryLength.DWord);
+            List<object> localOutDWordOptionsValues = GetOutOptionValues(IoInputOutputType.Out, MemoryLength.DWord);
             foreach (var parameter in ParameterList)
             {
                 IoFuncParam funcparam = parameter as IoFuncParam;
                 switch (funcparam.IoType)
                 {
-                    case IoInputOutputType.Input:
+                    case IoInputOutputType.In:
                         switch (funcparam.Length)
                         {
                             case MemoryLength.Bit:
@@ -445,7 +445,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                                 break;
                         }
                         break;
-                    case IoInputOutputType.Output:
+                    case IoInputOutputType.Out:
                         switch (funcparam.Length)
                         {
                             case MemoryLength.Bit:
@@ -548,13 +548,13 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             string retValue = string.Empty;
             switch (type)
             {
-                case IoInputOutputType.Input:
+                case IoInputOutputType.In:
                     // The numeric prefix controls the order in which the groups are shown: inputs
                     // first, then outputs.
                     retValue = "1 - " + DTOTools.GTR("输入参数");
                     break;
 
-                case IoInputOutputType.Output:
+                case IoInputOutputType.Out:
                     retValue = "2 - " + DTOTools.GTR("输出参数");
                     break;
 
@@ -580,16 +580,16 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             switch (bitLength)
             {
                 case MemoryLength.Bit:
-                    return type == IoInputOutputType.Input ? _inBitOptionsString : _outBitOptionsString;
+                    return type == IoInputOutputType.In ? _inBitOptionsString : _outBitOptionsString;
 
                 case MemoryLength.Byte:
-                    return type == IoInputOutputType.Input ? _inByteOptionsString : _outByteOptionsString;
+                    return type == IoInputOutputType.In ? _inByteOptionsString : _outByteOptionsString;
 
                 case MemoryLength.Word:
-                    return type == IoInputOutputType.Input ? _inWordOptionsString : _outWordOptionsString;
+                    return type == IoInputOutputType.In ? _inWordOptionsString : _outWordOptionsString;
 
                 case MemoryLength.DWord:
-                    return type == IoInputOutputType.Input ? _inDWordOptionsString : _outDWordOptionsString;
+                    return type == IoInputOutputType.In ? _inDWordOptionsString : _outDWordOptionsString;
 
                 // Unknown widths get an empty list with no "no map" entry.
                 default:
@@ -604,16 +604,16 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             switch (bitLength)
             {
                 case MemoryLength.Bit:
-                    return type == IoInputOutputType.Input ? _inBitOptionsValues : _outBitOptionsValues;
+                    return type == IoInputOutputType.In ? _inBitOptionsValues : _outBitOptionsValues;
 
                 case MemoryLength.Byte:
-                    return type == IoInputOutputType.Input ? _inByteOptionsValues : _outByteOptionsValues;
+                    return type == IoInputOutputType.In ? _inByteOptionsValues : _outByteOptionsValues;
 
                 case MemoryLength.Word:
-                    return type == IoInputOutputType.Input ? _inWordOptionsValues : _outWordOptionsValues;
+                    return type == IoInputOutputType.In ? _inWordOptionsValues : _outWordOptionsValues;
 
                 case MemoryLength.DWord:
-                    return type == IoInputOutputType.Input ? _inDWordOptionsValues : _outDWordOptionsValues;
+                    return type == IoInputOutputType.In ? _inDWordOptionsValues : _outDWordOptionsValues;
 
                 default:
                     var EmtpyOptionValue = new List<object>();

@@ -36,15 +36,15 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         {
             // Only the connect handler gets this event object, because it manages the shared
             // PositionMonitors.
-            Handlers.Add(CallbackID.ConnStausChanged, new ConnectStatusChangeHandler(Controller) { ControllerBusiness = this });
-            Handlers.Add(CallbackID.ErrorStopId, new ErrorStopHandler(Controller));
-            Handlers.Add(CallbackID.WarningId, new WarningEventHandler(Controller));
-            Handlers.Add(CallbackID.LineNumberChanged, new LineNumberChangeHandler(Controller));
-            Handlers.Add(CallbackID.EnableStatusChanged, new EnableStatusChangeHandler(Controller));
-            Handlers.Add(CallbackID.EmergencyStopChanged, new EmergencyStopChangeHandler(Controller));
+            Handlers.Add(CallbackID.CONNECT_STATUS, new ConnectStatusChangeHandler(Controller) { ControllerBusiness = this });
+            Handlers.Add(CallbackID.ERROR_STOP_ID, new ErrorStopHandler(Controller));
+            Handlers.Add(CallbackID.WARNING_NO, new WarningEventHandler(Controller));
+            Handlers.Add(CallbackID.LINE_NUMBER, new LineNumberChangeHandler(Controller));
+            Handlers.Add(CallbackID.ENABLE, new EnableStatusChangeHandler(Controller));
+            Handlers.Add(CallbackID.EMERGENCY_STOP, new EmergencyStopChangeHandler(Controller));
             // Each CallbackID maps to one handler; adding a duplicate id makes Add throw during
             // construction.
-            Handlers.Add(CallbackID.ModeSwitch, new ModeSwitchHandler(Controller));
+            Handlers.Add(CallbackID.MODE_SWITCH, new ModeSwitchHandler(Controller));
         }
 
         public sealed override void RegisterCallBack()

@@ -315,10 +315,10 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
             switch (type)
             {
-                case IoInputOutputType.Input:
+                case IoInputOutputType.In:
                     result = InputDWordList;
                     break;
-                case IoInputOutputType.Output:
+                case IoInputOutputType.Out:
                     result = OutputDWordList;
                     break;
                 default:

@@ -854,7 +854,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             LabelGroupInfo groupInfo = null;
             StringBuilder defaultOrginalName = new StringBuilder();
 
-            if (ioType == IoInputOutputType.InputType)
+            if (ioType == IoInputOutputType.In)
             {
                 switch (bitLength)
                 {

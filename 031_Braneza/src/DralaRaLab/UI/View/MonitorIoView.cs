@@ -960,24 +960,24 @@ namespace Braneza.DralaRaLab.UI.View
                 valueInt = Convert.ToInt32(value, 2);
                 // Padding is to 16 binary digits and 4 hex digits. For example, decimal 5 gives
                 // "0000000000000101" and "0005". A longer value is not truncated.
-                valueBin = value.PadLeft((int)MemoryLength._16, '0');
-                valueHex = Convert.ToString(valueInt, 16).PadLeft((int)MemoryLength._16 / 4, '0').ToUpper();
+                valueBin = value.PadLeft((int)MemoryLength.Word, '0');
+                valueHex = Convert.ToString(valueInt, 16).PadLeft((int)MemoryLength.Word / 4, '0').ToUpper();
                 formatType = 1;
             }
             else if (curDisplayFormat == UITools.GTR("十六进制"))
             {
                 valueInt = Convert.ToInt32(value, 16);
-                valueBin = Convert.ToString(valueInt, 2).PadLeft((int)MemoryLength._16, '0');
+                valueBin = Convert.ToString(valueInt, 2).PadLeft((int)MemoryLength.Word, '0');
                 // Hex input may carry a "0x" prefix, which Convert accepts; it is removed for
                 // display only.
-                valueHex = value.Replace("0x", "").PadLeft((int)MemoryLength._16 / 4, '0').ToUpper();
+                valueHex = value.Replace("0x", "").PadLeft((int)MemoryLength.Word / 4, '0').ToUpper();
                 formatType = 2;
             }
             else if (curDisplayFormat == UITools.GTR("十进制"))
             {
                 valueInt = Convert.ToInt32(value);
-                valueBin = Convert.ToString(valueInt, 2).PadLeft((int)MemoryLength._16, '0');
-                valueHex = Convert.ToString(valueInt, 16).PadLeft((int)MemoryLength._16 / 4, '0').ToUpper();
+                valueBin = Convert.ToString(valueInt, 2).PadLeft((int)MemoryLength.Word, '0');
+                valueHex = Convert.ToString(valueInt, 16).PadLeft((int)MemoryLength.Word / 4, '0').ToUpper();
                 formatType = 0;
             }
             else

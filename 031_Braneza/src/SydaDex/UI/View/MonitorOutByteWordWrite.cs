@@ -268,7 +268,7 @@ public class MonitorOutByteWordWrite : XtraDialogForm
 
         // The padding must give at least four digits, since RefreshPageDataShow reads hex indexes
         // 0 to 3.
-        _pageShowValueHexa = Convert.ToString(_pageShowValueDecimal, 16).PadLeft((int)MemoryLength.BIT_16 / (int)MemoryLength.BIT_4, '0').ToUpper();
+        _pageShowValueHexa = Convert.ToString(_pageShowValueDecimal, 16).PadLeft((int)MemoryLength.Word / (int)MemoryLength.Char, '0').ToUpper();
 
         RefreshPageDataShow();
     }
@@ -296,7 +296,7 @@ public class MonitorOutByteWordWrite : XtraDialogForm
             // Convert.ToInt32 with base 16 accepts the "0x" prefix.
             _pageShowValueDecimal = Convert.ToInt32("0x" + _pageShowValueHexa, 16);
 
-            _pageShowValueBinary = Convert.ToString(_pageShowValueDecimal, 2).PadLeft((int)MemoryLength.BIT_16, '0');
+            _pageShowValueBinary = Convert.ToString(_pageShowValueDecimal, 2).PadLeft((int)MemoryLength.Word, '0');
 
             RefreshPageDataShow();
         }
@@ -338,9 +338,9 @@ public class MonitorOutByteWordWrite : XtraDialogForm
 
             // Padding to 16 characters keeps the bit indexes fixed even for small values, for
             // example 5 becomes "0000000000000101".
-            _pageShowValueBinary = Convert.ToString(_pageShowValueDecimal, 2).PadLeft((int)MemoryLength.BIT_16, '0');
+            _pageShowValueBinary = Convert.ToString(_pageShowValueDecimal, 2).PadLeft((int)MemoryLength.Word, '0');
 
-            _pageShowValueHexa = Convert.ToString(_pageShowValueDecimal, 16).PadLeft((int)MemoryLength.BIT_16 / (int)MemoryLength.BIT_4, '0').ToUpper();
+            _pageShowValueHexa = Convert.ToString(_pageShowValueDecimal, 16).PadLeft((int)MemoryLength.Word / (int)MemoryLength.Char, '0').ToUpper();
 
             RefreshPageDataShow();
         }
