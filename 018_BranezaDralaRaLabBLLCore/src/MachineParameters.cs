@@ -163,14 +163,14 @@ namespace Braneza.DralaRaLab.BLL.Core
                     return ret;
 
                 for (int i = 0; i < 16; i++)
-                    _dRobotParamConvert[i] = _stRobotRotParam.dCompensationParameters[i];
+                    _dRobotParamConvert[i] = (double)_stRobotRotParam.dCompensationParameters[i];
 
                 ret = pDataSerMag.MWriteRobotRotParam(_dRobotParamConvert);
                 if (ret != 0)
                     return ret;
 
                 for (int i = 0; i < 16; i++)
-                    _dRobotParamConvert[i] = _stAxisCouplingPara.dCouplingParameters[i];
+                    _dRobotParamConvert[i] = (double)_stAxisCouplingPara.dCouplingParameters[i];
 
                 ret = pDataSerMag.MWriteCouplingPara(_dRobotParamConvert);
                 if (ret != 0)
@@ -192,13 +192,13 @@ namespace Braneza.DralaRaLab.BLL.Core
                         return ret;
                     case MachineParametersParaType.COMPENSATION_PARAMETERS:
                         for (int i = 0; i < 16; i++)
-                            _dRobotParamConvert[i] = _stRobotRotParam.dCompensationParameters[i];
+                            _dRobotParamConvert[i] = (double)_stRobotRotParam.dCompensationParameters[i];
 
                         ret = pDataSerMag.MWriteRobotRotParam(_dRobotParamConvert);
                         return ret;
                     case MachineParametersParaType.COUPLING_RATIO_PARAMETERS:
                         for (int i = 0; i < 16; i++)
-                            _dRobotParamConvert[i] = _stAxisCouplingPara.dCouplingParameters[i];
+                            _dRobotParamConvert[i] = (double)_stAxisCouplingPara.dCouplingParameters[i];
 
                         ret = pDataSerMag.MWriteCouplingPara(_dRobotParamConvert);
                         return ret;
@@ -265,19 +265,19 @@ namespace Braneza.DralaRaLab.BLL.Core
                 // two index maps must stay aligned.
                 case MachineParametersParaType.COMPENSATION_PARAMETERS_6AxFullPara:
                     _stRobotRotParam = (M_COMPENSATIONPARAMETERS)objData;
-                    _mechFullRara.alpha1 = _stRobotRotParam.dCompensationParameters[0];
-                    _mechFullRara.alpha2 = _stRobotRotParam.dCompensationParameters[1];
-                    _mechFullRara.alpha3 = _stRobotRotParam.dCompensationParameters[2];
-                    _mechFullRara.alpha4 = _stRobotRotParam.dCompensationParameters[3];
-                    _mechFullRara.alpha5 = _stRobotRotParam.dCompensationParameters[4];
-                    _mechFullRara.beta2 = _stRobotRotParam.dCompensationParameters[5];
-                    _mechFullRara.d3 = _stRobotRotParam.dCompensationParameters[6];
-                    _mechFullRara.d5 = _stRobotRotParam.dCompensationParameters[7];
-                    _mechFullRara.a4 = _stRobotRotParam.dCompensationParameters[8];
-                    _mechFullRara.a5 = _stRobotRotParam.dCompensationParameters[9];
-                    _mechFullRara.gravAlpha = _stRobotRotParam.dCompensationParameters[10];
-                    _mechFullRara.gravBeta = _stRobotRotParam.dCompensationParameters[11];
-                    _mechFullRara.gravGamma = _stRobotRotParam.dCompensationParameters[12];
+                    _mechFullRara.alpha1 = (double)_stRobotRotParam.dCompensationParameters[0];
+                    _mechFullRara.alpha2 = (double)_stRobotRotParam.dCompensationParameters[1];
+                    _mechFullRara.alpha3 = (double)_stRobotRotParam.dCompensationParameters[2];
+                    _mechFullRara.alpha4 = (double)_stRobotRotParam.dCompensationParameters[3];
+                    _mechFullRara.alpha5 = (double)_stRobotRotParam.dCompensationParameters[4];
+                    _mechFullRara.beta2 = (double)_stRobotRotParam.dCompensationParameters[5];
+                    _mechFullRara.d3 = (double)_stRobotRotParam.dCompensationParameters[6];
+                    _mechFullRara.d5 = (double)_stRobotRotParam.dCompensationParameters[7];
+                    _mechFullRara.a4 = (double)_stRobotRotParam.dCompensationParameters[8];
+                    _mechFullRara.a5 = (double)_stRobotRotParam.dCompensationParameters[9];
+                    _mechFullRara.gravAlpha = (double)_stRobotRotParam.dCompensationParameters[10];
+                    _mechFullRara.gravBeta = (double)_stRobotRotParam.dCompensationParameters[11];
+                    _mechFullRara.gravGamma = (double)_stRobotRotParam.dCompensationParameters[12];
                     break;
                 case MachineParametersParaType.AMBIENT_TEMPERATURE_PARAMETER:
                     // objData must be a boxed double. The calibration flag comes from

@@ -6,6 +6,7 @@ using System.Timers;
 using Timer = System.Timers.Timer;
 using ElapsedEventArgs = System.Timers.ElapsedEventArgs;
 using MelraLia;
+using MInoBoxDataService;
 using System.Threading.Tasks;
 using M_DIOCOMMENTS = MelraLia.M_DIOCOMMENTS;
 using M_DA_STATE = MelraLia.M_DA_STATE;
@@ -260,7 +261,7 @@ namespace Braneza.DralaRaLab.BLL.Core
             {
                 // Exceptions from Start are swallowed. If Start throws, _bTimerStoped keeps its
                 // previous value.
-                MLog.PrintMsg(M_PRINT_TYPE.PRINT_INFO, $"MonitorIO.EnableRefresh():_bInTimerProc = {_bInTimerProc}");
+                MLog.PrintMsg(M_PRINT_TYPE.LOGMSG, $"MonitorIO.EnableRefresh():_bInTimerProc = {_bInTimerProc}");
                 _timer.Start();
                 _bTimerStoped = false;
             }
@@ -287,7 +288,7 @@ namespace Braneza.DralaRaLab.BLL.Core
             }
             try
             {
-                MLog.PrintMsg(M_PRINT_TYPE.PRINT_INFO, $"MonitorIO.DisableRefresh():_bInTimerProc = {_bInTimerProc}");
+                MLog.PrintMsg(M_PRINT_TYPE.LOGMSG, $"MonitorIO.DisableRefresh():_bInTimerProc = {_bInTimerProc}");
                 _timer.Stop();
                 _bTimerStoped = true;
             }
@@ -1166,9 +1167,9 @@ namespace Braneza.DralaRaLab.BLL.Core
 
             int iRes = -1;
             MElectricControlCabinetType cabinetType = MController.GetInstance().GetElectricControlCabinetType();
-            // On the HYBRID cabinet, inputs 0 to 2 cannot be forced. The call reports success
+            // On the HYBRID cabinet (ELECTRIC_CONTROL_CABINET_TYPE_HYBRID), inputs 0 to 2 cannot be forced. The call reports success
             // without writing anything.
-            if (MElectricControlCabinetType.HYBRID == cabinetType)
+            if (MElectricControlCabinetType.ELECTRIC_CONTROL_CABINET_TYPE_HYBRID == cabinetType)
             {
                 if (iIndex < 3)
                     return 0;

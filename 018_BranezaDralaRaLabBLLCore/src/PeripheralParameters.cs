@@ -71,7 +71,7 @@ namespace Braneza.DralaRaLab.BLL.Core
 
         public override uint NodeItemType()
         {
-            return (uint) NodeType.PERIPHERAL;
+            return (uint)Core.NodeItemType.PERIPHERAL;
         }
 
         /// <summary>

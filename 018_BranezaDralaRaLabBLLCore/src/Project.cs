@@ -869,20 +869,20 @@ namespace Braneza.DralaRaLab.BLL.Core
             sbyte[] flags = paramObj as sbyte[];
             if (null == flags || flags.Length != SynFlagsCount)
             {
-                MLog.PrintMsg(M_PRINT_TYPE.PRINT_ERROR, "同步工程到控制器，传入参数出错");
+                MLog.PrintMsg(M_PRINT_TYPE.ERR, "同步工程到控制器，传入参数出错");
                 return -1;
             }
             DataSerManage theDataSerManage = RobotController.GetDataSvrManage(GetPathCode());
             if (false == theDataSerManage.MIsDevOnline())
             {
                 SetLastErrorCode(ErrorCode.DEVICE_OFFLINE);
-                MLog.PrintMsg(M_PRINT_TYPE.PRINT_ERROR, "控制器未连接，同步工程到控制器失败");
+                MLog.PrintMsg(M_PRINT_TYPE.ERR, "控制器未连接，同步工程到控制器失败");
                 return -1;
             }
             if (false == RobotController.GetAuthority(GetPathCode()))
             {
                 SetLastErrorCode(ErrorCode.AUTHORITY);
-                MLog.PrintMsg(M_PRINT_TYPE.PRINT_ERROR, "权限验证失败，同步工程到控制器失败");
+                MLog.PrintMsg(M_PRINT_TYPE.ERR, "权限验证失败，同步工程到控制器失败");
                 return -1;
             }
 
@@ -891,7 +891,7 @@ namespace Braneza.DralaRaLab.BLL.Core
             if (2 == theMode)
             {
                 SetLastErrorCode(ErrorCode.DOWNLOAD_FILEMODE);
-                MLog.PrintMsg(M_PRINT_TYPE.PRINT_ERROR, "模式验证失败，同步工程到控制器失败");
+                MLog.PrintMsg(M_PRINT_TYPE.ERR, "模式验证失败，同步工程到控制器失败");
                 return -1;
             }
 
@@ -908,7 +908,7 @@ namespace Braneza.DralaRaLab.BLL.Core
             if (1 == compileFlag)
             {
                 SetLastErrorCode(ErrorCode.COMPILE_IN_PROCESS);
-                MLog.PrintMsg(M_PRINT_TYPE.PRINT_ERROR, "编译失败，同步工程到控制器失败");
+                MLog.PrintMsg(M_PRINT_TYPE.ERR, "编译失败，同步工程到控制器失败");
                 return -1;
             }
 
@@ -928,7 +928,7 @@ namespace Braneza.DralaRaLab.BLL.Core
             bool isOk = theDataSerManage.MClearProjectTempDir() == 0;
             if(!isOk)
             {
-                MLog.PrintMsg(M_PRINT_TYPE.PRINT_ERROR, "同步工程到控制器，清空临时文件夹失败");
+                MLog.PrintMsg(M_PRINT_TYPE.ERR, "同步工程到控制器，清空临时文件夹失败");
                 goto OnExit;
             }
 
@@ -1053,7 +1053,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                 // been uploaded.
                 if (!File.Exists(localPath))
                 {
-                    MLog.PrintMsg(M_PRINT_TYPE.PRINT_WARNING, $"文件{ProjectFilePath}不存在，无法传输到控制器");
+                    MLog.PrintMsg(M_PRINT_TYPE.WARNING, $"文件{ProjectFilePath}不存在，无法传输到控制器");
                     goto OnExit;
                 }
                 isOk = synWithController4FTP.PutFile(ProjectFilePath, localPath);
@@ -1067,7 +1067,7 @@ namespace Braneza.DralaRaLab.BLL.Core
         // the -1 returned by the checks before it.
         OnExit:
             synWithController4FTP.LogOff();
-            MLog.PrintMsg(M_PRINT_TYPE.PRINT_ERROR, "FTP操作失败，同步工程到控制器失败");
+            MLog.PrintMsg(M_PRINT_TYPE.ERR, "FTP操作失败，同步工程到控制器失败");
             return -2;
 
         Continue:
@@ -1078,7 +1078,7 @@ namespace Braneza.DralaRaLab.BLL.Core
             revalue = theDataSerManage.MSyncProjectInfo("/robot/TeachProgram/" + _strProjectName, flags);
             if (revalue != 0)
             {
-                MLog.PrintMsg(M_PRINT_TYPE.PRINT_ERROR, "同步指令交互失败，同步工程到控制器失败");
+                MLog.PrintMsg(M_PRINT_TYPE.ERR, "同步指令交互失败，同步工程到控制器失败");
                 return revalue;
             }
 
@@ -1098,7 +1098,7 @@ namespace Braneza.DralaRaLab.BLL.Core
             sbyte[] flags = paramObj as sbyte[];
             if (null == flags || flags.Length != SynFlagsCount)
             {
-                MLog.PrintMsg(M_PRINT_TYPE.PRINT_ERROR, DTOTools.GTR("同步工程到控制器，传入参数出错"));
+                MLog.PrintMsg(M_PRINT_TYPE.ERR, DTOTools.GTR("同步工程到控制器，传入参数出错"));
                 return -1;
             }
 
@@ -1147,7 +1147,7 @@ namespace Braneza.DralaRaLab.BLL.Core
             bool isOk = theDataSerManage.MClearProjectTempDir() == 0;
             if (!isOk)
             {
-                MLog.PrintMsg(M_PRINT_TYPE.PRINT_ERROR, DTOTools.GTR("同步工程到控制器，清空临时文件夹失败"));
+                MLog.PrintMsg(M_PRINT_TYPE.ERR, DTOTools.GTR("同步工程到控制器，清空临时文件夹失败"));
                 goto OnExit;
             }
 
@@ -1262,7 +1262,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                 {
                     // The translated template holds "{0}", which is replaced by hand instead of
                     // through string.Format.
-                    MLog.PrintMsg(M_PRINT_TYPE.PRINT_WARNING, DTOTools.GTR(@"文件{0}不存在，无法传输到控制器").Replace("{0}", ProjectFilePath ?? ""));
+                    MLog.PrintMsg(M_PRINT_TYPE.WARNING, DTOTools.GTR(@"文件{0}不存在，无法传输到控制器").Replace("{0}", ProjectFilePath ?? ""));
                     goto OnExit;
                 }
                 isOk = synWithController4FTP.PutFile(ProjectFilePath, localPath);

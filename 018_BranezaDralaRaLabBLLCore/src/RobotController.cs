@@ -340,7 +340,7 @@ namespace Braneza.DralaRaLab.BLL.Core
             _curProgramFileName = "";
             _iCurStartRunLineNum = 1;//
             _eControlCabinetType = 0;
-            _authority = M_CTL_AUTHORITY.M_AUTH_NOUSED;
+            _authority = M_CTL_AUTHORITY.AUTHORITY_CTL_NULL;
             _iRunState = 0;
             _enable = false;
             _iEmergencyStop = false;
@@ -407,15 +407,15 @@ namespace Braneza.DralaRaLab.BLL.Core
             {
                 switch ((MControllerConnectionStatus)sender)
                 {
-                    case MControllerConnectionStatus.Connected:
+                    case MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED:
                         SetConnectStatus((uint)ConnectStatus.Connected);
                         ConnectAfterReadInitData = 1;//已读取数据!此地需要启动状态刷新机制!
                         break;
-                    case MControllerConnectionStatus.UnConnected:
+                    case MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CLOSED:
                         SetConnectStatus((uint)ConnectStatus.UnConnected);
                         ConnectAfterReadInitData = -1;
                         break;
-                    case MControllerConnectionStatus.Connecting:
+                    case MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTING:
                         ConnectAfterReadInitData = -1;
                         break;
                 }
@@ -508,7 +508,7 @@ namespace Braneza.DralaRaLab.BLL.Core
 
             _dataSubscribe = new DataSubscribe(this);
 
-            MLog.PrintMsg(M_PRINT_TYPE.M_PRINT_DEBUG, DTOTools.GTR("C# 日志测试"));
+            MLog.PrintMsg(M_PRINT_TYPE.LOGA, DTOTools.GTR("C# 日志测试"));
         }
 
         
@@ -644,7 +644,7 @@ namespace Braneza.DralaRaLab.BLL.Core
             //硬件版本号
             _ihardWareVer = plant.GetHardWareVersion();
             _iRobotSerialNumber = (int)(plant.GetRobotType());
-            MLog.PrintMsg(M_PRINT_TYPE.M_PRINT_INFO, "从控制器获取的RobotType = " + _iRobotSerialNumber);
+            MLog.PrintMsg(M_PRINT_TYPE.LOGMSG, "从控制器获取的RobotType = " + _iRobotSerialNumber);
             _iAxisNumber = MGlobalData.MGetAxisCoutByRobotType(_iRobotSerialNumber);
             return 0;
         }
@@ -659,7 +659,7 @@ namespace Braneza.DralaRaLab.BLL.Core
             // below runs once per transition.
             if (u32ConnectStatus == _u32ConnectStatus) return;
 
-            MLog.PrintMsg(M_PRINT_TYPE.M_PRINT_INFO, DTOTools.GTR("RobotController.SetConnectStatus(): 连接状态变化到{0}").Replace("{0}", u32ConnectStatus.ToString()));
+            MLog.PrintMsg(M_PRINT_TYPE.LOGMSG, DTOTools.GTR("RobotController.SetConnectStatus(): 连接状态变化到{0}").Replace("{0}", u32ConnectStatus.ToString()));
 
 
             bool flag = true;
@@ -692,7 +692,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                             VirtualControllerReConnectDelegate(CurrentVirtualController, false);
                         }
                     }
-                    MLog.PrintMsg(M_PRINT_TYPE.M_PRINT_ERR, DTOTools.GTR("网络状态不佳，网络异常断开"));
+                    MLog.PrintMsg(M_PRINT_TYPE.ERR, DTOTools.GTR("网络状态不佳，网络异常断开"));
                 }
                 // Cleared so error and warning handlers wait for the version file again after
                 // reconnecting.
@@ -736,7 +736,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                 }
                 if (re)
                 {
-                    MLog.PrintMsg(M_PRINT_TYPE.M_PRINT_INFO, DTOTools.GTR("读初始化数据成功"));
+                    MLog.PrintMsg(M_PRINT_TYPE.LOGMSG, DTOTools.GTR("读初始化数据成功"));
                     _bSysInitilized = true;//=true 控制器连接并初始化成功 =false
                 }
                 else
@@ -744,9 +744,9 @@ namespace Braneza.DralaRaLab.BLL.Core
                     if (!flag)
                     {
                         //版本信息不匹配
-                        MLog.PrintMsg(M_PRINT_TYPE.M_PRINT_ERR, DTOTools.GTR("版本信息不匹配"));
+                        MLog.PrintMsg(M_PRINT_TYPE.ERR, DTOTools.GTR("版本信息不匹配"));
                     }
-                    MLog.PrintMsg(M_PRINT_TYPE.M_PRINT_ERR, DTOTools.GTR("读初始化数据失败, 请尝试重新连接到控制器解决问题"));
+                    MLog.PrintMsg(M_PRINT_TYPE.ERR, DTOTools.GTR("读初始化数据失败, 请尝试重新连接到控制器解决问题"));
                     _bSysInitilized = false;//=true 控制器连接并初始化成功 =false
                 }
 
@@ -756,7 +756,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                 string currVer0 = GetTeachPadVersion();
                 currVer0 = Braneza.DralaRaLab.BLL.Helper.FileHelper.GetVRCVersion(currVer0, true);
 
-                MLog.PrintMsg(M_PRINT_TYPE.M_PRINT_INFO, "DralaRaLab Version: " + currVer0 + ", Controller Version: " + rcVer0);
+                MLog.PrintMsg(M_PRINT_TYPE.LOGMSG, "DralaRaLab Version: " + currVer0 + ", Controller Version: " + rcVer0);
                 byte isNeedErr = 0;
                 byte errLevel = 0;
                 // Equal versions: isNeedErr is 1 and errLevel is 0.
@@ -809,7 +809,7 @@ namespace Braneza.DralaRaLab.BLL.Core
 
                 }
 
-                MLog.PrintMsg(M_PRINT_TYPE.M_PRINT_INFO, "isNeedErr: " + isNeedErr + ", errLevel: " + errLevel);
+                MLog.PrintMsg(M_PRINT_TYPE.LOGMSG, "isNeedErr: " + isNeedErr + ", errLevel: " + errLevel);
                 // The version check result is sent to the controller along with the teach pad
                 // version.
                 _dataServiceManage.MWriteTeachPadVerInfo(RobotController.GetTeachPadVersion(), isNeedErr, errLevel);
@@ -1171,7 +1171,7 @@ namespace Braneza.DralaRaLab.BLL.Core
             {
                 // Exceptions are logged only, so a failed version read or decode leaves the
                 // previous error state in place.
-                MLog.PrintMsg(M_PRINT_TYPE.M_PRINT_INFO, ex.ToString());
+                MLog.PrintMsg(M_PRINT_TYPE.LOGMSG, ex.ToString());
 
             }
 
@@ -1406,7 +1406,7 @@ namespace Braneza.DralaRaLab.BLL.Core
         private void SetCurrentMode(int iMode, bool bCallback = true)
         {
             if (_iMode == iMode) return;
-            int reexecMode = (int)M_RunMode.RC_REEXEC;
+            int reexecMode = (int)M_RunMode.RUN_MODE_REAPPEAR;
             // MODE_SWITCH is raised only when entering or leaving RC_REEXEC; other mode changes
             // update _iMode silently.
             if ((_iMode == reexecMode && iMode != reexecMode) || (_iMode != reexecMode && iMode == reexecMode))
@@ -1530,7 +1530,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                 return -1;
             }
             // 清除警告
-            return _dataServiceManage.MCleanWarning(PressState);//使用 M_PRESS_STATE.M_KEYUP 按键状态
+            return _dataServiceManage.MCleanWarning(PressState);//使用 M_PRESS_STATE.BTN_UP 按键状态
 
         }
 
@@ -1568,12 +1568,12 @@ namespace Braneza.DralaRaLab.BLL.Core
             MConnection connection = MController.GetInstance().GetConnection();
             if (connection == null)
             {
-                MLog.PrintMsg(M_PRINT_TYPE.M_PRINT_ERR, DTOTools.GTR("连接子模型不存在"));
+                MLog.PrintMsg(M_PRINT_TYPE.ERR, DTOTools.GTR("连接子模型不存在"));
                 return -1;
             }
 
             // A connect request while connecting or connected is a no-op that reports success.
-            if ((connection.GetConnectionStatus() == MControllerConnectionStatus.Connecting) || (connection.GetConnectionStatus() == MControllerConnectionStatus.Connected))
+            if ((connection.GetConnectionStatus() == MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTING) || (connection.GetConnectionStatus() == MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED))
             {
                 return 0;
             }
@@ -1628,7 +1628,7 @@ namespace Braneza.DralaRaLab.BLL.Core
             {
                 return -1;
             }
-            if (connection.GetConnectionStatus() == MControllerConnectionStatus.UnConnected)
+            if (connection.GetConnectionStatus() == MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CLOSED)
             {
                 return 0;
             }
@@ -1774,7 +1774,7 @@ namespace Braneza.DralaRaLab.BLL.Core
             {
                 SetLastErrorCode(ErrorCode.FAIL_TO_STOPMOVE);
             }
-            _dataServiceManage.MSetMode(M_MODE_TYPE.M_SPEED_STOP);
+            _dataServiceManage.MSetMode(M_MODE_TYPE.MODE_TEACH);
             return iRet;
         }
         /// <summary>
@@ -1842,7 +1842,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                 return -1;
             }
             MController controller = MController.GetInstance();
-            if (controller.GetRunMode().GetMode() == M_RunMode.RC_REEXEC)
+            if (controller.GetRunMode().GetMode() == M_RunMode.RUN_MODE_REAPPEAR)
             {
                 SetLastErrorCode(ErrorCode.JOG_IN_REAPPEAR_MODE);
                 return -1;
@@ -1919,7 +1919,7 @@ namespace Braneza.DralaRaLab.BLL.Core
             M_RunMode currRunMode = MController.GetInstance().GetRunMode().GetMode();
             // In RC_REEXEC only the stop is sent; in other modes a failed stop is followed by a
             // speed-stop mode command.
-            if (currRunMode == M_RunMode.RC_REEXEC)
+            if (currRunMode == M_RunMode.RUN_MODE_REAPPEAR)
             {
                 if (_dataServiceManage.MStopMove(param) != 0)
                 {
@@ -1932,17 +1932,17 @@ namespace Braneza.DralaRaLab.BLL.Core
             {
                 if (_dataServiceManage.MStopMove(param) != 0)
                 {
-                    _dataServiceManage.MSetMode(M_MODE_TYPE.M_SPEED_STOP);
+                    _dataServiceManage.MSetMode(M_MODE_TYPE.MODE_TEACH);
                     SetLastErrorCode(ErrorCode.FAIL_TO_STOPMOVE);
                     return -1;
                 }
                 currRunMode = MController.GetInstance().GetRunMode().GetMode();
-                if (currRunMode == M_RunMode.RC_NORMAL ||
-                    currRunMode == M_RunMode.RC_STEP ||
-                    currRunMode == M_RunMode.RC_CONT
+                if (currRunMode == M_RunMode.RUN_MODE_TEACH ||
+                    currRunMode == M_RunMode.RUN_MODE_TEACH_CHECK ||
+                    currRunMode == M_RunMode.RUN_MODE_TEACH_RUN
                  )
                 {
-                    if (_dataServiceManage.MSetMode(M_MODE_TYPE.M_SPEED_STOP) != 0)
+                    if (_dataServiceManage.MSetMode(M_MODE_TYPE.MODE_TEACH) != 0)
                     {
                         SetLastErrorCode(ErrorCode.FAIL_TO_SETMODE);
                         return -1;
@@ -1960,8 +1960,8 @@ namespace Braneza.DralaRaLab.BLL.Core
         private bool AuthorityVerify()
         {
             _authority = MController.GetInstance().GetControlAuthority();
-            // Only M_AUTH_NOMAL authority allows motion and speed commands.
-            bool bflag = (_authority) == M_CTL_AUTHORITY.M_AUTH_NOMAL ? true : false;
+            // Only AUTHORITY_INOROBSHOP (this PC tool holding control) authority allows motion and speed commands.
+            bool bflag = (_authority) == M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP ? true : false;
             return bflag; //判断当前权限是否为监控权，当前问题为1受用户权限限制，2受安全管理授权限制3工控机无授权限制
         }
 
@@ -1991,7 +1991,7 @@ namespace Braneza.DralaRaLab.BLL.Core
             // 是否在示教模式
             int retMode = _dataServiceManage.MGetMode();
             // Jogging is allowed only in RC_NORMAL (teach) mode.
-            if (retMode != (int)M_RunMode.RC_NORMAL) return -1;
+            if (retMode != (int)M_RunMode.RUN_MODE_TEACH) return -1;
 
             // 是否有急停
             int nEmerge = _dataServiceManage.MGetEmerge();
@@ -2683,7 +2683,7 @@ namespace Braneza.DralaRaLab.BLL.Core
             //如果是空闲状态不用执行操作
             MControllerRunStatus currState = MController.GetInstance().GetRunStatus();
             // When the controller is already idle, the motion flags are not read.
-            if (currState == MControllerRunStatus.Idle) return 0;
+            if (currState == MControllerRunStatus.CONTROLLER_RUN_STATUS_STOP) return 0;
 
             int iIsInMotion = 0;
             short sIsInMotion = 0;
@@ -2696,7 +2696,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                 //复位控制器的指令位，防止在机器人堆栈中滞留停运动指令位
                 StopStepRun();
                 int waitCnt = 0;
-                while (MController.GetInstance().GetRunStatus() != MControllerRunStatus.Idle) 
+                while (MController.GetInstance().GetRunStatus() != MControllerRunStatus.CONTROLLER_RUN_STATUS_STOP) 
                 {
 
                     // Waits at most about one second (10 polls of 100 ms) for the controller to
@@ -2840,11 +2840,11 @@ namespace Braneza.DralaRaLab.BLL.Core
                         re = (uint)Constant.DEV_CONN_STAT.DEV_DISCONNECTED;
                         objData = re;
 
-                        MLog.PrintMsg(M_PRINT_TYPE.M_PRINT_DEBUG, DTOTools.GTR("未获取到连接模型的实例"));
+                        MLog.PrintMsg(M_PRINT_TYPE.LOGA, DTOTools.GTR("未获取到连接模型的实例"));
                     }
                     else
                     {
-                        re = (uint)((cnn.GetConnectionStatus() == MControllerConnectionStatus.Connected) ? (uint)Constant.DEV_CONN_STAT.DEV_CONNECTED : (uint)Constant.DEV_CONN_STAT.DEV_DISCONNECTED);
+                        re = (uint)((cnn.GetConnectionStatus() == MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED) ? (uint)Constant.DEV_CONN_STAT.DEV_CONNECTED : (uint)Constant.DEV_CONN_STAT.DEV_DISCONNECTED);
                         objData = re;
                     }
                     break;
@@ -3555,7 +3555,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                     }
                     break;
                 case CommandType.MultiTaskStartOrContinue:
-                    iRet = _dataServiceManage.MSetMode(M_MODE_TYPE.M_CONT_MODE);
+                    iRet = _dataServiceManage.MSetMode(M_MODE_TYPE.MODE_TEACH_RUN);
                     // A start is sent only if the continuous mode command returns zero or more.
                     if (iRet >= 0) iRet = _dataServiceManage.MMultiStart((int)objParameters);
                     break;
@@ -3601,11 +3601,11 @@ namespace Braneza.DralaRaLab.BLL.Core
         private int Start()
         {
             M_RunMode currRunMode = MController.GetInstance().GetRunMode().GetMode();
-            if (currRunMode == M_RunMode.RC_NORMAL || currRunMode == M_RunMode.RC_STEP || currRunMode == M_RunMode.RC_CONT)
+            if (currRunMode == M_RunMode.RUN_MODE_TEACH || currRunMode == M_RunMode.RUN_MODE_TEACH_CHECK || currRunMode == M_RunMode.RUN_MODE_TEACH_RUN)
             {
                 return TeachStart();
             }
-            else if (currRunMode == M_RunMode.RC_REEXEC)
+            else if (currRunMode == M_RunMode.RUN_MODE_REAPPEAR)
             {
                 return ReapeatStart();
             }
@@ -3619,11 +3619,11 @@ namespace Braneza.DralaRaLab.BLL.Core
         private int Stop()
         {
             M_RunMode currRunMode = MController.GetInstance().GetRunMode().GetMode();
-            if (currRunMode == M_RunMode.RC_NORMAL || currRunMode == M_RunMode.RC_STEP || currRunMode == M_RunMode.RC_CONT)
+            if (currRunMode == M_RunMode.RUN_MODE_TEACH || currRunMode == M_RunMode.RUN_MODE_TEACH_CHECK || currRunMode == M_RunMode.RUN_MODE_TEACH_RUN)
             {
                 return TeachStop();
             }
-            else if (currRunMode == M_RunMode.RC_REEXEC)
+            else if (currRunMode == M_RunMode.RUN_MODE_REAPPEAR)
             {
                 return ReapeatStop();
             }
@@ -3639,7 +3639,7 @@ namespace Braneza.DralaRaLab.BLL.Core
             int iRet = _dataServiceManage.MStopMove(0);
             if (iRet != 0)
             {
-                MLog.PrintMsg(M_PRINT_TYPE.M_PRINT_FATAL, DTOTools.GTR("停止运行指令发送失败"));
+                MLog.PrintMsg(M_PRINT_TYPE.ERR, DTOTools.GTR("停止运行指令发送失败"));
                 return -1;
             }
             return 0;
@@ -3655,13 +3655,13 @@ namespace Braneza.DralaRaLab.BLL.Core
             int iRet = _dataServiceManage.MStopMove(0);
             if (iRet != 0)
             {
-                MLog.PrintMsg(M_PRINT_TYPE.M_PRINT_FATAL, DTOTools.GTR("发送停止运动命令失败"));
+                MLog.PrintMsg(M_PRINT_TYPE.ERR, DTOTools.GTR("发送停止运动命令失败"));
                 return -1;
             }
             iRet = _dataServiceManage.MStartMove(0);
             if (iRet != 0)
             {
-                MLog.PrintMsg(M_PRINT_TYPE.M_PRINT_FATAL, DTOTools.GTR("发送启动命令失败"));
+                MLog.PrintMsg(M_PRINT_TYPE.ERR, DTOTools.GTR("发送启动命令失败"));
                 return -1;
             }
             return 0;
@@ -3676,30 +3676,30 @@ namespace Braneza.DralaRaLab.BLL.Core
             int iRet = 0;
             if (_dataServiceManage.MStopMove(0) != 0)
             {
-                MLog.PrintMsg(M_PRINT_TYPE.M_PRINT_FATAL, DTOTools.GTR("发送停止运动命令失败"));
+                MLog.PrintMsg(M_PRINT_TYPE.ERR, DTOTools.GTR("发送停止运动命令失败"));
                 return -1;
             }
             M_RunMode currRunMode = MController.GetInstance().GetRunMode().GetMode();
             // From step or continuous mode, speed stop is set before switching to continuous mode.
-            if (currRunMode == M_RunMode.RC_STEP || currRunMode == M_RunMode.RC_CONT)
+            if (currRunMode == M_RunMode.RUN_MODE_TEACH_CHECK || currRunMode == M_RunMode.RUN_MODE_TEACH_RUN)
             {
-                iRet = _dataServiceManage.MSetMode(M_MODE_TYPE.M_SPEED_STOP);
+                iRet = _dataServiceManage.MSetMode(M_MODE_TYPE.MODE_TEACH);
                 if (iRet != 0)
                 {
-                    MLog.PrintMsg(M_PRINT_TYPE.M_PRINT_FATAL, DTOTools.GTR("设置模式指令发送失败"));
+                    MLog.PrintMsg(M_PRINT_TYPE.ERR, DTOTools.GTR("设置模式指令发送失败"));
                     return -1;
                 }
             }
-            iRet = _dataServiceManage.MSetMode(M_MODE_TYPE.M_CONT_MODE);
+            iRet = _dataServiceManage.MSetMode(M_MODE_TYPE.MODE_TEACH_RUN);
             if (iRet != 0)
             {
-                MLog.PrintMsg(M_PRINT_TYPE.M_PRINT_FATAL, DTOTools.GTR("切换至连续模式失败"));
+                MLog.PrintMsg(M_PRINT_TYPE.ERR, DTOTools.GTR("切换至连续模式失败"));
                 return -1;
             }
             iRet = _dataServiceManage.MStartMove(0);
             if (iRet != 0)
             {
-                MLog.PrintMsg(M_PRINT_TYPE.M_PRINT_FATAL, DTOTools.GTR("启动运行指令发送失败"));
+                MLog.PrintMsg(M_PRINT_TYPE.ERR, DTOTools.GTR("启动运行指令发送失败"));
                 return -1;
             }
             return 0;
@@ -3714,30 +3714,30 @@ namespace Braneza.DralaRaLab.BLL.Core
             int iRet = 0;
             if (_dataServiceManage.MStopMove(0) != 0)
             {
-                MLog.PrintMsg(M_PRINT_TYPE.M_PRINT_FATAL, DTOTools.GTR("发送停止运动命令失败"));
+                MLog.PrintMsg(M_PRINT_TYPE.ERR, DTOTools.GTR("发送停止运动命令失败"));
                 return -1;
             }
             M_RunMode currRunMode = MController.GetInstance().GetRunMode().GetMode();
             // Same speed-stop step as TeachStart before switching to step mode.
-            if (currRunMode == M_RunMode.RC_STEP || currRunMode == M_RunMode.RC_CONT)
+            if (currRunMode == M_RunMode.RUN_MODE_TEACH_CHECK || currRunMode == M_RunMode.RUN_MODE_TEACH_RUN)
             {
-                iRet = _dataServiceManage.MSetMode(M_MODE_TYPE.M_SPEED_STOP);
+                iRet = _dataServiceManage.MSetMode(M_MODE_TYPE.MODE_TEACH);
                 if (iRet != 0)
                 {
-                    MLog.PrintMsg(M_PRINT_TYPE.M_PRINT_FATAL, DTOTools.GTR("设置模式指令发送失败"));
+                    MLog.PrintMsg(M_PRINT_TYPE.ERR, DTOTools.GTR("设置模式指令发送失败"));
                     return -1;
                 }
             }
-            iRet = _dataServiceManage.MSetMode(M_MODE_TYPE.M_STEP_MODE);
+            iRet = _dataServiceManage.MSetMode(M_MODE_TYPE.MODE_TEACH_CHECK);
             if (iRet != 0)
             {
-                MLog.PrintMsg(M_PRINT_TYPE.M_PRINT_FATAL, DTOTools.GTR("切换至单步模式失败"));
+                MLog.PrintMsg(M_PRINT_TYPE.ERR, DTOTools.GTR("切换至单步模式失败"));
                 return -1;
             }
             int stepRet = _dataServiceManage.MOneStepAhead();
             if (stepRet != 0)
             {
-                MLog.PrintMsg(M_PRINT_TYPE.M_PRINT_FATAL, DTOTools.GTR("单步运行指令发送失败"));
+                MLog.PrintMsg(M_PRINT_TYPE.ERR, DTOTools.GTR("单步运行指令发送失败"));
                 return -1;
             }
             return 0;
@@ -3752,11 +3752,11 @@ namespace Braneza.DralaRaLab.BLL.Core
             int iRet = _dataServiceManage.MStopMove(0);
             if (iRet != 0)
             {
-                _dataServiceManage.MSetMode(M_MODE_TYPE.M_SPEED_STOP);
-                MLog.PrintMsg(M_PRINT_TYPE.M_PRINT_FATAL, DTOTools.GTR("停止运行指令发送失败"));
+                _dataServiceManage.MSetMode(M_MODE_TYPE.MODE_TEACH);
+                MLog.PrintMsg(M_PRINT_TYPE.ERR, DTOTools.GTR("停止运行指令发送失败"));
                 return -1;
             }
-            _dataServiceManage.MSetMode(M_MODE_TYPE.M_SPEED_STOP);
+            _dataServiceManage.MSetMode(M_MODE_TYPE.MODE_TEACH);
             return 0;
         }
 
@@ -3776,7 +3776,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                     return -1;
                 }
                 M_RunMode currRunMode = MController.GetInstance().GetRunMode().GetMode();
-                if (currRunMode == M_RunMode.RC_REEXEC)
+                if (currRunMode == M_RunMode.RUN_MODE_REAPPEAR)
                 {
                     SetLastErrorCode(ErrorCode.NOT_PERMIT_IN_REAPPEAR_MODE);
                     return -1;
@@ -4210,7 +4210,7 @@ namespace Braneza.DralaRaLab.BLL.Core
             }
 
             M_RunMode currRunMode = MController.GetInstance().GetRunMode().GetMode();
-            if (currRunMode == M_RunMode.RC_REEXEC)
+            if (currRunMode == M_RunMode.RUN_MODE_REAPPEAR)
             {
                 //如果是再现模式，不允许直接运动
                 SetLastErrorCode(ErrorCode.NOT_PERMIT_IN_REAPPEAR_MODE);
@@ -4223,16 +4223,16 @@ namespace Braneza.DralaRaLab.BLL.Core
             switch (eMType)
             {
                 case MotionPosType.MOVJ:
-                    if (!((int)CoordType.NOJ == posItem.Coord))
+                    if (!((int)CoordType.COORD_JOINT == posItem.Coord))
                     {
                         //不是在角度坐标下，需要坐标转换
-                        iRet = ConvertCoord(posItem, ref convertPos, M_COORD_TYPE.M_COORD_ANGULAR);
+                        iRet = ConvertCoord(posItem, ref convertPos, M_COORD_TYPE.COORD_JOINT);
                     }
                     break;
                 case MotionPosType.MOVL:
-                    if (!((int)M_COORD_TYPE.M_COORD_WORLD == posItem.Coord))
+                    if (!((int)M_COORD_TYPE.COORD_WORLD == posItem.Coord))
                     {
-                        iRet = ConvertCoord(posItem, ref convertPos, M_COORD_TYPE.M_COORD_WORLD);
+                        iRet = ConvertCoord(posItem, ref convertPos, M_COORD_TYPE.COORD_WORLD);
                     }
                     break;
                 default:
@@ -4373,7 +4373,7 @@ namespace Braneza.DralaRaLab.BLL.Core
             {
                 System.Threading.Thread.Sleep(interval);
                 MControllerRunStatus runStatus = MController.GetInstance().GetRunStatus();
-                if (runStatus == MControllerRunStatus.Idle)
+                if (runStatus == MControllerRunStatus.CONTROLLER_RUN_STATUS_STOP)
                 {
                     break;
                 }

@@ -417,7 +417,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                 index = _ethConfig.strcEth0.strIP.LastIndexOf('.');
                 if (_ethConfig.strcEth0.strIP.Substring(0, index) == strStaticIPPreFix)
                 {
-                    MLog.PrintMsg(M_PRINT_TYPE.MSG_WARN, DTO.Core.DTOTools.GTR("设置的动态IP和静态IP不能是同一网段"));
+                    MLog.PrintMsg(M_PRINT_TYPE.WARNING, DTO.Core.DTOTools.GTR("设置的动态IP和静态IP不能是同一网段"));
                     return -1;
                 }
             }
@@ -1157,7 +1157,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                 else
                 {
                     nRet = -1;
-                    MLog.PrintMsg(M_PRINT_TYPE.MSG_WARN, DTO.Core.DTOTools.GTR("控制器配置文件操作执行错误"));
+                    MLog.PrintMsg(M_PRINT_TYPE.WARNING, DTO.Core.DTOTools.GTR("控制器配置文件操作执行错误"));
                     break;
                 }
             }
@@ -1168,7 +1168,7 @@ namespace Braneza.DralaRaLab.BLL.Core
 
             if (nFlag >= 900)
             {
-                MLog.PrintMsg(M_PRINT_TYPE.MSG_DEBUG, DTO.Core.DTOTools.GTR("控制器配置文件操作执行超时"));
+                MLog.PrintMsg(M_PRINT_TYPE.LOGA, DTO.Core.DTOTools.GTR("控制器配置文件操作执行超时"));
             }
 
             return nResult;
@@ -1230,7 +1230,7 @@ namespace Braneza.DralaRaLab.BLL.Core
             time = DateTime.Now;
             if (time.Ticks >= ticks)
             {
-                MLog.PrintMsg(M_PRINT_TYPE.MSG_ERROR, string.Format(DTO.Core.DTOTools.GTR("升级过程发生了超时，状态({0})，进度({1})"),
+                MLog.PrintMsg(M_PRINT_TYPE.ERR, string.Format(DTO.Core.DTOTools.GTR("升级过程发生了超时，状态({0})，进度({1})"),
                     status.Status, status.Progress));
                 nResult = 0;
             }
@@ -1266,7 +1266,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                 return nResult;
             else if (u16Status == 100)
             {
-                MLog.PrintMsg(MelraLia.M_PRINT_TYPE.MSG_DEBUG, DTO.Core.DTOTools.GTR("系统忙碌中"));
+                MLog.PrintMsg(MelraLia.M_PRINT_TYPE.LOGA, DTO.Core.DTOTools.GTR("系统忙碌中"));
                 return -2;
             }
 

@@ -356,19 +356,19 @@ namespace Braneza.DralaRaLab.BLL.Core
                 // 检查设备是否在线
                 if (!dSvrMgr.MIsDevOnline())
                 {
-                    MLog.PrintMsg(M_PRINT_TYPE.MSG_TO_USER, DTOTools.GTR("设备离线"));
+                    MLog.PrintMsg(M_PRINT_TYPE.MSG, DTOTools.GTR("设备离线"));
                     return -1;
                 }
                 // 检查是否有控制权
                 if (!RobotController.GetAuthority(GetPathCode()))
                 {
-                    MLog.PrintMsg(M_PRINT_TYPE.MSG_TO_USER, DTOTools.GTR("控制权不符"));
+                    MLog.PrintMsg(M_PRINT_TYPE.MSG, DTOTools.GTR("控制权不符"));
                     return -1;
                 }
                 int iRet = dSvrMgr.MWriteDeleteProject(projectName);
                 if (iRet != 0)
                 {
-                    MLog.PrintMsg(M_PRINT_TYPE.MSG_TO_USER, DTOTools.GTR("删除工程操作失败，通讯发生异常"));
+                    MLog.PrintMsg(M_PRINT_TYPE.MSG, DTOTools.GTR("删除工程操作失败，通讯发生异常"));
                     return -1;
                 }
                 // Sending the delete command only queues it; success is known only after the
@@ -376,7 +376,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                 iRet = WaitOpFinish(OpType.Delete);
                 if (iRet == 0)
                 {
-                    MLog.PrintMsg(M_PRINT_TYPE.MSG_TO_USER, DTOTools.GTR("删除工程{0}成功").Replace("{0}", projectName));
+                    MLog.PrintMsg(M_PRINT_TYPE.MSG, DTOTools.GTR("删除工程{0}成功").Replace("{0}", projectName));
                 }
                 return iRet;
             }
@@ -408,30 +408,30 @@ namespace Braneza.DralaRaLab.BLL.Core
                 // 检查设备是否在线
                 if (!dSvrMgr.MIsDevOnline())
                 {
-                    MLog.PrintMsg(M_PRINT_TYPE.MSG_TO_USER, DTOTools.GTR("设备离线"));
+                    MLog.PrintMsg(M_PRINT_TYPE.MSG, DTOTools.GTR("设备离线"));
                     return -1;
                 }
                 // 检查是否有控制权
                 if (!RobotController.GetAuthority(GetPathCode()))
                 {
-                    MLog.PrintMsg(M_PRINT_TYPE.MSG_TO_USER, DTOTools.GTR("控制权不符"));
+                    MLog.PrintMsg(M_PRINT_TYPE.MSG, DTOTools.GTR("控制权不符"));
                     return -1;
                 }
                 if (string.IsNullOrWhiteSpace(projectName) || string.IsNullOrWhiteSpace(reNameTo))
                 {
-                    MLog.PrintMsg(M_PRINT_TYPE.MSG_TO_USER, DTOTools.GTR("重命名工程传输传入参数为空"));
+                    MLog.PrintMsg(M_PRINT_TYPE.MSG, DTOTools.GTR("重命名工程传输传入参数为空"));
                     return -1;
                 }
                 int iRet = dSvrMgr.MWriteReNameProject(projectName, reNameTo);
                 if (iRet != 0)
                 {
-                    MLog.PrintMsg(M_PRINT_TYPE.MSG_TO_USER, DTOTools.GTR("重命名工程状态读取通讯异常"));
+                    MLog.PrintMsg(M_PRINT_TYPE.MSG, DTOTools.GTR("重命名工程状态读取通讯异常"));
                     return -1;
                 }
                 iRet = WaitOpFinish(OpType.Rename);
                 if (iRet == 0)
                 {
-                    MLog.PrintMsg(M_PRINT_TYPE.MSG_TO_USER, DTOTools.GTR("工程{0}重命名为{1}成功").Replace("{0}", projectName).Replace("{1}", reNameTo));
+                    MLog.PrintMsg(M_PRINT_TYPE.MSG, DTOTools.GTR("工程{0}重命名为{1}成功").Replace("{0}", projectName).Replace("{1}", reNameTo));
                 }
                 return iRet;
             }
@@ -462,30 +462,30 @@ namespace Braneza.DralaRaLab.BLL.Core
                 // 检查设备是否在线
                 if (!dSvrMgr.MIsDevOnline())
                 {
-                    MLog.PrintMsg(M_PRINT_TYPE.MSG_TO_USER, DTOTools.GTR("设备离线"));
+                    MLog.PrintMsg(M_PRINT_TYPE.MSG, DTOTools.GTR("设备离线"));
                     return -1;
                 }
                 // 检查是否有控制权
                 if (!RobotController.GetAuthority(GetPathCode()))
                 {
-                    MLog.PrintMsg(M_PRINT_TYPE.MSG_TO_USER, DTOTools.GTR("控制权不符"));
+                    MLog.PrintMsg(M_PRINT_TYPE.MSG, DTOTools.GTR("控制权不符"));
                     return -1;
                 }
                 if (string.IsNullOrWhiteSpace(WaitPasteName) || string.IsNullOrWhiteSpace(pasteTo))
                 {
-                    MLog.PrintMsg(M_PRINT_TYPE.MSG_TO_USER, DTOTools.GTR("粘贴工程传输传入参数为空"));
+                    MLog.PrintMsg(M_PRINT_TYPE.MSG, DTOTools.GTR("粘贴工程传输传入参数为空"));
                     return -1;
                 }
                 int iRet = dSvrMgr.MWritePasteProject(WaitPasteName, pasteTo);
                 if (iRet != 0)
                 {
-                    MLog.PrintMsg(M_PRINT_TYPE.MSG_TO_USER, DTOTools.GTR("粘贴工程状态读取通讯异常"));
+                    MLog.PrintMsg(M_PRINT_TYPE.MSG, DTOTools.GTR("粘贴工程状态读取通讯异常"));
                     return -1;
                 }
                 iRet = WaitOpFinish(OpType.Paste);
                 if (iRet == 0)
                 {
-                    MLog.PrintMsg(M_PRINT_TYPE.MSG_TO_USER, DTOTools.GTR("工程{0}粘贴为{1}成功").Replace("{0}", WaitPasteName).Replace("{1}", pasteTo));
+                    MLog.PrintMsg(M_PRINT_TYPE.MSG, DTOTools.GTR("工程{0}粘贴为{1}成功").Replace("{0}", WaitPasteName).Replace("{1}", pasteTo));
                 }
                 return iRet;
             }
@@ -574,7 +574,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                 //0成功;
                 if (iRet != 0)
                 {
-                    MLog.PrintMsg(M_PRINT_TYPE.MSG_TO_USER, opName + DTOTools.GTR("状态读取通讯异常"));
+                    MLog.PrintMsg(M_PRINT_TYPE.MSG, opName + DTOTools.GTR("状态读取通讯异常"));
                     return -1;
                 }
                 //-1正在处理，
@@ -586,7 +586,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                     //-10失败
                     if (retState == (int)OpResult.Fail)
                     {
-                        MLog.PrintMsg(M_PRINT_TYPE.MSG_TO_USER, opName + DTOTools.GTR("控制器执行失败"));
+                        MLog.PrintMsg(M_PRINT_TYPE.MSG, opName + DTOTools.GTR("控制器执行失败"));
                         return -1;
                     }
                     else if (retState == (int)OpResult.Success)  // 1为成功
@@ -597,7 +597,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                 iCount++;
                 if (iCount > 10)
                 {
-                    MLog.PrintMsg(M_PRINT_TYPE.MSG_TO_USER, opName + DTOTools.GTR("超时"));
+                    MLog.PrintMsg(M_PRINT_TYPE.MSG, opName + DTOTools.GTR("超时"));
                     return -1;
                 }
                 System.Threading.Thread.Sleep(50);

@@ -1,5 +1,3 @@
-using Braneza.DralaRaLab.BLL.Common;
-
 namespace Braneza.DralaRaLab.DTO.Core
 {
     /// <summary>

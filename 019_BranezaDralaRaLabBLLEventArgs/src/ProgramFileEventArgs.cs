@@ -1,5 +1,4 @@
 using Braneza.DralaRaLab.DTO.Core;
-using DralaRa.Business.Model.Project;
 using System;
 
 namespace Braneza.DralaRaLab.BLL.EventArgs

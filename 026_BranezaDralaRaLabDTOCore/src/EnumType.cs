@@ -64,6 +64,11 @@ namespace Braneza.DralaRaLab.DTO.Core
         /// </summary>
         Message = 10,
 
+        /// <summary>
+        /// 控制器程序的打印输出(RcPrint)
+        /// </summary>
+        RcPrint = 11,
+
     }
     /// <summary>
     /// Button set for a message box; values follow declaration order from 0, so reordering changes

@@ -89,6 +89,8 @@ public enum MElectricControlCabinetType
     ELECTRIC_CONTROL_CABINET_TYPE_J6_20KGV = 0x3,
     /// 一体柜（不包含驱动器再生电阻）
     ELECTRIC_CONTROL_CABINET_TYPE_UNIT = 0x4,
+    /// 混合柜(HYBRID)
+    ELECTRIC_CONTROL_CABINET_TYPE_HYBRID = 0x5,
     /// 九洲主板
     ELECTRIC_CONTROL_CABINET_TYPE_JIUZHOU = 0x6,
 }

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
-using Braneza.DralaRaLab.BLL.Common;
-using DralaRa.Business.Model.Project;
+using Braneza.DralaRaLab.DTO.Core;
 using MelraLia;
 
 namespace Braneza.DralaRaLab.BLL.Core

@@ -5,16 +5,6 @@ using Braneza.DralaRaLab.DTO.Core;
 namespace Braneza.DralaRaLab.BLL.Common
 {
     /// <summary>
-    /// Debugging state of an open program document: the task it is bound to (-1: none) and how it
-    /// was opened.
-    /// </summary>
-    public class DocumentDebuggingInfo
-    {
-        public int TaskId { get; set; } = -1;
-        public DocumentDebuggingStateMode StateMode { get; set; } = DocumentDebuggingStateMode.NotEnter;
-    }
-
-    /// <summary>
     /// Turns a list of items into text and back.
     /// </summary>
     public interface ISerializer<T>

@@ -426,7 +426,7 @@ namespace Braneza.DralaRaLab.BLL.Log
             {
 
                 GetOutputService();
-                OutputService.PrintText(InoLogLevel.DebugInfo, msg);
+                OutputService.PrintText(InoLogLevel.Normal, msg);
             }
             catch (NullReferenceException ex)
             { }
