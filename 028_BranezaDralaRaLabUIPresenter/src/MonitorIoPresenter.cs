@@ -121,18 +121,18 @@ namespace Braneza.DralaRaLab.UI.Presenter
             _topRowDic.Add(IoTypesNodeType.StdOutBit, 0);
             _topRowDic.Add(IoTypesNodeType.StdOutByte, 0);
             _topRowDic.Add(IoTypesNodeType.StdOutWord, 0);
-            _topRowDic.Add(IoTypesNodeType.FieldBusInBit, 0);
-            _topRowDic.Add(IoTypesNodeType.FieldBusInByte, 0);
-            _topRowDic.Add(IoTypesNodeType.FieldBusInWord, 0);
-            _topRowDic.Add(IoTypesNodeType.FieldBusOutBit, 0);
-            _topRowDic.Add(IoTypesNodeType.FieldBusOutByte, 0);
-            _topRowDic.Add(IoTypesNodeType.FieldBusOutWord, 0);
-            _topRowDic.Add(IoTypesNodeType.FieldBusMasterInBit, 0);
-            _topRowDic.Add(IoTypesNodeType.FieldBusMasterInByte, 0);
-            _topRowDic.Add(IoTypesNodeType.FieldBusMasterInWord, 0);
-            _topRowDic.Add(IoTypesNodeType.FieldBusMasterOutBit, 0);
-            _topRowDic.Add(IoTypesNodeType.FieldBusMasterOutByte, 0);
-            _topRowDic.Add(IoTypesNodeType.FieldBusMasterOutWord, 0);
+            _topRowDic.Add(IoTypesNodeType.SlaveInBit, 0);
+            _topRowDic.Add(IoTypesNodeType.SlaveInByte, 0);
+            _topRowDic.Add(IoTypesNodeType.SlaveInWord, 0);
+            _topRowDic.Add(IoTypesNodeType.SlaveOutBit, 0);
+            _topRowDic.Add(IoTypesNodeType.SlaveOutByte, 0);
+            _topRowDic.Add(IoTypesNodeType.SlaveOutWord, 0);
+            _topRowDic.Add(IoTypesNodeType.MasterInBit, 0);
+            _topRowDic.Add(IoTypesNodeType.MasterInByte, 0);
+            _topRowDic.Add(IoTypesNodeType.MasterInWord, 0);
+            _topRowDic.Add(IoTypesNodeType.MasterOutBit, 0);
+            _topRowDic.Add(IoTypesNodeType.MasterOutByte, 0);
+            _topRowDic.Add(IoTypesNodeType.MasterOutWord, 0);
             _topRowDic.Add(IoTypesNodeType.MemoryInBit, 0);
             _topRowDic.Add(IoTypesNodeType.MemoryInByte, 0);
             _topRowDic.Add(IoTypesNodeType.MemoryInWord, 0);
@@ -865,40 +865,40 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     case IoTypesNodeType.StdOutWord:
                         RefreshData_StdOutWord();
                         break;
-                    case IoTypesNodeType.FieldBusInBit:
+                    case IoTypesNodeType.SlaveInBit:
                         RefreshData_FieldBusInBit();
                         break;
-                    case IoTypesNodeType.FieldBusInByte:
+                    case IoTypesNodeType.SlaveInByte:
                         RefreshData_FieldBusInByte();
                         break;
-                    case IoTypesNodeType.FieldBusInWord:
+                    case IoTypesNodeType.SlaveInWord:
                         RefreshData_FieldBusInWord();
                         break;
-                    case IoTypesNodeType.FieldBusOutBit:
+                    case IoTypesNodeType.SlaveOutBit:
                         RefreshData_FieldBusOutBit();
                         break;
-                    case IoTypesNodeType.FieldBusOutByte:
+                    case IoTypesNodeType.SlaveOutByte:
                         RefreshData_FieldBusOutByte();
                         break;
-                    case IoTypesNodeType.FieldBusOutWord:
+                    case IoTypesNodeType.SlaveOutWord:
                         RefreshData_FieldBusOutWord();
                         break;
-                    case IoTypesNodeType.FieldBusMasterInBit:
+                    case IoTypesNodeType.MasterInBit:
                         RefreshData_FieldBusMasterInBit();
                         break;
-                    case IoTypesNodeType.FieldBusMasterInByte:
+                    case IoTypesNodeType.MasterInByte:
                         RefreshData_FieldBusMasterInByte();
                         break;
-                    case IoTypesNodeType.FieldBusMasterInWord:
+                    case IoTypesNodeType.MasterInWord:
                         RefreshData_FieldBusMasterInWord();
                         break;
-                    case IoTypesNodeType.FieldBusMasterOutBit:
+                    case IoTypesNodeType.MasterOutBit:
                         RefreshData_FieldBusMasterOutBit();
                         break;
-                    case IoTypesNodeType.FieldBusMasterOutByte:
+                    case IoTypesNodeType.MasterOutByte:
                         RefreshData_FieldBusMasterOutByte();
                         break;
-                    case IoTypesNodeType.FieldBusMasterOutWord:
+                    case IoTypesNodeType.MasterOutWord:
                         RefreshData_FieldBusMasterOutWord();
                         break;
                     case IoTypesNodeType.MemoryInBit:
@@ -976,12 +976,12 @@ namespace Braneza.DralaRaLab.UI.Presenter
             var fieldBusOutByteLables = rcProject.LabelSettings.FieldBusOutByteLabels;
             var fieldBusOutWordLables = rcProject.LabelSettings.FieldBusOutWordLabels;
 
-            SetLabels(IoTypesNodeType.FieldBusInBit, fieldBusInBitLables);
-            SetLabels(IoTypesNodeType.FieldBusInByte, fieldBusInByteLables);
-            SetLabels(IoTypesNodeType.FieldBusInWord, fieldBusInWordLables);
-            SetLabels(IoTypesNodeType.FieldBusOutBit, fieldBusOutBitLables);
-            SetLabels(IoTypesNodeType.FieldBusOutByte, fieldBusOutByteLables);
-            SetLabels(IoTypesNodeType.FieldBusOutWord, fieldBusOutWordLables);
+            SetLabels(IoTypesNodeType.SlaveInBit, fieldBusInBitLables);
+            SetLabels(IoTypesNodeType.SlaveInByte, fieldBusInByteLables);
+            SetLabels(IoTypesNodeType.SlaveInWord, fieldBusInWordLables);
+            SetLabels(IoTypesNodeType.SlaveOutBit, fieldBusOutBitLables);
+            SetLabels(IoTypesNodeType.SlaveOutByte, fieldBusOutByteLables);
+            SetLabels(IoTypesNodeType.SlaveOutWord, fieldBusOutWordLables);
 
             var memoryInBitLables = rcProject.LabelSettings.MemoryInBitLabels;
             var memoryInByteLables = rcProject.LabelSettings.MemoryInByteLabels;
@@ -1004,12 +1004,12 @@ namespace Braneza.DralaRaLab.UI.Presenter
             var fieldBusMasterOutByteLables = rcProject.LabelSettings.FieldBusMasterOutByteLabels;
             var fieldBusMasterOutWordLables = rcProject.LabelSettings.FieldBusMasterOutWordLabels;
 
-            SetLabels(IoTypesNodeType.FieldBusMasterInBit, fieldBusMasterInBitLables);
-            SetLabels(IoTypesNodeType.FieldBusMasterInByte, fieldBusMasterInByteLables);
-            SetLabels(IoTypesNodeType.FieldBusMasterInWord, fieldBusMasterInWordLables);
-            SetLabels(IoTypesNodeType.FieldBusMasterOutBit, fieldBusMasterOutBitLables);
-            SetLabels(IoTypesNodeType.FieldBusMasterOutByte, fieldBusMasterOutByteLables);
-            SetLabels(IoTypesNodeType.FieldBusMasterOutWord, fieldBusMasterOutWordLables);
+            SetLabels(IoTypesNodeType.MasterInBit, fieldBusMasterInBitLables);
+            SetLabels(IoTypesNodeType.MasterInByte, fieldBusMasterInByteLables);
+            SetLabels(IoTypesNodeType.MasterInWord, fieldBusMasterInWordLables);
+            SetLabels(IoTypesNodeType.MasterOutBit, fieldBusMasterOutBitLables);
+            SetLabels(IoTypesNodeType.MasterOutByte, fieldBusMasterOutByteLables);
+            SetLabels(IoTypesNodeType.MasterOutWord, fieldBusMasterOutWordLables);
         }
         /// <summary>
         /// 设置标签
@@ -1043,22 +1043,22 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 case IoTypesNodeType.StdOutWord:
                     dataTable = StdOutWordDt;
                     break;
-                case IoTypesNodeType.FieldBusInBit:
+                case IoTypesNodeType.SlaveInBit:
                     dataTable = FieldBusInBitDt;
                     break;
-                case IoTypesNodeType.FieldBusInByte:
+                case IoTypesNodeType.SlaveInByte:
                     dataTable = FieldBusInByteDt;
                     break;
-                case IoTypesNodeType.FieldBusInWord:
+                case IoTypesNodeType.SlaveInWord:
                     dataTable = FieldBusInWordDt;
                     break;
-                case IoTypesNodeType.FieldBusOutBit:
+                case IoTypesNodeType.SlaveOutBit:
                     dataTable = FieldBusOutBitDt;
                     break;
-                case IoTypesNodeType.FieldBusOutByte:
+                case IoTypesNodeType.SlaveOutByte:
                     dataTable = FieldBusOutByteDt;
                     break;
-                case IoTypesNodeType.FieldBusOutWord:
+                case IoTypesNodeType.SlaveOutWord:
                     dataTable = FieldBusOutWordDt;
                     break;
                 case IoTypesNodeType.MemoryInBit:
@@ -1079,22 +1079,22 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 case IoTypesNodeType.MemoryOutWord:
                     dataTable = MemoryOutWordDt;
                     break;
-                case IoTypesNodeType.FieldBusMasterInBit:
+                case IoTypesNodeType.MasterInBit:
                     dataTable = FieldBusMasterInBitDt;
                     break;
-                case IoTypesNodeType.FieldBusMasterInByte:
+                case IoTypesNodeType.MasterInByte:
                     dataTable = FieldBusMasterInByteDt;
                     break;
-                case IoTypesNodeType.FieldBusMasterInWord:
+                case IoTypesNodeType.MasterInWord:
                     dataTable = FieldBusMasterInWordDt;
                     break;
-                case IoTypesNodeType.FieldBusMasterOutBit:
+                case IoTypesNodeType.MasterOutBit:
                     dataTable = FieldBusMasterOutBitDt;
                     break;
-                case IoTypesNodeType.FieldBusMasterOutByte:
+                case IoTypesNodeType.MasterOutByte:
                     dataTable = FieldBusMasterOutByteDt;
                     break;
-                case IoTypesNodeType.FieldBusMasterOutWord:
+                case IoTypesNodeType.MasterOutWord:
                     dataTable = FieldBusMasterOutWordDt;
                     break;
                 default:
@@ -1130,16 +1130,16 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private void RefreshData_StdInBit()
         {
             RefreshData_InputOutput(
-                        MonitorIOParaType.StdInBit, MemoryLength.Bit, ref StdInBitDt);
+                        MonitorIOParaType.DIGITAL_IN_DATA, MemoryLength.Bit, ref StdInBitDt);
 
             // 刷新强制状态
             object forceData = new object(), forceDataValid = new object();
             if (Command.GetData(GetMonitorIoPathCode(),
-                (uint)MonitorIOParaType.StdInForcedState,
+                (uint)MonitorIOParaType.DIGITAL_IN_FORCE_HIGH,
                 ref forceData, null) != (int)MControllerError.SUCCESS)
             { return; }
             if (Command.GetData(GetMonitorIoPathCode(),
-                (uint)MonitorIOParaType.StdInForcedValid,
+                (uint)MonitorIOParaType.DIGITAL_IN_FORCE_LOW,
                 ref forceDataValid, null) != (int)MControllerError.SUCCESS)
             { return; }
 
@@ -1208,7 +1208,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private void RefreshData_StdInByte()
         {
             RefreshData_InputOutput(
-                MonitorIOParaType.StdInBit, MemoryLength.Byte, ref StdInByteDt);
+                MonitorIOParaType.DIGITAL_IN_DATA, MemoryLength.Byte, ref StdInByteDt);
         }
         /// <summary>
         /// 刷新标准输入Word
@@ -1216,7 +1216,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private void RefreshData_StdInWord()
         {
             RefreshData_InputOutput(
-                MonitorIOParaType.StdInBit, MemoryLength.Word, ref StdInWordDt);
+                MonitorIOParaType.DIGITAL_IN_DATA, MemoryLength.Word, ref StdInWordDt);
         }
 
         /// <summary>
@@ -1225,7 +1225,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private void RefreshData_StdOutBit()
         {
             RefreshData_InputOutput(
-                MonitorIOParaType.StdOutBit, MemoryLength.Bit, ref StdOutBitDt);
+                MonitorIOParaType.DIGITAL_OUT_DATA, MemoryLength.Bit, ref StdOutBitDt);
         }
         /// <summary>
         /// 刷新标准输出BYTE
@@ -1233,7 +1233,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private void RefreshData_StdOutByte()
         {
             RefreshData_InputOutput(
-                MonitorIOParaType.StdOutBit, MemoryLength.Byte, ref StdOutByteDt);
+                MonitorIOParaType.DIGITAL_OUT_DATA, MemoryLength.Byte, ref StdOutByteDt);
         }
         /// <summary>
         /// 刷新标准输出WORD
@@ -1241,7 +1241,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private void RefreshData_StdOutWord()
         {
             RefreshData_InputOutput(
-                MonitorIOParaType.StdOutBit, MemoryLength.Word, ref StdOutWordDt);
+                MonitorIOParaType.DIGITAL_OUT_DATA, MemoryLength.Word, ref StdOutWordDt);
         }
 
         /// <summary>
@@ -1250,7 +1250,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private void RefreshData_FieldBusInBit()
         {
             RefreshData_InputOutput(
-                MonitorIOParaType.FieldBusInBit, MemoryLength.Bit, ref FieldBusInBitDt);
+                MonitorIOParaType.FIELDBUS_IN_DATA, MemoryLength.Bit, ref FieldBusInBitDt);
         }
         /// <summary>
         /// 刷新现场总线INBYTE
@@ -1258,7 +1258,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private void RefreshData_FieldBusInByte()
         {
             RefreshData_InputOutput(
-                MonitorIOParaType.FieldBusInBit, MemoryLength.Byte, ref FieldBusInByteDt);
+                MonitorIOParaType.FIELDBUS_IN_DATA, MemoryLength.Byte, ref FieldBusInByteDt);
         }
         /// <summary>
         /// 刷新现场总线INWORD
@@ -1266,7 +1266,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private void RefreshData_FieldBusInWord()
         {
             RefreshData_InputOutput(
-                MonitorIOParaType.FieldBusInBit, MemoryLength.Word, ref FieldBusInWordDt);
+                MonitorIOParaType.FIELDBUS_IN_DATA, MemoryLength.Word, ref FieldBusInWordDt);
         }
 
         /// <summary>
@@ -1275,7 +1275,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private void RefreshData_FieldBusOutBit()
         {
             RefreshData_InputOutput(
-                MonitorIOParaType.FieldBusOutBit, MemoryLength.Bit, ref FieldBusOutBitDt);
+                MonitorIOParaType.FIELDBUS_OUT_DATA, MemoryLength.Bit, ref FieldBusOutBitDt);
         }
         /// <summary>
         /// 刷新现场总线OUTPUTBYTE
@@ -1283,7 +1283,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private void RefreshData_FieldBusOutByte()
         {
             RefreshData_InputOutput(
-                MonitorIOParaType.FieldBusOutBit, MemoryLength.Byte, ref FieldBusOutByteDt);
+                MonitorIOParaType.FIELDBUS_OUT_DATA, MemoryLength.Byte, ref FieldBusOutByteDt);
         }
         /// <summary>
         /// 刷新现场总线OUTPUTWORD
@@ -1291,7 +1291,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private void RefreshData_FieldBusOutWord()
         {
             RefreshData_InputOutput(
-                MonitorIOParaType.FieldBusOutBit, MemoryLength.Word, ref FieldBusOutWordDt);
+                MonitorIOParaType.FIELDBUS_OUT_DATA, MemoryLength.Word, ref FieldBusOutWordDt);
         }
 
         /// <summary>
@@ -1300,7 +1300,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private void RefreshData_FieldBusMasterInBit()
         {
             RefreshData_InputOutput(
-                MonitorIOParaType.MasterFieldBusInBit, MemoryLength.Bit, ref FieldBusMasterInBitDt);
+                MonitorIOParaType.FIELDBUS_MASTER_IN_DATA, MemoryLength.Bit, ref FieldBusMasterInBitDt);
         }
         /// <summary>
         /// 刷新主站现场总线INBYTE
@@ -1308,7 +1308,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private void RefreshData_FieldBusMasterInByte()
         {
             RefreshData_InputOutput(
-                MonitorIOParaType.MasterFieldBusInBit, MemoryLength.Byte, ref FieldBusMasterInByteDt);
+                MonitorIOParaType.FIELDBUS_MASTER_IN_DATA, MemoryLength.Byte, ref FieldBusMasterInByteDt);
         }
         /// <summary>
         /// 刷新主站现场总线INWORD
@@ -1316,7 +1316,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private void RefreshData_FieldBusMasterInWord()
         {
             RefreshData_InputOutput(
-                MonitorIOParaType.MasterFieldBusInBit, MemoryLength.Word, ref FieldBusMasterInWordDt);
+                MonitorIOParaType.FIELDBUS_MASTER_IN_DATA, MemoryLength.Word, ref FieldBusMasterInWordDt);
         }
 
         /// <summary>
@@ -1325,7 +1325,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private void RefreshData_FieldBusMasterOutBit()
         {
             RefreshData_InputOutput(
-                MonitorIOParaType.MasterFieldBusOutBit, MemoryLength.Bit, ref FieldBusMasterOutBitDt);
+                MonitorIOParaType.FIELDBUS_MASTER_OUT_DATA, MemoryLength.Bit, ref FieldBusMasterOutBitDt);
         }
         /// <summary>
         /// 刷新主站现场总线OUTPUTBYTE
@@ -1333,7 +1333,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private void RefreshData_FieldBusMasterOutByte()
         {
             RefreshData_InputOutput(
-                MonitorIOParaType.MasterFieldBusOutBit, MemoryLength.Byte, ref FieldBusMasterOutByteDt);
+                MonitorIOParaType.FIELDBUS_MASTER_OUT_DATA, MemoryLength.Byte, ref FieldBusMasterOutByteDt);
         }
         /// <summary>
         /// 刷新主站现场总线OUTPUTWORD
@@ -1341,7 +1341,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private void RefreshData_FieldBusMasterOutWord()
         {
             RefreshData_InputOutput(
-                MonitorIOParaType.MasterFieldBusOutBit, MemoryLength.Word, ref FieldBusMasterOutWordDt);
+                MonitorIOParaType.FIELDBUS_MASTER_OUT_DATA, MemoryLength.Word, ref FieldBusMasterOutWordDt);
         }
 
         /// <summary>
@@ -1350,7 +1350,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private void RefreshData_MemoryInBit()
         {
             RefreshData_InputOutput(
-                MonitorIOParaType.MemoryInBit, MemoryLength.Bit, ref MemoryInBitDt);
+                MonitorIOParaType.MEMORY_IN_DATA, MemoryLength.Bit, ref MemoryInBitDt);
         }
         /// <summary>
         /// 刷新记忆区INBYTE
@@ -1358,7 +1358,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private void RefreshData_MemoryInByte()
         {
             RefreshData_InputOutput(
-                MonitorIOParaType.MemoryInBit, MemoryLength.Byte, ref MemoryInByteDt);
+                MonitorIOParaType.MEMORY_IN_DATA, MemoryLength.Byte, ref MemoryInByteDt);
         }
         /// <summary>
         /// 刷新记忆区INWORD
@@ -1366,7 +1366,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private void RefreshData_MemoryInWord()
         {
             RefreshData_InputOutput(
-                MonitorIOParaType.MemoryInBit, MemoryLength.Word, ref MemoryInWordDt);
+                MonitorIOParaType.MEMORY_IN_DATA, MemoryLength.Word, ref MemoryInWordDt);
         }
 
         /// <summary>
@@ -1375,7 +1375,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private void RefreshData_MemoryOutBit()
         {
             RefreshData_InputOutput(
-                MonitorIOParaType.MemoryOutBit, MemoryLength.Bit, ref MemoryOutBitDt);
+                MonitorIOParaType.MEMORY_OUT_DATA, MemoryLength.Bit, ref MemoryOutBitDt);
         }
         /// <summary>
         /// 刷新记忆区OUTPUTBYTE
@@ -1383,7 +1383,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private void RefreshData_MemoryOutByte()
         {
             RefreshData_InputOutput(
-                MonitorIOParaType.MemoryOutBit, MemoryLength.Byte, ref MemoryOutByteDt);
+                MonitorIOParaType.MEMORY_OUT_DATA, MemoryLength.Byte, ref MemoryOutByteDt);
         }
         /// <summary>
         /// 刷新记忆区OUTPUTWORD
@@ -1391,7 +1391,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private void RefreshData_MemoryOutWord()
         {
             RefreshData_InputOutput(
-                MonitorIOParaType.MemoryOutBit, MemoryLength.Word, ref MemoryOutWordDt);
+                MonitorIOParaType.MEMORY_OUT_DATA, MemoryLength.Word, ref MemoryOutWordDt);
         }
         /// <summary>
         /// 刷新系统输入BIT
@@ -1400,7 +1400,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             // The value is unboxed as a nullable ushort, so a failed read (null) keeps the
             // previous value. A boxed value of any other type would throw here.
-            _sysInput = (ushort?)GetData((uint)MonitorIOParaType.SysInput) ?? _sysInput;
+            _sysInput = (ushort?)GetData((uint)MonitorIOParaType.SYS_INPUT) ?? _sysInput;
             for (int i = 0; i < SysInBitDt.Rows.Count; i++)
             {
                 if (View.FocusRow == SysInBitDt.Rows[i] &&
@@ -1433,7 +1433,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private void RefreshData_SysOutBit()
         {
             // Same fallback as the system input: a failed read keeps the last known output word.
-            _sysOutput = (ushort?)GetData((uint)MonitorIOParaType.SysOutput) ?? _sysOutput;
+            _sysOutput = (ushort?)GetData((uint)MonitorIOParaType.SYS_OUTPUT) ?? _sysOutput;
             for (int i = 0; i < SysOutBitDt.Rows.Count; i++)
             {
                 if (View.FocusRow == SysOutBitDt.Rows[i] &&
@@ -1812,7 +1812,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // The monitored area is set first, then the window is updated, then values are read.
             // Reading first would decode a reply for the previous node or window.
             int result = Command.SetData(GetMonitorIoPathCode(),
-                (uint)MonitorIOParaType.MonitorArea, nodeType);
+                (uint)MonitorIOParaType.CUR_BUSIO_NODE, nodeType);
 
             UpdateRowInView();
 
@@ -1835,7 +1835,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 object data = new object();
 
                 int ret = Command.GetData(GetMonitorIoPathCode(),
-                    (uint)MonitorIOParaType.MappingState, ref data, null);
+                    (uint)MonitorIOParaType.OUT_BIT_CTRL_AUTHORITY, ref data, null);
                 byte[] values = data as byte[];
                 // If mapped, bit_x is true, otherwise bit_x is false.
                 if (ret != (int)MControllerError.SUCCESS)
@@ -1876,7 +1876,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     // it is already forced. An unforced bit gets STATE_FORCE_NONE instead.
                     MelraLia.M_E_FORCESTATE tmpState = (string)row[MonitorIoColumnHeaderStr.ForceName] == IoForcedStatusStr.Forced ?
                         MelraLia.M_E_FORCESTATE.STATE_FORCE_ON : MelraLia.M_E_FORCESTATE.STATE_FORCE_NONE;
-                    SetData((uint)MonitorIOParaType.StdInBit, tmpIndex, (int)tmpState);
+                    SetData((uint)MonitorIOParaType.DIGITAL_IN_DATA, tmpIndex, (int)tmpState);
                     Logger.LogOperation(DTOTools.GTR("I/O监控->标准I/O(DIFORCECONFIG):In[{0}] {1}").
                         Replace("{0}", tmpIndex.ToString("D3")).
                         Replace("{1}", DTOTools.GTR("强制ON")));
@@ -1889,26 +1889,26 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         WarningOutBitNoOperateAccess();
                         break;
                     }
-                    SetData((uint)MonitorIOParaType.StdOutBit, tmpIndex, _doStatus);
+                    SetData((uint)MonitorIOParaType.DIGITAL_OUT_DATA, tmpIndex, _doStatus);
                     Logger.LogOperation(DTOTools.GTR("I/O监控->标准I/O(DOSTATUS):Out[{0}] {1}").
                         Replace("{0}", tmpIndex.ToString("D3")).
                         Replace("{1}", DTOTools.GTR("切换ON")));
                     break;
-                case IoTypesNodeType.FieldBusInBit:
+                case IoTypesNodeType.SlaveInBit:
                     break;
-                case IoTypesNodeType.FieldBusOutBit:
+                case IoTypesNodeType.SlaveOutBit:
                     if (IsOutBitMapped(tmpIndex))
                     {
                         WarningOutBitNoOperateAccess();
                         break;
                     }
-                    SetData((uint)MonitorIOParaType.FieldBusOutBit, tmpIndex, _doStatus);
+                    SetData((uint)MonitorIOParaType.FIELDBUS_OUT_DATA, tmpIndex, _doStatus);
                     Logger.LogOperation(DTOTools.GTR("I/O监控->现场总线I/O(DOSTATUS):Out[{0}] {1}").
                         Replace("{0}", tmpIndex.ToString("D3")).
                         Replace("{1}", DTOTools.GTR("切换ON")));
                     break;
                 case IoTypesNodeType.MemoryInBit:
-                    SetData((uint)MonitorIOParaType.MemoryInBit, tmpIndex, _doStatus);
+                    SetData((uint)MonitorIOParaType.MEMORY_IN_DATA, tmpIndex, _doStatus);
                     Logger.LogOperation(DTOTools.GTR("I/O监控->内存I/O(DOSTATUS):In[{0}] {1}").
                         Replace("{0}", tmpIndex.ToString("D3")).
                         Replace("{1}", DTOTools.GTR("切换ON")));
@@ -1919,34 +1919,34 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         WarningOutBitNoOperateAccess();
                         break;
                     }
-                    SetData((uint)MonitorIOParaType.MemoryOutBit, tmpIndex, _doStatus);
+                    SetData((uint)MonitorIOParaType.MEMORY_OUT_DATA, tmpIndex, _doStatus);
                     Logger.LogOperation(DTOTools.GTR("I/O监控->内存I/O(DOSTATUS):Out[{0}] {1}").
                         Replace("{0}", tmpIndex.ToString("D3")).
                         Replace("{1}", DTOTools.GTR("切换ON")));
                     break;
                 // The system cases send the cached word from the last poll, not a freshly read
                 // one.
-                case IoTypesNodeType.SysInput:
-                    SetData((uint)MonitorIOParaType.SysInput, tmpIndex, _sysInput);
+                case IoTypesNodeType.SysIn:
+                    SetData((uint)MonitorIOParaType.SYS_INPUT, tmpIndex, _sysInput);
                     Logger.LogOperation(DTOTools.GTR("I/O监控->系统I/O(SYSINPUT):In[{0}] {1}").
                         Replace("{0}", tmpIndex.ToString("D3")).
                         Replace("{1}", DTOTools.GTR("切换ON")));
                     break;
-                case IoTypesNodeType.SysOutput:
-                    SetData((uint)MonitorIOParaType.SysOutput, tmpIndex, _sysOutput);
+                case IoTypesNodeType.SysOut:
+                    SetData((uint)MonitorIOParaType.SYS_OUTPUT, tmpIndex, _sysOutput);
                     Logger.LogOperation(DTOTools.GTR("I/O监控->系统I/O(SYSOUTPUT):Out[{0}] {1}").
                         Replace("{0}", tmpIndex.ToString("D3")).
                         Replace("{1}", DTOTools.GTR("切换ON")));
                     break;
-                case IoTypesNodeType.FieldBusMasterInBit:
+                case IoTypesNodeType.MasterInBit:
                     break;
-                case IoTypesNodeType.FieldBusMasterOutBit:
+                case IoTypesNodeType.MasterOutBit:
                     if (IsOutBitMapped(tmpIndex))
                     {
                         WarningOutBitNoOperateAccess();
                         break;
                     }
-                    SetData((uint)MonitorIOParaType.MasterFieldBusOutBit, tmpIndex, _doStatus);
+                    SetData((uint)MonitorIOParaType.FIELDBUS_MASTER_OUT_DATA, tmpIndex, _doStatus);
                     Logger.LogOperation(DTOTools.GTR("I/O监控->主站现场总线I/O(DOSTATUS):Out[{{0}] {1}").
                         Replace("{0}", tmpIndex.ToString("D3")).
                         Replace("{1}", DTOTools.GTR("切换ON")));
@@ -1966,7 +1966,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     // otherwise the force is cleared.
                     MelraLia.M_E_FORCESTATE tmpState = (string)row[MonitorIoColumnHeaderStr.ForceName] == IoForcedStatusStr.Forced ?
                         MelraLia.M_E_FORCESTATE.STATE_FORCE_OFF : MelraLia.M_E_FORCESTATE.STATE_FORCE_NONE;
-                    SetData((uint)MonitorIOParaType.StdInBit, tmpIndex, (int)tmpState);
+                    SetData((uint)MonitorIOParaType.DIGITAL_IN_DATA, tmpIndex, (int)tmpState);
                     Logger.LogOperation(DTOTools.GTR("I/O监控->标准I/O(DIFORCECONFIG):In[{0}] {1}").
                         Replace("{0}", tmpIndex.ToString("D3")).
                         Replace("{1}", DTOTools.GTR("强制OFF")));
@@ -1977,26 +1977,26 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         WarningOutBitNoOperateAccess();
                         break;
                     }
-                    SetData((uint)MonitorIOParaType.StdOutBit, tmpIndex, _doStatus);
+                    SetData((uint)MonitorIOParaType.DIGITAL_OUT_DATA, tmpIndex, _doStatus);
                     Logger.LogOperation(DTOTools.GTR("I/O监控->标准I/O(DOSTATUS):Out[{0}] {1}").
                         Replace("{0}", tmpIndex.ToString("D3")).
                         Replace("{1}", DTOTools.GTR("切换OFF")));
                     break;
-                case IoTypesNodeType.FieldBusInBit:
+                case IoTypesNodeType.SlaveInBit:
                     break;
-                case IoTypesNodeType.FieldBusOutBit:
+                case IoTypesNodeType.SlaveOutBit:
                     if (IsOutBitMapped(tmpIndex))
                     {
                         WarningOutBitNoOperateAccess();
                         break;
                     }
-                    SetData((uint)MonitorIOParaType.FieldBusOutBit, tmpIndex, _doStatus);
+                    SetData((uint)MonitorIOParaType.FIELDBUS_OUT_DATA, tmpIndex, _doStatus);
                     Logger.LogOperation(DTOTools.GTR("I/O监控->现场总线I/O(DOSTATUS):Out[{0}] {1}").
                         Replace("{0}", tmpIndex.ToString("D3")).
                         Replace("{1}", DTOTools.GTR("切换OFF")));
                     break;
                 case IoTypesNodeType.MemoryInBit:
-                    SetData((uint)MonitorIOParaType.MemoryInBit, tmpIndex, _doStatus);
+                    SetData((uint)MonitorIOParaType.MEMORY_IN_DATA, tmpIndex, _doStatus);
                     Logger.LogOperation(DTOTools.GTR("I/O监控->内存I/O(DOSTATUS):In[{0}] {1}").
                         Replace("{0}", tmpIndex.ToString("D3")).
                         Replace("{1}", DTOTools.GTR("切换OFF")));
@@ -2007,32 +2007,32 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         WarningOutBitNoOperateAccess();
                         break;
                     }
-                    SetData((uint)MonitorIOParaType.MemoryOutBit, tmpIndex, _doStatus);
+                    SetData((uint)MonitorIOParaType.MEMORY_OUT_DATA, tmpIndex, _doStatus);
                     Logger.LogOperation(DTOTools.GTR("I/O监控->内存I/O(DOSTATUS):Out[{0}] {1}").
                         Replace("{0}", tmpIndex.ToString("D3")).
                         Replace("{1}", DTOTools.GTR("切换OFF")));
                     break;
-                case IoTypesNodeType.SysInput:
-                    SetData((uint)MonitorIOParaType.SysInput, tmpIndex, _sysInput);
+                case IoTypesNodeType.SysIn:
+                    SetData((uint)MonitorIOParaType.SYS_INPUT, tmpIndex, _sysInput);
                     Logger.LogOperation(DTOTools.GTR("I/O监控->系统I/O(SYSINPUT):In[{0}] {1}").
                         Replace("{0}", tmpIndex.ToString("D3")).
                         Replace("{1}", DTOTools.GTR("切换OFF")));
                     break;
-                case IoTypesNodeType.SysOutput:
-                    SetData((uint)MonitorIOParaType.SysOutput, tmpIndex, _sysOutput);
+                case IoTypesNodeType.SysOut:
+                    SetData((uint)MonitorIOParaType.SYS_OUTPUT, tmpIndex, _sysOutput);
                     Logger.LogOperation(DTOTools.GTR("I/O监控->系统I/O(SYSOUTPUT):Out[{0}] {1}").
                         Replace("{0}", tmpIndex.ToString("D3")).
                         Replace("{1}", DTOTools.GTR("切换OFF")));
                     break;
-                case IoTypesNodeType.FieldBusMasterInBit:
+                case IoTypesNodeType.MasterInBit:
                     break;
-                case IoTypesNodeType.FieldBusMasterOutBit:
+                case IoTypesNodeType.MasterOutBit:
                     if (IsOutBitMapped(tmpIndex))
                     {
                         WarningOutBitNoOperateAccess();
                         break;
                     }
-                    SetData((uint)MonitorIOParaType.MasterFieldBusOutBit, tmpIndex, _doStatus);
+                    SetData((uint)MonitorIOParaType.FIELDBUS_MASTER_OUT_DATA, tmpIndex, _doStatus);
                     Logger.LogOperation(DTOTools.GTR("I/O监控->主站现场总线I/O(DOSTATUS):Out[{0}] {1}").
                         Replace("{0}", tmpIndex.ToString("D3")).
                         Replace("{1}", DTOTools.GTR("切换OFF")));
@@ -2050,7 +2050,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             int tmpIndex = IndexBetweenBracket((string)row[MonitorIoColumnHeaderStr.SelfName]);
             if (View.CurrentNodeType == IoTypesNodeType.StdInBit)
             {
-                SetData((uint)MonitorIOParaType.StdInBit, tmpIndex,
+                SetData((uint)MonitorIOParaType.DIGITAL_IN_DATA, tmpIndex,
                     (int)MelraLia.M_E_FORCESTATE.STATE_FORCE_NONE);
                 Logger.LogOperation(DTOTools.GTR("I/O监控->标准I/O(DIFORCECONFIG):In[{0}] {1}").
                     Replace("{0}", tmpIndex.ToString("D3")).
@@ -2072,7 +2072,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 // the observed state.
                 MelraLia.M_E_FORCESTATE tmpState = (string)row[MonitorIoColumnHeaderStr.StatusName] == IoStatusStr.On ?
                     MelraLia.M_E_FORCESTATE.STATE_FORCE_ON : MelraLia.M_E_FORCESTATE.STATE_FORCE_OFF;
-                SetData((uint)MonitorIOParaType.StdInBit, tmpIndex, (int)tmpState);
+                SetData((uint)MonitorIOParaType.DIGITAL_IN_DATA, tmpIndex, (int)tmpState);
                 Logger.LogOperation(DTOTools.GTR("I/O监控->标准I/O(DIFORCECONFIG):In[{0}] {1}").
                     Replace("{0}", tmpIndex.ToString("D3")).
                     Replace("{1}", DTOTools.GTR("强制")));
@@ -2296,10 +2296,10 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 case IoTypesNodeType.StdOutBit:
                 case IoTypesNodeType.SysInBit:
                 case IoTypesNodeType.SysOutBit:
-                case IoTypesNodeType.FieldBusMasterInBit:
-                case IoTypesNodeType.FieldBusMasterOutBit:
-                case IoTypesNodeType.FieldBusInBit:
-                case IoTypesNodeType.FieldBusOutBit:
+                case IoTypesNodeType.MasterInBit:
+                case IoTypesNodeType.MasterOutBit:
+                case IoTypesNodeType.SlaveInBit:
+                case IoTypesNodeType.SlaveOutBit:
                 case IoTypesNodeType.MemoryInBit:
                 case IoTypesNodeType.MemoryOutBit:
                     unitBitLength = _bitBitLength;
@@ -2308,10 +2308,10 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 case IoTypesNodeType.StdInByte:
                 case IoTypesNodeType.SysInByte:
                 case IoTypesNodeType.SysOutByte:
-                case IoTypesNodeType.FieldBusMasterInByte:
-                case IoTypesNodeType.FieldBusMasterOutByte:
-                case IoTypesNodeType.FieldBusOutByte:
-                case IoTypesNodeType.FieldBusInByte:
+                case IoTypesNodeType.MasterInByte:
+                case IoTypesNodeType.MasterOutByte:
+                case IoTypesNodeType.SlaveOutByte:
+                case IoTypesNodeType.SlaveInByte:
                 case IoTypesNodeType.MemoryInByte:
                 case IoTypesNodeType.MemoryOutByte:
                     unitBitLength = _byteBitLength;
@@ -2320,10 +2320,10 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 case IoTypesNodeType.StdInWord:
                 case IoTypesNodeType.SysInWord:
                 case IoTypesNodeType.SysOutWord:
-                case IoTypesNodeType.FieldBusMasterInWord:
-                case IoTypesNodeType.FieldBusMasterOutWord:
-                case IoTypesNodeType.FieldBusOutWord:
-                case IoTypesNodeType.FieldBusInWord:
+                case IoTypesNodeType.MasterInWord:
+                case IoTypesNodeType.MasterOutWord:
+                case IoTypesNodeType.SlaveOutWord:
+                case IoTypesNodeType.SlaveInWord:
                 case IoTypesNodeType.MemoryInWord:
                 case IoTypesNodeType.MemoryOutWord:
                     unitBitLength = _wordBitLength;
@@ -2359,59 +2359,59 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// <returns>当前显示的I/O监控的调用对象</returns>
         private MonitorIOParaType GetCurMonitorIOParaType()
         {
-            MonitorIOParaType _curMonitorIOParaType = MonitorIOParaType.CurrentStdInMonitorArea;
+            MonitorIOParaType _curMonitorIOParaType = MonitorIOParaType.DIGITAL_IN_START_LENGTH;
 
             switch (View.CurrentNodeType)
             {
                 case IoTypesNodeType.StdInBit:
                 case IoTypesNodeType.StdInByte:
                 case IoTypesNodeType.StdInWord:
-                    _curMonitorIOParaType = MonitorIOParaType.CurrentStdInMonitorArea;
+                    _curMonitorIOParaType = MonitorIOParaType.DIGITAL_IN_START_LENGTH;
                     break;
                 case IoTypesNodeType.StdOutBit:
                 case IoTypesNodeType.StdOutByte:
                 case IoTypesNodeType.StdOutWord:
-                    _curMonitorIOParaType = MonitorIOParaType.CurrentStdOutMonitorArea;
+                    _curMonitorIOParaType = MonitorIOParaType.DIGITAL_OUT_START_LENGTH;
                     break;
-                case IoTypesNodeType.FieldBusInBit:
-                case IoTypesNodeType.FieldBusInByte:
-                case IoTypesNodeType.FieldBusInWord:
-                    _curMonitorIOParaType = MonitorIOParaType.CurrentFieldBusInArea;
+                case IoTypesNodeType.SlaveInBit:
+                case IoTypesNodeType.SlaveInByte:
+                case IoTypesNodeType.SlaveInWord:
+                    _curMonitorIOParaType = MonitorIOParaType.FIELDBUS_IN_START_LENGTH;
                     break;
-                case IoTypesNodeType.FieldBusOutBit:
-                case IoTypesNodeType.FieldBusOutByte:
-                case IoTypesNodeType.FieldBusOutWord:
-                    _curMonitorIOParaType = MonitorIOParaType.CurrentFieldBusOutArea;
+                case IoTypesNodeType.SlaveOutBit:
+                case IoTypesNodeType.SlaveOutByte:
+                case IoTypesNodeType.SlaveOutWord:
+                    _curMonitorIOParaType = MonitorIOParaType.FIELDBUS_OUT_START_LENGTH;
                     break;
                 case IoTypesNodeType.MemoryInBit:
                 case IoTypesNodeType.MemoryInByte:
                 case IoTypesNodeType.MemoryInWord:
-                    _curMonitorIOParaType = MonitorIOParaType.CurrentMemoryInArea;
+                    _curMonitorIOParaType = MonitorIOParaType.MEMORY_IN_START_LENGTH;
                     break;
                 case IoTypesNodeType.MemoryOutBit:
                 case IoTypesNodeType.MemoryOutByte:
                 case IoTypesNodeType.MemoryOutWord:
-                    _curMonitorIOParaType = MonitorIOParaType.CurrentMemoryOutArea;
+                    _curMonitorIOParaType = MonitorIOParaType.MEMORY_OUT_START_LENGTH;
                     break;
                 case IoTypesNodeType.SysInBit:
                 case IoTypesNodeType.SysInByte:
                 case IoTypesNodeType.SysInWord:
-                    _curMonitorIOParaType = MonitorIOParaType.CurrentSysInArea;
+                    _curMonitorIOParaType = MonitorIOParaType.SYSTEM_IN_START_LENGTH;
                     break;
                 case IoTypesNodeType.SysOutBit:
                 case IoTypesNodeType.SysOutByte:
                 case IoTypesNodeType.SysOutWord:
-                    _curMonitorIOParaType = MonitorIOParaType.CurrentSysOutArea;
+                    _curMonitorIOParaType = MonitorIOParaType.SYSTEM_OUT_START_LENGTH;
                     break;
-                case IoTypesNodeType.FieldBusMasterInBit:
-                case IoTypesNodeType.FieldBusMasterInByte:
-                case IoTypesNodeType.FieldBusMasterInWord:
-                    _curMonitorIOParaType = MonitorIOParaType.CurrentMasterFieldBusInArea;
+                case IoTypesNodeType.MasterInBit:
+                case IoTypesNodeType.MasterInByte:
+                case IoTypesNodeType.MasterInWord:
+                    _curMonitorIOParaType = MonitorIOParaType.FIELDBUS_MASTER_IN_START_LENGTH;
                     break;
-                case IoTypesNodeType.FieldBusMasterOutBit:
-                case IoTypesNodeType.FieldBusMasterOutByte:
-                case IoTypesNodeType.FieldBusMasterOutWord:
-                    _curMonitorIOParaType = MonitorIOParaType.CurrentMasterFieldBusOutArea;
+                case IoTypesNodeType.MasterOutBit:
+                case IoTypesNodeType.MasterOutByte:
+                case IoTypesNodeType.MasterOutWord:
+                    _curMonitorIOParaType = MonitorIOParaType.FIELDBUS_MASTER_OUT_START_LENGTH;
                     break;
             }
 

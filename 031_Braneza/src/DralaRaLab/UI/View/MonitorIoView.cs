@@ -754,7 +754,7 @@ namespace Braneza.DralaRaLab.UI.View
                 return;
 
             //无有效的当前选中项
-            if (CurrentNodeType == IoTypesNodeType.SysInput_8 || CurrentNodeType == IoTypesNodeType.SysOutput_10)
+            if (CurrentNodeType == IoTypesNodeType.SysIn || CurrentNodeType == IoTypesNodeType.SysOut)
                 return;
 
             _menu.ShowPopup(GridControl, e.Location);
@@ -853,18 +853,18 @@ namespace Braneza.DralaRaLab.UI.View
             // MemoryInBit.
             if (CurrentNodeType != IoTypesNodeType.StdInBit
                 && CurrentNodeType != IoTypesNodeType.StdOutBit
-                && CurrentNodeType != IoTypesNodeType.FieldBusOutBit
-                && CurrentNodeType != IoTypesNodeType.FieldBusMasterOutBit
+                && CurrentNodeType != IoTypesNodeType.SlaveOutBit
+                && CurrentNodeType != IoTypesNodeType.MasterOutBit
                 && CurrentNodeType != IoTypesNodeType.MemoryInBit
                 && CurrentNodeType != IoTypesNodeType.MemoryOutBit
                 && CurrentNodeType != IoTypesNodeType.StdOutByte
                 && CurrentNodeType != IoTypesNodeType.StdOutWord
                 && CurrentNodeType != IoTypesNodeType.SysOutByte
                 && CurrentNodeType != IoTypesNodeType.SysOutWord
-                && CurrentNodeType != IoTypesNodeType.FieldBusMasterOutByte
-                && CurrentNodeType != IoTypesNodeType.FieldBusMasterOutWord
-                && CurrentNodeType != IoTypesNodeType.FieldBusOutByte
-                && CurrentNodeType != IoTypesNodeType.FieldBusOutWord
+                && CurrentNodeType != IoTypesNodeType.MasterOutByte
+                && CurrentNodeType != IoTypesNodeType.MasterOutWord
+                && CurrentNodeType != IoTypesNodeType.SlaveOutByte
+                && CurrentNodeType != IoTypesNodeType.SlaveOutWord
                 && CurrentNodeType != IoTypesNodeType.MemoryOutByte
                 && CurrentNodeType != IoTypesNodeType.MemoryOutWord)
             {
