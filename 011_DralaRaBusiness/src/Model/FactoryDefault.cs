@@ -176,7 +176,7 @@ namespace DralaRa.Business.Model
                                 return DralaRa.Model.Tools.BuildResult<IProject>(null, result.Code, result.Message);
                             }
                             // A program file name listed twice makes Dictionary.Add throw. That
-                            // lands in the catch and comes back as SystemError.
+                            // lands in the catch and comes back as ExceptionOccur.
                             programFilesInit.Add(item, programFile);
                         }
                     }
@@ -204,7 +204,7 @@ namespace DralaRa.Business.Model
             }
             catch (Exception exc)
             {
-                // Any exception becomes a SystemError result carrying the full exception text, so
+                // Any exception becomes an ExceptionOccur result carrying the full exception text, so
                 // callers never see a throw.
                 return DralaRa.Model.Tools.BuildResult<IProject>(null, ResultCode.ExceptionOccur, exc.ToString());
             }

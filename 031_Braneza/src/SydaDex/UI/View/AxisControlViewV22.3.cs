@@ -203,7 +203,7 @@ namespace Braneza.DralaRaLab.UI.View
                         return;
 
                     Result<IProject> res = BusinessHelper.ProjectBuild(proj.FullName);
-                    if (res.Code != ResultCode.Ok)
+                    if (res.Code != ResultCode.Succ)
                     {
                         Logger.PrintTranslatedMessage(UITools.GTR("获取工程信息失败"));
                         return;
@@ -246,7 +246,7 @@ namespace Braneza.DralaRaLab.UI.View
                     // This call persists the modified GlobalJointPoints. When it fails, the panel
                     // is not updated, so what the panel shows still matches the saved file.
                     Result r = BusinessHelper.Workstation.Controller.Project.GlobalJointPointsRepository();
-                    if (r.Code != ResultCode.Ok)
+                    if (r.Code != ResultCode.Succ)
                     {
                         Logger.PrintTranslatedMessage(UITools.GTR("写入当前点失败"));
                         return;
