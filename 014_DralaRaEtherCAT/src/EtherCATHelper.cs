@@ -1231,7 +1231,7 @@ namespace DralaRa.EtherCAT
                     // The follow-craft JSON is copied to the temp folder only after the FTP upload
                     // reports success.
                     FTPResponseType feedback = FTPHelper.UploadSingleJsonFile(controller.PathCode, fileSyncModel);
-                    if (feedback == FTPResponseType.Acknowledge_Success)
+                    if (feedback == FTPResponseType.OK)
                     {
                         string tempPath = ComDataPath.TempPath;
                         if (File.Exists(fileSyncModel.LocalFileFullPath))

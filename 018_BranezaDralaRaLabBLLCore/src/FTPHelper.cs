@@ -35,7 +35,7 @@ namespace Braneza.DralaRaLab.BLL.Core
             if (ftpClient.LogOn(dwIpAddr, port, "robot", "<ftp-password>") == false)
             {
                 ftpClient.LogOff();
-                return FTPResponseType.FTPCodeOfNotConnected;
+                return FTPResponseType.LOGIN_FAILED;
             }
 
             if (ftpClient.Cd(fileSyncModel.RemoteFilePath) == false)
@@ -43,7 +43,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                 if (ftpClient.MakeDir(fileSyncModel.RemoteFilePath) == false)
                 {
                     ftpClient.LogOff();
-                    return FTPResponseType.FTPCodeOfConnectedFail;
+                    return FTPResponseType.MAKEDIR_FAILED;
                 }
 
                 // The result of this second Cd is not checked, so the PutFile below reports the
@@ -54,12 +54,12 @@ namespace Braneza.DralaRaLab.BLL.Core
             if (ftpClient.PutFile(fileSyncModel.FileName, fileSyncModel.LocalFileFullPath) == false)
             {
                 ftpClient.LogOff();
-                return FTPResponseType.FTPCodeOfRemoteFileNoAccess;
+                return FTPResponseType.PUT_FAILED;
             }
 
             // 下载成功
             ftpClient.LogOff();
-            return FTPResponseType.Ok;
+            return FTPResponseType.OK;
         }
 
         /// <summary>
@@ -73,7 +73,7 @@ namespace Braneza.DralaRaLab.BLL.Core
             // 判断数据是否为空
             if (folderSyncModel == null || string.IsNullOrWhiteSpace(folderSyncModel.RemoteFolderPath) ||
                 string.IsNullOrWhiteSpace(folderSyncModel.LocalFolderPath))
-                return FTPResponseType.FTPCodeOfFileBusy;
+                return FTPResponseType.PARAM_INVALID;
 
             RobotController robotControllerItem = RobotController.GetControllerItemOnPath(pathCode);
             string dwIpAddr = robotControllerItem.GetCurIpAddr();
@@ -84,14 +84,14 @@ namespace Braneza.DralaRaLab.BLL.Core
             if (ftpClient.LogOn(dwIpAddr, port, "robot", "<ftp-password>") == false)
             {
                 ftpClient.LogOff();
-                return FTPResponseType.FTPCodeOfNotConnected;
+                return FTPResponseType.LOGIN_FAILED;
             }
 
             string[] files = null;
             if (ftpClient.List(ref files) == false)
             {
                 ftpClient.LogOff();
-                return FTPResponseType.FTPCodeOfCommanError;
+                return FTPResponseType.LIST_FAILED;
             }
 
             // The folder is created only when its exact path string appears in the listing of the
@@ -107,7 +107,7 @@ namespace Braneza.DralaRaLab.BLL.Core
             if (ftpClient.Cd(folderSyncModel.RemoteFolderPath) == false)
             {
                 ftpClient.LogOff();
-                return FTPResponseType.FTPCodeOfChangeDirFail;
+                return FTPResponseType.CD_FAILED;
             }
 
             int flag = 0;
@@ -126,9 +126,9 @@ namespace Braneza.DralaRaLab.BLL.Core
 
             // 错误处理
             if (flag == 0)
-                return FTPResponseType.Ok;
+                return FTPResponseType.OK;
             else
-                return FTPResponseType.FTPCodeOfDownLoadFailed;
+                return FTPResponseType.GET_FAILED;
         }
 
         /// <summary>
@@ -215,7 +215,7 @@ namespace Braneza.DralaRaLab.BLL.Core
             if (ftpClient.LogOn(dwIpAddr, port, "robot", "<ftp-password>") == false)
             {
                 ftpClient.LogOff();
-                return FTPResponseType.FTPCodeOfNotConnected;
+                return FTPResponseType.LOGIN_FAILED;
             }
 
             // 切换目录
@@ -225,7 +225,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                 if (ftpClient.MakeDir(fileSyncModel.RemoteFilePath) == false)
                 {
                     ftpClient.LogOff();
-                    return FTPResponseType.FTPCodeOfConnectedFail;
+                    return FTPResponseType.MAKEDIR_FAILED;
                 }
             }
 
@@ -233,13 +233,13 @@ namespace Braneza.DralaRaLab.BLL.Core
             if (ftpClient.GetFile(fileSyncModel.FileName, fileSyncModel.LocalFileFullPath) == false)
             {
                 ftpClient.LogOff();
-                return FTPResponseType.FTPCodeOfLocalFileNoWriteAccess;
+                return FTPResponseType.GET_FAILED;
             }
             
             // 结果操作
             ftpClient.LogOff();
 
-            return FTPResponseType.Ok;
+            return FTPResponseType.OK;
         }
 
         /// <summary>
@@ -253,7 +253,7 @@ namespace Braneza.DralaRaLab.BLL.Core
             // 判断数据是否为空
             if (folderSyncModel == null || string.IsNullOrWhiteSpace(folderSyncModel.RemoteFolderPath) ||
                 string.IsNullOrWhiteSpace(folderSyncModel.LocalFolderPath))
-                return FTPResponseType.FTPCodeOfFileBusy;
+                return FTPResponseType.PARAM_INVALID;
 
             // 获取机器人IP地址
             RobotController robotControllerItem = RobotController.GetControllerItemOnPath(pathCode);
@@ -265,14 +265,14 @@ namespace Braneza.DralaRaLab.BLL.Core
             if (ftpClient.LogOn(dwIpAddr, port, "robot", "<ftp-password>") == false)
             {
                 ftpClient.LogOff();
-                return FTPResponseType.FTPCodeOfNotConnected;
+                return FTPResponseType.LOGIN_FAILED;
             }
 
             // 切换文件
             if (ftpClient.Cd(folderSyncModel.RemoteFolderPath) == false)
             {
                 ftpClient.LogOff();
-                return FTPResponseType.FTPCodeOfChangeDirFail;
+                return FTPResponseType.CD_FAILED;
             }
 
             if (folderSyncModel.FilesName == null)
@@ -283,13 +283,13 @@ namespace Braneza.DralaRaLab.BLL.Core
                 if (ftpClient.List(ref remoteFiles) == false)
                 {
                     ftpClient.LogOff();
-                    return FTPResponseType.FTPCodeOfCommanError;
+                    return FTPResponseType.LIST_FAILED;
                 }
 
                 if (ftpClient.GetFiles(folderSyncModel.LocalFolderPath, remoteFiles) == false)
                 {
                     ftpClient.LogOff();
-                    return FTPResponseType.FTPCodeOfDownLoadFailed;
+                    return FTPResponseType.GET_FAILED;
                 }
             }
             else
@@ -307,7 +307,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                             continue;
                         }
                         ftpClient.LogOff();
-                        return FTPResponseType.FTPCodeOfDownLoadFailed;
+                        return FTPResponseType.GET_FAILED;
                     }
                 }
             }
@@ -315,7 +315,7 @@ namespace Braneza.DralaRaLab.BLL.Core
             // 结果操作
             ftpClient.LogOff();
 
-            return FTPResponseType.Ok;
+            return FTPResponseType.OK;
 
         }
         #endregion

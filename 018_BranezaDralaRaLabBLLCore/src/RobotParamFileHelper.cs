@@ -126,14 +126,14 @@ namespace Braneza.DralaRaLab.BLL.Core
             if (!ftpClient.LogOn(ipAddress, port, FtpOperation.USERNAME, FtpOperation.PASSWORD))
             {
                 ftpClient.LogOff();
-                return FTPResponseType.FTP_LOGIN_FAILED_WRONG_USERPWD;
+                return FTPResponseType.LOGIN_FAILED;
             }
             string[] rcPararFileFolderFileNames = new string[0];
             bool listSuccess = ftpClient.List(ref rcPararFileFolderFileNames);
             if (!listSuccess)
             {
                 ftpClient.LogOff();
-                return FTPResponseType.FTP_GET_FOLDER_FAILED;
+                return FTPResponseType.LIST_FAILED;
             }
             // An existing remote folder is emptied file by file, so stale files from an earlier
             // sync are never downloaded. Delete results are not checked.
@@ -147,7 +147,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                 if (!listSuccess1)
                 {
                     ftpClient.LogOff();
-                    return FTPResponseType.FTP_GET_FOLDER_FAILED;
+                    return FTPResponseType.LIST_FAILED;
                 }
                 foreach (string fileItem in rcPararFileFolderFilesNames)
                 {
@@ -164,13 +164,13 @@ namespace Braneza.DralaRaLab.BLL.Core
             if (!listSuccess2)
             {
                 ftpClient.LogOff();
-                return FTPResponseType.FTP_GET_FOLDER_FAILED;
+                return FTPResponseType.LIST_FAILED;
             }
             var rcparamFolder = rcPararFileFolderFileNames1.Where(fileObj => fileObj.Equals(RobotParamCommonData.RobotParamFileRemotePathName));
             if (!rcparamFolder.Any())
             {
                 ftpClient.LogOff();
-                return FTPResponseType.FTP_SET_FOLDER_FAILED;
+                return FTPResponseType.NO_REMOTE_FOLDER;
             }
 
             // A virtual controller has no shell. Its parameter folder is copied on disk into the
@@ -196,7 +196,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                 if (!inoTelnet.Connect())
                 {
                     ftpClient.LogOff();
-                    return FTPResponseType.FTP_PARAMETER_FILE_GET_FROM_RC_FAILED;
+                    return FTPResponseType.GET_FAILED_PARAM;
                 }
                 inoTelnet.WaitFor(RcInstallRules.TelnetLoginMsg);
                 inoTelnet.Send(RcInstallRules.TelnetAccount);
@@ -213,7 +213,7 @@ namespace Braneza.DralaRaLab.BLL.Core
             if (!cdSuccess)
             {
                 ftpClient.LogOff();
-                return FTPResponseType.FTP_ENTRY_FOLDER_FAILED;
+                return FTPResponseType.CD_FAILED;
             }
 
             // The PC-side temp folder sits under the application startup path and is created on
@@ -229,7 +229,7 @@ namespace Braneza.DralaRaLab.BLL.Core
             if (!listSuccess3)
             {
                 ftpClient.LogOff();
-                return FTPResponseType.FTP_GET_FOLDER_FAILED;
+                return FTPResponseType.LIST_FAILED;
             }
 
             foreach (string fileItem in rcPararFileFolderFileNames2)
@@ -250,7 +250,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                     if (!getSuccess)
                     {
                         ftpClient.LogOff();
-                        return FTPResponseType.FTP_PARAMETER_FILE_GET_FROM_RC_FAILED;
+                        return FTPResponseType.GET_FAILED_PARAM;
                     }
                 }
 
@@ -262,13 +262,13 @@ namespace Braneza.DralaRaLab.BLL.Core
             if (!File.Exists(fullMachineParamesFileName))//文件拷贝失败
             {
                 ftpClient.LogOff();
-                return FTPResponseType.FTP_FILE_NOT_EXIST;
+                return FTPResponseType.GET_FAILED_PARAM;
             }
             string fullMachineParamesUIFileName = RobotParamCommonData.GetRobotParamUIFileAbsolutePath();
             if (!File.Exists(fullMachineParamesUIFileName))//文件拷贝失败
             {
                 ftpClient.LogOff();
-                return FTPResponseType.FTP_UI_FILE_NOT_EXIST;
+                return FTPResponseType.GET_FAILED_PARAMUI;
             }
             string fullRobotParamVerFileName = RobotParamCommonData.GetRobotParamVersionFileAbsolutePath();
             // The version file is optional. When it is present, it overwrites the controller
@@ -278,7 +278,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                 File.Copy(fullRobotParamVerFileName, RobotParamCommonData.RobotParamVersionFileFromController, true);
             }
             ftpClient.LogOff();
-            return FTPResponseType.FTP_SUCCESS;
+            return FTPResponseType.OK;
         }
 
         /// <summary>

@@ -998,7 +998,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     return false;
                 }
                 else if (ctrlInfo.IsDebugging && (ctrlInfo.Debugger.TaskState == ETaskStatus.Running ||
-                                                  ctrlInfo.Debugger.TaskState == ETaskStatus.CycleRuning))
+                                                  ctrlInfo.Debugger.TaskState == ETaskStatus.Running))
                 {
                     Logger.PrintTranslatedMessage("调试运行中，不能添加断点，可在调试停止状态下添加");
                     return false;
@@ -1028,7 +1028,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     return false;
                 }
                 else if (ctrlInfo.IsDebugging && (ctrlInfo.Debugger.TaskState == ETaskStatus.Running ||
-                                                  ctrlInfo.Debugger.TaskState == ETaskStatus.CycleRuning))
+                                                  ctrlInfo.Debugger.TaskState == ETaskStatus.Running))
                 {
                     Logger.PrintTranslatedMessage("调试运行中，不能删除断点，可在调试停止状态下删除");
                     return false;

@@ -254,7 +254,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private void RefreshShowWhenChangeToDisconnect()
         {
             UpdateUiShowingStrategy("TeachModeMenuStrategy");
-            IdeWorkModeShow = new object[] { false, ETaskStatus.SLOUGH_DISCONNECT };
+            IdeWorkModeShow = new object[] { false, ETaskStatus.Inactived };
         }
 
         private void ViewShowRefreshSync(object param)
@@ -1138,7 +1138,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 {
                     UpdateUiShowingStrategy("DebugUnCtrlAuthorityMenuStrategy");
                 }
-                IdeWorkModeShow = new Object[] { false, ETaskStatus.SLOUGH_DISCONNECT };
+                IdeWorkModeShow = new Object[] { false, ETaskStatus.Inactived };
             }
             // Clears the cached strategy name, so the next task-status refresh applies its button
             // strategy again.
@@ -2098,7 +2098,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // them throws.
             ShowUserModeStr = UserAuthority.UserNameDict[ControllerManager.ControllerManager.GetActiveController().UserAuthority.Authority];
             ShowCtrlAuthorityStr = CtrlAuthority.CtrlAuthorityNameDict[ControllerManager.ControllerManager.GetActiveController().CtrlAuthority.Authority];
-            IdeWorkModeShow = new object[] { false, ETaskStatus.SLOUGH_DISCONNECT };
+            IdeWorkModeShow = new object[] { false, ETaskStatus.Inactived };
             IsShowBreakpointFlag = false;
             AppVersionInfo.Refresh();
             PluginManager.GetInstance().OnViewLoad(sender, e);
@@ -2194,19 +2194,19 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 string opStrategyName = "DebugOpBtnShowDefaultStrategy";
                 // The strategy is chosen from the task status. A status not listed here uses the
                 // default strategy.
-                if (status == ETaskStatus.NOT_MOUNTED || status == ETaskStatus.SLOUGH_DISCONNECT)
+                if (status == ETaskStatus.Inactived || status == ETaskStatus.Inactived)
                 {
                     opStrategyName = "DebugOpBtnShowInactivedStrategy";
                 }
-                else if (status == ETaskStatus.STOP)
+                else if (status == ETaskStatus.Stop)
                 {
                     opStrategyName = "DebugOpBtnShowStopStrategy";
                 }
-                else if (status == ETaskStatus.RUNNING || status == ETaskStatus.SINGLESTEP)
+                else if (status == ETaskStatus.Running || status == ETaskStatus.Step)
                 {
                     opStrategyName = "DebugOpBtnShowRunStrategy";
                 }
-                else if (status == ETaskStatus.PROGRAM_OVER || status == ETaskStatus.RECOVERY)
+                else if (status == ETaskStatus.Finished || status == ETaskStatus.Finished)
                 {
                     opStrategyName = "DebugOpBtnShowFinishStrategy";
                 }
@@ -2236,24 +2236,24 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 {
                     opStrategyName = "RunOpBtnShowNoneCtrlAuthorityStrategy";
                 }
-                else if (status == ETaskStatus.NOT_MOUNTED || status == ETaskStatus.SLOUGH_DISCONNECT)
+                else if (status == ETaskStatus.Inactived || status == ETaskStatus.Inactived)
                 {
                     opStrategyName = "RunOpBtnShowInactivedStrategy";
                 }
-                else if (status == ETaskStatus.STOP)
+                else if (status == ETaskStatus.Stop)
                 {
                     opStrategyName = "RunOpBtnShowStopStrategy";
                 }
-                else if (status == ETaskStatus.RUNNING || status == ETaskStatus.SINGLESTEP)
+                else if (status == ETaskStatus.Running || status == ETaskStatus.Step)
                 {
                     opStrategyName = "RunOpBtnShowRunStrategy";
                 }
-                else if (status == ETaskStatus.PROGRAM_OVER)
+                else if (status == ETaskStatus.Finished)
                 {
                     opStrategyName = "RunOpBtnShowFinishStrategy";
                 }
                 //未上传状态
-                else if (status == ETaskStatus.UnsyncPrograme)
+                else if (status == ETaskStatus.UnKnow)
                 {
                     opStrategyName = "RunOpBtnShowUnsyncStrategy";
                 }

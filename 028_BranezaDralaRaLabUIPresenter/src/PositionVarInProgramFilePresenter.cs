@@ -1297,7 +1297,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     _motion.JumpToPointStart(pos, tId, wId, View.LhValue, View.MhValue, View.RhValue, null);
                     break;
 
-                case MoveType.Jumpl:
+                case MoveType.JumpL:
                     _motion.JumplToPointStart(pos, tId, wId, View.LhValue, View.MhValue, View.RhValue, null);
                     break;
             }

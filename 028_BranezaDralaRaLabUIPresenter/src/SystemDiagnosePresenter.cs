@@ -644,7 +644,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 if (!localFtp.LogOn(ip, port, FtpUser, FtpPwd))
                 {
                     localFtp.LogOff();
-                    return (int)FTPResponseType.FTPSVR_FTP_FAIL;
+                    return (int)FTPResponseType.LOGIN_FAILED;
                 }
             }
 
@@ -652,7 +652,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             if (!localFtp.Cd(SysDigDefine.RemoteFolderName))
             {
                 localFtp.LogOff();
-                return (int)FTPResponseType.FTPSVR_CD_FAILED;
+                return (int)FTPResponseType.CD_FAILED;
             }
 
             // 将远程Ftp目录下的诊断结果复制到本地
@@ -831,18 +831,18 @@ namespace Braneza.DralaRaLab.UI.Presenter
             ChangeLogFileName();
             try
             {
-                FTPResponseType result = FTPResponseType.FTPSVR_FTP_FAIL;
+                FTPResponseType result = FTPResponseType.LOGIN_FAILED;
                 for (int i = 0; i < 4; i++)
                 {
                     result = LoadOperationLogFromPc();
-                    if (result == FTPResponseType.FTPSVR_SUCCESS)
+                    if (result == FTPResponseType.OK)
                     {
                         break;
                     }
                     System.Threading.Thread.Sleep(200);
                 }
 
-                if (result != FTPResponseType.FTPSVR_SUCCESS)
+                if (result != FTPResponseType.OK)
                 {
                     // The result is formatted as the enum name, not its number.
                     string msg = string.Format(DTOTools.GTR("操作日志文件导出至控制器U盘出现错误,返回值={0},请重新导出系统诊断结果"), result);
@@ -873,7 +873,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 if (!localFtp.LogOn(localIp, remotePort, FtpUser, FtpPwd))
                 {
                     localFtp.LogOff();
-                    return FTPResponseType.FTPSVR_FTP_FAIL;
+                    return FTPResponseType.LOGIN_FAILED;
                 }
             }
 
@@ -881,7 +881,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             if (!localFtp.Cd(OperationLogDefine.LogDiagnoseUSBPath))
             {
                 localFtp.LogOff();
-                return FTPResponseType.FTPSVR_GET_FAILED;
+                return FTPResponseType.GET_FAILED;
             }
 
             // 获取操作日志的文件名
@@ -900,26 +900,26 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     if (!localFtp.PutFile(fileInfos[i].Name, System.IO.Path.Combine(curLocalProPath, fileInfos[i].Name)))
                     {
                         localFtp.LogOff();
-                        return FTPResponseType.FTPSVR_PUT_FAILED;
+                        return FTPResponseType.PUT_FAILED;
                     }
                 }
             }
 
             localFtp.LogOff();
-            return FTPResponseType.FTPSVR_SUCCESS;
+            return FTPResponseType.OK;
         }
 
         // 递归下载当前远端FTP目录下的文件和文件夹到本地curDir
         private int CopyFileToLocal(MelraLia.MFtpClient ftpClient, string curDir)
         {
-            int result = (int)FTPResponseType.FTPSVR_SUCCESS;
+            int result = (int)FTPResponseType.OK;
             string[] sublist = new string[0];
             // An empty listing still counts as success, so an empty remote folder yields success
             // with nothing copied.
             bool isListSuccess = ftpClient.List(ref sublist);
             if (!isListSuccess)
             {
-                result = (int)FTPResponseType.FTPSVR_LIST_FAILED;
+                result = (int)FTPResponseType.LIST_FAILED;
                 return result;
             }
 
@@ -939,7 +939,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     string fullDstPath = System.IO.Path.Combine(curDir, item);
                     if (!ftpClient.GetFile(item, fullDstPath))
                     {
-                        result = (int)FTPResponseType.FTPSVR_GET_FAILED;
+                        result = (int)FTPResponseType.GET_FAILED;
                         int err = ftpClient.GetErr();
                         string errorMsg = string.Format("curDir:{0}, ftpClient.GetFile({1}, {2}) failed! err is {3}", curDir, item, fullDstPath, err);
                         Logger.LogError(errorMsg);
@@ -956,7 +956,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     // back up before the next sibling entry or before returning, even when the
                     // subfolder failed.
                     ftpClient.Cd("..");
-                    if (result != (int)FTPResponseType.FTPSVR_SUCCESS)
+                    if (result != (int)FTPResponseType.OK)
                     {
                         return result;
                     }

@@ -65,22 +65,22 @@ namespace Braneza.DralaRaLab.UI.Presenter
             TaskDt.Columns.Add(TaskTypeFieldName, typeof(string));
             // Row index equals task number for every row (0 to 15); the refresh, project and
             // activation code index rows by task id and rely on this fixed order of 16 rows.
-            TaskDt.Rows.Add(0, "MainTask", true, TaskType.TaskStatusDict[ETaskStatus.TASK_STATUS_INV], "", TaskType.TaskTypeDict[0]);
-            TaskDt.Rows.Add(1, "Task_1", true, TaskType.TaskStatusDict[ETaskStatus.TASK_STATUS_INV], "", TaskType.TaskTypeDict[2]);
-            TaskDt.Rows.Add(2, "Task_2", true, TaskType.TaskStatusDict[ETaskStatus.TASK_STATUS_INV], "", TaskType.TaskTypeDict[2]);
-            TaskDt.Rows.Add(3, "Task_3", true, TaskType.TaskStatusDict[ETaskStatus.TASK_STATUS_INV], "", TaskType.TaskTypeDict[2]);
-            TaskDt.Rows.Add(4, "Task_4", true, TaskType.TaskStatusDict[ETaskStatus.TASK_STATUS_INV], "", TaskType.TaskTypeDict[2]);
-            TaskDt.Rows.Add(5, "Task_5", true, TaskType.TaskStatusDict[ETaskStatus.TASK_STATUS_INV], "", TaskType.TaskTypeDict[2]);
-            TaskDt.Rows.Add(6, "Task_6", true, TaskType.TaskStatusDict[ETaskStatus.TASK_STATUS_INV], "", TaskType.TaskTypeDict[2]);
-            TaskDt.Rows.Add(7, "Task_7", true, TaskType.TaskStatusDict[ETaskStatus.TASK_STATUS_INV], "", TaskType.TaskTypeDict[2]);
-            TaskDt.Rows.Add(8, "Task_8", true, TaskType.TaskStatusDict[ETaskStatus.TASK_STATUS_INV], "", TaskType.TaskTypeDict[2]);
-            TaskDt.Rows.Add(9, "Task_9", true, TaskType.TaskStatusDict[ETaskStatus.TASK_STATUS_INV], "", TaskType.TaskTypeDict[2]);
-            TaskDt.Rows.Add(10, "Task_10", true, TaskType.TaskStatusDict[ETaskStatus.TASK_STATUS_INV], "", TaskType.TaskTypeDict[2]);
-            TaskDt.Rows.Add(11, "Task_11", true, TaskType.TaskStatusDict[ETaskStatus.TASK_STATUS_INV], "", TaskType.TaskTypeDict[2]);
-            TaskDt.Rows.Add(12, "Task_12", true, TaskType.TaskStatusDict[ETaskStatus.TASK_STATUS_INV], "", TaskType.TaskTypeDict[2]);
-            TaskDt.Rows.Add(13, "Task_13", true, TaskType.TaskStatusDict[ETaskStatus.TASK_STATUS_INV], "", TaskType.TaskTypeDict[2]);
-            TaskDt.Rows.Add(14, "Task_14", true, TaskType.TaskStatusDict[ETaskStatus.TASK_STATUS_INV], "", TaskType.TaskTypeDict[2]);
-            TaskDt.Rows.Add(15, "Xqt_3", true, TaskType.TaskStatusDict[ETaskStatus.TASK_STATUS_INV], "", TaskType.TaskTypeDict[3]);
+            TaskDt.Rows.Add(0, "MainTask", true, TaskType.TaskStatusDict[ETaskStatus.UnKnow], "", TaskType.TaskTypeDict[0]);
+            TaskDt.Rows.Add(1, "Task_1", true, TaskType.TaskStatusDict[ETaskStatus.UnKnow], "", TaskType.TaskTypeDict[2]);
+            TaskDt.Rows.Add(2, "Task_2", true, TaskType.TaskStatusDict[ETaskStatus.UnKnow], "", TaskType.TaskTypeDict[2]);
+            TaskDt.Rows.Add(3, "Task_3", true, TaskType.TaskStatusDict[ETaskStatus.UnKnow], "", TaskType.TaskTypeDict[2]);
+            TaskDt.Rows.Add(4, "Task_4", true, TaskType.TaskStatusDict[ETaskStatus.UnKnow], "", TaskType.TaskTypeDict[2]);
+            TaskDt.Rows.Add(5, "Task_5", true, TaskType.TaskStatusDict[ETaskStatus.UnKnow], "", TaskType.TaskTypeDict[2]);
+            TaskDt.Rows.Add(6, "Task_6", true, TaskType.TaskStatusDict[ETaskStatus.UnKnow], "", TaskType.TaskTypeDict[2]);
+            TaskDt.Rows.Add(7, "Task_7", true, TaskType.TaskStatusDict[ETaskStatus.UnKnow], "", TaskType.TaskTypeDict[2]);
+            TaskDt.Rows.Add(8, "Task_8", true, TaskType.TaskStatusDict[ETaskStatus.UnKnow], "", TaskType.TaskTypeDict[2]);
+            TaskDt.Rows.Add(9, "Task_9", true, TaskType.TaskStatusDict[ETaskStatus.UnKnow], "", TaskType.TaskTypeDict[2]);
+            TaskDt.Rows.Add(10, "Task_10", true, TaskType.TaskStatusDict[ETaskStatus.UnKnow], "", TaskType.TaskTypeDict[2]);
+            TaskDt.Rows.Add(11, "Task_11", true, TaskType.TaskStatusDict[ETaskStatus.UnKnow], "", TaskType.TaskTypeDict[2]);
+            TaskDt.Rows.Add(12, "Task_12", true, TaskType.TaskStatusDict[ETaskStatus.UnKnow], "", TaskType.TaskTypeDict[2]);
+            TaskDt.Rows.Add(13, "Task_13", true, TaskType.TaskStatusDict[ETaskStatus.UnKnow], "", TaskType.TaskTypeDict[2]);
+            TaskDt.Rows.Add(14, "Task_14", true, TaskType.TaskStatusDict[ETaskStatus.UnKnow], "", TaskType.TaskTypeDict[2]);
+            TaskDt.Rows.Add(15, "Xqt_3", true, TaskType.TaskStatusDict[ETaskStatus.UnKnow], "", TaskType.TaskTypeDict[3]);
             _taskRunInfo = Controller.GetTasksInfoNear();
             if (_taskRunInfo == null)
                 return;
@@ -91,7 +91,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 ETaskStatus status = (ETaskStatus)_taskRunInfo.Infos[i].State;
                 if (!TaskType.TaskStatusDict.ContainsKey(status)) 
-                    TaskDt.Rows[i][StatusFieldName] = TaskType.TaskStatusDict[ETaskStatus.TASK_STATUS_INV];
+                    TaskDt.Rows[i][StatusFieldName] = TaskType.TaskStatusDict[ETaskStatus.UnKnow];
                 else
                     TaskDt.Rows[i][StatusFieldName] = TaskType.TaskStatusDict[status];
             }
@@ -153,7 +153,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             var runTasksInfo = Controller.GetTasksInfo();
             // The state is fetched fresh rather than from the cache, so the check isn't a poll
             // behind. FocusTaskId must be a valid slot here; -1 would throw.
-            if (runTasksInfo.Infos[View.FocusTaskId].State == (int)ETaskStatus.TASK_STATUS_RUNNING)
+            if (runTasksInfo.Infos[View.FocusTaskId].State == (int)ETaskStatus.Running)
             {
                 // 当被操作的任务状态已经是运行时，无法执行启动
                 PrintTranslatedMessage("所选任务处于运行中，启动操作无效");
@@ -322,7 +322,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     {
                         var taskStatus = (ETaskStatus)_taskRunInfo.Infos[i].State;
 
-                        if (!TaskType.TaskStatusDict.ContainsKey(taskStatus)) TaskDt.Rows[i][StatusFieldName] = TaskType.TaskStatusDict[ETaskStatus.TASK_STATUS_INV];
+                        if (!TaskType.TaskStatusDict.ContainsKey(taskStatus)) TaskDt.Rows[i][StatusFieldName] = TaskType.TaskStatusDict[ETaskStatus.UnKnow];
                         else TaskDt.Rows[i][StatusFieldName] = TaskType.TaskStatusDict[taskStatus];
 
                         // State 255 and state 100 both show the task as inactive; any other state,
@@ -340,7 +340,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     // 3's state drives the last row (Xqt_3) and slots 3 up to the second-to-last
                     // are then forced to 100, which shows them inactive.
                     var taskStatus = (ETaskStatus)_taskRunInfo.Infos[3].State; // 任务3为动态任务1，动态任务1与Xqt3共用MCD任务缓冲区，TASK_STATUS_ACTIVE为Xqt任务状态
-                    if (!TaskType.TaskStatusDict.ContainsKey(taskStatus)) TaskDt.Rows[TaskDt.Rows.Count - 1][StatusFieldName] = TaskType.TaskStatusDict[ETaskStatus.TASK_STATUS_INV];
+                    if (!TaskType.TaskStatusDict.ContainsKey(taskStatus)) TaskDt.Rows[TaskDt.Rows.Count - 1][StatusFieldName] = TaskType.TaskStatusDict[ETaskStatus.UnKnow];
                     else TaskDt.Rows[TaskDt.Rows.Count - 1][StatusFieldName] = TaskType.TaskStatusDict[taskStatus];
                     if (_taskRunInfo.Infos[3].State == 255)
                         TaskDt.Rows[TaskDt.Rows.Count - 1][ActiveFieldName] = false;
@@ -360,7 +360,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         if (i != _taskRunInfo.Infos.Length - 1)
                         {
                             taskStatus = (ETaskStatus)_taskRunInfo.Infos[i].State;
-                            if (!TaskType.TaskStatusDict.ContainsKey(taskStatus)) TaskDt.Rows[i][StatusFieldName] = TaskType.TaskStatusDict[ETaskStatus.TASK_STATUS_INV];
+                            if (!TaskType.TaskStatusDict.ContainsKey(taskStatus)) TaskDt.Rows[i][StatusFieldName] = TaskType.TaskStatusDict[ETaskStatus.UnKnow];
                             else TaskDt.Rows[i][StatusFieldName] = TaskType.TaskStatusDict[taskStatus];
 
                             if (_taskRunInfo.Infos[i].State == 255)
@@ -426,7 +426,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             for (var i = 0; i <= 15; i++)
             {
                 TaskDt.Rows[i][ActiveFieldName] = false;
-                TaskDt.Rows[i][StatusFieldName] = TaskType.TaskStatusDict[ETaskStatus.TASK_STATUS_INV];
+                TaskDt.Rows[i][StatusFieldName] = TaskType.TaskStatusDict[ETaskStatus.UnKnow];
                 TaskDt.Rows[i][ProgramNameFieldName] = "";
             }
         }
@@ -468,7 +468,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 // The cached run info is passed, so after a newer controller refresh slots 3 and
                 // up read as 100 rather than their live state.
                 var taskStatuOfMmdTask = Controller.GetMainOrDynTaskStatus(ref taskIdMmdTask, _taskRunInfo);
-                if (taskStatuOfMmdTask == ETaskStatus.TASK_STATUS_RUNNING || taskStatuOfMmdTask == ETaskStatus.TASK_STATUS_SUSPEND)
+                if (taskStatuOfMmdTask == ETaskStatus.Running || taskStatuOfMmdTask == ETaskStatus.Paused)
                 {
                     var runningTaskName = taskIdMmdTask == 0 ? DTOTools.GTR("主任务处于运行状态，不允许手动切换激活状态") : 
                         DTOTools.GTR("动态任务(Task_{0})处于运行状态，不允许手动切换激活状态")
@@ -576,7 +576,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             if ((bool)TaskDt.Rows[View.FocusTaskId][ActiveFieldName] && TaskDt.Rows[View.FocusTaskId][TaskTypeFieldName] as string == TaskType.TaskTypeDict[2])
             {
                 var runningTasksInfo = Controller.GetTasksInfo();
-                if (runningTasksInfo.Infos[View.FocusTaskId].State == (int)ETaskStatus.TASK_STATUS_STOP)
+                if (runningTasksInfo.Infos[View.FocusTaskId].State == (int)ETaskStatus.Stop)
                 {
                     View.BtnStartEnable = true;
                     View.BtnStopEnable = false;

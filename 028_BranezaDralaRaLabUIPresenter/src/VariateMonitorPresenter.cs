@@ -128,7 +128,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             var ctr = ControllerManager.GetActiveController();
             View.InitControls();
-            View.MonitorEnable = ctr.IsDebugging && ctr.Debugger.TaskState != ETaskStatus.STOPPED;
+            View.MonitorEnable = ctr.IsDebugging && ctr.Debugger.TaskState != ETaskStatus.Stop;
         }
 
         public async void OnVisibleNodeChanged(object sender, EventArgs e)

@@ -298,7 +298,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 Controller controller = GetController();
                 if (controller == null) return false;
                 if (!controller.IsConnected()) return false;
-                if (controller.Debugger.TaskState == ETaskStatus.RUNNING) return false;
+                if (controller.Debugger.TaskState == ETaskStatus.Running) return false;
                 bool canaddvartomonitor = controller.CtrlAuthority.Authority == M_CTL_AUTHORITY.RemoteAuthority; // 只允许应用程序编辑，不允许示教器编辑.PC默认RemoteAuthority
                 return canaddvartomonitor;
             }
@@ -324,9 +324,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 {
                     // While debugging, the start line can be set only from an idle, stopped or
                     // emergency-stopped state.
-                    if (controller.Debugger.TaskState != ETaskStatus.IDLE &&
-                        controller.Debugger.TaskState != ETaskStatus.STOPPED &&
-                        controller.Debugger.TaskState != ETaskStatus.EMERGENCYSTOPPED) return false;
+                    if (controller.Debugger.TaskState != ETaskStatus.Stop &&
+                        controller.Debugger.TaskState != ETaskStatus.Stop &&
+                        controller.Debugger.TaskState != ETaskStatus.Stop) return false;
                 }
 
                 bool canSetStartLine = controller.RunMode() != 2 && //不能处于在线模式下

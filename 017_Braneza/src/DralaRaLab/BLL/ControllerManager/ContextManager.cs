@@ -679,7 +679,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
                 // Debugging alone is allowed. Only a debug task in the RUNNING state blocks the
                 // reset.
-                if (controller.IsDebugging && controller.Debugger.TaskState == ETaskStatus.RUNNING) return false;
+                if (controller.IsDebugging && controller.Debugger.TaskState == ETaskStatus.Running) return false;
 
                 // AUTO mode blocks the reset even when not debugging.
                 if (controller.RunMode() == (int) RUN_MODE.AUTO) return false;

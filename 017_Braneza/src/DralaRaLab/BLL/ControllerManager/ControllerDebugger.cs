@@ -39,7 +39,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         {
             Controller = controller;
             PathCode = controller.PathCode;
-            TaskState = ETaskStatus.TS_UNKNOWN;
+            TaskState = ETaskStatus.UnKnow;
         }
         #endregion
 
@@ -151,17 +151,17 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 //运行状态校验，只有运行停止的时候才可以启动
                 int mainOrDynTaskId = 0;
                 ETaskStatus mainOrDynTaskState = Controller.GetMainOrDynTaskStatus(ref mainOrDynTaskId);
-                if (mainOrDynTaskState == ETaskStatus.TS_INVALID)
+                if (mainOrDynTaskState == ETaskStatus.Inactived)
                 {
                     Logger.PrintTranslatedMessage("没有激活的主任务或者动态任务");
                     return false;
                 }
-                if (mainOrDynTaskState == ETaskStatus.TS_RUNNING || mainOrDynTaskState == ETaskStatus.TS_STEP)
+                if (mainOrDynTaskState == ETaskStatus.Running || mainOrDynTaskState == ETaskStatus.Step)
                 {
                     Logger.PrintTranslatedMessage("主任务或动态任务处于运行中，操作无效");
                     return false;
                 }
-                if (mainOrDynTaskState == ETaskStatus.TS_END)
+                if (mainOrDynTaskState == ETaskStatus.Finished)
                 {
                     Logger.PrintTranslatedMessage("当前状态为结束，如需要重新运行请返回起始行");
                     return false;
@@ -260,17 +260,17 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
                 int mainOrDynTaskId = 0;
                 ETaskStatus mainOrDynTaskState = Controller.GetMainOrDynTaskStatus(ref mainOrDynTaskId);
-                if (mainOrDynTaskState == ETaskStatus.TS_INVALID)
+                if (mainOrDynTaskState == ETaskStatus.Inactived)
                 {
                     Logger.PrintTranslatedMessage("没有激活的主任务或者动态任务");
                     return false;
                 }
-                if (mainOrDynTaskState == ETaskStatus.TS_RUNNING || mainOrDynTaskState == ETaskStatus.TS_STEP)
+                if (mainOrDynTaskState == ETaskStatus.Running || mainOrDynTaskState == ETaskStatus.Step)
                 {
                     Logger.PrintTranslatedMessage("主任务或动态任务处于运行中，操作无效");
                     return false;
                 }
-                if (mainOrDynTaskState == ETaskStatus.TS_END)
+                if (mainOrDynTaskState == ETaskStatus.Finished)
                 {
                     Logger.PrintTranslatedMessage("当前状态为结束，如需要重新运行请返回起始行");
                     return false;
@@ -367,18 +367,18 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 //运行状态校验，只有运行停止的时候才可以启动
                 int mainOrDynTaskId = 0;
                 ETaskStatus mainOrDynTaskState = Controller.GetMainOrDynTaskStatus(ref mainOrDynTaskId);
-                if (mainOrDynTaskState == ETaskStatus.TS_INVALID)
+                if (mainOrDynTaskState == ETaskStatus.Inactived)
                 {
                     Logger.PrintTranslatedMessage("没有激活的主任务或者动态任务");
                     return false;
                 }
                 // Unlike debug start, TS_STEP is not refused here, so a run can start from a step.
-                if (mainOrDynTaskState == ETaskStatus.TS_RUNNING )
+                if (mainOrDynTaskState == ETaskStatus.Running )
                 {
                     Logger.PrintTranslatedMessage("主任务或动态任务处于运行中，操作无效");
                     return false;
                 }
-                if (mainOrDynTaskState == ETaskStatus.TS_END)
+                if (mainOrDynTaskState == ETaskStatus.Finished)
                 {
                     Logger.PrintTranslatedMessage("当前状态为结束，如需要重新运行请返回起始行");
                     return false;
@@ -612,7 +612,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 // Set to true once so that the first UI refresh opens the current task's start
                 // document. The posted delegate then clears it, and TaskBackToStart sets it again.
                 ReturnToStart = true;
-                if (null != mainViewService) mainViewService.IdeWorkModeShow = new object[] { true, ETaskStatus.TS_NONE };
+                if (null != mainViewService) mainViewService.IdeWorkModeShow = new object[] { true, ETaskStatus.UnKnow };
                 while (Controller.IsRunning)
                 {
                     Thread.Sleep(200);
@@ -640,7 +640,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                         // A change in start line while the task is free or ended counts as a stop
                         // that should bring that program document to the front. Infos is indexed
                         // by taskId, so it must hold an entry for that id.
-                        if(TaskState == ETaskStatus.TS_FREE || TaskState == ETaskStatus.TS_END)
+                        if(TaskState == ETaskStatus.Free || TaskState == ETaskStatus.Finished)
                         {
                             if(_lastTasksRunInfo.Infos[taskId].StartLineNum != taskRunInfo.Infos[taskId].StartLineNum)
                                 openByStopped = true;
@@ -654,7 +654,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
                         if (null != service)
                         {
-                            service.Enable = !(TaskState == ETaskStatus.TS_RUNNING);
+                            service.Enable = !(TaskState == ETaskStatus.Running);
                         }
                         if (null != tabService)
                         {
@@ -675,10 +675,10 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                     catch (Exception) {}
                 }
                 if (null != service) service.Enable = false;
-                TaskState = ETaskStatus.TS_UNKNOWN;
+                TaskState = ETaskStatus.UnKnow;
                 if (null != mainViewService)
                 {
-                    mainViewService.IdeWorkModeShow = new object[] { false, ETaskStatus.TS_NONE };
+                    mainViewService.IdeWorkModeShow = new object[] { false, ETaskStatus.UnKnow };
                 }
 
                 // Runs once the loop ends, after the run flag has been cleared by other code.
@@ -701,7 +701,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 return;
 
             //运行是处于运动状态，设定启动行为实线，单步时处于停止状态是虚线
-            bool IsFreezStart = (TaskState == ETaskStatus.TS_RUNNING);
+            bool IsFreezStart = (TaskState == ETaskStatus.Running);
 
             // An error stop takes precedence, so only the failing task's document is opened.
             if (openByErrStop)
@@ -806,7 +806,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                         {
                             if (TaskType.TaskStatusShowInDebugDict.ContainsKey(TaskState))
                                 mainViewService.IdeWorkModeShow = new object[] { false, TaskState };
-                            if (TaskState == ETaskStatus.TS_FREE || TaskState == ETaskStatus.TS_END)
+                            if (TaskState == ETaskStatus.Free || TaskState == ETaskStatus.Finished)
                             {
                                 if (_lastTasksRunInfo.Infos[taskId].StartLineNum != tasksRunInfo.Infos[taskId].StartLineNum)
                                     openByTaskStopped = true;
@@ -820,7 +820,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
                         if (null != service)
                         {
-                            service.Enable = !(TaskState == ETaskStatus.TS_RUNNING);
+                            service.Enable = !(TaskState == ETaskStatus.Running);
                         }
 
                         if (null != tabService)
@@ -840,10 +840,10 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 }
                 if (null != mainViewService)
                 {
-                    mainViewService.IdeWorkModeShow = new object[] { false, ETaskStatus.TS_NONE };
+                    mainViewService.IdeWorkModeShow = new object[] { false, ETaskStatus.UnKnow };
                 }
                 if (null != service) service.Enable = false;
-                TaskState = ETaskStatus.TS_UNKNOWN;
+                TaskState = ETaskStatus.UnKnow;
                 IsAtBreakpoint = false;
                 DocumentOperator.CloseAllDebuggingProgramFileDoc();
             });
@@ -890,7 +890,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 openByTaskStopped = false;
 
             //调试是处于运动状态，设定启动行为实线，单步时处于停止状态是虚线
-            bool IsFreezStart = (TaskState == ETaskStatus.TS_RUNNING || TaskState == ETaskStatus.TS_STEP);
+            bool IsFreezStart = (TaskState == ETaskStatus.Running || TaskState == ETaskStatus.Step);
 
             int curTaskId = DocumentOperator.GetCurProgramDocTaskId();
             for (int i = 0; i < MaxTaskCount; i++)
@@ -1059,8 +1059,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 return false;
             }
             // This reads the task state through Controller.Debugger rather than this instance.
-            if (Controller.IsDebugging && (Controller.Debugger.TaskState == ETaskStatus.TS_RUNNING ||
-                Controller.Debugger.TaskState == ETaskStatus.TS_STEP))
+            if (Controller.IsDebugging && (Controller.Debugger.TaskState == ETaskStatus.Running ||
+                Controller.Debugger.TaskState == ETaskStatus.Step))
             {
                 if (!string.IsNullOrWhiteSpace(opName)) Logger.PrintMessage(DTOTools.GTR("调试运行中，不能{0}，可在调试停止状态下再操作").Replace("{0}", opName ?? ""));
                 return false;

@@ -65,7 +65,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                     var retCode = (FTPResponseType)iRet;
                     Logger.LogMessage(string.Format(DTOTools.GTR("写入{0}数据结果:{1}，请求数据：{2}")
                         , nwParaType, EnumHelper.GetDescription(retCode), jsonData));
-                    if (retCode != FTPResponseType.SUCCESS) return false;
+                    if (retCode != FTPResponseType.OK) return false;
                 }
                 else
                 {

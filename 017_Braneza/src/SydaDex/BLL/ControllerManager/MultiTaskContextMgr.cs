@@ -95,8 +95,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 // must be idle or finished, and run mode 2 always blocks it.
                 if (!robotController.IsConnected())
                     return false;
-                else if (robotController.IsDebugging && (robotController.Debugger.TaskState != ETaskStatus.Idle
-                     && robotController.Debugger.TaskState != ETaskStatus.ProgramRuned)
+                else if (robotController.IsDebugging && (robotController.Debugger.TaskState != ETaskStatus.Stop
+                     && robotController.Debugger.TaskState != ETaskStatus.Finished)
                      )
                     return false;
                 else if (robotController.RunMode() == 2)

@@ -422,7 +422,7 @@ namespace Braneza.DralaRaLab.UI.View
 
             // A positive id is accepted only if it names an Item-level entry in the current
             // result; Line and File entries are rejected and the cursor is left unchanged.
-            var findResultItem = _searchResult.ResultItems.Where(m => m.ItemID == searchItemID && m.ItemLevel == SearchResultItemLevel.Item)
+            var findResultItem = _searchResult.ResultItems.Where(m => m.ItemID == searchItemID && m.ItemLevel == SearchResultItemLevel.Keyword)
                 .FirstOrDefault();
             if (findResultItem == null)
                 return false;
@@ -638,7 +638,7 @@ namespace Braneza.DralaRaLab.UI.View
                 }
 
                 if (!(_searchResult.ResultItems != null && _searchResult.ResultItems.Count != 0) ||
-                    _searchResult.ResultItems.Count(m => m.ItemLevel == SearchResultItemLevel.Item) == 0)
+                    _searchResult.ResultItems.Count(m => m.ItemLevel == SearchResultItemLevel.Keyword) == 0)
                 {
                     XtraMessageBox.Show(UserLookAndFeel.Default, UITools.GTR("未匹配到结果"),
                         UITools.GTR("提示"),
@@ -650,7 +650,7 @@ namespace Braneza.DralaRaLab.UI.View
                 if (_searchItemID == 0)
                 {
                     findResultItem = _searchResult.ResultItems
-                        .Where(m => m.ItemLevel == SearchResultItemLevel.Item)
+                        .Where(m => m.ItemLevel == SearchResultItemLevel.Keyword)
                         .OrderByDescending(n => n.ItemID).FirstOrDefault();
 
                     if (findResultItem == null)
@@ -664,25 +664,25 @@ namespace Braneza.DralaRaLab.UI.View
                     // For table-like sources (positions, labels, alarms), look first for an
                     // earlier row in the same table, then fall back to any earlier match in
                     // another file. Program matches use ItemID order alone.
-                    if (currentItem != null && currentItem.SearchSource != SearchSource.Program)
+                    if (currentItem != null && currentItem.SearchSource != SearchSource.ProgramFile)
                     {
                         findResultItem = _searchResult.ResultItems
                             .Where(m => m.FileName.EqualsIgnoreCase(currentItem.FileName) &&
-                                        m.ItemLevel == SearchResultItemLevel.Item &&
+                                        m.ItemLevel == SearchResultItemLevel.Keyword &&
                                         m.LineNumber < currentItem.LineNumber
                                         && m.ItemID < _searchItemID)
                             .OrderByDescending(n => n.ItemID).FirstOrDefault();
 
                         if (findResultItem == null)
                             findResultItem = _searchResult.ResultItems.Where(m => !m.FileName.EqualsIgnoreCase(currentItem.FileName) &&
-                                                                                  m.ItemLevel == SearchResultItemLevel.Item &&
+                                                                                  m.ItemLevel == SearchResultItemLevel.Keyword &&
                                                                                   m.ItemID < _searchItemID)
                                 .OrderByDescending(n => n.ItemID).FirstOrDefault();
                     }
                     else
                     {
                         findResultItem =
-                            _searchResult.ResultItems.Where(m => m.ItemLevel == SearchResultItemLevel.Item && m.ItemID < _searchItemID)
+                            _searchResult.ResultItems.Where(m => m.ItemLevel == SearchResultItemLevel.Keyword && m.ItemID < _searchItemID)
                                 .OrderByDescending(n => n.ItemID).FirstOrDefault();
                     }
 
@@ -702,7 +702,7 @@ namespace Braneza.DralaRaLab.UI.View
 
                 switch (findResultItem.SearchSource)
                 {
-                    case SearchSource.Program:
+                    case SearchSource.ProgramFile:
                         var nodeData = project.GetProgramFileNode(findResultItem.FileName);
                         if (nodeData == null)
                             break;
@@ -719,7 +719,7 @@ namespace Braneza.DralaRaLab.UI.View
                         }
 
                         break;
-                    case SearchSource.Position:
+                    case SearchSource.ProgramPoint:
                         var path = findResultItem.FileFullPath;
                         // Local positions are stored in a .pts file but their view is opened by
                         // the program's .pro path, so the extension is swapped first.
@@ -731,7 +731,7 @@ namespace Braneza.DralaRaLab.UI.View
                             program.SelectRow(findResultItem.LineNumber);
 
                         break;
-                    case SearchSource.GlobalRobotPos:
+                    case SearchSource.GlobalRobotPoint:
                         project.OpenPointDocumentView(findResultItem.FileName);
 
                         // The global position view is looked up by its data file path under
@@ -742,7 +742,7 @@ namespace Braneza.DralaRaLab.UI.View
                         presenter.SelectRow(findResultItem.LineNumber);
 
                         break;
-                    case SearchSource.GlobalJointPos:
+                    case SearchSource.GlobalJointPoint:
                         project.OpenOnlyOneDocumentInTabView("GlobalJPosVarView", "JP.pts");
 
                         // These single-instance views are registered under "<project
@@ -752,7 +752,7 @@ namespace Braneza.DralaRaLab.UI.View
                             gj.SelectRow(findResultItem.LineNumber);
 
                         break;
-                    case SearchSource.UserDefineWarning:
+                    case SearchSource.CustomAlarm:
                         project.OpenOnlyOneDocumentInTabView("UserDefineWarningView",
                             UITools.GTR("用户自定义报警"));
 
@@ -762,7 +762,7 @@ namespace Braneza.DralaRaLab.UI.View
                             uw.SelectRow(findResultItem.LineNumber);
 
                         break;
-                    case SearchSource.ProjectLabel:
+                    case SearchSource.Label:
                         // Attach carries "labelType,direction,size" as three integers, e.g.
                         // "1,0,2"; any other shape is skipped without navigating.
                         var attaches = findResultItem.Attach.ToString().Split(',');
@@ -777,10 +777,10 @@ namespace Braneza.DralaRaLab.UI.View
 
                         switch (labelType)
                         {
-                            case LabelType.Input:
-                            case LabelType.Output:
-                            case LabelType.Mw:
-                            case LabelType.Register:
+                            case LabelType.IOStandard:
+                            case LabelType.IOSlaveBus:
+                            case LabelType.IOMemory:
+                            case LabelType.IOMasterBus:
                                 project.OpenOnlyOneDocumentInTabView("IoLabelView",
                                     DTOTools.GTR("I/O标签"));
 
@@ -791,7 +791,7 @@ namespace Braneza.DralaRaLab.UI.View
 
                                 break;
                             case LabelType.AD:
-                            case LabelType.AD0_10:
+                            case LabelType.DA:
                                 project.OpenOnlyOneDocumentInTabView("AdLabelView",
                                     UITools.GTR("AD标签"));
 
@@ -801,9 +801,9 @@ namespace Braneza.DralaRaLab.UI.View
                                     adLabel.SelectRow(labelType, findResultItem.LineNumber);
 
                                 break;
-                            case LabelType.BRDInput:
-                            case LabelType.BRDOutput:
-                            case LabelType.BRDRegister:
+                            case LabelType.B:
+                            case LabelType.R:
+                            case LabelType.D:
                                 project.OpenOnlyOneDocumentInTabView("BRDLabelView",
                                     UITools.GTR("BRD标签"));
 
@@ -891,7 +891,7 @@ namespace Braneza.DralaRaLab.UI.View
                 }
 
                 if (!(_searchResult.ResultItems != null && _searchResult.ResultItems.Count != 0) ||
-                    _searchResult.ResultItems.Count(m => m.ItemLevel == SearchResultItemLevel.Item) == 0)
+                    _searchResult.ResultItems.Count(m => m.ItemLevel == SearchResultItemLevel.Keyword) == 0)
                 {
                     XtraMessageBox.Show(UserLookAndFeel.Default, UITools.GTR("未匹配到结果"),
                         UITools.GTR("提示"),
@@ -904,7 +904,7 @@ namespace Braneza.DralaRaLab.UI.View
                 if (_searchItemID == 0)
                 {
                     findResultItem = _searchResult.ResultItems
-                        .Where(m => m.ItemLevel == SearchResultItemLevel.Item)
+                        .Where(m => m.ItemLevel == SearchResultItemLevel.Keyword)
                         .OrderBy(n => n.ItemID).FirstOrDefault();
 
                     if (findResultItem == null)
@@ -917,25 +917,25 @@ namespace Braneza.DralaRaLab.UI.View
 
                     // Same-table rows further down come first; then any later match in another
                     // file.
-                    if (currentItem != null && currentItem.SearchSource != SearchSource.Program)
+                    if (currentItem != null && currentItem.SearchSource != SearchSource.ProgramFile)
                     {
                         findResultItem = _searchResult.ResultItems
                             .Where(m => m.FileName.EqualsIgnoreCase(currentItem.FileName) &&
-                                        m.ItemLevel == SearchResultItemLevel.Item &&
+                                        m.ItemLevel == SearchResultItemLevel.Keyword &&
                                         m.LineNumber > currentItem.LineNumber
                                         && m.ItemID > _searchItemID).OrderBy(n => n.ItemID)
                             .FirstOrDefault();
 
                         if (findResultItem == null)
                             findResultItem = _searchResult.ResultItems.Where(m => !m.FileName.EqualsIgnoreCase(currentItem.FileName) &&
-                                                                                  m.ItemLevel == SearchResultItemLevel.Item &&
+                                                                                  m.ItemLevel == SearchResultItemLevel.Keyword &&
                                                                                   m.ItemID > _searchItemID)
                                 .OrderBy(n => n.ItemID).FirstOrDefault();
                     }
                     else
                     {
                         findResultItem =
-                            _searchResult.ResultItems.Where(m => m.ItemLevel == SearchResultItemLevel.Item && m.ItemID > _searchItemID)
+                            _searchResult.ResultItems.Where(m => m.ItemLevel == SearchResultItemLevel.Keyword && m.ItemID > _searchItemID)
                                 .OrderBy(n => n.ItemID).FirstOrDefault();
                     }
 
@@ -954,7 +954,7 @@ namespace Braneza.DralaRaLab.UI.View
 
                 switch (findResultItem.SearchSource)
                 {
-                    case SearchSource.Program:
+                    case SearchSource.ProgramFile:
                         var nodeData = project.GetProgramFileNode(findResultItem.FileName);
                         if (nodeData == null)
                             break;
@@ -970,7 +970,7 @@ namespace Braneza.DralaRaLab.UI.View
                         }
 
                         break;
-                    case SearchSource.Position:
+                    case SearchSource.ProgramPoint:
                         var path = findResultItem.FileFullPath;
                         path = path.Replace(".pts", ".pro");
 
@@ -981,7 +981,7 @@ namespace Braneza.DralaRaLab.UI.View
                             currentDocument2.SelectRow(findResultItem.LineNumber);
 
                         break;
-                    case SearchSource.GlobalRobotPos:
+                    case SearchSource.GlobalRobotPoint:
                         project.OpenPointDocumentView(findResultItem.FileName);
 
                         var presenter = tabbedService.GetPresenterOf(Path.Combine(project.LocalDataDir, findResultItem.FileName)) as GlobalRobPosVarPresenter;
@@ -990,7 +990,7 @@ namespace Braneza.DralaRaLab.UI.View
                         presenter.SelectRow(findResultItem.LineNumber);
 
                         break;
-                    case SearchSource.GlobalJointPos:
+                    case SearchSource.GlobalJointPoint:
                         project.OpenOnlyOneDocumentInTabView("GlobalJPosVarView", "JP.pts");
 
                         if (
@@ -999,7 +999,7 @@ namespace Braneza.DralaRaLab.UI.View
                             gj.SelectRow(findResultItem.LineNumber);
 
                         break;
-                    case SearchSource.UserDefineWarning:
+                    case SearchSource.CustomAlarm:
                         project.OpenOnlyOneDocumentInTabView("UserDefineWarningView",
                             UITools.GTR("用户自定义报警"));
 
@@ -1009,7 +1009,7 @@ namespace Braneza.DralaRaLab.UI.View
                             uw.SelectRow(findResultItem.LineNumber);
 
                         break;
-                    case SearchSource.ProjectLabel:
+                    case SearchSource.Label:
                         var attaches = findResultItem.Attach.ToString().Split(',');
                         if (attaches == null || attaches.Length != 3)
                             break;
@@ -1020,10 +1020,10 @@ namespace Braneza.DralaRaLab.UI.View
 
                         switch (labelType)
                         {
-                            case LabelType.Input:
-                            case LabelType.Output:
-                            case LabelType.Mw:
-                            case LabelType.Register:
+                            case LabelType.IOStandard:
+                            case LabelType.IOSlaveBus:
+                            case LabelType.IOMemory:
+                            case LabelType.IOMasterBus:
                                 project.OpenOnlyOneDocumentInTabView("IoLabelView",
                                     DTOTools.GTR("I/O标签"));
 
@@ -1034,7 +1034,7 @@ namespace Braneza.DralaRaLab.UI.View
 
                                 break;
                             case LabelType.AD:
-                            case LabelType.AD0_10:
+                            case LabelType.DA:
                                 project.OpenOnlyOneDocumentInTabView("AdLabelView",
                                     UITools.GTR("AD标签"));
 
@@ -1044,9 +1044,9 @@ namespace Braneza.DralaRaLab.UI.View
                                     adLabel.SelectRow(labelType, findResultItem.LineNumber);
 
                                 break;
-                            case LabelType.BRDInput:
-                            case LabelType.BRDOutput:
-                            case LabelType.BRDRegister:
+                            case LabelType.B:
+                            case LabelType.R:
+                            case LabelType.D:
                                 project.OpenOnlyOneDocumentInTabView("BRDLabelView",
                                     UITools.GTR("BRD标签"));
 
@@ -1115,7 +1115,7 @@ namespace Braneza.DralaRaLab.UI.View
             if (searchResult == null) return;
 
             if (!(searchResult.ResultItems != null && searchResult.ResultItems.Count != 0) ||
-                searchResult.ResultItems.Count(m => m.ItemLevel == SearchResultItemLevel.Item) == 0)
+                searchResult.ResultItems.Count(m => m.ItemLevel == SearchResultItemLevel.Keyword) == 0)
             {
                 XtraMessageBox.Show(UserLookAndFeel.Default, UITools.GTR("未匹配到结果"),
                     UITools.GTR("提示"),
@@ -1275,7 +1275,7 @@ namespace Braneza.DralaRaLab.UI.View
                 }
 
                 if (!(_searchResult.ResultItems != null && _searchResult.ResultItems.Count != 0) ||
-                    _searchResult.ResultItems.Count(m => m.ItemLevel == SearchResultItemLevel.Item) == 0)
+                    _searchResult.ResultItems.Count(m => m.ItemLevel == SearchResultItemLevel.Keyword) == 0)
                 {
                     XtraMessageBox.Show(UserLookAndFeel.Default, UITools.GTR("未匹配到结果"),
                         UITools.GTR("提示"),
@@ -1289,7 +1289,7 @@ namespace Braneza.DralaRaLab.UI.View
                 if (_replaceFileName.Length == 0)
                 {
                     findResultItem = _searchResult.ResultItems
-                        .Where(m => m.ItemLevel == SearchResultItemLevel.Item)
+                        .Where(m => m.ItemLevel == SearchResultItemLevel.Keyword)
                         .OrderByDescending(n => n.ItemID).FirstOrDefault();
 
                     if (findResultItem == null)
@@ -1311,18 +1311,18 @@ namespace Braneza.DralaRaLab.UI.View
                     // The nearest earlier match in the same file; failing that, the nearest
                     // earlier match in another file, ordered by ItemID.
                     findResultItem =
-                        _searchResult.ResultItems.Where(m => m.ItemLevel == SearchResultItemLevel.Item && m.FileName.EqualsIgnoreCase(_replaceFileName)
+                        _searchResult.ResultItems.Where(m => m.ItemLevel == SearchResultItemLevel.Keyword && m.FileName.EqualsIgnoreCase(_replaceFileName)
                                                                                                       && m.HighlightIndex < _replacePos)
                             .OrderByDescending(n => n.ItemID).FirstOrDefault();
 
                     if (findResultItem == null)
                     {
                         var replaceResultItem = _searchResult.ResultItems
-                            .Where(m => m.ItemLevel == SearchResultItemLevel.Item && m.FileName.EqualsIgnoreCase(_replaceFileName))
+                            .Where(m => m.ItemLevel == SearchResultItemLevel.Keyword && m.FileName.EqualsIgnoreCase(_replaceFileName))
                             .OrderByDescending(n => n.ItemID).FirstOrDefault();
                         if (replaceResultItem != null)
                         {
-                            findResultItem = _searchResult.ResultItems.Where(m => m.ItemLevel == SearchResultItemLevel.Item && m.ItemID < replaceResultItem.ItemID
+                            findResultItem = _searchResult.ResultItems.Where(m => m.ItemLevel == SearchResultItemLevel.Keyword && m.ItemID < replaceResultItem.ItemID
                                                                                                                            && !m.FileName.EqualsIgnoreCase(_replaceFileName))
                                 .OrderByDescending(n => n.ItemID).FirstOrDefault();
                         }
@@ -1439,7 +1439,7 @@ namespace Braneza.DralaRaLab.UI.View
                 }
 
                 if (!(_searchResult.ResultItems != null && _searchResult.ResultItems.Count != 0) ||
-                    _searchResult.ResultItems.Count(m => m.ItemLevel == SearchResultItemLevel.Item) == 0)
+                    _searchResult.ResultItems.Count(m => m.ItemLevel == SearchResultItemLevel.Keyword) == 0)
                 {
                     XtraMessageBox.Show(UserLookAndFeel.Default, UITools.GTR("未匹配到结果"),
                         UITools.GTR("提示"),
@@ -1452,7 +1452,7 @@ namespace Braneza.DralaRaLab.UI.View
                 if (_replaceFileName.Length == 0)
                 {
                     findResultItem = _searchResult.ResultItems
-                        .Where(m => m.ItemLevel == SearchResultItemLevel.Item)
+                        .Where(m => m.ItemLevel == SearchResultItemLevel.Keyword)
                         .OrderBy(n => n.ItemID).FirstOrDefault();
 
                     if (findResultItem == null)
@@ -1469,18 +1469,18 @@ namespace Braneza.DralaRaLab.UI.View
                     }
 
                     findResultItem =
-                        _searchResult.ResultItems.Where(m => m.ItemLevel == SearchResultItemLevel.Item && m.FileName.EqualsIgnoreCase(_replaceFileName)
+                        _searchResult.ResultItems.Where(m => m.ItemLevel == SearchResultItemLevel.Keyword && m.FileName.EqualsIgnoreCase(_replaceFileName)
                                                                                                       && m.HighlightIndex > _replacePos).OrderBy(n => n.ItemID)
                             .FirstOrDefault();
 
                     if (findResultItem == null)
                     {
                         var replaceResultItem = _searchResult.ResultItems
-                            .Where(m => m.ItemLevel == SearchResultItemLevel.Item && m.FileName.EqualsIgnoreCase(_replaceFileName))
+                            .Where(m => m.ItemLevel == SearchResultItemLevel.Keyword && m.FileName.EqualsIgnoreCase(_replaceFileName))
                             .OrderBy(n => n.ItemID).FirstOrDefault();
                         if (replaceResultItem != null)
                         {
-                            findResultItem = _searchResult.ResultItems.Where(m => m.ItemLevel == SearchResultItemLevel.Item && m.ItemID > replaceResultItem.ItemID
+                            findResultItem = _searchResult.ResultItems.Where(m => m.ItemLevel == SearchResultItemLevel.Keyword && m.ItemID > replaceResultItem.ItemID
                                                                                                                            && !m.FileName.EqualsIgnoreCase(_replaceFileName))
                                 .OrderBy(n => n.ItemID).FirstOrDefault();
                         }
@@ -1618,7 +1618,7 @@ namespace Braneza.DralaRaLab.UI.View
                 }
 
                 if (!(_searchResult.ResultItems != null && _searchResult.ResultItems.Count != 0) ||
-                    _searchResult.ResultItems.Count(m => m.ItemLevel == SearchResultItemLevel.Item) == 0)
+                    _searchResult.ResultItems.Count(m => m.ItemLevel == SearchResultItemLevel.Keyword) == 0)
                 {
                     XtraMessageBox.Show(UserLookAndFeel.Default, UITools.GTR("未匹配到结果"),
                         UITools.GTR("提示"),
@@ -1663,7 +1663,7 @@ namespace Braneza.DralaRaLab.UI.View
                 if (_replaceFileName.Length == 0)
                 {
                     replaceFileResultItem = _searchResult.ResultItems
-                        .Where(m => m.ItemLevel == SearchResultItemLevel.Item)
+                        .Where(m => m.ItemLevel == SearchResultItemLevel.Keyword)
                         .OrderByDescending(n => n.ItemID).FirstOrDefault();
 
                     if (replaceFileResultItem == null)
@@ -1672,19 +1672,19 @@ namespace Braneza.DralaRaLab.UI.View
                 else
                 {
                     replaceFileResultItem =
-                        _searchResult.ResultItems.Where(m => m.ItemLevel == SearchResultItemLevel.Item && m.FileName.EqualsIgnoreCase(_replaceFileName)
+                        _searchResult.ResultItems.Where(m => m.ItemLevel == SearchResultItemLevel.Keyword && m.FileName.EqualsIgnoreCase(_replaceFileName)
                                                                                                       && m.HighlightIndex < _replacePos)
                             .OrderByDescending(n => n.ItemID).FirstOrDefault();
 
                     if (replaceFileResultItem == null)
                     {
                         var replaceResultItem = _searchResult.ResultItems
-                            .Where(m => m.ItemLevel == SearchResultItemLevel.Item && m.FileName.EqualsIgnoreCase(_replaceFileName))
+                            .Where(m => m.ItemLevel == SearchResultItemLevel.Keyword && m.FileName.EqualsIgnoreCase(_replaceFileName))
                             .OrderByDescending(n => n.ItemID).FirstOrDefault();
                         if (replaceResultItem != null)
                         {
                             replaceFileResultItem = _searchResult.ResultItems
-                                .Where(m => m.ItemLevel == SearchResultItemLevel.Item && m.ItemID < replaceResultItem.ItemID
+                                .Where(m => m.ItemLevel == SearchResultItemLevel.Keyword && m.ItemID < replaceResultItem.ItemID
                                                                                      && !m.FileName.EqualsIgnoreCase(_replaceFileName))
                                 .OrderByDescending(n => n.ItemID).FirstOrDefault();
                         }
@@ -1814,7 +1814,7 @@ namespace Braneza.DralaRaLab.UI.View
                 }
 
                 if (!(_searchResult.ResultItems != null && _searchResult.ResultItems.Count != 0) ||
-                    _searchResult.ResultItems.Count(m => m.ItemLevel == SearchResultItemLevel.Item) == 0)
+                    _searchResult.ResultItems.Count(m => m.ItemLevel == SearchResultItemLevel.Keyword) == 0)
                 {
                     XtraMessageBox.Show(UserLookAndFeel.Default, UITools.GTR("未匹配到结果"),
                         UITools.GTR("提示"),
@@ -1856,7 +1856,7 @@ namespace Braneza.DralaRaLab.UI.View
                 if (_replaceFileName.Length == 0)
                 {
                     replaceFileResultItem = _searchResult.ResultItems
-                        .Where(m => m.ItemLevel == SearchResultItemLevel.Item)
+                        .Where(m => m.ItemLevel == SearchResultItemLevel.Keyword)
                         .OrderBy(n => n.ItemID).FirstOrDefault();
 
                     if (replaceFileResultItem == null)
@@ -1867,18 +1867,18 @@ namespace Braneza.DralaRaLab.UI.View
                     // HighlightIndex values come from the search just made, which ran before this
                     // replacement, so offsets after it are still in pre-replacement terms.
                     replaceFileResultItem =
-                        _searchResult.ResultItems.Where(m => m.ItemLevel == SearchResultItemLevel.Item && m.FileName.EqualsIgnoreCase(_replaceFileName)
+                        _searchResult.ResultItems.Where(m => m.ItemLevel == SearchResultItemLevel.Keyword && m.FileName.EqualsIgnoreCase(_replaceFileName)
                                                                                                       && m.HighlightIndex > _replacePos).OrderBy(n => n.ItemID)
                             .FirstOrDefault();
 
                     if (replaceFileResultItem == null)
                     {
                         var replaceResultItem = _searchResult.ResultItems
-                            .Where(m => m.ItemLevel == SearchResultItemLevel.Item && m.FileName.EqualsIgnoreCase(_replaceFileName))
+                            .Where(m => m.ItemLevel == SearchResultItemLevel.Keyword && m.FileName.EqualsIgnoreCase(_replaceFileName))
                             .OrderBy(n => n.ItemID).FirstOrDefault();
                         if (replaceResultItem != null)
                         {
-                            replaceFileResultItem = _searchResult.ResultItems.Where(m => m.ItemLevel == SearchResultItemLevel.Item && m.ItemID > replaceResultItem.ItemID
+                            replaceFileResultItem = _searchResult.ResultItems.Where(m => m.ItemLevel == SearchResultItemLevel.Keyword && m.ItemID > replaceResultItem.ItemID
                                                                                                                                    && !m.FileName.EqualsIgnoreCase(_replaceFileName)).OrderBy(n => n.ItemID).FirstOrDefault();
                         }
                     }
@@ -2014,7 +2014,7 @@ namespace Braneza.DralaRaLab.UI.View
                 }
 
                 if (!(_searchResult.ResultItems != null && _searchResult.ResultItems.Count != 0) ||
-                    _searchResult.ResultItems.Count(m => m.ItemLevel == SearchResultItemLevel.Item) == 0)
+                    _searchResult.ResultItems.Count(m => m.ItemLevel == SearchResultItemLevel.Keyword) == 0)
                 {
                     XtraMessageBox.Show(UserLookAndFeel.Default, UITools.GTR("未匹配到结果"),
                         UITools.GTR("提示"),
@@ -2026,7 +2026,7 @@ namespace Braneza.DralaRaLab.UI.View
 
                 // Walks the File → Line → Item tree of the result: files by ItemID, their Line
                 // children, then the Item children of each line.
-                var fileItems = _searchResult.ResultItems.Where(m => m.ItemLevel == SearchResultItemLevel.File && m.SearchSource == SearchSource.Program)
+                var fileItems = _searchResult.ResultItems.Where(m => m.ItemLevel == SearchResultItemLevel.File && m.SearchSource == SearchSource.ProgramFile)
                     .OrderBy(n => n.ItemID).ToList();
                 if (fileItems != null && fileItems.Count > 0)
                 {
@@ -2036,7 +2036,7 @@ namespace Braneza.DralaRaLab.UI.View
 
                         var lineItems = _searchResult.ResultItems
                             .Where(m => m.ParentID == fileItem.ItemID && m.ItemLevel == SearchResultItemLevel.Line &&
-                                        m.SearchSource == SearchSource.Program).ToList();
+                                        m.SearchSource == SearchSource.ProgramFile).ToList();
 
                         if (lineItems != null && lineItems.Count > 0)
                         {
@@ -2048,8 +2048,8 @@ namespace Braneza.DralaRaLab.UI.View
                             foreach (var lineItem in lineItems)
                             {
                                 var itemItems = _searchResult.ResultItems
-                                    .Where(m => m.ParentID == lineItem.ItemID && m.ItemLevel == SearchResultItemLevel.Item &&
-                                                m.SearchSource == SearchSource.Program).ToList();
+                                    .Where(m => m.ParentID == lineItem.ItemID && m.ItemLevel == SearchResultItemLevel.Keyword &&
+                                                m.SearchSource == SearchSource.ProgramFile).ToList();
                                 if (itemItems != null && itemItems.Count > 0)
                                 {
                                     foreach (var searchResultItem in itemItems)

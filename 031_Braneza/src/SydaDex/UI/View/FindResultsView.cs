@@ -239,7 +239,7 @@ namespace Braneza.DralaRaLab.UI.View
                     strSearchSource = UITools.GTR("整个工程");
                     List<string> lstSource = new List<string>();
                     if (_searchResult.Condition.IsRangeProgram)
-                        lstSource.Add(SearchSource(DralaRa.Business.Model.Workstation.SearchSource.Program));
+                        lstSource.Add(SearchSource(DralaRa.Business.Model.Workstation.SearchSource.ProgramFile));
                     if (_searchResult.Condition.IsRangeProgramPoint)
                         lstSource.Add(SearchSource(DralaRa.Business.Model.Workstation.SearchSource.ProgramPoint));
                     if (_searchResult.Condition.IsRangePoint)
@@ -256,7 +256,7 @@ namespace Braneza.DralaRaLab.UI.View
                     strSearchSource = UITools.GTR("当前文件");
                     List<string> lstSource2 = new List<string>();
                     if (_searchResult.Condition.IsRangeProgram)
-                        lstSource2.Add(SearchSource(DralaRa.Business.Model.Workstation.SearchSource.Program));
+                        lstSource2.Add(SearchSource(DralaRa.Business.Model.Workstation.SearchSource.ProgramFile));
                     if (_searchResult.Condition.IsRangeProgramPoint)
                         lstSource2.Add(SearchSource(DralaRa.Business.Model.Workstation.SearchSource.ProgramPoint));
                     strSearchSource += " (" + string.Join(", ", lstSource2) + ")";
@@ -331,7 +331,7 @@ namespace Braneza.DralaRaLab.UI.View
 
                 switch (itemInfo.SearchSource)
                 {
-                    case DralaRa.Business.Model.Workstation.SearchSource.Program:
+                    case DralaRa.Business.Model.Workstation.SearchSource.ProgramFile:
                         WorkstationNodeData data = rcProject.GetProgramFileNode(itemInfo.FileName);
                         if (data == null)
                         {
@@ -486,7 +486,7 @@ namespace Braneza.DralaRaLab.UI.View
 
             switch (val)
             {
-                case DralaRa.Business.Model.Workstation.SearchSource.Program:
+                case DralaRa.Business.Model.Workstation.SearchSource.ProgramFile:
                     return UITools.GTR("程序代码");
                 case DralaRa.Business.Model.Workstation.SearchSource.ProgramPoint:
                     return UITools.GTR("局部点位");

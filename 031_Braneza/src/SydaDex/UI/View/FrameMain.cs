@@ -524,7 +524,7 @@ namespace Braneza.DralaRaLab.UI.View {
                             // When the controller needs a sync, the remote-offline display
                             // overrides the real task status.
                             if (controller.NeedSync())
-                                show = TaskType.TaskStatusShowInRepeatDict[ETaskStatus.TASK_REMOTE_OFFLINE];
+                                show = TaskType.TaskStatusShowInRepeatDict[ETaskStatus.UnKnow];
                         } else {
                             show = TaskType.TaskStatusShowInDebugDict[debug];
                             _presenter.RefreshDebugOpBtnShow(debug);

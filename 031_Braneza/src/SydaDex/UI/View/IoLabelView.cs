@@ -344,7 +344,7 @@ namespace Braneza.DralaRaLab.UI.View
                 {
                     // Tree IDs follow one pattern: a group base (physical 100, manual 1000,
                     // virtual 1100, global 1200), plus 1 for inputs or 5 for outputs, and then 2,
-                    // 3 or 4 for BIT, BYTE or DOUBLEWORD. For example, the physical output BYTE
+                    // 3 or 4 for Size1, Size8 or Size16. For example, the physical output BYTE
                     // node is 100 + 5 + 2 = 107.
                     var nodePhysicalIo = treeList.FindNodeByKeyID(100u);
                     if (nodePhysicalIo != null) nodePhysicalIo.Expand();
@@ -355,9 +355,9 @@ namespace Braneza.DralaRaLab.UI.View
                         if (nodePhysicalInput != null) nodePhysicalInput.Expand();
 
                         TreeListNode nodeTemp = null;
-                        if (dataSize == DataSize.BIT) nodeTemp = treeList.FindNodeByKeyID(102u);
-                        if (dataSize == DataSize.BYTE) nodeTemp = treeList.FindNodeByKeyID(103u);
-                        else if (dataSize == DataSize.DOUBLEWORD) nodeTemp = treeList.FindNodeByKeyID(104u);
+                        if (dataSize == DataSize.Size1) nodeTemp = treeList.FindNodeByKeyID(102u);
+                        if (dataSize == DataSize.Size8) nodeTemp = treeList.FindNodeByKeyID(103u);
+                        else if (dataSize == DataSize.Size16) nodeTemp = treeList.FindNodeByKeyID(104u);
                         // Focusing the node raises FocusedNodeChanged, which binds that node's
                         // table, so the row search below runs over the new rows.
                         if (nodeTemp != null) treeList.SetFocusedNode(nodeTemp);
@@ -368,9 +368,9 @@ namespace Braneza.DralaRaLab.UI.View
                         if (nodePhysicalOutput != null) nodePhysicalOutput.Expand();
 
                         TreeListNode nodeTemp = null;
-                        if (dataSize == DataSize.BIT) nodeTemp = treeList.FindNodeByKeyID(106u);
-                        if (dataSize == DataSize.BYTE) nodeTemp = treeList.FindNodeByKeyID(107u);
-                        else if (dataSize == DataSize.DOUBLEWORD) nodeTemp = treeList.FindNodeByKeyID(108u);
+                        if (dataSize == DataSize.Size1) nodeTemp = treeList.FindNodeByKeyID(106u);
+                        if (dataSize == DataSize.Size8) nodeTemp = treeList.FindNodeByKeyID(107u);
+                        else if (dataSize == DataSize.Size16) nodeTemp = treeList.FindNodeByKeyID(108u);
                         if (nodeTemp != null) treeList.SetFocusedNode(nodeTemp);
                     }
                 }
@@ -386,9 +386,9 @@ namespace Braneza.DralaRaLab.UI.View
                         if (nodeVirtualInput != null) nodeVirtualInput.Expand();
 
                         TreeListNode nodeTemp = null;
-                        if (dataSize == DataSize.BIT) nodeTemp = treeList.FindNodeByKeyID(1102u);
-                        if (dataSize == DataSize.BYTE) nodeTemp = treeList.FindNodeByKeyID(1103u);
-                        else if (dataSize == DataSize.DOUBLEWORD) nodeTemp = treeList.FindNodeByKeyID(1104u);
+                        if (dataSize == DataSize.Size1) nodeTemp = treeList.FindNodeByKeyID(1102u);
+                        if (dataSize == DataSize.Size8) nodeTemp = treeList.FindNodeByKeyID(1103u);
+                        else if (dataSize == DataSize.Size16) nodeTemp = treeList.FindNodeByKeyID(1104u);
                         if (nodeTemp != null) treeList.SetFocusedNode(nodeTemp);
                     }
                     else if (ioDirection == IODirection.Output)
@@ -397,9 +397,9 @@ namespace Braneza.DralaRaLab.UI.View
                         if (nodeVirtualOutput != null) nodeVirtualOutput.Expand();
 
                         TreeListNode nodeTemp = null;
-                        if (dataSize == DataSize.BIT) nodeTemp = treeList.FindNodeByKeyID(1106u);
-                        if (dataSize == DataSize.BYTE) nodeTemp = treeList.FindNodeByKeyID(1107u);
-                        else if (dataSize == DataSize.DOUBLEWORD) nodeTemp = treeList.FindNodeByKeyID(1108u);
+                        if (dataSize == DataSize.Size1) nodeTemp = treeList.FindNodeByKeyID(1106u);
+                        if (dataSize == DataSize.Size8) nodeTemp = treeList.FindNodeByKeyID(1107u);
+                        else if (dataSize == DataSize.Size16) nodeTemp = treeList.FindNodeByKeyID(1108u);
                         if (nodeTemp != null) treeList.SetFocusedNode(nodeTemp);
                     }
                 }
@@ -415,9 +415,9 @@ namespace Braneza.DralaRaLab.UI.View
                         if (nodeManualInput != null) nodeManualInput.Expand();
 
                         TreeListNode nodeTemp = null;
-                        if (dataSize == DataSize.BIT) nodeTemp = treeList.FindNodeByKeyID(1002u);
-                        if (dataSize == DataSize.BYTE) nodeTemp = treeList.FindNodeByKeyID(1003u);
-                        else if (dataSize == DataSize.DOUBLEWORD) nodeTemp = treeList.FindNodeByKeyID(1004u);
+                        if (dataSize == DataSize.Size1) nodeTemp = treeList.FindNodeByKeyID(1002u);
+                        if (dataSize == DataSize.Size8) nodeTemp = treeList.FindNodeByKeyID(1003u);
+                        else if (dataSize == DataSize.Size16) nodeTemp = treeList.FindNodeByKeyID(1004u);
                         if (nodeTemp != null) treeList.SetFocusedNode(nodeTemp);
                     }
                     else if (ioDirection == IODirection.Output)
@@ -426,9 +426,9 @@ namespace Braneza.DralaRaLab.UI.View
                         if (nodeManualOutput != null) nodeManualOutput.Expand();
 
                         TreeListNode nodeTemp = null;
-                        if (dataSize == DataSize.BIT) nodeTemp = treeList.FindNodeByKeyID(1006u);
-                        if (dataSize == DataSize.BYTE) nodeTemp = treeList.FindNodeByKeyID(1007u);
-                        else if (dataSize == DataSize.DOUBLEWORD) nodeTemp = treeList.FindNodeByKeyID(1008u);
+                        if (dataSize == DataSize.Size1) nodeTemp = treeList.FindNodeByKeyID(1006u);
+                        if (dataSize == DataSize.Size8) nodeTemp = treeList.FindNodeByKeyID(1007u);
+                        else if (dataSize == DataSize.Size16) nodeTemp = treeList.FindNodeByKeyID(1008u);
                         if (nodeTemp != null) treeList.SetFocusedNode(nodeTemp);
                     }
                 }
@@ -444,9 +444,9 @@ namespace Braneza.DralaRaLab.UI.View
                         if (nodeManualInput != null) nodeManualInput.Expand();
 
                         TreeListNode nodeTemp = null;
-                        if (dataSize == DataSize.BIT) nodeTemp = treeList.FindNodeByKeyID(1202u);
-                        if (dataSize == DataSize.BYTE) nodeTemp = treeList.FindNodeByKeyID(1203u);
-                        else if (dataSize == DataSize.DOUBLEWORD) nodeTemp = treeList.FindNodeByKeyID(1204u);
+                        if (dataSize == DataSize.Size1) nodeTemp = treeList.FindNodeByKeyID(1202u);
+                        if (dataSize == DataSize.Size8) nodeTemp = treeList.FindNodeByKeyID(1203u);
+                        else if (dataSize == DataSize.Size16) nodeTemp = treeList.FindNodeByKeyID(1204u);
                         if (nodeTemp != null) treeList.SetFocusedNode(nodeTemp);
                     }
                     else if (ioDirection == IODirection.Output)
@@ -455,9 +455,9 @@ namespace Braneza.DralaRaLab.UI.View
                         if (nodeManualOutput != null) nodeManualOutput.Expand();
 
                         TreeListNode nodeTemp = null;
-                        if (dataSize == DataSize.BIT) nodeTemp = treeList.FindNodeByKeyID(1206u);
-                        if (dataSize == DataSize.BYTE) nodeTemp = treeList.FindNodeByKeyID(1207u);
-                        else if (dataSize == DataSize.DOUBLEWORD) nodeTemp = treeList.FindNodeByKeyID(1208u);
+                        if (dataSize == DataSize.Size1) nodeTemp = treeList.FindNodeByKeyID(1206u);
+                        if (dataSize == DataSize.Size8) nodeTemp = treeList.FindNodeByKeyID(1207u);
+                        else if (dataSize == DataSize.Size16) nodeTemp = treeList.FindNodeByKeyID(1208u);
                         if (nodeTemp != null) treeList.SetFocusedNode(nodeTemp);
                     }
                 }

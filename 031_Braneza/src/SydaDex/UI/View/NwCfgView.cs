@@ -2052,7 +2052,7 @@ namespace Braneza.DralaRaLab.UI.View
                                 RemoteFilePath = FollowCraftResource.RemoteCfgPath
                             };
                             FTPResponseType responseResult = FTPHelper.DownloadSingleFile(_controller.PathCode, fileParam);
-                            if (responseResult != FTPResponseType.SUCCESS)
+                            if (responseResult != FTPResponseType.OK)
                             {
                                 LogHelper.LogError("Import FieldBus FollowCraftCaliCfg.dat failed:" + responseResult);
                             }
@@ -2093,7 +2093,7 @@ namespace Braneza.DralaRaLab.UI.View
                             {
                                 FolderSyncModel item = new FolderSyncModel { LocalFolderPath = dir, RemoteFolderPath = ComDataPath.EtherCATFilesRemotePath };
                                 FTPResponseType responseResult = FTPHelper.DownloadFiles(_controller.PathCode, item);
-                                if (responseResult != FTPResponseType.SUCCESS)
+                                if (responseResult != FTPResponseType.OK)
                                 {
                                     LogHelper.LogError("Import FieldBus ECAT failed:" + responseResult);
                                 }

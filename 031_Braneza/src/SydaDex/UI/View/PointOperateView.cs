@@ -94,7 +94,7 @@ namespace Braneza.DralaRaLab.UI.View
                 // With no selection the mode falls back to MOV_LINEAR.
                 if (moveMethod.EditValue == null || String.IsNullOrEmpty(moveMethod.EditValue.ToString()))
                 {
-                    return MoveType.MOV_LINEAR;
+                    return MoveType.Movl;
                 }
                 else
                 {
@@ -103,7 +103,7 @@ namespace Braneza.DralaRaLab.UI.View
                     // here.
                     if (this.IsJposVar && moveMethod.Text == "MovAbsJ")
                     {
-                        return MoveType.MOV_JOINT;
+                        return MoveType.Movj;
                     }
                     else
                     {
@@ -114,7 +114,7 @@ namespace Braneza.DralaRaLab.UI.View
             set
             {
                 // Mirrors the getter: in Jpos mode MOV_JOINT is shown as the "MovAbsJ" text item.
-                if (this.IsJposVar && value == MoveType.MOV_JOINT)
+                if (this.IsJposVar && value == MoveType.Movj)
                 {
                     moveMethod.Text = "MovAbsJ";
                 }
@@ -167,7 +167,7 @@ namespace Braneza.DralaRaLab.UI.View
             // with a current robot must be passed in.
             GetMoveMethod();
             // Runs after the list is built so the selection lands on an item that exists.
-            this.MoveType = MoveType.MOV_JOINT;
+            this.MoveType = MoveType.Movj;
 
             SetSimpleButtonAppearance(buttonMove);
             SetSimpleButtonAppearance(buttonTeach);
@@ -192,15 +192,15 @@ namespace Braneza.DralaRaLab.UI.View
                 // MH and RH heights.
                 if (RobotType == M_RBTTYPE_E.M_RT_EPSONWL || (int)RobotType == 4110)
                 {
-                    this.moveMethod.Properties.Items.Add(DralaRaLab.DTO.Core.MoveType.MOV_LINEAR);
-                    this.moveMethod.Properties.Items.Add(DralaRaLab.DTO.Core.MoveType.MOV_JOINT);
+                    this.moveMethod.Properties.Items.Add(DralaRaLab.DTO.Core.MoveType.Movl);
+                    this.moveMethod.Properties.Items.Add(DralaRaLab.DTO.Core.MoveType.Movj);
                     this.moveMethod.Properties.Items.Add(DralaRaLab.DTO.Core.MoveType.Jump);
-                    this.moveMethod.Properties.Items.Add(DralaRaLab.DTO.Core.MoveType.ArcJump);
+                    this.moveMethod.Properties.Items.Add(DralaRaLab.DTO.Core.MoveType.JumpL);
                 }
                 else
                 {
-                    this.moveMethod.Properties.Items.Add(DralaRaLab.DTO.Core.MoveType.MOV_LINEAR);
-                    this.moveMethod.Properties.Items.Add(DralaRaLab.DTO.Core.MoveType.MOV_JOINT);
+                    this.moveMethod.Properties.Items.Add(DralaRaLab.DTO.Core.MoveType.Movl);
+                    this.moveMethod.Properties.Items.Add(DralaRaLab.DTO.Core.MoveType.Movj);
                 }
             }
         }
@@ -339,7 +339,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             List<double> retListJumpValue = new List<double>();
             // Other modes get an empty list. Jump modes get three entries in the order LH, MH, RH.
-            if (this.MoveType == MoveType.Jump || this.MoveType == MoveType.ArcJump)
+            if (this.MoveType == MoveType.Jump || this.MoveType == MoveType.JumpL)
             {
                 // A blank height is written back as 0, so the field shows the value actually sent.
                 if (this.edit_LH.EditValue == null || this.edit_LH.EditValue as string == "") this.edit_LH.EditValue = 0;

@@ -608,7 +608,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             // Jump values are taken only for MOVEL with exactly three entries. Otherwise the
             // previous Lh/Mh/Rh values remain.
-            if (movetype == MoveType.MOVEL)
+            if (movetype == MoveType.Movl)
             {
                 if (listJumpValue.Count == 3)
                 {
