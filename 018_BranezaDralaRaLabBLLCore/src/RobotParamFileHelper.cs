@@ -170,7 +170,11 @@ namespace Braneza.DralaRaLab.BLL.Core
             if (!rcparamFolder.Any())
             {
                 ftpClient.LogOff();
+<<<<<<< HEAD
                 return FTPResponseType.MAKEDIR_FAILED;
+=======
+                return FTPResponseType.NO_REMOTE_FOLDER;
+>>>>>>> lower-a
             }
 
             // A virtual controller has no shell. Its parameter folder is copied on disk into the
@@ -196,7 +200,11 @@ namespace Braneza.DralaRaLab.BLL.Core
                 if (!inoTelnet.Connect())
                 {
                     ftpClient.LogOff();
+<<<<<<< HEAD
                     return FTPResponseType.GET_FAILED;
+=======
+                    return FTPResponseType.GET_FAILED_PARAM;
+>>>>>>> lower-a
                 }
                 inoTelnet.WaitFor(RcInstallRules.TelnetLoginMsg);
                 inoTelnet.Send(RcInstallRules.TelnetAccount);
@@ -250,7 +258,11 @@ namespace Braneza.DralaRaLab.BLL.Core
                     if (!getSuccess)
                     {
                         ftpClient.LogOff();
+<<<<<<< HEAD
                         return FTPResponseType.GET_FAILED;
+=======
+                        return FTPResponseType.GET_FAILED_PARAM;
+>>>>>>> lower-a
                     }
                 }
 
