@@ -229,7 +229,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 newPointItem.Description = oldPoint.Description;
                 if (project.Controller.IsConnected())
                 {
-                    M_RobPosMS posms19 = oldPoint.mPos;
+                    M_Position posms19 = oldPoint.mPos;
                     ret = MInterpreter.MRobotPointExchange(posms19, ref NewPos);
                     if (ret != 0)
                     {
