@@ -67,7 +67,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                             _view.IsComplete = true;
                             // Under external operation the install way is always SD, whatever the
                             // view showed.
-                            _view.RcInstallType = RobotControllerInstalWay.SD;
+                            _view.RcInstallType = RobotControllerInstalWay.Usb;
                             // RcInstallType is set on the view first because OnInstallTypeSelected
                             // copies it from the view into the wizard manager.
                             this.OnInstallTypeSelected(null, null);

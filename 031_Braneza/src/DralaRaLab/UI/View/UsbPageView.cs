@@ -203,7 +203,7 @@ namespace Braneza.DralaRaLab.UI.View
                 }
                 else if (testRadio.Checked)
                 {
-                    return RobotControllerInstallType.Test;
+                    return RobotControllerInstallType.TEST;
                 }
 
                 // Reached when no radio is checked; the constructor checks installRadio, so this

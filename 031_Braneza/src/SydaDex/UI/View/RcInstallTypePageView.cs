@@ -45,7 +45,7 @@ namespace Braneza.DralaRaLab.UI.View
             this._isComplete = false;
             // Defaults to the SD card way until the user clicks a tile, while IsComplete stays
             // false.
-            this._rcInstallType = RobotControllerInstalWay.MachineCardInstall;
+            this._rcInstallType = RobotControllerInstalWay.Usb;
 
             // Handlers below raise this event directly, so it must be wired before any click can
             // arrive.
@@ -106,14 +106,14 @@ namespace Braneza.DralaRaLab.UI.View
             // Completion and the chosen way are set before the event is raised, because the
             // presenter handler reads them.
             this._isComplete = true;
-            _rcInstallType = RobotControllerInstalWay.NetInstall;
+            _rcInstallType = RobotControllerInstalWay.Net;
             this.RcInstallTypeSelected(null, null);
         }
 
         private void panel2_Click(object sender, EventArgs e)
         {
             this._isComplete = true;
-            _rcInstallType = RobotControllerInstalWay.MachineCardInstall;
+            _rcInstallType = RobotControllerInstalWay.Usb;
             this.RcInstallTypeSelected(null, null);
         }
 
