@@ -531,7 +531,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     switch (msg.BrushRes)
                     {
 
-                        case BurnResultType.BRUSH_RES_SUCCESS:
+                        case BurnResultType.CARD_OK:
                             // After an error has been reported, a later success must not start
                             // copying onto a half-burned card.
                             if (!_isBurnError)
@@ -541,7 +541,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                                 DoCopyUpdateFiles();
                             }
                             break;
-                        case BurnResultType.BRUSH_RES_UPDATE_POS:
+                        case BurnResultType.CARD_PROGRESS:
                             if (!string.IsNullOrEmpty(msg.Message) && !_isBurnError)
                             {
                                 // Zero progress reports are skipped so the wait form does not go
@@ -555,9 +555,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
                                 }
                             }
                             break;
-                        case BurnResultType.BRUSH_RES_FORMAT_EXFAT:
-                        case BurnResultType.BRUSH_RES_FORMAT_EXT4FS:
-                        case BurnResultType.BRUSH_RES_WRITE_BOOTLOADER:
+                        case BurnResultType.CARD_STEP:
+                        case BurnResultType.CARD_INFO:
+                        case BurnResultType.CARD_WARN:
                             // The short pause runs on the UI thread and holds it for 100 ms for
                             // each of these stage messages.
                             Thread.Sleep(100);
@@ -566,7 +566,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                             break;
 
                         // 错误返回
-                        case BurnResultType.BRUSH_RES_ERROR:
+                        case BurnResultType.CARD_ERROR:
                             // Setting the error flag first makes any later success or progress
                             // message for this burn a no-op.
                             _isBurnError = true;
