@@ -18,7 +18,15 @@ namespace Braneza.DralaRaLab.BLL.Update
         /// <summary>
         ///  伺服控制器V2
         /// </summary>
-        Version2 = 1
+        Version2 = 1,
+        /// <summary>
+        /// 其他控制器硬件（升级向导按硬件区分的分支）
+        /// </summary>
+        DspController = 2,
+        IRCore = 3,
+        Iportal = 4,
+        IBHCB501 = 5,
+        x21 = 6
     }
 
     /// <summary>

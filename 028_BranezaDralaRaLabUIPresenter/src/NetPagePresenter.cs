@@ -73,7 +73,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 if (!_opAuto && !(DialogResult.OK == DevMessageboxHelper.Show(tips, DTOTools.GTR("警告"), MessageBoxButtons.OKCancel, MessageBoxIcon.Warning)))
                     break;
 
-                if (!_opAuto && _view.InstallType == RobotControllerInstallType.Install && _view.CfgWay == RobotCfgWay.Use)
+                if (!_opAuto && _view.InstallType == RobotControllerInstallType.Install && _view.CfgWay == RobotCfgWay.Manual)
                     if (!_view.PopupRobotConfigView())
                         break;
 
@@ -208,7 +208,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// </summary>
         private int GenerateCfgFile()
         {
-            if (_view.InstallType == RobotControllerInstallType.Update || _view.CfgWay == RobotCfgWay.ReadFromController)
+            if (_view.InstallType == RobotControllerInstallType.Update || _view.CfgWay == RobotCfgWay.Auto)
             {
                 int ret = UploadRcMotioncfg(_view.RcIp);
                 if (ret < 0)
@@ -227,7 +227,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             }
             else
             {
-                if (_view.CfgWay == RobotCfgWay.Use)
+                if (_view.CfgWay == RobotCfgWay.Manual)
                 {
                     if (WizardManager.Instance.SoftPackageType == SoftPackageType.OLD)
                     {
@@ -574,7 +574,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 // For new-version controllers, the robot image and the DSP FW/PF list files are
                 // removed from the staged package. For installs, the DSP mapping file is added if
                 // it is not already present.
-                if (RobotControllerVersion.Instance.Version == RobotControllerVersionType.New)
+                if (RobotControllerVersion.Instance.Version == RobotControllerVersionType.Version2)
                 {
                     string robotPath = Path.Combine(verFolder, RcInstallPathRule.RobotImgFileName);
 
@@ -628,7 +628,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     string rn = _ch1Fw.Replace(".FW", "");
                     string ircb = _ircb;
 
-                    if (RobotControllerVersion.Instance.Version == RobotControllerVersionType.Old)
+                    if (RobotControllerVersion.Instance.Version == RobotControllerVersionType.Version1)
                     {
                         if (PresenterHelper.IsNewPackageWithParam())
                         {
@@ -655,7 +655,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                             }
                         }
                     }
-                    else if (RobotControllerVersion.Instance.Version == RobotControllerVersionType.New)
+                    else if (RobotControllerVersion.Instance.Version == RobotControllerVersionType.Version2)
                     {
                         if (PresenterHelper.IsNewPackageWithParam())
                         {
@@ -718,7 +718,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 // as a separate file. Both params Compress results are ignored.
                 if (_view.InstallType == RobotControllerInstallType.Update)
                 {
-                    if (RobotControllerVersion.Instance.Version == RobotControllerVersionType.Old)
+                    if (RobotControllerVersion.Instance.Version == RobotControllerVersionType.Version1)
                     {
                         if (PresenterHelper.IsNewPackageWithParam())
                         {
@@ -735,7 +735,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 }
                 else
                 {
-                    if (RobotControllerVersion.Instance.Version == RobotControllerVersionType.Old)
+                    if (RobotControllerVersion.Instance.Version == RobotControllerVersionType.Version1)
                     {
                         if (PresenterHelper.IsNewPackageWithParam())
                         {
@@ -1292,7 +1292,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         return DTOTools.GTR("刷机命令参数校验失败：柜型不能为空！");
                     }
 
-                    if (PresenterHelper.IsNewPackageWithParam() && RobotControllerVersion.Instance.Version == RobotControllerVersionType.Old)
+                    if (PresenterHelper.IsNewPackageWithParam() && RobotControllerVersion.Instance.Version == RobotControllerVersionType.Version1)
                     {
                         shell = RcInstallPathRule.InstallShell;
 
@@ -1315,7 +1315,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     }
                     break;
                 case RobotControllerInstallType.Update:
-                    if (RobotControllerVersion.Instance.Version == RobotControllerVersionType.Old)
+                    if (RobotControllerVersion.Instance.Version == RobotControllerVersionType.Version1)
                     {
                         shell = RcInstallPathRule.UpdateShell;
                         // Update mode ignores model and cabinet. With InstallType None, or an
@@ -1323,7 +1323,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         // BSP flag.
                         updatePatternCmd = $"./{shell} {RcInstallPathRule.RemoteUpateFileName}";
                     }
-                    else if (RobotControllerVersion.Instance.Version == RobotControllerVersionType.New)
+                    else if (RobotControllerVersion.Instance.Version == RobotControllerVersionType.Version2)
                     {
                         shell = RcInstallPathRule.UpdateShell;
                         updatePatternCmd = $"./{shell}";
@@ -1516,7 +1516,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     {
                         // Install needs both model and cabinet. RefreshConfig runs before
                         // Ch1Fw/Ch1Pf are set, so the assigned values are not overwritten by it.
-                        _view.CfgWay = RobotCfgWay.Use;
+                        _view.CfgWay = RobotCfgWay.Manual;
                         _view.RefreshConfig();
                         _view.Ch1Fw = ExteralOperation.Data.ExtOpController.RobotType;
                         _view.Ch1Pf = ExteralOperation.Data.ExtOpController.Cabinet;
