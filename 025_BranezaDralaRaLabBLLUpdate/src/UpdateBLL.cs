@@ -89,10 +89,18 @@ namespace Braneza.DralaRaLab.BLL.Update
     /// </summary>
     public enum RobotControllerInstallType
     {
+        /// <summary>
+        /// 未选择安装模式
+        /// </summary>
+        None = -1,
         Install = 0,
         Update = 1,
         Recovery = 2,
-        TEST = 3
+        TEST = 3,
+        /// <summary>
+        /// 主控制器模式（写入安装配置文件的 MODE 行）
+        /// </summary>
+        MainController = 4
     }
 
     /// <summary>
@@ -104,7 +112,12 @@ namespace Braneza.DralaRaLab.BLL.Update
         /// 机器人系统包
         /// </summary>
         OldPF = 0,
-        NewJson = 1
+        NewJson = 1,
+        /// <summary>
+        /// 不带参数的包；iRC1 控制器的包
+        /// </summary>
+        noParam = 2,
+        iRC1 = 3
     }
 
     /// <summary>
@@ -114,7 +127,13 @@ namespace Braneza.DralaRaLab.BLL.Update
     {
         OnlyOldPackage = 0,
         OnlyNewPackage = 1,
-        NewPackageAndParam = 2
+        NewPackageAndParam = 2,
+        /// <summary>
+        /// DSP 控制器的小包；VCI、VRC 版本包
+        /// </summary>
+        OK_Small = 3,
+        VCI = 4,
+        VRC = 5
     }
 
     /// <summary>

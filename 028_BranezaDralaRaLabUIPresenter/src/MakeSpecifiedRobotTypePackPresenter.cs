@@ -37,7 +37,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             var statusLoad = new Tuple<bool, string>(false, String.Empty);
             _view.RobotType = string.Empty;
             _view.CabType = string.Empty;
-            if (WizardManager.Instance.PackageFileType == PackageFileType.Old)
+            if (WizardManager.Instance.PackageFileType == PackageFileType.OnlyOldPackage)
             {
                 statusLoad = _model.LoadRobotTypeFromPack();
             }
@@ -105,7 +105,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         public Tuple<bool, string> Export(string outputPath)
         {
-            if (WizardManager.Instance.PackageFileType == PackageFileType.Old)
+            if (WizardManager.Instance.PackageFileType == PackageFileType.OnlyOldPackage)
                 return _model.Export(outputPath);
             else return ExportFromNewPackage(outputPath);
         }

@@ -229,7 +229,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 if (_view.CfgWay == RobotCfgWay.Manual)
                 {
-                    if (WizardManager.Instance.SoftPackageType == SoftPackageType.OLD)
+                    if (WizardManager.Instance.SoftPackageType == SoftPackageType.OldPF)
                     {
                         GenerateInstallCfgByUserCfg();
                     }
@@ -463,7 +463,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     return -1;
                 }
 
-                if (WizardManager.Instance.SoftPackageType == SoftPackageType.OLD)
+                if (WizardManager.Instance.SoftPackageType == SoftPackageType.OldPF)
                 {
                     tmp = PresenterHelper.GetRobotName(strch1Fw, false);
                     if (string.IsNullOrEmpty(tmp))
@@ -502,7 +502,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             try
             {
                 sw.Write($"MODE:{_view.InstallType.ToString().ToUpper()};\n");
-                if (WizardManager.Instance.SoftPackageType == SoftPackageType.OLD)
+                if (WizardManager.Instance.SoftPackageType == SoftPackageType.OldPF)
                 {
                     foreach (string cfgTemp in arrCfg)
                     {
@@ -610,7 +610,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 }
 
                 //制作机型参数包
-                if (WizardManager.Instance.SoftPackageType == SoftPackageType.OLD)
+                if (WizardManager.Instance.SoftPackageType == SoftPackageType.OldPF)
                 {
                     // _ch1Fw must already be set by one of the config generators. If the config
                     // step wrote nothing, it is still "" and rn is empty.
@@ -1384,7 +1384,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 case RobotInstallRange.OnlyInsServo:
                     if (!_opAuto)
                     {
-                        if (WizardManager.Instance.SoftPackageType == SoftPackageType.OLD)
+                        if (WizardManager.Instance.SoftPackageType == SoftPackageType.OldPF)
                         {
                             DevMessageboxHelper.Show(DTOTools.GTR("网络更新完成，请务必手动重启电控柜，") + "\n" +
                                                 DTOTools.GTR("在重启后通过RobotServo软件一键导入伺服参数，") + "\n" +

@@ -705,7 +705,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     sw.Write($"MODE:{RobotControllerInstallType.MainController.ToString().ToUpper()};\n");
 
                     // For any other package type, the rewritten file holds only the MODE line.
-                    if (WizardManager.Instance.SoftPackageType == SoftPackageType.ControllerParamJson)
+                    if (WizardManager.Instance.SoftPackageType == SoftPackageType.NewJson)
                     {
                         foreach (string str in lines)
                         {
@@ -763,7 +763,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             // Compares against the "new package with parameters" type only. Packages without
             // parameters are matched by IsNewPackageWithoutParam.
-            return WizardManager.Instance.PackageFileType == PackageFileType.NewPackageType;
+            return WizardManager.Instance.PackageFileType == PackageFileType.NewPackageAndParam;
         }
 
         /// <summary>
@@ -772,7 +772,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// <returns></returns>
         public static bool IsNewPackageWithoutParam()
         {
-            return WizardManager.Instance.PackageFileType == PackageFileType.NewPackageTypeNoParam;
+            return WizardManager.Instance.PackageFileType == PackageFileType.OnlyNewPackage;
         }
 
         /// <summary>
@@ -781,7 +781,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// <returns></returns>
         public static bool IsSoftPackageWithPF()
         {
-            return WizardManager.Instance.SoftPackageType == SoftPackageType.RobotPF;
+            return WizardManager.Instance.SoftPackageType == SoftPackageType.OldPF;
         }
 
         /// <summary>
@@ -813,7 +813,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
                     sw.Write($"MODE:{RobotControllerInstallType.MainController.ToString().ToUpper()};\n");
 
-                    if (WizardManager.Instance.SoftPackageType == SoftPackageType.ControllerParamJson)
+                    if (WizardManager.Instance.SoftPackageType == SoftPackageType.NewJson)
                     {
                         foreach (string str in lines)
                         {

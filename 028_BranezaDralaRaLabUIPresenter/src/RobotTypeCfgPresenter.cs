@@ -55,7 +55,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             // V3 packages use the older line format with ':' and ';' markers; every other package
             // type uses the plain format.
-            if (WizardManager.Instance.SoftPackageType == SoftPackageType.V3)
+            if (WizardManager.Instance.SoftPackageType == SoftPackageType.OldPF)
             {
                 LoadFwPf();
             }

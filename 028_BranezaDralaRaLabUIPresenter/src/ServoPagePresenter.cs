@@ -640,7 +640,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             _burnView.SyncContext.Post(state=> WizardManager.Instance.CloseWaitForm(), null);
             string str = string.Format(DTOTools.GTR("本次烧录成功，总计耗时{0}秒。\n") + DTOTools.GTR("如不再继续烧录，请务必给电控柜重新上电，\n") + DTOTools.GTR("并在重启后通过RobotServo软件一键导入伺服参数!!!"), Convert.ToInt32(ts.TotalSeconds));
-            if (WizardManager.Instance.SoftPackageType == SoftPackageType.WorkHmi)
+            if (WizardManager.Instance.SoftPackageType == SoftPackageType.NewJson)
             {
                str = string.Format(DTOTools.GTR("本次烧录成功，总计耗时{0}秒。\n") + DTOTools.GTR("如不再继续烧录，请务必给电控柜重新上电!!!"), Convert.ToInt32(ts.TotalSeconds));
 

@@ -639,7 +639,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     fileNames.Add("ROBOT.hex");
                     fileNames.Add("version");
                     // ROBOT_t.hex is required only for the "all" install type.
-                    if (_view.InstallType == RobotControllerInstallType.all) fileNames.Add("ROBOT_t.hex");
+                    if (_view.InstallType == RobotControllerInstallType.Install) fileNames.Add("ROBOT_t.hex");
                     fileNames.Add("CoreMCUEtherCATSlave.bin");
                     fileNames.Add("fpga_withoutecatslaver.bin");
 

@@ -323,18 +323,18 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 SoftPackageType softPackageType = UpdateHelper.GetSoftPackageType(strVerFilesFolder, "machine_package" + RcInstallPathRule.VerFileExt);
                 WizardManager.Instance.SoftPackageType = softPackageType;
 
-                if (softPackageType == SoftPackageType.MachinePackage)
+                if (softPackageType == SoftPackageType.OldPF)
                 {
                     RefreshMachineLists();
                     // A machine package carries no robot parameter package, so the parameter type
                     // is recorded as NotExist.
-                    WizardManager.Instance.PackageFileType = PackageFileType.NotExist;
+                    WizardManager.Instance.PackageFileType = PackageFileType.OnlyOldPackage;
                 }
                 else
                 {
                     PackageFileType packageFileType = UpdateHelper.GetPackageFileType(strVerFilesFolder, RcUpdatePathNew.RobotParamFolderName + RcInstallPathRule.VerFileExt);
 
-                    if(packageFileType == PackageFileType.OK)
+                    if(packageFileType == PackageFileType.NewPackageAndParam)
                     {
                         if(RobotControllerVersion.Instance.Version == RobotControllerVersionType.DspController)
                         {
