@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Collections.Generic;
 using Braneza.DralaRaLab.BLL.Update;
+using TelveRia;
 using Xunit;
 
 namespace RobotLab.Tests
@@ -34,6 +36,32 @@ namespace RobotLab.Tests
             File.Delete(Path.Combine(package, "SafeFW", "SafeFWABs.bin"));
             Assert.False(IntegrityHelper.Instance.IsIntegrity(manifest));
             Assert.Equal(new[] { Path.Combine(package, "SafeFW", "SafeFWABs.bin") }, IntegrityHelper.Instance.LostList);
+        }
+
+        /// <summary>The interpreter bridge reports a program's syntax error to the registered error callback with
+        /// the module, the line and the message, and the build of that program fails.</summary>
+        [Fact]
+        public void ParseErrorReachesCallerWithLineAndMessage()
+        {
+            string file = Path.Combine(NewFolder("prog"), "main.pro");
+            File.WriteAllLines(file, new[] { "Start;", "    MoveJ p1", "End;" });
+            var errors = new List<string>();
+            MInterpreter.MParseInistal();
+            MInterpreter.MReg_RobotLab_OutPutError((proname, line, info, kind) =>
+            {
+                errors.Add(proname + "|" + line + "|" + info + "|" + kind);
+                return 0;
+            });
+            var info2 = new M_PraseInfo();
+
+            Assert.False(MInterpreter.MParseAProgram(file, ref info2));
+            Assert.Equal(1u, info2.iErrorNum);
+            Assert.Equal(new[] { "main|2|语句缺少结束符';'|" + M_LabInfoKind.LabBuildResult }, errors);
+
+            File.WriteAllLines(file, new[] { "Start;", "    MoveJ p1;", "End;" });
+            errors.Clear();
+            Assert.True(MInterpreter.MParseAProgram(file, ref info2));
+            Assert.Empty(errors);
         }
     }
 }
