@@ -18,7 +18,15 @@ namespace Braneza.DralaRaLab.BLL.Update
         /// <summary>
         ///  伺服控制器V2
         /// </summary>
-        Version2 = 1
+        Version2 = 1,
+        /// <summary>
+        /// 其他控制器硬件（升级向导按硬件区分的分支）
+        /// </summary>
+        DspController = 2,
+        IRCore = 3,
+        Iportal = 4,
+        IBHCB501 = 5,
+        x21 = 6
     }
 
     /// <summary>
@@ -81,10 +89,18 @@ namespace Braneza.DralaRaLab.BLL.Update
     /// </summary>
     public enum RobotControllerInstallType
     {
+        /// <summary>
+        /// 未选择安装模式
+        /// </summary>
+        None = -1,
         Install = 0,
         Update = 1,
         Recovery = 2,
-        TEST = 3
+        TEST = 3,
+        /// <summary>
+        /// 主控制器模式（写入安装配置文件的 MODE 行）
+        /// </summary>
+        MainController = 4
     }
 
     /// <summary>
@@ -96,7 +112,12 @@ namespace Braneza.DralaRaLab.BLL.Update
         /// 机器人系统包
         /// </summary>
         OldPF = 0,
-        NewJson = 1
+        NewJson = 1,
+        /// <summary>
+        /// 不带参数的包；iRC1 控制器的包
+        /// </summary>
+        noParam = 2,
+        iRC1 = 3
     }
 
     /// <summary>
@@ -106,7 +127,13 @@ namespace Braneza.DralaRaLab.BLL.Update
     {
         OnlyOldPackage = 0,
         OnlyNewPackage = 1,
-        NewPackageAndParam = 2
+        NewPackageAndParam = 2,
+        /// <summary>
+        /// DSP 控制器的小包；VCI、VRC 版本包
+        /// </summary>
+        OK_Small = 3,
+        VCI = 4,
+        VRC = 5
     }
 
     /// <summary>
