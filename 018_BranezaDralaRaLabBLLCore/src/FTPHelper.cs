@@ -128,11 +128,7 @@ namespace Braneza.DralaRaLab.BLL.Core
             if (flag == 0)
                 return FTPResponseType.OK;
             else
-<<<<<<< HEAD
-                return FTPResponseType.PUT_FAILED;
-=======
                 return FTPResponseType.GET_FAILED;
->>>>>>> lower-a
         }
 
         /// <summary>

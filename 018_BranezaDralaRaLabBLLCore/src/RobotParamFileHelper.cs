@@ -170,11 +170,7 @@ namespace Braneza.DralaRaLab.BLL.Core
             if (!rcparamFolder.Any())
             {
                 ftpClient.LogOff();
-<<<<<<< HEAD
-                return FTPResponseType.MAKEDIR_FAILED;
-=======
                 return FTPResponseType.NO_REMOTE_FOLDER;
->>>>>>> lower-a
             }
 
             // A virtual controller has no shell. Its parameter folder is copied on disk into the
@@ -200,11 +196,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                 if (!inoTelnet.Connect())
                 {
                     ftpClient.LogOff();
-<<<<<<< HEAD
-                    return FTPResponseType.GET_FAILED;
-=======
                     return FTPResponseType.GET_FAILED_PARAM;
->>>>>>> lower-a
                 }
                 inoTelnet.WaitFor(RcInstallRules.TelnetLoginMsg);
                 inoTelnet.Send(RcInstallRules.TelnetAccount);
@@ -258,11 +250,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                     if (!getSuccess)
                     {
                         ftpClient.LogOff();
-<<<<<<< HEAD
-                        return FTPResponseType.GET_FAILED;
-=======
                         return FTPResponseType.GET_FAILED_PARAM;
->>>>>>> lower-a
                     }
                 }
 
