@@ -705,12 +705,12 @@ namespace Braneza.DralaRaLab.BLL.Core
             string localFilePath=paramObj as string;
             if (string.IsNullOrWhiteSpace(localFilePath))
             {
-                MelraLia.MLog.PrintMsg(MelraLia.M_PRINT_TYPE.MESSAGE_ERROR, DTO.Core.DTOTools.GTR("数据加载失败，本地路径为空"));
+                MelraLia.MLog.PrintMsg(MelraLia.M_PRINT_TYPE.ERR, DTO.Core.DTOTools.GTR("数据加载失败，本地路径为空"));
                 return -1;
             }
             if(!System.IO.File.Exists(localFilePath))
             {
-                MelraLia.MLog.PrintMsg(MelraLia.M_PRINT_TYPE.MESSAGE_ERROR, DTO.Core.DTOTools.GTR("数据加载失败，本地文件不存在"));
+                MelraLia.MLog.PrintMsg(MelraLia.M_PRINT_TYPE.ERR, DTO.Core.DTOTools.GTR("数据加载失败，本地文件不存在"));
                 return -1;
             }
             // The return value of IsNewFormatFile is not checked. If it fails, the flag stays
@@ -735,7 +735,7 @@ namespace Braneza.DralaRaLab.BLL.Core
             }
             if (0 != iRet)
             {
-                MelraLia.MLog.PrintMsg(MelraLia.M_PRINT_TYPE.MESSAGE_INFO, DTO.Core.DTOTools.GTR("数据加载失败，读取文件内容异常({0})").Replace("{0}", iRet.ToString()));
+                MelraLia.MLog.PrintMsg(MelraLia.M_PRINT_TYPE.MSG, DTO.Core.DTOTools.GTR("数据加载失败，读取文件内容异常({0})").Replace("{0}", iRet.ToString()));
                 return iRet;
             }
             //比较当前数据文件机型与连接机型是否相同
@@ -789,13 +789,13 @@ namespace Braneza.DralaRaLab.BLL.Core
                     DialogResult result = System.Windows.Forms.MessageBox.Show(strAlterQuestion, DTO.Core.DTOTools.GTR("提示"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (DialogResult.Yes != result)
                     {
-                        MelraLia.MLog.PrintMsg(MelraLia.M_PRINT_TYPE.MESSAGE_INFO, strLoadFileFaiMsg);
+                        MelraLia.MLog.PrintMsg(MelraLia.M_PRINT_TYPE.MSG, strLoadFileFaiMsg);
                         return -2;
                     }
                 }
                 else
                 {
-                    MelraLia.MLog.PrintMsg(MelraLia.M_PRINT_TYPE.MESSAGE_INFO, strLoadFileFaiMsg);
+                    MelraLia.MLog.PrintMsg(MelraLia.M_PRINT_TYPE.MSG, strLoadFileFaiMsg);
                     return -2;
                 }
                 
@@ -811,7 +811,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                 iRet = MelraLia.MSelfLearningVibrationControlFile.ToFile(localFilePath, buffer, nLenOfDat, strCtrRobotName, strRobotSoftVersion);
                 if (0 != iRet)
                 {
-                    MelraLia.MLog.PrintMsg(MelraLia.M_PRINT_TYPE.MESSAGE_INFO, DTO.Core.DTOTools.GTR("数据加载失败，转换为新格式文件失败({0})").Replace("{0}", iRet.ToString()));
+                    MelraLia.MLog.PrintMsg(MelraLia.M_PRINT_TYPE.MSG, DTO.Core.DTOTools.GTR("数据加载失败，转换为新格式文件失败({0})").Replace("{0}", iRet.ToString()));
                     return iRet;
                 }
             }
@@ -822,7 +822,7 @@ namespace Braneza.DralaRaLab.BLL.Core
             MelraLia.MFtpClient mFtpClient = new MelraLia.MFtpClient();
             if (!mFtpClient.LogOn(RobotIpAddress, FtpPort, FtpUsername, FtpPassword))
             {
-                MelraLia.MLog.PrintMsg(MelraLia.M_PRINT_TYPE.MESSAGE_INFO, DTO.Core.DTOTools.GTR("数据加载失败，登录失败"));
+                MelraLia.MLog.PrintMsg(MelraLia.M_PRINT_TYPE.MSG, DTO.Core.DTOTools.GTR("数据加载失败，登录失败"));
                 return -1;
             }
             // The file is uploaded under the temporary remote name. The controller is then told to
@@ -830,7 +830,7 @@ namespace Braneza.DralaRaLab.BLL.Core
             // transfer itself.
             if (!mFtpClient.PutFile(SlvRemoteTmpFileName, localFilePath))
             {
-                MelraLia.MLog.PrintMsg(MelraLia.M_PRINT_TYPE.MESSAGE_INFO, DTO.Core.DTOTools.GTR("数据加载失败，文件传输失败"));
+                MelraLia.MLog.PrintMsg(MelraLia.M_PRINT_TYPE.MSG, DTO.Core.DTOTools.GTR("数据加载失败，文件传输失败"));
                 return -1;
             }
             mFtpClient.LogOff();
@@ -839,7 +839,7 @@ namespace Braneza.DralaRaLab.BLL.Core
             iRet = pDataSerManage.MWriteLearnDataLoad();
             if (0 != iRet)
             {
-                MelraLia.MLog.PrintMsg(MelraLia.M_PRINT_TYPE.MESSAGE_INFO, DTO.Core.DTOTools.GTR("数据加载失败，命令发送失败"));
+                MelraLia.MLog.PrintMsg(MelraLia.M_PRINT_TYPE.MSG, DTO.Core.DTOTools.GTR("数据加载失败，命令发送失败"));
                 return -1;
             }
             // Poll the load state for up to 10 seconds, once every 100 ms. States 0 and 1 mean
@@ -863,12 +863,12 @@ namespace Braneza.DralaRaLab.BLL.Core
             }
             if (0 == value)
             {
-                MelraLia.MLog.PrintMsg(MelraLia.M_PRINT_TYPE.MESSAGE_INFO, DTO.Core.DTOTools.GTR("数据加载失败，文件解析超时"));
+                MelraLia.MLog.PrintMsg(MelraLia.M_PRINT_TYPE.MSG, DTO.Core.DTOTools.GTR("数据加载失败，文件解析超时"));
                 return -1;
             }
             if (-1 == value)
             {
-                MelraLia.MLog.PrintMsg(MelraLia.M_PRINT_TYPE.MESSAGE_INFO, DTO.Core.DTOTools.GTR("数据加载失败，文件解析出错"));
+                MelraLia.MLog.PrintMsg(MelraLia.M_PRINT_TYPE.MSG, DTO.Core.DTOTools.GTR("数据加载失败，文件解析出错"));
                 return -1;
             }
             return 0;
@@ -885,7 +885,7 @@ namespace Braneza.DralaRaLab.BLL.Core
             string localFilePath=paramObj as string;
             if (string.IsNullOrWhiteSpace(localFilePath))
             {
-                MelraLia.MLog.PrintMsg(MelraLia.M_PRINT_TYPE.MESSAGE_ERROR, DTO.Core.DTOTools.GTR("数据备份失败，本地路径为空"));
+                MelraLia.MLog.PrintMsg(MelraLia.M_PRINT_TYPE.ERR, DTO.Core.DTOTools.GTR("数据备份失败，本地路径为空"));
                 return -1;
             }
             // The target directory is created if it does not exist, so a backup to a new folder
@@ -908,12 +908,12 @@ namespace Braneza.DralaRaLab.BLL.Core
             iRet = pDataSerManage.MUpdateLearnDataToFile(ref value);
             if (0 != iRet)
             {
-                MelraLia.MLog.PrintMsg(MelraLia.M_PRINT_TYPE.MESSAGE_WARNING, DTO.Core.DTOTools.GTR("数据备份失败，写入数据至文件命令发送失败"));
+                MelraLia.MLog.PrintMsg(MelraLia.M_PRINT_TYPE.WARNING, DTO.Core.DTOTools.GTR("数据备份失败，写入数据至文件命令发送失败"));
                 return -1;
             }
             if (1 != value)
             {
-                MelraLia.MLog.PrintMsg(MelraLia.M_PRINT_TYPE.MESSAGE_WARNING, DTO.Core.DTOTools.GTR("数据备份失败，写入数据至文件失败"));
+                MelraLia.MLog.PrintMsg(MelraLia.M_PRINT_TYPE.WARNING, DTO.Core.DTOTools.GTR("数据备份失败，写入数据至文件失败"));
                 return -1;
             }
             int FtpPort = controller.GetFtpPort();
@@ -923,14 +923,14 @@ namespace Braneza.DralaRaLab.BLL.Core
             MelraLia.MFtpClient mFtpClient = new MelraLia.MFtpClient();
             if (!mFtpClient.LogOn(RobotIpAddress, FtpPort, FtpUsername, FtpPassword))
             {
-                MelraLia.MLog.PrintMsg(MelraLia.M_PRINT_TYPE.MESSAGE_WARNING, DTO.Core.DTOTools.GTR("数据备份失败，登录失败"));
+                MelraLia.MLog.PrintMsg(MelraLia.M_PRINT_TYPE.WARNING, DTO.Core.DTOTools.GTR("数据备份失败，登录失败"));
                 return -1;
             }
             // The live remote file name is downloaded here, whereas SlvUpload writes to the
             // temporary name.
             if (!mFtpClient.GetFile(SlvRemoteFileName, localFilePath))
             {
-                MelraLia.MLog.PrintMsg(MelraLia.M_PRINT_TYPE.MESSAGE_WARNING, DTO.Core.DTOTools.GTR("数据备份失败，文件传输失败"));
+                MelraLia.MLog.PrintMsg(MelraLia.M_PRINT_TYPE.WARNING, DTO.Core.DTOTools.GTR("数据备份失败，文件传输失败"));
                 return -1;
             }
             mFtpClient.LogOff();
@@ -951,7 +951,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                 iRet2 = MelraLia.MSelfLearningVibrationControlFile.FromOldFile(localFilePath, ref buffer, ref nLenOfDat, ref fileInfo);
                 if (0 != iRet2)
                 {
-                    MelraLia.MLog.PrintMsg(MelraLia.M_PRINT_TYPE.MESSAGE_WARNING, DTO.Core.DTOTools.GTR("数据备份失败，读取文件内容异常({0})").Replace("{0}", iRet2.ToString()));
+                    MelraLia.MLog.PrintMsg(MelraLia.M_PRINT_TYPE.WARNING, DTO.Core.DTOTools.GTR("数据备份失败，读取文件内容异常({0})").Replace("{0}", iRet2.ToString()));
                     return iRet2;
                 }
                 string strRobotName = controller.GetRobotName();
@@ -959,7 +959,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                 iRet2 = MelraLia.MSelfLearningVibrationControlFile.ToFile(localFilePath, buffer, nLenOfDat, strRobotName, strRobotSoftVersion);
                 if (0 != iRet2)
                 {
-                    MelraLia.MLog.PrintMsg(MelraLia.M_PRINT_TYPE.MESSAGE_WARNING, DTO.Core.DTOTools.GTR("数据备份失败，转换为新格式文件失败({0})").Replace("{0}", iRet2.ToString()));
+                    MelraLia.MLog.PrintMsg(MelraLia.M_PRINT_TYPE.WARNING, DTO.Core.DTOTools.GTR("数据备份失败，转换为新格式文件失败({0})").Replace("{0}", iRet2.ToString()));
                     return iRet2;
                 }
             }

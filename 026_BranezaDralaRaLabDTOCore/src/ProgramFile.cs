@@ -1,0 +1,25 @@
+using System.Text.RegularExpressions;
+
+namespace Braneza.DralaRaLab.DTO.Core
+{
+    /// <summary>
+    /// A robot program file (.pro/.pts) as the editor and the converters see it.
+    /// </summary>
+    public class ProgramFile
+    {
+        /// <summary>
+        /// The number of a version text. "V{major}R{minor}" gives major * 1000 + minor (e.g. "V3R22"
+        /// gives 3022, "V4R24" 4024); any other text gives its first number (a point file's
+        /// "Version = 18" line gives 18). Text without a number gives 0.
+        /// </summary>
+        public static int ParseVersion(string version)
+        {
+            if (string.IsNullOrEmpty(version)) return 0;
+            Match vr = Regex.Match(version, @"V(\d+)R(\d+)", RegexOptions.IgnoreCase);
+            if (vr.Success)
+                return int.Parse(vr.Groups[1].Value) * 1000 + int.Parse(vr.Groups[2].Value);
+            Match number = Regex.Match(version, @"\d+");
+            return number.Success ? int.Parse(number.Value) : 0;
+        }
+    }
+}
