@@ -23,38 +23,38 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         public static ServoDataType GetServoDataType(RobotParamDataType robotParamDataType)
         {
             // Any parameter type not listed below falls back to SERVO_INT8.
-            ServoDataType type = ServoDataType.SERVO_INT8;
+            ServoDataType type = ServoDataType.i8;
             switch (robotParamDataType)
             {
-                case RobotParamDataType.INT32:
-                    type = ServoDataType.SERVO_INT32;
+                case RobotParamDataType.Int:
+                    type = ServoDataType.i32;
                     break;
-                case RobotParamDataType.INT16:
-                    type = ServoDataType.SERVO_INT16;
+                case RobotParamDataType.Short:
+                    type = ServoDataType.i16;
                     break;
-                case RobotParamDataType.INT8:
-                    type = ServoDataType.SERVO_INT8;
+                case RobotParamDataType.Sbyte:
+                    type = ServoDataType.i8;
                     break;
-                case RobotParamDataType.FLOAT:
-                    type = ServoDataType.SERVO_FLOAT;
+                case RobotParamDataType.Float:
+                    type = ServoDataType.float32;
                     break;
-                case RobotParamDataType.DOUBLE:
-                    type = ServoDataType.SERVO_DOUBLE;
+                case RobotParamDataType.Double:
+                    type = ServoDataType.double64;
                     break;
-                case RobotParamDataType.UINT32:
-                    type = ServoDataType.SERVO_UINT32;
+                case RobotParamDataType.Uint:
+                    type = ServoDataType.u32;
                     break;
-                case RobotParamDataType.UINT16:
-                    type = ServoDataType.SERVO_UINT16;
+                case RobotParamDataType.Ushort:
+                    type = ServoDataType.u16;
                     break;
-                case RobotParamDataType.UINT8:
-                    type = ServoDataType.SERVO_UINT8;
+                case RobotParamDataType.Byte:
+                    type = ServoDataType.u8;
                     break;
-                case RobotParamDataType.INT64:
-                    type = ServoDataType.SERVO_INT64;
+                case RobotParamDataType.Long:
+                    type = ServoDataType.i64;
                     break;
-                case RobotParamDataType.UINT64:
-                    type = ServoDataType.SERVO_UINT64;
+                case RobotParamDataType.Ulong:
+                    type = ServoDataType.u64;
                     break;
             }
             return type;
@@ -64,38 +64,38 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         public static RobotParamDataType GetRobotParamDataType(ServoDataType servoDataType)
         {
             // Any servo type not listed below falls back to INT32.
-            RobotParamDataType type = RobotParamDataType.INT32;
+            RobotParamDataType type = RobotParamDataType.Int;
             switch (servoDataType)
             {
-                case ServoDataType.SERVO_INT8:
-                    type = RobotParamDataType.INT8;
+                case ServoDataType.i8:
+                    type = RobotParamDataType.Sbyte;
                     break;
-                case ServoDataType.SERVO_INT32:
-                    type = RobotParamDataType.INT32;
+                case ServoDataType.i32:
+                    type = RobotParamDataType.Int;
                     break;
-                case ServoDataType.SERVO_FLOAT:
-                    type = RobotParamDataType.FLOAT;
+                case ServoDataType.float32:
+                    type = RobotParamDataType.Float;
                     break;
-                case ServoDataType.SERVO_INT16:
-                    type = RobotParamDataType.INT16;
+                case ServoDataType.i16:
+                    type = RobotParamDataType.Short;
                     break;
-                case ServoDataType.SERVO_UINT16:
-                    type = RobotParamDataType.UINT16;
+                case ServoDataType.u16:
+                    type = RobotParamDataType.Ushort;
                     break;
-                case ServoDataType.SERVO_DOUBLE:
-                    type = RobotParamDataType.DOUBLE;
+                case ServoDataType.double64:
+                    type = RobotParamDataType.Double;
                     break;
-                case ServoDataType.SERVO_UINT32:
-                    type = RobotParamDataType.UINT32;
+                case ServoDataType.u32:
+                    type = RobotParamDataType.Uint;
                     break;
-                case ServoDataType.SERVO_UINT8:
-                    type = RobotParamDataType.UINT8;
+                case ServoDataType.u8:
+                    type = RobotParamDataType.Byte;
                     break;
-                case ServoDataType.SERVO_INT64:
-                    type = RobotParamDataType.INT64;
+                case ServoDataType.i64:
+                    type = RobotParamDataType.Long;
                     break;
-                case ServoDataType.SERVO_UINT64:
-                    type = RobotParamDataType.UINT64;
+                case ServoDataType.u64:
+                    type = RobotParamDataType.Ulong;
                     break;
             }
             return type;
@@ -125,52 +125,52 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             double value = 0;
             switch (servoMoniData.datatype)
             {
-                case ServoResultItemDataType.BYTE:
+                case ServoResultItemDataType.ITEM_U8:
                     byte tempValue = 0;
                     if (hex2Uint8(servoMoniData.value, out tempValue))
                         value = tempValue;
                     break;
-                case ServoResultItemDataType.Int8:
+                case ServoResultItemDataType.ITEM_I8:
                     sbyte tempInt8 = 0;
                     if (hex2Int8(servoMoniData.value, out tempInt8))
                         value = tempInt8;
                     break;
-                case ServoResultItemDataType.Uint16:
+                case ServoResultItemDataType.ITEM_U16:
                     ushort tempUint16 = 0;
                     if (hex2Uint16(servoMoniData.value, out tempUint16))
                         value = tempUint16;
                     break;
-                case ServoResultItemDataType.Int16:
+                case ServoResultItemDataType.ITEM_I16:
                     short tempInt16 = 0;
                     if (hex2Int16(servoMoniData.value, out tempInt16))
                         value = tempInt16;
                     break;
-                case ServoResultItemDataType.Uint32:
+                case ServoResultItemDataType.ITEM_U32:
                     uint tempUint32 = 0;
                     if (hex2Uint32(servoMoniData.value, out tempUint32))
                         value = tempUint32;
                     break;
-                case ServoResultItemDataType.Int32:
+                case ServoResultItemDataType.ITEM_I32:
                     int tempInt32 = 0;
                     if (hex2Int32(servoMoniData.value, out tempInt32))
                         value = tempInt32;
                     break;
-                case ServoResultItemDataType.Uint64:
+                case ServoResultItemDataType.ITEM_U64:
                     ulong tempInt64 = 0;
                     if (hex2Uint64(servoMoniData.value, out tempInt64))
                         value = tempInt64;
                     break;
-                case ServoResultItemDataType.Int64:
+                case ServoResultItemDataType.ITEM_I64:
                     long tempInt644 = 0;
                     if (hex2Int64(servoMoniData.value, out tempInt644))
                         value = tempInt644;
                     break;
-                case ServoResultItemDataType.Float:
+                case ServoResultItemDataType.ITEM_FLOAT:
                     float tempFloat = 0;
                     if (hex2Float(servoMoniData.value, out tempFloat))
                         value = tempFloat;
                     break;
-                case ServoResultItemDataType.Double:
+                case ServoResultItemDataType.ITEM_DOUBLE:
                     double tempDouble = 0;
                     if (hex2Double(servoMoniData.value, out tempDouble))
                         value = tempDouble;

@@ -219,7 +219,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                     }
                     else
                     {
-                        if (item.ObjectType == RobotParamObjectType.Object)
+                        if (item.ObjectType == RobotParamObjectType.Custom)
                         {
                             temp[item.Definition] = getValue(item);
                         }
@@ -1531,14 +1531,14 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                     // JSON array.
                     suffix = "]";
                     var dataType = DataTypeHelper.GetDataType(type);
-                    if (dataType == RobotParamDataType.IntegerArray || dataType == RobotParamDataType.DoubleArray)
+                    if (dataType == RobotParamDataType.IntArray || dataType == RobotParamDataType.DoubleArray)
                     {
                         // A jagged or two-level array ends at "]]", not at the first "]". With a
                         // single "]" the slice would stop after the first inner row.
                         suffix = "]]";
                     }
                 }
-                else if (objectType == RobotParamObjectType.Leaf)
+                else if (objectType == RobotParamObjectType.Simple)
                 {
                     // A leaf ends at the next comma, or at the closing brace when it is the last
                     // field. Because of this, isLast has to match the field's real position in the
@@ -1568,7 +1568,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 var index = json.IndexOf(suffix, fromIndex);
                 if (objectType == RobotParamObjectType.Array)
                     value = json.Substring(fromIndex, index - fromIndex + 1);
-                else if (objectType == RobotParamObjectType.Leaf)
+                else if (objectType == RobotParamObjectType.Simple)
                     value = json.Substring(fromIndex, index - fromIndex + 1 - 1);
 
             }
@@ -1585,9 +1585,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             // Arrays are checked first. Custom types are objects, and everything else is treated
             // as a leaf.
             if (type.IsArray) return RobotParamObjectType.Array;
-            else if (TypeHelper.IsCustomType(type)) return RobotParamObjectType.Object;
-            else if (TypeHelper.IsFundamental(type)) return RobotParamObjectType.Leaf;
-            else return RobotParamObjectType.Leaf;
+            else if (TypeHelper.IsCustomType(type)) return RobotParamObjectType.Custom;
+            else if (TypeHelper.IsFundamental(type)) return RobotParamObjectType.Simple;
+            else return RobotParamObjectType.Simple;
         }
 
 

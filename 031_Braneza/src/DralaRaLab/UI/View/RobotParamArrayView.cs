@@ -274,16 +274,16 @@ namespace Braneza.DralaRaLab.UI.View
 
             switch (CurrentRobotParamDataType)
             {
-                case RobotParamDataType.FLOAT_ARRAY:
-                case RobotParamDataType.DOUBLE_ARRAY:
+                case RobotParamDataType.FloatArray:
+                case RobotParamDataType.DoubleArray:
                     e.RepositoryItem = _doubleEdit;
                     break;
-                case RobotParamDataType.SINT_ARRAY:
-                case RobotParamDataType.INT_ARRAY:
+                case RobotParamDataType.ShortArray:
+                case RobotParamDataType.IntArray:
                     e.RepositoryItem = _signedIntEdit;
                     break;
-                case RobotParamDataType.USINT_ARRAY:
-                case RobotParamDataType.UINT_ARRAY:
+                case RobotParamDataType.UshortArray:
+                case RobotParamDataType.UIntArray:
                     e.RepositoryItem = _unsignedIntEdit;
                     break;
                 default:

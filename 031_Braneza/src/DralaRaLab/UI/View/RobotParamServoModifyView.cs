@@ -300,7 +300,7 @@ namespace Braneza.DralaRaLab.UI.View
                 txtVal,
             };
 
-            if (dataType <= RobotParamDataType.UByte)
+            if (dataType <= RobotParamDataType.Byte)
             {
                 // Types up to UByte are integer kinds. In this enum an even value is unsigned and
                 // an odd value is signed. The order of RobotParamDataType members has to keep this

@@ -92,7 +92,7 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 panelValueRange.Visible = false;
             }
-            if (robotParam.DataType == RobotParamDataType.WString)
+            if (robotParam.DataType == RobotParamDataType.String)
             {
                 panelValueRange.Visible = false;
             }
@@ -139,7 +139,7 @@ namespace Braneza.DralaRaLab.UI.View
                 textMaxValue
             };
             //根据类型初始化
-            if (dataType <= RobotParamDataType.UInt32)
+            if (dataType <= RobotParamDataType.Uint)
             {
                 //是偶数，是无符号数据类型
                 if ((int)dataType%2 == 0)
@@ -156,11 +156,11 @@ namespace Braneza.DralaRaLab.UI.View
                     UIHelper.LimitTextEditSignedInteger(textEditList);
                 }
             }
-            else if (dataType <= RobotParamDataType.LReal)
+            else if (dataType <= RobotParamDataType.Double)
             {
                 UIHelper.LimitTextEditDouble(textEditList);
             }
-            else if (dataType == RobotParamDataType.WString)
+            else if (dataType == RobotParamDataType.String)
             {
                 UIHelper.LimitTextEditAll(new List<TextEdit>()
                 {
@@ -182,7 +182,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             string strValue = textValue.Text.Trim();
 
-            if (CurrentRobotParamDataType != RobotParamDataType.WString)
+            if (CurrentRobotParamDataType != RobotParamDataType.String)
             {
                 //判断数值是否合法
                 if (!UIHelper.IsValueLegal(strValue, UITools.GTR("数值"), CurrentRobotParamDataType))
@@ -219,7 +219,7 @@ namespace Braneza.DralaRaLab.UI.View
                 string minValue = textMinValue.Text.Trim();
                 string maxValue = textMaxValue.Text.Trim();
 
-                if (CurrentRobotParamDataType != RobotParamDataType.WString)
+                if (CurrentRobotParamDataType != RobotParamDataType.String)
                 {
 
                     //判断数值是否合法

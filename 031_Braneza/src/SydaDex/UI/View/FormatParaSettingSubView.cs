@@ -147,26 +147,26 @@ namespace Braneza.DralaRaLab.UI.View
 
 			switch (param[index].EditorType)
 			{
-				case CellEditorType.Doublef3Edit:
+				case CellEditorType.Doublef3:
 					CustomRowCellDoublef3Edit(e);
 					break;
-				case CellEditorType.Doublef6Edit:
+				case CellEditorType.Doublef6:
 					CustomRowCellDoublef6Edit(e);
 					break;
-				case CellEditorType.IntEdit:
+				case CellEditorType.Int:
 					CustomRowCellIntEdit(e);
 					break;
-				// EnumEdit parameters get the two-item True/False radio group.
-				case CellEditorType.EnumEdit:
+				// Boolean parameters get the two-item True/False radio group.
+				case CellEditorType.Boolean:
 					CustomRowCellBooleanEdit(e);
 					break;
-				case CellEditorType.DiscreteEdit:
+				case CellEditorType.Discrete:
 					CustomRowCellDiscreteEdit(e, param[index]);
 					break;
-				case CellEditorType.StringEdit:
+				case CellEditorType.String:
 					CustomRowCellStringEdit(e);
 					break;
-				case CellEditorType.CheckEdit:
+				case CellEditorType.Check:
 					CustomRowCellCheckEdit(e);
 					break;
 				default:

@@ -591,13 +591,13 @@ namespace Braneza.DralaRaLab.UI.View
             // column's default editor.
             switch (param[index].EditorType)
             {
-                case CellEditorType.DoubleProtection3:
+                case CellEditorType.Doublef3:
                     CustomRowCellDoublef3Edit(e);
                     break;
-                case CellEditorType.DoubleProtection6:
+                case CellEditorType.Doublef6:
                     CustomRowCellDoublef6Edit(e);
                     break;
-                case CellEditorType.DoubleProtection10:
+                case CellEditorType.Doublef10:
                     CustomRowCellDoublef10Edit(e);
                     break;
                 case CellEditorType.Int:
@@ -612,7 +612,7 @@ namespace Braneza.DralaRaLab.UI.View
                 case CellEditorType.String:
                     CustomRowCellStringEdit(e);
                     break;
-                case CellEditorType.CheckBox:
+                case CellEditorType.Check:
                     CustomRowCellCheckEdit(e);
                     break;
                 default:

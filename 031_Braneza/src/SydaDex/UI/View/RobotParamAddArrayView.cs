@@ -148,8 +148,8 @@ namespace Braneza.DralaRaLab.UI.View
                         e.RepositoryItem = _signedIntEdit;
                         break;
                     }
-                case RobotParamDataType.UInt:
-                case RobotParamDataType.UShort:
+                case RobotParamDataType.Uint:
+                case RobotParamDataType.Ushort:
                     {
                         e.RepositoryItem = _unsignedIntEdit;
                         break;

@@ -88,7 +88,7 @@ namespace Braneza.DralaRaLab.UI.View
                     Items = new List<RobotParamNode>(),
                     NamePath = this.labelParamNamePath.Text.Trim(),
                     DefinitionPath = GlobalRobotLibData.CurrentRobotParam.DefinitionPath + "->" + this.textDefine.Text.Trim(),
-                    ObjectType = RobotParamObjectType.Struct
+                    ObjectType = RobotParamObjectType.Custom
                 };
                 // Runs only after validation passes and at least one model is picked, so nothing
                 // is written for an empty selection.

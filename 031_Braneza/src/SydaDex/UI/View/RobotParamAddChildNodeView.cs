@@ -44,7 +44,7 @@ namespace Braneza.DralaRaLab.UI.View {
                     Parent = GlobalRobotLibData.CurrentRobotParam.ID,
                     Definition = textDefine.Text.Trim(),
                     Name = textName.Text.Trim(),
-                    ObjectType = RobotParamObjectType.Class,
+                    ObjectType = RobotParamObjectType.Custom,
                     IsLeafParam = false,
                     Items = new System.Collections.Generic.List<RobotParamNode>(),
                     NamePath = labelParamNamePath.Text.Trim(),

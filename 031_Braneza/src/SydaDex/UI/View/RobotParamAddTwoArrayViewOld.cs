@@ -108,7 +108,7 @@ namespace Braneza.DralaRaLab.UI.View
             // but never assigned in this handler.
             switch (_currentRobotParamDataType)
             {
-                case RobotParamDataType.RobotParamDataType_Double:
+                case RobotParamDataType.Double:
                 case RobotParamDataType.RobotParamDataType_Double_IncNoteNote:
                     e.RepositoryItem = _doubleEdit;
                     break;

@@ -102,7 +102,7 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         void setMinMaxValue()
         {
-            if (GlobalRobotLibData.CurrentRobotParam.ObjectType == RobotParamObjectType.Single)
+            if (GlobalRobotLibData.CurrentRobotParam.ObjectType == RobotParamObjectType.Simple)
             {
                 textMinValue.Text = GlobalRobotLibData.CurrentRobotParam.MinValue;
                 textMaxValue.Text = GlobalRobotLibData.CurrentRobotParam.MaxValue;
@@ -133,7 +133,7 @@ namespace Braneza.DralaRaLab.UI.View
         }
         void setParamValue()
         {
-            if (GlobalRobotLibData.CurrentRobotParam.ObjectType == RobotParamObjectType.Single)
+            if (GlobalRobotLibData.CurrentRobotParam.ObjectType == RobotParamObjectType.Simple)
             {
                 textValue.Text = GlobalRobotLibData.CurrentRobotParam.Value?.ToString();
             }
@@ -182,7 +182,7 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         void getMinMaxValue(ref string minValue, ref string maxValue)
         {
-            if (GlobalRobotLibData.CurrentRobotParam.ObjectType == RobotParamObjectType.Single)
+            if (GlobalRobotLibData.CurrentRobotParam.ObjectType == RobotParamObjectType.Simple)
             {
                 if (!string.IsNullOrWhiteSpace(textMinValue.Text)) minValue = textMinValue.Text;
                 if (!string.IsNullOrWhiteSpace(textMaxValue.Text)) maxValue = textMaxValue.Text;
@@ -203,7 +203,7 @@ namespace Braneza.DralaRaLab.UI.View
 
         void getParamValue(ref object value)
         {
-            if (GlobalRobotLibData.CurrentRobotParam.ObjectType == RobotParamObjectType.Single)
+            if (GlobalRobotLibData.CurrentRobotParam.ObjectType == RobotParamObjectType.Simple)
             {
                 value = RobotParamTypeHelper.GetValueByString(textValue.Text, GlobalRobotLibData.CurrentRobotParam.DataType);
             }
