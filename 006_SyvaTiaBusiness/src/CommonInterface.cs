@@ -226,19 +226,19 @@ namespace SyvaTia.Business
         { 
             switch(busType)
             {
-                case Model.DevBusType.CANOpen:
+                case Model.DevBusType.DBT_CANOPEN:
                     return Model.HwDevType.CANOpen从站;
                 case Model.DevBusType.Profinet: 
                     return Model.HwDevType.Profinet设备;
-                case Model.DevBusType.ModbusTcp: 
+                case Model.DevBusType.DBT_MODBUS_TCP: 
                     return Model.HwDevType.ModbusTcp;
-                case Model.DevBusType.EtherCAT: 
+                case Model.DevBusType.DBT_ETHERCAT: 
                     return Model.HwDevType.EtherCAT从站;
                 case Model.DevBusType.IRlink:
                     return Model.HwDevType.IRlink设备;
                 case Model.DevBusType.Canlink: 
                     return Model.HwDevType.Canlink设备;
-                case Model.DevBusType.DeviceNet:
+                case Model.DevBusType.DBT_DEVICENET:
                     return Model.HwDevType.DeviceNet设备;
                 case Model.DevBusType.ILink:
                     return Model.HwDevType.ILink设备;
@@ -259,17 +259,17 @@ namespace SyvaTia.Business
             switch(devType)
             { 
                 case Model.HwDevType.ModbusTcp:
-                    return Model.DevBusType.ModbusTcp;
+                    return Model.DevBusType.DBT_MODBUS_TCP;
                 case Model.HwDevType.Profinet设备: 
                     return Model.DevBusType.Profinet;
                 case Model.HwDevType.EtherCAT从站: 
-                    return Model.DevBusType.EtherCAT;
+                    return Model.DevBusType.DBT_ETHERCAT;
                 case Model.HwDevType.DeviceNet设备:
-                    return Model.DevBusType.DeviceNet;
+                    return Model.DevBusType.DBT_DEVICENET;
                 case Model.HwDevType.Canlink设备: 
                     return Model.DevBusType.Canlink;
                 case Model.HwDevType.EtherNetIP设备:
-                    return Model.DevBusType.EtherNetIP;
+                    return Model.DevBusType.DBT_ETHERNETIP;
                 case Model.HwDevType.ILink设备:
                     return Model.DevBusType.ILink;
                 case Model.HwDevType.IlinkExt设备:

@@ -232,7 +232,7 @@ namespace SyvaTia.Business
                         {
                             // Placeholder values; bus type and interface type are overwritten from
                             // the attributes right below.
-                            busDesp[cnt] = new BusDescriptioin(DevBusType.CanOpen, CommunicationPortType.Unknown);
+                            busDesp[cnt] = new BusDescriptioin(DevBusType.DBT_CANOPEN, CommunicationPortType.Unknown);
 
                             // Each bus node must carry bus_type, interface_type, showNetwork and
                             // both_support_master_slave; a missing one throws and the whole result

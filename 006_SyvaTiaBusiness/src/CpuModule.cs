@@ -102,8 +102,8 @@ namespace SyvaTia.Business
             {
                 for (int i = 0; i < ei.nTotalInterfaceNum; i++)
                 {
-                    // Every port starts unused and with no bus assigned (DevBusType.NON).
-                    BusDescriptioin bd = new BusDescriptioin(DevBusType.NON, ei.interfaceType);
+                    // Every port starts unused and with no bus assigned (DevBusType.DBT_NULL).
+                    BusDescriptioin bd = new BusDescriptioin(DevBusType.DBT_NULL, ei.interfaceType);
                     PortUseInfo pui = new PortUseInfo(nPortIndex, false, bd,i, ei.interfaceType);
                     this._puiArray[nPortIndex] = pui;
                     nPortIndex++;
@@ -131,7 +131,7 @@ namespace SyvaTia.Business
             {
                 if (pui._nIndex == nPortIndex)
                 {
-                    pui._currentBusDes.BusType = DevBusType.NON;
+                    pui._currentBusDes.BusType = DevBusType.DBT_NULL;
                     pui._currentBusDes.CurrentCommMode = CommunicationMode.MODE_NON;
                     break;
                 }
@@ -194,7 +194,7 @@ namespace SyvaTia.Business
         }
 
         /// <summary>
-        /// nPortNo plays no part in the search. Matching is by name only, and DevBusType.NON is
+        /// nPortNo plays no part in the search. Matching is by name only, and DevBusType.DBT_NULL is
         /// returned when the name is absent.
         /// </summary>
         public DevBusType GetBusTypeByName(string sBusName, int nPortNo)
@@ -206,7 +206,7 @@ namespace SyvaTia.Business
                     return bd.BusType;
                 }
             }
-            return DevBusType.NON;
+            return DevBusType.DBT_NULL;
         }
 
         public override void AddDeviceConfigurationData()
@@ -238,7 +238,7 @@ namespace SyvaTia.Business
                 // smallest qualifying index. For example, take a port at index 3 with free ports
                 // at 1 and 2: the loop ends on index 1, this port gets 1 and the former holder of
                 // 1 gets 3.
-                if ((_puiArray[i]._currentBusDes.BusType == DevBusType.NON && _puiArray[i]._nIndex < nRet)||
+                if ((_puiArray[i]._currentBusDes.BusType == DevBusType.DBT_NULL && _puiArray[i]._nIndex < nRet)||
                     (_puiArray[i]._currentBusDes.IsShowNetwork == false && _puiArray[i]._nIndex < nRet))
                 {
 

@@ -40,7 +40,7 @@ namespace SyvaTia.Business
         /// <summary>
         /// Starts on the EtherCAT view, the bus the default CPU is filed under.
         /// </summary>
-        private DevBusType _currentBusTopologyDisp = DevBusType.BUSTYPE_ECAT;
+        private DevBusType _currentBusTopologyDisp = DevBusType.DBT_ETHERCAT;
         //某个Port下，对应的对象Id,端口对应的总线连接的Devices
         private Dictionary<int, List<int>> _deviceObjIdDic = new Dictionary<int, List<int>>();
         //某个Port下，对应的StationNo,端口对应的总线连接的Devices
@@ -311,7 +311,7 @@ namespace SyvaTia.Business
                 {
                     // The slot rectangle is moved up by half a slot and made two slots high, e.g.
                     // Y 50 becomes 25 with slot height 50, and height becomes 100.
-                    ConfigRect cpuSlotRect = this.GetSlotRect(1, 0, DevBusType.BUSTYPE_ECAT, 0);
+                    ConfigRect cpuSlotRect = this.GetSlotRect(1, 0, DevBusType.DBT_ETHERCAT, 0);
                     cpuSlotRect.Y = cpuSlotRect.Y - this._ci.SlotSize.Height / 2;
                     cpuSlotRect.Heiht = this._ci.SlotSize.Height * 2;
                     IHardwareDevice cpu = this.CreateDevObj(HwDevType.HWDEV_CPU, devTypes[i]
@@ -374,15 +374,15 @@ namespace SyvaTia.Business
                     // under.
                     dev = new CpuModule(nRackNo, nSlotNo, rect, sDevType, sDeviceDescription, sPictureName, di, eiArray, busDesArray, diArray);
                     // 设置设备配置总线类型
-                    dev.DevBusType = DevBusType.BUSTYPE_ECAT;
+                    dev.DevBusType = DevBusType.DBT_ETHERCAT;
                     break;
                 case HwDevType.HWDEV_CAN_MODULE:
                     dev = new CanOpenModule(nRackNo, nSlotNo, rect, sDevType, sDeviceDescription, sPictureName, di, parentDevice);
-                    dev.DevBusType = DevBusType.BUSTYPE_CANOPEN;
+                    dev.DevBusType = DevBusType.DBT_CANOPEN;
                     break;
                 case HwDevType.HWDEV_DEVICENET_MODULE:
                     dev = new DeviceNetModule(nRackNo, nSlotNo, rect, sDevType, sDeviceDescription, sPictureName, di, parentDevice);
-                    dev.DevBusType = DevBusType.BUSTYPE_DEVICENET;
+                    dev.DevBusType = DevBusType.DBT_DEVICENET;
                     break;
                
                 case HwDevType.HWDEV_ECAT_MODULE:
@@ -391,7 +391,7 @@ namespace SyvaTia.Business
                     break;
                 case HwDevType.HWDEV_ETHERNET_IP_MODULE:
                     dev = new EthernetIPModule(nRackNo, nSlotNo, rect, sDevType, sDeviceDescription, sPictureName, di, parentDevice);
-                    dev.DevBusType = DevBusType.BUSTYPE_ETHERNETIP;
+                    dev.DevBusType = DevBusType.DBT_ETHERNETIP;
                     break;
                 case HwDevType.HWDEV_MODBUS_MODULE:
                     // Unlike the other modules, the Modbus module is always given a null parent.
@@ -466,7 +466,7 @@ namespace SyvaTia.Business
         {
             List<IHardwareDevice> lst = null;
             // The CPU is only searched for among devices on EtherCAT port 0.
-            IConfigurationTopologySwitchKey cpuCfgKey = this.GetMatchedBusKey(DevBusType.BUSTYPE_ECAT, 0);
+            IConfigurationTopologySwitchKey cpuCfgKey = this.GetMatchedBusKey(DevBusType.DBT_ETHERCAT, 0);
             if (cpuCfgKey != null)
             {
                 _multiBusTopologyDict.TryGetValue(cpuCfgKey, out lst);

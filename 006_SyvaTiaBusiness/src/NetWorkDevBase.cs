@@ -171,7 +171,7 @@ namespace SyvaTia.Business {
             if (_graphic != null)
                 _graphic.SrcPos = rect.ObjectClone();
             _sDevType = sDevType;
-            _busType = DevBusType.Unknown;
+            _busType = DevBusType.DBT_NULL;
             _nPortIndex = nPortIndex;
             _hwCpu = cpu;
             _nPortNo = nPortNo;
@@ -183,7 +183,7 @@ namespace SyvaTia.Business {
             if (_graphic != null)
                 _graphic.SrcPos = rect.ObjectClone();
             this._sDevType = buildDevModel.ProductName;
-            this._busType = DevBusType.Unknown;
+            this._busType = DevBusType.DBT_NULL;
             this._nPortIndex = buildDevModel.PortIndex;
             this._hwCpu = buildDevModel.HwCpu;
             this._nPortNo = buildDevModel.PortNo;

@@ -79,27 +79,27 @@ namespace SyvaTia.Business
 
             switch (busType)
             {
-                case DevBusType.CANopen:
+                case DevBusType.DBT_CANOPEN:
                     sBusName = "CANopen"; break;
-                case DevBusType.CANLink:
+                case DevBusType.DBT_CANLINK:
                     sBusName = "CANLink"; break;
-                case DevBusType.ProfibusDP:
+                case DevBusType.DBT_DP:
                     sBusName = "Profibus DP"; break;
-                case DevBusType.EtherCAT:
+                case DevBusType.DBT_ETHERCAT:
                     sBusName = "EtherCAT"; break;
-                case DevBusType.Modbus:
+                case DevBusType.DBT_MODBUS:
                     // Serial buses show the COM port number, e.g. port 2 gives "ModBus(ComPort
                     // 2)".
                     sBusName = "ModBus(ComPort " + _PortNo.ToString() + ")"; break;
-                case DevBusType.FreeProtocol:
+                case DevBusType.DBT_FREE_PROTOCOL:
                     sBusName = "FreeProtocol(ComPort " + _PortNo.ToString() + ")"; break;
-                case DevBusType.ModbusTcp:
+                case DevBusType.DBT_MODBUS_TCP:
                     sBusName = "ModbusTCP"; break;             
-                case DevBusType.IRLink:
+                case DevBusType.DBT_IRLINK:
                     sBusName = "IRLink"; break;
-                case DevBusType.DeviceNet:
+                case DevBusType.DBT_DEVICENET:
                     sBusName = "DeviceNet"; break;
-                case DevBusType.Eip:
+                case DevBusType.DBT_ETHERNETIP:
                     sBusName = ComConst.TREE_NODE_EIP_PROT; break;
                 default:
                     break;
@@ -145,23 +145,23 @@ namespace SyvaTia.Business
         {
             switch (busType)
             {
-                case DevBusType.CANopen:
+                case DevBusType.DBT_CANOPEN:
                     return Color.FromArgb(8, 124, 79);
-                case DevBusType.CANLink:
+                case DevBusType.DBT_CANLINK:
                     return Color.Black;
-                case DevBusType.ProfibusDP:
+                case DevBusType.DBT_DP:
                     return Color.FromArgb(98, 62, 136);
-                case DevBusType.FreeProtocol:
+                case DevBusType.DBT_FREE_PROTOCOL:
                     return Color.Black;
-                case DevBusType.ModbusTcp:
+                case DevBusType.DBT_MODBUS_TCP:
                     return Color.FromArgb(17, 168, 15);
-                case DevBusType.Modbus:
+                case DevBusType.DBT_MODBUS:
                     return Color.Orange;
-                case DevBusType.EtherCAT:
+                case DevBusType.DBT_ETHERCAT:
                     return Color.Yellow;
-                case DevBusType.Eip:
+                case DevBusType.DBT_ETHERNETIP:
                     return Color.Blue;
-                case DevBusType.IRLink:
+                case DevBusType.DBT_IRLINK:
                     return Color.Blue;
                 default:
                     return Color.Black;

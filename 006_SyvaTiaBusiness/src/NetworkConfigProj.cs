@@ -516,19 +516,19 @@ namespace SyvaTia.Business
                 // Bus types without a case leave DeviceType at its default value.
                 switch (devSelected.BusType)
                 {
-                    case DevBusType.CANopen:
+                    case DevBusType.DBT_CANOPEN:
                         devCopiedInfo.DeviceType = HwDevType.BUS_CANOPEN_SLAVE; break;
-                    case DevBusType.ProfibusDP:
+                    case DevBusType.DBT_DP:
                         devCopiedInfo.DeviceType = HwDevType.BUS_PROFIBUSDP_SLAVE; break;
-                    case DevBusType.Modbus:
+                    case DevBusType.DBT_MODBUS:
                         devCopiedInfo.DeviceType = HwDevType.BUS_MODBUS_SLAVE; break;
-                    case DevBusType.ModbusTcp:
+                    case DevBusType.DBT_MODBUS_TCP:
                         devCopiedInfo.DeviceType = HwDevType.BUS_MODBUSTCP_SLAVE; break;
-                    case DevBusType.EtherCAT:
+                    case DevBusType.DBT_ETHERCAT:
                         devCopiedInfo.DeviceType = HwDevType.BUS_ETHERCAT_SLAVE; break;
-                    case DevBusType.FreeProtocol:
+                    case DevBusType.DBT_FREE_PROTOCOL:
                         devCopiedInfo.DeviceType = HwDevType.BUS_FreeProtocol_SLAVE; break;
-                    case DevBusType.IRLink:
+                    case DevBusType.DBT_IRLINK:
                         devCopiedInfo.DeviceType = HwDevType.BUS_IRLINK_SLAVE; break;
                 }
                 devCopiedInfo.ParentDeviceType = HwDevType.BUS_MASTER;

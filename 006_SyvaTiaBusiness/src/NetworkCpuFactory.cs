@@ -48,7 +48,7 @@ namespace SyvaTia.Business
                     continue;
                 }
 
-                if (item._currentBusDes.BusType == DevBusType.NullType)
+                if (item._currentBusDes.BusType == DevBusType.DBT_NULL)
                 {
                     continue;
                 }

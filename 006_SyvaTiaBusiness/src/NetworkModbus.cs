@@ -43,7 +43,7 @@ namespace SyvaTia.Business
             // and deselected through it.
             _hwConfigDev = dp;
             _bIsGroupDev = true;
-            _busType = DevBusType.Modbus;
+            _busType = DevBusType.DBT_MODBUS;
             _hwCpu = hwCpu;
             _deviceIdentification = di.ObjectClone();
             _sDevType = "Modbus";

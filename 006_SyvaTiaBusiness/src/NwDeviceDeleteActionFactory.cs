@@ -125,7 +125,7 @@ namespace SyvaTia.Business
             INetworkCpu nwCpu = (INetworkCpu)_nwProj.GetNwCpuModule();
             ConfigPoint cfgPt = nwCpu.GetCommModuleStartPoint(_delDevice.AttachPortIndex);
 
-            if (_delDevice.BusType == DevBusType.EtherCAT)
+            if (_delDevice.BusType == DevBusType.DBT_ETHERCAT)
             {
                 EtherCATSlaveMoveBack();
             }
@@ -146,7 +146,7 @@ namespace SyvaTia.Business
 
             // Profinet and ModbusTcp devices keep their station number; other bus types get a new
             // one for their port.
-            if (_delDevice.BusType != DevBusType.Profinet && _delDevice.BusType != DevBusType.ModbusTcp)
+            if (_delDevice.BusType != DevBusType.Profinet && _delDevice.BusType != DevBusType.DBT_MODBUS_TCP)
             {
                 _delDevice.StationNo = _hwProj.CreateStationNo(_delDevice.AttachPortIndex);
             }

@@ -50,7 +50,7 @@ namespace SyvaTia.Business
             if (_cpuBulider != null)
             {
                 // Port index and number are -1 because the CPU itself is not attached to any port.
-                INetworkDevice newDev = _cpuBulider.BuildDev(hwCpu, hwCpu.DevModel, DevBusType.NullType,null,
+                INetworkDevice newDev = _cpuBulider.BuildDev(hwCpu, hwCpu.DevModel, DevBusType.DBT_NULL,null,
                     hwCpu.Identification.ObjectClone(), hwCpu.PictureName,null, hwCpu,null,-1,-1);
                 if (newDev != null)
                 {
@@ -100,7 +100,7 @@ namespace SyvaTia.Business
                 PortUseInfo portInfo=busInfo.GetPortInfoByPortIndex(item.AttachPortIndex);
 
                 BusDescriptioin busDes = portInfo._currentBusDes;
-                if (busDes.BusType == DevBusType.NullType)
+                if (busDes.BusType == DevBusType.DBT_NULL)
                 {
                     continue;
                 }
@@ -148,7 +148,7 @@ namespace SyvaTia.Business
             }
             DevBusType busType = portInfo._currentBusDes.BusType;
             portInfo._currentBusDes.IsShowNetwork = true;
-            if (busType == DevBusType.NullType)
+            if (busType == DevBusType.DBT_NULL)
             {
                 return;
             }

@@ -79,7 +79,7 @@ namespace DralaRa.CANopen
             // 初始化总线设备
             _hwConfigDev = hwCanopen;
             _bIsGroupDev = true;
-            _busType = DevBusType.CANOPEN;
+            _busType = DevBusType.DBT_CANOPEN;
             _hwCpu = hwCpu;
             _edsFilePath = sEdsFilePath;
             // The identification is cloned, so later edits to the caller's object do not reach

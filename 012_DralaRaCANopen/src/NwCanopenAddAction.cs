@@ -42,7 +42,7 @@ namespace DralaRa.CANopen
         {
             // The topology and port must be set on the project before the slot rectangle is read,
             // because GetSlotRect is passed these same two properties.
-            _hwProj.CurrentBusTopologyDisp = DevBusType.SB_PORT_CANOPEN;
+            _hwProj.CurrentBusTopologyDisp = DevBusType.DBT_CANOPEN;
             _hwProj.CurrentPortNo = _nPortNo;
             int nSlotNo = 0;
             ConfigRect cgRect = ConvertToModuleRect(_hwProj.GetSlotRect(nSlotNo, 0, _hwProj.CurrentBusTopologyDisp, _hwProj.CurrentPortNo));
@@ -67,7 +67,7 @@ namespace DralaRa.CANopen
                 return;
             }
             INetworkDeviceFactory factory = new NetworkCanopenFactory();
-            var slaveObj = factory.BuildDev(hwSlave, _sProductName, DevBusType.SB_PORT_CANOPEN, _nwProj.GetNwCpuModule() as INetworkCpu, _di, _sPicName, _sDescription, _hwProj.GetCpuModule(), _sEdsFile, _nPortIndex, _nPortNo);
+            var slaveObj = factory.BuildDev(hwSlave, _sProductName, DevBusType.DBT_CANOPEN, _nwProj.GetNwCpuModule() as INetworkCpu, _di, _sPicName, _sDescription, _hwProj.GetCpuModule(), _sEdsFile, _nPortIndex, _nPortNo);
             // Clearing every selection first means the new device is the only selected one after
             // it is added.
             _nwProj.ResetDevSelState();
@@ -150,7 +150,7 @@ namespace DralaRa.CANopen
             if (nwCpu == null) return false;
 
             //判断网络CPU是否提供内部集成Can Bus设备
-            if (!nwCpu.InternalDeviceCreated(DevBusType.SB_PORT_CANOPEN, _nPortNo, 0))
+            if (!nwCpu.InternalDeviceCreated(DevBusType.DBT_CANOPEN, _nPortNo, 0))
                 return false;
 
             //还没有执行，不能Undo
@@ -170,7 +170,7 @@ namespace DralaRa.CANopen
             if (nwCpu == null) return false;
 
             //判断网络CPU是否提供内部集成Can Bus设备
-            if (!nwCpu.InternalDeviceCreated(DevBusType.SB_PORT_CANOPEN, _nPortNo, 0))
+            if (!nwCpu.InternalDeviceCreated(DevBusType.DBT_CANOPEN, _nPortNo, 0))
                 return false;
 
             //还没有撤销，不能Redo

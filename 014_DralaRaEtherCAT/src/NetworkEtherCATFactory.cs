@@ -32,7 +32,7 @@ namespace DralaRa.EtherCAT
             ConfigPoint portStartPt = new ConfigPoint(0, 0);
             portStartPt.X = devRect.X + devRect.Width / 2;
             portStartPt.Y = devRect.Y;
-            BuildPortDev(portStartPt, 0, DevBusType.DevBusType_EtherCAT, Face.Face_Down);
+            BuildPortDev(portStartPt, 0, DevBusType.DBT_ETHERCAT, Face.Face_Down);
             return _nwDevObject;
         }
         public void BuildPortDev(ConfigPoint pt, int nIndex, DevBusType busType, Face direction)
@@ -110,7 +110,7 @@ namespace DralaRa.EtherCAT
         {
             _hwConfigDev = buildDevModel.HwDev;
             _bIsGroupDev = true;
-            _busType = DevBusType.DevBusType_EtherCAT;
+            _busType = DevBusType.DBT_ETHERCAT;
             _hwCpu = buildDevModel.HwCpu;
             _xmlFilePath = buildDevModel.XMLPath;
             _deviceIdentification = buildDevModel.DevIdentification.ObjectClone();

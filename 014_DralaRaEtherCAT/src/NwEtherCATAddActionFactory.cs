@@ -62,7 +62,7 @@ namespace DralaRa.EtherCAT
             {
                 // The hardware project's current bus and port must be set before GetSlotRect,
                 // because that call reads them back to place the module.
-                _nwActionPM.HwPorj.CurrentBusTopologyDisp = DevBusType.DevBusType_EtherCAT;
+                _nwActionPM.HwPorj.CurrentBusTopologyDisp = DevBusType.DBT_ETHERCAT;
                 _nwActionPM.HwPorj.CurrentPortNo = _nPortNo;
                 int nSlot = 0;
                 ConfigRect devRect = ConvertToModuleRect(_hwProj.GetSlotRect(nSlot, 0, _hwProj.CurrentBusTopologyDisp, _hwProj.CurrentPortNo));
@@ -90,7 +90,7 @@ namespace DralaRa.EtherCAT
                 INetworkDeviceFactory factory = new NetworkEtherCATFactory();
                 BuildDevParamModel buildDevParam = new BuildDevParamModel(_nwActionPM);
                 buildDevParam.HwDev = hwSlave;
-                buildDevParam.BusType = DevBusType.DevBusType_EtherCAT;
+                buildDevParam.BusType = DevBusType.DBT_ETHERCAT;
                 buildDevParam.NwCpu = _nwProj.GetNwCpuModule() as INetworkCpu;
                 buildDevParam.HwCpu = _hwProj.GetCpuModule();
 
@@ -158,7 +158,7 @@ namespace DralaRa.EtherCAT
                     return false;
                 // Undo is allowed only while the CPU's internal EtherCAT slave-mode device exists
                 // on this port and the base action permits it.
-                if (!networkCpu.InternalDeviceCreated(DevBusType.DevBusType_EtherCAT, _nPortNo, CommunicationMode.CommunicationMode_Slaver)
+                if (!networkCpu.InternalDeviceCreated(DevBusType.DBT_ETHERCAT, _nPortNo, CommunicationMode.CommunicationMode_Slaver)
                     || !_bCanUndo)
                     return false;
                 return true;
@@ -170,7 +170,7 @@ namespace DralaRa.EtherCAT
                     return false;
                 // Uses the same gate as CanUndo, so a redo is also blocked once the port's
                 // internal EtherCAT device is gone.
-                if (!networkCpu.InternalDeviceCreated(DevBusType.DevBusType_EtherCAT, _nPortNo, CommunicationMode.CommunicationMode_Slaver)
+                if (!networkCpu.InternalDeviceCreated(DevBusType.DBT_ETHERCAT, _nPortNo, CommunicationMode.CommunicationMode_Slaver)
                     || !_bCanRedo)
                     return false;
                 return true;

@@ -39,7 +39,7 @@ namespace DralaRa.EthernetIP
         {
             _hwConfigDev = buildDevModel.HwDev;
             _bIsGroupDev = true;
-            _busType = DevBusType.EtherNetIP;
+            _busType = DevBusType.DBT_ETHERNETIP;
             _hwCpu = buildDevModel.HwCpu;
             _edsFilePath = buildDevModel.EDSPath;
             // The identification is cloned so later edits do not change the build model's copy.

@@ -41,7 +41,7 @@ namespace DralaRa.EthernetIP
         {
             // The bus type and port number must be set on the project before GetSlotRect, because
             // the slot rectangle is looked up with these current values.
-            _nwActionPM.HwPorj.CurrentBusTopologyDisp = DevBusType.EtherNetIP;
+            _nwActionPM.HwPorj.CurrentBusTopologyDisp = DevBusType.DBT_ETHERNETIP;
             _nwActionPM.HwPorj.CurrentPortNo = _nPortNo;
             int nCol = 0;
             ConfigRect rc = ConvertToModuleRect(_hwProj.GetSlotRect(nCol, 0, _hwProj.CurrentBusTopologyDisp, _hwProj.CurrentPortNo));
@@ -61,7 +61,7 @@ namespace DralaRa.EthernetIP
             INetworkDeviceFactory ethernetIPFactory = new NetworkEthernetIPFactory();
             BuildDevParamModel _buildModel = new BuildDevParamModel(_nwActionPM);
             _buildModel.HwDev = hwSlave;
-            _buildModel.BusType = DevBusType.EtherNetIP;
+            _buildModel.BusType = DevBusType.DBT_ETHERNETIP;
             _buildModel.NwCpu = _nwProj.GetNwCpuModule() as INetworkCpu;
             _buildModel.HwCpu = _hwProj.GetCpuModule();
             INetworkDevice ethernetIP = ethernetIPFactory.BuildDev(_buildModel);
@@ -132,7 +132,7 @@ namespace DralaRa.EthernetIP
             if (cpu == null)
                 return false;
 
-            if (!cpu.InternalDeviceCreated(DevBusType.EtherNetIP, _nPortNo, CommunicationMode.Master) || !_bCanUndo)
+            if (!cpu.InternalDeviceCreated(DevBusType.DBT_ETHERNETIP, _nPortNo, CommunicationMode.Master) || !_bCanUndo)
             {
                 return false;
             }
@@ -147,7 +147,7 @@ namespace DralaRa.EthernetIP
             if (cpu == null)
                 return false;
 
-            if (!cpu.InternalDeviceCreated(DevBusType.EtherNetIP, _nPortNo, CommunicationMode.Master) || !_bCanRedo)
+            if (!cpu.InternalDeviceCreated(DevBusType.DBT_ETHERNETIP, _nPortNo, CommunicationMode.Master) || !_bCanRedo)
             {
                 return false;
             }

@@ -76,7 +76,7 @@ namespace Braneza.DralaRaLab.UI.View
 
             int count = 0;
             foreach (var busInfo in cpu.PortUseInfoArray) {
-                if (busInfo._currentBusDes.BusType == DevBusType.Undefined) continue;
+                if (busInfo._currentBusDes.BusType == DevBusType.DBT_NULL) continue;
 
                 if (busInfo._currentBusDes.IsShowNetwork) {
                     count++;
@@ -90,7 +90,7 @@ namespace Braneza.DralaRaLab.UI.View
             }
 
             foreach (var busInfo in cpu.PortUseInfoArray) {
-                if (busInfo._currentBusDes.BusType == DevBusType.Undefined) continue;
+                if (busInfo._currentBusDes.BusType == DevBusType.DBT_NULL) continue;
 
                 if (busInfo._currentBusDes.IsShowNetwork) {
                     NetworkDevTreeView.ExpandSpecificDeviceNode(busInfo._currentBusDes.BusType, false);
@@ -340,9 +340,9 @@ namespace Braneza.DralaRaLab.UI.View
                 bool bCreateNewNode = false;
                 NwDevTreeView nwDevTreeView = (NwDevTreeView)this.NetworkDevTreeView;
                 CANopenTreeviewHelper.AddCanopenNodeByImport(strEdsFile, this.nwDevTreeView, nwDevTreeView.DevTreeFileParser, ref bCreateNewNode);
-                ((NwDevTreeView)this.NetworkDevTreeView).CurrentBusType = DevBusType.Undefined;
+                ((NwDevTreeView)this.NetworkDevTreeView).CurrentBusType = DevBusType.DBT_NULL;
 
-                this.NetworkDevTreeView.ExpandSpecificDeviceNode(DevBusType.CANOPEN, bCreateNewNode);
+                this.NetworkDevTreeView.ExpandSpecificDeviceNode(DevBusType.DBT_CANOPEN, bCreateNewNode);
             }
         }
 
@@ -388,9 +388,9 @@ namespace Braneza.DralaRaLab.UI.View
                     bool bCreateNewNode = false;
                     NwDevTreeView nwDevTreeView = (NwDevTreeView)this.NetworkDevTreeView;
                     DeviceNetTreeviewHelper.AddDeviceNetNodeByImport(destinationFileName, this.nwDevTreeView, nwDevTreeView.DevTreeFileParser, ref bCreateNewNode);
-                    ((NwDevTreeView)this.NetworkDevTreeView).CurrentBusType = DevBusType.Undefined;
+                    ((NwDevTreeView)this.NetworkDevTreeView).CurrentBusType = DevBusType.DBT_NULL;
 
-                    this.NetworkDevTreeView.ExpandSpecificDeviceNode(DevBusType.DEVICENET, bCreateNewNode);
+                    this.NetworkDevTreeView.ExpandSpecificDeviceNode(DevBusType.DBT_DEVICENET, bCreateNewNode);
                 }
             }
         }
@@ -445,9 +445,9 @@ namespace Braneza.DralaRaLab.UI.View
                 bool bCreateNewNode = false;
                 NwDevTreeView nwDevTreeView = (NwDevTreeView)this.NetworkDevTreeView;
                 EthernetIPTreeviewHelper.AddEthernetIPNodeByImport(ethernetIPDevInfo, destinationFileName, this.nwDevTreeView, nwDevTreeView.DevTreeFileParser, ref bCreateNewNode);
-                ((NwDevTreeView)this.NetworkDevTreeView).CurrentBusType = DevBusType.Undefined;
+                ((NwDevTreeView)this.NetworkDevTreeView).CurrentBusType = DevBusType.DBT_NULL;
 
-                this.NetworkDevTreeView.ExpandSpecificDeviceNode(DevBusType.ETHERNETIP, bCreateNewNode);
+                this.NetworkDevTreeView.ExpandSpecificDeviceNode(DevBusType.DBT_ETHERNETIP, bCreateNewNode);
             }
         }
 
@@ -471,7 +471,7 @@ namespace Braneza.DralaRaLab.UI.View
                     }
 
                     // An EDS still used by a device on the network may not be removed.
-                    if (DeviceFileReferenced(networkCanopenTag.EdsFilePath, DevBusType.CANOPEN)) {
+                    if (DeviceFileReferenced(networkCanopenTag.EdsFilePath, DevBusType.DBT_CANOPEN)) {
                         CommFunClass.ShowDialogOK(UITools.GTR("存在相应的设备与此EDS文件关联！"), MessageBoxIcon.Asterisk);
                         return;
                     }
@@ -486,7 +486,7 @@ namespace Braneza.DralaRaLab.UI.View
                     }
 
                     // 如果此EDS已经关联设备，就不允许卸载
-                    if (DeviceFileReferenced(networkDeviceNetTag.EdsFilePath, DevBusType.DEVICENET)) {
+                    if (DeviceFileReferenced(networkDeviceNetTag.EdsFilePath, DevBusType.DBT_DEVICENET)) {
                         CommFunClass.ShowDialogOK(UITools.GTR("存在相应的设备与此EDS文件关联！"), MessageBoxIcon.Asterisk);
                         return;
                     }
@@ -501,7 +501,7 @@ namespace Braneza.DralaRaLab.UI.View
                     }
 
                     // 如果此EDS已经关联设备，就不允许卸载
-                    if (DeviceFileReferenced(devTag.EdsFilePath, DevBusType.ETHERNETIP)) {
+                    if (DeviceFileReferenced(devTag.EdsFilePath, DevBusType.DBT_ETHERNETIP)) {
                         CommFunClass.ShowDialogOK(UITools.GTR("存在相应的设备与此EDS文件关联！"), MessageBoxIcon.Asterisk);
                         return;
                     }

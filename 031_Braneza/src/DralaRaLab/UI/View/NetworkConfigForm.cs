@@ -1020,7 +1020,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.NwDrawPanel.Focus();
 
             //device的Tag数据是NodeTag ,找到匹配的Tag
-            TreeNode matchDecice = NetworkDeviceTreeWnd.GetTreeNodeByDevName(dataInfo.VendorName, dataInfo.ProductName, DevBusType.CANOPEN);
+            TreeNode matchDecice = NetworkDeviceTreeWnd.GetTreeNodeByDevName(dataInfo.VendorName, dataInfo.ProductName, DevBusType.DBT_CANOPEN);
             if (matchDecice == null || matchDecice.Tag == null)
             {
                 string msg = UITools.GTR("网络设备列表中找不到VendorName={0}，和ProductName={1}的设备，请导入eds文件后重新加载控制器参数设置！")
@@ -1294,7 +1294,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.NwDrawPanel.Focus();
 
             //device的Tag数据是NodeTag ,找到匹配的Tag
-            TreeNode matchDecice = NetworkDeviceTreeWnd.GetTreeNodeByDevName(dataInfo.VendorName, dataInfo.ProductName, DevBusType.DEVICENET);
+            TreeNode matchDecice = NetworkDeviceTreeWnd.GetTreeNodeByDevName(dataInfo.VendorName, dataInfo.ProductName, DevBusType.DBT_DEVICENET);
 
             if (matchDecice == null || matchDecice.Tag == null)
             {
@@ -1702,11 +1702,11 @@ namespace Braneza.DralaRaLab.UI.View
                 }
 
             //匹配名称
-            TreeNode matchDecice = NetworkDeviceTreeWnd.GetTreeNodeByDevName("BRANEZA", slaveName, DevBusType.ETHERCAT);
+            TreeNode matchDecice = NetworkDeviceTreeWnd.GetTreeNodeByDevName("BRANEZA", slaveName, DevBusType.DBT_ETHERCAT);
 
             if (matchDecice == null || matchDecice.Tag == null)
             {
-                matchDecice = NetworkDeviceTreeWnd.GetTreeNodeByDevName(GlobalData.ThirdPartyDevice, slaveName, DevBusType.ETHERCAT);
+                matchDecice = NetworkDeviceTreeWnd.GetTreeNodeByDevName(GlobalData.ThirdPartyDevice, slaveName, DevBusType.DBT_ETHERCAT);
 
                 if (matchDecice == null || matchDecice.Tag == null)
                 {
@@ -1959,7 +1959,7 @@ namespace Braneza.DralaRaLab.UI.View
 
                 //device的Tag数据是NodeTag ,找到匹配的Tag
                 TreeNode matchDecice =
-                    NetworkDeviceTreeWnd.GetTreeNodeByDevName(dataInfo.VendorName, dataInfo.ProductName, DevBusType.ETHERNET_IP);
+                    NetworkDeviceTreeWnd.GetTreeNodeByDevName(dataInfo.VendorName, dataInfo.ProductName, DevBusType.DBT_ETHERNETIP);
 
                 if (matchDecice == null || matchDecice.Tag == null)
                 {
@@ -2112,7 +2112,7 @@ namespace Braneza.DralaRaLab.UI.View
                 ControlSiteStatus.Text = device.DevStatus == 0 ? DTOTools.GTR("激活") : DTOTools.GTR("禁用");
                 // Visibility is finally decided by bus type, which overrides the line two above.
                 // The entry shows only for DeviceNet slaves.
-                ControlSiteStatus.Visible = DevBusType.DEVICENET == device.BusType;
+                ControlSiteStatus.Visible = DevBusType.DBT_DEVICENET == device.BusType;
             }
             else
             {

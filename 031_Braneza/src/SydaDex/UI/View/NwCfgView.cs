@@ -1128,7 +1128,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             try
             {
-                if (busType == DevBusType.ECAT)
+                if (busType == DevBusType.DBT_ETHERCAT)
                 {
                     // An EtherCAT station removes its slave node and every card board that carries
                     // the same station number.
@@ -1342,18 +1342,18 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 case DevBusType.CONTROLLER:
                     break;
-                case DevBusType.CANOPEN:
+                case DevBusType.DBT_CANOPEN:
                     removeSpecialTreeNode(BusMsType.CAN_SLAVER);
                     removeSpecialTreeNode(BusMsType.CAN_MASTER);
                     break;
-                case DevBusType.ECAT:
+                case DevBusType.DBT_ETHERCAT:
                     // Card boards go first, then slaves, then the master, so children are removed
                     // before their parents.
                     removeSpecialTreeNode(BusMsType.ECAT_CARD_BOARD);
                     removeSpecialTreeNode(BusMsType.ECAT_SLAVER);
                     removeSpecialTreeNode(BusMsType.ECAT_MASTER);
                     break;
-                case DevBusType.ETHERNET_IP:
+                case DevBusType.DBT_ETHERNETIP:
                     removeSpecialTreeNode(BusMsType.ETHERNET_IP_SLAVER);
                     removeSpecialTreeNode(BusMsType.ETHERNET_IP_MASTER);
                     break;
@@ -1371,11 +1371,11 @@ namespace Braneza.DralaRaLab.UI.View
                     break;
                 case DevBusType.SRVPACK:
                     break;
-                case DevBusType.DEVICENET:
+                case DevBusType.DBT_DEVICENET:
                     removeSpecialTreeNode(BusMsType.DEVICE_NET_SALVER);
                     removeSpecialTreeNode(BusMsType.DEVICE_NET_MASTER);
                     break;
-                case DevBusType.UNKNOWN:
+                case DevBusType.DBT_NULL:
                     break;
             }
         }
@@ -2315,19 +2315,19 @@ namespace Braneza.DralaRaLab.UI.View
             }
         }
 
-        private void clearGlobalData(DevBusType devBusType = DevBusType.UNKNOWN)
+        private void clearGlobalData(DevBusType devBusType = DevBusType.DBT_NULL)
         {
             switch (devBusType)
             {
                 case DevBusType.CONTROLLER:
                     break;
-                case DevBusType.CANOPEN:
+                case DevBusType.DBT_CANOPEN:
                     GlobalCANopen.ClearCANopen();
                     break;
-                case DevBusType.ECAT:
+                case DevBusType.DBT_ETHERCAT:
                     GlobalEtherCAT.ClearEtherCAT();
                     break;
-                case DevBusType.ETHERNET_IP:
+                case DevBusType.DBT_ETHERNETIP:
                     GlobalEthernetIP.ClearEthernetIP();
                     break;
                 case DevBusType.BRANEZA_MOTOR_CTRL:
@@ -2344,10 +2344,10 @@ namespace Braneza.DralaRaLab.UI.View
                     break;
                 case DevBusType.SRVPACK:
                     break;
-                case DevBusType.DEVICENET:
+                case DevBusType.DBT_DEVICENET:
                     GlobalDeviceNet.ClearDeviceNet();
                     break;
-                case DevBusType.UNKNOWN:
+                case DevBusType.DBT_NULL:
                     GlobalCANopen.ClearCANopen();
                     GlobalEtherCAT.ClearEtherCAT();
                     GlobalDeviceNet.ClearDeviceNet();

@@ -126,7 +126,7 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
         /// <summary>
         /// 当前设备总线类型
         /// </summary>
-        public DevBusType CurrentBusType = DevBusType.Null;
+        public DevBusType CurrentBusType = DevBusType.DBT_NULL;
 
         public NwDevTreeView(TreeView treeView, ICpuModule hwCpu)
             : base(treeView)
@@ -181,7 +181,7 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
             CollapseAllDeviceNode();
             switch (busType)
             {
-                case DevBusType.CANOpen:
+                case DevBusType.DBT_CANOPEN:
                     // The search covers root nodes only, since searchAllChildren is false. A port
                     // nested deeper is not found.
                     TreeNode[] canProt = _devTreeView.Nodes.Find(ComConst.TREE_NODE_CAN_PROT, false);
@@ -191,7 +191,7 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
                         node = canProt[0];
                     }
                     break;
-                case DevBusType.DeviceNet:
+                case DevBusType.DBT_DEVICENET:
                     TreeNode[] deviceOfDeviceNetNode = _devTreeView.Nodes.Find("DeviceNet", false);
                     if (deviceOfDeviceNetNode.Length > 0)
                     {
@@ -199,7 +199,7 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
                         node = deviceOfDeviceNetNode[0];
                     }
                     break;
-                case DevBusType.Profibus:
+                case DevBusType.DBT_DP:
                     TreeNode[] deviceOfDpPort = _devTreeView.Nodes.Find("Dp Port", false);
                     if (deviceOfDpPort.Length > 0)
                     {
@@ -207,7 +207,7 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
                         node = deviceOfDpPort[0];
                     }
                     break;
-                case DevBusType.EtherCAT:
+                case DevBusType.DBT_ETHERCAT:
                     TreeNode[] ecatProt = _devTreeView.Nodes.Find(ComConst.TREE_NODE_ECAT_PROT, false);
                     if (ecatProt.Length > 0)
                     {
@@ -215,7 +215,7 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
                         node = ecatProt[0];
                     }
                     break;
-                case DevBusType.EthernetIP:
+                case DevBusType.DBT_ETHERNETIP:
                     TreeNode[] eipProt = _devTreeView.Nodes.Find(ComConst.TREE_NODE_EIP_PROT, false);
                     if (eipProt.Length > 0)
                     {
@@ -245,7 +245,7 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
                         node = deviceOfEthernetNode[0];
                     }
                     break;
-                case DevBusType.IRLink:
+                case DevBusType.DBT_IRLINK:
                     TreeNode[] deviceOfIrlinkNode = _devTreeView.Nodes.Find("IRlink Port", false);
                     if (deviceOfIrlinkNode.Length > 0)
                     {
@@ -297,19 +297,19 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
             TreeNode treeNode = null;
             switch (devBusType)
             {
-                case DevBusType.CANOpen:
+                case DevBusType.DBT_CANOPEN:
                     treeNode = GetTreeNodeByName(_devTreeView.Nodes, ComConst.TREE_NODE_CAN_PROT);
                     break;
-                case DevBusType.DeviceNet:
+                case DevBusType.DBT_DEVICENET:
                     treeNode = GetTreeNodeByName(_devTreeView.Nodes, "DeviceNet");
                     break;
-                case DevBusType.EtherCAT:
+                case DevBusType.DBT_ETHERCAT:
                     treeNode = GetTreeNodeByName(_devTreeView.Nodes, ComConst.TREE_NODE_ECAT_PROT);
                     break;
-                case DevBusType.EthernetIP:
+                case DevBusType.DBT_ETHERNETIP:
                     treeNode = GetTreeNodeByName(_devTreeView.Nodes, ComConst.TREE_NODE_EIP_PROT);
                     break;
-                case DevBusType.Null:
+                case DevBusType.DBT_NULL:
                     break;
                 case DevBusType.Serial:
                     break;

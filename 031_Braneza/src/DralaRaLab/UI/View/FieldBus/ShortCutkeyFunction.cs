@@ -24,7 +24,7 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
                 return;
 
             // Null is passed as the bus type for keyboard-triggered copy.
-            nwForm.CurrentConfigTool.OnDeviceCopy(DevBusType.Null);    //keyhander调用
+            nwForm.CurrentConfigTool.OnDeviceCopy(DevBusType.DBT_NULL);    //keyhander调用
         }
     }
 

@@ -44,7 +44,7 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
             //根据端口号获取所需的插入位置
             int portIndex = cpu.GetPortIndex(SlaverNodeTag._nPortNo, SlaverNodeTag._protType);
             //如果当前插槽位置已经存在CanOpen设备，则不再添加
-            if (!ContainSpeccialBus(DevBusType.CANopen, portIndex))
+            if (!ContainSpeccialBus(DevBusType.DBT_CANOPEN, portIndex))
             {
                 // ContainSpeccialBus returning false means the port cannot take another CANopen
                 // device, so the add stops here without a message.
@@ -102,7 +102,7 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
             IConfigUnDoManagerFactory undoManager = new ConfigUnDoManagerFactory();
             IConfigUndoManager unDo = undoManager.CreateConfigUndoManager();
             //将Action加入UnDo系统队列
-            unDo.AddToUnDoManager(ConfigType.NETWORK_CONFIG, action, DevBusType.CANopen);
+            unDo.AddToUnDoManager(ConfigType.NETWORK_CONFIG, action, DevBusType.DBT_CANOPEN);
             // The add action is expected to make the new slave the current selection, so this
             // reads the device just created rather than a value returned by the action.
             INetworkDevice selDevice = NetConfigProj.GetCurSelectedDevice();

@@ -51,7 +51,7 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
 
             //由母站配置设备类型，通过端口号、端口类型确定母站配置设备类型
             int nPortIndex = cpu.GetPortIndex(SlaverDeviceTag._nPortNo, SlaverDeviceTag._protType);
-            if (!ContainSpeccialBus(DevBusType.DeviceNet, nPortIndex))
+            if (!ContainSpeccialBus(DevBusType.DBT_DEVICENET, nPortIndex))
             {
                 return false;
             }
@@ -100,7 +100,7 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
             IConfigUndoManager manager = unDoFactory.CreateConfigUndoManager();
             // Registering the add with the undo manager is also what applies it. Every check that
             // can reject the device must come before this line.
-            manager.AddToUnDoManager(ConfigType.Add, action, DevBusType.DeviceNet);
+            manager.AddToUnDoManager(ConfigType.Add, action, DevBusType.DBT_DEVICENET);
 
             //选中新加入的设备
             INetworkDevice selDevice = NetConfigProj.GetCurSelectedDevice();
@@ -169,7 +169,7 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
 
             //由母站配置设备类型，通过端口号、端口类型确定母站配置设备类型
             int nPortIndex = cpu.GetPortIndex(SlaverDeviceTag._nPortNo, SlaverDeviceTag._protType);
-            if (!ContainSpeccialBus(DevBusType.EtherCAT, nPortIndex))
+            if (!ContainSpeccialBus(DevBusType.DBT_ETHERCAT, nPortIndex))
             {
                 return false;
             }
@@ -200,7 +200,7 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
             IConfigAction action = factory.CreateEtherCATAddAction(actionParam);
             IConfigUnDoManagerFactory unDoFactory = new ConfigUnDoManagerFactory();
             IConfigUndoManager manager = unDoFactory.CreateConfigUndoManager();
-            manager.AddToUnDoManager(ConfigType.Add, action, DevBusType.EtherCAT);
+            manager.AddToUnDoManager(ConfigType.Add, action, DevBusType.DBT_ETHERCAT);
 
             //选中新加入的设备
             INetworkDevice selDevice = NetConfigProj.GetCurSelectedDevice();
@@ -310,7 +310,7 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
 
             //由母站配置设备类型，通过端口号、端口类型确定母站配置设备类型
             int nPortIndex = cpu.GetPortIndex(SlaverDeviceTag._nPortNo, SlaverDeviceTag._protType);
-            if (!ContainSpeccialBus(DevBusType.EthernetIP, nPortIndex))
+            if (!ContainSpeccialBus(DevBusType.DBT_ETHERNETIP, nPortIndex))
             {
                 return false;
             }
@@ -364,7 +364,7 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
             IConfigAction action = factory.CreateEthernetIPAddAction(actionParam);
             IConfigUnDoManagerFactory unDoFactory = new ConfigUnDoManagerFactory();
             IConfigUndoManager manager = unDoFactory.CreateConfigUndoManager();
-            manager.AddToUnDoManager(ConfigType.Add, action, DevBusType.EthernetIP);
+            manager.AddToUnDoManager(ConfigType.Add, action, DevBusType.DBT_ETHERNETIP);
 
             //选中新加入的设备
             INetworkDevice selDevice = NetConfigProj.GetCurSelectedDevice();

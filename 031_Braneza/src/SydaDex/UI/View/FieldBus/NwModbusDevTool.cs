@@ -32,7 +32,7 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
             //根据端口号获取所需的插入位置
             int portIndex = cpu.GetPortIndex(((NetworkSlaveDevTag)SlaverDevNodeTag)._nPortNo, ((NetworkSlaveDevTag)SlaverDevNodeTag)._protType);
             //如果当前插槽位置已经存在ModBus设备，则不再添加
-            if (!ContainSpeccialBus(DevBusType.Modbus, portIndex))
+            if (!ContainSpeccialBus(DevBusType.DBT_MODBUS, portIndex))
             {
                 // ContainSpeccialBus returning false means the port cannot take a Modbus device,
                 // so the add stops without a message.
@@ -54,7 +54,7 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
             IConfigUnDoManagerFactory undoManager = new ConfigUnDoManagerFactory();
             IConfigUndoManager unDo = undoManager.CreateConfigUndoManager();
             //将Action加入UnDo系统队列
-            unDo.AddToUnDoManager(ConfigType.NETWORK_CONFIG, action, DevBusType.Modbus);
+            unDo.AddToUnDoManager(ConfigType.NETWORK_CONFIG, action, DevBusType.DBT_MODBUS);
 
             //根据Action进行相应的界面显示
             UpdateAllDev(g, ConfigType.NETWORK_CONFIG);
