@@ -248,7 +248,7 @@ namespace DralaRa.EtherCAT
                 EdsFilePath = sFilePath,
                 ProductCode = etherCATDevInfo.productCode,
                 ECATDevType = ecatDevType,
-                BusType = BusMsType.EtherCATSlaveTree
+                BusType = BusMsType.EtherCAT_Slave
             });
         }
 

@@ -298,7 +298,7 @@ namespace Braneza.DralaRaLab.UI.View
                 ParentID = Guid.Empty,
                 Name = string.IsNullOrEmpty(model) ? DTOTools.GTR("控制器") : DTOTools.GTR("控制器") + "(" + model + ")",
                 Tag = null,
-                BusMsType = BusMsType.CONTROLLER,
+                BusMsType = BusMsType.Controller_Device,
                 Number = -20
             };
             _netWorkTreeNodes.Add(controllerNode);
@@ -312,7 +312,7 @@ namespace Braneza.DralaRaLab.UI.View
                 ParentID = _controllerNodeGuid,
                 Name = ComConst.NetWorkCfg,
                 Tag = null,
-                BusMsType = BusMsType.NETWORK_CONFIG,
+                BusMsType = BusMsType.Network_Config,
                 Number = -10
             };
             _netWorkTreeNodes.Add(netWorkTreeNode);
@@ -386,17 +386,17 @@ namespace Braneza.DralaRaLab.UI.View
                 // NodeType is stored as the enum in the table and read back through its integer
                 // text.
                 BusMsType iNodeType = (BusMsType)Convert.ToInt32(iNodeTypeObj.ToString());
-                if (iNodeType == BusMsType.CONTROLLER)
+                if (iNodeType == BusMsType.Controller_Device)
                 {
                     Control childView = new ControllerInfoView(GlobalCANopen.ControllerDeviceInfos);
                     AddXtraTabPage(displayName, childView, HwDevType.HW_DEV_CONTROLLER);
                 }
-                else if (iNodeType == BusMsType.NETWORK_CONFIG)
+                else if (iNodeType == BusMsType.Network_Config)
                 {
                     Control childView = xtraTabPageNetworkCfg;
                     AddXtraTabPage(ComConst.NetWorkCfg, childView, HwDevType.HW_DEV_IO_MAPPING);
                 }
-                else if (iNodeType == BusMsType.ECAT_CARD_BOARD)
+                else if (iNodeType == BusMsType.EtherCAT_CardBoard)
                 {
                     initCardBoardPage(selectedRow);
                 }
@@ -429,7 +429,7 @@ namespace Braneza.DralaRaLab.UI.View
 
                 BusMsType iNodeType = (BusMsType)Convert.ToInt32(iNodeTypeObj.ToString());
     
-                if (iNodeType == BusMsType.ECAT_CARD_BOARD)
+                if (iNodeType == BusMsType.EtherCAT_CardBoard)
                 {
                     mnuDeleteCardBoard_Click(null, null);
                 }
@@ -485,13 +485,13 @@ namespace Braneza.DralaRaLab.UI.View
             UserControl ucDevPage = null;
 
             // CANopen 主站
-            if (coDevice.BusType == BusMsType.CAN_MASTER)
+            if (coDevice.BusType == BusMsType.CANopen_Master)
             {
                 ucDevPage = new CanOpenMasterPage(displayName);
                 AddXtraTabPage(displayName, ucDevPage, HwDevType.HW_DEV_CANOPEN_MASTER, true);
             }
             // CANopen 从站
-            else if (coDevice.BusType == BusMsType.CAN_SLAVER)
+            else if (coDevice.BusType == BusMsType.CANopen_Slaver)
             {
                 // Slave tabs are titled "<device>_<station>" to match the tree node name, whatever
                 // name was clicked.
@@ -500,26 +500,26 @@ namespace Braneza.DralaRaLab.UI.View
                 ((CanOpenSlaverPage)ucDevPage).SetAction(UpdateNodeId);
                 AddXtraTabPage(displayName, ucDevPage, HwDevType.HW_DEV_CANOPEN_MASTER);
             }
-            else if (coDevice.BusType == BusMsType.DEVICE_NET_MASTER)
+            else if (coDevice.BusType == BusMsType.DeviceNet_Master)
             {
                 ucDevPage = new DeviceNetMasterPage(displayName);
                 AddXtraTabPage(displayName, ucDevPage, HwDevType.HW_DEV_DEVICENET_MASTER, true);
             }
-            else if (coDevice.BusType == BusMsType.DEVICE_NET_SALVER)
+            else if (coDevice.BusType == BusMsType.DeviceNet_Slaver)
             {
                 displayName = coDevice.DeviceName + "_" + coDevice.StationNo;
                 ucDevPage = new DeviceNetSlaverPage(displayName, coDevice);
                 ((DeviceNetSlaverPage)ucDevPage).SetAction(UpdateNodeId);
                 AddXtraTabPage(displayName, ucDevPage, HwDevType.HW_DEV_DEVICENET_MASTER);
             }
-            else if (coDevice.BusType == BusMsType.ECAT_SLAVER)
+            else if (coDevice.BusType == BusMsType.EtherCAT_Slave)
             {
                 var deviceInfoParam = new SlaveDeviceEtherCATInfo { DeviceName = coDevice.DeviceName, StationNo = coDevice.StationNo, type = GlobalEtherCAT.InitEtherCATDeviceType(coDevice.DeviceName) };
 
                 displayName = coDevice.DeviceName + "_" + coDevice.StationNo;
 
                 //根据设备类型生成页面
-                var findSlaveInfo = GlobalData.SlaveDeviceCustomInfos.FirstOrDefault(p => p.BusType == BusMsType.ECAT_SLAVER && p.DeviceName == coDevice.DeviceName);
+                var findSlaveInfo = GlobalData.SlaveDeviceCustomInfos.FirstOrDefault(p => p.BusType == BusMsType.EtherCAT_Slave && p.DeviceName == coDevice.DeviceName);
 
                 if (findSlaveInfo != null)
                 {
@@ -561,12 +561,12 @@ namespace Braneza.DralaRaLab.UI.View
                 }
             }
             // EtherNetIP
-            else if (coDevice.BusType == BusMsType.ETHERNET_IP_MASTER)
+            else if (coDevice.BusType == BusMsType.EthernetIP_Master)
             {
                 ucDevPage = new EthernetIPMasterPage(displayName);
                 AddXtraTabPage(displayName, ucDevPage, HwDevType.HW_DEV_ETHERNET_IP_MASTER, true);
             }
-            else if (coDevice.BusType == BusMsType.ETHERNET_IP_SLAVER)
+            else if (coDevice.BusType == BusMsType.EthernetIP_Slave)
             {
                 displayName = coDevice.DeviceName + "_" + coDevice.StationNo;
                 ucDevPage = new EthernetIPSlavePage(displayName, coDevice);
@@ -590,16 +590,16 @@ namespace Braneza.DralaRaLab.UI.View
                 BusMsType type = getFocusedRowBusType(treeList);
                 // Types ordered before CAN_MASTER, such as the controller and network-config
                 // nodes, get no selection and no menu.
-                if (type < BusMsType.CAN_MASTER) return;
-                if (type == BusMsType.CAN_MASTER || type == BusMsType.DEVICE_NET_MASTER || type == BusMsType.ECAT_MASTER || type == BusMsType.ETHERNET_IP_MASTER)
+                if (type < BusMsType.CANopen_Master) return;
+                if (type == BusMsType.CANopen_Master || type == BusMsType.DeviceNet_Master || type == BusMsType.EtherCAT_Master || type == BusMsType.EthernetIP_Master)
                 {
                     setDeviceSelected(treeList, true);
                 }
-                else if (type == BusMsType.CAN_SLAVER || type == BusMsType.DEVICE_NET_SALVER || type == BusMsType.ECAT_SLAVER || type == BusMsType.ETHERNET_IP_SLAVER)
+                else if (type == BusMsType.CANopen_Slaver || type == BusMsType.DeviceNet_Slaver || type == BusMsType.EtherCAT_Slave || type == BusMsType.EthernetIP_Slave)
                 {
                     setDeviceSelected(treeList);
                 }
-                else if (type == BusMsType.ECAT_CARD_BOARD)
+                else if (type == BusMsType.EtherCAT_CardBoard)
                 {
                     setDeviceSelected(treeList, false, true);
                 }
@@ -611,32 +611,32 @@ namespace Braneza.DralaRaLab.UI.View
                     ContextMenuStrip cms = new ContextMenuStrip();
                     // The manage-function switch is only offered for controllers newer than
                     // V4R24C4.
-                    if (type == BusMsType.ECAT_MASTER && FieldBusHelper.IsNewerThanV4R24C4)
+                    if (type == BusMsType.EtherCAT_Master && FieldBusHelper.IsNewerThanV4R24C4)
                     {
                         ToolStripMenuItem openRobotSlaveManagefun = new ToolStripMenuItem();
                         openRobotSlaveManagefun.Text = EtherCATSlaveHelper.GetSlaveManageFunSwitchText();
                         openRobotSlaveManagefun.Click += mnuOpenSlaveManageFun_Click;
                         cms.Items.Add(openRobotSlaveManagefun);
                     }
-                    if (type != BusMsType.ECAT_MASTER)
+                    if (type != BusMsType.EtherCAT_Master)
                     {
                         ToolStripMenuItem mnuOpen = new ToolStripMenuItem();
                         mnuOpen.Text = DTOTools.GTR("打开编辑界面");
                         mnuOpen.Click += new EventHandler(mnuOpen_Click);
                         cms.Items.Add(mnuOpen);
                     }
-                    if (type == BusMsType.CAN_SLAVER || type == BusMsType.DEVICE_NET_SALVER || type == BusMsType.ECAT_SLAVER || type == BusMsType.ETHERNET_IP_SLAVER || type == BusMsType.ECAT_CARD_BOARD)
+                    if (type == BusMsType.CANopen_Slaver || type == BusMsType.DeviceNet_Slaver || type == BusMsType.EtherCAT_Slave || type == BusMsType.EthernetIP_Slave || type == BusMsType.EtherCAT_CardBoard)
                     {
                         ToolStripMenuItem mnuDelete = new ToolStripMenuItem();
                         mnuDelete.Text = DTOTools.GTR("删除");
-                        if (type == BusMsType.ECAT_CARD_BOARD)
+                        if (type == BusMsType.EtherCAT_CardBoard)
                             mnuDelete.Click += mnuDeleteCardBoard_Click;
                         else
                             mnuDelete.Click += new EventHandler(mnuDelete_Click);
                         cms.Items.Add(mnuDelete);
                     }
 
-                    if (type == BusMsType.DEVICE_NET_SALVER)
+                    if (type == BusMsType.DeviceNet_Slaver)
                     {
                         // The activate/disable item is shown only when the spot-gun flag is false.
                         if (!_bSpotGunFlag)//非点焊机crp功能
@@ -655,11 +655,11 @@ namespace Braneza.DralaRaLab.UI.View
                         }
                     }
 
-                    if (type == BusMsType.DEVICE_NET_MASTER || type == BusMsType.ETHERNET_IP_MASTER)
+                    if (type == BusMsType.DeviceNet_Master || type == BusMsType.EthernetIP_Master)
                     {
                         ToolStripMenuItem mnuScan = new ToolStripMenuItem();
                         mnuScan.Text = DTOTools.GTR("扫描设备");
-                        if (type == BusMsType.DEVICE_NET_MASTER)
+                        if (type == BusMsType.DeviceNet_Master)
                             mnuScan.Click += new EventHandler(mnuDeviceNetScan_Click);
                         else
                             mnuScan.Click += new EventHandler(mnuEIPScan_Click);
@@ -667,7 +667,7 @@ namespace Braneza.DralaRaLab.UI.View
                     }
 
                     //增加从站节点本身的状态，使能开关
-                    if (type == BusMsType.ECAT_SLAVER && FieldBusHelper.IsNewerThanV4R24C4)
+                    if (type == BusMsType.EtherCAT_Slave && FieldBusHelper.IsNewerThanV4R24C4)
                     {
                         //增加从站节点本身的管理状态，支持保护使能, 控制器需大于V4.24C4.00系统软件
                         ToolStripMenuItem mnuSlaveCanChangeSwitchState = new ToolStripMenuItem();
@@ -682,7 +682,7 @@ namespace Braneza.DralaRaLab.UI.View
                         mnuSlaveCanStateChange.Click += new EventHandler(mnuECATChangeManageState_Click);
                         cms.Items.Add(mnuSlaveCanStateChange);
                     }
-                    if (type == BusMsType.ETHERNET_IP_SLAVER && FieldBusHelper.IsNewerThanV4R24C4)
+                    if (type == BusMsType.EthernetIP_Slave && FieldBusHelper.IsNewerThanV4R24C4)
                     {
                         //增加从站节点本身的管理状态，支持保护使能, 控制器需大于V4.24C4.00系统软件
                         ToolStripMenuItem mnuSlaveCanChangeSwitchState = new ToolStripMenuItem();
@@ -917,11 +917,11 @@ namespace Braneza.DralaRaLab.UI.View
         private BusMsType getFocusedRowBusType(TreeList treeList)
         {
             TreeListNode selectedRow = treeList.FocusedNode;
-            if (selectedRow == null) return BusMsType.UNKNOWN;
+            if (selectedRow == null) return BusMsType.None;
 
             object iNodeTypeObj = selectedRow.GetValue("NodeType");
             if (iNodeTypeObj == null)
-                return BusMsType.UNKNOWN;
+                return BusMsType.None;
             return (BusMsType)Convert.ToInt32(iNodeTypeObj.ToString());
         }
 
@@ -1055,7 +1055,7 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private NetWorkTreeNode getParentTreeNode(BusMsType type, string nodeName)
         {
-            if (type == BusMsType.ECAT_CARD_BOARD)
+            if (type == BusMsType.EtherCAT_CardBoard)
                 return this._netWorkTreeNodes.Where(n => n.Name == nodeName).FirstOrDefault();
             else
                 return null;
@@ -1067,55 +1067,55 @@ namespace Braneza.DralaRaLab.UI.View
             // Types not handled below return this new, empty node rather than null, so AddTreeNode
             // still adds a row under its ID.
             NetWorkTreeNode parentNode = new NetWorkTreeNode();
-            if (type == BusMsType.CAN_MASTER)
+            if (type == BusMsType.CANopen_Master)
             {
-                parentNode = this._netWorkTreeNodes.Where(n => n.BusMsType == BusMsType.CONTROLLER).FirstOrDefault();
+                parentNode = this._netWorkTreeNodes.Where(n => n.BusMsType == BusMsType.Controller_Device).FirstOrDefault();
                 displayName = "CANopen(CAN Master)";
             }
-            else if (type == BusMsType.CAN_SLAVER)
+            else if (type == BusMsType.CANopen_Slaver)
             {
                 // Adding a slave also registers its station number in the bus's global node-ID
                 // list.
                 GlobalCANopen.AddSlavesCANopenNodeID(selDevice.StationNo);
-                parentNode = this._netWorkTreeNodes.Where(n => n.BusMsType == BusMsType.CAN_MASTER).FirstOrDefault();
+                parentNode = this._netWorkTreeNodes.Where(n => n.BusMsType == BusMsType.CANopen_Master).FirstOrDefault();
                 displayName = nodeName;
             }
-            else if (type == BusMsType.DEVICE_NET_MASTER)
+            else if (type == BusMsType.DeviceNet_Master)
             {
-                parentNode = this._netWorkTreeNodes.Where(n => n.BusMsType == BusMsType.CONTROLLER).FirstOrDefault();
+                parentNode = this._netWorkTreeNodes.Where(n => n.BusMsType == BusMsType.Controller_Device).FirstOrDefault();
                 displayName = "DeviceNet(Master)";
             }
-            else if (type == BusMsType.DEVICE_NET_SALVER)
+            else if (type == BusMsType.DeviceNet_Slaver)
             {
                 GlobalDeviceNet.AddSlavesDeviceNetNodeID(selDevice.StationNo);
-                parentNode = this._netWorkTreeNodes.Where(n => n.BusMsType == BusMsType.DEVICE_NET_MASTER).FirstOrDefault();
+                parentNode = this._netWorkTreeNodes.Where(n => n.BusMsType == BusMsType.DeviceNet_Master).FirstOrDefault();
                 displayName = nodeName;
             }
-            else if (type == BusMsType.ECAT_MASTER)
+            else if (type == BusMsType.EtherCAT_Master)
             {
-                parentNode = this._netWorkTreeNodes.Where(n => n.BusMsType == BusMsType.CONTROLLER).FirstOrDefault();
+                parentNode = this._netWorkTreeNodes.Where(n => n.BusMsType == BusMsType.Controller_Device).FirstOrDefault();
                 displayName = ComConst.MASTER_ECAT_NODE_NAME;
             }
-            else if (type == BusMsType.ECAT_SLAVER)
+            else if (type == BusMsType.EtherCAT_Slave)
             {
                 GlobalEtherCAT.AddSlavesEtherCATNodeID(selDevice.StationNo);
-                parentNode = this._netWorkTreeNodes.Where(n => n.BusMsType == BusMsType.ECAT_MASTER).FirstOrDefault();
+                parentNode = this._netWorkTreeNodes.Where(n => n.BusMsType == BusMsType.EtherCAT_Master).FirstOrDefault();
                 displayName = nodeName;
             }
-            else if (type == BusMsType.ECAT_CARD_BOARD)
+            else if (type == BusMsType.EtherCAT_CardBoard)
             {
                 parentNode = this._netWorkTreeNodes.Where(n => n.Name == nodeName).FirstOrDefault();
                 displayName = selfName;
             }
-            else if (type == BusMsType.ETHERNET_IP_MASTER)
+            else if (type == BusMsType.EthernetIP_Master)
             {
-                parentNode = this._netWorkTreeNodes.Where(n => n.BusMsType == BusMsType.CONTROLLER).FirstOrDefault();
+                parentNode = this._netWorkTreeNodes.Where(n => n.BusMsType == BusMsType.Controller_Device).FirstOrDefault();
                 displayName = ComConst.MASTER_EIP_NODE_NAME;
             }
-            else if (type == BusMsType.ETHERNET_IP_SLAVER)
+            else if (type == BusMsType.EthernetIP_Slave)
             {
                 GlobalEthernetIP.AddSlavesEthernetIPNodeID(selDevice.StationNo);
-                parentNode = this._netWorkTreeNodes.Where(n => n.BusMsType == BusMsType.ETHERNET_IP_MASTER).FirstOrDefault();
+                parentNode = this._netWorkTreeNodes.Where(n => n.BusMsType == BusMsType.EthernetIP_Master).FirstOrDefault();
                 displayName = nodeName;
             }
             return parentNode;
@@ -1132,7 +1132,7 @@ namespace Braneza.DralaRaLab.UI.View
                 {
                     // An EtherCAT station removes its slave node and every card board that carries
                     // the same station number.
-                    var nodes = _netWorkTreeNodes.FindAll(n => (n.BusMsType == BusMsType.ECAT_SLAVER || n.BusMsType == BusMsType.ECAT_CARD_BOARD) && n.Number == StationNo);
+                    var nodes = _netWorkTreeNodes.FindAll(n => (n.BusMsType == BusMsType.EtherCAT_Slave || n.BusMsType == BusMsType.EtherCAT_CardBoard) && n.Number == StationNo);
                     foreach (var node in nodes)
                     {
                         _netWorkTreeNodes.Remove(node);
@@ -1184,17 +1184,17 @@ namespace Braneza.DralaRaLab.UI.View
                 switch (hwDevType)
                 {
                     case HwDevType.HW_DEV_DEVICENET_MASTER:
-                        busMsType = BusMsType.DEVICE_NET_SALVER;
+                        busMsType = BusMsType.DeviceNet_Slaver;
                         break;
                     case HwDevType.HW_DEV_CANOPEN_MASTER:
-                        busMsType = BusMsType.CAN_SLAVER;
+                        busMsType = BusMsType.CANopen_Slaver;
                         break;
                     default:
-                        busMsType = BusMsType.UNKNOWN;
+                        busMsType = BusMsType.None;
                         break;
                 }
                 // Only DeviceNet and CANopen slaves can be renamed through this method.
-                if (busMsType == BusMsType.UNKNOWN)
+                if (busMsType == BusMsType.None)
                     return;
 
                 var node = this._netWorkTreeNodes.Where(n => n.Name == curName && n.BusMsType == busMsType).FirstOrDefault();
@@ -1236,7 +1236,7 @@ namespace Braneza.DralaRaLab.UI.View
             int stationIndex = model.ParentName.LastIndexOf('_');
             int stationNo = Convert.ToInt32(model.ParentName.Substring(stationIndex + 1));
 
-            var nodes = _netWorkTreeNodes.FindAll(n => n.BusMsType == BusMsType.ECAT_CARD_BOARD && n.Number == stationNo);
+            var nodes = _netWorkTreeNodes.FindAll(n => n.BusMsType == BusMsType.EtherCAT_CardBoard && n.Number == stationNo);
             foreach (var node in nodes)
             {
                 // Removes the deleted slot's node and skips the renumbering step for it.
@@ -1281,7 +1281,7 @@ namespace Braneza.DralaRaLab.UI.View
             // When no earlier board remains, focus falls back to the coupler's own slave node.
             if (displayName == string.Empty)
             {
-                selectNode = _netWorkTreeNodes.Find(n => n.Number == stationNo && n.BusMsType == BusMsType.ECAT_SLAVER);
+                selectNode = _netWorkTreeNodes.Find(n => n.Number == stationNo && n.BusMsType == BusMsType.EtherCAT_Slave);
                 displayName = selectNode.Name;
             }
                 
@@ -1343,19 +1343,19 @@ namespace Braneza.DralaRaLab.UI.View
                 case DevBusType.CONTROLLER:
                     break;
                 case DevBusType.DBT_CANOPEN:
-                    removeSpecialTreeNode(BusMsType.CAN_SLAVER);
-                    removeSpecialTreeNode(BusMsType.CAN_MASTER);
+                    removeSpecialTreeNode(BusMsType.CANopen_Slaver);
+                    removeSpecialTreeNode(BusMsType.CANopen_Master);
                     break;
                 case DevBusType.DBT_ETHERCAT:
                     // Card boards go first, then slaves, then the master, so children are removed
                     // before their parents.
-                    removeSpecialTreeNode(BusMsType.ECAT_CARD_BOARD);
-                    removeSpecialTreeNode(BusMsType.ECAT_SLAVER);
-                    removeSpecialTreeNode(BusMsType.ECAT_MASTER);
+                    removeSpecialTreeNode(BusMsType.EtherCAT_CardBoard);
+                    removeSpecialTreeNode(BusMsType.EtherCAT_Slave);
+                    removeSpecialTreeNode(BusMsType.EtherCAT_Master);
                     break;
                 case DevBusType.DBT_ETHERNETIP:
-                    removeSpecialTreeNode(BusMsType.ETHERNET_IP_SLAVER);
-                    removeSpecialTreeNode(BusMsType.ETHERNET_IP_MASTER);
+                    removeSpecialTreeNode(BusMsType.EthernetIP_Slave);
+                    removeSpecialTreeNode(BusMsType.EthernetIP_Master);
                     break;
                 case DevBusType.BRANEZA_MOTOR_CTRL:
                     break;
@@ -1372,8 +1372,8 @@ namespace Braneza.DralaRaLab.UI.View
                 case DevBusType.SRVPACK:
                     break;
                 case DevBusType.DBT_DEVICENET:
-                    removeSpecialTreeNode(BusMsType.DEVICE_NET_SALVER);
-                    removeSpecialTreeNode(BusMsType.DEVICE_NET_MASTER);
+                    removeSpecialTreeNode(BusMsType.DeviceNet_Slaver);
+                    removeSpecialTreeNode(BusMsType.DeviceNet_Master);
                     break;
                 case DevBusType.DBT_NULL:
                     break;
@@ -2530,7 +2530,7 @@ namespace Braneza.DralaRaLab.UI.View
             // Any operation other than ADD is handled as a delete.
             if (modifyModel.NodeOperate == EtherCATHelper.NodeOperate.ADD)
             {
-                AddTreeNode(BusMsType.ECAT_CARD_BOARD, modifyModel);
+                AddTreeNode(BusMsType.EtherCAT_CardBoard, modifyModel);
             }
             else
             {
