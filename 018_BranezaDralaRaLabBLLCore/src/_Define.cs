@@ -307,6 +307,8 @@ namespace Braneza.DralaRaLab.BLL.Core
         CRAFT_VISION_CALIB = 0x14060400,
         // 手自柔顺功能节点
         CraftFollow = 0x14060500,
+        // 手自柔顺配置
+        CRAFT_FOLLOW_CFG = 0x14060600,
 
         //宏指令
         MACRO = 0x14070000,
@@ -366,6 +368,8 @@ namespace Braneza.DralaRaLab.BLL.Core
         TOOL_SCOPE_VIEW = 0x18050000,
         // 伺服烧写工具
         TOOL_SERVO_BURN = 0x18060000,
+        // HMI编辑器
+        HMI_EDITOR = 0x18070000,
         //3D模拟器
         SIMULATOR = 0x20000000,
         //主页测试用节点

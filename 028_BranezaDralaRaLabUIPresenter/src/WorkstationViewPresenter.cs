@@ -236,138 +236,138 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 return;
             switch (nodeData.NodeType)
             {
-                case (uint)NodeItemType.CmdProgFile:
+                case (uint)NodeItemType.PROGRAM_FILE:
                     OpenProgramFile(nodeData);
                     Logger.LogTranslatedOperation("双击 工作站->打开程序文件");
                     break;
-                case (uint)NodeItemType.CmdParameterSettings:
+                case (uint)NodeItemType.SYS_CONFIG:
                     GetControllerBy(nodeData).OpenOnlyOneDocumentFloat("ParameterSettingsView",
                         DTOTools.GTR("控制器参数设置"), 1170, 780, false, false);
                     Logger.LogTranslatedOperation("双击 工作站->控制器参数设置");
                     break;
-                case (uint)NodeItemType.CmdProjManager:
+                case (uint)NodeItemType.TOOL_PROJECTS_MANAGER:
                     OpenProjectManager(nodeData);
                     Logger.LogTranslatedOperation("双击 工作站->工程管理");
                     break;
-                case (uint)NodeItemType.CmdTaskMgr:
+                case (uint)NodeItemType.TOOL_TASK_MANAGER:
                     GetControllerBy(nodeData).OpenTaskMgrView();
                     Logger.LogTranslatedOperation("双击 工作站->任务管理");
                     break;
-                case (uint)NodeItemType.CmdBrdLabel:
+                case (uint)NodeItemType.LABEL_BRD:
                     GetControllerBy(nodeData).GetDefaultRcProject()
                         .OpenOnlyOneDocumentInTabView("BRDLabelView", DTOTools.GTR("BRD标签"));
                     Logger.LogTranslatedOperation("双击 工作站->双击BRD标签");
                     break;
-                case (uint)NodeItemType.CmdIoLabel:
+                case (uint)NodeItemType.LABEL_IO:
                     Logger.LogTranslatedOperation("双击 工作站->双击I/O标签");
                     GetControllerBy(nodeData).GetDefaultRcProject()
                         .OpenOnlyOneDocumentInTabView("IoLabelView", DTOTools.GTR("I/O标签"));
                     break;
-                case (uint)NodeItemType.CmdAdLabel:
+                case (uint)NodeItemType.LABEL_AD:
                     GetControllerBy(nodeData).GetDefaultRcProject()
                         .OpenOnlyOneDocumentInTabView("AdLabelView", DTOTools.GTR("AD标签"));
                     Logger.LogTranslatedOperation("双击 工作站->AD标签");
                     break;
-                case (uint)NodeItemType.CmdUserDefinedWarning:
+                case (uint)NodeItemType.LABEL_WARNING_USER_DEFINE:
                     GetControllerBy(nodeData).GetDefaultRcProject()
                         .OpenOnlyOneDocumentInTabView("UserDefineWarningView", DTOTools.GTR("用户自定义报警"));
                     Logger.LogTranslatedOperation("双击 工作站->用户自定义报警");
                     break;
-                case (uint)NodeItemType.CmdMonitorIo:
+                case (uint)NodeItemType.MONITOR_IO:
                     Logger.LogTranslatedOperation("双击 工作站->I/O监控");
                     GetControllerBy(nodeData).OpenOnlyOneDocumentInTabView("MonitorIoView", DTOTools.GTR("I/O监控"), false);
                     break;
-                case (uint)NodeItemType.CmdMonitorAd:
+                case (uint)NodeItemType.MONITOR_AD:
                     GetControllerBy(nodeData).OpenOnlyOneDocumentInTabView("MonitorAdView", DTOTools.GTR("AD监控"), false);
                     Logger.LogTranslatedOperation("双击 工作站->AD监控");
                     break;
-                case (uint)NodeItemType.CmdMonitorGlobalVar:
+                case (uint)NodeItemType.MonitorGlobalVar:
                     GetControllerBy(nodeData).OpenOnlyOneDocumentInTabView("MonitorGlobalVarView", DTOTools.GTR("全局变量监控"), false);
                     Logger.LogTranslatedOperation("双击 工作站->全局变量监控");
                     break;
-                case (uint)NodeItemType.CmdMonitorServoStatus:
+                case (uint)NodeItemType.MONITOR_SERVO:
                     GetControllerBy(nodeData).OpenOnlyOneDocumentInTabView("MonitorServoStatusView", DTOTools.GTR("伺服状态监控"), false);
                     Logger.LogTranslatedOperation("双击 工作站->伺服状态监控");
                     break;
-                case (uint)NodeItemType.CmdDeviceConnStatus:
+                case (uint)NodeItemType.MONITOR_DEVICE_CONNECT_STATUS:
                     GetControllerBy(nodeData).OpenOnlyOneDocumentInTabView("MonitorCommunicationStatusView", DTOTools.GTR("设备连接状态"), false);
                     Logger.LogTranslatedOperation("双击 工作站->设备连接状态");
                     break;
-                case (uint)NodeItemType.CmdBusConnStatus:
+                case (uint)NodeItemType.MONITOR_BUS_CONNECT_STATUS:
                     GetControllerBy(nodeData).OpenOnlyOneDocumentInTabView("MonitorBusConnStatusView", DTOTools.GTR("总线连接状态"), false);
                     Logger.LogTranslatedOperation("双击 工作站->总线连接状态");
                     break;
-                case (uint)NodeItemType.CmdCurWorkCondition:
+                case (uint)NodeItemType.MONITOR_WORKING_CONDITION:
                     GetControllerBy(nodeData).OpenOnlyOneDocumentInTabView("MonitorCurrentWorkingConditionView", DTOTools.GTR("工况监控"), false);
                     Logger.LogTranslatedOperation("双击 工作站->工况监控");
                     break;
-                case (uint)NodeItemType.CmdQuery:
+                case (uint)NodeItemType.MONITOR_LOAD:
                     GetControllerBy(nodeData).OpenOnlyOneDocumentInTabView("MonitorLoadView", DTOTools.GTR("查询"), false);
                     Logger.LogTranslatedOperation("双击 工作站->查询");
                     break;
-                case (uint)NodeItemType.CmdCraftFollowQuery:
+                case (uint)NodeItemType.MONITOR_CRAFTFOLLOW:
                     GetControllerBy(nodeData).OpenOnlyOneDocumentInTabView("MonitorCraftFollowView", DTOTools.GTR("传送带监控"), true);
                     Logger.LogTranslatedOperation("双击 工作站->传送带监控");
                     break;
-                case (uint)NodeItemType.CmdAxisController:
+                case (uint)NodeItemType.TOOL_AXIS_CONTROL_PANEL:
                     // This case uses the active controller, not the controller that owns the
                     // clicked node.
                     ControllerManager.GetActiveController().OpenOnlyOneDocumentInTabView("AxisControlViewV22", DTOTools.GTR("轴控制面板"), false);
                     Logger.LogTranslatedOperation("双击 工作站->轴操作面板");
                     break;
-                case (uint)NodeItemType.CmdSimulator:
+                case (uint)NodeItemType.SIMULATOR:
                     OnOpenSimulator();
                     Logger.LogTranslatedOperation("双击 工作站->模拟器");
                     break;
-                case (uint)NodeItemType.CmdCommunicationMgr:
+                case (uint)NodeItemType.TOOL_COMMUNICATION_MANAGER:
                     OpenCommunicationManager(nodeData);
                     Logger.LogTranslatedOperation("双击 工作站->通讯服务管理");
                     break;
-                case (uint)NodeItemType.CmdPointsFile:
+                case (uint)NodeItemType.GLOBAL_ROBOT_POINTS_FILE:
                     OpenPointDocumentView(nodeData);
                     Logger.LogOperation(DTOTools.GTR("双击工作站->{0}").Replace("{0}", nodeData.Name ?? ""));
                     break;
-                case (uint)NodeItemType.CmdGlobalJPosVar:
+                case (uint)NodeItemType.GLOBAL_JOINT_POINTS:
                     GetControllerBy(nodeData).GetDefaultRcProject()
                         .OpenOnlyOneDocumentInTabView("GlobalJPosVarView", "JP.pts");
                     Logger.LogTranslatedOperation("双击 工作站->JP.pts");
                     break;
-                case (uint)NodeItemType.CmdToolCs:
+                case (uint)NodeItemType.TOOL_PARAM:
                     GetControllerBy(nodeData).GetDefaultRcProject().OpenOnlyOneDocumentInTabView(
                         "ToolCsParamView", DTOTools.GTR("工具参数"));
                     Logger.LogTranslatedOperation("双击 工作站->工具参数");
                     break;
-                case (uint)NodeItemType.CmdUserCs:
+                case (uint)NodeItemType.USER_PARAM:
                     GetControllerBy(nodeData).GetDefaultRcProject().OpenOnlyOneDocumentInTabView(
                         "UserCsParamView", DTOTools.GTR("用户参数"));
                     Logger.LogTranslatedOperation("双击 工作站->用户参数");
                     break;
-                case (uint)NodeItemType.CmdWorkpieceCs:
+                case (uint)NodeItemType.GRIP_LOAD_PARAM:
                     GetControllerBy(nodeData).GetDefaultRcProject().OpenOnlyOneDocumentInTabView(
                         "WorkpieceCsParamView", DTOTools.GTR("夹持负载参数"));
                     Logger.LogTranslatedOperation("双击 工作站->夹持负载参数");
                     break;
-                case (uint)NodeItemType.CmdDriverOption:
+                case (uint)NodeItemType.TOOL_SCOPE_VIEW:
                     GetControllerBy(nodeData).Oscilloscope.Start();
                     Logger.LogTranslatedOperation("双击 工作站->伺服调试");
                     break;
-                case (uint)NodeItemType.CmdServoBurn:
+                case (uint)NodeItemType.TOOL_SERVO_BURN:
                     GetControllerBy(nodeData).OpenOnlyOneDocumentInTabView("ServoBurnView", DTOTools.GTR("伺服烧录"), false);
                     Logger.LogTranslatedOperation("双击 工作站->伺服烧录");
                     break;
-                case (uint)NodeItemType.CmdCraftFollow:
+                case (uint)NodeItemType.CraftFollow:
                     GetControllerBy(nodeData).OpenOnlyOneDocumentInTabView("CraftFollowView", DTOTools.GTR("跟随工艺"), true);
                     Logger.LogTranslatedOperation("双击 工作站->跟随工艺");
                     break;
                 // HmiEditor and any unknown node type do nothing. CmdCraftFollowCfg below does
                 // nothing as well.
-                case (uint)NodeItemType.HmiEditor:
+                case (uint)NodeItemType.HMI_EDITOR:
                 default:
                     break;
 
-                case (uint)NodeItemType.CmdCraftFollowCfg:
+                case (uint)NodeItemType.CRAFT_FOLLOW_CFG:
                     break;
-                case (uint)NodeItemType.CmdCameraCalibrationCfg:
+                case (uint)NodeItemType.CRAFT_VISION_CALIB:
                     GetControllerBy(nodeData).OpenOnlyOneDocumentInTabView("VisionCalibrationView", DTOTools.GTR("视觉标定"), true);
                     Logger.LogTranslatedOperation("双击 工作站->视觉标定");
                     break;
@@ -380,7 +380,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// </summary>
         private Controller GetControllerBy(WorkstationNodeData node)
         {
-            WorkstationNodeData RcNode = GetAncestorNodeData(node, (uint)NodeItemType.CmdController);
+            WorkstationNodeData RcNode = GetAncestorNodeData(node, (uint)NodeItemType.ROBOT_CONTROLLER);
             if (null == RcNode)
                 return null;
             Controller controller = ControllerManager.GetController(RcNode.PathCode);
@@ -422,7 +422,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             try
             {
-                WorkstationNodeData RcNode = GetAncestorNodeData(node, (uint)NodeItemType.CmdController);
+                WorkstationNodeData RcNode = GetAncestorNodeData(node, (uint)NodeItemType.ROBOT_CONTROLLER);
                 if (null != RcNode)
                 {
                     Controller controller = ControllerManager.GetController(RcNode.PathCode);
@@ -439,7 +439,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             try
             {
-                WorkstationNodeData RcNode = GetAncestorNodeData(node, (uint)NodeItemType.CmdController);
+                WorkstationNodeData RcNode = GetAncestorNodeData(node, (uint)NodeItemType.ROBOT_CONTROLLER);
                 if (null != RcNode)
                 {
                     Controller controller = ControllerManager.GetController(RcNode.PathCode);
@@ -510,44 +510,44 @@ namespace Braneza.DralaRaLab.UI.Presenter
             switch (nodeData.NodeType)
             {
                 //工作站上下文
-                case (uint)NodeItemType.Root:
+                case (uint)NodeItemType.SOLUTION:
                     contextDatas = WorkstationManager.ContextManager.GetOperation(null) as IDictionary<string, ContextData>;
                     break;
                 //控制器上下文
-                case (uint)NodeItemType.CmdController:
+                case (uint)NodeItemType.ROBOT_CONTROLLER:
                     contextDatas = GetControllerBy(nodeData).ContextManager.GetOperation(null) as IDictionary<string, ContextData>;
                     break;
                 //工程遍历上下文
-                case (uint)NodeItemType.CmdProjCollection:
+                case (uint)NodeItemType.PROJECT_COLLECT:
                     var contextManager = GetControllerBy(nodeData).ProjectCollectContextMgr;
                     contextDatas = contextManager.GetOperation(null) as IDictionary<string, ContextData>;
                     break;               
                 //工程上下文
-                case (uint)NodeItemType.CmdProject:
+                case (uint)NodeItemType.PROJECT:
                     contextDatas = GetControllerBy(nodeData).GetDefaultRcProject().ProjectContext.GetOperation(null) as IDictionary<string, ContextData>;
                     break;
                 //程序文件上下文
-                case (uint)NodeItemType.CmdProgFile:
+                case (uint)NodeItemType.PROGRAM_FILE:
                     contextDatas = GetControllerBy(nodeData).GetDefaultRcProject().ProgramFileContext.GetOperation(null) as IDictionary<string, ContextData>;
                     break;
                 //点位文件上下文
-                case (uint)NodeItemType.CmdPointsFile:
+                case (uint)NodeItemType.GLOBAL_ROBOT_POINTS_FILE:
                     contextDatas = GetControllerBy(nodeData).GetDefaultRcProject().PointFileContext.GetOperation(null) as IDictionary<string, ContextData>;
                     break;
                 //任务组上下文
-                case (uint)NodeItemType.CmdGroup:
+                case (uint)NodeItemType.PLC_TASK:
                     contextDatas = GetControllerBy(nodeData).GetDefaultRcProject().MultiTaskContext.GetOperation(null) as IDictionary<string, ContextData>;
                     break;
                 //任务上下文
-                case (uint)NodeItemType.CmdTask:
+                case (uint)NodeItemType.PLC_TASK_SUB:
                     contextDatas = GetControllerBy(nodeData).GetDefaultRcProject().MainTaskContext.GetOperation(null) as IDictionary<string, ContextData>;
                     break;
                 //模块文件夹上下文
-                case (uint)NodeItemType.CmdModules:
+                case (uint)NodeItemType.MODULES:
                     contextDatas = GetControllerBy(nodeData).GetDefaultRcProject().ModulesContext.GetOperation(null) as IDictionary<string, ContextData>;
                     break;
                 //大地坐标系上下文
-                case (uint)NodeItemType.CmdPoints:
+                case (uint)NodeItemType.GLOBAL_ROBOT_POINTS:
                     contextDatas = GetControllerBy(nodeData).GetDefaultRcProject().PointContext.GetOperation(null) as IDictionary<string, ContextData>;
                     break;
                 default:
@@ -566,9 +566,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
             AutoAddFirstWorkstationAndController();
             SetSolutionChangeShow(EnvironmentInitializer.StartUpRcSolution);
             CollapseNodesByType(new NodeItemType[]{
-                NodeItemType.CmdMonitor,
-                NodeItemType.CmdTools,
-                NodeItemType.CmdCraft
+                NodeItemType.MONITOR,
+                NodeItemType.TOOL,
+                NodeItemType.CRAFT_MODULE
             });
         }
         private void CollapseNodesByType(NodeItemType[] nodeTypes)
@@ -629,13 +629,13 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 nodeData.Name = e.Value.ToString();
                 switch (nodeData.NodeType)
                 {
-                    case (uint)NodeItemType.CmdProject:
+                    case (uint)NodeItemType.PROJECT:
                         RenameProject(nodeData);
                         break;
-                    case (uint)NodeItemType.CmdProgFile:
+                    case (uint)NodeItemType.PROGRAM_FILE:
                         RenameProgramFile(nodeData);
                         break;
-                    case (uint)NodeItemType.CmdPointsFile:
+                    case (uint)NodeItemType.GLOBAL_ROBOT_POINTS_FILE:
                         RenameRobPointFile(nodeData);
                         break;
                     default:
@@ -738,7 +738,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // loading before nodes are added.
             Thread.Sleep(200);
             WorkstationManager.CreateWorkstation();
-            IList<WorkstationNodeData> nodeDataList = GetNodeDatasByType((uint)NodeItemType.Root);
+            IList<WorkstationNodeData> nodeDataList = GetNodeDatasByType((uint)NodeItemType.SOLUTION);
             if (nodeDataList.Count > 0)
             {
                 ControllerManager.CreateRobotController(nodeDataList[0], "");
@@ -870,7 +870,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             if (CurActivatedRcPathCode != pathCode)
                 return;
 
-            IList<WorkstationNodeData> nodeDataList = GetNodeDatasByType((uint)NodeItemType.CmdController);
+            IList<WorkstationNodeData> nodeDataList = GetNodeDatasByType((uint)NodeItemType.ROBOT_CONTROLLER);
             if (nodeDataList.Count > 0)
             {
                 SetActivedRcPathCode(nodeDataList[0].PathCode);
@@ -897,7 +897,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             if (string.IsNullOrEmpty(CurActivatedRcPathCode))
                 return null;
-            if ((uint)NodeItemType.CmdController == nodeType)
+            if ((uint)NodeItemType.ROBOT_CONTROLLER == nodeType)
                 return GetNodeDataByPathCode(CurActivatedRcPathCode);
 
             WorkstationNodeData RcNode = GetNodeDataByPathCode(CurActivatedRcPathCode);
@@ -943,12 +943,12 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// </summary>
         public bool HaveSameProjecNameWith(WorkstationNodeData node)
         {
-            WorkstationNodeData RcNode = this.GetAncestorNodeData(node, (uint)NodeItemType.CmdController);
+            WorkstationNodeData RcNode = this.GetAncestorNodeData(node, (uint)NodeItemType.ROBOT_CONTROLLER);
             IList<WorkstationNodeData> nodes = this.GetAllNodesFromRoot(RcNode);
             string name = StringHelper.GetNameFromNameWithAttr(node.Name);
             foreach (WorkstationNodeData n in nodes)
             {
-                if (n.NodeType == (uint)NodeItemType.CmdProject || n.NodeType == (uint)NodeItemType.CmdSubProject)
+                if (n.NodeType == (uint)NodeItemType.PROJECT || n.NodeType == (uint)NodeItemType.MAIN_TASK_SUB)
                 {
                     string itName = StringHelper.GetNameFromNameWithAttr(n.Name);
                     if (itName == name)
@@ -1007,7 +1007,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             if (CurActivatedRcPathCode == pathCode)
                 return;
 
-            IList<WorkstationNodeData> nodes = GetNodeDatasByType((uint)NodeItemType.CmdController);
+            IList<WorkstationNodeData> nodes = GetNodeDatasByType((uint)NodeItemType.ROBOT_CONTROLLER);
             foreach (WorkstationNodeData n in nodes)
             {
                 object RcConnStatus = new object();
@@ -1055,12 +1055,12 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// </summary>
         public bool IsExsitProjectName(string projectName)
         {
-            IList<WorkstationNodeData> projList = GetNodeDatasByType((uint)NodeItemType.CmdProject);
+            IList<WorkstationNodeData> projList = GetNodeDatasByType((uint)NodeItemType.PROJECT);
             return projList.Any(node => node.Name == projectName);
         }
         public bool IsExsitProgramFileInTheProject(string projectName, string fileName)
         {
-            var projList = GetNodeDatasByType((uint)NodeItemType.CmdProject);
+            var projList = GetNodeDatasByType((uint)NodeItemType.PROJECT);
             foreach (WorkstationNodeData node in projList)
             {
                 if (node.Name != projectName)
@@ -1126,9 +1126,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             try
             {
-                var activeRcNode = GetActivedRcOrSubNodeData((uint)NodeItemType.CmdController);
-                var prjColNode = GetChildNodeDataBy(activeRcNode, (uint)NodeItemType.CmdProjCollection);
-                var prjNode = GetChildNodeDataBy(activeRcNode, (uint)NodeItemType.CmdProject);
+                var activeRcNode = GetActivedRcOrSubNodeData((uint)NodeItemType.ROBOT_CONTROLLER);
+                var prjColNode = GetChildNodeDataBy(activeRcNode, (uint)NodeItemType.PROJECT_COLLECT);
+                var prjNode = GetChildNodeDataBy(activeRcNode, (uint)NodeItemType.PROJECT);
                 bool bFlag = string.IsNullOrWhiteSpace(solutionName);
                 View.SetNodeVisible(prjColNode.SelfId.Value, bFlag);
                 View.SetNodeVisible(prjNode.SelfId.Value, !bFlag);
@@ -1198,7 +1198,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 return false;
             }
-            if (node.NodeType != (uint)NodeItemType.CmdController)
+            if (node.NodeType != (uint)NodeItemType.ROBOT_CONTROLLER)
                 return false;
             if (node.PathCode == CurActivatedRcPathCode)
                 return true;
@@ -1214,18 +1214,18 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             var dataRow = WorkstationNodes.Rows.Find(nodeId);
             uint nodeType = (uint)dataRow["NodeType"];
-            if (nodeType != (uint)NodeItemType.CmdTask && nodeType != (uint)NodeItemType.CmdGroup)
+            if (nodeType != (uint)NodeItemType.PLC_TASK_SUB && nodeType != (uint)NodeItemType.PLC_TASK)
                 return false;
 
             var node = GetNodeDataByGuid(nodeId);
             var ctrl = GetControllerBy(node);
             IList<int> activeTaskIds = ctrl.GetDefaultRcProject().GetActiveTaskIds();
-            if (nodeType == (uint)NodeItemType.CmdTask)
+            if (nodeType == (uint)NodeItemType.PLC_TASK_SUB)
             {
                 if (activeTaskIds.Contains(0))
                     return true;
             }
-            else if (nodeType == (uint)NodeItemType.CmdGroup)
+            else if (nodeType == (uint)NodeItemType.PLC_TASK)
             {
                 string txt = dataRow["Name"] as string;
                 string expr = "";
@@ -1259,7 +1259,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             if (null == node)
                 return;
             Controller ctrl = GetControllerBy(node);
-            if (node.NodeType == (uint)NodeItemType.CmdProgFile)
+            if (node.NodeType == (uint)NodeItemType.PROGRAM_FILE)
             {
                 if (!ctrl.IsDebugging && !ctrl.IsRunning)
                     ctrl.GetDefaultRcProject().ProgramFileDelete(node);

@@ -51,11 +51,11 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             {
                 // Hiding leaves IoMonitor out, while showing includes it, so I/O monitoring stays
                 // visible on a virtual controller.
-                SetNodeVisble(new NodeItemType[]{NodeItemType.Tool,NodeItemType.AdMonitor,NodeItemType.ConnectStateMonitor,NodeItemType.DevConnectStateMonitor,NodeItemType.BusConnectStateMonitor,NodeItemType.TransMonitor,NodeItemType.Resource },false);
+                SetNodeVisble(new NodeItemType[]{NodeItemType.TOOL,NodeItemType.MONITOR_AD,NodeItemType.MONITOR_CONNECT_STATUS,NodeItemType.MONITOR_DEVICE_CONNECT_STATUS,NodeItemType.MONITOR_BUS_CONNECT_STATUS,NodeItemType.MONITOR_CRAFTFOLLOW,NodeItemType.SYS_RESOURCE },false);
             }
             else
             {
-                SetNodeVisble(new NodeItemType[] { NodeItemType.Tool,NodeItemType.IoMonitor, NodeItemType.AdMonitor, NodeItemType.ConnectStateMonitor,NodeItemType.DevConnectStateMonitor,NodeItemType.BusConnectStateMonitor,NodeItemType.TransMonitor,NodeItemType.Resource },true);
+                SetNodeVisble(new NodeItemType[] { NodeItemType.TOOL,NodeItemType.MONITOR_IO, NodeItemType.MONITOR_AD, NodeItemType.MONITOR_CONNECT_STATUS,NodeItemType.MONITOR_DEVICE_CONNECT_STATUS,NodeItemType.MONITOR_BUS_CONNECT_STATUS,NodeItemType.MONITOR_CRAFTFOLLOW,NodeItemType.SYS_RESOURCE },true);
             }
         }
 
