@@ -36,7 +36,7 @@ namespace SyvaTia.Business
         {
             get
             {
-                ConfigPoint pt = CalcConvertValueByCurrentScale(new ConfigPoint(BUS_HOR_LEN, 0), ConfigType.NW);
+                ConfigPoint pt = CalcConvertValueByCurrentScale(new ConfigPoint(BUS_HOR_LEN, 0), ConfigType.CT_NW);
                 return pt.X;
               
             }
@@ -46,7 +46,7 @@ namespace SyvaTia.Business
         {
             get
             {
-                ConfigPoint pt = CalcConvertValueByCurrentScale(new ConfigPoint(BUS_VER_MIN_LEN, 0), ConfigType.NW);
+                ConfigPoint pt = CalcConvertValueByCurrentScale(new ConfigPoint(BUS_VER_MIN_LEN, 0), ConfigType.CT_NW);
                 return pt.X;
 
             }
@@ -62,7 +62,7 @@ namespace SyvaTia.Business
             {
                 // Width and height are scaled together as one point, for example 10 by 10 at scale
                 // 1.5 gives 15 by 15.
-                ConfigPoint pt = CalcConvertValueByCurrentScale(new ConfigPoint(NW_PORT_SIZE.Width, NW_PORT_SIZE.Height), ConfigType.NW);
+                ConfigPoint pt = CalcConvertValueByCurrentScale(new ConfigPoint(NW_PORT_SIZE.Width, NW_PORT_SIZE.Height), ConfigType.CT_NW);
 
                 return new Size(pt.X, pt.Y);
 
@@ -77,7 +77,7 @@ namespace SyvaTia.Business
         {
             get
             {
-                ConfigPoint pt = CalcConvertValueByCurrentScale(new ConfigPoint(PORT_CONNECT_LINE_LEN, 0), ConfigType.NW);
+                ConfigPoint pt = CalcConvertValueByCurrentScale(new ConfigPoint(PORT_CONNECT_LINE_LEN, 0), ConfigType.CT_NW);
                 return pt.X;
             }
         }
@@ -86,7 +86,7 @@ namespace SyvaTia.Business
         {
             get
             {
-                ConfigPoint pt = CalcConvertValueByCurrentScale(new ConfigPoint(NW_BUS_LEFT_SPACE, 0), ConfigType.NW);
+                ConfigPoint pt = CalcConvertValueByCurrentScale(new ConfigPoint(NW_BUS_LEFT_SPACE, 0), ConfigType.CT_NW);
                 return pt.X;     
             }
         }
@@ -94,7 +94,7 @@ namespace SyvaTia.Business
         {
             get
             {
-                ConfigPoint pt = CalcConvertValueByCurrentScale(new ConfigPoint(NW_DEV_SIZE.Width, NW_DEV_SIZE.Height), ConfigType.NW);
+                ConfigPoint pt = CalcConvertValueByCurrentScale(new ConfigPoint(NW_DEV_SIZE.Width, NW_DEV_SIZE.Height), ConfigType.CT_NW);
 
                 return new Size(pt.X, pt.Y);
 
@@ -104,7 +104,7 @@ namespace SyvaTia.Business
         {
             get
             {
-                ConfigPoint pt = CalcConvertValueByCurrentScale(new ConfigPoint(NW_LEFT_SPACE, 0), ConfigType.NW);
+                ConfigPoint pt = CalcConvertValueByCurrentScale(new ConfigPoint(NW_LEFT_SPACE, 0), ConfigType.CT_NW);
                 return pt.X;
             }
         }
@@ -112,7 +112,7 @@ namespace SyvaTia.Business
         {
             get
             {
-                ConfigPoint pt = CalcConvertValueByCurrentScale(new ConfigPoint(NW_TOP_SPACE, 0), ConfigType.NW);
+                ConfigPoint pt = CalcConvertValueByCurrentScale(new ConfigPoint(NW_TOP_SPACE, 0), ConfigType.CT_NW);
                 return pt.X;
             }
         }
@@ -120,7 +120,7 @@ namespace SyvaTia.Business
         {
             get
             {
-                ConfigPoint pt = CalcConvertValueByCurrentScale(new ConfigPoint(NW_CPU_SIZE.Width, NW_CPU_SIZE.Height), ConfigType.NW);
+                ConfigPoint pt = CalcConvertValueByCurrentScale(new ConfigPoint(NW_CPU_SIZE.Width, NW_CPU_SIZE.Height), ConfigType.CT_NW);
 
                 return new Size(pt.X, pt.Y);
 
@@ -130,7 +130,7 @@ namespace SyvaTia.Business
         {
             get
             {
-                ConfigPoint pt = CalcConvertValueByCurrentScale(new ConfigPoint(CPU_SLOT_SIZE.Width, CPU_SLOT_SIZE.Height), ConfigType.HW);
+                ConfigPoint pt = CalcConvertValueByCurrentScale(new ConfigPoint(CPU_SLOT_SIZE.Width, CPU_SLOT_SIZE.Height), ConfigType.CT_HW);
 
                 return new Size(pt.X, pt.Y);
 
@@ -148,7 +148,7 @@ namespace SyvaTia.Business
         {
             get
             {
-                ConfigPoint pt = CalcConvertValueByCurrentScale(new ConfigPoint(TOP_SPACE, 0), ConfigType.HW);
+                ConfigPoint pt = CalcConvertValueByCurrentScale(new ConfigPoint(TOP_SPACE, 0), ConfigType.CT_HW);
                 return pt.X;
             }
         }
@@ -157,7 +157,7 @@ namespace SyvaTia.Business
         {
             get
             {
-                ConfigPoint pt = CalcConvertValueByCurrentScale(new ConfigPoint(INTERNAL_SPACE, 0), ConfigType.HW);
+                ConfigPoint pt = CalcConvertValueByCurrentScale(new ConfigPoint(INTERNAL_SPACE, 0), ConfigType.CT_HW);
                 return pt.X;
             }
         }
@@ -166,7 +166,7 @@ namespace SyvaTia.Business
         {
             get
             {
-                ConfigPoint pt = CalcConvertValueByCurrentScale(new ConfigPoint(LEFT_SPACE, 0), ConfigType.HW);
+                ConfigPoint pt = CalcConvertValueByCurrentScale(new ConfigPoint(LEFT_SPACE, 0), ConfigType.CT_HW);
                 return pt.X;
             }
         }
@@ -174,7 +174,7 @@ namespace SyvaTia.Business
         {
             get
             {
-                ConfigPoint pt = CalcConvertValueByCurrentScale(new ConfigPoint(SLOT_SIZE.Width, SLOT_SIZE.Height), ConfigType.HW);
+                ConfigPoint pt = CalcConvertValueByCurrentScale(new ConfigPoint(SLOT_SIZE.Width, SLOT_SIZE.Height), ConfigType.CT_HW);
 
                 return new Size(pt.X, pt.Y);
 
@@ -185,7 +185,7 @@ namespace SyvaTia.Business
         {
             get
             {
-                ConfigPoint pt = CalcConvertValueByCurrentScale(new ConfigPoint(POWER_SLOT_SIZE.Width, POWER_SLOT_SIZE.Height), ConfigType.HW);
+                ConfigPoint pt = CalcConvertValueByCurrentScale(new ConfigPoint(POWER_SLOT_SIZE.Width, POWER_SLOT_SIZE.Height), ConfigType.CT_HW);
 
                 return new Size(pt.X, pt.Y);
                 
@@ -205,7 +205,7 @@ namespace SyvaTia.Business
             get
             {
                 //获取当前的图形放缩值，根据图形放缩值进行坐标偏移设置
-                ConfigPoint pt = CalcConvertValueByCurrentScale(new ConfigPoint(NW_BUS_VER_SPACE, 0), ConfigType.NW);
+                ConfigPoint pt = CalcConvertValueByCurrentScale(new ConfigPoint(NW_BUS_VER_SPACE, 0), ConfigType.CT_NW);
                 return pt.X;
             }
         }
@@ -214,7 +214,7 @@ namespace SyvaTia.Business
         {
             get
             {
-                ConfigPoint pt = CalcConvertValueByCurrentScale(new ConfigPoint(NW_BUS_HOR_SPACE, 0), ConfigType.NW);
+                ConfigPoint pt = CalcConvertValueByCurrentScale(new ConfigPoint(NW_BUS_HOR_SPACE, 0), ConfigType.CT_NW);
                 return pt.X;
             }
         }  
@@ -287,7 +287,7 @@ namespace SyvaTia.Business
             IGraphicDrawing drawing = new GraphicDrawing();
             float rate = 1.0f;
 
-            if (configType == Model.ConfigType.HW)
+            if (configType == Model.ConfigType.CT_HW)
                 rate = drawing.HardwareDrawingScale;
             else
                 rate = drawing.NetworkDrawingScale;
@@ -322,7 +322,7 @@ namespace SyvaTia.Business
             IGraphicDrawing drawing = new GraphicDrawing();
             float rate = 1.0f;
 
-            if (configType == Model.ConfigType.HW)
+            if (configType == Model.ConfigType.CT_HW)
                 rate = drawing.HardwareDrawingScale;
             else rate = drawing.NetworkDrawingScale;
 
@@ -354,7 +354,7 @@ namespace SyvaTia.Business
             IGraphicDrawing drawing = new GraphicDrawing();
             float rate = 1.0f;
 
-            if (configType == Model.ConfigType.HW)
+            if (configType == Model.ConfigType.CT_HW)
                 rate = drawing.HardwareDrawingScale;
             else rate = drawing.NetworkDrawingScale;
 

@@ -255,11 +255,11 @@ namespace SyvaTia.Business
                                 string sDefaultModeValue = node.Attributes["default_comnunicate_mode"].Value;
                                 if (sDefaultModeValue.Equals("master"))
                                 {
-                                    busDesp[cnt].CurrentCommMode = CommunicationMode.Master;
+                                    busDesp[cnt].CurrentCommMode = CommunicationMode.CM_MASTER;
                                 }
                                 else
                                 {
-                                    busDesp[cnt].CurrentCommMode = CommunicationMode.SlaveOnly;
+                                    busDesp[cnt].CurrentCommMode = CommunicationMode.CM_SALVE;
                                 }
 
                                 // Every child that is not dev_type or dev_id is read as the
@@ -285,7 +285,7 @@ namespace SyvaTia.Business
 
                                 // Buses that allow both modes start as Master and take the
                                 // master_identify block as their default identity.
-                                busDesp[cnt].CurrentCommMode = CommunicationMode.Master;
+                                busDesp[cnt].CurrentCommMode = CommunicationMode.CM_MASTER;
 
                                 foreach (XmlNode modeNode in node.ChildNodes)
                                 {
@@ -512,7 +512,7 @@ namespace SyvaTia.Business
                             //need to judge master/slave
                             if (node.Name.Equals(sBusName) && node.Attributes["both_support_master_slave"].Value.Equals("true"))
                             {
-                                if (cm == CommunicationMode.Master)
+                                if (cm == CommunicationMode.CM_MASTER)
                                 {
                                     foreach (XmlNode n4 in node.ChildNodes)
                                     {
@@ -538,7 +538,7 @@ namespace SyvaTia.Business
                                         }
                                     }
                                 }
-                                else if (cm == CommunicationMode.Slave)
+                                else if (cm == CommunicationMode.CM_SALVE)
                                 {
                                     foreach (XmlNode n4 in node.ChildNodes)
                                     {

@@ -132,7 +132,7 @@ namespace SyvaTia.Business
                 if (pui._nIndex == nPortIndex)
                 {
                     pui._currentBusDes.BusType = DevBusType.DBT_NULL;
-                    pui._currentBusDes.CurrentCommMode = CommunicationMode.MODE_NON;
+                    pui._currentBusDes.CurrentCommMode = CommunicationMode.CM_NULL;
                     break;
                 }
             }

@@ -93,8 +93,8 @@ namespace SyvaTia.Business
                 {
                     if (nf.ActiveCmd == 1)
                     {
-                        if (nf.Type == NetworkFieldBusType.NETWORK_FIELD_BUS_TYPE_CANOPEN)
-                            if (listUploaded.Find(fileds => fileds.Type == NetworkFieldBusType.NETWORK_FIELD_BUS_TYPE_DEVICENET) != null)
+                        if (nf.Type == NetworkFieldBusType.CANOPEN)
+                            if (listUploaded.Find(fileds => fileds.Type == NetworkFieldBusType.DEVICENET) != null)
                             {
                                 // Switching ActiveCmd to 0 changes the shared flag object, and the
                                 // continue skips the global update for this entry, so the current
@@ -103,8 +103,8 @@ namespace SyvaTia.Business
                                 if (isShowMsg) FieldBusLogger.PrintError(DTOTools.GTR("总线配置文件出错：Canopen与DeviceNet同时激活！"));
                                 continue;
                             }
-                        if (nf.Type == NetworkFieldBusType.NETWORK_FIELD_BUS_TYPE_DEVICENET)
-                            if (listUploaded.Find(fileds => fileds.Type == NetworkFieldBusType.NETWORK_FIELD_BUS_TYPE_CANOPEN) != null)
+                        if (nf.Type == NetworkFieldBusType.DEVICENET)
+                            if (listUploaded.Find(fileds => fileds.Type == NetworkFieldBusType.CANOPEN) != null)
                             {
                                 nf.ActiveCmd = 0;
                                 if (isShowMsg) FieldBusLogger.PrintError(DTOTools.GTR("总线配置文件出错：Canopen与DeviceNet同时激活！"));
@@ -138,7 +138,7 @@ namespace SyvaTia.Business
             try
             {
                 // A bus of type NONE has nothing to fetch, so it counts as success.
-                if (fieldBusFlag.Type == NetworkFieldBusType.NETWORK_FIELD_BUS_TYPE_NONE)
+                if (fieldBusFlag.Type == NetworkFieldBusType.UNKNOWN)
                     return true;
 
                 if (string.IsNullOrWhiteSpace(fieldBusFlag.Path))
@@ -360,15 +360,15 @@ namespace SyvaTia.Business
                 FBMasterPara = new List<NetworkFieldBusFlag>()
                                 {
                                     new NetworkFieldBusFlag(){
-                                        Type = NetworkFieldBusType.NETWORK_FIELD_BUS_TYPE_CANOPEN,
+                                        Type = NetworkFieldBusType.CANOPEN,
                                         ActiveCmd = BoolToInt(canopenAcitived)
                                     },
                                     new NetworkFieldBusFlag(){
-                                        Type = NetworkFieldBusType.NETWORK_FIELD_BUS_TYPE_DEVICENET,
+                                        Type = NetworkFieldBusType.DEVICENET,
                                         ActiveCmd = BoolToInt(devicenetAcitived)
                                     },
                                     new NetworkFieldBusFlag(){
-                                        Type = NetworkFieldBusType.NETWORK_FIELD_BUS_TYPE_ETHERNETIP,
+                                        Type = NetworkFieldBusType.EIP,
                                         ActiveCmd = BoolToInt(ethernetIPActived)
                                     }
                                 }
@@ -380,9 +380,9 @@ namespace SyvaTia.Business
             // later only if TempConfPath lies under TempPath.
             FileHelper.WriteJsonDataToFile(strFileJsonData, strFileDestPath);
             List<NetworkFieldBusType> resultFieldBusTypes = new List<NetworkFieldBusType>();
-            if (canopenAcitived) resultFieldBusTypes.Add(NetworkFieldBusType.NETWORK_FIELD_BUS_TYPE_CANOPEN);
-            if (devicenetAcitived) resultFieldBusTypes.Add(NetworkFieldBusType.NETWORK_FIELD_BUS_TYPE_DEVICENET);
-            if (ethernetIPActived) resultFieldBusTypes.Add(NetworkFieldBusType.NETWORK_FIELD_BUS_TYPE_ETHERNETIP);
+            if (canopenAcitived) resultFieldBusTypes.Add(NetworkFieldBusType.CANOPEN);
+            if (devicenetAcitived) resultFieldBusTypes.Add(NetworkFieldBusType.DEVICENET);
+            if (ethernetIPActived) resultFieldBusTypes.Add(NetworkFieldBusType.EIP);
 
             return resultFieldBusTypes;
         }
@@ -405,17 +405,17 @@ namespace SyvaTia.Business
             {
                 switch (compressModel.ActivatedFieldBusTypes[i])
                 {
-                    case NetworkFieldBusType.NETWORK_FIELD_BUS_TYPE_CANOPEN:
+                    case NetworkFieldBusType.CANOPEN:
                         var strCANopenFilePath = Path.Combine(Environment.CurrentDirectory, ComDataPath.CANopenJsonFilePath);
                         if (File.Exists(strCANopenFilePath))
                             File.Copy(strCANopenFilePath, Path.Combine(tempPath, ComDataPath.CANopenJsonFileName));
                         break;
-                    case NetworkFieldBusType.NETWORK_FIELD_BUS_TYPE_DEVICENET:
+                    case NetworkFieldBusType.DEVICENET:
                         var strDeviceNetFilePath = Path.Combine(Environment.CurrentDirectory, ComDataPath.DeviceNetJsonFilePath);
                         if (File.Exists(strDeviceNetFilePath))
                             File.Copy(strDeviceNetFilePath, Path.Combine(tempPath, "devicenet.json"));
                         break;
-                    case NetworkFieldBusType.NETWORK_FIELD_BUS_TYPE_ETHERNETIP:
+                    case NetworkFieldBusType.EIP:
                         var strEthernetIPFilePath = Path.Combine(Environment.CurrentDirectory, ComDataPath.EthernetIPJsonFilePath);
                         if (File.Exists(strEthernetIPFilePath))
                             File.Copy(strEthernetIPFilePath, Path.Combine(tempPath, "EtIPConfig.json"));

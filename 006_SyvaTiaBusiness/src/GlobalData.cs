@@ -38,10 +38,10 @@ namespace SyvaTia.Business
         /// </summary>
         public static List<NetworkFieldBusInfo> CurrentRcFieldBusInfos = new List<NetworkFieldBusInfo>()
         {
-            new NetworkFieldBusInfo { Type = NetworkFieldBusType.EtherCat, IsActivated = 0 },
-            new NetworkFieldBusInfo { Type = NetworkFieldBusType.Canopen, IsActivated = 0 },
+            new NetworkFieldBusInfo { Type = NetworkFieldBusType.ECAT, IsActivated = 0 },
+            new NetworkFieldBusInfo { Type = NetworkFieldBusType.CANOPEN, IsActivated = 0 },
             new NetworkFieldBusInfo { Type = NetworkFieldBusType.Dp, IsActivated = 0 },
-            new NetworkFieldBusInfo { Type = NetworkFieldBusType.EipServer, IsActivated = 0 }
+            new NetworkFieldBusInfo { Type = NetworkFieldBusType.EIP, IsActivated = 0 }
 
         };
         #endregion

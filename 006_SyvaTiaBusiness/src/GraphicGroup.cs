@@ -31,7 +31,7 @@ namespace SyvaTia.Business
         }
         public GraphicGroup(ConfigRect pos):base(pos)
         {
-            _shapeType = ShapeType.GROUP;
+            _shapeType = ShapeType.ST_GROUP;
         }
 
         public override void SetDrawingScale(float fScale, Graphics g)

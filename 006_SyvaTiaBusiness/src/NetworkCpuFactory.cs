@@ -61,7 +61,7 @@ namespace SyvaTia.Business
 
                 // BuildPortDev has an empty body here, so this loop only computes positions and
                 // builds no ports.
-                BuildPortDev(portPos, newPortIndex, item._currentBusDes.BusType, Face.DOWN);
+                BuildPortDev(portPos, newPortIndex, item._currentBusDes.BusType, Face.Down);
             }
 
             return _nwDevObj;

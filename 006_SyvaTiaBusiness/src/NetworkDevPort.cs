@@ -57,7 +57,7 @@ namespace SyvaTia.Business
                                     : base(rect, null, nPortIndex, null, nPortNo)
         {
             // Builds a group holding a vertical connector of PortConnectorLen from the bus point
-            // pt and a square port box at its far end, below the bus for Face.Lower and above it
+            // pt and a square port box at its far end, below the bus for Face.Down and above it
             // otherwise.
             IGraphicGroupFactory ggFact = new GraphicGroupFactory();
             _graphic = ggFact.CreateGraphicGroup(rect);
@@ -70,7 +70,7 @@ namespace SyvaTia.Business
             configRect = new ConfigRect(pt.X, pt.Y, 1, _ci.PortConnectorLen);
             IStrightLineFactory stlFact = new StrightLineFactory();
             IStrightLine stLine = null;
-            if (face == Face.Lower)
+            if (face == Face.Down)
             {
                 // Connector runs downward from pt, so the box starts at pt.Y + PortConnectorLen.
                 stLine = (IStrightLine)stlFact.CreateStrightLine(configRect, VectorType.Solid, Color.Black.ToArgb(), 2, 1, pt,

@@ -112,7 +112,7 @@ namespace SyvaTia.Business
             {
                 return false;
             }
-            if (!cpuModule.InternalDeviceCreated(DevBusType.NetModbus, _newDev.PortNo,CommunicationMode.unknow) || !_bCanUndo)
+            if (!cpuModule.InternalDeviceCreated(DevBusType.NetModbus, _newDev.PortNo,CommunicationMode.CM_NULL) || !_bCanUndo)
             {
                 return false;
             }
@@ -126,7 +126,7 @@ namespace SyvaTia.Business
             {
                 return false;
             }
-            if (!cpuModule.InternalDeviceCreated(DevBusType.NetModbus, _newDev.PortNo,CommunicationMode.unknow) || !_bCanRedo)
+            if (!cpuModule.InternalDeviceCreated(DevBusType.NetModbus, _newDev.PortNo,CommunicationMode.CM_NULL) || !_bCanRedo)
             {
                 return false;
             }

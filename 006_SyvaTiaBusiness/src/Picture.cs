@@ -24,7 +24,7 @@ namespace SyvaTia.Business
         {
 
             this._sPath = sPicPath;
-            _shapeType = ShapeType.PICTURE;
+            _shapeType = ShapeType.ST_BIT_GRAPHIC;
         }
 
         /// <summary>

@@ -165,7 +165,7 @@ namespace SyvaTia.Business
             portPos.X = rect.X + rect.Width/2 + (rect.Width / (cpuModule.PortUseInfoArray.Length - 2+1)) * (nIndex + 1);
             portPos.Y = rect.Y + rect.Heiht;
 
-            pindexcBuilder.BuildPortDevOnly(portPos,nIndex,busType,Face.DOWN, nwCpu );
+            pindexcBuilder.BuildPortDevOnly(portPos,nIndex,busType,Face.Down, nwCpu );
             ((INetworkDevice)nwCpu).DrawingScaleMappingToNormalSpec();
 
             

@@ -57,7 +57,7 @@ namespace SyvaTia.Business
             }
             _hardwareConfigActionList.Clear();
             _networkConfigActionList.Clear();
-            _urType = SyvaTia.Model.UndoRedoType.NoType;
+            _urType = SyvaTia.Model.UndoRedoType.URT_DEFAULT;
         }
 
         private static IConfigUndoManager _instance;
@@ -212,9 +212,9 @@ namespace SyvaTia.Business
         public void Undo(SyvaTia.Model.ConfigType configType, DevBusType busType)
         {
             // Any pending undo/redo type is cleared before undoing.
-            if (_urType != SyvaTia.Model.UndoRedoType.NoType)
+            if (_urType != SyvaTia.Model.UndoRedoType.URT_DEFAULT)
             {
-                _urType = SyvaTia.Model.UndoRedoType.NoType;
+                _urType = SyvaTia.Model.UndoRedoType.URT_DEFAULT;
             }
 
             // Indexes the current entry directly, so the chosen list must hold at least one
@@ -268,9 +268,9 @@ namespace SyvaTia.Business
         /// </summary>
         public void ReDo(SyvaTia.Model.ConfigType configType, DevBusType busType)
         {
-            if (_urType != SyvaTia.Model.UndoRedoType.NoType)
+            if (_urType != SyvaTia.Model.UndoRedoType.URT_DEFAULT)
             {
-                _urType = SyvaTia.Model.UndoRedoType.NoType;
+                _urType = SyvaTia.Model.UndoRedoType.URT_DEFAULT;
             }
 
             // Mirror of Undo: if the current entry cannot be redone, the next one is redone

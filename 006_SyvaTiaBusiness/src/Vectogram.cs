@@ -21,7 +21,7 @@ namespace SyvaTia.Business
         public Vectogram(ConfigRect pos, VectorType vt, int borderClr, int lineWidth, int lineType) 
             :base(pos)
         {
-            this._shapeType = ShapeType.VECTOGRAM;
+            this._shapeType = ShapeType.ST_VECTOR;
             this._vType = vt;
             this._borderClr = borderClr;
             this._lineWidth = lineWidth;

@@ -25,7 +25,7 @@ namespace DralaRa.CANopen
         {
             var fBusInfo = new NetworkFieldBusInfo
             {
-                Type = NetworkFieldBusType.CANopen,
+                Type = NetworkFieldBusType.CANOPEN,
                 IsActivated = FieldBusHelper.BoolToInt(isCanopenChecked),
                 IsChanged = FieldBusHelper.BoolToInt(FieldBusHelper.GetCrc32Value(ComDataPath.CANopenDownloadFile)
                             != FieldBusHelper.GetCrc32Value(ComDataPath.CANopenUploadFile)),
@@ -35,7 +35,7 @@ namespace DralaRa.CANopen
             // This throws if the controller reports no CANopen entry. The exception is not caught
             // here.
             var isActivate = GlobalData.CurrentRcFieldBusInfos
-                .FirstOrDefault(p => p.Type == NetworkFieldBusType.CANopen).IsActivated;
+                .FirstOrDefault(p => p.Type == NetworkFieldBusType.CANOPEN).IsActivated;
             // When CANopen is inactive both locally and on the controller, the checksum difference
             // is ignored and nothing is downloaded.
             if (fBusInfo.IsActivated == 0 && isActivate == 0)
@@ -48,7 +48,7 @@ namespace DralaRa.CANopen
                 {
                     FieldBusHelper.FieldBusFileCopy(ComDataPath.CANopenJsonFileName);
                     GlobalData.UpdateCurrentRcFieldBusInfo(new NetworkFieldBusFlag
-                    { Type = NetworkFieldBusType.CANopen, ActiveCmd = fBusInfo.IsActivated });
+                    { Type = NetworkFieldBusType.CANOPEN, ActiveCmd = fBusInfo.IsActivated });
                 }
                 else
                 {
@@ -82,7 +82,7 @@ namespace DralaRa.CANopen
                 var status = getMasterStatus(controller);
                 // An unreadable status maps to unValid, not stopped, so the user is still asked
                 // before anything is sent.
-                if (status == CANopenMasterStatusType.stopped) return jsonDown(controller, fullFileName);
+                if (status == CANopenMasterStatusType.STOPPED) return jsonDown(controller, fullFileName);
                 //3.提示是否停止主站
                 CloseForm?.Invoke();
                 if (MessageBoxHelper.ShowDialogYesNo(DTOTools.GTR("CANopen主站处于运行状态，确定要将主站停止并继续操作吗？"),
@@ -230,32 +230,32 @@ namespace DralaRa.CANopen
 
         private static CANopenMasterStatusType transMasterState(string status)
         {
-            var masterState = CANopenMasterStatusType.unValid;
+            var masterState = CANopenMasterStatusType.UNKNOWN;
             // Surrounding whitespace is ignored, but the match is case-sensitive. Any unknown text
             // or null becomes unValid.
             if (!string.IsNullOrEmpty(status)) status = status.Trim();
             switch (status)
             {
                 case "running":
-                    masterState = CANopenMasterStatusType.running;
+                    masterState = CANopenMasterStatusType.RUNNING;
                     break;
                 case "stopped":
-                    masterState = CANopenMasterStatusType.stopped;
+                    masterState = CANopenMasterStatusType.STOPPED;
                     break;
                 case "load config":
-                    masterState = CANopenMasterStatusType.loadConfig;
+                    masterState = CANopenMasterStatusType.LOAD_CONFIG;
                     break;
                 case "init stack":
-                    masterState = CANopenMasterStatusType.initStack;
+                    masterState = CANopenMasterStatusType.INIT_STACK;
                     break;
                 case "set pro-operational":
-                    masterState = CANopenMasterStatusType.setProOperational;
+                    masterState = CANopenMasterStatusType.PRO_OPERATIONAL;
                     break;
                 case "config slaves":
-                    masterState = CANopenMasterStatusType.configSlaves;
+                    masterState = CANopenMasterStatusType.CONFIG_SLAVES;
                     break;
                 case "entry operational":
-                    masterState = CANopenMasterStatusType.entryOperational;
+                    masterState = CANopenMasterStatusType.OPERATIONAL;
                     break;
             }
 
@@ -270,7 +270,7 @@ namespace DralaRa.CANopen
             // 10 s, with a sleep after the last poll as well.
             for (var i = 0; i < len; i++)
             {
-                if (getMasterStatus(controller) == CANopenMasterStatusType.stopped) return true;
+                if (getMasterStatus(controller) == CANopenMasterStatusType.STOPPED) return true;
                 Thread.Sleep(2000);
             }
 

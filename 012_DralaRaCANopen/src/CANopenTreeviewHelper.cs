@@ -57,7 +57,7 @@ namespace DralaRa.CANopen
             int nInter = 0;
             foreach (var eInter in eInters)
             {
-                if (eInter.interfaceType == CommunicationPortType.CANOPEN_BUS)
+                if (eInter.interfaceType == CommunicationPortType.CPT_CAN_PORT)
                 {
                     nInter = eInter.nTotalInterfaceNum;
                 }
@@ -159,7 +159,7 @@ namespace DralaRa.CANopen
             // The tag holds the file path and port number that later configuration reads from the
             // selected device node.
             NetworkCanopenTag tagCanopenck = new NetworkCanopenTag(HwDevType.SLAVE_CANOPEN, "canopen_protocol", fileParser,
-                sFilePath, CommunicationPortType.CANOPEN_BUS, nPortNo, canOpenDevInfo.Description, canOpenDevInfo.ProductName);
+                sFilePath, CommunicationPortType.CPT_CAN_PORT, nPortNo, canOpenDevInfo.Description, canOpenDevInfo.ProductName);
             slaveDevNode.Tag = tagCanopenck;
 
             string toolTip = null;

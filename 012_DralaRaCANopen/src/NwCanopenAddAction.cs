@@ -126,7 +126,7 @@ namespace DralaRa.CANopen
             // Only the network-layout device is removed here; the hardware device created by
             // Execute is not touched in this method.
             _nwProj.DeleteOneDev(_newDev);
-            UndoRedoManager._urType = UndoRedoType.Redo;
+            UndoRedoManager._urType = UndoRedoType.URT_NW_ADD_DEV;
         }
 
 
@@ -200,7 +200,7 @@ namespace DralaRa.CANopen
             hwSlave.DrawingScaleMappingToNormalSpec();
             _newDev.DrawingScaleMappingToNormalSpec();
 
-            UndoRedoManager._urType = UndoRedoType.Redo;
+            UndoRedoManager._urType = UndoRedoType.URT_NW_ADD_DEV;
         }
     }
 }

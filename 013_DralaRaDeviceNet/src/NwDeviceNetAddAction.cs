@@ -124,7 +124,7 @@ namespace DralaRa.DeviceNet
             // Only the network device is removed here; the hardware device made in Execute is not
             // touched in this method.
             _nwProj.DeleteOneDev(_newDev);
-            UndoRedoManager._urType = UndoRedoType.ADD;
+            UndoRedoManager._urType = UndoRedoType.URT_NW_ADD_DEV;
         }
         private void ReSetDeviceGuid()
         {
@@ -139,7 +139,7 @@ namespace DralaRa.DeviceNet
             }
             // Undo is offered only while the CPU still reports an internal DeviceNet master on
             // this port.
-            if (!cpu.InternalDeviceCreated(DevBusType.DEVICENET_NIC, _nPortNo, CommunicationMode.MASTER_MODE))
+            if (!cpu.InternalDeviceCreated(DevBusType.DEVICENET_NIC, _nPortNo, CommunicationMode.CM_MASTER))
             {
                 return false;
             }
@@ -159,7 +159,7 @@ namespace DralaRa.DeviceNet
             }
             // Redo follows the same rule as undo: the CPU must report an internal DeviceNet master
             // on this port.
-            if (!cpu.InternalDeviceCreated(DevBusType.DEVICENET_NIC, _nPortNo, CommunicationMode.MASTER_MODE))
+            if (!cpu.InternalDeviceCreated(DevBusType.DEVICENET_NIC, _nPortNo, CommunicationMode.CM_MASTER))
             {
                 return false;
             }
@@ -186,7 +186,7 @@ namespace DralaRa.DeviceNet
             hwDev.CreateTextObj();
             hwDev.DrawingScaleMappingToNormalSpec();
             _newDev.DrawingScaleMappingToNormalSpec();
-            UndoRedoManager._urType = UndoRedoType.ADD;
+            UndoRedoManager._urType = UndoRedoType.URT_NW_ADD_DEV;
         }
     }
 }

@@ -711,7 +711,7 @@ namespace DralaRa.EtherCAT
         {
             var networkFieldBusInfo = new NetworkFieldBusInfo
             {
-                Type = NetworkFieldBusType.Type_EtherCAT,
+                Type = NetworkFieldBusType.ECAT,
                 IsActivated = FieldBusHelper.BoolToInt(isEtherCATChecked),
                 IsChanged = FieldBusHelper.BoolToInt(IsEtherCATFileChanged(controller)),
                 Path = string.Empty
@@ -1184,7 +1184,7 @@ namespace DralaRa.EtherCAT
                     {
                         case ECATFunctionType.IO:
                             break;
-                        case ECATFunctionType.Mech:
+                        case ECATFunctionType.MECHUNIT:
                             isMechUnitsIncluded = true;
                             break;
                         case ECATFunctionType.Controller:
@@ -1276,7 +1276,7 @@ namespace DralaRa.EtherCAT
                 case "786701":
                 case "786716":
                 case "786710":
-                    functionType = ECATFunctionType.Mech;
+                    functionType = ECATFunctionType.MECHUNIT;
                     break;
 
                 case "1704197": //CN9B-EC00A
@@ -1418,7 +1418,7 @@ namespace DralaRa.EtherCAT
                         continue;
                     }
                     ECATFunctionType slaveFunctionType = EtherCATHelper.GetFunctionType(tempI.productCode.ToString());
-                    if (slaveFunctionType == ECATFunctionType.Mech || slaveFunctionType == ECATFunctionType.Controller)
+                    if (slaveFunctionType == ECATFunctionType.MECHUNIT || slaveFunctionType == ECATFunctionType.Controller)
                     {
                         continue;
                     }

@@ -237,7 +237,7 @@ namespace DralaRa.EtherCAT
             }
             // The tag holds the description file path and port number that later configuration
             // reads from the selected node.
-            node2.Tag = new NetworkEtherCATTag(HwDevType.SyvaTiaMasterCard, "Ethercat_protocol", fileParser, sFilePath, CommunicationPortType.ECAT, nPortNo, etherCATDevInfo.productCode.ToString(), etherCATDevInfo.name, ecatDevType);
+            node2.Tag = new NetworkEtherCATTag(HwDevType.SyvaTiaMasterCard, "Ethercat_protocol", fileParser, sFilePath, CommunicationPortType.CPT_ETHERCAT_NET_PORT, nPortNo, etherCATDevInfo.productCode.ToString(), etherCATDevInfo.name, ecatDevType);
             string str2 = "Name: " + etherCATDevInfo.name + "\n";
             str2 = str2 + "Vendor: " + etherCATDevInfo.productCode.ToString() + "\n";
             node2.ToolTipText = str2;
@@ -289,7 +289,7 @@ namespace DralaRa.EtherCAT
             int nTotalInterfaceNum = 0;
             foreach (ElectricInterface interface2 in electricInterFaceArray)
             {
-                if (interface2.interfaceType == CommunicationPortType.ECAT)
+                if (interface2.interfaceType == CommunicationPortType.CPT_ETHERCAT_NET_PORT)
                 {
                     // If several interfaces are of type ECAT, the last one in the array sets the
                     // port count.

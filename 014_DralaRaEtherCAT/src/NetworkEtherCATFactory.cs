@@ -32,7 +32,7 @@ namespace DralaRa.EtherCAT
             ConfigPoint portStartPt = new ConfigPoint(0, 0);
             portStartPt.X = devRect.X + devRect.Width / 2;
             portStartPt.Y = devRect.Y;
-            BuildPortDev(portStartPt, 0, DevBusType.DBT_ETHERCAT, Face.Face_Down);
+            BuildPortDev(portStartPt, 0, DevBusType.DBT_ETHERCAT, Face.Down);
             return _nwDevObject;
         }
         public void BuildPortDev(ConfigPoint pt, int nIndex, DevBusType busType, Face direction)

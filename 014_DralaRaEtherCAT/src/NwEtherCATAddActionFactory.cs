@@ -142,7 +142,7 @@ namespace DralaRa.EtherCAT
                 // Undo deletes only the network device, and ReDo rebuilds both the hardware and
                 // the network objects from the stored parameters.
                 _nwProj.DeleteOneDev(_newDev);
-                UndoRedoManager._urType = UndoRedoType.UndoRedoType_DevFromToolBox;
+                UndoRedoManager._urType = UndoRedoType.URT_NW_ADD_DEV;
             }
             /// <summary>
             /// 复位设备唯一ID
@@ -158,7 +158,7 @@ namespace DralaRa.EtherCAT
                     return false;
                 // Undo is allowed only while the CPU's internal EtherCAT slave-mode device exists
                 // on this port and the base action permits it.
-                if (!networkCpu.InternalDeviceCreated(DevBusType.DBT_ETHERCAT, _nPortNo, CommunicationMode.CommunicationMode_Slaver)
+                if (!networkCpu.InternalDeviceCreated(DevBusType.DBT_ETHERCAT, _nPortNo, CommunicationMode.CM_SALVE)
                     || !_bCanUndo)
                     return false;
                 return true;
@@ -170,7 +170,7 @@ namespace DralaRa.EtherCAT
                     return false;
                 // Uses the same gate as CanUndo, so a redo is also blocked once the port's
                 // internal EtherCAT device is gone.
-                if (!networkCpu.InternalDeviceCreated(DevBusType.DBT_ETHERCAT, _nPortNo, CommunicationMode.CommunicationMode_Slaver)
+                if (!networkCpu.InternalDeviceCreated(DevBusType.DBT_ETHERCAT, _nPortNo, CommunicationMode.CM_SALVE)
                     || !_bCanRedo)
                     return false;
                 return true;
@@ -188,7 +188,7 @@ namespace DralaRa.EtherCAT
                 hwSlave.CreateTextObj();
                 hwSlave.DrawingScaleMappingToNormalSpec();
                 _newDev.DrawingScaleMappingToNormalSpec();
-                UndoRedoManager._urType = UndoRedoType.UndoRedoType_DevFromToolBox;
+                UndoRedoManager._urType = UndoRedoType.URT_NW_ADD_DEV;
             }
             #endregion
         }

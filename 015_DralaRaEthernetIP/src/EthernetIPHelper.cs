@@ -37,14 +37,14 @@ namespace DralaRa.EthernetIP
         {
             NetworkFieldBusInfo fieldbusInfo = new NetworkFieldBusInfo()
             {
-                Type = NetworkFieldBusType.EThernetIP,
+                Type = NetworkFieldBusType.EIP,
                 IsActivated = FieldBusHelper.BoolToInt(isEthernetIPChecked),
                 IsChanged = FieldBusHelper.BoolToInt(FieldBusHelper.GetCrc32Value(ComDataPath.EthernetIPDownloadFile) != FieldBusHelper.GetCrc32Value(ComDataPath.EthernetIPUploadFile)),
                 Path = string.Empty
             };
             // This throws if the current field bus info list has no EtherNet/IP entry, because
             // FirstOrDefault then yields null.
-            int configIsActivated = GlobalData.CurrentRcFieldBusInfos.FirstOrDefault(p => p.Type == NetworkFieldBusType.EThernetIP).IsActivated;
+            int configIsActivated = GlobalData.CurrentRcFieldBusInfos.FirstOrDefault(p => p.Type == NetworkFieldBusType.EIP).IsActivated;
             // When the bus is off both here and on the controller, a changed file is not sent,
             // since there is nothing active to update.
             if (fieldbusInfo.IsActivated == 0 && configIsActivated == 0)
@@ -65,7 +65,7 @@ namespace DralaRa.EthernetIP
                 FieldBusHelper.FieldBusFileCopy("EtIPConfig.json");
                 GlobalData.UpdateCurrentRcFieldBusInfo(new NetworkFieldBusFlag
                 {
-                    Type = NetworkFieldBusType.EThernetIP,
+                    Type = NetworkFieldBusType.EIP,
                     ActiveCmd = fieldbusInfo.IsActivated
                 });
             }

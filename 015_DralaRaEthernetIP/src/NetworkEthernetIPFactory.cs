@@ -32,7 +32,7 @@ namespace DralaRa.EthernetIP
             point.X = devInfoRect.X + devInfoRect.Width / 2;
             point.Y = devInfoRect.Y;
             // BuildDev always creates a single port with index 0.
-            BuildPortDev(point, 0, DevBusType.DBT_ETHERNETIP, Face.Up);
+            BuildPortDev(point, 0, DevBusType.DBT_ETHERNETIP, Face.UP);
 
             return _nwDevObject;
         }

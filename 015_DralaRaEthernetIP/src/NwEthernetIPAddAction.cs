@@ -115,7 +115,7 @@ namespace DralaRa.EthernetIP
             _nwProj.DeleteOneDev(_newDev);
             // Marks the undo/redo manager as handling an inner operation after the device is
             // removed.
-            UndoRedoManager._urType = UndoRedoType.Inner;
+            UndoRedoManager._urType = UndoRedoType.URT_NW_ADD_DEV;
         }
         private void ReSetDeviceGuid()
         {
@@ -132,7 +132,7 @@ namespace DralaRa.EthernetIP
             if (cpu == null)
                 return false;
 
-            if (!cpu.InternalDeviceCreated(DevBusType.DBT_ETHERNETIP, _nPortNo, CommunicationMode.Master) || !_bCanUndo)
+            if (!cpu.InternalDeviceCreated(DevBusType.DBT_ETHERNETIP, _nPortNo, CommunicationMode.CM_MASTER) || !_bCanUndo)
             {
                 return false;
             }
@@ -147,7 +147,7 @@ namespace DralaRa.EthernetIP
             if (cpu == null)
                 return false;
 
-            if (!cpu.InternalDeviceCreated(DevBusType.DBT_ETHERNETIP, _nPortNo, CommunicationMode.Master) || !_bCanRedo)
+            if (!cpu.InternalDeviceCreated(DevBusType.DBT_ETHERNETIP, _nPortNo, CommunicationMode.CM_MASTER) || !_bCanRedo)
             {
                 return false;
             }
@@ -173,7 +173,7 @@ namespace DralaRa.EthernetIP
             // the rebuild.
             hwCpu.DrawingScaleMappingToNormalSpec();
             _newDev.DrawingScaleMappingToNormalSpec();
-            UndoRedoManager._urType = UndoRedoType.Inner;
+            UndoRedoManager._urType = UndoRedoType.URT_NW_ADD_DEV;
         }
     }
 }

@@ -233,7 +233,7 @@ namespace Braneza.DralaRaLab.UI.View
             // Releasing the mouse ends the drag from the tree, and the cursor and tool return to
             // normal.
             _nwForm.IsSelectDevNode = false;
-            _nwForm.SetCursorShape(CursorShape.ARROW);
+            _nwForm.SetCursorShape(CursorShape.CS_NORMAL);
             _nwForm.CurrentConfigTool = ConfigTool.GetConfigTool(ToolType.NORMAL, _nwForm, null);
 
             if (e.Button == MouseButtons.Right) {

@@ -244,7 +244,7 @@ namespace Braneza.DralaRaLab.UI.View
                         {
                             DevMessageboxHelper.ShowDialogOKTranslated("添加从站设备失败", MessageBoxIcon.Asterisk);
                         }
-                        SetCursorShape(CursorShape.ARROW);
+                        SetCursorShape(CursorShape.CS_NORMAL);
                         g.Dispose();
                     }
                 }
@@ -261,7 +261,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             if (this.IsSelectDevNode)
             {
-                SetCursorShape(CursorShape.SelectDevice);
+                SetCursorShape(CursorShape.CS_DEV);
             }
             Graphics g = NwDrawPanel.CreateGraphics();
             ConfigPoint pt = new ConfigPoint(e.X, e.Y);
@@ -377,7 +377,7 @@ namespace Braneza.DralaRaLab.UI.View
         private void releaseMouseSelection()
         {
             //释放工具
-            SetCursorShape(CursorShape.ARROW);
+            SetCursorShape(CursorShape.CS_NORMAL);
             this.IsSelectDevNode = false;
             // Any finished or cancelled drop goes back to the select tool, keeping the selection
             // from before.
@@ -613,7 +613,7 @@ namespace Braneza.DralaRaLab.UI.View
 
             //添加网线对应的节点。
             Graphics g = NwDrawPanel.CreateGraphics();
-            CurrentConfigTool.UpdateAllDev(g, ConfigType.NETWORK);
+            CurrentConfigTool.UpdateAllDev(g, ConfigType.CT_NW);
             g.Dispose();
         }
         public void RemoveSpecialBus(int nPortIndex)
@@ -629,7 +629,7 @@ namespace Braneza.DralaRaLab.UI.View
             }
             Graphics g = NwDrawPanel.CreateGraphics();
             IsDrawMapChanged = true;
-            CurrentConfigTool.UpdateAllDev(g, ConfigType.NETWORK);
+            CurrentConfigTool.UpdateAllDev(g, ConfigType.CT_NW);
             g.Dispose();
         }
         //展开BUStreeView的节点。
@@ -677,7 +677,7 @@ namespace Braneza.DralaRaLab.UI.View
             Graphics g = NwDrawPanel.CreateGraphics();
             if (CurrentConfigTool != null)
             {
-                CurrentConfigTool.UpdateAllDev(g, ConfigType.NETWORK);
+                CurrentConfigTool.UpdateAllDev(g, ConfigType.CT_NW);
             }
             g.Dispose();
         }
@@ -688,7 +688,7 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 switch (curType)
                 {
-                    case CursorShape.SelectDevice:
+                    case CursorShape.CS_DEV:
                         {
                             // The cursor is built from the icon's handle, and the icon is disposed
                             // after it is assigned.
@@ -698,10 +698,10 @@ namespace Braneza.DralaRaLab.UI.View
                             dbCursorIcon.Dispose();
                         }
                         break;
-                    case CursorShape.NO:
+                    case CursorShape.CS_INVALID:
                         this.Cursor = Cursors.No;
                         break;
-                    case CursorShape.ARROW:
+                    case CursorShape.CS_NORMAL:
                         this.Cursor = Cursors.Default;
                         break;
                     case CursorShape.HAND_POINT:
@@ -829,12 +829,12 @@ namespace Braneza.DralaRaLab.UI.View
             IConfigUndoManager unDoManager = unDoFactory.CreateConfigUndoManager();
             // Undo and redo here only touch the network configuration at the internal-device
             // scope.
-            if (unDoManager.CanUndo(ConfigType.NETWORK, DevBusType.INTERNAL_DEVICE))
+            if (unDoManager.CanUndo(ConfigType.CT_NW, DevBusType.INTERNAL_DEVICE))
             {
                 this.Cursor = Cursors.WaitCursor;
-                unDoManager.Undo(ConfigType.NETWORK, DevBusType.INTERNAL_DEVICE);
+                unDoManager.Undo(ConfigType.CT_NW, DevBusType.INTERNAL_DEVICE);
                 Graphics g = NwDrawPanel.CreateGraphics();
-                CurrentConfigTool.UpdateAllDev(g, ConfigType.NETWORK);
+                CurrentConfigTool.UpdateAllDev(g, ConfigType.CT_NW);
                 g.Dispose();
                 this.Cursor = Cursors.Default;
             }
@@ -849,12 +849,12 @@ namespace Braneza.DralaRaLab.UI.View
         {
             IConfigUnDoManagerFactory unDoFactory = new ConfigUnDoManagerFactory();
             IConfigUndoManager unDoManager = unDoFactory.CreateConfigUndoManager();
-            if (unDoManager.CanRedo(ConfigType.NETWORK, DevBusType.INTERNAL_DEVICE))
+            if (unDoManager.CanRedo(ConfigType.CT_NW, DevBusType.INTERNAL_DEVICE))
             {
                 this.Cursor = Cursors.WaitCursor;
-                unDoManager.ReDo(ConfigType.NETWORK, DevBusType.INTERNAL_DEVICE);
+                unDoManager.ReDo(ConfigType.CT_NW, DevBusType.INTERNAL_DEVICE);
                 Graphics g = NwDrawPanel.CreateGraphics();
-                CurrentConfigTool.UpdateAllDev(g, ConfigType.NETWORK);
+                CurrentConfigTool.UpdateAllDev(g, ConfigType.CT_NW);
                 g.Dispose();
                 this.Cursor = Cursors.Default;
             }
@@ -2144,7 +2144,7 @@ namespace Braneza.DralaRaLab.UI.View
             }
             Graphics g = NwDrawPanel.CreateGraphics();
             IsDrawMapChanged = true;
-            CurrentConfigTool.UpdateAllDev(g, ConfigType.NETWORK);
+            CurrentConfigTool.UpdateAllDev(g, ConfigType.CT_NW);
         }
         #endregion
     }

@@ -69,26 +69,26 @@ namespace Braneza.DralaRaLab.UI.View
                 foreach (IDev.PortUseInfo portUseInfo in cpuDevModule.PortUseInfoArray)
                 {
                     if (portUseInfo._currentBusDes.BusType == Model.DevBusType.Canopen
-                        && portUseInfo._currentBusDes.CurrentCommMode == Model.CommunicationMode.Master)
+                        && portUseInfo._currentBusDes.CurrentCommMode == Model.CommunicationMode.CM_MASTER)
                     {
                         this.CANOPEN_MASTER_CHECK.CheckState = CheckState.Checked;
                         continue;
                     }
                     if (portUseInfo._currentBusDes.BusType == Model.DevBusType.Devicenet
-                     && portUseInfo._currentBusDes.CurrentCommMode == Model.CommunicationMode.Master)
+                     && portUseInfo._currentBusDes.CurrentCommMode == Model.CommunicationMode.CM_MASTER)
                     {
                         this.DEVICENET_MASTER_CHECK.CheckState = CheckState.Checked;
                         continue;
                     }
                     if (portUseInfo._currentBusDes.BusType == Model.DevBusType.Ethercat
-                     && portUseInfo._currentBusDes.CurrentCommMode == Model.CommunicationMode.Master)
+                     && portUseInfo._currentBusDes.CurrentCommMode == Model.CommunicationMode.CM_MASTER)
                     {
                         this.ECAT_MASTER_CHECK.CheckState = CheckState.Checked;
                         continue;
                     }
 
                     if (portUseInfo._currentBusDes.BusType == Model.DevBusType.EthernetIp
-                     && portUseInfo._currentBusDes.CurrentCommMode == Model.CommunicationMode.Master)
+                     && portUseInfo._currentBusDes.CurrentCommMode == Model.CommunicationMode.CM_MASTER)
                     {
                         this.EIP_MASTER_CHECK.CheckState = CheckState.Checked;
                         continue;
@@ -107,16 +107,16 @@ namespace Braneza.DralaRaLab.UI.View
         public void SetMasterUnchecked()
         {
             CANOPEN_MASTER_CHECK.CheckState = CheckState.Unchecked;
-            BusSelect(Model.CommunicationPortType.CanLinkPort, 0, Model.DevBusType.None, Model.CommunicationMode.Master);
+            BusSelect(Model.CommunicationPortType.CanLinkPort, 0, Model.DevBusType.None, Model.CommunicationMode.CM_MASTER);
 
             DEVICENET_MASTER_CHECK.CheckState = CheckState.Unchecked;
-            BusSelect(Model.CommunicationPortType.DeviceNetPort, 0, Model.DevBusType.None, Model.CommunicationMode.Master);
+            BusSelect(Model.CommunicationPortType.DeviceNetPort, 0, Model.DevBusType.None, Model.CommunicationMode.CM_MASTER);
 
             ECAT_MASTER_CHECK.CheckState = CheckState.Unchecked;
-            BusSelect(Model.CommunicationPortType.EnetPort, 0, Model.DevBusType.None, Model.CommunicationMode.Master);
+            BusSelect(Model.CommunicationPortType.EnetPort, 0, Model.DevBusType.None, Model.CommunicationMode.CM_MASTER);
 
             EIP_MASTER_CHECK.CheckState = CheckState.Unchecked;
-            BusSelect(Model.CommunicationPortType.Ethernet_1, 0, Model.DevBusType.None, Model.CommunicationMode.Master);
+            BusSelect(Model.CommunicationPortType.Ethernet_1, 0, Model.DevBusType.None, Model.CommunicationMode.CM_MASTER);
         }
 
         internal void BusSelect(Model.CommunicationPortType currentPortType, int nPortNo, Model.DevBusType currentBusType, Model.CommunicationMode currentCommMode)
@@ -210,7 +210,7 @@ namespace Braneza.DralaRaLab.UI.View
             }
             else
             {
-                if (oldPortInfo._currentBusDes.CurrentCommMode == Model.CommunicationMode.Slave ||
+                if (oldPortInfo._currentBusDes.CurrentCommMode == Model.CommunicationMode.CM_SALVE ||
                     oldPortInfo._currentBusDes.CurrentCommMode == Model.CommunicationMode.Serial)
                 {
                     oldPortInfo._currentBusDes.IsShowNetwork = false;
@@ -225,7 +225,7 @@ namespace Braneza.DralaRaLab.UI.View
             // parser returned for CanLink.
             if (oldPortInfo._currentBusDes.BusType == Model.DevBusType.CanLink)
             {
-                if (oldPortInfo._currentBusDes.CurrentCommMode == Model.CommunicationMode.Master)
+                if (oldPortInfo._currentBusDes.CurrentCommMode == Model.CommunicationMode.CM_MASTER)
                 {
                     oldPortInfo._currentBusDes.DevIdentification.DeviceName = "CanLink_Master";
                 }
@@ -371,7 +371,7 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 SetCheckBoxCheckedRed(thisBox);
                 BusSelect(Model.CommunicationPortType.CanLinkPort,
-                   0, Model.DevBusType.Canopen, Model.CommunicationMode.Master);
+                   0, Model.DevBusType.Canopen, Model.CommunicationMode.CM_MASTER);
             }
             else
             {
@@ -387,7 +387,7 @@ namespace Braneza.DralaRaLab.UI.View
                     SetCheckBoxUncheckBlack(thisBox);
                     thisBox.CheckState = CheckState.Unchecked;
                     BusSelect(Model.CommunicationPortType.CanLinkPort,
-                   0, Model.DevBusType.None, Model.CommunicationMode.Master);
+                   0, Model.DevBusType.None, Model.CommunicationMode.CM_MASTER);
                 }
             }
         }
@@ -395,14 +395,14 @@ namespace Braneza.DralaRaLab.UI.View
         public void CanopenMasterChecked()
         {
             BusSelect(Model.CommunicationPortType.CanLinkPort,
-                   0, Model.DevBusType.Canopen, Model.CommunicationMode.Master);
+                   0, Model.DevBusType.Canopen, Model.CommunicationMode.CM_MASTER);
         }
 
         public void SetCANopenUnchecked()
         {
             CANOPEN_MASTER_CHECK.CheckState = CheckState.Unchecked;
             BusSelect(Model.CommunicationPortType.CanLinkPort,
-                 0, Model.DevBusType.None, Model.CommunicationMode.Master);
+                 0, Model.DevBusType.None, Model.CommunicationMode.CM_MASTER);
         }
         #region
         public bool IsDeviceNetChecked()
@@ -445,7 +445,7 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 SetCheckBoxCheckedRed(thisBox);
                 BusSelect(Model.CommunicationPortType.DeviceNetPort,
-                   0, Model.DevBusType.Devicenet, Model.CommunicationMode.Master);
+                   0, Model.DevBusType.Devicenet, Model.CommunicationMode.CM_MASTER);
             }
             else
             {
@@ -459,7 +459,7 @@ namespace Braneza.DralaRaLab.UI.View
                     SetCheckBoxUncheckBlack(thisBox);
                     thisBox.CheckState = CheckState.Unchecked;
                     BusSelect(Model.CommunicationPortType.DeviceNetPort,
-                   0, Model.DevBusType.None, Model.CommunicationMode.Master);
+                   0, Model.DevBusType.None, Model.CommunicationMode.CM_MASTER);
                 }
             }
         }
@@ -467,7 +467,7 @@ namespace Braneza.DralaRaLab.UI.View
         public void DeviceNetMasterChecked()
         {
             BusSelect(Model.CommunicationPortType.DeviceNetPort,
-                   0, Model.DevBusType.Devicenet, Model.CommunicationMode.Master);
+                   0, Model.DevBusType.Devicenet, Model.CommunicationMode.CM_MASTER);
         }
 
         public void DeviceNetSelectedByUI()
@@ -485,7 +485,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             DEVICENET_MASTER_CHECK.CheckState = CheckState.Unchecked;
             BusSelect(Model.CommunicationPortType.DeviceNetPort,
-                  0, Model.DevBusType.None, Model.CommunicationMode.Master);
+                  0, Model.DevBusType.None, Model.CommunicationMode.CM_MASTER);
         }
         #endregion
         #region
@@ -519,7 +519,7 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 SetCheckBoxCheckedRed(thisBox);
                 BusSelect(Model.CommunicationPortType.EnetPort,
-                   0, Model.DevBusType.Ethercat, Model.CommunicationMode.Master);
+                   0, Model.DevBusType.Ethercat, Model.CommunicationMode.CM_MASTER);
             }
             else
             {
@@ -533,7 +533,7 @@ namespace Braneza.DralaRaLab.UI.View
                     SetCheckBoxUncheckBlack(thisBox);
                     thisBox.CheckState = CheckState.Unchecked;
                     BusSelect(Model.CommunicationPortType.EnetPort,
-                   0, Model.DevBusType.None, Model.CommunicationMode.Master);
+                   0, Model.DevBusType.None, Model.CommunicationMode.CM_MASTER);
                 }
             }
         }
@@ -552,7 +552,7 @@ namespace Braneza.DralaRaLab.UI.View
         public void EtherCATMasterChecked()
         {
             BusSelect(Model.CommunicationPortType.EnetPort,
-                   0, Model.DevBusType.Ethercat, Model.CommunicationMode.Master);
+                   0, Model.DevBusType.Ethercat, Model.CommunicationMode.CM_MASTER);
         }
 
         #endregion
@@ -571,7 +571,7 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 SetCheckBoxCheckedRed(thisBox);
                 BusSelect(Model.CommunicationPortType.Ethernet_1,
-                   0, Model.DevBusType.EthernetIp, Model.CommunicationMode.Master);
+                   0, Model.DevBusType.EthernetIp, Model.CommunicationMode.CM_MASTER);
             }
             else
             {
@@ -585,7 +585,7 @@ namespace Braneza.DralaRaLab.UI.View
                     SetCheckBoxUncheckBlack(thisBox);
                     thisBox.CheckState = CheckState.Unchecked;
                     BusSelect(Model.CommunicationPortType.Ethernet_1,
-                   0, Model.DevBusType.None, Model.CommunicationMode.Master);
+                   0, Model.DevBusType.None, Model.CommunicationMode.CM_MASTER);
                 }
             }
         }
@@ -603,10 +603,10 @@ namespace Braneza.DralaRaLab.UI.View
             EIP_MASTER_CHECK.Checked = Convert.ToBoolean(state);
             if(Convert.ToBoolean(state))
                 BusSelect(Model.CommunicationPortType.Ethernet_1,
-                   0, Model.DevBusType.EthernetIp, Model.CommunicationMode.Master);
+                   0, Model.DevBusType.EthernetIp, Model.CommunicationMode.CM_MASTER);
             else
                 BusSelect(Model.CommunicationPortType.Ethernet_1,
-                   0, Model.DevBusType.None, Model.CommunicationMode.Master);
+                   0, Model.DevBusType.None, Model.CommunicationMode.CM_MASTER);
         }
 
 

@@ -1687,7 +1687,7 @@ namespace Braneza.DralaRaLab.UI.View
                         EtherCATHelper.GetFunctionType(
                             GlobalEtherCAT.EtherCATSlavesCache[i].productCode.ToString());
 
-                    if (type == ECATFunctionType.MECAHUNIT_CONNECTED_ECATCFG)
+                    if (type == ECATFunctionType.MECHUNIT)
                     {
                         mechNum++;
                     }
@@ -1840,7 +1840,7 @@ namespace Braneza.DralaRaLab.UI.View
 
                     switch (flag.Type)
                     {
-                        case NetworkFieldBusType.CAN:
+                        case NetworkFieldBusType.CANOPEN:
                             // CANopen and DeviceNet exclude each other. The bus active on the
                             // controller unticks the other in the UI.
                             if (networkConfigForm1.cpuConfigurationForm.IsDeviceNetChecked())
@@ -1852,7 +1852,7 @@ namespace Braneza.DralaRaLab.UI.View
                             canSuccess = true;
                             networkConfigForm1.InitCANopenNetwork();
                             break;
-                        case NetworkFieldBusType.DEV:
+                        case NetworkFieldBusType.DEVICENET:
                             if (networkConfigForm1.cpuConfigurationForm.IsCanopenChecked())
                             {
                                 if (isShowMsg) FieldBusLogger.PrintTranslatedMessage("当前激活了DeviceNet总线，页面配置的CANopen将自动被移除");
@@ -1862,7 +1862,7 @@ namespace Braneza.DralaRaLab.UI.View
                             devSuccess = true;
                             networkConfigForm1.InitDeviceNetNetwork(DeviceNetJsonSorceType.Controller);
                             break;
-                        case NetworkFieldBusType.ETHERIP:
+                        case NetworkFieldBusType.EIP:
                             this.EIPStatusManage = true;
                             eipSuccess = true;
                             networkConfigForm1.InitEthernetIPNetwork(EthernetIPJsonSorceType.Controller);

@@ -102,7 +102,7 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
             IConfigUnDoManagerFactory undoManager = new ConfigUnDoManagerFactory();
             IConfigUndoManager unDo = undoManager.CreateConfigUndoManager();
             //将Action加入UnDo系统队列
-            unDo.AddToUnDoManager(ConfigType.NETWORK_CONFIG, action, DevBusType.DBT_CANOPEN);
+            unDo.AddToUnDoManager(ConfigType.CT_NW, action, DevBusType.DBT_CANOPEN);
             // The add action is expected to make the new slave the current selection, so this
             // reads the device just created rather than a value returned by the action.
             INetworkDevice selDevice = NetConfigProj.GetCurSelectedDevice();
@@ -117,7 +117,7 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
             }
 
             //根据Action进行相应的界面显示
-            UpdateOneDev(g, ConfigType.NETWORK_CONFIG, selDevice);
+            UpdateOneDev(g, ConfigType.CT_NW, selDevice);
             NwConfigFrm.Cursor = Cursors.Default;
 
             NwConfigFrm.GotoSelectDeviceArea(selDevice);

@@ -89,7 +89,7 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
                 NwConfigFrm.UpdateCtrlTextAndStatus();
             }
             // 更新整屏显示
-            UpdateAllDev(g, ConfigType.NETWORK_CONFIG);
+            UpdateAllDev(g, ConfigType.CT_NW);
         }
 
         /// <summary>
@@ -116,7 +116,7 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
             IConfigUndoManager unDo = undoManager.CreateConfigUndoManager();
             // The delete goes through the undo manager so it can be undone; the UI cleanup below
             // is not part of that action.
-            unDo.AddToUnDoManager(ConfigType.NETWORK_CONFIG, action, _selectedDev.BusType);
+            unDo.AddToUnDoManager(ConfigType.CT_NW, action, _selectedDev.BusType);
 
 
             NwCfgView nwCfgView = UserControlHelper.FindNwCfgView();
@@ -131,7 +131,7 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
 
             // 删除后的设备进行UI的重新显示
             NwConfigFrm.Cursor = Cursors.Default;
-            UpdateAllDev(g, ConfigType.NETWORK_CONFIG);
+            UpdateAllDev(g, ConfigType.CT_NW);
 
             // Clearing the field keeps a later action from working on the device just removed.
             _selectedDev = null;
@@ -217,7 +217,7 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
                 NwConfigFrm.cpuConfigurationForm.Location = new Point(networkCpu.DrawingDeVRect.X + networkCpu.DrawingDeVRect.Width - NwConfigFrm.NwDrawPanel.HorizontalScroll.Value,
                                                                       networkCpu.DrawingDeVRect.Y - 20 - NwConfigFrm.NwDrawPanel.VerticalScroll.Value);
                 NwConfigFrm.cpuConfigurationForm.Show();
-                UpdateAllDev(g, ConfigType.NETWORK_CONFIG);
+                UpdateAllDev(g, ConfigType.CT_NW);
 
                 return true;
             }
@@ -273,7 +273,7 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
                 NetConfigProj.ExchangeDevicePortIndex(nOldIndex, nNewIndex);
             }
             // 更新UI显示
-            UpdateAllDev(g, ConfigType.NETWORK_CONFIG);
+            UpdateAllDev(g, ConfigType.CT_NW);
         }
 
         /// <summary>
@@ -283,7 +283,7 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
         private void OnBusPosMove(ConfigPoint pt)
         {
             // 默认鼠标指针
-            NwConfigFrm.SetCursorShape(CursorShape.Arrow);
+            NwConfigFrm.SetCursorShape(CursorShape.CS_NORMAL);
 
             INetworkDevice devSelecting = NetConfigProj.SelectOneDev(pt);
 
@@ -297,7 +297,7 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
             if (networkCpu.IsPortArea(nOldIndex, pt, out rect, out nNewIndex))
             {
                 // 鼠标切换到表示端口交换的指针形状
-                NwConfigFrm.SetCursorShape(CursorShape.ExchangeHorizontal);
+                NwConfigFrm.SetCursorShape(CursorShape.CS_DEVICE_EXCHANGE);
             }
         }
 

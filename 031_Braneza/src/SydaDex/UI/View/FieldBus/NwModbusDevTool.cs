@@ -54,10 +54,10 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
             IConfigUnDoManagerFactory undoManager = new ConfigUnDoManagerFactory();
             IConfigUndoManager unDo = undoManager.CreateConfigUndoManager();
             //将Action加入UnDo系统队列
-            unDo.AddToUnDoManager(ConfigType.NETWORK_CONFIG, action, DevBusType.DBT_MODBUS);
+            unDo.AddToUnDoManager(ConfigType.CT_NW, action, DevBusType.DBT_MODBUS);
 
             //根据Action进行相应的界面显示
-            UpdateAllDev(g, ConfigType.NETWORK_CONFIG);
+            UpdateAllDev(g, ConfigType.CT_NW);
             INetworkDevice selDevice = NetConfigProj.GetCurSelectedDevice();
             NwConfigFrm.GotoSelectDeviceArea(selDevice);
             return true;
