@@ -36,7 +36,7 @@ namespace SyvaTia.Business
                 // the call counts as a failed fetch.
                 FieldBusNwCfg cfg = getFieldBusNwCfg(controller);
                 if (cfg != null)
-                    result = cfg.GetData(string.Empty, FieldBusNwParaType.FBUS_NW_PARA_UPLOAD, ref data, true);
+                    result = cfg.GetData(string.Empty, FieldBusNwParaType.UploadNw, ref data, true);
                 if (result)
                 {
                     string strMsg = data.ToString();
@@ -182,7 +182,7 @@ namespace SyvaTia.Business
         {
             FieldBusNwCfg cfg = getFieldBusNwCfg(controller);
             if (cfg != null)
-                return cfg.SendData(remoteFile, FieldBusNwParaType.FBUS_NW_PARA_DOWNLOAD);
+                return cfg.SendData(remoteFile, FieldBusNwParaType.UploadFbusJsonFile);
             return false;
         }
 
@@ -331,7 +331,7 @@ namespace SyvaTia.Business
             string networkInfos = Newtonsoft.Json.JsonConvert.SerializeObject(fieldBusInfos, Formatting.None);
             FieldBusNwCfg cfg = getFieldBusNwCfg(controller);
             if (cfg != null)
-                return cfg.SendData(networkInfos, FieldBusNwParaType.FBUS_NW_PARA_DOWNLOAD_TOPO);
+                return cfg.SendData(networkInfos, FieldBusNwParaType.DownloadNw);
             return false;
         }
 
@@ -343,7 +343,7 @@ namespace SyvaTia.Business
         {	//通知底层更新组态文件
             FieldBusNwCfg cfg = getFieldBusNwCfg(controller);
             if (cfg != null)
-                return cfg.SendData(string.Empty, FieldBusNwParaType.FBUS_NW_PARA_IMPORT_TXT_TO_FILE);
+                return cfg.SendData(string.Empty, FieldBusNwParaType.ImportNw);
             return false;
         }
         #endregion

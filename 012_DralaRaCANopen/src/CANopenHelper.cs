@@ -192,7 +192,7 @@ namespace DralaRa.CANopen
             {
                 sb.Append(DTOTools.GTR("获取CANopen主站状态..."));
                 if (controller.RobotCollect.CurrentRobot.GetFieldBusNwCfg().GetData("",
-                        FieldBusNwParaType.GetCanOpenMasterStatus, ref obj, true))
+                        FieldBusNwParaType.CanOpenMasterState, ref obj, true))
                 {
                     //字符串截取
                     var str = obj.ToString();
@@ -281,7 +281,7 @@ namespace DralaRa.CANopen
         private static bool isMasterStopSuccess(Controller controller)
         {
             return controller.RobotCollect.CurrentRobot.GetFieldBusNwCfg()
-                .SendData(string.Empty, FieldBusNwParaType.StopCanopenMaster);
+                .SendData(string.Empty, FieldBusNwParaType.CanOpenMasterStop);
         }
 
         /// <summary>
@@ -291,7 +291,7 @@ namespace DralaRa.CANopen
         private static bool isJsonDownloadSuccess(Controller controller, string fullFileName = "")
         {
             return controller.RobotCollect.CurrentRobot.GetFieldBusNwCfg().SendData(fullFileName,
-                FieldBusNwParaType.DownloadCanopenConfigurationFile);
+                FieldBusNwParaType.DownloadCanopenJsonFile);
         }
 
         /// <summary>

@@ -434,7 +434,7 @@ namespace DralaRa.CANopen
                 }, Formatting.None);
                 sb.AppendLineCustom(UITools.GTR("读SDO请求数据为：{0}").Replace("{0}", sendData));
                 object outData = new object();
-                if (_controller.RobotCollect.CurrentRobot.GetFieldBusNwCfg().GetData(sendData, FieldBusNwParaType.CANopen, ref outData))
+                if (_controller.RobotCollect.CurrentRobot.GetFieldBusNwCfg().GetData(sendData, FieldBusNwParaType.CanOpenSDODebug, ref outData))
                 {
                     String responseData = outData.ToString();
                     // Anything after the last closing brace is cut off so the remaining text can
@@ -518,7 +518,7 @@ namespace DralaRa.CANopen
                 sb.AppendLine(UITools.GTR("写SDO请求数据为：{0}").Replace("{0}", sendData));
                 // A write reports success only from the send result; no response data is read
                 // back.
-                if (_controller.RobotCollect.CurrentRobot.GetFieldBusNwCfg().SendData(sendData, FieldBusNwParaType.CANopen))
+                if (_controller.RobotCollect.CurrentRobot.GetFieldBusNwCfg().SendData(sendData, FieldBusNwParaType.CanOpenSDODebug))
                 {
                     textResult.Text = UITools.GTR("写SDO成功");
                 }
@@ -599,7 +599,7 @@ namespace DralaRa.CANopen
                     Cmd = cmdName
                 }, Formatting.None);
                 // NMT commands go on their own parameter type, separate from SDO traffic.
-                if (_controller.RobotCollect.CurrentRobot.GetFieldBusNwCfg().SendData(data, FieldBusNwParaType.CANopenNMT))
+                if (_controller.RobotCollect.CurrentRobot.GetFieldBusNwCfg().SendData(data, FieldBusNwParaType.CanOpenNMTCmdDebug))
                 {
                     FieldBusLogger.PrintTranslatedMessage(titleName + UITools.GTR("成功！"));
                 }

@@ -215,7 +215,7 @@ namespace DralaRa.DeviceNet
             {
                 logHelper.Append(DTOTools.GTR("获取DeviceNet主站状态..."));
                 var nwCfg = getFieldBusNwCfg(controller);
-                if (nwCfg != null)result = nwCfg.GetData(string.Empty, FieldBusNwParaType.GETDEVICENETMASTERSTATESTATE, ref response);
+                if (nwCfg != null)result = nwCfg.GetData(string.Empty, FieldBusNwParaType.DeviceNetMasterState, ref response);
                 if (result)
                 {
                     string responseStr = response.ToString();
@@ -302,7 +302,7 @@ namespace DralaRa.DeviceNet
         private static bool isJsonDownloadSuccess(Controller controller, string localFileFull)
         {
             var nwCfg = getFieldBusNwCfg(controller);
-            if (nwCfg != null)return nwCfg.SendData(localFileFull, FieldBusNwParaType.CANSENDDOWNLOADJSON);
+            if (nwCfg != null)return nwCfg.SendData(localFileFull, FieldBusNwParaType.DownloadDeviceNetJsonFile);
             return false;
         }
         /// <summary>
@@ -313,7 +313,7 @@ namespace DralaRa.DeviceNet
         private static bool isMasterStopSuccess(Controller controller)
         {
             var nwCfg = getFieldBusNwCfg(controller);
-            if (nwCfg != null) return nwCfg.SendData(string.Empty, FieldBusNwParaType.DEVICENETMASTERSTOP);
+            if (nwCfg != null) return nwCfg.SendData(string.Empty, FieldBusNwParaType.DeviceNetMasterStop);
             return false;
         }
         /// <summary>
@@ -388,7 +388,7 @@ namespace DralaRa.DeviceNet
                 bool result = false;
                 object response = new object();
                 var nwCfg = getFieldBusNwCfg(controller);
-                if (nwCfg != null)result = nwCfg.GetData(string.Empty, FieldBusNwParaType.SCAN, ref response);
+                if (nwCfg != null)result = nwCfg.GetData(string.Empty, FieldBusNwParaType.DeviceNetScan, ref response);
                 if (result)
                 {
                     string responseStr = response.ToString();
@@ -413,7 +413,7 @@ namespace DralaRa.DeviceNet
         public static bool IsJsonUploadSuccess(Controller controller, string remoteFile)
         {
             var nwCfg = getFieldBusNwCfg(controller);
-            if (nwCfg != null) return nwCfg.SendData(remoteFile, FieldBusNwParaType.UPLOAD_DOWNLOADJSON);
+            if (nwCfg != null) return nwCfg.SendData(remoteFile, FieldBusNwParaType.UploadFbusJsonFile);
             return false;
         }
 

@@ -514,7 +514,7 @@ namespace DralaRa.EtherCAT
         {
             var fieldBusNwCfg = getFieldBusNwCfg(controller);
             if (fieldBusNwCfg != null)
-                return fieldBusNwCfg.SendData(localFileFull, FieldBusNwParaType.FieldBusNwPara_Parameter_Array_EtherCATDataCfgFile);
+                return fieldBusNwCfg.SendData(localFileFull, FieldBusNwParaType.EtherCATDownLoad);
             return false;
         }
 
@@ -556,7 +556,7 @@ namespace DralaRa.EtherCAT
                 UpdateEtherCATMechUnitsNum();
                 UpdateEtherCATMasterIsValidAndSlaveNum(controller);
 
-                return fieldBusNwCfg.SendData(string.Empty, FieldBusNwParaType.FieldBusNwPara_Parameter_Array_EtherCATUploadCfgFile);
+                return fieldBusNwCfg.SendData(string.Empty, FieldBusNwParaType.EtherCATUpload);
             }
             return false;
         }
@@ -896,7 +896,7 @@ namespace DralaRa.EtherCAT
         {
             var fieldBusNwCfg = getFieldBusNwCfg(controller);
             if (fieldBusNwCfg != null)
-                return fieldBusNwCfg.SendData(string.Empty, FieldBusNwParaType.FieldBusNwPara_Parameter_Array_EtherCAT);
+                return fieldBusNwCfg.SendData(string.Empty, FieldBusNwParaType.EtherCATAnalysis);
             return false;
         }
 
@@ -908,7 +908,7 @@ namespace DralaRa.EtherCAT
         {
             var fieldBusNwCfg = getFieldBusNwCfg(controller);
             if (fieldBusNwCfg != null)
-                return fieldBusNwCfg.SendData(string.Empty, FieldBusNwParaType.FieldBusNwPara_Parameter_Array_EtherCAT_DeviceConfig);
+                return fieldBusNwCfg.SendData(string.Empty, FieldBusNwParaType.EtherCATUpdate);
             return false;
         }
 

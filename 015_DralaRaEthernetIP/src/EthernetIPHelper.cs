@@ -137,7 +137,7 @@ namespace DralaRa.EthernetIP
             var nwCfg = controller.RobotCollect.CurrentRobot.GetFieldBusNwCfg();
             if (nwCfg != null)
             {
-                return nwCfg.SendData(localFileFull, FieldBusNwParaType.W_EIP_MASTER_CFG);
+                return nwCfg.SendData(localFileFull, FieldBusNwParaType.DownloadEthernetIPJsonFile);
             }
             return false;
         }
@@ -211,7 +211,7 @@ namespace DralaRa.EthernetIP
             var nwCfg = controller.RobotCollect.CurrentRobot.GetFieldBusNwCfg();
             if (nwCfg != null)
             {
-                return nwCfg.SendData(remoteFile, FieldBusNwParaType.R_EIP_MASTER_CFG);
+                return nwCfg.SendData(remoteFile, FieldBusNwParaType.UploadFbusJsonFile);
             }
             return false;
         }
@@ -367,7 +367,7 @@ namespace DralaRa.EthernetIP
                 var nwCfg = controller.RobotCollect.CurrentRobot.GetFieldBusNwCfg();
                 if (nwCfg != null)
                 {
-                    rlt = nwCfg.GetData(string.Empty, FieldBusNwParaType.R_EIP_MASTER_SET_CFG, ref rcObj, true);
+                    rlt = nwCfg.GetData(string.Empty, FieldBusNwParaType.EthernetIPScan, ref rcObj, true);
                 }
 
                 if (rlt)

@@ -599,7 +599,10 @@ namespace Braneza.DralaRaLab.BLL.Core
         UploadFbusJsonFile = 0x36,
         UploadNw = 0x37,
         DownloadNw = 0x38,
-        ImportNw = 0x39
+        ImportNw = 0x39,
+        // 写文件的两项(返回FTP结果): Modbus TCP从站EDS文件, MC主站日志文件
+        ModbusTCPSlaveEDSFileWrite = 0x3A,
+        MCMasterStationLogFileWrite = 0x3B
     }
 
     public enum FieldBusParaType : uint

@@ -11,7 +11,7 @@ namespace Braneza.DralaRaLab.DTO.Core
         /// 将“输入字符串”转化为“该系统下的选择语言的字符串”: the Chinese source text through the
         /// controller's current language (HelperTools.GTR); the input unchanged without one.
         /// </summary>
-        public static string GTR(string inStr)
+        public static string GTR(this string inStr)
         {
             return HelperTools.GTR(inStr);
         }

@@ -172,7 +172,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// </summary>
         private int SaveDataByMode(CrashDetectMode mode)
         {
-            MotionParametersParaType paraType = MotionParametersParaType.CollisionDetectTeachParam;
+            MotionParametersParaType paraType = MotionParametersParaType.CRASHDETECTION_TEACH_PARA;
             string modeName = string.Empty;
             DataTable dt = null;
             int iRet = 0;
@@ -182,13 +182,13 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 // 手动
                 case CrashDetectMode.TeachCrashDetect:
-                    paraType = MotionParametersParaType.CollisionDetectTeachParam;
+                    paraType = MotionParametersParaType.CRASHDETECTION_TEACH_PARA;
                     modeName = "手动".GTR();
                     dt = _teachDataTable;
                     break;
                 // 自动
                 case CrashDetectMode.AutoCrashDetect:
-                    paraType = MotionParametersParaType.CollisionDetectAutoParam;
+                    paraType = MotionParametersParaType.CRASHDETECTION_REAPPEAR_PARA;
                     modeName = "自动".GTR();
                     dt = _reappearDataTable;
                     break;
@@ -197,7 +197,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     // The static level is a single ushort sent on its own and returns early. It
                     // never goes through the per-axis table.
                     base.View.GetStaticColliDetecData(ref staticColliDetect);
-                    paraType = MotionParametersParaType.CollisionDetectStaticLevel;
+                    paraType = MotionParametersParaType.CRASHDETECTION_STATIC_PARA;
                     iRet = Command.SetData(GetDataPathcode(), (uint) paraType, staticColliDetect);
                     if (iRet != 0)
                     {
@@ -297,7 +297,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         private void RefreshDataByMode(CrashDetectMode mode)
         {
-            MotionParametersParaType paraType = MotionParametersParaType.CollisionDetectTeachParam;
+            MotionParametersParaType paraType = MotionParametersParaType.CRASHDETECTION_TEACH_PARA;
             string modeMessage = string.Empty;
             DataTable dt = null;
             int iRet = 0;
@@ -306,19 +306,19 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 // 手动
                 case CrashDetectMode.TeachCrashDetect:
-                    paraType = MotionParametersParaType.CollisionDetectTeachParam;
+                    paraType = MotionParametersParaType.CRASHDETECTION_TEACH_PARA;
                     modeMessage = "手动".GTR();
                     dt = _teachDataTable;
                     break;
                 // 自动
                 case CrashDetectMode.AutoCrashDetect:
-                    paraType = MotionParametersParaType.CollisionDetectAutoParam;
+                    paraType = MotionParametersParaType.CRASHDETECTION_REAPPEAR_PARA;
                     modeMessage = "自动".GTR();
                     dt = _reappearDataTable;
                     break;
                 // 静态
                 case CrashDetectMode.StaticCrashDetect:
-                    paraType = MotionParametersParaType.CollisionDetectStaticLevel;
+                    paraType = MotionParametersParaType.CRASHDETECTION_STATIC_PARA;
                     iRet = Command.GetData(GetDataPathcode(), (uint) paraType, ref staticcurrenData);
                     if (iRet != 0)
                     {
@@ -403,20 +403,20 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             // Only teach and auto have recommend values. Any other mode keeps the teach type and
             // leaves dt null.
-            MotionParametersParaType paraType = MotionParametersParaType.CollisionDetectTeachRecommend;
+            MotionParametersParaType paraType = MotionParametersParaType.CRASHDETECTION_TEACH_RECOMMAND;
             string modeMessage = string.Empty;
             DataTable dt = null;
             switch (mode)
             {
                 // 手动
                 case CrashDetectMode.TeachCrashDetect:
-                    paraType = MotionParametersParaType.CollisionDetectTeachRecommend;
+                    paraType = MotionParametersParaType.CRASHDETECTION_TEACH_RECOMMAND;
                     modeMessage = "手动".GTR();
                     dt = _teachDataTable;
                     break;
                 // 自动
                 case CrashDetectMode.AutoCrashDetect:
-                    paraType = MotionParametersParaType.CollisionDetectAutoRecommend;
+                    paraType = MotionParametersParaType.CRASHDETECTION_REAPPEAR_RECOMMAND;
                     modeMessage = "自动".GTR();
                     dt = _reappearDataTable;
                     break;
@@ -587,17 +587,17 @@ namespace Braneza.DralaRaLab.UI.Presenter
             CrashDetectMode mode = base.View.CurSelectType;
             string modeMessage = string.Empty;
             // A teach reset is the fallback for any mode other than auto.
-            MotionParametersParaType recommendFlag = MotionParametersParaType.CollisionDetectTeachRecoomendReset;
+            MotionParametersParaType recommendFlag = MotionParametersParaType.CRASHDETECTION_TEACH_RESETRECOMMAND;
             switch (mode)
             {
                 // 手动
                 case CrashDetectMode.TeachCrashDetect:
-                    recommendFlag = MotionParametersParaType.CollisionDetectTeachRecoomendReset;
+                    recommendFlag = MotionParametersParaType.CRASHDETECTION_TEACH_RESETRECOMMAND;
                     modeMessage = "手动".GTR();
                     break;
                 // 自动
                 case CrashDetectMode.AutoCrashDetect:
-                    recommendFlag = MotionParametersParaType.CollisionDetectAutoRecommendReset;
+                    recommendFlag = MotionParametersParaType.CRASHDETECTION_REAPPEAR_RESETRECOMMAND;
                     modeMessage = "自动".GTR();
                     break;
             }

@@ -280,7 +280,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         public void OnGetResult(object sender, EventArgs e)
         {
             var success = false;
-            var calibMethod = CurCalibMethod.CALIB_METHOD_TOOL_TCP_DIRECT;
+            var calibMethod = CurCalibMethod.METHOD_DIRECT;
             var pointCount = 0;
             // The point counts must match the point name lists and the indices used in
             // ConfirmPointsNotClose. Methods 3 and 4 add three direction points (base, Z
@@ -289,27 +289,27 @@ namespace Braneza.DralaRaLab.UI.Presenter
             switch (View.Method)
             {
                 case 0:
-                    calibMethod = CurCalibMethod.CALIB_METHOD_TOOL_TCP_DIRECT;
+                    calibMethod = CurCalibMethod.METHOD_DIRECT;
                     Logger.PrintTranslatedMessage("直接法无需生成");
                     return;
 
                 case 1:
-                    calibMethod = CurCalibMethod.CALIB_METHOD_TOOL_TCP_3POINT;
+                    calibMethod = CurCalibMethod.METHOD_3P_TCP;
                     pointCount = 3;
                     break;
 
                 case 2:
-                    calibMethod = CurCalibMethod.CALIB_METHOD_TOOL_TCP_5POINT;
+                    calibMethod = CurCalibMethod.METHOD_5P_TCP;
                     pointCount = 5;
                     break;
 
                 case 3:
-                    calibMethod = CurCalibMethod.CALIB_METHOD_TOOL_TCP_3POINT_AND_DIR;
+                    calibMethod = CurCalibMethod.METHOD_3P_TCP_ZX;
                     pointCount = 6;
                     break;
 
                 case 4:
-                    calibMethod = CurCalibMethod.CALIB_METHOD_TOOL_TCP_5POINT_AND_DIR;
+                    calibMethod = CurCalibMethod.METHOD_5P_TCP_ZX;
                     pointCount = 8;
                     break;
             }
@@ -414,8 +414,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
             for (var i = 0; i < pointCount; i++)
                 calibPosition.Add(CalibPointsData.GetRow(i));
 
-            if (method == CurCalibMethod.CALIB_METHOD_TOOL_TCP_3POINT ||
-                method == CurCalibMethod.CALIB_METHOD_TOOL_TCP_3POINT_AND_DIR)
+            if (method == CurCalibMethod.METHOD_3P_TCP ||
+                method == CurCalibMethod.METHOD_3P_TCP_ZX)
             {
                 // The TCP points and the direction points are checked as separate groups. A
                 // direction point may coincide with a TCP point.
@@ -425,15 +425,15 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     return false;
                 }
 
-                if (method == CurCalibMethod.CALIB_METHOD_TOOL_TCP_3POINT_AND_DIR)
+                if (method == CurCalibMethod.METHOD_3P_TCP_ZX)
                     if (IsExsitTooClosePoints(new[] {calibPosition[3], calibPosition[4], calibPosition[5]}))
                     {
                         Logger.PrintTranslatedError("基准点、Z延伸点、X延伸点必须为不同位置！");
                         return false;
                     }
             }
-            else if (method == CurCalibMethod.CALIB_METHOD_TOOL_TCP_5POINT ||
-                     method == CurCalibMethod.CALIB_METHOD_TOOL_TCP_5POINT_AND_DIR)
+            else if (method == CurCalibMethod.METHOD_5P_TCP ||
+                     method == CurCalibMethod.METHOD_5P_TCP_ZX)
             {
                 if (IsExsitTooClosePoints(new[] {calibPosition[0], calibPosition[1], calibPosition[2],
                         calibPosition[3], calibPosition[4]}))
@@ -442,7 +442,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     return false;
                 }
 
-                if (method == CurCalibMethod.CALIB_METHOD_TOOL_TCP_5POINT_AND_DIR)
+                if (method == CurCalibMethod.METHOD_5P_TCP_ZX)
                     if (IsExsitTooClosePoints(new[] {calibPosition[5], calibPosition[6], calibPosition[7]}))
                     {
                         Logger.PrintTranslatedError("基准点、Z延伸点、X延伸点必须为不同位置！");

@@ -278,19 +278,19 @@ namespace Braneza.DralaRaLab.UI.Presenter
             switch (_curMethod)
             {
                 case 0:
-                    method = CurCalibMethod.COORD_DIRECTLY;
+                    method = CurCalibMethod.METHOD_DIRECT;
                     Logger.PrintTranslatedMessage("直接法无需生成");
                     return;
                 case 1:
-                    method = CurCalibMethod.COORD_ROTAIONINPLACE;
+                    method = CurCalibMethod.METHOD_ROTATION;
                     writed = WriteCalibPosition();
                     break;
                 case 2:
-                    method = CurCalibMethod.COORD_BYWORKOBJECT;
+                    method = CurCalibMethod.METHOD_3P;
                     writed = WriteCalibPosition();
                     break;
                 default:
-                    method = CurCalibMethod.COORD_DIRECTLY;
+                    method = CurCalibMethod.METHOD_DIRECT;
                     break;
             }
             // The first three points must all be recorded and must not lie too close together,

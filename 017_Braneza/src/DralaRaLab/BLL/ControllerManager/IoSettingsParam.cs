@@ -140,7 +140,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             object retData = new object();
             int retCode = Command.GetData(GetFieldBusPathCode(), BusMemoryArea.dwFieldbusMemAssignCfg, ref retData, null);
             // If the read fails, the full-area defaults are kept and the failure is only logged.
-            if (retCode != ErrorCode.BACK_OK)
+            if (retCode != (int)ErrorCode.NO_ERROR)
             {
                 Logger.PrintMessage(string.Format(DTOTools.GTR("读取总线地址分配失败，返回值={0}"), retCode));
             }
@@ -641,7 +641,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             int funcCount = funcMgr.BusIoFuncMap.Count;
             object retValue = new object();
             int retCode = Command.GetData(GetFieldBusPathCode(), FieldBusDataSerialKey.dwBusIoFuncCount, ref retValue, null);
-            if (retCode != (int)ErrorCode.BACK_OK)
+            if (retCode != (int)ErrorCode.NO_ERROR)
             {
                 Logger.PrintMessage(string.Format(DTOTools.GTR("读取总线I/O映射功能码数量失败，返回值={0}，使用默认数量={1}"), retCode, funcMgr.BusIoFuncMap.Count));
             }
@@ -654,7 +654,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             // The count is passed in so the controller returns exactly that many entries, and the
             // loop below reads the same number.
             retCode = Command.GetData(GetFieldBusPathCode(), FieldBusDataSerialKey.dwBusIoFuncMap, ref retData, funcCount);
-            if (retCode != (int)ErrorCode.BACK_OK)
+            if (retCode != (int)ErrorCode.NO_ERROR)
             {
                 Logger.PrintMessage(string.Format(DTOTools.GTR("读取总线I/O映射配置失败，返回值={0}"), retCode));
                 return false;
@@ -706,7 +706,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 int retCode = MFieldBusFunIoCfgFile.FromFile(inFileName, ref info, ref mInfo);
                 // Known codes are shown through ImportErrInfoDict. Any other code is only written
                 // to the log.
-                if (retCode != ErrorCode.BACK_OK)
+                if (retCode != (int)ErrorCode.NO_ERROR)
                 {
                     string errMsg = string.Empty;
                     if (ImportErrInfoDict.ContainsKey(retCode))
@@ -824,7 +824,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 retMapInfo.BusIoFuncMapArray[index].Length = (ushort)funcMgr.BusIoFuncMap[index].Length;
             }
             int retCode = Command.SetData(GetFieldBusPathCode(), FieldBusDataSerialKey.dwBusIoFuncMap, retMapInfo, null);
-            if (retCode != (int)ErrorCode.BACK_OK)
+            if (retCode != (int)ErrorCode.NO_ERROR)
             {
                 // The {0} placeholder is replaced directly instead of formatted. The result is the
                 // same message.
@@ -889,7 +889,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
             // The robot name and the controller version are stored in the file header.
             int retCode = MFieldBusFunIoCfgFile.ToFile(outFileName, jsonInfo, robotName, version);
-            if (retCode != ErrorCode.BACK_OK)
+            if (retCode != (int)ErrorCode.NO_ERROR)
             {
                 Logger.PrintTranslatedError("总线I/O映射配置导出失败");
                 Logger.LogError(string.Format(DTOTools.GTR("总线I/O映射配置导出失败({0})"), retCode));

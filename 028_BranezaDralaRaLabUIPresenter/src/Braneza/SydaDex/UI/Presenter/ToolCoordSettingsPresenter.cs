@@ -304,26 +304,26 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             // Point counts written here (3, 5, 5, 7) differ from those displayed for the Zx
             // methods (6, 8).
-            var curCalibMethod = CurCalibMethod.DirectInputWriteOk;
+            var curCalibMethod = CurCalibMethod.METHOD_DIRECT;
             switch (CurrentMethod)
             {
                 case (int)ToolCoordCalibMethod.Direct:
-                    curCalibMethod = CurCalibMethod.DirectInputWriteOk;
+                    curCalibMethod = CurCalibMethod.METHOD_DIRECT;
                     break;
                 case (int)ToolCoordCalibMethod.ThreePoint:
-                    curCalibMethod = CurCalibMethod.ThreeTeachWriteOk;
+                    curCalibMethod = CurCalibMethod.METHOD_3P_TCP;
                     WriteCalibPosition(3);
                     break;
                 case (int)ToolCoordCalibMethod.FivePoint:
-                    curCalibMethod = CurCalibMethod.FiveTeachWriteOk;
+                    curCalibMethod = CurCalibMethod.METHOD_5P_TCP;
                     WriteCalibPosition(5);
                     break;
                 case (int)ToolCoordCalibMethod.ThreePointZx:
-                    curCalibMethod = CurCalibMethod.ThreeTeachTipWriteOk;
+                    curCalibMethod = CurCalibMethod.METHOD_3P_TCP_ZX;
                     WriteCalibPosition(5);
                     break;
                 case (int)ToolCoordCalibMethod.FivePointZx:
-                    curCalibMethod = CurCalibMethod.FiveTeachTipWriteOk;
+                    curCalibMethod = CurCalibMethod.METHOD_5P_TCP_ZX;
                     WriteCalibPosition(7);
                     break;
             }

@@ -241,18 +241,18 @@ namespace Braneza.DralaRaLab.UI.Presenter
         // 操作：generate
         public void OnGenerate()
         {
-            var curCalibMethod = CurCalibMethod.DirectInputWriteOk;
+            var curCalibMethod = CurCalibMethod.METHOD_DIRECT;
             switch (CurrentMethod)
             {
                 case (int)UserCoordCalibMethod.Direct:
-                    curCalibMethod = CurCalibMethod.DirectInputWriteOk;
+                    curCalibMethod = CurCalibMethod.METHOD_DIRECT;
                     break;
                 case (int)UserCoordCalibMethod.ThreePoint:
-                    curCalibMethod = CurCalibMethod.ThreePointWriteOk;
+                    curCalibMethod = CurCalibMethod.METHOD_3P;
                     WriteCalibPosition();
                     break;
                 case (int)UserCoordCalibMethod.FivePoint:
-                    curCalibMethod = CurCalibMethod.FivePointWriteOk;
+                    curCalibMethod = CurCalibMethod.METHOD_ROTATION;
                     WriteCalibPosition();
                     break;
             }
