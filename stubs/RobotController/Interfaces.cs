@@ -47,6 +47,15 @@ namespace FennoRex
         public ushort GetCurrentId() { return (ushort)Native.Vc.CurrentTool; }
         public ushort GetCount() { return (ushort)Native.Vc.ToolCount; }
 
+        /// <summary>Non-zero while a tool calibration runs on the controller.</summary>
+        public int GetRunningFlag() { return Native.Vc.ToolCalibRunning; }
+
+        /// <summary>Reads the tools again from the controller: reports the current id once more.</summary>
+        public void Refresh()
+        {
+            fixed (ITool* self = &this) self->CurrentIdChangedEvent.Raise("CurrentIdChanged", (ushort)Native.Vc.CurrentTool);
+        }
+
         public bool SetCurrentId(ushort id)
         {
             var vc = Native.Vc;
@@ -92,6 +101,11 @@ namespace FennoRex
         public ushort GetCurrentId() { return (ushort)Native.Vc.CurrentWobj; }
         public ushort GetCount() { return (ushort)Native.Vc.WobjCount; }
 
+        public void Refresh()
+        {
+            fixed (IWobj* self = &this) self->CurrentIdChangedEvent.Raise("CurrentIdChanged", (ushort)Native.Vc.CurrentWobj);
+        }
+
         public bool SetCurrentId(ushort id)
         {
             var vc = Native.Vc;
@@ -135,6 +149,29 @@ namespace FennoRex
 
         public ushort GetCurrentId() { return (ushort)Native.Vc.CurrentLoad; }
         public ushort GetCount() { return (ushort)Native.Vc.LoadCount; }
+
+        /// <summary>Non-zero while a load identification runs on the controller.</summary>
+        public int GetRunningFlag() { return Native.Vc.LoadIdentifyRunning; }
+
+        public void Refresh()
+        {
+            fixed (ILoad* self = &this) self->CurrentIdChangedEvent.Raise("CurrentIdChanged", (ushort)Native.Vc.CurrentLoad);
+        }
+
+        /// <summary>The load limits: 0/1 mass min/max, 2/3 centroid min/max, 4/5 inertia min/max.</summary>
+        public double GetLimit(int which)
+        {
+            var vc = Native.Vc;
+            switch (which)
+            {
+                case 0: return vc.MinMass;
+                case 1: return vc.MaxMass;
+                case 2: return vc.MinCentroid;
+                case 3: return vc.MaxCentroid;
+                case 4: return vc.MinInertia;
+                default: return vc.MaxInertia;
+            }
+        }
 
         public bool SetCurrentId(ushort id)
         {
@@ -227,6 +264,23 @@ namespace FennoRex
         }
 
         public int GetGrade() { return Native.Vc.MoveStepGrade; }
+
+        /// <summary>Copies the step sizes (joint, position, pose) out.</summary>
+        public bool GetSizePara(double* size)
+        {
+            var vc = Native.Vc;
+            for (int i = 0; i < 3; i++) size[i] = vc.MoveStepSize[i];
+            return vc.Connected;
+        }
+
+        /// <summary>Stores the step sizes; each must be positive.</summary>
+        public bool SetSizePara(double* size)
+        {
+            var vc = Native.Vc;
+            if (!vc.Connected || size[0] <= 0 || size[1] <= 0 || size[2] <= 0) return false;
+            for (int i = 0; i < 3; i++) vc.MoveStepSize[i] = size[i];
+            return true;
+        }
 
         public bool SetGrade(int grade)
         {
@@ -504,6 +558,43 @@ namespace FennoRex
         public int GetWarningId() { return Native.Vc.WarningId; }
         public int GetRobotType() { return Native.Vc.RobotType; }
         public int GetControlAuthority() { return Native.Vc.ControlAuthority; }
+        public string GetRobotName() { return Native.Vc.RobotName; }
+        public int GetElectricControlCabinetType() { return Native.Vc.CabinetType; }
+        public int GetToolWobjMatchStatus() { return Native.Vc.ToolWobjMatchStatus; }
+        public bool GetIdentifyState() { return Native.Vc.IdentifyState; }
+        public int GetRmtIoStopEnableState() { return Native.Vc.RmtIoStopEnableState; }
+        public int GetRmtIoSubMode() { return Native.Vc.RmtIoSubMode; }
+
+        /// <summary>Copies the modules' communication states (count values) out.</summary>
+        public int GetModuleCommState(ushort* states, int count)
+        {
+            var vc = Native.Vc;
+            int n = Math.Min(count, vc.ModuleCommState.Length);
+            for (int i = 0; i < n; i++) states[i] = vc.ModuleCommState[i];
+            return n;
+        }
+
+        public int GetMechUnitCount() { return Native.Vc.MechUnits.Count; }
+        public int GetActiveMechUnitIndex() { return Native.Vc.ActiveMechUnit; }
+
+        /// <summary>Name, type and axis count of mechanical unit index.</summary>
+        public bool GetMechUnit(int index, out string name, out int type, out int axisNum)
+        {
+            var units = Native.Vc.MechUnits;
+            name = null; type = 0; axisNum = 0;
+            if (index < 0 || index >= units.Count) return false;
+            name = units[index].Item1; type = units[index].Item2; axisNum = units[index].Item3;
+            return true;
+        }
+
+        /// <summary>Reads the initial data again; raises InitDataRefreshed. False when not connected.</summary>
+        public bool InitDataRead()
+        {
+            var vc = Native.Vc;
+            if (!vc.Connected) return false;
+            fixed (IController* self = &this) self->InitDataRefreshedEvent.Raise("InitDataRefreshed", true);
+            return true;
+        }
 
         public ITool* GetTool() { return _tool; }
         public IWobj* GetWobj() { return _wobj; }

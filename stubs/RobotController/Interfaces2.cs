@@ -76,6 +76,15 @@ namespace FennoRex
     {
         public int Kind;
 
+        /// <summary>Reads the electric box type.</summary>
+        public int GetElectrixBoxType(ushort* type)
+        {
+            var vc = VirtualController.Instance;
+            if (!vc.Connected) return VirtualController.ErrNotConnected;
+            *type = vc.ElectricBoxType;
+            return 0;
+        }
+
         public static IEtherCAT* Create()
         {
             return NativeHeap.New<IEtherCAT>();
@@ -118,6 +127,15 @@ namespace FennoRex
     [StructLayout(LayoutKind.Sequential)]
     public unsafe struct IZeroPoint
     {
+        /// <summary>Reads the zero-point calibration mode.</summary>
+        public int ReadCalibrateMode(int* mode)
+        {
+            var vc = VirtualController.Instance;
+            if (!vc.Connected) return VirtualController.ErrNotConnected;
+            *mode = vc.ZeroPointCalibrateMode;
+            return 0;
+        }
+
         public NativeEvent OnStateChange;
         public NativeEvent OnCalibrateIsSuccessed;
         public NativeEvent OnCalibrateIsExit;
@@ -219,6 +237,9 @@ namespace FennoRex
     {
         public NativeEvent peRobProgInstancePart2;
 
+        /// <summary>Non-zero while an independent axis moves.</summary>
+        public int IsAnyIndAxisOnMoving() { return VirtualController.Instance.IndAxisMoving; }
+
         public static IIndAxisStatus* Create()
         {
             return NativeHeap.New<IIndAxisStatus>();
@@ -241,6 +262,9 @@ namespace FennoRex
     {
         public NativeEvent peCooperatePowerInitSaftyPathPart;
 
+        /// <summary>Name of the mechanical unit the robot cooperates with ("" when none).</summary>
+        public string GetRobotCooperateMechUnitName() { return VirtualController.Instance.CooperateMechUnitName; }
+
         public static ICooperate* Create()
         {
             return NativeHeap.New<ICooperate>();
@@ -251,6 +275,32 @@ namespace FennoRex
     public unsafe struct IMotion
     {
         public NativeEvent peRobProgInstancePart;
+
+        /// <summary>Starts a joint move to the given joint values (count of them); refused when not connected or servo off.</summary>
+        public bool JointMoveToPointStart(double* joints, int count)
+        {
+            var vc = VirtualController.Instance;
+            if (!vc.Connected || !vc.ServoEnabled) return false;
+            var target = new double[count];
+            for (int i = 0; i < count; i++) target[i] = joints[i];
+            return vc.Command("JointMoveToPoint", target) == 0;
+        }
+
+        /// <summary>Whether a vision calibration is moving the robot.</summary>
+        public bool GetIsVisionCalibrating() { return VirtualController.Instance.VisionCalibrating; }
+
+        public bool MoveToPointStop()
+        {
+            return VirtualController.Instance.Command("MoveToPointStop") == 0;
+        }
+
+        /// <summary>Jogs one axis while the key is pressed (press state 1) and stops it on release.</summary>
+        public bool AxisMove(int axis, int direction, int pressState)
+        {
+            var vc = VirtualController.Instance;
+            if (!vc.Connected || (pressState != 0 && !vc.ServoEnabled)) return false;
+            return vc.Command("AxisMove", axis, direction, pressState) == 0;
+        }
 
         public static IMotion* Create()
         {
