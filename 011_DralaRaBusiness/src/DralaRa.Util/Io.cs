@@ -44,10 +44,12 @@ namespace DralaRa.Util
         }
 
         /// <summary>
-        /// Writes (or with append adds) the text to the file, creating its folder when needed.
+        /// Writes (or with append adds) the text to the file, creating its folder when needed. The
+        /// project's relative paths use '\' ("Data\P.pts"); it separates folders here too.
         /// </summary>
         public static void TextWrite(string path, string text, bool append, Encoding encoding)
         {
+            path = path.Replace('\\', Path.DirectorySeparatorChar);
             string dir = Path.GetDirectoryName(Path.GetFullPath(path));
             if (!Directory.Exists(dir))
             {

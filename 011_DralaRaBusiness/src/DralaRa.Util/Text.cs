@@ -21,8 +21,9 @@ namespace DralaRa.Util
         }
 
         /// <summary>
-        /// The parts of the text around each sign, e.g. "P[3] = 1, 2" with "=" gives "P[3] " and " 1, 2".
-        /// Null for null text.
+        /// The text split at the first sign into the part before it and the rest, e.g.
+        /// "P[3] = 1, 2;Name = a" with "=" gives "P[3] " and " 1, 2;Name = a"; the whole text alone
+        /// when there is no sign. Null for null text.
         /// </summary>
         public static string[] ExtractWithSign(string text, string sign)
         {
@@ -30,7 +31,12 @@ namespace DralaRa.Util
             {
                 return null;
             }
-            return text.Split(new[] { sign }, StringSplitOptions.None);
+            int index = text.IndexOf(sign, StringComparison.Ordinal);
+            if (index < 0)
+            {
+                return new[] { text };
+            }
+            return new[] { text.Substring(0, index), text.Substring(index + sign.Length) };
         }
 
         /// <summary>

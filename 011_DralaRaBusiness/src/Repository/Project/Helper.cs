@@ -306,8 +306,8 @@ namespace DralaRa.Business.Repository.Project
                     if (!string.IsNullOrEmpty(robotPoint.Tag))
                     {
                         // The tag is written as is. A tag containing ';' would split into extra
-                        // groups when read, and one containing '=' would no longer split into
-                        // exactly two parts, so that field would be dropped.
+                        // groups when read; one containing '=' reads back whole, since only the
+                        // first '=' of a group splits it.
                         pointText.Append("Name = " + robotPoint.Tag.Trim() + ";");
                     }
                     if (!string.IsNullOrEmpty(robotPoint.Description))
