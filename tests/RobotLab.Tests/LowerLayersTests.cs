@@ -99,7 +99,7 @@ namespace RobotLab.Tests
             Assert.Equal("Demo", created.Data.ProjectName);
 
             Save(prj, Helper.ProjectSerialize(new RepositoryProject { FileType = ProjectDefault.PROJECT_FILE_TYPE, Company = ProjectDefault.PROJECT_COMPANY, ProgramFilesCount = 1, ProgramFiles = new[] { "MAIN.pro" } }));
-            var main = new ProgramFile
+            var main = new DralaRa.Business.Model.Project.ProgramFile
             {
                 FileName = "MAIN.pro", ProjectDirPath = dir, Version = "3022", RobotName = "R1",
                 Points = new List<RobotPoint> { new RobotPoint { PointID = 1, Tag = "pick", X = 1.5m, Y = -2m, Z = 300m, C = 90m } },
@@ -114,7 +114,7 @@ namespace RobotLab.Tests
 
             Result<IProject> loaded = factory.ProjectBuild(prj, false);
             Assert.True(loaded.Code == ResultCode.Succ, loaded.Message);
-            var program = (ProgramFile)loaded.Data.ProgramFiles["MAIN.pro"];
+            var program = (DralaRa.Business.Model.Project.ProgramFile)loaded.Data.ProgramFiles["MAIN.pro"];
             Assert.Equal(new[] { "MoveJ LP[1]", "End" }, program.Codes.Values);
             RobotPoint pick = program.Points.Single();
             Assert.Equal(new object[] { 1, "pick", 1.5m, -2m, 300m, 90m }, new object[] { pick.PointID, pick.Tag, pick.X, pick.Y, pick.Z, pick.C });
