@@ -38,6 +38,50 @@ namespace RobotLab.Tests
             Assert.Equal(new[] { Path.Combine(package, "SafeFW", "SafeFWABs.bin") }, IntegrityHelper.Instance.LostList);
         }
 
+        /// <summary>The wizard unpacks a version package with ZipHelper.Decompress: an intact package unpacks, a
+        /// package whose data was damaged in transit is refused (the zip's CRC no longer matches).</summary>
+        [Fact]
+        public void DecompressRefusesDamagedPackage()
+        {
+            string source = NewFolder("version");
+            var data = new byte[8192];
+            new Random(7).NextBytes(data);
+            File.WriteAllBytes(Path.Combine(source, "robotsys.img.ud"), data);
+            string zip = Path.Combine(NewFolder("zip"), "update.zip");
+            Assert.True(ZipHelper.Compress(source, zip));
+
+            string target = NewFolder("unpacked");
+            Assert.True(ZipHelper.Decompress(zip, target));
+            Assert.Equal(data, File.ReadAllBytes(Path.Combine(target, "robotsys.img.ud")));
+
+            byte[] damaged = File.ReadAllBytes(zip);
+            damaged[damaged.Length / 2] ^= 0xFF;
+            File.WriteAllBytes(zip, damaged);
+            Assert.ThrowsAny<Exception>(() => ZipHelper.Decompress(zip, NewFolder("unpacked")));
+        }
+
+        /// <summary>A package entry whose path leaves the target folder ("../") is not written.</summary>
+        [Fact]
+        public void DecompressSkipsEntriesOutsideTarget()
+        {
+            string zip = Path.Combine(NewFolder("zip"), "evil.zip");
+            using (var stream = new ICSharpCode.SharpZipLib.Zip.ZipOutputStream(File.Create(zip)))
+            {
+                foreach (string name in new[] { "../escaped.txt", "version" })
+                {
+                    stream.PutNextEntry(new ICSharpCode.SharpZipLib.Zip.ZipEntry(name));
+                    stream.Write(new byte[] { 1, 2, 3 }, 0, 3);
+                    stream.CloseEntry();
+                }
+            }
+            string root = NewFolder("root");
+            string target = Path.Combine(root, "unpacked");
+            Assert.True(ZipHelper.Decompress(zip, target));
+            Assert.True(File.Exists(Path.Combine(target, "version")));
+            Assert.False(File.Exists(Path.Combine(root, "escaped.txt")));
+        }
+
+
         /// <summary>The interpreter bridge reports a program's syntax error to the registered error callback with
         /// the module, the line and the message, and the build of that program fails.</summary>
         [Fact]
