@@ -514,7 +514,7 @@ namespace DralaRa.EtherCAT
         {
             var fieldBusNwCfg = getFieldBusNwCfg(controller);
             if (fieldBusNwCfg != null)
-                return fieldBusNwCfg.SendData(localFileFull, FieldBusNwParaType.FieldBusNwPara_Parameter_Array_EtherCATDataCfgFile);
+                return fieldBusNwCfg.SendData(localFileFull, FieldBusNwParaType.EtherCATDownLoad);
             return false;
         }
 
@@ -556,7 +556,7 @@ namespace DralaRa.EtherCAT
                 UpdateEtherCATMechUnitsNum();
                 UpdateEtherCATMasterIsValidAndSlaveNum(controller);
 
-                return fieldBusNwCfg.SendData(string.Empty, FieldBusNwParaType.FieldBusNwPara_Parameter_Array_EtherCATUploadCfgFile);
+                return fieldBusNwCfg.SendData(string.Empty, FieldBusNwParaType.EtherCATUpload);
             }
             return false;
         }
@@ -711,7 +711,7 @@ namespace DralaRa.EtherCAT
         {
             var networkFieldBusInfo = new NetworkFieldBusInfo
             {
-                Type = NetworkFieldBusType.Type_EtherCAT,
+                Type = NetworkFieldBusType.ECAT,
                 IsActivated = FieldBusHelper.BoolToInt(isEtherCATChecked),
                 IsChanged = FieldBusHelper.BoolToInt(IsEtherCATFileChanged(controller)),
                 Path = string.Empty
@@ -896,7 +896,7 @@ namespace DralaRa.EtherCAT
         {
             var fieldBusNwCfg = getFieldBusNwCfg(controller);
             if (fieldBusNwCfg != null)
-                return fieldBusNwCfg.SendData(string.Empty, FieldBusNwParaType.FieldBusNwPara_Parameter_Array_EtherCAT);
+                return fieldBusNwCfg.SendData(string.Empty, FieldBusNwParaType.EtherCATAnalysis);
             return false;
         }
 
@@ -908,7 +908,7 @@ namespace DralaRa.EtherCAT
         {
             var fieldBusNwCfg = getFieldBusNwCfg(controller);
             if (fieldBusNwCfg != null)
-                return fieldBusNwCfg.SendData(string.Empty, FieldBusNwParaType.FieldBusNwPara_Parameter_Array_EtherCAT_DeviceConfig);
+                return fieldBusNwCfg.SendData(string.Empty, FieldBusNwParaType.EtherCATUpdate);
             return false;
         }
 
@@ -1184,7 +1184,7 @@ namespace DralaRa.EtherCAT
                     {
                         case ECATFunctionType.IO:
                             break;
-                        case ECATFunctionType.Mech:
+                        case ECATFunctionType.MECHUNIT:
                             isMechUnitsIncluded = true;
                             break;
                         case ECATFunctionType.Controller:
@@ -1231,7 +1231,7 @@ namespace DralaRa.EtherCAT
                     // The follow-craft JSON is copied to the temp folder only after the FTP upload
                     // reports success.
                     FTPResponseType feedback = FTPHelper.UploadSingleJsonFile(controller.PathCode, fileSyncModel);
-                    if (feedback == FTPResponseType.Acknowledge_Success)
+                    if (feedback == FTPResponseType.OK)
                     {
                         string tempPath = ComDataPath.TempPath;
                         if (File.Exists(fileSyncModel.LocalFileFullPath))
@@ -1276,7 +1276,7 @@ namespace DralaRa.EtherCAT
                 case "786701":
                 case "786716":
                 case "786710":
-                    functionType = ECATFunctionType.Mech;
+                    functionType = ECATFunctionType.MECHUNIT;
                     break;
 
                 case "1704197": //CN9B-EC00A
@@ -1418,7 +1418,7 @@ namespace DralaRa.EtherCAT
                         continue;
                     }
                     ECATFunctionType slaveFunctionType = EtherCATHelper.GetFunctionType(tempI.productCode.ToString());
-                    if (slaveFunctionType == ECATFunctionType.Mech || slaveFunctionType == ECATFunctionType.Controller)
+                    if (slaveFunctionType == ECATFunctionType.MECHUNIT || slaveFunctionType == ECATFunctionType.Controller)
                     {
                         continue;
                     }

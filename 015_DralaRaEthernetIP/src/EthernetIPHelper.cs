@@ -37,14 +37,14 @@ namespace DralaRa.EthernetIP
         {
             NetworkFieldBusInfo fieldbusInfo = new NetworkFieldBusInfo()
             {
-                Type = NetworkFieldBusType.EThernetIP,
+                Type = NetworkFieldBusType.EIP,
                 IsActivated = FieldBusHelper.BoolToInt(isEthernetIPChecked),
                 IsChanged = FieldBusHelper.BoolToInt(FieldBusHelper.GetCrc32Value(ComDataPath.EthernetIPDownloadFile) != FieldBusHelper.GetCrc32Value(ComDataPath.EthernetIPUploadFile)),
                 Path = string.Empty
             };
             // This throws if the current field bus info list has no EtherNet/IP entry, because
             // FirstOrDefault then yields null.
-            int configIsActivated = GlobalData.CurrentRcFieldBusInfos.FirstOrDefault(p => p.Type == NetworkFieldBusType.EThernetIP).IsActivated;
+            int configIsActivated = GlobalData.CurrentRcFieldBusInfos.FirstOrDefault(p => p.Type == NetworkFieldBusType.EIP).IsActivated;
             // When the bus is off both here and on the controller, a changed file is not sent,
             // since there is nothing active to update.
             if (fieldbusInfo.IsActivated == 0 && configIsActivated == 0)
@@ -65,7 +65,7 @@ namespace DralaRa.EthernetIP
                 FieldBusHelper.FieldBusFileCopy("EtIPConfig.json");
                 GlobalData.UpdateCurrentRcFieldBusInfo(new NetworkFieldBusFlag
                 {
-                    Type = NetworkFieldBusType.EThernetIP,
+                    Type = NetworkFieldBusType.EIP,
                     ActiveCmd = fieldbusInfo.IsActivated
                 });
             }
@@ -137,7 +137,7 @@ namespace DralaRa.EthernetIP
             var nwCfg = controller.RobotCollect.CurrentRobot.GetFieldBusNwCfg();
             if (nwCfg != null)
             {
-                return nwCfg.SendData(localFileFull, FieldBusNwParaType.W_EIP_MASTER_CFG);
+                return nwCfg.SendData(localFileFull, FieldBusNwParaType.DownloadEthernetIPJsonFile);
             }
             return false;
         }
@@ -211,7 +211,7 @@ namespace DralaRa.EthernetIP
             var nwCfg = controller.RobotCollect.CurrentRobot.GetFieldBusNwCfg();
             if (nwCfg != null)
             {
-                return nwCfg.SendData(remoteFile, FieldBusNwParaType.R_EIP_MASTER_CFG);
+                return nwCfg.SendData(remoteFile, FieldBusNwParaType.UploadFbusJsonFile);
             }
             return false;
         }
@@ -367,7 +367,7 @@ namespace DralaRa.EthernetIP
                 var nwCfg = controller.RobotCollect.CurrentRobot.GetFieldBusNwCfg();
                 if (nwCfg != null)
                 {
-                    rlt = nwCfg.GetData(string.Empty, FieldBusNwParaType.R_EIP_MASTER_SET_CFG, ref rcObj, true);
+                    rlt = nwCfg.GetData(string.Empty, FieldBusNwParaType.EthernetIPScan, ref rcObj, true);
                 }
 
                 if (rlt)

@@ -203,6 +203,9 @@ namespace Braneza.DralaRaLab.BLL.Core
         PROJECT_CONFIG = 0x4100,      // 工程配置
 
         MODE = 0x5000,
+
+        // 命令范围结束(异步命令须小于此值)
+        END,
     }
 
     public enum ControllerConnectStatus : uint
@@ -304,6 +307,8 @@ namespace Braneza.DralaRaLab.BLL.Core
         CRAFT_VISION_CALIB = 0x14060400,
         // 手自柔顺功能节点
         CraftFollow = 0x14060500,
+        // 手自柔顺配置
+        CRAFT_FOLLOW_CFG = 0x14060600,
 
         //宏指令
         MACRO = 0x14070000,
@@ -363,6 +368,8 @@ namespace Braneza.DralaRaLab.BLL.Core
         TOOL_SCOPE_VIEW = 0x18050000,
         // 伺服烧写工具
         TOOL_SERVO_BURN = 0x18060000,
+        // HMI编辑器
+        HMI_EDITOR = 0x18070000,
         //3D模拟器
         SIMULATOR = 0x20000000,
         //主页测试用节点
@@ -592,7 +599,10 @@ namespace Braneza.DralaRaLab.BLL.Core
         UploadFbusJsonFile = 0x36,
         UploadNw = 0x37,
         DownloadNw = 0x38,
-        ImportNw = 0x39
+        ImportNw = 0x39,
+        // 写文件的两项(返回FTP结果): Modbus TCP从站EDS文件, MC主站日志文件
+        ModbusTCPSlaveEDSFileWrite = 0x3A,
+        MCMasterStationLogFileWrite = 0x3B
     }
 
     public enum FieldBusParaType : uint
@@ -633,6 +643,7 @@ namespace Braneza.DralaRaLab.BLL.Core
         /// The ZX variants add bit 0x100 to the base method. For example, 0x11 becomes 0x111;
         /// METHOD_ZX_MASK tests for that bit.
         /// </summary>
+        METHOD_INVALID = 0x0000000,
         METHOD_DIRECT = 0x0000010,
         METHOD_3P_TCP = 0x0000011,
         METHOD_5P_TCP = 0x0000012,

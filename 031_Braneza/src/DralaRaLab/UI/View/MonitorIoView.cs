@@ -754,7 +754,7 @@ namespace Braneza.DralaRaLab.UI.View
                 return;
 
             //无有效的当前选中项
-            if (CurrentNodeType == IoTypesNodeType.SysInput_8 || CurrentNodeType == IoTypesNodeType.SysOutput_10)
+            if (CurrentNodeType == IoTypesNodeType.SysIn || CurrentNodeType == IoTypesNodeType.SysOut)
                 return;
 
             _menu.ShowPopup(GridControl, e.Location);
@@ -853,18 +853,18 @@ namespace Braneza.DralaRaLab.UI.View
             // MemoryInBit.
             if (CurrentNodeType != IoTypesNodeType.StdInBit
                 && CurrentNodeType != IoTypesNodeType.StdOutBit
-                && CurrentNodeType != IoTypesNodeType.FieldBusOutBit
-                && CurrentNodeType != IoTypesNodeType.FieldBusMasterOutBit
+                && CurrentNodeType != IoTypesNodeType.SlaveOutBit
+                && CurrentNodeType != IoTypesNodeType.MasterOutBit
                 && CurrentNodeType != IoTypesNodeType.MemoryInBit
                 && CurrentNodeType != IoTypesNodeType.MemoryOutBit
                 && CurrentNodeType != IoTypesNodeType.StdOutByte
                 && CurrentNodeType != IoTypesNodeType.StdOutWord
                 && CurrentNodeType != IoTypesNodeType.SysOutByte
                 && CurrentNodeType != IoTypesNodeType.SysOutWord
-                && CurrentNodeType != IoTypesNodeType.FieldBusMasterOutByte
-                && CurrentNodeType != IoTypesNodeType.FieldBusMasterOutWord
-                && CurrentNodeType != IoTypesNodeType.FieldBusOutByte
-                && CurrentNodeType != IoTypesNodeType.FieldBusOutWord
+                && CurrentNodeType != IoTypesNodeType.MasterOutByte
+                && CurrentNodeType != IoTypesNodeType.MasterOutWord
+                && CurrentNodeType != IoTypesNodeType.SlaveOutByte
+                && CurrentNodeType != IoTypesNodeType.SlaveOutWord
                 && CurrentNodeType != IoTypesNodeType.MemoryOutByte
                 && CurrentNodeType != IoTypesNodeType.MemoryOutWord)
             {
@@ -960,24 +960,24 @@ namespace Braneza.DralaRaLab.UI.View
                 valueInt = Convert.ToInt32(value, 2);
                 // Padding is to 16 binary digits and 4 hex digits. For example, decimal 5 gives
                 // "0000000000000101" and "0005". A longer value is not truncated.
-                valueBin = value.PadLeft((int)MemoryLength._16, '0');
-                valueHex = Convert.ToString(valueInt, 16).PadLeft((int)MemoryLength._16 / 4, '0').ToUpper();
+                valueBin = value.PadLeft((int)MemoryLength.Word, '0');
+                valueHex = Convert.ToString(valueInt, 16).PadLeft((int)MemoryLength.Word / 4, '0').ToUpper();
                 formatType = 1;
             }
             else if (curDisplayFormat == UITools.GTR("十六进制"))
             {
                 valueInt = Convert.ToInt32(value, 16);
-                valueBin = Convert.ToString(valueInt, 2).PadLeft((int)MemoryLength._16, '0');
+                valueBin = Convert.ToString(valueInt, 2).PadLeft((int)MemoryLength.Word, '0');
                 // Hex input may carry a "0x" prefix, which Convert accepts; it is removed for
                 // display only.
-                valueHex = value.Replace("0x", "").PadLeft((int)MemoryLength._16 / 4, '0').ToUpper();
+                valueHex = value.Replace("0x", "").PadLeft((int)MemoryLength.Word / 4, '0').ToUpper();
                 formatType = 2;
             }
             else if (curDisplayFormat == UITools.GTR("十进制"))
             {
                 valueInt = Convert.ToInt32(value);
-                valueBin = Convert.ToString(valueInt, 2).PadLeft((int)MemoryLength._16, '0');
-                valueHex = Convert.ToString(valueInt, 16).PadLeft((int)MemoryLength._16 / 4, '0').ToUpper();
+                valueBin = Convert.ToString(valueInt, 2).PadLeft((int)MemoryLength.Word, '0');
+                valueHex = Convert.ToString(valueInt, 16).PadLeft((int)MemoryLength.Word / 4, '0').ToUpper();
                 formatType = 0;
             }
             else

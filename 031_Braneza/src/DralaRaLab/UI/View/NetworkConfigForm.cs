@@ -244,7 +244,7 @@ namespace Braneza.DralaRaLab.UI.View
                         {
                             DevMessageboxHelper.ShowDialogOKTranslated("添加从站设备失败", MessageBoxIcon.Asterisk);
                         }
-                        SetCursorShape(CursorShape.ARROW);
+                        SetCursorShape(CursorShape.CS_NORMAL);
                         g.Dispose();
                     }
                 }
@@ -261,7 +261,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             if (this.IsSelectDevNode)
             {
-                SetCursorShape(CursorShape.SelectDevice);
+                SetCursorShape(CursorShape.CS_DEV);
             }
             Graphics g = NwDrawPanel.CreateGraphics();
             ConfigPoint pt = new ConfigPoint(e.X, e.Y);
@@ -377,7 +377,7 @@ namespace Braneza.DralaRaLab.UI.View
         private void releaseMouseSelection()
         {
             //释放工具
-            SetCursorShape(CursorShape.ARROW);
+            SetCursorShape(CursorShape.CS_NORMAL);
             this.IsSelectDevNode = false;
             // Any finished or cancelled drop goes back to the select tool, keeping the selection
             // from before.
@@ -613,7 +613,7 @@ namespace Braneza.DralaRaLab.UI.View
 
             //添加网线对应的节点。
             Graphics g = NwDrawPanel.CreateGraphics();
-            CurrentConfigTool.UpdateAllDev(g, ConfigType.NETWORK);
+            CurrentConfigTool.UpdateAllDev(g, ConfigType.CT_NW);
             g.Dispose();
         }
         public void RemoveSpecialBus(int nPortIndex)
@@ -629,7 +629,7 @@ namespace Braneza.DralaRaLab.UI.View
             }
             Graphics g = NwDrawPanel.CreateGraphics();
             IsDrawMapChanged = true;
-            CurrentConfigTool.UpdateAllDev(g, ConfigType.NETWORK);
+            CurrentConfigTool.UpdateAllDev(g, ConfigType.CT_NW);
             g.Dispose();
         }
         //展开BUStreeView的节点。
@@ -677,7 +677,7 @@ namespace Braneza.DralaRaLab.UI.View
             Graphics g = NwDrawPanel.CreateGraphics();
             if (CurrentConfigTool != null)
             {
-                CurrentConfigTool.UpdateAllDev(g, ConfigType.NETWORK);
+                CurrentConfigTool.UpdateAllDev(g, ConfigType.CT_NW);
             }
             g.Dispose();
         }
@@ -688,7 +688,7 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 switch (curType)
                 {
-                    case CursorShape.SelectDevice:
+                    case CursorShape.CS_DEV:
                         {
                             // The cursor is built from the icon's handle, and the icon is disposed
                             // after it is assigned.
@@ -698,10 +698,10 @@ namespace Braneza.DralaRaLab.UI.View
                             dbCursorIcon.Dispose();
                         }
                         break;
-                    case CursorShape.NO:
+                    case CursorShape.CS_INVALID:
                         this.Cursor = Cursors.No;
                         break;
-                    case CursorShape.ARROW:
+                    case CursorShape.CS_NORMAL:
                         this.Cursor = Cursors.Default;
                         break;
                     case CursorShape.HAND_POINT:
@@ -829,12 +829,12 @@ namespace Braneza.DralaRaLab.UI.View
             IConfigUndoManager unDoManager = unDoFactory.CreateConfigUndoManager();
             // Undo and redo here only touch the network configuration at the internal-device
             // scope.
-            if (unDoManager.CanUndo(ConfigType.NETWORK, DevBusType.INTERNAL_DEVICE))
+            if (unDoManager.CanUndo(ConfigType.CT_NW, DevBusType.INTERNAL_DEVICE))
             {
                 this.Cursor = Cursors.WaitCursor;
-                unDoManager.Undo(ConfigType.NETWORK, DevBusType.INTERNAL_DEVICE);
+                unDoManager.Undo(ConfigType.CT_NW, DevBusType.INTERNAL_DEVICE);
                 Graphics g = NwDrawPanel.CreateGraphics();
-                CurrentConfigTool.UpdateAllDev(g, ConfigType.NETWORK);
+                CurrentConfigTool.UpdateAllDev(g, ConfigType.CT_NW);
                 g.Dispose();
                 this.Cursor = Cursors.Default;
             }
@@ -849,12 +849,12 @@ namespace Braneza.DralaRaLab.UI.View
         {
             IConfigUnDoManagerFactory unDoFactory = new ConfigUnDoManagerFactory();
             IConfigUndoManager unDoManager = unDoFactory.CreateConfigUndoManager();
-            if (unDoManager.CanRedo(ConfigType.NETWORK, DevBusType.INTERNAL_DEVICE))
+            if (unDoManager.CanRedo(ConfigType.CT_NW, DevBusType.INTERNAL_DEVICE))
             {
                 this.Cursor = Cursors.WaitCursor;
-                unDoManager.ReDo(ConfigType.NETWORK, DevBusType.INTERNAL_DEVICE);
+                unDoManager.ReDo(ConfigType.CT_NW, DevBusType.INTERNAL_DEVICE);
                 Graphics g = NwDrawPanel.CreateGraphics();
-                CurrentConfigTool.UpdateAllDev(g, ConfigType.NETWORK);
+                CurrentConfigTool.UpdateAllDev(g, ConfigType.CT_NW);
                 g.Dispose();
                 this.Cursor = Cursors.Default;
             }
@@ -1020,7 +1020,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.NwDrawPanel.Focus();
 
             //device的Tag数据是NodeTag ,找到匹配的Tag
-            TreeNode matchDecice = NetworkDeviceTreeWnd.GetTreeNodeByDevName(dataInfo.VendorName, dataInfo.ProductName, DevBusType.CANOPEN);
+            TreeNode matchDecice = NetworkDeviceTreeWnd.GetTreeNodeByDevName(dataInfo.VendorName, dataInfo.ProductName, DevBusType.DBT_CANOPEN);
             if (matchDecice == null || matchDecice.Tag == null)
             {
                 string msg = UITools.GTR("网络设备列表中找不到VendorName={0}，和ProductName={1}的设备，请导入eds文件后重新加载控制器参数设置！")
@@ -1294,7 +1294,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.NwDrawPanel.Focus();
 
             //device的Tag数据是NodeTag ,找到匹配的Tag
-            TreeNode matchDecice = NetworkDeviceTreeWnd.GetTreeNodeByDevName(dataInfo.VendorName, dataInfo.ProductName, DevBusType.DEVICENET);
+            TreeNode matchDecice = NetworkDeviceTreeWnd.GetTreeNodeByDevName(dataInfo.VendorName, dataInfo.ProductName, DevBusType.DBT_DEVICENET);
 
             if (matchDecice == null || matchDecice.Tag == null)
             {
@@ -1702,11 +1702,11 @@ namespace Braneza.DralaRaLab.UI.View
                 }
 
             //匹配名称
-            TreeNode matchDecice = NetworkDeviceTreeWnd.GetTreeNodeByDevName("BRANEZA", slaveName, DevBusType.ETHERCAT);
+            TreeNode matchDecice = NetworkDeviceTreeWnd.GetTreeNodeByDevName("BRANEZA", slaveName, DevBusType.DBT_ETHERCAT);
 
             if (matchDecice == null || matchDecice.Tag == null)
             {
-                matchDecice = NetworkDeviceTreeWnd.GetTreeNodeByDevName(GlobalData.ThirdPartyDevice, slaveName, DevBusType.ETHERCAT);
+                matchDecice = NetworkDeviceTreeWnd.GetTreeNodeByDevName(GlobalData.ThirdPartyDevice, slaveName, DevBusType.DBT_ETHERCAT);
 
                 if (matchDecice == null || matchDecice.Tag == null)
                 {
@@ -1959,7 +1959,7 @@ namespace Braneza.DralaRaLab.UI.View
 
                 //device的Tag数据是NodeTag ,找到匹配的Tag
                 TreeNode matchDecice =
-                    NetworkDeviceTreeWnd.GetTreeNodeByDevName(dataInfo.VendorName, dataInfo.ProductName, DevBusType.ETHERNET_IP);
+                    NetworkDeviceTreeWnd.GetTreeNodeByDevName(dataInfo.VendorName, dataInfo.ProductName, DevBusType.DBT_ETHERNETIP);
 
                 if (matchDecice == null || matchDecice.Tag == null)
                 {
@@ -2112,7 +2112,7 @@ namespace Braneza.DralaRaLab.UI.View
                 ControlSiteStatus.Text = device.DevStatus == 0 ? DTOTools.GTR("激活") : DTOTools.GTR("禁用");
                 // Visibility is finally decided by bus type, which overrides the line two above.
                 // The entry shows only for DeviceNet slaves.
-                ControlSiteStatus.Visible = DevBusType.DEVICENET == device.BusType;
+                ControlSiteStatus.Visible = DevBusType.DBT_DEVICENET == device.BusType;
             }
             else
             {
@@ -2144,7 +2144,7 @@ namespace Braneza.DralaRaLab.UI.View
             }
             Graphics g = NwDrawPanel.CreateGraphics();
             IsDrawMapChanged = true;
-            CurrentConfigTool.UpdateAllDev(g, ConfigType.NETWORK);
+            CurrentConfigTool.UpdateAllDev(g, ConfigType.CT_NW);
         }
         #endregion
     }
