@@ -11,6 +11,7 @@ using DralaRa.Business.Model.Workstation;
 using DralaRa.Business.Repository.Project;
 using DralaRa.Model;
 using DralaRa.Util;
+using MelraLia;
 using Xunit;
 using ModelLabel = DralaRa.Business.Model.Project.Label;
 using RepositoryProject = DralaRa.Business.Repository.Project.Project;
@@ -50,23 +51,25 @@ namespace RobotLab.Tests
             Assert.True(result.ResultFilesToResultItems());
             Assert.Equal("MAIN.pts", result.ResultItems.Single(i => i.ItemLevel == SearchResultItemLevel.File).FileName);
         }
-        /// <summary>Translation (GTR): the UI's Chinese source strings through the current language of the language
-        /// folder beside the program (Language\Language.json and the current language's package), as the program
-        /// loads them; a string the package lacks stays as it is. The project model's messages go the same way.</summary>
+        /// <summary>Translation (GTR): the UI's Chinese source strings through the controller's current language and
+        /// its package in the language folder beside the program (Language\<CODE>\<CODE>.lang), as the program loads
+        /// it; a string the package lacks stays as it is. The project model's messages go the same way.</summary>
         [Fact]
         public void GtrTranslatesThroughTheCurrentLanguagePackage()
         {
-            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Language");
-            bool existed = Directory.Exists(folder);
-            string index = Path.Combine(folder, "Language.json"), package = Path.Combine(folder, "EN", "EN.lang");
-            string oldIndex = File.Exists(index) ? File.ReadAllText(index) : null, oldPackage = File.Exists(package) ? File.ReadAllText(package) : null;
+            MController controller = MController.GetInstance();
+            Assert.True(controller.GetConnection().Connect("127.0.0.1", 0));
+            MLanguage language = controller.GetLanguage();
+            string before = language.GetLanguage().Current.Code;
+            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Language", "en_US");
+            string package = Path.Combine(folder, "en_US.lang");
+            string old = File.Exists(package) ? File.ReadAllText(package) : null;
             try
             {
-                Directory.CreateDirectory(Path.Combine(folder, "EN"));
-                File.WriteAllText(index,
-                    "{\"Version\":\"1.0\",\"Current\":\"EN\",\"Languages\":[{\"Code\":\"ZH-CN\",\"Name\":\"简体中文\",\"IsFactory\":true},{\"Code\":\"EN\",\"Name\":\"English\",\"IsFactory\":true}]}");
+                Directory.CreateDirectory(folder);
                 File.WriteAllText(package,
-                    "{\"lang\":\"EN\",\"name\":\"English\",\"ver\":\"1.0\",\"date\":\"2024-01-01\",\"entries\":{\"文件\":\"File\",\"工程不存在\":\"The project does not exist\"}}");
+                    "{\"lang\":\"en_US\",\"name\":\"English\",\"ver\":\"1.0\",\"date\":\"2024-01-01\",\"entries\":{\"文件\":\"File\",\"工程不存在\":\"The project does not exist\"}}");
+                Assert.True(language.ChangeCurrentLanguage("en_US"));
 
                 Assert.Equal("File", DTOTools.GTR("文件"));
                 Assert.Equal("未翻译的文本", DTOTools.GTR("未翻译的文本"));
@@ -76,12 +79,8 @@ namespace RobotLab.Tests
             }
             finally
             {
-                if (!existed) Directory.Delete(folder, true);
-                else
-                {
-                    if (oldIndex != null) File.WriteAllText(index, oldIndex); else File.Delete(index);
-                    if (oldPackage != null) File.WriteAllText(package, oldPackage); else File.Delete(package);
-                }
+                language.ChangeCurrentLanguage(before);
+                if (old != null) File.WriteAllText(package, old); else File.Delete(package);
             }
         }
 

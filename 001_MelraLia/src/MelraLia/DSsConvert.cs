@@ -115,40 +115,11 @@ namespace MelraLia
         /// </summary>
         public string GetEntrySimple(string text)
         {
-            return LanguageModule.GetEntrySimple(_language, text);
-        }
-
-        /// <summary>
-        /// 语言信息: versions, the current language and the installed ones.
-        /// </summary>
-        public MLanguageInfo GetLanguage()
-        {
-            string version, packageVersion, currentCode;
-            bool isInit;
-            List<LanguageModule.LanguageEntry> entries;
-            LanguageModule.GetLanguageInfo(_language, out version, out packageVersion, out isInit, out currentCode, out entries);
-            MLanguageInfo info = new MLanguageInfo();
-            info.Version = version;
-            info.PackageVersion = packageVersion;
-            info.IsInit = isInit;
-            foreach (LanguageModule.LanguageEntry entry in entries)
+            if (_language == null)
             {
-                MLanguageItem item = new MLanguageItem();
-                item.Code = entry.Code;
-                item.Name = entry.Name;
-                item.IsFactory = entry.IsFactory;
-                info.Items[item.Code] = item;
+                return text;
             }
-            MLanguageItem current;
-            if (info.Items.TryGetValue(currentCode, out current))
-            {
-                current.CopyTo(ref info.Current);
-            }
-            else
-            {
-                info.Current.Code = currentCode;
-            }
-            return info;
+            return LanguageModule.GetEntrySimple(_language->GetCurrentLanguage(), text);
         }
 
         private void DisposeManaged()
