@@ -26,6 +26,11 @@ namespace Braneza.DralaRaLab.BLL.Helper
   public static extern void keybd_event(byte bVk, byte bScan, uint dwFlags, uint dwExtraInfo);
 
   /// <summary>
+  /// F1键的虚拟键码 (for keybd_event)
+  /// </summary>
+  public const int VK_F1 = 0x70;
+
+  /// <summary>
   /// Flags combine with |. For example, LeftDown | LeftUp = 0x0006 is a left click at the current
   /// cursor.
   /// </summary>

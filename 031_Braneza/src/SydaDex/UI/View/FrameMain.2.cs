@@ -666,7 +666,7 @@ namespace Braneza.DralaRaLab.UI.View
                     {
                         // While the field is set the existing viewer is restored and brought to
                         // the front instead of starting a second one.
-                        WinApi.ShowWindowAsync(_manualDocProcess.MainWindowHandle, WinApi.SW_RESTORE);
+                        WinApi.ShowWindowAsync(_manualDocProcess.MainWindowHandle, WinApi.SwRestore);
                         WinApi.SetForegroundWindow(_manualDocProcess.MainWindowHandle);
                     }
                 }
@@ -683,7 +683,7 @@ namespace Braneza.DralaRaLab.UI.View
                     //单例模式，只能激活已启动的进程.若已经启动过，又最小化过，则恢复最小化前大小
                     else
                     {
-                        WinApi.ShowWindowAsync(_manualRemoteIOProcess.MainWindowHandle, WinApi.SW_RESTORE);
+                        WinApi.ShowWindowAsync(_manualRemoteIOProcess.MainWindowHandle, WinApi.SwRestore);
                         WinApi.SetForegroundWindow(_manualRemoteIOProcess.MainWindowHandle);
                     }
                 }
@@ -700,7 +700,7 @@ namespace Braneza.DralaRaLab.UI.View
                     //单例模式，只能激活已启动的进程.若已经启动过，又最小化过，则恢复最小化前大小
                     else
                     {
-                        WinApi.ShowWindowAsync(_manualRemoteEtherProcess.MainWindowHandle, WinApi.SW_RESTORE);
+                        WinApi.ShowWindowAsync(_manualRemoteEtherProcess.MainWindowHandle, WinApi.SwRestore);
                         WinApi.SetForegroundWindow(_manualRemoteEtherProcess.MainWindowHandle);
                     }
                 }

@@ -281,9 +281,9 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 WinApi.ScrollInfo scrollInfo = new WinApi.ScrollInfo();
                 scrollInfo.iSize = (uint)Marshal.SizeOf(scrollInfo);
-                scrollInfo.iMask = (uint)(WinApi.SIF.SIF_RANGE | WinApi.SIF.SIF_PAGE | WinApi.SIF.SIF_POS | WinApi.SIF.SIF_DISABLENOSCROLL | WinApi.SIF.SIF_TRACKPOS);
+                scrollInfo.iMask = (uint)(WinApi.ScrollInfoMask.Range | WinApi.ScrollInfoMask.Page | WinApi.ScrollInfoMask.Pos | WinApi.ScrollInfoMask.Disablenoscroll | WinApi.ScrollInfoMask.Trackpos);
 
-                WinApi.GetScrollInfo(_controlPtr, (int)WinApi.ScrollBarDirection.SB_VERT, ref scrollInfo);
+                WinApi.GetScrollInfo(_controlPtr, (int)WinApi.FnBar.SbVert, ref scrollInfo);
                 // The page size becomes LargeChange, so the thumb length matches the visible
                 // portion of the native window.
                 this.LargeChange = (int)scrollInfo.iPage;
@@ -324,16 +324,16 @@ namespace Braneza.DralaRaLab.UI.View
 
             WinApi.ScrollInfo scrollInfo = new WinApi.ScrollInfo();
             scrollInfo.iSize = (uint)Marshal.SizeOf(scrollInfo);
-            scrollInfo.iMask = (uint)(WinApi.SIF.SIF_RANGE | WinApi.SIF.SIF_PAGE | WinApi.SIF.SIF_POS | WinApi.SIF.SIF_DISABLENOSCROLL | WinApi.SIF.SIF_TRACKPOS);
+            scrollInfo.iMask = (uint)(WinApi.ScrollInfoMask.Range | WinApi.ScrollInfoMask.Page | WinApi.ScrollInfoMask.Pos | WinApi.ScrollInfoMask.Disablenoscroll | WinApi.ScrollInfoMask.Trackpos);
 
-            WinApi.GetScrollInfo(_controlPtr, (int)WinApi.ScrollBarDirection.SB_VERT, ref scrollInfo);
+            WinApi.GetScrollInfo(_controlPtr, (int)WinApi.FnBar.SbVert, ref scrollInfo);
             // Keeps the native range and page as read, and replaces only the position with this
             // bar's value.
             scrollInfo.iPos = this.Value;
-            WinApi.SetScrollInfo(_controlPtr, (int)WinApi.ScrollBarDirection.SB_VERT, ref scrollInfo, true);
+            WinApi.SetScrollInfo(_controlPtr, (int)WinApi.FnBar.SbVert, ref scrollInfo, true);
             // Sends WM_VSCROLL with request code 5 and the new position in the high word, so the
             // window moves its content as well as its own scroll bar.
-            WinApi.SendMessage(_controlPtr, (uint)WinApi.WM.WM_VSCROLL, (uint)WinApi.MakeWParam(5, scrollInfo.iPos), 0);
+            WinApi.SendMessage(_controlPtr, (int)WinApi.ScrollBarMessage.WM_VSCROLL, (uint)WinApi.MakeUint(5, scrollInfo.iPos), 0);
 
             this._isScrollByUi = false;
         }
