@@ -326,7 +326,7 @@ namespace Braneza.DralaRaLab.BLL.Interpreter
                         // Keyword entries are not de-duplicated, unlike variables and members, so
                         // a repeated MUpdateKeyWord without a prior clear would list keywords
                         // twice.
-                        _keywords.Add(new StrInfo(str, StringKind.SystemKeywords));
+                        _keywords.Add(new StrInfo(str, StringKind.TYPE_KEYWORD));
                         // _keywordsUpper is never cleared, even by UpdateKeyWord, so it
                         // accumulates across keyword refreshes while _keywords is reset.
                         _keywordsUpper.Add(str.ToUpper());
@@ -427,7 +427,7 @@ namespace Braneza.DralaRaLab.BLL.Interpreter
             if (_mebFunInfos.Any(funInfo => funInfo.Keyword.cName == key)) return;
             _mebFunInfos.Add(new SyntaxInfo
             {
-                Keyword = new StrInfo(key, StringKind.MFuns),
+                Keyword = new StrInfo(key, StringKind.TYPE_FUNNAME),
                 TipInfo = new[] { new TipInfo { SyntaxTip = key, Annotation = notes } },
                 Snippets = new[] { notes }
             });
@@ -445,7 +445,7 @@ namespace Braneza.DralaRaLab.BLL.Interpreter
             if (_funInfos.Any(funInfo => funInfo.Keyword.cName == key)) return;
             _funInfos.Add(new SyntaxInfo
             {
-                Keyword = new StrInfo(key,StringKind.MFuns),
+                Keyword = new StrInfo(key,StringKind.TYPE_FUNNAME),
                 TipInfo = new[] { new TipInfo { SyntaxTip = key, Annotation = notes } },
                 Snippets = new[] { notes }
             });
