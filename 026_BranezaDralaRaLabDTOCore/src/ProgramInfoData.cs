@@ -23,5 +23,5 @@ namespace Braneza.DralaRaLab.DTO.Core
             return string.Format(FormatStr, Version, VRC, Time, RobotName);
         }
     }
-
 }
+

@@ -49,7 +49,7 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             #endregion
             #region Debug状态软件操作区
             // The back-to-start button is entered with the Page control type, while the other
-            // buttons use LabelBar. Keep that in mind before code that switches on ControlType is
+            // buttons use Item. Keep that in mind before code that switches on ControlType is
             // changed.
             this.ShowingStrategy.Add("barButtonTasksBackToStart", new DTO.Core.RibbonControlState()
             {
@@ -61,7 +61,7 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             this.ShowingStrategy.Add("barButtonStart", new DTO.Core.RibbonControlState()
             {
                 PageName = "barButtonStart",
-                ControlType = DTO.Core.RibbonControlState.RibbonControlType.LabelBar,
+                ControlType = DTO.Core.RibbonControlState.RibbonControlType.Item,
                 Visible = true,
                 Enable = true
             });
@@ -71,21 +71,21 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             this.ShowingStrategy.Add("barButtonStepInto", new DTO.Core.RibbonControlState()
             {
                 PageName = "barButtonStepInto",
-                ControlType = DTO.Core.RibbonControlState.RibbonControlType.LabelBar,
+                ControlType = DTO.Core.RibbonControlState.RibbonControlType.Item,
                 Visible = !RobotController.IsVritualController,
                 Enable = true
             });
             this.ShowingStrategy.Add("barButtonStop", new DTO.Core.RibbonControlState()
             {
                 PageName = "barButtonStop",
-                ControlType = DTO.Core.RibbonControlState.RibbonControlType.LabelBar,
+                ControlType = DTO.Core.RibbonControlState.RibbonControlType.Item,
                 Visible = true,
                 Enable = true
             });
             this.ShowingStrategy.Add("barButtonExit", new DTO.Core.RibbonControlState()
             {
                 PageName = "barButtonExit",
-                ControlType = DTO.Core.RibbonControlState.RibbonControlType.LabelBar,
+                ControlType = DTO.Core.RibbonControlState.RibbonControlType.Item,
                 Visible = true,
                 Enable = true
             });
@@ -96,14 +96,14 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             this.ShowingStrategy.Add("barButtonRunStart", new DTO.Core.RibbonControlState()
             {
                 PageName = "barButtonRunStart",
-                ControlType = DTO.Core.RibbonControlState.RibbonControlType.LabelBar,
+                ControlType = DTO.Core.RibbonControlState.RibbonControlType.Item,
                 Visible = true,
                 Enable = true
             });
             this.ShowingStrategy.Add("barButtonRunStop", new DTO.Core.RibbonControlState()
             {
                 PageName = "barButtonRunStop",
-                ControlType = DTO.Core.RibbonControlState.RibbonControlType.LabelBar,
+                ControlType = DTO.Core.RibbonControlState.RibbonControlType.Item,
                 Visible = true,
                 Enable = true
             });

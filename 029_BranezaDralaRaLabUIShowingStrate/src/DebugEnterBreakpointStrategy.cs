@@ -28,7 +28,7 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             this.ShowingStrategy.Add("barButtonStepInto", new DTO.Core.RibbonControlState()
             {
                 PageName = "barButtonStepInto",
-                ControlType = DTO.Core.RibbonControlState.RibbonControlType.LabelBar,
+                ControlType = DTO.Core.RibbonControlState.RibbonControlType.Item,
                 Visible = !RobotController.IsVritualController,
                 Enable = true
             });
@@ -37,7 +37,7 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             this.ShowingStrategy.Add("barButtonTasksBackToStart", new DTO.Core.RibbonControlState()
             {
                 PageName = "barButtonTasksBackToStart",
-                ControlType = DTO.Core.RibbonControlState.RibbonControlType.LabelBar,
+                ControlType = DTO.Core.RibbonControlState.RibbonControlType.Item,
                 Visible = true,
                 Enable = true
             });

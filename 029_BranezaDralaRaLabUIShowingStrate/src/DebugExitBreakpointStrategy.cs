@@ -28,14 +28,14 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             this.ShowingStrategy.Add("barButtonStepInto", new DTO.Core.RibbonControlState()
             {
                 PageName = "barButtonStepInto",
-                ControlType = DTO.Core.RibbonControlState.RibbonControlType.LabelBar,
+                ControlType = DTO.Core.RibbonControlState.RibbonControlType.Item,
                 Visible = !RobotController.IsVritualController,
                 Enable = false
             });
             this.ShowingStrategy.Add("barButtonTasksBackToStart", new DTO.Core.RibbonControlState()
             {
                 PageName = "barButtonTasksBackToStart",
-                ControlType = DTO.Core.RibbonControlState.RibbonControlType.LabelBar,
+                ControlType = DTO.Core.RibbonControlState.RibbonControlType.Item,
                 Visible = true,
                 Enable = false
             });

@@ -27,14 +27,14 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             this.ShowingStrategy.Add("barButtonStart", new DTO.Core.RibbonControlState()
             {
                 PageName = "barButtonStart",
-                ControlType = DTO.Core.RibbonControlState.RibbonControlType.LabelBar,
+                ControlType = DTO.Core.RibbonControlState.RibbonControlType.Item,
                 Visible = true,
                 Enable = true
             });
             this.ShowingStrategy.Add("barButtonStop", new DTO.Core.RibbonControlState()
             {
                 PageName = "barButtonStop",
-                ControlType = DTO.Core.RibbonControlState.RibbonControlType.LabelBar,
+                ControlType = DTO.Core.RibbonControlState.RibbonControlType.Item,
                 Visible = true,
                 Enable = true
             });
@@ -42,14 +42,14 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             this.ShowingStrategy.Add("barButtonStepInto", new DTO.Core.RibbonControlState()
             {
                 PageName = "barButtonStepInto",
-                ControlType = DTO.Core.RibbonControlState.RibbonControlType.LabelBar,
+                ControlType = DTO.Core.RibbonControlState.RibbonControlType.Item,
                 Visible = !RobotController.IsVritualController,
                 Enable = true
             });
             this.ShowingStrategy.Add("barButtonTasksBackToStart", new DTO.Core.RibbonControlState()
             {
                 PageName = "barButtonTasksBackToStart",
-                ControlType = DTO.Core.RibbonControlState.RibbonControlType.LabelBar,
+                ControlType = DTO.Core.RibbonControlState.RibbonControlType.Item,
                 Visible = true,
                 Enable = true
             });

@@ -34,7 +34,7 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             this.ShowingStrategy.Add("barButtonStart", new DTO.Core.RibbonControlState()
             {
                 PageName = "barButtonStart",
-                ControlType = DTO.Core.RibbonControlState.RibbonControlType.LabelBar,
+                ControlType = DTO.Core.RibbonControlState.RibbonControlType.Item,
                 Visible = true,
                 Enable = false
             });
@@ -42,21 +42,21 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             this.ShowingStrategy.Add("barButtonStop", new DTO.Core.RibbonControlState()
             {
                 PageName = "barButtonStop",
-                ControlType = DTO.Core.RibbonControlState.RibbonControlType.LabelBar,
+                ControlType = DTO.Core.RibbonControlState.RibbonControlType.Item,
                 Visible = true,
                 Enable = true
             });
             this.ShowingStrategy.Add("barButtonStepInto", new DTO.Core.RibbonControlState()
             {
                 PageName = "barButtonStepInto",
-                ControlType = DTO.Core.RibbonControlState.RibbonControlType.LabelBar,
+                ControlType = DTO.Core.RibbonControlState.RibbonControlType.Item,
                 Visible = !RobotController.IsVritualController,
                 Enable = false
             });
             this.ShowingStrategy.Add("barButtonExit", new DTO.Core.RibbonControlState()
             {
                 PageName = "barButtonExit",
-                ControlType = DTO.Core.RibbonControlState.RibbonControlType.LabelBar,
+                ControlType = DTO.Core.RibbonControlState.RibbonControlType.Item,
                 Visible = true,
                 Enable = true
             });

@@ -30,7 +30,7 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             base.ShowingStrategy.Add("barButtonStart", new RibbonControlState()
             {
                 PageName = "barButtonStart",
-                ControlType = RibbonControlState.RibbonControlType.BarCheckItem,
+                ControlType = RibbonControlState.RibbonControlType.Item,
                 Visible = true,
                 Enable = false
             });
@@ -38,7 +38,7 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             base.ShowingStrategy.Add("barButtonStop", new RibbonControlState()
             {
                 PageName = "barButtonStop",
-                ControlType = RibbonControlState.RibbonControlType.BarCheckItem,
+                ControlType = RibbonControlState.RibbonControlType.Item,
                 Visible = true,
                 Enable = true
             });
@@ -49,7 +49,7 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             base.ShowingStrategy.Add("barButtonStepInto", new RibbonControlState()
             {
                 PageName = "barButtonStepInto",
-                ControlType = RibbonControlState.RibbonControlType.BarCheckItem,
+                ControlType = RibbonControlState.RibbonControlType.Item,
                 Visible = !RobotController.IsVritualController,
                 Enable = false
             });
@@ -57,7 +57,7 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             base.ShowingStrategy.Add("barButtonExit", new RibbonControlState()
             {
                 PageName = "barButtonExit",
-                ControlType = RibbonControlState.RibbonControlType.BarCheckItem,
+                ControlType = RibbonControlState.RibbonControlType.Item,
                 Visible = true,
                 Enable = true
             });
@@ -90,7 +90,7 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             base.ShowingStrategy.Add("barButtonStart", new RibbonControlState()
             {
                 PageName = "barButtonStart",
-                ControlType = RibbonControlState.RibbonControlType.BarCheckItem,
+                ControlType = RibbonControlState.RibbonControlType.Item,
                 Visible = true,
                 Enable = true
             });
@@ -98,7 +98,7 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             base.ShowingStrategy.Add("barButtonStop", new RibbonControlState()
             {
                 PageName = "barButtonStop",
-                ControlType = RibbonControlState.RibbonControlType.BarCheckItem,
+                ControlType = RibbonControlState.RibbonControlType.Item,
                 Visible = true,
                 Enable = true
             });
@@ -106,7 +106,7 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             base.ShowingStrategy.Add("barButtonStepInto", new RibbonControlState()
             {
                 PageName = "barButtonStepInto",
-                ControlType = RibbonControlState.RibbonControlType.BarCheckItem,
+                ControlType = RibbonControlState.RibbonControlType.Item,
                 Visible = !RobotController.IsVritualController,
                 Enable = false
             });
@@ -114,7 +114,7 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             base.ShowingStrategy.Add("barButtonExit", new RibbonControlState()
             {
                 PageName = "barButtonExit",
-                ControlType = RibbonControlState.RibbonControlType.BarCheckItem,
+                ControlType = RibbonControlState.RibbonControlType.Item,
                 Visible = true,
                 Enable = true
             });
@@ -147,7 +147,7 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             base.ShowingStrategy.Add("barButtonStart", new RibbonControlState()
             {
                 PageName = "barButtonStart",
-                ControlType = RibbonControlState.RibbonControlType.BarCheckItem,
+                ControlType = RibbonControlState.RibbonControlType.Item,
                 Visible = true,
                 Enable = true
             });
@@ -155,7 +155,7 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             base.ShowingStrategy.Add("barButtonStop", new RibbonControlState()
             {
                 PageName = "barButtonStop",
-                ControlType = RibbonControlState.RibbonControlType.BarCheckItem,
+                ControlType = RibbonControlState.RibbonControlType.Item,
                 Visible = true,
                 Enable = true
             });
@@ -163,7 +163,7 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             base.ShowingStrategy.Add("barButtonStepInto", new RibbonControlState()
             {
                 PageName = "barButtonStepInto",
-                ControlType = RibbonControlState.RibbonControlType.BarCheckItem,
+                ControlType = RibbonControlState.RibbonControlType.Item,
                 Visible = !RobotController.IsVritualController,
                 Enable = true
             });
@@ -171,7 +171,7 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             base.ShowingStrategy.Add("barButtonExit", new RibbonControlState()
             {
                 PageName = "barButtonExit",
-                ControlType = RibbonControlState.RibbonControlType.BarCheckItem,
+                ControlType = RibbonControlState.RibbonControlType.Item,
                 Visible = true,
                 Enable = true
             });

@@ -23,7 +23,7 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             base.ShowingStrategy.Add("barButtonStop", new RibbonControlState()
             {
                 PageName = "barButtonStop",
-                ControlType = RibbonControlState.RibbonControlType.BarCheckItem,
+                ControlType = RibbonControlState.RibbonControlType.Item,
                 Visible = true,
                 Enable = true
             });
@@ -33,7 +33,7 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             base.ShowingStrategy.Add("barButtonStepInto", new RibbonControlState()
             {
                 PageName = "barButtonStepInto",
-                ControlType = RibbonControlState.RibbonControlType.BarCheckItem,
+                ControlType = RibbonControlState.RibbonControlType.Item,
                 Visible = !RobotController.IsVritualController,
                 Enable = false
             });
@@ -41,7 +41,7 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             base.ShowingStrategy.Add("barButtonTasksBackToStart", new RibbonControlState()
             {
                 PageName = "barButtonTasksBackToStart",
-                ControlType = RibbonControlState.RibbonControlType.BarCheckItem,
+                ControlType = RibbonControlState.RibbonControlType.Item,
                 Visible = true,
                 Enable = false
             });
@@ -50,7 +50,7 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             base.ShowingStrategy.Add("barButtonStepOver", new RibbonControlState()
             {
                 PageName = "barButtonStepOver",
-                ControlType = RibbonControlState.RibbonControlType.BarCheckItem,
+                ControlType = RibbonControlState.RibbonControlType.Item,
                 Visible = true,
                 Enable = false
             });
@@ -81,7 +81,7 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             base.ShowingStrategy.Add("barButtonStart", new RibbonControlState()
             {
                 PageName = "barButtonStart",
-                ControlType = RibbonControlState.RibbonControlType.BarCheckItem,
+                ControlType = RibbonControlState.RibbonControlType.Item,
                 Visible = true,
                 Enable = false
             });
@@ -89,7 +89,7 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             base.ShowingStrategy.Add("barButtonStop", new RibbonControlState()
             {
                 PageName = "barButtonStop",
-                ControlType = RibbonControlState.RibbonControlType.BarCheckItem,
+                ControlType = RibbonControlState.RibbonControlType.Item,
                 Visible = true,
                 Enable = true
             });
@@ -97,7 +97,7 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             base.ShowingStrategy.Add("barButtonStepInto", new RibbonControlState()
             {
                 PageName = "barButtonStepInto",
-                ControlType = RibbonControlState.RibbonControlType.BarCheckItem,
+                ControlType = RibbonControlState.RibbonControlType.Item,
                 Visible = !RobotController.IsVritualController,
                 Enable = true
             });
@@ -105,7 +105,7 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             base.ShowingStrategy.Add("barButtonExit", new RibbonControlState()
             {
                 PageName = "barButtonExit",
-                ControlType = RibbonControlState.RibbonControlType.BarCheckItem,
+                ControlType = RibbonControlState.RibbonControlType.Item,
                 Visible = true,
                 Enable = true
             });
@@ -128,7 +128,7 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             base.ShowingStrategy.Add("barButtonStepInto", new RibbonControlState()
             {
                 PageName = "barButtonStepInto",
-                ControlType = RibbonControlState.RibbonControlType.BarCheckItem,
+                ControlType = RibbonControlState.RibbonControlType.Item,
                 Visible = !RobotController.IsVritualController,
                 Enable = true
             });
@@ -136,7 +136,7 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             base.ShowingStrategy.Add("barButtonTasksBackToStart", new RibbonControlState()
             {
                 PageName = "barButtonTasksBackToStart",
-                ControlType = RibbonControlState.RibbonControlType.BarCheckItem,
+                ControlType = RibbonControlState.RibbonControlType.Item,
                 Visible = true,
                 Enable = true
             });

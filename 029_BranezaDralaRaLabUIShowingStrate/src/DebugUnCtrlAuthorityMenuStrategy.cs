@@ -49,28 +49,28 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             // Without control authority the run page is hidden and the debug page stays visible
             // but disabled. All start, step and exit actions are disabled, and only the two stop
             // buttons follow _isStopEnable.
-            this.ShowingStrategy.Add("ribbonPageRun", new RibbonControlState { PageName = "ribbonPageRun", ControlType = RibbonControlState.RibbonControlType.RibbonPage, Visible = false, Enable = false });
-            this.ShowingStrategy.Add("ribbonPageDebug", new RibbonControlState { PageName = "ribbonPageDebug", ControlType = RibbonControlState.RibbonControlType.RibbonPage, Visible = true, Enable = false });
+            this.ShowingStrategy.Add("ribbonPageRun", new RibbonControlState { PageName = "ribbonPageRun", ControlType = RibbonControlState.RibbonControlType.Page, Visible = false, Enable = false });
+            this.ShowingStrategy.Add("ribbonPageDebug", new RibbonControlState { PageName = "ribbonPageDebug", ControlType = RibbonControlState.RibbonControlType.Page, Visible = true, Enable = false });
 
             //任务停止到第一行
-            this.ShowingStrategy.Add("barButtonTasksBackToStart", new RibbonControlState { PageName = "barButtonTasksBackToStart", ControlType = RibbonControlState.RibbonControlType.RibbonPage, Visible = true, Enable = false });
+            this.ShowingStrategy.Add("barButtonTasksBackToStart", new RibbonControlState { PageName = "barButtonTasksBackToStart", ControlType = RibbonControlState.RibbonControlType.Page, Visible = true, Enable = false });
             //启动
-            this.ShowingStrategy.Add("barButtonStart", new RibbonControlState { PageName = "barButtonStart", ControlType = RibbonControlState.RibbonControlType.RibbonItem, Visible = true, Enable = false });
+            this.ShowingStrategy.Add("barButtonStart", new RibbonControlState { PageName = "barButtonStart", ControlType = RibbonControlState.RibbonControlType.Item, Visible = true, Enable = false });
             //单步调试
-            this.ShowingStrategy.Add("barButtonStepInto", new RibbonControlState { PageName = "barButtonStepInto", ControlType = RibbonControlState.RibbonControlType.RibbonItem, Visible = !RobotController.IsVritualController, Enable = false });
+            this.ShowingStrategy.Add("barButtonStepInto", new RibbonControlState { PageName = "barButtonStepInto", ControlType = RibbonControlState.RibbonControlType.Item, Visible = !RobotController.IsVritualController, Enable = false });
             //停止
-            this.ShowingStrategy.Add("barButtonStop", new RibbonControlState { PageName = "barButtonStop", ControlType = RibbonControlState.RibbonControlType.RibbonItem, Visible = true, Enable = _isStopEnable });
+            this.ShowingStrategy.Add("barButtonStop", new RibbonControlState { PageName = "barButtonStop", ControlType = RibbonControlState.RibbonControlType.Item, Visible = true, Enable = _isStopEnable });
 
             //退出
-            this.ShowingStrategy.Add("barButtonExit", new RibbonControlState { PageName = "barButtonExit", ControlType = RibbonControlState.RibbonControlType.RibbonItem, Visible = true, Enable = false });
+            this.ShowingStrategy.Add("barButtonExit", new RibbonControlState { PageName = "barButtonExit", ControlType = RibbonControlState.RibbonControlType.Item, Visible = true, Enable = false });
 
             //速度
-            this.ShowingStrategy.Add("ribbonPageSpeed", new RibbonControlState { PageName = "ribbonPageSpeed", ControlType = RibbonControlState.RibbonControlType.RibbonPage, Visible = true, Enable = false });
+            this.ShowingStrategy.Add("ribbonPageSpeed", new RibbonControlState { PageName = "ribbonPageSpeed", ControlType = RibbonControlState.RibbonControlType.Page, Visible = true, Enable = false });
 
             //运行启动
-            this.ShowingStrategy.Add("barButtonRunStart", new RibbonControlState { PageName = "barButtonRunStart", ControlType = RibbonControlState.RibbonControlType.RibbonItem, Visible = true, Enable = false });
+            this.ShowingStrategy.Add("barButtonRunStart", new RibbonControlState { PageName = "barButtonRunStart", ControlType = RibbonControlState.RibbonControlType.Item, Visible = true, Enable = false });
             //运行停止
-            this.ShowingStrategy.Add("barButtonRunStop", new RibbonControlState { PageName = "barButtonRunStop", ControlType = RibbonControlState.RibbonControlType.RibbonItem, Visible = true, Enable = _isStopEnable });
+            this.ShowingStrategy.Add("barButtonRunStop", new RibbonControlState { PageName = "barButtonRunStop", ControlType = RibbonControlState.RibbonControlType.Item, Visible = true, Enable = _isStopEnable });
         }
     }
 }

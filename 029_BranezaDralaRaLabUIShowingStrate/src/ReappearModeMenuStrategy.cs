@@ -37,7 +37,7 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             base.ShowingStrategy.Add("barButtonRunPause", new RibbonControlState()
             {
                 PageName = "barButtonRunPause",
-                ControlType = RibbonControlState.RibbonControlType.BarCheckItem,
+                ControlType = RibbonControlState.RibbonControlType.Item,
                 Visible = true,
                 Enable = false
             });
@@ -45,7 +45,7 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             base.ShowingStrategy.Add("barButtonRunStart", new RibbonControlState()
             {
                 PageName = "barButtonRunStart",
-                ControlType = RibbonControlState.RibbonControlType.BarCheckItem,
+                ControlType = RibbonControlState.RibbonControlType.Item,
                 Visible = true,
                 Enable = true
             });
@@ -53,7 +53,7 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             base.ShowingStrategy.Add("barButtonRunContinue", new RibbonControlState()
             {
                 PageName = "barButtonRunContinue",
-                ControlType = RibbonControlState.RibbonControlType.BarCheckItem,
+                ControlType = RibbonControlState.RibbonControlType.Item,
                 Visible = true,
                 Enable = false
             });

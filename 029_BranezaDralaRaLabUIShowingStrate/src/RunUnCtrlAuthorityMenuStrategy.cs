@@ -46,26 +46,26 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             // Unlike the debug strategy, this set has no ribbonPageRun or ribbonPageDebug entries,
             // so those pages are not controlled by this strategy. Every button except the two stop
             // buttons is disabled.
-            this.ShowingStrategy.Add("ribbonPageRunSpeed", new RibbonControlState { PageName = "ribbonPageRunSpeed", ControlType = RibbonControlState.RibbonControlType.RibbonGroup, Visible = true, Enable = false });
-            this.ShowingStrategy.Add("ribbonPageSpeed", new RibbonControlState { PageName = "ribbonPageSpeed", ControlType = RibbonControlState.RibbonControlType.RibbonPage, Visible = true, Enable = false });
+            this.ShowingStrategy.Add("ribbonPageRunSpeed", new RibbonControlState { PageName = "ribbonPageRunSpeed", ControlType = RibbonControlState.RibbonControlType.Group, Visible = true, Enable = false });
+            this.ShowingStrategy.Add("ribbonPageSpeed", new RibbonControlState { PageName = "ribbonPageSpeed", ControlType = RibbonControlState.RibbonControlType.Page, Visible = true, Enable = false });
 
             //任务停止到第一行
-            this.ShowingStrategy.Add("barButtonTasksBackToStart", new RibbonControlState { PageName = "barButtonTasksBackToStart", ControlType = RibbonControlState.RibbonControlType.RibbonPage, Visible = true, Enable = false });
+            this.ShowingStrategy.Add("barButtonTasksBackToStart", new RibbonControlState { PageName = "barButtonTasksBackToStart", ControlType = RibbonControlState.RibbonControlType.Page, Visible = true, Enable = false });
 
             //运行启动
-            this.ShowingStrategy.Add("barButtonRunStart", new RibbonControlState { PageName = "barButtonRunStart", ControlType = RibbonControlState.RibbonControlType.RibbonItem, Visible = true, Enable = false });
+            this.ShowingStrategy.Add("barButtonRunStart", new RibbonControlState { PageName = "barButtonRunStart", ControlType = RibbonControlState.RibbonControlType.Item, Visible = true, Enable = false });
             //运行停止
-            this.ShowingStrategy.Add("barButtonRunStop", new RibbonControlState { PageName = "barButtonRunStop", ControlType = RibbonControlState.RibbonControlType.RibbonItem, Visible = true, Enable = _isStopEnable });
+            this.ShowingStrategy.Add("barButtonRunStop", new RibbonControlState { PageName = "barButtonRunStop", ControlType = RibbonControlState.RibbonControlType.Item, Visible = true, Enable = _isStopEnable });
 
             //启动
-            this.ShowingStrategy.Add("barButtonStart", new RibbonControlState { PageName = "barButtonStart", ControlType = RibbonControlState.RibbonControlType.RibbonItem, Visible = true, Enable = false });
+            this.ShowingStrategy.Add("barButtonStart", new RibbonControlState { PageName = "barButtonStart", ControlType = RibbonControlState.RibbonControlType.Item, Visible = true, Enable = false });
             //停止
-            this.ShowingStrategy.Add("barButtonStop", new RibbonControlState { PageName = "barButtonStop", ControlType = RibbonControlState.RibbonControlType.RibbonItem, Visible = true, Enable = _isStopEnable });
+            this.ShowingStrategy.Add("barButtonStop", new RibbonControlState { PageName = "barButtonStop", ControlType = RibbonControlState.RibbonControlType.Item, Visible = true, Enable = _isStopEnable });
             //单步调试
-            this.ShowingStrategy.Add("barButtonStepInto", new RibbonControlState { PageName = "barButtonStepInto", ControlType = RibbonControlState.RibbonControlType.RibbonItem, Visible = !RobotController.IsVritualController, Enable = false });
+            this.ShowingStrategy.Add("barButtonStepInto", new RibbonControlState { PageName = "barButtonStepInto", ControlType = RibbonControlState.RibbonControlType.Item, Visible = !RobotController.IsVritualController, Enable = false });
 
             //退出
-            this.ShowingStrategy.Add("barButtonExit", new RibbonControlState { PageName = "barButtonExit", ControlType = RibbonControlState.RibbonControlType.RibbonItem, Visible = true, Enable = false });
+            this.ShowingStrategy.Add("barButtonExit", new RibbonControlState { PageName = "barButtonExit", ControlType = RibbonControlState.RibbonControlType.Item, Visible = true, Enable = false });
         }
     }
     #endregion

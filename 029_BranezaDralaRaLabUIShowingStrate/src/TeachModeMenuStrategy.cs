@@ -31,25 +31,25 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
         {
             // In teach mode the run page is hidden and the debug page is shown. These two page
             // entries set no Enable value, so it keeps the RibbonControlState default.
-            this.ShowingStrategy.Add("ribbonPageRun", new RibbonControlState { PageName = "ribbonPageRun", ControlType = RibbonControlState.RibbonControlType.RibbonPage, Visible = false });
-            this.ShowingStrategy.Add("ribbonPageDebug", new RibbonControlState { PageName = "ribbonPageDebug", ControlType = RibbonControlState.RibbonControlType.RibbonPage, Visible = true });
+            this.ShowingStrategy.Add("ribbonPageRun", new RibbonControlState { PageName = "ribbonPageRun", ControlType = RibbonControlState.RibbonControlType.Page, Visible = false });
+            this.ShowingStrategy.Add("ribbonPageDebug", new RibbonControlState { PageName = "ribbonPageDebug", ControlType = RibbonControlState.RibbonControlType.Page, Visible = true });
 
             //任务停止到第一行
-            this.ShowingStrategy.Add("barButtonTasksBackToStart", new RibbonControlState { PageName = "barButtonTasksBackToStart", ControlType = RibbonControlState.RibbonControlType.RibbonItem, Visible = true, Enable = true });
+            this.ShowingStrategy.Add("barButtonTasksBackToStart", new RibbonControlState { PageName = "barButtonTasksBackToStart", ControlType = RibbonControlState.RibbonControlType.Item, Visible = true, Enable = true });
             //启动
-            this.ShowingStrategy.Add("barButtonStart", new RibbonControlState { PageName = "barButtonStart", ControlType = RibbonControlState.RibbonControlType.RibbonItem, Visible = true, Enable = true });
+            this.ShowingStrategy.Add("barButtonStart", new RibbonControlState { PageName = "barButtonStart", ControlType = RibbonControlState.RibbonControlType.Item, Visible = true, Enable = true });
             //停止
-            this.ShowingStrategy.Add("barButtonStop", new RibbonControlState { PageName = "barButtonStop", ControlType = RibbonControlState.RibbonControlType.RibbonItem, Visible = true, Enable = true });
+            this.ShowingStrategy.Add("barButtonStop", new RibbonControlState { PageName = "barButtonStop", ControlType = RibbonControlState.RibbonControlType.Item, Visible = true, Enable = true });
             //单步调试
-            this.ShowingStrategy.Add("barButtonStepInto", new RibbonControlState { PageName = "barButtonStepInto", ControlType = RibbonControlState.RibbonControlType.RibbonItem, Visible = !RobotController.IsVritualController, Enable = true });
+            this.ShowingStrategy.Add("barButtonStepInto", new RibbonControlState { PageName = "barButtonStepInto", ControlType = RibbonControlState.RibbonControlType.Item, Visible = !RobotController.IsVritualController, Enable = true });
 
             //退出
-            this.ShowingStrategy.Add("barButtonExit", new RibbonControlState { PageName = "barButtonExit", ControlType = RibbonControlState.RibbonControlType.RibbonItem, Visible = true, Enable = true });
+            this.ShowingStrategy.Add("barButtonExit", new RibbonControlState { PageName = "barButtonExit", ControlType = RibbonControlState.RibbonControlType.Item, Visible = true, Enable = true });
 
             //运行启动
-            this.ShowingStrategy.Add("barButtonRunStart", new RibbonControlState { PageName = "barButtonRunStart", ControlType = RibbonControlState.RibbonControlType.RibbonItem, Visible = true, Enable = true });
+            this.ShowingStrategy.Add("barButtonRunStart", new RibbonControlState { PageName = "barButtonRunStart", ControlType = RibbonControlState.RibbonControlType.Item, Visible = true, Enable = true });
             //运行停止
-            this.ShowingStrategy.Add("barButtonRunStop", new RibbonControlState { PageName = "barButtonRunStop", ControlType = RibbonControlState.RibbonControlType.RibbonItem, Visible = true, Enable = true });
+            this.ShowingStrategy.Add("barButtonRunStop", new RibbonControlState { PageName = "barButtonRunStop", ControlType = RibbonControlState.RibbonControlType.Item, Visible = true, Enable = true });
         }
         #endregion
     }

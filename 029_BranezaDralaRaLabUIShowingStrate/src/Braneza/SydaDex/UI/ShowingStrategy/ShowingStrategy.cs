@@ -29,37 +29,37 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             // Each key matches the control name and the PageName, so a lookup by key finds the
             // same control. A strategy adds each key only once.
             ShowingStrategy.Add("ribbonPageRun",
-                new RibbonControlState() { PageName = "ribbonPageRun", ControlType = RibbonControlState.RibbonControlType.RibbonPage, Visible = true, Enable = true });
+                new RibbonControlState() { PageName = "ribbonPageRun", ControlType = RibbonControlState.RibbonControlType.Page, Visible = true, Enable = true });
 
             // The debug page is hidden and disabled once control is gained in run mode. The run
             // and speed pages are shown.
             ShowingStrategy.Add("ribbonPageDebug",
-                new RibbonControlState() { PageName = "ribbonPageDebug", ControlType = RibbonControlState.RibbonControlType.RibbonPage, Visible = false, Enable = false });
+                new RibbonControlState() { PageName = "ribbonPageDebug", ControlType = RibbonControlState.RibbonControlType.Page, Visible = false, Enable = false });
 
             ShowingStrategy.Add("ribbonPageSpeed",
-                new RibbonControlState() { PageName = "ribbonPageSpeed", ControlType = RibbonControlState.RibbonControlType.RibbonPage, Visible = true, Enable = true });
+                new RibbonControlState() { PageName = "ribbonPageSpeed", ControlType = RibbonControlState.RibbonControlType.Page, Visible = true, Enable = true });
 
             ShowingStrategy.Add("barButtonTasksBackToStart",
-                new RibbonControlState() { PageName = "barButtonTasksBackToStart", ControlType = RibbonControlState.RibbonControlType.RibbonPage, Visible = true, Enable = true });
+                new RibbonControlState() { PageName = "barButtonTasksBackToStart", ControlType = RibbonControlState.RibbonControlType.Page, Visible = true, Enable = true });
 
             ShowingStrategy.Add("barButtonRunStart",
-                new RibbonControlState() { PageName = "barButtonRunStart", ControlType = RibbonControlState.RibbonControlType.BarButton, Visible = true, Enable = true });
+                new RibbonControlState() { PageName = "barButtonRunStart", ControlType = RibbonControlState.RibbonControlType.Item, Visible = true, Enable = true });
             // After gaining control, both run Start and run Stop are enabled together. Which one
             // is usable is narrowed later by the state strategies below.
             ShowingStrategy.Add("barButtonRunStop",
-                new RibbonControlState() { PageName = "barButtonRunStop", ControlType = RibbonControlState.RibbonControlType.BarButton, Visible = true, Enable = true });
+                new RibbonControlState() { PageName = "barButtonRunStop", ControlType = RibbonControlState.RibbonControlType.Item, Visible = true, Enable = true });
 
             ShowingStrategy.Add("barButtonStart",
-               new RibbonControlState() { PageName = "barButtonStart", ControlType = RibbonControlState.RibbonControlType.BarButton, Visible = true, Enable = true });
+               new RibbonControlState() { PageName = "barButtonStart", ControlType = RibbonControlState.RibbonControlType.Item, Visible = true, Enable = true });
 
             ShowingStrategy.Add("barButtonStepInto",
-                new RibbonControlState() { PageName = "barButtonStepInto", ControlType = RibbonControlState.RibbonControlType.BarButton, Visible = !RobotController.IsVritualController, Enable = true });
+                new RibbonControlState() { PageName = "barButtonStepInto", ControlType = RibbonControlState.RibbonControlType.Item, Visible = !RobotController.IsVritualController, Enable = true });
 
             ShowingStrategy.Add("barButtonStop",
-                new RibbonControlState() { PageName = "barButtonStop", ControlType = RibbonControlState.RibbonControlType.BarButton, Visible = true, Enable = true });
+                new RibbonControlState() { PageName = "barButtonStop", ControlType = RibbonControlState.RibbonControlType.Item, Visible = true, Enable = true });
 
             ShowingStrategy.Add("barButtonExit",
-                new RibbonControlState() { PageName = "barButtonExit", ControlType = RibbonControlState.RibbonControlType.BarButton, Visible = true, Enable = true });
+                new RibbonControlState() { PageName = "barButtonExit", ControlType = RibbonControlState.RibbonControlType.Item, Visible = true, Enable = true });
 
         }
     }
@@ -102,13 +102,13 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
         protected sealed override void InitShowingStrategy()
         {
             ShowingStrategy.Add("barButtonTasksBackToStart", //工程回到起点
-                new RibbonControlState() { PageName = "barButtonTasksBackToStart", ControlType = RibbonControlState.RibbonControlType.RibbonPage, Visible = true, Enable = false });
+                new RibbonControlState() { PageName = "barButtonTasksBackToStart", ControlType = RibbonControlState.RibbonControlType.Page, Visible = true, Enable = false });
 
             ShowingStrategy.Add("barButtonRunStart",  //运行启动
-                new RibbonControlState() { PageName = "barButtonRunStart", ControlType = RibbonControlState.RibbonControlType.BarButton, Visible = true, Enable = false });
+                new RibbonControlState() { PageName = "barButtonRunStart", ControlType = RibbonControlState.RibbonControlType.Item, Visible = true, Enable = false });
 
             ShowingStrategy.Add("barButtonRunStop",  //运行停止
-                new RibbonControlState() { PageName = "barButtonRunStop", ControlType = RibbonControlState.RibbonControlType.BarButton, Visible = true, Enable = _isStopEnable });
+                new RibbonControlState() { PageName = "barButtonRunStop", ControlType = RibbonControlState.RibbonControlType.Item, Visible = true, Enable = _isStopEnable });
         }
     }
 
@@ -128,13 +128,13 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             // When run mode has become inactive, only Stop stays enabled, so a run that is still
             // going can be ended.
             ShowingStrategy.Add("barButtonTasksBackToStart", //工程回到起点
-                new RibbonControlState() { PageName = "barButtonTasksBackToStart", ControlType = RibbonControlState.RibbonControlType.RibbonPage, Visible = true, Enable = false });
+                new RibbonControlState() { PageName = "barButtonTasksBackToStart", ControlType = RibbonControlState.RibbonControlType.Page, Visible = true, Enable = false });
 
             ShowingStrategy.Add("barButtonRunStart",  //运行启动
-                new RibbonControlState() { PageName = "barButtonRunStart", ControlType = RibbonControlState.RibbonControlType.BarButton, Visible = true, Enable = false });
+                new RibbonControlState() { PageName = "barButtonRunStart", ControlType = RibbonControlState.RibbonControlType.Item, Visible = true, Enable = false });
 
             ShowingStrategy.Add("barButtonRunStop",  //运行停止
-                new RibbonControlState() { PageName = "barButtonRunStop", ControlType = RibbonControlState.RibbonControlType.BarButton, Visible = true, Enable = true });
+                new RibbonControlState() { PageName = "barButtonRunStop", ControlType = RibbonControlState.RibbonControlType.Item, Visible = true, Enable = true });
         }
     }
 
@@ -153,13 +153,13 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             // When unsynced, Start and Back to start are off until sync is restored. Stop stays
             // on.
             ShowingStrategy.Add("barButtonTasksBackToStart", //工程回到起点
-                new RibbonControlState() { PageName = "barButtonTasksBackToStart", ControlType = RibbonControlState.RibbonControlType.RibbonPage, Visible = true, Enable = false });
+                new RibbonControlState() { PageName = "barButtonTasksBackToStart", ControlType = RibbonControlState.RibbonControlType.Page, Visible = true, Enable = false });
 
             ShowingStrategy.Add("barButtonRunStart",  //运行启动
-                new RibbonControlState() { PageName = "barButtonRunStart", ControlType = RibbonControlState.RibbonControlType.BarButton, Visible = true, Enable = false });
+                new RibbonControlState() { PageName = "barButtonRunStart", ControlType = RibbonControlState.RibbonControlType.Item, Visible = true, Enable = false });
 
             ShowingStrategy.Add("barButtonRunStop",  //运行停止
-                new RibbonControlState() { PageName = "barButtonRunStop", ControlType = RibbonControlState.RibbonControlType.BarButton, Visible = true, Enable = true });
+                new RibbonControlState() { PageName = "barButtonRunStop", ControlType = RibbonControlState.RibbonControlType.Item, Visible = true, Enable = true });
         }
     }
 
@@ -178,13 +178,13 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             // When finished, Back to start is allowed so the task can be reset. Start stays off
             // until then.
             ShowingStrategy.Add("barButtonTasksBackToStart", //工程回到起点
-                new RibbonControlState() { PageName = "barButtonTasksBackToStart", ControlType = RibbonControlState.RibbonControlType.RibbonPage, Visible = true, Enable = true });
+                new RibbonControlState() { PageName = "barButtonTasksBackToStart", ControlType = RibbonControlState.RibbonControlType.Page, Visible = true, Enable = true });
 
             ShowingStrategy.Add("barButtonRunStart",  //运行启动
-                new RibbonControlState() { PageName = "barButtonRunStart", ControlType = RibbonControlState.RibbonControlType.BarButton, Visible = true, Enable = false });
+                new RibbonControlState() { PageName = "barButtonRunStart", ControlType = RibbonControlState.RibbonControlType.Item, Visible = true, Enable = false });
 
             ShowingStrategy.Add("barButtonRunStop",  //运行停止
-                new RibbonControlState() { PageName = "barButtonRunStop", ControlType = RibbonControlState.RibbonControlType.BarButton, Visible = true, Enable = true });
+                new RibbonControlState() { PageName = "barButtonRunStop", ControlType = RibbonControlState.RibbonControlType.Item, Visible = true, Enable = true });
         }
     }
 
@@ -202,13 +202,13 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
         {
             // When paused, all three actions are enabled: resume, reset to start, or stop.
             ShowingStrategy.Add("barButtonTasksBackToStart", //工程回到起点
-                new RibbonControlState() { PageName = "barButtonTasksBackToStart", ControlType = RibbonControlState.RibbonControlType.RibbonPage, Visible = true, Enable = true });
+                new RibbonControlState() { PageName = "barButtonTasksBackToStart", ControlType = RibbonControlState.RibbonControlType.Page, Visible = true, Enable = true });
 
             ShowingStrategy.Add("barButtonRunStart",  //运行启动
-                new RibbonControlState() { PageName = "barButtonRunStart", ControlType = RibbonControlState.RibbonControlType.BarButton, Visible = true, Enable = true });
+                new RibbonControlState() { PageName = "barButtonRunStart", ControlType = RibbonControlState.RibbonControlType.Item, Visible = true, Enable = true });
 
             ShowingStrategy.Add("barButtonRunStop",  //运行停止
-                new RibbonControlState() { PageName = "barButtonRunStop", ControlType = RibbonControlState.RibbonControlType.BarButton, Visible = true, Enable = true });
+                new RibbonControlState() { PageName = "barButtonRunStop", ControlType = RibbonControlState.RibbonControlType.Item, Visible = true, Enable = true });
         }
     }
 
@@ -227,13 +227,13 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             // While running, only Stop is enabled, so a second start or a reset cannot be issued
             // mid-run.
             ShowingStrategy.Add("barButtonTasksBackToStart", //工程回到起点
-                new RibbonControlState() { PageName = "barButtonTasksBackToStart", ControlType = RibbonControlState.RibbonControlType.RibbonPage, Visible = true, Enable = false });
+                new RibbonControlState() { PageName = "barButtonTasksBackToStart", ControlType = RibbonControlState.RibbonControlType.Page, Visible = true, Enable = false });
 
             ShowingStrategy.Add("barButtonRunStart",  //运行启动
-                new RibbonControlState() { PageName = "barButtonRunStart", ControlType = RibbonControlState.RibbonControlType.BarButton, Visible = true, Enable = false });
+                new RibbonControlState() { PageName = "barButtonRunStart", ControlType = RibbonControlState.RibbonControlType.Item, Visible = true, Enable = false });
 
             ShowingStrategy.Add("barButtonRunStop",  //运行停止
-                new RibbonControlState() { PageName = "barButtonRunStop", ControlType = RibbonControlState.RibbonControlType.BarButton, Visible = true, Enable = true });
+                new RibbonControlState() { PageName = "barButtonRunStop", ControlType = RibbonControlState.RibbonControlType.Item, Visible = true, Enable = true });
         }
     }
 
@@ -251,13 +251,13 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
         {
             // The default state enables every run action, the same as the paused state.
             ShowingStrategy.Add("barButtonTasksBackToStart", //工程回到起点
-                new RibbonControlState() { PageName = "barButtonTasksBackToStart", ControlType = RibbonControlState.RibbonControlType.RibbonPage, Visible = true, Enable = true });
+                new RibbonControlState() { PageName = "barButtonTasksBackToStart", ControlType = RibbonControlState.RibbonControlType.Page, Visible = true, Enable = true });
 
             ShowingStrategy.Add("barButtonRunStart",  //运行启动
-                new RibbonControlState() { PageName = "barButtonRunStart", ControlType = RibbonControlState.RibbonControlType.BarButton, Visible = true, Enable = true });
+                new RibbonControlState() { PageName = "barButtonRunStart", ControlType = RibbonControlState.RibbonControlType.Item, Visible = true, Enable = true });
 
             ShowingStrategy.Add("barButtonRunStop",  //运行停止
-                new RibbonControlState() { PageName = "barButtonRunStop", ControlType = RibbonControlState.RibbonControlType.BarButton, Visible = true, Enable = true });
+                new RibbonControlState() { PageName = "barButtonRunStop", ControlType = RibbonControlState.RibbonControlType.Item, Visible = true, Enable = true });
         }
     }
 
@@ -276,10 +276,10 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             // Once started, Start and Back to start are disabled. This strategy does not touch
             // Stop, so Stop keeps whatever state it already had.
             ShowingStrategy.Add("barButtonRunStart",
-                new RibbonControlState() { PageName = "barButtonRunStart", ControlType = RibbonControlState.RibbonControlType.BarButton, Visible = true, Enable = false });
+                new RibbonControlState() { PageName = "barButtonRunStart", ControlType = RibbonControlState.RibbonControlType.Item, Visible = true, Enable = false });
 
             ShowingStrategy.Add("barButtonTasksBackToStart",
-                new RibbonControlState() { PageName = "barButtonTasksBackToStart", ControlType = RibbonControlState.RibbonControlType.BarButton, Visible = true, Enable = false });
+                new RibbonControlState() { PageName = "barButtonTasksBackToStart", ControlType = RibbonControlState.RibbonControlType.Item, Visible = true, Enable = false });
 
         }
     }
@@ -299,10 +299,10 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             // Once stopped, Start and Back to start are enabled again. This is the reverse of the
             // start strategy, and again Stop is left as it was.
             ShowingStrategy.Add("barButtonRunStart",
-                new RibbonControlState() { PageName = "barButtonRunStart", ControlType = RibbonControlState.RibbonControlType.BarButton, Visible = true, Enable = true });
+                new RibbonControlState() { PageName = "barButtonRunStart", ControlType = RibbonControlState.RibbonControlType.Item, Visible = true, Enable = true });
 
             ShowingStrategy.Add("barButtonTasksBackToStart",
-                new RibbonControlState() { PageName = "barButtonTasksBackToStart", ControlType = RibbonControlState.RibbonControlType.BarButton, Visible = true, Enable = true });
+                new RibbonControlState() { PageName = "barButtonTasksBackToStart", ControlType = RibbonControlState.RibbonControlType.Item, Visible = true, Enable = true });
         }
     }
 }
