@@ -22,13 +22,4 @@ namespace Braneza.DralaRaLab.DTO.Core
         public int CursorVarPos { get; set; }
         public DocumentDebuggingInfo DebuggingInfo { get; set; }
     }
-
-    /// <summary>
-    /// One line of program code and its line number.
-    /// </summary>
-    public class OneLineCode
-    {
-        public uint LineNumber { get; set; }
-        public string CodeContent { get; set; }
-    }
 }

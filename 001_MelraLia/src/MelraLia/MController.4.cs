@@ -55,6 +55,29 @@ namespace MelraLia
     public unsafe partial class MLanguage
     {
         /// <summary>
+        /// 控制器上的语言包及当前语言
+        /// </summary>
+        public MLanguageInfo GetLanguage()
+        {
+            var info = new MLanguageInfo();
+            info.IsInit = true;
+            string current = _language->GetCurrentLanguage();
+            LanguageItem um;
+            int count = _language->GetLanguageCount();
+            for (int i = 0; i < count; i++)
+            {
+                if (!_language->GetLanguageItem(i, &um))
+                    continue;
+                var item = new MLanguageItem();
+                item.FromUm(&um);
+                info.Items[item.Code] = item;
+                if (item.Code == current)
+                    info.Current = item;
+            }
+            return info;
+        }
+
+        /// <summary>
         /// 切换控制器的当前语言
         /// </summary>
         public bool ChangeCurrentLanguage(string code)

@@ -123,26 +123,4 @@ namespace Braneza.DralaRaLab.DTO.Core
         RC_IRLINK_STS_DEV_UNDEF,
         RC_IRLINK_STS_COMM_ERR,
     }
-
-    /// <summary>
-    /// The information header of a program or point file: ProgramInfo, one key = "value" line
-    /// each, EndProgramInfo.
-    /// </summary>
-    public class ProgramInfoData
-    {
-        public string Version { get; set; }
-        public string VRC { get; set; }
-        public string Time { get; set; }
-        public string RobotName { get; set; }
-
-        public override string ToString()
-        {
-            return "ProgramInfo\r\n"
-                + "    Version = \"" + Version + "\"\r\n"
-                + "    VRC = \"" + VRC + "\"\r\n"
-                + "    Time = \"" + Time + "\"\r\n"
-                + "    RobotName = \"" + RobotName + "\"\r\n"
-                + "EndProgramInfo\r\n";
-        }
-    }
 }
