@@ -253,7 +253,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// </summary>
         public void OnAttemptModify(object sender, EventArgs e)
         {
-            if (GetController().CtrlAuthority.Authority != CtrlAuthorityDetail.PC)
+            if (GetController().CtrlAuthority.Authority != MelraLia.M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
             {
                 DelayShowDocLockMessage(GTR("当前控制权不符，文件已锁定"));
             }

@@ -1759,15 +1759,15 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                      isSave = false;
                  }
                  //不是锁定设备拥有者
-                 if (Controller.CtrlAuthority.Authority != Authority.MASTER)
+                 if (Controller.CtrlAuthority.Authority != MelraLia.M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
                  {
                      isSave = false;
                  }
-                 if (Controller.CtrlAuthority.Authority != Authority.MASTER)
+                 if (Controller.CtrlAuthority.Authority != MelraLia.M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
                  {
                      isSave = false;
                  }
-                 if (!(Controller.UserAuthority.Authority > Authority.OPERATE))
+                 if (!(Controller.UserAuthority.Authority > MelraLia.M_EUSER_MODE.USER_CUSTOMER))
                  {
                      isSave = false;
                  }
