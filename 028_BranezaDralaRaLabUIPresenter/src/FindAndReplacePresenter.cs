@@ -97,7 +97,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 //所有文件范围和当前文件范围
                 switch (((SearchRange)result.Condition.SearchRange))
                 {
-                    case SearchRange.CurrentFile:
+                    case SearchRange.SelectedProgram:
                     {
                         //当前查找
                         var prgDocument = serviceLocator.GetCurrentDocument() as IProgramDocument;
@@ -130,7 +130,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         }
                         break;
                     }
-                    case SearchRange.CurrentModule:
+                    case SearchRange.CurrentProgram:
                         //获取当前文件
                         var currentPrgDoc = serviceLocator.GetCurrentDocument() as IProgramDocument;
                         // The current document can be a program file or a points file; the other

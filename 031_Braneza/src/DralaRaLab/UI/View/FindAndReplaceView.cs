@@ -233,13 +233,13 @@ namespace Braneza.DralaRaLab.UI.View
                     // A non-empty selection in the open program means "selected content";
                     // otherwise the current file; with no program document, the whole project.
                     if (!string.IsNullOrEmpty(currentDocument.GetSelectedCode()))
-                        replaceRangeControlsChange(SearchRange.SelectedCode);
+                        replaceRangeControlsChange(SearchRange.SelectedProgram);
                     else
-                        replaceRangeControlsChange(SearchRange.CurrentFile);
+                        replaceRangeControlsChange(SearchRange.CurrentProgram);
                 }
                 else
                 {
-                    replaceRangeControlsChange(SearchRange.AllFiles);
+                    replaceRangeControlsChange(SearchRange.ProjectAll);
                 }
             }
             else
@@ -250,13 +250,13 @@ namespace Braneza.DralaRaLab.UI.View
                 if (currentDocument != null)
                 {
                     if (!string.IsNullOrEmpty(currentDocument.GetSelectedCode()))
-                        findRangeControlsChange(SearchRange.SelectedCode);
+                        findRangeControlsChange(SearchRange.SelectedProgram);
                     else
-                        findRangeControlsChange(SearchRange.CurrentFile);
+                        findRangeControlsChange(SearchRange.CurrentProgram);
                 }
                 else
                 {
-                    findRangeControlsChange(SearchRange.AllFiles);
+                    findRangeControlsChange(SearchRange.ProjectAll);
                 }
             }
         }
@@ -302,13 +302,13 @@ namespace Braneza.DralaRaLab.UI.View
                 if (currentDocument != null)
                 {
                     if (!string.IsNullOrEmpty(currentDocument.GetSelectedCode()))
-                        replaceRangeControlsChange(SearchRange.SelectedCode);
+                        replaceRangeControlsChange(SearchRange.SelectedProgram);
                     else
-                        replaceRangeControlsChange(SearchRange.CurrentFile);
+                        replaceRangeControlsChange(SearchRange.CurrentProgram);
                 }
                 else
                 {
-                    replaceRangeControlsChange(SearchRange.AllFiles);
+                    replaceRangeControlsChange(SearchRange.ProjectAll);
                 }
             }
             else
@@ -319,13 +319,13 @@ namespace Braneza.DralaRaLab.UI.View
                 if (currentDocument != null)
                 {
                     if (!string.IsNullOrEmpty(currentDocument.GetSelectedCode()))
-                        findRangeControlsChange(SearchRange.SelectedCode);
+                        findRangeControlsChange(SearchRange.SelectedProgram);
                     else
-                        findRangeControlsChange(SearchRange.CurrentFile);
+                        findRangeControlsChange(SearchRange.CurrentProgram);
                 }
                 else
                 {
-                    findRangeControlsChange(SearchRange.AllFiles);
+                    findRangeControlsChange(SearchRange.ProjectAll);
                 }
             }
         }
@@ -440,7 +440,7 @@ namespace Braneza.DralaRaLab.UI.View
             // sense for each range.
             switch (rbRange)
             {
-                case SearchRange.AllFiles:
+                case SearchRange.ProjectAll:
                     rbAll1.Checked = true;
                     rbCurrent1.Checked = false;
                     rbSelected1.Checked = false;
@@ -462,7 +462,7 @@ namespace Braneza.DralaRaLab.UI.View
                     break;
                 // A single file can hold only code and local positions, so global positions,
                 // labels and alarms are hidden and unchecked.
-                case SearchRange.CurrentFile:
+                case SearchRange.CurrentProgram:
                     rbAll1.Checked = false;
                     rbCurrent1.Checked = true;
                     rbSelected1.Checked = false;
@@ -484,7 +484,7 @@ namespace Braneza.DralaRaLab.UI.View
                     break;
                 // All source boxes are hidden and stepping is disabled; with this range only "find
                 // all" is available.
-                case SearchRange.SelectedCode:
+                case SearchRange.SelectedProgram:
                     rbAll1.Checked = false;
                     rbCurrent1.Checked = false;
                     rbSelected1.Checked = true;
@@ -508,17 +508,17 @@ namespace Braneza.DralaRaLab.UI.View
 
         private void rbAll1_Click(object sender, EventArgs e)
         {
-            findRangeControlsChange(SearchRange.AllFiles);
+            findRangeControlsChange(SearchRange.ProjectAll);
         }
 
         private void rbCurrent1_Click(object sender, EventArgs e)
         {
-            findRangeControlsChange(SearchRange.CurrentFile);
+            findRangeControlsChange(SearchRange.CurrentProgram);
         }
 
         private void rbSelected1_Click(object sender, EventArgs e)
         {
-            findRangeControlsChange(SearchRange.SelectedCode);
+            findRangeControlsChange(SearchRange.SelectedProgram);
         }
 
         /// <summary>
@@ -603,7 +603,7 @@ namespace Braneza.DralaRaLab.UI.View
                 {
                     SearchKey = txtFind1.Text,
                     ReplaceKey = string.Empty,
-                    SearchRange = SearchRange.AllFiles,
+                    SearchRange = SearchRange.ProjectAll,
                     IsRangeProgram = cbProgramFile1.Checked,
                     IsRangeProgramPoint = cbProgramPoint1.Checked,
                     IsRangePoint = cbPoint1.Checked,
@@ -615,8 +615,8 @@ namespace Braneza.DralaRaLab.UI.View
 
                 // SelectedCode is checked first and CurrentFile second; the radio buttons are
                 // exclusive, so at most one of these applies.
-                if (rbSelected1.Checked) searchCondition.SearchRange = SearchRange.SelectedCode;
-                if (rbCurrent1.Checked) searchCondition.SearchRange = SearchRange.CurrentFile;
+                if (rbSelected1.Checked) searchCondition.SearchRange = SearchRange.SelectedProgram;
+                if (rbCurrent1.Checked) searchCondition.SearchRange = SearchRange.CurrentProgram;
 
                 // If range, key or options changed since the last search, the old cursor points
                 // into a different result set and is dropped before searching again.
@@ -865,7 +865,7 @@ namespace Braneza.DralaRaLab.UI.View
                 {
                     SearchKey = txtFind1.Text,
                     ReplaceKey = string.Empty,
-                    SearchRange = SearchRange.AllFiles,
+                    SearchRange = SearchRange.ProjectAll,
                     IsRangeProgram = cbProgramFile1.Checked,
                     IsRangeProgramPoint = cbProgramPoint1.Checked,
                     IsRangePoint = cbPoint1.Checked,
@@ -875,8 +875,8 @@ namespace Braneza.DralaRaLab.UI.View
                     IsMatchWhole = cbMatchWhole1.Checked
                 };
 
-                if (rbSelected1.Checked) searchCondition.SearchRange = SearchRange.SelectedCode;
-                if (rbCurrent1.Checked) searchCondition.SearchRange = SearchRange.CurrentFile;
+                if (rbSelected1.Checked) searchCondition.SearchRange = SearchRange.SelectedProgram;
+                if (rbCurrent1.Checked) searchCondition.SearchRange = SearchRange.CurrentProgram;
 
                 if (_searchResult == null || _searchResult.Condition == null ||
                     _searchResult.Condition.Checksum() != searchCondition.Checksum()) currentLocation(0);
@@ -1093,7 +1093,7 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 SearchKey = txtFind1.Text,
                 ReplaceKey = string.Empty,
-                SearchRange = SearchRange.AllFiles,
+                SearchRange = SearchRange.ProjectAll,
                 IsRangeProgram = cbProgramFile1.Checked,
                 IsRangeProgramPoint = cbProgramPoint1.Checked,
                 IsRangePoint = cbPoint1.Checked,
@@ -1103,8 +1103,8 @@ namespace Braneza.DralaRaLab.UI.View
                 IsMatchWhole = cbMatchWhole1.Checked
             };
 
-            if (rbSelected1.Checked) searchCondition.SearchRange = SearchRange.SelectedCode;
-            if (rbCurrent1.Checked) searchCondition.SearchRange = SearchRange.CurrentFile;
+            if (rbSelected1.Checked) searchCondition.SearchRange = SearchRange.SelectedProgram;
+            if (rbCurrent1.Checked) searchCondition.SearchRange = SearchRange.CurrentProgram;
 
             // Kept local: the result goes to the results list, and _searchResult, which the step
             // buttons rely on, is left unchanged.
@@ -1168,7 +1168,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             switch (rbRange)
             {
-                case SearchRange.AllFiles:
+                case SearchRange.ProjectAll:
                     rbAll2.Checked = true;
                     rbCurrent2.Checked = false;
                     rbSelected2.Checked = false;
@@ -1178,7 +1178,7 @@ namespace Braneza.DralaRaLab.UI.View
                     btnReplacePrev2.Enabled = true;
                     btnReplaceNext2.Enabled = true;
                     break;
-                case SearchRange.CurrentFile:
+                case SearchRange.CurrentProgram:
                     rbAll2.Checked = false;
                     rbCurrent2.Checked = true;
                     rbSelected2.Checked = false;
@@ -1188,7 +1188,7 @@ namespace Braneza.DralaRaLab.UI.View
                     btnReplacePrev2.Enabled = true;
                     btnReplaceNext2.Enabled = true;
                     break;
-                case SearchRange.SelectedCode:
+                case SearchRange.SelectedProgram:
                     rbAll2.Checked = false;
                     rbCurrent2.Checked = false;
                     rbSelected2.Checked = true;
@@ -1203,17 +1203,17 @@ namespace Braneza.DralaRaLab.UI.View
 
         private void rbAll2_Click(object sender, EventArgs e)
         {
-            replaceRangeControlsChange(SearchRange.AllFiles);
+            replaceRangeControlsChange(SearchRange.ProjectAll);
         }
 
         private void rbCurrent2_Click(object sender, EventArgs e)
         {
-            replaceRangeControlsChange(SearchRange.CurrentFile);
+            replaceRangeControlsChange(SearchRange.CurrentProgram);
         }
 
         private void rbSelected2_Click(object sender, EventArgs e)
         {
-            replaceRangeControlsChange(SearchRange.SelectedCode);
+            replaceRangeControlsChange(SearchRange.SelectedProgram);
         }
 
         /// <summary>
@@ -1244,7 +1244,7 @@ namespace Braneza.DralaRaLab.UI.View
                 {
                     SearchKey = txtFind2.Text,
                     ReplaceKey = txtReplace2.Text,
-                    SearchRange = SearchRange.AllFiles,
+                    SearchRange = SearchRange.ProjectAll,
                     IsRangeProgram = true,
                     IsRangePoint = false,
                     IsRangeLabel = false,
@@ -1253,8 +1253,8 @@ namespace Braneza.DralaRaLab.UI.View
                     IsMatchWhole = cbMatchWhole2.Checked
                 };
 
-                if (rbSelected2.Checked) searchCondition.SearchRange = SearchRange.SelectedCode;
-                if (rbCurrent2.Checked) searchCondition.SearchRange = SearchRange.CurrentFile;
+                if (rbSelected2.Checked) searchCondition.SearchRange = SearchRange.SelectedProgram;
+                if (rbCurrent2.Checked) searchCondition.SearchRange = SearchRange.CurrentProgram;
 
                 // A changed condition makes the stored file and offset meaningless, so they are
                 // cleared.
@@ -1410,7 +1410,7 @@ namespace Braneza.DralaRaLab.UI.View
                 {
                     SearchKey = txtFind2.Text,
                     ReplaceKey = txtReplace2.Text,
-                    SearchRange = SearchRange.AllFiles,
+                    SearchRange = SearchRange.ProjectAll,
                     IsRangeProgram = true,
                     IsRangePoint = false,
                     IsRangeLabel = false,
@@ -1419,8 +1419,8 @@ namespace Braneza.DralaRaLab.UI.View
                     IsMatchWhole = cbMatchWhole2.Checked
                 };
 
-                if (rbSelected2.Checked) searchCondition.SearchRange = SearchRange.SelectedCode;
-                if (rbCurrent2.Checked) searchCondition.SearchRange = SearchRange.CurrentFile;
+                if (rbSelected2.Checked) searchCondition.SearchRange = SearchRange.SelectedProgram;
+                if (rbCurrent2.Checked) searchCondition.SearchRange = SearchRange.CurrentProgram;
 
                 if (_searchResult == null || _searchResult.Condition == null || _searchResult.Condition.Checksum() != searchCondition.Checksum())
                 {
@@ -1586,7 +1586,7 @@ namespace Braneza.DralaRaLab.UI.View
                 {
                     SearchKey = txtFind2.Text,
                     ReplaceKey = txtReplace2.Text,
-                    SearchRange = SearchRange.AllFiles,
+                    SearchRange = SearchRange.ProjectAll,
                     IsRangeProgram = true,
                     IsRangePoint = false,
                     IsRangeLabel = false,
@@ -1595,8 +1595,8 @@ namespace Braneza.DralaRaLab.UI.View
                     IsMatchWhole = cbMatchWhole2.Checked
                 };
 
-                if (rbSelected2.Checked) searchCondition.SearchRange = SearchRange.SelectedCode;
-                if (rbCurrent2.Checked) searchCondition.SearchRange = SearchRange.CurrentFile;
+                if (rbSelected2.Checked) searchCondition.SearchRange = SearchRange.SelectedProgram;
+                if (rbCurrent2.Checked) searchCondition.SearchRange = SearchRange.CurrentProgram;
 
                 if (_searchResult == null || _searchResult.Condition == null || _searchResult.Condition.Checksum() != searchCondition.Checksum())
                 {
@@ -1783,7 +1783,7 @@ namespace Braneza.DralaRaLab.UI.View
                 {
                     SearchKey = txtFind2.Text,
                     ReplaceKey = txtReplace2.Text,
-                    SearchRange = SearchRange.AllFiles,
+                    SearchRange = SearchRange.ProjectAll,
                     IsRangeProgram = true,
                     IsRangePoint = false,
                     IsRangeLabel = false,
@@ -1792,8 +1792,8 @@ namespace Braneza.DralaRaLab.UI.View
                     IsMatchWhole = cbMatchWhole2.Checked
                 };
 
-                if (rbSelected2.Checked) searchCondition.SearchRange = SearchRange.SelectedCode;
-                if (rbCurrent2.Checked) searchCondition.SearchRange = SearchRange.CurrentFile;
+                if (rbSelected2.Checked) searchCondition.SearchRange = SearchRange.SelectedProgram;
+                if (rbCurrent2.Checked) searchCondition.SearchRange = SearchRange.CurrentProgram;
 
                 if (_searchResult == null || _searchResult.Condition == null || _searchResult.Condition.Checksum() != searchCondition.Checksum())
                 {
@@ -1977,7 +1977,7 @@ namespace Braneza.DralaRaLab.UI.View
                 {
                     SearchKey = txtFind2.Text,
                     ReplaceKey = txtReplace2.Text,
-                    SearchRange = SearchRange.AllFiles,
+                    SearchRange = SearchRange.ProjectAll,
                     IsRangeProgram = true,
                     IsRangePoint = false,
                     IsRangeLabel = false,
@@ -1986,8 +1986,8 @@ namespace Braneza.DralaRaLab.UI.View
                     IsMatchWhole = cbMatchWhole2.Checked
                 };
 
-                if (rbSelected2.Checked) searchCondition.SearchRange = SearchRange.SelectedCode;
-                if (rbCurrent2.Checked) searchCondition.SearchRange = SearchRange.CurrentFile;
+                if (rbSelected2.Checked) searchCondition.SearchRange = SearchRange.SelectedProgram;
+                if (rbCurrent2.Checked) searchCondition.SearchRange = SearchRange.CurrentProgram;
 
                 var tabbedService = ServiceLocator.Instance().GetService<ITabbedControlViewPresenterService>();
 

@@ -235,7 +235,7 @@ namespace Braneza.DralaRaLab.UI.View
             switch (_searchResult.Condition.SearchRange)
             {
                 //全部工程
-                case SearchRange.Project:
+                case SearchRange.ProjectAll:
                     strSearchSource = UITools.GTR("整个工程");
                     List<string> lstSource = new List<string>();
                     if (_searchResult.Condition.IsRangeProgram)
@@ -252,7 +252,7 @@ namespace Braneza.DralaRaLab.UI.View
                     strSearchSource += " (" + string.Join(", ", lstSource) + ")";
                     break;
                 //当前文件
-                case SearchRange.File:
+                case SearchRange.CurrentProgram:
                     strSearchSource = UITools.GTR("当前文件");
                     List<string> lstSource2 = new List<string>();
                     if (_searchResult.Condition.IsRangeProgram)
@@ -262,7 +262,7 @@ namespace Braneza.DralaRaLab.UI.View
                     strSearchSource += " (" + string.Join(", ", lstSource2) + ")";
                     break;
                 //当前选中内容
-                case SearchRange.Select:
+                case SearchRange.SelectedProgram:
                     strSearchSource = UITools.GTR("所选内容");
                     break;
             }
