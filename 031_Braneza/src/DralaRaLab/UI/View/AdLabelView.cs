@@ -395,14 +395,14 @@ namespace Braneza.DralaRaLab.UI.View
         public void SelectRow(DralaRa.Business.Model.Project.LabelType labelType, int indexValue)
         {
             string nodeFlag = string.Empty;
-            if (labelType == DralaRa.Business.Model.Project.LabelType.AI)
+            if (labelType == DralaRa.Business.Model.Project.LabelType.AD)
             {
                 nodeFlag = "AD";
                 var node = treeList.FindNodeByFieldValue("SelfName", nodeFlag);
                 if (node != null)
                     treeList.SetFocusedNode(node);
             }
-            else if (labelType == DralaRa.Business.Model.Project.LabelType.AO)
+            else if (labelType == DralaRa.Business.Model.Project.LabelType.DA)
             {
                 nodeFlag = "DA";
                 var node = treeList.FindNodeByFieldValue("SelfName", nodeFlag);

@@ -247,7 +247,7 @@ namespace Braneza.DralaRaLab.UI.View
                     if (_searchResult.Condition.IsRangeLabel)
                         lstSource.Add(SearchSource(DralaRa.Business.Model.Workstation.SearchSource.Label));
                     if (_searchResult.Condition.IsRangeWarning)
-                        lstSource.Add(SearchSource(DralaRa.Business.Model.Workstation.SearchSource.Warning));
+                        lstSource.Add(SearchSource(DralaRa.Business.Model.Workstation.SearchSource.CustomAlarm));
                     // With no sources ticked this still appends an empty "()".
                     strSearchSource += " (" + string.Join(", ", lstSource) + ")";
                     break;
@@ -408,7 +408,7 @@ namespace Braneza.DralaRaLab.UI.View
 
                         document3.SelectRow(itemInfo.LineNumber);
                         break; 
-                    case DralaRa.Business.Model.Workstation.SearchSource.Warning:
+                    case DralaRa.Business.Model.Workstation.SearchSource.CustomAlarm:
                         rcProject.OpenOnlyOneDocumentInTabView("UserDefineWarningView", UITools.GTR("用户自定义报警"));
 
                         // The presenter key is the project PathCode joined with the view name
@@ -418,14 +418,14 @@ namespace Braneza.DralaRaLab.UI.View
                         if (document2 == null) return;
                         document2.SelectRow(itemInfo.LineNumber);
                         break;
-                    case DralaRa.Business.Model.Workstation.SearchSource.PositionVar:
+                    case DralaRa.Business.Model.Workstation.SearchSource.GlobalRobotPoint:
                         rcProject.OpenPointDocumentView(itemInfo.FileName);
                         GlobalRobPosVarPresenter document4 = tabbedControlViewPresenterService.GetPresenterOf(Path.Combine(rcProject.LocalDataDir, itemInfo.FileName)) as GlobalRobPosVarPresenter;
                         if (document4 == null) return;
 
                         document4.SelectRow(itemInfo.LineNumber);
                         break;
-                    case DralaRa.Business.Model.Workstation.SearchSource.JointVar:
+                    case DralaRa.Business.Model.Workstation.SearchSource.GlobalJointPoint:
                         rcProject.OpenOnlyOneDocumentInTabView("GlobalJPosVarView", "JP.pts");
                         GlobalJPosVarPresenter document5 = tabbedControlViewPresenterService.GetPresenterOf(rcProject.NodeData.PathCode + "\\GlobalJPosVarView") as GlobalJPosVarPresenter;
                         if (document5 == null) return;
@@ -447,25 +447,25 @@ namespace Braneza.DralaRaLab.UI.View
                         // views select by type and row.
                         switch (labelType)
                         {
-                            case DralaRa.Business.Model.Project.LabelType.DI:
-                            case DralaRa.Business.Model.Project.LabelType.DO:
-                            case DralaRa.Business.Model.Project.LabelType.GI:
-                            case DralaRa.Business.Model.Project.LabelType.GO:
+                            case DralaRa.Business.Model.Project.LabelType.IOStandard:
+                            case DralaRa.Business.Model.Project.LabelType.IOSlaveBus:
+                            case DralaRa.Business.Model.Project.LabelType.IOMasterBus:
+                            case DralaRa.Business.Model.Project.LabelType.IOMemory:
                                 rcProject.OpenOnlyOneDocumentInTabView("IoLabelView", UITools.GTR("IO标签"));
                                 IoLabelPresenter ioLabelDcoument = tabbedControlViewPresenterService.GetPresenterOf(rcProject.NodeData.PathCode + "\\IoLabelView") as IoLabelPresenter;
                                 if (ioLabelDcoument == null) return;
                                 ioLabelDcoument.SelectRow(labelType, direction, dataSize, itemInfo.LineNumber);
                                 break;
-                            case DralaRa.Business.Model.Project.LabelType.AI:
-                            case DralaRa.Business.Model.Project.LabelType.AO:
+                            case DralaRa.Business.Model.Project.LabelType.AD:
+                            case DralaRa.Business.Model.Project.LabelType.DA:
                                 rcProject.OpenOnlyOneDocumentInTabView("AdLabelView", UITools.GTR("AD标签"));
                                 AdLabelPresenter aoLabelDcoument = tabbedControlViewPresenterService.GetPresenterOf(rcProject.NodeData.PathCode + "\\AdLabelView") as AdLabelPresenter;
                                 if (aoLabelDcoument == null) return;
                                 aoLabelDcoument.SelectRow(labelType, itemInfo.LineNumber);
                                 break;
-                            case DralaRa.Business.Model.Project.LabelType.SI:
-                            case DralaRa.Business.Model.Project.LabelType.SO:
-                            case DralaRa.Business.Model.Project.LabelType.SUP:
+                            case DralaRa.Business.Model.Project.LabelType.B:
+                            case DralaRa.Business.Model.Project.LabelType.R:
+                            case DralaRa.Business.Model.Project.LabelType.D:
                                 rcProject.OpenOnlyOneDocumentInTabView("BRDLabelView", UITools.GTR("BRD标签"));
                                 BRDLabelPresenter sLabelDcoument = tabbedControlViewPresenterService.GetPresenterOf(rcProject.NodeData.PathCode + "\\BRDLabelView") as BRDLabelPresenter;
                                 if (sLabelDcoument == null) return;
@@ -490,13 +490,13 @@ namespace Braneza.DralaRaLab.UI.View
                     return UITools.GTR("程序代码");
                 case DralaRa.Business.Model.Workstation.SearchSource.ProgramPoint:
                     return UITools.GTR("局部点位");
-                case DralaRa.Business.Model.Workstation.SearchSource.PositionVar:
+                case DralaRa.Business.Model.Workstation.SearchSource.GlobalRobotPoint:
                     return UITools.GTR("全局位置点");
-                case DralaRa.Business.Model.Workstation.SearchSource.JointVar:
+                case DralaRa.Business.Model.Workstation.SearchSource.GlobalJointPoint:
                     return UITools.GTR("全局关节点");
                 case DralaRa.Business.Model.Workstation.SearchSource.Label:
                     return UITools.GTR("标签");
-                case DralaRa.Business.Model.Workstation.SearchSource.Warning:
+                case DralaRa.Business.Model.Workstation.SearchSource.CustomAlarm:
                     return UITools.GTR("自定义报警");
             }
 
