@@ -153,12 +153,12 @@ namespace Braneza.DralaRaLab.UI.View
 
                         dt.Rows.Add(row);
                     }
-                    else if (item.ItemLevel == SearchResultItemLevel.Content)
+                    else if (item.ItemLevel == SearchResultItemLevel.Line)
                     {
-                        // Highlight items are children of a content item. They are ordered by
+                        // Keyword items are children of a line item. They are ordered by
                         // ItemID so the indexes reach highlightText in order, which assumes ItemID
                         // rises with position in the line.
-                        int[] highlight = _searchResult.ResultItems.Where(m => m.ParentID == item.ItemID && m.ItemLevel == SearchResultItemLevel.Highlight).OrderBy(n => n.ItemID).Select(i => i.HighlightIndexForContent).ToArray();
+                        int[] highlight = _searchResult.ResultItems.Where(m => m.ParentID == item.ItemID && m.ItemLevel == SearchResultItemLevel.Keyword).OrderBy(n => n.ItemID).Select(i => i.HighlightIndexForContent).ToArray();
 
                         DataRow row = dt.NewRow();
 
@@ -268,7 +268,7 @@ namespace Braneza.DralaRaLab.UI.View
             }
 
             // This assumes ResultItems is not null; only Condition was checked above.
-            string strCondition = string.Format(condition, strSearchSource, _searchResult.Condition.SearchKey, _searchResult.ResultItems.Count(m => m.ItemLevel == SearchResultItemLevel.Highlight));
+            string strCondition = string.Format(condition, strSearchSource, _searchResult.Condition.SearchKey, _searchResult.ResultItems.Count(m => m.ItemLevel == SearchResultItemLevel.Keyword));
             if (_searchResult.Condition.IsCaseSensitive) strCondition += ", " + UITools.GTR("区分大小写");
             if (_searchResult.Condition.IsMatchWhole) strCondition += ", " + UITools.GTR("全字匹配");
             // Leading spaces pad the band caption away from the edge.
@@ -325,7 +325,7 @@ namespace Braneza.DralaRaLab.UI.View
                 if (_searchResult == null || _searchResult.Condition == null || string.IsNullOrEmpty(_searchResult.Condition.SearchKey) || _searchResult.ResultItems == null || _searchResult.ResultItems.Count == 0) return;
 
                 // Only Content items can be navigated to, so a file row never opens anything.
-                SearchResultItem itemInfo = _searchResult.ResultItems.Where(m => m.ItemID == itemID && m.ItemLevel == SearchResultItemLevel.Content).FirstOrDefault();
+                SearchResultItem itemInfo = _searchResult.ResultItems.Where(m => m.ItemID == itemID && m.ItemLevel == SearchResultItemLevel.Line).FirstOrDefault();
 
                 if (itemInfo == null) return;
 
