@@ -9,20 +9,20 @@ namespace Braneza.DralaRaLab.UI.Presenter
     {
         public Dictionary<InoLogLevel, Color> ColorDict = new Dictionary<InoLogLevel, Color>
         {
-            { InoLogLevel.Info, Color.DarkBlue },
+            { InoLogLevel.Message, Color.DarkBlue },
             { InoLogLevel.Print, Color.DarkBlue },
             { InoLogLevel.Error, Color.Red },
-            { InoLogLevel.Warn, Color.DarkOrange },
-            { InoLogLevel.Debug, Color.Black },
+            { InoLogLevel.Warning, Color.DarkOrange },
+            { InoLogLevel.Normal, Color.Black },
         };
 
         public Dictionary<InoLogLevel, string> HeaderDict = new Dictionary<InoLogLevel, string>
         {
-            { InoLogLevel.Info, "[Message]: " },
+            { InoLogLevel.Message, "[Message]: " },
             { InoLogLevel.Print, "[Print  ]: " },
             { InoLogLevel.Error, "[Error  ]: " },
-            { InoLogLevel.Warn,  "[Warning]: " },
-            { InoLogLevel.Debug, "[Message]: " },
+            { InoLogLevel.Warning,  "[Warning]: " },
+            { InoLogLevel.Normal, "[Message]: " },
         };
 
         /// <summary>

@@ -368,7 +368,7 @@ namespace Braneza.DralaRaLab.BLL.Log
                 GetOutputService();
                 // RcPrint, batch, level and debug prints skip the repeat filter and do not update
                 // LastMessage.
-                OutputService.PrintText(InoLogLevel.RcPrint, msg);
+                OutputService.PrintText(InoLogLevel.Normal, msg);
             }
             catch (NullReferenceException ex)
             { }
@@ -426,7 +426,7 @@ namespace Braneza.DralaRaLab.BLL.Log
             {
 
                 GetOutputService();
-                OutputService.PrintText(InoLogLevel.DebugInfo, msg);
+                OutputService.PrintText(InoLogLevel.Normal, msg);
             }
             catch (NullReferenceException ex)
             { }

@@ -27,7 +27,7 @@ namespace Braneza.DralaRaLab.UI.View
 
         public PrintMsgItem()
         {
-            Level = InoLogLevel.New;
+            Level = InoLogLevel.Print;
             Content = "";
         }
         /// <summary>
@@ -75,11 +75,11 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private readonly Dictionary<InoLogLevel, Color> _appendColorDictV2 = new Dictionary<InoLogLevel, Color>()
                                                                   {
-                                                                    {InoLogLevel.Debug, Color.DarkBlue },
+                                                                    {InoLogLevel.Message, Color.DarkBlue },
                                                                     {InoLogLevel.Normal, Color.DarkBlue },
                                                                     {InoLogLevel.Error, Color.Red},
-                                                                    {InoLogLevel.Warn, Color.DarkOrange},
-                                                                    {InoLogLevel.New, Color.Black}
+                                                                    {InoLogLevel.Warning, Color.DarkOrange},
+                                                                    {InoLogLevel.Print, Color.Black}
                                                                   };
         public SynchronizationContext SyncContext { get; private set; }
         #endregion

@@ -207,7 +207,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         public const string RcPrintOldHeader = "PRINT:";
         /// <summary>
-        /// RcPrint reuses the Message header, so its lines look like ordinary messages in the
+        /// Normal (the controller's prints) reuses the Message header, so its lines look like ordinary messages in the
         /// output.
         /// </summary>
         public static IDictionary<InoLogLevel,string> HeaderDict = new Dictionary<InoLogLevel, string>{
@@ -215,7 +215,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {InoLogLevel.Print, "[Print  ]: "},
             {InoLogLevel.Error, "[Error  ]: "},
             {InoLogLevel.Warning, "[Warning]: "},
-            {InoLogLevel.RcPrint, "[Message]: "}
+            {InoLogLevel.Normal, "[Message]: "}
         };
     }
 }
