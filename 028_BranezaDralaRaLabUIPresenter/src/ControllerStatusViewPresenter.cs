@@ -71,7 +71,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
             Guid groupGuid002 = Guid.NewGuid();
             ParameterNodes.Rows.Add(groupGuid002, null, DTOTools.GTR("系统历史"), ParameterNodeType.IOTree, null);
-            ParameterNodes.Rows.Add(Guid.NewGuid(), groupGuid002, ParameterNodeName.GetNodeDisplayName(ParameterNodeType.HistoricalAlarm), ParameterNodeType.HistoricalAlarm, null);//历史报警节点
+            ParameterNodes.Rows.Add(Guid.NewGuid(), groupGuid002, ParameterNodeName.GetNodeDisplayName(ParameterNodeType.HistoricalAlarmRecords), ParameterNodeType.HistoricalAlarmRecords, null);//历史报警节点
             ParameterNodes.Rows.Add(Guid.NewGuid(), groupGuid002, ParameterNodeName.GetNodeDisplayName(ParameterNodeType.SoftwareVersion), ParameterNodeType.SoftwareVersion, null);//软件版本节点
 
             Guid groupGuid003 = Guid.NewGuid();

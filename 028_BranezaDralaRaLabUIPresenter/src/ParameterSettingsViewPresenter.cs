@@ -175,7 +175,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 groupZero,
                 null,
                 "零点设置".GTR(),
-                ParameterNodeType.Group,
+                ParameterNodeType.VirtualContainer,
                 null
             });
             // Absolute Zero Calibration
@@ -184,7 +184,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 Guid.NewGuid(),
                 groupZero,
                 "绝对零点".GTR(),
-                ParameterNodeType.AbsZeroParamCfg,
+                ParameterNodeType.AbsoluteZeroPointSettings,
                 null
             });
             // Relative Zero Calibration
@@ -193,7 +193,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 Guid.NewGuid(),
                 groupZero,
                 "工作原点".GTR(),
-                ParameterNodeType.RelativeZeroParamCfg,
+                ParameterNodeType.WorkOriginSettings,
                 null
             });
 
@@ -214,7 +214,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                             Guid.NewGuid(),
                             groupZero,
                             "零点修复".GTR(),
-                            ParameterNodeType.ZeroRepairParamCfg,
+                            ParameterNodeType.ZeroPointRepair,
                             null
                         });
                     }
@@ -229,7 +229,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                                 Guid.NewGuid(),
                                 groupZero,
                                 "零点修复".GTR(),
-                                ParameterNodeType.ZeroRepairParamCfg,
+                                ParameterNodeType.ZeroPointRepair,
                                 null
                             });
                         }
@@ -314,7 +314,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 groupInstall,
                 null,
                 "安装参数".GTR(),
-                ParameterNodeType.Group,
+                ParameterNodeType.VirtualContainer,
                 null
             });
             // Tool
@@ -323,7 +323,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 Guid.NewGuid(),
                 groupInstall,
                 "工具".GTR(),
-                ParameterNodeType.Tool,
+                ParameterNodeType.ToolSettings,
                 null
             });
             // Workpiece
@@ -332,7 +332,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 Guid.NewGuid(),
                 groupInstall,
                 "工件".GTR(),
-                ParameterNodeType.WObj ,
+                ParameterNodeType.WorkpieceSettings ,
                 null
             });
             // Load
@@ -341,7 +341,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 Guid.NewGuid(),
                 groupInstall,
                 "负载".GTR(),
-                ParameterNodeType.Payload ,
+                ParameterNodeType.LoadSettings ,
                 null
             });
             // On-Robot
@@ -392,7 +392,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 Guid.NewGuid(),
                 groupInstall,
                 "环境参数".GTR(),
-                ParameterNodeType.EnvironmentalParameter,
+                ParameterNodeType.EnvironmentalParametersSetting,
                 null
                  });
             }
@@ -409,7 +409,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupInstall,
                     "自动热机参数".GTR(),
-                    ParameterNodeType.AutoThermalCfg,
+                    ParameterNodeType.WarmUpMachine,
                     null
                 });
 
@@ -422,7 +422,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     groupExtParam ,
                     null,
                     "外设配置".GTR(),
-                    ParameterNodeType.Group,
+                    ParameterNodeType.VirtualContainer,
                     null
                 });
 
@@ -433,7 +433,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     groupFIELDBUSCFG,
                     groupExtParam,
                     "从站总线配置".GTR(),
-                    ParameterNodeType.Group ,
+                    ParameterNodeType.VirtualContainer ,
                     null
                 });
 
@@ -442,7 +442,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupFIELDBUSCFG,
                     "开关设置".GTR(),
-                    ParameterNodeType.FIELDBUSCFGSWITCH , //FieldBusSwitchConfigView
+                    ParameterNodeType.FieldBusSwitch , //FieldBusSwitchConfigView
                     null
                 });
 
@@ -469,7 +469,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupFIELDBUSCFG,
                     "I/O映射关系设置".GTR(),
-                    ParameterNodeType.FieldBusIOMapping,
+                    ParameterNodeType.FieldBusAddrAssign,
                     null
                 });
 
@@ -499,7 +499,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupExtParam,
                     "IR-Link设置".GTR(),
-                    ParameterNodeType.IRLink,
+                    ParameterNodeType.IRLinkSetting,
                     null
                 });
 
@@ -529,7 +529,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                             Guid.NewGuid(),
                             groupExtParam,
                             "安全I/O动作".GTR(),
-                            ParameterNodeType.CustomActionConfig,
+                            ParameterNodeType.CustomActionSetting,
                             null,
                         });
             }
@@ -545,7 +545,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 groupMotion,
                 null,
                 "运动参数".GTR(),
-                ParameterNodeType.Group,
+                ParameterNodeType.VirtualContainer,
                 null
             });
             // Teaching Parameter Settings
@@ -554,7 +554,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 Guid.NewGuid(),
                 groupMotion,
                 "示教参数设置".GTR(),
-                ParameterNodeType.TeachingParameterSettings ,
+                ParameterNodeType.TeachParamSettings ,
                 null
             });
             // Running Parameter Settings
@@ -563,7 +563,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 Guid.NewGuid(),
                 groupMotion,
                 "运行参数设置".GTR(),
-                ParameterNodeType.RuntimeParameterSettings, // ParameterSettingsView
+                ParameterNodeType.MotionParamSettings, // ParameterSettingsView
                 null
             });
             // Axis Parameter Settings
@@ -572,7 +572,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 Guid.NewGuid(),
                 groupMotion,
                 "轴参数设置".GTR(),
-                ParameterNodeType.AxisParameterSettings,
+                ParameterNodeType.AxisParamSettings,
                 null
             });
             // Collision detection, trajectory recovery, advanced functions and servo parameters
@@ -589,13 +589,13 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     null
                 });
 
-                //轨迹断点继续 ParameterNodeType.TrajRecoverCfg
+                //轨迹断点继续 ParameterNodeType.TrajectoryRecovery
                 ParameterNodes.Rows.Add(new object[]
                 {
                     Guid.NewGuid(),
                     groupMotion,
                     "轨迹恢复设置".GTR(),
-                    ParameterNodeType.TrajRecoverCfg,
+                    ParameterNodeType.TrajectoryRecovery,
                     null
                 });
 
@@ -607,7 +607,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     groupFnH,
                     groupMotion,
                     "高级功能".GTR(),
-                    ParameterNodeType.Group,
+                    ParameterNodeType.VirtualContainer,
                     null
                 });
                 // Vibration Suppression Settings
@@ -616,7 +616,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupFnH,
                     "闭环振动抑制".GTR(),
-                    ParameterNodeType.VibrationSuppressConfig,
+                    ParameterNodeType.VibrationSuppression,
                     null
                 });
                 //自学习振动抑制
@@ -625,7 +625,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupFnH,
                     "自学习振动抑制".GTR(),
-                    ParameterNodeType.SelfLearnVibrationSuppressConfig,
+                    ParameterNodeType.SelfLearningVibrationControl,
                     null
                 });
 
@@ -635,7 +635,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupFnH,
                     "力矩模型校正".GTR(),
-                    ParameterNodeType.TorqueModelCalibrationParamCfg,
+                    ParameterNodeType.TorqueModelRectify,
                     null
                 });
                 // Soft Floating Settings
@@ -644,7 +644,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupFnH,
                     "软浮动功能".GTR(),
-                    ParameterNodeType.SoftFloating,
+                    ParameterNodeType.SoftMoveParaSet,
                     null
                 });
                 // 关节保护 仅工程师可见
@@ -663,7 +663,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         Guid.NewGuid(),
                         groupFnH,
                         "关节保护".GTR(),
-                        ParameterNodeType.JointTorqueProtection,
+                        ParameterNodeType.TorqueProtection,
                         null
                     });
 
@@ -677,7 +677,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     groupCtrlH,
                     null,
                     "控制参数".GTR(),
-                    ParameterNodeType.Group,
+                    ParameterNodeType.VirtualContainer,
                     null
                 });
                 //伺服参数
@@ -686,7 +686,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupCtrlH,
                     "伺服参数设置".GTR(),
-                    ParameterNodeType.ServoParamSettingCfgV2,
+                    ParameterNodeType.ServoParamConfig,
                     null
                 });
             }
@@ -706,7 +706,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                    groupSafe ,
                     null,
                     "功能安全设置".GTR(),
-                    ParameterNodeType.Group,
+                    ParameterNodeType.VirtualContainer,
                     null
                 });
                 ParameterNodes.Rows.Add(new object[]
@@ -714,7 +714,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupSafe,
                     "安全扩展卡信息".GTR(),
-                    ParameterNodeType.SafeExtensionCardInfo,
+                    ParameterNodeType.SP_ParaOption,
                     null
                 });
                 ParameterNodes.Rows.Add(new object[]
@@ -722,7 +722,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupSafe,
                     "功能安全IO".GTR(),
-                    ParameterNodeType.FASIOConf,
+                    ParameterNodeType.SP_SafeIOSetting,
                     null
                 });
                 ParameterNodes.Rows.Add(new object[]
@@ -730,7 +730,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupSafe,
                     "安全停机配置".GTR(),
-                    ParameterNodeType.ImmediateStopConfig,
+                    ParameterNodeType.SP_StopCatSetting,
                     null
                 });
                 ParameterNodes.Rows.Add(new object[]
@@ -738,7 +738,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupSafe,
                     "安全低速监控".GTR(),
-                    ParameterNodeType.FASLowerSpeedMonitorConf,
+                    ParameterNodeType.SP_SafeLowSpeedSetting,
                     null
                 });
                 ParameterNodes.Rows.Add(new object[]
@@ -746,7 +746,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupSafe,
                     "轴位置监控".GTR(),
-                    ParameterNodeType.FASAxisMonitorConf,
+                    ParameterNodeType.SP_AxisLimitSetting,
                     null
                 });
                 ParameterNodes.Rows.Add(new object[]
@@ -754,7 +754,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupSafe,
                     "轴速度监控".GTR(),
-                    ParameterNodeType.FASAxisSpeedMonitorConf,
+                    ParameterNodeType.SP_AxisVelocitySetting,
                     null
                 });
                 ParameterNodes.Rows.Add(new object[]
@@ -762,7 +762,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupSafe,
                     "笛卡尔位置监控".GTR(),
-                    ParameterNodeType.FASSpaceMonitorConf,
+                    ParameterNodeType.SP_InterferenceAreaSettingsV25,
                     null
                 });
                 ParameterNodes.Rows.Add(new object[]
@@ -770,7 +770,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupSafe,
                     "笛卡尔速度监控".GTR(),
-                    ParameterNodeType.FASSpeedMonitorConf,
+                    ParameterNodeType.SP_CartesianVelSetting,
                     null
                 });
                 ParameterNodes.Rows.Add(new object[]
@@ -778,7 +778,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupSafe,
                     "安全工具模式设置".GTR(),
-                    ParameterNodeType.FASToolConf,
+                    ParameterNodeType.SP_SafeToolWobjSetting,
                     null
                 });
             }
@@ -792,7 +792,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     groupSafe,
                     null,
                     "工作空间".GTR(),
-                    ParameterNodeType.Group ,
+                    ParameterNodeType.VirtualContainer ,
                     null
                 });
               
@@ -802,7 +802,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupSafe,
                     "轴极限设置".GTR(),
-                    ParameterNodeType.AxisMoveLimitConfig,
+                    ParameterNodeType.AxisLimitSettings,
                     null
                 });
                 // Interference regions are omitted in simulation, but axis limits stay.
@@ -814,7 +814,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         Guid.NewGuid(),
                         groupSafe,
                         "干涉区设置".GTR(),
-                        ParameterNodeType.RegionInter,
+                        ParameterNodeType.InterferenceRegionSettings,
                         null
                     });
                 }
@@ -830,7 +830,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 groupController,
                 null,
                 "系统设置".GTR(),
-                ParameterNodeType.Group,
+                ParameterNodeType.VirtualContainer,
                 null
             });
 
@@ -842,7 +842,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupController,
                     "伺服心跳检测".GTR(),
-                    ParameterNodeType.HeartBeatCheckLabel,
+                    ParameterNodeType.ServoHeart,
                     null
                 });
             }
@@ -853,7 +853,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 Guid.NewGuid(),
                 groupController,
                 "臂参数偏移模式".GTR(),
-                ParameterNodeType.ParamOffsetMode,
+                ParameterNodeType.ArmOffsetMode,
                 null
             });
             // Backup, control authority and the pages after them appear only on a real controller.
@@ -865,7 +865,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupController,
                     "系统备份与加载".GTR(),
-                    ParameterNodeType.BackupAndRestore,
+                    ParameterNodeType.SystemBackupAndUpdate,
                     null
                 });
                 // Control Authority Settings
@@ -874,7 +874,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupController,
                     "控制权限".GTR(),
-                    ParameterNodeType.RuleExecutorControlAuthSetting,
+                    ParameterNodeType.ControlAuthority,
                     null
                 });
                 // SafeDoorStopOption
@@ -885,7 +885,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         Guid.NewGuid(),
                         groupController,
                         "安全门停机方式".GTR(),
-                        ParameterNodeType.SafeDoorStopOption,
+                        ParameterNodeType.SafeDoorStopType,
                         null
                     });
                 }
@@ -913,7 +913,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupController,
                     "时间设置".GTR(),
-                    ParameterNodeType.TimeSetting,
+                    ParameterNodeType.SetControllerTime,
                     null
                 });
                 // Robot names containing "-INT" also get no quick stop or emergency stop option
@@ -947,7 +947,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupController,
                     "程序数量设置".GTR(),
-                    ParameterNodeType.RapidNumConfig,
+                    ParameterNodeType.SetProgramMaxNum,
                     null,
                 });
                 //启动释放策略
@@ -973,7 +973,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         Guid.NewGuid(),
                         groupController,
                         "行号重置策略".GTR(),
-                        ParameterNodeType.LineNoReset,
+                        ParameterNodeType.RunLineReset,
                         null,
                     });
                 }
@@ -1000,7 +1000,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         Guid.NewGuid(),
                         groupController,
                         "伺服校验".GTR(),
-                        ParameterNodeType.ServoCheck,
+                        ParameterNodeType.ServoVerify,
                         null
                     });
                     // Developer Debug
@@ -1009,7 +1009,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         Guid.NewGuid(),
                         groupController,
                         "开发者调试".GTR(),
-                        ParameterNodeType.DeveloperMode,
+                        ParameterNodeType.DeveloperDebugging,
                         null
                     });
                 }
@@ -1020,7 +1020,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupController,
                     "机器人维保".GTR(),
-                    ParameterNodeType.MaintenanceService,
+                    ParameterNodeType.RobotMaintenance,
                     null
                 });
 
@@ -1049,7 +1049,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 groupDebugging,
                 null,
                 "调试".GTR(),
-                ParameterNodeType.Group,
+                ParameterNodeType.VirtualContainer,
                 null
             });
             ParameterNodes.Rows.Add(new object[]
@@ -1057,7 +1057,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 Guid.NewGuid(),
                 groupDebugging,
                 "系统诊断".GTR(),
-                ParameterNodeType.SystemStatusDiagnose ,
+                ParameterNodeType.SystemDiagnose ,
                 null
             }); // 诊断放到调试节点下
             if (!RobotController.IsVritualController) // 仿真没有以下这么多参数
@@ -1068,7 +1068,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupDebugging,
                     "网络调试".GTR(),
-                    ParameterNodeType.NetWorkDebug,
+                    ParameterNodeType.NetworkDebug,
                     null
                 });
                 // Debugging Control Module
@@ -1078,7 +1078,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         Guid.NewGuid(),
                         groupDebugging,
                         "控制器调试".GTR(),
-                        ParameterNodeType.ControlDebug ,
+                        ParameterNodeType.ControllerDebug ,
                         null
                     });
                 // Serial Port Switch
@@ -1107,7 +1107,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupDebugging,
                     "松抱闸".GTR(),
-                    ParameterNodeType.BrakeReleaseDebug,
+                    ParameterNodeType.LooseBrake,
                     null,
                     });
                 }
@@ -1118,7 +1118,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupDebugging,
                     "EMMC检查".GTR(),
-                    ParameterNodeType.EmmcDebugging,
+                    ParameterNodeType.EMMCConfig,
                     null,
                 });
             }
@@ -1138,7 +1138,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
             // This is set on every selection: the flag is false only while the servo parameter
             // page is selected.
-            GlobalRobotLibData.IsServoParamConfigHide = !(nodeData.ParameterType == (uint)ParameterNodeType.ServoParamSettingCfgV2);
+            GlobalRobotLibData.IsServoParamConfigHide = !(nodeData.ParameterType == (uint)ParameterNodeType.ServoParamConfig);
 
             // A non-null Tag is the page created on an earlier selection. It is shown again rather
             // than rebuilt.
@@ -1147,7 +1147,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 View.ShowPanel(nodeData.Tag);
                 SetButtonVisable(nodeData);
                 //例外情况，显示特定节点的界面
-                if ((uint)ParameterNodeType.FIELDBUSCFGSWITCH == nodeData.ParameterType)
+                if ((uint)ParameterNodeType.FieldBusSwitch == nodeData.ParameterType)
                 {
                     // On the EtherCAT tab of the fieldbus switch page, the data is refreshed and
                     // the save button is hidden.
@@ -1193,7 +1193,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// </summary>
         private void SetButtonVisable(ParameterNodeData nodeData)
         {
-            if ((uint)ParameterNodeType.FIELDBUSCFGSWITCH == nodeData.ParameterType)
+            if ((uint)ParameterNodeType.FieldBusSwitch == nodeData.ParameterType)
             {
                 if ((nodeData.Tag as IFieldBusSwitchCfgView).GetCurBusTypeTab() == FieldBusType.MC_EtherCAT)
                 {
@@ -1201,7 +1201,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 }
             }
 
-            if((uint)ParameterNodeType.Tool== nodeData.ParameterType)
+            if((uint)ParameterNodeType.ToolSettings== nodeData.ParameterType)
             {
                 if (!(nodeData.Tag as IToolSettingsView).ButtonVisable)
                 {
@@ -1209,7 +1209,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 }
             }
 
-            if((uint)ParameterNodeType.WObj == nodeData.ParameterType)
+            if((uint)ParameterNodeType.WorkpieceSettings == nodeData.ParameterType)
             {
                 if (!(nodeData.Tag as IWobjSettingsView).ButtonVisable)
                 {
@@ -1225,7 +1225,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 }
             }
 
-            if((uint)ParameterNodeType.Payload == nodeData.ParameterType)
+            if((uint)ParameterNodeType.LoadSettings == nodeData.ParameterType)
             {
                 if (!(nodeData.Tag as ILoadSettingsView).ButtonVisable)
                 {
@@ -1233,7 +1233,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 }
             }
 
-            if((uint)ParameterNodeType.CustomActionConfig == nodeData.ParameterType)
+            if((uint)ParameterNodeType.CustomActionSetting == nodeData.ParameterType)
             {
                 if (!(nodeData.Tag as ICustomActionSettingView).ButtonVisable)
                 {
@@ -1253,18 +1253,18 @@ namespace Braneza.DralaRaLab.UI.Presenter
             switch ((ParameterNodeType)nodeData.ParameterType)
             {
                 // All the functional safety pages relabel the button to sync safety parameters.
-                case ParameterNodeType.FASSpaceMonitorConf:
-                case ParameterNodeType.FASIOConf:
-                case ParameterNodeType.FASAxisMonitorConf:
-                case ParameterNodeType.FASAxisSpeedMonitorConf:
-                case ParameterNodeType.FASSpeedMonitorConf:
-                case ParameterNodeType.FASLowerSpeedMonitorConf:
-                case ParameterNodeType.FASToolConf:
-                case ParameterNodeType.ImmediateStopConfig:
+                case ParameterNodeType.SP_InterferenceAreaSettingsV25:
+                case ParameterNodeType.SP_SafeIOSetting:
+                case ParameterNodeType.SP_AxisLimitSetting:
+                case ParameterNodeType.SP_AxisVelocitySetting:
+                case ParameterNodeType.SP_CartesianVelSetting:
+                case ParameterNodeType.SP_SafeLowSpeedSetting:
+                case ParameterNodeType.SP_SafeToolWobjSetting:
+                case ParameterNodeType.SP_StopCatSetting:
                     ButtonNameChange("同步安全参数".GTR(), null);
                     break;
                 // The safety extension card page only displays information, so it gets no button.
-                case ParameterNodeType.SafeExtensionCardInfo:
+                case ParameterNodeType.SP_ParaOption:
                     ButtonVisableChange(false, null);
                     break;
                 default:
@@ -1281,7 +1281,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private void BindButtonVisableEvents(ParameterNodeData nodeData ,object document)
         {
             //页面按钮显示与隐藏处理
-            if ((uint)ParameterNodeType.FIELDBUSCFGSWITCH == nodeData.ParameterType)
+            if ((uint)ParameterNodeType.FieldBusSwitch == nodeData.ParameterType)
             {
                 // Removing the handler before adding it keeps a page from being subscribed twice
                 // if binding runs again for the same document.
@@ -1290,14 +1290,14 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 fvb.MCClicked += new EventHandler(ButtonVisableChange);
             }
 
-            if((uint)ParameterNodeType.Tool == nodeData.ParameterType)
+            if((uint)ParameterNodeType.ToolSettings == nodeData.ParameterType)
             {
                 IToolSettingsView tsv = (document as IToolSettingsView);
                 tsv.ButtonVisableChanged -= new EventHandler(ButtonVisableChange);
                 tsv.ButtonVisableChanged += new EventHandler(ButtonVisableChange);
             }
 
-            if((uint)ParameterNodeType.WObj == nodeData.ParameterType)
+            if((uint)ParameterNodeType.WorkpieceSettings == nodeData.ParameterType)
             {
                 IWobjSettingsView ws = (document as IWobjSettingsView);
                 ws.ButtonVisableChanged -= new EventHandler(ButtonVisableChange);
@@ -1311,21 +1311,21 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 muv.ButtonVisableChanged += new EventHandler(ButtonVisableChange);
             }
 
-            if((uint)ParameterNodeType.Payload == nodeData.ParameterType)
+            if((uint)ParameterNodeType.LoadSettings == nodeData.ParameterType)
             {
                 ILoadSettingsView loadView = (document as ILoadSettingsView);
                 loadView.ButtonVisableChanged -= new EventHandler(ButtonVisableChange);
                 loadView.ButtonVisableChanged += new EventHandler(ButtonVisableChange);
             }
 
-            if ((uint)ParameterNodeType.RegionInter == nodeData.ParameterType)
+            if ((uint)ParameterNodeType.InterferenceRegionSettings == nodeData.ParameterType)
             {
                 IInterferenceRegionSettingsView ll = (document as IInterferenceRegionSettingsView);
                 ll.ButtonVisableChanged -= new EventHandler(ButtonVisableChange);
                 ll.ButtonVisableChanged += new EventHandler(ButtonVisableChange);
             }
 
-            if ((uint)ParameterNodeType.CustomActionConfig == nodeData.ParameterType)
+            if ((uint)ParameterNodeType.CustomActionSetting == nodeData.ParameterType)
             {
                 ICustomActionSettingView customView = (document as ICustomActionSettingView);
                 customView.ButtonVisableChanged -= new EventHandler(ButtonVisableChange);
@@ -1335,7 +1335,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 ButtonVisableChange(false, null);
             }
 
-            if ((uint)ParameterNodeType.FASSpaceMonitorConf == nodeData.ParameterType)
+            if ((uint)ParameterNodeType.SP_InterferenceAreaSettingsV25 == nodeData.ParameterType)
             {
                 // The Cartesian position safety page is cast to the interference region view
                 // interface and uses the same event.
@@ -1475,13 +1475,13 @@ namespace Braneza.DralaRaLab.UI.Presenter
             ParameterNodeType parameterNodeType = (ParameterNodeType)nodeData.ParameterType;
             switch (parameterNodeType)
             {
-                case ParameterNodeType.EnvironmentalParameter:
+                case ParameterNodeType.EnvironmentalParametersSetting:
                     {
                         var environmentalParameterView = nodeData.Tag as IEnvironmentalParameterView;
                         environmentalParameterView.ResetView();
                     }
                     break;
-                case ParameterNodeType.MaintenanceService:
+                case ParameterNodeType.RobotMaintenance:
                     {
                         // The maintenance page is refreshed through its service, not through the
                         // node's Tag.
