@@ -223,7 +223,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.groupBoxValue = new SyvaTia.Business.InoGroupControl();
             this.inoTableLayoutPanel1 = new SyvaTia.Business.InoTableLayoutPanel();
             this.labelParam = new SyvaTia.Business.InoLabelControl();
-            this.gridControlValue = new Braneza.DralaRaLab.Controls.RenroRix();
+            this.gridControlValue = new Braneza.DralaRaLab.UI.View.RenroRix();
             this.gridViewValue = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.comboBoxValue = new SyvaTia.Business.InoComboBoxEdit();
@@ -365,7 +365,7 @@ namespace Braneza.DralaRaLab.UI.View
         private SyvaTia.Business.InoGroupControl groupBoxValue;
         private SyvaTia.Business.InoComboBoxEdit comboBoxValue;
         private SyvaTia.Business.InoLabelControl labelParam;
-        private Controls.RenroRix gridControlValue;
+        private RenroRix gridControlValue;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewValue;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
         private SyvaTia.Business.InoTableLayoutPanel inoTableLayoutPanel1;

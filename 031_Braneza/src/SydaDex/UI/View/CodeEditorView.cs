@@ -1150,14 +1150,14 @@ namespace Braneza.DralaRaLab.UI.View
             }
         }
 
-        public EditorRegion GetEditorRegion(int startPos, string regex, FindMode findMode = FindMode.Left)
+        public EditorRegion GetEditorRegion(int startPos, string regex, FindMode findMode = FindMode.Backward)
         {
             // A start of -1 or a start past the text returns an empty, invalid region.
             if (startPos == -1 || startPos >= programEditor.TextLength)
                 return new EditorRegion();
             Regex re = new Regex(regex);
             EditorRegion result = new EditorRegion(startPos, startPos);
-            if ((findMode & FindMode.Left) > 0)
+            if ((findMode & FindMode.Backward) > 0)
             {
                 // Walks left while the character matches, so Start ends one character before the
                 // match, and the increment below corrects this. End works the same way on the
@@ -1173,7 +1173,7 @@ namespace Braneza.DralaRaLab.UI.View
                 }
                 ++result.Start;
             }
-            if ((findMode & FindMode.Right) > 0)
+            if ((findMode & FindMode.Forward) > 0)
             {
                 while (re.IsMatch(((char)programEditor.GetCharAt(result.End)).ToString()))
                 {

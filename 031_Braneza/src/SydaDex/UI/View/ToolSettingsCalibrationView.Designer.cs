@@ -538,7 +538,7 @@ namespace Braneza.DralaRaLab.UI.View
         public SyvaTia.Business.InoLabelControl label_MH;
         public SyvaTia.Business.InoLabelControl label_LH;
         public SyvaTia.Business.InoSimpleButton btnCalibPointMove;
-        public Braneza.DralaRaLab.UI.RenroRix gridPoints;
+        public Braneza.DralaRaLab.UI.View.RenroRix gridPoints;
         public  DevExpress.XtraGrid.Views.Grid.GridView gridViewPoints;
         public SyvaTia.Business.InoLabelControl labelToolCalib;
         public SyvaTia.Business.InoLabelControl labelCalibMethodDesc;
