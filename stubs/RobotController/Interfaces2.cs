@@ -54,6 +54,39 @@ namespace FennoRex
     {
         public int Kind;
 
+        public int GetLanguageCount() { return VirtualController.Instance.Languages.Count; }
+
+        /// <summary>Fills item with language package index (code, name, factory flag).</summary>
+        public bool GetLanguageItem(int index, LanguageItem* item)
+        {
+            var list = VirtualController.Instance.Languages;
+            if (index < 0 || index >= list.Count) return false;
+            Copy(list[index].Item1, &item->Code);
+            Copy(list[index].Item2, &item->Name);
+            item->IsFactory = (byte)(list[index].Item3 ? 1 : 0);
+            return true;
+        }
+
+        public string GetCurrentLanguage() { return VirtualController.Instance.CurrentLanguage; }
+
+        /// <summary>Switches to the package with that code; false for a code the controller lacks or when not connected.</summary>
+        public bool ChangeCurrentLanguage(string code)
+        {
+            var vc = VirtualController.Instance;
+            if (!vc.Connected || !vc.Languages.Exists(l => l.Item1 == code)) return false;
+            vc.CurrentLanguage = code;
+            vc.Raise("Language", code);
+            return true;
+        }
+
+        private static void Copy(string text, std.basic_string* s)
+        {
+            byte[] b = System.Text.Encoding.Default.GetBytes(text ?? "");
+            int n = System.Math.Min(b.Length, 63);
+            for (int i = 0; i < n; i++) s->Chars[i] = (sbyte)b[i];
+            s->Chars[n] = 0;
+        }
+
         public static ILanguage* Create()
         {
             return NativeHeap.New<ILanguage>();
@@ -75,6 +108,15 @@ namespace FennoRex
     public unsafe struct IEtherCAT
     {
         public int Kind;
+
+        /// <summary>Reads the electric box type.</summary>
+        public int GetElectrixBoxType(ushort* type)
+        {
+            var vc = VirtualController.Instance;
+            if (!vc.Connected) return VirtualController.ErrNotConnected;
+            *type = vc.ElectricBoxType;
+            return 0;
+        }
 
         public static IEtherCAT* Create()
         {
@@ -118,6 +160,15 @@ namespace FennoRex
     [StructLayout(LayoutKind.Sequential)]
     public unsafe struct IZeroPoint
     {
+        /// <summary>Reads the zero-point calibration mode.</summary>
+        public int ReadCalibrateMode(int* mode)
+        {
+            var vc = VirtualController.Instance;
+            if (!vc.Connected) return VirtualController.ErrNotConnected;
+            *mode = vc.ZeroPointCalibrateMode;
+            return 0;
+        }
+
         public NativeEvent OnStateChange;
         public NativeEvent OnCalibrateIsSuccessed;
         public NativeEvent OnCalibrateIsExit;
@@ -132,6 +183,12 @@ namespace FennoRex
     public unsafe struct IWarmUpMachine
     {
         public NativeEvent peRobProgInstancePart2;
+
+        /// <summary>Turns warm-up on or off; refused when not connected.</summary>
+        public bool SetActiveStatus(bool active)
+        {
+            return VirtualController.Instance.Write("WarmUpActive", active) == 0;
+        }
 
         public static IWarmUpMachine* Create()
         {
@@ -244,6 +301,9 @@ namespace FennoRex
     {
         public NativeEvent peCooperatePowerInitSaftyPathPart;
 
+        /// <summary>Name of the mechanical unit the robot cooperates with ("" when none).</summary>
+        public string GetRobotCooperateMechUnitName() { return VirtualController.Instance.CooperateMechUnitName; }
+
         public static ICooperate* Create()
         {
             return NativeHeap.New<ICooperate>();
@@ -264,6 +324,9 @@ namespace FennoRex
             for (int i = 0; i < count; i++) target[i] = joints[i];
             return vc.Command("JointMoveToPoint", target) == 0;
         }
+
+        /// <summary>Whether a vision calibration is moving the robot.</summary>
+        public bool GetIsVisionCalibrating() { return VirtualController.Instance.VisionCalibrating; }
 
         public bool MoveToPointStop()
         {

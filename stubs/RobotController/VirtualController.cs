@@ -66,6 +66,27 @@ namespace FennoRex
         public readonly List<Tuple<string, int, int>> MechUnits = new List<Tuple<string, int, int>> { Tuple.Create("ROB_1", 0, 6) };
         public int ActiveMechUnit;
         public int IndAxisMoving;
+        public int ZeroPointCalibrateMode;
+        public byte SafeDoorState;
+        public int IdentifyFunctionType;
+        public string ControllerVersion = "1.0.0";
+        public int InputNum = 16, OutputNum = 16, AdNum = 4, DaNum = 4;
+        /// <summary>The language packages the controller holds (code, name, factory) and the current one.</summary>
+        public readonly List<Tuple<string, string, bool>> Languages = new List<Tuple<string, string, bool>>
+        {
+            Tuple.Create("zh_CN", "简体中文", true),
+            Tuple.Create("en_US", "English", true),
+        };
+        public string CurrentLanguage = "zh_CN";
+        public string CooperateMechUnitName = "";
+        public ushort ElectricBoxType;
+        public bool VisionCalibrating;
+        public int ToolCalibRunning;
+        public int LoadIdentifyRunning;
+        /// <summary>Jog step sizes: joint (degrees), position (mm), pose (degrees).</summary>
+        public double[] MoveStepSize = { 1.0, 1.0, 1.0 };
+        /// <summary>Load limits of the robot: mass (kg), centroid (mm), inertia (kg*m^2), each min and max.</summary>
+        public double MinMass = 0, MaxMass = 20, MinCentroid = -500, MaxCentroid = 500, MinInertia = 0, MaxInertia = 10;
         public double[] JointPos = new double[6];
         public double[] CartPos = new double[6];
         public readonly Dictionary<int, int> TaskStatus = new Dictionary<int, int>();
@@ -149,6 +170,8 @@ namespace FennoRex
                 case "CoordType": CoordType = Convert.ToInt32(value); Raise("CoordType", CoordType); return true;
                 case "ElecMachiEnable": ServoEnabled = Convert.ToInt64(value) != 0; Raise("ServoEnabled", ServoEnabled); return true;
                 case "MechaLock": MechLock = Convert.ToInt64(value) != 0; Raise("MechLock", MechLock); return true;
+                case "RmtIoSubMode": RmtIoSubMode = Convert.ToInt32(value); return true;
+                case "RmtIoStopEnableState": RmtIoStopEnableState = Convert.ToInt32(value); return true;
                 case "EmgeStopOn": EmergencyStop = true; Raise("EmergencyStop", true); return true;
                 case "EmgeStopOff": EmergencyStop = false; Raise("EmergencyStop", false); return true;
                 default: return false;
@@ -175,6 +198,11 @@ namespace FennoRex
             {
                 case "ErroStop": state = EmergencyStop ? 1 : 0; break;
                 case "MechaLock": state = MechLock ? 1 : 0; break;
+                case "RunMode": state = RunMode; break;
+                case "EmergencyStop": state = EmergencyStop ? 1 : 0; break;
+                case "CoordType": state = CoordType; break;
+                case "RmtIoSubMode": state = RmtIoSubMode; break;
+                case "RmtIoStopEnableState": state = RmtIoStopEnableState; break;
             }
             if (state != null) return (T)Convert.ChangeType(state, typeof(T));
             object[] v;
