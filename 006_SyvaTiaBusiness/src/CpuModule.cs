@@ -1,12 +1,9 @@
 using System;
 using SyvaTia.IBusiness;
-using Braneza.DralaRaLab.BLL.HardType;
 using Newtonsoft.Json;
 using SyvaTia.Business.Properties;
 using SyvaTia.Model;
 using Newtonsoft.Json.Linq;
-using SyvaTia.Common;
-using Braneza.DralaRaLab.DTO.Core.Hardware;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Log;
 

@@ -312,7 +312,7 @@ namespace SyvaTia.Business
         /// <summary>
         /// 获取当前机器人的总线网络配置
         /// </summary>
-        private static FieldBusNwCfg getFieldBusNwCfg(Controller controller)
+        private static Braneza.DralaRaLab.BLL.ControllerManager.FieldBusNwCfg getFieldBusNwCfg(Controller controller)
         {
             return controller.RobotCollect.CurrentRobot.GetFieldBusNwCfg();
         }

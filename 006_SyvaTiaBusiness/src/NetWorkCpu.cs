@@ -340,6 +340,67 @@ namespace SyvaTia.Business {
         public void ExchangeDevicePortIndex(int nOldPortIndex, int nNewPortIndex) {
         }
 
+        // Cursor of GetTheFirstDev/GetNextDev/GetLastDev/GetPrevDev over the CPU's own devices
+        // (ports, buses, info block), as in NetworkConfigProj.
+        private int _nFindIndex;
+
+        public bool IsCpuPort(INetworkDevice port) {
+            return port != null && port.GetType().Equals(typeof(NetworkDevPort)) && _devList.Contains(port);
+        }
+
+        public INetworkDevice GetTheFirstDev() {
+            if (_devList.Count == 0) return null;
+            _nFindIndex = 0;
+            return _devList[_nFindIndex];
+        }
+
+        public INetworkDevice GetNextDev() {
+            _nFindIndex++;
+            if (_nFindIndex >= _devList.Count) {
+                _nFindIndex = _devList.Count - 1;
+                return null;
+            }
+            return _devList[_nFindIndex];
+        }
+
+        public INetworkDevice GetLastDev() {
+            _nFindIndex = _devList.Count - 1;
+            return _nFindIndex < 0 ? null : _devList[_nFindIndex];
+        }
+
+        public INetworkDevice GetPrevDev() {
+            _nFindIndex--;
+            if (_nFindIndex < 0) {
+                _nFindIndex = 0;
+                return null;
+            }
+            return _devList[_nFindIndex];
+        }
+
+        /// <summary>
+        /// Moves the buses hung on port nOldPortIndex by nHorOffset and attaches them to the port
+        /// nIndexOffset places further on (NwDevSelectTool.BusMove).
+        /// </summary>
+        public void MoveBusPosition(int nOldPortIndex, int nHorOffset, int nIndexOffset) {
+            foreach (NetWorkDevBase dev in _devList) {
+                if (dev.GetType().Equals(typeof(NetworkBus)) && dev.AttachPortIndex == nOldPortIndex) {
+                    dev.PositionMove(new ConfigPoint(nHorOffset, 0));
+                    dev.AttachPortIndex = nOldPortIndex + nIndexOffset;
+                }
+            }
+        }
+
+        /// <summary>
+        /// True when the point falls on the up/down button drawn at the info block's top-right
+        /// corner (15x20, just above the block; see NwDevInfoBlock).
+        /// </summary>
+        public bool SelectButton(ConfigPoint pt) {
+            INetworkDevice block = GetDevInfoBlock();
+            if (block == null || pt == null) return false;
+            ConfigRect r = ((NetWorkDevBase)block).DrawingDeVRect;
+            return pt.X >= r.X + r.Width - 15 && pt.X <= r.X + r.Width && pt.Y >= r.Y - 20 && pt.Y <= r.Y;
+        }
+
         private void ExchangeModuleFreePos(int nPortIndexFst, int nPortIndexSec) {
             List<ConfigPoint> modulePosPortFst = null;
             List<ConfigPoint> modulePosPortSec = null;

@@ -70,7 +70,7 @@ namespace DralaRa.CANopen
         private InoTableLayoutPanel inoTableLayoutPanel4;
         private InoLabelControl labelControl1;
         private InoSimpleButton simpleBtnDeleteTPDOMapping;
-        private RenroRix gridControlRPDO;
+        private Braneza.DralaRaLab.UI.View.RenroRix gridControlRPDO;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewRPDO;
         private InoSimpleButton simpleBtnAddRPDOMapping;
         private InoSimpleButton simpleBtnEditTPDOMapping;
@@ -78,11 +78,11 @@ namespace DralaRa.CANopen
         private InoSimpleButton simpleBtnAddTPDOMapping;
         private InoSimpleButton simpleBtnDeleteRPDOMapping;
         private InoLabelControl labelControl2;
-        private RenroRix gridControlTPDO;
+        private Braneza.DralaRaLab.UI.View.RenroRix gridControlTPDO;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewTPDO;
         private DevExpress.XtraTab.XtraTabPage tabSDO;
         private InoTableLayoutPanel inoTableLayoutPanel6;
-        private RenroRix gridControlSDO;
+        private Braneza.DralaRaLab.UI.View.RenroRix gridControlSDO;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewSDO;
         private InoGroupControl groupBox5;
         private InoTableLayoutPanel inoTableLayoutPanel5;
@@ -90,7 +90,7 @@ namespace DralaRa.CANopen
         private InoSimpleButton simpleBtnAddSDO;
         private InoSimpleButton simpleBtnEditSDO;
         private DevExpress.XtraTab.XtraTabPage tabIOMapping;
-        private RenroRix gridControlIOMapping;
+        private Braneza.DralaRaLab.UI.View.RenroRix gridControlIOMapping;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewIOMapping;
         private DevExpress.XtraTab.XtraTabPage tabDebug;
         private InoTableLayoutPanel inoTableLayoutPanel9;

@@ -422,7 +422,7 @@ namespace DralaRa.DeviceNet
 
         #region common method
 
-        private static FieldBusNwCfg getFieldBusNwCfg(Controller controller)
+        private static Braneza.DralaRaLab.BLL.ControllerManager.FieldBusNwCfg getFieldBusNwCfg(Controller controller)
         {
             // Throws if there is no current robot; callers only guard against a null config
             // object.

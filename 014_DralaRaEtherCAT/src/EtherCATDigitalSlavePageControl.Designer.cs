@@ -102,7 +102,7 @@ namespace DralaRa.EtherCAT
             this.gridControlPDO = new DevExpress.XtraGrid.GridControl();
             this.gridViewPDO = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.tabIOMapping = new DevExpress.XtraTab.XtraTabPage();
-            this.gridIOMapping = new SyvaTia.Business.RenroRix();
+            this.gridIOMapping = new Braneza.DralaRaLab.UI.View.RenroRix();
             this.gridViewIOMapping = new DevExpress.XtraGrid.Views.Grid.GridView();
             ((System.ComponentModel.ISupportInitialize)(this.tabSlave)).BeginInit();
             this.tabSlave.SuspendLayout();
@@ -1360,7 +1360,7 @@ namespace DralaRa.EtherCAT
         private DevExpress.XtraGrid.GridControl gridControlPDO;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewPDO;
         private DevExpress.XtraTab.XtraTabPage tabIOMapping;
-        private SyvaTia.Business.RenroRix gridIOMapping;
+        private Braneza.DralaRaLab.UI.View.RenroRix gridIOMapping;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewIOMapping;
         private DevExpress.XtraTab.XtraTabPage tabGeneral;
         private SyvaTia.Business.InoGroupControl groupChannel0;

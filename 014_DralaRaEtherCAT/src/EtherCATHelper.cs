@@ -917,7 +917,7 @@ namespace DralaRa.EtherCAT
         /// </summary>
         /// <param name="controller"></param>
         /// <returns></returns>
-        private static FieldBusNwCfg getFieldBusNwCfg(Controller controller)
+        private static Braneza.DralaRaLab.BLL.ControllerManager.FieldBusNwCfg getFieldBusNwCfg(Controller controller)
         {
             return controller.RobotCollect.CurrentRobot.GetFieldBusNwCfg();
         }

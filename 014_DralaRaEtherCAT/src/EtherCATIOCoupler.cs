@@ -1172,7 +1172,7 @@ namespace DralaRa.EtherCAT
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewSDO;
         private DevExpress.XtraGrid.GridControl gridControlPDO;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewPDO;
-        private RenroRix gridIOMapping;
+        private Braneza.DralaRaLab.UI.View.RenroRix gridIOMapping;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewIOMapping;
         private InoTableLayoutPanel inoTableGeneral;
         private InoGroupControl inoGroupControl4;
@@ -1196,8 +1196,8 @@ namespace DralaRa.EtherCAT
         private InoSimpleButton btn_Delete;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewSelected;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewCanSelect;
-        private RenroRix GridCtrlSelected;
-        private RenroRix GridCtrlCanSelect;
+        private Braneza.DralaRaLab.UI.View.RenroRix GridCtrlSelected;
+        private Braneza.DralaRaLab.UI.View.RenroRix GridCtrlCanSelect;
 
         /// <summary>
         /// 清理所有正在使用的资源
@@ -1264,9 +1264,9 @@ namespace DralaRa.EtherCAT
             this.inoTableLayoutPanel5 = new InoTableLayoutPanel();
             this.btn_Add = new InoSimpleButton();
             this.btn_Delete = new InoSimpleButton();
-            this.GridCtrlSelected = new RenroRix();
+            this.GridCtrlSelected = new Braneza.DralaRaLab.UI.View.RenroRix();
             this.gridViewSelected = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.GridCtrlCanSelect = new RenroRix();
+            this.GridCtrlCanSelect = new Braneza.DralaRaLab.UI.View.RenroRix();
             this.gridViewCanSelect = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.tabSDO = new DevExpress.XtraTab.XtraTabPage();
             this.gridControlSDO = new DevExpress.XtraGrid.GridControl();
@@ -1275,7 +1275,7 @@ namespace DralaRa.EtherCAT
             this.gridControlPDO = new DevExpress.XtraGrid.GridControl();
             this.gridViewPDO = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.tabIOMapping = new DevExpress.XtraTab.XtraTabPage();
-            this.gridIOMapping = new RenroRix();
+            this.gridIOMapping = new Braneza.DralaRaLab.UI.View.RenroRix();
             this.gridViewIOMapping = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.inoPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.inoSlaveTab)).BeginInit();

@@ -133,7 +133,7 @@ namespace DralaRa.EtherCAT
             this.gridControlPDO = new DevExpress.XtraGrid.GridControl();
             this.gridViewPDO = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.tabIOMapping = new DevExpress.XtraTab.XtraTabPage();
-            this.gridIOMapping = new SyvaTia.Business.RenroRix();
+            this.gridIOMapping = new Braneza.DralaRaLab.UI.View.RenroRix();
             this.gridViewIOMapping = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.etherCATSlavePageBindingSource = new System.Windows.Forms.BindingSource(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.tabSlave)).BeginInit();

@@ -207,7 +207,7 @@ namespace DralaRa.EtherCAT
         private GridControl gridControlPDO;
         private GridView gridViewPDO;
         private XtraTabPage tabIOMapping;
-        private RenroRix gridIOMapping;
+        private Braneza.DralaRaLab.UI.View.RenroRix gridIOMapping;
         private GridView gridViewIOMapping;
 
 

@@ -54,7 +54,7 @@ namespace DralaRa.EtherCAT
             this.labelNameECAT = new DevExpress.XtraEditors.LabelControl();
             this.tabSlave = new DevExpress.XtraTab.XtraTabControl();
             this.tabIOMapping = new DevExpress.XtraTab.XtraTabPage();
-            this.gridIOMapping = new SyvaTia.Business.RenroRix();
+            this.gridIOMapping = new Braneza.DralaRaLab.UI.View.RenroRix();
             this.gridViewIOMapping = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.tabPDO.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gridControlPDO)).BeginInit();
@@ -575,7 +575,7 @@ namespace DralaRa.EtherCAT
         private DevExpress.XtraEditors.LabelControl labelControl54;
         private DevExpress.XtraTab.XtraTabControl tabSlave;
         private DevExpress.XtraTab.XtraTabPage tabIOMapping;
-        private SyvaTia.Business.RenroRix gridIOMapping;
+        private Braneza.DralaRaLab.UI.View.RenroRix gridIOMapping;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewIOMapping;
     }
 }

@@ -17,7 +17,7 @@ namespace DralaRa.EthernetIP
         {
             this.inoTableLayoutPanel1 = new SyvaTia.Business.InoTableLayoutPanel();
             this.inoGroupControl1 = new SyvaTia.Business.InoGroupControl();
-            this.gridCtrConn = new SyvaTia.Business.RenroRix();
+            this.gridCtrConn = new Braneza.DralaRaLab.UI.View.RenroRix();
             this.gridViewConn = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.btnConfirm = new SyvaTia.Business.InoSimpleButton();
             this.btnCancel = new SyvaTia.Business.InoSimpleButton();
@@ -131,7 +131,7 @@ namespace DralaRa.EthernetIP
 
         private SyvaTia.Business.InoTableLayoutPanel inoTableLayoutPanel1;
         private SyvaTia.Business.InoGroupControl inoGroupControl1;
-        private SyvaTia.Business.RenroRix gridCtrConn;
+        private Braneza.DralaRaLab.UI.View.RenroRix gridCtrConn;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewConn;
         private SyvaTia.Business.InoSimpleButton btnConfirm;
         private SyvaTia.Business.InoSimpleButton btnCancel;

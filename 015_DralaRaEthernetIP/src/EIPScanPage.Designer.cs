@@ -6,7 +6,7 @@ namespace DralaRa.EthernetIP
     {
         private InoTableLayoutPanel inoTableLayoutPanel1;
         private InoGroupControl inoGroupControl1;
-        private RenroRix gridCtrScan;
+        private Braneza.DralaRaLab.UI.View.RenroRix gridCtrScan;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewScan;
         private InoSimpleButton btnConfirm;
         private InoSimpleButton btnCancel;
@@ -25,7 +25,7 @@ namespace DralaRa.EthernetIP
         {
             this.inoTableLayoutPanel1 = new InoTableLayoutPanel();
             this.inoGroupControl1 = new InoGroupControl();
-            this.gridCtrScan = new RenroRix();
+            this.gridCtrScan = new Braneza.DralaRaLab.UI.View.RenroRix();
             this.gridViewScan = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.btnConfirm = new InoSimpleButton();
             this.btnCancel = new InoSimpleButton();

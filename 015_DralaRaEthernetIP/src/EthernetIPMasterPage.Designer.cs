@@ -37,7 +37,7 @@ namespace DralaRa.EthernetIP
             this.LabelIP = new SyvaTia.Business.InoLabelControl();
             this.labelIPValue = new SyvaTia.Business.InoLabelControl();
             this.groupCtrStatus = new SyvaTia.Business.InoGroupControl();
-            this.gridCtrNodeStatus = new SyvaTia.Business.RenroRix();
+            this.gridCtrNodeStatus = new Braneza.DralaRaLab.UI.View.RenroRix();
             this.gridViewNodeStatus = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.TableLayoutMain.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.groupCtrNet)).BeginInit();
@@ -191,7 +191,7 @@ namespace DralaRa.EthernetIP
         private SyvaTia.Business.InoLabelControl LabelIP;
         private SyvaTia.Business.InoLabelControl labelIPValue;
         private SyvaTia.Business.InoGroupControl groupCtrStatus;
-        private SyvaTia.Business.RenroRix gridCtrNodeStatus;
+        private Braneza.DralaRaLab.UI.View.RenroRix gridCtrNodeStatus;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewNodeStatus;
     }
 }

@@ -15,6 +15,7 @@ using MelraLia;
 using Xunit;
 using ModelLabel = DralaRa.Business.Model.Project.Label;
 using RepositoryProject = DralaRa.Business.Repository.Project.Project;
+using ProgramFile = DralaRa.Business.Model.Project.ProgramFile;
 
 namespace RobotLab.Tests
 {

@@ -3,28 +3,8 @@ using System.Collections.Generic;
 using Braneza.DralaRaLab.BLL.Config;
 using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.BLL.ControllerManager;
-using Braneza.DralaRaLab.BLL.ControllerManager.Parameters.AbsZeroPoint;
-using Braneza.DralaRaLab.BLL.ControllerManager.Parameters.ArmLoad;
-using Braneza.DralaRaLab.BLL.ControllerManager.Parameters.AxisLimit;
 using Braneza.DralaRaLab.BLL.ControllerManager.Parameters.AxisParameter;
-using Braneza.DralaRaLab.BLL.ControllerManager.Parameters.CouplingParameter;
-using Braneza.DralaRaLab.BLL.ControllerManager.Parameters.InterferenceRegion;
-using Braneza.DralaRaLab.BLL.ControllerManager.Parameters.InternalCompensation;
-using Braneza.DralaRaLab.BLL.ControllerManager.Parameters.IoSettingsParam;
-using Braneza.DralaRaLab.BLL.ControllerManager.Parameters.ObjectLoad;
-using Braneza.DralaRaLab.BLL.ControllerManager.Parameters.ReductionRatio;
-using Braneza.DralaRaLab.BLL.ControllerManager.Parameters.RunParameter;
-using Braneza.DralaRaLab.BLL.ControllerManager.Parameters.Structural;
-using Braneza.DralaRaLab.BLL.ControllerManager.Parameters.TeachParameter;
-using Braneza.DralaRaLab.BLL.ControllerManager.Parameters.ToolLoad;
-using Braneza.DralaRaLab.BLL.ControllerManager.Parameters.UserDefineAlarms;
-using Braneza.DralaRaLab.BLL.ControllerManager.Parameters.UserSettings;
-using Braneza.DralaRaLab.BLL.ControllerManager.Parameters.WorkOrigin;
 using Braneza.DralaRaLab.BLL.Interpreter;
-using Braneza.DralaRaLab.BLL.ControllerManager.Parameters.FieldBusSwitch;
-using Braneza.DralaRaLab.BLL.ControllerManager.Parameters.FieldBusAddrAssign;
-using Braneza.DralaRaLab.BLL.ControllerManager.Parameters.FieldBusNwCfg;
-using Braneza.DralaRaLab.BLL.ControllerManager.Parameters.RobotParam;
 
 namespace Braneza.DralaRaLab.BLL.ControllerManager
 {
