@@ -28,7 +28,7 @@ namespace SyvaTia.Business
 
         public CanOpenModule(int nRackNo, int nSlotNo, ConfigRect pos, string sDevModel,
             string sDeviceDescription, string sPictureName, DeviceIdentification di, IHardwareDevice hwCpu)
-            : base(nRackNo, nSlotNo, sDevModel, HwDevType.CanOpen, sDeviceDescription, sPictureName, di)
+            : base(nRackNo, nSlotNo, sDevModel, HwDevType.HDV_CANOPEN_MODULE, sDeviceDescription, sPictureName, di)
         {
             
             IPictureFactory pictureFactory = new PictureFactory();

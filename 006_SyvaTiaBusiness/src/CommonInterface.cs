@@ -227,25 +227,25 @@ namespace SyvaTia.Business
             switch(busType)
             {
                 case Model.DevBusType.DBT_CANOPEN:
-                    return Model.HwDevType.CANOpen从站;
-                case Model.DevBusType.Profinet: 
-                    return Model.HwDevType.Profinet设备;
+                    return Model.HwDevType.HDV_CANOPEN_MODULE;
+                case Model.DevBusType.DBT_DP: 
+                    return Model.HwDevType.HDV_DP_MODULE;
                 case Model.DevBusType.DBT_MODBUS_TCP: 
-                    return Model.HwDevType.ModbusTcp;
+                    return Model.HwDevType.HDV_MODBUS_TCP;
                 case Model.DevBusType.DBT_ETHERCAT: 
-                    return Model.HwDevType.EtherCAT从站;
-                case Model.DevBusType.IRlink:
-                    return Model.HwDevType.IRlink设备;
-                case Model.DevBusType.Canlink: 
-                    return Model.HwDevType.Canlink设备;
+                    return Model.HwDevType.HDV_ETHERCAT_MODULE;
+                case Model.DevBusType.DBT_IRLINK:
+                    return Model.HwDevType.HDV_IRLINK_MODULE;
+                case Model.DevBusType.DBT_CANLINK: 
+                    return Model.HwDevType.HDV_CANLINK;
                 case Model.DevBusType.DBT_DEVICENET:
-                    return Model.HwDevType.DeviceNet设备;
-                case Model.DevBusType.ILink:
-                    return Model.HwDevType.ILink设备;
-                case Model.DevBusType.IlinkExt:
-                    return Model.HwDevType.IlinkExt设备;   
+                    return Model.HwDevType.HDV_DEVICENET_MODULE;
+                case Model.DevBusType.DBT_ILINK:
+                    return Model.HwDevType.HDV_ILINK;
+                case Model.DevBusType.DBT_ILINK_EXT:
+                    return Model.HwDevType.HDV_ILINK_EXT;   
                 default:
-                    return Model.HwDevType.TypeInvalid;
+                    return Model.HwDevType.HDV_NULL;
 
             }
         }
@@ -258,24 +258,24 @@ namespace SyvaTia.Business
         {
             switch(devType)
             { 
-                case Model.HwDevType.ModbusTcp:
+                case Model.HwDevType.HDV_MODBUS_TCP:
                     return Model.DevBusType.DBT_MODBUS_TCP;
-                case Model.HwDevType.Profinet设备: 
-                    return Model.DevBusType.Profinet;
-                case Model.HwDevType.EtherCAT从站: 
+                case Model.HwDevType.HDV_DP_MODULE: 
+                    return Model.DevBusType.DBT_DP;
+                case Model.HwDevType.HDV_ETHERCAT_MODULE: 
                     return Model.DevBusType.DBT_ETHERCAT;
-                case Model.HwDevType.DeviceNet设备:
+                case Model.HwDevType.HDV_DEVICENET_MODULE:
                     return Model.DevBusType.DBT_DEVICENET;
-                case Model.HwDevType.Canlink设备: 
-                    return Model.DevBusType.Canlink;
-                case Model.HwDevType.EtherNetIP设备:
+                case Model.HwDevType.HDV_CANLINK: 
+                    return Model.DevBusType.DBT_CANLINK;
+                case Model.HwDevType.HDV_ETHERNETIP_MODULE:
                     return Model.DevBusType.DBT_ETHERNETIP;
-                case Model.HwDevType.ILink设备:
-                    return Model.DevBusType.ILink;
-                case Model.HwDevType.IlinkExt设备:
-                    return Model.DevBusType.IlinkExt;
+                case Model.HwDevType.HDV_ILINK:
+                    return Model.DevBusType.DBT_ILINK;
+                case Model.HwDevType.HDV_ILINK_EXT:
+                    return Model.DevBusType.DBT_ILINK_EXT;
                 default:
-                    return Model.DevBusType.BusInvalid;
+                    return Model.DevBusType.DBT_NULL;
             }
         }
 

@@ -73,7 +73,7 @@ namespace SyvaTia.Business
             int nSlotPos = 0;
 
             ///如果是插入一个控制器，则找到第一个机架号不小于该控制器机架号的设备所在的槽位，并返回该位置
-            if (device.DEVTYPE == HwDevType.CONTROLLER)
+            if (device.DEVTYPE == HwDevType.HDV_CPU)
             {
                 IHardwareDevice tempDev = hwProj.GetTheFirstDev(hwProj.CurrentBusTopologyDisp, hwProj.CurrentPortNo);
 
@@ -88,9 +88,9 @@ namespace SyvaTia.Business
                 }
             }
             //如果是添加总线模块，则将其放置于对应机架的控制器后面的槽位
-            else if (device.DEVTYPE == HwDevType.Profinet设备
-                || device.DEVTYPE == HwDevType.ModbusTcp
-                || device.DEVTYPE == HwDevType.EtherCAT从站)
+            else if (device.DEVTYPE == HwDevType.HDV_DP_MODULE
+                || device.DEVTYPE == HwDevType.HDV_MODBUS_TCP
+                || device.DEVTYPE == HwDevType.HDV_ETHERCAT_MODULE)
             {
                 IHardwareDevice tempDev = hwProj.GetTheFirstDev(hwProj.CurrentBusTopologyDisp, hwProj.CurrentPortNo);
 
@@ -98,7 +98,7 @@ namespace SyvaTia.Business
                 {
                     // A bus module goes right after the controller of its own rack.
                     if (tempDev.RACKNO == device.RACKNO
-                        && tempDev.DEVTYPE == HwDevType.CONTROLLER)
+                        && tempDev.DEVTYPE == HwDevType.HDV_CPU)
                         return nSlotPos + 1;
 
                     tempDev = hwProj.GetNextDev(hwProj.CurrentBusTopologyDisp, hwProj.CurrentPortNo);
@@ -115,9 +115,9 @@ namespace SyvaTia.Business
                 {
                     // Other modules go right after the first bus module of their rack.
                     if (tempDev.RACKNO == device.RACKNO
-                        && (tempDev.DEVTYPE == HwDevType.Profinet设备
-                        || tempDev.DEVTYPE == HwDevType.ModbusTcp
-                        || tempDev.DEVTYPE == HwDevType.EtherCAT从站))
+                        && (tempDev.DEVTYPE == HwDevType.HDV_DP_MODULE
+                        || tempDev.DEVTYPE == HwDevType.HDV_MODBUS_TCP
+                        || tempDev.DEVTYPE == HwDevType.HDV_ETHERCAT_MODULE))
                         return nSlotPos + 1;
 
                     tempDev = hwProj.GetNextDev(hwProj.CurrentBusTopologyDisp, hwProj.CurrentPortNo);
@@ -191,7 +191,7 @@ namespace SyvaTia.Business
         #region CanOpen处理流程点
         protected void ActionToIoModuleBegindCanopen(IHardwareDevice hwDevice, IHardwareConfigProj hwConfigProj)
         {
-            IHardwareDevice canOpenSlave = hwConfigProj.FindSpecialDevice(hwDevice.RACKNO, 0, Model.DevBusType.Profinet, hwConfigProj.CurrentPortNo);
+            IHardwareDevice canOpenSlave = hwConfigProj.FindSpecialDevice(hwDevice.RACKNO, 0, Model.DevBusType.DBT_DP, hwConfigProj.CurrentPortNo);
             if (canOpenSlave == null)
                 return;
         }

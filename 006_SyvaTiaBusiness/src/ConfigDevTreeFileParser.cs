@@ -62,7 +62,7 @@ namespace SyvaTia.Business
         {
             // The first child of CPU/device_type is taken as the controller; with no entries,
             // empty names give empty description and identity fields.
-            string[] sCpuNames = GetSpecialDeviceTypes(Model.HwDevType.CPU);
+            string[] sCpuNames = GetSpecialDeviceTypes(Model.HwDevType.HDV_CPU);
             string sName = (sCpuNames.Length == 0) ? string.Empty : sCpuNames[0];
             Model.DeviceIdentification devID = GetDeviceIdentification(sName);
 
@@ -90,19 +90,19 @@ namespace SyvaTia.Business
                 // gets null.
                 switch (dt)
                 {
-                    case HwDevType.CanOpen:
+                    case HwDevType.HDV_CANOPEN_MODULE:
                         sPath = "//canopen_module/device_type";
                         break;
-                    case HwDevType.Dp:
+                    case HwDevType.HDV_DP_MODULE:
                         sPath = "//dp_module/device_type";
                         break;
-                    case HwDevType.EtherCat:
+                    case HwDevType.HDV_ETHERCAT_MODULE:
                         sPath = "//ethercat_module/device_type";
                         break;
-                    case HwDevType.CPU:
+                    case HwDevType.HDV_CPU:
                         sPath = "//CPU/device_type";
                         break;
-                    case HwDevType.IrLink:
+                    case HwDevType.HDV_IRLINK_MODULE:
                         sPath = "//irlink_module/device_type";
                         break;
                 }
@@ -232,7 +232,7 @@ namespace SyvaTia.Business
                         {
                             // Placeholder values; bus type and interface type are overwritten from
                             // the attributes right below.
-                            busDesp[cnt] = new BusDescriptioin(DevBusType.DBT_CANOPEN, CommunicationPortType.Unknown);
+                            busDesp[cnt] = new BusDescriptioin(DevBusType.DBT_CANOPEN, CommunicationPortType.CPT_CAN_PORT);
 
                             // Each bus node must carry bus_type, interface_type, showNetwork and
                             // both_support_master_slave; a missing one throws and the whole result
@@ -431,21 +431,21 @@ namespace SyvaTia.Business
 
                 switch (parentDeviceType)
                 {
-                    case Model.HwDevType.CPU:
+                    case Model.HwDevType.HDV_CPU:
                         // Each path ends in "/" so the device name can be appended straight after
                         // it, giving a match two levels below the module.
                         sDevPath = "//CPU/*/*/";
                         break;
-                    case Model.HwDevType.Dp://DP BusType IO List. 
+                    case Model.HwDevType.HDV_DP_MODULE://DP BusType IO List. 
                         sDevPath = "//dp_module/*/*/";
                         break;
-                    case Model.HwDevType.EtherCat://EtherCat BusType IO List.
+                    case Model.HwDevType.HDV_ETHERCAT_MODULE://EtherCat BusType IO List.
                         sDevPath = "//ethercat_module/*/*/";
                         break;
-                    case Model.HwDevType.CanOpen://Canopen BusType IO List.
+                    case Model.HwDevType.HDV_CANOPEN_MODULE://Canopen BusType IO List.
                         sDevPath = "//canopen_module/*/*/";
                         break;
-                    case Model.HwDevType.IrLink:
+                    case Model.HwDevType.HDV_IRLINK_MODULE:
                         sDevPath = "//irlink_module/*/*/";
                         break;
                 }

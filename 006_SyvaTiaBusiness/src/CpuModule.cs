@@ -58,7 +58,7 @@ namespace SyvaTia.Business
                              string sDevModel, string sDeviceDescription, string sPictureName,
                              DeviceIdentification di, ElectricInterface[] eiArray, BusDescriptioin[] busDesArray,
                              DeviceIdentification[] diArray):
-                             base(nRackNo,nSlotNo, sDevModel,HwDevType.CPU, sDeviceDescription, sPictureName, di)
+                             base(nRackNo,nSlotNo, sDevModel,HwDevType.HDV_CPU, sDeviceDescription, sPictureName, di)
         {
             // The module graphic is a group whose child is the module picture. Each gets its own
             // clone of pos, so the two never share one rectangle object.

@@ -25,7 +25,7 @@ namespace SyvaTia.Business
         private List<IBus> _busList = new List<IBus>();
         public EtherCATModule() { }
         public EtherCATModule(int nRackNo, int nSlotNo ,ConfigRect pos, string sDevModel, string sDeviceDescription, string sPictureName, DeviceIdentification di, IHardwareDevice hwCpu)
-            : base(nRackNo, nSlotNo, sDevModel, HwDevType.HWDEV_ECAT_MODULE, sDeviceDescription, sPictureName, di)
+            : base(nRackNo, nSlotNo, sDevModel, HwDevType.HDV_ETHERCAT_MODULE, sDeviceDescription, sPictureName, di)
         {
             IPictureFactory factory = new PictureFactory();
             this._graphic = factory.CreatePicture(sPictureName, pos);

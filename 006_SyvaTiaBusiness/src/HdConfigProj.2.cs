@@ -90,7 +90,7 @@ namespace SyvaTia.Business
         /// </summary>
         public int GetRackIoModuleNum(int nRackNo, DevBusType busType, int nPortNo)
         {
-            return GetDevList(busType, nPortNo).Count(d => d.RACKNO == nRackNo && d.DEVTYPE != HwDevType.HWDEV_CPU);
+            return GetDevList(busType, nPortNo).Count(d => d.RACKNO == nRackNo && d.DEVTYPE != HwDevType.HDV_CPU);
         }
 
         public bool IsEmptyRack(int nRackNo, DevBusType busType, int nPortNo)

@@ -304,7 +304,7 @@ namespace SyvaTia.Business
             // Creates only the first CPU type whose identification Type is 4102, then stops; if
             // none matches, no CPU is created.
             ConfigDevTreeFileParser parser = ConfigDevTreeFileParser.GetInstance();
-            string[] devTypes = parser.GetSpecialDeviceTypes(HwDevType.HWDEV_CPU);
+            string[] devTypes = parser.GetSpecialDeviceTypes(HwDevType.HDV_CPU);
             for (int i = 0; i < devTypes.Length; i++)
             {
                 if (4102 == parser.GetDeviceIdentification(devTypes[i]).Type)
@@ -314,7 +314,7 @@ namespace SyvaTia.Business
                     ConfigRect cpuSlotRect = this.GetSlotRect(1, 0, DevBusType.DBT_ETHERCAT, 0);
                     cpuSlotRect.Y = cpuSlotRect.Y - this._ci.SlotSize.Height / 2;
                     cpuSlotRect.Heiht = this._ci.SlotSize.Height * 2;
-                    IHardwareDevice cpu = this.CreateDevObj(HwDevType.HWDEV_CPU, devTypes[i]
+                    IHardwareDevice cpu = this.CreateDevObj(HwDevType.HDV_CPU, devTypes[i]
                     , 1, 0, cpuSlotRect, parser.GetDeviceDescription(devTypes[i])
                     , parser.GetDevicePictureName(devTypes[i]), parser.GetDeviceIdentification(devTypes[i]), null
                     , parser.GetCpuElectricalInterface(devTypes[i]), parser.GetSpecialCpuBusDescription(devTypes[i])
@@ -369,38 +369,38 @@ namespace SyvaTia.Business
           
             switch (hdt)
             {
-                case HwDevType.HWDEV_CPU:
+                case HwDevType.HDV_CPU:
                     // The CPU is filed under BUSTYPE_ECAT, which is the key GetCpuModule looks
                     // under.
                     dev = new CpuModule(nRackNo, nSlotNo, rect, sDevType, sDeviceDescription, sPictureName, di, eiArray, busDesArray, diArray);
                     // 设置设备配置总线类型
                     dev.DevBusType = DevBusType.DBT_ETHERCAT;
                     break;
-                case HwDevType.HWDEV_CAN_MODULE:
+                case HwDevType.HDV_CANOPEN_MODULE:
                     dev = new CanOpenModule(nRackNo, nSlotNo, rect, sDevType, sDeviceDescription, sPictureName, di, parentDevice);
                     dev.DevBusType = DevBusType.DBT_CANOPEN;
                     break;
-                case HwDevType.HWDEV_DEVICENET_MODULE:
+                case HwDevType.HDV_DEVICENET_MODULE:
                     dev = new DeviceNetModule(nRackNo, nSlotNo, rect, sDevType, sDeviceDescription, sPictureName, di, parentDevice);
                     dev.DevBusType = DevBusType.DBT_DEVICENET;
                     break;
                
-                case HwDevType.HWDEV_ECAT_MODULE:
+                case HwDevType.HDV_ETHERCAT_MODULE:
                     dev = new EtherCATModule(nRackNo, nSlotNo, rect, sDevType, sDeviceDescription, sPictureName, di, parentDevice);
-                    dev.DevBusType = DevBusType.BUSTYPE_ECAT_MODULE;
+                    dev.DevBusType = DevBusType.DBT_ETHERCAT;
                     break;
-                case HwDevType.HWDEV_ETHERNET_IP_MODULE:
+                case HwDevType.HDV_ETHERNETIP_MODULE:
                     dev = new EthernetIPModule(nRackNo, nSlotNo, rect, sDevType, sDeviceDescription, sPictureName, di, parentDevice);
                     dev.DevBusType = DevBusType.DBT_ETHERNETIP;
                     break;
-                case HwDevType.HWDEV_MODBUS_MODULE:
+                case HwDevType.HDV_MODBUS_MODULE:
                     // Unlike the other modules, the Modbus module is always given a null parent.
                     dev = new ModbusModule(nRackNo, nSlotNo, rect, sDevType, sDeviceDescription, sPictureName, di, null);
                     // 设置设备配置总线类型
-                    dev.DevBusType = DevBusType.BUSTYPE_MODBUSRTUMASTER;
+                    dev.DevBusType = DevBusType.DBT_MODBUS;
                     break;
                 
-                case HwDevType.HWDEV_ROBOT:
+                case HwDevType.HDV_ROBOT:
                     break;
             }
             if (dev != null)

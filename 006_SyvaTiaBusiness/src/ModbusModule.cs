@@ -38,7 +38,7 @@ namespace SyvaTia.Business
                             string sPicName,
                             DeviceIdentification di,
                             IHardwareDevice parentDevice)
-            : base(nRackNo, nSlotNo, sDevModel, HwDevType.CONFIG_DEVCIE_TYPE_MODBUS_MODULE, sDeviceDes, sPicName, di)
+            : base(nRackNo, nSlotNo, sDevModel, HwDevType.HDV_MODBUS_MODULE, sDeviceDes, sPicName, di)
         {
             // The constructor builds only the graphic; the station number is left at 0 until it is
             // set.

@@ -238,7 +238,7 @@ namespace SyvaTia.Business {
                 ConfigPoint drawingPoint = null;
                 _drawingModuleStartPoint.TryGetValue(port, out drawingPoint);
                 if (drawingPoint == null) continue;
-                ConfigPoint normalPoint = _ci.ConvertToNormalSpec(new ConfigPoint(drawingPoint.X, drawingPoint.Y), ConfigType.ConvertByOnlyRatio);
+                ConfigPoint normalPoint = _ci.ConvertToNormalSpec(new ConfigPoint(drawingPoint.X, drawingPoint.Y), ConfigType.CT_NW);
                 _moduleStartPoint.Add(port, normalPoint);
             }
         }
@@ -515,7 +515,7 @@ namespace SyvaTia.Business {
                 _drawingDeletePos.TryGetValue(port, out drawingPosList);
                 if (drawingPosList == null) continue;
                 for (int nPos = 0; nPos < drawingPosList.Count; nPos++) {
-                    ConfigPoint normalPoint = _ci.ConvertToNormalSpec(new ConfigPoint(drawingPosList[nPos].X, drawingPosList[nPos].Y), ConfigType.ConvertByOnlyRatio);
+                    ConfigPoint normalPoint = _ci.ConvertToNormalSpec(new ConfigPoint(drawingPosList[nPos].X, drawingPosList[nPos].Y), ConfigType.CT_NW);
                     posList.Add(normalPoint);
                 }
                 _deletePos.Add(port, posList);

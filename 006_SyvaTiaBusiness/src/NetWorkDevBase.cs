@@ -233,7 +233,7 @@ namespace SyvaTia.Business {
         }
 
         public virtual string GetDeviceDisplayText() {
-            if (BusType == DevBusType.PN && !_SpotGunFlag)
+            if (BusType == DevBusType.DBT_DP && !_SpotGunFlag)
                 return _sDevType + "\n" + DTOTools.GTR("节点:") + StationNo.ToString() + "\n" + DTOTools.GTR("状态:")
                     + (DevStatus == 0 ? DTOTools.GTR("禁用") : DTOTools.GTR("激活"));
             else return _sDevType + "\n" + "\n" + DTOTools.GTR("节点:") + StationNo.ToString() + "\n";
@@ -257,8 +257,8 @@ namespace SyvaTia.Business {
 
         public void CreateTextOjbect(string sText, ConfigRect rect, int textCrl, int fontSize, string sFontType, int nAlign) {
             if (_graphic != null) {
-                ConfigRect cr = _ci.CalcConvertValueByCurrentScale(rect, ConfigType.ConvertByOnlyRatio);
-                ConfigPoint pnt = _ci.CalcConvertValueByCurrentScale(new ConfigPoint(fontSize, 0), ConfigType.ConvertByOnlyRatio);
+                ConfigRect cr = _ci.CalcConvertValueByCurrentScale(rect, ConfigType.CT_NW);
+                ConfigPoint pnt = _ci.CalcConvertValueByCurrentScale(new ConfigPoint(fontSize, 0), ConfigType.CT_NW);
                 rect.Width = cr.Width;
                 rect.Heiht = cr.Heiht;
                 _graphic.CreateTextObj(sText, rect, textCrl, pnt.X, sFontType, nAlign);

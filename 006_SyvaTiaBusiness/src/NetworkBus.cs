@@ -109,7 +109,7 @@ namespace SyvaTia.Business
             //构造器件的直线图形
             ConfigRect drawingRect = new ConfigRect(sPt.X, sPt.Y, Math.Abs(ePt.X - sPt.X), Math.Abs(ePt.Y - sPt.Y));
             IStrightLineFactory stlineFact = new StrightLineFactory();
-            _graphic = stlineFact.CreateStrightLine(drawingRect, VectorType.Solid, lineColor.ToArgb(),
+            _graphic = stlineFact.CreateStrightLine(drawingRect, VectorType.VT_LINE, lineColor.ToArgb(),
                                                     NW_BUS_LINE_WIDTH, 0, sPt, ePt);
             _busType = busType;
             _bHorBusCpuRef = bHorBusCpuRef;
@@ -122,12 +122,12 @@ namespace SyvaTia.Business
                 int nHeiht = 20;
                 // The label is 20 units tall at the base scale and placed above the line by that
                 // scaled height.
-                nHeiht = this._ci.CalcConvertValueByCurrentScale(new ConfigPoint(0, nHeiht), ConfigType.Link).Y;
+                nHeiht = this._ci.CalcConvertValueByCurrentScale(new ConfigPoint(0, nHeiht), ConfigType.CT_NW).Y;
                 // Both values are scaled together: Y gives the 400-unit distance from the start of
                 // the bus, X gives the 12-unit border passed to the text object.
-                ConfigPoint borderPt = this._ci.CalcConvertValueByCurrentScale(new ConfigPoint(nHorBorder, nDistBus), ConfigType.Link);
+                ConfigPoint borderPt = this._ci.CalcConvertValueByCurrentScale(new ConfigPoint(nHorBorder, nDistBus), ConfigType.CT_NW);
                 ConfigRect textRect = new ConfigRect(sPt.X + borderPt.Y, sPt.Y - nHeiht, 300, 20);
-                ConfigRect convertTextRect = this._ci.CalcConvertValueByCurrentScale(textRect, ConfigType.Link);
+                ConfigRect convertTextRect = this._ci.CalcConvertValueByCurrentScale(textRect, ConfigType.CT_NW);
                 // Only the size is taken from the scaled rectangle; the position was already
                 // computed from scaled values.
                 textRect.Width = convertTextRect.Width;

@@ -507,31 +507,31 @@ namespace SyvaTia.Business
         {
             // Nothing is copied when no device is selected or the selection is the bus master.
             INetworkDevice devSelected = GetCurSelectedDevice();
-            if (devSelected == null || devSelected.HardwareDev.DEVTYPE == HwDevType.BUS_MASTER)
+            if (devSelected == null || devSelected.HardwareDev.DEVTYPE == HwDevType.HDV_CPU)
             { return; }
             try
             {
                 DeviceCopiedInformation devCopiedInfo = new DeviceCopiedInformation();
-                devCopiedInfo.ConifgDeviceType = ConfigType.Link;
+                devCopiedInfo.ConifgDeviceType = ConfigType.CT_NW;
                 // Bus types without a case leave DeviceType at its default value.
                 switch (devSelected.BusType)
                 {
                     case DevBusType.DBT_CANOPEN:
-                        devCopiedInfo.DeviceType = HwDevType.BUS_CANOPEN_SLAVE; break;
+                        devCopiedInfo.DeviceType = HwDevType.HDV_CANOPEN_MODULE; break;
                     case DevBusType.DBT_DP:
-                        devCopiedInfo.DeviceType = HwDevType.BUS_PROFIBUSDP_SLAVE; break;
+                        devCopiedInfo.DeviceType = HwDevType.HDV_DP_MODULE; break;
                     case DevBusType.DBT_MODBUS:
-                        devCopiedInfo.DeviceType = HwDevType.BUS_MODBUS_SLAVE; break;
+                        devCopiedInfo.DeviceType = HwDevType.HDV_MODBUS_MODULE; break;
                     case DevBusType.DBT_MODBUS_TCP:
-                        devCopiedInfo.DeviceType = HwDevType.BUS_MODBUSTCP_SLAVE; break;
+                        devCopiedInfo.DeviceType = HwDevType.HDV_MODBUS_TCP; break;
                     case DevBusType.DBT_ETHERCAT:
-                        devCopiedInfo.DeviceType = HwDevType.BUS_ETHERCAT_SLAVE; break;
+                        devCopiedInfo.DeviceType = HwDevType.HDV_ETHERCAT_MODULE; break;
                     case DevBusType.DBT_FREE_PROTOCOL:
-                        devCopiedInfo.DeviceType = HwDevType.BUS_FreeProtocol_SLAVE; break;
+                        devCopiedInfo.DeviceType = HwDevType.HDV_FREE_PROTOCOL; break;
                     case DevBusType.DBT_IRLINK:
-                        devCopiedInfo.DeviceType = HwDevType.BUS_IRLINK_SLAVE; break;
+                        devCopiedInfo.DeviceType = HwDevType.HDV_IRLINK_MODULE; break;
                 }
-                devCopiedInfo.ParentDeviceType = HwDevType.BUS_MASTER;
+                devCopiedInfo.ParentDeviceType = HwDevType.HDV_CPU;
                 devCopiedInfo.IsEmptyRack = false;
                 // The clipboard format is registered under the interface's full name, so the paste
                 // side must look it up by that same name.

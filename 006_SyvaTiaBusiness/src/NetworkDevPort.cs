@@ -73,7 +73,7 @@ namespace SyvaTia.Business
             if (face == Face.Down)
             {
                 // Connector runs downward from pt, so the box starts at pt.Y + PortConnectorLen.
-                stLine = (IStrightLine)stlFact.CreateStrightLine(configRect, VectorType.Solid, Color.Black.ToArgb(), 2, 1, pt,
+                stLine = (IStrightLine)stlFact.CreateStrightLine(configRect, VectorType.VT_LINE, Color.Black.ToArgb(), 2, 1, pt,
                                                                     new ConfigPoint(pt.X, pt.Y + _ci.PortConnectorLen));
                 ((IGraphicGroup)_graphic).AddGraphic((IGraphicDrawing)stLine);
 
@@ -85,7 +85,7 @@ namespace SyvaTia.Business
             else
             {
                 // Connector runs upward from pt toward smaller Y.
-                stLine = (IStrightLine)stlFact.CreateStrightLine(configRect, VectorType.Solid, Color.Black.ToArgb(), 2, 1, pt,
+                stLine = (IStrightLine)stlFact.CreateStrightLine(configRect, VectorType.VT_LINE, Color.Black.ToArgb(), 2, 1, pt,
                                                                     new ConfigPoint(pt.X, pt.Y - _ci.PortConnectorLen));
                 ((IGraphicGroup)_graphic).AddGraphic((IGraphicDrawing)stLine);
 
@@ -96,7 +96,7 @@ namespace SyvaTia.Business
             }
 
             IRectangleShpaeFactory rFact = new RectangleShapeFactory();
-            IGraphicDrawing gd = rFact.CreateConfigRectangleShape(newDevRect, VectorType.Fill, Color.BlueViolet.ToArgb(), 2,
+            IGraphicDrawing gd = rFact.CreateConfigRectangleShape(newDevRect, VectorType.VT_RECT, Color.BlueViolet.ToArgb(), 2,
                                                                     1, Color.BlueViolet.ToArgb());
             ((IGraphicGroup)_graphic).AddGraphic(gd);
 

@@ -34,7 +34,7 @@ namespace SyvaTia.Business
             devport.Y = rect.Y;
 
             // Index 0 gives the stub only the minimum length, with no per-index extra.
-            BuildPortDev(devport, 0, DevBusType.NetModbus, Face.UP);
+            BuildPortDev(devport, 0, DevBusType.DBT_MODBUS, Face.UP);
 
 
             return _nwDevObj;

@@ -27,7 +27,7 @@ namespace SyvaTia.Business
 
             IGraphicGroupFactory pGraFactory = new GraphicGroupFactory();
             _graphic = pGraFactory.CreateGraphicGroup(pos.ObjectClone());
-            _graphic.AddGraphic(pFlayPictrue);
+            ((IGraphicGroup)_graphic).AddGraphic(pFlayPictrue);
         }
         public NwDevInfoBlock(ConfigRect pos, BuildDevParamModel buildDevModel)
                       :base(pos, null, buildDevModel.PortIndex, null, buildDevModel.PortNo)
@@ -39,7 +39,7 @@ namespace SyvaTia.Business
             IGraphicGroupFactory pGraFactory = new GraphicGroupFactory();
             _graphic = pGraFactory.CreateGraphicGroup(pos.ObjectClone());
 
-            _graphic.AddGraphic(pFlayPictrue);
+            ((IGraphicGroup)_graphic).AddGraphic(pFlayPictrue);
         }
        
         /// <summary>
@@ -54,25 +54,25 @@ namespace SyvaTia.Business
             }
             // Only the first matching picture is removed before the loop breaks.
             string s = BmpStr.button_up;
-            IPictrure p = (IPictrure)_graphic.GetTheFirstShape();
+            IPictrure p = (IPictrure)((IGraphicGroup)_graphic).GetTheFirstShape();
             while (p != null)
             {
                 if (p.PicPath == s)
                 {
-                    _graphic.RemoveGraphic(p);
+                    ((IGraphicGroup)_graphic).RemoveGraphic(p);
                     break;
                 }
-                p = (IPictrure)_graphic.GetNextShape();
+                p = (IPictrure)((IGraphicGroup)_graphic).GetNextShape();
             }
            string s1= BmpStr.button_down;
-            p = (IPictrure)_graphic.GetTheFirstShape();
+            p = (IPictrure)((IGraphicGroup)_graphic).GetTheFirstShape();
             while (p != null)
             {
                 if (p.PicPath == s1)
                 {
                     return;
                 }
-                p = (IPictrure)_graphic.GetNextShape();
+                p = (IPictrure)((IGraphicGroup)_graphic).GetNextShape();
             }
             ConfigRect r = DrawingDeVRect;
             // The button is 15x20, anchored at the block's top-right corner and drawn just above
@@ -81,7 +81,7 @@ namespace SyvaTia.Business
                 r.Y - 20, 15, 20);
             IPictureFactory iFlysPictrue = new PictureFactory();
             IGraphicDrawing pFlayPictrue = iFlysPictrue.CreatePicture(s1, rect);
-            _graphic.AddGraphic(pFlayPictrue);
+            ((IGraphicGroup)_graphic).AddGraphic(pFlayPictrue);
 
             System.Drawing.Graphics graphics = CommonInterface.GraphicsInstance;
 
@@ -102,26 +102,26 @@ namespace SyvaTia.Business
                 return;
             }
             string s = BmpStr.button_down;
-            IPictrure p = (IPictrure)_graphic.GetTheFirstShape();
+            IPictrure p = (IPictrure)((IGraphicGroup)_graphic).GetTheFirstShape();
             while (p != null)
             {
                 if (p.PicPath == s)
                 {
-                    _graphic.RemoveGraphic(p);
+                    ((IGraphicGroup)_graphic).RemoveGraphic(p);
                     break;
                 }
-                p = (IPictrure)_graphic.GetNextShape();
+                p = (IPictrure)((IGraphicGroup)_graphic).GetNextShape();
             }
 
             string s1 = BmpStr.button_up;
-            p = (IPictrure)_graphic.GetTheFirstShape();
+            p = (IPictrure)((IGraphicGroup)_graphic).GetTheFirstShape();
             while (p != null)
             {
                 if (p.PicPath == s1)
                 {
                     return;
                 }
-                p = (IPictrure)_graphic.GetNextShape();
+                p = (IPictrure)((IGraphicGroup)_graphic).GetNextShape();
             }
 
             System.Drawing.Graphics graphics = ComInstance.GetGraphics();
@@ -134,7 +134,7 @@ namespace SyvaTia.Business
 
             IPictureFactory iFlysPictrue = new PictureFactory();
             IGraphicDrawing pFlayPictrue = iFlysPictrue.CreatePicture(s1, rect);
-            _graphic.AddGraphic(pFlayPictrue);
+            ((IGraphicGroup)_graphic).AddGraphic(pFlayPictrue);
 
             IGraphicDrawing pPictrue = new GraphicDrawing();
             _graphic.DrawingScaleMappingToNormalSpec(pPictrue.NetworkDrawingScale, graphics1);
@@ -148,14 +148,14 @@ namespace SyvaTia.Business
         {
             string s = BmpStr.button_down;
             string s1 = BmpStr.button_up;
-            IPictrure p = (IPictrure)_graphic.GetTheFirstShape();
+            IPictrure p = (IPictrure)((IGraphicGroup)_graphic).GetTheFirstShape();
             while (p != null)
             {
                 if (p.PicPath == s|| p.PicPath==s1)
                 {
-                    _graphic.RemoveGraphic(p);
+                    ((IGraphicGroup)_graphic).RemoveGraphic(p);
                 }
-                p = (IPictrure)_graphic.GetNextShape();
+                p = (IPictrure)((IGraphicGroup)_graphic).GetNextShape();
             }
         }
     }

@@ -49,7 +49,7 @@ namespace SyvaTia.Business
 
             // Undo and redo need the CPU to still have its internal device for this bus and port,
             // on top of the state flags kept by the base class.
-            if (nwCpu.InternalDeviceCreated(_delDevice.BusType, _delDevice.PortNo, CommunicationMode.Normal)
+            if (nwCpu.InternalDeviceCreated(_delDevice.BusType, _delDevice.PortNo, CommunicationMode.CM_MASTER)
                 && _bCanUndo)
             {
                 return true;
@@ -70,7 +70,7 @@ namespace SyvaTia.Business
                 return false;
             }
 
-            if (nwCpu.InternalDeviceCreated(_delDevice.BusType, _delDevice.PortNo, CommunicationMode.Normal)
+            if (nwCpu.InternalDeviceCreated(_delDevice.BusType, _delDevice.PortNo, CommunicationMode.CM_MASTER)
                 && _bCanRedo)
             {
                 return true;
@@ -146,7 +146,7 @@ namespace SyvaTia.Business
 
             // Profinet and ModbusTcp devices keep their station number; other bus types get a new
             // one for their port.
-            if (_delDevice.BusType != DevBusType.Profinet && _delDevice.BusType != DevBusType.DBT_MODBUS_TCP)
+            if (_delDevice.BusType != DevBusType.DBT_DP && _delDevice.BusType != DevBusType.DBT_MODBUS_TCP)
             {
                 _delDevice.StationNo = _hwProj.CreateStationNo(_delDevice.AttachPortIndex);
             }

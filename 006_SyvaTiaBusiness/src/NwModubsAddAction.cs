@@ -40,7 +40,7 @@ namespace SyvaTia.Business
             // hardware project stays on Modbus and this port.
             DevBusType curtopology = _hwProj.CurrentBusTopologyDisp;
             int nCurport = _hwProj.CurrentPortNo;
-            _hwProj.CurrentBusTopologyDisp = DevBusType.NetModbus;
+            _hwProj.CurrentBusTopologyDisp = DevBusType.DBT_MODBUS;
             _hwProj.CurrentPortNo = _nPortNo;
 
 
@@ -49,8 +49,8 @@ namespace SyvaTia.Business
             // The slave always goes into slot 1.
             int nHwSlotNo = nStartSlot + 1;
             IHardwareDevice hwSlave = null;
-            ConfigRect rect = ConvertToModuleRect(_hwProj.GetSlotRect(nHwSlotNo, 0, DevBusType.NetModbus, _nPortNo));
-            IHardwareDevice HdDev = _hwProj.CreateDevObj(HwDevType.hdComNWModbusSalve, _sProductName, nHwSlotNo, 0, rect, _sDescription, _sPicName, _di, _hwProj.GetCpuModule());
+            ConfigRect rect = ConvertToModuleRect(_hwProj.GetSlotRect(nHwSlotNo, 0, DevBusType.DBT_MODBUS, _nPortNo));
+            IHardwareDevice HdDev = _hwProj.CreateDevObj(HwDevType.HDV_MODBUS_MODULE, _sProductName, nHwSlotNo, 0, rect, _sDescription, _sPicName, _di, _hwProj.GetCpuModule(), null, null, null);
             HdDev.PortNo = _nPortNo;
             return HdDev;
         }
@@ -63,7 +63,7 @@ namespace SyvaTia.Business
             }
             INetworkDeviceFactory nwFactory = new NetworkModbusFactory();
 
-            INetworkDevice nwDev = nwFactory.BuildDev(hwSlave, _sProductName, DevBusType.NetModbus, _nwProj.GetNwCpuModule() as INetworkCpu, _di, _sPicName, _sDescription,
+            INetworkDevice nwDev = nwFactory.BuildDev(hwSlave, _sProductName, DevBusType.DBT_MODBUS, _nwProj.GetNwCpuModule() as INetworkCpu, _di, _sPicName, _sDescription,
                 _hwProj.GetCpuModule(), null, _nPortIndex, _nPortNo);
 
             // Makes the new device the only selected one.
@@ -112,7 +112,7 @@ namespace SyvaTia.Business
             {
                 return false;
             }
-            if (!cpuModule.InternalDeviceCreated(DevBusType.NetModbus, _newDev.PortNo,CommunicationMode.CM_NULL) || !_bCanUndo)
+            if (!cpuModule.InternalDeviceCreated(DevBusType.DBT_MODBUS, _newDev.PortNo,CommunicationMode.CM_NULL) || !_bCanUndo)
             {
                 return false;
             }
@@ -126,7 +126,7 @@ namespace SyvaTia.Business
             {
                 return false;
             }
-            if (!cpuModule.InternalDeviceCreated(DevBusType.NetModbus, _newDev.PortNo,CommunicationMode.CM_NULL) || !_bCanRedo)
+            if (!cpuModule.InternalDeviceCreated(DevBusType.DBT_MODBUS, _newDev.PortNo,CommunicationMode.CM_NULL) || !_bCanRedo)
             {
                 return false;
             }

@@ -80,7 +80,7 @@ namespace SyvaTia.Business
         /// </summary>
         public bool CanUndo(SyvaTia.Model.ConfigType configType, DevBusType busType)
         {
-            if (configType == SyvaTia.Model.ConfigType.Hardware)
+            if (configType == SyvaTia.Model.ConfigType.CT_HW)
             {
                 if (_hardwareConfigActionList.Count == 0)
                 {
@@ -118,7 +118,7 @@ namespace SyvaTia.Business
         /// </summary>
         public bool CanRedo(SyvaTia.Model.ConfigType configType, DevBusType busType)
         {
-            if (configType == SyvaTia.Model.ConfigType.Hardware)
+            if (configType == SyvaTia.Model.ConfigType.CT_HW)
             {
                 if (_hardwareConfigActionList.Count == 0)
                 {
@@ -157,7 +157,7 @@ namespace SyvaTia.Business
         /// <param name="configAction"></param>
         public void AddToUnDoManager(SyvaTia.Model.ConfigType configType, IConfigAction configAction, DevBusType busType)
         {
-            if (configType == SyvaTia.Model.ConfigType.Hardware)
+            if (configType == SyvaTia.Model.ConfigType.CT_HW)
             {
                 // Appended first, so the trim loop below starts just before the new action.
                 _hardwareConfigActionList.Add(configAction);
@@ -182,7 +182,7 @@ namespace SyvaTia.Business
                 // The new action becomes current; in the example above, position 2.
                 _nHardwareActionPos = _hardwareConfigActionList.Count - 1;
             }
-            else if (configType == SyvaTia.Model.ConfigType.Network)
+            else if (configType == SyvaTia.Model.ConfigType.CT_NW)
             {
                 _networkConfigActionList.Add(configAction);
 
@@ -219,7 +219,7 @@ namespace SyvaTia.Business
 
             // Indexes the current entry directly, so the chosen list must hold at least one
             // action. If that entry cannot be undone, the one before it is undone instead.
-            if (configType == SyvaTia.Model.ConfigType.Hardware)
+            if (configType == SyvaTia.Model.ConfigType.CT_HW)
             {
                 // 表明可以撤销
                 if (_hardwareConfigActionList[_nHardwareActionPos].CanUndo(configType, busType))
@@ -241,7 +241,7 @@ namespace SyvaTia.Business
                     }
                 }
             }
-            else if (configType == SyvaTia.Model.ConfigType.Network)
+            else if (configType == SyvaTia.Model.ConfigType.CT_NW)
             {
                 if (_networkConfigActionList[_nNetworkActionPos].CanUndo(configType, busType))
                 {
@@ -275,7 +275,7 @@ namespace SyvaTia.Business
 
             // Mirror of Undo: if the current entry cannot be redone, the next one is redone
             // instead.
-            if (configType == SyvaTia.Model.ConfigType.Hardware)
+            if (configType == SyvaTia.Model.ConfigType.CT_HW)
             {
                 if (_hardwareConfigActionList[_nHardwareActionPos].CanRedo(configType, busType))
                 {
@@ -297,7 +297,7 @@ namespace SyvaTia.Business
 
 
             }
-            else if (configType == SyvaTia.Model.ConfigType.Network)
+            else if (configType == SyvaTia.Model.ConfigType.CT_NW)
             {
                 if (_networkConfigActionList[_nNetworkActionPos].CanRedo(configType, busType))
                 {

@@ -76,6 +76,8 @@ namespace SyvaTia.Model
         DBT_IRLINK = 11,
         DBT_DEVICENET = 12,
         DBT_ETHERNETIP = 13,
+        DBT_ILINK = 14,
+        DBT_ILINK_EXT = 15,
         DBT_NULL = 0
     }
 
@@ -140,6 +142,9 @@ namespace SyvaTia.Model
         HDV_ENCODERMODULE = 17,
         HDV_DEVICENET_MODULE = 18,
         HDV_ETHERNETIP_MODULE = 19,
+        HDV_ROBOT = 20,
+        HDV_ILINK = 21,
+        HDV_ILINK_EXT = 22,
         /// <summary>
         /// HDV_NULL is -1, so the default 0 means slot rather than none.
         /// </summary>

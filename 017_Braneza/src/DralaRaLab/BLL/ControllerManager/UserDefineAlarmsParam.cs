@@ -1,5 +1,3 @@
-using Braneza.DralaRaLab.DTO.CoreUI.UserManager;
-using Braneza.DralaRaLab.DTO.Parameter;
 using System.Collections.Generic;
 using static Braneza.DralaRaLab.DTO.Core.DTOTools;
 using Braneza.DralaRaLab.DTO.Core;

@@ -4,7 +4,7 @@ using Braneza.DralaRaLab.DTO.Core;
 using MelraLia;
 using System;
 using System.Collections.Generic;
-using static Braneza.DralaRaLab.DTO.Core.ParameterRangeHelper;
+using static Braneza.DralaRaLab.BLL.ControllerManager.ParameterRangeHelper;
 using static Braneza.DralaRaLab.DTO.Core.DTOTools;
 
 namespace Braneza.DralaRaLab.BLL.ControllerManager

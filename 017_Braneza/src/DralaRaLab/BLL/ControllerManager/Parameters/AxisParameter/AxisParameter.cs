@@ -1,4 +1,3 @@
-using Braneza.DralaRaLab.BLL.Define;
 using System;
 using System.Collections.Generic;
 using MelraLia;
