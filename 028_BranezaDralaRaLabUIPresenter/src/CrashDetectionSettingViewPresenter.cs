@@ -146,7 +146,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
             //保存自动模式
             iRet = SaveDataByMode(CrashDetectMode.AutoCrashDetect);
-            if (iRet != (int) ErrorCode.GL_SUCCESS)
+            if (iRet != (int)BLL.Core.ErrorCode.NO_ERROR)
             {
                 return;
             }

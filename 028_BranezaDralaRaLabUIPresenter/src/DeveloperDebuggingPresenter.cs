@@ -82,10 +82,10 @@ namespace Braneza.DralaRaLab.UI.Presenter
             /*轴配置关闭对等性校验，用于强耦合机型测试阶段  start*/
             int nNoDifference = _view.GetAxisNumNoDiffernceToggle();
 
-            // Only OFF or ON may be written. Any other value, such as Abnormal left over from a
+            // Only OFF or ON may be written. Any other value, such as Unknown left over from a
             // failed read, aborts the save before anything is sent.
-            if (nNoDifference != (int)DeveloperSwitchSts.OFF && nNoDifference !=
-                                                    (int)DeveloperSwitchSts.ON)
+            if (nNoDifference != (int)DeveloperSwitchSts.Off && nNoDifference !=
+                                                    (int)DeveloperSwitchSts.On)
             {
                 Logger.PrintTranslatedWarning("请选择一种伺服校验状态");
                 return;
@@ -107,8 +107,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
 
             sbyte isSysOSDiagnoseSw = _view.GetOSDiagnosisToggle();
-            if (isSysOSDiagnoseSw != (int)DeveloperSwitchSts.OFF &&
-                isSysOSDiagnoseSw != (int)DeveloperSwitchSts.ON)
+            if (isSysOSDiagnoseSw != (int)DeveloperSwitchSts.Off &&
+                isSysOSDiagnoseSw != (int)DeveloperSwitchSts.On)
             {
                 Logger.PrintWarning("请选择一种系统黑匣子记录状态");
                 return;
@@ -137,9 +137,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
             if (nRet != 0)
             {
                 Logger.PrintWarning(DTOTools.GTR("读取电柜轴数通用状态失败，返回值={0}").Replace("{0}", nRet.ToString()));
-                // On a failed read the toggle shows Abnormal. SaveData will then refuse to save
+                // On a failed read the toggle shows Unknown. SaveData will then refuse to save
                 // until the user picks ON or OFF.
-                _view.SetAxisNumNoDiffernceToggle(DeveloperSwitchSts.Abnormal);
+                _view.SetAxisNumNoDiffernceToggle(DeveloperSwitchSts.Unknown);
                 return;
             }
             // 电柜轴数通用状态

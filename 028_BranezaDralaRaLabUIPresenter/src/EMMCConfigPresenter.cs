@@ -38,8 +38,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
             }
             EMMC ecEmmc = View.GetEMMCSelection();
 
-            // None means nothing is selected and is never written.
-            if (ecEmmc == EMMC.None)
+            // Unknown means nothing is selected and is never written.
+            if (ecEmmc == EMMC.Unknown)
             {
                 CommFunClass.ShowDialogWarning(DTOTools.GTR("请设置是否EMMC检查开关"), MessageBoxIcon.Warning);
                 return;

@@ -40,8 +40,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
         public override void SaveData(object sender, EventArgs e)
         {
             EmgStopType type = View.GetTypeSelection();
-            // EType is the "no valid selection" value and is never written.
-            if (type == EmgStopType.EType)
+            // Unknown is the "no valid selection" value and is never written.
+            if (type == EmgStopType.Unknown)
             {
                 Logger.PrintTranslatedWarning("请选择一种急停停机方式");
                 return;
@@ -91,7 +91,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 return;
             }
 
-            EmgStopType type = EmgStopType.EType;
+            EmgStopType type = EmgStopType.Unknown;
             // The payload must be a ushort array. Anything else is rejected without changing the
             // view.
             if (!(data is ushort[] arrData))
@@ -116,9 +116,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
             }
             else
             {
-                // Any other first value is shown as EType, which the save path refuses to write
+                // Any other first value is shown as Unknown, which the save path refuses to write
                 // back.
-                type = EmgStopType.EType;
+                type = EmgStopType.Unknown;
             }
 
             View.SetType(type);

@@ -40,8 +40,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
         public override void SaveData(object sender, EventArgs e)
         {
             EmgTrigType type = View.GetTypeSelection();
-            // EType means no choice has been made, so it is never sent.
-            if (type == EmgTrigType.EType)
+            // Unknown means no choice has been made, so it is never sent.
+            if (type == EmgTrigType.Unknown)
             {
                 Logger.PrintTranslatedWarning("请选择一种快速停机触发方式");
                 return;
@@ -69,7 +69,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
             // An external I/O trigger is offered a disconnect so that a handheld teach pendant can
             // take over. The setting is already saved at this point, whatever the user answers.
-            if (type == EmgTrigType.ExternalIoTrigType)
+            if (type == EmgTrigType.TeachPendantAndDralaRaLab)
             {
                 DialogResult result = MessageBox.Show(DTOTools.GTR("是否断开控制器连接以便使用手持示教器?"),
                     DTOTools.GTR("提示"),

@@ -47,7 +47,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// 远程eternet手册
         /// </summary>
         public static readonly string RemoteEthernetManualName = "远程以太网手册.chm".GTR();
-        public static DebugButtonMode CurDebugButtonMode = DebugButtonMode.DISPLAY;
+        public static DebugButtonMode CurDebugButtonMode = DebugButtonMode.CLICK;
 
         private ITabbedControlViewPresenterService _tabViewService;
         private IWorkstationViewPresenterService _nodeService;
@@ -681,7 +681,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             // Releasing the button stops debugging only in keep-pressing mode. In the other modes
             // the run goes on after release.
-            if (CurDebugButtonMode == DebugButtonMode.KEEP_PRESING)
+            if (CurDebugButtonMode == DebugButtonMode.HOLD)
             {
                 OnDebugStop(sender, e);
             }
@@ -780,7 +780,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         private void OnDebugStepIntoButtonReleased(object sender, EventArgs e)
         {
-            if (CurDebugButtonMode == DebugButtonMode.KEEP_PRESING)
+            if (CurDebugButtonMode == DebugButtonMode.HOLD)
             {
                 OnDebugStepIntoStop(sender, e);
             }
@@ -1674,8 +1674,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 return;
 
             DebugButtonMode controlMode = (DebugButtonMode)Enum.ToObject(typeof(DebugButtonMode), (Byte)packMessage);
-            // KEEP_RELEASE_STOP is shown as DISPLAY. Every other mode is stored unchanged.
-            CurDebugButtonMode = controlMode == DebugButtonMode.KEEP_RELEASE_STOP ? DebugButtonMode.DISPLAY : controlMode;
+            // UNKOWN is shown as CLICK. Every other mode is stored unchanged.
+            CurDebugButtonMode = controlMode == DebugButtonMode.UNKOWN ? DebugButtonMode.CLICK : controlMode;
         }
 
         /// <summary>
@@ -2482,7 +2482,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         DialogResult btnResult = showCmdMsgBox(msgboxinfo);
 
                         //程序控制在单步调试模式，弹窗弹出后，还没来得及点击选择，可能接着执行才发生以下情况：弹窗选择按钮虽然选择了任意按钮，但是弹窗没有关闭
-                        if (CurDebugButtonMode == DebugButtonMode.KEEP_PRESING && Controller.IsDebugging)
+                        if (CurDebugButtonMode == DebugButtonMode.HOLD && Controller.IsDebugging)
                         {
                             OnDebugStop(null, null);
                         }

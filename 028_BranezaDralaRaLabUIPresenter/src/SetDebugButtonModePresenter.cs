@@ -34,7 +34,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         public override void SaveData(object sender, EventArgs e)
         {
             DebugButtonMode mode = _view.GetTypeSelection();
-            if (mode == DebugButtonMode.Invalid)
+            if (mode == DebugButtonMode.UNKOWN)
             {
                 Logger.PrintTranslatedWarning("请选择按钮模式: 保持或点击");
                 return;
@@ -55,9 +55,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
             }
             Logger.PrintTranslatedMessage("保存按钮模式成功");
             _view.SetMode(mode);
-            // The shared mode used by the main view never holds Invalid; Invalid is replaced by
-            // Click.
-            MainViewPresenter.CurDebugButtonMode = mode == DebugButtonMode.Invalid ? DebugButtonMode.Click : mode;
+            // The shared mode used by the main view never holds UNKOWN; UNKOWN is replaced by
+            // CLICK.
+            MainViewPresenter.CurDebugButtonMode = mode == DebugButtonMode.UNKOWN ? DebugButtonMode.CLICK : mode;
             Logger.LogTranslatedOperation(@"控制器参数配置->系统设置->选择按钮模式->保存");
         }
 
@@ -79,7 +79,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // The reply is unboxed as byte, so it must be a boxed byte.
             DebugButtonMode selection = (DebugButtonMode)Enum.ToObject(typeof(DebugButtonMode), (byte)buttonMode);
             _view.SetMode(selection);
-            MainViewPresenter.CurDebugButtonMode = selection == DebugButtonMode.Invalid ?  DebugButtonMode.Click : selection;
+            MainViewPresenter.CurDebugButtonMode = selection == DebugButtonMode.UNKOWN ?  DebugButtonMode.CLICK : selection;
             Logger.LogTranslatedOperation(@"控制器参数配置->系统设置->选择按钮模式->刷新");
         }
     }

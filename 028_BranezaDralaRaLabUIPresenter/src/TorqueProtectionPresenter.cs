@@ -33,7 +33,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // A failed query counts as not permitted, so the write is blocked whenever the
             // permission state cannot be read.
             int iret = MelraLia.DataSerManage.Inst().MGetTorqueProtectionAdimit(ref isEnableSetting);
-            if (iret != (int)ErrorCode.GL_SUCCESS)
+            if (iret != (int)BLL.Core.ErrorCode.NO_ERROR)
             {
                 isEnableSetting = false;
             }
@@ -45,7 +45,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
             int errcode = MelraLia.DataSerManage.Inst().MSetTorqueProtectionMode(ToggleIsOn);
 
-            if ((int)ErrorCode.GL_SUCCESS != errcode)
+            if ((int)BLL.Core.ErrorCode.NO_ERROR != errcode)
                 Logger.PrintTranslatedError("设置关节保护失败");
             else
                 Logger.PrintTranslatedMessage("设置关节保护成功");
@@ -60,7 +60,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             byte mode = 0;
             int errcode = MelraLia.DataSerManage.Inst().MGetTorqueProtectionMode(ref mode);
             // A failed read shows protection as off.
-            if ((int)ErrorCode.GL_SUCCESS != errcode)
+            if ((int)BLL.Core.ErrorCode.NO_ERROR != errcode)
                 mode = 0;
 
             ToggleIsOn = mode;

@@ -58,7 +58,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // The view is updated only on success, so a failed read leaves the previous values on
             // screen.
             var ret = ReadTrajRecoveryParam(out param, true);
-            if (ret == (int)ErrorCode.GL_SUCCESS)
+            if (ret == (int)BLL.Core.ErrorCode.NO_ERROR)
             {
                 base.View.ViewParam = param;
                 View.ViewShowRefresh(null, 0);
@@ -79,7 +79,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         public int ReadTrajRecoveryParam(out MelraLia.M_TrajRecoveryParam param, bool isPrintMsg)
         {
-            int retVal = (int)ErrorCode.GL_SUCCESS;
+            int retVal = (int)BLL.Core.ErrorCode.NO_ERROR;
             param = new MelraLia.M_TrajRecoveryParam();
             MelraLia.MTrajectoryRecovery trajctRecovery = MelraLia.MController.GetInstance().GetTrajectoryRecovery();
             // When no trajectory recovery object exists, this returns success with default param.
@@ -89,7 +89,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 return retVal;
             }
             retVal = trajctRecovery.ReadTrajRecoveryParam(ref param);
-            if (retVal != (int)ErrorCode.GL_SUCCESS && isPrintMsg)
+            if (retVal != (int)BLL.Core.ErrorCode.NO_ERROR && isPrintMsg)
             {
                 Logger.PrintTranslatedError("轨迹恢复阈值参数读取失败");
             }
@@ -98,7 +98,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         public int WriteTrajRecoveryParam(MelraLia.M_TrajRecoveryParam param)
         {
-            int retVal = (int)ErrorCode.GL_SUCCESS;
+            int retVal = (int)BLL.Core.ErrorCode.NO_ERROR;
             MelraLia.MTrajectoryRecovery trajctRecovery = MelraLia.MController.GetInstance().GetTrajectoryRecovery();
             // Likewise, a missing object reports success without writing anything or logging a
             // message.
@@ -107,7 +107,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 return retVal;
             }
             retVal = trajctRecovery.WriteTrajRecoveryParam(ref param);
-            if (retVal != (int)ErrorCode.GL_SUCCESS)
+            if (retVal != (int)BLL.Core.ErrorCode.NO_ERROR)
             {
                 Logger.PrintTranslatedError("轨迹恢复阈值参数下发失败");
                 return retVal;

@@ -23,19 +23,19 @@ namespace Braneza.DralaRaLab.UI.View
         {
             // Stays None when neither radio is checked, which is the state SetType leaves behind
             // for an unknown type.
-            Presenter.EmgTrigType trigType = Presenter.EmgTrigType.None;
+            Presenter.EmgTrigType trigType = Presenter.EmgTrigType.Unknown;
 
             if (ItpAndDralaRaLabRadio.Checked)
             {
-                trigType = Presenter.EmgTrigType.DralaRaLabAndItp;
+                trigType = Presenter.EmgTrigType.TeachPendantAndDralaRaLab;
             }
             else if (OnlyDralaRaLabRadio.Checked)
             {
-                trigType = Presenter.EmgTrigType.DralaRaLab;
+                trigType = Presenter.EmgTrigType.OnlyDralaRaLab;
             }
             else
             {
-                trigType = Presenter.EmgTrigType.None;
+                trigType = Presenter.EmgTrigType.Unknown;
             }
 
             return trigType;
@@ -50,13 +50,13 @@ namespace Braneza.DralaRaLab.UI.View
             // the label reflects the last value set rather than the user's pick.
             switch (trigType)
             {
-                case Presenter.EmgTrigType.DralaRaLabAndItp:
+                case Presenter.EmgTrigType.TeachPendantAndDralaRaLab:
                     {
                         ItpAndDralaRaLabRadio.Checked = true;
                         this.curEmgTrigTypeLabel.Text = UITools.GTR("手持示教器与SydaDex");
                     }
                     break;
-                case Presenter.EmgTrigType.DralaRaLab:
+                case Presenter.EmgTrigType.OnlyDralaRaLab:
                     {
                         OnlyDralaRaLabRadio.Checked = true;
                         this.curEmgTrigTypeLabel.Text = UITools.GTR("仅SydaDex");

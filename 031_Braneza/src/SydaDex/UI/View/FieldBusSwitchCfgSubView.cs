@@ -694,7 +694,7 @@ namespace Braneza.DralaRaLab.UI.View
             // Commits the cell being edited so the pending value is in the data source before it
             // is read.
             gridView2.CloseEditor();
-            DataView view = gridView2.DataSource as DataView;
+            System.Data.DataView view = gridView2.DataSource as System.Data.DataView;
             DataTable dt = view.ToTable();
 
             // The array is sized from the manager constant; more table rows than that would
@@ -1094,7 +1094,7 @@ namespace Braneza.DralaRaLab.UI.View
             // The Tag carries the 1-based device number for the presenter.
             toggle.Tag = value;
 
-            DataView view = this.gridView2.DataSource as DataView;
+            System.Data.DataView view = this.gridView2.DataSource as System.Data.DataView;
             // A snapshot of the grid data is handed to the presenter through MCIpTable before the
             // event is raised.
             this.MCIpTable = view.ToTable();
@@ -1122,7 +1122,7 @@ namespace Braneza.DralaRaLab.UI.View
             var checkEdit = sender as DevExpress.XtraEditors.CheckEdit;
             checkEdit.Tag = value;
 
-            DataView view = this.gridView2.DataSource as DataView;
+            System.Data.DataView view = this.gridView2.DataSource as System.Data.DataView;
             this.MCIpTable = view.ToTable();
 
             EventTrigger.TriggerEvent(this.MCReconnectStateChanged, checkEdit, e);
@@ -1139,7 +1139,7 @@ namespace Braneza.DralaRaLab.UI.View
             int focusRow = view.FocusedRowHandle;
             // The focused row handle is used as an index into a copy of the table, so it assumes
             // unsorted, unfiltered rows; sorting and filtering are turned off in InitMCGridView.
-            DataView dataView = this.gridView2.DataSource as DataView;
+            System.Data.DataView dataView = this.gridView2.DataSource as System.Data.DataView;
             //定义datatable时先绑定数据源给datatable
             DataTable tempTable = dataView.ToTable();
             //锁定后修改参数

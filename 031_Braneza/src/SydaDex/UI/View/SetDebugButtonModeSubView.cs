@@ -15,19 +15,19 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         public Presenter.DebugButtonMode GetTypeSelection()
         {
-            var debugButtonMode = Presenter.DebugButtonMode.UnKown;
+            var debugButtonMode = Presenter.DebugButtonMode.UNKOWN;
 
             if (ModeHoldRadio.Checked)
             {
-                debugButtonMode = Presenter.DebugButtonMode.Hold;
+                debugButtonMode = Presenter.DebugButtonMode.HOLD;
             }
             else if (ModeClickRadio.Checked)
             {
-                debugButtonMode = Presenter.DebugButtonMode.Click;
+                debugButtonMode = Presenter.DebugButtonMode.CLICK;
             }
             else
             {
-                debugButtonMode = Presenter.DebugButtonMode.UnKown;
+                debugButtonMode = Presenter.DebugButtonMode.UNKOWN;
             }
 
             return debugButtonMode;
@@ -41,15 +41,15 @@ namespace Braneza.DralaRaLab.UI.View
         {
             switch (debugButtonMode)
             {
-                case Presenter.DebugButtonMode.Hold:
+                case Presenter.DebugButtonMode.HOLD:
                     ModeHoldRadio.Checked = true;
                     curDebugButtonModeLabel.Text = ModeHoldRadio.Text;
                     break;
-                case Presenter.DebugButtonMode.Click:
+                case Presenter.DebugButtonMode.CLICK:
                     ModeClickRadio.Checked = true;
                     curDebugButtonModeLabel.Text = ModeClickRadio.Text;
                     break;
-                case Presenter.DebugButtonMode.UnKown:
+                case Presenter.DebugButtonMode.UNKOWN:
                     ModeHoldRadio.Checked = false;
                     ModeClickRadio.Checked = false;
                     curDebugButtonModeLabel.Text = UITools.GTR("未知");
