@@ -40,7 +40,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
             // Starts the view on the standard triple (0, 0, 0) before any data is read from the
             // controller.
-            _view.SetInstallPara(_normalPara[0], _normalPara[1], _normalPara[2], InstallType.IT_STANDARD);
+            _view.SetInstallPara(_normalPara[0], _normalPara[1], _normalPara[2], InstallType.Normal);
             string msg = DTOTools.GTR("注意：\n")
                 + DTOTools.GTR("1、选择除正装外的安装形态，机器人的性能与精度可能下降；\n")
                 + DTOTools.GTR("2、请确保机器人实际的安装方式与设置相同。");
@@ -52,44 +52,44 @@ namespace Braneza.DralaRaLab.UI.Presenter
             double alpha = 0d;
             double beta = 0d;
             double gamma = 0d;
-            InstallType installType = InstallType.IT_STANDARD;
+            InstallType installType = InstallType.Normal;
             ushort state = 0;
             base.View.GetInstallPara(ref alpha, ref beta, ref gamma, ref installType);
             base.View.GetInstallMonitorToggleState(ref state);
 
             // The angles read from the view are replaced by the fixed triple of the chosen type;
             // for a type not listed here the view's own values are written unchanged.
-            if (installType == InstallType.IT_STANDARD)
+            if (installType == InstallType.Normal)
             {
                 alpha = _normalPara[0];
                 beta = _normalPara[1];
                 gamma = _normalPara[2];
             }
-            else if (installType == InstallType.IT_UPSIDEDOWN)
+            else if (installType == InstallType.Revert)
             {
                 alpha = _revertPara[0];
                 beta = _revertPara[1];
                 gamma = _revertPara[2];
             }
-            else if (installType == InstallType.IT_HORIZONTAL)
+            else if (installType == InstallType.SideUp)
             {
                 alpha = _sideUpPara[0];
                 beta = _sideUpPara[1];
                 gamma = _sideUpPara[2];
             }
-            else if (installType == InstallType.IT_HORIZONTAL_DOWN)
+            else if (installType == InstallType.SideDown)
             {
                 alpha = _sideDownPara[0];
                 beta = _sideDownPara[1];
                 gamma = _sideDownPara[2];
             }
-            else if (installType == InstallType.IT_SIDE_IN)
+            else if (installType == InstallType.SideIn)
             {
                 alpha = _sideInPara[0];
                 beta = _sideInPara[1];
                 gamma = _sideInPara[2];
             }
-            else if (installType == InstallType.IT_SIDE_OUT)
+            else if (installType == InstallType.SideOut)
             {
                 alpha = _sideOutPara[0];
                 beta = _sideOutPara[1];
@@ -196,42 +196,42 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// </summary>
         private InstallType GetInstallType(double grvaAlpha, double grvaBeta, double grvaGamma)
         {
-            InstallType installType = InstallType.IT_NOTDEFINED;
+            InstallType installType = InstallType.Other;
             if (NumberHelper.IsDoubleEqualWithPrecision(grvaAlpha, _normalPara[0])
                 && NumberHelper.IsDoubleEqualWithPrecision(grvaBeta, _normalPara[1])
                 && NumberHelper.IsDoubleEqualWithPrecision(grvaGamma, _normalPara[2]))
             {
-                installType = InstallType.IT_STANDARD;
+                installType = InstallType.Normal;
             }
             else if(NumberHelper.IsDoubleEqualWithPrecision(grvaAlpha, _revertPara[0])
                 && NumberHelper.IsDoubleEqualWithPrecision(grvaBeta, _revertPara[1])
                 && NumberHelper.IsDoubleEqualWithPrecision(grvaGamma, _revertPara[2]))
             {
-                installType = InstallType.IT_UPSIDEDOWN;
+                installType = InstallType.Revert;
             }
             else if (NumberHelper.IsDoubleEqualWithPrecision(grvaAlpha, _sideUpPara[0])
                 && NumberHelper.IsDoubleEqualWithPrecision(grvaBeta, _sideUpPara[1])
                 && NumberHelper.IsDoubleEqualWithPrecision(grvaGamma, _sideUpPara[2]))
             {
-                installType = InstallType.IT_HORIZONTAL;
+                installType = InstallType.SideUp;
             }
             else if (NumberHelper.IsDoubleEqualWithPrecision(grvaAlpha, _sideDownPara[0])
                 && NumberHelper.IsDoubleEqualWithPrecision(grvaBeta, _sideDownPara[1])
                 && NumberHelper.IsDoubleEqualWithPrecision(grvaGamma, _sideDownPara[2]))
             {
-                installType = InstallType.IT_HORIZONTAL_DOWN;
+                installType = InstallType.SideDown;
             }
             else if (NumberHelper.IsDoubleEqualWithPrecision(grvaAlpha, _sideInPara[0])
                && NumberHelper.IsDoubleEqualWithPrecision(grvaBeta, _sideInPara[1])
                && NumberHelper.IsDoubleEqualWithPrecision(grvaGamma, _sideInPara[2]))
             {
-                installType = InstallType.IT_SIDE_IN;
+                installType = InstallType.SideIn;
             }
             else if (NumberHelper.IsDoubleEqualWithPrecision(grvaAlpha, _sideOutPara[0])
                && NumberHelper.IsDoubleEqualWithPrecision(grvaBeta, _sideOutPara[1])
                && NumberHelper.IsDoubleEqualWithPrecision(grvaGamma, _sideOutPara[2]))
             {
-                installType = InstallType.IT_SIDE_OUT;
+                installType = InstallType.SideOut;
             }
 
             return installType;

@@ -138,21 +138,21 @@ namespace Braneza.DralaRaLab.UI.Presenter
             }
 
             //保存手动模式
-            int iRet = SaveDataByMode(CrashDetectMode.TeachCrashDetect);
+            int iRet = SaveDataByMode(CrashDetectMode.Teach);
             if (iRet != 0)
             {
                 return;
             }
 
             //保存自动模式
-            iRet = SaveDataByMode(CrashDetectMode.AutoCrashDetect);
+            iRet = SaveDataByMode(CrashDetectMode.Reappear);
             if (iRet != (int)BLL.Core.ErrorCode.NO_ERROR)
             {
                 return;
             }
 
             //保存静态碰撞检测至FPGA
-            iRet = SaveDataByMode(CrashDetectMode.StaticCrashDetect);
+            iRet = SaveDataByMode(CrashDetectMode.StaticDetec);
             if (iRet != 0)
             {
                 return;
@@ -162,7 +162,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             Controller.SaveFlieCommand();
 
             //刷新静态碰撞检测
-            RefreshDataByMode(CrashDetectMode.StaticCrashDetect);
+            RefreshDataByMode(CrashDetectMode.StaticDetec);
 
             Logger.PrintTranslatedMessage("保存碰撞检测参数成功");
         }
@@ -181,19 +181,19 @@ namespace Braneza.DralaRaLab.UI.Presenter
             switch (mode)
             {
                 // 手动
-                case CrashDetectMode.TeachCrashDetect:
+                case CrashDetectMode.Teach:
                     paraType = MotionParametersParaType.CRASHDETECTION_TEACH_PARA;
                     modeName = "手动".GTR();
                     dt = _teachDataTable;
                     break;
                 // 自动
-                case CrashDetectMode.AutoCrashDetect:
+                case CrashDetectMode.Reappear:
                     paraType = MotionParametersParaType.CRASHDETECTION_REAPPEAR_PARA;
                     modeName = "自动".GTR();
                     dt = _reappearDataTable;
                     break;
                 // 静态
-                case CrashDetectMode.StaticCrashDetect:
+                case CrashDetectMode.StaticDetec:
                     // The static level is a single ushort sent on its own and returns early. It
                     // never goes through the per-axis table.
                     base.View.GetStaticColliDetecData(ref staticColliDetect);
@@ -286,13 +286,13 @@ namespace Braneza.DralaRaLab.UI.Presenter
             }
 
             //刷新手动模式
-            RefreshDataByMode(CrashDetectMode.TeachCrashDetect);
+            RefreshDataByMode(CrashDetectMode.Teach);
 
             //刷新自动模式
-            RefreshDataByMode(CrashDetectMode.AutoCrashDetect);
+            RefreshDataByMode(CrashDetectMode.Reappear);
 
             // 刷新静态碰撞检测
-            RefreshDataByMode(CrashDetectMode.StaticCrashDetect);
+            RefreshDataByMode(CrashDetectMode.StaticDetec);
         }
 
         private void RefreshDataByMode(CrashDetectMode mode)
@@ -305,19 +305,19 @@ namespace Braneza.DralaRaLab.UI.Presenter
             switch (mode)
             {
                 // 手动
-                case CrashDetectMode.TeachCrashDetect:
+                case CrashDetectMode.Teach:
                     paraType = MotionParametersParaType.CRASHDETECTION_TEACH_PARA;
                     modeMessage = "手动".GTR();
                     dt = _teachDataTable;
                     break;
                 // 自动
-                case CrashDetectMode.AutoCrashDetect:
+                case CrashDetectMode.Reappear:
                     paraType = MotionParametersParaType.CRASHDETECTION_REAPPEAR_PARA;
                     modeMessage = "自动".GTR();
                     dt = _reappearDataTable;
                     break;
                 // 静态
-                case CrashDetectMode.StaticCrashDetect:
+                case CrashDetectMode.StaticDetec:
                     paraType = MotionParametersParaType.CRASHDETECTION_STATIC_PARA;
                     iRet = Command.GetData(GetDataPathcode(), (uint) paraType, ref staticcurrenData);
                     if (iRet != 0)
@@ -409,13 +409,13 @@ namespace Braneza.DralaRaLab.UI.Presenter
             switch (mode)
             {
                 // 手动
-                case CrashDetectMode.TeachCrashDetect:
+                case CrashDetectMode.Teach:
                     paraType = MotionParametersParaType.CRASHDETECTION_TEACH_RECOMMAND;
                     modeMessage = "手动".GTR();
                     dt = _teachDataTable;
                     break;
                 // 自动
-                case CrashDetectMode.AutoCrashDetect:
+                case CrashDetectMode.Reappear:
                     paraType = MotionParametersParaType.CRASHDETECTION_REAPPEAR_RECOMMAND;
                     modeMessage = "自动".GTR();
                     dt = _reappearDataTable;
@@ -466,12 +466,12 @@ namespace Braneza.DralaRaLab.UI.Presenter
             switch (mode)
             {
                 // 手动
-                case CrashDetectMode.TeachCrashDetect:
+                case CrashDetectMode.Teach:
                     modeMessage = "手动".GTR();
                     dt = _teachDataTable;
                     break;
                 // 自动
-                case CrashDetectMode.AutoCrashDetect:
+                case CrashDetectMode.Reappear:
                     modeMessage = "自动".GTR();
                     dt = _reappearDataTable;
                     break;
@@ -506,12 +506,12 @@ namespace Braneza.DralaRaLab.UI.Presenter
             switch (mode)
             {
                 // 手动
-                case CrashDetectMode.TeachCrashDetect:
+                case CrashDetectMode.Teach:
                     modeMessage = "手动".GTR();
                     dt = _teachDataTable;
                     break;
                 // 自动
-                case CrashDetectMode.AutoCrashDetect:
+                case CrashDetectMode.Reappear:
                     modeMessage = "自动".GTR();
                     dt = _reappearDataTable;
                     break;
@@ -544,12 +544,12 @@ namespace Braneza.DralaRaLab.UI.Presenter
             switch (mode)
             {
                 // 手动
-                case CrashDetectMode.TeachCrashDetect:
+                case CrashDetectMode.Teach:
                     modeMessage = "手动".GTR();
                     dt = _teachDataTable;
                     break;
                 // 自动
-                case CrashDetectMode.AutoCrashDetect:
+                case CrashDetectMode.Reappear:
                     modeMessage = "自动".GTR();
                     dt = _reappearDataTable;
                     break;
@@ -591,12 +591,12 @@ namespace Braneza.DralaRaLab.UI.Presenter
             switch (mode)
             {
                 // 手动
-                case CrashDetectMode.TeachCrashDetect:
+                case CrashDetectMode.Teach:
                     recommendFlag = MotionParametersParaType.CRASHDETECTION_TEACH_RESETRECOMMAND;
                     modeMessage = "手动".GTR();
                     break;
                 // 自动
-                case CrashDetectMode.AutoCrashDetect:
+                case CrashDetectMode.Reappear:
                     recommendFlag = MotionParametersParaType.CRASHDETECTION_REAPPEAR_RESETRECOMMAND;
                     modeMessage = "自动".GTR();
                     break;

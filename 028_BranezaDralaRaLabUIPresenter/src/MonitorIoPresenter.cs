@@ -728,13 +728,13 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 string ioName = string.Format("{0}[{1:D3}]", name, i);
                 string strDisplayType = MonitorIoCodingTypeStr.TypeStrDic
-                    [NumDisplayFormat.Dec];
+                    [NumDisplayFormat.Decimal];
                 // Master fieldbus bytes and words start in hex display; every other zone starts in
                 // decimal.
                 if(zoneType == MemoryZoneType.MasterBus)
                 {
                     strDisplayType = MonitorIoCodingTypeStr.TypeStrDic
-                        [NumDisplayFormat.Hex];
+                        [NumDisplayFormat.Hexadecimal];
                 }
                 dt.Rows.Add(ioName, "", 0, "0", strDisplayType,"");
             }
@@ -830,7 +830,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             for (int i = startAddr; i <= endAddr; i++)
             {
                 string ioName = string.Format("{0}[{1:D3}]", name, i);
-                dt.Rows.Add(ioName, 0, "0", MonitorIoCodingTypeStr.TypeStrDic[NumDisplayFormat.Dec]);
+                dt.Rows.Add(ioName, 0, "0", MonitorIoCodingTypeStr.TypeStrDic[NumDisplayFormat.Decimal]);
             }
         }
         #endregion Dt_StdInBit
@@ -1551,7 +1551,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                                 markStr.Clear();
                                 switch (displayFormat)
                                 {
-                                    case NumDisplayFormat.Bin:
+                                    case NumDisplayFormat.Binary:
                                         string valueTemp = Convert.ToString(data2[i], 2).
                                             PadLeft(_byteBitLength, '0');
                                         for (int j = 0;
@@ -1566,17 +1566,17 @@ namespace Braneza.DralaRaLab.UI.Presenter
                                         }
                                         markStr.Append(valueTemp);
                                         break;
-                                    case NumDisplayFormat.Dec:
+                                    case NumDisplayFormat.Decimal:
                                         markStr.Append(data2[i].ToString());
                                         break;
-                                    case NumDisplayFormat.Hex:
+                                    case NumDisplayFormat.Hexadecimal:
                                         markStr.Append("0x ");
                                         // The hex digit count is byte width ÷ char width, so 0x5
                                         // shows as "0x 05" when there are two digits per byte.
                                         markStr.Append(Convert.ToString(data2[i], 16).
                                             PadLeft(_byteBitLength / _charBitLength, '0').ToUpper());
                                         break;
-                                    case NumDisplayFormat.Float:
+                                    case NumDisplayFormat.Float32Bit:
                                         // A float spans several byte rows. Its bytes come from the
                                         // ValueName cells of this row and the rows after it, which
                                         // may still hold values from an earlier poll. Past the end
@@ -1664,7 +1664,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                                 markStr.Clear();
                                 switch (displayFormat)
                                 {
-                                    case NumDisplayFormat.Bin:
+                                    case NumDisplayFormat.Binary:
                                         string valueTemp = Convert.ToString(values[i], 2).
                                             PadLeft(_wordBitLength, '0');
                                         for (int j = 0;
@@ -1675,10 +1675,10 @@ namespace Braneza.DralaRaLab.UI.Presenter
                                         }
                                         markStr.Append(valueTemp);
                                         break;
-                                    case NumDisplayFormat.Dec:
+                                    case NumDisplayFormat.Decimal:
                                         markStr.Append(values[i].ToString());
                                         break;
-                                    case NumDisplayFormat.Hex:
+                                    case NumDisplayFormat.Hexadecimal:
                                         string valueArray2 = Convert.ToString(values[i], 16).
                                             PadLeft(_wordBitLength / _charBitLength, '0').ToUpper();
                                         for (int j = 0;
@@ -1692,7 +1692,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                                         markStr.Append("0x ");
                                         markStr.Append(valueArray2);
                                         break;
-                                    case NumDisplayFormat.Float:
+                                    case NumDisplayFormat.Float32Bit:
                                         ushort[] tempFloat = new ushort[_floatBitLength / _wordBitLength];
                                         for (int j = 0; j < _floatBitLength / _wordBitLength; j++)
                                         {

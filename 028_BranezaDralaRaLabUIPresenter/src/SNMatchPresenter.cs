@@ -37,7 +37,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         public override void SaveData(object sender, EventArgs e)
         {
             MatchSwitch selection = _view.GetSwitchSelection();
-            if (selection == MatchSwitch.Invalid)
+            if (selection == MatchSwitch.Unknown)
             {
                 Logger.PrintTranslatedWarning("请选择一种SN码匹配开关状态");
                 return;
@@ -102,7 +102,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 return;
             }
 
-            _view.SetProgress(ResetSts.Ongoing);
+            _view.SetProgress(ResetSts.Ing);
             _view.EnableResetProgressRefresh(true);
             Logger.LogTranslatedOperation(@"控制器参数配置->系统设置->SN码匹配->重置SN码");
         }
@@ -130,9 +130,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
             ResetSts progress = (ResetSts)Enum.ToObject(typeof(ResetSts), (int)progressValue);
             _view.SetProgress(progress);
 
-            // Ongoing and NotActived keep polling. Any other state is final: Finished counts as
+            // Ing and Initial keep polling. Any other state is final: Finished counts as
             // success, and everything else counts as failure.
-            if (progress == ResetSts.Ongoing || progress == ResetSts.NotActived)
+            if (progress == ResetSts.Ing || progress == ResetSts.Initial)
             {
                 return;
             }

@@ -87,9 +87,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
             }
 
 
-            // Disable stands for "nothing selected", so a save needs an explicit choice.
+            // Unknown stands for "nothing selected", so a save needs an explicit choice.
             SafeDoorTrigedStopType safedoorType = _view.GetTypeSelection();
-            if (safedoorType == SafeDoorTrigedStopType.Disable)
+            if (safedoorType == SafeDoorTrigedStopType.Unknown)
             {
                 Logger.PrintTranslatedWarning("请选择一种安全门停机方式");
                 return;
@@ -103,26 +103,26 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // A class-1 emergency stop cannot be combined with a class-0 safety-door stop. The
             // view's switch is set back to the type its current label shows, and nothing is
             // written.
-            if ((eStopStopType == 1 || eStopStopType == 2) && safedoorType == SafeDoorTrigedStopType.ClassZero)
+            if ((eStopStopType == 1 || eStopStopType == 2) && safedoorType == SafeDoorTrigedStopType.Type0)
             {
                 CommFunClass.ShowDialogOK(DTOTools.GTR("当急停设为1类停机时，安全门不能设为0类停机!"), MessageBoxIcon.Asterisk);
                 string switchLabel = _view.GetCurTypeLabel();
                 SafeDoorTrigedStopType safeDoorTrigedStopType;
                 if (switchLabel == SafeDoorStopTypeString.Type0)
                 {
-                    safeDoorTrigedStopType = SafeDoorTrigedStopType.ClassZero;
+                    safeDoorTrigedStopType = SafeDoorTrigedStopType.Type0;
                 }
                 else if (switchLabel == SafeDoorStopTypeString.Type1Joint)
                 {
-                    safeDoorTrigedStopType = SafeDoorTrigedStopType.ClassOneJoint;
+                    safeDoorTrigedStopType = SafeDoorTrigedStopType.Type1Joint;
                 }
                 else if (switchLabel == SafeDoorStopTypeString.Type1Traj)
                 {
-                    safeDoorTrigedStopType = SafeDoorTrigedStopType.ClassOneTraj;
+                    safeDoorTrigedStopType = SafeDoorTrigedStopType.Type1Traj;
                 }
                 else
                 {
-                    safeDoorTrigedStopType = SafeDoorTrigedStopType.ClassTwo;
+                    safeDoorTrigedStopType = SafeDoorTrigedStopType.Type2;
                 }
                 _view.SetType(safeDoorTrigedStopType);
                 return;
@@ -130,26 +130,26 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
             // A trajectory-keeping class-1 emergency stop forbids a joint class-1 safety-door
             // stop. This is handled the same way: the view is reverted and nothing is sent.
-            if (eStopStopType == 2 && safedoorType == SafeDoorTrigedStopType.ClassOneJoint)
+            if (eStopStopType == 2 && safedoorType == SafeDoorTrigedStopType.Type1Joint)
             {
                 CommFunClass.ShowDialogOK(DTOTools.GTR("急停为1类停机(原轨迹), 安全门不能设为1类停机(关节)."), MessageBoxIcon.Asterisk);
                 string switchLabel = _view.GetCurTypeLabel();
                 SafeDoorTrigedStopType safeDoorTrigedStopType;
                 if (switchLabel == SafeDoorStopTypeString.Type0)
                 {
-                    safeDoorTrigedStopType = SafeDoorTrigedStopType.ClassZero;
+                    safeDoorTrigedStopType = SafeDoorTrigedStopType.Type0;
                 }
                 else if (switchLabel == SafeDoorStopTypeString.Type1Joint)
                 {
-                    safeDoorTrigedStopType = SafeDoorTrigedStopType.ClassOneJoint;
+                    safeDoorTrigedStopType = SafeDoorTrigedStopType.Type1Joint;
                 }
                 else if (switchLabel == SafeDoorStopTypeString.Type1Traj)
                 {
-                    safeDoorTrigedStopType = SafeDoorTrigedStopType.ClassOneTraj;
+                    safeDoorTrigedStopType = SafeDoorTrigedStopType.Type1Traj;
                 }
                 else
                 {
-                    safeDoorTrigedStopType = SafeDoorTrigedStopType.ClassTwo;
+                    safeDoorTrigedStopType = SafeDoorTrigedStopType.Type2;
                 }
                 _view.SetType(safeDoorTrigedStopType);
                 return;
@@ -158,17 +158,17 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // Pair layout: [class, variant]. Class 1 uses variant 0 for joint and 1 for
             // trajectory. Class 2 leaves the variant 0, and class 0 leaves the whole pair 0,0.
             ushort[] param = new ushort[2];
-            if (safedoorType == SafeDoorTrigedStopType.ClassOneJoint)
+            if (safedoorType == SafeDoorTrigedStopType.Type1Joint)
             {
                 param[0] = 1;
                 param[1] = 0;
             }
-            else if (safedoorType == SafeDoorTrigedStopType.ClassOneTraj)
+            else if (safedoorType == SafeDoorTrigedStopType.Type1Traj)
             {
                 param[0] = 1;
                 param[1] = 1;
             }
-            else if (safedoorType == SafeDoorTrigedStopType.ClassTwo)
+            else if (safedoorType == SafeDoorTrigedStopType.Type2)
             {
                 param[0] = 2;
             }
@@ -204,7 +204,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 return;
             }
 
-            SafeDoorTrigedStopType selection = SafeDoorTrigedStopType.Disable;
+            SafeDoorTrigedStopType selection = SafeDoorTrigedStopType.Unknown;
             // A reply that is not a ushort array leaves the view unchanged.
             ushort[] types = retObj as ushort[];
             if (types == null)
@@ -213,26 +213,26 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 return;
             }
             // Decodes the [class, variant] pair written by SaveData. Any other combination shows
-            // as Disable, which means no selection.
+            // as Unknown, which means no selection.
             if (types[0] == 0)
             {
-                selection = SafeDoorTrigedStopType.ClassZero;
+                selection = SafeDoorTrigedStopType.Type0;
             }
             else if (types[0] == 1 && types[1] == 0)
             {
-                selection = SafeDoorTrigedStopType.ClassOneJoint;
+                selection = SafeDoorTrigedStopType.Type1Joint;
             }
             else if (types[0] == 1 && types[1] == 1)
             {
-                selection = SafeDoorTrigedStopType.ClassOneTraj;
+                selection = SafeDoorTrigedStopType.Type1Traj;
             }
             else if (types[0] == 2)
             {
-                selection = SafeDoorTrigedStopType.ClassTwo;
+                selection = SafeDoorTrigedStopType.Type2;
             }
             else
             {
-                selection = SafeDoorTrigedStopType.Disable;
+                selection = SafeDoorTrigedStopType.Unknown;
             }
 
             _view.SetType(selection);

@@ -15,8 +15,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// </summary>
         public Dictionary<string, SafetyDoorState> SafetyDoorStateDic = new Dictionary<string, SafetyDoorState>
         {
-            { DTOTools.GTR("关闭"), SafetyDoorState.Disable},
-            { DTOTools.GTR("开启"), SafetyDoorState.Enable}
+            { DTOTools.GTR("关闭"), SafetyDoorState.Close},
+            { DTOTools.GTR("开启"), SafetyDoorState.Open}
         };
         public Dictionary<string, StopMachineState> StopMachineStateDic = new Dictionary<string, StopMachineState>
         {
@@ -65,7 +65,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             }
             // When the door is disabled, the stop action is not taken from the view. The value
             // stored on the controller is resent, or Stop if it cannot be read.
-            if (View.SafetyDoorChecked == SafetyDoorState.Disable)
+            if (View.SafetyDoorChecked == SafetyDoorState.Close)
             {
                 byte[] bytes = new byte[0];
                 if (GetBytes(ref bytes))

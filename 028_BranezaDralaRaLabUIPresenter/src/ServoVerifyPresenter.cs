@@ -39,7 +39,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         public override void SaveData(object sender, EventArgs e)
         {
             ServoVerifySwitchSts selection = _view.GetTypeSelection();
-            if (selection == ServoVerifySwitchSts.Invalid)
+            if (selection == ServoVerifySwitchSts.Unknown)
             {
                 Logger.PrintTranslatedWarning("请选择一种伺服校验状态");
                 return;

@@ -256,7 +256,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
             // A new learn run is refused while one is working, so a second start cannot reset a
             // run that is still going.
-            if (autoLearnStatus == TorqueModelRectifyLearnStatus.TorqueModelRectifyLearnStatus_Working)
+            if (autoLearnStatus == TorqueModelRectifyLearnStatus.Learning)
             {
                 Logger.PrintTranslatedWarning("力矩模型校正自动学习正在进行中，请稍后再试");
                 return;
@@ -334,15 +334,15 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 {
                     // Returning here leaves the timer running, so polling continues until the
                     // status changes or the timeout passes.
-                    case TorqueModelRectifyLearnStatus.TorqueModelRectifyLearnStatus_Working:
+                    case TorqueModelRectifyLearnStatus.Learning:
                         return;
-                    case TorqueModelRectifyLearnStatus.TorqueModelRectifyLearnStatus_DisableLearn:
+                    case TorqueModelRectifyLearnStatus.UnStarted:
                         Logger.PrintTranslatedWarning("力矩模型校正自动学习尚未启动");
                         break;
-                    case TorqueModelRectifyLearnStatus.TorqueModelRectifyLearnStatus_InvalidLearn:
+                    case TorqueModelRectifyLearnStatus.Failed:
                         Logger.PrintTranslatedWarning("无效的学习结果，请参考手册中力矩模型校正部分提供的其他方法进行调试");
                         break;
-                    case TorqueModelRectifyLearnStatus.TorqueModelRectifyLearnStatus_SuccessLearn:
+                    case TorqueModelRectifyLearnStatus.Finished:
                         Logger.PrintTranslatedMessage("力矩模型校正自动学习已完成");
                         var autoLearnPara = (MelraLia.M_TorqueRectifyAutoLearnPara) autoLearnParaTmp;
                         if (autoLearnPara == null || autoLearnPara.learnRet.Length < _rectifyDataTable.Rows.Count)

@@ -131,14 +131,14 @@ namespace Braneza.DralaRaLab.UI.Presenter
             string unit = "mm";
             // The Pos range is 0 to 20000 mm and the Ori range is 0 to 360°, both inclusive. Any
             // other edit type keeps a 0 to 0 range, so only 0 passes.
-            if (editType == TrajRecoveryEditType.Pos)
+            if (editType == TrajRecoveryEditType.POSITION)
             {
                 name = "TCP位置/外部轴直线位移";
                 valueMinRang = 0;
                 valueMaxRang = 20000;
                 unit = "mm";
             }
-            else if (editType == TrajRecoveryEditType.Ori)
+            else if (editType == TrajRecoveryEditType.ROTATION)
             {
                 name = "TCP姿态/外部轴旋转角度";
                 valueMinRang = 0;

@@ -43,13 +43,13 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 throw new Exception();
             }
             VibCtrlSwitch vibrationSuppressionSwitch = View.GetSwitchSelection();
-            if (vibrationSuppressionSwitch == VibCtrlSwitch.VibCtrl_Invalid)
+            if (vibrationSuppressionSwitch == VibCtrlSwitch.Unknown)
             {
                 Logger.PrintTranslatedWarning("请选择一种振动抑制方式");
                 return;
             }
             GryoErrSenClass sen = View.GetSenClassSelection();
-            if (sen == GryoErrSenClass.GryoErrSen_Invalid)
+            if (sen == GryoErrSenClass.Unknown)
             {
                 Logger.PrintTranslatedWarning("请选择一种报警灵敏度等级");
                 return;

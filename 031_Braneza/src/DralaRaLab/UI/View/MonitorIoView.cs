@@ -333,10 +333,10 @@ namespace Braneza.DralaRaLab.UI.View
             // strings compared in OnValueColumnClicked.
             _codingType.Items.AddRange(new object[]
             {
-                MonitorIoCodingTypeStr.TypeStrDic[NumDisplayFormat.Dec],
-                MonitorIoCodingTypeStr.TypeStrDic[NumDisplayFormat.Bin],
-                MonitorIoCodingTypeStr.TypeStrDic[NumDisplayFormat.Hex],
-                MonitorIoCodingTypeStr.TypeStrDic[NumDisplayFormat.Float32]
+                MonitorIoCodingTypeStr.TypeStrDic[NumDisplayFormat.Decimal],
+                MonitorIoCodingTypeStr.TypeStrDic[NumDisplayFormat.Binary],
+                MonitorIoCodingTypeStr.TypeStrDic[NumDisplayFormat.Hexadecimal],
+                MonitorIoCodingTypeStr.TypeStrDic[NumDisplayFormat.Float32Bit]
             });
             _codingType.SelectedIndexChanged += OnDisplayFormatChanged;
             gridControl.RepositoryItems.Add(_codingType);

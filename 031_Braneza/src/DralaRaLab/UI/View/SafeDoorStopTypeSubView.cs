@@ -58,7 +58,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             // Reads the radio buttons in a fixed order, and the first checked one wins. Returns
             // None when no radio is checked, for example after SetType was given an unknown value.
-            SafeDoorTrigedStopType type = SafeDoorTrigedStopType.None;
+            SafeDoorTrigedStopType type = SafeDoorTrigedStopType.Unknown;
             if (Type0Radio.Checked)
             {
                 type = SafeDoorTrigedStopType.Type0;
@@ -77,7 +77,7 @@ namespace Braneza.DralaRaLab.UI.View
             }
             else
             {
-                type = SafeDoorTrigedStopType.None;
+                type = SafeDoorTrigedStopType.Unknown;
             }
             return type;
         }

@@ -310,11 +310,11 @@ namespace Braneza.DralaRaLab.UI.View
         {
             // Only the recommend column of the active mode's grid is toggled. Both grids are then
             // re-measured because a column's visibility changes the width.
-            if (xtraTabControl1.SelectedTabPageIndex.Equals((int)CrashDetectMode.Teaching))
+            if (xtraTabControl1.SelectedTabPageIndex.Equals((int)CrashDetectMode.Teach))
             {
                 GridviewColumnAuthoritySetting(teachGridView.Columns[CrashDetectionDataStr.Recommend], show);
             }
-            else if (xtraTabControl1.SelectedTabPageIndex.Equals((int)CrashDetectMode.Repeating))
+            else if (xtraTabControl1.SelectedTabPageIndex.Equals((int)CrashDetectMode.Reappear))
             {
                 GridviewColumnAuthoritySetting(reappearGridView.Columns[CrashDetectionDataStr.Recommend], show);
             }
@@ -345,14 +345,14 @@ namespace Braneza.DralaRaLab.UI.View
         {
             // Any tab that is neither Teaching nor Repeating, including the static-detection page,
             // reports Teaching.
-            CrashDetectMode mode = CrashDetectMode.Teaching;
-            if (xtraTabControl1.SelectedTabPageIndex.Equals((int)CrashDetectMode.Teaching))
+            CrashDetectMode mode = CrashDetectMode.Teach;
+            if (xtraTabControl1.SelectedTabPageIndex.Equals((int)CrashDetectMode.Teach))
             {
-                mode = CrashDetectMode.Teaching;
+                mode = CrashDetectMode.Teach;
             }
-            else if (xtraTabControl1.SelectedTabPageIndex.Equals((int)CrashDetectMode.Repeating))
+            else if (xtraTabControl1.SelectedTabPageIndex.Equals((int)CrashDetectMode.Reappear))
             {
-                mode = CrashDetectMode.Repeating;
+                mode = CrashDetectMode.Reappear;
             }
             return mode;
         }
@@ -379,11 +379,11 @@ namespace Braneza.DralaRaLab.UI.View
             get
             {
                 bool isVisible = false;
-                if (xtraTabControl1.SelectedTabPageIndex.Equals((int)CrashDetectMode.Teaching))
+                if (xtraTabControl1.SelectedTabPageIndex.Equals((int)CrashDetectMode.Teach))
                 {
                     isVisible = teachGridView.Columns[CrashDetectionDataStr.Recommend].Visible;
                 }
-                else if (xtraTabControl1.SelectedTabPageIndex.Equals((int)CrashDetectMode.Repeating))
+                else if (xtraTabControl1.SelectedTabPageIndex.Equals((int)CrashDetectMode.Reappear))
                 {
                     isVisible = reappearGridView.Columns[CrashDetectionDataStr.Recommend].Visible;
                 }
@@ -395,9 +395,9 @@ namespace Braneza.DralaRaLab.UI.View
         {
             switch (mode)
             {
-                case CrashDetectMode.Teaching:
+                case CrashDetectMode.Teach:
                     return cbeTrigActTeach.SelectedItem.ToString();
-                case CrashDetectMode.Repeating:
+                case CrashDetectMode.Reappear:
                     return cbeTrigActRepeat.SelectedItem.ToString();
             }
             return string.Empty;
@@ -407,10 +407,10 @@ namespace Braneza.DralaRaLab.UI.View
         {
             switch (mode)
             {
-                case CrashDetectMode.Teaching:
+                case CrashDetectMode.Teach:
                     cbeTrigActTeach.SelectedItem = val;
                     break;
-                case CrashDetectMode.Repeating:
+                case CrashDetectMode.Reappear:
                     cbeTrigActRepeat.SelectedItem = val;
                     break;
             }
@@ -445,7 +445,7 @@ namespace Braneza.DralaRaLab.UI.View
             CrashDetectMode mode = _presenter.View.CurSelectType;
             switch (mode)
             {
-                case CrashDetectMode.Teaching:
+                case CrashDetectMode.Teach:
                     int index = cbeTrigActTeach.SelectedIndex;
                     // Index 2 is GobackWarning because of the order in which items are added in
                     // IntialControls. The retreat-distance editor and its labels are shown only
@@ -455,7 +455,7 @@ namespace Braneza.DralaRaLab.UI.View
                     labelReBackDist.Visible = IsGoback;
                     labelControl3.Visible = IsGoback;
                     break;
-                case CrashDetectMode.Repeating:
+                case CrashDetectMode.Reappear:
                     index = cbeTrigActRepeat.SelectedIndex;
                     IsGoback = index == 2;
                     labelControl1.Visible = IsGoback;
@@ -469,7 +469,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             switch (mode)
             {
-                case CrashDetectMode.Teaching:
+                case CrashDetectMode.Teach:
                     // The stored retreat distance is clamped into 5..100 before display, so the
                     // masked editor never shows an out-of-range value. For example, 0 shows as 5
                     // and 250 shows as 100.
@@ -477,7 +477,7 @@ namespace Braneza.DralaRaLab.UI.View
                     iTmpval1 = iTmpval1 > _nCollDistUpper ? _nCollDistUpper : iTmpval1;
                     editRebackDist.Text = iTmpval1.ToString();
                     break;
-                case CrashDetectMode.Repeating:
+                case CrashDetectMode.Reappear:
                     int iTmpval2 = para.i32CollDict < _nCollDistLower ? _nCollDistLower : para.i32CollDict;
                     iTmpval2 = iTmpval2 > _nCollDistUpper ? _nCollDistUpper : iTmpval2;
                     editRebackDist1.Text = iTmpval2.ToString();
@@ -499,16 +499,16 @@ namespace Braneza.DralaRaLab.UI.View
             if (newData == null) return false;
             switch (mode)
             {
-                case CrashDetectMode.Teaching:
-                    if (!CheckDate(CrashDetectMode.Teaching)) return false;
+                case CrashDetectMode.Teach:
+                    if (!CheckDate(CrashDetectMode.Teach)) return false;
                     int iTmpval1 = int.Parse(editRebackDist.Text);
                     // CheckDate enforces 5..100 only when the trigger action is Goback. With any
                     // other action the text is parsed without a range check, and int.Parse throws
                     // if the text is not numeric.
                     newData.i32CollDict = (byte)iTmpval1;
                     break;
-                case CrashDetectMode.Repeating:
-                    if (!CheckDate(CrashDetectMode.Repeating)) return false;
+                case CrashDetectMode.Reappear:
+                    if (!CheckDate(CrashDetectMode.Reappear)) return false;
                     int iTmpval2 = int.Parse(editRebackDist1.Text);
                     // The distance is cast to byte before storing. The range check keeps it within
                     // 5..100, which fits.
@@ -543,7 +543,7 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 string ModeStr = "";
                 int tmpVal = 0;
-                if (mode == CrashDetectMode.Teaching)
+                if (mode == CrashDetectMode.Teach)
                 {
                     ModeStr = "手动碰撞检测";
                     if (!int.TryParse(editRebackDist.Text, out tmpVal))

@@ -95,7 +95,7 @@ namespace Braneza.DralaRaLab.UI.View
 
         public Presenter.MatchSwitch GetSwitchSelection()
         {
-            return snMatchSwitch.IsOn ? Presenter.MatchSwitch.Open : Presenter.MatchSwitch.Close;
+            return snMatchSwitch.IsOn ? Presenter.MatchSwitch.On : Presenter.MatchSwitch.Off;
         }
 
         /// <summary>
@@ -105,10 +105,10 @@ namespace Braneza.DralaRaLab.UI.View
         {
             switch (switchSts)
             {
-                case Presenter.MatchSwitch.Open:
+                case Presenter.MatchSwitch.On:
                     snMatchSwitch.IsOn = true;
                     break;
-                case Presenter.MatchSwitch.Close:
+                case Presenter.MatchSwitch.Off:
                     snMatchSwitch.IsOn = false;
                     break;
             }
@@ -125,19 +125,19 @@ namespace Braneza.DralaRaLab.UI.View
         }
 
         /// <summary>
-        /// Progress is coarse: Idle 0, Start 50, Done 100; any other status shows 0.
+        /// Progress is coarse: Initial 0, Ing 50, Finished 100; any other status shows 0.
         /// </summary>
         public void SetProgress(Presenter.ResetSts sts)
         {
             switch (sts)
             {
-                case Presenter.ResetSts.Idle:
+                case Presenter.ResetSts.Initial:
                     ResetSnProgressBar.EditValue = 0;
                     break;
-                case Presenter.ResetSts.Start:
+                case Presenter.ResetSts.Ing:
                     ResetSnProgressBar.EditValue = 50;
                     break;
-                case Presenter.ResetSts.Done:
+                case Presenter.ResetSts.Finished:
                     ResetSnProgressBar.EditValue = 100;
                     break;
                 default:

@@ -99,7 +99,7 @@ namespace Braneza.DralaRaLab.UI.View
                 {
                     return SafetyDoorState.Open;
                 }
-                else return SafetyDoorState.Error;
+                else return SafetyDoorState.Default;
             }
             set
             {
@@ -145,7 +145,7 @@ namespace Braneza.DralaRaLab.UI.View
                 {
                     return StopMachineState.Pause;
                 }
-                else return StopMachineState.Error;
+                else return StopMachineState.Default;
             }
             set
             {

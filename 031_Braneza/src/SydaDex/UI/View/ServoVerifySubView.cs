@@ -15,7 +15,7 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         public Presenter.ServoVerifySwitchSts GetTypeSelection()
         {
-            var switchSts = servoVerifySwitch.IsOn?Presenter.ServoVerifySwitchSts.Open: Presenter.ServoVerifySwitchSts.Close;
+            var switchSts = servoVerifySwitch.IsOn?Presenter.ServoVerifySwitchSts.On: Presenter.ServoVerifySwitchSts.Off;
 
             return switchSts;
         }
@@ -27,10 +27,10 @@ namespace Braneza.DralaRaLab.UI.View
         {
             switch (switchSts)
             {
-                case Presenter.ServoVerifySwitchSts.Close:
+                case Presenter.ServoVerifySwitchSts.Off:
                     servoVerifySwitch.IsOn = false;
                     break;
-                case Presenter.ServoVerifySwitchSts.Open:
+                case Presenter.ServoVerifySwitchSts.On:
                     servoVerifySwitch.IsOn = true;
                     break;
             }

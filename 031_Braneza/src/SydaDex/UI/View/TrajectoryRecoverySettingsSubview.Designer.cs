@@ -124,7 +124,7 @@ namespace Braneza.DralaRaLab.UI.View
             DevExpress.XtraEditors.TextEdit te= sender as DevExpress.XtraEditors.TextEdit;
             double value = Convert.ToDouble(te.Text);
 
-            if (!_presenter.CheckActionValueValid(Presenter.TrajRecoveryEditType.TCP_Distance, value))
+            if (!_presenter.CheckActionValueValid(Presenter.TrajRecoveryEditType.POSITION, value))
                 e.Cancel = true;
         }
 
@@ -134,7 +134,7 @@ namespace Braneza.DralaRaLab.UI.View
             DevExpress.XtraEditors.TextEdit te = sender as DevExpress.XtraEditors.TextEdit;
             double value = Convert.ToDouble(te.Text);
 
-            if (!_presenter.CheckActionValueValid(Presenter.TrajRecoveryEditType.TCP_Rotation, value))
+            if (!_presenter.CheckActionValueValid(Presenter.TrajRecoveryEditType.ROTATION, value))
                 e.Cancel = true;
         }
 

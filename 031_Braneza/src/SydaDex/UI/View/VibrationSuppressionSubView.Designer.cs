@@ -223,17 +223,17 @@ namespace Braneza.DralaRaLab.UI.View
         }
         public VibCtrlSwitch GetSwitchSelection()
         {
-            VibCtrlSwitch rValue = vibCtrlSwitch.IsOn ? VibCtrlSwitch.VibrationSuppressionOn : VibCtrlSwitch.VibrationSuppressionOff;
+            VibCtrlSwitch rValue = vibCtrlSwitch.IsOn ? VibCtrlSwitch.On : VibCtrlSwitch.Off;
             return rValue;
         }
         public void SetSwitch(VibCtrlSwitch trigType)
         {
             switch (trigType)
             {
-                case VibCtrlSwitch.VibrationSuppressionOff:
+                case VibCtrlSwitch.Off:
                     vibCtrlSwitch.IsOn = false;
                     break;
-                case VibCtrlSwitch.VibrationSuppressionOn:
+                case VibCtrlSwitch.On:
                     vibCtrlSwitch.IsOn = true;
                     break;
             }
@@ -241,26 +241,26 @@ namespace Braneza.DralaRaLab.UI.View
 
         public GryoErrSenClass GetSenClassSelection()
         {
-            GryoErrSenClass rValue = GryoErrSenClass.gryoErrSenError;
+            GryoErrSenClass rValue = GryoErrSenClass.Unknown;
             if (Class0Radio.Checked)
             {
-                rValue = GryoErrSenClass.gryoErrSenSwitchON;
+                rValue = GryoErrSenClass.Off;
             }
             else if (Class1Radio.Checked)
             {
-                rValue = GryoErrSenClass.gryoErrSenClass1;
+                rValue = GryoErrSenClass.Low;
             }
             else if (Class2Radio.Checked)
             {
-                rValue = GryoErrSenClass.gryoErrSenClass2;
+                rValue = GryoErrSenClass.Normal;
             }
             else if (Class3Radio.Checked)
             {
-                rValue = GryoErrSenClass.gryoErrSenClass3;
+                rValue = GryoErrSenClass.High;
             }
             else
             {
-                rValue = GryoErrSenClass.gryoErrSenError;
+                rValue = GryoErrSenClass.Unknown;
             }
             return rValue;
         }
@@ -268,16 +268,16 @@ namespace Braneza.DralaRaLab.UI.View
         {
             switch (trigType)
             {
-                case GryoErrSenClass.gryoErrSenSwitchON:
+                case GryoErrSenClass.Off:
                     Class0Radio.Checked = true;
                     break;
-                case GryoErrSenClass.gryoErrSenClass1:
+                case GryoErrSenClass.Low:
                     Class1Radio.Checked = true;
                     break;
-                case GryoErrSenClass.gryoErrSenClass2:
+                case GryoErrSenClass.Normal:
                     Class2Radio.Checked = true;
                     break;
-                case GryoErrSenClass.gryoErrSenClass3:
+                case GryoErrSenClass.High:
                     Class3Radio.Checked = true;
                     break;
             }

@@ -1,0 +1,9 @@
+namespace Braneza.DralaRaLab.UI.Presenter
+{
+    /// <summary>
+    /// Basic point teach page of the vision calibration wizard.
+    /// </summary>
+    public interface IBasicPointTeachPage : IView
+    {
+    }
+}

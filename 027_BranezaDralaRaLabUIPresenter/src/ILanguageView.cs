@@ -1,0 +1,9 @@
+namespace Braneza.DralaRaLab.UI.Presenter
+{
+    /// <summary>
+    /// Language selection page.
+    /// </summary>
+    public interface ILanguageView : IView
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Braneza.DralaRaLab.UI.Presenter
+{
+    /// <summary>
+    /// Torque model rectification page.
+    /// </summary>
+    public interface ITorqueModelRectifyView : IParamSettingsChildView, IView
+    {
+    }
+}
