@@ -1,4 +1,4 @@
-using Braneza.DralaRaLab.BLL.Update.ExteralOperation;
+using static Braneza.DralaRaLab.BLL.Update.ExteralOperation;
 using System.Threading;
 using System.Threading.Tasks;
 

@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using DralaRa.LogLib;
 
 namespace Braneza.DralaRaLab.UI.View
 {

@@ -12,9 +12,9 @@ namespace Braneza.DralaRaLab.UI.View
     public partial class NetPageView : BaseWizardPage, INetPageView, IWizardPage
     {
         private NetPagePresenter _presenter = null;
-        private WizardNode _curNode = null;
-        private WizardNode _prevNode = null;
-        private WizardNode _nextNode = null;
+        private WizardNode _curNode = WizardNode.Null;
+        private WizardNode _prevNode = WizardNode.Null;
+        private WizardNode _nextNode = WizardNode.Null;
 
 
         /// <summary>

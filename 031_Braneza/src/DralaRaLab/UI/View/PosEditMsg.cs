@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using DralaRa.LogLib;
 
 namespace Braneza.DralaRaLab.UI.View
 {

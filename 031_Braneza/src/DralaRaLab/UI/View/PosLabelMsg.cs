@@ -1,4 +1,3 @@
-using DralaRa.LogLib;
 using System.Collections.Generic;
 
 namespace Braneza.DralaRaLab.UI.View

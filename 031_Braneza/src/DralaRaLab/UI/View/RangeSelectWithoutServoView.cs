@@ -15,9 +15,9 @@ namespace Braneza.DralaRaLab.UI.View
         /// constructor, so every selection reaches it through that event.
         /// </summary>
         private RangeSelectPagePresenter _presenter = null;
-        private WizardNode _curNode = null;
-        private WizardNode _prevNode = null;
-        private WizardNode _nextNode = null;
+        private WizardNode _curNode = WizardNode.Null;
+        private WizardNode _prevNode = WizardNode.Null;
+        private WizardNode _nextNode = WizardNode.Null;
         private bool _isComplet;
         private RobotInstallRange _installRange;
         public SynchronizationContext SyncContext { get; private set; }

@@ -13,9 +13,9 @@ namespace Braneza.DralaRaLab.UI.View
     {
         private UpdateHomePagePresenter _presenter = null;
 
-        private WizardNode _curNode = null;
-        private WizardNode _prevNode = null;
-        private WizardNode _nextNode = null;
+        private WizardNode _curNode = WizardNode.Null;
+        private WizardNode _prevNode = WizardNode.Null;
+        private WizardNode _nextNode = WizardNode.Null;
 
         /// <summary>
         /// Static, so the language is read once per process; a language change later does not move

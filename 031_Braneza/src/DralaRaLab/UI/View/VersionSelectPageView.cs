@@ -12,9 +12,9 @@ namespace Braneza.DralaRaLab.UI.View
     {
         private VersionSelectPagePresenter _presenter;
 
-        private WizardNode _curNode = null;
-        private WizardNode _prevNode = null;
-        private WizardNode _nextNode = null;
+        private WizardNode _curNode = WizardNode.Null;
+        private WizardNode _prevNode = WizardNode.Null;
+        private WizardNode _nextNode = WizardNode.Null;
 
         public VersionSelectPageView(WizardNode node)
         {

@@ -13,9 +13,9 @@ namespace Braneza.DralaRaLab.UI.View
     public partial class RangeSelectPageView : BaseWizardPage, IRangeSelectPageView, IWizardPage
     {
         RangeSelectPagePresenter _presenter = null;
-        WizardNode _curNode = null;
-        WizardNode _prevNode = null;
-        WizardNode _nextNode = null;
+        WizardNode _curNode = WizardNode.Null;
+        WizardNode _prevNode = WizardNode.Null;
+        WizardNode _nextNode = WizardNode.Null;
         bool _isComplet = false;
         RobotInstallRange _installRange = RobotInstallRange.InsRcServo;
 

@@ -27,17 +27,17 @@ namespace Braneza.DralaRaLab.UI.View
         /// <summary>
         /// 当前操作节点。
         /// </summary>
-        private WizardNode _curNode = null;
+        private WizardNode _curNode = WizardNode.Null;
 
         /// <summary>
         /// 前一个操作节点。
         /// </summary>
-        private WizardNode _prevNode = null;
+        private WizardNode _prevNode = WizardNode.Null;
 
         /// <summary>
         /// 下一个操作节点。
         /// </summary>
-        private WizardNode _nextNode = null;
+        private WizardNode _nextNode = WizardNode.Null;
 
         /// <summary>
         /// 标记页面是否已完成操作。
