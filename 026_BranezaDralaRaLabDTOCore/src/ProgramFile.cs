@@ -1,3 +1,4 @@
+using System.IO;
 using System.Text.RegularExpressions;
 
 namespace Braneza.DralaRaLab.DTO.Core
@@ -20,6 +21,36 @@ namespace Braneza.DralaRaLab.DTO.Core
                 return int.Parse(vr.Groups[1].Value) * 1000 + int.Parse(vr.Groups[2].Value);
             Match number = Regex.Match(version, @"\d+");
             return number.Success ? int.Parse(number.Value) : 0;
+        }
+
+        /// <summary>
+        /// The ProgramInfo header of a program or point file (its lines Name = "value"); entries
+        /// the file lacks stay null. A missing file gives an empty header.
+        /// </summary>
+        public static ProgramInfoData GetFileInfo(string fullFileName)
+        {
+            if (!File.Exists(fullFileName)) return new ProgramInfoData();
+            return GetFileInfoByContent(File.ReadAllText(fullFileName));
+        }
+
+        public static ProgramInfoData GetFileInfoByContent(string content)
+        {
+            var info = new ProgramInfoData();
+            if (string.IsNullOrEmpty(content)) return info;
+            Match block = Regex.Match(content, @"ProgramInfo\s*(.*?)EndProgramInfo", RegexOptions.Singleline);
+            if (!block.Success) return info;
+            foreach (Match m in Regex.Matches(block.Groups[1].Value, "(\\w+)\\s*=\\s*\"([^\"]*)\""))
+            {
+                string value = m.Groups[2].Value;
+                switch (m.Groups[1].Value)
+                {
+                    case "Version": info.Version = value; break;
+                    case "VRC": info.VRC = value; break;
+                    case "Time": info.Time = value; break;
+                    case "RobotName": info.RobotName = value; break;
+                }
+            }
+            return info;
         }
     }
 }

@@ -38,6 +38,16 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
         public CtrlAuthority CtrlAuthority { get; private set; }
 
+        private RcProject _defaultRcProject;
+
+        /// <summary>
+        /// The project this controller works with; created on first use.
+        /// </summary>
+        public RcProject GetDefaultRcProject()
+        {
+            return _defaultRcProject ?? (_defaultRcProject = new RcProject(this));
+        }
+
         public bool IsConnected()
         {
             RobotController item = RobotController.GetControllerItemOnPath(PathCode);

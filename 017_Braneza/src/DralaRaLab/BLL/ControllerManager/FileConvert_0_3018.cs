@@ -13,7 +13,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// <summary>
         /// 从文件内容中解析出的文件信息
         /// </summary>
-        private Braneza.DralaRaLab.DTO.Core.FileInfo _fileInfo;
+        private Braneza.DralaRaLab.DTO.Core.ProgramInfoData _fileInfo;
 
         /// <summary>
         /// 转换程序文件

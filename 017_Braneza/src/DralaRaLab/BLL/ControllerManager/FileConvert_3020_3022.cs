@@ -19,7 +19,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
     /// </summary>
     public class FileConvert_3020_3022 : IFileConvert
     {
-        DTO.Core.FileInfo _fileInfo;
+        DTO.Core.ProgramInfoData _fileInfo;
         /// <summary>
         /// Maps point-conversion return codes to messages; codes not listed are reported as the raw
         /// number.

@@ -14,7 +14,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
     /// </summary>
     public class FileConvert_3022_3022 : IFileConvert
     {
-        DTO.Core.FileInfo _fileInfo;
+        DTO.Core.ProgramInfoData _fileInfo;
 
         public bool ProgramFile(RcProject project, string fullFileName)
         {

@@ -10,7 +10,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
     public class FileInfoCreator_3018 : IFileInfoCreator
     {
         private const string ProgramFileInfoFormatStr = "ProgramInfo\r\n    Version = \"{0}\"\r\n    Time = \"{1}\"\r\n    RobotName = \"{2}\"\r\nEndProgramInfo\r\n";
-        public string Create(DTO.Core.FileInfo fileInfo = null)
+        public string Create(DTO.Core.ProgramInfoData fileInfo = null)
         {
             string time = System.DateTime.Now.ToLocalTime().ToString();
             string robot= IdeConfig.Data.RobotName;

@@ -10,7 +10,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
     /// </summary>
     public class FileInfoCreator_3022 : IFileInfoCreator
     {
-        public string Create(DTO.Core.FileInfo fileInfo=null)
+        public string Create(DTO.Core.ProgramInfoData fileInfo=null)
         {
             string time = System.DateTime.Now.ToLocalTime().ToString();
             string robot = IdeConfig.Data.RobotName;

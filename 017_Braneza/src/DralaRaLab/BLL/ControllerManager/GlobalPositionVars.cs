@@ -247,10 +247,10 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 _gps = positions;
 
                 //171129:通知所有已打开文档标签已经更新:参照PSB的机制
-                NotifyProgramFilesRefreshLabels((uint)LabelType.GLOBAL_POS);
+                NotifyProgramFilesRefreshLabels(ProjectResourceType.GlobalPosition);
 
                 //通知编译器刷新
-                RcProject.UpdateLabelToInterpreter((uint)LabelType.GLOBAL_POS);
+                RcProject.UpdateLabelToInterpreter(ProjectResourceType.GlobalPosition);
 
                 // Set false on success and on failure alike.
                 Synchronized = false;
@@ -274,7 +274,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             return Write(_gps);
         }
 
-        private void NotifyProgramFilesRefreshLabels(uint contain = (uint)LabelType.GLOBAL_POS)
+        private void NotifyProgramFilesRefreshLabels(uint contain = ProjectResourceType.GlobalPosition)
         {
             //170818:仅消息通知打开的文档
             foreach (string prog in RcProject.Data.ProgramFiles)

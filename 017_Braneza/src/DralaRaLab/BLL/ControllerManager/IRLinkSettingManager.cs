@@ -1,6 +1,4 @@
 using Braneza.DralaRaLab.BLL.Common;
-using Braneza.DralaRaLab.BLL.ControllerManager.Interagency;
-using Braneza.DralaRaLab.BLL.ControllerManager.Interagency.Plugin;
 using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.BLL.Framework;
 using Braneza.DralaRaLab.BLL.Log;

@@ -7,7 +7,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
     /// </summary>
     public class InvalidFileInfoCreator : IFileInfoCreator
     {
-        public string Create(DTO.Core.FileInfo fileInfo)
+        public string Create(DTO.Core.ProgramInfoData fileInfo)
         {
             return "";
         }

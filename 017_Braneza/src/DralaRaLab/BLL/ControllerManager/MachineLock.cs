@@ -1,7 +1,6 @@
 using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRaLab.DTO.OutputModels;
 using System.Collections.Generic;
 using System.Linq;
 

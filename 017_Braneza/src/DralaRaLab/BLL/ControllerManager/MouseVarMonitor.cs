@@ -3,7 +3,6 @@ using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.BLL.Helper;
 using Braneza.DralaRaLab.BLL.Interpreter;
 using Braneza.DralaRaLab.BLL.Log;
-using Braneza.DralaRaLab.DTO.Config;
 using Braneza.DralaRaLab.DTO.Core;
 using TelveRia;
 using Newtonsoft.Json;

@@ -44,7 +44,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 IList<string> L = FileHelper.GetFilesWithExt(folder, ".pro");
                 foreach (string path in L)
                 {
-                    DTO.Core.FileInfo fileInfo = ProgramFile.GetFileInfo(path);
+                    DTO.Core.ProgramInfoData fileInfo = ProgramFile.GetFileInfo(path);
                     string ver = fileInfo.Version;
 
                     int nVer = ProgramFile.ParseVersion(ver);
@@ -70,7 +70,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
                 // If neither GP.pts nor P.pts exists, this reads a missing file; any exception
                 // lands in the catch below and the version is not saved.
-                DTO.Core.FileInfo fileInfoP = ProgramFile.GetFileInfo(newPath);
+                DTO.Core.ProgramInfoData fileInfoP = ProgramFile.GetFileInfo(newPath);
                 int nverP = ProgramFile.ParseVersion(fileInfoP.Version);
                 IFileConvert convertP = FileConvetFactory.Create(string.Format("{0}_{1}", nverP, nVersion));
                 convertP.PointsFile(project, newPath);

@@ -260,7 +260,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             }
             if (File.Exists(newPath))
             {
-                DTO.Core.FileInfo infoP = ProgramFile.GetFileInfo(newPath);
+                DTO.Core.ProgramInfoData infoP = ProgramFile.GetFileInfo(newPath);
                 int pVer = ProgramFile.ParseVersion(infoP.Version);
                 int robotAxisNum = 0;
                 string rtType = string.Empty;
@@ -285,7 +285,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             for (int i = 0; i < count; i++)
             {
                 string proPath = Path.Combine(project.Dir, proFile[i]);
-                DTO.Core.FileInfo info = ProgramFile.GetFileInfo(proPath);
+                DTO.Core.ProgramInfoData info = ProgramFile.GetFileInfo(proPath);
                 int ver = ProgramFile.ParseVersion(info.Version);
                 int robotAxisNum = 0;
                 string rtType = string.Empty;

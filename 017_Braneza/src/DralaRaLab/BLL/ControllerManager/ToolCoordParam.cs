@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using MelraLia;
-using Braneza.DralaRaLab.Common;
 using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.BLL.Core;
 

@@ -1,7 +1,6 @@
 using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.BLL.Helper;
 using Braneza.DralaRaLab.BLL.Log;
-using Braneza.DralaRaLab.BLL.Software;
 using Newtonsoft.Json;
 using System;
 using System.IO;

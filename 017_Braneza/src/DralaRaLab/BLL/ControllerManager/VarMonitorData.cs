@@ -1,6 +1,5 @@
 using Braneza.DralaRaLab.BLL.Config;
 using Braneza.DralaRaLab.BLL.Helper;
-using Braneza.DralaRaLab.BLL.IController;
 using Braneza.DralaRaLab.BLL.Interpreter;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;

@@ -160,7 +160,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 			MController.GetInstance().GetConnection().ConnectionStatusChanged += new EventHandler(FileMonitor_ConnectionStatusChanged);
 		}
 
-		private void FileMonitor_ConnectionStatusChanged(object sender, EventArgs e)
+		private void FileMonitor_ConnectionStatusChanged(object sender, System.EventArgs e)
 		{
 			// The sender is the connection status value itself, not an object reference.
 			if ((MControllerConnectionStatus)sender == MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CLOSED)//offline
@@ -364,7 +364,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
 		//using 2 threads -- a notifier and a timer
 		//reducer data ready
-		public void FileMonitor_SignalReducerDataReadyChanged(object sender, EventArgs e)
+		public void FileMonitor_SignalReducerDataReadyChanged(object sender, System.EventArgs e)
 		{
 			Task.Run(() =>
 			{
@@ -471,7 +471,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 		}
 
 		//for debug and stressing testing
-		public void FileMonitor_SignalReducerDataReadyChanged_Test(object sender, EventArgs e)
+		public void FileMonitor_SignalReducerDataReadyChanged_Test(object sender, System.EventArgs e)
 		{
 			Task.Run(async () =>
 			{

@@ -5,6 +5,6 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// <summary>
         /// fileInfo is optional and defaults to null.
         /// </summary>
-        string Create(Braneza.DralaRaLab.DTO.Core.FileInfo fileInfo =null);
+        string Create(Braneza.DralaRaLab.DTO.Core.ProgramInfoData fileInfo =null);
     }
 }

@@ -11,7 +11,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Text;
-using static Braneza.DralaRaLab.BLL.Common.CommonType.GeneralType;
 
 namespace Braneza.DralaRaLab.BLL.ControllerManager
 {

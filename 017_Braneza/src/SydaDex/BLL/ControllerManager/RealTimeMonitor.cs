@@ -2118,7 +2118,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// sender must be a List&lt;string&gt; of data file paths. If any file is missing, the
         /// whole signal is dropped.
         /// </summary>
-        public void OnFileSignal(object sender, EventArgs e)
+        public void OnFileSignal(object sender, System.EventArgs e)
         {
             if (null == sender)
                 return;
