@@ -158,7 +158,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         public override void SaveParameters(string pathCode, List<Parameter> parameters)
         {
             object sectionData = new object();
-            Controller.Command.GetData(pathCode, (uint)InterpreterReadDataExtendMode.IRDEM_USER_DATA, ref sectionData);
+            DralaRaLab.BLL.Core.Command.GetData(pathCode, (uint)InterpreterReadDataExtendMode.IRDEM_USER_DATA, ref sectionData);
 
             // Direct cast: if the read does not yield an M_COMPENSATIONPARAMETERS this throws
             // InvalidCastException, unlike the as-cast in FillParameterCollect.
@@ -169,7 +169,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 compensationPara.dCompensationParameters[i] = Convert.ToDouble(parameters[i].Value);
             }
 
-            Controller.Command.SetData(pathCode, (uint)InterpreterReadDataExtendMode.IRDEM_USER_DATA, (object)compensationPara);
+            DralaRaLab.BLL.Core.Command.SetData(pathCode, (uint)InterpreterReadDataExtendMode.IRDEM_USER_DATA, (object)compensationPara);
         }
     }
 
@@ -317,7 +317,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         public override void SaveParameters(string pathCode, List<Parameter> parameters)
         {
             object sectionData = new object();
-            Controller.Command.GetData(pathCode, (uint)InterpreterReadDataExtendMode.IRDEM_META_DATA, ref sectionData);
+            DralaRaLab.BLL.Core.Command.GetData(pathCode, (uint)InterpreterReadDataExtendMode.IRDEM_META_DATA, ref sectionData);
 
             // Throws InvalidCastException if the read yields any other type.
             M_COMPENSATIONPARAMETERS compensationPara = (M_COMPENSATIONPARAMETERS)sectionData;
@@ -327,7 +327,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 compensationPara.dCompensationParameters[i] = Convert.ToDouble(parameters[i].Value);
             }
 
-            Controller.Command.SetData(pathCode, (uint)InterpreterReadDataExtendMode.IRDEM_USER_DATA, (object)compensationPara);
+            DralaRaLab.BLL.Core.Command.SetData(pathCode, (uint)InterpreterReadDataExtendMode.IRDEM_USER_DATA, (object)compensationPara);
         }
 
 

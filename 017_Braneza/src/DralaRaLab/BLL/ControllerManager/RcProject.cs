@@ -417,10 +417,14 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             return true;
         }
 
+        /// <summary>
+        /// After the program's breakpoints were dropped, its open editor shows them again.
+        /// </summary>
         public void DeleteProgramBreakPointsInView(string fullFileName)
         {
             var tabs = ServiceLocator.Instance().GetService<ITabbedControlViewPresenterService>();
-            tabs?.DeleteBreakPoints(fullFileName);
+            if (tabs == null || !tabs.HasName(fullFileName)) return;
+            (tabs.GetPresenterOf(fullFileName) as Core.IProgramDocument)?.RefreshBreakpoints();
         }
 
         public void ProgramFileDelete(WorkstationNodeData node)
