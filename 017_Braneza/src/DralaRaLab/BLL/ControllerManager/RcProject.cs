@@ -2,10 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
+using System.Linq;
+using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.BLL.Framework;
+using Braneza.DralaRaLab.BLL.Interpreter;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.BLL.ControllerManager.CoordSysParam;
+using MelraLia;
 using Newtonsoft.Json;
 
 namespace Braneza.DralaRaLab.BLL.ControllerManager
@@ -54,6 +58,381 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             MultiTaskContext = new MultiTaskContextMgr(this);
             ModulesContext = new ModulesContextMgr(this);
             MainTaskContext = new MainTaskContextMgr(this);
+            _robPosVars = new GlobalRobPosVars(this);
+        }
+
+        private readonly GlobalRobPosVars _robPosVars;
+
+        /// <summary>
+        /// Program file copied in the workstation tree, waiting to be pasted.
+        /// </summary>
+        private string _copiedProgramFile;
+
+        /// <summary>
+        /// The program file the tree's context menu was opened on.
+        /// </summary>
+        public string CurProgramFile { get; set; }
+
+        /// <summary>
+        /// Set while the upgrade runs on its own (on open), so that "already newest" stays quiet.
+        /// </summary>
+        public bool IsAutoUpgrade { get; private set; }
+
+        private static IWorkstationViewPresenterService Workstation =>
+            ServiceLocator.Instance().GetService<IWorkstationViewPresenterService>();
+
+        /// <summary>
+        /// The project's node in the workstation tree.
+        /// </summary>
+        public WorkstationNodeData NodeData => SelfId.HasValue ? Workstation?.GetNodeDataByGuid(SelfId.Value) : null;
+
+        /// <summary>
+        /// The node under the project that holds its program files (modules).
+        /// </summary>
+        public WorkstationNodeData ModulesNode
+        {
+            get
+            {
+                WorkstationNodeData node = NodeData;
+                return node == null ? null : Workstation.GetChildNodeDataBy(node, (uint)NodeItemType.MODULES);
+            }
+        }
+
+        public WorkstationNodeData GetProgramFileNode(string fileName)
+        {
+            WorkstationNodeData modules = ModulesNode;
+            return modules == null ? null : Workstation.GetChildNodeByName(modules, Path.GetFileName(fileName));
+        }
+
+        /// <summary>
+        /// True when the file is one of the project's program files (by full path).
+        /// </summary>
+        public bool IsProgramFileInProject(string fullFileName)
+        {
+            if (IsProjectEmpty()) return false;
+            string full = Path.GetFullPath(fullFileName);
+            return Data.ProgramFiles.Any(f => string.Equals(Path.GetFullPath(Path.Combine(Dir, f)), full, StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>Task 0 is the main task; the others are the configured extra tasks.</summary>
+        public bool IsExsitTaskId(int taskId)
+        {
+            if (taskId == 0) return Data.IsMainActive;
+            return Data.MultiTaskInfos.Any(t => t.TaskId == taskId);
+        }
+
+        /// <summary>True when the task runs on the industrial PC (XqtTask) rather than the controller.</summary>
+        public bool IsXqtTask(int taskId)
+        {
+            return Data.MultiTaskInfos.Any(t => t.TaskId == taskId && t.TaskType == MultiTaskType.XqtTask);
+        }
+
+        /// <summary>Sets the type of the task whose entry program is the node's file.</summary>
+        public void SetTaskType(WorkstationNodeData node, uint type)
+        {
+            MultiTaskInfo task = Data.MultiTaskInfos.FirstOrDefault(t => t.EnterProgramFile == node.Name);
+            if (task == null) return;
+            task.TaskType = type;
+            SaveData();
+            SetAllItemsNeedSync();
+        }
+
+        /// <summary>
+        /// Asks for a program name and adds the new, empty program file to the project.
+        /// </summary>
+        public bool NewProgramFile()
+        {
+            string name = AskName(DTOTools.GTR("新建程序"));
+            return !string.IsNullOrEmpty(name) && AddNewProgramFile(name);
+        }
+
+        private bool AddNewProgramFile(string name)
+        {
+            if (IsProjectEmpty()) return false;
+            if (!name.EndsWith(".pro", StringComparison.OrdinalIgnoreCase)) name += ".pro";
+            if (Data.ProgramFiles.Contains(name))
+            {
+                Logger.PrintTranslatedError("程序文件已存在");
+                return false;
+            }
+            string path = Path.Combine(Dir, name);
+            if (!File.Exists(path)) File.WriteAllText(path, string.Empty);
+            Data.ProgramFiles.Add(name);
+            return SaveData();
+        }
+
+        /// <summary>
+        /// Asks for a program name and adds it as the entry of a new task (next free task id).
+        /// </summary>
+        public bool NewTask()
+        {
+            string name = AskName(DTOTools.GTR("新建任务"));
+            if (string.IsNullOrEmpty(name) || !AddNewProgramFile(name)) return false;
+            return AddTask(name.EndsWith(".pro", StringComparison.OrdinalIgnoreCase) ? name : name + ".pro");
+        }
+
+        /// <summary>Makes the current program file the entry of a new task.</summary>
+        public bool ProgramFileSetAsTask()
+        {
+            if (string.IsNullOrEmpty(CurProgramFile) || !Data.ProgramFiles.Contains(CurProgramFile)) return false;
+            if (Data.MultiTaskInfos.Any(t => t.EnterProgramFile == CurProgramFile)) return false;
+            return AddTask(CurProgramFile);
+        }
+
+        private bool AddTask(string enterProgram)
+        {
+            int id = 1;
+            while (Data.MultiTaskInfos.Any(t => t.TaskId == id)) id++;
+            if (id >= 16)
+            {
+                Logger.PrintTranslatedError("任务数已达上限");
+                return false;
+            }
+            Data.MultiTaskInfos.Add(new MultiTaskInfo { TaskId = id, EnterProgramFile = enterProgram });
+            return SaveData();
+        }
+
+        public void ProgramFileCopy(WorkstationNodeData node)
+        {
+            _copiedProgramFile = Path.Combine(Dir, node.Name);
+        }
+
+        /// <summary>
+        /// Pastes the copied program file as "name_copy[n].pro".
+        /// </summary>
+        public bool ProgramFilePaste(WorkstationNodeData node)
+        {
+            if (IsProjectEmpty() || string.IsNullOrEmpty(_copiedProgramFile) || !File.Exists(_copiedProgramFile)) return false;
+            string baseName = Path.GetFileNameWithoutExtension(_copiedProgramFile) + "_copy";
+            string name = baseName + ".pro";
+            for (int i = 1; Data.ProgramFiles.Contains(name); i++) name = baseName + i + ".pro";
+            File.Copy(_copiedProgramFile, Path.Combine(Dir, name));
+            Data.ProgramFiles.Add(name);
+            return SaveData();
+        }
+
+        /// <summary>Saves the program's open editor.</summary>
+        public void ProgramFileSave(WorkstationNodeData node)
+        {
+            var tabs = ServiceLocator.Instance().GetService<ITabbedControlViewPresenterService>();
+            string path = Path.Combine(Dir, node.Name);
+            if (tabs != null && tabs.HasName(path))
+                (tabs.GetPresenterOf(path) as IDocument)?.Save();
+        }
+
+        /// <summary>Copies the program file to a chosen place.</summary>
+        public void ProgramFileSaveAs(WorkstationNodeData node)
+        {
+            ProgramFileSave(node);
+            string target = AskFileName(true, DTOTools.GTR("另存为"), ".pro");
+            if (!string.IsNullOrEmpty(target)) File.Copy(Path.Combine(Dir, node.Name), target, true);
+        }
+
+        /// <summary>
+        /// Moves a task's program into the common modules, so that it is no task entry any more.
+        /// </summary>
+        public void ProgramFileMoveToPublic(WorkstationNodeData node)
+        {
+            MultiTaskInfo task = Data.MultiTaskInfos.FirstOrDefault(t => t.EnterProgramFile == node.Name);
+            if (task == null) return;
+            Data.MultiTaskInfos.Remove(task);
+            SaveData();
+        }
+
+        public void ProgramFilePositonEditor(WorkstationNodeData node)
+        {
+            OpenPositionView(node.Name);
+        }
+
+        /// <summary>
+        /// Parses one program with the interpreter and logs the result.
+        /// </summary>
+        public bool ProgramFileBuildWithResultShow(string fileName)
+        {
+            TelveRia.M_PraseInfo info = new TelveRia.M_PraseInfo();
+            bool ok = RcInterpreter.PraseAProgram(Path.Combine(Dir, fileName), ref info);
+            if (ok) Logger.PrintTranslatedMessage("编译成功");
+            else Logger.PrintTranslatedError("编译失败");
+            return ok;
+        }
+
+        /// <summary>
+        /// Adds program files chosen on this computer: they are copied into the project folder.
+        /// </summary>
+        public void AddLocalProgramFiles()
+        {
+            var mainView = ServiceLocator.Instance().GetService<IMainViewPresenterService>();
+            if (mainView == null || IsProjectEmpty()) return;
+            using (IInoFileDlg dlg = mainView.CreateOpenFileDlg())
+            {
+                dlg.Caption = DTOTools.GTR("添加本地文件");
+                dlg.FileFilters = new List<string> { ".pro" };
+                if (dlg.ShowDialog() != DialogResult.OK) return;
+                AddLocalProgramFilesByList(dlg.FileNameList.Count > 0 ? dlg.FileNameList : new List<string> { dlg.FileName });
+            }
+        }
+
+        public void AddLocalProgramFilesByList(IList<string> files)
+        {
+            foreach (string file in files)
+            {
+                string name = Path.GetFileName(file);
+                if (Data.ProgramFiles.Contains(name)) continue;
+                string target = Path.Combine(Dir, name);
+                if (!string.Equals(Path.GetFullPath(file), Path.GetFullPath(target), StringComparison.OrdinalIgnoreCase))
+                    File.Copy(file, target, true);
+                Data.ProgramFiles.Add(name);
+            }
+            SaveData();
+        }
+
+        /// <summary>
+        /// Adds a program file fetched from the controller (the workstation view asks for it and
+        /// brings it into the project folder).
+        /// </summary>
+        public void AddControllerProgramFile()
+        {
+            if (!Controller.ConfirmConnected()) return;
+            string file = Workstation?.GetProgramFormControllerByView(Controller.PathCode, ".pro");
+            if (!string.IsNullOrEmpty(file) && File.Exists(file))
+                AddLocalProgramFilesByList(new List<string> { file });
+        }
+
+        public void NewRobPointFile()
+        {
+            string name = AskName(DTOTools.GTR("新建点位文件"));
+            if (!string.IsNullOrEmpty(name)) _robPosVars.New(name.EndsWith(".pts") ? name : name + ".pts");
+        }
+
+        public void SaveRobPointFile(string fileName)
+        {
+            _robPosVars.Write(_robPosVars.Read(fileName), fileName);
+        }
+
+        public void SaveAsRobPointFile(string fileName)
+        {
+            string target = AskFileName(true, DTOTools.GTR("另存为"), ".pts");
+            if (!string.IsNullOrEmpty(target))
+                File.Copy(Path.Combine(Dir, Core.Project.DataFolderName, fileName), target, true);
+        }
+
+        public void CopyRobPointFile(string fileName)
+        {
+            _copiedRobPointFile = fileName;
+            _robPosVars.Copy(fileName);
+        }
+
+        /// <summary>Pastes the point file copied last (nothing before a copy).</summary>
+        public void PasteRobPointFile()
+        {
+            if (!string.IsNullOrEmpty(_copiedRobPointFile)) _robPosVars.Paste(_copiedRobPointFile);
+        }
+
+        private string _copiedRobPointFile;
+
+        public void DelRobPointFile(string fileName)
+        {
+            _robPosVars.Del(fileName, true);
+        }
+
+        public void RenameRobPointFile(string oldFileName, string newFileName)
+        {
+            _robPosVars.Rename(oldFileName, newFileName);
+        }
+
+        /// <summary>Loads point files chosen on this computer into the project.</summary>
+        public void LoadLocalRobPointFiles()
+        {
+            string file = AskFileName(false, DTOTools.GTR("加载本地点位文件"), ".pts");
+            if (!string.IsNullOrEmpty(file)) _robPosVars.Load(file);
+        }
+
+        /// <summary>Loads a point file fetched from the controller into the project.</summary>
+        public void LoadCtrlRobPointFiles()
+        {
+            if (!Controller.ConfirmConnected()) return;
+            string file = Workstation?.GetProgramFormControllerByView(Controller.PathCode, ".pts");
+            if (!string.IsNullOrEmpty(file) && File.Exists(file)) _robPosVars.Load(file);
+        }
+
+        public void RefreshProramFileNodes()
+        {
+            Workstation?.Refresh();
+        }
+
+        /// <summary>Writes the project's labels to a chosen file.</summary>
+        public void ExportLabel()
+        {
+            if (!LabelSettings.FileExistCheck()) return;
+            string target = AskFileName(true, DTOTools.GTR("导出标签"), ".jsn");
+            if (!string.IsNullOrEmpty(target))
+                File.Copy(Path.Combine(Dir, LabelSettings.RelativeFileName), target, true);
+        }
+
+        /// <summary>Closes the project and deletes its folder.</summary>
+        public bool Delete()
+        {
+            if (IsProjectEmpty()) return false;
+            string dir = Dir;
+            if (!Close(false)) return false;
+            Directory.Delete(dir, true);
+            return true;
+        }
+
+        public void OpenOnlyOneDocumentInTabView(string viewName, string caption, bool isFloat = false)
+        {
+            Controller.OpenOnlyOneDocumentInTabView(viewName, caption, isFloat);
+        }
+
+        /// <summary>The breakpoints the program's open editor shows.</summary>
+        public BreakPointsInProgram GetBreakPointsInProgramFromView(string fullFileNameWithAttr)
+        {
+            var result = new BreakPointsInProgram { FileName = Path.GetFileName(fullFileNameWithAttr) };
+            var tabs = ServiceLocator.Instance().GetService<ITabbedControlViewPresenterService>();
+            if (tabs != null && tabs.HasName(fullFileNameWithAttr)
+                && tabs.GetPresenterOf(fullFileNameWithAttr) is IProgramDocument doc)
+                result.BreakLines = new List<int>(doc.BreakPoints);
+            result.BreakCount = result.BreakLines.Count;
+            return result;
+        }
+
+        public bool SetBreakpoint(string programFile, int lineNum)
+        {
+            if (!Controller.Debugger.CheckCanChangeBreakPoints()) return false;
+            IList<int> lines = Controller.BreakPoints.GetProgBreaks(Path.Combine(Dir, programFile));
+            if (!lines.Contains(lineNum)) lines.Add(lineNum);
+            return Controller.BreakPoints.SaveData();
+        }
+
+        public bool DeleteBreakpoint(string programFile, int lineNum)
+        {
+            if (!Controller.Debugger.CheckCanChangeBreakPoints()) return false;
+            IList<int> lines = Controller.BreakPoints.GetProgBreaks(Path.Combine(Dir, programFile));
+            lines.Remove(lineNum);
+            return Controller.BreakPoints.SaveData();
+        }
+
+        /// <summary>
+        /// Sends the chosen parts of the project (flags, one per part, see Project.SynToController)
+        /// to the controller through the core's project item; state gets the controller's parse
+        /// result afterwards.
+        /// </summary>
+        public bool SynProjectToController(sbyte[] flags, ref M_RcProjectParseState state)
+        {
+            if (IsProjectEmpty() || !Controller.ConfirmConnected()) return false;
+            if (!Save(false)) return false;
+            string collect = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.PROJECT_COLLECT);
+            string project = Command.GetItemPathCode(collect, (uint)NodeItemType.PROJECT);
+            if (string.IsNullOrEmpty(project))
+                project = Command.CreateSubItem(collect, FullName);
+            if (Command.SendCommand(project, (uint)CommandType.SynToController, flags) != 0)
+            {
+                Logger.PrintTranslatedError("同步工程到控制器失败");
+                return false;
+            }
+            state = (M_RcProjectParseState)Controller.GetProjectParserInfo();
+            Command.SetData(Controller.PathCode, (uint)RobotControllerParaType.NEED_SYNC, 0);
+            return true;
         }
 
         public event Action<RcProject> ProjectOpenedEvent = p => { };
@@ -308,8 +687,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             var enterPrograms = new List<string>();
             foreach (string program in Data.ProgramFiles)
                 enterPrograms.Add(Path.Combine(Dir, program));
-            MelraLia.M_ProjectInfo info = new MelraLia.M_ProjectInfo();
-            bool ok = Interpreter.RcInterpreter.PraseProject(enterPrograms, ref info);
+            TelveRia.M_ProjectInfo info = new TelveRia.M_ProjectInfo();
+            bool ok = RcInterpreter.PraseProject(enterPrograms, ref info);
             if (ok) Logger.PrintTranslatedMessage("编译成功");
             else Logger.PrintTranslatedError("编译失败");
             return ok;
@@ -322,6 +701,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         public bool UpgradeRcProject(bool silent)
         {
             if (IsProjectEmpty()) return false;
+            IsAutoUpgrade = silent;
             var current = new RcProjectData();
             while (Data.MajorVersion * 100 + Data.MinorVersion < current.MajorVersion * 100 + current.MinorVersion)
             {
@@ -357,15 +737,13 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         }
 
         /// <summary>
-        /// Hands the labels of the given kinds (bit mask of LabelType) to the interpreter.
+        /// Hands the project's labels to the interpreter after labels of the given kinds
+        /// (ProjectResourceType bits) changed; the interpreter's list is replaced as a whole.
         /// </summary>
         public void UpdateLabelToInterpreter(uint labelTypes)
         {
-            var labels = new Dictionary<string, string>();
-            foreach (LabelItem item in LabelSettings.GetLabelItems(labelTypes))
-                if (!string.IsNullOrEmpty(item.Label) && !labels.ContainsKey(item.Label))
-                    labels.Add(item.Label, item.Name);
-            Interpreter.RcInterpreter.UpdateLabels(labels);
+            if (IsProjectEmpty() || labelTypes == 0) return;
+            RcInterpreter.UpdateLabels(LabelSettings.AllLabelNames);
         }
 
         /// <summary>
@@ -447,14 +825,21 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             OpenOnlyOneDocumentFloat("GetProjectFromControllerView", DTOTools.GTR("打开控制器工程"), 0, 0, true);
         }
 
-        private string AskFileName(bool save, string caption)
+        private string AskName(string caption)
+        {
+            if (IsProjectEmpty()) return null;
+            string name = Workstation?.ShowStringInputView(caption, string.Empty);
+            return string.IsNullOrWhiteSpace(name) ? null : name.Trim();
+        }
+
+        private string AskFileName(bool save, string caption, string extension = ProjectExtension)
         {
             var mainView = ServiceLocator.Instance().GetService<IMainViewPresenterService>();
             if (mainView == null) return null;
             using (IInoFileDlg dlg = save ? mainView.CreateSaveFileDlg() : mainView.CreateOpenFileDlg())
             {
                 dlg.Caption = caption;
-                dlg.FileFilters = new List<string> { ProjectExtension };
+                dlg.FileFilters = new List<string> { extension };
                 if (dlg.ShowDialog() != DialogResult.OK) return null;
                 return dlg.FileName;
             }

@@ -133,9 +133,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager.CoordSysParam
             }
 
             sbyte[] buf = new sbyte[16];
-            // Starts at E_ERROR_CHECKSUM so the value stays an error if the call leaves it unset;
-            // the result is not checked here.
-            M_RcProjectParseState eParseError = M_RcProjectParseState.E_ERROR_CHECKSUM;
+            // Starts at Err so the value stays an error if the call leaves it unset; the result is
+            // not checked here.
+            M_RcProjectParseState eParseError = M_RcProjectParseState.Err;
             _rcProject.SynProjectToController(buf, ref eParseError);
         }
 
