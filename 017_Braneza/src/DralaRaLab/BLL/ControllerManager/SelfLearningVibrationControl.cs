@@ -314,9 +314,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         {
             // Both the root user mode and the system-parameter control authority are required. No
             // message is shown when either check fails.
-            if (!_controller.ConfirmUserAuthority( M_EUSER_MODE.M_USER_ROOT, showTips: false))
+            if (!_controller.ConfirmUserAuthority( M_EUSER_MODE.USER_FACTORY, showTips: false))
                 return false;
-            if (!_controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.M_AUTH_SYSTEMPARAM, showTips: false))
+            if (!_controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_TEACHPAD, showTips: false))
                 return false;
             return true;
         }

@@ -13,20 +13,20 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
     {
         public static readonly Dictionary<string, MelraLia.M_EUSER_MODE> UserDict = new Dictionary<string, MelraLia.M_EUSER_MODE>()
         {
-            { "用户权限".GTR(),MelraLia.M_EUSER_MODE.M_EUSER_MODE_USER},
-            { "管理员权限".GTR(),MelraLia.M_EUSER_MODE.M_EUSER_MODE_ENGINEER},
-            { "厂家权限".GTR(),MelraLia.M_EUSER_MODE.M_EUSER_MODE_FACTORY},
+            { "用户权限".GTR(),MelraLia.M_EUSER_MODE.USER_CUSTOMER},
+            { "管理员权限".GTR(),MelraLia.M_EUSER_MODE.USER_MANAGE},
+            { "厂家权限".GTR(),MelraLia.M_EUSER_MODE.USER_FACTORY},
         };
         public static readonly Dictionary<MelraLia.M_EUSER_MODE, string> UserNameDict = new Dictionary<MelraLia.M_EUSER_MODE, string>()
         {
-            { MelraLia.M_EUSER_MODE.M_EUSER_MODE_USER, "用户权限".GTR()},
-            { MelraLia.M_EUSER_MODE.M_EUSER_MODE_ENGINEER, "管理员权限".GTR()},
-            { MelraLia.M_EUSER_MODE.M_EUSER_MODE_FACTORY, "厂家权限".GTR()},
+            { MelraLia.M_EUSER_MODE.USER_CUSTOMER, "用户权限".GTR()},
+            { MelraLia.M_EUSER_MODE.USER_MANAGE, "管理员权限".GTR()},
+            { MelraLia.M_EUSER_MODE.USER_FACTORY, "厂家权限".GTR()},
         };
 
         private readonly string _sysConfigPathCode;
 
-        private MelraLia.M_EUSER_MODE _authority = MelraLia.M_EUSER_MODE.M_EUSER_MODE_USER;
+        private MelraLia.M_EUSER_MODE _authority = MelraLia.M_EUSER_MODE.USER_CUSTOMER;
 
         private Controller Controller { get; set; }
 
@@ -64,8 +64,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             var send = SendCommand(_sysConfigPathCode, 8193, userPassword);
             if (send != 0)
             {
-                Logger.PrintMessage("登录失败，用户模式切换到了{0}".GTR().Replace("{0}",UserNameDict[MelraLia.M_EUSER_MODE.M_EUSER_MODE_USER]));
-                Authority = MelraLia.M_EUSER_MODE.M_EUSER_MODE_USER;
+                Logger.PrintMessage("登录失败，用户模式切换到了{0}".GTR().Replace("{0}",UserNameDict[MelraLia.M_EUSER_MODE.USER_CUSTOMER]));
+                Authority = MelraLia.M_EUSER_MODE.USER_CUSTOMER;
                 return false;
             }
             Authority = authority;
@@ -78,7 +78,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         public bool Logout()
         {
             // 改为用户级别的登陆 密码 为 000000
-            Login(MelraLia.M_EUSER_MODE.M_EUSER_MODE_USER, "000000");
+            Login(MelraLia.M_EUSER_MODE.USER_CUSTOMER, "000000");
             return true;
         }
 
@@ -138,7 +138,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 return true;
             }
         }
-        private MelraLia.M_EUSER_MODE withdrawalAuthority = MelraLia.M_EUSER_MODE.M_EUSER_MODE_INVALID;
+        private MelraLia.M_EUSER_MODE withdrawalAuthority = MelraLia.M_EUSER_MODE.USER_UNKNOW;
         public MelraLia.M_EUSER_MODE WithdrawalAuthority
         {
             get => withdrawalAuthority;
@@ -156,7 +156,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             int errCode = SendCommand(_sysConfigPathCode, 8193, user_Pwd);
             if (errCode != 0)
             {
-                WithdrawalAuthority = MelraLia.M_EUSER_MODE.M_EUSER_MODE_INVALID;
+                WithdrawalAuthority = MelraLia.M_EUSER_MODE.USER_UNKNOW;
                 return false;
             }
             WithdrawalAuthority = authority;

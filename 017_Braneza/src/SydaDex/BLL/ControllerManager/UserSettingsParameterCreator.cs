@@ -19,9 +19,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             parameters.Add(new DiscreteStringNumber()
             {
                 Name = GTR("用户设置"),
-                OptionalValue = new List<object>() { M_EUSER_MODE.USERTYPE_MODE_USR, M_EUSER_MODE.USERTYPE_MODE_ADMIN, M_EUSER_MODE.USERTYPE_MODE_EXP,M_EUSER_MODE.USERTYPE_CHECK_PWD, M_EUSER_MODE.USERTYPE_MODE_NONE },
+                OptionalValue = new List<object>() { M_EUSER_MODE.USER_CUSTOMER, M_EUSER_MODE.USER_EDIT, M_EUSER_MODE.USER_MANAGE,M_EUSER_MODE.USER_FACTORY, M_EUSER_MODE.USER_UNKNOW },
                 OptionalString =new List<object>(){ GTR("客户模式"),GTR("用户权限"), GTR("管理权限"), GTR("厂家权限")},
-                Value = M_EUSER_MODE.USERTYPE_MODE_USR,
+                Value = (int)M_EUSER_MODE.USER_CUSTOMER,
                 Description = GTR("用于设置用户的操作权限")
             });
 
