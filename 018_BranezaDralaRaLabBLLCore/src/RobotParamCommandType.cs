@@ -40,7 +40,10 @@ namespace Braneza.DralaRaLab.BLL.Core
 
         SynFileToLocal = 0x11,
 
-        SyncFileToControllerCompare = 0x12
+        SyncFileToControllerCompare = 0x12,
+
+        //控制器更新(结果按FTP应答解读)
+        INO_DCSS_COMMAND_ROBOT_CTRL_UPDATE = 0x13
     }
 
 }

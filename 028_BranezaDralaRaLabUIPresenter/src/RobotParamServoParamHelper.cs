@@ -24,7 +24,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         public static int ServoMonitorStart(BLL.ControllerManager.Controller controller,List<ServoCondition> servoConditionList)
         {
             return controller.RobotCollect.CurrentRobot.GetRobotParamManager().SendDataWithMonitor(
-              JsonConvert.SerializeObject(servoConditionList), BLL.Core.RobotParamCommandType.DriverConditionMonitorStart);
+              JsonConvert.SerializeObject(servoConditionList), BLL.Core.RobotParamCommandType.ServoMonitorStart);
         }
         /// <summary>
         /// Stop carries no payload, so an empty string is sent; the return code is logged before
@@ -33,7 +33,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         public static int ServoMonitorStop(BLL.ControllerManager.Controller controller)
         {
             var ret = controller.RobotCollect.CurrentRobot.GetRobotParamManager().SendDataWithMonitor(
-                string.Empty, BLL.Core.RobotParamCommandType.DriverMonitorStop);
+                string.Empty, BLL.Core.RobotParamCommandType.ServoMonitorStop);
 
             Logger.LogMessage(DTOTools.GTR("停止监控返回值") + " :" + ret.ToString());
             return ret;
@@ -46,7 +46,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         public static int GetServoCurrentData(BLL.ControllerManager.Controller controller,ref object json)
         {
             return controller.RobotCollect.CurrentRobot.GetRobotParamManager().GetDataWithMonitor(null,
-                BLL.Core.RobotParamCommandType.DriverMonitorGetData,ref json);
+                BLL.Core.RobotParamCommandType.ServoCurrentData,ref json);
         }
     }
 }

@@ -94,7 +94,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                         LocalFileFullPath = localProjectPathFileName
                     };
                     string RpcString = JsonConvert.SerializeObject(fileSync, Formatting.None);
-                    RobotParamCommandType SyncType = RobotParamCommandType.GetDoinstallNameJsonFromLine;
+                    RobotParamCommandType SyncType = RobotParamCommandType.SynFileToLocal;
                     var result = _rcProject.Controller.RobotCollect.CurrentRobot.GetRobotParamManager().SendData(RpcString, SyncType);
                     // The local file is read only when SendData returns false. On success the
                     // result stays empty for this call and later calls use the cached blank
@@ -216,7 +216,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                     LocalFileFullPath = localProjectPathFileName
                 };
                 string RpcString = JsonConvert.SerializeObject(fileSync, Formatting.None);
-                RobotParamCommandType SyncType = RobotParamCommandType.UpdateDoinstallNameFileToLine;
+                RobotParamCommandType SyncType = RobotParamCommandType.SynFileToController;
                 var result = _rcProject.Controller.RobotCollect.CurrentRobot.GetRobotParamManager().SendData(RpcString, SyncType);
                 if (!result)
                 {

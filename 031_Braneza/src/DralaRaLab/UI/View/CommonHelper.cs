@@ -65,7 +65,7 @@ namespace Braneza.DralaRaLab.UI.View
             // manager.
             RobotParamCfg robotParamCfg = controller.RobotCollect.CurrentRobot.GetRobotParamManager();
             if (robotParamCfg != null)
-                return robotParamCfg.SendData(string.Empty, RobotParamCommandType.SyncFromEMS);
+                return robotParamCfg.SendData(string.Empty, RobotParamCommandType.SyncRobotParamFileToLocal);
             return false; ;
         }
 
@@ -82,7 +82,7 @@ namespace Braneza.DralaRaLab.UI.View
                 RobotModel = robotName
             };
             string str = JsonConvert.SerializeObject(newParam, Formatting.None);
-            return controller.RobotCollect.CurrentRobot.GetRobotParamManager().SendData(str, RobotParamCommandType.Refresh);
+            return controller.RobotCollect.CurrentRobot.GetRobotParamManager().SendData(str, RobotParamCommandType.RobotParamFileChanged);
         }
 
         /// <summary>
@@ -98,7 +98,7 @@ namespace Braneza.DralaRaLab.UI.View
                 RefreshType = type
             };
             string str = JsonConvert.SerializeObject(newParam, Formatting.None);
-            RobotParamCommandType robotParamCommandType = RobotParamCommandType.Refresh;
+            RobotParamCommandType robotParamCommandType = RobotParamCommandType.RobotParamFileChanged;
             var commandExecErr = (int)controller.RobotCollect.CurrentRobot.GetRobotParamManager().SendDataWithMonitor(str, robotParamCommandType);
             Logger.LogMessage(UITools.GTR("写入{0}数据结果:{1}，请求数据：{2}").Replace("{0}", robotParamCommandType.ToString()).Replace("{1}", commandExecErr.ToString()).Replace("{2}", str));
             Logger.LogWrite();
@@ -137,7 +137,7 @@ namespace Braneza.DralaRaLab.UI.View
                 }
 
                 object obj = new object();
-                bool bResult = controller.RobotCollect.CurrentRobot.GetRobotParamManager().GetData(null, RobotParamCommandType.MonitorSync, ref obj);
+                bool bResult = controller.RobotCollect.CurrentRobot.GetRobotParamManager().GetData(null, RobotParamCommandType.ReadRobotParamUpdateStatus, ref obj);
                 if (bResult && obj != null)
                 {
                     string str = obj.ToString();
@@ -232,7 +232,7 @@ namespace Braneza.DralaRaLab.UI.View
                 // A missing parameter manager counts as a failed read, so the wait ends with the
                 // error dialog.
                 if (robotParamCfg != null)
-                    bResult = robotParamCfg.GetData(null, RobotParamCommandType.MonitorSync, ref obj);
+                    bResult = robotParamCfg.GetData(null, RobotParamCommandType.ReadRobotParamUpdateStatus, ref obj);
                 if (bResult && obj != null)
                 {
                     string str = obj.ToString();
@@ -302,7 +302,7 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         public static int RobotParamFileCompare(Controller controller)
         {
-            RobotParamCommandType robotParamCommandType = RobotParamCommandType.FileCompare;
+            RobotParamCommandType robotParamCommandType = RobotParamCommandType.SyncFileToControllerCompare;
             var commExecErr = (int)controller.RobotCollect.CurrentRobot.GetRobotParamManager().SendDataWithMonitor(string.Empty, robotParamCommandType);
 
             Logger.LogMessage("写入{" + robotParamCommandType.ToString() + "}数据结果:" + commExecErr);

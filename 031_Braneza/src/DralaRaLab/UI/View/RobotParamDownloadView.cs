@@ -413,7 +413,7 @@ namespace Braneza.DralaRaLab.UI.View
     private bool syncRobotParamVersionFileToLocal()
     {
       RobotParamCfg robotParamManager = this.Controller.RobotCollect.CurrentRobot.GetRobotParamManager();
-      return robotParamManager != null && robotParamManager.SendData("", RobotParamCommandType.UpdateRobotParamVersion);
+      return robotParamManager != null && robotParamManager.SendData("", RobotParamCommandType.SyncRobotParamVersionFileToLocal);
     }
 
     protected override void Dispose(bool disposing)
