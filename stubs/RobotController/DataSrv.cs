@@ -44,6 +44,12 @@ public unsafe struct CDataSrvBase
         return 0;
     }
 
+    /// <summary>Whether a value was ever written under name.</summary>
+    public bool Has(string name)
+    {
+        return FennoRex.VirtualController.Instance.Has(name);
+    }
+
     /// <summary>Runs a command of the data service.</summary>
     public int Command(string name, params object[] args)
     {
@@ -68,6 +74,59 @@ public unsafe struct CDataSrvBase
         if (!System.IO.Directory.Exists(full)) return FennoRex.VirtualController.ErrBadIndex;
         System.IO.Directory.Delete(full, true);
         return 0;
+    }
+
+    /// <summary>Copies a file of the controller's file system to a local path; ErrBadIndex when it does not exist.</summary>
+    public int ReadFile(string remote, string local)
+    {
+        var vc = FennoRex.VirtualController.Instance;
+        if (!vc.Connected) return FennoRex.VirtualController.ErrNotConnected;
+        string full = vc.MapPath(remote);
+        if (!System.IO.File.Exists(full)) return FennoRex.VirtualController.ErrBadIndex;
+        System.IO.File.Copy(full, local, true);
+        return 0;
+    }
+
+    /// <summary>Copies a local file into the controller's file system (folders created as needed).</summary>
+    public int WriteFile(string local, string remote)
+    {
+        var vc = FennoRex.VirtualController.Instance;
+        if (!vc.Connected) return FennoRex.VirtualController.ErrNotConnected;
+        if (!System.IO.File.Exists(local)) return FennoRex.VirtualController.ErrBadIndex;
+        string full = vc.MapPath(remote);
+        System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(full));
+        System.IO.File.Copy(local, full, true);
+        return 0;
+    }
+
+    /// <summary>Names of the entries (files and folders) of a folder of the controller's file system; null when it does not exist.</summary>
+    public string[] ListDir(string remote)
+    {
+        var vc = FennoRex.VirtualController.Instance;
+        if (!vc.Connected) return null;
+        string full = vc.MapPath(remote);
+        if (!System.IO.Directory.Exists(full)) return null;
+        var names = new System.Collections.Generic.List<string>();
+        foreach (string e in System.IO.Directory.GetFileSystemEntries(full)) names.Add(System.IO.Path.GetFileName(e));
+        names.Sort(System.StringComparer.Ordinal);
+        return names.ToArray();
+    }
+
+    /// <summary>Number of lines of a file of the controller's file system; -1 when it does not exist.</summary>
+    public int FileLineCount(string remote)
+    {
+        var vc = FennoRex.VirtualController.Instance;
+        if (!vc.Connected) return -1;
+        string full = vc.MapPath(remote);
+        if (!System.IO.File.Exists(full)) return -1;
+        return System.IO.File.ReadAllLines(full).Length;
+    }
+
+    /// <summary>Whether the address answers: only the connected controller's own address does.</summary>
+    public bool Ping(string ip)
+    {
+        var vc = FennoRex.VirtualController.Instance;
+        return vc.Connected && !string.IsNullOrEmpty(ip) && ip.Trim() == vc.Ip;
     }
 
     /// <summary>Stores the jog/motion parameters (mode flag, jog distance, 8 joint values).</summary>

@@ -27,7 +27,7 @@ public enum WARMUP_MODE { WARMUP_EXIT = 0 }
 
 /// <summary>
 /// Stand-in for the native SDK's module-activation API. The virtual controller holds no activation
-/// and accepts none: every call is refused.
+/// and accepts none: every activation call is refused; the chip read answers that there is no chip.
 /// </summary>
 public static unsafe class DBusiness_SDKapi
 {
@@ -36,4 +36,13 @@ public static unsafe class DBusiness_SDKapi
     public static int import_activate_file(sbyte* fileName) { return ErrNotActivated; }
 
     public static int get_userdata(sbyte* buffer) { return ErrNotActivated; }
+
+    public static int regist_service() { return ErrNotActivated; }
+
+    public static int export_activate_file(sbyte* fileName, sbyte* items) { return ErrNotActivated; }
+
+    public static int activate_reverse(sbyte* fileName) { return ErrNotActivated; }
+
+    /// <summary>Status of the encryption chip: the virtual controller has none (0).</summary>
+    public static int get_chip_status(byte* status) { *status = 0; return 0; }
 }
