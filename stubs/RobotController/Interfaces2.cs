@@ -226,10 +226,82 @@ namespace FennoRex
     {
         public NativeEvent SafeIOStatusChangedEvent;
         public NativeEvent SafeResetStatusChangedEvent;
+        /// <summary>The connection (VirtualController.ConnectionNumber) in which the safety password was last checked; 0: none.</summary>
+        private int _passwordChecked;
+
+        /// <summary>The safety password was wrong, never set on the controller, or not checked in this connection.</summary>
+        public const int ErrPassword = -4;
+
+        private const string Prefix = "SafePara[";
 
         public static ISafeParaSettingMgr* Create()
         {
             return NativeHeap.New<ISafeParaSettingMgr>();
+        }
+
+        /// <summary>Compares with the controller's safety password; a match unlocks writing for this connection.</summary>
+        public int CheckPassword(uint password)
+        {
+            var vc = VirtualController.Instance;
+            if (!vc.Connected) return VirtualController.ErrNotConnected;
+            if (!vc.Has("SafeParaPassword") || vc.Read<uint>("SafeParaPassword") != password)
+            {
+                _passwordChecked = 0;
+                return ErrPassword;
+            }
+            _passwordChecked = vc.ConnectionNumber;
+            return 0;
+        }
+
+        /// <summary>Whether the password was checked in the current connection.</summary>
+        public bool PasswordChecked
+        {
+            get
+            {
+                var vc = VirtualController.Instance;
+                return vc.Connected && _passwordChecked != 0 && _passwordChecked == vc.ConnectionNumber;
+            }
+        }
+
+        /// <summary>Reads the safety parameter id; value is null when the controller holds none under it.</summary>
+        public int Read(int id, out object value)
+        {
+            var vc = VirtualController.Instance;
+            value = null;
+            if (!vc.Connected) return VirtualController.ErrNotConnected;
+            string key = Prefix + id + "]";
+            if (vc.Has(key)) value = vc.Read<object>(key);
+            return 0;
+        }
+
+        /// <summary>Stores the safety parameter id; refused unless the password was checked in this connection.</summary>
+        public int Write(int id, object value)
+        {
+            var vc = VirtualController.Instance;
+            if (!vc.Connected) return VirtualController.ErrNotConnected;
+            if (!PasswordChecked) return ErrPassword;
+            return vc.Write(Prefix + id + "]", value);
+        }
+
+        /// <summary>The ids of the safety parameters the controller holds.</summary>
+        public int[] Ids()
+        {
+            var ids = new System.Collections.Generic.List<int>();
+            foreach (string key in VirtualController.Instance.Keys(Prefix))
+                ids.Add(int.Parse(key.Substring(Prefix.Length).TrimEnd(']')));
+            ids.Sort();
+            return ids.ToArray();
+        }
+
+        /// <summary>Clears every safety parameter (password checked first), then reports the reset as done (1).</summary>
+        public int Reset()
+        {
+            var vc = VirtualController.Instance;
+            if (!vc.Connected) return VirtualController.ErrNotConnected;
+            if (!PasswordChecked) return ErrPassword;
+            vc.Remove(Prefix);
+            SafeResetStatusChangedEvent.Raise("SafeResetStatusChanged", 1);
+            return 0;
         }
     }
 

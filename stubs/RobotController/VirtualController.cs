@@ -132,9 +132,13 @@ namespace FennoRex
             return full;
         }
 
+        /// <summary>Counts the connections made, so that what holds for one connection can tell it from the next.</summary>
+        public int ConnectionNumber;
+
         public int Connect(string ip)
         {
             Ip = ip ?? "";
+            ConnectionNumber++;
             Connected = true;
             Raise("Connection", true);
             return 0;
@@ -219,6 +223,24 @@ namespace FennoRex
         public bool Has(string key)
         {
             lock (_values) { return _values.ContainsKey(key); }
+        }
+
+        /// <summary>The keys of the written values that start with prefix.</summary>
+        public List<string> Keys(string prefix)
+        {
+            lock (_values)
+            {
+                var keys = new List<string>();
+                foreach (string k in _values.Keys) if (k.StartsWith(prefix, StringComparison.Ordinal)) keys.Add(k);
+                return keys;
+            }
+        }
+
+        /// <summary>Removes the written values whose keys start with prefix.</summary>
+        public void Remove(string prefix)
+        {
+            foreach (string k in Keys(prefix))
+                lock (_values) { _values.Remove(k); }
         }
 
         private readonly Dictionary<string, byte[]> _blobs = new Dictionary<string, byte[]>();

@@ -202,5 +202,42 @@ namespace RobotLab.Tests
             Assert.NotEqual(0, data.MReadUserPwd(ref other));
             Assert.Null(other.Pwd);
         }
+            /// <summary>
+        /// A safety parameter reaches the controller only after the safety password was checked in
+        /// the same connection; what was written is what MRead brings back over local edits.
+        /// </summary>
+        [Fact]
+        public void SafetyParameterIsWrittenOnlyAfterThePasswordCheckAndReadsBack()
+        {
+            MController controller = Connected();
+            FennoRex.VirtualController.Instance.Write("SafeParaPassword", 246810u);
+            controller.GetConnection().Disconnect();
+            Connected();
+            MSafeParaSettingMgr mgr = controller.GetSafeParaSettingMgr();
+            int[] ids = { (int)MSafeParaId.StopConf };
+            var stop = new M_STOPCONF { u32TimeOut0 = 300 };
+            mgr.MSet_SP_STOPCONF(ref stop);
+
+            Assert.NotEqual(0, mgr.MWrite(ids));
+            uint wrong = 135790;
+            Assert.NotEqual(0, mgr.MCheckSafeParaPassword(ref wrong));
+            Assert.NotEqual(0, mgr.MWrite(ids));
+            uint right = 246810;
+            Assert.Equal(0, mgr.MCheckSafeParaPassword(ref right));
+            Assert.Equal(0, mgr.MCheckSafeParaPassword());
+            Assert.Equal(0, mgr.MWrite(ids));
+
+            stop.u32TimeOut0 = 50;
+            mgr.MSet_SP_STOPCONF(ref stop);
+            Assert.Equal(0, mgr.MRead((int)MSafeParaId.StopConf, 0, 1));
+            var readBack = new M_STOPCONF();
+            Assert.Equal(0, mgr.MGet_SP_STOPCONF(ref readBack));
+            Assert.Equal(300u, readBack.u32TimeOut0);
+
+            controller.GetConnection().Disconnect();
+            Connected();
+            Assert.NotEqual(0, mgr.MCheckSafeParaPassword());
+            Assert.NotEqual(0, mgr.MWrite(ids));
+        }
     }
 }
