@@ -1,0 +1,136 @@
+using System;
+using System.IO;
+using System.Linq;
+using SyvaTia.Business;
+using SyvaTia.IBusiness;
+using SyvaTia.Model;
+using Xunit;
+
+namespace RobotLab.Tests
+{
+    /// <summary>
+    /// J26 (field-bus master configuration), hardware side: the device tree description
+    /// (Data/DeviceTreeDescription.xml) read by ConfigDevTreeFileParser into the hardware project.
+    /// </summary>
+    public class FieldBusTests
+    {
+        private const string DeviceTree =
+@"<device_tree>
+  <CPU>
+    <device_type>
+      <RC_OLD><dev_type>4101</dev_type><dev_id>0x0</dev_id></RC_OLD>
+      <RC_A>
+        <description>controller A</description>
+        <picture_name>cpu</picture_name>
+        <dev_type>4102</dev_type>
+        <dev_id>0x11</dev_id>
+        <dev_version>2.1</dev_version>
+        <electrical_interface>
+          <can interface_type=""2"">1</can>
+          <ecat interface_type=""5"">2</ecat>
+        </electrical_interface>
+        <bus_field>
+          <canopen bus_type=""2"" interface_type=""2"" showNetwork=""true"" both_support_master_slave=""false"" default_comnunicate_mode=""master""><dev_type>7</dev_type><dev_id>9</dev_id></canopen>
+          <ethercat bus_type=""3"" interface_type=""5"" showNetwork=""true"" both_support_master_slave=""true""><master_identify><dev_type>8</dev_type><dev_id>10</dev_id></master_identify></ethercat>
+        </bus_field>
+        <configuration_list>
+          <io16><dev_type>12</dev_type><dev_id>3</dev_id><dev_version>1.0</dev_version></io16>
+        </configuration_list>
+      </RC_A>
+    </device_type>
+  </CPU>
+  <BROKEN><dev_type>x12</dev_type></BROKEN>
+</device_tree>";
+
+        private static readonly object Gate = new object();
+        private static ConfigDevTreeFileParser _parser;
+
+        /// <summary>
+        /// The parser reads the file once, from the working directory, when it is first asked for.
+        /// </summary>
+        private static ConfigDevTreeFileParser Parser()
+        {
+            lock (Gate)
+            {
+                if (_parser != null) return _parser;
+                string dir = Path.Combine(Path.GetTempPath(), "fieldbus-tests-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(Path.Combine(dir, "Data"));
+                File.WriteAllText(Path.Combine(dir, ComDataPath.DevTreeXml), DeviceTree);
+                string old = Environment.CurrentDirectory;
+                try
+                {
+                    Environment.CurrentDirectory = dir;
+                    _parser = ConfigDevTreeFileParser.GetInstance();
+                }
+                finally
+                {
+                    Environment.CurrentDirectory = old;
+                }
+                return _parser;
+            }
+        }
+
+        [Fact]
+        public void DefaultCpuIsBuiltFromTheDeviceTree()
+        {
+            Parser();
+            var project = new HdConfigProj();
+            project.CreateDefaultCpu();
+
+            var cpu = (ICpuModule)project.GetCpuModule();
+            Assert.NotNull(cpu);
+            // Only the 4102 controller is taken, not the first one listed.
+            Assert.Equal("RC_A", cpu.DevModel);
+            Assert.Equal("0x11", cpu.Identification.Id);
+            Assert.Equal("controller A", cpu.DeviceDescriptioin);
+            // One CAN port and two EtherCAT ports, numbered per interface.
+            Assert.Equal(new[] { CommunicationPortType.CPT_CAN_PORT, CommunicationPortType.CPT_ETHERCAT_NET_PORT, CommunicationPortType.CPT_ETHERCAT_NET_PORT },
+                cpu.PortUseInfoArray.Select(p => p._portType).ToArray());
+            Assert.Equal(new[] { 0, 0, 1 }, cpu.PortUseInfoArray.Select(p => p._nPortNo).ToArray());
+
+            // The CPU is walked as the only device of EtherCAT port 0.
+            Assert.Same(cpu, project.GetTheFirstDev(DevBusType.DBT_ETHERCAT, 0));
+            Assert.Null(project.GetNextDev(DevBusType.DBT_ETHERCAT, 0));
+            Assert.Equal(0, project.GetRackIoModuleNum(1, DevBusType.DBT_ETHERCAT, 0));
+        }
+
+        [Fact]
+        public void BusDescriptionsTakeTheirModeAndIdentity()
+        {
+            BusDescriptioin[] buses = Parser().GetSpecialCpuBusDescription("RC_A");
+            Assert.Equal(2, buses.Length);
+            // A bus with one mode takes the declared default; one with both starts as master with
+            // the master identity.
+            Assert.Equal(DevBusType.DBT_CANOPEN, buses[0].BusType);
+            Assert.Equal(CommunicationMode.CM_MASTER, buses[0].CurrentCommMode);
+            Assert.Equal("9", buses[0].DevIdentification.Id);
+            Assert.Equal(DevBusType.DBT_ETHERCAT, buses[1].BusType);
+            Assert.True(buses[1].IsSupportMasterSlave);
+            Assert.Equal(8, buses[1].DevIdentification.Type);
+        }
+
+        [Fact]
+        public void UnknownOrMalformedDevicesGiveNoIdentity()
+        {
+            Assert.Null(Parser().GetDeviceIdentification("RC_MISSING"));
+            Assert.Null(Parser().GetDeviceIdentification("BROKEN"));
+            Assert.Null(Parser().GetSpecialCpuBusDescription("RC_OLD"));
+        }
+
+        [Fact]
+        public void FreedStationNumbersAreHandedOutAgain()
+        {
+            var project = new HdConfigProj();
+            Assert.Equal(1, project.CreateStationNo(2));
+            Assert.Equal(2, project.CreateStationNo(2));
+            Assert.Equal(3, project.CreateStationNo(2));
+            project.RemoveStatioNo(2, 2);
+            Assert.Equal(2, project.CreateStationNo(2));
+            // Each port keeps its own numbers; swapping ports swaps them.
+            Assert.Equal(1, project.CreateStationNo(5));
+            project.ExchangeStationNoInPort(2, 5);
+            Assert.Equal(2, project.CreateStationNo(2));
+            Assert.Equal(4, project.CreateStationNo(5));
+        }
+    }
+}
