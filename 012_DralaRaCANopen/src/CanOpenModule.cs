@@ -63,7 +63,7 @@ namespace DralaRa.CANopen
         /// <param name="di">设备标识相关（厂家编号、设备类型、设备模块编号）</param>
         /// <param name="hwCpu">关联CPU模块</param>
         public CanOpenModule(int nRackNo, int nSlotNo, ConfigRect pos, string sDevModel, string sDeviceDescription, string sPictureName, DeviceIdentification di, IHardwareDevice hwCpu)
-            : base(nRackNo, nSlotNo, sDevModel, HwDevType.CANOPEN, sDeviceDescription, sPictureName, di)
+            : base(nRackNo, nSlotNo, sDevModel, HwDevType.HDV_CANOPEN_MODULE, sDeviceDescription, sPictureName, di)
         {
             IPictureFactory factory = new PictureFactory();
             _graphic = factory.CreatePicture(sPictureName, pos);

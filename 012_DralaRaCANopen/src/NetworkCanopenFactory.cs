@@ -31,7 +31,7 @@ namespace DralaRa.CANopen
             ptN.X = modelRect.X + modelRect.Width / 2;
             ptN.Y = modelRect.Y;
             // Only one port is built, at index 0.
-            BuildPortDev(ptN, 0, DevBusType.Sync, Face.Down);
+            BuildPortDev(ptN, 0, DevBusType.DBT_CANOPEN, Face.Down);
 
             return _nwDevObj;
         }

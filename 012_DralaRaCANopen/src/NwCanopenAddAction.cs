@@ -48,7 +48,7 @@ namespace DralaRa.CANopen
             ConfigRect cgRect = ConvertToModuleRect(_hwProj.GetSlotRect(nSlotNo, 0, _hwProj.CurrentBusTopologyDisp, _hwProj.CurrentPortNo));
             // The slot number is always 0 here, so each call asks the project for slot 0 on the
             // current CANopen port.
-            var hwSalve = _hwProj.CreateDevObj(HwDevType.HT_CANOPEN_DEVICE, _sProductName, nSlotNo, 0, cgRect, _sDescription, _sPicName, _di, _hwProj.GetCpuModule(), null, null, null);
+            var hwSalve = _hwProj.CreateDevObj(HwDevType.HDV_CANOPEN_MODULE, _sProductName, nSlotNo, 0, cgRect, _sDescription, _sPicName, _di, _hwProj.GetCpuModule(), null, null, null);
             hwSalve.PortNo = _nPortNo;
             // The cast result is used without a null check, so the created object must implement
             // ICanOpenModule or the next line throws.

@@ -55,7 +55,7 @@ namespace DralaRa.DeviceNet
         {
             _hwConfigDev = buildDevModel.HwDev;
             _bIsGroupDev = true;
-            _busType = DevBusType.DEVICENET_NIC;
+            _busType = DevBusType.DBT_DEVICENET;
             _hwCpu = buildDevModel.HwCpu;
 
             _edsFilePath = buildDevModel.EDSPath;

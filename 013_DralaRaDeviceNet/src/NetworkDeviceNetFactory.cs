@@ -39,7 +39,7 @@ namespace DralaRa.DeviceNet
             ptPort.X = rect.X + rect.Width / 2;
             ptPort.Y = rect.Y;
             //设备创建
-            BuildPortDev(ptPort, 0, DevBusType.DEVICENET_NIC, Face.UP);
+            BuildPortDev(ptPort, 0, DevBusType.DBT_DEVICENET, Face.UP);
 
             return _nwDevObject;
         }

@@ -46,12 +46,12 @@ namespace DralaRa.DeviceNet
         {
             // The topology and port number are set on the hardware project first, because
             // GetSlotRect below reads them back from the same project.
-            _nwActionPM.HwPorj.CurrentBusTopologyDisp = DevBusType.DEVICENET_NIC;
+            _nwActionPM.HwPorj.CurrentBusTopologyDisp = DevBusType.DBT_DEVICENET;
             _nwActionPM.HwPorj.CurrentPortNo = _nPortNo;
             // Master and remote modules always sit in slot 0, and sub-slot 0 is passed here.
             int nMasterCpuSlotIndex = 0;   //主站和远程置slot为0,sub为1
             ConfigRect rect = ConvertToModuleRect(_hwProj.GetSlotRect(nMasterCpuSlotIndex, 0, _hwProj.CurrentBusTopologyDisp, _hwProj.CurrentPortNo));
-            IHardwareDevice newDev = _hwProj.CreateDevObj(HwDevType.com1232Master, _sProductName, nMasterCpuSlotIndex, 0, rect, _sDescription, _sPicName, _di, _hwProj.GetCpuModule(), null, null, null);
+            IHardwareDevice newDev = _hwProj.CreateDevObj(HwDevType.HDV_DEVICENET_MODULE, _sProductName, nMasterCpuSlotIndex, 0, rect, _sDescription, _sPicName, _di, _hwProj.GetCpuModule(), null, null, null);
             newDev.PortNo = _nPortNo;
             // The cast throws if CreateDevObj returns anything that is not an IDeviceNetModule for
             // com1232Master.
@@ -72,7 +72,7 @@ namespace DralaRa.DeviceNet
             BuildDevParamModel pm = new BuildDevParamModel(_nwActionPM)
             {
                 HwDev = hwSlave,
-                BusType = DevBusType.DEVICENET_NIC,
+                BusType = DevBusType.DBT_DEVICENET,
                 NwCpu = _nwProj.GetNwCpuModule() as INetworkCpu,
                 HwCpu = _hwProj.GetCpuModule()
             };
@@ -139,7 +139,7 @@ namespace DralaRa.DeviceNet
             }
             // Undo is offered only while the CPU still reports an internal DeviceNet master on
             // this port.
-            if (!cpu.InternalDeviceCreated(DevBusType.DEVICENET_NIC, _nPortNo, CommunicationMode.CM_MASTER))
+            if (!cpu.InternalDeviceCreated(DevBusType.DBT_DEVICENET, _nPortNo, CommunicationMode.CM_MASTER))
             {
                 return false;
             }
@@ -159,7 +159,7 @@ namespace DralaRa.DeviceNet
             }
             // Redo follows the same rule as undo: the CPU must report an internal DeviceNet master
             // on this port.
-            if (!cpu.InternalDeviceCreated(DevBusType.DEVICENET_NIC, _nPortNo, CommunicationMode.CM_MASTER))
+            if (!cpu.InternalDeviceCreated(DevBusType.DBT_DEVICENET, _nPortNo, CommunicationMode.CM_MASTER))
             {
                 return false;
             }

@@ -17,6 +17,29 @@ namespace DralaRa.EtherCAT
         protected NetWorkDevBase _nwDevObject;
         protected ICommonInterface _ci = new CommonInterface();
 
+        /// <summary>
+        /// The positional form of BuildDev: the arguments are gathered into the parameter model
+        /// (the profile path is the slave's ESI XML file) and the node is built from it.
+        /// </summary>
+        public INetworkDevice BuildDev(IHardwareDevice hwDev, string sDevType, DevBusType busType, INetworkCpu nwCpu, DeviceIdentification identification, string sPicName, string sDescription, IHardwareDevice hwCpu, string sProfilePath, int nPortIndex, int nPortNo)
+        {
+            BuildDevParamModel model = new BuildDevParamModel(new NetworkActionParamModel
+            {
+                ProductName = sDevType,
+                DeviceIdentification = identification,
+                PicName = sPicName,
+                Description = sDescription,
+                XmlFile = sProfilePath,
+                PortIndex = nPortIndex,
+                PortNo = nPortNo
+            });
+            model.HwDev = hwDev;
+            model.HwCpu = hwCpu;
+            model.BusType = busType;
+            model.NwCpu = nwCpu;
+            return BuildDev(model);
+        }
+
         public INetworkDevice BuildDev(BuildDevParamModel buildDevModel)
         {
             _nwDevObject = new NetworkEtherCAT(buildDevModel);
@@ -245,20 +268,20 @@ namespace DralaRa.EtherCAT
             string picName;
             switch (deviceType)
             {
-                case ECATDevType.ECATAnalogInput:
-                case ECATDevType.ECATAnalogOutput:
+                case ECATDevType.EtherCAT_AD:
+                case ECATDevType.EtherCAT_DA:
                     picName = "EtherCAT_Analog_IO.bmp";
                     break;
-                case ECATDevType.ECATDigitalInput:
+                case ECATDevType.DIGITAL_IO:
                     picName = "EtherCAT_Digital_IO.bmp";
                     break;
-                case ECATDevType.ECATAdapter:
+                case ECATDevType.EtherCAT_RTU:
                     picName = "GL20_RTU_ECT.bmp";
                     break;
-                case ECATDevType.ECATMechUnit:
+                case ECATDevType.MECHUNIT:
                     picName = "EtherCAT_MechUnit.bmp";
                     break;
-                case ECATDevType.ECATControllerSlave:
+                case ECATDevType.CONTROLLER_SLAVE:
                     picName = "ControllerSlave.bmp";
                     break;
                 default:

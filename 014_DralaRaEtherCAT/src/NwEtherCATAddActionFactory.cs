@@ -67,7 +67,7 @@ namespace DralaRa.EtherCAT
                 int nSlot = 0;
                 ConfigRect devRect = ConvertToModuleRect(_hwProj.GetSlotRect(nSlot, 0, _hwProj.CurrentBusTopologyDisp, _hwProj.CurrentPortNo));
                 IHardwareDevice hwSlave = null;
-                hwSlave = _hwProj.CreateDevObj(HwDevType.EtherCATMaster, _sProductName, nSlot, 0, devRect, _sDescription, _sPicName, _di,
+                hwSlave = _hwProj.CreateDevObj(HwDevType.HDV_ETHERCAT_MODULE, _sProductName, nSlot, 0, devRect, _sDescription, _sPicName, _di,
                     _hwProj.GetCpuModule(), null, null, null);
                 // A failed CreateDevObj yields null, and CreateNetworkConfigDevice then returns
                 // early, leaving _newDev unset.
@@ -122,7 +122,7 @@ namespace DralaRa.EtherCAT
                 // The label sits 5 units right of and 5 units below the top-right corner of the
                 // info block, in a 90 by 100 box.
                 info.CreateTextOjbect(sDevText, new ConfigRect(rect.X + rect.Width + 5, rect.Y + 5, 90, 100), color.ToArgb(),
-                    8, "Arial", FontStyle.FontStyle_Regular);
+                    8, "Arial", DrawStringAlignMode.DefaultAlign);
                 _newDev = dev;
             }
             #endregion
