@@ -4,7 +4,6 @@ using DevExpress.XtraEditors.Repository;
 using SyvaTia.Model;
 using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.BLL.Log;
-using Braneza.DralaRaLab.DTO.Core.Resource;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -3,9 +3,6 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using SyvaTia.Business;
-using SyvaTia.Business.ConfigHelper;
-using SyvaTia.Business.CustomClass;
-using SyvaTia.UserControls;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -17,8 +14,6 @@ using System.Xml.Serialization;
 using SyvaTia.Model;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
-using DralaRaLab.Fieldbus.EtherCAT;
-using SyvaTia.Model.TransferData;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using SyvaTia.IBusiness;
 

@@ -9,7 +9,6 @@ using Braneza.DralaRaLab.BLL.Framework;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
 using Newtonsoft.Json;
-using DataServiceManage;
 using SyvaTia.IBusiness;
 using SyvaTia.Model;
 using System;
