@@ -8,6 +8,8 @@ using System.Text;
 using SyvaTia.Business;
 using SyvaTia.Model;
 using Braneza.DralaRaLab.DTO.Core;
+using IniFileContent = DralaRa.CANopen.IniFileContent;
+using IniLineInfo = DralaRa.CANopen.IniLineInfo;
 
 
 namespace DralaRa.DeviceNet
