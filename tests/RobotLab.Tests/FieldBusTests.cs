@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Xml;
+using DralaRa.EtherCAT;
 using SyvaTia.Business;
 using SyvaTia.IBusiness;
 using SyvaTia.Model;
@@ -131,6 +133,65 @@ namespace RobotLab.Tests
             project.ExchangeStationNoInPort(2, 5);
             Assert.Equal(2, project.CreateStationNo(2));
             Assert.Equal(4, project.CreateStationNo(5));
+        }
+
+        /// <summary>
+        /// J26, EtherCAT side: the master configuration file (EtherCATConfig XML) written and read
+        /// back through the EtherCAT plug-in's own model and XmlHelper.
+        /// </summary>
+        [Fact]
+        public void EtherCATConfigIsSavedAndReadBack()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "ecat-" + Guid.NewGuid().ToString("N") + ".xml");
+            var doc = new XmlDocument();
+            var config = new CEtherCATConfig
+            {
+                Config = new CConfig
+                {
+                    Master = new CMaster { Cycletime = "1000" },
+                    Slaves = new[]
+                    {
+                        new CSlave { Info = new CInfo { Name = doc.CreateCDataSection("GL20-RTU"), Vendorid = "0x00100000", Productcode = "0x00107200" } },
+                        new CSlave { Info = new CInfo { Name = doc.CreateCDataSection("Servo 1"), Vendorid = "0x00100000", Productcode = "0x000C0108" } },
+                    }
+                }
+            };
+            try
+            {
+                XmlHelper.XmlWrite(config, file);
+                var written = new XmlDocument();
+                written.Load(file);
+                // Slaves sit straight under Config, in order; the master keeps its element names.
+                Assert.Equal(2, written.SelectNodes("/EtherCATConfig/Config/Slave").Count);
+                Assert.Equal("1000", written.SelectSingleNode("/EtherCATConfig/Config/Master/cycleTime").InnerText);
+
+                CEtherCATConfig read = XmlHelper.XmlRead<CEtherCATConfig>(file);
+                Assert.Equal(new[] { "GL20-RTU", "Servo 1" }, read.Config.Slaves.Select(x => x.Info.Name.Value).ToArray());
+                Assert.Equal("0x000C0108", read.Config.Slaves[1].Info.Productcode);
+                Assert.Equal("1000", read.Config.Master.Cycletime);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void EtherCATMasterKeepsDefaultsForOmittedElements()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "ecat-" + Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(file, "<EtherCATConfig><Config><Master><cycleTime>4000</cycleTime></Master></Config></EtherCATConfig>");
+            try
+            {
+                CMaster master = XmlHelper.XmlRead<CEtherCATConfig>(file).Config.Master;
+                Assert.Equal("4000", master.Cycletime);
+                Assert.Equal("1", master.Syshwcfg);
+                Assert.Equal("250", master.Shifttime);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
         }
     }
 }
