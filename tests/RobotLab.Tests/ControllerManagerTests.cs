@@ -1,0 +1,44 @@
+using System.IO;
+using Xunit;
+using DtoProgramFile = Braneza.DralaRaLab.DTO.Core.ProgramFile;
+
+namespace RobotLab.Tests
+{
+    /// <summary>
+    /// 017 BLL.ControllerManager. The part itself is not in the build yet (it waits for the 018 core, the 023
+    /// logger and the 001 members it calls); what its project upgrade rests on is tested here.
+    /// </summary>
+    public class ControllerManagerTests
+    {
+        /// <summary>Project upgrade (RcProjectConvert_*): the converter of a program file is chosen by the version in
+        /// the file's ProgramInfo header; a file without a header counts as version 0 (the "0_30xx" converters).</summary>
+        [Fact]
+        public void ProgramHeaderGivesTheVersionThatPicksTheConverter()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "ctrlmgr-" + Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            try
+            {
+                string withHeader = Path.Combine(dir, "main.pro");
+                File.WriteAllText(withHeader, "ProgramInfo\r\n    Version = \"V3R20\"\r\n    VRC = \"VRC3.0\"\r\n"
+                    + "    Time = \"2020-01-02 03:04:05\"\r\n    RobotName = \"SCARA-600\"\r\nEndProgramInfo\r\nMoveJ P[1]\r\n");
+                string withoutHeader = Path.Combine(dir, "old.pro");
+                File.WriteAllText(withoutHeader, "MoveJ P[1]\r\n");
+
+                var info = DtoProgramFile.GetFileInfo(withHeader);
+                Assert.Equal("SCARA-600", info.RobotName);
+                Assert.Equal("VRC3.0", info.VRC);
+                Assert.Equal(3020, DtoProgramFile.ParseVersion(info.Version));
+
+                var old = DtoProgramFile.GetFileInfo(withoutHeader);
+                Assert.Null(old.Version);
+                Assert.Equal(0, DtoProgramFile.ParseVersion(old.Version));
+                Assert.Null(DtoProgramFile.GetFileInfo(Path.Combine(dir, "missing.pro")).RobotName);
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+    }
+}
