@@ -40,10 +40,10 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// </summary>
         public static List<Parameter> CreateTeachVelocityParam()
         {
-            string paramGroupName = GTR("1 - 示教速度");
+            string paramGroupName = DTOTools.GTR("1 - 示教速度");
 
-            string max = GTR("最大允许关节速度");
-            string mc = GTR("笛卡尔空间速度");
+            string max = DTOTools.GTR("最大允许关节速度");
+            string mc = DTOTools.GTR("笛卡尔空间速度");
 
             // Range lookups use these untranslated keys, while the displayed Name goes through
             // GTR, so translation cannot break the lookup.
@@ -55,7 +55,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 //1 - 示教速度
                 new ContinuousDoublef3  // 最大允许位置速度 Double
                 {
-                    Name = GTR("最大允许位置速度(mm/s)"),
+                    Name = DTOTools.GTR("最大允许位置速度(mm/s)"),
                     GroupLevelNameA = paramGroupName,
                     GroupLevelNameB = mc,
                     Lower=ParameterRangeHelper.GetInstance().GetMinValue(posLina,"TeachVelocityParam"),
@@ -64,7 +64,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 },
                 new ContinuousDoublef3  // 最大允许姿态速度 Double
                 {
-                    Name = GTR("最大允许姿态速度(°/s)"),
+                    Name = DTOTools.GTR("最大允许姿态速度(°/s)"),
                     GroupLevelNameA = paramGroupName,
                     GroupLevelNameB = mc,
                     Lower=ParameterRangeHelper.GetInstance().GetMinValue(angleLina,"TeachVelocityParam"),
@@ -118,10 +118,10 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// </summary>
         public static List<Parameter> CreateTeachAccParam()
         {
-            string paramGroupName = GTR("2 - 示教加速度");
+            string paramGroupName = DTOTools.GTR("2 - 示教加速度");
 
-            string max = GTR("最大允许关节加速度");
-            string mc = GTR("笛卡尔空间加速度");
+            string max = DTOTools.GTR("最大允许关节加速度");
+            string mc = DTOTools.GTR("笛卡尔空间加速度");
 
             var posLina = "最大允许位置加速度(mm/s²)";
             var angleLina = "最大允许姿态加速度(°/s²)";
@@ -131,7 +131,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 // 2 - 示教加速度
                 new ContinuousDoublef3  // 最大允许位置加速度 Double
                 {
-                    Name = GTR("最大允许位置加速度(mm/s²)"),
+                    Name = DTOTools.GTR("最大允许位置加速度(mm/s²)"),
                     GroupLevelNameA = paramGroupName,
                     GroupLevelNameB = mc,
                     Lower=ParameterRangeHelper.GetInstance().GetMinValue(posLina,"TeachAccParam"),
@@ -140,7 +140,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 },
                 new ContinuousDoublef3  // 最大允许姿态加速度 Double
                 {
-                    Name = GTR("最大允许姿态加速度(°/s²)"),
+                    Name = DTOTools.GTR("最大允许姿态加速度(°/s²)"),
                     GroupLevelNameA = paramGroupName,
                     GroupLevelNameB = mc,
                     Lower=ParameterRangeHelper.GetInstance().GetMinValue(angleLina,"TeachAccParam"),

@@ -12,13 +12,13 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
     /// </summary>
     public class SixJointStructParamCreator : ParameterListCreator
     {
-        public readonly string ParamA1Description = GTR("杆长a1");
-        public readonly string ParamA2Description = GTR("杆长a2");
-        public readonly string ParamA3Description = GTR("杆长a3");
-        public readonly string ParamD4Description = GTR("杆长d4");
-        public readonly string ParamD5Description = GTR("杆长d5");
+        public readonly string ParamA1Description = DTOTools.GTR("杆长a1");
+        public readonly string ParamA2Description = DTOTools.GTR("杆长a2");
+        public readonly string ParamA3Description = DTOTools.GTR("杆长a3");
+        public readonly string ParamD4Description = DTOTools.GTR("杆长d4");
+        public readonly string ParamD5Description = DTOTools.GTR("杆长d5");
 
-        public readonly string ParamDfDescription = GTR(" 杆长df");
+        public readonly string ParamDfDescription = DTOTools.GTR(" 杆长df");
 
         /// <summary>
         /// Builds the six link-length parameters for a six-axis robot, each with limits and a
@@ -27,7 +27,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         public override List<Parameter> GetParameterCollect()
         {
             List<Parameter> parameters;
-            string paramGroupName = GTR("1 - 结构参数");
+            string paramGroupName = DTOTools.GTR("1 - 结构参数");
             parameters = new List<Parameter>
             {
                 new ContinuousDoublef3

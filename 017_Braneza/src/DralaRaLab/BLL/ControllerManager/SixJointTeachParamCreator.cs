@@ -26,14 +26,14 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         public override List<Parameter> GetParameterCollect()
         {
             // 1 - 示教速度
-            string paramGroupName = GTR("1 - 示教速度");
+            string paramGroupName = DTOTools.GTR("1 - 示教速度");
 
-            string max = GTR("最大允许关节速度");
+            string max = DTOTools.GTR("最大允许关节速度");
 
             // 2 - 示教加速度
-            string paramGroupName2 = GTR("2 - 示教加速度");
+            string paramGroupName2 = DTOTools.GTR("2 - 示教加速度");
 
-            string maxX = GTR("最大允许关节加速度");
+            string maxX = DTOTools.GTR("最大允许关节加速度");
 
             List<Parameter> paramList = new List<Parameter>();
             //添加6轴示教值

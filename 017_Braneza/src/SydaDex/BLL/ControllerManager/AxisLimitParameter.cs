@@ -127,21 +127,21 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
     public class ScaraAxisLimitParamCreator : ParameterListCreator
     {
         #region 成员
-        public readonly string ParamJ1ForwardDesciption = GTR("轴正向极限，J1(°)");
+        public readonly string ParamJ1ForwardDesciption = DTOTools.GTR("轴正向极限，J1(°)");
 
-        public readonly string ParamJ2ForwardDesciption = GTR("轴正向极限，J2(°)");
+        public readonly string ParamJ2ForwardDesciption = DTOTools.GTR("轴正向极限，J2(°)");
 
-        public readonly string ParamJ3ForwardDesciption = GTR("轴正向极限，J3(°)");
+        public readonly string ParamJ3ForwardDesciption = DTOTools.GTR("轴正向极限，J3(°)");
 
-        public readonly string ParamJ4ForwardDesciption = GTR("轴正向极限，J4(°)");
+        public readonly string ParamJ4ForwardDesciption = DTOTools.GTR("轴正向极限，J4(°)");
 
-        public readonly string ParamJ1BackwardDesciption = GTR("轴负向极限，J1(°)");
+        public readonly string ParamJ1BackwardDesciption = DTOTools.GTR("轴负向极限，J1(°)");
 
-        public readonly string ParamJ2BackwardDesciption = GTR("轴负向极限，J2(°)");
+        public readonly string ParamJ2BackwardDesciption = DTOTools.GTR("轴负向极限，J2(°)");
 
-        public readonly string ParamJ3BackwardDesciption = GTR("轴负向极限，J3(°)");
+        public readonly string ParamJ3BackwardDesciption = DTOTools.GTR("轴负向极限，J3(°)");
 
-        public readonly string ParamJ4BackwardDesciption = GTR("轴负向极限，J4(°)");
+        public readonly string ParamJ4BackwardDesciption = DTOTools.GTR("轴负向极限，J4(°)");
         #endregion
 
         /// <summary>
@@ -157,7 +157,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             parameters.Add(new ContinuousDoublef3()
             {
                 Name = "J1",
-                GroupLevelNameA = GTR("1 - 正向"),
+                GroupLevelNameA = DTOTools.GTR("1 - 正向"),
                 Description = ParamJ1ForwardDesciption,
                 Lower = ParameterRangeHelper.GetInstance().GetMinValue("J1(°)", "AxisLimitParamForward"),
                 Upper = ParameterRangeHelper.GetInstance().GetMaxValue("J1(°)", "AxisLimitParamForward"),
@@ -166,7 +166,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             parameters.Add(new ContinuousDoublef3()
             {
                 Name = "J2",
-                GroupLevelNameA = GTR("1 - 正向"),
+                GroupLevelNameA = DTOTools.GTR("1 - 正向"),
                 Description = ParamJ2ForwardDesciption,
                 Lower = ParameterRangeHelper.GetInstance().GetMinValue("J2(°)", "AxisLimitParamForward"),
                 Upper = ParameterRangeHelper.GetInstance().GetMaxValue("J2(°)", "AxisLimitParamForward"),
@@ -175,7 +175,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             parameters.Add(new ContinuousDoublef3()
             {
                 Name = "J3",
-                GroupLevelNameA = GTR("1 - 正向"),
+                GroupLevelNameA = DTOTools.GTR("1 - 正向"),
                 Description =ParamJ3ForwardDesciption,
                 Lower = ParameterRangeHelper.GetInstance().GetMinValue("J3(°)", "AxisLimitParamForward"),
                 Upper = ParameterRangeHelper.GetInstance().GetMaxValue("J3(°)", "AxisLimitParamForward"),
@@ -185,7 +185,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             parameters.Add(new ContinuousDoublef3()
             {
                 Name = "J4",
-                GroupLevelNameA = GTR("1 - 正向"),
+                GroupLevelNameA = DTOTools.GTR("1 - 正向"),
                 Description = ParamJ4ForwardDesciption,
                 Lower = ParameterRangeHelper.GetInstance().GetMinValue("J4(°)", "AxisLimitParamForward"),
                 Upper = ParameterRangeHelper.GetInstance().GetMaxValue("J4(°)", "AxisLimitParamForward"),
@@ -195,7 +195,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             parameters.Add(new ContinuousDoublef3()
             {
                 Name = "J1",
-                GroupLevelNameA = GTR("2 - 反向"),
+                GroupLevelNameA = DTOTools.GTR("2 - 反向"),
                 Description = ParamJ1BackwardDesciption,
                 Lower = ParameterRangeHelper.GetInstance().GetMinValue("J1(°)", "AxisLimitParamBackward"),
                 Upper = ParameterRangeHelper.GetInstance().GetMaxValue("J1(°)", "AxisLimitParamBackward"),
@@ -204,7 +204,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             parameters.Add(new ContinuousDoublef3()
             {
                 Name = "J2",
-                GroupLevelNameA = GTR("2 - 反向"),
+                GroupLevelNameA = DTOTools.GTR("2 - 反向"),
                 Description = ParamJ2BackwardDesciption,
                 Lower = ParameterRangeHelper.GetInstance().GetMinValue("J2(°)", "AxisLimitParamBackward"),
                 Upper = ParameterRangeHelper.GetInstance().GetMaxValue("J2(°)", "AxisLimitParamBackward"),
@@ -213,7 +213,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             parameters.Add(new ContinuousDoublef3()
             {
                 Name = "J3",
-                GroupLevelNameA = GTR("2 - 反向"),
+                GroupLevelNameA = DTOTools.GTR("2 - 反向"),
                 Description = ParamJ3BackwardDesciption,
                 Lower = ParameterRangeHelper.GetInstance().GetMinValue("J3(°)", "AxisLimitParamBackward"),
                 Upper = ParameterRangeHelper.GetInstance().GetMaxValue("J3(°)", "AxisLimitParamBackward"),
@@ -222,7 +222,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             parameters.Add(new ContinuousDoublef3()
             {
                 Name = "J4",
-                GroupLevelNameA = GTR("2 - 反向"),
+                GroupLevelNameA = DTOTools.GTR("2 - 反向"),
                 Description = ParamJ4BackwardDesciption,
                 Lower = ParameterRangeHelper.GetInstance().GetMinValue("J4(°)", "AxisLimitParamBackward"),
                 Upper = ParameterRangeHelper.GetInstance().GetMaxValue("J4(°)", "AxisLimitParamBackward"),
@@ -283,29 +283,29 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
     /// </summary>
     public class SixJointAxisLimitParamCreator : ParameterListCreator
     {
-        public readonly string ParamJ1ForwardDesciption = GTR("轴正向极限，J1(°)");
+        public readonly string ParamJ1ForwardDesciption = DTOTools.GTR("轴正向极限，J1(°)");
 
-        public readonly string ParamJ2ForwardDesciption = GTR("轴正向极限，J2(°)");
+        public readonly string ParamJ2ForwardDesciption = DTOTools.GTR("轴正向极限，J2(°)");
 
-        public readonly string ParamJ3ForwardDesciption = GTR("轴正向极限，J3(°)");
+        public readonly string ParamJ3ForwardDesciption = DTOTools.GTR("轴正向极限，J3(°)");
 
-        public readonly string ParamJ4ForwardDesciption = GTR("轴正向极限，J4(°)");
+        public readonly string ParamJ4ForwardDesciption = DTOTools.GTR("轴正向极限，J4(°)");
 
-        public readonly string ParamJ5ForwardDesciption = GTR("轴正向极限，J5(°)");
+        public readonly string ParamJ5ForwardDesciption = DTOTools.GTR("轴正向极限，J5(°)");
 
-        public readonly string ParamJ6ForwardDesciption = GTR("轴正向极限，J6(°)");
+        public readonly string ParamJ6ForwardDesciption = DTOTools.GTR("轴正向极限，J6(°)");
 
-        public readonly string ParamJ1BackwardDesciption = GTR("轴负向极限，J1(°)");
+        public readonly string ParamJ1BackwardDesciption = DTOTools.GTR("轴负向极限，J1(°)");
 
-        public readonly string ParamJ2BackwardDesciption = GTR("轴负向极限，J2(°)");
+        public readonly string ParamJ2BackwardDesciption = DTOTools.GTR("轴负向极限，J2(°)");
 
-        public readonly string ParamJ3BackwardDesciption = GTR("轴负向极限，J3(°)");
+        public readonly string ParamJ3BackwardDesciption = DTOTools.GTR("轴负向极限，J3(°)");
 
-        public readonly string ParamJ4BackwardDesciption = GTR("轴负向极限，J4(°)");
+        public readonly string ParamJ4BackwardDesciption = DTOTools.GTR("轴负向极限，J4(°)");
 
-        public readonly string ParamJ5BackwardDesciption = GTR("轴负向极限，J5(°)");
+        public readonly string ParamJ5BackwardDesciption = DTOTools.GTR("轴负向极限，J5(°)");
 
-        public readonly string ParamJ6BackwardDesciption = GTR("轴负向极限，J6(°)");
+        public readonly string ParamJ6BackwardDesciption = DTOTools.GTR("轴负向极限，J6(°)");
 
         /// <summary>
         /// Same pattern as the SCARA creator with six joints per group. The index order is what
@@ -317,7 +317,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             parameters.Add(new ContinuousDoublef3()
             {
                 Name = "J1",
-                GroupLevelNameA = GTR("1 - 正向"),
+                GroupLevelNameA = DTOTools.GTR("1 - 正向"),
                 Description = ParamJ1ForwardDesciption,
                 Lower = ParameterRangeHelper.GetInstance().GetMinValue("J1(°)", "AxisLimitParamForward"),
                 Upper = ParameterRangeHelper.GetInstance().GetMaxValue("J1(°)", "AxisLimitParamForward"),
@@ -326,7 +326,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             parameters.Add(new ContinuousDoublef3()
             {
                 Name = "J2",
-                GroupLevelNameA = GTR("1 - 正向"),
+                GroupLevelNameA = DTOTools.GTR("1 - 正向"),
                 Description = ParamJ2ForwardDesciption,
                 Lower = ParameterRangeHelper.GetInstance().GetMinValue("J2(°)", "AxisLimitParamForward"),
                 Upper = ParameterRangeHelper.GetInstance().GetMaxValue("J2(°)", "AxisLimitParamForward"),
@@ -335,7 +335,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             parameters.Add(new ContinuousDoublef3()
             {
                 Name = "J3",
-                GroupLevelNameA = GTR("1 - 正向"),
+                GroupLevelNameA = DTOTools.GTR("1 - 正向"),
                 Description = ParamJ3ForwardDesciption,
                 Lower = ParameterRangeHelper.GetInstance().GetMinValue("J3(°)", "AxisLimitParamForward"),
                 Upper = ParameterRangeHelper.GetInstance().GetMaxValue("J3(°)", "AxisLimitParamForward"),
@@ -345,7 +345,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             parameters.Add(new ContinuousDoublef3()
             {
                 Name = "J4",
-                GroupLevelNameA = GTR("1 - 正向"),
+                GroupLevelNameA = DTOTools.GTR("1 - 正向"),
                 Description = ParamJ4ForwardDesciption,
                 Lower = ParameterRangeHelper.GetInstance().GetMinValue("J4(°)", "AxisLimitParamForward"),
                 Upper = ParameterRangeHelper.GetInstance().GetMaxValue("J4(°)", "AxisLimitParamForward"),
@@ -354,7 +354,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             parameters.Add(new ContinuousDoublef3()
             {
                 Name = "J5",
-                GroupLevelNameA = GTR("1 - 正向"),
+                GroupLevelNameA = DTOTools.GTR("1 - 正向"),
                 Description = ParamJ5ForwardDesciption,
                 Lower = ParameterRangeHelper.GetInstance().GetMinValue("J5(°)", "AxisLimitParamForward"),
                 Upper = ParameterRangeHelper.GetInstance().GetMaxValue("J5(°)", "AxisLimitParamForward"),
@@ -363,7 +363,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             parameters.Add(new ContinuousDoublef3()
             {
                 Name = "J6",
-                GroupLevelNameA = GTR("1 - 正向"),
+                GroupLevelNameA = DTOTools.GTR("1 - 正向"),
                 Description = ParamJ6ForwardDesciption,
                 Lower = ParameterRangeHelper.GetInstance().GetMinValue("J6(°)", "AxisLimitParamForward"),
                 Upper = ParameterRangeHelper.GetInstance().GetMaxValue("J6(°)", "AxisLimitParamForward"),
@@ -373,7 +373,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             parameters.Add(new ContinuousDoublef3()
             {
                 Name = "J1",
-                GroupLevelNameA = GTR("2 - 反向"),
+                GroupLevelNameA = DTOTools.GTR("2 - 反向"),
                 Description = ParamJ1BackwardDesciption,
                 Lower = ParameterRangeHelper.GetInstance().GetMinValue("J1(°)", "AxisLimitParamBackward"),
                 Upper = ParameterRangeHelper.GetInstance().GetMaxValue("J1(°)", "AxisLimitParamBackward"),
@@ -382,7 +382,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             parameters.Add(new ContinuousDoublef3()
             {
                 Name = "J2",
-                GroupLevelNameA = GTR("2 - 反向"),
+                GroupLevelNameA = DTOTools.GTR("2 - 反向"),
                 Description = ParamJ2BackwardDesciption,
                 Lower = ParameterRangeHelper.GetInstance().GetMinValue("J2(°)", "AxisLimitParamBackward"),
                 Upper = ParameterRangeHelper.GetInstance().GetMaxValue("J2(°)", "AxisLimitParamBackward"),
@@ -391,7 +391,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             parameters.Add(new ContinuousDoublef3()
             {
                 Name = "J3",
-                GroupLevelNameA = GTR("2 - 反向"),
+                GroupLevelNameA = DTOTools.GTR("2 - 反向"),
                 Description = ParamJ3BackwardDesciption,
                 Lower = ParameterRangeHelper.GetInstance().GetMinValue("J3(°)", "AxisLimitParamBackward"),
                 Upper = ParameterRangeHelper.GetInstance().GetMaxValue("J3(°)", "AxisLimitParamBackward"),
@@ -400,7 +400,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             parameters.Add(new ContinuousDoublef3()
             {
                 Name = "J4",
-                GroupLevelNameA = GTR("2 - 反向"),
+                GroupLevelNameA = DTOTools.GTR("2 - 反向"),
                 Description = ParamJ4BackwardDesciption,
                 Lower = ParameterRangeHelper.GetInstance().GetMinValue("J4(°)", "AxisLimitParamBackward"),
                 Upper = ParameterRangeHelper.GetInstance().GetMaxValue("J4(°)", "AxisLimitParamBackward"),
@@ -409,7 +409,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             parameters.Add(new ContinuousDoublef3()
             {
                 Name = "J5",
-                GroupLevelNameA = GTR("2 - 反向"),
+                GroupLevelNameA = DTOTools.GTR("2 - 反向"),
                 Description = ParamJ5BackwardDesciption,
                 Lower = ParameterRangeHelper.GetInstance().GetMinValue("J5(°)", "AxisLimitParamBackward"),
                 Upper = ParameterRangeHelper.GetInstance().GetMaxValue("J5(°)", "AxisLimitParamBackward"),
@@ -418,7 +418,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             parameters.Add(new ContinuousDoublef3()
             {
                 Name = "J6",
-                GroupLevelNameA = GTR("2 - 反向"),
+                GroupLevelNameA = DTOTools.GTR("2 - 反向"),
                 Description = ParamJ6BackwardDesciption,
                 Lower = ParameterRangeHelper.GetInstance().GetMinValue("J6(°)", "AxisLimitParamBackward"),
                 Upper = ParameterRangeHelper.GetInstance().GetMaxValue("J6(°)", "AxisLimitParamBackward"),

@@ -18,11 +18,11 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             // shown for them.
             parameters.Add(new DiscreteStringNumber()
             {
-                Name = GTR("用户设置"),
+                Name = DTOTools.GTR("用户设置"),
                 OptionalValue = new List<object>() { M_EUSER_MODE.USER_CUSTOMER, M_EUSER_MODE.USER_EDIT, M_EUSER_MODE.USER_MANAGE,M_EUSER_MODE.USER_FACTORY, M_EUSER_MODE.USER_UNKNOW },
-                OptionalString =new List<object>(){ GTR("客户模式"),GTR("用户权限"), GTR("管理权限"), GTR("厂家权限")},
+                OptionalString =new List<object>(){ DTOTools.GTR("客户模式"),DTOTools.GTR("用户权限"), DTOTools.GTR("管理权限"), DTOTools.GTR("厂家权限")},
                 Value = (int)M_EUSER_MODE.USER_CUSTOMER,
-                Description = GTR("用于设置用户的操作权限")
+                Description = DTOTools.GTR("用于设置用户的操作权限")
             });
 
             return parameters;
