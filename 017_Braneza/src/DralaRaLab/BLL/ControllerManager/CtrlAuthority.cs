@@ -136,7 +136,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 return false;
             }
 
-            Logger.PrintMessage("速度设置({0})".Translated(speed));
+            Logger.PrintMessage(string.Format(DTOTools.GTR("速度设置({0})"), speed));
 
             return true;
         }
@@ -565,7 +565,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             // write, e.g. the target already equal to a non-remote current authority.
             Authority = authority;
 
-            Logger.PrintMessage("切换控制权到 {0} 成功".Translated(CtrlAuthorityNameDict[authority]));
+            Logger.PrintMessage(string.Format(DTOTools.GTR("切换控制权到 {0} 成功"), CtrlAuthorityNameDict[authority]));
 
             var presenter =
                 ServiceLocator.Instance().GetService<IMainViewPresenterService>();
@@ -583,7 +583,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
                 if (!Controller.ConfirmNeedSync(false))
                 {
-                    Logger.PrintWarning("控制权已切换到{0}，为保证工程一致，请同步工程".Translated(
+                    Logger.PrintWarning(string.Format(DTOTools.GTR("控制权已切换到{0}，为保证工程一致，请同步工程"), 
                         CtrlAuthorityNameDict[authority]));
                 }
             }
@@ -633,7 +633,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
                 if (!Controller.ConfirmNeedSync(false))
                 {
-                    Logger.PrintWarning("控制权已切换到{0}，为保证工程一致，请同步工程".Translated(
+                    Logger.PrintWarning(string.Format(DTOTools.GTR("控制权已切换到{0}，为保证工程一致，请同步工程"), 
                         CtrlAuthorityNameDict[authority]));
                 }
             }

@@ -93,22 +93,22 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 // line, so leading spaces hide a key. A key that appears twice keeps its last
                 // value.
                 if (item.StartsWith("type:"))
-                    ControllerTypeStr = item.GetSubBetween(':', ';').Trim();
+                    ControllerTypeStr = StringHelper.GetSubBetween(item, ':', ';').Trim();
                 if (item.StartsWith("sys_ver:"))
-                    SystemSoftVerStr = item.GetSubBetween(':', ';').Trim();
+                    SystemSoftVerStr = StringHelper.GetSubBetween(item, ':', ';').Trim();
                 if (item.StartsWith("kernel:"))
-                    KernelVerStr = item.GetSubBetween(':', ';').Trim();
+                    KernelVerStr = StringHelper.GetSubBetween(item, ':', ';').Trim();
                 if (item.StartsWith("bootloader:"))
-                    GuideSoftVerStr = item.GetSubBetween(':', ';').Trim();
+                    GuideSoftVerStr = StringHelper.GetSubBetween(item, ':', ';').Trim();
                 
                 if (item.StartsWith("robot_ctr:"))
-                    ControllerVerStr = item.GetSubBetween(':', ';').Trim();
+                    ControllerVerStr = StringHelper.GetSubBetween(item, ':', ';').Trim();
                 if (item.StartsWith("robot_fw:"))
-                    ControlSysFirmwareVerStr = item.GetSubBetween(':', ';').Trim();    
+                    ControlSysFirmwareVerStr = StringHelper.GetSubBetween(item, ':', ';').Trim();    
                 if (item.StartsWith("InoRobShop_ver:"))
-                    DralaRaShopVerStr = item.GetSubBetween(':', ';').Trim();
+                    DralaRaShopVerStr = StringHelper.GetSubBetween(item, ':', ';').Trim();
                 if (item.StartsWith("IEC_ver:"))
-                    IecVerStr = item.GetSubBetween(':', ';').Trim();
+                    IecVerStr = StringHelper.GetSubBetween(item, ':', ';').Trim();
             }
             // IsValid is still set to true on the next line whatever ControllerVerStr holds.
             if (string.IsNullOrWhiteSpace(ControllerVerStr))

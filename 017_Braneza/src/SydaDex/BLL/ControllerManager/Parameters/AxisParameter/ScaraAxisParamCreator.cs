@@ -105,7 +105,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager.Parameters.AxisParameter
                     GroupLevelNameA = GroupBandError,
                     Lower = ParameterRangeHelper.GetInstance().GetIntMinValue("J1", "RunBandError"),
                     Upper = ParameterRangeHelper.GetInstance().GetIntMaxValue("J1", "RunBandError"),
-                    Value = ParameterRangeHelper.GetInstance().GetDefaultValue("J1", "RunBandError"),
+                    Value = (int)ParameterRangeHelper.GetInstance().GetDefaultValue("J1", "RunBandError"),
                 },
                 new ContinuousInt
                 {
@@ -113,7 +113,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager.Parameters.AxisParameter
                     GroupLevelNameA = GroupBandError,
                     Lower = ParameterRangeHelper.GetInstance().GetIntMinValue("J2", "RunBandError"),
                     Upper = ParameterRangeHelper.GetInstance().GetIntMaxValue("J2", "RunBandError"),
-                    Value = ParameterRangeHelper.GetInstance().GetDefaultValue("J2", "RunBandError"),
+                    Value = (int)ParameterRangeHelper.GetInstance().GetDefaultValue("J2", "RunBandError"),
                 },
                 new ContinuousInt
                 {
@@ -121,7 +121,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager.Parameters.AxisParameter
                     GroupLevelNameA = GroupBandError,
                     Lower = ParameterRangeHelper.GetInstance().GetIntMinValue("J3", "RunBandError"),
                     Upper = ParameterRangeHelper.GetInstance().GetIntMaxValue("J3", "RunBandError"),
-                    Value = ParameterRangeHelper.GetInstance().GetDefaultValue("J3", "RunBandError"),
+                    Value = (int)ParameterRangeHelper.GetInstance().GetDefaultValue("J3", "RunBandError"),
                 },
                 new ContinuousInt
                 {
@@ -129,7 +129,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager.Parameters.AxisParameter
                     GroupLevelNameA = GroupBandError,
                     Lower = ParameterRangeHelper.GetInstance().GetIntMinValue("J4", "RunBandError"),
                     Upper = ParameterRangeHelper.GetInstance().GetIntMaxValue("J4", "RunBandError"),
-                    Value = ParameterRangeHelper.GetInstance().GetDefaultValue("J4", "RunBandError"),
+                    Value = (int)ParameterRangeHelper.GetInstance().GetDefaultValue("J4", "RunBandError"),
                 },
             };
         }
@@ -146,7 +146,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager.Parameters.AxisParameter
                     GroupLevelNameA = GroupBandErrorTime,
                     Lower = ParameterRangeHelper.GetInstance().GetIntMinValue("J1(ms)", "RunBandErrorTime"),
                     Upper = ParameterRangeHelper.GetInstance().GetIntMaxValue("J1(ms)", "RunBandErrorTime"),
-                    Value = ParameterRangeHelper.GetInstance().GetDefaultValue("J1(ms)", "RunBandErrorTime"),
+                    Value = (int)ParameterRangeHelper.GetInstance().GetDefaultValue("J1(ms)", "RunBandErrorTime"),
                 },
                 new ContinuousInt
                 {
@@ -154,7 +154,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager.Parameters.AxisParameter
                     GroupLevelNameA = GroupBandErrorTime,
                     Lower = ParameterRangeHelper.GetInstance().GetIntMinValue("J2(ms)", "RunBandErrorTime"),
                     Upper = ParameterRangeHelper.GetInstance().GetIntMaxValue("J2(ms)", "RunBandErrorTime"),
-                    Value = ParameterRangeHelper.GetInstance().GetDefaultValue("J2(ms)", "RunBandErrorTime"),
+                    Value = (int)ParameterRangeHelper.GetInstance().GetDefaultValue("J2(ms)", "RunBandErrorTime"),
                 },
                 new ContinuousInt
                 {
@@ -162,7 +162,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager.Parameters.AxisParameter
                     GroupLevelNameA = GroupBandErrorTime,
                     Lower = ParameterRangeHelper.GetInstance().GetIntMinValue("J3(ms)", "RunBandErrorTime"),
                     Upper = ParameterRangeHelper.GetInstance().GetIntMaxValue("J3(ms)", "RunBandErrorTime"),
-                    Value = ParameterRangeHelper.GetInstance().GetDefaultValue("J3(ms)", "RunBandErrorTime"),
+                    Value = (int)ParameterRangeHelper.GetInstance().GetDefaultValue("J3(ms)", "RunBandErrorTime"),
                 },
                 new ContinuousInt
                 {
@@ -170,7 +170,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager.Parameters.AxisParameter
                     GroupLevelNameA = GroupBandErrorTime,
                     Lower = ParameterRangeHelper.GetInstance().GetIntMinValue("J4(ms)", "RunBandErrorTime"),
                     Upper = ParameterRangeHelper.GetInstance().GetIntMaxValue("J4(ms)", "RunBandErrorTime"),
-                    Value = ParameterRangeHelper.GetInstance().GetDefaultValue("J4(ms)", "RunBandErrorTime"),
+                    Value = (int)ParameterRangeHelper.GetInstance().GetDefaultValue("J4(ms)", "RunBandErrorTime"),
                 },
             };
         }

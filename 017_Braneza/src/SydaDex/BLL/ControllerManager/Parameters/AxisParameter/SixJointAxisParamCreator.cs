@@ -64,7 +64,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager.Parameters.AxisParameter
                     GroupLevelNameA = ScaraAxisParamCreator.GroupBandError,
                     Lower = ParameterRangeHelper.GetInstance().GetIntMinValue("J5","RunBandError"),
                     Upper = ParameterRangeHelper.GetInstance().GetIntMaxValue("J5","RunBandError"),
-                    Value = ParameterRangeHelper.GetInstance().GetDefaultValue("J5","RunBandError")
+                    Value = (int)ParameterRangeHelper.GetInstance().GetDefaultValue("J5","RunBandError")
                 },
                 new ContinuousInt
                 {
@@ -72,7 +72,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager.Parameters.AxisParameter
                     GroupLevelNameA = ScaraAxisParamCreator.GroupBandError,
                     Lower = ParameterRangeHelper.GetInstance().GetIntMinValue("J6","RunBandError"),
                     Upper = ParameterRangeHelper.GetInstance().GetIntMaxValue("J6","RunBandError"),
-                    Value = ParameterRangeHelper.GetInstance().GetDefaultValue("J6","RunBandError")
+                    Value = (int)ParameterRangeHelper.GetInstance().GetDefaultValue("J6","RunBandError")
                 },
             });
             //定位时间
@@ -87,7 +87,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager.Parameters.AxisParameter
                     GroupLevelNameA = ScaraAxisParamCreator.GroupBandErrorTime,
                     Lower = ParameterRangeHelper.GetInstance().GetIntMinValue("J5(ms)","RunBandErrorTime"),
                     Upper = ParameterRangeHelper.GetInstance().GetIntMaxValue("J5(ms)","RunBandErrorTime"),
-                    Value = ParameterRangeHelper.GetInstance().GetDefaultValue("J5(ms)","RunBandErrorTime")
+                    Value = (int)ParameterRangeHelper.GetInstance().GetDefaultValue("J5(ms)","RunBandErrorTime")
                 },
                 new ContinuousInt
                 {
@@ -95,7 +95,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager.Parameters.AxisParameter
                     GroupLevelNameA = ScaraAxisParamCreator.GroupBandErrorTime,
                     Lower = ParameterRangeHelper.GetInstance().GetIntMinValue("J6(ms)","RunBandErrorTime"),
                     Upper = ParameterRangeHelper.GetInstance().GetIntMaxValue("J6(ms)","RunBandErrorTime"),
-                    Value = ParameterRangeHelper.GetInstance().GetDefaultValue("J6(ms)","RunBandErrorTime")
+                    Value = (int)ParameterRangeHelper.GetInstance().GetDefaultValue("J6(ms)","RunBandErrorTime")
                 },
             });
             //转矩
