@@ -80,7 +80,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
             // The controller reports both remote I/O variants as IO_CTL; the sub-mode read decides
             // whether it is really IO_AND_AUTO_CTL.
-            if (M_CTL_AUTHORITY.IO_CTL == vAuthority)      //IO模式存在区分手/自动和手动/自动两种控制权
+            if (M_CTL_AUTHORITY.AUTHORITY_RMT_IO == vAuthority)      //IO模式存在区分手/自动和手动/自动两种控制权
             {
                 Thread.Sleep(100);
 
@@ -89,7 +89,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 rAuthoritySubMode = (MRmtIoSubMode)MController.GetInstance().GetRmtIoSubMode();
                 if (MRmtIoSubMode.MODE_ONLY_AUTO_AVAILABLE == rAuthoritySubMode)
                 {
-                    vAuthority = M_CTL_AUTHORITY.IO_AND_AUTO_CTL;
+                    vAuthority = M_CTL_AUTHORITY.AUTHORITY_RMT_IO_AUTO;
                 }
             }
             // Goes through the setter so the main view label refreshes on every read.
@@ -297,7 +297,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             // Teach pendant to InoRobShop or remote Ethernet client: write, save, reload data,
             // then wait for the controller to confirm.
             if ((Authority == M_CTL_AUTHORITY.DRALARALAB_CTL) && ((authority == M_CTL_AUTHORITY.ROBOSHOP_CTL) ||
-                (authority == M_CTL_AUTHORITY.XRC_CTL)))
+                (authority == M_CTL_AUTHORITY.AUTHORITY_RMT_ETHERNET)))
             {
                 if (!CheckAuthorityFromTeachPadToOthers()) return false;
 
@@ -329,8 +329,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 #endregion
             }
             else if ((Authority == M_CTL_AUTHORITY.DRALARALAB_CTL) && 
-                (authority == M_CTL_AUTHORITY.IO_CTL || authority == M_CTL_AUTHORITY.IO_AND_AUTO_CTL || 
-                authority == M_CTL_AUTHORITY.MODBUS_CTL))
+                (authority == M_CTL_AUTHORITY.AUTHORITY_RMT_IO || authority == M_CTL_AUTHORITY.AUTHORITY_RMT_IO_AUTO || 
+                authority == M_CTL_AUTHORITY.AUTHORITY_RMT_MODBUS))
             {
                 if (!CheckAuthorityFromTeachPadToOthers()) return false;
 
@@ -342,7 +342,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                     return false;
                 }
 
-                if (authority == M_CTL_AUTHORITY.IO_CTL || authority == M_CTL_AUTHORITY.IO_AND_AUTO_CTL)
+                if (authority == M_CTL_AUTHORITY.AUTHORITY_RMT_IO || authority == M_CTL_AUTHORITY.AUTHORITY_RMT_IO_AUTO)
                 {
                     if (!Controller.RobotCollect.CurrentRobot.GetIoSettingsParam().RemoteIOThreshold)
                     {
@@ -352,7 +352,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                     }
                 }
 
-                if(authority == M_CTL_AUTHORITY.MODBUS_CTL)
+                if(authority == M_CTL_AUTHORITY.AUTHORITY_RMT_MODBUS)
                 {
                     if (!CheckModbusConfigIsOk())
                     {
@@ -367,8 +367,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 // The controller has no separate IO_AND_AUTO_CTL value to write; it is written as
                 // IO_CTL plus the ONLY_AUTO_AVAILABLE sub-mode.
                 M_CTL_AUTHORITY writeIoAuthority =
-                    authority == M_CTL_AUTHORITY.IO_AND_AUTO_CTL
-                    ? M_CTL_AUTHORITY.IO_CTL : authority;
+                    authority == M_CTL_AUTHORITY.AUTHORITY_RMT_IO_AUTO
+                    ? M_CTL_AUTHORITY.AUTHORITY_RMT_IO : authority;
 
                 MRmtIoSubMode authoritySubMode = MRmtIoSubMode.MODE_MODBUS_AND_RTU;
 
@@ -390,14 +390,14 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 {
                     int setRetrunValue = 0;
 
-                    if (M_CTL_AUTHORITY.IO_CTL == authority)
+                    if (M_CTL_AUTHORITY.AUTHORITY_RMT_IO == authority)
                     {
                         authoritySubMode = MRmtIoSubMode.MODE_MODBUS_AND_RTU;
                         // The sub-mode is written before the authority so the controller applies
                         // both together when the authority changes.
                         setRetrunValue = MController.GetInstance().GetControlAuthorityObject().MWriteRmtIoSubMode(authoritySubMode);
                     }
-                    else if(M_CTL_AUTHORITY.IO_AND_AUTO_CTL == authority)
+                    else if(M_CTL_AUTHORITY.AUTHORITY_RMT_IO_AUTO == authority)
                     {
                         authoritySubMode = MRmtIoSubMode.MODE_ONLY_AUTO_AVAILABLE;
                         setRetrunValue = MController.GetInstance().GetControlAuthorityObject().MWriteRmtIoSubMode(authoritySubMode);
@@ -436,7 +436,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 // alone cannot tell the two I/O variants apart.
                 if ((0 == ret) && IsSupportIOAndAutoAvailable)
                 {
-                    if (M_CTL_AUTHORITY.IO_CTL == authority || M_CTL_AUTHORITY.IO_AND_AUTO_CTL == authority)
+                    if (M_CTL_AUTHORITY.AUTHORITY_RMT_IO == authority || M_CTL_AUTHORITY.AUTHORITY_RMT_IO_AUTO == authority)
                     {
                         MRmtIoSubMode rAuthoritySubMode = MRmtIoSubMode.MODE_MODBUS_AND_RTU;
 
@@ -473,8 +473,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 #endregion
             }
             else if (Authority == authority && 
-                (authority == M_CTL_AUTHORITY.IO_CTL || authority == M_CTL_AUTHORITY.IO_AND_AUTO_CTL || 
-                authority == M_CTL_AUTHORITY.MODBUS_CTL))
+                (authority == M_CTL_AUTHORITY.AUTHORITY_RMT_IO || authority == M_CTL_AUTHORITY.AUTHORITY_RMT_IO_AUTO || 
+                authority == M_CTL_AUTHORITY.AUTHORITY_RMT_MODBUS))
             {
                 //inoroboshop点位离线情况下连接配方文件，工位预约速度丢失
                 #region new function
@@ -492,8 +492,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 return true;
                 #endregion
             }
-            else if ((Authority == M_CTL_AUTHORITY.IO_CTL || Authority == M_CTL_AUTHORITY.IO_AND_AUTO_CTL) && 
-                (authority == M_CTL_AUTHORITY.IO_CTL || authority == M_CTL_AUTHORITY.IO_AND_AUTO_CTL) && 
+            else if ((Authority == M_CTL_AUTHORITY.AUTHORITY_RMT_IO || Authority == M_CTL_AUTHORITY.AUTHORITY_RMT_IO_AUTO) && 
+                (authority == M_CTL_AUTHORITY.AUTHORITY_RMT_IO || authority == M_CTL_AUTHORITY.AUTHORITY_RMT_IO_AUTO) && 
                 Authority != authority)
             {
                 if (!Controller.ConfirmControllerProjectParsed())
@@ -507,11 +507,11 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
                 //单元子模式下发
                 MRmtIoSubMode authoritySubMode = MRmtIoSubMode.MODE_MODBUS_AND_RTU;
-                if (authority == M_CTL_AUTHORITY.IO_CTL)
+                if (authority == M_CTL_AUTHORITY.AUTHORITY_RMT_IO)
                 {
                     authoritySubMode = MRmtIoSubMode.MODE_MODBUS_AND_RTU;
                 }
-                else if (authority == M_CTL_AUTHORITY.IO_AND_AUTO_CTL)
+                else if (authority == M_CTL_AUTHORITY.AUTHORITY_RMT_IO_AUTO)
                 {
                     authoritySubMode = MRmtIoSubMode.MODE_ONLY_AUTO_AVAILABLE;
                 }
@@ -665,10 +665,10 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         {
             { "DralaRaLab", M_CTL_AUTHORITY.DRALARALAB_CTL },
             { "InoRobShop", M_CTL_AUTHORITY.ROBOSHOP_CTL },
-            { "远程以太网客户端".GTR(), M_CTL_AUTHORITY.XRC_CTL },
-            { "远程I/O单元(自动与手动模式下均生效)".GTR(), M_CTL_AUTHORITY.IO_CTL },
-            { "远程Modbus单元".GTR(), M_CTL_AUTHORITY.MODBUS_CTL },
-            { "远程I/O单元(仅自动模式下生效)".GTR(), M_CTL_AUTHORITY.IO_AND_AUTO_CTL },
+            { "远程以太网客户端".GTR(), M_CTL_AUTHORITY.AUTHORITY_RMT_ETHERNET },
+            { "远程I/O单元(自动与手动模式下均生效)".GTR(), M_CTL_AUTHORITY.AUTHORITY_RMT_IO },
+            { "远程Modbus单元".GTR(), M_CTL_AUTHORITY.AUTHORITY_RMT_MODBUS },
+            { "远程I/O单元(仅自动模式下生效)".GTR(), M_CTL_AUTHORITY.AUTHORITY_RMT_IO_AUTO },
             { "未知".GTR(), M_CTL_AUTHORITY.OTHER_CTL }
         };
 
@@ -680,10 +680,10 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         {
             { MelraLia.M_CTL_AUTHORITY.DRALARALAB_CTL, "DralaRaLab" },
             { MelraLia.M_CTL_AUTHORITY.ROBOSHOP_CTL, "InoRobShop" },
-            { MelraLia.M_CTL_AUTHORITY.XRC_CTL, "远程以太网客户端".GTR() },
-            { MelraLia.M_CTL_AUTHORITY.IO_CTL, "远程I/O单元(自动与手动模式下均生效)".GTR() },
-            { MelraLia.M_CTL_AUTHORITY.MODBUS_CTL, "远程Modbus单元".GTR() },
-            { MelraLia.M_CTL_AUTHORITY.IO_AND_AUTO_CTL, "远程I/O单元(仅自动模式下生效)".GTR() },
+            { MelraLia.M_CTL_AUTHORITY.AUTHORITY_RMT_ETHERNET, "远程以太网客户端".GTR() },
+            { MelraLia.M_CTL_AUTHORITY.AUTHORITY_RMT_IO, "远程I/O单元(自动与手动模式下均生效)".GTR() },
+            { MelraLia.M_CTL_AUTHORITY.AUTHORITY_RMT_MODBUS, "远程Modbus单元".GTR() },
+            { MelraLia.M_CTL_AUTHORITY.AUTHORITY_RMT_IO_AUTO, "远程I/O单元(仅自动模式下生效)".GTR() },
             { MelraLia.M_CTL_AUTHORITY.OTHER_CTL, "未知".GTR() }
         };
 
@@ -795,7 +795,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 {
                     if (ret_value == (UInt16)M_ZERO_PROGRAM_MODE.ZERO_PROGRAM_MODE_ENABLE)
                     {
-                        if (((UInt16)M_CTL_AUTHORITY.IO_AND_AUTO_CTL) == ((UInt16)authority))
+                        if (((UInt16)M_CTL_AUTHORITY.AUTHORITY_RMT_IO_AUTO) == ((UInt16)authority))
                         {
                             Logger.PrintTranslatedWarning("不支持在机器人“0”编程模式下设置远程I/O生效范围");
 

@@ -14,14 +14,14 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         public static readonly Dictionary<string, MelraLia.M_EUSER_MODE> UserDict = new Dictionary<string, MelraLia.M_EUSER_MODE>()
         {
             { "用户权限".GTR(),MelraLia.M_EUSER_MODE.M_EUSER_MODE_USER},
-            { "管理员权限".GTR(),MelraLia.M_EUSER_MODE.M_EUSER_MODE_ENGINEER},
-            { "厂家权限".GTR(),MelraLia.M_EUSER_MODE.M_EUSER_MODE_FACTORY},
+            { "管理员权限".GTR(),MelraLia.M_EUSER_MODE.USER_MANAGE},
+            { "厂家权限".GTR(),MelraLia.M_EUSER_MODE.USER_FACTORY},
         };
         public static readonly Dictionary<MelraLia.M_EUSER_MODE, string> UserNameDict = new Dictionary<MelraLia.M_EUSER_MODE, string>()
         {
             { MelraLia.M_EUSER_MODE.M_EUSER_MODE_USER, "用户权限".GTR()},
-            { MelraLia.M_EUSER_MODE.M_EUSER_MODE_ENGINEER, "管理员权限".GTR()},
-            { MelraLia.M_EUSER_MODE.M_EUSER_MODE_FACTORY, "厂家权限".GTR()},
+            { MelraLia.M_EUSER_MODE.USER_MANAGE, "管理员权限".GTR()},
+            { MelraLia.M_EUSER_MODE.USER_FACTORY, "厂家权限".GTR()},
         };
 
         private readonly string _sysConfigPathCode;

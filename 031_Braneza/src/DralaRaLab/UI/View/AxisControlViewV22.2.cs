@@ -55,7 +55,7 @@ namespace Braneza.DralaRaLab.UI.View
                         return;
 
                     // 默认第一个机器人选中，后续如果有变化，重新激活指定机械单元
-                    MMechUnit robot = mechUnitList.Where(m => m.Type == MMechUnitType.MMECH_UNIT_TYPE_ROBOT).FirstOrDefault();
+                    MMechUnit robot = mechUnitList.Where(m => m.Type == MMechUnitType.MECH_UNIT_ROBOT).FirstOrDefault();
                     // If no unit has robot type, nothing is shown and the active selection is not
                     // set.
                     if (robot == null)
@@ -788,7 +788,7 @@ namespace Braneza.DralaRaLab.UI.View
                 bool isRobot = true;
                 MelraLia.MMechUnit activeMechUnit = MelraLia.MController.GetInstance().GetActiveMechUnit();
                 if (activeMechUnit != null
-                    && activeMechUnit.Type != MelraLia.MMechUnitType.MMECH_UNIT_TYPE_ROBOT)
+                    && activeMechUnit.Type != MelraLia.MMechUnitType.MECH_UNIT_ROBOT)
                     isRobot = false;
 
                 moveStepRefresh(currentMoveStepGrade, isRobot);
@@ -809,7 +809,7 @@ namespace Braneza.DralaRaLab.UI.View
             bool isRobot = true;
             MelraLia.MMechUnit activeMechUnit = MelraLia.MController.GetInstance().GetActiveMechUnit();
             if (activeMechUnit != null
-                && activeMechUnit.Type != MelraLia.MMechUnitType.MMECH_UNIT_TYPE_ROBOT)
+                && activeMechUnit.Type != MelraLia.MMechUnitType.MECH_UNIT_ROBOT)
                 isRobot = false;
 
             // With no move-step object, the click still writes its log entry but changes nothing.
@@ -841,7 +841,7 @@ namespace Braneza.DralaRaLab.UI.View
             bool isRobot = true;
             MelraLia.MMechUnit activeMechUnit = MelraLia.MController.GetInstance().GetActiveMechUnit();
             if (activeMechUnit != null
-                && activeMechUnit.Type != MelraLia.MMechUnitType.MMECH_UNIT_TYPE_ROBOT)
+                && activeMechUnit.Type != MelraLia.MMechUnitType.MECH_UNIT_ROBOT)
                 isRobot = false;
 
             if (MelraLia.MController.GetInstance().GetMoveStep() == null)
@@ -870,7 +870,7 @@ namespace Braneza.DralaRaLab.UI.View
             bool isRobot = true;
             MelraLia.MMechUnit activeMechUnit = MelraLia.MController.GetInstance().GetActiveMechUnit();
             if (activeMechUnit != null
-                && activeMechUnit.Type != MelraLia.MMechUnitType.MMECH_UNIT_TYPE_ROBOT)
+                && activeMechUnit.Type != MelraLia.MMechUnitType.MECH_UNIT_ROBOT)
                 isRobot = false;
 
             if (MelraLia.MController.GetInstance().GetMoveStep() == null)
@@ -899,7 +899,7 @@ namespace Braneza.DralaRaLab.UI.View
             bool isRobot = true;
             MelraLia.MMechUnit activeMechUnit = MelraLia.MController.GetInstance().GetActiveMechUnit();
             if (activeMechUnit != null
-                && activeMechUnit.Type != MelraLia.MMechUnitType.MMECH_UNIT_TYPE_ROBOT)
+                && activeMechUnit.Type != MelraLia.MMechUnitType.MECH_UNIT_ROBOT)
                 isRobot = false;
 
             if (MelraLia.MController.GetInstance().GetMoveStep() == null)
@@ -928,7 +928,7 @@ namespace Braneza.DralaRaLab.UI.View
             bool isRobot = true;
             MelraLia.MMechUnit activeMechUnit = MelraLia.MController.GetInstance().GetActiveMechUnit();
             if (activeMechUnit != null
-                && activeMechUnit.Type != MelraLia.MMechUnitType.MMECH_UNIT_TYPE_ROBOT)
+                && activeMechUnit.Type != MelraLia.MMechUnitType.MECH_UNIT_ROBOT)
                 isRobot = false;
 
             if (MelraLia.MController.GetInstance().GetMoveStep() == null)
@@ -958,7 +958,7 @@ namespace Braneza.DralaRaLab.UI.View
                 bool isRobot = true;
                 MelraLia.MMechUnit activeMechUnit = MelraLia.MController.GetInstance().GetActiveMechUnit();
                 if (activeMechUnit != null
-                    && activeMechUnit.Type != MelraLia.MMechUnitType.MMECH_UNIT_TYPE_ROBOT)
+                    && activeMechUnit.Type != MelraLia.MMechUnitType.MECH_UNIT_ROBOT)
                     isRobot = false;
 
                 moveStepRefresh(currentMoveStepGrade, isRobot);

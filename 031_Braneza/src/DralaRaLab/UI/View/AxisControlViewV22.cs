@@ -28,7 +28,7 @@ namespace Braneza.DralaRaLab.UI.View
                     //机械单元为空F时，动态制动按钮灰掉
                     List<MelraLia.MMechUnit> mechList = MelraLia.MController.GetInstance().GetMechUnitList();
                     if (mechList == null || mechList.Count == 0
-                        || (mechList.Count((m) => m.Type == MelraLia.MMechUnitType.MECHUNIT_ROBOT && m.Status == MelraLia.MMechUnitStatus.MECHUNIT_MEMBER) == 0))
+                        || (mechList.Count((m) => m.Type == MelraLia.MMechUnitType.MECH_UNIT_ROBOT && m.Status == MelraLia.MMechUnitStatus.MECHUNIT_MEMBER) == 0))
                     {
                         this.labDynamicBrake.Visible = false;
                         this.switchDynamicBrake.Visible = false;
@@ -143,7 +143,7 @@ namespace Braneza.DralaRaLab.UI.View
             if (this.switchCooperate.IsOn == true)
             {
                 MelraLia.MMechUnit activeMechUnit = MelraLia.MController.GetInstance().GetActiveMechUnit();
-                if (activeMechUnit != null && activeMechUnit.Type != MelraLia.MMechUnitType.MECHUNIT_ROBOT && !string.IsNullOrEmpty(activeMechUnit.Name))
+                if (activeMechUnit != null && activeMechUnit.Type != MelraLia.MMechUnitType.MECH_UNIT_ROBOT && !string.IsNullOrEmpty(activeMechUnit.Name))
                 {
                     // Coordination needs a non-robot active unit with a name. The trimmed name is
                     // sent, and a failed request flips the switch back so it matches the

@@ -262,7 +262,7 @@ namespace Braneza.DralaRaLab.UI.View
                     Logger.PrintTranslatedMessage("松抱闸操作需要在急停模式下使用");
                     return false;
                 }
-                if (Controller.UserAuthority.Authority != M_EUSER_MODE.M_USER_MANAGE && Controller.UserAuthority.Authority != M_EUSER_MODE.M_USER_FACTORY)
+                if (Controller.UserAuthority.Authority != M_EUSER_MODE.USER_MANAGE && Controller.UserAuthority.Authority != M_EUSER_MODE.USER_FACTORY)
                 {
                     Logger.PrintTranslatedMessage("松抱闸操作需要切换至管理员或厂家模式");
                     return false;
@@ -350,7 +350,7 @@ namespace Braneza.DralaRaLab.UI.View
                     Logger.PrintTranslatedMessage("合抱闸操作需要在急停模式下使用");
                     return false;
                 }
-                if (Controller.UserAuthority.Authority != M_EUSER_MODE.M_USER_MANAGE && Controller.UserAuthority.Authority != M_EUSER_MODE.M_USER_FACTORY)
+                if (Controller.UserAuthority.Authority != M_EUSER_MODE.USER_MANAGE && Controller.UserAuthority.Authority != M_EUSER_MODE.USER_FACTORY)
                 {
                     Logger.PrintTranslatedMessage("合抱闸操作需要切换至管理员或厂家模式");
                     return false;

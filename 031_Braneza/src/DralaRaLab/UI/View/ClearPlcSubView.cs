@@ -46,7 +46,7 @@ namespace Braneza.DralaRaLab.UI.View
                         // 清空PLC配置
                         ListControlItem.Add(new ControlItemShowStrategy(c, this.Presenter.Controller, ControlItemShowStrategy.Type.Enble)
                         {
-                            UserMode = M_EUSER_MODE.M_USER_FACTORY,
+                            UserMode = M_EUSER_MODE.USER_FACTORY,
                             CtrlAuthority = true,
                             Debugging = false,
                             RepeatMode = false

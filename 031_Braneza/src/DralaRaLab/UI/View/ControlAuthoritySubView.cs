@@ -234,8 +234,8 @@ namespace Braneza.DralaRaLab.UI.View
             CtrlAuthoritySelected = CtrlAuthority.CtrlAuthorityDict[radio.Text];
 
             //当选择的控制权要求输入速度比例时，为ture
-            if (CtrlAuthoritySelected == MelraLia.M_CTL_AUTHORITY.M_CA_REMOTE_IO || CtrlAuthoritySelected == MelraLia.M_CTL_AUTHORITY.M_CA_REMOTE_IO_MANUAL ||
-                 CtrlAuthoritySelected == MelraLia.M_CTL_AUTHORITY.M_CA_REMOTE_MODBUS)
+            if (CtrlAuthoritySelected == MelraLia.M_CTL_AUTHORITY.AUTHORITY_RMT_IO || CtrlAuthoritySelected == MelraLia.M_CTL_AUTHORITY.M_CA_REMOTE_IO_MANUAL ||
+                 CtrlAuthoritySelected == MelraLia.M_CTL_AUTHORITY.AUTHORITY_RMT_MODBUS)
             {
                 labelStartSpeed.Visible = true;
                 editSpeed.Visible = true;
@@ -280,17 +280,17 @@ namespace Braneza.DralaRaLab.UI.View
                         radio = radioInoRobShop;
                         break;
 
-                    case MelraLia.M_CTL_AUTHORITY.M_CA_INOROB_SHOP:
+                    case MelraLia.M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP:
                         radioInoRobShop.Checked = true;
                         radio = radioInoRobShop;
                         break;
 
-                    case MelraLia.M_CTL_AUTHORITY.M_CA_ETHERNET:
+                    case MelraLia.M_CTL_AUTHORITY.AUTHORITY_RMT_ETHERNET:
                         radioRemoteNetDevClient.Checked = true;
                         radio = radioRemoteNetDevClient;
                         break;
 
-                    case MelraLia.M_CTL_AUTHORITY.M_CA_REMOTE_IO:
+                    case MelraLia.M_CTL_AUTHORITY.AUTHORITY_RMT_IO:
                         radioRemoteIO.Checked = true;
                         radio = radioRemoteIO;
                         break;
@@ -300,7 +300,7 @@ namespace Braneza.DralaRaLab.UI.View
                         radio = radioRemoteIOAuto;
                         break;
 
-                    case MelraLia.M_CTL_AUTHORITY.M_CA_REMOTE_MODBUS:
+                    case MelraLia.M_CTL_AUTHORITY.AUTHORITY_RMT_MODBUS:
                         radioRemoteModbus.Checked = true;
                         radio = radioRemoteModbus;
                         break;

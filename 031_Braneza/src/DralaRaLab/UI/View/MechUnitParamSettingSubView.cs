@@ -955,7 +955,7 @@ namespace Braneza.DralaRaLab.UI.View
             ShowAxisLogicVisible(unit.AxisCount);
             ShowAxisLogicItem(unit.AxisCount);
 
-            if (unit.Type == (ushort)MMechUnitType.MMechUnitTypeRobot)
+            if (unit.Type == (ushort)MMechUnitType.MECH_UNIT_ROBOT)
             {
                 // The page is cleared first so only one of the two transform subviews is hosted at
                 // a time.
@@ -1184,7 +1184,7 @@ namespace Braneza.DralaRaLab.UI.View
             M_MechUnit unit = (M_MechUnit)Presenter.CurMechUnit["UnitParam"];
             DataTable[] axisAttribute = new DataTable[6] { Presenter.OneAxisAttribute, Presenter.TwoAxisAttribute, Presenter.ThreeAxisAttribute, Presenter.FourAxisAttribute, Presenter.FiveAxisAttribute, Presenter.SixAxisAttribute };
             // Robot units are skipped, so their move-type and axis-type choices are not rewritten.
-            if (unit.Type == (ushort)MMechUnitType.MMechUnitTypeRobot)
+            if (unit.Type == (ushort)MMechUnitType.MECH_UNIT_ROBOT)
                 return;
             // Row 0 holds the drive device type. A pulley device switches rows 2 and 3 to the
             // pulley/DC option sets.

@@ -309,7 +309,7 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 btn_CalibRobotBase_Track.Visible = false;
                 btn_CalibTrack.Visible = false;
-                if (transData.Type == (int)MMechUnitType.RotDev_1Axis)
+                if (transData.Type == (int)MMechUnitType.MECH_UNIT_ROT_DEVICE_1_AXIS)
                 { 
                     gridControl_MechUnitTransfor.Height = 40;
                     this.CalibBtnVisible(transData.AxisCount);

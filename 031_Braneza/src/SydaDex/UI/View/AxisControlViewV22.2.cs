@@ -191,7 +191,7 @@ namespace Braneza.DralaRaLab.UI.View
             List<MMechUnit> listType = MController.GetInstance().GetMechUnitList();
             // The coordinate system applies only when at least one mech unit is a robot. Other
             // unit types alone leave the selection as it is.
-            if (listType == null || listType.Count == 0 || listType.Count(m => m.Type == MMechUnitType.nMechUnit_robot) == 0)
+            if (listType == null || listType.Count == 0 || listType.Count(m => m.Type == MMechUnitType.MECH_UNIT_ROBOT) == 0)
             {
                 return;
             }
@@ -340,7 +340,7 @@ namespace Braneza.DralaRaLab.UI.View
             }
 
             List<MMechUnit> listType = MController.GetInstance().GetMechUnitList();
-            if (listType == null || listType.Count == 0 || listType.Count(m => m.Type == MMechUnitType.nMechUnit_robot) == 0)
+            if (listType == null || listType.Count == 0 || listType.Count(m => m.Type == MMechUnitType.MECH_UNIT_ROBOT) == 0)
             {
                 return;
             }
@@ -461,7 +461,7 @@ namespace Braneza.DralaRaLab.UI.View
             }
 
             List<MMechUnit> listType = MController.GetInstance().GetMechUnitList();
-            if (listType == null || listType.Count == 0 || listType.Count(m => m.Type == MMechUnitType.nMechUnit_robot) == 0)
+            if (listType == null || listType.Count == 0 || listType.Count(m => m.Type == MMechUnitType.MECH_UNIT_ROBOT) == 0)
             {
                 return;
             }
@@ -577,7 +577,7 @@ namespace Braneza.DralaRaLab.UI.View
             }
 
             List<MMechUnit> listType = MController.GetInstance().GetMechUnitList();
-            if (listType == null || listType.Count == 0 || listType.Count(m => m.Type == MMechUnitType.nMechUnit_robot) == 0)
+            if (listType == null || listType.Count == 0 || listType.Count(m => m.Type == MMechUnitType.MECH_UNIT_ROBOT) == 0)
             {
                 return;
             }

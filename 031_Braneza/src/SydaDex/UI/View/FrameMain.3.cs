@@ -796,7 +796,7 @@ namespace Braneza.DralaRaLab.UI.View
                         return;
                     // The first ROBOT unit gives the name of the main button. If some unit has
                     // ACTIVE status, its name replaces the active name.
-                    var activeMechUnitR = mechUnits.Where(m => m.Type == MelraLia.MMechUnitType.ROBOT).FirstOrDefault();
+                    var activeMechUnitR = mechUnits.Where(m => m.Type == MelraLia.MMechUnitType.MECH_UNIT_ROBOT).FirstOrDefault();
                     if (activeMechUnitR == null)
                         return;
                     activeMechUnitName = activeMechUnitR.Name;
