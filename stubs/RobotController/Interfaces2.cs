@@ -219,6 +219,22 @@ namespace FennoRex
         {
             return NativeHeap.New<ISingAreaHandle>();
         }
+
+        /// <summary>Whether singular-area handling is on.</summary>
+        public bool GetStatus()
+        {
+            return VirtualController.Instance.SingAreaHandle;
+        }
+
+        /// <summary>Turns singular-area handling on or off (raises the status event); refused when not connected.</summary>
+        public bool SetStatus(bool on)
+        {
+            var vc = VirtualController.Instance;
+            if (!vc.Connected) return false;
+            vc.SingAreaHandle = on;
+            peRobProgInstancePart2.Raise("StatusChanged", on);
+            return true;
+        }
     }
 
     [StructLayout(LayoutKind.Sequential)]
