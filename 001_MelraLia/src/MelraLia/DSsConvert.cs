@@ -437,7 +437,7 @@ namespace MelraLia
         }
     }
 
-    public unsafe class MEthernetIP : IDisposable
+    public unsafe partial class MEthernetIP : IDisposable
     {
         private IEIP* _ethernetIP;
 

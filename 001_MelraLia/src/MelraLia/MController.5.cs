@@ -72,3 +72,75 @@ namespace MelraLia
         }
     }
 }
+
+namespace MelraLia
+{
+    public partial class MEthernetIP
+    {
+        /// <summary>
+        /// 设置EtherNet/IP从站slaveIndex是否支持管理及其管理状态
+        /// </summary>
+        public int SetEIPManageState(int slaveIndex, int isSupportManage, int manageState)
+        {
+            return DataSerManage.Store(DataSerManage.Key("EIPManageState", slaveIndex), (byte)isSupportManage, (byte)manageState);
+        }
+
+        /// <summary>
+        /// 读各EtherNet/IP从站的管理状态(由SetEIPManageState写入)
+        /// </summary>
+        public int GetEIPManageState(ref M_EIPSlaveManageState state)
+        {
+            byte slaveNum = 0;
+            for (int i = 0; i < state.sEIPSlaveInfo.Length; i++)
+            {
+                int nErr = DataSerManage.Load(DataSerManage.Key("EIPManageState", i), 0, ref state.sEIPSlaveInfo[i].u8IsSupport);
+                if (nErr != 0)
+                    return nErr;
+                DataSerManage.Load(DataSerManage.Key("EIPManageState", i), 1, ref state.sEIPSlaveInfo[i].u8ManageStatus);
+                if (state.sEIPSlaveInfo[i].u8IsSupport != 0)
+                    slaveNum = (byte)(i + 1);
+            }
+            state.u8SlaveNum = slaveNum;
+            return 0;
+        }
+    }
+
+    public partial class MEtherCAT
+    {
+        /// <summary>
+        /// 打开/关闭EtherCAT从站管理功能；isCoeSupport：从站是否支持通过CoE管理(保持调用者给的值)
+        /// </summary>
+        public int SetECATManageStateSwitch(byte switchState, ref byte isCoeSupport)
+        {
+            return DataSerManage.Store("ECATManageStateSwitch", switchState);
+        }
+
+        /// <summary>
+        /// 设置EtherCAT从站slaveIndex是否支持管理及其管理状态
+        /// </summary>
+        public int SetECATManageState(int slaveIndex, int isSupportManage, int manageState)
+        {
+            return DataSerManage.Store(DataSerManage.Key("ECATManageState", slaveIndex), (byte)isSupportManage, (byte)manageState);
+        }
+
+        /// <summary>
+        /// 读EtherCAT从站管理的开关和各从站的管理状态
+        /// </summary>
+        public int GetECATManageState(ref M_EcatSlaveManageState state)
+        {
+            int nErr = DataSerManage.Load("ECATManageStateSwitch", 0, ref state.u8funtionSwitch);
+            if (nErr != 0)
+                return nErr;
+            byte slaveNum = 0;
+            for (int i = 0; i < state.sEcatSlaveInfo.Length; i++)
+            {
+                DataSerManage.Load(DataSerManage.Key("ECATManageState", i), 0, ref state.sEcatSlaveInfo[i].u8IsSupport);
+                DataSerManage.Load(DataSerManage.Key("ECATManageState", i), 1, ref state.sEcatSlaveInfo[i].u8ManageStatus);
+                if (state.sEcatSlaveInfo[i].u8IsSupport != 0)
+                    slaveNum = (byte)(i + 1);
+            }
+            state.u8SlaveNum = slaveNum;
+            return 0;
+        }
+    }
+}
