@@ -144,3 +144,32 @@ namespace MelraLia
         }
     }
 }
+
+namespace MelraLia
+{
+    public partial class MPosition
+    {
+        /// <summary>
+        /// 写原点触发输出的设置(按data.index分开保存)：模式、输出号、关节/外部轴偏移
+        /// </summary>
+        public int SetHomeTriggerOutData(M_JHomeTriggerOutData data)
+        {
+            return DataSerManage.Store(DataSerManage.Key("HomeTriggerOutData", data.index), data.mode, data.outNum, data.JointOffsetData, data.EPosOffsetData);
+        }
+
+        /// <summary>
+        /// 读原点触发输出的设置(data.index指定哪一组)
+        /// </summary>
+        public int GetHomeTriggerOutData(ref M_JHomeTriggerOutData data)
+        {
+            string key = DataSerManage.Key("HomeTriggerOutData", data.index);
+            int nErr = DataSerManage.Load(key, 0, ref data.mode);
+            if (nErr != 0)
+                return nErr;
+            DataSerManage.Load(key, 1, ref data.outNum);
+            DataSerManage.Load(key, 2, ref data.JointOffsetData);
+            DataSerManage.Load(key, 3, ref data.EPosOffsetData);
+            return 0;
+        }
+    }
+}
