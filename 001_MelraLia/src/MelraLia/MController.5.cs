@@ -173,3 +173,33 @@ namespace MelraLia
         }
     }
 }
+
+namespace MelraLia
+{
+    public partial class MIndAxisStatus
+    {
+        /// <summary>
+        /// 读各轴是否为独立轴(1：是)，写入mask(按轴号从0起)
+        /// </summary>
+        public int ReadIndAxisStatus(byte[] mask)
+        {
+            byte[] status = null;
+            int nErr = DataSerManage.Load("IndAxisStatus", 0, ref status);
+            if (nErr != 0)
+                return nErr;
+            for (int i = 0; i < mask.Length; i++)
+                mask[i] = status != null && i < status.Length ? status[i] : (byte)0;
+            return 0;
+        }
+
+        /// <summary>
+        /// 独立轴复位状态(0：无复位)
+        /// </summary>
+        public int GetSystemStatusIndRes()
+        {
+            int status = 0;
+            DataSerManage.Load("SystemStatusIndRes", 0, ref status);
+            return status;
+        }
+    }
+}
