@@ -357,6 +357,30 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         }
 
         /// <summary>
+        /// Programs and parameters may be edited only while this IDE neither debugs nor runs the
+        /// controller's program; showTips logs the refusal.
+        /// </summary>
+        public bool ConfirmEditable(bool showTips = true)
+        {
+            if (!IsDebugging && !IsRunning) return true;
+            if (showTips) Logger.PrintTranslatedMessage("调试或运行中，不能编辑");
+            return false;
+        }
+
+        /// <summary>
+        /// Opens the view in a floating window of the given size, unless a window with that caption
+        /// is open already.
+        /// </summary>
+        public void OpenOnlyOneDocumentFloat(string viewName, string caption, int formWidth, int formHeight, bool isModal = false, bool isTop = false)
+        {
+            var mainView = ServiceLocator.Instance().GetService<IMainViewPresenterService>();
+            var documents = ServiceLocator.Instance().GetService<IDocumentService>();
+            if (mainView == null || documents == null || mainView.HasForm(caption)) return;
+            object view = documents.CreateDocumentBy(viewName, new DocumentInfo { Name = viewName, Text = caption, Tag = this });
+            mainView.ShowForm(view, caption, formWidth, formHeight, isModal, isTop);
+        }
+
+        /// <summary>
         /// Opens the view as a tab, or activates the tab when it is open already.
         /// </summary>
         public void OpenOnlyOneDocumentInTabView(string viewName, string caption, bool isFloat)

@@ -114,6 +114,56 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             return Data.ProgramFiles.Any(f => string.Equals(Path.GetFullPath(Path.Combine(Dir, f)), full, StringComparison.OrdinalIgnoreCase));
         }
 
+        /// <summary>
+        /// Cleared when a program file changed after the last sync to the controller.
+        /// </summary>
+        public bool ProgramFilesSynchronized { get; set; }
+
+        /// <summary>True when a program file of that name belongs to the project.</summary>
+        public bool IsContainFileName(string fileName)
+        {
+            if (IsProjectEmpty() || string.IsNullOrEmpty(fileName)) return false;
+            string name = Path.GetFileName(fileName);
+            return Data.ProgramFiles.Any(f => string.Equals(f, name, StringComparison.OrdinalIgnoreCase)
+                || string.Equals(Path.GetFileNameWithoutExtension(f), name, StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>The ids of the tasks that run: 0 while the main task is active, then the active extra tasks.</summary>
+        public IList<int> GetActiveTaskIds()
+        {
+            var ids = new List<int>();
+            if (Data.IsMainActive) ids.Add(0);
+            ids.AddRange(Data.MultiTaskInfos.Where(t => t.IsActive).Select(t => t.TaskId));
+            return ids;
+        }
+
+        /// <summary>
+        /// Switches a task on or off (0 is the main task); false for an unknown task or when the
+        /// project cannot be saved. The controller needs a new sync afterwards.
+        /// </summary>
+        public bool SetTaskActive(int taskId, bool active)
+        {
+            if (IsProjectEmpty()) return false;
+            if (taskId == 0) Data.IsMainActive = active;
+            else
+            {
+                MultiTaskInfo task = Data.MultiTaskInfos.FirstOrDefault(t => t.TaskId == taskId);
+                if (task == null) return false;
+                task.IsActive = active;
+            }
+            if (!SaveData()) return false;
+            SetAllItemsNeedSync();
+            return true;
+        }
+
+        /// <summary>
+        /// The project's labels (label to original name) for the editor's completion list.
+        /// </summary>
+        public Dictionary<string, string> GetAllLabelNames(uint contain)
+        {
+            return IsProjectEmpty() || contain == 0 ? new Dictionary<string, string>() : LabelSettings.AllLabelNames;
+        }
+
         /// <summary>Task 0 is the main task; the others are the configured extra tasks.</summary>
         public bool IsExsitTaskId(int taskId)
         {
