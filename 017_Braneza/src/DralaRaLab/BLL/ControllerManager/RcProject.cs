@@ -1,0 +1,910 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using System.Linq;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Framework;
+using Braneza.DralaRaLab.BLL.Interpreter;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.BLL.ControllerManager.CoordSysParam;
+using MelraLia;
+using Newtonsoft.Json;
+
+namespace Braneza.DralaRaLab.BLL.ControllerManager
+{
+    /// <summary>
+    /// 控制器的工程：the project a controller works with, kept as a ".prj" file (RcProjectData as
+    /// JSON) in the project folder with the program files beside it and the point, label, coordinate
+    /// and load files under "Data". An empty project has no file (FullName is empty).
+    /// </summary>
+    public class RcProject
+    {
+        /// <summary>
+        /// What happened to a point file, so that the workstation tree can follow.
+        /// </summary>
+        public enum RefreshRobPointFileNodesType
+        {
+            RP_NEW,
+            RP_DELETE,
+            RP_PASTE,
+            RP_LOAD,
+            RP_RENAME
+        }
+
+        public const string ProjectExtension = ".prj";
+
+        public RcProject(Controller controller)
+        {
+            Controller = controller;
+            SelfId = Guid.NewGuid();
+            Data = new RcProjectData();
+            FullName = string.Empty;
+            LabelSettings = new LabelSettings(this);
+            ToolParam = new ToolParam(this);
+            WobjParam = new WobjParam(this);
+            LoadParam = new LoadParam(this);
+            GripLoadParam = new GripLoadParam(this);
+            ToolCsParam = new ToolCsParam(this);
+            UserCsParam = new UserCsParam(this);
+            GlobalPositionVars = new GlobalPositionVars(this);
+            GlobalJPosVars = new GlobalJPosVars(this);
+            UserDefineWarings = new UserDefineWarings(this);
+            ProjectContext = new ProjectContextMgr(this);
+            ProgramFileContext = new ProgramFileContextMgr(this);
+            PointFileContext = new PointFileContextMgr(this);
+            PointContext = new PointContextMgr(this);
+            MultiTaskContext = new MultiTaskContextMgr(this);
+            ModulesContext = new ModulesContextMgr(this);
+            MainTaskContext = new MainTaskContextMgr(this);
+            _robPosVars = new GlobalRobPosVars(this);
+        }
+
+        private readonly GlobalRobPosVars _robPosVars;
+
+        /// <summary>
+        /// Program file copied in the workstation tree, waiting to be pasted.
+        /// </summary>
+        private string _copiedProgramFile;
+
+        /// <summary>
+        /// The program file the tree's context menu was opened on.
+        /// </summary>
+        public string CurProgramFile { get; set; }
+
+        /// <summary>
+        /// Set while the upgrade runs on its own (on open), so that "already newest" stays quiet.
+        /// </summary>
+        public bool IsAutoUpgrade { get; private set; }
+
+        private static IWorkstationViewPresenterService Workstation =>
+            ServiceLocator.Instance().GetService<IWorkstationViewPresenterService>();
+
+        /// <summary>
+        /// The project's node in the workstation tree.
+        /// </summary>
+        public WorkstationNodeData NodeData => SelfId.HasValue ? Workstation?.GetNodeDataByGuid(SelfId.Value) : null;
+
+        /// <summary>
+        /// The node under the project that holds its program files (modules).
+        /// </summary>
+        public WorkstationNodeData ModulesNode
+        {
+            get
+            {
+                WorkstationNodeData node = NodeData;
+                return node == null ? null : Workstation.GetChildNodeDataBy(node, (uint)NodeItemType.MODULES);
+            }
+        }
+
+        public WorkstationNodeData GetProgramFileNode(string fileName)
+        {
+            WorkstationNodeData modules = ModulesNode;
+            return modules == null ? null : Workstation.GetChildNodeByName(modules, Path.GetFileName(fileName));
+        }
+
+        /// <summary>
+        /// True when the file is one of the project's program files (by full path).
+        /// </summary>
+        public bool IsProgramFileInProject(string fullFileName)
+        {
+            if (IsProjectEmpty()) return false;
+            string full = Path.GetFullPath(fullFileName);
+            return Data.ProgramFiles.Any(f => string.Equals(Path.GetFullPath(Path.Combine(Dir, f)), full, StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>
+        /// Cleared when a program file changed after the last sync to the controller.
+        /// </summary>
+        public bool ProgramFilesSynchronized { get; set; }
+
+        /// <summary>True when a program file of that name belongs to the project.</summary>
+        public bool IsContainFileName(string fileName)
+        {
+            if (IsProjectEmpty() || string.IsNullOrEmpty(fileName)) return false;
+            string name = Path.GetFileName(fileName);
+            return Data.ProgramFiles.Any(f => string.Equals(f, name, StringComparison.OrdinalIgnoreCase)
+                || string.Equals(Path.GetFileNameWithoutExtension(f), name, StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>The ids of the tasks that run: 0 while the main task is active, then the active extra tasks.</summary>
+        public IList<int> GetActiveTaskIds()
+        {
+            var ids = new List<int>();
+            if (Data.IsMainActive) ids.Add(0);
+            ids.AddRange(Data.MultiTaskInfos.Where(t => t.IsActive).Select(t => t.TaskId));
+            return ids;
+        }
+
+        /// <summary>
+        /// Switches a task on or off (0 is the main task); false for an unknown task or when the
+        /// project cannot be saved. The controller needs a new sync afterwards.
+        /// </summary>
+        public bool SetTaskActive(int taskId, bool active)
+        {
+            if (IsProjectEmpty()) return false;
+            if (taskId == 0) Data.IsMainActive = active;
+            else
+            {
+                MultiTaskInfo task = Data.MultiTaskInfos.FirstOrDefault(t => t.TaskId == taskId);
+                if (task == null) return false;
+                task.IsActive = active;
+            }
+            if (!SaveData()) return false;
+            SetAllItemsNeedSync();
+            return true;
+        }
+
+        /// <summary>
+        /// The project's labels (label to original name) for the editor's completion list.
+        /// </summary>
+        public Dictionary<string, string> GetAllLabelNames(uint contain)
+        {
+            return IsProjectEmpty() || contain == 0 ? new Dictionary<string, string>() : LabelSettings.AllLabelNames;
+        }
+
+        /// <summary>Task 0 is the main task; the others are the configured extra tasks.</summary>
+        public bool IsExsitTaskId(int taskId)
+        {
+            if (taskId == 0) return Data.IsMainActive;
+            return Data.MultiTaskInfos.Any(t => t.TaskId == taskId);
+        }
+
+        /// <summary>True when the task runs on the industrial PC (XqtTask) rather than the controller.</summary>
+        public bool IsXqtTask(int taskId)
+        {
+            return Data.MultiTaskInfos.Any(t => t.TaskId == taskId && t.TaskType == MultiTaskType.XqtTask);
+        }
+
+        /// <summary>Sets the type of the task whose entry program is the node's file.</summary>
+        public void SetTaskType(WorkstationNodeData node, uint type)
+        {
+            MultiTaskInfo task = Data.MultiTaskInfos.FirstOrDefault(t => t.EnterProgramFile == node.Name);
+            if (task == null) return;
+            task.TaskType = type;
+            SaveData();
+            SetAllItemsNeedSync();
+        }
+
+        /// <summary>
+        /// Asks for a program name and adds the new, empty program file to the project.
+        /// </summary>
+        public bool NewProgramFile()
+        {
+            string name = AskName(DTOTools.GTR("新建程序"));
+            return !string.IsNullOrEmpty(name) && AddNewProgramFile(name);
+        }
+
+        private bool AddNewProgramFile(string name)
+        {
+            if (IsProjectEmpty()) return false;
+            if (!name.EndsWith(".pro", StringComparison.OrdinalIgnoreCase)) name += ".pro";
+            if (Data.ProgramFiles.Contains(name))
+            {
+                Logger.PrintTranslatedError("程序文件已存在");
+                return false;
+            }
+            string path = Path.Combine(Dir, name);
+            if (!File.Exists(path)) File.WriteAllText(path, string.Empty);
+            Data.ProgramFiles.Add(name);
+            return SaveData();
+        }
+
+        /// <summary>
+        /// Asks for a program name and adds it as the entry of a new task (next free task id).
+        /// </summary>
+        public bool NewTask()
+        {
+            string name = AskName(DTOTools.GTR("新建任务"));
+            if (string.IsNullOrEmpty(name) || !AddNewProgramFile(name)) return false;
+            return AddTask(name.EndsWith(".pro", StringComparison.OrdinalIgnoreCase) ? name : name + ".pro");
+        }
+
+        /// <summary>Makes the current program file the entry of a new task.</summary>
+        public bool ProgramFileSetAsTask()
+        {
+            if (string.IsNullOrEmpty(CurProgramFile) || !Data.ProgramFiles.Contains(CurProgramFile)) return false;
+            if (Data.MultiTaskInfos.Any(t => t.EnterProgramFile == CurProgramFile)) return false;
+            return AddTask(CurProgramFile);
+        }
+
+        private bool AddTask(string enterProgram)
+        {
+            int id = 1;
+            while (Data.MultiTaskInfos.Any(t => t.TaskId == id)) id++;
+            if (id >= 16)
+            {
+                Logger.PrintTranslatedError("任务数已达上限");
+                return false;
+            }
+            Data.MultiTaskInfos.Add(new MultiTaskInfo { TaskId = id, EnterProgramFile = enterProgram });
+            return SaveData();
+        }
+
+        public void ProgramFileCopy(WorkstationNodeData node)
+        {
+            _copiedProgramFile = Path.Combine(Dir, node.Name);
+        }
+
+        /// <summary>
+        /// Pastes the copied program file as "name_copy[n].pro".
+        /// </summary>
+        public bool ProgramFilePaste(WorkstationNodeData node)
+        {
+            if (IsProjectEmpty() || string.IsNullOrEmpty(_copiedProgramFile) || !File.Exists(_copiedProgramFile)) return false;
+            string baseName = Path.GetFileNameWithoutExtension(_copiedProgramFile) + "_copy";
+            string name = baseName + ".pro";
+            for (int i = 1; Data.ProgramFiles.Contains(name); i++) name = baseName + i + ".pro";
+            File.Copy(_copiedProgramFile, Path.Combine(Dir, name));
+            Data.ProgramFiles.Add(name);
+            return SaveData();
+        }
+
+        /// <summary>Saves the program's open editor.</summary>
+        public void ProgramFileSave(WorkstationNodeData node)
+        {
+            var tabs = ServiceLocator.Instance().GetService<ITabbedControlViewPresenterService>();
+            string path = Path.Combine(Dir, node.Name);
+            if (tabs != null && tabs.HasName(path))
+                (tabs.GetPresenterOf(path) as IDocument)?.Save();
+        }
+
+        /// <summary>Copies the program file to a chosen place.</summary>
+        public void ProgramFileSaveAs(WorkstationNodeData node)
+        {
+            ProgramFileSave(node);
+            string target = AskFileName(true, DTOTools.GTR("另存为"), ".pro");
+            if (!string.IsNullOrEmpty(target)) File.Copy(Path.Combine(Dir, node.Name), target, true);
+        }
+
+        /// <summary>
+        /// Moves a task's program into the common modules, so that it is no task entry any more.
+        /// </summary>
+        public void ProgramFileMoveToPublic(WorkstationNodeData node)
+        {
+            MultiTaskInfo task = Data.MultiTaskInfos.FirstOrDefault(t => t.EnterProgramFile == node.Name);
+            if (task == null) return;
+            Data.MultiTaskInfos.Remove(task);
+            SaveData();
+        }
+
+        public void ProgramFilePositonEditor(WorkstationNodeData node)
+        {
+            OpenPositionView(node.Name);
+        }
+
+        /// <summary>
+        /// Parses one program with the interpreter and logs the result.
+        /// </summary>
+        public bool ProgramFileBuildWithResultShow(string fileName)
+        {
+            TelveRia.M_PraseInfo info = new TelveRia.M_PraseInfo();
+            bool ok = RcInterpreter.PraseAProgram(Path.Combine(Dir, fileName), ref info);
+            if (ok) Logger.PrintTranslatedMessage("编译成功");
+            else Logger.PrintTranslatedError("编译失败");
+            return ok;
+        }
+
+        /// <summary>
+        /// Adds program files chosen on this computer: they are copied into the project folder.
+        /// </summary>
+        public void AddLocalProgramFiles()
+        {
+            var mainView = ServiceLocator.Instance().GetService<IMainViewPresenterService>();
+            if (mainView == null || IsProjectEmpty()) return;
+            using (IInoFileDlg dlg = mainView.CreateOpenFileDlg())
+            {
+                dlg.Caption = DTOTools.GTR("添加本地文件");
+                dlg.FileFilters = new List<string> { ".pro" };
+                if (dlg.ShowDialog() != DialogResult.OK) return;
+                AddLocalProgramFilesByList(dlg.FileNameList.Count > 0 ? dlg.FileNameList : new List<string> { dlg.FileName });
+            }
+        }
+
+        public void AddLocalProgramFilesByList(IList<string> files)
+        {
+            foreach (string file in files)
+            {
+                string name = Path.GetFileName(file);
+                if (Data.ProgramFiles.Contains(name)) continue;
+                string target = Path.Combine(Dir, name);
+                if (!string.Equals(Path.GetFullPath(file), Path.GetFullPath(target), StringComparison.OrdinalIgnoreCase))
+                    File.Copy(file, target, true);
+                Data.ProgramFiles.Add(name);
+            }
+            SaveData();
+        }
+
+        /// <summary>
+        /// Adds a program file fetched from the controller (the workstation view asks for it and
+        /// brings it into the project folder).
+        /// </summary>
+        public void AddControllerProgramFile()
+        {
+            if (!Controller.ConfirmConnected()) return;
+            string file = Workstation?.GetProgramFormControllerByView(Controller.PathCode, ".pro");
+            if (!string.IsNullOrEmpty(file) && File.Exists(file))
+                AddLocalProgramFilesByList(new List<string> { file });
+        }
+
+        public void NewRobPointFile()
+        {
+            string name = AskName(DTOTools.GTR("新建点位文件"));
+            if (!string.IsNullOrEmpty(name)) _robPosVars.New(name.EndsWith(".pts") ? name : name + ".pts");
+        }
+
+        public void SaveRobPointFile(string fileName)
+        {
+            _robPosVars.Write(_robPosVars.Read(fileName), fileName);
+        }
+
+        public void SaveAsRobPointFile(string fileName)
+        {
+            string target = AskFileName(true, DTOTools.GTR("另存为"), ".pts");
+            if (!string.IsNullOrEmpty(target))
+                File.Copy(Path.Combine(Dir, Core.Project.DataFolderName, fileName), target, true);
+        }
+
+        public void CopyRobPointFile(string fileName)
+        {
+            _copiedRobPointFile = fileName;
+            _robPosVars.Copy(fileName);
+        }
+
+        /// <summary>Pastes the point file copied last (nothing before a copy).</summary>
+        public void PasteRobPointFile()
+        {
+            if (!string.IsNullOrEmpty(_copiedRobPointFile)) _robPosVars.Paste(_copiedRobPointFile);
+        }
+
+        private string _copiedRobPointFile;
+
+        public void DelRobPointFile(string fileName)
+        {
+            _robPosVars.Del(fileName, true);
+        }
+
+        public void RenameRobPointFile(string oldFileName, string newFileName)
+        {
+            _robPosVars.Rename(oldFileName, newFileName);
+        }
+
+        /// <summary>Loads point files chosen on this computer into the project.</summary>
+        public void LoadLocalRobPointFiles()
+        {
+            string file = AskFileName(false, DTOTools.GTR("加载本地点位文件"), ".pts");
+            if (!string.IsNullOrEmpty(file)) _robPosVars.Load(file);
+        }
+
+        /// <summary>Loads a point file fetched from the controller into the project.</summary>
+        public void LoadCtrlRobPointFiles()
+        {
+            if (!Controller.ConfirmConnected()) return;
+            string file = Workstation?.GetProgramFormControllerByView(Controller.PathCode, ".pts");
+            if (!string.IsNullOrEmpty(file) && File.Exists(file)) _robPosVars.Load(file);
+        }
+
+        public void RefreshProramFileNodes()
+        {
+            Workstation?.Refresh();
+        }
+
+        /// <summary>Writes the project's labels to a chosen file.</summary>
+        public void ExportLabel()
+        {
+            if (!LabelSettings.FileExistCheck()) return;
+            string target = AskFileName(true, DTOTools.GTR("导出标签"), ".jsn");
+            if (!string.IsNullOrEmpty(target))
+                File.Copy(Path.Combine(Dir, LabelSettings.RelativeFileName), target, true);
+        }
+
+        /// <summary>Closes the project and deletes its folder.</summary>
+        public bool Delete()
+        {
+            if (IsProjectEmpty()) return false;
+            string dir = Dir;
+            if (!Close(false)) return false;
+            Directory.Delete(dir, true);
+            return true;
+        }
+
+        public void OpenOnlyOneDocumentInTabView(string viewName, string caption, bool isFloat = false)
+        {
+            Controller.OpenOnlyOneDocumentInTabView(viewName, caption, isFloat);
+        }
+
+        /// <summary>The breakpoints the program's open editor shows.</summary>
+        public BreakPointsInProgram GetBreakPointsInProgramFromView(string fullFileNameWithAttr)
+        {
+            var result = new BreakPointsInProgram { FileName = Path.GetFileName(fullFileNameWithAttr) };
+            var tabs = ServiceLocator.Instance().GetService<ITabbedControlViewPresenterService>();
+            if (tabs != null && tabs.HasName(fullFileNameWithAttr)
+                && tabs.GetPresenterOf(fullFileNameWithAttr) is IProgramDocument doc)
+                result.BreakLines = new List<int>(doc.BreakPoints);
+            result.BreakCount = result.BreakLines.Count;
+            return result;
+        }
+
+        public bool SetBreakpoint(string programFile, int lineNum)
+        {
+            if (!Controller.Debugger.CheckCanChangeBreakPoints()) return false;
+            IList<int> lines = Controller.BreakPoints.GetProgBreaks(Path.Combine(Dir, programFile));
+            if (!lines.Contains(lineNum)) lines.Add(lineNum);
+            return Controller.BreakPoints.SaveData();
+        }
+
+        public bool DeleteBreakpoint(string programFile, int lineNum)
+        {
+            if (!Controller.Debugger.CheckCanChangeBreakPoints()) return false;
+            IList<int> lines = Controller.BreakPoints.GetProgBreaks(Path.Combine(Dir, programFile));
+            lines.Remove(lineNum);
+            return Controller.BreakPoints.SaveData();
+        }
+
+        /// <summary>
+        /// Sends the chosen parts of the project (flags, one per part, see Project.SynToController)
+        /// to the controller through the core's project item; state gets the controller's parse
+        /// result afterwards.
+        /// </summary>
+        public bool SynProjectToController(sbyte[] flags, ref M_RcProjectParseState state)
+        {
+            if (IsProjectEmpty() || !Controller.ConfirmConnected()) return false;
+            if (!Save(false)) return false;
+            string collect = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.PROJECT_COLLECT);
+            string project = Command.GetItemPathCode(collect, (uint)NodeItemType.PROJECT);
+            if (string.IsNullOrEmpty(project))
+                project = Command.CreateSubItem(collect, FullName);
+            if (Command.SendCommand(project, (uint)CommandType.SynToController, flags) != 0)
+            {
+                Logger.PrintTranslatedError("同步工程到控制器失败");
+                return false;
+            }
+            state = (M_RcProjectParseState)Controller.GetProjectParserInfo();
+            Command.SetData(Controller.PathCode, (uint)RobotControllerParaType.NEED_SYNC, 0);
+            return true;
+        }
+
+        public event Action<RcProject> ProjectOpenedEvent = p => { };
+
+        public event Action<RcProject> ProjectClosedEvent = p => { };
+
+        public Controller Controller { get; private set; }
+
+        /// <summary>
+        /// Id of the project node in the workstation tree.
+        /// </summary>
+        public Guid? SelfId { get; private set; }
+
+        /// <summary>
+        /// Full path of the ".prj" file; empty while no project is open.
+        /// </summary>
+        public string FullName { get; private set; }
+
+        /// <summary>
+        /// The project folder (the folder of the ".prj" file).
+        /// </summary>
+        public string Dir => IsProjectEmpty() ? string.Empty : Path.GetDirectoryName(FullName);
+
+        public string ProjectName => IsProjectEmpty() ? string.Empty : Path.GetFileNameWithoutExtension(FullName);
+
+        public RcProjectData Data { get; private set; }
+
+        public bool Modified { get; set; }
+
+        public LabelSettings LabelSettings { get; private set; }
+
+        public ToolParam ToolParam { get; private set; }
+
+        public WobjParam WobjParam { get; private set; }
+
+        public LoadParam LoadParam { get; private set; }
+
+        public GripLoadParam GripLoadParam { get; private set; }
+
+        public ToolCsParam ToolCsParam { get; private set; }
+
+        public UserCsParam UserCsParam { get; private set; }
+
+        public GlobalPositionVars GlobalPositionVars { get; private set; }
+
+        public GlobalJPosVars GlobalJPosVars { get; private set; }
+
+        public UserDefineWarings UserDefineWarings { get; private set; }
+
+        public ProjectContextMgr ProjectContext { get; private set; }
+
+        public ProgramFileContextMgr ProgramFileContext { get; private set; }
+
+        public PointFileContextMgr PointFileContext { get; private set; }
+
+        public PointContextMgr PointContext { get; private set; }
+
+        public MultiTaskContextMgr MultiTaskContext { get; private set; }
+
+        public ModulesContextMgr ModulesContext { get; private set; }
+
+        public MainTaskContextMgr MainTaskContext { get; private set; }
+
+        public bool IsProjectEmpty()
+        {
+            return string.IsNullOrEmpty(FullName);
+        }
+
+        /// <summary>
+        /// Writes the project data to the ".prj" file. False for an empty project or when the
+        /// file cannot be written.
+        /// </summary>
+        public bool SaveData()
+        {
+            if (IsProjectEmpty()) return false;
+            try
+            {
+                Data.ProgramFilesCount = Data.ProgramFiles.Count;
+                Data.RobPointFilesCount = Data.RobPointFiles.Count;
+                Data.MultiTaskCount = Data.MultiTaskInfos.Count;
+                File.WriteAllText(FullName, JsonConvert.SerializeObject(Data, Formatting.Indented));
+                Modified = false;
+                return true;
+            }
+            catch (Exception ex)
+            {
+                Logger.LogException(ex);
+                Logger.PrintTranslatedError("保存工程文件失败");
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Asks for the new project's file and creates it with a main program, its data files and
+        /// the ".prj" file; the current project is closed first.
+        /// </summary>
+        public bool New()
+        {
+            string fullName = AskFileName(true, DTOTools.GTR("新建工程"));
+            if (string.IsNullOrEmpty(fullName)) return false;
+            return Create(fullName);
+        }
+
+        private bool Create(string fullName)
+        {
+            if (!fullName.EndsWith(ProjectExtension, StringComparison.OrdinalIgnoreCase))
+                fullName += ProjectExtension;
+            if (File.Exists(fullName))
+            {
+                Logger.PrintTranslatedError("工程已存在");
+                return false;
+            }
+            if (!IsProjectEmpty() && !Close(true)) return false;
+            try
+            {
+                string dir = Path.GetDirectoryName(fullName);
+                Directory.CreateDirectory(Path.Combine(dir, Core.Project.DataFolderName));
+                Data = new RcProjectData();
+                FullName = fullName;
+                string mainProgram = Core.Project.DEFAULT_MAIN_PROGRAM_FILE_NAME;
+                string mainPath = Path.Combine(dir, mainProgram);
+                if (!File.Exists(mainPath))
+                    File.WriteAllText(mainPath, string.Empty);
+                Data.ProgramFiles.Add(mainProgram);
+                GlobalPositionVars.New();
+                LabelSettings.New();
+                UserDefineWarings.New();
+                if (!SaveData())
+                {
+                    FullName = string.Empty;
+                    return false;
+                }
+                ProjectOpenedEvent(this);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                Logger.LogException(ex);
+                FullName = string.Empty;
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Asks for a ".prj" file and opens it.
+        /// </summary>
+        public bool Open()
+        {
+            string fullName = AskFileName(false, DTOTools.GTR("打开工程"));
+            if (string.IsNullOrEmpty(fullName)) return false;
+            return Open(fullName);
+        }
+
+        /// <summary>
+        /// Opens the project of the ".prj" file; false when the file is missing or not a project
+        /// file (its FileType must be RobotProjectConfigFile). The project's own files are read
+        /// after the data, and an older project version is offered for upgrade.
+        /// </summary>
+        public bool Open(string fullName)
+        {
+            if (string.IsNullOrEmpty(fullName) || !File.Exists(fullName)
+                || !fullName.EndsWith(ProjectExtension, StringComparison.OrdinalIgnoreCase))
+            {
+                Logger.PrintTranslatedError("工程文件不存在");
+                return false;
+            }
+            RcProjectData data;
+            try
+            {
+                data = JsonConvert.DeserializeObject<RcProjectData>(File.ReadAllText(fullName));
+            }
+            catch (Exception ex)
+            {
+                Logger.LogException(ex);
+                data = null;
+            }
+            if (data == null || data.FileType != new RcProjectData().FileType)
+            {
+                Logger.PrintTranslatedError("工程文件格式错误");
+                return false;
+            }
+            if (!IsProjectEmpty() && !Close(true)) return false;
+            Data = data;
+            FullName = Path.GetFullPath(fullName);
+            Modified = false;
+            if (GlobalPositionVars.FileExistCheck()) GlobalPositionVars.Read();
+            if (LabelSettings.FileExistCheck()) LabelSettings.RefreshData();
+            if (UserDefineWarings.FileExistCheck()) UserDefineWarings.RefreshData();
+            UpgradeRcProject(true);
+            ProjectOpenedEvent(this);
+            return true;
+        }
+
+        /// <summary>
+        /// Saves the project data and its label and alarm files.
+        /// </summary>
+        public bool Save(bool showTips = true)
+        {
+            if (IsProjectEmpty())
+            {
+                if (showTips) Logger.PrintTranslatedError("工程为空");
+                return false;
+            }
+            bool ok = SaveData() && LabelSettings.SaveData() && UserDefineWarings.SaveData();
+            if (showTips && ok) Logger.PrintTranslatedMessage("工程保存成功");
+            return ok;
+        }
+
+        /// <summary>
+        /// Copies the project folder to the folder of a newly chosen ".prj" file and goes on with
+        /// the copy.
+        /// </summary>
+        public bool SaveAs(bool showTips = true)
+        {
+            if (IsProjectEmpty()) return false;
+            string fullName = AskFileName(true, DTOTools.GTR("另存为"));
+            if (string.IsNullOrEmpty(fullName)) return false;
+            if (!fullName.EndsWith(ProjectExtension, StringComparison.OrdinalIgnoreCase))
+                fullName += ProjectExtension;
+            if (!Save(false)) return false;
+            string newDir = Path.GetDirectoryName(fullName);
+            CopyDirectory(Dir, newDir);
+            string copied = Path.Combine(newDir, Path.GetFileName(FullName));
+            if (File.Exists(copied) && !string.Equals(copied, fullName, StringComparison.OrdinalIgnoreCase))
+                File.Move(copied, fullName);
+            FullName = fullName;
+            bool ok = SaveData();
+            if (showTips && ok) Logger.PrintTranslatedMessage("工程另存成功");
+            return ok;
+        }
+
+        /// <summary>
+        /// Closes the project; with save set, a modified project is saved first.
+        /// </summary>
+        public bool Close(bool save = true)
+        {
+            if (IsProjectEmpty()) return true;
+            if (save && Modified && !SaveData()) return false;
+            FullName = string.Empty;
+            Data = new RcProjectData();
+            Modified = false;
+            ProjectClosedEvent(this);
+            return true;
+        }
+
+        /// <summary>
+        /// Parses the project's tasks with the interpreter; true when it found no error.
+        /// </summary>
+        public bool Build()
+        {
+            if (IsProjectEmpty()) return false;
+            var enterPrograms = new List<string>();
+            foreach (string program in Data.ProgramFiles)
+                enterPrograms.Add(Path.Combine(Dir, program));
+            TelveRia.M_ProjectInfo info = new TelveRia.M_ProjectInfo();
+            bool ok = RcInterpreter.PraseProject(enterPrograms, ref info);
+            if (ok) Logger.PrintTranslatedMessage("编译成功");
+            else Logger.PrintTranslatedError("编译失败");
+            return ok;
+        }
+
+        /// <summary>
+        /// Runs the converters from the project's version up to the current one, one step at a
+        /// time; stops at the first step that fails or has no converter.
+        /// </summary>
+        public bool UpgradeRcProject(bool silent)
+        {
+            if (IsProjectEmpty()) return false;
+            IsAutoUpgrade = silent;
+            var current = new RcProjectData();
+            while (Data.MajorVersion * 100 + Data.MinorVersion < current.MajorVersion * 100 + current.MinorVersion)
+            {
+                IRcProjectConvert convert = RcProjectConvertFactory.Create(string.Format("{0}_{1}_{2}_{3}",
+                    Data.MajorVersion, Data.MinorVersion, current.MajorVersion, current.MinorVersion));
+                if (convert is InvalidRcProjectConvert)
+                    convert = FindNextConvert();
+                if (convert == null || !convert.Excute(this))
+                {
+                    if (!silent) Logger.PrintTranslatedError("工程升级失败");
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        private IRcProjectConvert FindNextConvert()
+        {
+            foreach (Type t in typeof(RcProject).Assembly.GetTypes())
+            {
+                if (!typeof(IRcProjectConvert).IsAssignableFrom(t) || t.IsAbstract || t == typeof(InvalidRcProjectConvert)) continue;
+                var c = (IRcProjectConvert)Activator.CreateInstance(t);
+                if (c.SrcMajorV == Data.MajorVersion && c.SrcMinorV == Data.MinorVersion) return c;
+            }
+            return null;
+        }
+
+        public void RefreshRobPointFileNodes(RefreshRobPointFileNodesType type, string fileName)
+        {
+            Modified = true;
+            var service = ServiceLocator.Instance().GetService<IWorkstationViewPresenterService>();
+            service?.Refresh();
+        }
+
+        /// <summary>
+        /// Hands the project's labels to the interpreter after labels of the given kinds
+        /// (ProjectResourceType bits) changed; the interpreter's list is replaced as a whole.
+        /// </summary>
+        public void UpdateLabelToInterpreter(uint labelTypes)
+        {
+            if (IsProjectEmpty() || labelTypes == 0) return;
+            RcInterpreter.UpdateLabels(LabelSettings.AllLabelNames);
+        }
+
+        /// <summary>
+        /// Puts the focused workstation node into in-place edit mode (rename).
+        /// </summary>
+        public static void SwitchNodeToEdittingStatus()
+        {
+            ServiceLocator.Instance().GetService<IWorkstationViewPresenterService>()?.WorkstationNodeSwitchToEditMode();
+        }
+
+        /// <summary>
+        /// Marks every synchronised part as needing a new sync to the controller.
+        /// </summary>
+        public void SetAllItemsNeedSync()
+        {
+            LabelSettings.Synchronized = false;
+            ToolParam.Synchronized = false;
+            ToolCsParam.Synchronized = false;
+            GlobalPositionVars.Synchronized = false;
+            UserDefineWarings.Synchronized = false;
+        }
+
+        public void OpenPositionView(string programFileName)
+        {
+            string pts = Path.Combine(Dir, Core.Project.DataFolderName,
+                Path.GetFileNameWithoutExtension(programFileName) + ".pts");
+            new GlobalRobPosVars(this).OpenPositionView(Controller, pts);
+        }
+
+        public void OpenOnlyOneDocumentFloat(string viewName, string caption, int width, int height, bool isModal)
+        {
+            var mainView = ServiceLocator.Instance().GetService<IMainViewPresenterService>();
+            var documents = ServiceLocator.Instance().GetService<IDocumentService>();
+            if (mainView == null || documents == null) return;
+            if (mainView.HasForm(caption)) return;
+            object view = documents.CreateDocumentBy(viewName, new DocumentInfo { Name = viewName, Text = caption, Tag = Controller });
+            mainView.ShowForm(view, caption, width, height, isModal);
+        }
+
+        /// <summary>
+        /// Copies the project folder to a time-stamped "Backup" folder beside it.
+        /// </summary>
+        public bool BackupActiveProject()
+        {
+            if (IsProjectEmpty()) return false;
+            string backup = Path.Combine(Path.GetDirectoryName(Dir) ?? Dir, "Backup",
+                ProjectName + "_" + DateTime.Now.ToString("yyyyMMddHHmmss"));
+            CopyDirectory(Dir, backup);
+            return true;
+        }
+
+        /// <summary>
+        /// After the program's breakpoints were dropped, its open editor shows them again.
+        /// </summary>
+        public void DeleteProgramBreakPointsInView(string fullFileName)
+        {
+            var tabs = ServiceLocator.Instance().GetService<ITabbedControlViewPresenterService>();
+            if (tabs == null || !tabs.HasName(fullFileName)) return;
+            (tabs.GetPresenterOf(fullFileName) as Core.IProgramDocument)?.RefreshBreakpoints();
+        }
+
+        public void ProgramFileDelete(WorkstationNodeData node)
+        {
+            string fileName = node.Name;
+            if (!Data.ProgramFiles.Remove(fileName)) return;
+            string path = Path.Combine(Dir, fileName);
+            if (File.Exists(path)) File.Delete(path);
+            SaveData();
+        }
+
+        public void OpenSyncToRcView()
+        {
+            OpenOnlyOneDocumentFloat("SynchronizeToRcView", DTOTools.GTR("同步到控制器"), 0, 0, true);
+        }
+
+        public void LoadFromRc()
+        {
+            if (!Controller.ConfirmConnected()) return;
+            OpenOnlyOneDocumentFloat("GetProjectFromControllerView", DTOTools.GTR("打开控制器工程"), 0, 0, true);
+        }
+
+        private string AskName(string caption)
+        {
+            if (IsProjectEmpty()) return null;
+            string name = Workstation?.ShowStringInputView(caption, string.Empty);
+            return string.IsNullOrWhiteSpace(name) ? null : name.Trim();
+        }
+
+        private string AskFileName(bool save, string caption, string extension = ProjectExtension)
+        {
+            var mainView = ServiceLocator.Instance().GetService<IMainViewPresenterService>();
+            if (mainView == null) return null;
+            using (IInoFileDlg dlg = save ? mainView.CreateSaveFileDlg() : mainView.CreateOpenFileDlg())
+            {
+                dlg.Caption = caption;
+                dlg.FileFilters = new List<string> { extension };
+                if (dlg.ShowDialog() != DialogResult.OK) return null;
+                return dlg.FileName;
+            }
+        }
+
+        private static void CopyDirectory(string src, string dest)
+        {
+            Directory.CreateDirectory(dest);
+            foreach (string file in Directory.GetFiles(src))
+                File.Copy(file, Path.Combine(dest, Path.GetFileName(file)), true);
+            foreach (string dir in Directory.GetDirectories(src))
+            {
+                if (string.Equals(Path.GetFullPath(dir), Path.GetFullPath(dest), StringComparison.OrdinalIgnoreCase)) continue;
+                CopyDirectory(dir, Path.Combine(dest, Path.GetFileName(dir)));
+            }
+        }
+    }
+}
