@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using Braneza.DralaRaLab.DTO.Core.SysEnum;
 using InoRobProcessManager;
 using Newtonsoft.Json;
 using System;
@@ -99,7 +98,7 @@ namespace Braneza.DralaRaLab.BLL.PluginManager
         }
 
         //连接控制器后，同步控制器上的插件
-        private void OnConnectedChanged(object sender, EventArgs e)
+        private void OnConnectedChanged(object sender, System.EventArgs e)
         {
             bool bConnected = (bool)sender;
             //当控制器连接后，接受来自控制器的插件信息
@@ -501,7 +500,7 @@ namespace Braneza.DralaRaLab.BLL.PluginManager
         public bool IsManagerAuthority()
         {
             //判断是否连接控制器
-            return ControllerService.ControllerFactory.GetInstance().GetControllerInfo().GetController().UserAuthority.Authority != M_EUSER_MODE.M_EXPERT_MODE ? true : false;
+            return ControllerService.ControllerFactory.GetInstance().GetControllerInfo().GetController().UserAuthority.Authority != M_EUSER_MODE.USER_CUSTOMER ? true : false;
         }
         #endregion
 
@@ -1593,6 +1592,15 @@ namespace Braneza.DralaRaLab.BLL.PluginManager
             return result;
         }
 
+        /// <summary>
+        /// Passes the upgrade request on to the controller as it is; the awaitable form above
+        /// uploads the files first and waits for the controller to finish.
+        /// </summary>
+        public bool NotifyControllerPluginUpgrade(string pluginID, ref string[] files)
+        {
+            return ControllerService.ControllerFactory.GetInstance().GetPluginService().NotifyControllerPluginUpgrade(pluginID, ref files);
+        }
+
         public string GetPluginInstallConfig() { return _InstallConfigFile; }
 
         public void RefreshControllerPluginData(PluginParamsItem item)
@@ -1802,7 +1810,7 @@ namespace Braneza.DralaRaLab.BLL.PluginManager
         /// <summary>
         /// 视图控件 Load
         /// </summary>
-        public void OnViewLoad(Object sender, EventArgs e)
+        public void OnViewLoad(Object sender, System.EventArgs e)
         {
             var mainViewPresenter = BLL.Framework.ServiceLocator.Instance().GetService<BLL.Framework.IMainViewPresenterService>();
             mainViewPresenter.AddViewShowRefresh(this);
@@ -1811,7 +1819,7 @@ namespace Braneza.DralaRaLab.BLL.PluginManager
         /// <summary>
         /// 视图控件 Destroyed
         /// </summary>
-        public void OnViewDestroyed(Object sender, EventArgs e)
+        public void OnViewDestroyed(Object sender, System.EventArgs e)
         {
             var mainViewPresenter = BLL.Framework.ServiceLocator.Instance().GetService<BLL.Framework.IMainViewPresenterService>();
             mainViewPresenter.RemoveViewShowRefresh(this);

@@ -24,7 +24,7 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             M_CTL_AUTHORITY authority = MController.GetInstance().GetControlAuthority();
             // Stop can be enabled only when control authority comes from the remote or I/O
             // setting; under any other authority _isStopEnable keeps its default of false.
-            if (authority == M_CTL_AUTHORITY.RMT_SET_CONTROL || authority == M_CTL_AUTHORITY.IO_SET_CONTROL)
+            if (authority == M_CTL_AUTHORITY.AUTHORITY_RMT_ETHERNET || authority == M_CTL_AUTHORITY.AUTHORITY_RMT_IO)
             {
                 // The controller reports the remote/I/O stop permission as an integer, and only
                 // the value 1 enables stop. Any other value leaves both stop buttons disabled.

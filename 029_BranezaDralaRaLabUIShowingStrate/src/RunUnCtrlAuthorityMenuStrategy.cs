@@ -25,7 +25,7 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             M_CTL_AUTHORITY authority = MController.GetInstance().GetControlAuthority();
             // The rule matches the debug strategy: stop is possible only under remote or I/O
             // control with the stop permission at 1. Otherwise both stop buttons stay disabled.
-            if (authority==M_CTL_AUTHORITY.RMT_SET_CONTROL || authority== M_CTL_AUTHORITY.IO_SET_CONTROL)
+            if (authority==M_CTL_AUTHORITY.AUTHORITY_RMT_ETHERNET || authority== M_CTL_AUTHORITY.AUTHORITY_RMT_IO)
             {
                 if (MController.GetInstance().GetRmtIoStopEnableState() == 1)
                 {

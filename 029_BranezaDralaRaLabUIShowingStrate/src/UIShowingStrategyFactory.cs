@@ -52,14 +52,13 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
         /// <param name="strategyName">展示层UI界面显示策略名称</param>
         private static Type GetStrategyTypeFrom(string strategyName)
         {
-            // The name is a bare class name inside the fixed namespace and assembly. For example,
-            // "TeachModeMenuStrategy" becomes
-            // "Braneza.DralaRaLab.UI.ShowingStrategy.TeachModeMenuStrategy,
-            // Braneza.DralaRaLab.UI.ShowingStrategy". Type.GetType returns null when that type
-            // or assembly cannot be found.
+            // The name is a bare class name inside the fixed namespace, in the assembly that
+            // holds this factory. For example, "TeachModeMenuStrategy" becomes
+            // "Braneza.DralaRaLab.UI.ShowingStrategy.TeachModeMenuStrategy, RobotLab, ...".
+            // Type.GetType returns null when that type cannot be found.
             Type strategyType = Type.GetType(
-                string.Format("Braneza.DralaRaLab.UI.ShowingStrategy.{0}, Braneza.DralaRaLab.UI.ShowingStrategy",
-                              strategyName));
+                string.Format("Braneza.DralaRaLab.UI.ShowingStrategy.{0}, {1}",
+                              strategyName, typeof(UIShowingStrategyFactory).Assembly.FullName));
 
             return strategyType ?? typeof(InvalidUIShowingStrategy);
         }

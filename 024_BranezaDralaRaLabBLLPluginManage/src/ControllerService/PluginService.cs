@@ -1,4 +1,3 @@
-using static InoRobProcessManager.M_OperationAccess;
 using Braneza.DralaRaLab.BLL.ICore;
 using Braneza.DralaRaLab.BLL.PluginManager.ControllerService.Plugin;
 using InoRobProcessManager;

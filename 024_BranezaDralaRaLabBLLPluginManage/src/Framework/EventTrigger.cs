@@ -12,12 +12,12 @@ namespace Braneza.DralaRaLab.BLL.PluginManager.Framework
         {
         }
         public static void TriggerEvent<T>(EventHandler<T> handler, object sender, T e)
-            where T:EventArgs
+            where T:System.EventArgs
         {
             handler?.Invoke(sender, e);
         }
 
-        public static void TriggerEvent(EventHandler handler, object sender, EventArgs e)
+        public static void TriggerEvent(EventHandler handler, object sender, System.EventArgs e)
         {
             handler?.Invoke(sender, e);
         }
@@ -26,17 +26,17 @@ namespace Braneza.DralaRaLab.BLL.PluginManager.Framework
         /// The Action overloads ignore the arguments they cannot pass on, keeping one call shape
         /// for every handler type.
         /// </summary>
-        public static void TriggerEvent(Action handler, object sender, EventArgs e)
+        public static void TriggerEvent(Action handler, object sender, System.EventArgs e)
         {
             handler?.Invoke();
         }
 
-        public static void TriggerEvent(Action<object> handler, object sender, EventArgs e)
+        public static void TriggerEvent(Action<object> handler, object sender, System.EventArgs e)
         {
             handler?.Invoke(sender);
         }
 
-        public static void TriggerEvent(Action<bool> handler, bool sender, EventArgs e)
+        public static void TriggerEvent(Action<bool> handler, bool sender, System.EventArgs e)
         {
             handler?.Invoke(sender);
         }

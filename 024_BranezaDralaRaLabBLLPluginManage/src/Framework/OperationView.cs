@@ -42,7 +42,7 @@ namespace Braneza.DralaRaLab.BLL.PluginManager.Framework
                 SaveBegin();
 
                 //界面参数保存
-                EventTrigger.TriggerEvent(SaveEvent, this, EventArgs.Empty);
+                EventTrigger.TriggerEvent(SaveEvent, this, System.EventArgs.Empty);
 
                 SaveFinish();
             }
@@ -58,7 +58,7 @@ namespace Braneza.DralaRaLab.BLL.PluginManager.Framework
         public void RefreshData()
         {
             RefreshBegin();
-            EventTrigger.TriggerEvent(RefreshEvent, this, EventArgs.Empty);
+            EventTrigger.TriggerEvent(RefreshEvent, this, System.EventArgs.Empty);
             RefreshFinish();
         }
         protected virtual void SaveBegin()

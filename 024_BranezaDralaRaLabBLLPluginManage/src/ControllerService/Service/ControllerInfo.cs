@@ -1,5 +1,4 @@
 using Braneza.DralaRaLab.BLL.ControllerManager;
-using Braneza.DralaRaLab.DTO.Core.Common;
 using Braneza.DralaRaLab.BLL.ICore;
 using Braneza.DralaRaLab.BLL.Log;
 using InoRobProcessManager;
@@ -45,8 +44,8 @@ namespace Braneza.DralaRaLab.BLL.PluginManager.ControllerService.Service
 
         public bool ConfirmUserAuthority()
         {
-            // Returns false only for the developer user mode; every other mode passes.
-            return controller.UserAuthority.Authority == MelraLia.M_EUSER_MODE.MC_DEVELEP_USER ? false : true;
+            // Returns false only for the customer (lowest) user mode; every other mode passes.
+            return controller.UserAuthority.Authority == MelraLia.M_EUSER_MODE.USER_CUSTOMER ? false : true;
         }
         public bool ConfirmCtrlAuthority()
         {

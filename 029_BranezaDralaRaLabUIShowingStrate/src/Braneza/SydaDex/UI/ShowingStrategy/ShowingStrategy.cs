@@ -83,9 +83,9 @@ namespace Braneza.DralaRaLab.UI.ShowingStrategy
             // The stored entries never change after that, so a new instance is needed to pick up a
             // later change.
             M_CTL_AUTHORITY ctlAuthority = MController.GetInstance().GetControlAuthority();
-            // Stop can only be enabled when authority is none or background. For any other
+            // Stop can only be enabled when authority is none or remote I/O auto. For any other
             // authority value the field stays false, and Stop is disabled here.
-            if(ctlAuthority == M_CTL_AUTHORITY.CTL_AUTH_NONE || ctlAuthority == M_CTL_AUTHORITY.CTL_AUTH_BACKGROUND)
+            if(ctlAuthority == M_CTL_AUTHORITY.AUTHORITY_CTL_NULL || ctlAuthority == M_CTL_AUTHORITY.AUTHORITY_RMT_IO_AUTO)
             {
                 // Only the exact value 1 enables Stop. Any other return value leaves it disabled.
                 if(MController.GetInstance().GetRmtIoStopEnableState() == 1) //远程IO停止有效时
