@@ -49,7 +49,7 @@ namespace Braneza.DralaRaLab.BLL.PluginManager.ControllerService.Service
         }
         public bool ConfirmCtrlAuthority()
         {
-            return controller.ConfirmCtrlAuthority(MelraLia.M_CTL_AUTHORITY.M_CTL_AUTHORITY_REMOTE,true);
+            return controller.ConfirmCtrlAuthority(MelraLia.M_CTL_AUTHORITY.AUTHORITY_RMT_ETHERNET,true);
         }
 
         public int GetEmergenceState()
