@@ -467,7 +467,7 @@ namespace Braneza.DralaRaLab.UI.View
                 var controller = Braneza.DralaRaLab.BLL.ControllerManager.ControllerManager.GetActiveController();
                 if (controller.IsConnected())
                 {
-                    if (controller.UserAuthority.Authority >= UserAuthorityEnum.Admin)
+                    if (controller.UserAuthority.Authority >= M_EUSER_MODE.USER_MANAGE)
                     {
                         showMainForm();
                         return;
