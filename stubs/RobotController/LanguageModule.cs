@@ -42,6 +42,25 @@ namespace FennoRex
             }
         }
 
+        /// <summary>
+        /// A language package file as it stands: its header (lang, name, ver, date) and its entries;
+        /// false, with nothing filled, when the file is missing.
+        /// </summary>
+        public static bool ReadPackage(string file, out string lang, out string name, out string ver, out string date, out Dictionary<string, string> entries)
+        {
+            lang = name = ver = date = "";
+            entries = new Dictionary<string, string>();
+            if (!File.Exists(file)) return false;
+            var package = new JavaScriptSerializer().Deserialize<Dictionary<string, object>>(File.ReadAllText(file)) ?? new Dictionary<string, object>();
+            object value;
+            if (package.TryGetValue("lang", out value)) lang = Convert.ToString(value);
+            if (package.TryGetValue("name", out value)) name = Convert.ToString(value);
+            if (package.TryGetValue("ver", out value)) ver = Convert.ToString(value);
+            if (package.TryGetValue("date", out value)) date = Convert.ToString(value);
+            entries = Read(file);
+            return true;
+        }
+
         private static Dictionary<string, string> Read(string file)
         {
             var entries = new Dictionary<string, string>();

@@ -1,11 +1,12 @@
 using System;
 using System.IO;
+using Braneza.DralaRaLab.BLL.PluginManager.Framework;
 using Braneza.DralaRaLab.BLL.PluginManager.FtpClientHelper;
 using Xunit;
 
 namespace RobotLab.Tests
 {
-    /// <summary>The plug-in manager (024): plug-in packages mirrored to and from the controller.</summary>
+    /// <summary>The plug-in manager (024): plug-in packages mirrored to and from the controller, plug-in texts.</summary>
     public class PluginTests
     {
         private static string NewFolder(string name)
@@ -78,6 +79,27 @@ namespace RobotLab.Tests
             Assert.False(refused.IsSuccess);
             Assert.Equal(1, refused.ErrorCode);
             Assert.Empty(refused.RecordNeedSyncPluginPackage);
+        }
+
+        /// <summary>
+        /// The language package a plug-in brings (Language\ZH-CN\ZH-CN.lang under its folder)
+        /// translates the plug-in's keys once loaded, and no longer once the plug-in is removed.
+        /// </summary>
+        [Fact]
+        public void PluginLanguagePackageTranslatesItsKeysUntilRemoved()
+        {
+            string plugin = NewFolder("WeldPlugin");
+            Directory.CreateDirectory(Path.Combine(plugin, "Language", "ZH-CN"));
+            File.WriteAllText(Path.Combine(plugin, "Language", "ZH-CN", "ZH-CN.lang"),
+                "{\"lang\":\"ZH-CN\",\"name\":\"中文\",\"ver\":\"1\",\"date\":\"2024-01-01\",\"entries\":{\"WeldStart\":\"起弧\"}}");
+            PluginLanguage language = PluginLanguage.GetInstance();
+
+            Assert.True(language.LoadPluginPackage("Weld", plugin));
+            Assert.Equal("起弧", language.PluginGTR("WeldStart"));
+            Assert.Equal("WeldStop", language.PluginGTR("WeldStop"));
+
+            language.RemovePluginPackage("Weld");
+            Assert.Equal("WeldStart", language.PluginGTR("WeldStart"));
         }
     }
 }

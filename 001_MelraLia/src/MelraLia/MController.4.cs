@@ -78,6 +78,16 @@ namespace MelraLia
         }
 
         /// <summary>
+        /// 解析语言包文件: its header and entries; an empty package when the file is missing
+        /// </summary>
+        public MLanguagePackage LanguagePackageParse(string path)
+        {
+            var package = new MLanguagePackage();
+            LanguageModule.ReadPackage(path, out package.lang, out package.name, out package.ver, out package.date, out package.entries);
+            return package;
+        }
+
+        /// <summary>
         /// 切换控制器的当前语言
         /// </summary>
         public bool ChangeCurrentLanguage(string code)
