@@ -1,12 +1,9 @@
 using System;
 using SyvaTia.IBusiness;
-using Braneza.DralaRaLab.BLL.HardType;
 using Newtonsoft.Json;
 using SyvaTia.Business.Properties;
 using SyvaTia.Model;
 using Newtonsoft.Json.Linq;
-using SyvaTia.Common;
-using Braneza.DralaRaLab.DTO.Core.Hardware;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Log;
 
@@ -61,7 +58,7 @@ namespace SyvaTia.Business
                              string sDevModel, string sDeviceDescription, string sPictureName,
                              DeviceIdentification di, ElectricInterface[] eiArray, BusDescriptioin[] busDesArray,
                              DeviceIdentification[] diArray):
-                             base(nRackNo,nSlotNo, sDevModel,HwDevType.CPU, sDeviceDescription, sPictureName, di)
+                             base(nRackNo,nSlotNo, sDevModel,HwDevType.HDV_CPU, sDeviceDescription, sPictureName, di)
         {
             // The module graphic is a group whose child is the module picture. Each gets its own
             // clone of pos, so the two never share one rectangle object.
