@@ -1,5 +1,4 @@
 using Braneza.DralaRaLab.BLL.ControllerManager;
-using Braneza.DralaRaLab.DTO.Core.Common;
 using Braneza.DralaRaLab.BLL.ICore;
 using Braneza.DralaRaLab.BLL.Log;
 using InoRobProcessManager;
@@ -45,12 +44,12 @@ namespace Braneza.DralaRaLab.BLL.PluginManager.ControllerService.Service
 
         public bool ConfirmUserAuthority()
         {
-            // Returns false only for the developer user mode; every other mode passes.
-            return controller.UserAuthority.Authority == MelraLia.M_EUSER_MODE.MC_DEVELEP_USER ? false : true;
+            // Returns false only for the customer (lowest) user mode; every other mode passes.
+            return controller.UserAuthority.Authority == MelraLia.M_EUSER_MODE.USER_CUSTOMER ? false : true;
         }
         public bool ConfirmCtrlAuthority()
         {
-            return controller.ConfirmCtrlAuthority(MelraLia.M_CTL_AUTHORITY.M_CTL_AUTHORITY_REMOTE,true);
+            return controller.ConfirmCtrlAuthority(MelraLia.M_CTL_AUTHORITY.AUTHORITY_RMT_ETHERNET,true);
         }
 
         public int GetEmergenceState()
