@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Text.RegularExpressions;
 
@@ -51,6 +52,38 @@ namespace Braneza.DralaRaLab.DTO.Core
                 }
             }
             return info;
+        }
+
+        /// <summary>
+        /// Files whose format could not be read during a project upgrade (RcProjectConvert_1_1_2_0
+        /// clears it before a run and stops when it is not empty).
+        /// </summary>
+        public static List<string> FileFormatExceptionList { get; set; } = new List<string>();
+
+        /// <summary>
+        /// A controller version in VRC form ("V4R24") as the Version line of a file header writes it
+        /// ("S04.24", like the fixed "S03.20" of the older headers). Other text is returned unchanged.
+        /// </summary>
+        public static string VRCToVersion(string vrc)
+        {
+            if (string.IsNullOrEmpty(vrc)) return vrc;
+            Match vr = Regex.Match(vrc, @"^V(\d+)R(\d+)", RegexOptions.IgnoreCase);
+            if (!vr.Success) return vrc;
+            return string.Format("S{0:D2}.{1:D2}", int.Parse(vr.Groups[1].Value), int.Parse(vr.Groups[2].Value));
+        }
+
+        /// <summary>
+        /// The VRC form ("V4R24") of a version, given as a header Version ("S04.24") or as a controller
+        /// version ("V4R24C05", cut to its V and R parts). Other text is returned unchanged.
+        /// </summary>
+        public static string VersionToVRC(string version)
+        {
+            if (string.IsNullOrEmpty(version)) return version;
+            Match s = Regex.Match(version, @"^S(\d+)\.(\d+)", RegexOptions.IgnoreCase);
+            if (s.Success)
+                return "V" + int.Parse(s.Groups[1].Value) + "R" + int.Parse(s.Groups[2].Value);
+            Match vr = Regex.Match(version, @"^V(\d+)R(\d+)", RegexOptions.IgnoreCase);
+            return vr.Success ? "V" + vr.Groups[1].Value + "R" + vr.Groups[2].Value : version;
         }
     }
 }

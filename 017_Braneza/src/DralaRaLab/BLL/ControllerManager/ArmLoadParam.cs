@@ -46,9 +46,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         public ArmLoadParam(Controller controller, M_RBTTYPE_E robotType)
         {
             Controller = controller;
-            if (robotType != M_RBTTYPE_E.M_RBT_HORIZONTAL && robotType != M_RBTTYPE_E.M_RBT_GENERAL_MOUDLEARM)
+            if (robotType != M_RBTTYPE_E.RBTYPE_SCARA_A && robotType != M_RBTTYPE_E.RBTYPE_SIXR_A)
             {
-                robotType = M_RBTTYPE_E.M_RBT_HORIZONTAL;
+                robotType = M_RBTTYPE_E.RBTYPE_SCARA_A;
             }
             RobotType = robotType;
             isTotalParmInitialized = false;
@@ -76,7 +76,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         {
             switch (RobotType)
             {
-                case M_RBTTYPE_E.M_RBT_GENERAL_MOUDLEARM:
+                case M_RBTTYPE_E.RBTYPE_SIXR_A:
                     return _robotSixImageForAxisDict.ContainsKey(armNum) ? _robotSixImageForAxisDict[armNum] : _robotSixImageForAxisDict[0];
                 default:
                     return _robotScaraImageForAxisDict.ContainsKey(armNum) ? _robotScaraImageForAxisDict[armNum] : _robotScaraImageForAxisDict[0];
@@ -110,9 +110,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
             _creators = new Dictionary<M_RBTTYPE_E, ParamItemsCreator>
             {
-                {M_RBTTYPE_E.M_RBT_HORIZONTAL, new ScaraArmLoadParamItemsCreator()},
-                {M_RBTTYPE_E.M_RBT_CYLINDRICAL, new ScaraArmLoadParamItemsCreator()},
-                {M_RBTTYPE_E.M_RBT_GENERAL_MOUDLEARM, new SixJointsArmLoadParamItemsCreator()}
+                {M_RBTTYPE_E.RBTYPE_SCARA_A, new ScaraArmLoadParamItemsCreator()},
+                {M_RBTTYPE_E.RBTYPE_SCARA_R, new ScaraArmLoadParamItemsCreator()},
+                {M_RBTTYPE_E.RBTYPE_SIXR_A, new SixJointsArmLoadParamItemsCreator()}
             };
             // For a cylindrical robot, the constructor has already set RobotType to horizontal, so
             // the horizontal creator is the one used.
@@ -150,14 +150,14 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             M_ArmLoadPara tmpLoad = (M_ArmLoadPara)obj;
             switch (RobotType)
             {
-                case M_RBTTYPE_E.M_RBT_HORIZONTAL:
+                case M_RBTTYPE_E.RBTYPE_SCARA_A:
                     Items[i].SubItems[0].Value = tmpLoad.load.mass;
                     Items[i].SubItems[1].Value = tmpLoad.load.cog[0];
                     Items[i].SubItems[2].Value = tmpLoad.load.cog[1];
                     Items[i].SubItems[3].Value = tmpLoad.load.cog[2];
                     Items[i].SubItems[4].Value = tmpLoad.load.inertia[2];
                     break;
-                case M_RBTTYPE_E.M_RBT_GENERAL_MOUDLEARM:
+                case M_RBTTYPE_E.RBTYPE_SIXR_A:
                     Items[i].SubItems[0].Value = tmpLoad.load.mass;
                     Items[i].SubItems[1].Value = tmpLoad.load.cog[0];
                     Items[i].SubItems[2].Value = tmpLoad.load.cog[1];
@@ -186,7 +186,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             tmpLoad.linkNum = curIndex;
             switch (RobotType)
             {
-                case M_RBTTYPE_E.M_RBT_HORIZONTAL:
+                case M_RBTTYPE_E.RBTYPE_SCARA_A:
                     tmpLoad.load.mass = Convert.ToDouble(Items[curIndex].SubItems[0].Value);
                     tmpLoad.load.cog[0] = Convert.ToDouble(Items[curIndex].SubItems[1].Value);
                     tmpLoad.load.cog[1] = Convert.ToDouble(Items[curIndex].SubItems[2].Value);
@@ -201,7 +201,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                     tmpLoad.load.inertia[1] = 0;
                     tmpLoad.load.inertia[2] = Convert.ToDouble(Items[curIndex].SubItems[4].Value);
                     break;
-                case M_RBTTYPE_E.M_RBT_GENERAL_MOUDLEARM:
+                case M_RBTTYPE_E.RBTYPE_SIXR_A:
                     tmpLoad.load.mass = Convert.ToDouble(Items[curIndex].SubItems[0].Value);
                     tmpLoad.load.cog[0] = Convert.ToDouble(Items[curIndex].SubItems[1].Value);
                     tmpLoad.load.cog[1] = Convert.ToDouble(Items[curIndex].SubItems[2].Value);

@@ -84,10 +84,10 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             {
                 Thread.Sleep(100);
 
-                MRmtIoSubMode rAuthoritySubMode = MRmtIoSubMode.MODE_MODBUS_AND_RTU;
+                MRmtIoSubMode rAuthoritySubMode = MRmtIoSubMode.AUTO_AND_MANUAL;
 
                 rAuthoritySubMode = (MRmtIoSubMode)MController.GetInstance().GetRmtIoSubMode();
-                if (MRmtIoSubMode.MODE_ONLY_AUTO_AVAILABLE == rAuthoritySubMode)
+                if (MRmtIoSubMode.ONLYAUTO == rAuthoritySubMode)
                 {
                     vAuthority = M_CTL_AUTHORITY.AUTHORITY_RMT_IO_AUTO;
                 }
@@ -370,7 +370,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                     authority == M_CTL_AUTHORITY.AUTHORITY_RMT_IO_AUTO
                     ? M_CTL_AUTHORITY.AUTHORITY_RMT_IO : authority;
 
-                MRmtIoSubMode authoritySubMode = MRmtIoSubMode.MODE_MODBUS_AND_RTU;
+                MRmtIoSubMode authoritySubMode = MRmtIoSubMode.AUTO_AND_MANUAL;
 
                 //单元子模式下发
                 int rc_version_big = 0;
@@ -392,14 +392,14 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
                     if (M_CTL_AUTHORITY.AUTHORITY_RMT_IO == authority)
                     {
-                        authoritySubMode = MRmtIoSubMode.MODE_MODBUS_AND_RTU;
+                        authoritySubMode = MRmtIoSubMode.AUTO_AND_MANUAL;
                         // The sub-mode is written before the authority so the controller applies
                         // both together when the authority changes.
                         setRetrunValue = MController.GetInstance().GetControlAuthorityObject().MWriteRmtIoSubMode(authoritySubMode);
                     }
                     else if(M_CTL_AUTHORITY.AUTHORITY_RMT_IO_AUTO == authority)
                     {
-                        authoritySubMode = MRmtIoSubMode.MODE_ONLY_AUTO_AVAILABLE;
+                        authoritySubMode = MRmtIoSubMode.ONLYAUTO;
                         setRetrunValue = MController.GetInstance().GetControlAuthorityObject().MWriteRmtIoSubMode(authoritySubMode);
                     }
 
@@ -438,7 +438,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 {
                     if (M_CTL_AUTHORITY.AUTHORITY_RMT_IO == authority || M_CTL_AUTHORITY.AUTHORITY_RMT_IO_AUTO == authority)
                     {
-                        MRmtIoSubMode rAuthoritySubMode = MRmtIoSubMode.MODE_MODBUS_AND_RTU;
+                        MRmtIoSubMode rAuthoritySubMode = MRmtIoSubMode.AUTO_AND_MANUAL;
 
                         rAuthoritySubMode = (MRmtIoSubMode)MController.GetInstance().GetRmtIoSubMode();
                         if (rAuthoritySubMode != authoritySubMode)
@@ -506,14 +506,14 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 if (!Controller.ConfirmCanWriteAndSaveParamFlag()) return false;
 
                 //单元子模式下发
-                MRmtIoSubMode authoritySubMode = MRmtIoSubMode.MODE_MODBUS_AND_RTU;
+                MRmtIoSubMode authoritySubMode = MRmtIoSubMode.AUTO_AND_MANUAL;
                 if (authority == M_CTL_AUTHORITY.AUTHORITY_RMT_IO)
                 {
-                    authoritySubMode = MRmtIoSubMode.MODE_MODBUS_AND_RTU;
+                    authoritySubMode = MRmtIoSubMode.AUTO_AND_MANUAL;
                 }
                 else if (authority == M_CTL_AUTHORITY.AUTHORITY_RMT_IO_AUTO)
                 {
-                    authoritySubMode = MRmtIoSubMode.MODE_ONLY_AUTO_AVAILABLE;
+                    authoritySubMode = MRmtIoSubMode.ONLYAUTO;
                 }
 
                 int setRetrunValue = MController.GetInstance().GetControlAuthorityObject().
@@ -539,7 +539,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 if (!WaitChangeFinish(authority)) return false;
 
                 //判断是否切换到目标控制权下远程I/O单元子模式
-                MRmtIoSubMode rAuthoritySubMode = MRmtIoSubMode.MODE_MODBUS_AND_RTU;
+                MRmtIoSubMode rAuthoritySubMode = MRmtIoSubMode.AUTO_AND_MANUAL;
 
                 rAuthoritySubMode = (MRmtIoSubMode)MController.GetInstance().GetRmtIoSubMode();
                 if (rAuthoritySubMode != authoritySubMode)

@@ -69,9 +69,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// </summary>
         private static readonly IDictionary<M_RBTTYPE_E, ParameterListCreator> Templates = new Dictionary<M_RBTTYPE_E, ParameterListCreator>()
         {
-            { M_RBTTYPE_E.RC_C4, new ScaraInternalCompensationCreator() },
-            { M_RBTTYPE_E.RC_C4B,new ScaraInternalCompensationCreator() },
-            { M_RBTTYPE_E.RC_C6_400, new SixJointInternalCompensationCreator()},
+            { M_RBTTYPE_E.RBTYPE_SCARA_A, new ScaraInternalCompensationCreator() },
+            { M_RBTTYPE_E.RBTYPE_SCARA_R,new ScaraInternalCompensationCreator() },
+            { M_RBTTYPE_E.RBTYPE_SIXR_A, new SixJointInternalCompensationCreator()},
         };
     }
 

@@ -50,9 +50,9 @@ public string Image()
 // SCARA one.
 switch (RobotType)
 {
-case M_RBTTYPE_E.M_RBTTYPE_SCARA:
+case M_RBTTYPE_E.RBTYPE_SCARA_A:
 return ImageHelper.SettingObjectLoadScara;
-case M_RBTTYPE_E.M_RBTTYPE_COMMON_SIXJOINT:
+case M_RBTTYPE_E.RBTYPE_SIXR_A:
 return ImageHelper.SettingObJectLoadSixJoint;
 default:
 return ImageHelper.SettingObjectLoadScara;
@@ -66,9 +66,9 @@ protected override void InitParameter()
 {
 _creators = new Dictionary<M_RBTTYPE_E, ParamItemsCreator>
 {
-{ M_RBTTYPE_E.M_RBTTYPE_SCARA, new ScaraObjectLoadParamItemsCreator() },
-{ M_RBTTYPE_E.M_RBTTYPE_TRANSELECTRONIC_SCARA, new ScaraObjectLoadParamItemsCreator() },
-{ M_RBTTYPE_E.M_RBTTYPE_COMMON_SIXJOINT, new SixJointsObjectLoadParamItemsCreator() }
+{ M_RBTTYPE_E.RBTYPE_SCARA_A, new ScaraObjectLoadParamItemsCreator() },
+{ M_RBTTYPE_E.RBTYPE_SCARA_R, new ScaraObjectLoadParamItemsCreator() },
+{ M_RBTTYPE_E.RBTYPE_SIXR_A, new SixJointsObjectLoadParamItemsCreator() }
 };
 
 Items = _creators[this.RobotType].Creator();
@@ -100,8 +100,8 @@ return false;
 M_GripLoadPara gripLoadPara = (M_GripLoadPara)result;
 switch (RobotType)
 {
-case M_RBTTYPE_E.M_RBTTYPE_SCARA:
-case M_RBTTYPE_E.M_RBTTYPE_TRANSELECTRONIC_SCARA:
+case M_RBTTYPE_E.RBTYPE_SCARA_A:
+case M_RBTTYPE_E.RBTYPE_SCARA_R:
 // SCARA pages hold six values: mass, three centre-of-gravity coordinates, the first orientation
 // angle and the third inertia term.
 Items[_curIndex].SubItems[0].Value = gripLoadPara.load.mass;
@@ -111,7 +111,7 @@ Items[_curIndex].SubItems[3].Value = gripLoadPara.load.cog[2];
 Items[_curIndex].SubItems[4].Value = gripLoadPara.load.orient[0];
 Items[_curIndex].SubItems[5].Value = gripLoadPara.load.inertia[2];
 break;
-case M_RBTTYPE_E.M_RBTTYPE_COMMON_SIXJOINT:
+case M_RBTTYPE_E.RBTYPE_SIXR_A:
 // Six-joint pages hold ten values in the order mass, cog[0..2], orient[0..2], inertia[0..2]; the
 // creator must list them in the same order.
 Items[_curIndex].SubItems[0].Value = gripLoadPara.load.mass;
@@ -145,8 +145,8 @@ M_GripLoadPara gripLoadPara = new M_GripLoadPara();
 gripLoadPara.gripLoadNo = (ushort)_curIndex;
 switch (RobotType)
 {
-case M_RBTTYPE_E.M_RBTTYPE_SCARA:
-case M_RBTTYPE_E.M_RBTTYPE_TRANSELECTRONIC_SCARA:
+case M_RBTTYPE_E.RBTYPE_SCARA_A:
+case M_RBTTYPE_E.RBTYPE_SCARA_R:
 gripLoadPara.load.mass = Convert.ToDouble(Items[_curIndex].SubItems[0].Value);
 gripLoadPara.load.cog[0] = Convert.ToDouble(Items[_curIndex].SubItems[1].Value);
 gripLoadPara.load.cog[1] = Convert.ToDouble(Items[_curIndex].SubItems[2].Value);
@@ -161,7 +161,7 @@ gripLoadPara.load.inertia[1] = 0;
 gripLoadPara.load.inertia[2] = Convert.ToDouble(Items[_curIndex].SubItems[5].Value);
 
 break;
-case M_RBTTYPE_E.M_RBTTYPE_COMMON_SIXJOINT:
+case M_RBTTYPE_E.RBTYPE_SIXR_A:
 gripLoadPara.load.mass = Convert.ToDouble(Items[_curIndex].SubItems[0].Value);
 gripLoadPara.load.cog[0] = Convert.ToDouble(Items[_curIndex].SubItems[1].Value);
 gripLoadPara.load.cog[1] = Convert.ToDouble(Items[_curIndex].SubItems[2].Value);

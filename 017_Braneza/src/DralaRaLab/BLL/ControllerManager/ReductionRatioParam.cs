@@ -19,9 +19,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         private static readonly IDictionary<M_RBTTYPE_E, ParameterListCreator> Templates =
             new Dictionary<M_RBTTYPE_E, ParameterListCreator>
             {
-                {M_RBTTYPE_E.M_RBT_HORIZONTAL, new ScaraReductionRatioCreator()},
-                {M_RBTTYPE_E.M_RBT_CYLINDRICAL, new ScaraReductionRatioCreator()},
-                {M_RBTTYPE_E.M_RBT_GENERAL_MOUDLEARM, new SixJointReductionRatioCreator()}
+                {M_RBTTYPE_E.RBTYPE_SCARA_A, new ScaraReductionRatioCreator()},
+                {M_RBTTYPE_E.RBTYPE_SCARA_R, new ScaraReductionRatioCreator()},
+                {M_RBTTYPE_E.RBTYPE_SIXR_A, new SixJointReductionRatioCreator()}
             };
 
         public ReductionRatioParam(Controller controller, M_RBTTYPE_E robotType)

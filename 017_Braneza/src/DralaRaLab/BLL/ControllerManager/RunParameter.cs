@@ -106,9 +106,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// </summary>
         static readonly IDictionary<M_RBTTYPE_E, ParameterListCreator> Templates = new Dictionary<M_RBTTYPE_E, ParameterListCreator>
         {
-            { M_RBTTYPE_E.RBT_SCARA, new ScaraRunParamCreator()},
-            { M_RBTTYPE_E.RBT_SCARAWC, new ScaraRunParamCreator()},
-            { M_RBTTYPE_E.RBT_SIX, new SixJointRunParamCreator()},
+            { M_RBTTYPE_E.RBTYPE_SCARA_A, new ScaraRunParamCreator()},
+            { M_RBTTYPE_E.RBTYPE_SCARA_R, new ScaraRunParamCreator()},
+            { M_RBTTYPE_E.RBTYPE_SIXR_A, new SixJointRunParamCreator()},
         };
     }
 }

@@ -21,9 +21,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         private static readonly ScaraStructParamCreator ScaraStructParamCreator = new ScaraStructParamCreator();
         private static readonly IDictionary<M_RBTTYPE_E, ParameterListCreator> Templates = new Dictionary<M_RBTTYPE_E, ParameterListCreator>
         {
-            { M_RBTTYPE_E.RBT_4AXIS, ScaraStructParamCreator },
-            { M_RBTTYPE_E.RBT_4110, ScaraStructParamCreator },
-            { M_RBTTYPE_E.RBT_6AXIS, new SixJointStructParamCreator() },
+            { M_RBTTYPE_E.RBTYPE_SCARA_A, ScaraStructParamCreator },
+            { M_RBTTYPE_E.RBTYPE_SCARA_R, ScaraStructParamCreator },
+            { M_RBTTYPE_E.RBTYPE_SIXR_A, new SixJointStructParamCreator() },
         };
 
         #endregion Private Member
@@ -39,13 +39,13 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
             switch (RobotType)
             {
-                case M_RBTTYPE_E.RBT_4AXIS:
+                case M_RBTTYPE_E.RBTYPE_SCARA_A:
                     ImageName = ImageHelper.Dir + @"\teach_set_robot_type_4.jpg";
                     break;
-                case M_RBTTYPE_E.RBT_4110:
+                case M_RBTTYPE_E.RBTYPE_SCARA_R:
                     ImageName = ImageHelper.Dir + @"\teach_set_robot_type_4110.jpg";
                     break;
-                case M_RBTTYPE_E.RBT_6AXIS:
+                case M_RBTTYPE_E.RBTYPE_SIXR_A:
                     ImageName = ImageHelper.Dir + @"\teach_set_robot_type_6.jpg";
                     break;
                 default:

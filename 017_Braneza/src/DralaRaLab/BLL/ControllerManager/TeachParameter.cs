@@ -18,9 +18,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// </summary>
         private static readonly IDictionary<M_RBTTYPE_E, ParameterListCreator> Templates = new Dictionary<M_RBTTYPE_E, ParameterListCreator>
         {
-            { M_RBTTYPE_E.RT_SCARA, new ScaraTeachParamCreator() },
-            { M_RBTTYPE_E.RT_SQURE_DELTA, new ScaraTeachParamCreator() },
-            { M_RBTTYPE_E.RT_SIXAXIS, new SixJointTeachParamCreator() }
+            { M_RBTTYPE_E.RBTYPE_SCARA_A, new ScaraTeachParamCreator() },
+            { M_RBTTYPE_E.RBTYPE_DELTA_A, new ScaraTeachParamCreator() },
+            { M_RBTTYPE_E.RBTYPE_SIXR_A, new SixJointTeachParamCreator() }
         };
 
 

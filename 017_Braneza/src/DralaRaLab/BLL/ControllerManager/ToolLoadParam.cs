@@ -47,9 +47,9 @@ public string Image()
 // types use the SCARA one.
 switch (RobotType) 
 { 
-case M_RBTTYPE_E.M_RBTTYPE_SCARA:
+case M_RBTTYPE_E.RBTYPE_SCARA_A:
 return ImageHelper.SettingToolLoadScara;
-case M_RBTTYPE_E.M_RBTTYPE_COMMON_SIXJOINT:
+case M_RBTTYPE_E.RBTYPE_SIXR_A:
 return ImageHelper.SettingToolLoadSixJoint;
 default:
 return ImageHelper.SettingToolLoadScara;
@@ -60,9 +60,9 @@ protected override void InitParameter()
 {
 _creators = new Dictionary<M_RBTTYPE_E, ParamItemsCreator>
 {
-{ M_RBTTYPE_E.M_RBTTYPE_SCARA, new ScaraToolLoadParamItemsCreator() },
-{ M_RBTTYPE_E.M_RBTTYPE_TRANSELECTRONIC_SCARA, new ScaraToolLoadParamItemsCreator() },
-{ M_RBTTYPE_E.M_RBTTYPE_COMMON_SIXJOINT, new SixJointsToolLoadParamItemsCreator() }
+{ M_RBTTYPE_E.RBTYPE_SCARA_A, new ScaraToolLoadParamItemsCreator() },
+{ M_RBTTYPE_E.RBTYPE_SCARA_R, new ScaraToolLoadParamItemsCreator() },
+{ M_RBTTYPE_E.RBTYPE_SIXR_A, new SixJointsToolLoadParamItemsCreator() }
 };
 
 // Throws KeyNotFoundException for robot types outside the three registered.
@@ -97,8 +97,8 @@ return false;
 M_ToolLoadPara gripLoadPara = (M_ToolLoadPara)result;
 switch (RobotType)
 {
-case M_RBTTYPE_E.M_RBTTYPE_SCARA:
-case M_RBTTYPE_E.M_RBTTYPE_TRANSELECTRONIC_SCARA:
+case M_RBTTYPE_E.RBTYPE_SCARA_A:
+case M_RBTTYPE_E.RBTYPE_SCARA_R:
 // SCARA order: mass, cog[0..2], orient[0], inertia[2]; it must match
 // ScaraToolLoadParamItemsCreator.
 Items[_curIndex].SubItems[0].Value = gripLoadPara.load.mass;
@@ -108,7 +108,7 @@ Items[_curIndex].SubItems[3].Value = gripLoadPara.load.cog[2];
 Items[_curIndex].SubItems[4].Value = gripLoadPara.load.orient[0];
 Items[_curIndex].SubItems[5].Value = gripLoadPara.load.inertia[2];
 break;
-case M_RBTTYPE_E.M_RBTTYPE_COMMON_SIXJOINT:
+case M_RBTTYPE_E.RBTYPE_SIXR_A:
 Items[_curIndex].SubItems[0].Value = gripLoadPara.load.mass;
 Items[_curIndex].SubItems[1].Value = gripLoadPara.load.cog[0];
 Items[_curIndex].SubItems[2].Value = gripLoadPara.load.cog[1];
@@ -139,8 +139,8 @@ M_ToolLoadPara gripLoadPara = new M_ToolLoadPara();
 gripLoadPara.toolNum = (short)_curIndex;
 switch (RobotType)
 {
-case M_RBTTYPE_E.M_RBTTYPE_SCARA:
-case M_RBTTYPE_E.M_RBTTYPE_TRANSELECTRONIC_SCARA:
+case M_RBTTYPE_E.RBTYPE_SCARA_A:
+case M_RBTTYPE_E.RBTYPE_SCARA_R:
 gripLoadPara.load.mass = Convert.ToDouble(Items[_curIndex].SubItems[0].Value);
 gripLoadPara.load.cog[0] = Convert.ToDouble(Items[_curIndex].SubItems[1].Value);
 gripLoadPara.load.cog[1] = Convert.ToDouble(Items[_curIndex].SubItems[2].Value);
@@ -154,7 +154,7 @@ gripLoadPara.load.inertia[1] = 0;
 gripLoadPara.load.inertia[2] = Convert.ToDouble(Items[_curIndex].SubItems[5].Value);
 
 break;
-case M_RBTTYPE_E.M_RBTTYPE_COMMON_SIXJOINT:
+case M_RBTTYPE_E.RBTYPE_SIXR_A:
 gripLoadPara.load.mass = Convert.ToDouble(Items[_curIndex].SubItems[0].Value);
 gripLoadPara.load.cog[0] = Convert.ToDouble(Items[_curIndex].SubItems[1].Value);
 gripLoadPara.load.cog[1] = Convert.ToDouble(Items[_curIndex].SubItems[2].Value);

@@ -27,9 +27,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// </summary>
         private static readonly IDictionary<MelraLia.M_RBTTYPE_E, ParameterListCreator> Templates = new Dictionary<MelraLia.M_RBTTYPE_E, ParameterListCreator>
         {
-            {MelraLia.M_RBTTYPE_E.MRT_SCARA, new ScaraWorkOriginParamCreator()},
-            {MelraLia.M_RBTTYPE_E.MRT_DELTA, new ScaraWorkOriginParamCreator()},
-            {MelraLia.M_RBTTYPE_E.MRT_SIX, new SixJointWorkOriginParamCreator()}
+            {MelraLia.M_RBTTYPE_E.RBTYPE_SCARA_A, new ScaraWorkOriginParamCreator()},
+            {MelraLia.M_RBTTYPE_E.RBTYPE_DELTA_A, new ScaraWorkOriginParamCreator()},
+            {MelraLia.M_RBTTYPE_E.RBTYPE_SIXR_A, new SixJointWorkOriginParamCreator()}
         };
 
         /// <summary>

@@ -100,9 +100,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         private static readonly IDictionary<MelraLia.M_RBTTYPE_E, ParameterListCreator> Templates
             = new Dictionary<MelraLia.M_RBTTYPE_E, ParameterListCreator>()
             {
-                { MelraLia.M_RBTTYPE_E.SCARA, new ScaraAbsZeroPointCreator() },
-                { MelraLia.M_RBTTYPE_E.SCARA复合机型, new ScaraAbsZeroPointCreator() },
-                { MelraLia.M_RBTTYPE_E.六轴, new SixJointAbsZeroPointCreator()},
+                { MelraLia.M_RBTTYPE_E.RBTYPE_SCARA_A, new ScaraAbsZeroPointCreator() },
+                { MelraLia.M_RBTTYPE_E.RBTYPE_SCARA_R, new ScaraAbsZeroPointCreator() },
+                { MelraLia.M_RBTTYPE_E.RBTYPE_SIXR_A, new SixJointAbsZeroPointCreator()},
             };
     }
 

@@ -22,9 +22,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// </summary>
         private static readonly IDictionary<M_RBTTYPE_E, ParameterListCreator> Templates = new Dictionary<M_RBTTYPE_E, ParameterListCreator>
         {
-            {M_RBTTYPE_E.SCARA, new ScaraAxisLimitParamCreator() },
-            {M_RBTTYPE_E.SCARASTANDARD, new ScaraAxisLimitParamCreator() },
-            {M_RBTTYPE_E.SIXJOINT, new SixJointAxisLimitParamCreator() }
+            {M_RBTTYPE_E.RBTYPE_SCARA_A, new ScaraAxisLimitParamCreator() },
+            {M_RBTTYPE_E.RBTYPE_SCARA_R, new ScaraAxisLimitParamCreator() },
+            {M_RBTTYPE_E.RBTYPE_SIXR_A, new SixJointAxisLimitParamCreator() }
         };
         #endregion
 
@@ -75,8 +75,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             M_AXIS_DBPARAM mrunning = (M_AXIS_DBPARAM)softLimitRun;
             switch (RobotType)
             {
-                case M_RBTTYPE_E.SCARA:
-                case M_RBTTYPE_E.SCARASTANDARD:
+                case M_RBTTYPE_E.RBTYPE_SCARA_A:
+                case M_RBTTYPE_E.RBTYPE_SCARA_R:
                     // The order must match GetParameterCollect, because values are assigned by
                     // position. DEF[0..3] fill the forward group J1 to J4, and RUN[0..3] fill the
                     // backward group. Example: for SCARA, data[4] = RUN[0] goes to the backward J1
@@ -85,7 +85,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                             mdefault.dbValue[0],mdefault.dbValue[1],mdefault.dbValue[2],mdefault.dbValue[3],
                             mrunning.dbValue[0],mrunning.dbValue[1],mrunning.dbValue[2],mrunning.dbValue[3]});
                     break;
-                case M_RBTTYPE_E.SIXJOINT:
+                case M_RBTTYPE_E.RBTYPE_SIXR_A:
                     // Six-joint uses the same layout with 12 values: DEF[0..5] go to the forward
                     // group and RUN[0..5] to the backward group.
                     Templates[RobotType].FillParameterCollect(ParameterList, new List<object> {

@@ -16,15 +16,15 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         private static readonly IDictionary<M_RBTTYPE_E, ParameterListCreator> Templates = new Dictionary<M_RBTTYPE_E, ParameterListCreator>
         {
             {
-                M_RBTTYPE_E.RBTTYPE_SCARA,
+                M_RBTTYPE_E.RBTYPE_SCARA_A,
                 new ScaraCouplingParamCreator()
             },
             {
-                M_RBTTYPE_E.RBTTYPE_TWINSCARA,
+                M_RBTTYPE_E.RBTYPE_SCARA_R,
                 new ScaraCouplingParamCreator()
             },
             {
-                M_RBTTYPE_E.RBTTYPE_SIXJOINT,
+                M_RBTTYPE_E.RBTYPE_SIXR_A,
                 new SixJointCouplingParamCreator()
             }
         };

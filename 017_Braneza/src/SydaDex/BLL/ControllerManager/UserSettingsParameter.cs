@@ -18,9 +18,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// </summary>
         private static readonly IDictionary<M_RBTTYPE_E, ParameterListCreator> Templates = new Dictionary<M_RBTTYPE_E, ParameterListCreator>
         {
-            {M_RBTTYPE_E.SCARA, new UserSettingsParameterCreator() },
-            {M_RBTTYPE_E.SCARASTANDARD, new UserSettingsParameterCreator() },
-            {M_RBTTYPE_E.SIXJOINT, new UserSettingsParameterCreator() }
+            {M_RBTTYPE_E.RBTYPE_SCARA_A, new UserSettingsParameterCreator() },
+            {M_RBTTYPE_E.RBTYPE_SCARA_R, new UserSettingsParameterCreator() },
+            {M_RBTTYPE_E.RBTYPE_SIXR_A, new UserSettingsParameterCreator() }
         };
         #endregion
 

@@ -46,9 +46,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager.Parameters.AxisParameter
             if (isTotalParmInitialized) return;
             Templates = new Dictionary<M_RBTTYPE_E, ParameterListCreator>
             {
-                {M_RBTTYPE_E.robotScara, new ScaraAxisParamCreator(_isContainOverHeat)},
-                {M_RBTTYPE_E.robotScaraParallel, new ScaraAxisParamCreator(_isContainOverHeat)},
-                {M_RBTTYPE_E.robotArm, new SixJointAxisParamCreator(_isContainOverHeat)},
+                {M_RBTTYPE_E.RBTYPE_SCARA_A, new ScaraAxisParamCreator(_isContainOverHeat)},
+                {M_RBTTYPE_E.RBTYPE_SCARA_R, new ScaraAxisParamCreator(_isContainOverHeat)},
+                {M_RBTTYPE_E.RBTYPE_SIXR_A, new SixJointAxisParamCreator(_isContainOverHeat)},
             };
             ParamCreators = Templates;
             base.InitParameter();
