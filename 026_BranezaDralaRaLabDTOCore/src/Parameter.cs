@@ -105,6 +105,15 @@ namespace Braneza.DralaRaLab.DTO.Core
             return string.Empty;
         }
 
+        /// <summary>
+        /// The sub-parameter at index (a coordinate's pose values, then its arm types); null where
+        /// there is none.
+        /// </summary>
+        public Parameter this[int index]
+        {
+            get { return index >= 0 && index < Children.Count ? Children[index] : null; }
+        }
+
         public bool HasChildren()
         {
             return Children.Count > 0;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Threading;
+using System.Threading.Tasks;
 using Braneza.DralaRaLab.BLL.Config;
 using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.BLL.Framework;
@@ -96,9 +97,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// <summary>
         /// Connects to the controller at the address given; on success the debugger and the project
         /// follow the new connection. showTips logs a failure, waitConnected waits up to 10 s for the
-        /// connection to come up.
+        /// connection to come up (without blocking the caller's thread; the callers await it).
         /// </summary>
-        public bool Connect(ConnectParameters parameters, bool showTips = true, bool waitConnected = false)
+        public async Task<bool> Connect(ConnectParameters parameters, bool showTips = true, bool waitConnected = false)
         {
             if (Command.SendCommand(PathCode, (uint)CommandType.CONNECT, parameters) != 0)
             {
@@ -108,7 +109,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             if (!waitConnected) return true;
             Stopwatch watch = Stopwatch.StartNew();
             while (!IsConnected() && watch.ElapsedMilliseconds < 10000)
-                Thread.Sleep(100);
+                await Task.Delay(100);
             if (!IsConnected() && showTips) Logger.PrintTranslatedError("连接控制器失败");
             return IsConnected();
         }
@@ -164,6 +165,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             }
             return true;
         }
+
+        /// <summary>Run state of the controller's program: 1 running, 0 stopped (also without a controller node).</summary>
+        public int RunStatus => RobotControllerStateReader.GetRobotControllerRunStatus(PathCode);
 
         /// <summary>The run mode (M_RunMode value) the controller reports; 0 while disconnected.</summary>
         public int RunMode()

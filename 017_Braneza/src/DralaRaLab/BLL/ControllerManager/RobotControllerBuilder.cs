@@ -39,7 +39,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 return false;
             }
 
-            var pathCode=Command.CreateSubItem(parentNode.PathCode);
+            var pathCode=Command.CreateSubItem(parentNode.PathCode, null);
             object ipAddress=new object();
             string name=string.Empty;
             // A negative error code leaves the name empty; the node is still created.

@@ -1,3 +1,4 @@
+using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.DTO.Core.ImageHelper;
 using MelraLia;

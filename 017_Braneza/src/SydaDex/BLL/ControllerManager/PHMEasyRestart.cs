@@ -346,7 +346,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             {
                 // Restart codes: negatives come from each step, 255 from an exception; the waiting
                 // view is closed on every path.
-                presenter.ShowWaittingView(new ShowWaittingModel(DTOTools.GTR("重启预测性维护业务中"), DTOTools.GTR("正在重启数据采集与实时监控")));
+                presenter.ShowWaittingView(new ShowWaittingModel(DTOTools.GTR("重启预测性维护业务中"), DTOTools.GTR("正在重启数据采集与实时监控"), false));
 
                 //等待视图稳定后再操作，否则可能会出现视图无法加载完成
                 await Task.Delay(1000);
