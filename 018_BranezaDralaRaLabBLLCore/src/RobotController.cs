@@ -1638,7 +1638,8 @@ namespace Braneza.DralaRaLab.BLL.Core
             LogFile.Info("断开连接，设置主动断开连接标识开始");
             _dataServiceManage.MSetDisconErro((int)Constant.DEV_DISCONNECTION_TYPE.DEV_ACTIVE_DISCONNECT);
             LogFile.Info("断开连接，设置主动断开连接标识结束，Close开始");
-            bool re = connection.Close();
+            connection.Disconnect();
+            bool re = connection.GetConnectionStatus() == MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CLOSED;
             LogFile.Info("断开连接，Close结束");
             return re ? 0 : -1;
 
