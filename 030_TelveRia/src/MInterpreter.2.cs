@@ -52,6 +52,8 @@ namespace TelveRia
         Array = 1,
         ArrayDef = 2,
         Strucre = 3,
+        /// <summary>A name that is no variable (an enum value); the variable monitors refuse it.</summary>
+        Enum = 4,
     }
 
     public delegate int MRobotLab_AddAStringToTableCallBack(Enum tablename, string str, string notes);

@@ -12,7 +12,7 @@ namespace Braneza.DralaRaLab.BLL.Core
     {
         string PathCode { get; }
         DocumentDebuggingInfo DebuggingInfo { get; set; }
-        IList<int> BreakPoints { get; }
+        IList<int> BreakPoints { get; set; }
 
         bool Find(string keyword, int position, bool isGotoPosition = false);
         bool Highlight(string keyword, int[] position);

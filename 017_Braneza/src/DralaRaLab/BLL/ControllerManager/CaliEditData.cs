@@ -80,7 +80,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         {
             CoorId = 0;
             this.CameraInfo = new CameraInfo();
-            CameraStyle = ControllerManager.CameraStyle.CamerastyleFixdown;
+            CameraStyle = CameraStyle.CamerastyleFixdown;
             VisionKind = CalibrationWay.Manual;
             WobjNo = 0;
             BasePointKind = 0;
@@ -181,7 +181,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             Name = "";
             Ip = "";
             Port = 0;
-            TriggerType = ControllerManager.TriggerType.NetWork;
+            TriggerType = TriggerType.NetWork;
             TcpTrigger = "";
             TriggerIoId = 0;
             TriggerIoEdge = IOSigalType.Up;

@@ -54,7 +54,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             var workstationPersenter = ServiceLocator.Instance().GetService<IWorkstationViewPresenterService>();
             // The project path comes from the node active in the workstation view, which may
             // differ from this handler's Controller.
-            WorkstationNodeData rcNodeData = workstationPersenter.GetActivedRcOrSubNodeData();
+            WorkstationNodeData rcNodeData = workstationPersenter.GetActivedRcOrSubNodeData((uint)NodeItemType.ROBOT_CONTROLLER);
             if (rcNodeData == null) return false;
 
             object objValue = new object();

@@ -2,6 +2,7 @@ using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.BLL.Helper;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
+using DralaRa.Util;
 using MelraLia;
 using Newtonsoft.Json;
 using System;
@@ -204,7 +205,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 string dataStr = string.Empty;
                 MFileInfo finfo = new MFileInfo();
                 int ret = MFieldBusFunIoCfgFile.FromFile(fileFullNameDat, ref dataStr, ref finfo);
-                if (ret != (int)Mc_Err.Ok)
+                if (ret != (int)M_RETURN_CODE.SUCC)
                 {
                     Logger.PrintTranslatedError("负载参数文件读取失败");
                     Logger.LogError($"负载参数文件读取失败({ret})");
@@ -324,7 +325,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 // The field-bus config file writer stamps the file with the robot name and
                 // controller version. ReadDat later checks the file's type and its 1.0 version.
                 int ret = MFieldBusFunIoCfgFile.ToFile(fileFullName, dataStr, robotName, versionMC);  //文件名字有要求
-                if (ret != (int)Mc_Err.Ok)
+                if (ret != (int)M_RETURN_CODE.SUCC)
                 {
                     Logger.PrintTranslatedError("负载参数保存失败");
                     Logger.LogError(DTOTools.GTR("负载参数保存失败({0})").Replace("{0}", ret.ToString()));

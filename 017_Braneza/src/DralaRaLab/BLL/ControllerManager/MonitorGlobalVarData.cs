@@ -93,7 +93,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
             // An unresolved type ends in a single row. If the name ends with an index, the array's
             // info is kept in Tag so a range can be edited on it later.
-            if (varType == (int)RobotTypeEnum.NONE)
+            if (varType == (int)M_VarType.Variable)
             {
                 nodeInfo.Value = UndefineValue;
                 if (cursorVarStr.EndsWith("]"))
@@ -107,7 +107,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
                 Rows.Add(nodeInfo.ToObjArr());
             }
-            else if (varType == (int)RobotTypeEnum.ARRAY)
+            else if (varType == (int)M_VarType.Array)
             {
                 var arrayInfo = RcInterpreter.GetArrayInfo(cursorVarStr);
                 // An empty array info means the array is not known yet; nothing is added and
@@ -124,7 +124,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
                 AddArraySubNode(selfId, cursorVarStr, arrayInfo);
             }
-            else if (varType == (int)RobotTypeEnum.StructType)
+            else if (varType == (int)M_VarType.Strucre)
             {
                 // GetStructInfo returns the members for the name last passed to UpdateStructInfo,
                 // so these two calls must stay in this order.
@@ -161,12 +161,12 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 string memberName = member.Key;
                 var subSelfId = Guid.NewGuid();
                 var subInfo = new MonitorGlobalVarNodeInfo { SelfId = subSelfId, ParentId = parentId, Type = member.Value, Name = memberName, Value = "" };
-                if (member.Value == (int)RobotTypeEnum.NONE)
+                if (member.Value == (int)M_VarType.Variable)
                 {
                     subInfo.Value = UndefineValue;
                     Rows.Add(subInfo.ToObjArr());
                 }
-                else if (member.Value == (int)RobotTypeEnum.ARRAY)
+                else if (member.Value == (int)M_VarType.Array)
                 {
                     var subArrayInfos = RcInterpreter.GetArrayInfo(memberFullName);
                     // Empty array members are skipped and no row is added for them.
@@ -182,7 +182,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
                     AddArraySubNode(subSelfId, memberFullName, subArrayInfos);
                 }
-                else if (member.Value == (int)RobotTypeEnum.StructType)
+                else if (member.Value == (int)M_VarType.Strucre)
                 {
                     subInfo.Value = "";
                     Rows.Add(subInfo.ToObjArr());
@@ -237,12 +237,12 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 // other types are not added.
                 if (newSubInfos.RowCount == 0)
                 {
-                    if (baseVarType == (int)RobotTypeEnum.NONE)//基础元素类型
+                    if (baseVarType == (int)M_VarType.Variable)//基础元素类型
                     {
                         subInfo.Value = UndefineValue;
                         Rows.Add(subInfo.ToObjArr());
                     }
-                    else if (baseVarType == (int)RobotTypeEnum.StructType)
+                    else if (baseVarType == (int)M_VarType.Strucre)
                     {
                         subInfo.Value = "";
                         Rows.Add(subInfo.ToObjArr());
@@ -488,7 +488,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
                 DataRow node = Rows.Find(nodeId);
                 // NONE marks a leaf whose value is shown, unlike array and struct container rows.
-                return ((int)node[Type]) == (int)RobotTypeEnum.NONE;
+                return ((int)node[Type]) == (int)M_VarType.Variable;
             }
             catch (Exception)
             {
@@ -628,12 +628,12 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 var subInfo = new MonitorGlobalVarNodeInfo { SelfId = subSelfId, ParentId = parentId, Name = nodeMaskName, Type = baseVarType };
                 if (subRangeInfos.Count == 0)
                 {
-                    if (baseVarType == (int)RobotTypeEnum.NONE)
+                    if (baseVarType == (int)M_VarType.Variable)
                     {
                         subInfo.Value = UndefineValue;
                         Rows.Add(subInfo.ToObjArr());
                     }
-                    else if (baseVarType == (int)RobotTypeEnum.StructType)
+                    else if (baseVarType == (int)M_VarType.Strucre)
                     {
                         subInfo.Value = "";
                         Rows.Add(subInfo.ToObjArr());

@@ -93,7 +93,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                     LocationInfo = GetVarPosAttrsStr(varScopeType, taskId, fileName, funcName)
                 };
 
-                if (varTypeId == (int)DefineVariableKind.NORMAL_VARIABLE)
+                if (varTypeId == (int)M_VarType.Variable)
                 {
                     nodeInfo.Value = UndefineValue;
                     if (cursorVarStr.EndsWith("]"))
@@ -107,7 +107,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                     }
                     Rows.Add(nodeInfo.ToObjArr());
                 }
-                else if (varTypeId == (int)DefineVariableKind.ACS_AXIS)
+                else if (varTypeId == (int)M_VarType.Array)
                 {
                     var mArrInfo = RcInterpreter.GetArrayInfo(cursorVarStr);
                     if (mArrInfo.RowCount == 0)
@@ -119,7 +119,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                     Rows.Add(nodeInfo.ToObjArr());
                     AddArraySubNode(thisNodeId, cursorVarStr, mArrInfo);
                 }
-                else if (varTypeId == (int)DefineVariableKind.ARRAY_VARIANT)
+                else if (varTypeId == (int)M_VarType.ArrayDef)
                 {
                     var nameNoAttrs = StringHelper.RemoveAllAttrs(cursorVarStr);
                     var mArrInfo = RcInterpreter.GetArrayInfo(nameNoAttrs);
@@ -128,13 +128,13 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                     nodeInfo.Name = GetNodeMaskName(nameNoAttrs, mArrInfo);
                     nodeInfo.Value = "";
                     nodeInfo.Tag = mArrInfo;
-                    // Array variants are stored with the ACS_AXIS kind so they follow the same
+                    // Array variants are stored with the Array kind so they follow the same
                     // array handling.
-                    nodeInfo.Type = (int)DefineVariableKind.ACS_AXIS;//没有考虑多维数组情况
+                    nodeInfo.Type = (int)M_VarType.Array;//没有考虑多维数组情况
                     Rows.Add(nodeInfo.ToObjArr());
                     AddArraySubNode(thisNodeId, nameNoAttrs, mArrInfo);
                 }
-                else if (varTypeId == (int)DefineVariableKind.STRUCT)
+                else if (varTypeId == (int)M_VarType.Strucre)
                 {
                     RcInterpreter.UpdateStructInfo(cursorVarStr);
                     var subStructInfo = RcInterpreter.GetStructInfo();
@@ -143,7 +143,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                     Rows.Add(nodeInfo.ToObjArr());
                     AddStructSubNode(thisNodeId, cursorVarStr, subStructInfo);
                 }
-                else if (varTypeId == (int)DefineVariableKind.ENUM)
+                else if (varTypeId == (int)M_VarType.Enum)
                 {
                     Logger.PrintMessage(DTOTools.GTR("名称为{0}的变量名不可用，无法查看变量值").Replace("{0}", cursorVarStr));
                     return Guid.Empty;
@@ -301,12 +301,12 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 if (subInfo.RowCount == 0)
                 {
                     // Leaf elements of other kinds get no row.
-                    if (firInnerElementTypeId == (int)DefineVariableKind.NORMAL_VARIABLE)
+                    if (firInnerElementTypeId == (int)M_VarType.Variable)
                     {
                         nodeInfo.Value = UndefineValue;
                         Rows.Add(nodeInfo.ToObjArr());
                     }
-                    else if (firInnerElementTypeId == (int)DefineVariableKind.STRUCT)
+                    else if (firInnerElementTypeId == (int)M_VarType.Strucre)
                     {
                         nodeInfo.Value = "";
                         Rows.Add(nodeInfo.ToObjArr());
@@ -348,12 +348,12 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                     Value = ""
                 };
 
-                if (item.Value == (int)DefineVariableKind.NORMAL_VARIABLE)
+                if (item.Value == (int)M_VarType.Variable)
                 {
                     nodeInfo.Value = UndefineValue;
                     Rows.Add(nodeInfo.ToObjArr());
                 }
-                else if (item.Value == (int)DefineVariableKind.ACS_AXIS)
+                else if (item.Value == (int)M_VarType.Array)
                 {
                     // A structure field of array kind without dimension info is left out of the
                     // tree.
@@ -369,7 +369,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                     Rows.Add(nodeInfo.ToObjArr());
                     AddArraySubNode(thisNodeId, curName, mArrInfo);
                 }
-                else if (item.Value == (int)DefineVariableKind.STRUCT)
+                else if (item.Value == (int)M_VarType.Strucre)
                 {
                     nodeInfo.Value = "";
                     Rows.Add(nodeInfo.ToObjArr());
@@ -398,7 +398,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                     return false;
                 // Only NORMAL_VARIABLE rows are value nodes; missing rows and read errors give
                 // false.
-                return (int)dr[Type] == (int)DefineVariableKind.NORMAL_VARIABLE;
+                return (int)dr[Type] == (int)M_VarType.Variable;
             }
             catch (Exception)
             {

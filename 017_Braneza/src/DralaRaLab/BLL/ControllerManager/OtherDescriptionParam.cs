@@ -1,4 +1,5 @@
 using System;
+using DralaRa.Util;
 using MelraLia;
 using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.BLL.Helper;
@@ -31,8 +32,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 object content = new object();
                 // The remote path is built from the controller's active project name, but it is
                 // not used.
-                int iRet = ControllerManager.GetData(_rcProject.Controller.PathCode, CoreRobotCommandType.SERVICE_GET_ACTIVE_PROJECT, ref content);
-                if (iRet != (int)Mc_Err.Ok)
+                int iRet = Command.GetData(_rcProject.Controller.PathCode, CoreRobotCommandType.SERVICE_GET_ACTIVE_PROJECT, ref content);
+                if (iRet != (int)M_RETURN_CODE.SUCC)
                 {
                     Logger.PrintTranslatedError("读取当前控制器工程失败");
                     return data;

@@ -48,7 +48,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             GripLoadParam = new GripLoadParam(this);
             ToolCsParam = new ToolCsParam(this);
             UserCsParam = new UserCsParam(this);
-            GlobalPositionVars = new GlobalPositionVars(this);
+            GlobalPositionVars = new GlobalRobPosVars(this);
             GlobalJPosVars = new GlobalJPosVars(this);
             UserDefineWarings = new UserDefineWarings(this);
             ProjectContext = new ProjectContextMgr(this);
@@ -58,10 +58,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             MultiTaskContext = new MultiTaskContextMgr(this);
             ModulesContext = new ModulesContextMgr(this);
             MainTaskContext = new MainTaskContextMgr(this);
-            _robPosVars = new GlobalRobPosVars(this);
         }
-
-        private readonly GlobalRobPosVars _robPosVars;
 
         /// <summary>
         /// Program file copied in the workstation tree, waiting to be pasted.
@@ -351,12 +348,12 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         public void NewRobPointFile()
         {
             string name = AskName(DTOTools.GTR("新建点位文件"));
-            if (!string.IsNullOrEmpty(name)) _robPosVars.New(name.EndsWith(".pts") ? name : name + ".pts");
+            if (!string.IsNullOrEmpty(name)) GlobalPositionVars.New(name.EndsWith(".pts") ? name : name + ".pts");
         }
 
         public void SaveRobPointFile(string fileName)
         {
-            _robPosVars.Write(_robPosVars.Read(fileName), fileName);
+            GlobalPositionVars.Write(GlobalPositionVars.Read(fileName), fileName);
         }
 
         public void SaveAsRobPointFile(string fileName)
@@ -369,32 +366,32 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         public void CopyRobPointFile(string fileName)
         {
             _copiedRobPointFile = fileName;
-            _robPosVars.Copy(fileName);
+            GlobalPositionVars.Copy(fileName);
         }
 
         /// <summary>Pastes the point file copied last (nothing before a copy).</summary>
         public void PasteRobPointFile()
         {
-            if (!string.IsNullOrEmpty(_copiedRobPointFile)) _robPosVars.Paste(_copiedRobPointFile);
+            if (!string.IsNullOrEmpty(_copiedRobPointFile)) GlobalPositionVars.Paste(_copiedRobPointFile);
         }
 
         private string _copiedRobPointFile;
 
         public void DelRobPointFile(string fileName)
         {
-            _robPosVars.Del(fileName, true);
+            GlobalPositionVars.Del(fileName, true);
         }
 
         public void RenameRobPointFile(string oldFileName, string newFileName)
         {
-            _robPosVars.Rename(oldFileName, newFileName);
+            GlobalPositionVars.Rename(oldFileName, newFileName);
         }
 
         /// <summary>Loads point files chosen on this computer into the project.</summary>
         public void LoadLocalRobPointFiles()
         {
             string file = AskFileName(false, DTOTools.GTR("加载本地点位文件"), ".pts");
-            if (!string.IsNullOrEmpty(file)) _robPosVars.Load(file);
+            if (!string.IsNullOrEmpty(file)) GlobalPositionVars.Load(file);
         }
 
         /// <summary>Loads a point file fetched from the controller into the project.</summary>
@@ -402,7 +399,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         {
             if (!Controller.ConfirmConnected()) return;
             string file = Workstation?.GetProgramFormControllerByView(Controller.PathCode, ".pts");
-            if (!string.IsNullOrEmpty(file) && File.Exists(file)) _robPosVars.Load(file);
+            if (!string.IsNullOrEmpty(file) && File.Exists(file)) GlobalPositionVars.Load(file);
         }
 
         public void RefreshProramFileNodes()
@@ -526,7 +523,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
         public UserCsParam UserCsParam { get; private set; }
 
-        public GlobalPositionVars GlobalPositionVars { get; private set; }
+        /// <summary>The project's robot point files (P.pts and the others in Data).</summary>
+        public GlobalRobPosVars GlobalPositionVars { get; private set; }
 
         public GlobalJPosVars GlobalJPosVars { get; private set; }
 
@@ -607,7 +605,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 if (!File.Exists(mainPath))
                     File.WriteAllText(mainPath, string.Empty);
                 Data.ProgramFiles.Add(mainProgram);
-                GlobalPositionVars.New();
+                GlobalPositionVars.New(GlobalPositionVars.DefaultFileName);
                 LabelSettings.New();
                 UserDefineWarings.New();
                 if (!SaveData())
@@ -668,7 +666,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             Data = data;
             FullName = Path.GetFullPath(fullName);
             Modified = false;
-            if (GlobalPositionVars.FileExistCheck()) GlobalPositionVars.Read();
+            if (GlobalPositionVars.DefaultFileExistCheck()) GlobalPositionVars.Read();
             if (LabelSettings.FileExistCheck()) LabelSettings.RefreshData();
             if (UserDefineWarings.FileExistCheck()) UserDefineWarings.RefreshData();
             UpgradeRcProject(true);
@@ -821,6 +819,15 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             string pts = Path.Combine(Dir, Core.Project.DataFolderName,
                 Path.GetFileNameWithoutExtension(programFileName) + ".pts");
             new GlobalRobPosVars(this).OpenPositionView(Controller, pts);
+        }
+
+        /// <summary>
+        /// Opens the position view of a point file outside any project: the fallback for a program
+        /// that has no node in the workstation. controller may be null.
+        /// </summary>
+        public static void OpenPositionView(Controller controller, string pointFileName)
+        {
+            new GlobalRobPosVars(null).OpenPositionView(controller, pointFileName);
         }
 
         public void OpenOnlyOneDocumentFloat(string viewName, string caption, int width, int height, bool isModal)

@@ -904,19 +904,19 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             {
                 switch (scopeType)
                 {
-                    case (int)VarScopeType.Global:
+                    case (int)VarScopeTypes.GlobalVar:
                         {
                             ret += $"{AttrScopeType}={RcInterpreter.VarScopeTypeDict[scopeType]}";
                         }
                         break;
-                    case (int)VarScopeType.TaskLevel:
+                    case (int)VarScopeTypes.ModualVar:
                         {
                             ret += $"{AttrScopeType}={RcInterpreter.VarScopeTypeDict[scopeType]};";
                             ret += $"{AttrTaskIdName}={taskId};";
                             ret += $"{AttrFileName}={moduelName}";
                         }
                         break;
-                    case (int)VarScopeType.ProgramLevel:
+                    case (int)VarScopeTypes.FunctionVar:
                         {
                             ret += $"{AttrScopeType}={RcInterpreter.VarScopeTypeDict[scopeType]};";
                             ret += $"{AttrTaskIdName}={taskId};";

@@ -2244,7 +2244,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             if (_controller.IsDebugging) return false;
             // The mode is compared with the enum's hash code, which for an enum is its underlying
             // value.
-            if (_controller.RunMode() == M_MODE_TYPE.AUTO.GetHashCode()) return false;
+            if (_controller.RunMode() == M_MODE_TYPE.MODE_REAPPEAR.GetHashCode()) return false;
             return true;
         }
 

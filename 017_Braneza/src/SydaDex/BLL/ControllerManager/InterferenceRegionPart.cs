@@ -38,12 +38,12 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             // A tool that the robot is not holding is replaced with tool 0 before the position is
             // read.
             toolId = info.RobHold ? toolId : (ushort)0;
-            MelraLia.M_ReadCurPosState readState = MelraLia.M_ReadCurPosState.ReadPosSucceed;
+            MelraLia.M_ReadCurPosState readState = MelraLia.M_ReadCurPosState.READ_POS_OK;
 
-            bool bSuccess = controller.GetPosition().GetCurPos(toolId, MelraLia.M_ReferObj.BaseRefObj, ref readState, ref pos, true);
-            // The read fails on a false return, an Invalid state or a state left at its default
+            bool bSuccess = controller.GetPosition().GetCurPos(toolId, MelraLia.M_ReferObj.ReferBase, ref readState, ref pos, true);
+            // The read fails on a false return, an error state or a state left at its default
             // value.
-            if (!(bSuccess && readState != MelraLia.M_ReadCurPosState.Invalid) || readState == default(MelraLia.M_ReadCurPosState))
+            if (!(bSuccess && readState != MelraLia.M_ReadCurPosState.READ_POS_ERR) || readState == default(MelraLia.M_ReadCurPosState))
             {
                 Logger.PrintTranslatedMessage("读取当前位置失败");
             }
