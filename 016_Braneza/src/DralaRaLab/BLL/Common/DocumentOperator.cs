@@ -59,6 +59,47 @@ namespace Braneza.DralaRaLab.BLL.Common
 
         }
 
+        /// <summary>
+        /// Opens a program for debugging task taskId: the tab bound to the task (or an unbound tab of
+        /// the file, which is claimed) is used, else the file opens in a new tab bound to the task
+        /// ("name[TaskID=n]"; its node: the file's node under the project node pathCode names, else that
+        /// project node). The tab comes to the front only for the task the debugger shows (isInTask);
+        /// the others are only loaded so that their marks apply.
+        /// </summary>
+        public static void OpenDebuggingProgramFile(string pathCode, string fullFileName, int taskId, bool isInTask)
+        {
+            if (!File.Exists(fullFileName))
+            {
+                Logger.PrintError(DTOTools.GTR("程序文件{0}不存在，打开文件失败").Replace("{0}", fullFileName ?? ""));
+                return;
+            }
+            var tabService = ServiceLocator.Instance().GetService<ITabbedControlViewPresenterService>();
+            IProgramDocument doc = GetProgramDocWithTaskId(fullFileName, taskId);
+            if (doc != null)
+            {
+                if (isInTask) tabService.SetDocumentActivate(doc.Name);
+                return;
+            }
+
+            var wsService = ServiceLocator.Instance().GetService<IWorkstationViewPresenterService>();
+            WorkstationNodeData projectNode = wsService?.GetNodeDataByPathCode(pathCode);
+            WorkstationNodeData node = projectNode == null ? null
+                : wsService.GetChildNodeByName(projectNode, Path.GetFileName(fullFileName)) ?? projectNode;
+            string taskAttr = $"[{TaskIdAttrName}={taskId}]";
+            var document = ServiceLocator.Instance().GetService<IDocumentService>().CreateDocumentBy("CodeEditorView", new DocumentInfo()
+            {
+                Name = fullFileName + taskAttr,
+                Text = Path.GetFileName(fullFileName) + taskAttr,
+                Tag = node,
+                DebuggingInfo = new DocumentDebuggingInfo
+                {
+                    TaskId = taskId,
+                    StateMode = DocumentDebuggingStateMode.OringnalOpen
+                }
+            });
+            tabService.AddDocument(document, false, isInTask);
+        }
+
         #endregion
 
         #region  文档更新

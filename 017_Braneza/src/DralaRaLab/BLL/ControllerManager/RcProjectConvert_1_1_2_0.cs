@@ -312,7 +312,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             int nControllerSeries = 0;
             int nRobotFlag = 0;
             outRobotName = RobotParamTypeHelper.GetRobotName(robotName, isNewName);
-            RobotParamTypeHelper.GetRobotNameInfo(outRobotName, out nAxisCount, out nControllerSeries, out nRobotFlag);
+            RobotParamTypeHelper.GetRobotNameInfo(outRobotName, ref nAxisCount, ref nControllerSeries, ref nRobotFlag);
             robotAxisNum = nAxisCount;
         }
 

@@ -1022,7 +1022,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// <param name="start">起点值</param>
         private void TolabelInfo(LabelItem[] labels, LabelGroupInfo labelInfo, int start)
         {
-            IList<LabelTitle> titles = labelInfo.LabelsArray;
+            List<LabelTitle> titles = labelInfo.LabelsArray;
             int startIndex = start;
             // The window covers exactly labels.Length addresses starting at start. An empty array
             // gives endIndex less than startIndex, so nothing is removed.

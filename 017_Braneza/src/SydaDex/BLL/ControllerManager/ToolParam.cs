@@ -481,7 +481,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 return false;
             }
 
-            IRobotTool tool = MController.GetInstance().GetTool();
+            MTool tool = MController.GetInstance().GetTool();
             if (tool == null)
             {
                 err = DTOTools.GTR("从控制器获取工具参数失败，工具参数句柄为空");

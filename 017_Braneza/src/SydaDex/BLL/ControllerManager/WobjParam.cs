@@ -442,7 +442,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 return false;
             }
 
-            IRobotWobj wobj = MController.GetInstance().GetWobj();
+            MWobj wobj = MController.GetInstance().GetWobj();
             if (wobj == null)
             {
                 err = DTOTools.GTR("从控制器获取工件参数失败，工件参数句柄为空");
