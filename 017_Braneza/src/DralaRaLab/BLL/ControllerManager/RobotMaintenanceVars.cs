@@ -156,7 +156,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// </summary>
         public static bool IsControllerStart(int startState)
         {
-            if (startState != (int) RobotControllerStatus.Run) return false;
+            if (startState != (int) MelraLia.MControllerRunStatus.CONTROLLER_RUN_STATUS_START) return false;
             return true;
         }
 
