@@ -42,6 +42,24 @@ namespace MelraLia
             return _controller->GetControllerVersion();
         }
 
+        /// <summary>
+        /// The controller version as three numbers (major, minor, revision), read from the version
+        /// text in either form the controller reports: "V4R24C02" or "4.24.2". 0 on success, -1 when
+        /// there is no version (not connected) or its text has no such numbers.
+        /// </summary>
+        public int GetRcVersionNum(ref int major, ref int minor, ref int revision)
+        {
+            string version = GetControllerVersion();
+            if (string.IsNullOrEmpty(version)) return -1;
+            var m = System.Text.RegularExpressions.Regex.Match(version, @"V(\d+)R(\d+)C(\d+)");
+            if (!m.Success) m = System.Text.RegularExpressions.Regex.Match(version, @"(\d+)\.(\d+)\.(\d+)");
+            if (!m.Success) return -1;
+            major = int.Parse(m.Groups[1].Value);
+            minor = int.Parse(m.Groups[2].Value);
+            revision = int.Parse(m.Groups[3].Value);
+            return 0;
+        }
+
         /// <summary>数字输入点数</summary>
         public int GetInputNum() { return _controller->GetIoNum(0); }
         /// <summary>数字输出点数</summary>
