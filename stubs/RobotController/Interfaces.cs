@@ -563,6 +563,19 @@ namespace FennoRex
         public int GetIdentifyFunctionType() { return Native.Vc.IdentifyFunctionType; }
         public string GetControllerVersion() { return Native.Vc.ControllerVersion; }
 
+        /// <summary>Records the controller type set before connecting: 0 a real controller, 1 a virtual one.</summary>
+        public void SetControllerType(int type) { Native.Vc.ControllerType = type; }
+        /// <summary>Records the virtual controller's root folder (empty for a real controller).</summary>
+        public void SetVCRootLocation(string path) { Native.Vc.VCRootLocation = path ?? string.Empty; }
+
+        /// <summary>Reads the zero-programming mode flag; false without a connection.</summary>
+        public bool GetZeroProgramMode(ref ushort mode)
+        {
+            if (!Native.Vc.Connected) return false;
+            mode = Native.Vc.Read<ushort>("ZeroProgramMode");
+            return true;
+        }
+
         /// <summary>Number of I/O points: 0 digital in, 1 digital out, 2 analog in, 3 analog out.</summary>
         public int GetIoNum(int kind)
         {

@@ -70,6 +70,9 @@ namespace FennoRex
         public byte SafeDoorState;
         public int IdentifyFunctionType;
         public string ControllerVersion = "1.0.0";
+        /// <summary>The controller type and virtual-controller root recorded before connecting.</summary>
+        public int ControllerType;
+        public string VCRootLocation = string.Empty;
         public int InputNum = 16, OutputNum = 16, AdNum = 4, DaNum = 4;
         /// <summary>The language packages the controller holds (code, name, factory) and the current one.</summary>
         public readonly List<Tuple<string, string, bool>> Languages = new List<Tuple<string, string, bool>>

@@ -60,6 +60,30 @@ namespace MelraLia
             return 0;
         }
 
+        /// <summary>
+        /// 记录控制器类型（连接前设置）：0 真实控制器，1 虚拟控制器
+        /// </summary>
+        public void MSetControllerType(int type)
+        {
+            _controller->SetControllerType(type);
+        }
+
+        /// <summary>
+        /// 记录虚拟控制器的根目录（连接前设置；真实控制器为空）
+        /// </summary>
+        public void MSetVCRootLocation(string path)
+        {
+            _controller->SetVCRootLocation(path);
+        }
+
+        /// <summary>
+        /// 读取"0"编程模式；读取失败(未连接)返回false
+        /// </summary>
+        public bool GetZeroProgramMode(ref UInt16 mode)
+        {
+            return _controller->GetZeroProgramMode(ref mode);
+        }
+
         /// <summary>数字输入点数</summary>
         public int GetInputNum() { return _controller->GetIoNum(0); }
         /// <summary>数字输出点数</summary>

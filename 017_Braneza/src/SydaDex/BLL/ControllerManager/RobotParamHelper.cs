@@ -1404,9 +1404,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 {
                     if (item.Definition == "stParam")
                     {
-                        // The servo entry is marked as a path-type value for upload. The item
+                        // The servo entry is marked as a servo value for upload. The item
                         // itself is changed in place.
-                        item.RobotParamValueType = RobotParamValueType.Path;
+                        item.RobotParamValueType = RobotParamValueType.JsonServoUpload;
                         newModels.Add(item);
                     }
                     else
