@@ -1,6 +1,6 @@
 namespace Braneza.DralaRaLab.UI.Presenter
 {
-	public interface IArmInstallTypeSettingView : IParamSettingsChildView
+	public interface IArmInstallTypeSettingView : IParamSettingsChildView, IView
 	{
 		/// <summary>
 		/// Angles and install type are set as one group. GetInstallPara reads them back through ref

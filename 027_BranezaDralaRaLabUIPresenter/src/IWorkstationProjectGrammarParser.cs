@@ -15,17 +15,17 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// <summary>
         /// groupMask picks the motion groups that the job code covers.
         /// </summary>
-        void RegisterGeneratedJobCodes(Workstation workstation, string path, ulong groupMask);
+        void RegisterGeneratedJobCodes(IWorkstation workstation, string path, ulong groupMask);
 
         /// <summary>
         /// 注册要生成的工程代码
         /// </summary>
         /// <param name="workstation">指定的工程文本对象</param>
-        void RegisterGeneratedCodes(Workstation workstation);
+        void RegisterGeneratedCodes(IWorkstation workstation);
 
         void RegisterAutomationFlow();
 
-        void RegisterCodesAndIECText(Workstation workstation);
+        void RegisterCodesAndIECText(IWorkstation workstation);
 
         void RegisterGobalVarEntity(string path, object globalVarEntity);
         void RegisterEntity(uint type, string path, object entity);
@@ -34,10 +34,10 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// The auto* arguments set the tool, work object and extended axis numbers, and whether
         /// interference is automatic.
         /// </summary>
-        void RegisterCtrlProgram(Project project, string fileName, ulong groupMask, uint autoToolCoord, uint autoWObjCoord,
+        void RegisterCtrlProgram(IProject project, string fileName, ulong groupMask, uint autoToolCoord, uint autoWObjCoord,
             uint autoExAx, bool autoInterFrence);
 
-        void RegisterSimpleProgram(Project project, string fileName, ulong groupMask, uint autoToolCoord, uint autoWObjCoord,
+        void RegisterSimpleProgram(IProject project, string fileName, ulong groupMask, uint autoToolCoord, uint autoWObjCoord,
             uint autoExAx, bool autoInterFrence);
 
         /// <summary>

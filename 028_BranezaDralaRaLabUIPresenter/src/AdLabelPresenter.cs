@@ -8,8 +8,6 @@ using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.UI.Presenter;
 using DevExpress.XtraGrid.Views.Base;
 using DralaRa.Business.Model.Project;
-using DralaRa.EtherCAT.Model.Device;
-using DralaRa.Model.LabelSetting;
 using Braneza.DralaRaLab.BLL.Helper;
 
 

@@ -1,7 +1,6 @@
 using Braneza.DralaRaLab.DTO.Core;
 using System;
 using Braneza.DralaRaLab.UI.Presenter;
-using Braneza.DralaRaLab.UI.Presenter.RobotConfig;
 using Braneza.DralaRaLab.UI.ShowingStrategy;
 using MelraLia;
 using Braneza.DralaRaLab.BLL.Helper;

@@ -3,7 +3,6 @@ using MelraLia;
 using System;
 using System.Timers;
 using Braneza.DralaRaLab.UI.Presenter;
-using Braneza.DralaRaLab.UI.Presenter.RobotConfig;
 using Braneza.DralaRaLab.UI.ShowingStrategy;
 
 namespace Braneza.DralaRaLab.UI.Presenter

@@ -11,7 +11,6 @@ using MelraLia;
 using System;
 using System.Collections.Generic;
 using System.Threading;
-using static Braneza.DralaRaLab.BLL.Core.ConLibMap;
 
 namespace Braneza.DralaRaLab.UI.Presenter
 {

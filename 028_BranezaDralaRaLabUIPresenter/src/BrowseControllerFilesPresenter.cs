@@ -1,3 +1,4 @@
+using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.BLL.Framework;
 using Braneza.DralaRaLab.BLL.Log;

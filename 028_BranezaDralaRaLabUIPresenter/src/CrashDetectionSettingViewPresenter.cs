@@ -5,7 +5,6 @@ using Braneza.DralaRaLab.BLL.Framework;
 using Braneza.DralaRaLab.BLL.Helper;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRaLab.UI.Presenter.Common;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Data;

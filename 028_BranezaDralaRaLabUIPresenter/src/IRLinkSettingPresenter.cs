@@ -14,7 +14,6 @@ using Braneza.DralaRaLab.BLL.Core;
 
 using Braneza.DralaRaLab.BLL.Interpreter;
 using MelraLia;
-using Braneza.DralaRaLab.UI.ShowingStrategy.PopUpBoard;
 
 namespace Braneza.DralaRaLab.UI.Presenter
 {

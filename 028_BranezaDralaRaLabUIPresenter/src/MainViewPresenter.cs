@@ -13,7 +13,6 @@ using System.Diagnostics;
 using DevExpress.XtraEditors;
 using Braneza.DralaRaLab.UI;
 using System.Threading.Tasks;
-using Braneza.DralaRaLab.BLL.ShowingStrategy;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.BLL.Interpreter;

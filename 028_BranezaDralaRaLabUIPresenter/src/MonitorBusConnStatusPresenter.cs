@@ -1,8 +1,6 @@
 using Braneza.DralaRaLab.BLL.Common;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Core;
-using Braneza.DralaRaLab.BLL.DataConvert;
-using Braneza.DralaRaLab.UI.PresenterWrapper;
 using DralaRa.Business;
 using System;
 using System.Collections.Generic;

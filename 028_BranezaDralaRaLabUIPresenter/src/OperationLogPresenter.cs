@@ -179,6 +179,14 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             View.BindDataList(_operationLogDataList);
         }
+
+        /// <summary>
+        /// 显示日历视图
+        /// </summary>
+        public void ShowCalendarView(object sender)
+        {
+            View.ShowCalendarView(sender);
+        }
     }
 
     /// <summary>

@@ -73,6 +73,11 @@ namespace Braneza.DralaRaLab.UI.Presenter
       }
     }
 
+    public void ShowCalendarView(object sender)
+    {
+      View.ShowCalendarView(sender);
+    }
+
     /// <summary>
     /// Lines are read from the end of the file so the newest entry becomes row 0; the index column
     /// keeps the original line number (1-based), so skipped lines leave gaps.

@@ -5,13 +5,11 @@ using System.Text;
 using MelraLia;
 
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRaLab.UI.IView;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.BLL.Framework;
 using Braneza.DralaRaLab.BLL.Helper;
-using Braneza.DralaRaLab.UI.Presenter.DataSource.ParameterNode;
 
 namespace Braneza.DralaRaLab.UI.Presenter
 {

@@ -1,4 +1,3 @@
-using DataServiceManage;
 using Braneza.DralaRaLab.BLL.Common;
 using Braneza.DralaRaLab.BLL.Config;
 using Braneza.DralaRaLab.BLL.Core;

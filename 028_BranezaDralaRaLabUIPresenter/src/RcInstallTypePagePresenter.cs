@@ -1,7 +1,6 @@
 using System;
 
 using Braneza.DralaRaLab.BLL.Update;
-using Braneza.DralaRaLab.BLL.Update.LocalUpdate;
 using Braneza.DralaRaLab.DTO.Core;
 
 namespace Braneza.DralaRaLab.UI.Presenter

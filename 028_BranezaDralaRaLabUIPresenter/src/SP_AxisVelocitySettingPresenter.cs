@@ -3,13 +3,11 @@ using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.BLL.PluginManager;
 using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.UI.Presenter;
-using Braneza.DralaRaLab.UI.IView;
 using DralaRa.Util;
 using MelraLia;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using static Braneza.DralaRaLab.BLL.PluginManager.AxisInfoPluginAdapter;
 
 namespace Braneza.DralaRaLab.UI.Presenter
 {

@@ -2,7 +2,6 @@ using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.UI.Presenter;
-using Braneza.DralaRaLab.UI.IView;
 using DralaRa.Util;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using DataServiceManage;
 using Braneza.DralaRaLab.BLL.Config;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Core;
@@ -6,7 +5,6 @@ using Braneza.DralaRaLab.BLL.EventArgs;
 using Braneza.DralaRaLab.BLL.Helper;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
-using DralaRa.Model.Models;
 using DralaRa.Util;
 using System;
 using System.Collections.Generic;

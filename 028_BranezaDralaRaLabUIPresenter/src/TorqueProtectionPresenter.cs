@@ -1,7 +1,6 @@
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRaLab.UI.Presenter.Common;
 using System;
 
 namespace Braneza.DralaRaLab.UI.Presenter

@@ -1,4 +1,3 @@
-using DataServiceManage;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using Braneza.DralaRaLab.BLL.ControllerManager;
@@ -6,7 +5,6 @@ using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.BLL.Framework;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRaLab.UI.Presenter.Common;
 using System;
 using System.Windows.Forms;
 

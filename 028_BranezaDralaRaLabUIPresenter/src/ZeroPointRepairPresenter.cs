@@ -140,11 +140,11 @@ namespace Braneza.DralaRaLab.UI.Presenter
             _calibPointsDt.Clear();
 
             List<string> names = new List<string>();
-            if (this.View.CalibMethod == MZeroPointRepairCalibMethod.RECT_CALIB)
+            if (this.View.CalibMethod == MZeroPointRepairCalibMethod.P8_POINT_METHOD)
             {
                 _calibPointNum = 8;
             }
-            else if (this.View.CalibMethod == MZeroPointRepairCalibMethod.DIFF_CALIB)
+            else if (this.View.CalibMethod == MZeroPointRepairCalibMethod.P15_POINT_METHOD)
             {
                 _calibPointNum = 15;
             }
@@ -165,7 +165,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// </summary>
         public void CalibMethodChanged()
         {
-            if (this.View.CalibMethod == MZeroPointRepairCalibMethod.RECT_CALIB)
+            if (this.View.CalibMethod == MZeroPointRepairCalibMethod.P8_POINT_METHOD)
             {
                 var count = 8;
                 while (CalibPointsDt.Rows.Count > count)   //删除多余的点
@@ -173,7 +173,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     CalibPointsDt.Rows.RemoveAt(CalibPointsDt.Rows.Count - 1);
                 }
             }
-            else if (this.View.CalibMethod == MZeroPointRepairCalibMethod.DIFF_CALIB)
+            else if (this.View.CalibMethod == MZeroPointRepairCalibMethod.P15_POINT_METHOD)
             {
                 var count = 15;
                 while (CalibPointsDt.Rows.Count < count)   //添加缺少的点

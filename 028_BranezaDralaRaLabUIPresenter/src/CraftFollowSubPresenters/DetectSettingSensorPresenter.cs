@@ -7,7 +7,6 @@ using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.DTO.Core.ImageHelper;
 using Braneza.DralaRaLab.UI.Presenter;
 using Braneza.DralaRaLab.UI.Presenter.CraftFollowSubViews;
-using DralaRa.Util.DataServiceManage;
 
 namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
 {

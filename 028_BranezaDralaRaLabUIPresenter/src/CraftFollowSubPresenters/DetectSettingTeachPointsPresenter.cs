@@ -9,11 +9,8 @@ using Braneza.DralaRaLab.BLL.Framework;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.BLL.PluginManager;
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRaLab.DTO.InoDT.DralaRa.Arguments;
-using Braneza.DralaRaLab.DTO.InoDT.Plugin;
 using Braneza.DralaRaLab.UI.Presenter;
 using Braneza.DralaRaLab.UI.Presenter.CraftFollowSubViews;
-using DralaRa.Util.DataServiceManage;
 
 namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
 {
