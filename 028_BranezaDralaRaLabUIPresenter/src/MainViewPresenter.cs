@@ -90,7 +90,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             Forms = new Dictionary<string, object>();
             var dataSerivce = ServiceLocator.Instance().GetService<IWorkstationViewPresenterService>();
             WorkstationNodeData rcDataNode = dataSerivce.GetActivedRcOrSubNodeData(0x10000000u);
-            Controller = ControllerManager.ControllerManager.GetController(rcDataNode.PathCode);
+            Controller = BLL.ControllerManager.ControllerManager.GetController(rcDataNode.PathCode);
 
             //监听解决方案修改事件
             IdeConfig.SolutionChanged += OnSolutionChanged;
@@ -226,7 +226,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         private void RefreshShowWhenChangeToConnect()
         {
-            Controller controller = ControllerManager.ControllerManager.GetActiveController();
+            Controller controller = BLL.ControllerManager.ControllerManager.GetActiveController();
             int mode = controller.RunMode();
 
             if (controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.HAVE_AUTHORITY)
@@ -303,20 +303,20 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             // Controllers that already exist are registered first. Then later additions are picked
             // up through the event.
-            foreach (KeyValuePair<string, Controller> robotcontroller in ControllerManager.ControllerManager.RobotControllers)
+            foreach (KeyValuePair<string, Controller> robotcontroller in BLL.ControllerManager.ControllerManager.RobotControllers)
             {
                 ControllerAdded(robotcontroller.Value);
             }
             // 监测控制器连接事件
-            ControllerManager.ControllerManager.ControllerAdded += ControllerAdded;
+            BLL.ControllerManager.ControllerManager.ControllerAdded += ControllerAdded;
             // The ControllerDeleted handler is not subscribed here, only removed.
-            ControllerManager.ControllerManager.ControllerDeleted -= ControllerDeleted;
+            BLL.ControllerManager.ControllerManager.ControllerDeleted -= ControllerDeleted;
         }
 
         public void TearDown()
         {
-            ControllerManager.ControllerManager.ControllerAdded -= ControllerAdded;
-            ControllerManager.ControllerManager.ControllerDeleted -= ControllerDeleted;
+            BLL.ControllerManager.ControllerManager.ControllerAdded -= ControllerAdded;
+            BLL.ControllerManager.ControllerManager.ControllerDeleted -= ControllerDeleted;
         }
 
         public IntPtr GetViewHandle()
@@ -498,7 +498,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         public bool CheckClosingPermission()
         {
-            RcProject rcPrj = ControllerManager.ControllerManager.GetActiveController().GetDefaultRcProject();
+            RcProject rcPrj = BLL.ControllerManager.ControllerManager.GetActiveController().GetDefaultRcProject();
 
             // Both checks must pass before closing. Either one returning false (for example, the
             // user cancels saving) stops the application from closing.
@@ -536,7 +536,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             try
             {
-                ControllerManager.ControllerManager.GetActiveController().OpenOnlyOneDocumentInTabView("AxisControlViewV22", "轴控制面板".GTR(), false);
+                BLL.ControllerManager.ControllerManager.GetActiveController().OpenOnlyOneDocumentInTabView("AxisControlViewV22", "轴控制面板".GTR(), false);
             }
             catch (System.Exception ex)
             {
@@ -552,7 +552,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         public void OnOpenModuleActivate(object sender, EventArgs e)
         {
-            if (ControllerManager.ControllerManager.GetActiveController().IsConnected())
+            if (BLL.ControllerManager.ControllerManager.GetActiveController().IsConnected())
             {
                 string warning = string.Empty;
                 if (!ModuleActivate.IsEncryptChipExisting(ref warning))
@@ -567,7 +567,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         public void OnOpenLocalSetting(object sender, EventArgs e)
         {
-            ControllerManager.ControllerManager.GetActiveController().OpenOnlyOneDocumentInTabView("LocalSettingView", "设置".GTR(), false);
+            BLL.ControllerManager.ControllerManager.GetActiveController().OpenOnlyOneDocumentInTabView("LocalSettingView", "设置".GTR(), false);
         }
 
         public void OnOpenSimulator(object sender, EventArgs e)
@@ -598,7 +598,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 // an exception after a successful enter leaves the operation entered.
                 if (!DralaRaLabBllCore.OperationEnter(0x64) )  // 重入，直接退出
                     return;
-                Controller controller = ControllerManager.ControllerManager.GetActiveController();
+                Controller controller = BLL.ControllerManager.ControllerManager.GetActiveController();
                 if (!controller.ConfirmIsRunning(false, true))  // 正在运行
                     return;
                 if (!controller.ConfirmDebugging(false, true)) // 正在调试
@@ -625,7 +625,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             try
             {
-                Controller controller = ControllerManager.ControllerManager.GetActiveController();
+                Controller controller = BLL.ControllerManager.ControllerManager.GetActiveController();
                 controller.GetDefaultRcProject().OpenSyncToRcView();
             }
             catch (System.Exception ex)
@@ -643,7 +643,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             try
             {
                 // -1 is passed as the task index for the "all tasks" back-to-start command.
-                ControllerManager.ControllerManager.GetActiveController().Debugger.TaskBackToStart(-1);
+                BLL.ControllerManager.ControllerManager.GetActiveController().Debugger.TaskBackToStart(-1);
             }
             catch (System.Exception ex)
             {
@@ -690,7 +690,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             try
             {
                 // A false return from DebugStartV2 moves focus back to the main view.
-                if(!ControllerManager.ControllerManager.GetActiveController().Debugger.DebugStartV2())
+                if(!BLL.ControllerManager.ControllerManager.GetActiveController().Debugger.DebugStartV2())
                 {
                     View.SetViewFocus();
                 }
@@ -709,7 +709,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             try
             {
-                ControllerManager.ControllerManager.GetActiveController().Debugger.DebugStopV2();
+                BLL.ControllerManager.ControllerManager.GetActiveController().Debugger.DebugStopV2();
             }
             catch (System.Exception ex)
             {
@@ -770,11 +770,11 @@ namespace Braneza.DralaRaLab.UI.Presenter
             IsMousePressedDown = false;
             // A step release during recovery does not stop the step. The recovery flag is cleared
             // on every release, so it applies to one release only.
-            if (!IsKeyboardKeyDown && !ControllerManager.ControllerManager.GetActiveController().Debugger._isInRecovery)
+            if (!IsKeyboardKeyDown && !BLL.ControllerManager.ControllerManager.GetActiveController().Debugger._isInRecovery)
             {
                 OnDebugStepIntoButtonReleased(sender, e);
             }
-            ControllerManager.ControllerManager.GetActiveController().Debugger._isInRecovery = false;
+            BLL.ControllerManager.ControllerManager.GetActiveController().Debugger._isInRecovery = false;
         }
 
         private void OnDebugStepIntoButtonReleased(object sender, EventArgs e)
@@ -789,7 +789,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             try
             {
-                if (!ControllerManager.ControllerManager.GetActiveController().Debugger.DebugStepAheadV2())
+                if (!BLL.ControllerManager.ControllerManager.GetActiveController().Debugger.DebugStepAheadV2())
                 {                  
                     View.SetViewFocus();
                 }
@@ -808,7 +808,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             try
             {
-                ControllerManager.ControllerManager.GetActiveController().Debugger.DebugStepAheadStop();
+                BLL.ControllerManager.ControllerManager.GetActiveController().Debugger.DebugStepAheadStop();
             }
             catch (System.Exception ex)
             {
@@ -824,7 +824,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             try
             {
-                ControllerManager.ControllerManager.GetActiveController().Debugger.DebugExit(true);
+                BLL.ControllerManager.ControllerManager.GetActiveController().Debugger.DebugExit(true);
             }
             catch (System.Exception ex)
             {
@@ -839,7 +839,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             try
             {
-                ControllerManager.ControllerManager.GetActiveController().Debugger.RunStartV2();
+                BLL.ControllerManager.ControllerManager.GetActiveController().Debugger.RunStartV2();
             }
             catch (System.Exception ex)
             {
@@ -855,7 +855,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             try
             {
-                ControllerManager.ControllerManager.GetActiveController().Debugger.RunStopV2();
+                BLL.ControllerManager.ControllerManager.GetActiveController().Debugger.RunStopV2();
             }
             catch (System.Exception ex)
             {
@@ -1115,7 +1115,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             var robotpath = sender as string;
             // sender must be a path code registered in RobotControllers. Otherwise the indexer
             // throws.
-            var controller = ControllerManager.ControllerManager.RobotControllers[robotpath];
+            var controller = BLL.ControllerManager.ControllerManager.RobotControllers[robotpath];
             int mode = controller.RunMode();
             if (mode == (int)RC_DEBUG_MODE_ENUM.RUN)
             {
@@ -1167,7 +1167,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// <param name="e"></param>
         public void OnShowUserLoginFrameClick(object sender, EventArgs e)
         {
-            Controller controller = ControllerManager.ControllerManager.GetActiveController();
+            Controller controller = BLL.ControllerManager.ControllerManager.GetActiveController();
             if (controller == null)
                 return;
 
@@ -1183,7 +1183,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// <param name="e"></param>
         public void OnShowJointSettingFrameClick(object sender, EventArgs e)
         {
-            Controller controller = ControllerManager.ControllerManager.GetActiveController();
+            Controller controller = BLL.ControllerManager.ControllerManager.GetActiveController();
             if (controller == null)
                 return;
             // Changing the default axis count is refused while a controller is connected.
@@ -1201,7 +1201,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             if (!RobotController.IsVritualController)
             {
                 bool isModal = !IdeConfig.Data.MsgServerActive;
-                ControllerManager.ControllerManager.GetActiveController().
+                BLL.ControllerManager.ControllerManager.GetActiveController().
                     OpenOnlyOneDocumentFloat("ControlAuthoritySubView", "控制权配置".GTR(), 390, 370, isModal, false);
             }
             else
@@ -1266,7 +1266,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             try
             {
-                ControllerManager.ControllerManager.GetActiveController().GetDefaultRcProject().Open();
+                BLL.ControllerManager.ControllerManager.GetActiveController().GetDefaultRcProject().Open();
             }
             catch (System.Exception ex)
             {
@@ -1281,7 +1281,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             try
             {
-                ControllerManager.ControllerManager.GetActiveController().GetDefaultRcProject().New();
+                BLL.ControllerManager.ControllerManager.GetActiveController().GetDefaultRcProject().New();
             }
             catch (System.Exception ex)
             {
@@ -1296,7 +1296,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             try
             {
-                ControllerManager.ControllerManager.GetActiveController().GetDefaultRcProject().SaveAs();
+                BLL.ControllerManager.ControllerManager.GetActiveController().GetDefaultRcProject().SaveAs();
             }
             catch (System.Exception ex)
             {
@@ -1320,7 +1320,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     if (document != null)
                         document.Save();
                 }
-                ControllerManager.ControllerManager.GetActiveController().GetDefaultRcProject().Save();
+                BLL.ControllerManager.ControllerManager.GetActiveController().GetDefaultRcProject().Save();
             }
             catch (System.Exception ex)
             {
@@ -1335,7 +1335,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             try
             {
-                ControllerManager.ControllerManager.GetActiveController().GetDefaultRcProject().Close();
+                BLL.ControllerManager.ControllerManager.GetActiveController().GetDefaultRcProject().Close();
             }
             catch (System.Exception ex)
             {
@@ -1352,7 +1352,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             try
             {
-                var controller = ControllerManager.ControllerManager.GetActiveController();
+                var controller = BLL.ControllerManager.ControllerManager.GetActiveController();
                 if (!controller.Debugger.CheckCanChangeBreakPoints("删除所有断点".GTR()))
                     return;
                 controller.BreakPoints.ClearBreaks();
@@ -1370,7 +1370,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             try
             {
-                var controller = ControllerManager.ControllerManager.GetActiveController();
+                var controller = BLL.ControllerManager.ControllerManager.GetActiveController();
                 if (!controller.Debugger.CheckCanChangeBreakPoints("禁用所有断点".GTR()))
                     return;
                 _isBreakPoints = false;
@@ -1390,7 +1390,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             try
             {
-                var controller = ControllerManager.ControllerManager.GetActiveController();
+                var controller = BLL.ControllerManager.ControllerManager.GetActiveController();
                 if (!controller.Debugger.CheckCanChangeBreakPoints("启用所有断点".GTR()))
                     return;
                 _isBreakPoints = true;
@@ -1415,7 +1415,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 try
                 {
                     View.IsBreakPointsEnable = value;
-                    ControllerManager.ControllerManager.GetActiveController().BreakPoints.IsBreakPointsEnable = value;
+                    BLL.ControllerManager.ControllerManager.GetActiveController().BreakPoints.IsBreakPointsEnable = value;
                 }
                 catch (System.Exception ex)
                 {
@@ -1437,7 +1437,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             try
             {
-                Controller controller = ControllerManager.ControllerManager.GetActiveController();
+                Controller controller = BLL.ControllerManager.ControllerManager.GetActiveController();
                 controller.OpenOnlyOneDocumentFloat("ProjectsManagerView", "工程管理".GTR(), 0, 0, false);
             }
             catch (System.Exception ex)
@@ -1450,33 +1450,33 @@ namespace Braneza.DralaRaLab.UI.Presenter
         }
         public void OnOpenTaskManage(object sender, EventArgs e)
         {
-            ControllerManager.ControllerManager.GetActiveController().OpenTaskMgrView();
+            BLL.ControllerManager.ControllerManager.GetActiveController().OpenTaskMgrView();
         }
         public void OnOpenCommManage(object sender, EventArgs e)
         {
-            ControllerManager.ControllerManager.GetActiveController().OpenOnlyOneDocumentInTabView("CommunicationManagerView", "通讯服务管理".GTR(), false);
+            BLL.ControllerManager.ControllerManager.GetActiveController().OpenOnlyOneDocumentInTabView("CommunicationManagerView", "通讯服务管理".GTR(), false);
         }
 
         public void OnOpenScope(object sender, EventArgs e)
         {
-            ControllerManager.ControllerManager.GetActiveController().Oscilloscope.Start();
+            BLL.ControllerManager.ControllerManager.GetActiveController().Oscilloscope.Start();
         }
 
         public void OnOpenDataSample(object sender, EventArgs e)
         {
-            ControllerManager.ControllerManager.GetActiveController().OpenOnlyOneDocumentInTabView("FileMonitorView", "数据采集".GTR(), false);
+            BLL.ControllerManager.ControllerManager.GetActiveController().OpenOnlyOneDocumentInTabView("FileMonitorView", "数据采集".GTR(), false);
         }
         public void OnOpenRealTimeMonitor(object sender, EventArgs e)
         {
-            ControllerManager.ControllerManager.GetActiveController().OpenOnlyOneDocumentInTabView("RealTimeMonitorView", "故障诊断".GTR(), false);
+            BLL.ControllerManager.ControllerManager.GetActiveController().OpenOnlyOneDocumentInTabView("RealTimeMonitorView", "故障诊断".GTR(), false);
         }
         public void OnOpenPHMManager(object sender, EventArgs e)
         {
-            ControllerManager.ControllerManager.GetActiveController().OpenOnlyOneDocumentInTabView("PHMManager", "PHM管理".GTR(), false);
+            BLL.ControllerManager.ControllerManager.GetActiveController().OpenOnlyOneDocumentInTabView("PHMManager", "PHM管理".GTR(), false);
         }
         public void OnOpenServoBurn(object sender, EventArgs e)
         {
-            ControllerManager.ControllerManager.GetActiveController().OpenOnlyOneDocumentInTabView("ServoBurnView", "伺服烧录".GTR(), false);
+            BLL.ControllerManager.ControllerManager.GetActiveController().OpenOnlyOneDocumentInTabView("ServoBurnView", "伺服烧录".GTR(), false);
         }
 
         /// <summary>
@@ -1484,7 +1484,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// </summary>
         public void OpenRobotParam(object sender, EventArgs e)
         {
-            ControllerManager.ControllerManager.GetActiveController().OpenOnlyOneDocumentInTabView("RobotParamView", "机型数据管理".GTR(), false);
+            BLL.ControllerManager.ControllerManager.GetActiveController().OpenOnlyOneDocumentInTabView("RobotParamView", "机型数据管理".GTR(), false);
         }
 
         #region 编译语法错误
@@ -1556,7 +1556,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         public void OnNewFile(object sender, EventArgs e)
         {
-            RcProject prj = ControllerManager.ControllerManager.GetActiveController().GetDefaultRcProject();
+            RcProject prj = BLL.ControllerManager.ControllerManager.GetActiveController().GetDefaultRcProject();
             if (prj.IsProjectEmpty())
             {
                 Logger.PrintTranslatedWarning("需要先打开或者新建一个工程，才能新建程序文件");
@@ -1570,7 +1570,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             try
             {
                 // 获取打开的工程
-                RcProject prj = ControllerManager.ControllerManager.GetActiveController().GetDefaultRcProject();
+                RcProject prj = BLL.ControllerManager.ControllerManager.GetActiveController().GetDefaultRcProject();
                 if (prj == null)
                     return;
                 if (prj.IsProjectEmpty())
@@ -1686,7 +1686,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             try
             {
-                ControllerManager.ControllerManager.GetActiveController().GetDefaultRcProject().LoadTheUsingProjFromRc();
+                BLL.ControllerManager.ControllerManager.GetActiveController().GetDefaultRcProject().LoadTheUsingProjFromRc();
             }
             catch (System.Exception)
             {
@@ -1713,7 +1713,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         public void OnShortCuts_KeyDown(object key)
         {
-            var controller = ControllerManager.ControllerManager.GetActiveController();
+            var controller = BLL.ControllerManager.ControllerManager.GetActiveController();
             int mode = controller.RunMode();
             KeyEventArgs args = key as KeyEventArgs;
             if (args != null)
@@ -1836,7 +1836,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             // Cleared before the checks, so the mouse release handlers see the key as up.
             IsKeyboardKeyDown = false;
-            var controller = ControllerManager.ControllerManager.GetActiveController();
+            var controller = BLL.ControllerManager.ControllerManager.GetActiveController();
             int mode = controller.RunMode();
             KeyEventArgs args = key as KeyEventArgs;
             if (args != null)
@@ -1894,7 +1894,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         protected bool OnKeyDownTip()
         {
-            Controller controller = ControllerManager.ControllerManager.GetActiveController();
+            Controller controller = BLL.ControllerManager.ControllerManager.GetActiveController();
             if (!controller.ConfirmEditable(true))
                 return true;
             return false;
@@ -1984,7 +1984,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 }
                 // An open project must be closed before another one can be opened. Declining also
                 // cancels the program and point files from the same drop.
-                if (!ControllerManager.ControllerManager.GetActiveController().GetDefaultRcProject().IsProjectEmpty())
+                if (!BLL.ControllerManager.ControllerManager.GetActiveController().GetDefaultRcProject().IsProjectEmpty())
                 {
                     DialogResult DelPrjTip = MessageBox.Show("是否关闭当前已打开的工程再打开新工程？".GTR(), "是否继续".GTR(), MessageBoxButtons.YesNo);
                     if (DelPrjTip != DialogResult.Yes)
@@ -1993,10 +1993,10 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     }
                     else
                     {
-                        ControllerManager.ControllerManager.GetActiveController().GetDefaultRcProject().Close();
+                        BLL.ControllerManager.ControllerManager.GetActiveController().GetDefaultRcProject().Close();
                     }
                 }
-                ControllerManager.ControllerManager.GetActiveController().GetDefaultRcProject().Open(prjFiles.FirstOrDefault());
+                BLL.ControllerManager.ControllerManager.GetActiveController().GetDefaultRcProject().Open(prjFiles.FirstOrDefault());
                 #endregion
             }
             #region 程序文件
@@ -2019,7 +2019,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 }
                 // With no project open, the program files are opened as loose files. With a
                 // project open, they are added to it.
-                if (ControllerManager.ControllerManager.GetActiveController().GetDefaultRcProject().IsProjectEmpty())
+                if (BLL.ControllerManager.ControllerManager.GetActiveController().GetDefaultRcProject().IsProjectEmpty())
                 {
                     foreach(var proFile in paths)
                     {
@@ -2028,7 +2028,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 }
                 else
                 {
-                    ControllerManager.ControllerManager.GetActiveController().GetDefaultRcProject().AddLocalProgramFilesByList(paths);
+                    BLL.ControllerManager.ControllerManager.GetActiveController().GetDefaultRcProject().AddLocalProgramFilesByList(paths);
                 }
                 //添加程序文件的逻辑如下：
                 //1. 检查打开或不存在工程，执行打开程序文件的方式执行
@@ -2055,7 +2055,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 }
                 // The point files are always passed to the project, even when none passed the name
                 // check.
-                ControllerManager.ControllerManager.GetActiveController().GetDefaultRcProject().LoadRobPointFiles(paths);   
+                BLL.ControllerManager.ControllerManager.GetActiveController().GetDefaultRcProject().LoadRobPointFiles(paths);   
             }
             #endregion
         }
@@ -2095,8 +2095,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
             service.AddViewShowRefresh(this);
             // The dictionaries are indexed by the current authorities, and a value missing from
             // them throws.
-            ShowUserModeStr = UserAuthority.UserNameDict[ControllerManager.ControllerManager.GetActiveController().UserAuthority.Authority];
-            ShowCtrlAuthorityStr = CtrlAuthority.CtrlAuthorityNameDict[ControllerManager.ControllerManager.GetActiveController().CtrlAuthority.Authority];
+            ShowUserModeStr = UserAuthority.UserNameDict[BLL.ControllerManager.ControllerManager.GetActiveController().UserAuthority.Authority];
+            ShowCtrlAuthorityStr = CtrlAuthority.CtrlAuthorityNameDict[BLL.ControllerManager.ControllerManager.GetActiveController().CtrlAuthority.Authority];
             IdeWorkModeShow = new object[] { false, ETaskStatus.Inactived };
             IsShowBreakpointFlag = false;
             AppVersionInfo.Refresh();
@@ -2229,7 +2229,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             try
             {
                 string opStrategyName = "RunOpBtnShowDefaultStrategy";
-                var controller = ControllerManager.ControllerManager.GetActiveController();
+                var controller = BLL.ControllerManager.ControllerManager.GetActiveController();
                 // A missing control authority overrides every task status in run mode.
                 if (controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.HAVE_AUTHORITY)
                 {
@@ -2272,7 +2272,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             try
             {
-                Controller controller = ControllerManager.ControllerManager.GetActiveController();
+                Controller controller = BLL.ControllerManager.ControllerManager.GetActiveController();
                 var selfLearning = new SelfLearningVibrationControl(controller);
                 selfLearning.ClearCurPos();
             }
@@ -2286,7 +2286,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             try
             {
-                ControllerManager.ControllerManager.GetActiveController().OpenOnlyOneDocumentInTabView("PluginManagerView", "插件管理".GTR(), false);
+                BLL.ControllerManager.ControllerManager.GetActiveController().OpenOnlyOneDocumentInTabView("PluginManagerView", "插件管理".GTR(), false);
             }
             catch (System.Exception ex)
             {

@@ -567,7 +567,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             var nodedata = View.GetNodeData();
             if (nodedata == null)
-                return ControllerManager.ControllerManager.GetActiveController().PathCode;
+                return BLL.ControllerManager.ControllerManager.GetActiveController().PathCode;
             var parentPath = Command.GetParentPathCode(View.GetNodeData().PathCode);
             return Command.GetParentPathCode(parentPath);
         }
@@ -585,11 +585,11 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             var robotPathCode = GetRobotControllerPathCode();
             if (robotPathCode == null)
-                return ControllerManager.ControllerManager.GetActiveController();
+                return BLL.ControllerManager.ControllerManager.GetActiveController();
 
-            var controller = ControllerManager.ControllerManager.GetController(robotPathCode);
+            var controller = BLL.ControllerManager.ControllerManager.GetController(robotPathCode);
             if (controller != null) return controller;
-            return ControllerManager.ControllerManager.GetActiveController();
+            return BLL.ControllerManager.ControllerManager.GetActiveController();
         }
 
         /// <summary>
@@ -780,7 +780,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 var posVar = new M_RobPos();
                 //如果连接上机器人，以机器人中的当前点作为新增点的数值，如果未连接，以原来0点作为默认数值。
-                var robotController = ControllerManager.ControllerManager.GetActiveController();
+                var robotController = BLL.ControllerManager.ControllerManager.GetActiveController();
                 // Connected: the point takes the robot's current position, and a failed read
                 // cancels the add. Disconnected: the default M_RobPos is used.
                 if (robotController.IsConnected())
@@ -861,7 +861,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 {
                     var posVar = new M_RobPos();
                     //如果连接上机器人，以机器人中的当前点作为新增点的数值，如果未连接，以原来0点作为默认数值。
-                    var robotController = ControllerManager.ControllerManager.GetActiveController();
+                    var robotController = BLL.ControllerManager.ControllerManager.GetActiveController();
                     // The robot position is read again for every point, and a failed read stops
                     // the batch with the points already added kept in the table.
                     if (robotController.IsConnected())

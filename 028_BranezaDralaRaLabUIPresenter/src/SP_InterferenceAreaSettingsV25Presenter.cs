@@ -564,7 +564,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// </summary>
         public override bool CheckRights()
         {
-            M_EUSER_MODE userAuth = ControllerManager.ControllerManager.GetActiveController().UserAuthority.Authority;
+            M_EUSER_MODE userAuth = BLL.ControllerManager.ControllerManager.GetActiveController().UserAuthority.Authority;
             // This comparison depends on the ordering of M_EUSER_MODE values, so higher modes must
             // sort above USER_ADVANCED.
             if (userAuth < M_EUSER_MODE.USER_ADVANCED)
