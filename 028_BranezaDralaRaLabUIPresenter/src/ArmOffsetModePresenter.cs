@@ -94,7 +94,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         }
         private bool CheckOperationPromission()
         {
-            if (!Controller.ConfirmUserAuthority(M_EUSER_MODE.AD_MASTER))
+            if (!Controller.ConfirmUserAuthority(M_EUSER_MODE.USER_MANAGE))
                 return false;
             return true;
         }

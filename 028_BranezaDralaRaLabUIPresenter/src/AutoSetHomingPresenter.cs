@@ -277,9 +277,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 Logger.PrintTranslatedMessage("未获取有效的零位数据");
                 return false;
             }
-            if (!Controller.ConfirmUserAuthority(M_EUSER_MODE.USER_MODE_OEM, true))
+            if (!Controller.ConfirmUserAuthority(M_EUSER_MODE.USER_FACTORY, true))
                 return false;
-            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.CTL_AUTHORITY_NO_AUTHORITY, true))
+            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, true))
                 return false;
 
             //运行状态
@@ -660,9 +660,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 if (!Controller.IsConnected())
                     return false;
-                if (!Controller.ConfirmUserAuthority(M_EUSER_MODE.USER_MODE_OEM, false))
+                if (!Controller.ConfirmUserAuthority(M_EUSER_MODE.USER_FACTORY, false))
                     return false;
-                if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.CTL_AUTHORITY_NO_AUTHORITY, false))
+                if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, false))
                     return false;
 
                 //运行状态
@@ -731,9 +731,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         private bool CheckSaveOffsetParamPermission()
         {
-            if (!Controller.ConfirmUserAuthority(M_EUSER_MODE.USER_MODE_OEM))
+            if (!Controller.ConfirmUserAuthority(M_EUSER_MODE.USER_FACTORY))
                 return false;
-            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.CTL_AUTHORITY_NO_AUTHORITY))
+            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP))
                 return false;
             //运行状态
             if (Controller.RunMode() == 2)

@@ -110,9 +110,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 M_CTL_AUTHORITY authority = GetAuthority();
                 // Values outside E_NONE..E_UNVALID_ATYPE are mapped to E_UNVALID_ATYPE so the name
                 // lookup below finds a key.
-                if (authority < M_CTL_AUTHORITY.E_NONE || authority > M_CTL_AUTHORITY.E_UNVALID_ATYPE)
+                if (authority < M_CTL_AUTHORITY.AUTHORITY_TEACHPAD || authority > M_CTL_AUTHORITY.AUTHORITY_CTL_NULL)
                 {
-                    authority = M_CTL_AUTHORITY.E_UNVALID_ATYPE;
+                    authority = M_CTL_AUTHORITY.AUTHORITY_CTL_NULL;
                 }
 
                 View.CtrlAuthorityNameCurrent = CtrlAuthority.CtrlAuthorityNameDict[authority];

@@ -412,7 +412,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // 用户权限
             MelraLia.M_EUSER_MODE modeUsr = ControllerManager.GetActiveController().UserAuthority.Authority;
             // This comparison relies on the enum order: any mode at or above advanced passes.
-            if (modeUsr < MelraLia.M_EUSER_MODE.M_USER_MODE_ADVANCED)
+            if (modeUsr < MelraLia.M_EUSER_MODE.USER_EDIT)
             {
                 Logger.PrintTranslatedWarning("当前用户不包含此项操作权限!");
                 return false;
@@ -420,7 +420,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
             // 控制权检查
             MelraLia.M_CTL_AUTHORITY modeCtrl = MelraLia.MController.GetInstance().GetControlAuthority();
-            if (modeCtrl != MelraLia.M_CTL_AUTHORITY.M_CTL_AUTHORITY_LOCAL)
+            if (modeCtrl != MelraLia.M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
             {
                 Logger.PrintTranslatedWarning("控制权不在应用软件端，不允许修改");
                 return false;

@@ -758,10 +758,10 @@ namespace Braneza.DralaRaLab.UI.Presenter
             if (!Controller.ConfirmDebugging(false, showMsg))
                 return false;
 
-            if (!Controller.ConfirmUserAuthority(M_EUSER_MODE.ContingencyUser, showMsg))
+            if (!Controller.ConfirmUserAuthority(M_EUSER_MODE.USER_MANAGE, showMsg))
                 return false;
 
-            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AXIS_AUTHORITY, showMsg))
+            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, showMsg))
                 return false;
 
             return true;

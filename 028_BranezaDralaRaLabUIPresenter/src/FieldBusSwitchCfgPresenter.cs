@@ -641,9 +641,9 @@ namespace Braneza.DralaRaLab.UI.Presenter {
             if (_isRefreshByCode) return true;
             if (!Controller.ConfirmIsRunning(false, showMsg)) return false;
             if (!Controller.ConfirmDebugging(false, showMsg)) return false;
-            if (!Controller.ConfirmUserAuthority(M_EUSER_MODE.MEUSERMODE_ENTERPRISE, showMsg))
+            if (!Controller.ConfirmUserAuthority(M_EUSER_MODE.USER_MANAGE, showMsg))
                 return false;
-            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.MAUTO, showMsg))
+            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, showMsg))
             {
                 return false;
             }

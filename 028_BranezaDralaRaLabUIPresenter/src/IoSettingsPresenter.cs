@@ -150,12 +150,12 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 return false;
             }
-            if (!Controller.ConfirmUserAuthority(M_EUSER_MODE.PARAM_MODE, showMsg))
+            if (!Controller.ConfirmUserAuthority(M_EUSER_MODE.USER_EDIT, showMsg))
             {
                 DevMessageboxHelper.Show("用户权不符，操作无效".GTR());
                 return false;
             }
-            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.LOCAL_MODE, showMsg))
+            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, showMsg))
             {
                 DevMessageboxHelper.Show("控制权不符，操作无效".GTR());
                 return false;

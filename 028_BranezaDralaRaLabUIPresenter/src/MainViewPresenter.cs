@@ -229,7 +229,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             Controller controller = BLL.ControllerManager.ControllerManager.GetActiveController();
             int mode = controller.RunMode();
 
-            if (controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.HAVE_AUTHORITY)
+            if (controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
             {
                 UpdateUiShowingStrategy(mode == (int)RC_DEBUG_MODE_ENUM.RUN
                     ? "RunUnCtrlAuthorityMenuStrategy"
@@ -1122,7 +1122,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 // In run mode, the reappear strategy is applied first. If there is no authority,
                 // the no-authority strategy is posted after it and so takes effect last.
                 UpdateUiShowingStrategy("ReappearModeMenuStrategy");
-                if (controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.HAVE_AUTHORITY)
+                if (controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
                 {
                     UpdateUiShowingStrategy("RunUnCtrlAuthorityMenuStrategy");
                 }
@@ -1133,7 +1133,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 {
                     UpdateUiShowingStrategy("TeachModeMenuStrategy");
                 }
-                if (controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.HAVE_AUTHORITY)
+                if (controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
                 {
                     UpdateUiShowingStrategy("DebugUnCtrlAuthorityMenuStrategy");
                 }
@@ -1219,7 +1219,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             // The start page opens only when this IDE holds control authority. The check can
             // report the refusal to the user.
-            if (!Controller.ConfirmCtrlAuthority(MelraLia.M_CTL_AUTHORITY.HAVE_AUTHORITY, true))
+            if (!Controller.ConfirmCtrlAuthority(MelraLia.M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, true))
                     return;
 
             IDocumentService documentService = ServiceLocator.Instance().GetService<IDocumentService>();
@@ -2231,7 +2231,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 string opStrategyName = "RunOpBtnShowDefaultStrategy";
                 var controller = BLL.ControllerManager.ControllerManager.GetActiveController();
                 // A missing control authority overrides every task status in run mode.
-                if (controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.HAVE_AUTHORITY)
+                if (controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
                 {
                     opStrategyName = "RunOpBtnShowNoneCtrlAuthorityStrategy";
                 }
@@ -2353,13 +2353,13 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 Logger.LogMessage("EVENT_AUTHRITY_CHANGE controller return=" + auth.ToString());
 
                 //兼容未授权用户，转入外部模式
-                if (auth == M_CTL_AUTHORITY.WITHOUT_AUTHORITY)
+                if (auth == M_CTL_AUTHORITY.AUTHORITY_CTL_NULL)
                 {
                     MRmtIoSubMode subMode = MRmtIoSubMode.RMTIO_POS_MANUAL_CTRL;
                     int ret=  MController.GetInstance().GetControlAuthorityObject().MReadRmtIoSubMode(ref subMode);
                     if(ret==0 && subMode==MRmtIoSubMode.RMTIO_CFG_EXT_CTRL)
                     {
-                        auth = M_CTL_AUTHORITY.OUTTER_AUTHORITY;
+                        auth = M_CTL_AUTHORITY.AUTHORITY_RMT_IO;
                     }
                     Logger.LogMessage("EVENT_AUTHRITY_CHANGE controller return real=" + auth.ToString()+ " ,for subMode="+ subMode);
                 }

@@ -116,7 +116,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // Packet-loss details reach the view only for USR_HERCULES; every other level, and any
             // read failure, sets the view to null so nothing from an earlier refresh lingers.
             M_EUSER_MODE authority = ControllerManager.GetActiveController().UserAuthority.Authority;
-            if (!(authority == M_EUSER_MODE.USR_HERCULES))
+            if (!(authority == M_EUSER_MODE.USER_FACTORY))
             {
                 View.ECatPdoLostInfo = null;
                 return;

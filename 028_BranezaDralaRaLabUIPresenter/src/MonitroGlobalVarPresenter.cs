@@ -631,8 +631,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
             if (Controller.ConfirmRunMode(MelraLia.M_RunMode.RUN_MODE_TEACH, false)) // 2. RC为手动模式
                 return false;
             // Either local or RC control authority is enough.
-            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.M_CTL_LOCAL, false) &&
-                !Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.M_CTL_RC, false)) // 3. RC为本地权限或者上位权限
+            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_TEACHPAD, false) &&
+                !Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, false)) // 3. RC为本地权限或者上位权限
                 return false;
             return true;
         }

@@ -220,7 +220,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     {
                         // When the repair page is not visible through MZeroPointRepair, a
                         // manufacturer account still gets the node.
-                        if (authority == M_EUSER_MODE.MTYPE_MANUFACTURER)// 诊断界面 预置了 高级账户界面的 零点修复功能，这样做是 临时解决 变量被三个界面使用 的情况
+                        if (authority == M_EUSER_MODE.USER_FACTORY)// 诊断界面 预置了 高级账户界面的 零点修复功能，这样做是 临时解决 变量被三个界面使用 的情况
                         { // 加载只为了显示，在选择界面消失了
                             ParameterNodes.Rows.Add(new object[]
                             {
@@ -287,7 +287,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     DataSerManage.Inst().MReadTestMode_RC(ref T_Mode);
                     // This condition applies only to IRB3600 and the one above only to IRB1520, so
                     // at most one ZeroClear row is added.
-                    if ((authority == M_EUSER_MODE.MTYPE_MANUFACTURER) && (Controller.RobotType == M_RBTTYPE_E.M_RBTTYPE_IRB3600)
+                    if ((authority == M_EUSER_MODE.USER_FACTORY) && (Controller.RobotType == M_RBTTYPE_E.M_RBTTYPE_IRB3600)
                         && (T_Mode != 0))
                     {
                         ParameterNodes.Rows.Add(new object[]
@@ -654,7 +654,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     bSetTorqueProtectionAdimit = false;
           
                 // The joint protection page needs both a manufacturer account and the admit flag.
-                if ((authority == M_EUSER_MODE.MTYPE_MANUFACTURER)
+                if ((authority == M_EUSER_MODE.USER_FACTORY)
                      && bSetTorqueProtectionAdimit)
                     ParameterNodes.Rows.Add(new object[]
                     {
@@ -833,7 +833,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             });
 
             //伺服心跳检测，仅高级账户可见
-            if (Controller.UserAuthority.Authority == M_EUSER_MODE.MTYPE_MANUFACTURER)
+            if (Controller.UserAuthority.Authority == M_EUSER_MODE.USER_FACTORY)
             {
                 ParameterNodes.Rows.Add(new object[]
                 {
@@ -990,7 +990,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
                 // The servo check and developer debug pages need developer mode and a manufacturer
                 // account.
-                if (DralaRaLabBllCore.DeveloperMode && authority == M_EUSER_MODE.MTYPE_MANUFACTURER)
+                if (DralaRaLabBllCore.DeveloperMode && authority == M_EUSER_MODE.USER_FACTORY)
                 {
                     // Servo Check
                     ParameterNodes.Rows.Add(new object[]
@@ -1070,7 +1070,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     null
                 });
                 // Debugging Control Module
-                if (Controller.UserAuthority.Authority == M_EUSER_MODE.MTYPE_MANUFACTURER)
+                if (Controller.UserAuthority.Authority == M_EUSER_MODE.USER_FACTORY)
                     ParameterNodes.Rows.Add(new object[]
                     {
                         Guid.NewGuid(),

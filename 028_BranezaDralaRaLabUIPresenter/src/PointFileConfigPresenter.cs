@@ -140,8 +140,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private bool CheckOperationPromission()
         {
             if (!Controller.ConfirmConnected()) return false;
-            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.M_CTL_AUTHORITY_ADMIN)) return false;
-            if (!Controller.ConfirmUserAuthority(M_EUSER_MODE.M_USER_MODE_ADMIN)) return false;
+            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)) return false;
+            if (!Controller.ConfirmUserAuthority(M_EUSER_MODE.USER_MANAGE)) return false;
             if (!Controller.ConfirmRunMode(M_RunMode.RUN_MODE_TEACH)) return false;
             if (!Controller.ConfirmDebugging(false)) return false;
             return true;

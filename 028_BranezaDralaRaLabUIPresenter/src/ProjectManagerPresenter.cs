@@ -439,7 +439,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // logged in as root. In any other case they are disabled.
             if (Controller.IsConnected() && !Controller.IsDebugging && !Controller.IsRunning)
             {
-                if ((int)M_EUSER_MODE.M_EUSER_ROOT == (int)Controller.CtrlAuthority.GetAuthority())
+                if ((int)M_EUSER_MODE.USER_FACTORY == (int)Controller.CtrlAuthority.GetAuthority())
                 {
                     View.EnableOp = true;
                     return;

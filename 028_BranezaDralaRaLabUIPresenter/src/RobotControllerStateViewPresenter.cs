@@ -340,8 +340,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
                 // The operation is logged before this check, so refused clicks are still recorded.
                 // Admin or IDE cap-station authority is required.
-                if (!Controller.ConfirmCtrlAuthority(MelraLia.M_CTL_AUTHORITY.MCA_ADMIN, false)
-                  && !Controller.ConfirmCtrlAuthority(MelraLia.M_CTL_AUTHORITY.MCA_IDE_CAP_STATION, false))
+                if (!Controller.ConfirmCtrlAuthority(MelraLia.M_CTL_AUTHORITY.AUTHORITY_TEACHPAD, false)
+                  && !Controller.ConfirmCtrlAuthority(MelraLia.M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, false))
                 {
                     Logger.PrintTranslatedMessage("控制权不符，操作无效");
                     return;

@@ -86,10 +86,10 @@ namespace Braneza.DralaRaLab.UI.Presenter
             if (!Controller.ConfirmConnected())
                 return false;
 
-            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.M_CTL_LOCAL_FORCE_MIDDLE, true))
+            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, true))
                 return false;
 
-            if (!Controller.ConfirmUserAuthority(M_EUSER_MODE.Maintainer))
+            if (!Controller.ConfirmUserAuthority(M_EUSER_MODE.USER_MANAGE))
                 return false;
 
             if (!Controller.ConfirmRunMode(M_RunMode.RUN_MODE_TEACH))

@@ -567,14 +567,14 @@ namespace Braneza.DralaRaLab.UI.Presenter
             M_EUSER_MODE userAuth = BLL.ControllerManager.ControllerManager.GetActiveController().UserAuthority.Authority;
             // This comparison depends on the ordering of M_EUSER_MODE values, so higher modes must
             // sort above USER_ADVANCED.
-            if (userAuth < M_EUSER_MODE.USER_ADVANCED)
+            if (userAuth < M_EUSER_MODE.USER_EDIT)
             {
                 Logger.PrintTranslatedWarning("当前用户不包含此项操作权限!");
                 return false;
             }
 
             M_CTL_AUTHORITY controlAuth = MelraLia.MController.GetInstance().GetControlAuthority();
-            if (controlAuth != M_CTL_AUTHORITY.SOFT)
+            if (controlAuth != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
             {
                 Logger.PrintTranslatedWarning("控制权不在应用软件端,不允许修改");
                 return false;

@@ -150,7 +150,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             MelraLia.M_EUSER_MODE eMode = ControllerManager.GetActiveController().UserAuthority.Authority;
             // Relies on the enum order, so Middle and every higher user mode pass.
-            if (eMode < M_EUSER_MODE.Middle)
+            if (eMode < M_EUSER_MODE.USER_EDIT)
             {
                 Logger.PrintTranslatedWarning("当前用户不包含此项操作权限!");
                 return false;

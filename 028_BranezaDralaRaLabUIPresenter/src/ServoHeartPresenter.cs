@@ -27,7 +27,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             // Only an administrator may change the heartbeat switch. The true argument is passed
             // through to the authority check.
-            if (!ControllerManager.GetActiveController().ConfirmUserAuthority(M_EUSER_MODE.Admin,true))
+            if (!ControllerManager.GetActiveController().ConfirmUserAuthority(M_EUSER_MODE.USER_MANAGE,true))
             {
                 Logger.PrintTranslatedMessage("当前用户权限下，无法进行");
                 return;

@@ -70,7 +70,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// <returns>bool</returns>
         private bool CheckOperationPromission()
         {
-            if ( !Controller.ConfirmUserAuthority(M_EUSER_MODE.Maintainer))
+            if ( !Controller.ConfirmUserAuthority(M_EUSER_MODE.USER_MANAGE))
                 return false;
             return true;
         }

@@ -107,10 +107,10 @@ namespace Braneza.DralaRaLab.UI.Presenter
             if (!Controller.ConfirmConnected(true, true))
                 return false;
             //检查权限
-            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.DBS, true))
+            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, true))
                 return false;
             //检查用户权限
-            if (!Controller.ConfirmUserAuthority(M_EUSER_MODE.eRun, true))
+            if (!Controller.ConfirmUserAuthority(M_EUSER_MODE.USER_CUSTOMER, true))
                 return false;
             //检查运行模式
             if (!Controller.ConfirmRunMode(M_RunMode.RUN_MODE_REAPPEAR, true))

@@ -225,8 +225,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private bool CheckOperationPromission()
         {
             return Controller.ConfirmConnected() &&
-                   Controller.ConfirmCtrlAuthority(MelraLia.M_CTL_AUTHORITY.M_CTL_AUTHORITY_LOCAL) &&
-                   Controller.ConfirmUserAuthority(MelraLia.M_EUSER_MODE.M_USER_MODE_ADVANCED) &&
+                   Controller.ConfirmCtrlAuthority(MelraLia.M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP) &&
+                   Controller.ConfirmUserAuthority(MelraLia.M_EUSER_MODE.USER_EDIT) &&
                    Controller.ConfirmRunMode(MelraLia.M_RunMode.RUN_MODE_TEACH) &&
                    Controller.ConfirmDebugging(false) &&
                    Controller.ConfirmEnable(false);

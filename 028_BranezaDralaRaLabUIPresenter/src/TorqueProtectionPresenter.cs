@@ -20,7 +20,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         public override void SaveData(object sender, EventArgs e)
         {
-            bool isConfigCollision = ControllerManager.GetActiveController().ConfirmUserAuthority(MelraLia.M_EUSER_MODE.USER_CONFIG_COLLISION, true);
+            bool isConfigCollision = ControllerManager.GetActiveController().ConfirmUserAuthority(MelraLia.M_EUSER_MODE.USER_EDIT, true);
             if (!isConfigCollision)
             {
                 Logger.PrintTranslatedMessage("当前用户权限下，无法进行");

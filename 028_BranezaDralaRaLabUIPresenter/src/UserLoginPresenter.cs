@@ -15,7 +15,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
     /// </summary>
     public class UserLoginPresenter : Presenter<IUserLoginView>, IViewShowRefresh
     {
-        public M_EUSER_MODE CurUser { get; private set; } = M_EUSER_MODE.M_USER_2;
+        public M_EUSER_MODE CurUser { get; private set; } = M_EUSER_MODE.USER_EDIT;
         public Controller Controller { get; private set; }
 
         public UserLoginPresenter(IUserLoginView view)
@@ -37,7 +37,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         public void OnLogin(object sender, EventArgs e)
         {
             //如果是厂家登录界面，则先判断是否输入了"厂家密码"
-            if (View.UserMode == UserAuthority.UserNameDict[M_EUSER_MODE.M_USER_4])
+            if (View.UserMode == UserAuthority.UserNameDict[M_EUSER_MODE.USER_FACTORY])
             {
                 // The offline factory password skips the controller login entirely; every failed
                 // check below closes the dialog without granting access.
@@ -68,7 +68,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     // Factory mode stays on until a later normal login clears it.
                     RobotParamCommonData.IsOffineFactoryOn = true;
                     IMainViewPresenterService mainViewPresenterService = ServiceLocator.Instance().GetService<IMainViewPresenterService>();
-                    mainViewPresenterService?.SetUserModeImg(UserAuthority.UserNameDict[M_EUSER_MODE.M_USER_4]);
+                    mainViewPresenterService?.SetUserModeImg(UserAuthority.UserNameDict[M_EUSER_MODE.USER_FACTORY]);
                     View.SetRobotLibButtonVisible(true);
                     View.CloseFrame();
                     return;
@@ -100,7 +100,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             // Only M_USER_3 may change passwords; other modes are rejected before any length
             // check.
-            if (Controller.UserAuthority.Authority != M_EUSER_MODE.M_USER_3)
+            if (Controller.UserAuthority.Authority != M_EUSER_MODE.USER_MANAGE)
             {
                 Braneza.DralaRaLab.BLL.Log.Logger.PrintTranslatedWarning("请先登录至管理员权限再修改密码！");
                 return;

@@ -133,7 +133,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 View.HardWareVer = hardWareVer;
 
                 GetRobotParamMatchInfo();
-                bool IsManufacture = ControllerManager.GetActiveController().UserAuthority.Authority == M_EUSER_MODE.M_USER_4;
+                bool IsManufacture = ControllerManager.GetActiveController().UserAuthority.Authority == M_EUSER_MODE.USER_FACTORY;
                 View.NeedShowOtherVers = IsManufacture;
                 // Manufacturer authority switches to the 760x500 layout, compared with 760x220 for
                 // everyone else.
@@ -173,7 +173,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// </summary>
         private void GetRobotParamMatchInfo()
         {
-            if(ControllerManager.GetActiveController().UserAuthority.Authority == M_EUSER_MODE.M_USER_4)
+            if(ControllerManager.GetActiveController().UserAuthority.Authority == M_EUSER_MODE.USER_FACTORY)
             {
                 var matchInfo = new object();
                 var dataPath = Command.GetItemPathCode(

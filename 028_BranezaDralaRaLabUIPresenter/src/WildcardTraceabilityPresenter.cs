@@ -106,8 +106,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // asks for a message.
             if (!Controller.ConfirmIsRunning(false, showMsg)) return false;
             if (!Controller.ConfirmDebugging(false, showMsg)) return false;
-            if (!Controller.ConfirmUserAuthority(M_EUSER_MODE.M_USER_MODE_M2, showMsg)) return false;
-            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.M_CTL_AUTH_LOCAL, showMsg)) return false;
+            if (!Controller.ConfirmUserAuthority(M_EUSER_MODE.USER_EDIT, showMsg)) return false;
+            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, showMsg)) return false;
             if (!Controller.ConfirmEnable(false, true)) return false;
 
             return true;

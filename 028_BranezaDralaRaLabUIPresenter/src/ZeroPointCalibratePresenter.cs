@@ -141,10 +141,10 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             if (!Controller.ConfirmConnected())
                 return false;
-            if (!Controller.ConfirmUserAuthority(M_EUSER_MODE.USER_MODE_OEM, isShowMsg))
+            if (!Controller.ConfirmUserAuthority(M_EUSER_MODE.USER_FACTORY, isShowMsg))
                 return false;
             // Unlike the user check, this always shows its message regardless of isShowMsg.
-            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.CTL_AUTHORITY_NO_AUTHORITY))
+            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP))
                 return false;
             if(checkSaveFlag && !Controller.ConfirmCanWriteAndSaveParamFlag())
                 return false;
