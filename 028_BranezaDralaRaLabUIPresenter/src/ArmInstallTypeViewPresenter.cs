@@ -139,7 +139,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             string configPath = BLL.Core.Command.GetItemPathCode(paramRootPath, MarsScriptPathCode.ROBOT_CONFIG_PARAM);
             object tempValObj = new object();
 
-            if (Controller.RobotCollect.CurrentRobot.RobotType == M_RBTTYPE_E.M_RBTTYPE_DELTA_SCARA)
+            if (Controller.RobotCollect.CurrentRobot.RobotType == M_RBTTYPE_E.RBTYPE_DELTA_A)
             {
                 BLL.Core.Command.GetData(configPath, (uint)M_Config_Param_Index.COMPENSATION_PARAMSRTERS, ref tempValObj);
             }
@@ -174,7 +174,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             string configPath = BLL.Core.Command.GetItemPathCode(paramRootPath, MarsScriptPathCode.ROBOT_CONFIG_PARAM);
             object tempValObj = new object();
 
-            if (Controller.RobotCollect.CurrentRobot.RobotType == M_RBTTYPE_E.M_RBTTYPE_DELTA_SCARA)
+            if (Controller.RobotCollect.CurrentRobot.RobotType == M_RBTTYPE_E.RBTYPE_DELTA_A)
             {
                 BLL.Core.Command.GetData(configPath, (uint)M_Config_Param_Index.COMPENSATION_PARAMSRTERS, ref tempValObj);
             }

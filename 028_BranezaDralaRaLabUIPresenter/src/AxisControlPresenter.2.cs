@@ -830,7 +830,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// </summary>
         public bool CheckPermisionOfBrakeRelieves()
         {
-            if (this.View.Controller.RobotType != M_RBTTYPE_E.RBTTYPE_SCARA && this.View.Controller.RobotType != M_RBTTYPE_E.RBTTYPE_SCARA_INVERTED)
+            if (this.View.Controller.RobotType != M_RBTTYPE_E.RBTYPE_SCARA_A && this.View.Controller.RobotType != M_RBTTYPE_E.RBTYPE_SCARA_R)
             {
                 Logger.PrintTranslatedMessage("动态制动开关仅支持SCARA机型(含倒转SCARA)， 操作无效");
                 return false;

@@ -155,7 +155,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             OnSaveData(false);
             // With an examine trigger the controller is asked to call the vision tool (request 1);
             // other trigger types fire the camera directly.
-            if (VisionCaliManager.Instance.CameraTriggerType == TriggerType.ExamineTrigger)
+            if (VisionCaliManager.Instance.CameraTriggerType == TriggerType.NetWork)
             {
                 reqFlag = 1;//请求调用相机视觉工具
                 VisionCaliManager.Instance.WriteVisionTestData(reqFlag);

@@ -37,7 +37,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
             // Polling only matters while the vision communication step is the visible page; other
             // steps skip the controller read.
-            if (CraftFollow.CurStepPage != StepPages.CraftFollow_Page_ParamSet_CVCOM) 
+            if (CraftFollow.CurStepPage != StepPages.DetectSettingVisionCommunication) 
                 return;
             
             var oldParam = new MelraLia.M_VisionConnectCfg();

@@ -193,7 +193,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             switch (RobotType)
             {
-                case M_RBTTYPE_E.CA_JOINT_TYPE_SIX:
+                case M_RBTTYPE_E.RBTYPE_SIXR_A:
                     View.SetLoadImage(ImageHelper.SettingObJectLoadSixJoint);
                     break;
                 default:

@@ -829,7 +829,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 armParas[0] = DictArmParaToLrName.FirstOrDefault(q => q.Value == leftOrRightStr).Key;
                 // The reverse lookup picks the table by robot type. A range text built by the
                 // out-of-table formula above matches neither table and maps back to 0.
-                if (this.RobotType == M_RBTTYPE_E.M_RBTTYPE_SCARA_R)
+                if (this.RobotType == M_RBTTYPE_E.RBTYPE_SCARA_R)
                 {
                     armParas[3] = DictJ4RArmParaToRange.FirstOrDefault(q => q.Value == j4RangeStr).Key;
                 }

@@ -202,7 +202,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 // The zero repair page is considered only for IRB1520ID robots whose version
                 // passes the newer-than check and is not exactly 4.24.5. It is never shown on a
                 // virtual controller.
-                if ((Controller.RobotType == M_RBTTYPE_E.M_RBTTYPE_IRB1520ID) && RcVersionIsNewerThanV4R24C4 && !RcVersionIsEqualV4R24C5)
+                if ((Controller.RobotType == M_RBTTYPE_E.RBTYPE_SIXR_C) && RcVersionIsNewerThanV4R24C4 && !RcVersionIsEqualV4R24C5)
                 {
                     //高级账户在诊断界面预置了零点修复功能，否则直接加载该模块
                     if (getZeroRepairVisible())
@@ -266,7 +266,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 else
                 {
                     //判断是否支持零点清零功能
-                    if (Controller.RobotType == M_RBTTYPE_E.M_RBTTYPE_IRB1520)
+                    if (Controller.RobotType == M_RBTTYPE_E.RBTYPE_SIXR_B)
                     {
                         // IRB1520 robots whose name starts with "IRS111-20-" get no ZeroClear
                         // page.
@@ -287,7 +287,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     DataSerManage.Inst().MReadTestMode_RC(ref T_Mode);
                     // This condition applies only to IRB3600 and the one above only to IRB1520, so
                     // at most one ZeroClear row is added.
-                    if ((authority == M_EUSER_MODE.USER_FACTORY) && (Controller.RobotType == M_RBTTYPE_E.M_RBTTYPE_IRB3600)
+                    if ((authority == M_EUSER_MODE.USER_FACTORY) && (Controller.RobotType == M_RBTTYPE_E.RBTYPE_SIXR_D)
                         && (T_Mode != 0))
                     {
                         ParameterNodes.Rows.Add(new object[]
@@ -353,7 +353,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             });
             // This reads the robot type from RobotCollect.CurrentRobot, not from
             // Controller.RobotType as the zero calibration checks do.
-            if (Controller.RobotCollect.CurrentRobot.RobotType == M_RBTTYPE_E.M_RBTTYPE_IRB1520ID)
+            if (Controller.RobotCollect.CurrentRobot.RobotType == M_RBTTYPE_E.RBTYPE_SIXR_C)
             {
                 // Robot installation shape
                 ParameterNodes.Rows.Add(new object[]

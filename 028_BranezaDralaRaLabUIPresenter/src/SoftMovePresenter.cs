@@ -38,7 +38,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             // Non-Gst robot types save nothing and give no message.
             M_RBTTYPE_E _eModeType = MController.GetInstance().GetRobotType();
-            if (_eModeType != M_RBTTYPE_E.Gst)
+            if (_eModeType != M_RBTTYPE_E.RBTYPE_SIXR_A)
             {
                 return;
             }
@@ -72,7 +72,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 return;
            
             M_RBTTYPE_E _eModeType = MController.GetInstance().GetRobotType();
-            if (_eModeType != M_RBTTYPE_E.Gst)
+            if (_eModeType != M_RBTTYPE_E.RBTYPE_SIXR_A)
             {
                 return;
             }

@@ -228,7 +228,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         private void RefreshImage()
         {
-            View.SetCalibImage(RobotType == M_RBTTYPE_E.CA_JOINT_TYPE_SIX ? ImageHelper.SettingUserCsCalibSixJoint : ImageHelper.SettingUserCsCalibScara);
+            View.SetCalibImage(RobotType == M_RBTTYPE_E.RBTYPE_SIXR_A ? ImageHelper.SettingUserCsCalibSixJoint : ImageHelper.SettingUserCsCalibScara);
         }
         #endregion
 

@@ -51,7 +51,7 @@ namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
 
             // Only Line belts are shown in pulse/mm. Every other belt type gets the per-degree
             // wording.
-            if (Controller.CraftManager.CraftFollow.BeltType == (short)Enum_BeltType.Line)
+            if (Controller.CraftManager.CraftFollow.BeltType == (short)BLL.ControllerManager.CraftFollow.BeltTypes.Linear)
             {
                 View.RatioDesc = DTOTools.GTR("当前编码器分辨率：{0} pulse/mm").Replace("{0}", Controller.CraftManager.CraftFollow.EncoderRatio.ToString("0.###"));
             }
@@ -60,7 +60,7 @@ namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
                 View.RatioDesc = DTOTools.GTR("当前编码器分辨率：{0} pulse/°").Replace("{0}", Controller.CraftManager.CraftFollow.EncoderRatio.ToString("0.###"));
             }
 
-            View.DistanceUnit = Controller.CraftManager.CraftFollow.BeltType == (short)Enum_BeltType.Line ? "mm" : "°";
+            View.DistanceUnit = Controller.CraftManager.CraftFollow.BeltType == (short)BLL.ControllerManager.CraftFollow.BeltTypes.Linear ? "mm" : "°";
 
             // While this page is shown, the parent view is told not to save immediately.
             ParentView.CanSaveImmediatly = false;
@@ -78,7 +78,7 @@ namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
             var beltType = CraftFollow.BeltType;
             switch (beltType)
             {
-                case (short)Enum_BeltType.Line:
+                case (short)BLL.ControllerManager.CraftFollow.BeltTypes.Linear:
                     CalAccuracyForLine();
                     break;
 

@@ -141,7 +141,7 @@ namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
             // setters do not mark the page unsaved.
             _isInitilized = false;
             // The slave flag is true only when the feature is valid and this device is Master.
-            if (CraftFollow.IsVaild && CraftFollow.DeviceType == (short)EnumDeviceType.Master)
+            if (CraftFollow.IsVaild && CraftFollow.DeviceType == (short)BLL.ControllerManager.CraftFollow.DeviceTypes.Master)
             {
                 _isSlaveOn = true;
             }
@@ -234,27 +234,27 @@ namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
         /// </summary>
         public static Dictionary<short, string> BeltTypeDict = new Dictionary<short, string>()
         {
-            {(short)Enum_BeltType.Line, DTOTools.GTR("直线型")},
-            {(short)Enum_BeltType.Circle, DTOTools.GTR("圆盘型")}
+            {(short)BLL.ControllerManager.CraftFollow.BeltTypes.Linear, DTOTools.GTR("直线型")},
+            {(short)BLL.ControllerManager.CraftFollow.BeltTypes.Circle, DTOTools.GTR("圆盘型")}
         };
         /// <summary>
         /// 检测方法映射
         /// </summary>
         public static Dictionary<short, string> DetectTypeDict = new Dictionary<short, string>()
         {
-            {(short)Enum_DetectType.Camera, DTOTools.GTR("视觉")},
-            {(short)Enum_DetectType.Sensor, DTOTools.GTR("传感器")},
-            {(short)Enum_DetectType.CameraAndSensor, DTOTools.GTR("视觉+传感器")},
-            {(short)Enum_DetectType.Command, DTOTools.GTR("视觉+指令")}
+            {(short)BLL.ControllerManager.CraftFollow.DetectTypes.Vision, DTOTools.GTR("视觉")},
+            {(short)BLL.ControllerManager.CraftFollow.DetectTypes.Sensor, DTOTools.GTR("传感器")},
+            {(short)BLL.ControllerManager.CraftFollow.DetectTypes.VisionAndSensor, DTOTools.GTR("视觉+传感器")},
+            {(short)BLL.ControllerManager.CraftFollow.DetectTypes.VisionAndCmd, DTOTools.GTR("视觉+指令")}
         };
         /// <summary>
         /// 界面信息描述映射
         /// </summary>
         public static Dictionary<short, string> BeltInfoDict = new Dictionary<short, string>()
         {
-            {(short)Enum_BeltType.Line, DTOTools.GTR("注意：（1）直线型传送带采用三点法标定工件坐标系；") +"\n   "+
+            {(short)BLL.ControllerManager.CraftFollow.BeltTypes.Linear, DTOTools.GTR("注意：（1）直线型传送带采用三点法标定工件坐标系；") +"\n   "+
             DTOTools.GTR("（2）请确保要关联的工件坐标系已设置完成；") },
-            {(short)Enum_BeltType.Circle, DTOTools.GTR("注意：（1）圆盘型传送带采用旋转法标定工件坐标系；") +"\n   "+
+            {(short)BLL.ControllerManager.CraftFollow.BeltTypes.Circle, DTOTools.GTR("注意：（1）圆盘型传送带采用旋转法标定工件坐标系；") +"\n   "+
             DTOTools.GTR("（2）请确保要关联的工件坐标系已设置完成；") }
         };
         /// <summary>
@@ -262,8 +262,8 @@ namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
         /// </summary>
         public static Dictionary<short, string> BeltPicPathDict = new Dictionary<short, string>()
         {
-            {(short)Enum_BeltType.Line, ImageHelper.CraftFollowLinearBelt},
-            {(short)Enum_BeltType.Circle, ImageHelper.CraftFollowCircleBelt}
+            {(short)BLL.ControllerManager.CraftFollow.BeltTypes.Linear, ImageHelper.CraftFollowLinearBelt},
+            {(short)BLL.ControllerManager.CraftFollow.BeltTypes.Circle, ImageHelper.CraftFollowCircleBelt}
         };
 
         /// <summary>
@@ -285,13 +285,13 @@ namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
             var oldDetect = CraftFollow.DetectType;
             // A rejected choice reverts to the value stored in CraftFollow, not to the previous
             // selection in the view.
-            if (CraftFollow.IsVaild && View.BeltType == (short)Enum_BeltType.Circle)
+            if (CraftFollow.IsVaild && View.BeltType == (short)BLL.ControllerManager.CraftFollow.BeltTypes.Circle)
             {
                 View.BeltType = oldType;
                 Logger.PrintMessage(DTOTools.GTR("启用视觉一拖多功能状态下，传送带类型不可选择为圆盘型。"));
             }
 
-            if (CraftFollow.IsVaild && View.DetectType == (short)Enum_DetectType.Sensor)
+            if (CraftFollow.IsVaild && View.DetectType == (short)BLL.ControllerManager.CraftFollow.DetectTypes.Sensor)
             {
                 View.DetectType = oldDetect;
                 Logger.PrintMessage(DTOTools.GTR("启用视觉一拖多功能状态下，检测方式不可选择为传感器。"));

@@ -78,7 +78,7 @@ namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
             // mark the page unsaved.
             _isInitialized = false;
             // The slave flag is true only when the feature is valid and this device is Master.
-            if (CraftFollow.IsVaild && CraftFollow.DeviceType == (short)EnumDeviceType.Master)
+            if (CraftFollow.IsVaild && CraftFollow.DeviceType == (short)BLL.ControllerManager.CraftFollow.DeviceTypes.Master)
             {
                 _isSlaveOn = true;
             }

@@ -229,7 +229,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         public void RefreshImage()
         {
-            if (RobotType == MelraLia.M_RBTTYPE_E.MRT_SCARA)
+            if (RobotType == MelraLia.M_RBTTYPE_E.RBTYPE_SCARA_A)
             {
                 View.RefreshImage(DTO.Core.ImageHelper.ImageHelper.Dir + "teach_set_tool_coord_4.jpg");
             }
