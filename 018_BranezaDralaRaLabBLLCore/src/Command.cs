@@ -7,7 +7,7 @@ namespace Braneza.DralaRaLab.BLL.Core
     /// Static entry point for the UI. Every call resolves a path code through the core singleton
     /// and forwards to that node.
     /// </summary>
-    public class Command
+    public partial class Command
     {
         public Command()
         {

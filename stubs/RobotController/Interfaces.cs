@@ -544,9 +544,13 @@ namespace FennoRex
             return p;
         }
 
-        /// <summary>Connects to the virtual controller (the address is kept, no network is used).</summary>
+        /// <summary>
+        /// Connects to the virtual controller (the address is kept, no network is used). As a
+        /// virtual controller (type 1) it is reached only while its runtime's controller runs.
+        /// </summary>
         public int Connect(sbyte* ip, int port)
         {
+            if (Native.Vc.ControllerType == 1 && !VirtualControllerRuntime.ControllerRunning) return VirtualController.ErrNotConnected;
             return Native.Vc.Connect(Marshal.PtrToStringAnsi((IntPtr)ip));
         }
 
@@ -560,6 +564,8 @@ namespace FennoRex
         public int GetControlAuthority() { return Native.Vc.ControlAuthority; }
         public string GetRobotName() { return Native.Vc.RobotName; }
         public byte GetSafeDoorState() { return Native.Vc.SafeDoorState; }
+        /// <summary>Pulses a digital output (the camera trigger): recorded as a command.</summary>
+        public int TrigDo(short doNum, short signalType) { return Native.Vc.Command("TrigDo", doNum, signalType); }
         public int GetIdentifyFunctionType() { return Native.Vc.IdentifyFunctionType; }
         public string GetControllerVersion() { return Native.Vc.ControllerVersion; }
 

@@ -165,6 +165,18 @@ namespace FennoRex
     {
         public int Kind;
 
+        /// <summary>
+        /// A vision calibration computed by the controller (kind: 0 nine points, 1 eye-hand, 2
+        /// eye-hand with a work object). The request is recorded; the controller's vision
+        /// algorithm is not part of this stand-in, so the state is -1 (no result).
+        /// </summary>
+        public int VisionCalib(int kind, int* state)
+        {
+            int ret = VirtualController.Instance.Command("VisionCalib", kind);
+            *state = -1;
+            return ret;
+        }
+
         public static ICalibrate* Create()
         {
             return NativeHeap.New<ICalibrate>();
@@ -391,6 +403,70 @@ namespace FennoRex
     public unsafe struct IFollowCraft
     {
         public NativeEvent PromptMsgEvent;
+
+        // The follow-craft devices (master and slave vision, monitor devices) are what the
+        // controller was told: the written configuration is stored, addresses read back from it.
+
+        public int ReadSlaveIPAndPortAndState(ref string[] ips, ref int[] ports, ref byte[] states)
+        {
+            var vc = VirtualController.Instance;
+            if (!vc.Connected) return VirtualController.ErrNotConnected;
+            for (int i = 0; ips != null && i < ips.Length; i++)
+            {
+                ips[i] = vc.Read<string>("FollowCraftSlaveIp" + i) ?? "";
+                if (ports != null && i < ports.Length) ports[i] = vc.Read<int>("FollowCraftSlaveIp" + i, 1);
+                if (states != null && i < states.Length) states[i] = 0;
+            }
+            return 0;
+        }
+
+        public int ReadIPAndPort(ref string ip, ref int port, byte funcIndex)
+        {
+            var vc = VirtualController.Instance;
+            if (!vc.Connected) return VirtualController.ErrNotConnected;
+            ip = vc.Read<string>("FollowCraftIp" + funcIndex) ?? "";
+            port = vc.Read<int>("FollowCraftIp" + funcIndex, 1);
+            return 0;
+        }
+
+        public int ReadMonitorDeviceIPAndPort(ref string ip, ref int port, ref byte state, byte funcIndex)
+        {
+            var vc = VirtualController.Instance;
+            if (!vc.Connected) return VirtualController.ErrNotConnected;
+            ip = vc.Read<string>("FollowCraftMonitorIp" + funcIndex) ?? "";
+            port = vc.Read<int>("FollowCraftMonitorIp" + funcIndex, 1);
+            state = 0;
+            return 0;
+        }
+
+        public int DisconnectAllSlave() { return VirtualController.Instance.Command("FollowCraftDisconnectAllSlave"); }
+
+        public int WriteMasterCfgAndDownloadXml(byte memberNum, bool state, byte type)
+        {
+            return VirtualController.Instance.Write("FollowCraftMasterCfg", memberNum, state, type);
+        }
+
+        public int WriteMasterCfg() { return VirtualController.Instance.Command("FollowCraftWriteMasterCfg"); }
+
+        /// <summary>Toggles the link to the master; the new state (1 linked, 0 not) comes back.</summary>
+        public int ConnAndDisconnToMaster(byte funcIndex, ref byte state)
+        {
+            var vc = VirtualController.Instance;
+            if (!vc.Connected) return VirtualController.ErrNotConnected;
+            state = (byte)(vc.Read<byte>("FollowCraftMasterLink" + funcIndex) == 0 ? 1 : 0);
+            return vc.Write("FollowCraftMasterLink" + funcIndex, state);
+        }
+
+        public int WriteBeltIndex(sbyte index) { return VirtualController.Instance.Write("FollowCraftBeltIndex", index); }
+
+        /// <summary>Vision data of a device (0 master, 1 slave, 2 first frame): none without a camera.</summary>
+        public int ReadVisionData(int kind, ref string info, ref ushort[] sizes)
+        {
+            var vc = VirtualController.Instance;
+            if (!vc.Connected) return VirtualController.ErrNotConnected;
+            for (int i = 0; sizes != null && i < sizes.Length; i++) sizes[i] = 0;
+            return 0;
+        }
 
         public static IFollowCraft* Create()
         {

@@ -51,6 +51,36 @@ namespace MelraLia
 			GC.SuppressFinalize(this);
 		}
 
+		/// <summary>
+		/// Nine-point vision calibration computed by the controller; false when the request did
+		/// not reach it. state is the controller's result (0 done, outPoints filled).
+		/// </summary>
+		public unsafe bool GetCalibRet_Calcu9Point(MVisionCalibMode calibMode, double[][] inputPoints, double distance, ref int state, ref double[][] outPoints)
+		{
+			int st = -1;
+			int ret = _calibrate->VisionCalib(0, &st);
+			state = st;
+			return ret == 0;
+		}
+
+		/// <summary>Eye-hand calibration (4 axes) computed by the controller; state as above.</summary>
+		public unsafe bool GetCalibRet_EyeHandCalibN(byte cameraStyle, byte basePointKind, double[][] robotPoints, double[][] robotBasePoints, double[][] imagePoints, ref int state, ref double[] calMatrix, ref MVisionErrParam errParam)
+		{
+			int st = -1;
+			int ret = _calibrate->VisionCalib(1, &st);
+			state = st;
+			return ret == 0;
+		}
+
+		/// <summary>Eye-hand calibration (6 axes, in a work object) computed by the controller; state as above.</summary>
+		public unsafe bool GetCalibRet_EyeHandCalibN2(byte cameraStyle, byte basePointKind, double[][] robotPoints, double[][] robotBasePoints, double[][] imagePoints, M_WobjData wobjData, ref int state, ref double[] calMatrix, ref MVisionErrParam errParam)
+		{
+			int st = -1;
+			int ret = _calibrate->VisionCalib(2, &st);
+			state = st;
+			return ret == 0;
+		}
+
 		private unsafe ICalibrate* _calibrate;
 	}
 }

@@ -17,5 +17,14 @@ namespace MelraLia
 
 		    return state;
 	    }
+
+        /// <summary>
+        /// Pulses digital output doNum (signalType: the pulse form) on the connected controller,
+        /// e.g. to trigger a camera.
+        /// </summary>
+        public static int MTrigDo(short doNum, short signalType)
+        {
+            return MController.GetInstance().TrigDo(doNum, signalType);
+        }
     }
 }

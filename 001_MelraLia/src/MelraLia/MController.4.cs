@@ -21,6 +21,14 @@ namespace MelraLia
             return _controller->GetSafeDoorState();
         }
 
+        /// <summary>
+        /// 触发DO输出(相机触发)
+        /// </summary>
+        public int TrigDo(short doNum, short signalType)
+        {
+            return _controller->TrigDo(doNum, signalType);
+        }
+
         public M_IdentifyFunctionType GetIdentifyFunctionType()
         {
             return (M_IdentifyFunctionType)_controller->GetIdentifyFunctionType();

@@ -93,6 +93,8 @@ public enum MElectricControlCabinetType
     ELECTRIC_CONTROL_CABINET_TYPE_HYBRID = 0x5,
     /// 九洲主板
     ELECTRIC_CONTROL_CABINET_TYPE_JIUZHOU = 0x6,
+    /// X3A 柜(DB CS)
+    ECCT_X3A_DB_CS = 0x7,
 }
 
 /// 外部轴设备类型

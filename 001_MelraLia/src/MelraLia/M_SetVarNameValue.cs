@@ -11,7 +11,8 @@ namespace MelraLia
         VALUE_INT,   //整型
         VALUE_FLOAT, //单精度
         VALUE_DOUBLE,//双精度
-        VALUE_STRING //字符串
+        VALUE_STRING, //字符串
+        LIST         //取值为列表中的一项(如ON/OFF)
     };
 
     //设置变量操作包

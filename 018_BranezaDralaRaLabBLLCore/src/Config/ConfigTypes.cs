@@ -70,7 +70,7 @@ namespace Braneza.DralaRaLab.BLL.Config
     /// Child node types asked for by path code (Command.GetItemPathCode); the system module is the
     /// system configuration node.
     /// </summary>
-    public static class M_ITEM
+    public static partial class M_ITEM
     {
         public const uint ID_SYS = (uint)NodeItemType.SYS_CONFIG;
     }
@@ -79,7 +79,7 @@ namespace Braneza.DralaRaLab.BLL.Config
     /// Data ids of the system module (the system configuration node's parameter types): control
     /// authority and the station booked speed (read, and written without saving).
     /// </summary>
-    public static class M_MEMBER_ID
+    public static partial class M_MEMBER_ID
     {
         public const uint ID_CTL_AUTHORITY = (uint)SystemConfigParaType.CONTROL_AUTHORITY;
         public const uint ID_SYS_CONFIG_REMOTE_CTRL_WORK_STATION_SPEED = (uint)SystemConfigParaType.SPEED_GRADE;

@@ -1074,7 +1074,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// </summary>
         private bool CmdStart()
         {
-            int ret = Command.SendCommand(PathCode, (uint)DralaRaCancoCommand.START_PROGRAM_EXCUTE);
+            int ret = Command.SendCommand(PathCode, (uint)DralaRaCancoCommand.START_PROGRAM_EXCUTE, null);
             if (ret >= 0)
                 return true;
             Logger.PrintTranslatedMessage("启动失败");
@@ -1083,7 +1083,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
         public bool CmdStop()
         {
-            int ret = Command.SendCommand(PathCode, (uint)DralaRaCancoCommand.STOP_PROGRAM_EXCUTE);
+            int ret = Command.SendCommand(PathCode, (uint)DralaRaCancoCommand.STOP_PROGRAM_EXCUTE, null);
             if (ret >= 0)
                 return true;
             Logger.PrintTranslatedMessage("停止失败");
@@ -1092,7 +1092,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
         private bool CmdStepAhead()
         {
-            int ret = Command.SendCommand(PathCode, (uint)DralaRaCancoCommand.STEP_PROGRAM_EXCUTE);
+            int ret = Command.SendCommand(PathCode, (uint)DralaRaCancoCommand.STEP_PROGRAM_EXCUTE, null);
             if (ret >= 0)
                 return true;
             Logger.PrintTranslatedMessage("逐语句失败");
@@ -1104,7 +1104,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// </summary>
         private bool CmdStepAheadStop()
         {
-            int ret = Command.SendCommand(PathCode, (uint)DralaRaCancoCommand.STOP_PROGRAM_EXCUTE);
+            int ret = Command.SendCommand(PathCode, (uint)DralaRaCancoCommand.STOP_PROGRAM_EXCUTE, null);
             if (ret >= 0)
                 return true;
             Logger.PrintTranslatedMessage("逐语句释放失败");

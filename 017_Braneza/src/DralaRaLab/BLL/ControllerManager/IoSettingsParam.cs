@@ -138,7 +138,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 return;
             }
             object retData = new object();
-            int retCode = Command.GetData(GetFieldBusPathCode(), BusMemoryArea.dwFieldbusMemAssignCfg, ref retData, null);
+            int retCode = Command.GetData(GetFieldBusPathCode(), (uint)FieldBusParaType.MemoryAssignCfg, ref retData, null);
             // If the read fails, the full-area defaults are kept and the failure is only logged.
             if (retCode != (int)ErrorCode.NO_ERROR)
             {

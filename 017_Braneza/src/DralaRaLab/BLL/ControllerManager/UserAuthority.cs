@@ -101,7 +101,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             MelraLia.M_USER_PWD user_Pwd = new MelraLia.M_USER_PWD();
             object userPwd = new object();
             user_Pwd.eUserMode = authority;
-            int errCode1 = GetData(_sysConfigPathCode, (uint)ePathCodeSuffix.SCPS_USERINFO, out userPwd, user_Pwd);
+            int errCode1 = GetData(_sysConfigPathCode, (uint)ePathCodeSuffix.SCPS_USERINFO, ref userPwd, user_Pwd);
             if (errCode1 != 0)
             {
                 Logger.PrintTranslatedMessage("验证旧密码失败");

@@ -1636,7 +1636,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
              var val = new object();
              val = new object[]
              {
-                (ushort)M_DirectMoveType.MoveEx,
+                (ushort)M_DirectMoveType.Movj,
                 jTartgetPos
              };
 
@@ -1645,7 +1645,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 (uint)CI.MoveSafeJoint,
                 val);
              if (err != 0)
-                 ErrorAnalyser.Parse(Controller.PathCode, string.Format(DTOTools.GTR("执行 {0} 运动到点失败"), M_DirectMoveType.MoveEx));
+                 ErrorAnalyser.Parse(Controller.PathCode, string.Format(DTOTools.GTR("执行 {0} 运动到点失败"), M_DirectMoveType.Movj));
              return err;
          }
 
