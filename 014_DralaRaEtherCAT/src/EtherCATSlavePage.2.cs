@@ -12,7 +12,6 @@ using System.Drawing;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using static SyvaTia.Model.EtherCATDeviceModuleList;
 
 namespace DralaRa.EtherCAT
 {

@@ -77,6 +77,7 @@ namespace DralaRa.EtherCAT
         Color _colorB = Color.FromArgb(182, 221, 232);
         #endregion 颜色
         #region 下拉框选项
+#if SECOND_COPY // optionsTransMode: the copy built is the fuller table in EtherCATSlavePage.4.cs
         private static readonly Dictionary<int, string> optionsTransMode = new Dictionary<int, string>
         {
             { (int)E_TRANSFORM_MODE.BETWEEN_PLUS_NEGATIVE_10V ,DTOTools.GTR("±10V(输出：0~3.8V)") },
@@ -86,9 +87,12 @@ namespace DralaRa.EtherCAT
             { (int)E_TRANSFORM_MODE.BETWEEN_10V_0 ,DTOTools.GTR("10V~0(输出：0~3.8V)") },
             { (int)E_TRANSFORM_MODE.BETWEEN_5V_1V,DTOTools.GTR("5V~1V(输出：0~3.8V)") },
         };
+#endif
         #endregion 下拉框选项
 
+#if SECOND_COPY // components: the copy built is the one in EtherCATSlavePage.Designer.cs
         private IContainer components = null;
+#endif
         private XtraTabControl tabSlave;
         private XtraTabPage tabInfo;
         private XtraTabPage tabGeneral;
