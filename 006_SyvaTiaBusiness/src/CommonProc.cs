@@ -3,13 +3,13 @@ using System.Text.RegularExpressions;
 
 namespace SyvaTia.Business
 {
-    public class CommonProc
+    public static class CommonProc
     {
         /// <summary>
         /// Only checks for the "0x" prefix followed by at least one character; the remaining digits
         /// are not validated.
         /// </summary>
-        public static bool IsHexNumber(string str)
+        public static bool IsHexNumber(this string str)
         {
             if (str != null && str.Length > 2)
             {
@@ -26,7 +26,7 @@ namespace SyvaTia.Business
         /// Despite its name, it does not convert anything: it only removes the "0x" prefix, and
         /// shorter or unprefixed input comes back unchanged.
         /// </summary>
-        public static string HexToDecimalString(string str)
+        public static string HexToDecimalString(this string str)
         {
             if (str != null && str.Length > 2)
             {
@@ -46,7 +46,7 @@ namespace SyvaTia.Business
         /// <summary>
         /// A null key makes IsMatch throw.
         /// </summary>
-        public static bool IsStartByNum(string key)
+        public static bool IsStartByNum(this string key)
         {
             Regex rx = new Regex(@"^[0-9]");
             if (rx.IsMatch(key))

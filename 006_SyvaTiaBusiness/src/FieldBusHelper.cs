@@ -10,6 +10,7 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using FieldBusNwCfg = Braneza.DralaRaLab.BLL.ControllerManager.FieldBusNwCfg;
 
 namespace SyvaTia.Business
 {
@@ -215,12 +216,12 @@ namespace SyvaTia.Business
                 FieldBusLogger.PrintTranslatedMessage("控制器未连接，操作无效");
                 return false;
             }
-            if (!controller.ConfirmUserAuthority(M_EUSER_MODE.USER_AUTHORITY_ADMIN, true))
+            if (!controller.ConfirmUserAuthority(M_EUSER_MODE.USER_MANAGE, true))
             {
                 FieldBusLogger.PrintTranslatedMessage("用户权不符，操作无效");
                 return false;
             }
-            if (!controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.CONTROLLER_AUTHORITY_MANAGER, true))
+            if (!controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, true))
             {
                 FieldBusLogger.PrintTranslatedMessage("控制权不符，操作无效");
                 return false;
@@ -251,7 +252,7 @@ namespace SyvaTia.Business
                 FieldBusLogger.PrintTranslatedMessage("控制器未连接，操作无效");
                 return false;
             }
-            if (!controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.CONTROLLER_AUTHORITY_MANAGER, true))
+            if (!controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, true))
             {
                 FieldBusLogger.PrintTranslatedMessage("控制权不符，操作无效");
                 return false;

@@ -40,7 +40,7 @@ namespace SyvaTia.Business
         {
             new NetworkFieldBusInfo { Type = NetworkFieldBusType.ECAT, IsActivated = 0 },
             new NetworkFieldBusInfo { Type = NetworkFieldBusType.CANOPEN, IsActivated = 0 },
-            new NetworkFieldBusInfo { Type = NetworkFieldBusType.Dp, IsActivated = 0 },
+            new NetworkFieldBusInfo { Type = NetworkFieldBusType.DEVICENET, IsActivated = 0 },
             new NetworkFieldBusInfo { Type = NetworkFieldBusType.EIP, IsActivated = 0 }
 
         };

@@ -158,7 +158,7 @@ namespace DralaRa.CANopen
 
             // The tag holds the file path and port number that later configuration reads from the
             // selected device node.
-            NetworkCanopenTag tagCanopenck = new NetworkCanopenTag(HwDevType.SLAVE_CANOPEN, "canopen_protocol", fileParser,
+            NetworkCanopenTag tagCanopenck = new NetworkCanopenTag(HwDevType.HDV_CANOPEN_MODULE, "canopen_protocol", fileParser,
                 sFilePath, CommunicationPortType.CPT_CAN_PORT, nPortNo, canOpenDevInfo.Description, canOpenDevInfo.ProductName);
             slaveDevNode.Tag = tagCanopenck;
 

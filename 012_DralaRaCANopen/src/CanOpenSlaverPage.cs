@@ -349,7 +349,7 @@ namespace DralaRa.CANopen
                 }
                 // The callback gets both the old and the new node number and page name, so the
                 // owner can find and rename its entry.
-                this._updateNodeId?.Invoke(this._curNodeId, this._newNodeId, oldName, newName, HwDevType.CanSlaveStation);
+                this._updateNodeId?.Invoke(this._curNodeId, this._newNodeId, oldName, newName, HwDevType.HDV_CANOPEN_MODULE);
                 FieldBusLogger.PrintTranslatedMessage("从站节点修改成功！");
                 // The global lists are updated on a worker thread. _curNodeId changes only after
                 // that work ends, so until then the tabs still look up data under the old node

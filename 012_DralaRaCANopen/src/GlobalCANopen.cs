@@ -487,9 +487,9 @@ namespace DralaRa.CANopen
                 {
                     pdo.mapParams.Remove(delMap);
                     if (pdoType == PdoType.RPDO)
-                        GlobalData.DeleteUsedIOAddress(GlobalData.FieldBusIOType.Output, delMap.startAddr, delMap.dataSize);
+                        GlobalData.DeleteUsedIOAddress(GlobalData.FieldBusIOType.FieldBusIOOut, delMap.startAddr, delMap.dataSize);
                     else
-                        GlobalData.DeleteUsedIOAddress(GlobalData.FieldBusIOType.Input, delMap.startAddr, delMap.dataSize);
+                        GlobalData.DeleteUsedIOAddress(GlobalData.FieldBusIOType.FieldBusIOIn, delMap.startAddr, delMap.dataSize);
                 }
             }
 

@@ -119,7 +119,7 @@ namespace DralaRa.DeviceNet
             // For a scanned document checked without download, this call also rewrites the slave
             // offsets.
             var state = GlobalDeviceNet.IsAddrComplyRequire(deviceNetDoc.Slaves, download, jsonSorceType);
-            if (state != GlobalData.IOAddrState.OutOfNormal)
+            if (state != GlobalData.IOAddrState.AddrOK)
             {
                 FieldBusLogger.PrintError(DTOTools.GTR("DeviceNet从站I/O地址异常，请查看配置文件，错误码：{0}").Replace("{0}", ((int)state).ToString()));
                 return false;

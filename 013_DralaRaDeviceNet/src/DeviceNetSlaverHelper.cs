@@ -42,9 +42,9 @@ namespace DralaRa.DeviceNet
                 int OffsetOut = 0;
                 // Size 0 is passed, so the offsets come back as the next free IN and OUT positions
                 // without reserving any space.
-                GlobalData.CanAddDevice(GlobalData.FieldBusIOType.OUT, 0, ref OffsetOut);
+                GlobalData.CanAddDevice(GlobalData.FieldBusIOType.FieldBusIOOut, 0, ref OffsetOut);
                 int OffsetIn = 0;
-                GlobalData.CanAddDevice(GlobalData.FieldBusIOType.IN, 0, ref OffsetIn);
+                GlobalData.CanAddDevice(GlobalData.FieldBusIOType.FieldBusIOIn, 0, ref OffsetIn);
                 DeviceNetSlaveInfo slave = new DeviceNetSlaveInfo()
                 {
 

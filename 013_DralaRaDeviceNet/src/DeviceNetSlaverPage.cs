@@ -69,8 +69,8 @@ namespace DralaRa.DeviceNet
         private void initUI()
         {
             groupBox1.Focus();
-            spinEditNodeID.Properties.MaxValue = GlobalDeviceNet.nodeAddrMax;
-            spinEditNodeID.Properties.MinValue = GlobalDeviceNet.nodeAddrMin;
+            spinEditNodeID.Properties.MaxValue = ConstantDN.NodeIdMax;
+            spinEditNodeID.Properties.MinValue = ConstantDN.NodeIdMin;
             spinEditNodeID.Properties.Mask.MaskType = MaskType.RegEx;
             // The mask allows at most two digits. The range itself is checked in
             // spinEditNodeID_EditValueChanged.
@@ -212,11 +212,11 @@ namespace DralaRa.DeviceNet
         private void spinEditNodeID_EditValueChanged(object sender, EventArgs e)
         {
             decimal newAddrVaule = spinEditNodeID.Value;
-            if (newAddrVaule < GlobalDeviceNet.nodeAddrMin || newAddrVaule > GlobalDeviceNet.nodeAddrMax)
+            if (newAddrVaule < ConstantDN.NodeIdMin || newAddrVaule > ConstantDN.NodeIdMax)
             {
                 // Out-of-range input is clamped to the nearest bound before the warning is shown.
-                spinEditNodeID.Value = Convert.ToDecimal(newAddrVaule < GlobalDeviceNet.nodeAddrMin ? GlobalDeviceNet.nodeAddrMin : GlobalDeviceNet.nodeAddrMax);
-                var message = string.Format(DTOTools.GTR("请输入一个{0}到{1}之间的整数"), GlobalDeviceNet.nodeAddrMin, GlobalDeviceNet.nodeAddrMax);
+                spinEditNodeID.Value = Convert.ToDecimal(newAddrVaule < ConstantDN.NodeIdMin ? ConstantDN.NodeIdMin : ConstantDN.NodeIdMax);
+                var message = string.Format(DTOTools.GTR("请输入一个{0}到{1}之间的整数"), ConstantDN.NodeIdMin, ConstantDN.NodeIdMax);
                 MessageBoxHelper.ShowDialogOK(message, MessageBoxIcon.Warning);
             }
             else
@@ -269,7 +269,7 @@ namespace DralaRa.DeviceNet
                 this.Name = newName;
                 if (_slaveDevice != null) _slaveDevice.StationNo = _newNodeId;
 
-                _updateNodeId?.Invoke(_curNodeId, _newNodeId,oldName,newName, HwDevType.HwSlave_DeviceNet);
+                _updateNodeId?.Invoke(_curNodeId, _newNodeId,oldName,newName, HwDevType.HDV_DEVICENET_MODULE);
                 FieldBusLogger.PrintTranslatedMessage("从站节点修改成功！");
                 // Global tables are re-keyed from the old ID to the new one. _curNodeId is
                 // advanced only after both updates, so later edits are filed under the new node.

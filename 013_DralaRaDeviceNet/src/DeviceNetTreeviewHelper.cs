@@ -167,7 +167,7 @@ namespace DralaRa.DeviceNet
 
             // The tag holds the EDS path and port number, so later actions on this node can reach
             // the device description without parsing the file again.
-            NetworkDeviceNetTag dnx = new NetworkDeviceNetTag(HwDevType.canopen_slave, "canopen_protocol", fileParser, sFilePath, CommunicationPortType.CPT_DEVICENET_PORT, nPortNo, deviceNetDevInfo.Description, deviceNetDevInfo.ProductName);
+            NetworkDeviceNetTag dnx = new NetworkDeviceNetTag(HwDevType.HDV_DEVICENET_MODULE, "canopen_protocol", fileParser, sFilePath, CommunicationPortType.CPT_DEVICENET_PORT, nPortNo, deviceNetDevInfo.Description, deviceNetDevInfo.ProductName);
             lastNode.Tag = dnx;// 从站对应的Eds文件，效果相当于设备信息
             string strToolTip = "Name: " + deviceNetDevInfo.ProductName + "\n";
             strToolTip += "Vendor: " + deviceNetDevInfo.VendorName + "\n";

@@ -195,13 +195,13 @@ namespace DralaRa.DeviceNet
                     {
                         int minOffsetIn = 0, minOffsetOut = 0;
                         // Both directions must fit, or the whole reallocation is abandoned.
-                        if (!GlobalData.CanAddDevice(GlobalData.FieldBusIOType.BusIn, slave.Input.Size, ref minOffsetIn) ||
-                            !GlobalData.CanAddDevice(GlobalData.FieldBusIOType.BusOut, slave.Output.Size, ref minOffsetOut))
+                        if (!GlobalData.CanAddDevice(GlobalData.FieldBusIOType.FieldBusIOIn, slave.Input.Size, ref minOffsetIn) ||
+                            !GlobalData.CanAddDevice(GlobalData.FieldBusIOType.FieldBusIOOut, slave.Output.Size, ref minOffsetOut))
                         {
                             // Rolls back the reservations made for earlier slaves in this loop so
                             // that the shared used-byte lists are left as they were.
-                            foreach (var addrAdded in addedOutAddr) GlobalData.DeleteUsedIOAddress(GlobalData.FieldBusIOType.BusOut, addrAdded.Item1, addrAdded.Item2);
-                            foreach (var addrAdded in addedInAddr) GlobalData.DeleteUsedIOAddress(GlobalData.FieldBusIOType.BusIn, addrAdded.Item1, addrAdded.Item2);
+                            foreach (var addrAdded in addedOutAddr) GlobalData.DeleteUsedIOAddress(GlobalData.FieldBusIOType.FieldBusIOOut, addrAdded.Item1, addrAdded.Item2);
+                            foreach (var addrAdded in addedInAddr) GlobalData.DeleteUsedIOAddress(GlobalData.FieldBusIOType.FieldBusIOIn, addrAdded.Item1, addrAdded.Item2);
                             addedInAddr.Clear();
                             addedOutAddr.Clear();
                             isScanIOConflict = true;
@@ -209,8 +209,8 @@ namespace DralaRa.DeviceNet
                         }
                         // Reserves the bytes right away so that the next slave's CanAddDevice
                         // search skips them.
-                        GlobalData.AddUsedIOAddress(GlobalData.FieldBusIOType.BusOut, minOffsetOut, slave.Output.Size);
-                        GlobalData.AddUsedIOAddress(GlobalData.FieldBusIOType.BusIn, minOffsetIn, slave.Input.Size);
+                        GlobalData.AddUsedIOAddress(GlobalData.FieldBusIOType.FieldBusIOOut, minOffsetOut, slave.Output.Size);
+                        GlobalData.AddUsedIOAddress(GlobalData.FieldBusIOType.FieldBusIOIn, minOffsetIn, slave.Input.Size);
 
                         // The scanned slave objects are changed in place to take the newly
                         // allocated offsets.
@@ -221,8 +221,8 @@ namespace DralaRa.DeviceNet
                     }
                     // The reservations were needed only while allocating; they are released here,
                     // and the slaves record their bytes when they are added later.
-                    foreach (var addrAdded in addedOutAddr) GlobalData.DeleteUsedIOAddress(GlobalData.FieldBusIOType.BusOut, addrAdded.Item1, addrAdded.Item2);
-                    foreach (var addrAdded in addedInAddr) GlobalData.DeleteUsedIOAddress(GlobalData.FieldBusIOType.BusIn, addrAdded.Item1, addrAdded.Item2);
+                    foreach (var addrAdded in addedOutAddr) GlobalData.DeleteUsedIOAddress(GlobalData.FieldBusIOType.FieldBusIOOut, addrAdded.Item1, addrAdded.Item2);
+                    foreach (var addrAdded in addedInAddr) GlobalData.DeleteUsedIOAddress(GlobalData.FieldBusIOType.FieldBusIOIn, addrAdded.Item1, addrAdded.Item2);
                 }
                 else
                 {
@@ -234,13 +234,13 @@ namespace DralaRa.DeviceNet
             #endregion
             if (isIoaddrConflict || outOfRange || isOffsetExceed || isScanIOConflict)
             {
-                if (isIoaddrConflict && !isOffsetExceed && !outOfRange && !isScanIOConflict) return GlobalData.IOAddrState.OutOfIOAddrConflict;//IO地址重叠
-                else if (outOfRange && !isOffsetExceed && !isIoaddrConflict && !isScanIOConflict) return GlobalData.IOAddrState.OutOfIORange;//IO超出范围
-                else if (isOffsetExceed && !isIoaddrConflict && !outOfRange && !isScanIOConflict) return GlobalData.IOAddrState.OutOfIOOffsetExceed;//单从站IO溢出
-                else if (isScanIOConflict && !outOfRange && !isIoaddrConflict) return GlobalData.IOAddrState.ScanIOConflict;//扫描情况下IO地址溢出
-                else return GlobalData.IOAddrState.OutOfUnknown;//未知
+                if (isIoaddrConflict && !isOffsetExceed && !outOfRange && !isScanIOConflict) return GlobalData.IOAddrState.AddrConflict;//IO地址重叠
+                else if (outOfRange && !isOffsetExceed && !isIoaddrConflict && !isScanIOConflict) return GlobalData.IOAddrState.AddrOverRange;//IO超出范围
+                else if (isOffsetExceed && !isIoaddrConflict && !outOfRange && !isScanIOConflict) return GlobalData.IOAddrState.AddrOverFlow;//单从站IO溢出
+                else if (isScanIOConflict && !outOfRange && !isIoaddrConflict) return GlobalData.IOAddrState.AddrNotEnough;//扫描情况下IO地址溢出
+                else return GlobalData.IOAddrState.AddrMulti;//未知
             }
-            return GlobalData.IOAddrState.OutOfNormal;
+            return GlobalData.IOAddrState.AddrOK;
         }
 
         /// <summary>

@@ -74,7 +74,7 @@ namespace DralaRa.EtherCAT
                 for (int i = 0; i < GlobalEtherCAT.EtherCATSlavesCache.Count; i++)
                 {
                     var functionType = EtherCATHelper.GetFunctionType(GlobalEtherCAT.EtherCATSlavesCache[i].productCode.ToString());
-                    if (functionType == ECATFunctionType.IO || functionType == ECATFunctionType.ServoBus)
+                    if (functionType == ECATFunctionType.BASIC || functionType == ECATFunctionType.THIRDPARTY)
                     {
                         slaveIndexList.Add(slaveIndex);
                     }
@@ -232,7 +232,7 @@ namespace DralaRa.EtherCAT
                 }
                 else if (servoNum == 6)
                 {
-                    xmlPath = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, ComDataPath.EtherCATConfigPath, ComDataPath.EtherCATXmlFileNameJiuzhou);
+                    xmlPath = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, ComDataPath.EtherCATConfigPath, ComDataPath.EtherCATXmlFileNameFenrito);
                 }
                 XmlHelper.XmlWrite<CEtherCATConfig>(cEtherCATConfig, xmlPath);
                 return true;
@@ -617,7 +617,7 @@ namespace DralaRa.EtherCAT
                     ComDataPath.EtherCATFilesPath.Add(Path.Combine(ComDataPath.EtherCATXmlFileName));
                     break;
                 case JIUZHOU_SIX_AXIS_SERVO_NUM:
-                    ComDataPath.EtherCATFilesPath.Add(Path.Combine(ComDataPath.EtherCATXmlFileNameJiuzhou));
+                    ComDataPath.EtherCATFilesPath.Add(Path.Combine(ComDataPath.EtherCATXmlFileNameFenrito));
                     break;
                 // Any servo count that is not handled uses the six-axis file name.
                 default:
@@ -859,7 +859,7 @@ namespace DralaRa.EtherCAT
             // used in GetServoNum.
             if (JIUZHOU_SIX_AXIS_SERVO_NUM == type)
             {
-                fileName = ComDataPath.EtherCATXmlFileNameJiuzhou;
+                fileName = ComDataPath.EtherCATXmlFileNameFenrito;
             }
             else
             {
@@ -1119,30 +1119,30 @@ namespace DralaRa.EtherCAT
                 // Codes not listed here leave the model empty, with its default type and name.
                 case "284430336": //GL20_RTU_ECT_PN"
                     typeModel.ProductTypeName = DTOTools.GTR("I/O耦合器");
-                    typeModel.ECATDevType = ECATDevType.GL20_RTU_ECT_PN;
+                    typeModel.ECATDevType = ECATDevType.EtherCAT_RTU;
                     break;
                 case "284426864": //I_GL20_ECYA_4Bit8Byte"
                     typeModel.ProductTypeName = DTOTools.GTR("模拟I/O模块");
-                    typeModel.ECATDevType = ECATDevType.I_GL20_ECYA_4Bit8Byte;
+                    typeModel.ECATDevType = ECATDevType.EtherCAT_AD;
                     break;
                 case "284426865": //II_GL20_ECYA_4Bit8Byte"
                     typeModel.ProductTypeName = DTOTools.GTR("模拟I/O模块");
-                    typeModel.ECATDevType = ECATDevType.II_GL20_ECYA_4Bit8Byte;
+                    typeModel.ECATDevType = ECATDevType.EtherCAT_DA;
                     break;
                 case "284428562": //GL20_ECYA_4DO_4DI_4Bit4Byte
                     typeModel.ProductTypeName = DTOTools.GTR("数字I/O模块");
-                    typeModel.ECATDevType = ECATDevType.GL20_ECYA_4DO_4DI_4Bit4Byte;
+                    typeModel.ECATDevType = ECATDevType.DIGITAL_IO;
                     break;
                 case "1704197": //CN9B-EC00A
                     typeModel.ProductTypeName = DTOTools.GTR("控制器模块");
-                    typeModel.ECATDevType = ECATDevType.CN9B_DL01A;
+                    typeModel.ECATDevType = ECATDevType.CONTROLLER_SLAVE;
                     break;
                 case "786696":
                 case "786701":
                 case "786716":
                 case "786710":
                     typeModel.ProductTypeName = DTOTools.GTR("伺服驱动器");
-                    typeModel.ECATDevType = ECATDevType.SERVO;
+                    typeModel.ECATDevType = ECATDevType.MECHUNIT;
                     break;
                 default: //自定义的
                     break;
@@ -1182,12 +1182,12 @@ namespace DralaRa.EtherCAT
                     var type = GetFunctionType(slaveInfo.productCode.ToString());
                     switch (type)
                     {
-                        case ECATFunctionType.IO:
+                        case ECATFunctionType.BASIC:
                             break;
                         case ECATFunctionType.MECHUNIT:
                             isMechUnitsIncluded = true;
                             break;
-                        case ECATFunctionType.Controller:
+                        case ECATFunctionType.FOLLOWCRAFT:
                             isFollowCraftIncluded = true;
                             break;
                         default:
@@ -1256,7 +1256,7 @@ namespace DralaRa.EtherCAT
         {
             // A blank code is treated as a servo.
             if (string.IsNullOrWhiteSpace(productCode))
-                return ECATFunctionType.Servo;
+                return ECATFunctionType.MECHUNIT;
 
             ECATFunctionType functionType;
             switch (productCode)
@@ -1269,7 +1269,7 @@ namespace DralaRa.EtherCAT
                 case "284430352":  //IO-16OUT
                 case "284430384":  //IO-4AD
                 case "284430400":  //IO-4DA
-                    functionType = ECATFunctionType.IO;
+                    functionType = ECATFunctionType.BASIC;
                     break;
 
                 case "786696":
@@ -1280,11 +1280,11 @@ namespace DralaRa.EtherCAT
                     break;
 
                 case "1704197": //CN9B-EC00A
-                    functionType = ECATFunctionType.Controller;
+                    functionType = ECATFunctionType.FOLLOWCRAFT;
                     break;
                 // Every code not listed here is a custom bus device and is mapped like IO.
                 default: //自定义的
-                    functionType = ECATFunctionType.ServoBus;
+                    functionType = ECATFunctionType.THIRDPARTY;
                     break;
             }
             return functionType;
@@ -1302,7 +1302,7 @@ namespace DralaRa.EtherCAT
             MController.GetInstance().GetEtherCAT().GetElectrixBoxType(ref type);
             if (JIUZHOU_SIX_AXIS_SERVO_NUM == type)
             {
-                fileName = ComDataPath.EtherCATXmlFileNameJiuzhou;
+                fileName = ComDataPath.EtherCATXmlFileNameFenrito;
             }
             else
             {
@@ -1359,7 +1359,7 @@ namespace DralaRa.EtherCAT
         {
             // Servo drives and controller modules are never limited here and always return ERR_OK.
             ECATFunctionType functionType = EtherCATHelper.GetFunctionType(productCode);
-            if (functionType == ECATFunctionType.IO || functionType == ECATFunctionType.ServoBus)
+            if (functionType == ECATFunctionType.BASIC || functionType == ECATFunctionType.THIRDPARTY)
             {
                 int outputlen = 0;
                 int inputlen = 0;
@@ -1403,8 +1403,8 @@ namespace DralaRa.EtherCAT
                 var valueTemp = 0;
                 // Both output and input byte totals must fit into the free IO map space, or the
                 // device is refused.
-                if (!GlobalData.CanAddDevice(GlobalData.FieldBusIOType.FieldBus_IO_ModBusOutput, outputlen, ref valueTemp)
-                    || !GlobalData.CanAddDevice(GlobalData.FieldBusIOType.FieldBus_IO_ModBusInput, inputlen, ref valueTemp))
+                if (!GlobalData.CanAddDevice(GlobalData.FieldBusIOType.FieldBusIOOut, outputlen, ref valueTemp)
+                    || !GlobalData.CanAddDevice(GlobalData.FieldBusIOType.FieldBusIOIn, inputlen, ref valueTemp))
                 {
                     return (int)IoMapOverLimitRet.ERR_MAP_OVER;
                 }
@@ -1418,7 +1418,7 @@ namespace DralaRa.EtherCAT
                         continue;
                     }
                     ECATFunctionType slaveFunctionType = EtherCATHelper.GetFunctionType(tempI.productCode.ToString());
-                    if (slaveFunctionType == ECATFunctionType.MECHUNIT || slaveFunctionType == ECATFunctionType.Controller)
+                    if (slaveFunctionType == ECATFunctionType.MECHUNIT || slaveFunctionType == ECATFunctionType.FOLLOWCRAFT)
                     {
                         continue;
                     }

@@ -849,8 +849,8 @@ namespace DralaRa.EtherCAT
             // changed.
             if (EtherCATHelper.IsOverLimit(cardInfo.Info.Productcode)) return false;
             Pdo pdo = null;
-            if (cardInfo.TxPdo != null) pdo = GetPdoInfo(cardInfo.TxPdo, index, GlobalData.FieldBusIOType.IN);
-            if (cardInfo.RxPdo != null) pdo = GetPdoInfo(cardInfo.RxPdo, index, GlobalData.FieldBusIOType.OUT);
+            if (cardInfo.TxPdo != null) pdo = GetPdoInfo(cardInfo.TxPdo, index, GlobalData.FieldBusIOType.FieldBusIOIn);
+            if (cardInfo.RxPdo != null) pdo = GetPdoInfo(cardInfo.RxPdo, index, GlobalData.FieldBusIOType.FieldBusIOOut);
             if (pdo != null)
             {
                 // The mapping cache is updated before the PDO is added, so a failed mapping leaves
@@ -871,7 +871,7 @@ namespace DralaRa.EtherCAT
 
         public Pdo GetPdoInfo(object pdoData, int index, GlobalData.FieldBusIOType type)
         {
-            if (type == GlobalData.FieldBusIOType.IN)
+            if (type == GlobalData.FieldBusIOType.FieldBusIOIn)
             {
                 CTxPdo pdo = pdoData as CTxPdo;
                 if (pdo == null) return null;

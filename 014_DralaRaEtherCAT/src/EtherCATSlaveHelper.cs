@@ -275,9 +275,9 @@ namespace DralaRa.EtherCAT
                         // where the previous one ended. The result of CanAddDevice is ignored
                         // here, unlike in ModifyAddMappingCache.
                         if (pdo.type == GlobalEtherCAT.RXPDO)
-                            GlobalData.CanAddDevice(GlobalData.FieldBusIOType.DI, entry.bitlen / 8, ref memAddr);
+                            GlobalData.CanAddDevice(GlobalData.FieldBusIOType.FieldBusIOIn, entry.bitlen / 8, ref memAddr);
                         else
-                            GlobalData.CanAddDevice(GlobalData.FieldBusIOType.DO, entry.bitlen / 8, ref memAddr);
+                            GlobalData.CanAddDevice(GlobalData.FieldBusIOType.FieldBusIOOut, entry.bitlen / 8, ref memAddr);
 
                         entries.Add(new EcatEntryInfo()
                         {
@@ -329,7 +329,7 @@ namespace DralaRa.EtherCAT
             {
                 if (pdo.type == GlobalEtherCAT.RXPDO)
                 {
-                    if (!GlobalData.CanAddDevice(GlobalData.FieldBusIOType.DI, entry.bitlen / 8, ref memAddr))
+                    if (!GlobalData.CanAddDevice(GlobalData.FieldBusIOType.FieldBusIOIn, entry.bitlen / 8, ref memAddr))
                     {
                         MessageBoxHelper.ShowDialogWarning(DTOTools.GTR("当前I/O映射地址已达上限，添加板卡失败！"), MessageBoxIcon.Exclamation);
                         // On overflow, earlier reservations are rolled back and the map itself is
@@ -342,7 +342,7 @@ namespace DralaRa.EtherCAT
                 }
                 else
                 {
-                    if (!GlobalData.CanAddDevice(GlobalData.FieldBusIOType.DO, entry.bitlen / 8, ref memAddr))
+                    if (!GlobalData.CanAddDevice(GlobalData.FieldBusIOType.FieldBusIOOut, entry.bitlen / 8, ref memAddr))
                     {
                         MessageBoxHelper.ShowDialogWarning(DTOTools.GTR("当前I/O映射地址已达上限，添加板卡失败！"), MessageBoxIcon.Exclamation);
                         foreach (var item in tempRecord)

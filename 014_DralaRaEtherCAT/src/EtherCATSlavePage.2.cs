@@ -361,7 +361,7 @@ namespace DralaRa.EtherCAT
                 // the selected conversion mode.
                 u8TransformModeDataGroup[index] = (byte)(u8TransformModeDataGroup[index] & 0xF0 | control.SelectedIndex);
                 updateTransformMode(control, index);
-                if (ECATDevType.Analog == _type)
+                if (ECATDevType.EtherCAT_DA == _type)
                 {
                     LabelControl labelUnit = this.Controls.Find("labelUnit" + index.ToString(), true)[0] as LabelControl;
                     // Items 5 and 6 are shown in mA, and every other item in V.

@@ -17,7 +17,7 @@ namespace DralaRa.EtherCAT
         /// </summary>
         private void unenableControls(bool isCheck, int index)
         {
-            if (this._type == ECATDevType.IO)
+            if (this._type == ECATDevType.EtherCAT_AD)
             {
                 ((this.Controls.Find("comboBoxTransMode" + index, true)[0] as ComboBoxEdit) as Control).Enabled = isCheck;
                 ((this.Controls.Find("comboBoxFilterParam" + index, true)[0] as ComboBoxEdit) as Control).Enabled = isCheck;
@@ -34,7 +34,7 @@ namespace DralaRa.EtherCAT
                     (this.Controls.Find("checkPeakHold" + index, true)[0] as CheckEdit).Checked = isCheck;
                 }
             }
-            else if (this._type == ECATDevType.AIO)
+            else if (this._type == ECATDevType.EtherCAT_DA)
             {
                 ((this.Controls.Find("comboBoxTransMode" + index, true)[0] as ComboBoxEdit) as Control).Enabled = isCheck;
                 (this.Controls.Find("radioToZero" + index, true)[0] as RadioButton).Enabled = isCheck;

@@ -253,12 +253,12 @@ namespace DralaRa.EtherCAT
             currentBaseType = 16;
 
             initTransformModeData();
-            if (_type == ECATDevType.AD_DEVICE)
+            if (_type == ECATDevType.EtherCAT_AD)
             {
                 initFilterParamData();                           
                 initOtherParamData();
             }
-            else if (_type == ECATDevType.DA_DEVICE)
+            else if (_type == ECATDevType.EtherCAT_DA)
             {
                 initOutputStateData();
                 initOutputValueData();
@@ -390,7 +390,7 @@ namespace DralaRa.EtherCAT
                 // Bit 7 of a channel's transform byte is its enable flag, and the low nibble
                 // selects the mode. For example 0x82 means enabled with mode 2.
                 checkEnable.Checked = Convert.ToBoolean(u8TransformModeDataGroup[i] >> 7);
-                if (_type == ECATDevType.AD_DEVICE)
+                if (_type == ECATDevType.EtherCAT_AD)
                 {
                     ComboBoxEdit comboBoxTransMode = this.Controls.Find("comboBoxTransMode" + i, true)[0] as ComboBoxEdit;
                     comboBoxTransMode.Properties.Items.AddRange(optionsTransMode.Values.ToArray());
@@ -444,7 +444,7 @@ namespace DralaRa.EtherCAT
                     LabelControl labelEqual = this.Controls.Find("labelEqual" + i, true)[0] as LabelControl;
                     labelEqual.Visible = false;
                 }
-                else if (_type == ECATDevType.DA_DEVICE)
+                else if (_type == ECATDevType.EtherCAT_DA)
                 {
                     ComboBoxEdit comboBoxTransMode = this.Controls.Find("comboBoxTransMode" + i, true)[0] as ComboBoxEdit;
                     comboBoxTransMode.Properties.Items.AddRange(optionsTransMode.Values.ToArray());

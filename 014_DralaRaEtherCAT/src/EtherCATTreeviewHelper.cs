@@ -176,7 +176,7 @@ namespace DralaRa.EtherCAT
         {
             TreeNode node = null;
             TreeNode node2 = null;
-            ECATDevType ecatDevType = ECATDevType.General;
+            ECATDevType ecatDevType = ECATDevType.EtherCAT_Unkown;
             if (!bBranezaDevice)
             {
                 // The search covers all descendants, so a device leaf whose Name equals the vendor
@@ -237,7 +237,7 @@ namespace DralaRa.EtherCAT
             }
             // The tag holds the description file path and port number that later configuration
             // reads from the selected node.
-            node2.Tag = new NetworkEtherCATTag(HwDevType.SyvaTiaMasterCard, "Ethercat_protocol", fileParser, sFilePath, CommunicationPortType.CPT_ETHERCAT_NET_PORT, nPortNo, etherCATDevInfo.productCode.ToString(), etherCATDevInfo.name, ecatDevType);
+            node2.Tag = new NetworkEtherCATTag(HwDevType.HDV_ETHERCAT_MODULE, "Ethercat_protocol", fileParser, sFilePath, CommunicationPortType.CPT_ETHERCAT_NET_PORT, nPortNo, etherCATDevInfo.productCode.ToString(), etherCATDevInfo.name, ecatDevType);
             string str2 = "Name: " + etherCATDevInfo.name + "\n";
             str2 = str2 + "Vendor: " + etherCATDevInfo.productCode.ToString() + "\n";
             node2.ToolTipText = str2;

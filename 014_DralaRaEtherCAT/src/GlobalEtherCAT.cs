@@ -129,21 +129,21 @@ namespace DralaRa.EtherCAT
         /// <param name="name"></param>
         public static ECATDevType InitEtherCATDeviceType(string name)
         {
-            ECATDevType SlaveDevType = ECATDevType.Other;
+            ECATDevType SlaveDevType = ECATDevType.EtherCAT_Unkown;
 
             // Checked in order, so a name containing both RTU and AD is classed as a coupler; the
             // match is case-sensitive and a null name throws.
             if (name.Contains("RTU"))
             {
-                SlaveDevType = ECATDevType.Coupler;
+                SlaveDevType = ECATDevType.EtherCAT_RTU;
             }
             else if (name.Contains("AD"))
             {
-                SlaveDevType = ECATDevType.AnlogIO_AD;
+                SlaveDevType = ECATDevType.EtherCAT_AD;
             }
             else if (name.Contains("DA"))
             {
-                SlaveDevType = ECATDevType.AnlogIO_DA;
+                SlaveDevType = ECATDevType.EtherCAT_DA;
             }
             return SlaveDevType;
         }

@@ -93,8 +93,8 @@ namespace DralaRa.EthernetIP
                 // does not leave output addresses held.
                 int vMapOffset = 0;
                 int vInputOffset = 0;
-                if (!SyvaTia.Business.GlobalData.CanAddDevice(SyvaTia.Business.GlobalData.FieldBusIOType.OutOfDevice, outputSize, ref vMapOffset) ||
-                     !SyvaTia.Business.GlobalData.CanAddDevice(SyvaTia.Business.GlobalData.FieldBusIOType.InToDevice, inputSize, ref vInputOffset))
+                if (!SyvaTia.Business.GlobalData.CanAddDevice(SyvaTia.Business.GlobalData.FieldBusIOType.FieldBusIOOut, outputSize, ref vMapOffset) ||
+                     !SyvaTia.Business.GlobalData.CanAddDevice(SyvaTia.Business.GlobalData.FieldBusIOType.FieldBusIOIn, inputSize, ref vInputOffset))
                 {
                     SyvaTia.Business.MessageBoxHelper.ShowDialogWarning(DTOTools.GTR("当前I/O映射地址已达上限"), MessageBoxIcon.Warning);
                     return;
@@ -102,8 +102,8 @@ namespace DralaRa.EthernetIP
 
                 // Addresses are reserved before the connection struct is filled. If a later step
                 // throws, the reservation stays and the dialog stays open.
-                SyvaTia.Business.GlobalData.AddUsedIOAddress(SyvaTia.Business.GlobalData.FieldBusIOType.OutOfDevice, vMapOffset, outputSize);
-                SyvaTia.Business.GlobalData.AddUsedIOAddress(SyvaTia.Business.GlobalData.FieldBusIOType.InToDevice, vInputOffset, inputSize);
+                SyvaTia.Business.GlobalData.AddUsedIOAddress(SyvaTia.Business.GlobalData.FieldBusIOType.FieldBusIOOut, vMapOffset, outputSize);
+                SyvaTia.Business.GlobalData.AddUsedIOAddress(SyvaTia.Business.GlobalData.FieldBusIOType.FieldBusIOIn, vInputOffset, inputSize);
 
                 // Looked up by name, so with duplicate connection names the first entry is used
                 // whatever row is focused.

@@ -434,7 +434,7 @@ namespace DralaRa.EthernetIP
                 return false;
             }
             var ioAddrStat = GlobalEthernetIP.IsAddrComplyRequire(ethernetIPDoc.stEipSlvCfgArr);
-            if (ioAddrStat != GlobalData.IOAddrState.OK)
+            if (ioAddrStat != GlobalData.IOAddrState.AddrOK)
             {
                 // The error code is inserted with Replace instead of string.Format, so other
                 // braces in the translated text are left as they are.

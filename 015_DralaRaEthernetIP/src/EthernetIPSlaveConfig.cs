@@ -189,7 +189,7 @@ namespace DralaRa.EthernetIP
             if (tmpController == null)
                 return -1;
 
-            if (!tmpController.ConfirmUserAuthority(M_EUSER_MODE.USER_MODE_ADVANCED, true))
+            if (!tmpController.ConfirmUserAuthority(M_EUSER_MODE.USER_MANAGE, true))
             {
                 sErrorMsg = DTOTools.GTR("用户权不符，操作无效");
                 FieldBusLogger.PrintTranslatedMessage(sErrorMsg);

@@ -176,7 +176,7 @@ namespace DralaRa.EthernetIP
 
 			// The tag carries the file path and port number the rest of the configuration reads
 			// from the selected node.
-			NetworkEthernetIPTag networkEthernetIPTag = new NetworkEthernetIPTag(HwDevType.DEV_PRO_Servo_EtherNet_IP, "ethernetip_protocol", fileParser, sFilePath, CommunicationPortType.CPT_ETHERNET_PORT, nPortNo, deviceNetDevInfo.Description,
+			NetworkEthernetIPTag networkEthernetIPTag = new NetworkEthernetIPTag(HwDevType.HDV_ETHERNETIP_MODULE, "ethernetip_protocol", fileParser, sFilePath, CommunicationPortType.CPT_ETHERNET_PORT, nPortNo, deviceNetDevInfo.Description,
 				deviceNetDevInfo.ProductName, deviceNetDevInfo.ProductCode);
 			parentnNode.Tag = networkEthernetIPTag;
 			string tooltip = "Name: " + deviceNetDevInfo.ProductName + "\n";

@@ -411,16 +411,16 @@ namespace DralaRa.EthernetIP
                 // A specific state is returned only when exactly one problem flag is set. Any
                 // combination of two or more gives MoreThan.
                 if (hasRepeated && !hasOutOfBounds && !hasDefError)
-                    return GlobalData.IOAddrState.Duplication;
+                    return GlobalData.IOAddrState.AddrConflict;
                 else if (hasDefError && !hasOutOfBounds && !hasRepeated)
-                    return GlobalData.IOAddrState.Moreone;
+                    return GlobalData.IOAddrState.AddrOverFlow;
                 else if (hasOutOfBounds && !hasRepeated && !hasDefError)
-                    return GlobalData.IOAddrState.OutOfBounds;
+                    return GlobalData.IOAddrState.AddrOverRange;
                 else
-                    return GlobalData.IOAddrState.MoreThan;
+                    return GlobalData.IOAddrState.AddrMulti;
             }
             else
-                return GlobalData.IOAddrState.Error;
+                return GlobalData.IOAddrState.AddrOK;
         }
         #endregion
 
@@ -466,12 +466,12 @@ namespace DralaRa.EthernetIP
                 switch (action)
                 {
                     case EIPIOAction.EIPIOAdd:
-                        GlobalData.AddUsedIOAddress(GlobalData.FieldBusIOType.OUT, oAddr, oLen);
-                        GlobalData.AddUsedIOAddress(GlobalData.FieldBusIOType.IN, iAddr, iLen);
+                        GlobalData.AddUsedIOAddress(GlobalData.FieldBusIOType.FieldBusIOOut, oAddr, oLen);
+                        GlobalData.AddUsedIOAddress(GlobalData.FieldBusIOType.FieldBusIOIn, iAddr, iLen);
                         break;
                     case EIPIOAction.EIPIODel:
-                        GlobalData.DeleteUsedIOAddress(GlobalData.FieldBusIOType.OUT, oAddr, oLen);
-                        GlobalData.DeleteUsedIOAddress(GlobalData.FieldBusIOType.IN, iAddr, iLen);
+                        GlobalData.DeleteUsedIOAddress(GlobalData.FieldBusIOType.FieldBusIOOut, oAddr, oLen);
+                        GlobalData.DeleteUsedIOAddress(GlobalData.FieldBusIOType.FieldBusIOIn, iAddr, iLen);
                         break;
                     default:
                         break;
