@@ -11,7 +11,7 @@ namespace MelraLia
 	/// <summary>
 	/// Wraps a native mechanical unit service and exposes data change and prompt message events.
 	/// </summary>
-	public  class MMechUnitManage : IDisposable
+	public partial class MMechUnitManage : IDisposable
 	{
 		private EventHandler _mechUnitDataChange;
 
