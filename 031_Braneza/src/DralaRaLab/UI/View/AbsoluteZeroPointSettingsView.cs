@@ -55,6 +55,15 @@ namespace Braneza.DralaRaLab.UI.View
         #region 接口实现
         string IView.Name { get { return this.Name; } set { this.Name = value; } }
         public void ViewShowRefresh(object controller, uint refreshType) { }
+        /// <summary>
+        /// 视图和逻辑绑定
+        /// </summary>
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<AbsoluteZeroPointSettingsPresenter>();
+            Presenter = _presenter;
+        }
+
         public void DoAfterDisposed()
         {
             this.Disposed += (sender, args) =>

@@ -114,6 +114,31 @@ namespace Braneza.DralaRaLab.UI.View
             gridView.Columns[AdLabelPresenter.DescriptionName].OptionsColumn.AllowEdit = !ReadOnly;
         }
 
+        /// <summary>
+        /// 视图和逻辑绑定
+        /// </summary>
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<AdLabelPresenter>();
+            ViewLoadEvent += _presenter.OnViewLoad;
+            RefreshDataEvent += _presenter.OnRefreshData;
+            gridView.CellValueChanged += _presenter.OnDataChanged;
+            gridView.ValidatingEditor += gridView_ValidatingEditor;
+            gridView.RowCellClick += gridView_RowCellClick;
+            treeList.ShowingEditor += OnTreeListShowingEditer;
+            treeList.FocusedNodeChanged += OnTreeListFocusNodeChanged;
+            HandleDestroyed += _presenter.OnViewDestroyed;
+        }
+
+        /// <summary>
+        /// 结束表格编辑
+        /// </summary>
+        public void CloseEditors()
+        {
+            if (gridView.IsEditing)
+                gridView.CloseEditor();
+        }
+
         public void DoAfterDisposed()
         {
             // The grid is unbound when the handle is destroyed, and the MVVM context is disposed

@@ -95,6 +95,18 @@ namespace Braneza.DralaRaLab.UI.View
 		}
 
 		/// <summary>  
+		/// 视图和逻辑绑定  
+		/// </summary>  
+		public void DoDataBind( )
+		{
+			_presenter = _mvvmContext.GetViewModel<AlignPresenter>( );
+			Presenter = _presenter;
+			ViewLoadEvent += _presenter.OnViewLoad;
+			HandleDestroyed += _presenter.OnViewDestroyed;
+			Load += ( sender, e ) => EventTrigger.TriggerEvent( ViewLoadEvent, sender, e );
+		}
+
+		/// <summary>  
 		/// 窗口被销毁后，销毁context相关资源，以释放内存  
 		/// </summary>  
 		public void DoAfterDisposed( )

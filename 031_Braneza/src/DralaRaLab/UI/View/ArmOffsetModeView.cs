@@ -60,6 +60,17 @@ namespace Braneza.DralaRaLab.UI.View
             };
         }
 
+        /// <summary>
+        /// 视图和逻辑绑定
+        /// </summary>
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<ArmOffsetModePresenter>();
+            Presenter = _presenter;
+            _presenter.Controller = this.Controller;
+            this.HandleDestroyed += _presenter.OnViewDestroyed;
+        }
+
         public void ViewShowRefresh(object controller, uint refreshType)
         {
         }

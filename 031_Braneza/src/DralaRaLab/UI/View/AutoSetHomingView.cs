@@ -137,6 +137,18 @@ namespace Braneza.DralaRaLab.UI.View
         }
 
         /// <summary>
+        /// 视图和逻辑绑定
+        /// </summary>
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<AutoSetHomingPresenter>();
+            Presenter = _presenter;
+            _presenter.Controller = Controller;
+            Load += _presenter.OnViewLoad;
+            HandleDestroyed += _presenter.OnViewDestroyed;
+        }
+
+        /// <summary>
         /// Both arguments are ignored; the refresh only copies the presenter's editable flag onto
         /// the sub view.
         /// </summary>

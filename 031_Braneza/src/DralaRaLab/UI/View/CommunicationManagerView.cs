@@ -60,6 +60,27 @@ namespace Braneza.DralaRaLab.UI.View
         }
 
         /// <summary>
+        /// 视图和逻辑绑定
+        /// </summary>
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<CommunicationManagerPresenter>();
+            Presenter = _presenter;
+
+            OnViewLoadEvent += _presenter.OnViewLoad;
+            HandleDestroyed += _presenter.OnViewDestroyed;
+            radioServer.CheckedChanged += _presenter.OnChangeShowView;
+
+            // 子界面事件绑定及权限控制
+            _serverView.BindEvent(_presenter);
+            _clientView.BindEvent(_presenter);
+            _serverView.GetListControl();
+            _clientView.GetListControl();
+            ListControlItem.AddRange(_serverView.ListControlItem);
+            ListControlItem.AddRange(_clientView.ListControlItem);
+        }
+
+        /// <summary>
         /// Refreshes every registered item, and reloads the server/client selection only when
         /// refreshType is 4 or 8; any other value leaves the radio buttons and shown panel
         /// untouched.

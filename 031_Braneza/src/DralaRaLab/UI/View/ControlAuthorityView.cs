@@ -42,6 +42,13 @@ namespace Braneza.DralaRaLab.UI.View
                 ViewModelType = typeof(ControlAuthorityPresenter),
             };
         }
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<ControlAuthorityPresenter>();
+            Presenter = _presenter;
+            // 子界面的事件交给本视图的Presenter处理
+            _subView.DataBind(_presenter);
+        }
         /// <summary>
         /// Empty: this view ignores refresh requests.
         /// </summary>

@@ -56,6 +56,12 @@ namespace Braneza.DralaRaLab.UI.View
                 ViewModelType = typeof(ControllerDebugPresenter)
             };
         }
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<ControllerDebugPresenter>();
+            Presenter = _presenter;
+            ViewLoadEvent += _presenter.ViewLoad;
+        }
         /// <summary>
         /// Empty: this view ignores refresh requests.
         /// </summary>

@@ -97,6 +97,25 @@ namespace Braneza.DralaRaLab.UI.View
             };
         }
 
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<ControllerStatusViewPresenter>();
+            Presenter = _presenter;
+            _presenter.Controller = Controller;
+
+            DataInitEvent += _presenter.OnDataInit;
+            ShowPanelEvent += _presenter.OnShowPanel;
+            ShowTrackEvent += _presenter.OnShowTrack;
+            Load += _presenter.OnViewLoad;
+            HandleDestroyed += _presenter.OnViewDestroyed;
+
+            treeList.FocusedNodeChanged += treeList_FocusedNodeChanged;
+            treeList.ShowingEditor += treeList_ShowingEditor;
+            treeList.MouseDoubleClick += treeList_MouseDoubleClick;
+            treeList.Paint += treeList_Paint;
+            simpleButtonOpenDir.Click += simpleButtonOpenDir_Click;
+        }
+
         public void ViewShowRefresh(object controller, uint refreshType)
         {
         }

@@ -69,6 +69,20 @@ namespace Braneza.DralaRaLab.UI.View
             };
         }
 
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<ControllerTimePresenter>();
+            Presenter = _presenter;
+
+            _subView.Controller = Controller;
+            _subView.Presenter = _presenter;
+            _subView.GetListControl();
+            _subView.InitTime();
+
+            Load += _presenter.OnViewLoad;
+            HandleDestroyed += _presenter.OnViewDestroyed;
+        }
+
         /// <summary>
         /// refreshType is ignored: every control item is redrawn with the controller that was
         /// passed in.

@@ -69,6 +69,16 @@ namespace Braneza.DralaRaLab.UI.View
         }
         #endregion
         /// <summary>
+        /// 视图和逻辑绑定
+        /// </summary>
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<DeveloperDebuggingPresenter>();
+            Presenter = _presenter;
+            _presenter.Controller = Controller;
+        }
+
+        /// <summary>
         /// 刷新数据显示
         /// </summary>
         /// <param name="controller"></param>

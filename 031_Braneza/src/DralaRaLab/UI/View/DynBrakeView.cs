@@ -94,6 +94,17 @@ namespace Braneza.DralaRaLab.UI.View
         #endregion
 
         /// <summary>
+        /// 视图和逻辑绑定
+        /// </summary>
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<DynBrakePresenter>();
+            Presenter = _presenter;
+            Load += _presenter.OnViewLoad;
+            _subView.ConfirmChangeEvent += _presenter.OnConfirmChange;
+        }
+
+        /// <summary>
         /// 刷新数据显示
         /// </summary>
         /// <param name="controller"></param>

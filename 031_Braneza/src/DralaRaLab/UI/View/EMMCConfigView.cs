@@ -60,6 +60,18 @@ namespace Braneza.DralaRaLab.UI.View
             };
         }
 
+        /// <summary>
+        /// 视图和逻辑绑定
+        /// </summary>
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<EMMCConfigPresenter>();
+            Presenter = _presenter;
+            _presenter.Controller = Controller;
+            Load += _presenter.OnViewLoad;
+            HandleDestroyed += _presenter.OnViewDestroyed;
+        }
+
         public void ViewShowRefresh(object controller, uint refreshType)
         {
         }

@@ -62,6 +62,16 @@ namespace Braneza.DralaRaLab.UI.View
         #endregion
 
         /// <summary>
+        /// 视图和逻辑绑定
+        /// </summary>
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<EmgTrigTypePresenter>();
+            Presenter = _presenter;
+            _presenter.Controller = Controller;
+        }
+
+        /// <summary>
         /// 刷新数据显示
         /// </summary>
         /// <param name="controller"></param>

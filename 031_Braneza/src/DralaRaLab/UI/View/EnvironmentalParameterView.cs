@@ -80,6 +80,19 @@ namespace Braneza.DralaRaLab.UI.View
         }
 
         /// <summary>
+        /// 视图和逻辑绑定
+        /// </summary>
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<EnvironmentalParameterViewPresenter>();
+            Presenter = _presenter;
+            _presenter.Controller = Controller;
+            _subview.DoDataBind(_presenter);
+            Load += OnLoad;
+            HandleDestroyed += _presenter.OnViewDestroyed;
+        }
+
+        /// <summary>
         /// 视图实时刷新
         /// </summary>
         /// <param name="controller"></param>

@@ -73,6 +73,15 @@ namespace Braneza.DralaRaLab.UI.View
 
         #endregion
 
+        /// <summary>
+        /// 视图和逻辑绑定
+        /// </summary>
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<ArmLoadSettingsPresenter>();
+            Presenter = _presenter;
+        }
+
         public void DoAfterDisposed()
         {
             this.Disposed += (object sender, EventArgs args) =>

@@ -94,6 +94,18 @@ namespace Braneza.DralaRaLab.UI.View
             this.PictureFilePathList = this._presenter.PictureFilePathList;
         }
 
+        public void DoDataBind()
+        {
+            OnLoadData += _presenter.OnLoadData;
+            OnSaveData += _presenter.OnSaveData;
+            OnGetPresentPoint += _presenter.OnGetPresentPoint;
+            OneKeyCalibration += _presenter.OneKeyCalibration;
+            OnStopCalibration += _presenter.OnStopCalibration;
+            OnPictureCoord_Click += _presenter.pictureCoord_Click;
+            Load += _presenter.OnViewLoad;
+            HandleDestroyed += _presenter.OnViewDestroyed;
+        }
+
         public void ViewShowRefresh(object controller, uint refreshType)
         {
             CommonHandleControl.SetBtnListControlEnable(btnGetPresentPoint, Controller);

@@ -122,6 +122,30 @@ namespace Braneza.DralaRaLab.UI.View
             };//绑定viewmode，视图和试图逻辑
         }
 
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<AxisControlPresenter>();
+
+            AxisIncPress += _presenter.OnAxisIncPress;
+            AxisIncRelease += _presenter.OnAxisIncRelease;
+            AxisDecPress += _presenter.OnAxisDecPress;
+            AxisDecRelease += _presenter.OnAxisDecRelease;
+            CoordTypeChangedEvnet += _presenter.OnCoordTypeChanged;
+            UserNumChangedEvent += _presenter.OnUserNumChanged;
+            ToolNumChangedEvent += _presenter.OnToolNumChanged;
+            SpeedChangedEvent += _presenter.OnSpeedChanged;
+            JogParameterChangedEvent += _presenter.OnJogParameterChanged;
+            MoveTypeChanged += _presenter.OnMoveTypeChanged;
+            SpeedJogGradeChanged += _presenter.OnSpeedJogGradeChanged;
+            BrakeRelieveChanged += _presenter.OnBrakeRelieveStsChanged;
+            ActAutoCalibrationStart += _presenter.OnAutoCalibration;
+            ActStartToZero += _presenter.OnStartToZero;
+            ActStopToZero += _presenter.OnStopToZero;
+
+            Load += _presenter.OnViewLoad;
+            HandleDestroyed += _presenter.OnViewDestroyed;
+        }
+
         public void ViewShowRefresh(object controller, uint refreshType)
         {
             foreach (ControlItemShowStrategy item in ListControlItem)

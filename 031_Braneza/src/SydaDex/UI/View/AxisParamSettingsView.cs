@@ -51,6 +51,15 @@ namespace Braneza.DralaRaLab.UI.View
         {
 
         }
+        /// <summary>
+        /// 视图和逻辑绑定
+        /// </summary>
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<AxisParamSettingsPresenter>();
+            Presenter = _presenter;
+        }
+
         new public void DoAfterDisposed()
         {
             this.Disposed += (sender, args) =>

@@ -56,6 +56,11 @@ namespace Braneza.DralaRaLab.UI.View
             _presenter = _mvvmContext.GetViewModel<UI.Presenter.BasicPointTeachPagePresenter>();
             _presenter.Controller = this.Controller;
         }
+        public void DoDataBind()
+        {
+            Load += _presenter.OnViewLoad;
+            HandleDestroyed += _presenter.OnViewDestroyed;
+        }
         public void ViewLoad(object sender, EventArgs e)
         {
 

@@ -59,6 +59,20 @@ namespace Braneza.DralaRaLab.UI.View
             };
         }
 
+        /// <summary>
+        /// 视图和逻辑绑定
+        /// </summary>
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<ClearPlcPresenter>();
+            Presenter = _presenter;
+            _presenter.Controller = Controller;
+            _subView.DataBind(_presenter);
+            _subView.GetListControl();
+            Load += _presenter.OnViewLoad;
+            HandleDestroyed += _presenter.OnViewDestroyed;
+        }
+
         public void ViewShowRefresh(object controller, uint refreshType)
         {
             foreach (ControlItemShowStrategy f in _subView.ListControlItem)

@@ -184,6 +184,37 @@ namespace Braneza.DralaRaLab.UI.View
             };
         }
 
+        /// <summary>
+        /// 视图和逻辑绑定
+        /// </summary>
+        public void DoDataBind()
+        {
+            EditPresenter = _mvvmContext.GetViewModel<CodeEditorPresenter>();
+
+            LookAndFeelChanged += EditPresenter.OnCodeEditorStyleChanged;
+            SyntaxCheckTriggered += EditPresenter.OnCheckSyntaxFor;
+            EditorLoaded += EditPresenter.OnEditorInit;
+            FileContentRequired += EditPresenter.OnRequireFileContent;
+            FileSaveRequired += EditPresenter.OnFileSaveRequired;
+            ModifyAttempt += EditPresenter.OnAttemptModify;
+            FormatAllRequired += EditPresenter.OnFormatAllRequired;
+            GlobalCheckRequired += EditPresenter.OnGlobalCheckRequired;
+            CharAdded += EditPresenter.OnCharAdded;
+            ContentChanged += EditPresenter.OnContentChanged;
+            ProgramEditorMouseHover += EditPresenter.ProgramEditorMouseHover;
+            BreakPointChangedEvent += EditPresenter.OnBreakPointChanged;
+            ReqBuildProgramFileEvent += EditPresenter.OnReqBuildProgramFile;
+            ActOnDebugTasksBackToStart += EditPresenter.OnDebugTasksBackToStart;
+            ActOnCallHelpDocument += EditPresenter.OnCallHelpDocument;
+
+            // 光标位置变化(按键或点击)
+            programEditor.KeyUp += EditPresenter.OnEdittingPosChanged;
+            programEditor.MouseClick += EditPresenter.OnEdittingPosChanged;
+
+            Load += EditPresenter.OnViewLoad;
+            HandleDestroyed += EditPresenter.OnViewDestroyed;
+        }
+
         private void InitStyle()
         {
             StyleAdapter = new RobotLanguageStyleAdapter(programEditor) { CompleteMenu = autoCompleteMenu };

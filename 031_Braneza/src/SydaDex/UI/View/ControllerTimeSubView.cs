@@ -45,6 +45,7 @@ namespace Braneza.DralaRaLab.UI.View
 		{
 			timer = new Timer();
 			timer.Interval = 1000;
+			timer.Tick += timer_Tick;
 			timer.Start();
 			timer.Enabled = true;
 		}

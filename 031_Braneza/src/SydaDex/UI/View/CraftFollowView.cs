@@ -15,8 +15,8 @@ namespace Braneza.DralaRaLab.UI.View
     public partial class CraftFollowView : XtraUserControl, ICraftFollowView, IView
     {
         /// <summary>
-        /// Never assigned in the code shown; InitView and later calls read it, so it must be set
-        /// before the constructor reaches InitView.
+        /// Set by DoDataBind; InitView and later calls read it, so DoDataBind runs before the
+        /// constructor reaches InitView.
         /// </summary>
         CraftFollowPresenter _presenter;
         MVVMContext _mvvmContext;
@@ -153,6 +153,14 @@ namespace Braneza.DralaRaLab.UI.View
                 ViewModelConstructorParameter = this,
                 ViewModelType = typeof(CraftFollowPresenter),
             };
+        }
+
+        public void DoDataBind()
+        {
+            this._presenter = this._mvvmContext.GetViewModel<CraftFollowPresenter>();
+            this.ViewRefreshEvent += this.OnViewRefresh;
+            MelraLia.MController.GetInstance().GetConnection().ConnectionStatusChanged += this._presenter.OnConnectionStatusChange;
+            this.HandleDestroyed += this._presenter.OnViewDestroyed;
         }
 
         private void OnViewRefresh(object sender, EventArgs e)

@@ -53,6 +53,15 @@ namespace Braneza.DralaRaLab.UI.View
         }
         #endregion
 
+        #region 视图和逻辑绑定
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<CrashDetectionSettingViewPresenter>();
+            Presenter = _presenter;
+            _presenter.Controller = Controller;
+        }
+        #endregion
+
         #region 界面刷新
         public void ViewShowRefresh(object controller, uint refreshType)
         {
