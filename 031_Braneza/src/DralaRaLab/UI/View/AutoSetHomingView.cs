@@ -15,7 +15,6 @@ using Braneza.DralaRaLab.BLL.PluginManager;
 using Braneza.DralaRaLab.UI.View.AutoSetHoming;
 using Braneza.DralaRaLab.UI.Presenter;
 using MelraLia;
-using MelraLia.ProjectParam.ProjectParamStruct;
 
 namespace Braneza.DralaRaLab.UI.View
 {

@@ -7,7 +7,6 @@ using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.BLL.PluginManager;
 using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.UI.Presenter;
-using Braneza.DralaRaLab.UI.Presenter.ViewsV22;
 using MelraLia;
 using System;
 using System.Collections.Generic;

@@ -16,11 +16,9 @@ using Braneza.DralaRaLab.BLL.ControllerManager;
 
 using Braneza.DralaRaLab.BLL.PluginManager;
 
-using Braneza.DralaRaLab.UI.AxisControl;
 
 using Braneza.DralaRaLab.BLL.Framework;
 
-using Braneza.DralaRaLab.Config.Util;
 
 using Braneza.DralaRaLab.BLL.Log;
 

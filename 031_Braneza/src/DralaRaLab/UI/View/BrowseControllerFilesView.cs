@@ -4,13 +4,9 @@ using System.Windows.Forms;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Columns;
-using Braneza.DralaRaLab.Controls;
-using Braneza.DralaRaLab.Controls.XtraTabbedMdiManagers;
-using Braneza.DralaRaLab.Robots.PaintRobotPlugin;
 using Braneza.DralaRaLab.UI.Presenter;
 using Braneza.DralaRaLab.BLL.Framework;
 using Braneza.DralaRaLab.BLL.Core;
-using Braneza.DralaRaLab.Robots.PaintRobotPlugin.PaintFunPresenters;
 using Braneza.DralaRaLab.DTO.Core;
 
 namespace Braneza.DralaRaLab.UI.View

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using DevExpress.Utils.MVVM;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Nodes;
-using Braneza.DralaRaLab.Common;
 using Braneza.DralaRaLab.DTO.Core;
 
 using Braneza.DralaRaLab.UI.Presenter;

@@ -1,6 +1,5 @@
 using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.UI.Presenter;
-using Braneza.DralaRaLab.UI.Presenter.SubPresenters;
 using Braneza.DralaRaLab.UI.Presenter;
 using MelraLia;
 using System;
@@ -10,7 +9,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraEditors;
-using Braneza.DralaRaLab.UI.View.Properties;
 
 namespace Braneza.DralaRaLab.UI.View
 {

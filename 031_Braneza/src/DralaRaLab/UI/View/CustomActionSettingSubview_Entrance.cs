@@ -5,7 +5,6 @@ using Braneza.DralaRaLab.BLL.Framework;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRaLab.UI.Layout;
 using MelraLia;
 using System;
 using System.Collections.Generic;

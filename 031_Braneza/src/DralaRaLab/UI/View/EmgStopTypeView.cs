@@ -4,13 +4,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Log;
-using Braneza.DralaRaLab.DataService;
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRaLab.DTO.Message;
-using Braneza.DralaRaLab.DTO.Windows;
-using Braneza.DralaRaLab.Helper;
 using Braneza.DralaRaLab.UI.Presenter;
-using Braneza.DralaRaLab.UI.View.CommonView;
 
 namespace Braneza.DralaRaLab.UI.View
 {

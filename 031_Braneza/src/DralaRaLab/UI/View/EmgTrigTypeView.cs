@@ -2,8 +2,6 @@ using DevExpress.Utils.MVVM;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRaLab.Helper;
-using Braneza.DralaRaLab.UI.Helper;
 using Braneza.DralaRaLab.UI.Presenter;
 using System;
 using System.ComponentModel;

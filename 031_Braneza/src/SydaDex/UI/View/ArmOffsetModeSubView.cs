@@ -8,10 +8,8 @@ using System.Collections.Generic;
 using System.ComponentModel.Design;
 using System.Threading;
 using System.Windows;
-using System.Windows.Controls;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
-using System.Windows.Forms.Integration;
 
 namespace Braneza.DralaRaLab.UI.View
 {

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using DevExpress.Utils.MVVM;
 using DevExpress.XtraEditors;
 using Braneza.DralaRaLab.BLL.Framework;
-using Braneza.DralaRaLab.UI.View.Modules.ToolViews;
 
 using System.Collections;
 
@@ -19,8 +18,6 @@ using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.BLL.EventArgs;
 using Braneza.DralaRaLab.UI.Presenter;
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRa.BizBase;
-using Braneza.DralaRaCore.BLL.Model;
 using DevExpress.XtraEditors.Controls;
 
 namespace Braneza.DralaRaLab.UI.View

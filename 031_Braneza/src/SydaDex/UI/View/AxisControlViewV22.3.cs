@@ -12,13 +12,11 @@ using Braneza.DralaRaLab.BLL.Framework;
 using Braneza.DralaRaLab.DTO.Core;
 using DevExpress.XtraEditors.Repository;
 using Braneza.DralaRaLab.UI.Presenter;
-using DralaRa.Business.Service;
 using DralaRa.Model;
 using DralaRa.Business.Model;
 using DralaRa.Business.Model.Project;
 using Braneza.DralaRaLab.BLL.PluginManager;
 using Braneza.DralaRaLab.BLL.Config;
-using DralaRa.Model.Message;
 using MelraLia;
 
 namespace Braneza.DralaRaLab.UI.View

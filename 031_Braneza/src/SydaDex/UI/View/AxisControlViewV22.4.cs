@@ -2,13 +2,8 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
-using Braneza.DralaRaLab.BLL.Core.Common;
 using Braneza.DralaRaLab.BLL.PluginManager;
-using Braneza.DralaRaLab.BLL.ProjectService;
-using Braneza.DralaRaLab.BLL.Framework.View;
 using Braneza.DralaRaLab.BLL.Helper;
-using Braneza.DralaRaLab.BLL.Framework.Presenter;
-using Braneza.DralaRaLab.Robot;
 using Braneza.DralaRaLab.UI.Presenter;
 using DralaRa.Model;
 

@@ -1,5 +1,4 @@
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRaLab.UI.View.Common;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Ribbon;
