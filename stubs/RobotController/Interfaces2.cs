@@ -154,6 +154,26 @@ namespace FennoRex
     {
         public int Kind;
 
+        /// <summary>Reads the safety-I/O action configuration (the text last written; empty when none was); ErrNotConnected when not connected.</summary>
+        public int ReadConfig(ref string config)
+        {
+            if (!VirtualController.Instance.Connected) return VirtualController.ErrNotConnected;
+            config = VirtualController.Instance.Read<string>("CustomAction") ?? string.Empty;
+            return 0;
+        }
+
+        /// <summary>Stores the safety-I/O action configuration.</summary>
+        public int WriteConfig(string config)
+        {
+            return VirtualController.Instance.Write("CustomAction", config);
+        }
+
+        /// <summary>Runs the safety-I/O action with that number.</summary>
+        public int Exec(int itemNo)
+        {
+            return VirtualController.Instance.Command("CustomActionExec", itemNo);
+        }
+
         public static ICustomAction* Create()
         {
             return NativeHeap.New<ICustomAction>();

@@ -10,7 +10,7 @@ namespace MelraLia
 	/// Wraps a native custom action pointer. Disposing clears the pointer without freeing the
 	/// native object.
 	/// </summary>
-	public class MCustomAction : IDisposable
+	public partial class MCustomAction : IDisposable
 	{
 		private unsafe ICustomAction* _customAction;
 
