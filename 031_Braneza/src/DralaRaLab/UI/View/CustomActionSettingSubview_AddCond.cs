@@ -9,6 +9,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraEditors;
+using Braneza.DralaRaLab.UI.View.Properties;
 
 namespace Braneza.DralaRaLab.UI.View
 {
