@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using IDev = SyvaTia.IBusiness;
 using Model = SyvaTia.Model;
 using Business = SyvaTia.Business;
-using DSManager = DataServiceManage;
 
 namespace Braneza.DralaRaLab.UI.View
 {

@@ -131,7 +131,7 @@ namespace Braneza.DralaRaLab.UI.View
         protected List<Control> ListControlButton = new List<Control>();
 
 
-        protected List<Shared.ControlItemShowStrategy> ListControlItem = new List<Shared.ControlItemShowStrategy>();
+        protected List<ControlItemShowStrategy> ListControlItem = new List<ControlItemShowStrategy>();
 
 
         /// <summary>
@@ -144,7 +144,7 @@ namespace Braneza.DralaRaLab.UI.View
             GetListControlButton(this);
             foreach (Control control in ListControlButton)
             {
-                ListControlItem.Add(new Shared.ControlItemShowStrategy(control, Controller, Shared.ControlItemShowStrategy.Type.Enble) { CtrlAuthority = true, Debugging = false, RepeatMode = false });
+                ListControlItem.Add(new ControlItemShowStrategy(control, Controller, ControlItemShowStrategy.Type.Enble) { CtrlAuthority = true, Debugging = false, RepeatMode = false });
             }
         }
 
@@ -169,7 +169,7 @@ namespace Braneza.DralaRaLab.UI.View
 
         protected void RefreshButton()
         {
-            foreach (Shared.ControlItemShowStrategy strategy in ListControlItem)
+            foreach (ControlItemShowStrategy strategy in ListControlItem)
             {
                 // The enabled state is decided by RefreshShow, so the appearance is chosen only
                 // after it runs.
