@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using DevExpress.Utils.MVVM;
 using DevExpress.XtraEditors;
 using Braneza.DralaRaLab.BLL.Framework;
-using Braneza.DralaRaLab.UI.View.Modules.ToolViews;
 
 using System.Collections;
 
@@ -19,8 +18,6 @@ using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.BLL.EventArgs;
 using Braneza.DralaRaLab.UI.Presenter;
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRa.BizBase;
-using Braneza.DralaRaCore.BLL.Model;
 using DevExpress.XtraEditors.Controls;
 
 namespace Braneza.DralaRaLab.UI.View
@@ -120,6 +117,30 @@ namespace Braneza.DralaRaLab.UI.View
                 ViewModelConstructorParameter = this,
                 ViewModelType = typeof(AxisControlPresenter)
             };//绑定viewmode，视图和试图逻辑
+        }
+
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<AxisControlPresenter>();
+
+            AxisIncPress += _presenter.OnAxisIncPress;
+            AxisIncRelease += _presenter.OnAxisIncRelease;
+            AxisDecPress += _presenter.OnAxisDecPress;
+            AxisDecRelease += _presenter.OnAxisDecRelease;
+            CoordTypeChangedEvnet += _presenter.OnCoordTypeChanged;
+            UserNumChangedEvent += _presenter.OnUserNumChanged;
+            ToolNumChangedEvent += _presenter.OnToolNumChanged;
+            SpeedChangedEvent += _presenter.OnSpeedChanged;
+            JogParameterChangedEvent += _presenter.OnJogParameterChanged;
+            MoveTypeChanged += _presenter.OnMoveTypeChanged;
+            SpeedJogGradeChanged += _presenter.OnSpeedJogGradeChanged;
+            BrakeRelieveChanged += _presenter.OnBrakeRelieveStsChanged;
+            ActAutoCalibrationStart += _presenter.OnAutoCalibration;
+            ActStartToZero += _presenter.OnStartToZero;
+            ActStopToZero += _presenter.OnStopToZero;
+
+            Load += _presenter.OnViewLoad;
+            HandleDestroyed += _presenter.OnViewDestroyed;
         }
 
         public void ViewShowRefresh(object controller, uint refreshType)
