@@ -6,7 +6,7 @@ namespace Braneza.DralaRaLab.BLL.Core
     /// <summary>
     /// The IDE's own open/save file dialog (browses the local disk or the controller).
     /// </summary>
-    public interface IInoFileDlg : System.IDisposable
+    public partial interface IInoFileDlg : System.IDisposable
     {
         string Caption { set; }
         string DefaultDirectory { set; }

@@ -39,6 +39,16 @@ namespace Braneza.DralaRaLab.UI.View
             _mvvmContext.ViewModelConstructorParameter = this;
             _mvvmContext.ViewModelType = typeof(FieldBusSwitchCfgPresenter);
         }
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<FieldBusSwitchCfgPresenter>();
+            Presenter = _presenter;
+            _presenter.Controller = Controller;
+            _subview.DataBind(_presenter);
+            _subview.GetListControl();
+            Load += _presenter.OnViewLoad;
+            HandleDestroyed += _presenter.OnViewDestroyed;
+        }
         public void ViewShowRefresh(object controller, UInt32 refreshType)
         {
             _subview.Refresh();

@@ -79,6 +79,13 @@ namespace Braneza.DralaRaLab.UI.View
                 ViewModelType = typeof(FlyShotIoPresenter),
             };
         }
+
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<FlyShotIoPresenter>();
+            Presenter = _presenter;
+            Load += _presenter.OnViewLoad;
+        }
         #endregion
 
         #region Overrides

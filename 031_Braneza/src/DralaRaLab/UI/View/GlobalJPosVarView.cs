@@ -200,6 +200,27 @@ namespace Braneza.DralaRaLab.UI.View
             };
         }
 
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<GlobalJPosVarPresenter>();
+            HandleDestroyed += _presenter.OnViewDestroyed;
+            ExeMoveEvent += _presenter.OnExeMove;
+            ExeStopEvent += _presenter.OnExeStop;
+            AddEvent += _presenter.OnAdd;
+            MultiAddEvent += _presenter.OnMultiAdd;
+            RecordEvent += _presenter.OnRecord;
+            CopyEvent += _presenter.OnCopyPositionVars;
+            SaveToFileEvent += _presenter.OnSaveToFile;
+            RefreshEvent += _presenter.OnRefresh;
+            RenameEvent += _presenter.OnRename;
+            DataChangeEvent += _presenter.OnDataChanged;
+            IndexValueChanged += _presenter.OnIndexValueChanged;
+            PasteNewEvent += _presenter.OnPasteNew;
+            PasteOverWriteEvent += _presenter.OnPasteOverWrite;
+            PasteOneEvent += _presenter.OnPasteOne;
+            DeleteEvent += _presenter.OnDelete;
+        }
+
         /// <summary>
         /// 轴数
         /// </summary>

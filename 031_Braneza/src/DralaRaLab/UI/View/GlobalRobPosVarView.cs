@@ -214,6 +214,30 @@ namespace Braneza.DralaRaLab.UI.View
                 ViewModelType = typeof(GlobalRobPosVarPresenter)
             };
         }
+
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<GlobalRobPosVarPresenter>();
+            HandleDestroyed += _presenter.OnViewDestroyed;
+            ExeMoveEvent += _presenter.OnExeMove;
+            ExeStopEvent += _presenter.OnExeStop;
+            AddEvent += _presenter.OnAdd;
+            MultiAddEvent += _presenter.OnMultiAdd;
+            RecordEvent += _presenter.OnRecord;
+            TakeCurArmParamEvent += _presenter.OnTakeCurArmParam;
+            CopyEvent += _presenter.OnCopyPositionVars;
+            SaveToFileEvent += _presenter.OnSaveToFile;
+            RefreshEvent += _presenter.OnRefresh;
+            RenameEvent += _presenter.OnRename;
+            DataChangeEvent += _presenter.OnDataChanged;
+            IndexValueChanged += _presenter.OnIndexValueChanged;
+            PasteNewEvent += _presenter.OnPasteNew;
+            PasteOverWriteEvent += _presenter.OnPasteOverWrite;
+            PasteOneEvent += _presenter.OnPasteOne;
+            DeleteEvent += _presenter.OnDelete;
+            LeftOrRightArmChanged += _presenter.OnLeftOrRightArmChanged;
+            J4RangeChanged += _presenter.OnJ4RangeChanged;
+        }
         #endregion
 
         #region 实现接口函数

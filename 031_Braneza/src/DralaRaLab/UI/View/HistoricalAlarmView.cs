@@ -17,10 +17,7 @@ using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.BLL.Helper;
 using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.UI.Presenter;
-using MInterpreter.CompilerProj;
-using MInterpreter.CompilerProj.IL;
 using SyvaTia.Business;
-using ControllerType = Braneza.DralaRaLab.BLL.ControllerManager.ControllerType;
 
 namespace Braneza.DralaRaLab.UI.View
 {

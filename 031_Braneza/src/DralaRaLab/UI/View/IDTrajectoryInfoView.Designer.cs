@@ -28,7 +28,7 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void InitializeComponent()
         {
-            this.JPosPage1P1 = new Braneza.DralaRaLab.UI.View.Components.JPosBodyLabelTwoRows();
+            this.JPosPage1P1 = new Braneza.DralaRaLab.UI.View.JPosBodyLabelTwoRows();
             this.panelIDTrajectoryInfo = new SyvaTia.Business.InoTableLayoutPanel();
             this.groupIDBtnTips = new SyvaTia.Business.InoGroupControl();
             this.evbevioTableLayoutPanel9 = new SyvaTia.Business.InoTableLayoutPanel();
@@ -36,7 +36,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.btnIDReCalibrate = new SyvaTia.Business.InoSimpleButton();
             this.groupIDTrajectoryInfo = new SyvaTia.Business.InoGroupControl();
             this.evbevioTableLayoutPanel5 = new SyvaTia.Business.InoTableLayoutPanel();
-            this.JPosPage1P2 = new Braneza.DralaRaLab.UI.View.Components.JPosBodyLabelTwoRows();
+            this.JPosPage1P2 = new Braneza.DralaRaLab.UI.View.JPosBodyLabelTwoRows();
             this.labelPage1Tips = new SyvaTia.Business.InoLabelControl();
             this.labelPage1P2 = new SyvaTia.Business.InoLabelControl();
             this.labelNoTrajectoryInfo = new SyvaTia.Business.InoLabelControl();
@@ -320,7 +320,7 @@ namespace Braneza.DralaRaLab.UI.View
         public SyvaTia.Business.InoLabelControl labelCalibYOrN;
         public SyvaTia.Business.InoLabelControl labelCalibTrajectory;
         public SyvaTia.Business.InoLabelControl labelPage1P1;
-        public Components.JPosBodyLabelTwoRows JPosPage1P1;
-        public Components.JPosBodyLabelTwoRows JPosPage1P2;
+        public JPosBodyLabelTwoRows JPosPage1P1;
+        public JPosBodyLabelTwoRows JPosPage1P2;
     }
 }

@@ -7,7 +7,6 @@ using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.BLL.Framework;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core.ImageHelper;
-using Braneza.DralaRaLab.UI.Core;
 using Braneza.DralaRaLab.UI.Presenter;
 using MelraLia;
 using System;
@@ -95,6 +94,13 @@ namespace Braneza.DralaRaLab.UI.View
             this._presenter.Controller = Controller;
         }
 
+        public void DoDataBind()
+        {
+            this.OnBtnClick = _presenter.OnBtnClick;
+            this.Load += _presenter.OnViewLoad;
+            this.HandleDestroyed += _presenter.OnViewDestroyed;
+        }
+
         #endregion
 
 
@@ -106,12 +112,12 @@ namespace Braneza.DralaRaLab.UI.View
         public void ViewShowRefresh(object controller, uint refreshType)
         {
             // The panel is editable only when the controller is connected, not debugging, not in
-            // run mode 2, holds Safety control authority and the user is above Admin.
+            // run mode 2, holds PC-software control authority and the user is above customer level.
             tableLayoutPanel1.Enabled = Controller.IsConnected() &&
                                         !Controller.IsDebugging && 
                                         Controller.RunMode()!=2 &&
-                                        Controller.CtrlAuthority.Authority == M_CTL_AUTHORITY.Safety &&
-                                        Controller.UserAuthority.Authority > M_USER_AUTHORITY.Admin;
+                                        Controller.CtrlAuthority.Authority == M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP &&
+                                        Controller.UserAuthority.Authority > M_EUSER_MODE.USER_CUSTOMER;
         }
 
 

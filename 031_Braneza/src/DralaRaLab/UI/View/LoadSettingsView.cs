@@ -4,12 +4,8 @@ using System.Windows.Forms;
 using DevExpress.Utils.MVVM;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Log;
-using Braneza.DralaRaLab.DataService;
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRaLab.DTO.Message;
-using Braneza.DralaRaLab.DTO.Windows;
 using Braneza.DralaRaLab.UI.Presenter;
-using Braneza.DralaRaLab.UI.View.CommonView;
 using MelraLia;
 
 namespace Braneza.DralaRaLab.UI.View
@@ -130,6 +126,15 @@ namespace Braneza.DralaRaLab.UI.View
                 ViewModelConstructorParameter = this,
                 ViewModelType = typeof(LoadSettingsPresenter),
             };
+        }
+
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<LoadSettingsPresenter>();
+            Presenter = _presenter;
+            _subView.DataBind(_presenter);
+            Load += OnLoad;
+            HandleDestroyed += _presenter.OnViewDestroyed;
         }
         #endregion
        

@@ -57,6 +57,17 @@ namespace Braneza.DralaRaLab.UI.View
             };
         }
 
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<LooseBrakePresenter>();
+            Presenter = _presenter;
+            _presenter.Controller = Controller;
+            _subView.DataBind(_presenter);
+            _subView.GetListControl();
+            Load += _presenter.OnViewLoad;
+            HandleDestroyed += _presenter.OnViewDestroyed;
+        }
+
         /// <summary>
         /// Created when the field is initialised, so it exists before InitializeComponent runs;
         /// CreateDataPanel always hands out this same instance.

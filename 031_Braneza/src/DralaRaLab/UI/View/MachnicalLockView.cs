@@ -35,6 +35,12 @@ namespace Braneza.DralaRaLab.UI.View
                 ViewModelType = typeof(MachnicalLockPresenter),
             };
         }
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<MachnicalLockPresenter>();
+            Presenter = _presenter;
+            _subView.DataBind(_presenter);
+        }
         public void ViewShowRefresh(object controller, uint refreshType)
         {
 

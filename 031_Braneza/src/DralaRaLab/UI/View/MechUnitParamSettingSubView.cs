@@ -19,7 +19,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraTab;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRaLab.DTO.Language;
 using Braneza.DralaRaLab.UI.Presenter;
 using MelraLia;
 

@@ -108,6 +108,18 @@ namespace Braneza.DralaRaLab.UI.View
             };
         }
 
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<MonitroGlobalVarPresenter>();
+            Load += _presenter.OnViewLoad;
+            HandleDestroyed += _presenter.OnViewDestroyed;
+            VisibleNodeChanged += _presenter.OnVisibleNodeChanged;
+            SetArrayIndexEvent += _presenter.OnSetArrayIndex;
+            AddVarItemEvent += _presenter.OnAddVarItem;
+            SetValueEvent += _presenter.OnSetValue;
+            ItemsChanged += _presenter.OnItemsChanged;
+        }
+
         /// <summary>
         /// Clears IsExpandingOrCollapsing about 100 ms after an expand or collapse begins. Each
         /// call starts its own timer, so the flag may drop 100 ms after the first of several quick

@@ -51,6 +51,16 @@ namespace Braneza.DralaRaLab.UI.View
             };
         }
 
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<MonitorServoStatusPresenter>();
+            Presenter = _presenter;
+            ViewLoadEvent += _presenter.OnViewLoad;
+            AixsSelectChangedEvent += _presenter.OnAxisSelectChanged;
+            ManualRefreshEvent += _presenter.OnManualRefresh;
+            HandleDestroyed += MonitorServoStatusView_HandleDestroyed;
+        }
+
         private void MonitorServoStatusView_HandleDestroyed(object sender, EventArgs e)
         {
             // The presenter is passed null for both the sender and the arguments.

@@ -10,7 +10,6 @@ using Braneza.DralaRaLab.BLL.Helper;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.UI.Presenter;
-using MDralaRaSimpleData;
 using System;
 using System.Threading;
 using System.Windows.Forms;

@@ -49,6 +49,18 @@ namespace Braneza.DralaRaLab.UI.View
             };
         }
 
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<FieldBusAddrAssignPresenter>();
+            Presenter = _presenter;
+            _presenter.Controller = Controller;
+            _subview.Controller = Controller;
+            _subview.DataBind(_presenter);
+            _subview.GetListControl();
+            Load += _presenter.OnViewLoad;
+            HandleDestroyed += _presenter.OnViewDestroyed;
+        }
+
         /// <summary>
         /// Both arguments are ignored. Refresh only redraws the subview and does not reload its
         /// values.

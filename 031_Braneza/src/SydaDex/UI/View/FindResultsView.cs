@@ -17,7 +17,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList.Columns;
 using ScintillaNET_FindReplaceDialog.FindAllResults;
-using Braneza.DralaRaLab.UI.Presenter.Main;
 using Braneza.DralaRaLab.BLL.Common;
 using DralaRa.Business.Model.Workstation;
 using DevExpress.XtraTreeList;

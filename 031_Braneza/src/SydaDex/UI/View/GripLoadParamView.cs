@@ -22,7 +22,7 @@ namespace Braneza.DralaRaLab.UI.View
     {
 
         /// <summary>
-        /// Never assigned in the code shown; InitView and ReFreshGrid read it, so it must be set
+        /// Assigned in DoDataBind; InitView and ReFreshGrid read it, so it must be set
         /// before the constructor reaches InitView.
         /// </summary>
         GirpLoadParamPresenter _presenter;
@@ -118,6 +118,16 @@ namespace Braneza.DralaRaLab.UI.View
                 ViewModelConstructorParameter = this,//view constructor
                 ViewModelType = typeof(GirpLoadParamPresenter)//viewmodel type
             };
+        }
+
+        public void DoDataBind()
+        {
+            this._presenter = this._mvvmContext.GetViewModel<GirpLoadParamPresenter>();
+            this.ViewLoadEvent += this._presenter.OnViewLoad;
+            this.CurUseNumChangedEvent += this._presenter.OnCurUseNumChanged;
+            this.SaveDataEvent += this._presenter.OnSave;
+            this.ViewShownEditor += this._presenter.OnDataChangedByEditor;
+            this.HandleDestroyed += this._presenter.OnViewDestroyed;
         }
         #endregion
 

@@ -3,7 +3,6 @@ using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.UI.Presenter;
-using Braneza.DralaRaLab.UI.Presenter.Core;
 using MelraLia;
 using System;
 using System.Collections.Generic;
@@ -51,6 +50,16 @@ namespace Braneza.DralaRaLab.UI.View
                 ViewModelConstructorParameter = this,
                 ViewModelType = typeof(IRLinkSettingPresenter)
             };
+        }
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<IRLinkSettingPresenter>();
+            Presenter = _presenter;
+            _presenter.Controller = Controller;
+            _subview.DataBind(_presenter);
+            _subview.GetListControl();
+            Load += _presenter.OnViewLoad;
+            HandleDestroyed += _presenter.OnViewDestroyed;
         }
         public void ViewShowRefresh(object controller, uint refreshType)
         {

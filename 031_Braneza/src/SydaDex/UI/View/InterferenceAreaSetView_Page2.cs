@@ -12,7 +12,6 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
-using Braneza.DralaRaLab.Init;
 using Braneza.DralaRaLab.DTO.Core;
 using MelraLia;
 using Braneza.DralaRaLab.DTO.Core.ImageHelper;

@@ -2,16 +2,13 @@ using Braneza.DralaRaLab.BLL.Common;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.BLL.PluginManager;
-using Braneza.DralaRaLab.DataServiceManage.Model;
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRaLab.DTO.Extends;
 using Braneza.DralaRaLab.UI.Presenter;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using static SyvaTia.Model.InoBusConst;
 
 namespace Braneza.DralaRaLab.UI.View
 {
@@ -132,6 +129,11 @@ namespace Braneza.DralaRaLab.UI.View
                 ViewModelConstructorParameter = this,
                 ViewModelType = typeof(InterferenceAreaSettingsV25Presenter)
             };
+        }
+
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<InterferenceAreaSettingsV25Presenter>();
         }
 
         public void ViewShowRefresh(object controller, UInt32 refreshType)

@@ -70,6 +70,22 @@ namespace Braneza.DralaRaLab.UI.View
             };
         }
 
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<IoLabelPresenter>();
+            OnViewLoadEvent += _presenter.OnViewLoad;
+            DataChangedEvent += _presenter.OnDataChanged;
+            HandleDestroyed += _presenter.OnViewDestroyed;
+        }
+
+        public void CloseEditors()
+        {
+            if (gridView.IsEditing)
+            {
+                gridView.CloseEditor();
+            }
+        }
+
         public bool ReadOnly { get; set; }
 
         string IView.Name

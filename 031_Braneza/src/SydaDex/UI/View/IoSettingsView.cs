@@ -7,7 +7,6 @@ using DevExpress.XtraGrid.Ribbon;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Braneza.DralaRaLab.BLL.ControllerManager;
-using Braneza.DralaRaLab.BLL.Core.VirtualControllerDevice;
 using Braneza.DralaRaLab.BLL.Helper;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
@@ -76,6 +75,15 @@ namespace Braneza.DralaRaLab.UI.View
                 ViewModelConstructorParameter = this,
                 ViewModelType = typeof(IoSettingsPresenter)
             };
+        }
+
+        public void DoDataBind()
+        {
+            this._presenter = this._mvvmContext.GetViewModel<IoSettingsPresenter>();
+            this.Presenter = this._presenter;
+            this.UpdateParamterRangeEvent += this._presenter.OnUpdateParamterRange;
+            this.RestoreParamterRangeEvent += this._presenter.OnRestoreParamterRange;
+            this.RefreshDescripitonEvent += this._presenter.OnRefreshDescription;
         }
 
         public void RefreshDescription(object sender, EventArgs e)

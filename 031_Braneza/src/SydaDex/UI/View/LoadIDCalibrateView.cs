@@ -9,7 +9,6 @@ using DevExpress.XtraTab;
 using Braneza.DralaRaLab.BLL.Common;
 using Braneza.DralaRaLab.BLL.EventArgs;
 using Braneza.DralaRaLab.DTO.Core;
-using DralaRa.Model.Enum;
 using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View

@@ -84,6 +84,13 @@ namespace Braneza.DralaRaLab.UI.View
             };
         }
 
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<LoadParamViewPresenter>();
+            ViewLoadEvent += _presenter.OnViewLoad;
+            HandleDestroyed += _presenter.OnViewDestroyed;
+        }
+
         /// <summary>
         /// 界面刷新
         /// </summary>

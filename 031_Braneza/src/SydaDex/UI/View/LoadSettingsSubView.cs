@@ -14,7 +14,6 @@ using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.BLL.Helper;
 using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.DTO.Core.ImageHelper;
-using Braneza.DralaRaLab.DTO.Core.MessageBoxHelper;
 using Braneza.DralaRaLab.UI.Presenter;
 using ScintillaNET;
 using DralaRaLabUI = Braneza.DralaRaLab.BLL.Core.RobotController;

@@ -1,4 +1,3 @@
-using Braneza.DralaRaLab.BLL.UI;
 using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View

@@ -6,10 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
-using Braneza.DralaRaLab.Base;
 using Braneza.DralaRaLab.BLL.Update;
-using Braneza.DralaRaLab.BLL.UI;
-using Braneza.DralaRaLab.Core;
 using Braneza.DralaRaLab.UI.Presenter;
 
 namespace Braneza.DralaRaLab.UI.View

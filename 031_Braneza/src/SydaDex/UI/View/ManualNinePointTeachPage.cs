@@ -64,6 +64,15 @@ namespace Braneza.DralaRaLab.UI.View
             _presenter = _mvvmContext.GetViewModel<ManualNinePointTeachPagePresenter>();
             _presenter.Controller = Controller;
         }
+        public void DoDataBind()
+        {
+            this.Load += OnLoad;
+            this.Load += _presenter.OnViewLoad;
+            this.HandleDestroyed += _presenter.OnViewDestroyed;
+            OnPictureEvent += _presenter.OnPictureClick;
+            OnEditChangedEvent += _presenter.OnEditChangedEvent;
+            OnGetPresentPointEvent += _presenter.OnGetPresentPointEvent;
+        }
         private List<Control> PictureListControl = new List<Control>();
         private void OnLoad(object sender, EventArgs e)
         {

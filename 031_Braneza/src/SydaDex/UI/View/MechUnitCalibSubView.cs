@@ -23,10 +23,7 @@ using Braneza.DralaRaLab.BLL.PluginManager;
 using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.UI.Presenter;
 using TelveRia;
-using MDralaRa.RPCLib.InoDsRobotContract;
-using MDralaRa.RPCLib.InoDsRobotContract.InterpretModel;
 using MelraLia;
-using MInterpreter.PanelInterpreter.MechUnit;
 
 namespace Braneza.DralaRaLab.UI.View
 {

@@ -2,8 +2,6 @@ using DevExpress.XtraEditors;
 using Braneza.DralaRaLab.BLL.EventArgs;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRaLab.DTO.Core.MechanicalPlanningModel;
-using Braneza.DralaRaLab.UI.Model;
 using Braneza.DralaRaLab.UI.Presenter;
 using Braneza.DralaRaLab.UI.View;
 using System;

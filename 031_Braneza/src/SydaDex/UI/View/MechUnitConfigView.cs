@@ -4,7 +4,6 @@ using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.UI.Presenter;
-using Braneza.DralaRaLab.UI.Presenter.Core;
 using MelraLia;
 using System;
 using System.ComponentModel;
@@ -51,6 +50,13 @@ namespace Braneza.DralaRaLab.UI.View
                 ViewModelConstructorParameter = this,
                 ViewModelType = typeof(MechUnitConfigPresenter)
             };
+        }
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<MechUnitConfigPresenter>();
+            Presenter = _presenter;
+            _subview.DataBind(_presenter);
+            Load += OnLoad;
         }
         /// <summary>
         /// Redraws controls only; ViewDataRefresh reloads the data.

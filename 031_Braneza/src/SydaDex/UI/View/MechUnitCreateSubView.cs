@@ -9,7 +9,6 @@ using DevExpress.XtraGrid.Views.Base;
 using Braneza.DralaRaLab.DTO;
 using Braneza.DralaRaLab.UI.Presenter;
 using DevExpress.XtraGrid.Views.Grid;
-using DralaRa.Core;
 using Braneza.DralaRaLab.BLL.Common;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.DTO.Core;

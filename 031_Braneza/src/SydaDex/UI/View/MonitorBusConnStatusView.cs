@@ -9,7 +9,7 @@ using Braneza.DralaRaLab.UI.Presenter;
 using Braneza.DralaRaLab.BLL.Log;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.Utils.MVVM;
-using SyvaTia.IBusiness.Master;
+using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.BLL.Framework;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 
@@ -218,25 +218,25 @@ namespace Braneza.DralaRaLab.UI.View
 
         private void AssignmentOfMainGridView()
         {
-            // The node ID is a DataTypeEnum value that picks which bus table the grid shows; any
+            // The node ID is a MonitorBusConnType value that picks which bus table the grid shows; any
             // other ID leaves the grid as it is.
             uint id = (uint)TreeList.FocusedNode[MonitorBusConnStatusPresenter.IdName];
             object dt = GridControl.DataSource;
             switch (id)
             {
-                case (uint)DataTypeEnum.ModbusTcpConnStatus:
+                case (uint)MonitorBusConnType.ModbusConnectStatus:
                     dt = _presenter.ModbusTcpDt;
                     break;
-                case (uint)DataTypeEnum.EthernetIpConnStatus:
+                case (uint)MonitorBusConnType.EthernetIpConnectStatus:
                     dt = _presenter.EthernetIpDt;
                     break;
-                case (uint)DataTypeEnum.EtherCatConnStatus:
+                case (uint)MonitorBusConnType.EthercatConnectStatus:
                     dt = _presenter.EtherCATDt;
                     break;
-                case (uint)DataTypeEnum.McConnStatus:
+                case (uint)MonitorBusConnType.MCConnectStatus:
                     dt = _presenter.MCDt;
                     break;
-                case (uint)DataTypeEnum.ProfinetConnStatus:
+                case (uint)MonitorBusConnType.ProfinetConnectStatus:
                     dt = _presenter.ProfinetDt;
                     break;
                 default:

@@ -9,7 +9,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Log;
-using Braneza.DralaRaLab.BLL.ProjectManager.Project;
 using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.UI.Presenter;
 using System;
@@ -115,6 +114,17 @@ namespace Braneza.DralaRaLab.UI.View
                 ViewModelConstructorParameter = this,
                 ViewModelType = typeof(MonitorCraftFollowPresenter)
             };
+        }
+
+        /// <summary>
+        /// 数据绑定
+        /// </summary>
+        public void DoDataBind()
+        {
+            this._presenter = this._mvvmContext.GetViewModel<MonitorCraftFollowPresenter>();
+            this.ViewLoadEvent += this._presenter.OnViewLoad;
+            this.RecountEvent += this._presenter.OnRecount;
+            this.HandleDestroyed += this._presenter.OnViewDestroyed;
         }
         #endregion
         #region 函数（显示

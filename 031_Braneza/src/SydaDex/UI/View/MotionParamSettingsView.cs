@@ -41,6 +41,12 @@ namespace Braneza.DralaRaLab.UI.View
             };
         }
 
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<MotionParamSettingsPresenter>();
+            Presenter = _presenter;
+        }
+
         public void ViewShowRefresh(object controller, uint refreshType)
         {
 

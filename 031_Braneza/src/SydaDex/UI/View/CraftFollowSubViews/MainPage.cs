@@ -5,7 +5,6 @@ using MelraLia;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.UI.Presenter;
 using Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters;
-using Braneza.DralaRaLab.UI.View.Arg;
 using Braneza.DralaRaLab.UI.Presenter.CraftFollowSubViews;
 using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.BLL.Log;
