@@ -1,6 +1,6 @@
 namespace Braneza.DralaRaLab.UI.View
 {
-    partial class IDCalibFinishView : DevExpress.XtraEditors.XtraUserControl
+    public partial class IDCalibFinishView : DevExpress.XtraEditors.XtraUserControl
     {
         /// <summary> 
         /// 必需的设计器变量。

@@ -1,6 +1,6 @@
 namespace Braneza.DralaRaLab.UI.View
 {
-    partial class IDCalibOngoningView : DevExpress.XtraEditors.XtraUserControl
+    public partial class IDCalibOngoningView : DevExpress.XtraEditors.XtraUserControl
     {
         /// <summary> 
         /// 必需的设计器变量。
