@@ -5,12 +5,8 @@ using DevExpress.Utils.MVVM;
 using Braneza.DralaRaLab.BLL.Common;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Log;
-using Braneza.DralaRaLab.DataService;
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRaLab.DTO.Message;
-using Braneza.DralaRaLab.DTO.Windows;
 using Braneza.DralaRaLab.UI.Presenter;
-using Braneza.DralaRaLab.UI.View.CommonView;
 using MelraLia;
 
 namespace Braneza.DralaRaLab.UI.View

@@ -15,7 +15,6 @@ using Braneza.DralaRaLab.BLL.Log;
 using DevExpress.XtraEditors;
 using System.Text.RegularExpressions;
 using DralaRa.EtherCAT;
-using Braneza.DralaRaLab.UI.View.FieldBus.ESI;
 using DralaRa.DeviceNet;
 using SyvaTia.Business;
 using DralaRa.EthernetIP;

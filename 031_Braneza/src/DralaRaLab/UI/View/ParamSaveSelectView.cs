@@ -12,7 +12,6 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using Braneza.DralaRaLab.BLL;
 using Braneza.DralaRaLab.BLL.ControllerManager;
-using Braneza.DralaRaLab.BLL.CurrentProject;
 using Braneza.DralaRaLab.BLL.ICore;
 using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.UI.Presenter;

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using BllEventTrigger = Braneza.DralaRaLab.BLL.EventArgs.EventTrigger;
+using BllEventTrigger = Braneza.DralaRaLab.BLL.PluginManager.Framework.EventTrigger;
 
 namespace Braneza.DralaRaLab.UI.View
 {

@@ -10,7 +10,6 @@ using DevExpress.XtraTreeList.Nodes;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.UI.Presenter;
-using _tip = Braneza.DralaRaLab.UI.Presenter.Resources.MessageLang;
 
 namespace Braneza.DralaRaLab.UI.View
 {

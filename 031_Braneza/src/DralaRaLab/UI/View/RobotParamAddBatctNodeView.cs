@@ -11,8 +11,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using SyvaTia.Business;
-using _tip = Braneza.DralaRaLab.UI.Presenter.Resources.MessageLang;
-using _tipMgr = Braneza.DralaRaLab.UI.Presenter.Resources.MessageManager;
 
 namespace Braneza.DralaRaLab.UI.View
 {

@@ -14,7 +14,6 @@ using DevExpress.XtraLayout.Utils;
 using DevExpress.Utils.Paint;
 using Braneza.DralaRaLab.BLL.Framework;
 using Braneza.DralaRaLab.BLL.ControllerManager;
-using DralaRa.Model.Program;
 
 namespace Braneza.DralaRaLab.UI.View
 {

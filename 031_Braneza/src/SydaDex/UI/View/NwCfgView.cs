@@ -9,7 +9,6 @@ using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Framework;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRaLab.Principal;
 using Braneza.DralaRaLab.UI.Presenter;
 using DevExpress.Utils.MVVM;
 using Braneza.DralaRaLab.BLL.Core;

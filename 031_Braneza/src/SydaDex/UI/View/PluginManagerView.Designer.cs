@@ -1,4 +1,3 @@
-using Braneza.DralaRaLab.Language;
 
 namespace Braneza.DralaRaLab.UI.View
 {

@@ -3,7 +3,6 @@ using DevExpress.Utils.MVVM;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.PluginManager;
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRaLab.Language;
 using Braneza.DralaRaLab.UI.Presenter;
 using System;
 using System.Collections.Generic;

@@ -1,14 +1,12 @@
 using DevExpress.Utils.MVVM;
 using DevExpress.XtraEditors;
 using DevExpress.XtraSplashScreen;
-using Braneza.DralaRaLab.BLL.AxisGroupManager;
 using Braneza.DralaRaLab.BLL.Config;
 using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.UI.Presenter;
 using System;
 using System.ComponentModel;
 using System.Threading;
-using Braneza.DralaRaLab.BLL.Config.ATPFromXML;
 using Braneza.DralaRaLab.BLL.Core;
 using SyvaTia.Business;
 

@@ -1,7 +1,5 @@
-using Braneza.DralaRaLab.BLL.Framework.MessageBox;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRaLab.Framework.Helper;
 using Braneza.DralaRaLab.UI.View;
 using MelraLia;
 using DevExpress.LookAndFeel;
@@ -17,8 +15,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Braneza.DralaRaLab.BLL;
-using Braneza.DralaRaLab.DTO.Core.Framework;
-using Braneza.DralaRaLab.BLL.Framework.Ribbon;
 
 namespace Braneza.DralaRaLab.UI.View
 {

@@ -1,4 +1,3 @@
-using DataServiceManage;
 using Braneza.DralaRaLab.UI.Presenter;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core ;

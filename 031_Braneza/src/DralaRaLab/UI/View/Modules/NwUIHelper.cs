@@ -1,5 +1,4 @@
 using Braneza.DralaRaLab.UI.View;
-using Braneza.DralaRaLab.UI.Factory;
 using Braneza.DralaRaLab.UI.Presenter;
 using System.Windows.Forms;
 using DevExpress.Utils;
@@ -10,8 +9,6 @@ using Braneza.DralaRaLab.DTO.Core;
 using DevExpress.XtraTreeList.Nodes;
 using System.Data;
 using Braneza.DralaRaLab.DTO;
-using DralaRa.Model.Common;
-using DralaRa.EtherCAT.Model;
 using SyvaTia.Model;
 using DralaRa.Util;
 

@@ -10,7 +10,6 @@ using ScintillaNET;
 using System.Runtime.InteropServices;
 using Braneza.DralaRaLab.UI.Presenter;
 using Braneza.DralaRaLab.BLL.Core;
-using Braneza.DralaRaLab.Common;
 using DralaRa.EtherCAT;
 using System.Threading.Tasks;
 using DralaRa.DeviceNet;
@@ -18,7 +17,6 @@ using MelraLia;
 using DralaRa.EthernetIP;
 using DevExpress.XtraEditors;
 using DralaRa.CANopen;
-using DralaRa.Modbus;
 using SyvaTia.Business;
 
 

@@ -9,8 +9,6 @@ using DralaRa.CANopen;
 using DralaRa.DeviceNet;
 using DralaRa.EtherCAT;
 using DralaRa.EthernetIP;
-using SyvaTia.Business.HardwareView;
-using SyvaTia.Business.NetworkView;
 using Braneza.DralaRaLab.DTO.Core;
 using DevExpress.XtraEditors.Repository;
 
