@@ -108,6 +108,18 @@ namespace Braneza.DralaRaLab.UI.View
             // constructor.
             _presenter = _mvvmContext.GetViewModel<NetWorkConfigPresenter>();
         }
+
+        /// <summary>
+        /// 数据绑定：子视图取控制器并在加载时读数据，其控件按策略刷新
+        /// </summary>
+        public void DoDataBind()
+        {
+            Presenter = _presenter;
+            _subView.DataBind(_presenter);
+            _subView.GetListControl();
+            Load += _presenter.OnViewLoad;
+            HandleDestroyed += _presenter.OnViewDestroyed;
+        }
         #endregion
 
         /// <summary>

@@ -91,6 +91,17 @@ namespace Braneza.DralaRaLab.UI.View
         }
 
         /// <summary>
+        /// 数据绑定
+        /// </summary>
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<PosFormatSettingPresenter>();
+            Presenter = _presenter;
+            Load += _presenter.OnViewLoad;
+            HandleDestroyed += _presenter.OnViewDestroyed;
+        }
+
+        /// <summary>
         /// 视图刷新显示
         /// </summary>
         /// <param name="controller"></param>

@@ -187,6 +187,34 @@ namespace Braneza.DralaRaLab.UI.View
             };
         }
         /// <summary>
+        /// 数据绑定：视图事件交给表示器处理
+        /// </summary>
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<PositionVarInProgramFilePresenter>();
+            Controller = _presenter.GetController();
+            GetControlList();
+
+            Load += _presenter.OnViewLoad;
+            HandleDestroyed += _presenter.OnViewDestroyed;
+            DataChangeEvent += _presenter.OnDataChange;
+            IndexValueChanged += _presenter.OnIndexValueChanged;
+            AddEvent += _presenter.OnAdd;
+            MultiAddEvent += _presenter.OnMultiAdd;
+            RecordEvent += _presenter.OnRecord;
+            TakeCurArmParamEvent += _presenter.OnTakeCurArmParamEvent;
+            CopyEvent += _presenter.OnCopy;
+            SaveToFileEvent += _presenter.OnSaveToFileEvent;
+            RenameEvent += _presenter.OnRename;
+            PasteNewEvent += _presenter.OnPasteNew;
+            PasteOverWriteEvent += _presenter.OnPasteOverWrite;
+            PasteOneEvent += _presenter.OnPasteOne;
+            DeleteEvent += _presenter.OnDelete;
+            ExecuteMoveChanged += _presenter.OnExecuteMoveChanged;
+            LeftOrRightArmChanged += _presenter.OnLeftOrRightArmChanged;
+            J4RangeChanged += _presenter.OnJ4RangeChanged;
+        }
+        /// <summary>
         /// 初始化控制点名单
         /// </summary>
         private void GetControlList()

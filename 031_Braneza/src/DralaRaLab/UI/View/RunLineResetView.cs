@@ -68,6 +68,16 @@ namespace Braneza.DralaRaLab.UI.View
         }
 
         /// <summary>
+        /// 数据绑定。
+        /// </summary>
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<RunLineResetPresenter>();
+            Presenter = _presenter;
+            _presenter.Controller = Controller;
+        }
+
+        /// <summary>
         /// 策略基类判断时使用。
         /// </summary>
         /// <param name="controller"></param>

@@ -64,6 +64,16 @@ namespace Braneza.DralaRaLab.UI.View
             };
         }
 
+        /// <summary>
+        /// 数据绑定：负载编号的选择交给表示器
+        /// </summary>
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<ObjectLoadSettingsPresenter>();
+            Presenter = _presenter;
+            _pictureView.combox.SelectItemChange += _presenter.OnSelectIndexChanged;
+        }
+
         #region IView 成员
 
         public void ViewShowRefresh(object controller, uint refreshType)

@@ -235,6 +235,21 @@ namespace Braneza.DralaRaLab.UI.View
         }
 
         /// <summary>
+        /// 数据绑定：视图事件交给表示器处理
+        /// </summary>
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<ParameterSettingsViewPresenter>();
+            Presenter = _presenter;
+            DataInitEvent += _presenter.OnDataInit;
+            ShowPanelEvent += _presenter.OnShowPanel;
+            CheckSaveAccess += _presenter.OnCheckSaveAccess;
+            DealChildPageEvent += _presenter.OnDealWithChildPage;
+            Load += _presenter.OnViewLoad;
+            HandleDestroyed += _presenter.OnViewDestroyed;
+        }
+
+        /// <summary>
         /// 根据选中项权限设置缺省的行显示模式
         /// </summary>
         /// <param name="controller"></param>

@@ -67,6 +67,18 @@ namespace Braneza.DralaRaLab.UI.View
                 });
         }
 
+        /// <summary>
+        /// 数据绑定：维保列表随表示器建立并放入数据面板，参数同步到本地后刷新
+        /// </summary>
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<Braneza.DralaRaLab.UI.Presenter.RobotMaintenancePresenter>();
+            Presenter = _presenter;
+            _subview = new RobotMaintenanceBaseView(_presenter);
+            InitPanel(Name, Text);
+            RobotMaintenceParamAsync();
+        }
+
         public void InitMvvmContext()
         {
             _mvvmContext = new DevExpress.Utils.MVVM.MVVMContext()

@@ -38,6 +38,19 @@ namespace Braneza.DralaRaLab.UI.View
             InitPanel(Param.Name, Param.Text);
             DoAfterDisposed();
         }
+        /// <summary>
+        /// 数据绑定：子页面取表示器，控件按控制器状态启用
+        /// </summary>
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<ModbusSlaveSettingPresenter>();
+            Presenter = _presenter;
+            _presenter.Controller = Controller;
+            _subview.DataBind(_presenter);
+            _subview.GetListControl();
+            Load += _presenter.OnViewLoad;
+            HandleDestroyed += _presenter.OnViewDestroyed;
+        }
         public void InitMvvmContext() {
             _mvvmContext = new DevExpress.Utils.MVVM.MVVMContext
             {

@@ -38,6 +38,16 @@ namespace Braneza.DralaRaLab.UI.View
             DoAfterDisposed();
         }
        
+        /// <summary>
+        /// 数据绑定：表示器取控制器及其当前工程
+        /// </summary>
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<PointFileConfigPresenter>();
+            Presenter = _presenter;
+            _presenter.Controller = Controller;
+            _presenter.RcProject = Controller?.GetDefaultRcProject();
+        }
         public  void InitMvvmContext() {
             _mvvmContext = new DevExpress.Utils.MVVM.MVVMContext
             {

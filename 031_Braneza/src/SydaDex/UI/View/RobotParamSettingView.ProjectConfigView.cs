@@ -39,6 +39,16 @@ namespace Braneza.DralaRaLab.UI.View
             DoAfterDisposed();
         }
 
+        /// <summary>
+        /// 数据绑定：表示器取控制器
+        /// </summary>
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<ProjectConfigPresenter>();
+            Presenter = _presenter;
+            _presenter.Controller = Controller;
+        }
+
         public void InitMvvmContext()
         {
             _mvvmContext = new DevExpress.Utils.MVVM.MVVMContext
