@@ -7,7 +7,7 @@ namespace Braneza.DralaRaLab.UI.View
     /// Base of the pages of the update wizard. A page reports to the wizard's manager (the one
     /// WizardManager of the program) when it is complete, so the manager can offer the next page.
     /// </summary>
-    public class BaseWizardPage : XtraUserControl
+    public partial class BaseWizardPage : XtraUserControl
     {
         /// <summary>
         /// The manager of the wizard this page belongs to. After the wizard's data is cleared this

@@ -13,7 +13,7 @@ namespace Braneza.DralaRaLab.UI.View
     /// panels by overriding the Create methods; InitPanel places them. Refresh and save run the
     /// page's presenter handlers between the Begin and Finish hooks.
     /// </summary>
-    public class DataView : XtraUserControl
+    public partial class DataView : XtraUserControl
     {
         protected PanelControl panelWizard;
         protected SplitterControl splitter;
