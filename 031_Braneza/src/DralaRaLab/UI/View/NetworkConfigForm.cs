@@ -1139,7 +1139,7 @@ namespace Braneza.DralaRaLab.UI.View
             }
         }
 
-        public void InitDeviceNetNetwork(DeviceNetJsonSorceType jsonSorceType = DeviceNetJsonSorceType.LoadFromCache)
+        public void InitDeviceNetNetwork(DeviceNetJsonSorceType jsonSorceType = DeviceNetJsonSorceType.COMMON)
         {
 
             DeviceNetDoc doc = DeviceNetDocHelper.GetDocFormJsonFile("", jsonSorceType);
@@ -1341,7 +1341,7 @@ namespace Braneza.DralaRaLab.UI.View
                 // the file is written.
                 path = Path.Combine(path, "devicenet.json");
                 FBusFileHelper.WriteDeviceJsonData(docJson, path);
-                DeviceNetDoc fileDoc = DeviceNetDocHelper.GetDocFormJsonFile(path, DeviceNetJsonSorceType.LoadFromCache);
+                DeviceNetDoc fileDoc = DeviceNetDocHelper.GetDocFormJsonFile(path, DeviceNetJsonSorceType.COMMON);
                 if (fileDoc == null)
                     return;
 
@@ -1808,7 +1808,7 @@ namespace Braneza.DralaRaLab.UI.View
         /// <summary>
         /// 初始化EIP信息
         /// </summary>
-        public void InitEthernetIPNetwork(EthernetIPJsonSorceType jsonSorceType = EthernetIPJsonSorceType.LoadFromCache)
+        public void InitEthernetIPNetwork(EthernetIPJsonSorceType jsonSorceType = EthernetIPJsonSorceType.COMMON)
         {
 
             try
@@ -2016,7 +2016,7 @@ namespace Braneza.DralaRaLab.UI.View
 
                 path = Path.Combine(path, "EtIPConfig.json");
                 FBusFileHelper.WriteDeviceJsonData(eipDocJson, path);
-                EthernetIPDoc fileDoc = EthernetIPHelper.GetDocFormJsonFile(path, EthernetIPJsonSorceType.LoadFromCache);
+                EthernetIPDoc fileDoc = EthernetIPHelper.GetDocFormJsonFile(path, EthernetIPJsonSorceType.COMMON);
                 if (fileDoc == null || fileDoc.stEipSlvCfgArr == null)
                     return;
 
