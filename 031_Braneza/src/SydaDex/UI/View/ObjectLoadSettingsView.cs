@@ -5,7 +5,6 @@ using DevExpress.XtraGrid.Ribbon;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Braneza.DralaRaLab.BLL.ControllerManager;
-using Braneza.DralaRaLab.BLL.Core.VirtualControllerDevice;
 using Braneza.DralaRaLab.BLL.Helper;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
@@ -63,6 +62,16 @@ namespace Braneza.DralaRaLab.UI.View
                 ViewModelConstructorParameter = this,
                 ViewModelType = typeof(ObjectLoadSettingsPresenter)
             };
+        }
+
+        /// <summary>
+        /// 数据绑定：负载编号的选择交给表示器
+        /// </summary>
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<ObjectLoadSettingsPresenter>();
+            Presenter = _presenter;
+            _pictureView.combox.SelectItemChange += _presenter.OnSelectIndexChanged;
         }
 
         #region IView 成员
