@@ -1,4 +1,3 @@
-using Braneza.DralaRaLab.DTO.ModelDefinition;
 using Braneza.DralaRaLab.BLL.Common;
 using Braneza.DralaRaLab.UI.Presenter;
 using SyvaTia.Business;

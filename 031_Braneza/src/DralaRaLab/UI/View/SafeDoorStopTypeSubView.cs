@@ -1,31 +1,13 @@
 using System.Windows.Forms;
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRaLab.DTO.Enums;
-using Braneza.DralaRaLab.DTO.EventArgs;
-using Braneza.DralaRaLab.DTO.MessageObject;
-using Braneza.DralaRaLab.DTO.ModelDefinition;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.BLL.Common;
 using Braneza.DralaRaLab.BLL.Config;
 using Braneza.DralaRaLab.BLL.EventArgs;
 using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.BLL.Helper;
-using Braneza.DralaRaLab.BLL.ControllerManager.Core;
-using Braneza.DralaRaLab.BLL.ControllerManager.Common;
-using Braneza.DralaRaLab.BLL.PluginManager.Core;
-using Braneza.DralaRaLab.BLL.PluginManager.UIResource;
-using Braneza.DralaRaLab.BLL.PluginManager.Robot;
-using Braneza.DralaRaLab.BLL.Update.Core;
-using Braneza.DralaRa.Business;
-using Braneza.DralaRa.Model;
-using Braneza.DralaRa.Model.Device;
-using Braneza.DralaRa.Model.Device.Servo;
-using Braneza.DralaRa.Util;
 using Braneza.DralaRaLab.UI.Presenter;
 using Braneza.DralaRaLab.UI.Presenter;
-using Braneza.Framework.BLL.Core;
-using Braneza.DralaRaLab.DTO.RobotUI.TestDebug;
-using Braneza.DralaRa.Model.Device.ServoConfig;
 
 namespace Braneza.DralaRaLab.UI.View
 {

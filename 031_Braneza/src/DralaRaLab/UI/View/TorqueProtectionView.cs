@@ -9,13 +9,11 @@ using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.UI.Presenter;
-using DralaRa.Util.DataFile;
 using MelraLia;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Windows.Forms;
-using static Braneza.DralaRaLab.UI.Presenter.ParamChoicePresenter;
 
 namespace Braneza.DralaRaLab.UI.View
 {

@@ -19,7 +19,6 @@ using Braneza.DralaRaLab.BLL.Helper;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.UI.Presenter;
-using Braneza.DralaRaLab.UI.View.Cs.Param;
 using DevExpress.XtraEditors.Controls;
 
 namespace Braneza.DralaRaLab.UI.View

@@ -1,5 +1,4 @@
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRaLab.DTO.Core.Attribute;
 using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View

@@ -8,8 +8,6 @@ using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.UI.Presenter;
 using System;
 using System.Windows.Forms;
-using Braneza.DralaRaLab.BLL.Common.Helper;
-using Braneza.DralaRaLab.DTO.Enums;
 
 namespace Braneza.DralaRaLab.UI.View
 {

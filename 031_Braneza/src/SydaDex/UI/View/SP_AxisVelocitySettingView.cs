@@ -6,8 +6,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRaLab.DTO.DralaRaLab.BLL.Interpreter;
-using Braneza.DralaRaLab.DTO.ProjectInfo.Controller;
 using Braneza.DralaRaLab.UI.Presenter;
 using System;
 using System.Windows.Forms;

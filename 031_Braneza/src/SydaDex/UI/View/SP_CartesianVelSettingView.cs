@@ -5,11 +5,9 @@ using DevExpress.XtraGrid.Views.Grid;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRaLab.DTO.DralaRaLab.BLL.Interpreter;
 using Braneza.DralaRaLab.UI.Presenter;
 using System;
 using System.Windows.Forms;
-using Braneza.DralaRaLab.DTO.ProjectInfo.Controller;
 
 namespace Braneza.DralaRaLab.UI.View
 {

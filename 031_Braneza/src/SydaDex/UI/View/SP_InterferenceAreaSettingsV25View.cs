@@ -9,8 +9,6 @@ using Braneza.DralaRaLab.UI.Presenter;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Braneza.DralaRaLab.BLL.Common.Helper;
-using Braneza.DralaRaLab.DTO.Enums;
 
 namespace Braneza.DralaRaLab.UI.View
 {

@@ -4,7 +4,6 @@ using Braneza.DralaRaLab.BLL.Helper;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.BLL.ControllerManager;
-using Braneza.DralaRaLab.UI.View.Info;
 using MelraLia;
 using System;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using DevExpress.XtraEditors.Mask;
 using Braneza.DralaRaLab.BLL.Update;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.UI.Presenter;
-using Braneza.DralaRaLab.UI.WinFormTools;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -1,5 +1,4 @@
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRaLab.Globalization;
 using Braneza.DralaRaLab.UI.Presenter;
 
 namespace Braneza.DralaRaLab.UI.View

@@ -1,4 +1,3 @@
-using Braneza.DralaRaLab.UI.View.Base;
 using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View

@@ -1,5 +1,4 @@
 using Braneza.DralaRaLab.BLL.Core;
-using Braneza.DralaRaLab.UI.View.Base;
 using System;
 
 namespace Braneza.DralaRaLab.UI.View

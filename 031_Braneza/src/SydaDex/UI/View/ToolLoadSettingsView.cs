@@ -5,7 +5,6 @@ using DevExpress.XtraGrid.Ribbon;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Braneza.DralaRaLab.BLL.ControllerManager;
-using Braneza.DralaRaLab.BLL.Core.VirtualControllerDevice;
 using Braneza.DralaRaLab.BLL.Helper;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;

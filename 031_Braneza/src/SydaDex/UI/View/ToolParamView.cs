@@ -2,13 +2,11 @@ using DevExpress.Utils;
 using DevExpress.Utils.MVVM;
 using DevExpress.XtraGrid.Columns;
 using Braneza.DralaRaLab.BLL.ControllerManager;
-using Braneza.DralaRaLab.DTO.Core.Core.Model;
 using Braneza.DralaRaLab.UI.Presenter;
 using System;
 using System.Windows.Forms;
 using Braneza.DralaRaLab.DTO.Core;
 using DevExpress.XtraGrid.Views.BandedGrid;
-using DralaRa.Model.Models;
 using DevExpress.Data.ExpressionEditor;
 using Braneza.DralaRaLab.BLL.Helper;
 

@@ -9,7 +9,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRaLab.DTO.Core.ControllerParams;
 using Braneza.DralaRaLab.BLL.Log;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors;

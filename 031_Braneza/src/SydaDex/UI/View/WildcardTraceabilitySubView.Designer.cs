@@ -1,4 +1,3 @@
-using Braneza.DralaRaLab.Utillty;
 using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View

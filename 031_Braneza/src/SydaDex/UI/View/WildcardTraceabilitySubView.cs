@@ -2,7 +2,6 @@ using DevExpress.XtraEditors.ViewInfo;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.UI.Presenter;
-using Braneza.DralaRaLab.Utillty;
 using System;
 using System.Windows.Forms;
 

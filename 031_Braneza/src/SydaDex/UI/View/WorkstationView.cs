@@ -15,8 +15,6 @@ using System.ComponentModel;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.Utils.MVVM;
-using Braneza.DralaRaLab.UI.View.Properties;
-using Braneza.DralaRaLab.BLL.Common.Extensions;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes.Operations;
 using DevExpress.XtraTreeList.Blending;

@@ -14,7 +14,6 @@ using System.Windows.Forms;
 
 using Braneza.DralaRaLab.BLL.ControllerManager;
 
-using UIDev;
 
 using DevExpress.Utils.MVVM;
 using SyvaTia.Business;

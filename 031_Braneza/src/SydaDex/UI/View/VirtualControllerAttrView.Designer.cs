@@ -1,0 +1,119 @@
+using SyvaTia.Business;
+namespace Braneza.DralaRaLab.UI.View
+{
+    partial class VirtualControllerAttrView
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region 组件设计器生成的代码
+
+        private void InitializeComponent()
+        {
+            this.label_Ip = new InoLabelControl();
+            this.textEdit_Ip = new InoTextEdit();
+            this.label_Port = new InoLabelControl();
+            this.textEdit_Port = new InoTextEdit();
+            this.Btn_Connect = new InoSimpleButton();
+            this.Btn_Disconnect = new InoSimpleButton();
+            this.label_Msg = new InoLabelControl();
+            ((System.ComponentModel.ISupportInitialize)(this.textEdit_Ip.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.textEdit_Port.Properties)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // label_Ip
+            // 
+            this.label_Ip.Location = new System.Drawing.Point(20, 23);
+            this.label_Ip.Name = "label_Ip";
+            this.label_Ip.Size = new System.Drawing.Size(60, 14);
+            this.label_Ip.TabIndex = 0;
+            this.label_Ip.Text = UITools.GTR("IP地址");
+            // 
+            // textEdit_Ip
+            // 
+            this.textEdit_Ip.Location = new System.Drawing.Point(90, 20);
+            this.textEdit_Ip.Name = "textEdit_Ip";
+            this.textEdit_Ip.Properties.ReadOnly = true;
+            this.textEdit_Ip.Size = new System.Drawing.Size(180, 20);
+            this.textEdit_Ip.TabIndex = 1;
+            // 
+            // label_Port
+            // 
+            this.label_Port.Location = new System.Drawing.Point(20, 55);
+            this.label_Port.Name = "label_Port";
+            this.label_Port.Size = new System.Drawing.Size(60, 14);
+            this.label_Port.TabIndex = 2;
+            this.label_Port.Text = UITools.GTR("端口号");
+            // 
+            // textEdit_Port
+            // 
+            this.textEdit_Port.Location = new System.Drawing.Point(90, 52);
+            this.textEdit_Port.Name = "textEdit_Port";
+            this.textEdit_Port.Properties.ReadOnly = true;
+            this.textEdit_Port.Size = new System.Drawing.Size(180, 20);
+            this.textEdit_Port.TabIndex = 3;
+            // 
+            // Btn_Connect
+            // 
+            this.Btn_Connect.Location = new System.Drawing.Point(90, 90);
+            this.Btn_Connect.Name = "Btn_Connect";
+            this.Btn_Connect.Size = new System.Drawing.Size(85, 25);
+            this.Btn_Connect.TabIndex = 4;
+            this.Btn_Connect.Text = UITools.GTR("连接");
+            this.Btn_Connect.Click += new System.EventHandler(this.Btn_ConnectClick);
+            // 
+            // Btn_Disconnect
+            // 
+            this.Btn_Disconnect.Location = new System.Drawing.Point(185, 90);
+            this.Btn_Disconnect.Name = "Btn_Disconnect";
+            this.Btn_Disconnect.Size = new System.Drawing.Size(85, 25);
+            this.Btn_Disconnect.TabIndex = 5;
+            this.Btn_Disconnect.Text = UITools.GTR("断开");
+            this.Btn_Disconnect.Click += new System.EventHandler(this.Btn_DisconnectClick);
+            // 
+            // label_Msg
+            // 
+            this.label_Msg.Location = new System.Drawing.Point(20, 130);
+            this.label_Msg.Name = "label_Msg";
+            this.label_Msg.Size = new System.Drawing.Size(400, 14);
+            this.label_Msg.TabIndex = 6;
+            // 
+            // VirtualControllerAttrView
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.label_Msg);
+            this.Controls.Add(this.Btn_Disconnect);
+            this.Controls.Add(this.Btn_Connect);
+            this.Controls.Add(this.textEdit_Port);
+            this.Controls.Add(this.label_Port);
+            this.Controls.Add(this.textEdit_Ip);
+            this.Controls.Add(this.label_Ip);
+            this.Name = "VirtualControllerAttrView";
+            this.Size = new System.Drawing.Size(450, 170);
+            this.Load += new System.EventHandler(this.VirtualControllerAttrView_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.textEdit_Ip.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.textEdit_Port.Properties)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+        private InoLabelControl label_Ip;
+        private InoTextEdit textEdit_Ip;
+        private InoLabelControl label_Port;
+        private InoTextEdit textEdit_Port;
+        private InoSimpleButton Btn_Connect;
+        private InoSimpleButton Btn_Disconnect;
+        private InoLabelControl label_Msg;
+    }
+}
