@@ -61,6 +61,11 @@ namespace Braneza.DralaRaLab.UI.View
                 ViewModelType = typeof(SPSafeLowSpeedSettingPresenter),
             };
         }
+
+        public void DoDataBind()
+        {
+            PresenterSpe = _mvvmContext.GetViewModel<SPSafeLowSpeedSettingPresenter>();
+        }
         public void SetButtonVisable()
         {
         }

@@ -59,6 +59,11 @@ namespace Braneza.DralaRaLab.UI.View
                 ViewModelType = typeof(SPToolWobjSettingPresenter),
             };
         }
+
+        public void DoDataBind()
+        {
+            PresenterSpe = _mvvmContext.GetViewModel<SPToolWobjSettingPresenter>();
+        }
         public void SetButtonVisable()
         {
         }

@@ -59,6 +59,11 @@ namespace Braneza.DralaRaLab.UI.View
                 ViewModelType = typeof(SPStopCatSettingPresenter),
             };
         }
+
+        public void DoDataBind()
+        {
+            PresenterSpe = _mvvmContext.GetViewModel<SPStopCatSettingPresenter>();
+        }
         public void SetButtonVisable()
         {
         }

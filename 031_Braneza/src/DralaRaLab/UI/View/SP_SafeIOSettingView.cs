@@ -64,6 +64,11 @@ namespace Braneza.DralaRaLab.UI.View
                 ViewModelType = typeof(SP_SafeIOSettingPresenter),
             };
         }
+
+        public void DoDataBind()
+        {
+            PresenterSpe = _mvvmContext.GetViewModel<SP_SafeIOSettingPresenter>();
+        }
         public void DoAfterDisposed()
         {
             this.Disposed += new System.EventHandler((sender, args) =>

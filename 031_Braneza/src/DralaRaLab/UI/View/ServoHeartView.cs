@@ -41,6 +41,11 @@ namespace Braneza.DralaRaLab.UI.View
                 ViewModelType = typeof(ServoHeartPresenter)
             };
         }
+
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<ServoHeartPresenter>();
+        }
         /// <summary>
         /// Both arguments are ignored; the subview refreshes itself.
         /// </summary>

@@ -47,6 +47,11 @@ namespace Braneza.DralaRaLab.UI.View
                 ViewModelType = typeof(SetProgramMaxNumPresenter)
             };
         }
+
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<SetProgramMaxNumPresenter>();
+        }
         /// <summary>
         /// 不支持该功能
         /// </summary>

@@ -47,6 +47,11 @@ namespace Braneza.DralaRaLab.UI.View
                 ViewModelType = typeof(StopEnableStatePresenter)
             };
         }
+
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<StopEnableStatePresenter>();
+        }
         /// <summary>
         /// 不支持该功能
         /// </summary>

@@ -52,6 +52,11 @@ namespace Braneza.DralaRaLab.UI.View
                 ViewModelType = typeof(SystemBackupAndUpdatePresenter),
             };
         }
+
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<SystemBackupAndUpdatePresenter>();
+        }
         /// <summary>
         /// refreshType is ignored; every sub view item is refreshed with false as its second
         /// argument.

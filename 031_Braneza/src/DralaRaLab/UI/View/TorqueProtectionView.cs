@@ -59,6 +59,11 @@ namespace Braneza.DralaRaLab.UI.View
                 ViewModelType = typeof(TorqueProtectionPresenter)
             };
         }
+
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<TorqueProtectionPresenter>();
+        }
         #endregion
         /// <summary>
         /// Both arguments are ignored. The refresh is delegated entirely to the subview.

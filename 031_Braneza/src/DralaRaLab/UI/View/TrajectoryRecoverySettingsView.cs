@@ -76,6 +76,11 @@ namespace Braneza.DralaRaLab.UI.View
             };
         }
 
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<TrajecotryRecoveryPresenter>();
+        }
+
         #endregion Constructor
 
         #region Methods

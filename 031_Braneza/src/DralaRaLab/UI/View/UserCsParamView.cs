@@ -132,6 +132,15 @@ namespace Braneza.DralaRaLab.UI.View
             _mvvmContext = new MVVMContext {ViewModelType = typeof(UserCsParamPresenter), ViewModelConstructorParameter = this};
         }
 
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<UserCsParamPresenter>();
+            UserNoSelectChanged += _presenter.OnToolNoSelectChanged;
+            MethodSelectChanged += _presenter.OnMethodSelectChanged;
+            MoveToPointClick += _presenter.OnMoveToPointNew;
+            RecordPointClick += _presenter.OnRecordPoint;
+        }
+
         /// <summary>
         /// DocumentView更新界面
         /// </summary>

@@ -76,6 +76,11 @@ namespace Braneza.DralaRaLab.UI.View
             _mvvmContext = new MVVMContext { ViewModelConstructorParameter = this, ViewModelType = typeof(WarmUpMachinePresenter) };
         }
 
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<WarmUpMachinePresenter>();
+        }
+
         /// <summary>
         /// 视图实时刷新
         /// </summary>

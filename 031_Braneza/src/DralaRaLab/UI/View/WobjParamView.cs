@@ -117,6 +117,13 @@ namespace Braneza.DralaRaLab.UI.View
                 ViewModelType = typeof(WobjParamViewPresenter),
             };
         }
+
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<WobjParamViewPresenter>();
+            ViewLoadEvent += _presenter.OnViewLoad;
+            this.HandleDestroyed += _presenter.OnViewDestroyed;
+        }
         #endregion
         #region IWobjParamView.
 

@@ -51,6 +51,11 @@ namespace Braneza.DralaRaLab.UI.View
                 ViewModelType = typeof(WorkOriginSettingsPresenter)
             };
         }
+
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<WorkOriginSettingsPresenter>();
+        }
         #endregion
 
         #region 接口实现

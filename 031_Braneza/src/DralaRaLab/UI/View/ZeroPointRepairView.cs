@@ -77,6 +77,11 @@ namespace Braneza.DralaRaLab.UI.View
                 ViewModelType = typeof(ZeroPointRepairPresenter)
             };
         }
+
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<ZeroPointRepairPresenter>();
+        }
         #endregion
 
         #region 初始化

@@ -40,6 +40,11 @@ namespace Braneza.DralaRaLab.UI.View
 
         }
 
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<Braneza.DralaRaLab.UI.Presenter.SNMatchPresenter>();
+        }
+
         /// <summary>
         /// The arguments are ignored; each item is redrawn against this view's own Controller,
         /// which may be null if the Tag was not a Controller.

@@ -56,6 +56,11 @@ namespace Braneza.DralaRaLab.UI.View
                 ViewModelType = typeof(SP_AxisLimitSettingPresenter)
             };
         }
+
+        public void DoDataBind()
+        {
+            PresenterSpe = _mvvmContext.GetViewModel<SP_AxisLimitSettingPresenter>();
+        }
         public void ViewShowRefresh(object controller, UInt32 refreshType)
         {
             // refreshType is ignored; every item is refreshed from the same controller.

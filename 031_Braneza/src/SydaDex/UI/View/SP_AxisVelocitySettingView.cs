@@ -56,6 +56,11 @@ namespace Braneza.DralaRaLab.UI.View
                 ViewModelType = typeof(SP_AxisVelocitySettingPresenter)
             };
         }
+
+        public void DoDataBind()
+        {
+            PresenterSpe = _mvvmContext.GetViewModel<SP_AxisVelocitySettingPresenter>();
+        }
         public void ViewShowRefresh(object controller, UInt32 refreshType)
         {
             // refreshType has no effect here; each item redraws from the controller passed in.

@@ -53,6 +53,11 @@ namespace Braneza.DralaRaLab.UI.View
                 ViewModelType = typeof(SP_CartesianVelSettingPresenter)
             };
         }
+
+        public void DoDataBind()
+        {
+            PresenterSpe = _mvvmContext.GetViewModel<SP_CartesianVelSettingPresenter>();
+        }
         /// <summary>
         /// refreshType is not used; all items get the same controller.
         /// </summary>

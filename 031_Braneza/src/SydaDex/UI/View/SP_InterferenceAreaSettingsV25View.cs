@@ -116,6 +116,11 @@ namespace Braneza.DralaRaLab.UI.View
             };
         }
 
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<SP_InterferenceAreaSettingsV25Presenter>();
+        }
+
         public void ViewShowRefresh(object controller, uint refreshType)
         {
            

@@ -46,6 +46,11 @@ namespace Braneza.DralaRaLab.UI.View
             };
         }
 
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<Braneza.DralaRaLab.UI.Presenter.SafeDoorStopTypePresenter>();
+        }
+
         public void ViewShowRefresh(object controller,uint refreshType)
         {
         }

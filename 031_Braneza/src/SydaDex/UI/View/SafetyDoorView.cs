@@ -77,6 +77,11 @@ namespace Braneza.DralaRaLab.UI.View
 
         }
 
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<Braneza.DralaRaLab.UI.Presenter.SafetyDoorPresenter>();
+        }
+
         public void InitTreeList()
         {
         }

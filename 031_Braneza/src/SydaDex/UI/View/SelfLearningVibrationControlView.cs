@@ -70,6 +70,11 @@ namespace Braneza.DralaRaLab.UI.View
                 ViewModelType = typeof(SelfLearningVibrationControlPresenter)
             };
         }
+
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<SelfLearningVibrationControlPresenter>();
+        }
         #endregion
 
         #region 界面刷新

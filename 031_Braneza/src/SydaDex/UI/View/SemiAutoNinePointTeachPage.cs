@@ -118,6 +118,19 @@ namespace Braneza.DralaRaLab.UI.View
             _presenter.Controller = Controller;
         }
 
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<SemiNinePointTeachPagePresenter>();
+            ViewLoadAct = _presenter.OnViewLoad;
+            OnLoadData = _presenter.OnLoadData;
+            OnSaveData = _presenter.OnSaveData;
+            GetPresentPointAct = _presenter.OnGetPresentPoint;
+            OneKeyCalibrationAct = _presenter.OnOneKeyCalibration;
+            StopCalibrationAct = _presenter.OnStopCalibration;
+            PictureCoordClickEvent += _presenter.pictureCoord_Click;
+            this.HandleDestroyed += _presenter.OnViewDestroyed;
+        }
+
         /// <summary>
         /// 用户控件加载事件
         /// </summary>

@@ -65,6 +65,12 @@ namespace Braneza.DralaRaLab.UI.View
                 ViewModelType = typeof(SerialPortSwitchPresenter)
             };
         }
+
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<SerialPortSwitchPresenter>();
+            ViewLoadEvent += _presenter.OnViewLoad;
+        }
         #endregion
 
         /// <summary>

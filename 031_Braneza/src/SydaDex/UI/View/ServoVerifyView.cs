@@ -40,6 +40,11 @@ namespace Braneza.DralaRaLab.UI.View
             };
         }
 
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<Braneza.DralaRaLab.UI.Presenter.ServoVerifyPresenter>();
+        }
+
         public void ViewShowRefresh(object controller,uint refreshType)
         {
         }        

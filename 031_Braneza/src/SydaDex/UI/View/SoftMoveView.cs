@@ -65,6 +65,11 @@ namespace Braneza.DralaRaLab.UI.View
             };
         }
 
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<SoftMovePresenter>();
+        }
+
         public M_SoftMovePara ViewParam
         {
             get => this._subView.GetSoftMoveParaFromView();

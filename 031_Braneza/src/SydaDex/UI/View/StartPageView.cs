@@ -78,6 +78,19 @@ namespace Braneza.DralaRaLab.UI.View
             _mvvmContext = new MVVMContext() { ViewModelConstructorParameter = this, ViewModelType = typeof(StartPagePresenter) };
         }
 
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<StartPagePresenter>();
+            ViewLoadEvent += _presenter.OnViewLoad;
+            ViewDestroyedEvent += _presenter.OnViewDestroyed;
+            NewSolutionEvent += _presenter.OnCreateNewSolution;
+            OpenSolutionEvent += _presenter.OnOpenSolution;
+            RecentRcSolutionItemDoubleClicked += _presenter.OnRecentRcSolutionSelected;
+            LoadRcSolutionFromController += _presenter.OnLoadRcSolutionFromController;
+            ClearRecentPrjEvent += _presenter.OnClearRecentPrj;
+            ClearThisPrjEvent += _presenter.OnClearThisPrj;
+        }
+
         private void IsVirtualController(bool obj)
         {
             // A virtual controller hides the "load from controller" button.

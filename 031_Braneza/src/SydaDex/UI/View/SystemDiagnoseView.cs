@@ -88,6 +88,16 @@ namespace Braneza.DralaRaLab.UI.View
             };
         }
 
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<SystemDiagnosePresenter>();
+            Presenter = _presenter;
+            _presenter.Controller = Controller;
+            _subView.Presenter = _presenter;
+            this.Load += _presenter.OnViewLoad;
+            this.HandleDestroyed += _presenter.OnViewDestroyed;
+        }
+
         public void ViewShowRefresh(object controller, uint refreshType)
         {
             foreach(ControlItemShowStrategy item in _subView.ListControlItem)

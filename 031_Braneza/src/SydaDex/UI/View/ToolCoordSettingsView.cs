@@ -66,6 +66,11 @@ namespace Braneza.DralaRaLab.UI.View
             };
         }
 
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<ToolCoordSettingsPresenter>();
+        }
+
 
         #region IView 成员
 

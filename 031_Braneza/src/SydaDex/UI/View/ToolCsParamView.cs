@@ -128,6 +128,15 @@ namespace Braneza.DralaRaLab.UI.View
             };
         }
 
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<ToolCsParamPresenter>();
+            ToolNoSelectChanged += _presenter.OnToolNoSelectChanged;
+            MethodSelectChanged += _presenter.OnMethodSelectChanged;
+            MoveToPointClick += _presenter.OnMoveToPointNew;
+            RecordPointClick += _presenter.OnRecordPoint;
+        }
+
         public void ViewShowRefresh(object controller, uint refreshType)
         {
             RefreshButton();

@@ -64,6 +64,11 @@ namespace Braneza.DralaRaLab.UI.View
             };
         }
 
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<ToolLoadSettingsPresenter>();
+        }
+
         #region IView 成员
 
         public void ViewShowRefresh(object controller, uint refreshType)

@@ -81,6 +81,13 @@ namespace Braneza.DralaRaLab.UI.View
             };
         }
 
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<ToolParamViewPresenter>();
+            ViewLoadEvent += _presenter.OnViewLoad;
+            this.HandleDestroyed += _presenter.OnViewDestroyed;
+        }
+
         /// <summary>
         /// 刷新数据接口
         /// </summary>

@@ -138,6 +138,11 @@ namespace Braneza.DralaRaLab.UI.View
             };
         }
 
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<ToolSettingsPresenter>();
+        }
+
         public void ViewShowRefresh(object controller, uint refreshType)
         {
             _subView.ViewShowRefresh();

@@ -66,6 +66,11 @@ namespace Braneza.DralaRaLab.UI.View
             };
         }
 
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<UserCoordSettingsPresenter>();
+        }
+
 
         #region IView 成员
 

@@ -271,6 +271,17 @@ namespace Braneza.DralaRaLab.UI.View
 			};
 		}
 
+		public void DoDataBind()
+		{
+		    _presenter = _mvvmContext.GetViewModel<UserLoginPresenter>();
+		    ViewLoadEvent += _presenter.OnViewLoad;
+		    ViewDestroyedEvent += _presenter.OnViewDestroyed;
+		    LoginEvent += _presenter.OnLogin;
+		    LogoutEvent += _presenter.OnLogout;
+		    ModifyPasswordEvent += _presenter.OnModifyPassword;
+		    FindOldPasswordEvent += _presenter.OnFindOldPassword;
+		}
+
 		public void RefreshUI()
 		{
 		}

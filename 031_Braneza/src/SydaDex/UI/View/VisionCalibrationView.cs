@@ -102,6 +102,11 @@ namespace Braneza.DralaRaLab.UI.View
             _presenter = _mvvmContext.GetViewModel<VisionCalibrationViewPresenter>();
         }
 
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<VisionCalibrationViewPresenter>();
+        }
+
         public void AddControl()
         {
             //加载主界面

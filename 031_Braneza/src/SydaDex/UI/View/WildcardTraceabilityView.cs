@@ -75,6 +75,11 @@ namespace Braneza.DralaRaLab.UI.View
             };
         }
 
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<WildcardTraceabilityPresenter>();
+        }
+
         public void ViewShowRefresh(object controller, uint refreshType)
         {
             foreach (ControlItemShowStrategy item in _subView.ListControlItem)

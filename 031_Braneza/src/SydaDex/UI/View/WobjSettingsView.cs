@@ -174,6 +174,11 @@ namespace Braneza.DralaRaLab.UI.View
             };
         }
 
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<WobjSettingsPresenter>();
+        }
+
         public void ViewShowRefresh(object controller, uint refreshType)
         {
             _subView.ViewShowRefresh();

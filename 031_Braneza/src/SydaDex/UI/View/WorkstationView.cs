@@ -81,7 +81,20 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 ViewModelConstructorParameter = this,
                 ViewModelType = typeof(WorkstationViewPresenter)
-            };
+            }
+
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<WorkstationViewPresenter>();
+            ViewLoadEvent += _presenter.OnViewLoad;
+            this.HandleDestroyed += _presenter.OnViewDestroyed;
+            TreeListItemDoubleClick += _presenter.OnWorkStationItemDoubleClick;
+            TreeListRequireContext += _presenter.OnWorkstationItemRequireContext;
+            TreeListExecuteContext += _presenter.OnExecuteWorkstationContext;
+            TreeViewItemRename += _presenter.OnWorkStationItemRename;
+            InitTreeListStatus += _presenter.OnInitWorkstationStatus;
+            DeleteNodeEvent += _presenter.OnDeleteNode;
+        };
         public SynchronizationContext SynContext { get; private set; }
         public void WorkstationView_Load(object sender, EventArgs e)
         {

@@ -101,6 +101,11 @@ namespace Braneza.DralaRaLab.UI.View
             _mvvmContext = new MVVMContext() { ViewModelConstructorParameter = this, ViewModelType = typeof( ZeroPointCalibratePresenter ) };
         }
 
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<ZeroPointCalibratePresenter>();
+        }
+
         private void RefreshData(object sender, EventArgs e)
         {
             _subView3.RefreshAfterExit();

@@ -224,6 +224,11 @@ namespace Braneza.DralaRaLab.UI.View
             this._mvvmContext = new MVVMContext { ViewModelConstructorParameter = this, ViewModelType = typeof(ZeroPointCalibratePresenter) };
         }
 
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<ZeroPointCalibratePresenter>();
+        }
+
         /// <summary>
         /// 界面数据刷新
         /// </summary>
