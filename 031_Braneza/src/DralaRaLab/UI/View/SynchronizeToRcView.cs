@@ -12,7 +12,7 @@ using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.UI.Presenter;
 using Log = Braneza.DralaRaLab.BLL.Log.Logger;
-using BllEventTrigger = Braneza.DralaRaLab.BLL.EventArgs.EventTrigger;
+using BllEventTrigger = Braneza.DralaRaLab.UI.View.EventTrigger;
 
 namespace Braneza.DralaRaLab.UI.View
 {
@@ -92,6 +92,7 @@ namespace Braneza.DralaRaLab.UI.View
         public void DoDataBind()
         {
             _presenter = _mvvmContext.GetViewModel<SynchronizeToRcPresenter>();
+            Presenter = _presenter;
 
             // The view raises these private events and the presenter handles them; nothing outside
             // this class can raise or subscribe to them.

@@ -56,6 +56,7 @@ namespace Braneza.DralaRaLab.UI.View
         public void DoDataBind()
         {
             _presenter = _mvvmContext.GetViewModel<SystemBackupAndUpdatePresenter>();
+            Presenter = _presenter;
         }
         /// <summary>
         /// refreshType is ignored; every sub view item is refreshed with false as its second

@@ -80,6 +80,7 @@ namespace Braneza.DralaRaLab.UI.View
         public void DoDataBind()
         {
             _presenter = _mvvmContext.GetViewModel<TorqueModelRectifyPresenter>();
+            Presenter = _presenter;
         }
 
         #endregion Constructor

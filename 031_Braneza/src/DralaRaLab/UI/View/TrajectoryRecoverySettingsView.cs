@@ -79,6 +79,7 @@ namespace Braneza.DralaRaLab.UI.View
         public void DoDataBind()
         {
             _presenter = _mvvmContext.GetViewModel<TrajecotryRecoveryPresenter>();
+            Presenter = _presenter;
         }
 
         #endregion Constructor

@@ -55,6 +55,7 @@ namespace Braneza.DralaRaLab.UI.View
         public void DoDataBind()
         {
             _presenter = _mvvmContext.GetViewModel<WorkOriginSettingsPresenter>();
+            Presenter = _presenter;
         }
         #endregion
 

@@ -81,6 +81,7 @@ namespace Braneza.DralaRaLab.UI.View
         public void DoDataBind()
         {
             _presenter = _mvvmContext.GetViewModel<ZeroPointRepairPresenter>();
+            Presenter = _presenter;
         }
         #endregion
 

@@ -43,6 +43,7 @@ namespace Braneza.DralaRaLab.UI.View
         public void DoDataBind()
         {
             _presenter = _mvvmContext.GetViewModel<Braneza.DralaRaLab.UI.Presenter.SNMatchPresenter>();
+            Presenter = _presenter;
         }
 
         /// <summary>

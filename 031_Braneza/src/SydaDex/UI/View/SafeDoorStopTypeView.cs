@@ -49,6 +49,7 @@ namespace Braneza.DralaRaLab.UI.View
         public void DoDataBind()
         {
             _presenter = _mvvmContext.GetViewModel<Braneza.DralaRaLab.UI.Presenter.SafeDoorStopTypePresenter>();
+            Presenter = _presenter;
         }
 
         public void ViewShowRefresh(object controller,uint refreshType)

@@ -74,6 +74,7 @@ namespace Braneza.DralaRaLab.UI.View
         public void DoDataBind()
         {
             _presenter = _mvvmContext.GetViewModel<SelfLearningVibrationControlPresenter>();
+            Presenter = _presenter;
         }
         #endregion
 

@@ -68,6 +68,7 @@ namespace Braneza.DralaRaLab.UI.View
         public void DoDataBind()
         {
             _presenter = _mvvmContext.GetViewModel<SoftMovePresenter>();
+            Presenter = _presenter;
         }
 
         public M_SoftMovePara ViewParam

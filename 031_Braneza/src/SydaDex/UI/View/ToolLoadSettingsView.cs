@@ -67,6 +67,7 @@ namespace Braneza.DralaRaLab.UI.View
         public void DoDataBind()
         {
             _presenter = _mvvmContext.GetViewModel<ToolLoadSettingsPresenter>();
+            Presenter = _presenter;
         }
 
         #region IView 成员

@@ -30,8 +30,8 @@ namespace Braneza.DralaRaLab.UI.View
         public ToolSettingsToolView _panelTool = new ToolSettingsToolView();
         public ToolSettingsLoadIdetifyView _panelLoadIdetify = new ToolSettingsLoadIdetifyView();
         public ToolSettingsCalibrationView _panelCalib = new ToolSettingsCalibrationView();
-        public IDCalibFinishView _panelIDCalibFinish = new IDCalibFinishView();
-        public IDCalibOngoningView _panelIDCalibOngoning = new IDCalibOngoningView();
+        internal IDCalibFinishView _panelIDCalibFinish = new IDCalibFinishView();
+        internal IDCalibOngoningView _panelIDCalibOngoning = new IDCalibOngoningView();
         public IDCalibrateView _panelIDCalibrate = new IDCalibrateView();
         public IDidentifyFinishView _panelIDidentifyFinish = new IDidentifyFinishView();
         public IDidentifyOngoingView _panelIDidentifyOngoing = new IDidentifyOngoingView();

@@ -141,6 +141,7 @@ namespace Braneza.DralaRaLab.UI.View
         public void DoDataBind()
         {
             _presenter = _mvvmContext.GetViewModel<ToolSettingsPresenter>();
+            Presenter = _presenter;
         }
 
         public void ViewShowRefresh(object controller, uint refreshType)

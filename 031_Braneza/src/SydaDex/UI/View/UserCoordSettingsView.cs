@@ -69,6 +69,7 @@ namespace Braneza.DralaRaLab.UI.View
         public void DoDataBind()
         {
             _presenter = _mvvmContext.GetViewModel<UserCoordSettingsPresenter>();
+            Presenter = _presenter;
         }
 
 

@@ -274,6 +274,7 @@ namespace Braneza.DralaRaLab.UI.View
 		public void DoDataBind()
 		{
 		    _presenter = _mvvmContext.GetViewModel<UserLoginPresenter>();
+		    Presenter = _presenter;
 		    ViewLoadEvent += _presenter.OnViewLoad;
 		    ViewDestroyedEvent += _presenter.OnViewDestroyed;
 		    LoginEvent += _presenter.OnLogin;

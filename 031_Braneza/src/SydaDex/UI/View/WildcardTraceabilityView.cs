@@ -78,6 +78,7 @@ namespace Braneza.DralaRaLab.UI.View
         public void DoDataBind()
         {
             _presenter = _mvvmContext.GetViewModel<WildcardTraceabilityPresenter>();
+            Presenter = _presenter;
         }
 
         public void ViewShowRefresh(object controller, uint refreshType)

@@ -177,6 +177,7 @@ namespace Braneza.DralaRaLab.UI.View
         public void DoDataBind()
         {
             _presenter = _mvvmContext.GetViewModel<WobjSettingsPresenter>();
+            Presenter = _presenter;
         }
 
         public void ViewShowRefresh(object controller, uint refreshType)

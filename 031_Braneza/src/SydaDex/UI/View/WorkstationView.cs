@@ -81,11 +81,12 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 ViewModelConstructorParameter = this,
                 ViewModelType = typeof(WorkstationViewPresenter)
-            }
+            };
 
         public void DoDataBind()
         {
             _presenter = _mvvmContext.GetViewModel<WorkstationViewPresenter>();
+            Presenter = _presenter;
             ViewLoadEvent += _presenter.OnViewLoad;
             this.HandleDestroyed += _presenter.OnViewDestroyed;
             TreeListItemDoubleClick += _presenter.OnWorkStationItemDoubleClick;
@@ -94,7 +95,7 @@ namespace Braneza.DralaRaLab.UI.View
             TreeViewItemRename += _presenter.OnWorkStationItemRename;
             InitTreeListStatus += _presenter.OnInitWorkstationStatus;
             DeleteNodeEvent += _presenter.OnDeleteNode;
-        };
+        }
         public SynchronizationContext SynContext { get; private set; }
         public void WorkstationView_Load(object sender, EventArgs e)
         {
