@@ -119,21 +119,21 @@ namespace Braneza.DralaRaLab.UI.View
             _procedurePage = new ProcedurePage(Controller, _mainViewPage, this) {Dock = DockStyle.Fill};
             _procedurePage.BackMainPage += _mainViewPage_BackMainPage;
 
-            Controller.VisionCaliManager.CurrentPage = VisitionPage.Main;
+            Controller.VisionCaliManager.CurrentPage = VisitionPage.MainViewPage;
         }
 
         private void _mainViewPage_BackMainPage(object sender, EventArgs e)
         {
             panelMain.Controls.Clear();
             panelMain.Controls.Add(_mainViewPage);
-            Controller.VisionCaliManager.CurrentPage = VisitionPage.Main;
+            Controller.VisionCaliManager.CurrentPage = VisitionPage.MainViewPage;
         }
 
         private void _mainViewPage_BasicParamClick(object sender, EventArgs e)
         {
             panelMain.Controls.Clear();
             panelMain.Controls.Add(_procedurePage);
-            _procedurePage.ShowPage(VisitionPage.BasicParam);
+            _procedurePage.ShowPage(VisitionPage.BasicParaMeterPage);
             _procedurePage.LoadData();
 
             // Only the basic-parameter entry relabels the next button; the calibration entry keeps
@@ -146,7 +146,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             panelMain.Controls.Clear();
             panelMain.Controls.Add(_procedurePage);
-            _procedurePage.ShowPage(VisitionPage.BasicParam);
+            _procedurePage.ShowPage(VisitionPage.BasicParaMeterPage);
             _procedurePage.LoadData();
         }
 
