@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using Braneza.DralaRaLab.DTO.Core;
+using MelraLia;
 
 namespace Braneza.DralaRaLab.UI.View
 {
