@@ -14,7 +14,6 @@ using System.Windows.Forms;
 
 using Braneza.DralaRaLab.BLL.ControllerManager;
 
-using UIDev;
 
 using DevExpress.Utils.MVVM;
 using SyvaTia.Business;
@@ -100,6 +99,11 @@ namespace Braneza.DralaRaLab.UI.View
         public void InitMvvmContext()
         {
             _mvvmContext = new MVVMContext() { ViewModelConstructorParameter = this, ViewModelType = typeof( ZeroPointCalibratePresenter ) };
+        }
+
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<ZeroPointCalibratePresenter>();
         }
 
         private void RefreshData(object sender, EventArgs e)
