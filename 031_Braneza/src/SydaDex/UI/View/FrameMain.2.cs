@@ -19,7 +19,6 @@ using DevExpress.XtraEditors.Repository;
 using DralaRa.Model;
 using DevExpress.XtraLayout;
 using Braneza.DralaRaLab.BLL.ControllerManager;
-using Braneza.DralaRaLab.DTO.Output;
 using DevExpress.XtraBars.Docking2010;
 using DevExpress.XtraBars.Ribbon;
 using System.Windows.Forms;

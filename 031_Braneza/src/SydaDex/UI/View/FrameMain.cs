@@ -12,7 +12,6 @@ using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.BLL.EventArgs;
 using Braneza.DralaRaLab.BLL.Helper;
 using Braneza.DralaRaLab.BLL.PluginManager;
-using Braneza.DralaRaLab.DAL;
 using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.UI.Presenter;
 using DralaRa.Business;
@@ -22,11 +21,9 @@ using TelveRia;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.BLL.Framework;
 using System.Configuration;
-using Braneza.DralaRaLab.BLL.Helper.Dependency;
 using DevExpress.XtraBars;
 using Braneza.DralaRaLab.BLL.Update;
 using DralaRa.Model;
-using Braneza.DralaRaLab.BLL.ControllerManager.PHM;
 
 
 namespace Braneza.DralaRaLab.UI.View {

@@ -3,8 +3,6 @@ using Braneza.DralaRaLab.BLL.Config;
 using Braneza.DralaRaLab.BLL.Helper;
 using Braneza.DralaRaLab.BLL.Interpreter;
 using Braneza.DralaRaLab.UI.Presenter;
-using Braneza.DralaRaLab.UI.View.Common;
-using Braneza.DralaRaLab.UI.View.Jog;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
