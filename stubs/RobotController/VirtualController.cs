@@ -77,10 +77,10 @@ namespace FennoRex
         /// <summary>The language packages the controller holds (code, name, factory) and the current one.</summary>
         public readonly List<Tuple<string, string, bool>> Languages = new List<Tuple<string, string, bool>>
         {
-            Tuple.Create("zh_CN", "简体中文", true),
-            Tuple.Create("en_US", "English", true),
+            Tuple.Create("ZH-CN", "简体中文", true),
+            Tuple.Create("EN", "English", true),
         };
-        public string CurrentLanguage = "zh_CN";
+        public string CurrentLanguage = "ZH-CN";
         public string CooperateMechUnitName = "";
         public ushort ElectricBoxType;
         public bool VisionCalibrating;

@@ -62,15 +62,15 @@ namespace RobotLab.Tests
             Assert.True(controller.GetConnection().Connect("127.0.0.1", 0));
             MLanguage language = controller.GetLanguage();
             string before = language.GetLanguage().Current.Code;
-            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Language", "en_US");
-            string package = Path.Combine(folder, "en_US.lang");
+            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Language", "EN");
+            string package = Path.Combine(folder, "EN.lang");
             string old = File.Exists(package) ? File.ReadAllText(package) : null;
             try
             {
                 Directory.CreateDirectory(folder);
                 File.WriteAllText(package,
-                    "{\"lang\":\"en_US\",\"name\":\"English\",\"ver\":\"1.0\",\"date\":\"2024-01-01\",\"entries\":{\"文件\":\"File\",\"工程不存在\":\"The project does not exist\"}}");
-                Assert.True(language.ChangeCurrentLanguage("en_US"));
+                    "{\"lang\":\"EN\",\"name\":\"English\",\"ver\":\"1.0\",\"date\":\"2024-01-01\",\"entries\":{\"文件\":\"File\",\"工程不存在\":\"The project does not exist\"}}");
+                Assert.True(language.ChangeCurrentLanguage("EN"));
 
                 Assert.Equal("File", DTOTools.GTR("文件"));
                 Assert.Equal("未翻译的文本", DTOTools.GTR("未翻译的文本"));
