@@ -90,6 +90,34 @@ namespace Braneza.DralaRaLab.UI.View
             return _document;
         }
 
+        /// <summary>
+        /// A plug-in's view, registered under its name by AddDocumentType, built with its Plugin
+        /// document on the main form's UI thread, as CreateDocumentBy builds a view.
+        /// </summary>
+        public object CreatePluginDocumentBy(string type, object param)
+        {
+            if (Parent == null)
+            {
+                IMainViewPresenterService mainPresenterService = ServiceLocator.Instance().GetService<IMainViewPresenterService>();
+                Parent = mainPresenterService.GetMainForm() as Form;
+            }
+            if (Parent.InvokeRequired)
+            {
+                Parent.Invoke(new Func<string, object, object>(CreatePluginDocumentBy), type, param);
+                return _document;
+            }
+            if (type == null || param == null)
+            {
+                throw new System.ArgumentNullException(string.Format("{0} or {1} is null", "type", "param"));
+            }
+            if (!DocumentType.ContainsKey(type))
+            {
+                throw new System.InvalidOperationException("Can not find specified document type");
+            }
+            _document = Activator.CreateInstance(DocumentType[type], param);
+            return _document;
+        }
+
         private DocumentControlFactory()
         {
             // Keys are lookup names and need not equal the type name. For example,

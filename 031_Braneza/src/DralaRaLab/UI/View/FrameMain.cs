@@ -29,7 +29,6 @@ using Braneza.DralaRaLab.BLL.ControllerManager;
 using DevExpress.Utils;
 using DevExpress.Mvvm;
 using PictureBox = System.Windows.Forms.PictureBox;
-using FieldBusService = Braneza.DralaRaLab.BLL.ControllerManager.FieldBusService;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraBars.Ribbon.ViewInfo;
 using DevExpress.XtraBars.Docking2010.Base;

@@ -27,7 +27,6 @@ using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.BLL.Helper;
 using Braneza.DralaRaLab.BLL.PluginManager;
 using MelraLia;
-using LayerValue = Braneza.DralaRaLab.BLL.Log.LayerValue;
 
 namespace Braneza.DralaRaLab.UI.View
 {
