@@ -1,4 +1,3 @@
-using DataServiceManage;
 using Braneza.DralaRaLab.UI.Presenter;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
@@ -38,6 +37,16 @@ namespace Braneza.DralaRaLab.UI.View
             DoDataBind();
             InitPanel(param.Name, param.Text);
             DoAfterDisposed();
+        }
+
+        /// <summary>
+        /// 数据绑定：表示器取控制器
+        /// </summary>
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<ProjectConfigPresenter>();
+            Presenter = _presenter;
+            _presenter.Controller = Controller;
         }
 
         public void InitMvvmContext()

@@ -9,8 +9,6 @@ using Braneza.DralaRaLab.UI.Presenter;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Braneza.DralaRaLab.BLL.Common.Helper;
-using Braneza.DralaRaLab.DTO.Enums;
 
 namespace Braneza.DralaRaLab.UI.View
 {
@@ -116,6 +114,11 @@ namespace Braneza.DralaRaLab.UI.View
                 ViewModelConstructorParameter = this,
                 ViewModelType = typeof(SP_InterferenceAreaSettingsV25Presenter)
             };
+        }
+
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<SP_InterferenceAreaSettingsV25Presenter>();
         }
 
         public void ViewShowRefresh(object controller, uint refreshType)

@@ -65,6 +65,12 @@ namespace Braneza.DralaRaLab.UI.View
             };
         }
 
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<SoftMovePresenter>();
+            Presenter = _presenter;
+        }
+
         public M_SoftMovePara ViewParam
         {
             get => this._subView.GetSoftMoveParaFromView();
