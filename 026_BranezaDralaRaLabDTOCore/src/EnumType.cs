@@ -274,6 +274,7 @@ namespace Braneza.DralaRaLab.DTO.Core
         TwoArray = 3,
         JsonServo = 4,
         JsonServoUpload,
+        String,
     }
 
     /// <summary>

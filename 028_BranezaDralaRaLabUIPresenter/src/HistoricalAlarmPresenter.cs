@@ -187,7 +187,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     //加一个判断说明软件版本是 4024 C2之后的
                     bool isVRCVersionBetterthen4024C2 = true;
                     string sysVer = ControllerStatusVars.SysVersion;
-                    sysVer = FileHelper.GetVRCVersion(sysVer);
+                    sysVer = FileHelper.GetVRCVersion(sysVer, true);
                     // Versions from 4024 C2 onward use the 0xA000-0xDFFF task layout. Older
                     // versions use the sub-0x1000 layout.
                     if (!FileHelper.CheckVRCVersion(sysVer, 4024, 2)) isVRCVersionBetterthen4024C2 = false;

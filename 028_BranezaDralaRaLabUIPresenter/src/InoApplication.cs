@@ -30,7 +30,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             // Sends the quit event to the active controller, then waits briefly so it can be
             // handled before shutdown goes on.
-            Command.SendCommand(Braneza.DralaRaLab.BLL.ControllerManager.ControllerManager.GetActiveController().PathCode, M_GeneralEventID.M_Quit, null);
+            Command.SendCommand(Braneza.DralaRaLab.BLL.ControllerManager.ControllerManager.GetActiveController().PathCode, (uint)BLL.Core.CommandType.EXIT_BACKGROUND_THREAD, null);
             Thread.Sleep(200);
         }
         /// <summary>

@@ -207,7 +207,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // chosen zone is reset. Zero skips this first step.
             if (memoryZoneType != 0)
             {
-                Controller.RobotCollect.CurrentRobot.GetIoSettingsParam().ResetIoMapping(MemoryZoneType.NULL);
+                Controller.RobotCollect.CurrentRobot.GetIoSettingsParam().ResetIoMapping(MemoryZoneType.Unknow);
             }
             var current = Controller.RobotCollect.CurrentRobot;
             current.GetIoSettingsParam().ResetIoMapping(memoryZoneType);

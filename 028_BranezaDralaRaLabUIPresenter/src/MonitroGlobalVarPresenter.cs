@@ -293,7 +293,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                                 // Variables of Auto kind arrive as bool but are shown as ON/OFF.
                                 // Continue skips the generic assignment, which would otherwise
                                 // overwrite the text.
-                                if (dataType == M_VALUE_KIND.M_iLeAuto)   // 如果是Auto类型，显示 ON OFF
+                                if (dataType == M_VALUE_KIND.LIST)   // 如果是Auto类型，显示 ON OFF
                                 {
                                     var val = (bool)item.Value;
                                     if (Data.IsNodeValueDiff(visibleNode, val ? "ON" : "OFF"))
@@ -493,7 +493,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // unless the controller is connected.
             if (!Controller.ConfirmConnected(true, true))
                 return;
-            if (dataType == M_VALUE_KIND.M_iLeAuto)
+            if (dataType == M_VALUE_KIND.LIST)
             {
                 Logger.PrintTranslatedMessage("当前变量不可设置值");
             }
@@ -501,7 +501,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 var varInfo = new M_BRDP_INFO { varName = path, varValue = { mValKind = dataType } };
 
-                if (dataType == M_VALUE_KIND.M_iLeBool)
+                if (dataType == M_VALUE_KIND.VALUE_BOOL)
                 {
                     var tips = DTOTools.GTR("设置值:{0}，请选择True/False").Replace("{0}", path ?? "");
                     using (var view = View.CreateDiscreteInputView(tips, new object[] { "True", "False" }))
@@ -514,8 +514,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         }
                     }
                 }
-                else if (dataType == M_VALUE_KIND.M_iLeUChar ||
-                         dataType == M_VALUE_KIND.M_iLeInt) // 2：unsigned char 3：int整数
+                else if (dataType == M_VALUE_KIND.VALUE_CHAR ||
+                         dataType == M_VALUE_KIND.VALUE_INT) // 2：unsigned char 3：int整数
                 {
                     var tips = DTOTools.GTR("设置值: {0}\n输入范围[{1},{2}]").Replace("{0}", path)
                         .Replace("{1}", range[0].ToString()).Replace("{2}", range[1].ToString());
@@ -529,7 +529,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         view.ShowDialog();
                         if (view.IsResultValid && !string.IsNullOrWhiteSpace(view.EditContent))
                         {
-                            if (dataType == M_VALUE_KIND.M_iLeUChar)
+                            if (dataType == M_VALUE_KIND.VALUE_CHAR)
                                 varInfo.varValue.ucVal = (byte)Convert.ToInt32(view.EditContent);
                             else
                                 varInfo.varValue.iVal = Convert.ToInt32(view.EditContent);
@@ -537,7 +537,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         }
                     }
                 }
-                else if (dataType == M_VALUE_KIND.M_iLeFloat || dataType == M_VALUE_KIND.M_iLeDouble)
+                else if (dataType == M_VALUE_KIND.VALUE_FLOAT || dataType == M_VALUE_KIND.VALUE_DOUBLE)
                 {
                     var tips = DTOTools.GTR("设置值: {0}，输入范围[-9999999.999,9999999.999]").Replace("{0}", path);
                     // The mask allows up to 7 integer digits and up to 3 decimals, with the
@@ -549,7 +549,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         view.ShowDialog();
                         if (view.IsResultValid && !string.IsNullOrWhiteSpace(view.EditContent))
                         {
-                            if (dataType == M_VALUE_KIND.M_iLeFloat)
+                            if (dataType == M_VALUE_KIND.VALUE_FLOAT)
                                 varInfo.varValue.fVal = (float)Convert.ToDouble(view.EditContent);
                             else
                                 varInfo.varValue.dVal = Convert.ToDouble(view.EditContent);
@@ -557,7 +557,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         }
                     }
                 }
-                else if (dataType == M_VALUE_KIND.M_iLeString)
+                else if (dataType == M_VALUE_KIND.VALUE_STRING)
                 {
                     var tips = DTOTools.GTR("设置字符串:{0}").Replace("{0}", path ?? "");
                     using (var view = View.CreateStringInputToolDlg(tips, string.Empty))
@@ -582,22 +582,22 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // The value is boxed only for the log text. The command itself sends varInfo.
             switch (varInfo.varValue.mValKind)
             {
-                case M_VALUE_KIND.M_iLeBool:
+                case M_VALUE_KIND.VALUE_BOOL:
                     obj = varInfo.varValue.bVal;
                     break;
-                case M_VALUE_KIND.M_iLeUChar:
+                case M_VALUE_KIND.VALUE_CHAR:
                     obj = varInfo.varValue.ucVal;
                     break;
-                case M_VALUE_KIND.M_iLeString:
+                case M_VALUE_KIND.VALUE_STRING:
                     obj = varInfo.varValue.spValue;
                     break;
-                case M_VALUE_KIND.M_iLeDouble:
+                case M_VALUE_KIND.VALUE_DOUBLE:
                     obj = varInfo.varValue.dVal;
                     break;
-                case M_VALUE_KIND.M_iLeFloat:
+                case M_VALUE_KIND.VALUE_FLOAT:
                     obj = varInfo.varValue.fVal;
                     break;
-                case M_VALUE_KIND.M_iLeInt:
+                case M_VALUE_KIND.VALUE_INT:
                     obj = varInfo.varValue.iVal;
                     break;
             }

@@ -299,7 +299,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     // For example, "3-ab-c" becomes number 3, name "ab-c".
                     strIndex = s.Split('-').First(); strPrjName = s.Substring(s.IndexOf('-') + 1);
 
-                    if (strIndex.IsInteger() && strPrjName.Length > 0)
+                    if (StringHelper.IsInteger(strIndex) && strPrjName.Length > 0)
                     {
                         index = Convert.ToInt32(strIndex);
                         // Numbers outside 1 to 256 are dropped without a warning.

@@ -73,7 +73,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             ParameterCollect.Add(GetReductionRatioParam());
             // The Mini 3-axis cabinet type gets no coupling collection, so that table is absent
             // there.
-            if (MController.GetInstance().GetElectricControlCabinetType() != MElectricControlCabinetType.BranezaMini3Axis)
+            if (MController.GetInstance().GetElectricControlCabinetType() != MElectricControlCabinetType.ECCT_X3A_DB_CS)
                 ParameterCollect.Add(GetCouplingParam());
             ParameterCollect.Add(GetInternalCompensation());
             // Image and robot name are updated only when structural parameters exist; otherwise

@@ -29,7 +29,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {           
             // Reads one block of the SafeLowSpeed type, starting at index 0, into the parameter
             // manager. JigsawLoad then copies that block out.
-            var nResult = MController.GetInstance().GetSafeParaSettingMgr().MRead((int)SPType.SafeLowSpeed, 0, 1);
+            var nResult = MController.GetInstance().GetSafeParaSettingMgr().MRead((int)MSafeParaId.SafeLowSpeed, 0, 1);
             return nResult;
         }
 
@@ -52,7 +52,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {            
             // Only this parameter type is persisted. Other safety blocks staged in the manager are
             // not written by this call.
-            int[] spTypeList = {(int) SPType.SafeLowSpeed};
+            int[] spTypeList = {(int)MSafeParaId.SafeLowSpeed};
             var nResult = MController.GetInstance().GetSafeParaSettingMgr().MWrite(spTypeList);
 
             return nResult;

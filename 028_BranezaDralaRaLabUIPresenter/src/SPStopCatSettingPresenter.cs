@@ -39,7 +39,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             int nResult = -1;
             // Requests one block of StopConf, starting at index 0. JigsawLoad must run after this
             // to see the fresh values.
-            nResult = MController.GetInstance().GetSafeParaSettingMgr().MRead((int)SPType.StopConf, 0, 1);
+            nResult = MController.GetInstance().GetSafeParaSettingMgr().MRead((int)MSafeParaId.StopConf, 0, 1);
             return nResult;
         }
 
@@ -64,7 +64,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         public override int JigsawSave()
         {
             // Saves only the StopConf type. Other staged types are left unsaved.
-            int[] spTypeList = {(int)SPType.StopConf };
+            int[] spTypeList = {(int)MSafeParaId.StopConf };
             var nResult = MController.GetInstance().GetSafeParaSettingMgr().MWrite(spTypeList);
             return nResult;
         }

@@ -49,7 +49,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         public override int JigsawRead()
         {
             int nResult = -1;
-            nResult = MController.GetInstance().GetSafeParaSettingMgr().MRead((int)SPType.SafeToolMode, 0, 1);
+            nResult = MController.GetInstance().GetSafeParaSettingMgr().MRead((int)MSafeParaId.SafeToolMode, 0, 1);
             return nResult;
         }
 
@@ -102,7 +102,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         public override int JigsawSave()
         {
-            int[] spTypeList = { (int)SPType.SafeToolMode }; 
+            int[] spTypeList = { (int)MSafeParaId.SafeToolMode }; 
             var nResult = MController.GetInstance().GetSafeParaSettingMgr().MWrite(spTypeList);
             return nResult;
         }

@@ -7,6 +7,7 @@ using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.BLL.Framework;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter.Common;
 using System;
 using System.Collections.Generic;
 using System.IO;

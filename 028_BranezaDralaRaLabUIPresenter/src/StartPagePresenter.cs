@@ -281,7 +281,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// <returns>比如用户选择了“取消关闭文档”操作</returns>
         public bool AboutToClose()
         {
-            return DocumentOperator.DocumentAboutToClose(this);
+            return BLL.Common.DocumentOperator.DocumentAboutToClose(this);
         }
         #endregion IDocument
 

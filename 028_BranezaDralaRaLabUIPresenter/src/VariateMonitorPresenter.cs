@@ -205,7 +205,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         var varFullName = Data.GetNodeFullName(id);
                         double[] range = new double[2];
                         M_VALUE_KIND kind = RcInterpreter.GetVarKindAndRange(varFullName, ref range);
-                        if (kind == M_VALUE_KIND.M_KIND_BOOL)
+                        if (kind == M_VALUE_KIND.VALUE_BOOL)
                         {
                             var v = (bool)val;
                             if (Data.IsNodeValueDiff(id, v ? "ON" : "OFF"))

@@ -202,7 +202,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                             // passes, codes in 0xA000-0xDFFF carry a task number; otherwise the
                             // older layout is used, where the task sits in bits 8-11 of codes
                             // below 0x1000.
-                            if (FileHelper.CheckVRCVersion(ctrlVersoion, 4024, Get4024C302Range.Low))
+                            if (FileHelper.CheckVRCVersion(ctrlVersoion, 4024, 2))
                             {
                                 AddNewWarnLogDataPlus(id, dt.ToString("yyyy-MM-dd HH:mm:ss.fff"));
                             }

@@ -167,7 +167,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     // every "\0" drops the padding; for example, the bytes "ab\0\0" become "ab". A
                     // NUL in the middle of the buffer is also removed, which joins the text on
                     // either side.
-                    string s = Encoding.UTF8.GetString(WobjData.UFMec).Replace("\0","");
+                    string s = Encoding.UTF8.GetString((byte[])(Array)WobjData.UFMec).Replace("\0","");
                     dataRow[UFMecName] = Convert.ToString(s);
                     // The UFrame and OFrame Data arrays are each read as six values: X, Y, Z
                     // followed by A, B, C.

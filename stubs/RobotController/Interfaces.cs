@@ -574,6 +574,26 @@ namespace FennoRex
         /// <summary>Records the virtual controller's root folder (empty for a real controller).</summary>
         public void SetVCRootLocation(string path) { Native.Vc.VCRootLocation = path ?? string.Empty; }
 
+        /// <summary>Stores the system black-box (OS diagnosis) switch; false without a connection.</summary>
+        public bool SetOSDiagnosisSwitch(sbyte value) { return Native.Vc.Write("OSDiagnosisSwitch", value) == 0; }
+        /// <summary>Reads the system black-box (OS diagnosis) switch; false without a connection.</summary>
+        public bool GetOSDiagnosisSwitch(out sbyte value)
+        {
+            value = Native.Vc.Read<sbyte>("OSDiagnosisSwitch");
+            return Native.Vc.Connected;
+        }
+        /// <summary>Whether the controller's protection algorithm (its environment protocol) runs: while connected.</summary>
+        public bool IsProtectAlgWork() { return Native.Vc.Connected; }
+        /// <summary>Stores the most program files a project may hold; returns 0 or the not-connected error.</summary>
+        public int SetProgramFilesMaxCount(ushort count) { return Native.Vc.Write("ProgramFilesMaxCount", count); }
+        /// <summary>Reads the most program files a project may hold; leaves count as it is when none was stored.</summary>
+        public int GetProgramFilesMaxCount(ref ushort count)
+        {
+            if (!Native.Vc.Connected) return VirtualController.ErrNotConnected;
+            if (Native.Vc.Has("ProgramFilesMaxCount")) count = Native.Vc.Read<ushort>("ProgramFilesMaxCount");
+            return 0;
+        }
+
         /// <summary>Reads the zero-programming mode flag; false without a connection.</summary>
         public bool GetZeroProgramMode(ref ushort mode)
         {

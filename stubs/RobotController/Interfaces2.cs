@@ -526,6 +526,9 @@ namespace FennoRex
         /// <summary>Whether a vision calibration is moving the robot.</summary>
         public bool GetIsVisionCalibrating() { return VirtualController.Instance.VisionCalibrating; }
 
+        /// <summary>Marks whether a vision calibration is moving the robot.</summary>
+        public void SetIsVisionCalibrating(bool calibrating) { VirtualController.Instance.VisionCalibrating = calibrating; }
+
         public bool MoveToPointStop()
         {
             return VirtualController.Instance.Command("MoveToPointStop") == 0;
