@@ -699,6 +699,10 @@ namespace Braneza.DralaRaLab.DTO.Core
         ServoHeart = 128,
         LooseBrake = 129,
         EMMCConfig = 130,
+        /// <summary>
+        /// 软件版本(控制器状态页的系统历史下)
+        /// </summary>
+        SoftwareVersion = 131,
     }
 
 }

@@ -72,7 +72,8 @@ namespace Braneza.DralaRaLab.DTO.Core
         {ParameterNodeType.GlobalVariableRecords,DTOTools.GTR("全局变量")},
         {ParameterNodeType.ProjVariableRecords,DTOTools.GTR("局部变量")},
         {ParameterNodeType.DSPTrack,DTOTools.GTR("轨迹信息")},
-        {ParameterNodeType.LoadingProject, DTOTools.GTR("加载工程")}
+        {ParameterNodeType.LoadingProject, DTOTools.GTR("加载工程")},
+        {ParameterNodeType.SoftwareVersion, DTOTools.GTR("软件版本")}
     };
 
       

@@ -66,16 +66,16 @@ namespace Braneza.DralaRaLab.UI.Presenter
             ParameterNodes.Clear();
 
             Guid groupGuid001 = Guid.NewGuid();
-            ParameterNodes.Rows.Add(groupGuid001, null, DTOTools.GTR("输入/输出"), ParameterNodeType.IOTree, null);
-            ParameterNodes.Rows.Add(Guid.NewGuid(), groupGuid001, ParameterNodeName.GetNodeDisplayName(ParameterNodeType.SI), ParameterNodeType.SI, null);//输入节点
+            ParameterNodes.Rows.Add(groupGuid001, null, DTOTools.GTR("输入/输出"), ParameterNodeType.VirtualContainer, null);
+            ParameterNodes.Rows.Add(Guid.NewGuid(), groupGuid001, ParameterNodeName.GetNodeDisplayName(ParameterNodeType.Status), ParameterNodeType.Status, null);//输入节点
 
             Guid groupGuid002 = Guid.NewGuid();
-            ParameterNodes.Rows.Add(groupGuid002, null, DTOTools.GTR("系统历史"), ParameterNodeType.IOTree, null);
+            ParameterNodes.Rows.Add(groupGuid002, null, DTOTools.GTR("系统历史"), ParameterNodeType.VirtualContainer, null);
             ParameterNodes.Rows.Add(Guid.NewGuid(), groupGuid002, ParameterNodeName.GetNodeDisplayName(ParameterNodeType.HistoricalAlarmRecords), ParameterNodeType.HistoricalAlarmRecords, null);//历史报警节点
             ParameterNodes.Rows.Add(Guid.NewGuid(), groupGuid002, ParameterNodeName.GetNodeDisplayName(ParameterNodeType.SoftwareVersion), ParameterNodeType.SoftwareVersion, null);//软件版本节点
 
             Guid groupGuid003 = Guid.NewGuid();
-            ParameterNodes.Rows.Add(groupGuid003, null, ParameterNodeName.GetNodeDisplayName(ParameterNodeType.TrackData), ParameterNodeType.TrackData, null);//轨迹数据节点
+            ParameterNodes.Rows.Add(groupGuid003, null, ParameterNodeName.GetNodeDisplayName(ParameterNodeType.DSPTrack), ParameterNodeType.DSPTrack, null);//轨迹数据节点
         }
         #endregion
 
@@ -206,7 +206,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             string version = string.Empty;
             // Track data needs both the TrackData entry, which is required and reports errors, and
             // the TrackFile entry, which is optional.
-            ret = nodeInfoAnalyse(ParameterNodeType.TrackData, ref version, ref fileList);
+            ret = nodeInfoAnalyse(ParameterNodeType.DSPTrack, ref version, ref fileList);
             if (!ret) return;
 
             //处理轨迹
@@ -281,7 +281,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private void dealWithTracks(string desDirName, ref List<string> fileList)
         {
             //------------------------------获取轨迹文件--------------------------
-            string nodeName = ParameterNodeName.GetNodeName(ParameterNodeType.TrackFile);
+            string nodeName = ParameterNodeName.GetNodeName(ParameterNodeType.DSPTrackShort);
             var files = SystemDiagnoseCfg.NodeFolderMap.Where(tempObj => tempObj.NodeName.Equals(nodeName));
             // A missing TrackFile entry or folder is skipped silently and leaves fileList
             // unchanged.

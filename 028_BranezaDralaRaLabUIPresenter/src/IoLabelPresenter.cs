@@ -389,37 +389,37 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // Every table is sized from the address range here, and RefreshData writes into these
             // rows by index, so this must run before RefreshData and must not run twice on the
             // same tables.
-            InitDtByStartEnd(StdInBitDt, MemoryZoneType.StdIoMemory, MemoryLength.Bit, IoNameStr.InBit);
-            InitDtByStartEnd(StdInByteDt, MemoryZoneType.StdIoMemory, MemoryLength.Byte, IoNameStr.InByte);
-            InitDtByStartEnd(StdInWordDt, MemoryZoneType.StdIoMemory, MemoryLength.Word, IoNameStr.InWord);
+            InitDtByStartEnd(StdInBitDt, MemoryZoneType.DigitalIo, MemoryLength.Bit, IoNameStr.InBit);
+            InitDtByStartEnd(StdInByteDt, MemoryZoneType.DigitalIo, MemoryLength.Byte, IoNameStr.InByte);
+            InitDtByStartEnd(StdInWordDt, MemoryZoneType.DigitalIo, MemoryLength.Word, IoNameStr.InWord);
 
-            InitDtByStartEnd(StdOutBitDt, MemoryZoneType.StdIoMemory, MemoryLength.Bit, IoNameStr.OutBit);
-            InitDtByStartEnd(StdOutByteDt, MemoryZoneType.StdIoMemory, MemoryLength.Byte, IoNameStr.OutByte);
-            InitDtByStartEnd(StdOutWordDt, MemoryZoneType.StdIoMemory, MemoryLength.Word, IoNameStr.OutWord);
+            InitDtByStartEnd(StdOutBitDt, MemoryZoneType.DigitalIo, MemoryLength.Bit, IoNameStr.OutBit);
+            InitDtByStartEnd(StdOutByteDt, MemoryZoneType.DigitalIo, MemoryLength.Byte, IoNameStr.OutByte);
+            InitDtByStartEnd(StdOutWordDt, MemoryZoneType.DigitalIo, MemoryLength.Word, IoNameStr.OutWord);
 
-            InitDtByStartEnd(FieldBusInBitDt, MemoryZoneType.FieldBusIoMemory, MemoryLength.Bit, IoNameStr.InBit);
-            InitDtByStartEnd(FieldBusInByteDt, MemoryZoneType.FieldBusIoMemory, MemoryLength.Byte, IoNameStr.InByte);
-            InitDtByStartEnd(FieldBusInWordDt, MemoryZoneType.FieldBusIoMemory, MemoryLength.Word, IoNameStr.InWord);
+            InitDtByStartEnd(FieldBusInBitDt, MemoryZoneType.FieldBusIo, MemoryLength.Bit, IoNameStr.InBit);
+            InitDtByStartEnd(FieldBusInByteDt, MemoryZoneType.FieldBusIo, MemoryLength.Byte, IoNameStr.InByte);
+            InitDtByStartEnd(FieldBusInWordDt, MemoryZoneType.FieldBusIo, MemoryLength.Word, IoNameStr.InWord);
 
-            InitDtByStartEnd(FieldBusOutBitDt, MemoryZoneType.FieldBusIoMemory, MemoryLength.Bit, IoNameStr.OutBit);
-            InitDtByStartEnd(FieldBusOutByteDt, MemoryZoneType.FieldBusIoMemory, MemoryLength.Byte, IoNameStr.OutByte);
-            InitDtByStartEnd(FieldBusOutWordDt, MemoryZoneType.FieldBusIoMemory, MemoryLength.Word, IoNameStr.OutWord);
+            InitDtByStartEnd(FieldBusOutBitDt, MemoryZoneType.FieldBusIo, MemoryLength.Bit, IoNameStr.OutBit);
+            InitDtByStartEnd(FieldBusOutByteDt, MemoryZoneType.FieldBusIo, MemoryLength.Byte, IoNameStr.OutByte);
+            InitDtByStartEnd(FieldBusOutWordDt, MemoryZoneType.FieldBusIo, MemoryLength.Word, IoNameStr.OutWord);
             
-            InitDtByStartEnd(FieldBusMasterInBitDt, MemoryZoneType.FieldBusMasterMemory, MemoryLength.Bit, IoNameStr.InBit);
-            InitDtByStartEnd(FieldBusMasterInByteDt, MemoryZoneType.FieldBusMasterMemory, MemoryLength.Byte, IoNameStr.InByte);
-            InitDtByStartEnd(FieldBusMasterInWordDt, MemoryZoneType.FieldBusMasterMemory, MemoryLength.Word, IoNameStr.InWord);
+            InitDtByStartEnd(FieldBusMasterInBitDt, MemoryZoneType.FieldBusMasterIO, MemoryLength.Bit, IoNameStr.InBit);
+            InitDtByStartEnd(FieldBusMasterInByteDt, MemoryZoneType.FieldBusMasterIO, MemoryLength.Byte, IoNameStr.InByte);
+            InitDtByStartEnd(FieldBusMasterInWordDt, MemoryZoneType.FieldBusMasterIO, MemoryLength.Word, IoNameStr.InWord);
 
-            InitDtByStartEnd(FieldBusMasterOutBitDt, MemoryZoneType.FieldBusMasterMemory, MemoryLength.Bit, IoNameStr.OutBit);
-            InitDtByStartEnd(FieldBusMasterOutByteDt, MemoryZoneType.FieldBusMasterMemory, MemoryLength.Byte, IoNameStr.OutByte);
-            InitDtByStartEnd(FieldBusMasterOutWordDt, MemoryZoneType.FieldBusMasterMemory, MemoryLength.Word, IoNameStr.OutWord);
+            InitDtByStartEnd(FieldBusMasterOutBitDt, MemoryZoneType.FieldBusMasterIO, MemoryLength.Bit, IoNameStr.OutBit);
+            InitDtByStartEnd(FieldBusMasterOutByteDt, MemoryZoneType.FieldBusMasterIO, MemoryLength.Byte, IoNameStr.OutByte);
+            InitDtByStartEnd(FieldBusMasterOutWordDt, MemoryZoneType.FieldBusMasterIO, MemoryLength.Word, IoNameStr.OutWord);
 
-            InitDtByStartEnd(MemoryInBitDt, MemoryZoneType.MemoryIoMemory, MemoryLength.Bit, IoNameStr.InBit);
-            InitDtByStartEnd(MemoryInByteDt, MemoryZoneType.MemoryIoMemory, MemoryLength.Byte, IoNameStr.InByte);
-            InitDtByStartEnd(MemoryInWordDt, MemoryZoneType.MemoryIoMemory, MemoryLength.Word, IoNameStr.InWord);
+            InitDtByStartEnd(MemoryInBitDt, MemoryZoneType.MemoryIo, MemoryLength.Bit, IoNameStr.InBit);
+            InitDtByStartEnd(MemoryInByteDt, MemoryZoneType.MemoryIo, MemoryLength.Byte, IoNameStr.InByte);
+            InitDtByStartEnd(MemoryInWordDt, MemoryZoneType.MemoryIo, MemoryLength.Word, IoNameStr.InWord);
 
-            InitDtByStartEnd(MemoryOutBitDt, MemoryZoneType.MemoryIoMemory, MemoryLength.Bit, IoNameStr.OutBit);
-            InitDtByStartEnd(MemoryOutByteDt, MemoryZoneType.MemoryIoMemory, MemoryLength.Byte, IoNameStr.OutByte);
-            InitDtByStartEnd(MemoryOutWordDt, MemoryZoneType.MemoryIoMemory, MemoryLength.Word, IoNameStr.OutWord);
+            InitDtByStartEnd(MemoryOutBitDt, MemoryZoneType.MemoryIo, MemoryLength.Bit, IoNameStr.OutBit);
+            InitDtByStartEnd(MemoryOutByteDt, MemoryZoneType.MemoryIo, MemoryLength.Byte, IoNameStr.OutByte);
+            InitDtByStartEnd(MemoryOutWordDt, MemoryZoneType.MemoryIo, MemoryLength.Word, IoNameStr.OutWord);
 
             // The keys in DtDict are the node IDs of the Bit/Byte/Word leaves in TreeDt, so a key
             // changed here must be changed in InitTreeNode too. Dictionary.Add throws on a
@@ -562,37 +562,37 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // The label type codes follow a fixed pattern: input bit 1, output bit 2, input byte
             // 3, output byte 4, input word 5, output word 6. Each start address must be the same
             // one InitDtByStartEnd used, or the original names shift.
-            RcProject.LabelSettings.StdInBitLabels = FromDt(StdInBitDt, 1, BusMemoryLimit.GetStartAddr(MemoryZoneType.StdIoMemory, MemoryLength.Bit));
-            RcProject.LabelSettings.StdInByteLabels = FromDt(StdInByteDt, 3, BusMemoryLimit.GetStartAddr(MemoryZoneType.StdIoMemory, MemoryLength.Byte));
-            RcProject.LabelSettings.StdInWordLabels = FromDt(StdInWordDt, 5, BusMemoryLimit.GetStartAddr(MemoryZoneType.StdIoMemory, MemoryLength.Word));
+            RcProject.LabelSettings.StdInBitLabels = FromDt(StdInBitDt, 1, BusMemoryLimit.GetStartAddr(MemoryZoneType.DigitalIo, MemoryLength.Bit));
+            RcProject.LabelSettings.StdInByteLabels = FromDt(StdInByteDt, 3, BusMemoryLimit.GetStartAddr(MemoryZoneType.DigitalIo, MemoryLength.Byte));
+            RcProject.LabelSettings.StdInWordLabels = FromDt(StdInWordDt, 5, BusMemoryLimit.GetStartAddr(MemoryZoneType.DigitalIo, MemoryLength.Word));
 
-            RcProject.LabelSettings.StdOutBitLabels = FromDt(StdOutBitDt, 2, BusMemoryLimit.GetStartAddr(MemoryZoneType.StdIoMemory, MemoryLength.Bit));
-            RcProject.LabelSettings.StdOutByteLabels = FromDt(StdOutByteDt, 4, BusMemoryLimit.GetStartAddr(MemoryZoneType.StdIoMemory, MemoryLength.Byte));
-            RcProject.LabelSettings.StdOutWordLabels = FromDt(StdOutWordDt, 6, BusMemoryLimit.GetStartAddr(MemoryZoneType.StdIoMemory, MemoryLength.Word));
+            RcProject.LabelSettings.StdOutBitLabels = FromDt(StdOutBitDt, 2, BusMemoryLimit.GetStartAddr(MemoryZoneType.DigitalIo, MemoryLength.Bit));
+            RcProject.LabelSettings.StdOutByteLabels = FromDt(StdOutByteDt, 4, BusMemoryLimit.GetStartAddr(MemoryZoneType.DigitalIo, MemoryLength.Byte));
+            RcProject.LabelSettings.StdOutWordLabels = FromDt(StdOutWordDt, 6, BusMemoryLimit.GetStartAddr(MemoryZoneType.DigitalIo, MemoryLength.Word));
 
-            RcProject.LabelSettings.FieldBusInBitLabels = FromDt(FieldBusInBitDt, 1, BusMemoryLimit.GetStartAddr(MemoryZoneType.FieldBusIoMemory, MemoryLength.Bit));
-            RcProject.LabelSettings.FieldBusInByteLabels = FromDt(FieldBusInByteDt, 3, BusMemoryLimit.GetStartAddr(MemoryZoneType.FieldBusIoMemory, MemoryLength.Byte));
-            RcProject.LabelSettings.FieldBusInWordLabels = FromDt(FieldBusInWordDt, 5, BusMemoryLimit.GetStartAddr(MemoryZoneType.FieldBusIoMemory, MemoryLength.Word));
+            RcProject.LabelSettings.FieldBusInBitLabels = FromDt(FieldBusInBitDt, 1, BusMemoryLimit.GetStartAddr(MemoryZoneType.FieldBusIo, MemoryLength.Bit));
+            RcProject.LabelSettings.FieldBusInByteLabels = FromDt(FieldBusInByteDt, 3, BusMemoryLimit.GetStartAddr(MemoryZoneType.FieldBusIo, MemoryLength.Byte));
+            RcProject.LabelSettings.FieldBusInWordLabels = FromDt(FieldBusInWordDt, 5, BusMemoryLimit.GetStartAddr(MemoryZoneType.FieldBusIo, MemoryLength.Word));
 
-            RcProject.LabelSettings.FieldBusOutBitLabels = FromDt(FieldBusOutBitDt, 2, BusMemoryLimit.GetStartAddr(MemoryZoneType.FieldBusIoMemory, MemoryLength.Bit));
-            RcProject.LabelSettings.FieldBusOutByteLabels = FromDt(FieldBusOutByteDt, 4, BusMemoryLimit.GetStartAddr(MemoryZoneType.FieldBusIoMemory, MemoryLength.Byte));
-            RcProject.LabelSettings.FieldBusOutWordLabels = FromDt(FieldBusOutWordDt, 6, BusMemoryLimit.GetStartAddr(MemoryZoneType.FieldBusIoMemory, MemoryLength.Word));
+            RcProject.LabelSettings.FieldBusOutBitLabels = FromDt(FieldBusOutBitDt, 2, BusMemoryLimit.GetStartAddr(MemoryZoneType.FieldBusIo, MemoryLength.Bit));
+            RcProject.LabelSettings.FieldBusOutByteLabels = FromDt(FieldBusOutByteDt, 4, BusMemoryLimit.GetStartAddr(MemoryZoneType.FieldBusIo, MemoryLength.Byte));
+            RcProject.LabelSettings.FieldBusOutWordLabels = FromDt(FieldBusOutWordDt, 6, BusMemoryLimit.GetStartAddr(MemoryZoneType.FieldBusIo, MemoryLength.Word));
 
-            RcProject.LabelSettings.MemoryInBitLabels = FromDt(MemoryInBitDt, 1, BusMemoryLimit.GetStartAddr(MemoryZoneType.MemoryIoMemory, MemoryLength.Bit));
-            RcProject.LabelSettings.MemoryInByteLabels = FromDt(MemoryInByteDt, 3, BusMemoryLimit.GetStartAddr(MemoryZoneType.MemoryIoMemory, MemoryLength.Byte));
-            RcProject.LabelSettings.MemoryInWordLabels = FromDt(MemoryInWordDt, 5, BusMemoryLimit.GetStartAddr(MemoryZoneType.MemoryIoMemory, MemoryLength.Word));
+            RcProject.LabelSettings.MemoryInBitLabels = FromDt(MemoryInBitDt, 1, BusMemoryLimit.GetStartAddr(MemoryZoneType.MemoryIo, MemoryLength.Bit));
+            RcProject.LabelSettings.MemoryInByteLabels = FromDt(MemoryInByteDt, 3, BusMemoryLimit.GetStartAddr(MemoryZoneType.MemoryIo, MemoryLength.Byte));
+            RcProject.LabelSettings.MemoryInWordLabels = FromDt(MemoryInWordDt, 5, BusMemoryLimit.GetStartAddr(MemoryZoneType.MemoryIo, MemoryLength.Word));
 
-            RcProject.LabelSettings.MemoryOutBitLabels = FromDt(MemoryOutBitDt, 2, BusMemoryLimit.GetStartAddr(MemoryZoneType.MemoryIoMemory, MemoryLength.Bit));
-            RcProject.LabelSettings.MemoryOutByteLabels = FromDt(MemoryOutByteDt, 4, BusMemoryLimit.GetStartAddr(MemoryZoneType.MemoryIoMemory, MemoryLength.Byte));
-            RcProject.LabelSettings.MemoryOutWordLabels = FromDt(MemoryOutWordDt, 6, BusMemoryLimit.GetStartAddr(MemoryZoneType.MemoryIoMemory, MemoryLength.Word));
+            RcProject.LabelSettings.MemoryOutBitLabels = FromDt(MemoryOutBitDt, 2, BusMemoryLimit.GetStartAddr(MemoryZoneType.MemoryIo, MemoryLength.Bit));
+            RcProject.LabelSettings.MemoryOutByteLabels = FromDt(MemoryOutByteDt, 4, BusMemoryLimit.GetStartAddr(MemoryZoneType.MemoryIo, MemoryLength.Byte));
+            RcProject.LabelSettings.MemoryOutWordLabels = FromDt(MemoryOutWordDt, 6, BusMemoryLimit.GetStartAddr(MemoryZoneType.MemoryIo, MemoryLength.Word));
 
-            RcProject.LabelSettings.FieldBusMasterInBitLabels = FromDt(FieldBusMasterInBitDt, 1, BusMemoryLimit.GetStartAddr(MemoryZoneType.FieldBusMasterMemory, MemoryLength.Bit));
-            RcProject.LabelSettings.FieldBusMasterInByteLabels = FromDt(FieldBusMasterInByteDt, 3, BusMemoryLimit.GetStartAddr(MemoryZoneType.FieldBusMasterMemory, MemoryLength.Byte));
-            RcProject.LabelSettings.FieldBusMasterInWordLabels = FromDt(FieldBusMasterInWordDt, 5, BusMemoryLimit.GetStartAddr(MemoryZoneType.FieldBusMasterMemory, MemoryLength.Word));
+            RcProject.LabelSettings.FieldBusMasterInBitLabels = FromDt(FieldBusMasterInBitDt, 1, BusMemoryLimit.GetStartAddr(MemoryZoneType.FieldBusMasterIO, MemoryLength.Bit));
+            RcProject.LabelSettings.FieldBusMasterInByteLabels = FromDt(FieldBusMasterInByteDt, 3, BusMemoryLimit.GetStartAddr(MemoryZoneType.FieldBusMasterIO, MemoryLength.Byte));
+            RcProject.LabelSettings.FieldBusMasterInWordLabels = FromDt(FieldBusMasterInWordDt, 5, BusMemoryLimit.GetStartAddr(MemoryZoneType.FieldBusMasterIO, MemoryLength.Word));
 
-            RcProject.LabelSettings.FieldBusMasterOutBitLabels = FromDt(FieldBusMasterOutBitDt, 2, BusMemoryLimit.GetStartAddr(MemoryZoneType.FieldBusMasterMemory, MemoryLength.Bit));
-            RcProject.LabelSettings.FieldBusMasterOutByteLabels = FromDt(FieldBusMasterOutByteDt, 4, BusMemoryLimit.GetStartAddr(MemoryZoneType.FieldBusMasterMemory, MemoryLength.Byte));
-            RcProject.LabelSettings.FieldBusMasterOutWordLabels = FromDt(FieldBusMasterOutWordDt, 6, BusMemoryLimit.GetStartAddr(MemoryZoneType.FieldBusMasterMemory, MemoryLength.Word));
+            RcProject.LabelSettings.FieldBusMasterOutBitLabels = FromDt(FieldBusMasterOutBitDt, 2, BusMemoryLimit.GetStartAddr(MemoryZoneType.FieldBusMasterIO, MemoryLength.Bit));
+            RcProject.LabelSettings.FieldBusMasterOutByteLabels = FromDt(FieldBusMasterOutByteDt, 4, BusMemoryLimit.GetStartAddr(MemoryZoneType.FieldBusMasterIO, MemoryLength.Byte));
+            RcProject.LabelSettings.FieldBusMasterOutWordLabels = FromDt(FieldBusMasterOutWordDt, 6, BusMemoryLimit.GetStartAddr(MemoryZoneType.FieldBusMasterIO, MemoryLength.Word));
             return RcProject.LabelSettings.SaveData(7);
         }
 
@@ -750,9 +750,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 MemoryZoneType zoneType = BusMemoryLimit.GetAddrZoneType(bitAddr);
                 switch (zoneType)
                 {
-                    case MemoryZoneType.None:
+                    case MemoryZoneType.Unknow:
                         return false;
-                    case MemoryZoneType.StdIoMemory:
+                    case MemoryZoneType.DigitalIo:
                         if (inputOutputType == IoInputOutputType.In)
                         {
                             // Standard I/O is in use when the controller's input or output count
@@ -765,12 +765,12 @@ namespace Braneza.DralaRaLab.UI.Presenter
                             if (RcProject.Controller.DoCount >= bitAddr + 1) return true;
                         }
                         break;
-                    case MemoryZoneType.FieldBusIoMemory:
+                    case MemoryZoneType.FieldBusIo:
                         return IsTargetBusMemAssigned(inputOutputType, bitLength, bitAddr / ((int)bitLength));
                     // Memory I/O is never reported as in use.
-                    case MemoryZoneType.MemoryIoMemory:
+                    case MemoryZoneType.MemoryIo:
                         return false;
-                    case MemoryZoneType.FieldBusMasterMemory:
+                    case MemoryZoneType.FieldBusMasterIO:
                         return IsTargetBusMemAssigned(inputOutputType, bitLength, bitAddr / ((int)bitLength));
                     default:
                         break;

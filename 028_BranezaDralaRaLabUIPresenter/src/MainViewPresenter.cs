@@ -180,12 +180,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
             ViewShowRefreshType.Types type = (ViewShowRefreshType.Types)changeType;
             switch (type)
             {
-                case ViewShowRefreshType.Types.SYSTEM_POWER_UP:
-                case ViewShowRefreshType.Types.SYSTEM_RESET:
-                case ViewShowRefreshType.Types.SYSTEM_INIT:
-                    break;
                 //状态变为上下电状态显示连接--需要把相关state值上报给主界面
-                case ViewShowRefreshType.Types.CHANGE_STATE_POWERED:     //状态变为上下电状态
+                case ViewShowRefreshType.Types.RcConnect:     //状态变为上下电状态
                     //把状态同步给UI层面以刷新显示
                     RefreshShowWhenChangeToConnect();
 
@@ -194,27 +190,16 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         null);
                     break;
                 //状态变为未连接状态显示连接
-                case ViewShowRefreshType.Types.CHANGE_STATE_CONTROLLER_DISCONNECT://状态变为未连接状态
+                case ViewShowRefreshType.Types.RcDisconnect://状态变为未连接状态
                     RefreshShowWhenChangeToDisconnect();
                     // On disconnect, the offline factory flag is reset and the robot library
                     // button is hidden.
                     RobotParamCommonData.IsOffineFactoryOn = false;
                     View.SetRobotLibButtonVisible(false);
                     break;
-                case ViewShowRefreshType.Types.CHANGE_STATE_CONTROLLER_BROKEN://状态变为损坏
-                    break;
-                case ViewShowRefreshType.Types.CHANGE_STATE_REDUCER_BROKEN://状态变为减速器损坏
-                    break;
-                case ViewShowRefreshType.Types.CHANGE_DEBUG_MODE: //修改调试模式
-                case ViewShowRefreshType.Types.CHANGE_AUTHORITY: // 控制权
-                case ViewShowRefreshType.Types.CHANGE_USER_AUTHORITY: // 用户权限
-                case ViewShowRefreshType.Types.CHANGE_SOLUTION: // 修改解决方案
-                case ViewShowRefreshType.Types.CHANGE_UCS_DEFAULT: // 修改默认笛卡尔坐标以及粗细坐标等
-                case ViewShowRefreshType.Types.CHANGE_DOMAIN: // 修改轴含义相关
-                case ViewShowRefreshType.Types.CHANGE_ALARM_INFO: // 修改报警信息
-                case ViewShowRefreshType.Types.CHANGE_TASKSTATUS: // 有任务的状态变化了
-                case ViewShowRefreshType.Types.CHANGE_DYNAMICTABLE_INFO:// 动态信息区域变了
-                case ViewShowRefreshType.Types.CHANGE_MONITOR_POS://位置更新
+                case ViewShowRefreshType.Types.DebuggingStatus: //修改调试模式
+                case ViewShowRefreshType.Types.ControlAuthority: // 控制权
+                case ViewShowRefreshType.Types.UserAuthority: // 用户权限
                     break;
                 default:
                     break;

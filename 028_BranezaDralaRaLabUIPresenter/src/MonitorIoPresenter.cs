@@ -512,69 +512,69 @@ namespace Braneza.DralaRaLab.UI.Presenter
             ResetMemAssignCfg();
 
             InitBitDatatable(ref StdInBitDt,
-                IoInputOutputType.In, MemoryZoneType.StdIo, MemoryLength.Bit,
+                IoInputOutputType.In, MemoryZoneType.DigitalIo, MemoryLength.Bit,
                 IoNameStr.InBit);
             InitialIoDatatable(ref StdInByteDt,
-                IoInputOutputType.In, MemoryZoneType.StdIo, MemoryLength.Byte,
+                IoInputOutputType.In, MemoryZoneType.DigitalIo, MemoryLength.Byte,
                 IoNameStr.InByte);
             InitialIoDatatable(ref StdInWordDt,
-                IoInputOutputType.In, MemoryZoneType.StdIo, MemoryLength.Word,
+                IoInputOutputType.In, MemoryZoneType.DigitalIo, MemoryLength.Word,
                 IoNameStr.InWord);
             // 标准输出区
             InitBitDatatable(ref StdOutBitDt,
-                IoInputOutputType.Out, MemoryZoneType.StdIo, MemoryLength.Bit,
+                IoInputOutputType.Out, MemoryZoneType.DigitalIo, MemoryLength.Bit,
                 IoNameStr.OutBit);
             InitialIoDatatable(ref StdOutByteDt,
-                IoInputOutputType.In, MemoryZoneType.StdIo, MemoryLength.Byte,
+                IoInputOutputType.In, MemoryZoneType.DigitalIo, MemoryLength.Byte,
                 IoNameStr.OutByte);
             InitialIoDatatable(ref StdOutWordDt,
-                IoInputOutputType.In, MemoryZoneType.StdIo, MemoryLength.Word,
+                IoInputOutputType.In, MemoryZoneType.DigitalIo, MemoryLength.Word,
                 IoNameStr.OutWord);
 
             // 从站现场总线I/O
             // 现场总线输入区
             InitBitDatatable(ref FieldBusInBitDt,
-                IoInputOutputType.In, MemoryZoneType.FieldBus, MemoryLength.Bit,
+                IoInputOutputType.In, MemoryZoneType.FieldBusIo, MemoryLength.Bit,
                 IoNameStr.InBit);
             InitialIoDatatable(ref FieldBusInByteDt,
-                IoInputOutputType.In, MemoryZoneType.FieldBus, MemoryLength.Byte,
+                IoInputOutputType.In, MemoryZoneType.FieldBusIo, MemoryLength.Byte,
                 IoNameStr.InByte);
             InitialIoDatatable(ref FieldBusInWordDt,
-                IoInputOutputType.In, MemoryZoneType.FieldBus, MemoryLength.Word,
+                IoInputOutputType.In, MemoryZoneType.FieldBusIo, MemoryLength.Word,
                 IoNameStr.InWord);
 
             // 现场总线输出区
             InitBitDatatable(ref FieldBusOutBitDt,
-                IoInputOutputType.Out, MemoryZoneType.FieldBus, MemoryLength.Bit,
+                IoInputOutputType.Out, MemoryZoneType.FieldBusIo, MemoryLength.Bit,
                 IoNameStr.OutBit);
             InitialIoDatatable(ref FieldBusOutByteDt,
-                IoInputOutputType.In, MemoryZoneType.FieldBus, MemoryLength.Byte,
+                IoInputOutputType.In, MemoryZoneType.FieldBusIo, MemoryLength.Byte,
                 IoNameStr.OutByte);
             InitialIoDatatable(ref FieldBusOutWordDt,
-                IoInputOutputType.In, MemoryZoneType.FieldBus, MemoryLength.Word,
+                IoInputOutputType.In, MemoryZoneType.FieldBusIo, MemoryLength.Word,
                 IoNameStr.OutWord);
 
             // 主站现场总线I/O
             // 现场总线输入区
             InitBitDatatable(ref FieldBusMasterInBitDt,
-                IoInputOutputType.In, MemoryZoneType.MasterBus, MemoryLength.Bit,
+                IoInputOutputType.In, MemoryZoneType.FieldBusMasterIO, MemoryLength.Bit,
                 IoNameStr.InBit);
             InitialIoDatatable(ref FieldBusMasterInByteDt,
-                MemoryZoneType.MasterBus, MemoryLength.Byte,
+                MemoryZoneType.FieldBusMasterIO, MemoryLength.Byte,
                 IoNameStr.InByte);
             InitialIoDatatable(ref FieldBusMasterInWordDt,
-                MemoryZoneType.MasterBus, MemoryLength.Word,
+                MemoryZoneType.FieldBusMasterIO, MemoryLength.Word,
                 IoNameStr.InWord);
 
             // 现场总线输出区
             InitBitDatatable(ref FieldBusMasterOutBitDt,
-                IoInputOutputType.Out, MemoryZoneType.MasterBus, MemoryLength.Bit,
+                IoInputOutputType.Out, MemoryZoneType.FieldBusMasterIO, MemoryLength.Bit,
                 IoNameStr.OutBit);
             InitialIoDatatable(ref FieldBusMasterOutByteDt,
-                MemoryZoneType.MasterBus, MemoryLength.Byte,
+                MemoryZoneType.FieldBusMasterIO, MemoryLength.Byte,
                 IoNameStr.OutByte);
             InitialIoDatatable(ref FieldBusMasterOutWordDt,
-                MemoryZoneType.MasterBus, MemoryLength.Word,
+                MemoryZoneType.FieldBusMasterIO, MemoryLength.Word,
                 IoNameStr.OutWord);
 
             // 内存I/O
@@ -602,23 +602,23 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // 系统I/O
             // 系统输入区
             InitSysBitDatatable(ref SysInBitDt,
-                MemoryZoneType.SysIo, MemoryLength.Bit,
+                MemoryZoneType.SystemIo, MemoryLength.Bit,
                 IoNameStr.SysInBit);
             InitialSysIoDatatable(ref SysInByteDt,
-                MemoryZoneType.SysIo, MemoryLength.Byte,
+                MemoryZoneType.SystemIo, MemoryLength.Byte,
                 IoNameStr.SysInByte);
             InitialSysIoDatatable(ref SysInWordDt,
-                MemoryZoneType.SysIo, MemoryLength.Word,
+                MemoryZoneType.SystemIo, MemoryLength.Word,
                 IoNameStr.SysInWord);
             // 系统输出区
             InitSysBitDatatable(ref SysOutBitDt,
-                MemoryZoneType.SysIo, MemoryLength.Bit,
+                MemoryZoneType.SystemIo, MemoryLength.Bit,
                 IoNameStr.SysOutBit);
             InitialSysIoDatatable(ref SysOutByteDt,
-                MemoryZoneType.SysIo, MemoryLength.Byte,
+                MemoryZoneType.SystemIo, MemoryLength.Byte,
                 IoNameStr.SysOutByte);
             InitialSysIoDatatable(ref SysOutWordDt,
-                MemoryZoneType.SysIo, MemoryLength.Word,
+                MemoryZoneType.SystemIo, MemoryLength.Word,
                 IoNameStr.SysOutWord);
         }
 
@@ -672,7 +672,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // Only standard input bits get the force column, so the row shape differs: six values
             // here and five otherwise.
             bool isMonitorInputRow = ioType == IoInputOutputType.In
-                && zoneType == MemoryZoneType.StdIo;
+                && zoneType == MemoryZoneType.DigitalIo;
 
             dt.Columns.Add(MonitorIoColumnHeaderStr.SelfName, typeof(string));
             dt.Columns.Add(MonitorIoColumnHeaderStr.LabelName, typeof(string));
@@ -731,7 +731,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     [NumDisplayFormat.Decimal];
                 // Master fieldbus bytes and words start in hex display; every other zone starts in
                 // decimal.
-                if(zoneType == MemoryZoneType.MasterBus)
+                if(zoneType == MemoryZoneType.FieldBusMasterIO)
                 {
                     strDisplayType = MonitorIoCodingTypeStr.TypeStrDic
                         [NumDisplayFormat.Hexadecimal];
@@ -2169,9 +2169,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
                 switch (zone)
                 {
-                    case MemoryZoneType.None:
+                    case MemoryZoneType.Unknow:
                         return false;
-                    case MemoryZoneType.StdIo:
+                    case MemoryZoneType.DigitalIo:
                         {
                             if (type == IoInputOutputType.In)
                             {
@@ -2187,13 +2187,13 @@ namespace Braneza.DralaRaLab.UI.Presenter
                             }
                         }
                         break;
-                    case MemoryZoneType.FieldBus:
+                    case MemoryZoneType.FieldBusIo:
                         // The bit address is divided back into a unit index because
                         // IsTargetBusMemAssigned expects addresses in units of bitLength.
                         return IsTargetBusMemAssigned(type, bitLength, bitAddr / (bitLength.GetHashCode()));
                     case MemoryZoneType.MemoryIo:
                         return false;
-                    case MemoryZoneType.MasterBus:
+                    case MemoryZoneType.FieldBusMasterIO:
                         return IsTargetBusMemAssigned(type, bitLength, bitAddr / (bitLength.GetHashCode()));
                 }
             }

@@ -247,7 +247,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                             Guid.NewGuid(),
                             groupZero,
                             ZeroCalibration,
-                            ParameterNodeType.ZeroPointCalibrateV2,
+                            ParameterNodeType.ZeroPointCalibrateV4R24C3,
                             null
                         });
                     }
@@ -276,7 +276,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                                 Guid.NewGuid(),
                                 groupZero,
                                 ZeroCalibration,
-                                ParameterNodeType.ZeroClear,
+                                ParameterNodeType.AutoSetHoming,
                                 null
                             });
                     }
@@ -295,7 +295,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                                 Guid.NewGuid(),
                                 groupZero,
                                 ZeroCalibration,
-                                ParameterNodeType.ZeroClear,
+                                ParameterNodeType.AutoSetHoming,
                                 null
                         });
                     }
@@ -348,7 +348,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 Guid.NewGuid(),
                 groupInstall,
                 "臂上负载".GTR(),
-                ParameterNodeType.OnRobotEquipmentConfig,
+                ParameterNodeType.ArmLoadSettings,
                 null
             });
             // This reads the robot type from RobotCollect.CurrentRobot, not from
@@ -361,7 +361,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupInstall,
                     "安装形态".GTR(),
-                    ParameterNodeType.InsAttitudeConfigIRB3600 ,
+                    ParameterNodeType.ArmInstallType ,
                     null
                 });
             }
@@ -456,7 +456,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         Guid.NewGuid(),
                         groupFIELDBUSCFG,
                         "地址分配设置".GTR(),
-                        ParameterNodeType.FieldBusIOMappingCpmStyle,
+                        ParameterNodeType.FieldBusAddrAssign,
                         null
                     });
                 }
@@ -477,7 +477,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupFIELDBUSCFG,
                     "工程序号配置".GTR(),
-                    ParameterNodeType.POJosSetCfg,
+                    ParameterNodeType.PrjConfig,
                     null
                 });
 
@@ -487,7 +487,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupFIELDBUSCFG,
                     "位置点文件配置".GTR(),
-                    ParameterNodeType.ChannelPortCfg,
+                    ParameterNodeType.RPointFileConfig,
                     null
                 });
 
@@ -517,7 +517,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupExtParam,
                     "主站总线配置".GTR(),
-                    ParameterNodeType.MasterBusConfig,
+                    ParameterNodeType.FieldBusNetWorkConfig,
                     null
                 });
 
@@ -583,7 +583,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupMotion,
                     "碰撞检测".GTR(),
-                    ParameterNodeType.CPNCfgEntry,
+                    ParameterNodeType.CrashDetection,
                     null
                 });
 
@@ -893,7 +893,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupController,
                     "飞拍I/O".GTR(),
-                    ParameterNodeType.TriggerIOSetting,
+                    ParameterNodeType.FlyShotIo,
                     null
                 });
                 // IP Setting
@@ -902,7 +902,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupController,
                     "网络配置".GTR(),
-                    ParameterNodeType.IPSetting,
+                    ParameterNodeType.NetWorkConfig,
                     null
                 });
                 // Time Setting
@@ -924,7 +924,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         Guid.NewGuid(),
                         groupController,
                         "快速停机触发方式".GTR(),
-                        ParameterNodeType.QuickStopOption,
+                        ParameterNodeType.EmgTrigType,
                         null
                     });
                     // EmergencyStopOption
@@ -933,7 +933,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         Guid.NewGuid(),
                         groupController,
                         "急停停止方式".GTR(),
-                        ParameterNodeType.EmergencyStopOption,
+                        ParameterNodeType.EmgStopType,
                         null
                     });
 
@@ -954,7 +954,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupController,
                     "启动释放策略".GTR(),
-                    ParameterNodeType.BoxStrategy,
+                    ParameterNodeType.LooseBrake,
                     null,
                 });
                 //行号重置策略 
@@ -983,7 +983,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         Guid.NewGuid(),
                         groupController,
                         "远程停止策略".GTR(),
-                        ParameterNodeType.RemoteStopStrategyConfig,
+                        ParameterNodeType.StopEnableState,
                         null,
                     });
                 }
@@ -1032,7 +1032,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         Guid.NewGuid(),
                         groupController,
                         "其他设置".GTR(),
-                        ParameterNodeType.BasicCfg,
+                        ParameterNodeType.General,
                         null
                     });
                 }
@@ -1094,7 +1094,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupDebugging,
                     "电柜通配".GTR(),
-                    ParameterNodeType.ElectricbXmlManager,
+                    ParameterNodeType.WildcardTraceability,
                     null,
                 });
                 //松抱闸
