@@ -32,7 +32,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             get
             {
                 string RCVersion = FileHelper.GetControllerVersion();
-                RCVersion = FileHelper.GetVRCVersion(RCVersion);
+                RCVersion = FileHelper.GetVRCVersion(RCVersion, true);
 
                 return RCVersion;
             }
@@ -961,7 +961,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 string codebase = FileHelper.GetControllerVersion();
                 // This is the same lookup that CurRcVersion performs. The two CheckVRCVersion
                 // calls that follow decide the line number and remote stop pages independently.
-                codebase = FileHelper.GetVRCVersion(codebase);
+                codebase = FileHelper.GetVRCVersion(codebase, true);
                 bool enableLineNoConfig_V1 = FileHelper.CheckVRCVersion(codebase, 4024, 1);
                 bool enableLineNoConfig_V2 = FileHelper.CheckVRCVersion(codebase, 4024, 2);
                 if(enableLineNoConfig_V1)
@@ -1149,7 +1149,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 {
                     // On the EtherCAT tab of the fieldbus switch page, the data is refreshed and
                     // the save button is hidden.
-                    if ((nodeData.Tag as IFieldBusSwitchCfgView).GetCurBusTypeTab() == FieldBusType.MC_EtherCAT)
+                    if ((nodeData.Tag as IFieldBusSwitchCfgView).GetCurBusTypeTab() == FieldBusType.MC)
                     {
                         (nodeData.Tag as IFieldBusSwitchCfgView).RefreshMCDataToView();
                         ButtonVisableChange(false, null);
@@ -1193,7 +1193,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             if ((uint)ParameterNodeType.FieldBusSwitch == nodeData.ParameterType)
             {
-                if ((nodeData.Tag as IFieldBusSwitchCfgView).GetCurBusTypeTab() == FieldBusType.MC_EtherCAT)
+                if ((nodeData.Tag as IFieldBusSwitchCfgView).GetCurBusTypeTab() == FieldBusType.MC)
                 {
                     ButtonVisableChange(false, null);
                 }
@@ -1409,7 +1409,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             }
             // Saving needs control authority to be CTRLGUEST. Any other value adds the prompt to
             // hand control to DralaRaLab.
-            if (Controller.CtrlAuthority.Authority != (int)CTRLPOS_E.CTRLGUEST)
+            if (Controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
             {
                 listConditions.Add("将控制权切至DralaRaLab".GTR());
             }

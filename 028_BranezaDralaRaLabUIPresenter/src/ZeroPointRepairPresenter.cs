@@ -264,7 +264,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             M_ReadCurPosState iRobotAxisValueState = 0;
             // Cartesian position is read in base coordinates with the currently active tool.
             UInt16 iCurToolId = (UInt16)MController.GetInstance().GetTool().GetCurrentId();
-            bool result = mPosition.GetCurPos(iCurToolId, M_ReferObj.REF_BASE_COORD, ref iRobotAxisValueState,
+            bool result = mPosition.GetCurPos(iCurToolId, M_ReferObj.ReferBase, ref iRobotAxisValueState,
                 ref curRobPos, false);
             if (!result)
             {
@@ -569,7 +569,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // factory level is needed.
             if (getZeroRepairVisible())
             {
-                if (controller.UserAuthority.Authority < M_UserAuthority.M_USER_MANAGER)
+                if (controller.UserAuthority.Authority < M_EUSER_MODE.USER_MANAGE)
                 {
                     CommFunClass.ShowDialogWarning(DTOTools.GTR("此操作需要管理员权限，操作无效"), System.Windows.Forms.MessageBoxIcon.Warning);
                     return false;
@@ -577,26 +577,26 @@ namespace Braneza.DralaRaLab.UI.Presenter
             }
             else
             {
-                if (controller.UserAuthority.Authority < M_UserAuthority.M_USER_BRANEZA)
+                if (controller.UserAuthority.Authority < M_EUSER_MODE.USER_FACTORY)
                 {
                     CommFunClass.ShowDialogWarning(DTOTools.GTR("此操作需要厂家权限，操作无效"), System.Windows.Forms.MessageBoxIcon.Warning);
                     return false;
                 }
             }
 
-            if (controller.CtrlAuthority.Authority != M_QueryCtrlResult.M_DEFAULT)
+            if (controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
             {
                 CommFunClass.ShowDialogWarning(DTOTools.GTR("控制权不符，操作无效"), System.Windows.Forms.MessageBoxIcon.Warning);
                 return false;
             }
 
-            if (controller.RunMode() == (int)M_RobotRunMode.M_SCT)
+            if (controller.RunMode() == (int)M_RunMode.RUN_MODE_REAPPEAR)
             {
                 CommFunClass.ShowDialogWarning(DTOTools.GTR("当前模式为非手动模式，操作无效"), System.Windows.Forms.MessageBoxIcon.Warning);
                 return false;
             }
 
-            if (controller.IsDebugging && Controller.RunStatus != M_RobotStatus.M_RUN_STOP)
+            if (controller.IsDebugging && Controller.RunStatus != (int)MControllerRunStatus.CONTROLLER_RUN_STATUS_STOP)
             {
                 CommFunClass.ShowDialogWarning(DTOTools.GTR("当前程序不处于停止状态，操作无效"), System.Windows.Forms.MessageBoxIcon.Warning);
                 return false;

@@ -10,6 +10,35 @@ namespace FennoRex
     {
         public int Kind;
 
+        /// <summary>Whether the controller offers zero-point repair to manager-level users (otherwise factory only).</summary>
+        public bool CanVisible() { return VirtualController.Instance.Read<int>("ZeroPointRepairVisible") != 0; }
+
+        /// <summary>
+        /// Starts a zero-point repair calculation: the points (joint positions), reduction ratios and
+        /// current absolute zero are stored as given; refused without a connection.
+        /// </summary>
+        public bool Calibrate(double[][] points, double[] ratio, double[] zeroPulse)
+        {
+            return VirtualController.Instance.Write("ZeroPointRepairCalib", points, ratio, zeroPulse) == 0;
+        }
+
+        /// <summary>
+        /// The result of the last calculation, as the controller holds it ("ZeroPointRepairCalibResult":
+        /// success flag, zero pulses, zero changes, tool parameters, point errors, mean and max error).
+        /// Without a connection or a result it answers false and flag 0 (not finished).
+        /// </summary>
+        public bool ReadResult(out object[] result, out byte finished)
+        {
+            result = null;
+            finished = 0;
+            var vc = VirtualController.Instance;
+            if (!vc.Connected || !vc.Has("ZeroPointRepairCalibResult")) return false;
+            result = new object[7];
+            for (int i = 0; i < 7; i++) result[i] = vc.Read<object>("ZeroPointRepairCalibResult", i);
+            finished = 1;
+            return true;
+        }
+
         public static IZeroPointRepair* Create()
         {
             return NativeHeap.New<IZeroPointRepair>();
@@ -214,6 +243,9 @@ namespace FennoRex
             *mode = vc.ZeroPointCalibrateMode;
             return 0;
         }
+
+        /// <summary>Whether the controller offers zero-point calibration (the "ZeroPointCalibrateSupport" flag it holds; none by default).</summary>
+        public bool IsSupportZeroPointCalibrate() { return VirtualController.Instance.Read<int>("ZeroPointCalibrateSupport") != 0; }
 
         public NativeEvent OnStateChange;
         public NativeEvent OnCalibrateIsSuccessed;

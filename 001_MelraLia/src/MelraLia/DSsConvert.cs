@@ -457,7 +457,7 @@ namespace MelraLia
     /// <summary>
     /// Keeps a non-owning pointer; disposal clears it without freeing the native object.
     /// </summary>
-    public unsafe class MZeroPointRepair : IDisposable
+    public unsafe partial class MZeroPointRepair : IDisposable
     {
         private IZeroPointRepair* _zeroPoint;
 

@@ -29,6 +29,22 @@ namespace MelraLia
         }
 
         /// <summary>
+        /// 控制器版本(V{v}R{r}C{c})是否低于给定版本；版本不可解析时为false
+        /// </summary>
+        public bool IsBelowSpecifyVersion(int v, int r, int c)
+        {
+            var m = System.Text.RegularExpressions.Regex.Match(GetControllerVersion() ?? string.Empty, @"V(\d+)R(\d+)C(\d+)");
+            if (!m.Success) return false;
+            int[] cur = { int.Parse(m.Groups[1].Value), int.Parse(m.Groups[2].Value), int.Parse(m.Groups[3].Value) };
+            int[] spec = { v, r, c };
+            for (int i = 0; i < 3; i++)
+            {
+                if (cur[i] != spec[i]) return cur[i] < spec[i];
+            }
+            return false;
+        }
+
+        /// <summary>
         /// 设置程序文件数量上限
         /// </summary>
         public int SetProgramFilesMaxCount(UInt16 count)
@@ -42,6 +58,17 @@ namespace MelraLia
         public int GetProgramFilesMaxCount(ref UInt16 count)
         {
             return _controller->GetProgramFilesMaxCount(ref count);
+        }
+    }
+
+    public partial class MZeroPointCalibrate
+    {
+        /// <summary>
+        /// 控制器是否支持零点标定
+        /// </summary>
+        public unsafe bool IsSupportZeroPointCalibrate()
+        {
+            return _zeroPoint != null && _zeroPoint->IsSupportZeroPointCalibrate();
         }
     }
 

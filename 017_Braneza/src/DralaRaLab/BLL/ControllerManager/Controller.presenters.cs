@@ -1,5 +1,6 @@
 using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.BLL.Log;
+using MelraLia;
 
 namespace Braneza.DralaRaLab.BLL.ControllerManager
 {
@@ -39,6 +40,18 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             if (IsDebugging == debugging) return true;
             if (showTips) Logger.PrintTranslatedMessage(debugging ? "程序未处于调试状态" : "程序正在调试，操作无效");
             return false;
+        }
+
+        /// <summary>
+        /// The parameter tree (or the controller status tree) while it is open, so that pages can
+        /// ask which node is focused.
+        /// </summary>
+        public IFloatFormInterface ParameterSettingsView { get; set; }
+
+        /// <summary>The robot type the controller reports.</summary>
+        public M_RBTTYPE_E RobotType
+        {
+            get { return MController.GetInstance().GetRobotType(); }
         }
 
         /// <summary>
