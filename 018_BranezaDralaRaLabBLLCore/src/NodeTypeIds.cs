@@ -43,11 +43,12 @@ namespace Braneza.DralaRaLab.BLL.Core
 namespace Braneza.DralaRaLab.BLL.Helper
 {
     /// <summary>
-    /// Node types of the project and coordinate-parameter items (the NodeItemType values).
+    /// Node types of the project-collection and coordinate-parameter items (the NodeItemType
+    /// values; the projects themselves are PROJECT nodes below the collection).
     /// </summary>
     public enum ITEM_NODE_TYPE : uint
     {
-        TYPE_NODE_PROJECT = NodeItemType.PROJECT,
+        TYPE_NODE_PROJECT = NodeItemType.PROJECT_COLLECT,
         TYPE_NODE_COORDINATE_PARAMETER = NodeItemType.COORDINATE,
     }
 

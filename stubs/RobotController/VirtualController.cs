@@ -31,7 +31,11 @@ namespace FennoRex
             }
         }
 
-        private readonly Dictionary<string, object[]> _values = new Dictionary<string, object[]>();
+        /// <summary>Written values by name; the controller starts neither compiling nor taking files (TransforFileFlag 0).</summary>
+        private readonly Dictionary<string, object[]> _values = new Dictionary<string, object[]>
+        {
+            { "TransforFileFlag", new object[] { (short)0 } },
+        };
         private readonly List<KeyValuePair<string, object[]>> _commands = new List<KeyValuePair<string, object[]>>();
 
         public bool Connected;
@@ -181,8 +185,32 @@ namespace FennoRex
                 case "RmtIoStopEnableState": RmtIoStopEnableState = Convert.ToInt32(value); return true;
                 case "EmgeStopOn": EmergencyStop = true; Raise("EmergencyStop", true); return true;
                 case "EmgeStopOff": EmergencyStop = false; Raise("EmergencyStop", false); return true;
+                case "SyncProjectInfo": SyncProject(Convert.ToString(value)); return true;
                 default: return false;
             }
+        }
+
+        /// <summary>The folder a project is sent into before the controller takes it (beside TeachProgram).</summary>
+        public const string SentProjectFolder = "RobDefaultProjectFolder";
+
+        /// <summary>
+        /// The controller takes the project sent into SentProjectFolder as the project at path
+        /// ("/robot/TeachProgram/name"; "/robot" is the folder's root): its files are copied there
+        /// and it becomes the active project.
+        /// </summary>
+        private void SyncProject(string path)
+        {
+            string rel = path.StartsWith("/robot/", StringComparison.Ordinal) ? path.Substring("/robot/".Length) : path;
+            CopyTree(MapPath(SentProjectFolder), MapPath(rel));
+            lock (_values) { _values["ActiveProjectDir"] = new object[] { Path.GetFileName(rel.TrimEnd('/')) }; }
+        }
+
+        private static void CopyTree(string src, string dest)
+        {
+            if (!Directory.Exists(src)) return;
+            Directory.CreateDirectory(dest);
+            foreach (string f in Directory.GetFiles(src)) File.Copy(f, Path.Combine(dest, Path.GetFileName(f)), true);
+            foreach (string d in Directory.GetDirectories(src)) CopyTree(d, Path.Combine(dest, Path.GetFileName(d)));
         }
 
         /// <summary>Records a command with its arguments; returns 0 or ErrNotConnected.</summary>

@@ -5,6 +5,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Framework;
 using Braneza.DralaRaLab.DTO.Core;
 using MelraLia;
 using Xunit;
@@ -137,6 +138,87 @@ namespace RobotLab.Tests
                 MController.GetInstance().MSetControllerType(0);
                 Directory.Delete(app, true);
             }
+        }
+
+        /// <summary>J10: a local project is sent to the controller (its files arrive in the controller's folder) and
+        /// taken back as the project the controller uses (its files come back equal).</summary>
+        [Fact]
+        public async Task ProjectIsSentToTheControllerAndTakenBack()
+        {
+            string root = NewFolder("rc");
+            File.WriteAllText(Path.Combine(root, ".ftpusers"), RobotController.FtpUser + ":" + RobotController.FtpPwd + "\n");
+            Environment.SetEnvironmentVariable("RobotControllerRoot", root);
+            string dir = NewFolder("Demo");
+            string prj = Path.Combine(dir, "Demo.prj");
+            var data = new RcProjectData();
+            data.ProgramFiles.Add("main.pro");
+            File.WriteAllText(prj, Newtonsoft.Json.JsonConvert.SerializeObject(data));
+            File.WriteAllText(Path.Combine(dir, "main.pro"), "MoveJ P1\r\n");
+            Write(Path.Combine(dir, "Data", "JP.pts"), "JP1=0,0,0,0,0,0\r\n");
+            ServiceLocator.Instance().AddService<ITabbedControlViewPresenterService>(new NoDocumentsOpen());
+            try
+            {
+                Controller controller = NewController();
+                Assert.True(await controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
+                FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
+                RcProject project = controller.GetDefaultRcProject();
+                Assert.True(project.Open(prj));
+
+                var flags = new sbyte[Braneza.DralaRaLab.BLL.Core.Project.SynFlagsCount];
+                for (int i = 0; i < 4; i++) flags[i] = 1;
+                var state = M_RcProjectParseState.Err;
+                Assert.True(project.SynProjectToController(flags, ref state));
+                string sent = File.ReadAllText(prj);
+                string remote = Path.Combine(root, "TeachProgram", "Demo");
+                Assert.Equal("MoveJ P1\r\n", File.ReadAllText(Path.Combine(remote, "main.pro")));
+                Assert.Equal(sent, File.ReadAllText(Path.Combine(remote, "Demo.prj")));
+                Assert.True(File.Exists(Path.Combine(remote, "Data", "JP.pts")));
+
+                File.WriteAllText(Path.Combine(dir, "main.pro"), "changed here");
+                File.Delete(Path.Combine(dir, "Data", "JP.pts"));
+                Assert.True(project.LoadTheUsingProjFromRc());
+                Assert.Equal(prj, project.FullName);
+                Assert.Equal("MoveJ P1\r\n", File.ReadAllText(Path.Combine(dir, "main.pro")));
+                Assert.Equal("JP1=0,0,0,0,0,0\r\n", File.ReadAllText(Path.Combine(dir, "Data", "JP.pts")));
+                Assert.Equal(sent, File.ReadAllText(prj));
+                controller.Disconnect(false);
+            }
+            finally
+            {
+                ServiceLocator.Instance().RemoveService<ITabbedControlViewPresenterService>();
+                FennoRex.VirtualController.Instance.ControlAuthority = 0;
+                Environment.SetEnvironmentVariable("RobotControllerRoot", null);
+                Directory.Delete(root, true);
+                Directory.Delete(dir, true);
+            }
+        }
+
+        /// <summary>The IDE's document tabs with no document open.</summary>
+        private class NoDocumentsOpen : ITabbedControlViewPresenterService
+        {
+            public void StartUp() { }
+            public void TearDown() { }
+            public void SetDocumentsReadOnly(string rule, bool readOnly) { }
+            public void SetDocumentActivate(string name) { }
+            public void AddDocument(object document, bool isViewFloat = false, bool isActive = true) { }
+            public bool HasName(string name) => false;
+            public void SetBreakpointFlag(bool enable) { }
+            public void ClearBreakPoints() { }
+            public bool IsActivate(string name) => false;
+            public bool IsVisible(string name) => false;
+            public bool HasNameWithOutExtension(string name) => false;
+            public object GetPresenterOf(string name) => null;
+            public IList<object> GetPresentersWithOutExtensionOf(string name) => new List<object>();
+            public object GetCurrentDocument() => null;
+            public void RenameDocument(Rename rename) { }
+            public void CloseDocument(string name) { }
+            public void ClosePluginDocument(string name) { }
+            public void CloseDocumentsThatMatch(string rule) { }
+            public void CloseAllDocumnets() { }
+            public IDocument CurrentDocument => null;
+            public void SetProgramDocLineNumber(string fileName, int lineNum) { }
+            public object[] GetAllDocumentPresenters() => new object[0];
+            public SynchronizationContext SynContext => null;
         }
     }
 }

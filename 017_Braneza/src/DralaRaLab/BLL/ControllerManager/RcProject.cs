@@ -882,6 +882,44 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             OpenOnlyOneDocumentFloat("GetProjectFromControllerView", DTOTools.GTR("打开控制器工程"), 0, 0, true);
         }
 
+        /// <summary>
+        /// Folder new and fetched projects go to: the last project path of the IDE settings, else
+        /// the user's documents.
+        /// </summary>
+        public static string GetDefaultProjectDir()
+        {
+            string dir = Config.IdeConfig.Data.DefaultPath;
+            if (!string.IsNullOrEmpty(dir) && File.Exists(dir)) dir = Path.GetDirectoryName(dir);
+            return string.IsNullOrEmpty(dir) ? Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) : dir;
+        }
+
+        /// <summary>
+        /// Takes the project the controller uses back from it (programs, project file, point and
+        /// label data) and opens it: into the open project's folder, whose files it replaces, or
+        /// with no project open into a folder of its name under the default project folder.
+        /// </summary>
+        public bool LoadTheUsingProjFromRc()
+        {
+            if (!Controller.ConfirmConnected()) return false;
+            object active = null;
+            if (Command.GetData(Controller.PathCode, (uint)RobotControllerParaType.ActiveProjectDir, ref active) != 0
+                || string.IsNullOrEmpty(active as string))
+            {
+                Logger.PrintTranslatedError("获取控制器当前工程失败");
+                return false;
+            }
+            string name = Path.GetFileName(((string)active).TrimEnd('/', '\\'));
+            string dir = IsProjectEmpty() ? Path.Combine(GetDefaultProjectDir(), name) : Dir;
+            string fullName = Path.Combine(dir, name + ProjectExtension);
+            if (!Close(true)) return false;
+            if (Command.SendCommand(Controller.PathCode, (uint)CommandType.LoadProjectFromRc, new[] { fullName, name }) != 0)
+            {
+                Logger.PrintTranslatedError("从控制器上传工程失败");
+                return false;
+            }
+            return Open(fullName);
+        }
+
         private string AskName(string caption)
         {
             if (IsProjectEmpty()) return null;
