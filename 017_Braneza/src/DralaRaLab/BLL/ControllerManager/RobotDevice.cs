@@ -1,12 +1,13 @@
+using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.IO;
-using Newtonsoft.Json;
 
 namespace Braneza.DralaRaLab.BLL.ControllerManager
 {
     /// <summary>
-    /// An entry of a virtual controller's model lists (family and model, or model and cabinet),
-    /// read from a list file of the controller version (SystemPath) and cached as JSON.
+    /// A robot device of the virtual-controller wizard: a family, a model or a cabinet, named
+    /// for display (Name) and by its device name (DeviceName). The wizard caches the lists it
+    /// reads as JSON files.
     /// </summary>
     public class RobotDevice
     {
@@ -14,38 +15,51 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
         public string DeviceName { get; set; }
 
+        /// <summary>
+        /// The list file that GetRobotDevices reads.
+        /// </summary>
         public string SystemPath { get; set; }
 
         /// <summary>
-        /// The entries of the list file at SystemPath: one a line, the name and the device name
-        /// parted by white space (a line with one word names both). Empty when there is no file.
+        /// Reads the devices of the list file at SystemPath: one "DeviceName:Name" a line (as the
+        /// cabinet list dsp_pf.list is written); blank lines are skipped. A missing file gives an
+        /// empty list.
         /// </summary>
         public List<RobotDevice> GetRobotDevices()
         {
-            var devices = new List<RobotDevice>();
+            List<RobotDevice> devices = new List<RobotDevice>();
             if (string.IsNullOrEmpty(SystemPath) || !File.Exists(SystemPath)) return devices;
             foreach (string line in File.ReadAllLines(SystemPath))
             {
-                string[] words = line.Split(new[] { ' ', '\t' }, System.StringSplitOptions.RemoveEmptyEntries);
-                if (words.Length == 0) continue;
-                devices.Add(new RobotDevice { Name = words[0], DeviceName = words.Length > 1 ? words[1] : words[0] });
+                if (string.IsNullOrWhiteSpace(line)) continue;
+                int first = line.IndexOf(':');
+                int last = line.LastIndexOf(':');
+                devices.Add(new RobotDevice()
+                {
+                    DeviceName = (first < 0 ? line : line.Substring(0, first)).Trim(),
+                    Name = (last < 0 ? line : line.Substring(last + 1)).Trim()
+                });
             }
             return devices;
         }
 
-        /// <summary>The object stored as JSON at path; the default when there is no such file.</summary>
+        /// <summary>
+        /// Reads a JSON file; a missing or empty file gives default(T).
+        /// </summary>
         public T GetJsonFile<T>(string path)
         {
             if (string.IsNullOrEmpty(path) || !File.Exists(path)) return default(T);
             return JsonConvert.DeserializeObject<T>(File.ReadAllText(path));
         }
 
-        /// <summary>Stores value as JSON at path (its folder is made when missing).</summary>
-        public void WriteJsonFile<T>(string path, T value)
+        /// <summary>
+        /// Writes data to a JSON file, creating its folder.
+        /// </summary>
+        public void WriteJsonFile<T>(string path, T data)
         {
             string dir = Path.GetDirectoryName(path);
-            if (!string.IsNullOrEmpty(dir)) Directory.CreateDirectory(dir);
-            File.WriteAllText(path, JsonConvert.SerializeObject(value, Formatting.Indented));
+            if (!string.IsNullOrEmpty(dir) && !Directory.Exists(dir)) Directory.CreateDirectory(dir);
+            File.WriteAllText(path, JsonConvert.SerializeObject(data, Formatting.Indented));
         }
     }
 }

@@ -15,7 +15,6 @@ using Braneza.DralaRaLab.BLL.PluginManager;
 using Braneza.DralaRaLab.UI.View.AutoSetHoming;
 using Braneza.DralaRaLab.UI.Presenter;
 using MelraLia;
-using MelraLia.ProjectParam.ProjectParamStruct;
 
 namespace Braneza.DralaRaLab.UI.View
 {
@@ -134,6 +133,18 @@ namespace Braneza.DralaRaLab.UI.View
                 ViewModelConstructorParameter = this,
                 ViewModelType = typeof(AutoSetHomingPresenter)
             };
+        }
+
+        /// <summary>
+        /// 视图和逻辑绑定
+        /// </summary>
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<AutoSetHomingPresenter>();
+            Presenter = _presenter;
+            _presenter.Controller = Controller;
+            Load += _presenter.OnViewLoad;
+            HandleDestroyed += _presenter.OnViewDestroyed;
         }
 
         /// <summary>

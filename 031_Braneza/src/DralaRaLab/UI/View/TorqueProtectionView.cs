@@ -9,13 +9,11 @@ using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.UI.Presenter;
-using DralaRa.Util.DataFile;
 using MelraLia;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Windows.Forms;
-using static Braneza.DralaRaLab.UI.Presenter.ParamChoicePresenter;
 
 namespace Braneza.DralaRaLab.UI.View
 {
@@ -60,6 +58,11 @@ namespace Braneza.DralaRaLab.UI.View
                 ViewModelConstructorParameter = this,
                 ViewModelType = typeof(TorqueProtectionPresenter)
             };
+        }
+
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<TorqueProtectionPresenter>();
         }
         #endregion
         /// <summary>

@@ -19,7 +19,6 @@ using Braneza.DralaRaLab.BLL.Helper;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.UI.Presenter;
-using Braneza.DralaRaLab.UI.View.Cs.Param;
 using DevExpress.XtraEditors.Controls;
 
 namespace Braneza.DralaRaLab.UI.View
@@ -131,6 +130,15 @@ namespace Braneza.DralaRaLab.UI.View
             // The view passes itself as the constructor argument, so the presenter is built around
             // this instance.
             _mvvmContext = new MVVMContext {ViewModelType = typeof(UserCsParamPresenter), ViewModelConstructorParameter = this};
+        }
+
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<UserCsParamPresenter>();
+            UserNoSelectChanged += _presenter.OnToolNoSelectChanged;
+            MethodSelectChanged += _presenter.OnMethodSelectChanged;
+            MoveToPointClick += _presenter.OnMoveToPointNew;
+            RecordPointClick += _presenter.OnRecordPoint;
         }
 
         /// <summary>

@@ -51,6 +51,12 @@ namespace Braneza.DralaRaLab.UI.View
                 ViewModelType = typeof(WorkOriginSettingsPresenter)
             };
         }
+
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<WorkOriginSettingsPresenter>();
+            Presenter = _presenter;
+        }
         #endregion
 
         #region 接口实现

@@ -70,6 +70,12 @@ namespace Braneza.DralaRaLab.UI.View
                 ViewModelType = typeof(SelfLearningVibrationControlPresenter)
             };
         }
+
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<SelfLearningVibrationControlPresenter>();
+            Presenter = _presenter;
+        }
         #endregion
 
         #region 界面刷新

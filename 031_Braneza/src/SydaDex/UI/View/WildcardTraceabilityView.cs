@@ -75,6 +75,12 @@ namespace Braneza.DralaRaLab.UI.View
             };
         }
 
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<WildcardTraceabilityPresenter>();
+            Presenter = _presenter;
+        }
+
         public void ViewShowRefresh(object controller, uint refreshType)
         {
             foreach (ControlItemShowStrategy item in _subView.ListControlItem)
