@@ -86,7 +86,6 @@ namespace RobotLab.Tests
             Write(version + "\\rootfs\\mnt\\robotcfg\\InoControlConf\\robotConf\\initConf\\motioncfg.ini", "Cycle=4\n");
             Write(version + "\\motion\\dsp_Six.exe", "motion server");
             Write(version + Vc.Rel_RP_Body_Src + "\\ArticulatedArm_A\\IR-R7-70.json", "{\"body\":1}");
-            Write(version + Vc.Rel_RP_Cabi_Src + "\\C1.json", "{\"cabinet\":1}");
 
             var vc = new Vc { DeviceName = "Robot1", SystemPath = app + Vc.RelativeSystemPath + "\\Robot1", RobotType = "IR-R7-70" };
             vc.CreateFileByDeviceName(vc.DeviceName, app + Vc.RelativeSystemPath);
