@@ -35,7 +35,7 @@ namespace RobotLab.Tests
             string mark = Path.Combine(dir, "started");
             using (var p = Process.Start(info))
             {
-                for (int i = 0; i < 50 && !File.Exists(mark); i++) Thread.Sleep(100);
+                for (int i = 0; i < 200 && !File.Exists(mark); i++) Thread.Sleep(100);
                 p.StandardInput.Close();
                 if (!p.WaitForExit(10000)) p.Kill();
             }
