@@ -202,7 +202,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 // The zero repair page is considered only for IRB1520ID robots whose version
                 // passes the newer-than check and is not exactly 4.24.5. It is never shown on a
                 // virtual controller.
-                if ((Controller.RobotType == M_RBTTYPE_E.M_RBTTYPE_IRB1520ID) && RcVersionIsNewerThanV4R24C4 && !RcVersionIsEqualV4R24C5)
+                if ((Controller.RobotType == M_RBTTYPE_E.RBTYPE_SIXR_C) && RcVersionIsNewerThanV4R24C4 && !RcVersionIsEqualV4R24C5)
                 {
                     //高级账户在诊断界面预置了零点修复功能，否则直接加载该模块
                     if (getZeroRepairVisible())
@@ -220,7 +220,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     {
                         // When the repair page is not visible through MZeroPointRepair, a
                         // manufacturer account still gets the node.
-                        if (authority == M_EUSER_MODE.MTYPE_MANUFACTURER)// 诊断界面 预置了 高级账户界面的 零点修复功能，这样做是 临时解决 变量被三个界面使用 的情况
+                        if (authority == M_EUSER_MODE.USER_FACTORY)// 诊断界面 预置了 高级账户界面的 零点修复功能，这样做是 临时解决 变量被三个界面使用 的情况
                         { // 加载只为了显示，在选择界面消失了
                             ParameterNodes.Rows.Add(new object[]
                             {
@@ -247,7 +247,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                             Guid.NewGuid(),
                             groupZero,
                             ZeroCalibration,
-                            ParameterNodeType.ZeroPointCalibrateV2,
+                            ParameterNodeType.ZeroPointCalibrateV4R24C3,
                             null
                         });
                     }
@@ -266,7 +266,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 else
                 {
                     //判断是否支持零点清零功能
-                    if (Controller.RobotType == M_RBTTYPE_E.M_RBTTYPE_IRB1520)
+                    if (Controller.RobotType == M_RBTTYPE_E.RBTYPE_SIXR_B)
                     {
                         // IRB1520 robots whose name starts with "IRS111-20-" get no ZeroClear
                         // page.
@@ -276,7 +276,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                                 Guid.NewGuid(),
                                 groupZero,
                                 ZeroCalibration,
-                                ParameterNodeType.ZeroClear,
+                                ParameterNodeType.AutoSetHoming,
                                 null
                             });
                     }
@@ -287,7 +287,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     DataSerManage.Inst().MReadTestMode_RC(ref T_Mode);
                     // This condition applies only to IRB3600 and the one above only to IRB1520, so
                     // at most one ZeroClear row is added.
-                    if ((authority == M_EUSER_MODE.MTYPE_MANUFACTURER) && (Controller.RobotType == M_RBTTYPE_E.M_RBTTYPE_IRB3600)
+                    if ((authority == M_EUSER_MODE.USER_FACTORY) && (Controller.RobotType == M_RBTTYPE_E.RBTYPE_SIXR_D)
                         && (T_Mode != 0))
                     {
                         ParameterNodes.Rows.Add(new object[]
@@ -295,7 +295,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                                 Guid.NewGuid(),
                                 groupZero,
                                 ZeroCalibration,
-                                ParameterNodeType.ZeroClear,
+                                ParameterNodeType.AutoSetHoming,
                                 null
                         });
                     }
@@ -348,12 +348,12 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 Guid.NewGuid(),
                 groupInstall,
                 "臂上负载".GTR(),
-                ParameterNodeType.OnRobotEquipmentConfig,
+                ParameterNodeType.ArmLoadSettings,
                 null
             });
             // This reads the robot type from RobotCollect.CurrentRobot, not from
             // Controller.RobotType as the zero calibration checks do.
-            if (Controller.RobotCollect.CurrentRobot.RobotType == M_RBTTYPE_E.M_RBTTYPE_IRB1520ID)
+            if (Controller.RobotCollect.CurrentRobot.RobotType == M_RBTTYPE_E.RBTYPE_SIXR_C)
             {
                 // Robot installation shape
                 ParameterNodes.Rows.Add(new object[]
@@ -361,7 +361,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupInstall,
                     "安装形态".GTR(),
-                    ParameterNodeType.InsAttitudeConfigIRB3600 ,
+                    ParameterNodeType.ArmInstallType ,
                     null
                 });
             }
@@ -456,7 +456,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         Guid.NewGuid(),
                         groupFIELDBUSCFG,
                         "地址分配设置".GTR(),
-                        ParameterNodeType.FieldBusIOMappingCpmStyle,
+                        ParameterNodeType.FieldBusAddrAssign,
                         null
                     });
                 }
@@ -477,7 +477,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupFIELDBUSCFG,
                     "工程序号配置".GTR(),
-                    ParameterNodeType.POJosSetCfg,
+                    ParameterNodeType.PrjConfig,
                     null
                 });
 
@@ -487,7 +487,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupFIELDBUSCFG,
                     "位置点文件配置".GTR(),
-                    ParameterNodeType.ChannelPortCfg,
+                    ParameterNodeType.RPointFileConfig,
                     null
                 });
 
@@ -517,7 +517,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupExtParam,
                     "主站总线配置".GTR(),
-                    ParameterNodeType.MasterBusConfig,
+                    ParameterNodeType.FieldBusNetWorkConfig,
                     null
                 });
 
@@ -583,7 +583,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupMotion,
                     "碰撞检测".GTR(),
-                    ParameterNodeType.CPNCfgEntry,
+                    ParameterNodeType.CrashDetection,
                     null
                 });
 
@@ -654,7 +654,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     bSetTorqueProtectionAdimit = false;
           
                 // The joint protection page needs both a manufacturer account and the admit flag.
-                if ((authority == M_EUSER_MODE.MTYPE_MANUFACTURER)
+                if ((authority == M_EUSER_MODE.USER_FACTORY)
                      && bSetTorqueProtectionAdimit)
                     ParameterNodes.Rows.Add(new object[]
                     {
@@ -833,7 +833,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             });
 
             //伺服心跳检测，仅高级账户可见
-            if (Controller.UserAuthority.Authority == M_EUSER_MODE.MTYPE_MANUFACTURER)
+            if (Controller.UserAuthority.Authority == M_EUSER_MODE.USER_FACTORY)
             {
                 ParameterNodes.Rows.Add(new object[]
                 {
@@ -893,7 +893,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupController,
                     "飞拍I/O".GTR(),
-                    ParameterNodeType.TriggerIOSetting,
+                    ParameterNodeType.FlyShotIo,
                     null
                 });
                 // IP Setting
@@ -902,7 +902,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupController,
                     "网络配置".GTR(),
-                    ParameterNodeType.IPSetting,
+                    ParameterNodeType.NetWorkConfig,
                     null
                 });
                 // Time Setting
@@ -924,7 +924,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         Guid.NewGuid(),
                         groupController,
                         "快速停机触发方式".GTR(),
-                        ParameterNodeType.QuickStopOption,
+                        ParameterNodeType.EmgTrigType,
                         null
                     });
                     // EmergencyStopOption
@@ -933,7 +933,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         Guid.NewGuid(),
                         groupController,
                         "急停停止方式".GTR(),
-                        ParameterNodeType.EmergencyStopOption,
+                        ParameterNodeType.EmgStopType,
                         null
                     });
 
@@ -954,7 +954,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupController,
                     "启动释放策略".GTR(),
-                    ParameterNodeType.BoxStrategy,
+                    ParameterNodeType.LooseBrake,
                     null,
                 });
                 //行号重置策略 
@@ -983,14 +983,14 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         Guid.NewGuid(),
                         groupController,
                         "远程停止策略".GTR(),
-                        ParameterNodeType.RemoteStopStrategyConfig,
+                        ParameterNodeType.StopEnableState,
                         null,
                     });
                 }
 
                 // The servo check and developer debug pages need developer mode and a manufacturer
                 // account.
-                if (DralaRaLabBllCore.DeveloperMode && authority == M_EUSER_MODE.MTYPE_MANUFACTURER)
+                if (DralaRaLabBllCore.DeveloperMode && authority == M_EUSER_MODE.USER_FACTORY)
                 {
                     // Servo Check
                     ParameterNodes.Rows.Add(new object[]
@@ -1032,7 +1032,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         Guid.NewGuid(),
                         groupController,
                         "其他设置".GTR(),
-                        ParameterNodeType.BasicCfg,
+                        ParameterNodeType.General,
                         null
                     });
                 }
@@ -1070,7 +1070,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     null
                 });
                 // Debugging Control Module
-                if (Controller.UserAuthority.Authority == M_EUSER_MODE.MTYPE_MANUFACTURER)
+                if (Controller.UserAuthority.Authority == M_EUSER_MODE.USER_FACTORY)
                     ParameterNodes.Rows.Add(new object[]
                     {
                         Guid.NewGuid(),
@@ -1094,7 +1094,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupDebugging,
                     "电柜通配".GTR(),
-                    ParameterNodeType.ElectricbXmlManager,
+                    ParameterNodeType.WildcardTraceability,
                     null,
                 });
                 //松抱闸

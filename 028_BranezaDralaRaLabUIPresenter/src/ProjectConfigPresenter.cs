@@ -133,8 +133,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private bool CheckOperationPromission()
         {
             if (!Controller.ConfirmConnected(true, true)) return false;
-            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.Software, true)) return false;
-            if (!Controller.ConfirmUserAuthority(M_EUSER_MODE.Advanced, true)) return false;
+            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, true)) return false;
+            if (!Controller.ConfirmUserAuthority(M_EUSER_MODE.USER_EDIT, true)) return false;
             if (!Controller.ConfirmRunMode(M_RunMode.RUN_MODE_TEACH, true)) return false;
             if (!Controller.ConfirmDebugging(false, true)) return false;// 调试状态禁止添加
 
@@ -299,7 +299,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     // For example, "3-ab-c" becomes number 3, name "ab-c".
                     strIndex = s.Split('-').First(); strPrjName = s.Substring(s.IndexOf('-') + 1);
 
-                    if (strIndex.IsInteger() && strPrjName.Length > 0)
+                    if (StringHelper.IsInteger(strIndex) && strPrjName.Length > 0)
                     {
                         index = Convert.ToInt32(strIndex);
                         // Numbers outside 1 to 256 are dropped without a warning.
