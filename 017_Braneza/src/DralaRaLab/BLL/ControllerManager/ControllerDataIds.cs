@@ -152,7 +152,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
     public enum E_PATH_ROOT : uint
     {
         _BPSM_STANDARD = NodeItemType.SYS_CONFIG,
-        _BPSM_DRIVERS = NodeItemType.FIELDBUS,
+        _BPSM_DRIVERS = NodeItemType.FIELDBUSNw,
         _BPSM_PARAMETER = NodeItemType.FIELDBUS,
     }
 

@@ -1,0 +1,94 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using System.Threading.Tasks;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.DTO.Core;
+using DralaRa.CANopen;
+using MelraLia;
+using Newtonsoft.Json;
+using SyvaTia.Business;
+using SyvaTia.Model;
+using Xunit;
+
+namespace RobotLab.Tests
+{
+    /// <summary>
+    /// Field-bus pages and helpers (006, 012-015) and the plug-in manager (024) as the IDE joins them,
+    /// over the in-process controller stand-in.
+    /// </summary>
+    public class FieldbusJobsTests
+    {
+        private static string NewFolder(string name)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), name + "-" + Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        /// <summary>A controller folder whose FTP accounts are the ones the field-bus transfers log on with,
+        /// and a controller of the workstation connected to it as the attribute page connects.</summary>
+        private static async Task<Controller> ConnectedController(string root)
+        {
+            File.WriteAllText(Path.Combine(root, ".ftpusers"), "robot:<FTP_PASSWORD>\nrobot:<ftp-password>\n");
+            Environment.SetEnvironmentVariable("RobotControllerRoot", root);
+            MController.GetInstance().GetConnection().Disconnect();
+            MController.GetInstance().MSetControllerType(0);
+            MController.GetInstance().MSetVCRootLocation("");
+            var builder = new RobotControllerBuilder();
+            Assert.True(builder.BuildRobotControllerNode(new WorkstationNodeData { PathCode = Command.CreateSubItem(null, null), SelfId = Guid.NewGuid() }));
+            Command.SendCommand(builder.Controller.PathCode, (uint)CommandType.ACTIVE_CONTROLLER, true);
+            Assert.True(await builder.Controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
+            return builder.Controller;
+        }
+
+        /// <summary>
+        /// J26: a CANopen network (master, one slave with an SDO and a mapped RPDO) is saved as the
+        /// configuration pages save it, downloaded to the controller's CANopen folder while its master
+        /// reports stopped, and fetched back from there as the network upload fetches it: the same network.
+        /// </summary>
+        [Fact]
+        public async Task CanopenNetworkIsWrittenToTheControllerAndReadBack()
+        {
+            string root = NewFolder("robotcontroller");
+            Directory.CreateDirectory(Path.Combine(root, "CANopen"));
+            Controller controller = await ConnectedController(root);
+            string work = NewFolder("ide");
+            string cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = work;
+            try
+            {
+                GlobalCANopen.ClearCANopen();
+                GlobalCANopen.CanOpenMaster = new CANopenMaster { nodeID = 63, baudrate = "500000" };
+                GlobalCANopen.AddSlavesCANopenNodeID(5);
+                GlobalCANopen.AddDeviceInfo(new CANopenDeviceInfo { NodeID = 5, ProductName = "IO-16" });
+                GlobalCANopen.AddCANOpenSDO(new CANopenSDO { nodeID = 5, SDO = new List<CANopen_SDO> { new CANopen_SDO { number = 1, index = "0x1017", subIndex = 0, name = "Producer Heartbeat Time", data = "0x03E8", size = 2 } } });
+                GlobalCANopen.AddCANOpenPDO(new CANopenPDO
+                {
+                    nodeID = 5,
+                    RPDO = new List<CANopen_PDO> { new CANopen_PDO { valid = true, index = "0x1400", cobId = "0x205", transType = 255, name = "receive PDO 1",
+                        mapParams = new List<IOMapping> { new IOMapping { dataSize = 2, startAddr = 832, variable = "OutB832,OutB833", name = "Write Outputs", index = "0x6200", subIndex = "0x01" } } } },
+                    TPDO = new List<CANopen_PDO>(),
+                }, PdoType.RPDO);
+                string saved = JsonConvert.SerializeObject(CANopenDocHelper.GetDocFormCache(true), Formatting.Indented);
+                string file = Path.Combine(work, "canopen.json");
+                File.WriteAllText(file, saved);
+
+                FennoRex.VirtualController.Instance.Write("CanOpenMasterState", Encoding.UTF8.GetBytes("{\"Status\":\"stopped\"}"));
+                Assert.True(CANopenHelper.DownloadCANopen(controller, file));
+                Assert.Equal(saved, File.ReadAllText(Path.Combine(root, "CANopen", "canopen.json")));
+
+                Assert.True(FieldBusHelper.UploadFBusJsonFile(controller, new NetworkFieldBusFlag { Type = NetworkFieldBusType.CANOPEN, Path = "CANopen/canopen.json" }, false));
+                CANopenDoc back = CANopenDocHelper.GetDocFormJsonFile(Path.Combine(work, ComDataPath.CANopenJsonFilePath));
+                Assert.Equal(saved, JsonConvert.SerializeObject(back, Formatting.Indented));
+                Assert.Equal("OutB832,OutB833", back.PDO[0].RPDO[0].mapParams[0].variable);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+            }
+        }
+    }
+}
