@@ -1535,6 +1535,7 @@ namespace Braneza.DralaRaLab.BLL.PluginManager
                     if (pluginResult.data.state == 2)
                     {
                         LogHelper.GetInstance.PrintWarning(Language.GTR("控制器插件安装失败"));
+                        result = false;
                         break;
                     }
                     if (pluginResult.data.state == 1)
@@ -1589,7 +1590,7 @@ namespace Braneza.DralaRaLab.BLL.PluginManager
                 }
 
             } while (nRangeCnt < 60);
-            return result;
+            return bRet;
         }
 
         /// <summary>

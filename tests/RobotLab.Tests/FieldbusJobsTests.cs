@@ -5,6 +5,8 @@ using System.Text;
 using System.Threading.Tasks;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.PluginManager;
+using Braneza.DralaRaLab.BLL.PluginManager.ControllerService;
 using Braneza.DralaRaLab.DTO.Core;
 using DralaRa.CANopen;
 using MelraLia;
@@ -28,20 +30,29 @@ namespace RobotLab.Tests
             return dir;
         }
 
-        /// <summary>A controller folder whose FTP accounts are the ones the field-bus transfers log on with,
-        /// and a controller of the workstation connected to it as the attribute page connects.</summary>
-        private static async Task<Controller> ConnectedController(string root)
+        /// <summary>The controller node and its Controller, built and activated as the workstation does; the
+        /// plug-in manager is told about it as the workstation tells it.</summary>
+        private static Controller NewController()
         {
-            File.WriteAllText(Path.Combine(root, ".ftpusers"), "robot:<FTP_PASSWORD>\nrobot:<ftp-password>\n");
-            Environment.SetEnvironmentVariable("RobotControllerRoot", root);
             MController.GetInstance().GetConnection().Disconnect();
             MController.GetInstance().MSetControllerType(0);
             MController.GetInstance().MSetVCRootLocation("");
             var builder = new RobotControllerBuilder();
             Assert.True(builder.BuildRobotControllerNode(new WorkstationNodeData { PathCode = Command.CreateSubItem(null, null), SelfId = Guid.NewGuid() }));
             Command.SendCommand(builder.Controller.PathCode, (uint)CommandType.ACTIVE_CONTROLLER, true);
-            Assert.True(await builder.Controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
+            ControllerFactory.GetInstance().GetControllerInfo().SetController(builder.Controller);
             return builder.Controller;
+        }
+
+        /// <summary>A controller folder whose FTP accounts are the ones the field-bus transfers log on with,
+        /// and a controller of the workstation connected to it as the attribute page connects.</summary>
+        private static async Task<Controller> ConnectedController(string root)
+        {
+            File.WriteAllText(Path.Combine(root, ".ftpusers"), "robot:<FTP_PASSWORD>\nrobot:<ftp-password>\n");
+            Environment.SetEnvironmentVariable("RobotControllerRoot", root);
+            Controller controller = NewController();
+            Assert.True(await controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
+            return controller;
         }
 
         /// <summary>
@@ -84,6 +95,65 @@ namespace RobotLab.Tests
                 CANopenDoc back = CANopenDocHelper.GetDocFormJsonFile(Path.Combine(work, ComDataPath.CANopenJsonFilePath));
                 Assert.Equal(saved, JsonConvert.SerializeObject(back, Formatting.Indented));
                 Assert.Equal("OutB832,OutB833", back.PDO[0].RPDO[0].mapParams[0].variable);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+            }
+        }
+
+        /// <summary>
+        /// J38: a plug-in whose files were put into the controller's Plugins folder is installed,
+        /// upgraded and uninstalled there through the process manager, as the plug-in manager asks it;
+        /// an install whose files are not all there, or an uninstall of a plug-in not installed, fails.
+        /// </summary>
+        [Fact]
+        public async Task PluginIsInstalledUpgradedAndUninstalledOnTheController()
+        {
+            string root = NewFolder("robotcontroller");
+            await ConnectedController(root);
+            PluginManager manager = PluginManager.GetInstance();
+            string[] files = { "Weld.dll", "PluginConf.json" };
+            Directory.CreateDirectory(Path.Combine(root, "Plugins", "Weld"));
+            File.WriteAllText(Path.Combine(root, "Plugins", "Weld", "Weld.dll"), "library");
+
+            Assert.False(manager.NotifyControllerPluginInstall("Weld", ref files));
+            File.WriteAllText(Path.Combine(root, "Plugins", "Weld", "PluginConf.json"), "{}");
+            Assert.True(manager.NotifyControllerPluginInstall("Weld", ref files));
+            Assert.True(manager.NotifyControllerPluginUpgrade("Weld", ref files));
+            var state = new InoRobProcessManager.M_PluginOperationResult();
+            Assert.True(ControllerFactory.GetInstance().GetPluginService().PluginUpgradeState("Weld", ref state));
+            Assert.Equal(1, state.data.state);
+
+            Assert.True(manager.NotifyControllerPluginUninstall("Weld"));
+            Assert.False(Directory.Exists(Path.Combine(root, "Plugins", "Weld")));
+            Assert.False(manager.NotifyControllerPluginUninstall("Weld"));
+        }
+
+        /// <summary>
+        /// J38, signature check: a plug-in package is accepted only when its platform PluginCheck.txt
+        /// equals the signature of this installation's controller libraries; without one, or with
+        /// another, it is refused.
+        /// </summary>
+        [Fact]
+        public void PluginPackageMustCarryTheInstallationsSignature()
+        {
+            string ide = NewFolder("ide");
+            File.WriteAllText(Path.Combine(ide, "FennoRex.dll"), "controller client library");
+            string package = NewFolder("package");
+            string check = Path.Combine(package, "Platform", IntPtr.Size == 8 ? "64bit" : "32bit", "PluginCheck.txt");
+            string cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = ide;
+            NewController();
+            try
+            {
+                PluginManager manager = PluginManager.GetInstance();
+                Assert.False(manager.CheckMode(package));
+                Directory.CreateDirectory(Path.GetDirectoryName(check));
+                File.WriteAllText(check, "InoRobPCPluginProxy:\r\nFennoRex:other\r\n");
+                Assert.False(manager.CheckMode(package));
+                File.Copy(Path.Combine(ide, "PluginCheck.txt"), check, true);
+                Assert.True(manager.CheckMode(package));
             }
             finally
             {
