@@ -759,6 +759,14 @@ namespace MelraLia
         {
             int nErr = 0;
             if (nErr == 0) nErr = Load("EtherCATConnStatus", 0, ref ecatConnPara);
+            // The slave settings written last (MWriteEtherCATSlaveConfig) are the ones the controller reports.
+            M_ETHCAT_PARA config = null;
+            if (nErr == 0 && Load("EtherCATSlaveConfig", 0, ref config) == 0 && config != null)
+            {
+                ecatConnPara.activeSts = (byte)(config.ActiveCmd == 1 ? 1 : 0);
+                ecatConnPara.SiteAlias = config.SiteAlias;
+                ecatConnPara.MaxFramLossTimes = config.MaxFramLossTimes;
+            }
             return nErr;
         }
 
