@@ -52,6 +52,14 @@ namespace Braneza.DralaRaLab.UI.View
             };
         }
 
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<ArmInstallTypeViewPresenter>();
+            Presenter = _presenter;
+            _presenter.Controller = Controller;
+            _subview.RefreshTipsMessageEvent += OnRefreshRefreshTipsMessage;
+        }
+
         public void ViewShowRefresh(object controller, uint refreshType)
         {
 
