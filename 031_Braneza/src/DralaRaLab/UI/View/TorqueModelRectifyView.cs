@@ -77,6 +77,12 @@ namespace Braneza.DralaRaLab.UI.View
             };
         }
 
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<TorqueModelRectifyPresenter>();
+            Presenter = _presenter;
+        }
+
         #endregion Constructor
 
         #region Methods

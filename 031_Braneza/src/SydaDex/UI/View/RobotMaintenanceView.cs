@@ -3,7 +3,6 @@ using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.UI.Presenter;
-using Braneza.Studio.CommonView;
 using System;
 using System.Threading.Tasks;
 
@@ -66,6 +65,18 @@ namespace Braneza.DralaRaLab.UI.View
                         Logger.LogException(e);
                     }
                 });
+        }
+
+        /// <summary>
+        /// 数据绑定：维保列表随表示器建立并放入数据面板，参数同步到本地后刷新
+        /// </summary>
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<Braneza.DralaRaLab.UI.Presenter.RobotMaintenancePresenter>();
+            Presenter = _presenter;
+            _subview = new RobotMaintenanceBaseView(_presenter);
+            InitPanel(Name, Text);
+            RobotMaintenceParamAsync();
         }
 
         public void InitMvvmContext()

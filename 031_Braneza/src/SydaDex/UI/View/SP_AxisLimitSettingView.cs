@@ -8,8 +8,6 @@ using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.UI.Presenter;
 using System;
 using System.Windows.Forms;
-using Braneza.DralaRaLab.BLL.Common.Helper;
-using Braneza.DralaRaLab.DTO.Enums;
 
 namespace Braneza.DralaRaLab.UI.View
 {
@@ -57,6 +55,11 @@ namespace Braneza.DralaRaLab.UI.View
                 ViewModelConstructorParameter = this,
                 ViewModelType = typeof(SP_AxisLimitSettingPresenter)
             };
+        }
+
+        public void DoDataBind()
+        {
+            PresenterSpe = _mvvmContext.GetViewModel<SP_AxisLimitSettingPresenter>();
         }
         public void ViewShowRefresh(object controller, UInt32 refreshType)
         {

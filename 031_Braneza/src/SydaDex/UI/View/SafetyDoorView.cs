@@ -1,5 +1,4 @@
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRaLab.Globalization;
 using Braneza.DralaRaLab.UI.Presenter;
 using System;
 
@@ -76,6 +75,11 @@ namespace Braneza.DralaRaLab.UI.View
                 ViewModelType = typeof(Braneza.DralaRaLab.UI.Presenter.SafetyDoorPresenter)
             };
 
+        }
+
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<Braneza.DralaRaLab.UI.Presenter.SafetyDoorPresenter>();
         }
 
         public void InitTreeList()
