@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using DevExpress.Utils.MVVM;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Nodes;
-using Braneza.DralaRaLab.Common;
 using Braneza.DralaRaLab.DTO.Core;
 
 using Braneza.DralaRaLab.UI.Presenter;
@@ -95,6 +94,25 @@ namespace Braneza.DralaRaLab.UI.View
                 ViewModelConstructorParameter = this,
                 ViewModelType = typeof(ControllerStatusViewPresenter),
             };
+        }
+
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<ControllerStatusViewPresenter>();
+            Presenter = _presenter;
+            _presenter.Controller = Controller;
+
+            DataInitEvent += _presenter.OnDataInit;
+            ShowPanelEvent += _presenter.OnShowPanel;
+            ShowTrackEvent += _presenter.OnShowTrack;
+            Load += _presenter.OnViewLoad;
+            HandleDestroyed += _presenter.OnViewDestroyed;
+
+            treeList.FocusedNodeChanged += treeList_FocusedNodeChanged;
+            treeList.ShowingEditor += treeList_ShowingEditor;
+            treeList.MouseDoubleClick += treeList_MouseDoubleClick;
+            treeList.Paint += treeList_Paint;
+            simpleButtonOpenDir.Click += simpleButtonOpenDir_Click;
         }
 
         public void ViewShowRefresh(object controller, uint refreshType)

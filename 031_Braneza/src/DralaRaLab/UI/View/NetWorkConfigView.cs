@@ -5,12 +5,8 @@ using DevExpress.Utils.MVVM;
 using Braneza.DralaRaLab.BLL.Common;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Log;
-using Braneza.DralaRaLab.DataService;
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRaLab.DTO.Message;
-using Braneza.DralaRaLab.DTO.Windows;
 using Braneza.DralaRaLab.UI.Presenter;
-using Braneza.DralaRaLab.UI.View.CommonView;
 using MelraLia;
 
 namespace Braneza.DralaRaLab.UI.View
@@ -111,6 +107,18 @@ namespace Braneza.DralaRaLab.UI.View
             // Asking for the view model now creates the presenter, passing this view to its
             // constructor.
             _presenter = _mvvmContext.GetViewModel<NetWorkConfigPresenter>();
+        }
+
+        /// <summary>
+        /// 数据绑定：子视图取控制器并在加载时读数据，其控件按策略刷新
+        /// </summary>
+        public void DoDataBind()
+        {
+            Presenter = _presenter;
+            _subView.DataBind(_presenter);
+            _subView.GetListControl();
+            Load += _presenter.OnViewLoad;
+            HandleDestroyed += _presenter.OnViewDestroyed;
         }
         #endregion
 

@@ -76,6 +76,12 @@ namespace Braneza.DralaRaLab.UI.View
             };
         }
 
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<TrajecotryRecoveryPresenter>();
+            Presenter = _presenter;
+        }
+
         #endregion Constructor
 
         #region Methods

@@ -77,6 +77,12 @@ namespace Braneza.DralaRaLab.UI.View
                 ViewModelType = typeof(ZeroPointRepairPresenter)
             };
         }
+
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<ZeroPointRepairPresenter>();
+            Presenter = _presenter;
+        }
         #endregion
 
         #region 初始化

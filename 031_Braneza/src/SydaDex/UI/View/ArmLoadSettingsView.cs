@@ -5,7 +5,6 @@ using DevExpress.XtraGrid.Ribbon;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Braneza.DralaRaLab.BLL.ControllerManager;
-using Braneza.DralaRaLab.BLL.Core.VirtualControllerDevice;
 using Braneza.DralaRaLab.BLL.Helper;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
@@ -72,6 +71,15 @@ namespace Braneza.DralaRaLab.UI.View
         }
 
         #endregion
+
+        /// <summary>
+        /// 视图和逻辑绑定
+        /// </summary>
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<ArmLoadSettingsPresenter>();
+            Presenter = _presenter;
+        }
 
         public void DoAfterDisposed()
         {
