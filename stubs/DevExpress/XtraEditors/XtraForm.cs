@@ -20,6 +20,9 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; }
         public FormIconOptions IconOptions { get; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+
+        /// <summary>Whether the caption shows a close button (kept as state).</summary>
+        public bool CloseBox { get; set; } = true;
     }
 
     /// <summary>Stand-in for DevExpress.XtraEditors.FormIconOptions: the icon of a form, given as an icon or an image.</summary>

@@ -115,7 +115,7 @@ namespace Braneza.DralaRaLab.UI.View
             if (CurrentPosition < 1)
                 CurrentPosition = 1;
 
-            EventTrigger.TriggerEvent(TimeTriggerEvent);
+            EventTrigger.TriggerEvent(TimeTriggerEvent, this, EventArgs.Empty);
         }
 
         private SynchronizationContext _syncContext;

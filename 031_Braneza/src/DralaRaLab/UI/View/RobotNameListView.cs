@@ -106,17 +106,17 @@ namespace Braneza.DralaRaLab.UI.View
                     // the first group.
                     switch (RobotParamTypeHelper.GetRobotBodyUIType(robotName))
                     {
-                        case RobotBodyUIType.RobotBodyUI6Axis:
+                        case RobotBodyUIType.ArticulatedArm:
                             {
                                 item["ParentID"] = rid1;
                                 break;
                             }
-                        case RobotBodyUIType.RobotBodyUI4Axis:
+                        case RobotBodyUIType.SCARA:
                             {
                                 item["ParentID"] = rid2;
                                 break;
                             }
-                        case RobotBodyUIType.RobotBodyUITest:
+                        case RobotBodyUIType.Test:
                             {
                                 item["ParentID"] = rid3;
                                 break;

@@ -86,13 +86,13 @@ namespace Braneza.DralaRaLab.UI.View
                     // cases leaves it there.
                     switch (RobotParamTypeHelper.GetRobotBodyUIType(name))
                     {
-                        case RobotBodyUIType.SixAxis:
+                        case RobotBodyUIType.ArticulatedArm:
                             drSon["ParentID"] = rootKeyID;
                             break;
                         case RobotBodyUIType.SCARA:
                             drSon["ParentID"] = scaraKeyID;
                             break;
-                        case RobotBodyUIType.Other:
+                        case RobotBodyUIType.Test:
                             drSon["ParentID"] = otherKeyID;
                             break;
                     }

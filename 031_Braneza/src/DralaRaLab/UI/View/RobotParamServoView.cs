@@ -176,7 +176,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             // Only servo array nodes are loaded. For any other type, no rows, axis entries or
             // combo items are created.
-            if (param.RobotParamValueType != RobotParamValueType.PARAM_SERVO_ARRAY)
+            if (param.RobotParamValueType != RobotParamValueType.JsonServo)
             {
                 CommFunClass.ShowDialogOK(UITools.GTR("数据类型有误"), MessageBoxIcon.Asterisk);
                 return;

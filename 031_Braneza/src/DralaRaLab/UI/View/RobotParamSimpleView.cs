@@ -209,7 +209,7 @@ namespace Braneza.DralaRaLab.UI.View
                 robotParamNode.Value = strValue;
             }
             robotParamNode.ObjectType = RobotParamObjectType.Simple;
-            robotParamNode.RobotParamValueType = RobotParamValueType.Parameter;
+            robotParamNode.RobotParamValueType = RobotParamValueType.Simple;
             return true;
         }
         private void btnSave_Click(object sender, EventArgs e)

@@ -1,4 +1,6 @@
 using DevExpress.XtraGrid.Views.Grid;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Helper;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.UI.Presenter;
@@ -94,7 +96,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             // Data types below two_array24 are not two-dimensional tables, so loading stops before
             // the value is parsed.
-            if (param.DataType < RobotParamDataType.two_array24)
+            if (param.DataType < RobotParamDataType.Double2DArray)
             {
                 System.Windows.Forms.MessageBox.Show(UITools.GTR("数据类型有误"), UITools.GTR("提示"),
                     System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
@@ -169,6 +171,47 @@ namespace Braneza.DralaRaLab.UI.View
                     _valueList.Add(new RobotParamValueRangeModel() { Value = selDatas[i], MinValue = strMinValue, MaxValue = strMaxValue });
                     valueDT.Rows.Add(i + 1, selDatas[i], strMinValue, strMaxValue);
                 }
+            }
+        }
+
+        /// <summary>
+        /// 保存：所选这一行的数值写回二维数组，整张表以 JSON 存入参数，再写入机型参数文件
+        /// </summary>
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                var selIndex = comboBoxValue.SelectedIndex;
+                if (_twoArrayValues == null || selIndex < 0) return;
+                var l = getParamModelFromDataTable();
+                var row = l.Select(p => Convert.ToDouble(p.Value)).ToArray();
+                for (int i = 0; i < row.Length; i++)
+                {
+                    _twoArrayValues[selIndex, i] = row[i];
+                }
+                dicArrayData[selIndex + 1] = row;
+                CurrentParam.Value = JsonConvert.SerializeObject(_twoArrayValues);
+
+                var minvals = l.Select(p => p.MinValue).ToList();
+                if (minvals.Exists(p => !string.IsNullOrWhiteSpace(p)))
+                {
+                    CurrentParam.MinValue = string.Join(",", minvals);
+                }
+                var maxvals = l.Select(p => p.MaxValue).ToList();
+                if (maxvals.Exists(p => !string.IsNullOrWhiteSpace(p)))
+                {
+                    CurrentParam.MaxValue = string.Join(",", maxvals);
+                }
+
+                if (UpdateParamTreeTag != null) UpdateParamTreeTag(CurrentParam);
+                RobotParamHelper.UpdateParamValue(GlobalRobotLibData.CurrentParamsNode, CurrentParam);
+                JsonHelper.WriteDataToFile(GlobalRobotLibData.CurrentParamsNode, GlobalRobotLibData.CurrentParamFilePath, Formatting.Indented);
+                CommFunClass.ShowDialogOK(UITools.GTR("修改保存成功！"), System.Windows.Forms.MessageBoxIcon.Asterisk);
+            }
+            catch (Exception ex)
+            {
+                CommFunClass.ShowDialogOK(ex.Message, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                Logger.LogException(ex);
             }
         }
 

@@ -17,30 +17,30 @@ namespace Braneza.DralaRaLab.UI.View
                 // Unknown.
                 if (radioReset.Checked)
                 {
-                    return MRunLineResetMode.RST_Mode;
+                    return MRunLineResetMode.YES;
                 }
 
                 if (radioUnreset.Checked)
                 {
-                    return MRunLineResetMode.NoRST_Mode;
+                    return MRunLineResetMode.NO;
                 }
 
-                return MRunLineResetMode.Unknown;
+                return MRunLineResetMode.UNKNOWN;
             }
 
             set
             {
                 switch (value)
                 {
-                    case MRunLineResetMode.RST_Mode:
+                    case MRunLineResetMode.YES:
                         radioReset.Checked = true;
                         labelCurMode.Text = radioReset.Text;
                         break;
-                    case MRunLineResetMode.NoRST_Mode:
+                    case MRunLineResetMode.NO:
                         radioUnreset.Checked = true;
                         labelCurMode.Text = radioUnreset.Text;
                         break;
-                    case MRunLineResetMode.Unknown:
+                    case MRunLineResetMode.UNKNOWN:
                     default:
                         // Both are cleared so the getter reads Unknown again.
                         radioReset.Checked = false;
@@ -61,9 +61,9 @@ namespace Braneza.DralaRaLab.UI.View
             // Both radios are enabled only in remote control user mode with control authority, and
             // not while debugging or in repeat mode; Controller must be set before this call.
             ListControlItem.Add(new ControlItemShowStrategy(radioReset, Controller, ControlItemShowStrategy.Type.Enble)
-            { UserMode = MelraLia.M_EUSER_MODE.User_RemoteCtrl_Mode, CtrlAuthority = true, Debugging = false, RepeatMode = false });
+            { UserMode = MelraLia.M_EUSER_MODE.USER_MANAGE, CtrlAuthority = true, Debugging = false, RepeatMode = false });
             ListControlItem.Add(new ControlItemShowStrategy(radioUnreset, Controller, ControlItemShowStrategy.Type.Enble)
-            { UserMode = MelraLia.M_EUSER_MODE.User_RemoteCtrl_Mode, CtrlAuthority = true, Debugging = false, RepeatMode = false });
+            { UserMode = MelraLia.M_EUSER_MODE.USER_MANAGE, CtrlAuthority = true, Debugging = false, RepeatMode = false });
         }
     }
 }

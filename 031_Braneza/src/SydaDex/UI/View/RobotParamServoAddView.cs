@@ -144,12 +144,12 @@ namespace Braneza.DralaRaLab.UI.View
 
                     switch (RobotParamTypeHelper.GetRobotBodyUIType(robotName))
                     {
-                        case RobotBodyUIType.SixAxis:
+                        case RobotBodyUIType.ArticulatedArm:
                             {
                                 row["ParentID"] = guid1;
                                 break;
                             }
-                        case RobotBodyUIType.SCARAFourAxles:
+                        case RobotBodyUIType.SCARA:
                             {
                                 row["ParentID"] = guid2;
                                 break;

@@ -92,13 +92,13 @@ namespace Braneza.DralaRaLab.UI.View
                     RobotBodyUIType type = RobotParamTypeHelper.GetRobotBodyUIType(name);
                     switch (type)
                     {
-                        case RobotBodyUIType.Normal:
+                        case RobotBodyUIType.ArticulatedArm:
                             robotrow["ParentID"] = bodyulrid;
                             break;
                         case RobotBodyUIType.SCARA:
                             robotrow["ParentID"] = scaraid;
                             break;
-                        case RobotBodyUIType.TEST:
+                        case RobotBodyUIType.Test:
                             robotrow["ParentID"] = testid;
                             break;
                     }
