@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRaLab.Helper;
-using Braneza.DralaRaLab.UI.Helper;
 using Braneza.DralaRaLab.UI.Presenter;
 
 namespace Braneza.DralaRaLab.UI.View
@@ -92,6 +90,17 @@ namespace Braneza.DralaRaLab.UI.View
             };
         }
         #endregion
+
+        /// <summary>
+        /// 视图和逻辑绑定
+        /// </summary>
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<DynBrakePresenter>();
+            Presenter = _presenter;
+            Load += _presenter.OnViewLoad;
+            _subView.ConfirmChangeEvent += _presenter.OnConfirmChange;
+        }
 
         /// <summary>
         /// 刷新数据显示

@@ -5,11 +5,9 @@ using DevExpress.XtraGrid.Views.Grid;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRaLab.DTO.DralaRaLab.BLL.Interpreter;
 using Braneza.DralaRaLab.UI.Presenter;
 using System;
 using System.Windows.Forms;
-using Braneza.DralaRaLab.DTO.ProjectInfo.Controller;
 
 namespace Braneza.DralaRaLab.UI.View
 {
@@ -54,6 +52,11 @@ namespace Braneza.DralaRaLab.UI.View
                 ViewModelConstructorParameter = this,
                 ViewModelType = typeof(SP_CartesianVelSettingPresenter)
             };
+        }
+
+        public void DoDataBind()
+        {
+            PresenterSpe = _mvvmContext.GetViewModel<SP_CartesianVelSettingPresenter>();
         }
         /// <summary>
         /// refreshType is not used; all items get the same controller.

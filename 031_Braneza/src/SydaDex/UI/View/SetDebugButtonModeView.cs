@@ -1,5 +1,4 @@
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRaLab.Globalization;
 using Braneza.DralaRaLab.UI.Presenter;
 using System.ComponentModel;
 
@@ -39,6 +38,12 @@ namespace Braneza.DralaRaLab.UI.View
                 ViewModelConstructorParameter = this,
                 ViewModelType = typeof(Braneza.DralaRaLab.UI.Presenter.SetDebugButtonModePresenter)
             };
+        }
+
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<Braneza.DralaRaLab.UI.Presenter.SetDebugButtonModePresenter>();
+            Presenter = _presenter;
         }
 
         public void ViewShowRefresh(object controller,uint refreshType)
