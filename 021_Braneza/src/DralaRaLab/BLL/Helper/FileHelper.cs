@@ -496,6 +496,10 @@ namespace Braneza.DralaRaLab.BLL.Helper
         public static string GetHardDiskName(string pathName)
         {
             if (string.IsNullOrWhiteSpace(pathName)) return null;
+            // A Unix path ("/tmp") lies on the mounted drive whose root (DriveInfo.Name, e.g. "/")
+            // is the longest one that holds it.
+            if (pathName[0] == '/')
+                return DriveInfo.GetDrives().Select(d => d.Name).Where(n => pathName == n || pathName.StartsWith(n.TrimEnd('/') + "/")).OrderByDescending(n => n.Length).FirstOrDefault();
             // Returns the root such as "C:\", which is the form DriveInfo.Name uses for the
             // comparison in GetHardDiskSize.
             if (pathName.Length < 3) return null;
