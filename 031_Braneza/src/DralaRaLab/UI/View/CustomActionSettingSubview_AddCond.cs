@@ -1,6 +1,5 @@
 using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.UI.Presenter;
-using Braneza.DralaRaLab.UI.Presenter.SubPresenters;
 using Braneza.DralaRaLab.UI.Presenter;
 using MelraLia;
 using System;

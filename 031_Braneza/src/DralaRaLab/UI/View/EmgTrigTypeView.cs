@@ -2,8 +2,6 @@ using DevExpress.Utils.MVVM;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRaLab.Helper;
-using Braneza.DralaRaLab.UI.Helper;
 using Braneza.DralaRaLab.UI.Presenter;
 using System;
 using System.ComponentModel;
@@ -60,6 +58,16 @@ namespace Braneza.DralaRaLab.UI.View
             };
         }
         #endregion
+
+        /// <summary>
+        /// 视图和逻辑绑定
+        /// </summary>
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<EmgTrigTypePresenter>();
+            Presenter = _presenter;
+            _presenter.Controller = Controller;
+        }
 
         /// <summary>
         /// 刷新数据显示

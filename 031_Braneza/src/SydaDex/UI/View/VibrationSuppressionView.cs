@@ -66,6 +66,12 @@ namespace Braneza.DralaRaLab.UI.View
             };
         }
 
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<VibrationSuppressionPresenter>();
+            Presenter = _presenter;
+        }
+
         public void ViewShowRefresh(object controller, uint refreshType)
         {
         }

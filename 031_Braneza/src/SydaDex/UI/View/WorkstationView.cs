@@ -15,8 +15,6 @@ using System.ComponentModel;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.Utils.MVVM;
-using Braneza.DralaRaLab.UI.View.Properties;
-using Braneza.DralaRaLab.BLL.Common.Extensions;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes.Operations;
 using DevExpress.XtraTreeList.Blending;
@@ -84,6 +82,20 @@ namespace Braneza.DralaRaLab.UI.View
                 ViewModelConstructorParameter = this,
                 ViewModelType = typeof(WorkstationViewPresenter)
             };
+
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<WorkstationViewPresenter>();
+            Presenter = _presenter;
+            ViewLoadEvent += _presenter.OnViewLoad;
+            this.HandleDestroyed += _presenter.OnViewDestroyed;
+            TreeListItemDoubleClick += _presenter.OnWorkStationItemDoubleClick;
+            TreeListRequireContext += _presenter.OnWorkstationItemRequireContext;
+            TreeListExecuteContext += _presenter.OnExecuteWorkstationContext;
+            TreeViewItemRename += _presenter.OnWorkStationItemRename;
+            InitTreeListStatus += _presenter.OnInitWorkstationStatus;
+            DeleteNodeEvent += _presenter.OnDeleteNode;
+        }
         public SynchronizationContext SynContext { get; private set; }
         public void WorkstationView_Load(object sender, EventArgs e)
         {
