@@ -102,7 +102,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 return;
             }
 
-            string viewName = ((ParameterNodeType)paraNodeData.ParameterType).GetViewNameFrom();
+            string viewName = ParameterNodeCustom.GetViewNameFrom((ParameterNodeType)paraNodeData.ParameterType);
             if (string.IsNullOrWhiteSpace(viewName))
             {
                 View.ShowPanel(null);

@@ -50,7 +50,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 Logger.PrintError("下发行号重置策略参数失败");
                 // On failure the view shows Close, not the previous mode.
-                _view.SetMode(MRunLineResetMode.Close);
+                _view.SetMode(MRunLineResetMode.NO);
                 return;
             }
 
@@ -66,12 +66,12 @@ namespace Braneza.DralaRaLab.UI.Presenter
         public override void RefreshData(object sender, EventArgs e)
         {
             Logger.LogOperation(DTOTools.GTR("控制器参数配置->系统设置->行号重置策略->刷新"));
-            MRunLineResetMode mode = MRunLineResetMode.Close;
+            MRunLineResetMode mode = MRunLineResetMode.NO;
             int ret = MController.GetInstance().GetControlAuthorityObject().MReadRunLineResetMode(ref mode);
             if (ret != 0)
             {
                 Logger.PrintError("获取行号重置策略信息失败");
-                _view.SetMode(MRunLineResetMode.Close);
+                _view.SetMode(MRunLineResetMode.NO);
                 return;
             }
            _view.SetMode(mode);

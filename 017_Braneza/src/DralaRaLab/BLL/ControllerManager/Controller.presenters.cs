@@ -1,5 +1,7 @@
 using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Framework;
 using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.DTO.Core;
 using MelraLia;
 
 namespace Braneza.DralaRaLab.BLL.ControllerManager
@@ -47,6 +49,19 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// ask which node is focused.
         /// </summary>
         public IFloatFormInterface ParameterSettingsView { get; set; }
+
+        /// <summary>
+        /// Opens the view in a floating window of the given size with the data it shows (the
+        /// document's ControllerStatusInfo), unless a window with that caption is open already.
+        /// </summary>
+        public void OpenOnlyOneDocumentTag(string viewName, string caption, int formWidth, int formHeight, bool isModal, object info, bool isTop = false)
+        {
+            var mainView = ServiceLocator.Instance().GetService<IMainViewPresenterService>();
+            var documents = ServiceLocator.Instance().GetService<IDocumentService>();
+            if (mainView == null || documents == null || mainView.HasForm(caption)) return;
+            object view = documents.CreateDocumentBy(viewName, new DocumentInfo { Name = viewName, Text = caption, Tag = this, ControllerStatusInfo = info });
+            mainView.ShowForm(view, caption, formWidth, formHeight, isModal, isTop);
+        }
 
         /// <summary>The robot type the controller reports.</summary>
         public M_RBTTYPE_E RobotType
