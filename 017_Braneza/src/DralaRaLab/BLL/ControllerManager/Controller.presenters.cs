@@ -63,6 +63,14 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             mainView.ShowForm(view, caption, formWidth, formHeight, isModal, isTop);
         }
 
+        private IRLinkSettingManager _irLinkManager;
+
+        /// <summary>The IR-Link (I/O link) settings of this controller, made when first asked for.</summary>
+        public IRLinkSettingManager IRLinkManager
+        {
+            get { return _irLinkManager ?? (_irLinkManager = new IRLinkSettingManager(this)); }
+        }
+
         /// <summary>The robot type the controller reports.</summary>
         public M_RBTTYPE_E RobotType
         {
