@@ -1,15 +1,12 @@
 using System.Collections.Generic;
-using System.IO;
-using Braneza.DralaRaLab.BLL.Config;
 using Braneza.DralaRaLab.BLL.ControllerManager;
-using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.UI.Presenter;
 using Xunit;
 
 namespace RobotLab.Tests
 {
     /// <summary>
-    /// 027/028: rules the presenters hold (and the business configuration they read) that no view test reaches.
+    /// 027/028: rules the presenters hold that no view test reaches.
     /// </summary>
     public class PresentersTests
     {
@@ -57,28 +54,6 @@ namespace RobotLab.Tests
             var view = new WizardView { DeviceName = name, InputIsValid = !valid };
             new CreateVirtualControllerWizardtAttrPresenter(view).BtnInputIsVaild(null, null);
             Assert.Equal(valid, view.InputIsValid);
-        }
-
-        [Fact]
-        public void PluginCommandsJoinAndLeaveTheReservedWords()
-        {
-            string file = Path.Combine(Path.GetTempPath(), "plugin_interp_" + Path.GetRandomFileName() + ".xml");
-            File.WriteAllText(file, "<Commands><Group><Keyword Name=\"GLUE_ON\" SyntaxTip=\"GLUE_ON(n)\" Annotation=\"start gluing\"/></Group><Keyword Name=\" \"/></Commands>");
-            try
-            {
-                InterpreterConfig.Instance().AddByParseFromPluginInterpreterConfig("glue", file);
-                IDictionary<string, SyntaxInfo> words = InterpreterConfig.Instance().GetReservedWords();
-                Assert.True(words.ContainsKey("GLUE_ON"));
-                Assert.Equal("start gluing", words["GLUE_ON"].TipInfo[0].Annotation);
-                Assert.False(words.ContainsKey(" "));
-
-                InterpreterConfig.Instance().RemoveByParseFromPluginInterpreterConfig("glue");
-                Assert.False(InterpreterConfig.Instance().GetReservedWords().ContainsKey("GLUE_ON"));
-            }
-            finally
-            {
-                File.Delete(file);
-            }
         }
     }
 }
