@@ -30,7 +30,8 @@ namespace DevExpress.Utils
         public Color BackColor2 { get => backColor2; set { backColor2 = value; OnChanged(); } }
         public Color ForeColor { get => foreColor; set { foreColor = value; Options.UseForeColor = true; } }
         public Color BorderColor { get => borderColor; set { borderColor = value; Options.UseBorderColor = true; } }
-        public Font Font { get => font; set { font = value; Options.UseFont = true; } }
+        /// <summary>The own font; the default control font until one is set.</summary>
+        public Font Font { get => font ?? System.Windows.Forms.Control.DefaultFont; set { font = value; Options.UseFont = true; } }
         public FontStyle FontStyleDelta { get => fontStyleDelta; set { fontStyleDelta = value; OnChanged(); } }
         public LinearGradientMode GradientMode { get => gradientMode; set { gradientMode = value; OnChanged(); } }
         public Image Image { get => image; set { image = value; Options.UseImage = true; } }
