@@ -1,0 +1,144 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Framework;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.View;
+using MelraLia;
+using Xunit;
+
+namespace RobotLab.Tests
+{
+    /// <summary>
+    /// 031 views A-E as the parameter window opens them (a view built with its DocumentInfo, the controller in
+    /// its tag), driven through their controls, the result read back from the controller stand-in.
+    /// </summary>
+    public class Views1Tests : IDisposable
+    {
+        /// <summary>What the main window's output and operation-log docks would show.</summary>
+        private class Docks : IOutputViewPresenterService, IOperationLogService
+        {
+            public readonly List<string> Lines = new List<string>();
+            public void StartUp() { }
+            public void TearDown() { }
+            public void PrintText(InoLogLevel level, string msg) { Lines.Add(msg); }
+            public void PrintTexts(InoLogLevel level, IList<string> msgs) { Lines.AddRange(msgs); }
+            public void AddOperationLog(DateTime dt, string data) { }
+            public void AddOperationLogFromFile(string fileName) { }
+            public void ClearOperationLogDataList() { }
+            public void ShowCalendarView(object sender) { }
+        }
+
+        private readonly Docks _docks = new Docks();
+
+        public Views1Tests()
+        {
+            ServiceLocator.Instance().AddService<IOutputViewPresenterService>(_docks);
+            ServiceLocator.Instance().AddService<IOperationLogService>(_docks);
+        }
+
+        public void Dispose()
+        {
+            ServiceLocator.Instance().RemoveService<IOutputViewPresenterService>();
+            ServiceLocator.Instance().RemoveService<IOperationLogService>();
+        }
+
+        /// <summary>A connected controller of the workstation, built and activated as the workstation does.</summary>
+        private static async Task<Controller> ConnectedController()
+        {
+            MController.GetInstance().GetConnection().Disconnect();
+            MController.GetInstance().MSetControllerType(0);
+            MController.GetInstance().MSetVCRootLocation("");
+            var builder = new RobotControllerBuilder();
+            Assert.True(builder.BuildRobotControllerNode(new WorkstationNodeData { PathCode = Command.CreateSubItem(null, null), SelfId = Guid.NewGuid() }));
+            Command.SendCommand(builder.Controller.PathCode, (uint)CommandType.ACTIVE_CONTROLLER, true);
+            Assert.True(await builder.Controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
+            return builder.Controller;
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c.Name == name && c is T found) return found;
+                var inner = Find<T>(c, name);
+                if (inner != null) return inner;
+            }
+            return null;
+        }
+
+        private static DocumentInfo Doc(string name, Controller controller)
+        {
+            return new DocumentInfo { Name = name, Text = name, Tag = controller };
+        }
+
+        /// <summary>Shows the view in a floating window, as the parameter window holds it.</summary>
+        private static Form Host(Control view)
+        {
+            var form = new Form { Width = 700, Height = 500 };
+            view.Dock = DockStyle.Fill;
+            form.Controls.Add(view);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>J22 system settings: the dynamic brake switched on and saved as the parameter window saves reaches
+        /// the controller, and a page opened afterwards reads it back as on.</summary>
+        [Fact]
+        public async Task DynamicBrakeSwitchedOnIsReadBack()
+        {
+            Controller controller = await ConnectedController();
+            using (var view = new DynBrakeView(Doc("DynBrakeView", controller)))
+            using (Host(view))
+            {
+                view.RefreshData();
+                Find<RadioButton>(view, "radioOpen").Checked = true;
+                view.SaveData(controller);
+            }
+            using (var again = new DynBrakeView(Doc("DynBrakeView", controller)))
+            using (Host(again))
+            {
+                again.RefreshData();
+                Assert.True(again.CurrentSwitchStatus);
+                Assert.True(again.DynBrakeSwitch);
+            }
+            controller.Disconnect(false);
+        }
+
+        /// <summary>J22: the quick-stop trigger saved as the parameter window saves is read back; saving with no
+        /// trigger chosen is refused and leaves the controller's value as it was.</summary>
+        [Fact]
+        public async Task QuickStopTriggerSavedAndEmptyChoiceRefused()
+        {
+            Controller controller = await ConnectedController();
+            using (var view = new EmgTrigTypeView(Doc("EmgTrigTypeView", controller)))
+            using (Host(view))
+            {
+                Find<RadioButton>(view, "OnlySydaDexRadio").Checked = true;
+                view.SaveData(controller);
+            }
+            using (var view = new EmgTrigTypeView(Doc("EmgTrigTypeView", controller)))
+            using (Host(view))
+            {
+                view.RefreshData();
+                Assert.True(Find<RadioButton>(view, "OnlySydaDexRadio").Checked);
+                Find<RadioButton>(view, "OnlySydaDexRadio").Checked = false;
+                view.SaveData(controller);
+            }
+            Assert.Contains(_docks.Lines, l => l.Contains("请选择一种快速停机触发方式"));
+            using (var view = new EmgTrigTypeView(Doc("EmgTrigTypeView", controller)))
+            using (Host(view))
+            {
+                view.RefreshData();
+                Assert.True(Find<RadioButton>(view, "OnlySydaDexRadio").Checked);
+            }
+            controller.Disconnect(false);
+        }
+    }
+}
