@@ -10,7 +10,7 @@ using SyvaTia.Model;
 using DralaRa.Business.Model.Project;
 using DralaRa.Model;
 using System.Windows.Forms;
-using static Braneza.DralaRaLab.UI.Presenter.AxisControlV22Presenter;
+using static Braneza.DralaRaLab.UI.Presenter.AxisControlPresenterV22;
 
 namespace Braneza.DralaRaLab.UI.View
 {
