@@ -9,6 +9,8 @@ namespace Braneza.DralaRaLab.DTO.Core
     /// </summary>
     public class DiscreteStringNumber : Parameter
     {
+        public override CellEditorType EditorType => CellEditorType.Discrete;
+
         public List<object> OptionalValue { get; set; } = new List<object>();
 
         public List<object> OptionalString { get; set; } = new List<object>();

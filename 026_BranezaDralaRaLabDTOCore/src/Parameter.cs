@@ -106,12 +106,32 @@ namespace Braneza.DralaRaLab.DTO.Core
         }
 
         /// <summary>
-        /// The sub-parameter at index (a coordinate's pose values, then its arm types); null where
-        /// there is none.
+        /// The value entry at index: a coordinate's pose values, then its arm types; a parameter
+        /// without sub-parameters is its own single entry. Null where there is none.
         /// </summary>
         public Parameter this[int index]
         {
-            get { return index >= 0 && index < Children.Count ? Children[index] : null; }
+            get
+            {
+                if (Children.Count == 0) return index == 0 ? this : null;
+                return index >= 0 && index < Children.Count ? Children[index] : null;
+            }
+        }
+
+        /// <summary>
+        /// The number of value entries (see the indexer).
+        /// </summary>
+        public int Count()
+        {
+            return Children.Count == 0 ? 1 : Children.Count;
+        }
+
+        /// <summary>
+        /// The grid editor for this entry's value.
+        /// </summary>
+        public virtual CellEditorType EditorType
+        {
+            get { return CellEditorType.String; }
         }
 
         public bool HasChildren()

@@ -215,6 +215,12 @@ namespace DevExpress.XtraEditors
             properties.RaiseDoubleClick(this, e);
         }
 
+        protected override void OnMouseWheel(MouseEventArgs e)
+        {
+            base.OnMouseWheel(e);
+            properties.RaiseMouseWheel(this, e);
+        }
+
         protected override void OnBackColorChanged(EventArgs e)
         {
             base.OnBackColorChanged(e);

@@ -33,6 +33,7 @@ namespace DevExpress.XtraEditors.Repository
         public event CancelEventHandler Validating;
         public event EventHandler Click;
         public event EventHandler DoubleClick;
+        public event MouseEventHandler MouseWheel;
 
         /// <summary>The editor that uses these settings (the last one made for a container).</summary>
         public BaseEdit OwnerEdit { get; internal set; }
@@ -75,6 +76,17 @@ namespace DevExpress.XtraEditors.Repository
         /// <summary>Makes a new editor of the kind these settings belong to, sharing them.</summary>
         public virtual BaseEdit CreateEditor() => new BaseEdit(this);
 
+        /// <summary>Copies the common settings of another item onto this one.</summary>
+        public virtual void Assign(RepositoryItem item)
+        {
+            if (item == null) return;
+            AllowFocused = item.AllowFocused;
+            AllowMouseWheel = item.AllowMouseWheel;
+            AutoHeight = item.AutoHeight;
+            BorderStyle = item.BorderStyle;
+            ReadOnly = item.ReadOnly;
+        }
+
         protected internal void OnPropertiesChanged()
         {
             if (initCount == 0) PropertiesChanged?.Invoke(this, EventArgs.Empty);
@@ -85,5 +97,6 @@ namespace DevExpress.XtraEditors.Repository
         internal void RaiseValidating(object sender, CancelEventArgs e) => Validating?.Invoke(sender, e);
         internal void RaiseClick(object sender, EventArgs e) => Click?.Invoke(sender, e);
         internal void RaiseDoubleClick(object sender, EventArgs e) => DoubleClick?.Invoke(sender, e);
+        internal void RaiseMouseWheel(object sender, MouseEventArgs e) => MouseWheel?.Invoke(sender, e);
     }
 }

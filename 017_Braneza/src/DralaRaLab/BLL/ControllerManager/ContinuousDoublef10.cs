@@ -9,6 +9,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
     /// </summary>
     public class ContinuousDoublef10 : Parameter
     {
+        public override CellEditorType EditorType => CellEditorType.Doublef10;
+
         public double Lower { get; set; }
 
         public double Upper { get; set; }

@@ -10,6 +10,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
     /// </summary>
     public class ContinuousDoublef3 : Parameter
     {
+        public override CellEditorType EditorType => CellEditorType.Doublef3;
+
         public double Lower { get; set; }
 
         public double Upper { get; set; }

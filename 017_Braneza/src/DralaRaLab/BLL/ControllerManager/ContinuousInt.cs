@@ -9,6 +9,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
     /// </summary>
     public class ContinuousInt : Parameter
     {
+        public override CellEditorType EditorType => CellEditorType.Int;
+
         public int Lower { get; set; }
 
         public int Upper { get; set; }

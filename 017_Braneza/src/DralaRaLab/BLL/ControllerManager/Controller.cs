@@ -19,7 +19,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
     /// State the controller reports is read through the core's data item tree (Command.GetData /
     /// SetData / SendCommand on PathCode); debugging and running are what this IDE started.
     /// </summary>
-    public class Controller
+    public partial class Controller
     {
         public Controller(string pathCode)
         {

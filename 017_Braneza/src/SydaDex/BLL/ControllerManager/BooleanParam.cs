@@ -8,6 +8,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
     /// </summary>
     public class BooleanParam : Parameter
     {
+        public override CellEditorType EditorType => CellEditorType.Boolean;
+
         public new bool Value
         {
             get { return base.Value != null && Convert.ToBoolean(base.Value); }
