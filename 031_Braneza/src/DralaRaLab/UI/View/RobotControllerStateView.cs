@@ -78,11 +78,11 @@ namespace Braneza.DralaRaLab.UI.View
             // warningState are left out, so ViewShowRefresh never changes them.
             ListControlItem = new List<ControlItemShowStrategy>();
             ControlItemShowStrategy btn;
-            btn = new ControlItemShowStrategy(enableState, Controller, ControlItemShowStrategy.Type.Enble) { UserMode = MelraLia.M_EUSER_MODE.UM_EXPERT, CtrlAuthority = true, RmtManualEnable = true };
+            btn = new ControlItemShowStrategy(enableState, Controller, ControlItemShowStrategy.Type.Enble) { UserMode = MelraLia.M_EUSER_MODE.USER_EDIT, CtrlAuthority = true, RmtManualEnable = true };
             ListControlItem.Add(btn);
-            btn = new ControlItemShowStrategy(emergencyStopState, Controller, ControlItemShowStrategy.Type.Enble) { UserMode = MelraLia.M_EUSER_MODE.UM_EXPERT };
+            btn = new ControlItemShowStrategy(emergencyStopState, Controller, ControlItemShowStrategy.Type.Enble) { UserMode = MelraLia.M_EUSER_MODE.USER_EDIT };
             ListControlItem.Add(btn);
-            btn = new ControlItemShowStrategy(runMode, Controller, ControlItemShowStrategy.Type.Enble) { UserMode = MelraLia.M_EUSER_MODE.UM_EXPERT, CtrlAuthority = true};
+            btn = new ControlItemShowStrategy(runMode, Controller, ControlItemShowStrategy.Type.Enble) { UserMode = MelraLia.M_EUSER_MODE.USER_EDIT, CtrlAuthority = true};
             ListControlItem.Add(btn);
         }
         public void ViewShowRefresh(object controller, uint refreshType)

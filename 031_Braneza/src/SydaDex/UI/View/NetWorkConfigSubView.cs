@@ -174,7 +174,7 @@ namespace Braneza.DralaRaLab.UI.View
             // ListControlItem.
             ListControlItem.Add(new ControlItemShowStrategy(this.radioBtnGetIpAuto, this.Controller, ControlItemShowStrategy.Type.Enble)
             {
-                UserMode = M_EUSER_MODE.IO_OPERATOR,
+                UserMode = M_EUSER_MODE.USER_CUSTOMER,
                 CtrlAuthority = true,
                 Debugging = false,
                 RepeatMode = false
@@ -182,7 +182,7 @@ namespace Braneza.DralaRaLab.UI.View
 
             ListControlItem.Add(new ControlItemShowStrategy(this.radioBtnGetUnderIp, this.Controller, ControlItemShowStrategy.Type.Enble)
             {
-                UserMode = M_EUSER_MODE.IO_OPERATOR,
+                UserMode = M_EUSER_MODE.USER_CUSTOMER,
                 CtrlAuthority = true,
                 Debugging = false,
                 RepeatMode = false
