@@ -246,6 +246,14 @@ namespace Braneza.DralaRaLab.UI.View
         #region Component Designer generated code
 
         /// <summary>
+        /// 选择历史操作日志：打开日期选择弹窗
+        /// </summary>
+        private void SelectHistoryOperationLog(object sender, EventArgs e)
+        {
+            ShowCalendarView(sender);
+        }
+
+        /// <summary>
         /// 操作记录日志查看弹窗
         /// </summary>
         public void ShowCalendarView(object sender) 

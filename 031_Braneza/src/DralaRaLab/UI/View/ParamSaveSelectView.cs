@@ -160,11 +160,11 @@ namespace Braneza.DralaRaLab.UI.View
             foreach (TreeListNode node in treeList.Nodes)
             {
                 int nodeType = (int)node["NodeType"];
-                switch ((ParameterTypes)nodeType)
+                switch ((ParamSaveSelectViewPresenter.NodeType)nodeType)
                 {
-                    case ParameterTypes.Controller:
-                    case ParameterTypes.Axis:
-                    case ParameterTypes.ControllerIoConfig:
+                    case ParamSaveSelectViewPresenter.NodeType.ToolParam:
+                    case ParamSaveSelectViewPresenter.NodeType.UserParam:
+                    case ParamSaveSelectViewPresenter.NodeType.LoadParam:
                         node.CheckState = CheckState.Checked;
                         //首次加载，工程IP为null
                         if (_presenter.RcProject.IsProjectEmpty())
@@ -211,11 +211,11 @@ namespace Braneza.DralaRaLab.UI.View
         private void treeList_BeforeCheckNode(object sender, CheckNodeEventArgs e)
         {
             int nodeType = (int)e.Node["NodeType"];
-            switch ((ParameterTypes)nodeType)
+            switch ((ParamSaveSelectViewPresenter.NodeType)nodeType)
             {
-                case ParameterTypes.Controller:
-                case ParameterTypes.Axis:
-                case ParameterTypes.ControllerIoConfig:
+                case ParamSaveSelectViewPresenter.NodeType.ToolParam:
+                case ParamSaveSelectViewPresenter.NodeType.UserParam:
+                case ParamSaveSelectViewPresenter.NodeType.LoadParam:
                     // The new state is always the toggle of the previous one, so a click never
                     // leaves the node indeterminate.
                     e.State = e.PrevState == CheckState.Checked ? CheckState.Unchecked : CheckState.Checked;
@@ -236,11 +236,11 @@ namespace Braneza.DralaRaLab.UI.View
         private void treeList_CustomDrawNodeCheckBox(object sender, CustomDrawNodeCheckBoxEventArgs e)
         {
             int nodeType = (int)e.Node["NodeType"];
-            switch ((ParameterTypes)nodeType)
+            switch ((ParamSaveSelectViewPresenter.NodeType)nodeType)
             {
-                case ParameterTypes.Controller:
-                case ParameterTypes.Axis:
-                case ParameterTypes.ControllerIoConfig:
+                case ParamSaveSelectViewPresenter.NodeType.ToolParam:
+                case ParamSaveSelectViewPresenter.NodeType.UserParam:
+                case ParamSaveSelectViewPresenter.NodeType.LoadParam:
                     //禁用TAG为-1的节点
                     if (e.Node.Tag.ToString() == "-1")
                     {

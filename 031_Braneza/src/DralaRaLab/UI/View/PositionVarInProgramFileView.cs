@@ -391,7 +391,7 @@ namespace Braneza.DralaRaLab.UI.View
                 var errorText = "";
                 if (colName == PositionVarInProgramFilePresenter.DescriptionName)
                 {
-                    if (curValue.ContainChinese())
+                    if (StringHelper.ContainChinese(curValue))
                     {
                         // Text with Chinese characters gets half the limit, 100 / 2 = 50, so a
                         // 51-character description with any Chinese character is rejected while a
@@ -439,7 +439,7 @@ namespace Braneza.DralaRaLab.UI.View
                         e.Valid = false;
                         return;
                     }
-                    if (RcProject.IsKeyWord(curValue))
+                    if (_presenter.IsKeyWord(curValue))
                     {
                         e.ErrorText = UITools.GTR("字符串{0}是关键字，不可作为标签名").Replace("{0}", curValue);
                         e.Valid = false;
@@ -755,7 +755,7 @@ namespace Braneza.DralaRaLab.UI.View
                 #endregion
                 #region 角度范围输入框
                 // The J4 range choices depend on the robot type reported by the controller.
-                maskBoxEdit.Items.AddRange(_presenter.GetController().RobotType == PositionVarInProgramFilePresenter.RobotType.InoSR4110 ? PositionVarInProgramFilePresenter.DictJ4RArmParaToRange.Values : PositionVarInProgramFilePresenter.DictJ4ArmParaToRange.Values);
+                maskBoxEdit.Items.AddRange((int)_presenter.GetController().RobotCollect.CurrentRobot.RobotType == 4110 ? PositionVarInProgramFilePresenter.DictJ4RArmParaToRange.Values : PositionVarInProgramFilePresenter.DictJ4ArmParaToRange.Values);
                 gridControl.RepositoryItems.Add(maskBoxEdit);
                 maskBoxEdit.AccessibleName = "comboJ4Range";
                 bandedGridView.Columns[PositionVarInProgramFilePresenter.J4RangeName].ColumnEdit = maskBoxEdit;
@@ -820,8 +820,8 @@ namespace Braneza.DralaRaLab.UI.View
                 else
                 {
                     bandedGridView.Columns["[1]"].ColumnEdit = maskBoxEdit2;
-                    bandedGridView.Columns["[2]"].ColumnEdit = _presenter.GetController().RobotType == PositionVarInProgramFilePresenter.RobotType.InoSR4110 ? maskBoxEdit4 : maskBoxEdit3;
-                    bandedGridView.Columns["[3]"].ColumnEdit = _presenter.GetController().RobotType == PositionVarInProgramFilePresenter.RobotType.InoSR4110 ? maskBoxEdit4 : maskBoxEdit3;
+                    bandedGridView.Columns["[2]"].ColumnEdit = (int)_presenter.GetController().RobotCollect.CurrentRobot.RobotType == 4110 ? maskBoxEdit4 : maskBoxEdit3;
+                    bandedGridView.Columns["[3]"].ColumnEdit = (int)_presenter.GetController().RobotCollect.CurrentRobot.RobotType == 4110 ? maskBoxEdit4 : maskBoxEdit3;
                     bandedGridView.Columns["[4]"].ColumnEdit = maskBoxEdit7;
                 }
                 #endregion
@@ -1341,12 +1341,12 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 // The bottom panel holds the three jump heights, so it is shown only for the robot
                 // point and robot linear moves that use them.
-                case Braneza.DralaRaLab.DTO.Core.MoveType.JointMove:
-                case Braneza.DralaRaLab.DTO.Core.MoveType.LinearMove:
+                case Braneza.DralaRaLab.DTO.Core.MoveType.Movj:
+                case Braneza.DralaRaLab.DTO.Core.MoveType.Movl:
                     PointOperateView.panel_bottom.Visible = false;
                     break;
-                case Braneza.DralaRaLab.DTO.Core.MoveType.RobotPointMove:
-                case Braneza.DralaRaLab.DTO.Core.MoveType.RobotLinearMove:
+                case Braneza.DralaRaLab.DTO.Core.MoveType.Jump:
+                case Braneza.DralaRaLab.DTO.Core.MoveType.JumpL:
                     PointOperateView.panel_bottom.Visible = true;
                     break;
 
@@ -1374,7 +1374,7 @@ namespace Braneza.DralaRaLab.UI.View
 
         private void GetJumpValue(MoveType moveType, List<double> listJumpValue)
         {
-            if (moveType == Braneza.DralaRaLab.DTO.Core.MoveType.RobotPointMove || moveType == Braneza.DralaRaLab.DTO.Core.MoveType.RobotLinearMove)
+            if (moveType == Braneza.DralaRaLab.DTO.Core.MoveType.Jump || moveType == Braneza.DralaRaLab.DTO.Core.MoveType.JumpL)
             {
                 // Heights are taken only when exactly three values arrive. Otherwise LhValue,
                 // MhValue and RhValue keep their previous values.
@@ -1404,7 +1404,7 @@ namespace Braneza.DralaRaLab.UI.View
             SearchResultFile searchResultFile = new SearchResultFile
             {
                 Location = Name,
-                SearchSource = SearchSource.ProgramVar,
+                SearchSource = SearchSource.ProgramPoint,
                 SearchResultLines = new List<SearchResultLine>()
             };
 
