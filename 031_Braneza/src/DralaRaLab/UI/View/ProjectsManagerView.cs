@@ -15,6 +15,7 @@ namespace Braneza.DralaRaLab.UI.View
     using Braneza.DralaRaLab.BLL.PluginManager;
     using Braneza.DralaRaLab.DTO.Core;
     using Braneza.DralaRaLab.UI.Presenter;
+    using Braneza.DralaRaLab.UI.View.Properties;
 
     using DralaRa.Business;
     using DralaRa.Model;

@@ -20,6 +20,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using System.IO;
 using DevExpress.XtraLayout;
+using Braneza.DralaRaLab.UI.View.Properties;
 using Braneza.DralaRaLab.BLL.Common;
 
 namespace Braneza.DralaRaLab.UI.View
