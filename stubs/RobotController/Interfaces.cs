@@ -573,6 +573,8 @@ namespace FennoRex
         public void SetControllerType(int type) { Native.Vc.ControllerType = type; }
         /// <summary>Records the virtual controller's root folder (empty for a real controller).</summary>
         public void SetVCRootLocation(string path) { Native.Vc.VCRootLocation = path ?? string.Empty; }
+        /// <summary>Records the automatic-test (message server) flag: dialogs are then not modal.</summary>
+        public void SetAutoTestFlag(bool flag) { Native.Vc.AutoTestFlag = flag; }
 
         /// <summary>Stores the system black-box (OS diagnosis) switch; false without a connection.</summary>
         public bool SetOSDiagnosisSwitch(sbyte value) { return Native.Vc.Write("OSDiagnosisSwitch", value) == 0; }

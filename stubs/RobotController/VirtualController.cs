@@ -77,6 +77,8 @@ namespace FennoRex
         /// <summary>The controller type and virtual-controller root recorded before connecting.</summary>
         public int ControllerType;
         public string VCRootLocation = string.Empty;
+        /// <summary>The automatic-test flag set at the start (message server active).</summary>
+        public bool AutoTestFlag;
         public int InputNum = 16, OutputNum = 16, AdNum = 4, DaNum = 4;
         /// <summary>The language packages the controller holds (code, name, factory) and the current one.</summary>
         public readonly List<Tuple<string, string, bool>> Languages = new List<Tuple<string, string, bool>>

@@ -6,7 +6,7 @@ namespace MelraLia
     /// <summary>
     /// 机构单元：名称、类型、轴数
     /// </summary>
-    public class MMechUnit
+    public partial class MMechUnit
     {
         public string Name;
         public MMechUnitType Type;
@@ -58,6 +58,7 @@ namespace MelraLia
                 unit.Name = name;
                 unit.Type = (MMechUnitType)type;
                 unit.AxisNum = (byte)axisNum;
+                unit.Status = index == _controller->GetActiveMechUnitIndex() ? MMechUnitStatus.MECH_UNIT_STATUS_ACTIVE : MMechUnitStatus.MECH_UNIT_STATUS_NORMAL;
             }
             return unit;
         }

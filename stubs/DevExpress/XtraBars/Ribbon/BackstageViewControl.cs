@@ -35,6 +35,7 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonControl OwnerControl { get; set; }
         public BackstageViewStyle Style { get; set; }
         public BackstageViewPaintStyle PaintStyle { get; set; }
+        public bool VisibleInDesignTime { get; set; }
 
         /// <summary>Raised each time the view is shown.</summary>
         public event EventHandler Shown;

@@ -118,6 +118,13 @@ namespace DevExpress.XtraBars.Ribbon
             else if (ApplicationButtonDropDownControl != null) { ApplicationButtonDropDownControl.Visible = true; ApplicationButtonDropDownControl.BringToFront(); }
         }
 
+        /// <summary>Hides the backstage view (or other drop-down control) shown over the form.</summary>
+        public void HideApplicationButtonContentControl()
+        {
+            if (ApplicationButtonDropDownControl is BackstageViewControl bv) bv.HideBackstage();
+            else if (ApplicationButtonDropDownControl != null) ApplicationButtonDropDownControl.Visible = false;
+        }
+
         /// <summary>Puts the TabPages of the visible pages into the tab control, in page order.</summary>
         internal void RefreshPages()
         {

@@ -33,6 +33,10 @@ namespace DevExpress.XtraEditors.Repository
         public event CancelEventHandler Validating;
         public event EventHandler Click;
         public event EventHandler DoubleClick;
+        public event MouseEventHandler MouseDown;
+        public event MouseEventHandler MouseUp;
+        public event KeyEventHandler KeyDown;
+        public event EventHandler Leave;
 
         /// <summary>The editor that uses these settings (the last one made for a container).</summary>
         public BaseEdit OwnerEdit { get; internal set; }
@@ -85,5 +89,9 @@ namespace DevExpress.XtraEditors.Repository
         internal void RaiseValidating(object sender, CancelEventArgs e) => Validating?.Invoke(sender, e);
         internal void RaiseClick(object sender, EventArgs e) => Click?.Invoke(sender, e);
         internal void RaiseDoubleClick(object sender, EventArgs e) => DoubleClick?.Invoke(sender, e);
+        internal void RaiseMouseDown(object sender, MouseEventArgs e) => MouseDown?.Invoke(sender, e);
+        internal void RaiseMouseUp(object sender, MouseEventArgs e) => MouseUp?.Invoke(sender, e);
+        internal void RaiseKeyDown(object sender, KeyEventArgs e) => KeyDown?.Invoke(sender, e);
+        internal void RaiseLeave(object sender, EventArgs e) => Leave?.Invoke(sender, e);
     }
 }

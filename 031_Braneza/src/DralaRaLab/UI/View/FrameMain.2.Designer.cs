@@ -815,7 +815,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.barButtonActivate.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("barButtonActivate.ImageOptions.Image")));
             this.barButtonActivate.ImageOptions.LargeImage = ((System.Drawing.Image)(resources.GetObject("barButtonActivate.ImageOptions.LargeImage")));
             this.barButtonActivate.Name = "barButtonActivate";
-            this.barButtonActivate.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ItemClick_InoRobLabModuleActivate);
+            this.barButtonActivate.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ItemClick_CalraNexModuleActivate);
             // 
             // barButtonLocalSetting
             // 

@@ -284,11 +284,11 @@ namespace Braneza.DralaRaLab.UI.View
                 return;
             // Non-joint formats read exactly six values in X, Y, Z, A, B, C order, so shorter
             // arrays are rejected.
-            if (format != MPosFormat.JOINT && positions.Length < 6)
+            if (format != MPosFormat.FORMAT_JOINT && positions.Length < 6)
                 return;
             // Joint display needs at least one axis, because AxisNum decides how many values are
             // shown.
-            if (format == MPosFormat.JOINT && activeMechUnit.AxisNum < 1)
+            if (format == MPosFormat.FORMAT_JOINT && activeMechUnit.AxisNum < 1)
                 return;
 
             //显示位置信息
@@ -298,19 +298,19 @@ namespace Braneza.DralaRaLab.UI.View
             string seporator = "   ";
             switch (format)
             {
-                case MPosFormat.JOINT:
+                case MPosFormat.FORMAT_JOINT:
                     stringBuilder.Append(ConstantData.JointCoordinate + seporator);
                     break;
-                case MPosFormat.BASE:
+                case MPosFormat.FORMAT_BASE:
                     stringBuilder.Append(ConstantData.BaseCoordinate + seporator);
                     break;
-                case MPosFormat.FLANGLE:
+                case MPosFormat.FORMAT_FLANGLE:
                     stringBuilder.Append(ConstantData.FlangleCoordinate + seporator);
                     break;
-                case MPosFormat.WOBJ:
+                case MPosFormat.FORMAT_WOBJ:
                     stringBuilder.Append(ConstantData.WobjCoordinate + seporator);
                     break;
-                case MPosFormat.WORLD:
+                case MPosFormat.FORMAT_WORLD:
                     stringBuilder.Append(ConstantData.WorldCoordinate + seporator);
                     break;
             }
@@ -318,7 +318,7 @@ namespace Braneza.DralaRaLab.UI.View
             // Invariant culture keeps '.' as the decimal mark in any system locale. For example,
             // 12.5 shows as "12.500".
             System.Globalization.CultureInfo cultureInfo = System.Globalization.CultureInfo.InvariantCulture;
-            if (format == MPosFormat.JOINT)
+            if (format == MPosFormat.FORMAT_JOINT)
             {
                 // Only the first AxisNum values are shown. If the array is shorter, fewer values
                 // appear.
@@ -328,7 +328,7 @@ namespace Braneza.DralaRaLab.UI.View
                 // second JY. Middle axes from the third up to the second-to-last are left out.
                 // With 4 axes the text reads JX, JY, JZ. With a single axis only JZ appears,
                 // because the last-axis test comes first.
-                if (activeMechUnit.Type == MMechUnitType.MMECHUNIT_LIFTINGCOLUMN)
+                if (activeMechUnit.Type == MMechUnitType.MECH_UNIT_XYZ_AXIS_TRACK)
                 {
                     for (int i = 0;i < actualPisitions.Length; i++)
                     {
@@ -342,7 +342,7 @@ namespace Braneza.DralaRaLab.UI.View
                             stringBuilder.Append("JY:" + temp + "   ");
                     }
                 }
-                else if (activeMechUnit.Type == MMechUnitType.MMECHUNIT_LINEAR) /*直线轴x对应el1*/
+                else if (activeMechUnit.Type == MMechUnitType.MECH_UNIT_XZ_AXIS_TRACK) /*直线轴x对应el1*/
                 {
                     // For a linear unit every axis except the last is labelled JX, and the last is
                     // labelled JZ.
@@ -356,7 +356,7 @@ namespace Braneza.DralaRaLab.UI.View
                             stringBuilder.Append("JX:" + temp + "   ");
                     }
                 }
-                else if (activeMechUnit.Type == MMechUnitType.MMECHUNIT_XYTABLE) /*平面轴y对应第二轴el2*/
+                else if (activeMechUnit.Type == MMechUnitType.MECH_UNIT_YZ_AXIS_TRACK) /*平面轴y对应第二轴el2*/
                 {
                     // For an XY table every axis except the last is labelled JY, and the last is
                     // labelled JZ.
@@ -393,7 +393,7 @@ namespace Braneza.DralaRaLab.UI.View
                     // On a mismatch the message replaces the position, and the method returns
                     // before the closing bracket is added. The message already includes its own
                     // brackets.
-                    case M_ToolWobjMatchStatus.Unmatch:
+                    case M_ToolWobjMatchStatus.TOOL_WOBJ_NOT_MATCH:
                         try
                         {
                             // GTR returns the translated text for the current UI language. Errors
@@ -403,7 +403,7 @@ namespace Braneza.DralaRaLab.UI.View
                         }
                         catch { }
                         return;
-                    case M_ToolWobjMatchStatus.BothHoldOrBothFix:
+                    case M_ToolWobjMatchStatus.TOOL_WOBJ_NOT_MATCH_IN_WOBJ:
                         try
                         {
                             barBtnStatusCoordInfo.Caption = UITools.GTR("[工件中夹持属性或固定属性设置有误，无法显示当前位置]");
@@ -412,7 +412,7 @@ namespace Braneza.DralaRaLab.UI.View
                         return;
                     // UnKnown is the only status for which Cartesian values are shown. Any other
                     // status falls to default and returns without changing the caption.
-                    case M_ToolWobjMatchStatus.UnKnown:
+                    case M_ToolWobjMatchStatus.TOOL_WOBJ_MATCH:
                         for (int i = 0; i < 6; i++)
                         {
                             string axisName = "";
@@ -509,11 +509,11 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 // Each coordinate type has its own image. Any type not listed falls back to the
                 // ACS image.
-                barMainCoord.ImageOptions.Image = (MCoordType)mCoordType == MCoordType.ACS ? Resources.坐标系参数Big :
-                     (MCoordType)mCoordType == MCoordType.BACS ? Resources.基坐标系 :
-                     (MCoordType)mCoordType == MCoordType.TCS ? Resources.工具参数Big :
-                     (MCoordType)mCoordType == MCoordType.WOBJCS ? Resources.工件参数Big :
-                     (MCoordType)mCoordType == MCoordType.WCS ? Resources.世界坐标系 : Resources.坐标系参数Big;
+                barMainCoord.ImageOptions.Image = (MCoordType)mCoordType == MCoordType.COORD_JOINT ? Resources.坐标系参数Big :
+                     (MCoordType)mCoordType == MCoordType.COORD_BASE ? Resources.基坐标系 :
+                     (MCoordType)mCoordType == MCoordType.COORD_TOOL ? Resources.工具参数Big :
+                     (MCoordType)mCoordType == MCoordType.COORD_WOBJ ? Resources.工件参数Big :
+                     (MCoordType)mCoordType == MCoordType.COORD_WORLD ? Resources.世界坐标系 : Resources.坐标系参数Big;
             }, null);
         }
 

@@ -599,8 +599,8 @@ namespace Braneza.DralaRaLab.UI.View
             else
             {
                 // Debugger and master users exit without a password.
-                if (ControllerManager.GetActiveController().UserAuthority.Authority == MelraLia.M_EUSER_MODE.USER_MODE_DEBUGGER ||
-                    ControllerManager.GetActiveController().UserAuthority.Authority == MelraLia.M_EUSER_MODE.USER_MODE_MASTER)
+                if (ControllerManager.GetActiveController().UserAuthority.Authority == MelraLia.M_EUSER_MODE.USER_FACTORY ||
+                    ControllerManager.GetActiveController().UserAuthority.Authority == MelraLia.M_EUSER_MODE.USER_MANAGE)
                 {
                     return true;
                 }

@@ -783,7 +783,7 @@ namespace Braneza.DralaRaLab.UI.View
                         return;
                     activeMechUnitName = activeMechUnitR.Name;
 
-                    var activeMechUnit = MelraLia.MController.GetInstance().GetMechUnitList().Where(m => m.Status == MelraLia.MMechUnitStatus.ACTIVE).FirstOrDefault();
+                    var activeMechUnit = MelraLia.MController.GetInstance().GetMechUnitList().Where(m => m.Status == MelraLia.MMechUnitStatus.MECH_UNIT_STATUS_ACTIVE).FirstOrDefault();
                     if (activeMechUnit != null)
                         activeMechUnitName = activeMechUnit.Name;
 

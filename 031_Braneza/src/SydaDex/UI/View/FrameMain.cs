@@ -237,7 +237,7 @@ namespace Braneza.DralaRaLab.UI.View {
                 } else if (_strArrayBarItemName6.Contains(item.Name)) {
                     ctrlItem.CtrlAuthority = true;
                     ctrlItem.RepeatMode = false;
-                    ctrlItem.UserMode = M_EUSER_MODE.USER_ADMIN;
+                    ctrlItem.UserMode = M_EUSER_MODE.USER_MANAGE;
                 } else if (_strArrayBarItemName7.Contains(item.Name)) {
                     ctrlItem.CtrlAuthority = true;
                     ctrlItem.RmtManualEnable = true;
@@ -611,13 +611,13 @@ namespace Braneza.DralaRaLab.UI.View {
             if (UserAuthority.UserDict.ContainsKey(value as string)) {
                 M_EUSER_MODE userType = UserAuthority.UserDict[value as string];
                 switch (userType) {
-                    case M_EUSER_MODE.USER_ADMIN: //管理员模式
+                    case M_EUSER_MODE.USER_MANAGE: //管理员模式
                         {
                             barBtnUserLogin.ImageOptions.Image = Properties.Resources.管理员模式;
                             break;
 
                         }
-                    case M_EUSER_MODE.USER_MANUFACT://厂家模式
+                    case M_EUSER_MODE.USER_FACTORY://厂家模式
                         {
                             barBtnUserLogin.ImageOptions.Image = Properties.Resources.厂家模式;
                             break;
@@ -651,7 +651,7 @@ namespace Braneza.DralaRaLab.UI.View {
                         M_CTL_AUTHORITY ansType = CtrlAuthority.CtrlAuthorityDict[value];
                         switch (ansType) {
                             // 有控制车权限
-                            case M_CTL_AUTHORITY.CTRL_YES:
+                            case M_CTL_AUTHORITY.AUTHORITY_TEACHPAD:
 
                                 barBtnRobotControl.ImageOptions.Image = Properties.Resources.有权限;
                                 break;
