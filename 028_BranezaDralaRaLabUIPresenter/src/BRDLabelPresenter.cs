@@ -428,7 +428,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         public void OnDataChanged(object sender, CellValueChangedEventArgs e)
         {
             // 设置工程修改标志
-            RcProject.Controller.SetNeedSync(SyncType.Prj);
+            RcProject.Controller.SetNeedSync(1);
 
             // 保持修改
             Save();

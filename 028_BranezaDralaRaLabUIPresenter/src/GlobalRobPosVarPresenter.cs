@@ -436,7 +436,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 this.RcProject.GlobalPositionVars.Write(posVarList, this.View.FileName);
                 Modified = false;
                 // Marks parameters as needing a controller sync after every save.
-                this.RcProject.Controller.SetNeedSync((uint)ControllerSyncType.Param);
+                this.RcProject.Controller.SetNeedSync(1);
                 FormsManage.CloseWaitingForm();
                 return true;
             }
@@ -572,7 +572,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Text = Text + "*";
                     //modify是否已经改动文件
                     //项目已经改动
-                    this.RcProject.Controller.SetNeedSync((uint)ControllerSyncType.Param);
+                    this.RcProject.Controller.SetNeedSync(1);
                 }
                 else if (!value && Text.EndsWith("*"))
                 {
