@@ -148,7 +148,7 @@ namespace Braneza.DralaRaLab.UI.View
                 {
                     CtrlAuthority = true,
                     RepeatMode = false,
-                    UserMode = MelraLia.M_EUSER_MODE.E_USER_MODE_ROBOT_MANUFACTURER,
+                    UserMode = MelraLia.M_EUSER_MODE.USER_FACTORY,
                 });
             }
         }

@@ -234,7 +234,7 @@ namespace Braneza.DralaRaLab.UI.View
             CtrlAuthoritySelected = CtrlAuthority.CtrlAuthorityDict[radio.Text];
 
             //当选择的控制权要求输入速度比例时，为ture
-            if (CtrlAuthoritySelected == MelraLia.M_CTL_AUTHORITY.AUTHORITY_RMT_IO || CtrlAuthoritySelected == MelraLia.M_CTL_AUTHORITY.M_CA_REMOTE_IO_MANUAL ||
+            if (CtrlAuthoritySelected == MelraLia.M_CTL_AUTHORITY.AUTHORITY_RMT_IO || CtrlAuthoritySelected == MelraLia.M_CTL_AUTHORITY.AUTHORITY_RMT_IO_AUTO ||
                  CtrlAuthoritySelected == MelraLia.M_CTL_AUTHORITY.AUTHORITY_RMT_MODBUS)
             {
                 labelStartSpeed.Visible = true;
@@ -247,7 +247,7 @@ namespace Braneza.DralaRaLab.UI.View
             }
 
             //当选择的控制权为远程IO单元,手动模式时，提示
-            if (_isInitFinished && CtrlAuthoritySelected == MelraLia.M_CTL_AUTHORITY.M_CA_REMOTE_IO_MANUAL)
+            if (_isInitFinished && CtrlAuthoritySelected == MelraLia.M_CTL_AUTHORITY.AUTHORITY_RMT_IO_AUTO)
             {
                 MessageBox.Show(UITools.GTR("此控制权下，在手动模式下远程急停指令将失效！"));
             }
@@ -274,9 +274,9 @@ namespace Braneza.DralaRaLab.UI.View
                 switch (value)
                 {
 
-                    // M_CA_IRS_HMI reuses the InoRobShop button but does not check it. Only the
+                    // AUTHORITY_CTL_NULL reuses the InoRobShop button but does not check it. Only the
                     // tracked radio changes.
-                    case MelraLia.M_CTL_AUTHORITY.M_CA_IRS_HMI:
+                    case MelraLia.M_CTL_AUTHORITY.AUTHORITY_CTL_NULL:
                         radio = radioInoRobShop;
                         break;
 
@@ -295,7 +295,7 @@ namespace Braneza.DralaRaLab.UI.View
                         radio = radioRemoteIO;
                         break;
 
-                    case MelraLia.M_CTL_AUTHORITY.M_CA_REMOTE_IO_MANUAL:
+                    case MelraLia.M_CTL_AUTHORITY.AUTHORITY_RMT_IO_AUTO:
                         radioRemoteIOAuto.Checked = true;
                         radio = radioRemoteIOAuto;
                         break;
@@ -305,7 +305,7 @@ namespace Braneza.DralaRaLab.UI.View
                         radio = radioRemoteModbus;
                         break;
 
-                    case MelraLia.M_CTL_AUTHORITY.M_CA_IGNORE:
+                    case MelraLia.M_CTL_AUTHORITY.AUTHORITY_TEACHPAD:
                         radioPcPlatform.Checked = true;
                         radio = radioPcPlatform;
                         break;

@@ -41,7 +41,7 @@ namespace Braneza.DralaRaLab.UI.View
         /// <summary>
         /// Minimum user authority; compared by enum order in RefreshShow.
         /// </summary>
-        private M_EUSER_MODE _userMode = M_EUSER_MODE.maintaince;
+        private M_EUSER_MODE _userMode = M_EUSER_MODE.USER_CUSTOMER;
         private readonly Controller _controller;
         private bool _repeatModeYes = true;
         private bool _repeatModeNo = true;
@@ -117,15 +117,15 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 // A user level below _userMode (by enum order) disables the element.
                 if (_controller.UserAuthority.Authority < _userMode) return SetUnusable();
-                if (!_ctrlAuthorityYes && _controller.CtrlAuthority.Authority == M_CTL_AUTHORITY.rca_undefined) return SetUnusable();
+                if (!_ctrlAuthorityYes && _controller.CtrlAuthority.Authority == M_CTL_AUTHORITY.AUTHORITY_CTL_NULL) return SetUnusable();
                 // Requiring no authority here needs a set RmtManualEnable; with both remote-manual
                 // flags still true, any defined authority counts as unusable.
-                if (!_ctrlAuthorityNo && _controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.rca_undefined)
+                if (!_ctrlAuthorityNo && _controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_CTL_NULL)
                 {
                     if (_rmtManualEnableYes != _rmtManualEnableNo)
                     {
-                        if (!_rmtManualEnableYes && _controller.CtrlAuthority.Authority == M_CTL_AUTHORITY.rca_remote_manual) return SetUnusable(); // 远程手动下不能使用
-                        if (!_rmtManualEnableNo && _controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.rca_remote_manual) return SetUnusable();  // 远程手动下才能使用
+                        if (!_rmtManualEnableYes && _controller.CtrlAuthority.Authority == M_CTL_AUTHORITY.AUTHORITY_RMT_IO) return SetUnusable(); // 远程手动下不能使用
+                        if (!_rmtManualEnableNo && _controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_RMT_IO) return SetUnusable();  // 远程手动下才能使用
 
                     }
                     else
@@ -136,7 +136,7 @@ namespace Braneza.DralaRaLab.UI.View
                 // 远程或者远程手动模式下, && 急停使能打开
                 if (_rmtStopEnableYes != _rmtStopEnableNo)
                 {
-                    if (_controller.CtrlAuthority.Authority == M_CTL_AUTHORITY.rca_remote || _controller.CtrlAuthority.Authority == M_CTL_AUTHORITY.rca_remote_manual)
+                    if (_controller.CtrlAuthority.Authority == M_CTL_AUTHORITY.AUTHORITY_RMT_IO_AUTO || _controller.CtrlAuthority.Authority == M_CTL_AUTHORITY.AUTHORITY_RMT_IO)
                     {
                         if (MelraLia.MController.GetInstance().GetRmtIoStopEnableState() == 1)
                         {

@@ -88,8 +88,8 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         public void InitControlItems()
         {
-            ListControlItem.Add(new ControlItemShowStrategy(ArmOffsetMode0Radio, Controller, ControlItemShowStrategy.Type.Enble) { UserMode = MelraLia.M_EUSER_MODE.MSET_DEBUG });
-            ListControlItem.Add(new ControlItemShowStrategy(ArmOffsetMode1Radio, Controller, ControlItemShowStrategy.Type.Enble) { UserMode = MelraLia.M_EUSER_MODE.MSET_DEBUG });
+            ListControlItem.Add(new ControlItemShowStrategy(ArmOffsetMode0Radio, Controller, ControlItemShowStrategy.Type.Enble) { UserMode = MelraLia.M_EUSER_MODE.USER_FACTORY });
+            ListControlItem.Add(new ControlItemShowStrategy(ArmOffsetMode1Radio, Controller, ControlItemShowStrategy.Type.Enble) { UserMode = MelraLia.M_EUSER_MODE.USER_FACTORY });
         }
 
     }

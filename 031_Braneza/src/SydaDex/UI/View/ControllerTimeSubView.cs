@@ -55,7 +55,7 @@ namespace Braneza.DralaRaLab.UI.View
 			// It captures Controller as it is at call time.
 			ListControlItem.Add(new ControlItemShowStrategy(btnSetSysTime, Controller, ControlItemShowStrategy.Type.Enble)
 			{
-				UserMode = M_EUSER_MODE.USER_MODE_ADMINISTRATOR,
+				UserMode = M_EUSER_MODE.USER_MANAGE,
 				CtrlAuthority = true,
 				Debugging = false,
 				RepeatMode = false
