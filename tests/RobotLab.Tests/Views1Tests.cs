@@ -8,6 +8,7 @@ using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.BLL.Framework;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
 using Braneza.DralaRaLab.UI.View;
 using MelraLia;
 using Xunit;
@@ -137,6 +138,28 @@ namespace RobotLab.Tests
             {
                 view.RefreshData();
                 Assert.True(Find<RadioButton>(view, "OnlySydaDexRadio").Checked);
+            }
+            controller.Disconnect(false);
+        }
+
+        /// <summary>J33 diagnosis: the EMMC check switch opened and saved from its parameter page reaches the
+        /// controller, and a page opened afterwards reads it back as open.</summary>
+        [Fact]
+        public async Task EmmcCheckSwitchSavedIsReadBack()
+        {
+            Controller controller = await ConnectedController();
+            using (var view = new EMMCConfigView(Doc("EMMCConfigView", controller)))
+            using (Host(view))
+            {
+                Find<RadioButton>(view, "openRadio").Checked = true;
+                view.SaveData(controller);
+            }
+            Assert.Contains(_docks.Lines, l => l.Contains("EMMC检查开关设置成功"));
+            using (var view = new EMMCConfigView(Doc("EMMCConfigView", controller)))
+            using (Host(view))
+            {
+                view.RefreshData();
+                Assert.Equal(EMMC.Open, view.GetEMMCSelection());
             }
             controller.Disconnect(false);
         }
