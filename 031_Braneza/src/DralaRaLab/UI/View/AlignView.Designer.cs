@@ -48,7 +48,7 @@ namespace Braneza.DralaRaLab.UI.View
 			this.labToolText.Name = "labToolText";
 			this.labToolText.Size = new System.Drawing.Size( 60, 14 );
 			this.labToolText.TabIndex = 0;
-			this.labToolText.Text = Braneza.DralaRaLab.UI.UITools.GTR( "当前工具：" );
+			this.labToolText.Text = Braneza.DralaRaLab.UI.View.UITools.GTR( "当前工具：" );
 			// 
 			// labStep1
 			// 
@@ -59,7 +59,7 @@ namespace Braneza.DralaRaLab.UI.View
 			this.labStep1.Name = "labStep1";
 			this.labStep1.Size = new System.Drawing.Size( 175, 14 );
 			this.labStep1.TabIndex = 1;
-			this.labStep1.Text = Braneza.DralaRaLab.UI.UITools.GTR( "1、选择与当前工具对准的坐标系" );
+			this.labStep1.Text = Braneza.DralaRaLab.UI.View.UITools.GTR( "1、选择与当前工具对准的坐标系" );
 			// 
 			// labStep2
 			// 
@@ -70,7 +70,7 @@ namespace Braneza.DralaRaLab.UI.View
 			this.labStep2.Name = "labStep2";
 			this.labStep2.Size = new System.Drawing.Size( 223, 14 );
 			this.labStep2.TabIndex = 2;
-			this.labStep2.Text = Braneza.DralaRaLab.UI.UITools.GTR( "2、按下按钮开始对准，松开按钮停止对准" );
+			this.labStep2.Text = Braneza.DralaRaLab.UI.View.UITools.GTR( "2、按下按钮开始对准，松开按钮停止对准" );
 			// 
 			// btnAlign
 			// 
@@ -82,7 +82,7 @@ namespace Braneza.DralaRaLab.UI.View
 			this.btnAlign.Name = "btnAlign";
 			this.btnAlign.Size = new System.Drawing.Size( 80, 25 );
 			this.btnAlign.TabIndex = 3;
-			this.btnAlign.Text = Braneza.DralaRaLab.UI.UITools.GTR( "开始对准" );
+			this.btnAlign.Text = Braneza.DralaRaLab.UI.View.UITools.GTR( "开始对准" );
 			this.btnAlign.MouseDown += new System.Windows.Forms.MouseEventHandler( this.btnAlign_MouseDown );
 			this.btnAlign.MouseUp += new System.Windows.Forms.MouseEventHandler( this.btnAlign_MouseUp );
 			// 
@@ -109,7 +109,7 @@ namespace Braneza.DralaRaLab.UI.View
 			this.labTool.Name = "labTool";
 			this.labTool.Size = new System.Drawing.Size( 38, 14 );
 			this.labTool.TabIndex = 5;
-			this.labTool.Text = Braneza.DralaRaLab.UI.UITools.GTR( "Tool 0" );
+			this.labTool.Text = Braneza.DralaRaLab.UI.View.UITools.GTR( "Tool 0" );
 			// 
 			// inoTableLayoutPanel1
 			// 

@@ -106,7 +106,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labelControl1.Name = "labelControl1";
             this.labelControl1.Size = new System.Drawing.Size(26, 14);
             this.labelControl1.TabIndex = 0;
-            this.labelControl1.Text = global::Braneza.DralaRaLab.Base.UITools.GTR("Out[");
+            this.labelControl1.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("Out[");
             // 
             // textEdit_0
             // 
@@ -121,15 +121,15 @@ namespace Braneza.DralaRaLab.UI.View
             this.labelControl2.Name = "labelControl2";
             this.labelControl2.Size = new System.Drawing.Size(22, 14);
             this.labelControl2.TabIndex = 2;
-            this.labelControl2.Text = global::Braneza.DralaRaLab.Base.UITools.GTR("] = ");
+            this.labelControl2.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("] = ");
             // 
             // toggleSwitch_0
             // 
             this.toggleSwitch_0.EditValue = true;
             this.toggleSwitch_0.Location = new System.Drawing.Point(211, 24);
             this.toggleSwitch_0.Name = "toggleSwitch_0";
-            this.toggleSwitch_0.Properties.OffText = global::Braneza.DralaRaLab.Base.UITools.GTR("Off");
-            this.toggleSwitch_0.Properties.OnText = global::Braneza.DralaRaLab.Base.UITools.GTR("On");
+            this.toggleSwitch_0.Properties.OffText = global::Braneza.DralaRaLab.UI.View.UITools.GTR("Off");
+            this.toggleSwitch_0.Properties.OnText = global::Braneza.DralaRaLab.UI.View.UITools.GTR("On");
             this.toggleSwitch_0.Size = new System.Drawing.Size(101, 19);
             this.toggleSwitch_0.TabIndex = 3;
             // 
@@ -141,7 +141,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labelControl_Attention.Name = "labelControl_Attention";
             this.labelControl_Attention.Size = new System.Drawing.Size(201, 14);
             this.labelControl_Attention.TabIndex = 4;
-            this.labelControl_Attention.Text = global::Braneza.DralaRaLab.Base.UITools.GTR("注: 请确保新增的I/O未被其他功能占用");
+            this.labelControl_Attention.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("注: 请确保新增的I/O未被其他功能占用");
             // 
             // simpleButton_Confirm
             // 
@@ -151,7 +151,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.simpleButton_Confirm.Name = "simpleButton_Confirm";
             this.simpleButton_Confirm.Size = new System.Drawing.Size(89, 23);
             this.simpleButton_Confirm.TabIndex = 5;
-            this.simpleButton_Confirm.Text = global::Braneza.DralaRaLab.Base.UITools.GTR("确认");
+            this.simpleButton_Confirm.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("确认");
             this.simpleButton_Confirm.Click += new System.EventHandler(this.simpleButton_Confirm_Click);
             // 
             // CustomActionSettingSubview_AddExec
@@ -169,7 +169,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.IconOptions.Image = global::Braneza.DralaRaLab.UI.View.Properties.Resources.CompleteTypeVar;
             this.MaximizeBox = false;
             this.Name = "CustomActionSettingSubview_AddExec";
-            this.Text = global::Braneza.DralaRaLab.Base.UITools.GTR("新增执行动作");
+            this.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("新增执行动作");
             ((System.ComponentModel.ISupportInitialize)(this.textEdit_0.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.toggleSwitch_0.Properties)).EndInit();
             this.ResumeLayout(false);

@@ -62,7 +62,7 @@ namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
             this.labelControl1.Name = "labelControl1";
             this.labelControl1.Size = new global::System.Drawing.Size(60, 14);
             this.labelControl1.TabIndex = 0;
-            this.labelControl1.Text = global::UITools.GTR("传送带类型");
+            this.labelControl1.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("传送带类型");
             //
             // labelControl2
             //
@@ -72,7 +72,7 @@ namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
             this.labelControl2.Name = "labelControl2";
             this.labelControl2.Size = new global::System.Drawing.Size(84, 14);
             this.labelControl2.TabIndex = 1;
-            this.labelControl2.Text = global::UITools.GTR("关联工件坐标系");
+            this.labelControl2.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("关联工件坐标系");
             //
             // labelControl3
             //
@@ -82,7 +82,7 @@ namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
             this.labelControl3.Name = "labelControl3";
             this.labelControl3.Size = new global::System.Drawing.Size(60, 14);
             this.labelControl3.TabIndex = 2;
-            this.labelControl3.Text = global::UITools.GTR("编码器通道");
+            this.labelControl3.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("编码器通道");
             //
             // labelControl4
             //
@@ -92,7 +92,7 @@ namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
             this.labelControl4.Name = "labelControl4";
             this.labelControl4.Size = new global::System.Drawing.Size(48, 14);
             this.labelControl4.TabIndex = 3;
-            this.labelControl4.Text = global::UITools.GTR("检测方式");
+            this.labelControl4.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("检测方式");
             //
             // labelControl5
             //
@@ -105,7 +105,7 @@ namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
             this.labelControl5.Name = "labelControl5";
             this.labelControl5.Size = new global::System.Drawing.Size(236, 14);
             this.labelControl5.TabIndex = 8;
-            this.labelControl5.Text = global::UITools.GTR("注意: 请确保要关联的工件坐标系已设置完成");
+            this.labelControl5.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("注意: 请确保要关联的工件坐标系已设置完成");
             //
             // comboBeltType
             //
