@@ -28,7 +28,7 @@ namespace Braneza.DralaRaLab.UI.View
             for (int i=0; i<9; i++)
                 temp[i] = "txtIDResult" + PosEditMsg.LoadNameSimple[i];
             IDResult.SetName(temp);
-            bool[] ifEnable = new Boolean[9];
+            bool[] ifEnable = new System.Boolean[9];
             for (int i = 0; i < 9; i++)
                 ifEnable[i] = false;
             IDResult.SetEnable(ifEnable);
