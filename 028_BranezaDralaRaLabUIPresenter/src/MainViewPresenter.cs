@@ -180,12 +180,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
             ViewShowRefreshType.Types type = (ViewShowRefreshType.Types)changeType;
             switch (type)
             {
-                case ViewShowRefreshType.Types.SYSTEM_POWER_UP:
-                case ViewShowRefreshType.Types.SYSTEM_RESET:
-                case ViewShowRefreshType.Types.SYSTEM_INIT:
-                    break;
                 //状态变为上下电状态显示连接--需要把相关state值上报给主界面
-                case ViewShowRefreshType.Types.CHANGE_STATE_POWERED:     //状态变为上下电状态
+                case ViewShowRefreshType.Types.RcConnect:     //状态变为上下电状态
                     //把状态同步给UI层面以刷新显示
                     RefreshShowWhenChangeToConnect();
 
@@ -194,27 +190,16 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         null);
                     break;
                 //状态变为未连接状态显示连接
-                case ViewShowRefreshType.Types.CHANGE_STATE_CONTROLLER_DISCONNECT://状态变为未连接状态
+                case ViewShowRefreshType.Types.RcDisconnect://状态变为未连接状态
                     RefreshShowWhenChangeToDisconnect();
                     // On disconnect, the offline factory flag is reset and the robot library
                     // button is hidden.
                     RobotParamCommonData.IsOffineFactoryOn = false;
                     View.SetRobotLibButtonVisible(false);
                     break;
-                case ViewShowRefreshType.Types.CHANGE_STATE_CONTROLLER_BROKEN://状态变为损坏
-                    break;
-                case ViewShowRefreshType.Types.CHANGE_STATE_REDUCER_BROKEN://状态变为减速器损坏
-                    break;
-                case ViewShowRefreshType.Types.CHANGE_DEBUG_MODE: //修改调试模式
-                case ViewShowRefreshType.Types.CHANGE_AUTHORITY: // 控制权
-                case ViewShowRefreshType.Types.CHANGE_USER_AUTHORITY: // 用户权限
-                case ViewShowRefreshType.Types.CHANGE_SOLUTION: // 修改解决方案
-                case ViewShowRefreshType.Types.CHANGE_UCS_DEFAULT: // 修改默认笛卡尔坐标以及粗细坐标等
-                case ViewShowRefreshType.Types.CHANGE_DOMAIN: // 修改轴含义相关
-                case ViewShowRefreshType.Types.CHANGE_ALARM_INFO: // 修改报警信息
-                case ViewShowRefreshType.Types.CHANGE_TASKSTATUS: // 有任务的状态变化了
-                case ViewShowRefreshType.Types.CHANGE_DYNAMICTABLE_INFO:// 动态信息区域变了
-                case ViewShowRefreshType.Types.CHANGE_MONITOR_POS://位置更新
+                case ViewShowRefreshType.Types.DebuggingStatus: //修改调试模式
+                case ViewShowRefreshType.Types.ControlAuthority: // 控制权
+                case ViewShowRefreshType.Types.UserAuthority: // 用户权限
                     break;
                 default:
                     break;
@@ -229,7 +214,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             Controller controller = BLL.ControllerManager.ControllerManager.GetActiveController();
             int mode = controller.RunMode();
 
-            if (controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.HAVE_AUTHORITY)
+            if (controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
             {
                 UpdateUiShowingStrategy(mode == (int)RC_DEBUG_MODE_ENUM.RUN
                     ? "RunUnCtrlAuthorityMenuStrategy"
@@ -1122,7 +1107,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 // In run mode, the reappear strategy is applied first. If there is no authority,
                 // the no-authority strategy is posted after it and so takes effect last.
                 UpdateUiShowingStrategy("ReappearModeMenuStrategy");
-                if (controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.HAVE_AUTHORITY)
+                if (controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
                 {
                     UpdateUiShowingStrategy("RunUnCtrlAuthorityMenuStrategy");
                 }
@@ -1133,7 +1118,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 {
                     UpdateUiShowingStrategy("TeachModeMenuStrategy");
                 }
-                if (controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.HAVE_AUTHORITY)
+                if (controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
                 {
                     UpdateUiShowingStrategy("DebugUnCtrlAuthorityMenuStrategy");
                 }
@@ -1219,7 +1204,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             // The start page opens only when this IDE holds control authority. The check can
             // report the refusal to the user.
-            if (!Controller.ConfirmCtrlAuthority(MelraLia.M_CTL_AUTHORITY.HAVE_AUTHORITY, true))
+            if (!Controller.ConfirmCtrlAuthority(MelraLia.M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, true))
                     return;
 
             IDocumentService documentService = ServiceLocator.Instance().GetService<IDocumentService>();
@@ -2231,7 +2216,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 string opStrategyName = "RunOpBtnShowDefaultStrategy";
                 var controller = BLL.ControllerManager.ControllerManager.GetActiveController();
                 // A missing control authority overrides every task status in run mode.
-                if (controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.HAVE_AUTHORITY)
+                if (controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
                 {
                     opStrategyName = "RunOpBtnShowNoneCtrlAuthorityStrategy";
                 }
@@ -2353,13 +2338,13 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 Logger.LogMessage("EVENT_AUTHRITY_CHANGE controller return=" + auth.ToString());
 
                 //兼容未授权用户，转入外部模式
-                if (auth == M_CTL_AUTHORITY.WITHOUT_AUTHORITY)
+                if (auth == M_CTL_AUTHORITY.AUTHORITY_CTL_NULL)
                 {
                     MRmtIoSubMode subMode = MRmtIoSubMode.RMTIO_POS_MANUAL_CTRL;
                     int ret=  MController.GetInstance().GetControlAuthorityObject().MReadRmtIoSubMode(ref subMode);
                     if(ret==0 && subMode==MRmtIoSubMode.RMTIO_CFG_EXT_CTRL)
                     {
-                        auth = M_CTL_AUTHORITY.OUTTER_AUTHORITY;
+                        auth = M_CTL_AUTHORITY.AUTHORITY_RMT_IO;
                     }
                     Logger.LogMessage("EVENT_AUTHRITY_CHANGE controller return real=" + auth.ToString()+ " ,for subMode="+ subMode);
                 }
