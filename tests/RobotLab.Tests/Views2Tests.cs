@@ -1,0 +1,115 @@
+using System;
+using System.Data;
+using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Framework;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.View;
+using DevExpress.XtraGrid;
+using MelraLia;
+using Xunit;
+
+namespace RobotLab.Tests
+{
+    /// <summary>
+    /// 031 views F-M as the IDE opens them (a view built with its DocumentInfo, the controller in its tag), the
+    /// result read back from the controller stand-in.
+    /// </summary>
+    public class Views2Tests : IDisposable
+    {
+        /// <summary>The main window's presenter service, which the monitor pages register with for refreshes; the
+        /// main window is not there, so every call does nothing.</summary>
+        private class NoMainWindow : RealProxy
+        {
+            public NoMainWindow() : base(typeof(IMainViewPresenterService)) { }
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                Type type = ((MethodInfo)call.MethodBase).ReturnType;
+                object result = type != typeof(void) && type.IsValueType ? Activator.CreateInstance(type) : null;
+                return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
+            }
+        }
+
+        public Views2Tests()
+        {
+            ServiceLocator.Instance().AddService<IMainViewPresenterService>((IMainViewPresenterService)new NoMainWindow().GetTransparentProxy());
+        }
+
+        public void Dispose()
+        {
+            ServiceLocator.Instance().RemoveService<IMainViewPresenterService>();
+        }
+
+        /// <summary>A connected controller of the workstation, built and activated as the workstation does.</summary>
+        private static async Task<Controller> ConnectedController()
+        {
+            MController.GetInstance().GetConnection().Disconnect();
+            MController.GetInstance().MSetControllerType(0);
+            MController.GetInstance().MSetVCRootLocation("");
+            var builder = new RobotControllerBuilder();
+            Assert.True(builder.BuildRobotControllerNode(new WorkstationNodeData { PathCode = Command.CreateSubItem(null, null), SelfId = Guid.NewGuid() }));
+            Command.SendCommand(builder.Controller.PathCode, (uint)Braneza.DralaRaLab.BLL.Core.CommandType.ACTIVE_CONTROLLER, true);
+            Assert.True(await builder.Controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
+            return builder.Controller;
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c.Name == name && c is T found) return found;
+                var inner = Find<T>(c, name);
+                if (inner != null) return inner;
+            }
+            return null;
+        }
+
+        /// <summary>Shows the view in a window, as the document tab holds it.</summary>
+        private static Form Host(Control view)
+        {
+            var form = new Form { Width = 700, Height = 500 };
+            view.Dock = DockStyle.Fill;
+            form.Controls.Add(view);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>J24 working condition (Monitor -> 工况监控): the page shows, per axis, the load ratio and the present
+        /// and highest currents the controller reports; a refresh after the link is lost shows none.</summary>
+        [Fact]
+        public async Task WorkingConditionShowsTheControllersLoadAndCurrents()
+        {
+            Controller controller = await ConnectedController();
+            var vc = FennoRex.VirtualController.Instance;
+            vc.Write("ActLoadrate", (object)new double[] { 11, 12, 13, 14, 15, 16, 0, 0 });
+            vc.Write("ActCurrent", (object)new double[] { 21, 22, 23, 24, 25, 26, 0, 0 });
+            vc.Write("HisMaxCurrent", (object)new double[] { 31, 32, 33, 34, 35, 36, 0, 0 });
+            var doc = new DocumentInfo { Name = "MonitorCurrentWorkingConditionView", Text = "工况监控", Tag = controller };
+            using (var view = new MonitorCurrentWorkingConditionView(doc))
+            using (Host(view))
+            {
+                var load = (DataTable)Find<GridControl>(view, "gridControlLoad").DataSource;
+                var current = (DataTable)Find<GridControl>(view, "gridControlCurrent").DataSource;
+                Assert.True(controller.AxisCount > 0);
+                Assert.Equal(controller.AxisCount, load.Rows.Count);
+                Assert.Equal("J3", load.Rows[2][0]);
+                Assert.Equal(13.0, load.Rows[2][1]);
+                Assert.Equal(22.0, current.Rows[1][1]);
+                Assert.Equal(32.0, current.Rows[1][2]);
+
+                controller.Disconnect(false);
+                Find<DevExpress.XtraEditors.SimpleButton>(view, "btnRefresh").PerformClick();
+                Assert.Equal(0, load.Rows.Count);
+                Assert.Equal(0, current.Rows.Count);
+            }
+        }
+    }
+}
