@@ -152,7 +152,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             // The controller is flagged before saving, so even an edit whose save then throws
             // still marks the controller for resync.
-            RcProject.Controller.SetNeedSync(ControllerManager.NeedSync.FirmwareFormat);
+            RcProject.Controller.SetNeedSync(1);
             SaveData();
         }
         public override void OnViewShowRefresh(object controller, uint refreshType)

@@ -69,8 +69,8 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         public void InitControlItems()
         {
-            ListControlItem.Add(new ControlItemShowStrategy(radioNumDefault, Controller, ControlItemShowStrategy.Type.Enble) { UserMode= MelraLia.M_EUSER_MODE.M_USER_MODE_ADVANCED });
-            ListControlItem.Add(new ControlItemShowStrategy(radioNumExtend, Controller, ControlItemShowStrategy.Type.Enble) { UserMode = MelraLia.M_EUSER_MODE.M_USER_MODE_ADVANCED });
+            ListControlItem.Add(new ControlItemShowStrategy(radioNumDefault, Controller, ControlItemShowStrategy.Type.Enble) { UserMode= MelraLia.M_EUSER_MODE.USER_MANAGE });
+            ListControlItem.Add(new ControlItemShowStrategy(radioNumExtend, Controller, ControlItemShowStrategy.Type.Enble) { UserMode = MelraLia.M_EUSER_MODE.USER_MANAGE });
         }       
     }
 }

@@ -25,28 +25,28 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 if (radioEnable.Checked)
                 {
-                    return MStopEnableState.M_ENABLED_AFTER_STOP;
+                    return MStopEnableState.ENABLE;
                 }
                 else if (radioDisable.Checked)
                 {
-                    return MStopEnableState.M_DISABLED_AFTER_STOP;
+                    return MStopEnableState.DISENABLE;
                 }
                 else
                 {
-                    return MStopEnableState.M_UNKNOWN_STATE;
+                    return MStopEnableState.STOP_ENABLE_STATE_UNKNOWN;
                 }
             }
-            // Any value other than the two known states, including M_UNKNOWN_STATE, clears both
+            // Any value other than the two known states, including STOP_ENABLE_STATE_UNKNOWN, clears both
             // radios.
             set
             {
                 switch(value)
                 {
-                    case MStopEnableState.M_ENABLED_AFTER_STOP:
+                    case MStopEnableState.ENABLE:
                         radioEnable.Checked = true;
                         labelCurMode.Text = radioEnable.Text;
                         break;
-                    case MStopEnableState.M_DISABLED_AFTER_STOP:
+                    case MStopEnableState.DISENABLE:
                         radioDisable.Checked = true;
                         labelCurMode.Text = radioDisable.Text;
                         break;
@@ -67,8 +67,8 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         public void InitControlItems()
         {
-            ListControlItem.Add(new ControlItemShowStrategy(radioEnable, Controller, ControlItemShowStrategy.Type.Enble) { UserMode = MelraLia.M_EUSER_MODE.M_USER_MODE_ADVANCED, CtrlAuthority =true,Debugging = false, RepeatMode = false });
-            ListControlItem.Add(new ControlItemShowStrategy(radioDisable, Controller, ControlItemShowStrategy.Type.Enble) { UserMode = MelraLia.M_EUSER_MODE.M_USER_MODE_ADVANCED, CtrlAuthority = true, Debugging = false, RepeatMode = false });
+            ListControlItem.Add(new ControlItemShowStrategy(radioEnable, Controller, ControlItemShowStrategy.Type.Enble) { UserMode = MelraLia.M_EUSER_MODE.USER_MANAGE, CtrlAuthority =true,Debugging = false, RepeatMode = false });
+            ListControlItem.Add(new ControlItemShowStrategy(radioDisable, Controller, ControlItemShowStrategy.Type.Enble) { UserMode = MelraLia.M_EUSER_MODE.USER_MANAGE, CtrlAuthority = true, Debugging = false, RepeatMode = false });
         }       
     }
 }

@@ -39,7 +39,7 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 ControlItemShowStrategy item = new ControlItemShowStrategy(control,
                     _presenter.Controller, ControlItemShowStrategy.Type.Enble);
-                item.UserMode = MelraLia.M_EUSER_MODE.ROLES_ENG;
+                item.UserMode = MelraLia.M_EUSER_MODE.USER_MANAGE;
                 item.CtrlAuthority = true;
                 item.Debugging = false;
                 item.RepeatMode = false;

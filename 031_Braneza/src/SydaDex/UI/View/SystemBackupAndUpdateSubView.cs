@@ -75,15 +75,15 @@ namespace Braneza.DralaRaLab.UI.View
             // every button a second time, since the list is never cleared. The user level differs:
             // backup, config load, point file load and downgrade take maintenance mode, while
             // upgrade, factory restore and card format take administrator mode.
-            ListControlItem.Add(new ControlItemShowStrategy(btnBackupConfigFile, Controller, ControlItemShowStrategy.Type.Enble) { UserMode = MelraLia.M_EUSER_MODE.MEUSER_MODE_MAINTENANCE, CtrlAuthority = true, Debugging = false, RepeatMode = false });
-            ListControlItem.Add(new ControlItemShowStrategy(btnLoadConfigFile, Controller, ControlItemShowStrategy.Type.Enble) { UserMode = MelraLia.M_EUSER_MODE.MEUSER_MODE_MAINTENANCE, CtrlAuthority = true, Debugging = false, RepeatMode = false });
-            ListControlItem.Add(new ControlItemShowStrategy(btnSystemUpdate, Controller, ControlItemShowStrategy.Type.Enble) { UserMode = MelraLia.M_EUSER_MODE.MEUSER_MODE_ADMINISTRATOR, CtrlAuthority = true, Debugging = false, RepeatMode = false });
-            ListControlItem.Add(new ControlItemShowStrategy(btnRestore, Controller, ControlItemShowStrategy.Type.Enble) { UserMode = MelraLia.M_EUSER_MODE.MEUSER_MODE_ADMINISTRATOR, CtrlAuthority = true, Debugging = false, RepeatMode = false });
-            ListControlItem.Add(new ControlItemShowStrategy(btnSdCardReform, Controller, ControlItemShowStrategy.Type.Enble) { UserMode = MelraLia.M_EUSER_MODE.MEUSER_MODE_ADMINISTRATOR, CtrlAuthority = true, Debugging = false, RepeatMode = false });
-            ListControlItem.Add(new ControlItemShowStrategy(btnLoadPtsFile, Controller, ControlItemShowStrategy.Type.Enble) { UserMode = MelraLia.M_EUSER_MODE.MEUSER_MODE_MAINTENANCE, CtrlAuthority = true, Debugging = false, RepeatMode = false });
+            ListControlItem.Add(new ControlItemShowStrategy(btnBackupConfigFile, Controller, ControlItemShowStrategy.Type.Enble) { UserMode = MelraLia.M_EUSER_MODE.USER_EDIT, CtrlAuthority = true, Debugging = false, RepeatMode = false });
+            ListControlItem.Add(new ControlItemShowStrategy(btnLoadConfigFile, Controller, ControlItemShowStrategy.Type.Enble) { UserMode = MelraLia.M_EUSER_MODE.USER_EDIT, CtrlAuthority = true, Debugging = false, RepeatMode = false });
+            ListControlItem.Add(new ControlItemShowStrategy(btnSystemUpdate, Controller, ControlItemShowStrategy.Type.Enble) { UserMode = MelraLia.M_EUSER_MODE.USER_MANAGE, CtrlAuthority = true, Debugging = false, RepeatMode = false });
+            ListControlItem.Add(new ControlItemShowStrategy(btnRestore, Controller, ControlItemShowStrategy.Type.Enble) { UserMode = MelraLia.M_EUSER_MODE.USER_MANAGE, CtrlAuthority = true, Debugging = false, RepeatMode = false });
+            ListControlItem.Add(new ControlItemShowStrategy(btnSdCardReform, Controller, ControlItemShowStrategy.Type.Enble) { UserMode = MelraLia.M_EUSER_MODE.USER_MANAGE, CtrlAuthority = true, Debugging = false, RepeatMode = false });
+            ListControlItem.Add(new ControlItemShowStrategy(btnLoadPtsFile, Controller, ControlItemShowStrategy.Type.Enble) { UserMode = MelraLia.M_EUSER_MODE.USER_EDIT, CtrlAuthority = true, Debugging = false, RepeatMode = false });
             // The downgrade button still gets an enable rule even though InitializeComponent hides
             // it; whether it shows again depends on code outside this class.
-            ListControlItem.Add(new ControlItemShowStrategy(btnSystemDegrade, Controller, ControlItemShowStrategy.Type.Enble) { UserMode = MelraLia.M_EUSER_MODE.MEUSER_MODE_MAINTENANCE, CtrlAuthority = true, Debugging = false, RepeatMode = false });
+            ListControlItem.Add(new ControlItemShowStrategy(btnSystemDegrade, Controller, ControlItemShowStrategy.Type.Enble) { UserMode = MelraLia.M_EUSER_MODE.USER_EDIT, CtrlAuthority = true, Debugging = false, RepeatMode = false });
 
         }
 

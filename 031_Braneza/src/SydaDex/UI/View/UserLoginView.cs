@@ -113,7 +113,7 @@ namespace Braneza.DralaRaLab.UI.View
 			{
 				if (comboUserType == null)
 				{
-					return M_EUSER_MODE.eBtnUserMode;
+					return M_EUSER_MODE.USER_CUSTOMER;
 				}
 				// Throws if the combo text is not a key of UserDict; InitControls fills the combo
 				// only from those keys and disables free typing to keep this lookup valid.
@@ -125,7 +125,7 @@ namespace Braneza.DralaRaLab.UI.View
 				// is forced to the offline factory mode name.
 				if (RobotParamCommonData.IsOffineFactoryOn)
 				{
-					comboUserType.Text = UserAuthority.UserNameDict[M_EUSER_MODE.eOfflineFactoryMode];
+					comboUserType.Text = UserAuthority.UserNameDict[M_EUSER_MODE.USER_FACTORY];
 				}
 				else
 				{
@@ -339,7 +339,7 @@ namespace Braneza.DralaRaLab.UI.View
 			// logout is enabled only while the combo shows the offline factory mode name.
 			if (RobotParamCommonData.IsOffineFactoryOn)
 			{
-				if (comboUserType.Text == UserAuthority.UserNameDict[M_EUSER_MODE.eOfflineFactoryMode])
+				if (comboUserType.Text == UserAuthority.UserNameDict[M_EUSER_MODE.USER_FACTORY])
 				{
 					btnLogin.Enabled = true;
 					btnLogout.Enabled = true;
@@ -358,7 +358,7 @@ namespace Braneza.DralaRaLab.UI.View
 				// Current built-in user mode with that same mode selected: neither login nor
 				// logout is offered. Checked before the general match below, which would otherwise
 				// enable logout for it.
-				if (_presenter.CurUser == M_EUSER_MODE.eBtnUserMode && _presenter.CurUser == UserAuthority.UserDict[comboUserType.Text])
+				if (_presenter.CurUser == M_EUSER_MODE.USER_CUSTOMER && _presenter.CurUser == UserAuthority.UserDict[comboUserType.Text])
 				{
 					btnLogin.Enabled = false;
 					btnLogout.Enabled = false;
@@ -447,13 +447,13 @@ namespace Braneza.DralaRaLab.UI.View
 				{
 				// The built-in mode and the offline factory mode cannot change or recover a
 				// password, so both sub-panels are unchecked and locked.
-				case M_EUSER_MODE.eBtnUserMode:
+				case M_EUSER_MODE.USER_CUSTOMER:
 					checkEditPwModify.Checked = false;
 					checkEditPwModify.Enabled = false;
 					checkEditFindOldPwd.Checked = false;
 					checkEditFindOldPwd.Enabled = false;
 					break;
-				case M_EUSER_MODE.eOfflineFactoryMode:
+				case M_EUSER_MODE.USER_FACTORY:
 					checkEditPwModify.Checked = false;
 					checkEditPwModify.Enabled = false;
 					checkEditFindOldPwd.Checked = false;

@@ -39,7 +39,7 @@ namespace Braneza.DralaRaLab.UI.View
             // debugging and repeat mode. Each call appends another entry, so call this once.
             ListControlItem.Add(new ControlItemShowStrategy(btnWildcardTraceabilityInfo, Controller, ControlItemShowStrategy.Type.Enble)
             {
-                UserMode = MelraLia.M_EUSER_MODE.M_USER_SERVICE,//权限等级
+                UserMode = MelraLia.M_EUSER_MODE.USER_FACTORY,//权限等级
                 CtrlAuthority = true,
                 Debugging = false,
                 RepeatMode = false,

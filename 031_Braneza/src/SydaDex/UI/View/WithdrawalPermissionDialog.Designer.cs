@@ -58,10 +58,10 @@ namespace Braneza.DralaRaLab.UI.View
             get
             {
                 if (this.Text == UITools.GTR("厂家权限"))
-                    return MelraLia.M_EUSER_MODE.TYPE_MANUFATURER_MODE;
+                    return MelraLia.M_EUSER_MODE.USER_FACTORY;
                 else if (this.Text == UITools.GTR("管理员权限"))
-                    return MelraLia.M_EUSER_MODE.TYPE_ADMIN_MODE;
-                return MelraLia.M_EUSER_MODE.TYPE_MANUFATURER_MODE;
+                    return MelraLia.M_EUSER_MODE.USER_MANAGE;
+                return MelraLia.M_EUSER_MODE.USER_FACTORY;
             }
         }
         /// <summary>
