@@ -94,7 +94,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.groupControl3.Padding = new System.Windows.Forms.Padding(5);
             this.groupControl3.Size = new System.Drawing.Size(330, 113);
             this.groupControl3.TabIndex = 6;
-            this.groupControl3.Text = Braneza.DralaRaLab.UI.UITools.GTR("3 - 机器人热机参数");
+            this.groupControl3.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("3 - 机器人热机参数");
             // 
             // evbevioTableLayoutPanel2
             // 
@@ -133,7 +133,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labelControl14.Name = "labelControl14";
             this.labelControl14.Size = new System.Drawing.Size(47, 14);
             this.labelControl14.TabIndex = 16;
-            this.labelControl14.Text = Braneza.DralaRaLab.UI.UITools.GTR("(1~240)");
+            this.labelControl14.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("(1~240)");
             // 
             // labelControl4
             // 
@@ -143,7 +143,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labelControl4.Name = "labelControl4";
             this.labelControl4.Size = new System.Drawing.Size(77, 14);
             this.labelControl4.TabIndex = 3;
-            this.labelControl4.Text = Braneza.DralaRaLab.UI.UITools.GTR("热机时间(min)");
+            this.labelControl4.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("热机时间(min)");
             // 
             // labelControl13
             // 
@@ -153,7 +153,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labelControl13.Name = "labelControl13";
             this.labelControl13.Size = new System.Drawing.Size(54, 14);
             this.labelControl13.TabIndex = 15;
-            this.labelControl13.Text = Braneza.DralaRaLab.UI.UITools.GTR("(10~100)");
+            this.labelControl13.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("(10~100)");
             // 
             // labelControl5
             // 
@@ -163,7 +163,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labelControl5.Name = "labelControl5";
             this.labelControl5.Size = new System.Drawing.Size(94, 14);
             this.labelControl5.TabIndex = 4;
-            this.labelControl5.Text = Braneza.DralaRaLab.UI.UITools.GTR("热机初始速度(%)");
+            this.labelControl5.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("热机初始速度(%)");
             // 
             // labelControl11
             // 
@@ -173,7 +173,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labelControl11.Name = "labelControl11";
             this.labelControl11.Size = new System.Drawing.Size(40, 14);
             this.labelControl11.TabIndex = 13;
-            this.labelControl11.Text = Braneza.DralaRaLab.UI.UITools.GTR("(1~60)");
+            this.labelControl11.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("(1~60)");
             // 
             // labelControl6
             // 
@@ -183,7 +183,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labelControl6.Name = "labelControl6";
             this.labelControl6.Size = new System.Drawing.Size(125, 14);
             this.labelControl6.TabIndex = 5;
-            this.labelControl6.Text = Braneza.DralaRaLab.UI.UITools.GTR("重新热机间隔时间(min)");
+            this.labelControl6.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("重新热机间隔时间(min)");
             // 
             // spinEditIntervalTime
             // 
@@ -248,7 +248,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.groupControl2.Padding = new System.Windows.Forms.Padding(5);
             this.groupControl2.Size = new System.Drawing.Size(330, 121);
             this.groupControl2.TabIndex = 5;
-            this.groupControl2.Text = Braneza.DralaRaLab.UI.UITools.GTR("2 - 轴热机参数");
+            this.groupControl2.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("2 - 轴热机参数");
             // 
             // evbevioTableLayoutPanel3
             // 
@@ -290,7 +290,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labelControl2.Name = "labelControl2";
             this.labelControl2.Size = new System.Drawing.Size(24, 14);
             this.labelControl2.TabIndex = 1;
-            this.labelControl2.Text = Braneza.DralaRaLab.UI.UITools.GTR("轴号");
+            this.labelControl2.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("轴号");
             // 
             // spinEditThreshold
             // 
@@ -317,7 +317,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.checkEditJ1.Location = new System.Drawing.Point(97, 5);
             this.checkEditJ1.Margin = new System.Windows.Forms.Padding(5);
             this.checkEditJ1.Name = "checkEditJ1";
-            this.checkEditJ1.Properties.Caption = Braneza.DralaRaLab.UI.UITools.GTR("J1");
+            this.checkEditJ1.Properties.Caption = Braneza.DralaRaLab.UI.View.UITools.GTR("J1");
             this.checkEditJ1.Size = new System.Drawing.Size(33, 20);
             this.checkEditJ1.TabIndex = 3;
             // 
@@ -328,7 +328,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.checkEditJ2.Location = new System.Drawing.Point(140, 5);
             this.checkEditJ2.Margin = new System.Windows.Forms.Padding(5);
             this.checkEditJ2.Name = "checkEditJ2";
-            this.checkEditJ2.Properties.Caption = Braneza.DralaRaLab.UI.UITools.GTR("J2");
+            this.checkEditJ2.Properties.Caption = Braneza.DralaRaLab.UI.View.UITools.GTR("J2");
             this.checkEditJ2.Size = new System.Drawing.Size(33, 20);
             this.checkEditJ2.TabIndex = 4;
             // 
@@ -340,7 +340,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labelControl3.Name = "labelControl3";
             this.labelControl3.Size = new System.Drawing.Size(82, 14);
             this.labelControl3.TabIndex = 2;
-            this.labelControl3.Text = Braneza.DralaRaLab.UI.UITools.GTR("轴温度阈值(℃)");
+            this.labelControl3.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("轴温度阈值(℃)");
             // 
             // checkEditJ6
             // 
@@ -349,7 +349,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.checkEditJ6.Location = new System.Drawing.Point(183, 35);
             this.checkEditJ6.Margin = new System.Windows.Forms.Padding(5);
             this.checkEditJ6.Name = "checkEditJ6";
-            this.checkEditJ6.Properties.Caption = Braneza.DralaRaLab.UI.UITools.GTR("J6");
+            this.checkEditJ6.Properties.Caption = Braneza.DralaRaLab.UI.View.UITools.GTR("J6");
             this.checkEditJ6.Size = new System.Drawing.Size(33, 20);
             this.checkEditJ6.TabIndex = 8;
             // 
@@ -360,7 +360,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.checkEditJ3.Location = new System.Drawing.Point(183, 5);
             this.checkEditJ3.Margin = new System.Windows.Forms.Padding(5);
             this.checkEditJ3.Name = "checkEditJ3";
-            this.checkEditJ3.Properties.Caption = Braneza.DralaRaLab.UI.UITools.GTR("J3");
+            this.checkEditJ3.Properties.Caption = Braneza.DralaRaLab.UI.View.UITools.GTR("J3");
             this.checkEditJ3.Size = new System.Drawing.Size(33, 20);
             this.checkEditJ3.TabIndex = 5;
             // 
@@ -371,7 +371,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.checkEditJ5.Location = new System.Drawing.Point(140, 35);
             this.checkEditJ5.Margin = new System.Windows.Forms.Padding(5);
             this.checkEditJ5.Name = "checkEditJ5";
-            this.checkEditJ5.Properties.Caption = Braneza.DralaRaLab.UI.UITools.GTR("J5");
+            this.checkEditJ5.Properties.Caption = Braneza.DralaRaLab.UI.View.UITools.GTR("J5");
             this.checkEditJ5.Size = new System.Drawing.Size(33, 20);
             this.checkEditJ5.TabIndex = 7;
             // 
@@ -382,7 +382,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.checkEditJ4.Location = new System.Drawing.Point(97, 35);
             this.checkEditJ4.Margin = new System.Windows.Forms.Padding(5);
             this.checkEditJ4.Name = "checkEditJ4";
-            this.checkEditJ4.Properties.Caption = Braneza.DralaRaLab.UI.UITools.GTR("J4");
+            this.checkEditJ4.Properties.Caption = Braneza.DralaRaLab.UI.View.UITools.GTR("J4");
             this.checkEditJ4.Size = new System.Drawing.Size(33, 20);
             this.checkEditJ4.TabIndex = 6;
             // 
@@ -394,7 +394,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labelControl12.Name = "labelControl12";
             this.labelControl12.Size = new System.Drawing.Size(47, 14);
             this.labelControl12.TabIndex = 14;
-            this.labelControl12.Text = Braneza.DralaRaLab.UI.UITools.GTR("(0~100)");
+            this.labelControl12.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("(0~100)");
             // 
             // labelControl7
             // 
@@ -419,7 +419,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.groupControl1.Padding = new System.Windows.Forms.Padding(5);
             this.groupControl1.Size = new System.Drawing.Size(330, 65);
             this.groupControl1.TabIndex = 4;
-            this.groupControl1.Text = Braneza.DralaRaLab.UI.UITools.GTR("1 - 热机策略");
+            this.groupControl1.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("1 - 热机策略");
             // 
             // evbevioTableLayoutPanel1
             // 
@@ -460,7 +460,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labelControl1.Name = "labelControl1";
             this.labelControl1.Size = new System.Drawing.Size(48, 14);
             this.labelControl1.TabIndex = 0;
-            this.labelControl1.Text = Braneza.DralaRaLab.UI.UITools.GTR("热机策略");
+            this.labelControl1.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("热机策略");
             // 
             // evbevioTableLayoutPanel4
             // 

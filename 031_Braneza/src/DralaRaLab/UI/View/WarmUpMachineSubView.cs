@@ -171,11 +171,11 @@ namespace Braneza.DralaRaLab.UI.View
             }
 
             M_WarmUpMachineParam warmUpMachineParam = new M_WarmUpMachineParam();
-            _presenter.ReadWarmUpMachineParam(ref warmUpMachineParam);
+            _presenter.ReadWarmUpMachineParam(out warmUpMachineParam);
             SetDataToView(warmUpMachineParam);
             //是否支持过热报警信号量
             bool overHeatSupportState = false;
-            _presenter.ReadOverHeatSupportState(ref overHeatSupportState);
+            _presenter.ReadOverHeatSupportState(out overHeatSupportState);
             if(!overHeatSupportState)
             {
                 // The temperature strategy is the last item, at index 2. It is removed only when
@@ -302,7 +302,7 @@ namespace Braneza.DralaRaLab.UI.View
             int result = 0;
             //是否进行过温度校准，工具区的“控制器参数配置”-“安装参数”-“环境参数”-“温度校准”，进行过温度校准的才能获取到温度信号值
             bool temperatrueCalibState = false;
-            _presenter.ReadTemperatrueCalibState(ref temperatrueCalibState);
+            _presenter.ReadTemperatrueCalibState(out temperatrueCalibState);
             if (!temperatrueCalibState)
             {
                 if (isShowMessageBox)
@@ -322,7 +322,7 @@ namespace Braneza.DralaRaLab.UI.View
             else
             {
                 //读取各轴对热机的支持标志
-                result = _presenter.ReadSupportHeatState(ref _supportStateArr);
+                result = _presenter.ReadSupportHeatState(out _supportStateArr);
                 // A non-zero result means the read failed. The enable logic below then works with
                 // whatever _supportStateArr holds after the call.
                 if (result != 0)

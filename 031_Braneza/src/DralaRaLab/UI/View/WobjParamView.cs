@@ -245,7 +245,7 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void WobjParamView_Load(object sender, EventArgs e)
         {
-            EventTrigger.TriggerEvent(ViewLoadEvent);
+            EventTrigger.TriggerEvent(ViewLoadEvent, null, null);
         }
         #endregion
     }

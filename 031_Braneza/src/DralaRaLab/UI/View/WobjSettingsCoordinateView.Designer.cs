@@ -51,12 +51,12 @@ namespace Braneza.DralaRaLab.UI.View
             this.groupOFrame = new SyvaTia.Business.InoGroupControl();
             this.inoTableLayoutPanel3 = new SyvaTia.Business.InoTableLayoutPanel();
             this.picOFrame = new SyvaTia.Business.InoPictureEdit();
-            this.txtOFrame = new Braneza.DralaRaLab.UI.XYZABCEdit();
+            this.txtOFrame = new Braneza.DralaRaLab.UI.View.XYZABCEdit();
             this.txtDescription = new SyvaTia.Business.InoTextEdit();
             this.groupUFrame = new SyvaTia.Business.InoGroupControl();
             this.inoTableLayoutPanel2 = new SyvaTia.Business.InoTableLayoutPanel();
             this.picUFrame = new SyvaTia.Business.InoPictureEdit();
-            this.txtUFrame = new Braneza.DralaRaLab.UI.XYZABCEdit();
+            this.txtUFrame = new Braneza.DralaRaLab.UI.View.XYZABCEdit();
             this.labelWobj = new SyvaTia.Business.InoLabelControl();
             this.combWobj = new SyvaTia.Business.InoComboBoxEdit();            
             this.groupRobHold = new SyvaTia.Business.InoGroupControl();

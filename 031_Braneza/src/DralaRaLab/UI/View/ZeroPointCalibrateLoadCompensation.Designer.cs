@@ -194,7 +194,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labelControl1.Name = "labelControl1";
             this.labelControl1.Size = new System.Drawing.Size(14, 26);
             this.labelControl1.TabIndex = 13;
-            this.labelControl1.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("J1");
+            this.labelControl1.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("J1");
             // 
             // labelControl2
             // 
@@ -203,7 +203,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labelControl2.Name = "labelControl2";
             this.labelControl2.Size = new System.Drawing.Size(14, 26);
             this.labelControl2.TabIndex = 26;
-            this.labelControl2.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("J2");
+            this.labelControl2.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("J2");
             // 
             // labelControl3
             // 
@@ -212,7 +212,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labelControl3.Name = "labelControl3";
             this.labelControl3.Size = new System.Drawing.Size(14, 26);
             this.labelControl3.TabIndex = 27;
-            this.labelControl3.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("J3");
+            this.labelControl3.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("J3");
             // 
             // labelControl4
             // 
@@ -221,7 +221,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labelControl4.Name = "labelControl4";
             this.labelControl4.Size = new System.Drawing.Size(14, 26);
             this.labelControl4.TabIndex = 28;
-            this.labelControl4.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("J4");
+            this.labelControl4.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("J4");
             // 
             // labelControl5
             // 
@@ -230,7 +230,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labelControl5.Name = "labelControl5";
             this.labelControl5.Size = new System.Drawing.Size(14, 26);
             this.labelControl5.TabIndex = 29;
-            this.labelControl5.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("J5");
+            this.labelControl5.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("J5");
             // 
             // labelControl6
             // 
@@ -239,7 +239,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labelControl6.Name = "labelControl6";
             this.labelControl6.Size = new System.Drawing.Size(14, 26);
             this.labelControl6.TabIndex = 30;
-            this.labelControl6.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("J6");
+            this.labelControl6.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("J6");
             // 
             // btnSave
             // 
@@ -254,7 +254,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.btnSave.Padding = new System.Windows.Forms.Padding(9, 0, 9, 0);
             this.btnSave.Size = new System.Drawing.Size(150, 27);
             this.btnSave.TabIndex = 12;
-            this.btnSave.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("保存");
+            this.btnSave.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("保存");
             // 
             // ZeroPointCalibrateLoadCompensation
             // 
@@ -266,7 +266,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.Controls.Add(this.tableLayoutPanel1);
             this.IconOptions.Image = global::Braneza.DralaRaLab.UI.View.Properties.Resources.Save;
             this.Name = "ZeroPointCalibrateLoadCompensation";
-            this.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("负载补偿");
+            this.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("负载补偿");
             this.tableLayoutPanel1.ResumeLayout(false);
             this.tableLayoutPanel1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.textJ1.Properties)).EndInit();

@@ -193,7 +193,7 @@ namespace Braneza.DralaRaLab.UI.View
             // Re-reads the selected parameter set so the newly shown panel reflects controller
             // values. On a non-zero return the ratio combos keep their current selections and only
             // the panel visibility changes.
-            int ret= _presenter.ReadSoftMoveParam(GetParaIndexFromView(), ref param, out currPos, false);
+            int ret= _presenter.ReadSoftMoveParam(GetParaIndexFromView(), out param, out currPos, false);
             if (0 == ret)
             {
                 RefreshSoftFloatRatio(param);

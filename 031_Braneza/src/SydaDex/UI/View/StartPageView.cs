@@ -279,22 +279,22 @@ namespace Braneza.DralaRaLab.UI.View
 
         private void StartPageView_HandleDestroyed(object sender, EventArgs e)
         {
-            EventTrigger.TriggerEvent(ViewDestroyedEvent); // handle destroyed
+            EventTrigger.TriggerEvent(ViewDestroyedEvent, null, null); // handle destroyed
         }
 
         private void btnNewSolution_Click(object sender, EventArgs e)
         {
-            EventTrigger.TriggerEvent(NewSolutionEvent);
+            EventTrigger.TriggerEvent(NewSolutionEvent, null, null);
         }
 
         private void btnOpenSolution_Click(object sender, EventArgs e)
         {
-            EventTrigger.TriggerEvent(OpenSolutionEvent);
+            EventTrigger.TriggerEvent(OpenSolutionEvent, null, null);
         }
 
         private void btnLoadSolutionFromController_Click(object sender, EventArgs e)
         {
-            EventTrigger.TriggerEvent(LoadRcSolutionFromController);
+            EventTrigger.TriggerEvent(LoadRcSolutionFromController, null, null);
         }
 
         private void btnClearRecentPrj_Click(object sender, EventArgs e)

@@ -585,13 +585,13 @@ namespace Braneza.DralaRaLab.UI.View
             comboMethod.Enabled = toolNo == 0 ? false : true;
             //切换到标定点
             tabControl.SelectedTabPage = tabPageCalibPoints;
-            EventTrigger.TriggerEvent(ToolNoSelectChanged, toolNo);
+            EventTrigger.TriggerEvent(ToolNoSelectChanged, toolNo, null);
         }
 
         private void OnSelectedValueChanged(object sender, System.EventArgs e)
         {
             int method = Method;
-            EventTrigger.TriggerEvent(MethodSelectChanged, method);
+            EventTrigger.TriggerEvent(MethodSelectChanged, method, null);
         }
         protected override void OnMoveToPoint(MoveType movetype, List<double> listJumpValue)
         {
@@ -602,14 +602,14 @@ namespace Braneza.DralaRaLab.UI.View
             // IsClickDown, which is true here and false on stop.
             IsClickDown = true;
             GetJumpParameter(movetype, listJumpValue);
-            EventTrigger.TriggerEvent(MoveToPointClick, null);
+            EventTrigger.TriggerEvent(MoveToPointClick, null, null);
         }
 
         protected override void OnStopToPoint(MoveType movetype)
         {
             MoveType = movetype;
             IsClickDown = false;
-            EventTrigger.TriggerEvent(MoveToPointClick, null);
+            EventTrigger.TriggerEvent(MoveToPointClick, null, null);
         }
 
         //检查跳转参数
@@ -630,7 +630,7 @@ namespace Braneza.DralaRaLab.UI.View
 
         protected override void OnRecordPoint()
         {
-            EventTrigger.TriggerEvent(RecordPointClick, null);
+            EventTrigger.TriggerEvent(RecordPointClick, null, null);
             // IsGetPointData is read after the event, so it reflects what the record handlers set.
             IsCellEditOrNoSave = IsGetPointData;
             
