@@ -7,7 +7,7 @@ namespace Braneza.DralaRaLab.DTO.Core
     /// <summary>
     /// A robot program file (.pro/.pts) as the editor and the converters see it.
     /// </summary>
-    public class ProgramFile
+    public partial class ProgramFile
     {
         /// <summary>
         /// The number of a version text. "V{major}R{minor}" gives major * 1000 + minor (e.g. "V3R22"

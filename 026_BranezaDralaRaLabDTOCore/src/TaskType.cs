@@ -22,6 +22,9 @@ namespace Braneza.DralaRaLab.DTO.Core
         //Xqt任务Id
         public const int XqtTaskId = 100;
 
+        //示教任务的任务类型（TaskTypeDict 之外的类型号）
+        public const uint Teach = 4;
+
         /// <summary>
         /// 任务类型字典
         /// </summary>

@@ -22,6 +22,7 @@ using MelraLia;
 using MInterpreter = TelveRia.MInterpreter;
 using AutocompleteMenuNS;
 using static Braneza.DralaRaLab.DTO.Core.DTOTools;
+using static Braneza.DralaRaLab.BLL.Helper.HelperTools;
 
 
 namespace Braneza.DralaRaLab.UI.Presenter

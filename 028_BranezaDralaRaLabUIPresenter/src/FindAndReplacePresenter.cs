@@ -119,7 +119,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         var prgFile = prgDocument.GetCode();
                         if (prgFile != null && !string.IsNullOrEmpty(prgFile.Text))
                         {
-                            var sr = Tools.SearchProgramFile(prgDocument.Name,
+                            var sr = DralaRa.Business.Tools.SearchProgramFile(prgDocument.Name,
                                                             prgFile.Text,
                                                             condition.SearchKey,
                                                             condition.IsCaseSensitive,
@@ -152,7 +152,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                                 var prgFileTmp = currentPrgDoc.GetCode();
                                 if (prgFileTmp != null && !string.IsNullOrEmpty(prgFileTmp.Text))
                                 {
-                                    var sr = Tools.SearchProgramFile(currentPrgDoc.Name,
+                                    var sr = DralaRa.Business.Tools.SearchProgramFile(currentPrgDoc.Name,
                                                                      prgFileTmp.Text,
                                                                      condition.SearchKey,
                                                                      condition.IsCaseSensitive,
@@ -175,7 +175,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                                     var prgFileTmp = prgDocument.GetCode();
                                     if (prgFileTmp != null && !string.IsNullOrEmpty(prgFileTmp.Text))
                                     {
-                                        var sr = Tools.SearchProgramFile(prgDocument.Name,
+                                        var sr = DralaRa.Business.Tools.SearchProgramFile(prgDocument.Name,
                                                                          prgFileTmp.Text,
                                                                          condition.SearchKey,
                                                                          condition.IsCaseSensitive,
@@ -271,7 +271,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                                         var prgFile = prgDocument.GetCode();
                                         if (prgFile != null && !string.IsNullOrEmpty(prgFile.Text))
                                         {
-                                            var sr = Tools.SearchProgramFile(prgDocument.Name,
+                                            var sr = DralaRa.Business.Tools.SearchProgramFile(prgDocument.Name,
                                                                              prgFile.Text,
                                                                              condition.SearchKey,
                                                                              condition.IsCaseSensitive,

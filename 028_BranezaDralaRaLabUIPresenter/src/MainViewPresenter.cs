@@ -216,13 +216,13 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
             if (controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
             {
-                UpdateUiShowingStrategy(mode == (int)RC_DEBUG_MODE_ENUM.RUN
+                UpdateUiShowingStrategy(mode == (int)M_RunMode.RUN_MODE_REAPPEAR
                     ? "RunUnCtrlAuthorityMenuStrategy"
                     : "DebugUnCtrlAuthorityMenuStrategy");
             }
             else
             {
-                UpdateUiShowingStrategy(mode == (int)RC_DEBUG_MODE_ENUM.RUN
+                UpdateUiShowingStrategy(mode == (int)M_RunMode.RUN_MODE_REAPPEAR
                     ? "RunChangeToHaveCtrlAuthorityMenuStrategy"
                     : "DebugChangeToHaveCtrlAuthorityMenuStrategy");
             }
@@ -559,7 +559,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             try
             {
-                ControllerManager.WorkstationManager.OpenSimulator();
+                BLL.ControllerManager.WorkstationManager.OpenSimulator();
             }
             catch (System.Exception ex)
             {
@@ -1102,7 +1102,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // throws.
             var controller = BLL.ControllerManager.ControllerManager.RobotControllers[robotpath];
             int mode = controller.RunMode();
-            if (mode == (int)RC_DEBUG_MODE_ENUM.RUN)
+            if (mode == (int)M_RunMode.RUN_MODE_REAPPEAR)
             {
                 // In run mode, the reappear strategy is applied first. If there is no authority,
                 // the no-authority strategy is posted after it and so takes effect last.
@@ -1112,7 +1112,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     UpdateUiShowingStrategy("RunUnCtrlAuthorityMenuStrategy");
                 }
             }
-            if (mode == (int)RC_DEBUG_MODE_ENUM.DEBUG)
+            if (mode == (int)M_RunMode.RUN_MODE_TEACH)
             {
                 if (!controller.IsDebugging)
                 {
@@ -1726,7 +1726,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 {
                     IsKeyboardKeyDown = true;
                     Logger.LogTranslatedOperation("快捷键 F5启动调试");
-                    if (mode == (int)RC_DEBUG_MODE_ENUM.RUN)
+                    if (mode == (int)M_RunMode.RUN_MODE_REAPPEAR)
                         OnRunStart(null, null);
                     else
                         OnDebugStartButtonPressed(null, null);
@@ -1734,7 +1734,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 else if (args.Shift && args.KeyCode == Keys.F5)
                 {
                     Logger.LogTranslatedOperation("快捷键 Shift+F5停止调试");
-                    if (mode == (int)RC_DEBUG_MODE_ENUM.RUN)
+                    if (mode == (int)M_RunMode.RUN_MODE_REAPPEAR)
                         OnRunStop(null, null);
                     else
                         OnDebugStop(null, null);
@@ -1831,7 +1831,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 if (!args.Shift && args.KeyCode == Keys.F5 && !IsMousePressedDown)
                 {
                     Logger.LogTranslatedOperation("快捷键 F5启动调试");
-                    if (mode == (int)RC_DEBUG_MODE_ENUM.RUN)
+                    if (mode == (int)M_RunMode.RUN_MODE_REAPPEAR)
                     { }
                     else
                         OnDebugStartButtonReleased(null, null);
@@ -2340,7 +2340,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 //兼容未授权用户，转入外部模式
                 if (auth == M_CTL_AUTHORITY.AUTHORITY_CTL_NULL)
                 {
-                    MRmtIoSubMode subMode = MRmtIoSubMode.RMTIO_POS_MANUAL_CTRL;
+                    MRmtIoSubMode subMode = MRmtIoSubMode.AUTO_AND_MANUAL;
                     int ret=  MController.GetInstance().GetControlAuthorityObject().MReadRmtIoSubMode(ref subMode);
                     if(ret==0 && subMode==MRmtIoSubMode.RMTIO_CFG_EXT_CTRL)
                     {
@@ -2372,7 +2372,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     DialogResult re = CommFunClass.ShowDialogOKCancel("控制权被外部设备变更，即将重连控制器以刷新状态".GTR(), MessageBoxIcon.Information);
                     if (re == DialogResult.OK)
                     {
-                        Controller.DisConnect();
+                        Controller.Disconnect();
                         // Waits one second after disconnecting and before connecting again.
                         Thread.Sleep(1000);
                         String ip = String.Empty;

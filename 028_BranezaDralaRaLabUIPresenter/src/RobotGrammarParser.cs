@@ -98,14 +98,14 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 // Outside a full-text change, lines with the uint.MaxValue marker number and blank
                 // lines are skipped.
-                if (e.TriggerSource != SyntaxCheckTriggerSource.FullTextChange && !NeedCheckSyntax(keyValue.Value))
+                if (e.TriggerSource != SyntaxCheckTriggerSource.Format && !NeedCheckSyntax(keyValue.Value))
                 {
                     continue;
                 }
 
                 // On a full-text change, a line that is exactly "\r\n" is still checked even
                 // though it is blank.
-                if (e.TriggerSource == SyntaxCheckTriggerSource.FullTextChange && keyValue.Value.CodeContent != "\r\n" && !NeedCheckSyntax(keyValue.Value))
+                if (e.TriggerSource == SyntaxCheckTriggerSource.Format && keyValue.Value.CodeContent != "\r\n" && !NeedCheckSyntax(keyValue.Value))
                 {
                     continue;
                 }
@@ -148,7 +148,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 return;
             }
 
-            if (_analyseResults[MainLineNumber].Keywords.Any(variable => variable.eStrKind == StringKind.BaseParamType))
+            if (_analyseResults[MainLineNumber].Keywords.Any(variable => variable.eStrKind == StringKind.TYPE_STRUCTNAME))
             {
                 GlobalCheck();
             }

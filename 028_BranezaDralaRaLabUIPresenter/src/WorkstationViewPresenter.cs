@@ -1011,7 +1011,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             foreach (WorkstationNodeData n in nodes)
             {
                 object RcConnStatus = new object();
-                DralaRa.Business.Core.Command.GetData(n.PathCode, RobotCmdCode.RC_ConnectStatus,
+                Braneza.DralaRaLab.BLL.Core.Command.GetData(n.PathCode, (uint)RobotControllerParaType.CONNECT_STATUS,
                     ref RcConnStatus, null);
                 if (null != n.SelfId)
                 {
@@ -1020,7 +1020,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 }
             }
 
-            DralaRa.Business.Core.Command.SendCommand(pathCode, RobotCmdCode.RC_ConnStatus, true);
+            Braneza.DralaRaLab.BLL.Core.Command.SendCommand(pathCode, (uint)Braneza.DralaRaLab.BLL.Core.CommandType.ACTIVE_CONTROLLER, true);
 
             CurActivatedRcPathCode = pathCode;
         }
@@ -1036,7 +1036,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 return;
             String isConnected = ControllerManager.GetActiveController().IsConnected() ? "已连接" : "未连接";
             object oRcName = new object();
-            int iRet = DralaRa.Business.Core.Command.GetData(activedRcPathCode, RobotCmdCode.RC_Name, ref oRcName, null);
+            int iRet = Braneza.DralaRaLab.BLL.Core.Command.GetData(activedRcPathCode, (uint)RobotControllerParaType.ROBOT_NAME, ref oRcName, null);
             if (iRet < 0)
                 return;
             string strRcName = (string)oRcName;

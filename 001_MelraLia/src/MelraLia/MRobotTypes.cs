@@ -336,7 +336,9 @@ public enum MRmtIoSubMode : byte
     /// </summary>
     AUTO_AND_MANUAL = 0x0,
     ONLYAUTO = 0x1,
-    UNKNOWN = 0x2
+    UNKNOWN = 0x2,
+    /// <summary>Remote I/O configured as the external control (read while no authority is held).</summary>
+    RMTIO_CFG_EXT_CTRL = 0x3
 }
 
 public enum MRunLineResetMode : byte
@@ -347,7 +349,9 @@ public enum MRunLineResetMode : byte
     /// </summary>
     YES = 0x0,
     NO = 0x1,
-    UNKNOWN = 0x2
+    UNKNOWN = 0x2,
+    /// <summary>Remote I/O configured as the external control (read while no authority is held).</summary>
+    RMTIO_CFG_EXT_CTRL = 0x3
 }
 
 /// 工具标定时，机器人夹持工具类型

@@ -19,6 +19,7 @@ namespace Braneza.DralaRaLab.BLL.Core
         void ClearHighlight();
         bool Replace(string sourceString, string replaceString, int position);
         string GetSelectedCode();
+        string GetSelectedStr();
         int[] GetSelectedPos();
         void SelectedClear();
         ProgramFile GetCode();

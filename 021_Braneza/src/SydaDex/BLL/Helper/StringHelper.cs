@@ -12,7 +12,7 @@ namespace Braneza.DralaRaLab.BLL.Helper
     /// <summary>
     /// 字符串帮助类
     /// </summary>
-    public class StringHelper
+    public static class StringHelper
     {
         /// <summary>
         /// 位置变量的列表
@@ -290,7 +290,7 @@ namespace Braneza.DralaRaLab.BLL.Helper
         /// </summary>
         /// <param name="inStr"></param>
         /// <returns></returns>
-        public static string RemoveAttrs(string inStr)
+        public static string RemoveAttrs(this string inStr)
         {
 
             // Everything from the first "[" to the trailing "]" is removed. "x[1][2]" becomes "x".
@@ -697,7 +697,7 @@ namespace Braneza.DralaRaLab.BLL.Helper
         /// <param name="cA">第一个子字符串</param>
         /// <param name="cB">第二个子字符串</param>
         /// <returns></returns>
-        public static string GetSubBetween(string str, char cA, char cB)
+        public static string GetSubBetween(this string str, char cA, char cB)
         {
             try
             {
@@ -1425,7 +1425,7 @@ namespace Braneza.DralaRaLab.BLL.Helper
         /// <param name="content">Ini文件内容</param>
         /// <param name="key">key</param>
         /// <returns>key为空时反回空字符串；key不存在时返回空字符串；反之返回key对应的值</returns>
-        public static string GetIniFileValue(string content, string key)
+        public static string GetIniFileValue(this string content, string key)
         {
             if (string.IsNullOrWhiteSpace(key))
                 return "";
