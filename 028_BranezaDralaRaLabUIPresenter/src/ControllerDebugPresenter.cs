@@ -54,9 +54,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
             var result = new object();
             // The log switches are read as one M_LOGSWITCH_COLLECT block from the system
             // configuration object.
-            int errorCode = Command.GetData(SysConfigPathCode(), (uint)CtrlProp.P_SYS_CFG_LOG_COL, ref result);
+            int errorCode = Command.GetData(SysConfigPathCode(), (uint)SystemConfigParaType.LOG_SWITCH, ref result);
 
-            if (errorCode != (int)MDRALARA_ERROR_CODE.ET_NOERR)
+            if (errorCode != ErrorNumber.MLIB_RESULT_OK)
             {
                 // On failure the view keeps whatever it showed before.
                 Logger.PrintTranslatedMessage("日志切换数据获取失败");
@@ -69,8 +69,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             // The whole block is written back at once, so every module's switch is sent even if
             // only one was changed.
-            int errorCode = Command.SetData(SysConfigPathCode(), (uint)CtrlProp.P_SYS_CFG_LOG_COL, View.LogSwitchs);
-            if (errorCode != (int)MDRALARA_ERROR_CODE.ET_NOERR)
+            int errorCode = Command.SetData(SysConfigPathCode(), (uint)SystemConfigParaType.LOG_SWITCH, View.LogSwitchs);
+            if (errorCode != ErrorNumber.MLIB_RESULT_OK)
             {
                 Logger.PrintTranslatedMessage("日志切换数据保存失败");
             }
@@ -79,7 +79,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private string SysConfigPathCode()
         {
             return Command.GetItemPathCode(Controller.PathCode,
-                (uint)M_CTL_OBJECT_TYPE.OBJ_SYSCONFIG_CLASS);
+                (uint)NodeItemType.SYS_CONFIG);
         }
         #endregion
     }

@@ -592,7 +592,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 return false;
             }
 
-            if (ControllerManager.GetActiveController().RunMode() == (int)RunMode.Auto)
+            if (ControllerManager.GetActiveController().RunMode() == (int)RobotControllerRunMode.Auto)
             {
                 Logger.PrintMessage(Language.GTR("自动模式不允许此操作"));
                 return false;

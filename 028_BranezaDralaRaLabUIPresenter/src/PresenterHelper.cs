@@ -196,13 +196,13 @@ namespace Braneza.DralaRaLab.UI.Presenter
             string dspName = string.Empty;
             switch (robotBodyType)
             {
-                case RobotBodyType.Horizontal:
+                case RobotBodyType.SCARA_A:
                     dspName = "Scara_A.FW";
                     break;
-                case RobotBodyType.Cartesian:
+                case RobotBodyType.SCARA_R:
                     dspName = "Scara_R.FW";
                     break;
-                case RobotBodyType.Articulated:
+                case RobotBodyType.ArticulatedArm_A:
                     dspName = "ArticulatedArm_A.FW";
                     break;
                 default:

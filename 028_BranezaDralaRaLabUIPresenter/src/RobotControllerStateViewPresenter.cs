@@ -38,7 +38,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 Enable = false,
                 ErrorStop = false,
-                RunMode = (int)MelraLia.M_MODE_TYPE.MMT_MANUAL,
+                RunMode = (int)MelraLia.M_MODE_TYPE.MODE_TEACH,
                 EmergencyStop = false,
                 Communication = false,
                 Warning = false
@@ -92,7 +92,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 ControllerState.Enable = false;
                 ControllerState.EmergencyStop = false;
                 ControllerState.ErrorStop = false;
-                ControllerState.RunMode = (int)MelraLia.M_MODE_TYPE.MMT_MANUAL;
+                ControllerState.RunMode = (int)MelraLia.M_MODE_TYPE.MODE_TEACH;
                 ControllerState.Communication = false;
                 ControllerState.Warning = false;
                 RefreshView();
@@ -111,7 +111,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 ControllerState.Enable = false;
                 ControllerState.EmergencyStop = false;
                 ControllerState.ErrorStop = false;
-                ControllerState.RunMode = (int)MelraLia.M_MODE_TYPE.MMT_MANUAL;
+                ControllerState.RunMode = (int)MelraLia.M_MODE_TYPE.MODE_TEACH;
                 ControllerState.Communication = false;
                 ControllerState.Warning = false;
                 RefreshView();
@@ -263,7 +263,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             try
             {
-                string text = ControllerState.RunMode == (int)MelraLia.M_MODE_TYPE.MMT_AUTO
+                string text = ControllerState.RunMode == (int)MelraLia.M_MODE_TYPE.MODE_REAPPEAR
                     ? DTO.Core.DTOTools.GTR("切换手动模式")
                     : DTO.Core.DTOTools.GTR("切换自动模式");
                 Logger.LogOperation(DTO.Core.DTOTools.GTR("点击控制面板->{0}").Replace("{0}", text ?? ""));
@@ -271,7 +271,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 // Checks run in order: project parsed (auto only), zero-point mode, then vision
                 // calibration. Any refusal returns without switching.
                 int mode = GetNextRunMode();
-                if (mode == (int)MelraLia.M_MODE_TYPE.MMT_AUTO)
+                if (mode == (int)MelraLia.M_MODE_TYPE.MODE_REAPPEAR)
                 {
                     if (!Controller.ConfirmControllerProjectParsed())
                     {
@@ -292,7 +292,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 Controller.SetRunMode(mode);
                 // An emergency stop does not block switching to auto; it is only reported
                 // afterwards.
-                if (mode == (int)MelraLia.M_MODE_TYPE.MMT_AUTO &&
+                if (mode == (int)MelraLia.M_MODE_TYPE.MODE_REAPPEAR &&
                      ControllerState.EmergencyStop)
                 {
                     Logger.PrintTranslatedError("当前处于急停状态");
@@ -310,10 +310,10 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // GetHashCode on an enum returns its underlying value. Any mode other than auto leads
             // to auto.
             int curMode = Controller.RunMode();
-            if (curMode == MelraLia.M_MODE_TYPE.MMT_AUTO.GetHashCode())
-                return MelraLia.M_MODE_TYPE.MMT_MANUAL.GetHashCode();
+            if (curMode == MelraLia.M_MODE_TYPE.MODE_REAPPEAR.GetHashCode())
+                return MelraLia.M_MODE_TYPE.MODE_TEACH.GetHashCode();
             else
-                return MelraLia.M_MODE_TYPE.MMT_AUTO.GetHashCode();
+                return MelraLia.M_MODE_TYPE.MODE_REAPPEAR.GetHashCode();
         }
 
         /// <summary>

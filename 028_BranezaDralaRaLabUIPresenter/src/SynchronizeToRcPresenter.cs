@@ -203,17 +203,17 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             switch (tiemType)
             {
-                case (uint)RcProjectSynType.Project:
+                case (uint)NodeType.Project:
                     return true;
-                case (uint)RcProjectSynType.Paramet:
+                case (uint)NodeType.GobalPoint:
                     return !RcProject.GlobalPositionVars.Synchronized;
-                case (uint)RcProjectSynType.EtVars:
+                case (uint)NodeType.GobalJointPoint:
                     return !RcProject.GlobalJPosVars.Synchronized;
-                case (uint)RcProjectSynType.LabelsOnly:
+                case (uint)NodeType.Label:
                     return !RcProject.LabelSettings.Synchronized;
-                case (uint)RcProjectSynType.UserDefineWarings:
+                case (uint)NodeType.UserDefineWarning:
                     return !RcProject.UserDefineWarings.Synchronized;
-                case (uint)RcProjectSynType.ByModify:
+                case (uint)NodeType.ProgramFils:
                     return RcProject.Modified;
                 default:
                     return false;

@@ -37,7 +37,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         public TaskManagerPresenter(ITaskManagerView view) : base(view)
         {
             Controller = View.Controller;
-            Controller.GetDefaultRcProject().ProjectClosedEvent += OnProjectClosedHandler;
+            Controller.GetDefaultRcProject().ProjectClosedEvent += p => OnProjectClosedHandler(p, EventArgs.Empty);
             InitTaskDataTable();
             View.BindDt(TaskDt);
         }
@@ -117,7 +117,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 Logger.LogError(ex.Message);
             }
-            return ETaskType.INVALID_TYPE;
+            return ETaskType.Unknown;
         }
 
         /// <summary>
@@ -164,7 +164,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // Asynchronous and periodic tasks are started by direct command 25 on the focused
             // slot. Anything else starts the whole program through the debugger in run or debug
             // mode.
-            if (taskType == ETaskType.ASYNCHRONOUS || taskType == ETaskType.PERIODIC)
+            if (taskType == ETaskType.DynamicTask || taskType == ETaskType.BackGroundTask)
             {
                 var ret = Command.SendCommand(Controller.PathCode, 25u, View.FocusTaskId, 0u);
                 if (ret != 0)
@@ -218,7 +218,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             var taskType = GetTaskTypeByStr(View.FocusTypeStr);
             // Only asynchronous tasks are stopped by command 26; periodic ones fall to the
             // program-wide stop, unlike start.
-            if (taskType == ETaskType.ASYNCHRONOUS)
+            if (taskType == ETaskType.DynamicTask)
             {
                 var ret = Command.SendCommand(Controller.PathCode, 26u, View.FocusTaskId, 0u);
                 if (ret != 0)
@@ -441,7 +441,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             try
             {
                 if (!Controller.ConfirmConnected()) return; // 未连接控制器提示
-                if (!Controller.ConfirmNeedSync()) return; // 未同步工程提示
+                if (!Controller.ConfirmNeedSync(false)) return; // 未同步工程提示
                 if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)) return; // 不具备相关权限提示
                 if (Controller.RunMode() == 2)
                 {

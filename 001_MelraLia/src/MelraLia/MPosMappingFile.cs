@@ -5,7 +5,7 @@ namespace MelraLia
     /// <summary>
     /// 坐标系映射文件
     /// </summary>
-    public unsafe class MPosMappingFile
+    public unsafe partial class MPosMappingFile
     {
         #region 构造函数
         /// <summary>

@@ -188,5 +188,26 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             if (!Controller.ConfirmConnected()) return false;
             return Command.SendCommand(ProjectCollectPathCode, (uint)CommandType.DELETE_PROJECT_IN_RC, name) == 0;
         }
+
+        /// <summary>
+        /// Adds a task with the id, type and entry program chosen in the new-task dialog; the entry
+        /// program joins the project when it is new. False when the id is taken.
+        /// </summary>
+        public bool NewTask(MultiTaskInfo taskInfo)
+        {
+            if (IsProjectEmpty() || taskInfo == null) return false;
+            if (Data.MultiTaskInfos.Any(t => t.TaskId == taskInfo.TaskId))
+            {
+                Logger.PrintTranslatedError("任务已存在");
+                return false;
+            }
+            if (!Data.ProgramFiles.Contains(taskInfo.EnterProgramFile) && !AddNewProgramFile(taskInfo.EnterProgramFile))
+                return false;
+            Data.MultiTaskInfos.Add(taskInfo);
+            Data.MultiTaskCount = Data.MultiTaskInfos.Count;
+            bool ok = SaveData();
+            RefreshProramFileNodes();
+            return ok;
+        }
     }
 }
