@@ -75,7 +75,7 @@ namespace Braneza.DralaRaLab.UI.View
             IWorkstationViewPresenterService iwKsTreeViewService = ServiceLocator.Instance().GetService<IWorkstationViewPresenterService>();
             // Takes the controller from the active RC node in the workstation tree. A null service
             // or a null node would throw here, inside the constructor.
-            WorkstationNodeData rcnNodePath = iwKsTreeViewService.GetActivedRcOrSubNodeData(DralaRaLabConstant.NODETYPE_RC);//rc active
+            WorkstationNodeData rcnNodePath = iwKsTreeViewService.GetActivedRcOrSubNodeData((uint)NodeItemType.ROBOT_CONTROLLER);//rc active
             _presener.Controller = BLL.ControllerManager.ControllerManager.GetController(rcnNodePath.PathCode);
 
             TreeListInitShowEvent += _presener.OnInitShowEvent;

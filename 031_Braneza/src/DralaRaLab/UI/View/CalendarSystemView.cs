@@ -57,7 +57,7 @@ namespace Braneza.DralaRaLab.UI.View
             };
             calendarControl.ContextButtons.Add(contextYear);
             calendarControl.SelectionBehavior = CalendarSelectionBehavior.Simple;
-            calendarControl.CalendarView = CalendarView.Vista;
+            calendarControl.CalendarView = DevExpress.XtraEditors.Repository.CalendarView.Vista;
             calendarControl.InactiveDaysVisibility = CalendarInactiveDaysVisibility.Visible;
             calendarControl.SelectionMode = CalendarSelectionMode.Single;
             // The draw handler also refreshes the helper's shared file-name list, so HasLogFile in

@@ -96,6 +96,14 @@ namespace Braneza.DralaRaLab.UI.View
         }
 
         /// <summary>
+        /// Sets the width of the wizard panel, left of the splitter.
+        /// </summary>
+        public void SplitPosition(int position)
+        {
+            panelWizard.Width = position;
+        }
+
+        /// <summary>
         /// Shows a text in the message line, coloured by its kind.
         /// </summary>
         public void SetMessage(string message, NotifyType type)

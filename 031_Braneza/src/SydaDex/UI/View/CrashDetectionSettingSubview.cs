@@ -539,7 +539,7 @@ namespace Braneza.DralaRaLab.UI.View
                 return false;
             //拿到'Key'，回退警告
             var goBackActVal = kvOut.FirstOrDefault().Key;
-            if (goBackActVal == (int)CrashDetectionTrigActStr.CdTriggerAction.Goback)
+            if (goBackActVal == (int)CrashDetectionTrigActStr.CrashDetectTrigActVal.CRASH_DETECTTRIG_GOBACKWARING)
             {
                 string ModeStr = "";
                 int tmpVal = 0;
