@@ -229,7 +229,7 @@ namespace Braneza.DralaRaLab.UI.View
             if (string.IsNullOrWhiteSpace(_curNodeName))
             {
                 // 控制器中心已禁用父节点
-                if (nodeType == (uint)ColumnType.PARNODE)
+                if (nodeType == (uint)ParameterNodeType.VirtualContainer)
                 {
                     if (!treeListNode.HasChildren)
                     {
@@ -239,7 +239,7 @@ namespace Braneza.DralaRaLab.UI.View
                     // Redirects only one level down: if the first child is itself a parent node,
                     // focus stays put and nothing is shown.
                     nodeType = (uint)treeListNode.Nodes.FirstNode.GetValue("NodeType");
-                    if (nodeType == (uint)ColumnType.PARNODE)
+                    if (nodeType == (uint)ParameterNodeType.VirtualContainer)
                     {
                         return;
                     }
@@ -251,7 +251,7 @@ namespace Braneza.DralaRaLab.UI.View
                 }
             }
 
-            if (nodeType == (uint)ColumnType.PARNODE)
+            if (nodeType == (uint)ParameterNodeType.VirtualContainer)
             {
                 return;
             }
@@ -260,7 +260,7 @@ namespace Braneza.DralaRaLab.UI.View
             // first-child redirect for the rest of this view's life.
             var nodeName = (this.treeList.FocusedNode.GetValue("Name")) as string;
             _curNodeName = nodeName;
-            if (nodeType == (uint)ColumnType.DAMP)
+            if (nodeType == (uint)ParameterNodeType.DSPTrack)
             {
                 EventTrigger.TriggerEvent(ShowTrackEvent, sender, e);
             }
@@ -298,7 +298,7 @@ namespace Braneza.DralaRaLab.UI.View
                 var node = treelistHitInfo.Node;
                 uint nodeType = (uint)node.GetValue("NodeType");
 
-                if (nodeType == (uint)ColumnType.DAMP)
+                if (nodeType == (uint)ParameterNodeType.DSPTrack)
                 {
                     EventTrigger.TriggerEvent(ShowTrackEvent, sender, e);
                     return;
