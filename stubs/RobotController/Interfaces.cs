@@ -45,6 +45,13 @@ namespace FennoRex
         }
 
         public ushort GetCurrentId() { return (ushort)Native.Vc.CurrentTool; }
+        /// <summary>Whether the current tool is held by the robot (set per tool as "ToolRobotHold/&lt;id&gt;"; held when never set).</summary>
+        public bool CurrentIsRobotHold(ref bool isRobotHold)
+        {
+            string key = "ToolRobotHold/" + Native.Vc.CurrentTool;
+            isRobotHold = !Native.Vc.Has(key) || Native.Vc.Read<bool>(key);
+            return Native.Vc.Connected;
+        }
         public ushort GetCount() { return (ushort)Native.Vc.ToolCount; }
 
         /// <summary>Non-zero while a tool calibration runs on the controller.</summary>

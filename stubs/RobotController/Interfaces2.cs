@@ -566,6 +566,20 @@ namespace FennoRex
             return VirtualController.Instance.Command("MoveToPointStop") == 0;
         }
 
+        /// <summary>Starts turning the tool into line with the axes of a coordinate system (its type); refused without servo power.</summary>
+        public bool AlignStart(int coordType)
+        {
+            var vc = VirtualController.Instance;
+            if (!vc.Connected || !vc.ServoEnabled) return false;
+            return vc.Command("AlignStart", coordType) == 0;
+        }
+
+        /// <summary>Stops the alignment motion.</summary>
+        public bool AlignStop()
+        {
+            return VirtualController.Instance.Command("AlignStop") == 0;
+        }
+
         /// <summary>Jogs one axis while the key is pressed (press state 1) and stops it on release.</summary>
         public bool AxisMove(int axis, int direction, int pressState)
         {

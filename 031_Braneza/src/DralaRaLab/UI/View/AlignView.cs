@@ -128,9 +128,9 @@ namespace Braneza.DralaRaLab.UI.View
 		{
 			// 添加坐标系类型
 			_coordList.Clear( );
-			_coordList.Add( UITools.GTR( "世界坐标系" ), MCoordType.COORD_TYPE_WORLD );
-			_coordList.Add( UITools.GTR( "基坐标系" ), MCoordType.COORD_TYPE_JOINTBASE );
-			_coordList.Add( UITools.GTR( "工件坐标系" ), MCoordType.COORD_TYPE_WORKPIECE );
+			_coordList.Add( UITools.GTR( "世界坐标系" ), MCoordType.COORD_WORLD );
+			_coordList.Add( UITools.GTR( "基坐标系" ), MCoordType.COORD_BASE );
+			_coordList.Add( UITools.GTR( "工件坐标系" ), MCoordType.COORD_WOBJ );
 			// The flange entry has no named enum member, so it is passed to AlignStart as the raw
 			// value -1; it is added last so the removal below can drop it by index.
 			_coordList.Add( UITools.GTR( "法兰坐标系" ), ( MCoordType ) ( -1 ) );
