@@ -186,5 +186,33 @@ namespace RobotLab.Tests
             Assert.True(MController.GetInstance().GetCustomAction().CustomActionDelete(1));
             controller.Disconnect(false);
         }
+
+        /// <summary>J15 posture alignment: holding the align button with the world system chosen starts the
+        /// alignment on the controller and releasing it stops it.</summary>
+        [Fact]
+        public async Task AlignButtonHeldStartsAndReleaseStopsAlignment()
+        {
+            Controller controller = await ConnectedController();
+            var vc = FennoRex.VirtualController.Instance;
+            vc.ServoEnabled = true;
+            int before = vc.Commands.Count;
+            using (var view = new AlignView(Doc("AlignView", controller)))
+            using (Host(view))
+            {
+                var button = Find<Button>(view, "btnAlign");
+                var press = typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                var release = typeof(Control).GetMethod("OnMouseUp", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                var left = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+                press.Invoke(button, new object[] { left });
+                Assert.True(view.IsMouseKeyDown);
+                release.Invoke(button, new object[] { left });
+                Assert.False(view.IsMouseKeyDown);
+            }
+            var sent = vc.Commands.Skip(before).ToList();
+            Assert.Contains(sent, c => c.Key == "AlignStart" && (int)c.Value[0] == (int)MCoordType.COORD_WORLD);
+            Assert.Contains(sent, c => c.Key == "AlignStop");
+            vc.ServoEnabled = false;
+            controller.Disconnect(false);
+        }
     }
 }
