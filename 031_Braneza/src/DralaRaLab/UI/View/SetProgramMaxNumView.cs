@@ -51,6 +51,8 @@ namespace Braneza.DralaRaLab.UI.View
         public void DoDataBind()
         {
             _presenter = _mvvmContext.GetViewModel<SetProgramMaxNumPresenter>();
+            Presenter = _presenter;
+            _presenter.Controller = Controller;
         }
         /// <summary>
         /// 不支持该功能

@@ -81,6 +81,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             _presenter = _mvvmContext.GetViewModel<TorqueModelRectifyPresenter>();
             Presenter = _presenter;
+            _presenter.Controller = Controller;
         }
 
         #endregion Constructor

@@ -80,6 +80,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             _presenter = _mvvmContext.GetViewModel<TrajecotryRecoveryPresenter>();
             Presenter = _presenter;
+            _presenter.Controller = Controller;
         }
 
         #endregion Constructor

@@ -44,6 +44,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             _presenter = _mvvmContext.GetViewModel<Braneza.DralaRaLab.UI.Presenter.SNMatchPresenter>();
             Presenter = _presenter;
+            _presenter.Controller = Controller;
         }
 
         /// <summary>

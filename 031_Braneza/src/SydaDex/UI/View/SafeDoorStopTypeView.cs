@@ -50,6 +50,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             _presenter = _mvvmContext.GetViewModel<Braneza.DralaRaLab.UI.Presenter.SafeDoorStopTypePresenter>();
             Presenter = _presenter;
+            _presenter.Controller = Controller;
         }
 
         public void ViewShowRefresh(object controller,uint refreshType)

@@ -75,6 +75,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             _presenter = _mvvmContext.GetViewModel<SelfLearningVibrationControlPresenter>();
             Presenter = _presenter;
+            _presenter.Controller = Controller;
         }
         #endregion
 

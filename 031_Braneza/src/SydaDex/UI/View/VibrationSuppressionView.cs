@@ -70,6 +70,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             _presenter = _mvvmContext.GetViewModel<VibrationSuppressionPresenter>();
             Presenter = _presenter;
+            _presenter.Controller = Controller;
         }
 
         public void ViewShowRefresh(object controller, uint refreshType)
