@@ -50,7 +50,7 @@ namespace RobotLab.Tests
                     Assert.Equal("2026-12-13 08:05:00.000", rows[0].Time);
 
                     ServiceLocator.Instance().GetService<IOperationLogService>().AddOperationLog(new DateTime(2026, 12, 13, 9, 0, 0), "点击 功能区->编译");
-                    Application.DoEvents();
+                    for (int i = 0; i < 100 && ((BindingList<OperationLogData>)grid.DataSource).Count < 3; i++) { Application.DoEvents(); Thread.Sleep(50); }
                     var top = ((BindingList<OperationLogData>)grid.DataSource)[0];
                     Assert.Equal("用户操作：点击 功能区->编译", top.Description);
                     Assert.Equal("2026-12-13 09:00:00.000", top.Time);

@@ -426,9 +426,23 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             return true;
         }
 
+        /// <summary>
+        /// Opens a view of this project as a tab named PathCode\viewName (the name its callers look it up by), or
+        /// activates it; the view gets the project as its DocumentInfo.Tag.
+        /// </summary>
         public void OpenOnlyOneDocumentInTabView(string viewName, string caption, bool isFloat = false)
         {
-            Controller.OpenOnlyOneDocumentInTabView(viewName, caption, isFloat);
+            var tabs = ServiceLocator.Instance().GetService<ITabbedControlViewPresenterService>();
+            var documents = ServiceLocator.Instance().GetService<IDocumentService>();
+            if (tabs == null || documents == null) return;
+            string name = NodeData.PathCode + "\\" + viewName;
+            if (tabs.HasName(name))
+            {
+                tabs.SetDocumentActivate(name);
+                return;
+            }
+            object view = documents.CreateDocumentBy(viewName, new DocumentInfo { Name = name, Text = caption, Tag = this });
+            tabs.AddDocument(view, isFloat, true);
         }
 
         /// <summary>The breakpoints the program's open editor shows.</summary>
