@@ -223,7 +223,7 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
                         node = eipProt[0];
                     }
                     break;
-                case DevBusType.Serial:
+                case DevBusType.DBT_MODBUS:
                     TreeNode[] deviceOfserialPortNode = _devTreeView.Nodes.Find("Serial Port", false);
                     if (deviceOfserialPortNode.Length > 0)
                     {
@@ -237,7 +237,7 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
                         }
                     }
                     break;
-                case DevBusType.Ethernet:
+                case DevBusType.DBT_MODBUS_TCP:
                     TreeNode[] deviceOfEthernetNode = _devTreeView.Nodes.Find("EtherNet Port", false);
                     if (deviceOfEthernetNode.Length > 0)
                     {
@@ -311,7 +311,7 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
                     break;
                 case DevBusType.DBT_NULL:
                     break;
-                case DevBusType.Serial:
+                case DevBusType.DBT_MODBUS:
                     break;
                 default:
                     break;
