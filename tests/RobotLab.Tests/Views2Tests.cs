@@ -22,11 +22,13 @@ namespace RobotLab.Tests
     /// </summary>
     public class Views2Tests : IDisposable
     {
-        /// <summary>The main window's presenter service, which the monitor pages register with for refreshes; the
-        /// main window is not there, so every call does nothing.</summary>
-        private class NoMainWindow : RealProxy
+        /// <summary>A service of the main window (its presenter, output and operation-log docks), which the pages
+        /// register with and log to; the main window is not there, so every call does nothing.</summary>
+        private class NoMainWindow<T> : RealProxy
         {
-            public NoMainWindow() : base(typeof(IMainViewPresenterService)) { }
+            public NoMainWindow() : base(typeof(T)) { }
+
+            public static T Service => (T)new NoMainWindow<T>().GetTransparentProxy();
 
             public override IMessage Invoke(IMessage msg)
             {
@@ -39,12 +41,16 @@ namespace RobotLab.Tests
 
         public Views2Tests()
         {
-            ServiceLocator.Instance().AddService<IMainViewPresenterService>((IMainViewPresenterService)new NoMainWindow().GetTransparentProxy());
+            ServiceLocator.Instance().AddService(NoMainWindow<IMainViewPresenterService>.Service);
+            ServiceLocator.Instance().AddService(NoMainWindow<IOutputViewPresenterService>.Service);
+            ServiceLocator.Instance().AddService(NoMainWindow<IOperationLogService>.Service);
         }
 
         public void Dispose()
         {
             ServiceLocator.Instance().RemoveService<IMainViewPresenterService>();
+            ServiceLocator.Instance().RemoveService<IOutputViewPresenterService>();
+            ServiceLocator.Instance().RemoveService<IOperationLogService>();
         }
 
         /// <summary>A connected controller of the workstation, built and activated as the workstation does.</summary>
@@ -110,6 +116,37 @@ namespace RobotLab.Tests
                 Assert.Equal(0, load.Rows.Count);
                 Assert.Equal(0, current.Rows.Count);
             }
+        }
+        /// <summary>J22 mechanical lock (系统设置 -> 机械锁定): choosing the lock and saving as the parameter window saves
+        /// puts the controller into mechanical lock; while the servo is enabled the change is refused and the mode
+        /// stays.</summary>
+        [Fact]
+        public async Task MechanicalLockIsSwitchedButNotWhileEnabled()
+        {
+            Controller controller = await ConnectedController();
+            var vc = FennoRex.VirtualController.Instance;
+            vc.Write("ElecMachiEnable", 0);
+            vc.Write("MechaLock", 0);
+            var doc = new DocumentInfo { Name = "MachnicalLockView", Text = "机械锁定", Tag = controller };
+            using (var view = new MachnicalLockView(doc))
+            using (Host(view))
+            {
+                view.RefreshData();
+                Assert.True(Find<RadioButton>(view, "radioNormal").Checked);
+                Find<RadioButton>(view, "radioMachineLock").Checked = true;
+                view.SaveData(controller);
+                Assert.True(vc.MechLock);
+                Assert.Equal((int)MachineLock.Status.MachineLock, controller.MachineLock.GetMachineLock());
+
+                vc.Write("ElecMachiEnable", 1);
+                Assert.True(controller.IsEnabled());
+                Find<RadioButton>(view, "radioNormal").Checked = true;
+                view.SaveData(controller);
+                Assert.True(vc.MechLock);
+            }
+            vc.Write("ElecMachiEnable", 0);
+            vc.Write("MechaLock", 0);
+            controller.Disconnect(false);
         }
     }
 }
