@@ -400,7 +400,7 @@ namespace Braneza.DralaRaLab.UI.View
                 result = DataSerManage.Inst().MSet_SampleDuty(0x01);                
             }
 
-            if (result != (int)ERRCode.OP_SUCCEEDED)
+            if (result != (int)BLL.Core.ErrorCode.NO_ERROR)
                 Logger.PrintError(DTOTools.GTR("启动数据采集模式失败"));
             else
                 Logger.PrintMessage(DTOTools.GTR("启动数据采集模式成功"));
@@ -431,7 +431,7 @@ namespace Braneza.DralaRaLab.UI.View
                 result = DataSerManage.Inst().MSet_SampleDuty(0x00);
             }
 
-            if (result != (int)ERRCode.OP_SUCCEEDED)
+            if (result != (int)BLL.Core.ErrorCode.NO_ERROR)
                 Logger.PrintError(DTOTools.GTR("关闭数据采集模式失败"));
             else
                 Logger.PrintMessage(DTOTools.GTR("关闭数据采集模式成功"));

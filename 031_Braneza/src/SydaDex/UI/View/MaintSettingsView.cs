@@ -21,7 +21,7 @@ namespace Braneza.DralaRaLab.UI.View
         /// <summary>
         /// 当前是什么组件的维护设置界面
         /// </summary>
-        public M_MaintenanceModule MaintenanceModule { set; get; } = M_MaintenanceModule.Encoder;
+        public M_MaintenanceModule MaintenanceModule { set; get; } = M_MaintenanceModule.ENCODER_BATTERY_USETIME;
         /// <summary>
         /// maintenanceModule selects the tips text and the confirm path. axisNo lists the axes
         /// written on confirm. presenter supplies the spring data and refreshes the parent view
@@ -74,7 +74,7 @@ namespace Braneza.DralaRaLab.UI.View
             gridViewInitAttr.OptionsCustomization.AllowSort = false;
             switch (MaintenanceModule)
             {
-                case M_MaintenanceModule.Encoder:
+                case M_MaintenanceModule.ENCODER_BATTERY_USETIME:
                     labTips1.Text = DTOTools.GTR("组件名称：编码器电池");
                     labTips2.Text = DTOTools.GTR("提示：");
                     labTips3.Text = DTOTools.GTR("若您已完成了编码器电池的检查更换，请点击“确认”按钮，之后将发生：") + "\r\n";
@@ -82,7 +82,7 @@ namespace Braneza.DralaRaLab.UI.View
                     labTips3.Text += DTOTools.GTR("2、剩余时间会进行重置。") + "\r\n";
                     btnInitAttr.Visible = false;
                     break;
-                case M_MaintenanceModule.LeadscrewLubricant:
+                case M_MaintenanceModule.SCREW_GREASE_USETIME:
                     labTips1.Text = DTOTools.GTR("组件名称：丝杆油脂");
                     labTips2.Text = DTOTools.GTR("提示：");
                     labTips3.Text = DTOTools.GTR("若您已完成了丝杆油脂的检查加注，请点击“确认”按钮，之后将发生：") + "\r\n";
@@ -90,7 +90,7 @@ namespace Braneza.DralaRaLab.UI.View
                     labTips3.Text += DTOTools.GTR("2、损耗百分比重置为0。") + "\r\n";
                     btnInitAttr.Visible = false;
                     break;
-                case M_MaintenanceModule.SynchronizationBeltTime:
+                case M_MaintenanceModule.SYNC_BELT_USETIME:
                     labTips1.Text = DTOTools.GTR("组件名称：同步带使用时间");
                     labTips2.Text = DTOTools.GTR("提示：");
                     labTips3.Text = DTOTools.GTR("若您已完成了同步带的检查更换，请点击“确认”按钮，之后将发生：") + "\r\n";
@@ -98,7 +98,7 @@ namespace Braneza.DralaRaLab.UI.View
                     labTips3.Text += DTOTools.GTR("2、剩余时间会进行重置。") + "\r\n";
                     btnInitAttr.Visible = false;
                     break;
-                case M_MaintenanceModule.ReducerGrease:
+                case M_MaintenanceModule.REDUCER_GREASE_USETIME:
                     labTips1.Text = DTOTools.GTR("组件名称：减速机油脂");
                     labTips2.Text = DTOTools.GTR("提示：");
                     labTips3.Text = DTOTools.GTR("若您已完成了减速机油脂的检查加注，请点击“确认”按钮，之后将发生：") + "\r\n";
@@ -106,7 +106,7 @@ namespace Braneza.DralaRaLab.UI.View
                     labTips3.Text += DTOTools.GTR("2、剩余时间会进行重置。") + "\r\n";
                     btnInitAttr.Visible = false;
                     break;
-                case M_MaintenanceModule.BalancingCylinderSpring:
+                case M_MaintenanceModule.BALANCE_CYLINDER_SPRINT:
                     labTips1.Text = DTOTools.GTR("组件名称：平衡缸弹簧");
                     labTips2.Text = DTOTools.GTR("提示：");
                     labTips3.Text = DTOTools.GTR("若您已完成了平衡缸弹簧的更换，请点击“确认”按钮，之后将发生：") + "\r\n";
@@ -186,10 +186,10 @@ namespace Braneza.DralaRaLab.UI.View
             }
             switch (MaintenanceModule)
             {
-                case M_MaintenanceModule.Encoder:
+                case M_MaintenanceModule.ENCODER_BATTERY_USETIME:
                     // If the operation is not permitted, the dialog closes without a message from
                     // this form.
-                    if (!MController.GetInstance().ControllerOperationValid(M_ControllerOperationType.EditRepair))
+                    if (!MController.GetInstance().ControllerOperationValid(M_ControllerOperationType.CONTROLLER_OPERATION_TYPE_MAINT_SETTING))
                     {
                         this.Close();
                         return;
@@ -211,8 +211,8 @@ namespace Braneza.DralaRaLab.UI.View
                         }
                     }
                     break;
-                case M_MaintenanceModule.LeadscrewLubricant:
-                    if (!MController.GetInstance().ControllerOperationValid(M_ControllerOperationType.EditRepair))
+                case M_MaintenanceModule.SCREW_GREASE_USETIME:
+                    if (!MController.GetInstance().ControllerOperationValid(M_ControllerOperationType.CONTROLLER_OPERATION_TYPE_MAINT_SETTING))
                     {
                         this.Close();
                         return;
@@ -242,8 +242,8 @@ namespace Braneza.DralaRaLab.UI.View
                         }
                     }
                     break;
-                case M_MaintenanceModule.SynchronizationBeltTime:
-                    if (!MController.GetInstance().ControllerOperationValid(M_ControllerOperationType.EditRepair))
+                case M_MaintenanceModule.SYNC_BELT_USETIME:
+                    if (!MController.GetInstance().ControllerOperationValid(M_ControllerOperationType.CONTROLLER_OPERATION_TYPE_MAINT_SETTING))
                     {
                         this.Close();
                         return;
@@ -269,8 +269,8 @@ namespace Braneza.DralaRaLab.UI.View
                         }
                     }
                     break;
-                case M_MaintenanceModule.ReducerGrease:
-                    if (!MController.GetInstance().ControllerOperationValid(M_ControllerOperationType.EditRepair))
+                case M_MaintenanceModule.REDUCER_GREASE_USETIME:
+                    if (!MController.GetInstance().ControllerOperationValid(M_ControllerOperationType.CONTROLLER_OPERATION_TYPE_MAINT_SETTING))
                     {
                         this.Close();
                         return;
@@ -296,7 +296,7 @@ namespace Braneza.DralaRaLab.UI.View
                         }
                     }
                     break;
-                case M_MaintenanceModule.BalancingCylinderSpring:
+                case M_MaintenanceModule.BALANCE_CYLINDER_SPRINT:
                     // Two-step flow for the spring. While the grid is open, Confirm only copies
                     // the edited values into Presenter.SpringSetProperty and returns to the tips
                     // view. Nothing reaches the controller until Confirm is pressed again with the
@@ -364,15 +364,15 @@ namespace Braneza.DralaRaLab.UI.View
         {
             switch (MaintenanceModule)
             {
-                case M_MaintenanceModule.Encoder:
-                case M_MaintenanceModule.LeadscrewLubricant:
-                case M_MaintenanceModule.SynchronizationBeltTime:
-                case M_MaintenanceModule.ReducerGrease:
+                case M_MaintenanceModule.ENCODER_BATTERY_USETIME:
+                case M_MaintenanceModule.SCREW_GREASE_USETIME:
+                case M_MaintenanceModule.SYNC_BELT_USETIME:
+                case M_MaintenanceModule.REDUCER_GREASE_USETIME:
                 // Any module not listed below also just closes the dialog.
                 default:
                     this.Close();
                     break;
-                case M_MaintenanceModule.BalancingCylinderSpring:
+                case M_MaintenanceModule.BALANCE_CYLINDER_SPRINT:
                     if (gridInitAttr.Visible)
                     {
                         // Leaving the grid drops the edits, because they live only in the
