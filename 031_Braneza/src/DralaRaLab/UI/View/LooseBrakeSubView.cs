@@ -43,7 +43,7 @@ namespace Braneza.DralaRaLab.UI.View
                         ListControlItem.Add(new ControlItemShowStrategy(value, Presenter.Controller,
                                     ControlItemShowStrategy.Type.Enble)
                         {
-                            UserMode = MelraLia.M_EUSER_MODE.MANUFACTURER_MODE,
+                            UserMode = MelraLia.M_EUSER_MODE.USER_FACTORY,
                             CtrlAuthority = true,
                             Debugging = false,
                             RepeatMode = false

@@ -94,7 +94,7 @@ namespace Braneza.DralaRaLab.UI.View
 			panelIDCalibrate.Padding = new System.Windows.Forms.Padding(5);
 			panelIDCalibrate.Size = new System.Drawing.Size(681, 266);
 			panelIDCalibrate.TabIndex = 1;
-			panelIDCalibrate.Text = Braneza.DralaRaLab.UI.UITools.GTR("校准轨迹设置");
+			panelIDCalibrate.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("校准轨迹设置");
 			inoTableLayoutPanel10.AutoSize = true;
 			inoTableLayoutPanel10.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			inoTableLayoutPanel10.ColumnCount = 5;
@@ -135,7 +135,7 @@ namespace Braneza.DralaRaLab.UI.View
 			labelPage2Tips.Name = "labelPage2Tips";
 			labelPage2Tips.Size = new System.Drawing.Size(263, 28);
 			labelPage2Tips.TabIndex = 31;
-			labelPage2Tips.Text = Braneza.DralaRaLab.UI.UITools.GTR("※提示：1、请确保设置的轨迹在安装负载后可达;\r\n            2、校准点1和校准点2的J1-J4需相同。");
+			labelPage2Tips.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("※提示：1、请确保设置的轨迹在安装负载后可达;\r\n            2、校准点1和校准点2的J1-J4需相同。");
 			labelPage2P1.Anchor = System.Windows.Forms.AnchorStyles.Left;
 			labelPage2P1.Location = new System.Drawing.Point(5, 66);
 			labelPage2P1.Margin = new System.Windows.Forms.Padding(5);
@@ -143,7 +143,7 @@ namespace Braneza.DralaRaLab.UI.View
 			inoTableLayoutPanel10.SetRowSpan(labelPage2P1, 2);
 			labelPage2P1.Size = new System.Drawing.Size(62, 14);
 			labelPage2P1.TabIndex = 1;
-			labelPage2P1.Text = Braneza.DralaRaLab.UI.UITools.GTR("校准点P1：");
+			labelPage2P1.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("校准点P1：");
 			labelPage2P2.Anchor = System.Windows.Forms.AnchorStyles.Left;
 			labelPage2P2.Location = new System.Drawing.Point(5, 136);
 			labelPage2P2.Margin = new System.Windows.Forms.Padding(5);
@@ -151,7 +151,7 @@ namespace Braneza.DralaRaLab.UI.View
 			inoTableLayoutPanel10.SetRowSpan(labelPage2P2, 2);
 			labelPage2P2.Size = new System.Drawing.Size(62, 14);
 			labelPage2P2.TabIndex = 2;
-			labelPage2P2.Text = Braneza.DralaRaLab.UI.UITools.GTR("校准点P2：");
+			labelPage2P2.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("校准点P2：");
 			txtP1.Anchor = System.Windows.Forms.AnchorStyles.Left;
 			inoTableLayoutPanel10.SetColumnSpan(txtP1, 2);
 			txtP1.Location = new System.Drawing.Point(77, 48);
@@ -160,7 +160,7 @@ namespace Braneza.DralaRaLab.UI.View
 			inoTableLayoutPanel10.SetRowSpan(txtP1, 2);
 			txtP1.Size = new System.Drawing.Size(495, 49);
 			txtP1.TabIndex = 34;
-			txtP1.Text = Braneza.DralaRaLab.UI.UITools.GTR("j1J6Edit1");
+			txtP1.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("j1J6Edit1");
 			btnGetCurJP1.Anchor = System.Windows.Forms.AnchorStyles.Left;
 			btnGetCurJP1.AutoSize = true;
 			btnGetCurJP1.Location = new System.Drawing.Point(582, 43);
@@ -169,7 +169,7 @@ namespace Braneza.DralaRaLab.UI.View
 			btnGetCurJP1.Name = "btnGetCurJP1";
 			btnGetCurJP1.Size = new System.Drawing.Size(80, 25);
 			btnGetCurJP1.TabIndex = 27;
-			btnGetCurJP1.Text = Braneza.DralaRaLab.UI.UITools.GTR("取当前点");
+			btnGetCurJP1.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("取当前点");
 			btnIDGoToCalibP1.Anchor = System.Windows.Forms.AnchorStyles.Left;
 			btnIDGoToCalibP1.AutoSize = true;
 			btnIDGoToCalibP1.Location = new System.Drawing.Point(582, 78);
@@ -178,7 +178,7 @@ namespace Braneza.DralaRaLab.UI.View
 			btnIDGoToCalibP1.Name = "btnIDGoToCalibP1";
 			btnIDGoToCalibP1.Size = new System.Drawing.Size(80, 25);
 			btnIDGoToCalibP1.TabIndex = 32;
-			btnIDGoToCalibP1.Text = Braneza.DralaRaLab.UI.UITools.GTR("运动到P1");
+			btnIDGoToCalibP1.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("运动到P1");
 			txtP2.Anchor = System.Windows.Forms.AnchorStyles.Left;
 			inoTableLayoutPanel10.SetColumnSpan(txtP2, 2);
 			txtP2.Location = new System.Drawing.Point(77, 118);
@@ -187,7 +187,7 @@ namespace Braneza.DralaRaLab.UI.View
 			inoTableLayoutPanel10.SetRowSpan(txtP2, 2);
 			txtP2.Size = new System.Drawing.Size(495, 49);
 			txtP2.TabIndex = 35;
-			txtP2.Text = Braneza.DralaRaLab.UI.UITools.GTR("j1J6Edit1");
+			txtP2.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("j1J6Edit1");
 			btnGetCurJP2.Anchor = System.Windows.Forms.AnchorStyles.Left;
 			btnGetCurJP2.AutoSize = true;
 			btnGetCurJP2.Location = new System.Drawing.Point(582, 113);
@@ -196,7 +196,7 @@ namespace Braneza.DralaRaLab.UI.View
 			btnGetCurJP2.Name = "btnGetCurJP2";
 			btnGetCurJP2.Size = new System.Drawing.Size(80, 25);
 			btnGetCurJP2.TabIndex = 28;
-			btnGetCurJP2.Text = Braneza.DralaRaLab.UI.UITools.GTR("取当前点");
+			btnGetCurJP2.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("取当前点");
 			btnIDGoToCalibP2.Anchor = System.Windows.Forms.AnchorStyles.Left;
 			btnIDGoToCalibP2.AutoSize = true;
 			btnIDGoToCalibP2.Location = new System.Drawing.Point(582, 148);
@@ -205,7 +205,7 @@ namespace Braneza.DralaRaLab.UI.View
 			btnIDGoToCalibP2.Name = "btnIDGoToCalibP2";
 			btnIDGoToCalibP2.Size = new System.Drawing.Size(80, 25);
 			btnIDGoToCalibP2.TabIndex = 33;
-			btnIDGoToCalibP2.Text = Braneza.DralaRaLab.UI.UITools.GTR("运动到P2");
+			btnIDGoToCalibP2.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("运动到P2");
 			btnIDCalibStart.Anchor = System.Windows.Forms.AnchorStyles.Left;
 			btnIDCalibStart.AutoSize = true;
 			btnIDCalibStart.Location = new System.Drawing.Point(77, 183);
@@ -214,7 +214,7 @@ namespace Braneza.DralaRaLab.UI.View
 			btnIDCalibStart.Name = "btnIDCalibStart";
 			btnIDCalibStart.Size = new System.Drawing.Size(86, 25);
 			btnIDCalibStart.TabIndex = 30;
-			btnIDCalibStart.Text = Braneza.DralaRaLab.UI.UITools.GTR("开始空载校准");
+			btnIDCalibStart.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("开始空载校准");
 			btnPage2GoBack.Anchor = System.Windows.Forms.AnchorStyles.Left;
 			btnPage2GoBack.AutoSize = true;
 			btnPage2GoBack.Location = new System.Drawing.Point(173, 183);
@@ -223,7 +223,7 @@ namespace Braneza.DralaRaLab.UI.View
 			btnPage2GoBack.Name = "btnPage2GoBack";
 			btnPage2GoBack.Size = new System.Drawing.Size(80, 25);
 			btnPage2GoBack.TabIndex = 29;
-			btnPage2GoBack.Text = Braneza.DralaRaLab.UI.UITools.GTR("返回");
+			btnPage2GoBack.Text = Braneza.DralaRaLab.UI.View.UITools.GTR("返回");
 			base.AutoScaleDimensions = new System.Drawing.SizeF(7f, 14f);
 			base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			AutoSize = true;

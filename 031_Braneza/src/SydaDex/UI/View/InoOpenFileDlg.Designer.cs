@@ -61,7 +61,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labelFileName.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.labelFileName.Size = new System.Drawing.Size(100, 15);
             this.labelFileName.TabIndex = 6;
-            this.labelFileName.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("文件名");
+            this.labelFileName.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("文件名");
             // 
             // labelInfo
             // 
@@ -70,7 +70,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labelInfo.Name = "labelInfo";
             this.labelInfo.Size = new System.Drawing.Size(16, 14);
             this.labelInfo.TabIndex = 5;
-            this.labelInfo.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("    ");
+            this.labelInfo.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("    ");
             // 
             // comboBoxFileFilter
             // 
@@ -101,7 +101,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(90, 30);
             this.btnCancel.TabIndex = 1;
-            this.btnCancel.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("取消");
+            this.btnCancel.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("取消");
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
             // btnOpen
@@ -113,7 +113,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.btnOpen.Name = "btnOpen";
             this.btnOpen.Size = new System.Drawing.Size(90, 30);
             this.btnOpen.TabIndex = 0;
-            this.btnOpen.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("打开");
+            this.btnOpen.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("打开");
             this.btnOpen.Click += new System.EventHandler(this.btnOpen_Click);
             // 
             // fileManagerView
@@ -166,7 +166,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.MinimumSize = new System.Drawing.Size(777, 499);
             this.Name = "InoOpenFileDlg";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("打开文件");
+            this.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("打开文件");
             this.Activated += new System.EventHandler(this.InoOpenFileDlg_Activated);
             this.Load += new System.EventHandler(this.InoOpenFileDlg_Load);
             ((System.ComponentModel.ISupportInitialize)(this.textEdit.Properties)).EndInit();

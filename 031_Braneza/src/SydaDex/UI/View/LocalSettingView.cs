@@ -127,8 +127,8 @@ namespace Braneza.DralaRaLab.UI.View
         private bool Config_AuthorityCheck()
         {
             //判断权限.
-            if (BLL.ControllerManager.ControllerManager.GetActiveController().UserAuthority.Authority == M_EUSER_MODE.ADMINISTRATOR
-                || BLL.ControllerManager.ControllerManager.GetActiveController().UserAuthority.Authority == M_EUSER_MODE.ENGINEER)
+            if (BLL.ControllerManager.ControllerManager.GetActiveController().UserAuthority.Authority == M_EUSER_MODE.USER_MANAGE
+                || BLL.ControllerManager.ControllerManager.GetActiveController().UserAuthority.Authority == M_EUSER_MODE.USER_FACTORY)
                 return true;
 
             using (InputCheck frmInput = new InputCheck())

@@ -37,28 +37,28 @@ namespace Braneza.DralaRaLab.UI.View
             // placeholder and the four body labels showing their placeholder texts.
             switch (MaintenanceModule)
             {
-                case MelraLia.M_MaintenanceModule.编码器电池:
+                case MelraLia.M_MaintenanceModule.ENCODER_BATTERY_USETIME:
                     this.labTitle.Text = DTOTools.GTR("编码器电池");
                     this.labWarning.Text = DTOTools.GTR("请检查编码器使用情况");
                     this.labReason.Text = DTOTools.GTR("编码器电池电量过低");
                     this.labResult.Text = DTOTools.GTR("编码器失效");
                     this.labOperation.Text = DTOTools.GTR("请更换编码器电池");
                     break;
-                case MelraLia.M_MaintenanceModule.丝杆油脂:
+                case MelraLia.M_MaintenanceModule.SCREW_GREASE_USETIME:
                     this.labTitle.Text = DTOTools.GTR("丝杆油脂");
                     this.labWarning.Text = DTOTools.GTR("请检查丝杆使用情况");
                     this.labReason.Text = DTOTools.GTR("丝杆油脂即将失效");
                     this.labResult.Text = DTOTools.GTR("丝杆磨损加速");
                     this.labOperation.Text = DTOTools.GTR("请为丝杆涂抹油脂");
                     break;
-                case MelraLia.M_MaintenanceModule.同步带:
+                case MelraLia.M_MaintenanceModule.SYNC_BELT_USETIME:
                     this.labTitle.Text = DTOTools.GTR("同步带");
                     this.labWarning.Text = DTOTools.GTR("请检查同步带使用情况");
                     this.labReason.Text = DTOTools.GTR("同步带使用时间已达阈值");
                     this.labResult.Text = DTOTools.GTR("影响精度与产生震动");
                     this.labOperation.Text = DTOTools.GTR("建议检查同步带张紧力，详情请参照《机器人维护保养手册》");
                     break;
-                case MelraLia.M_MaintenanceModule.减速机油脂:
+                case MelraLia.M_MaintenanceModule.REDUCER_GREASE_USETIME:
                     this.labTitle.Text = DTOTools.GTR("减速机油脂");
                     // For this module the warning and the reason use the same text key.
                     this.labWarning.Text = DTOTools.GTR("减速机油脂即将失效");
@@ -66,7 +66,7 @@ namespace Braneza.DralaRaLab.UI.View
                     this.labResult.Text = DTOTools.GTR("影响机器人精度和寿命");
                     this.labOperation.Text = DTOTools.GTR("请为减速机添加油脂");
                     break;
-                case MelraLia.M_MaintenanceModule.平衡缸弹簧:
+                case MelraLia.M_MaintenanceModule.BALANCE_CYLINDER_SPRINT:
                     this.labTitle.Text = DTOTools.GTR("平衡缸弹簧");
                     this.labWarning.Text = DTOTools.GTR("请检查平衡缸弹簧使用情况");
                     this.labReason.Text = DTOTools.GTR("平衡缸弹簧已到推荐使用寿命");

@@ -90,7 +90,7 @@ namespace Braneza.DralaRaLab.UI.View
                 // control authority.
                 ListControlItem.Add(new ControlItemShowStrategy(control, Presenter.Controller, ControlItemShowStrategy.Type.Enble)
                 {
-                    UserMode = M_EUSER_MODE.普通用户,
+                    UserMode = M_EUSER_MODE.USER_CUSTOMER,
                     CtrlAuthority = true,
                     Debugging = false,
                     RepeatMode = false,
