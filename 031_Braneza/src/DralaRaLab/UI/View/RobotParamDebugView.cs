@@ -175,7 +175,7 @@ namespace Braneza.DralaRaLab.UI.View
 
             List<JProperty> listKeyValues = obj.Properties().ToList();
             Dictionary<string, object> dicRobotParams = new Dictionary<string, object>();
-            RobotParamHelper.GetRobotParamsKeyValue(listKeyValues, dicRobotParams);
+            RobotParamHelper.GetRobotParamsKeyValue(listKeyValues, dicRobotParams, string.Empty);
             RobotParamHelper.ModifyRobotParamsUIJsonValue(rootNodes, dicRobotParams);
             JsonHelper.WriteDataToFile(rootNodes, filePathUI);
 

@@ -306,7 +306,7 @@ namespace Braneza.DralaRaLab.UI.View
                     break;
                 }
                 // The view closes whenever the sync succeeded, whatever the notify result was.
-                UIHelper.CloseView((UserControl) this);
+                UIHelper.CloseView(this);
               }
             }
           }
@@ -362,12 +362,12 @@ namespace Braneza.DralaRaLab.UI.View
       RobotBodyType selectBodyType = RobotParamTypeHelper.GetRobotBodyType(selectRobotName);
       // The current type is taken from the label text, which InitData fills from IdeConfig.
       RobotBodyType currentBodyType = RobotParamTypeHelper.GetRobotBodyType(((Control) this.labelRobotName).Text);
-      if (currentBodyType != RobotBodyType.SIX && selectBodyType == RobotBodyType.SIX)
+      if (currentBodyType != RobotBodyType.ArticulatedArm_A && selectBodyType == RobotBodyType.ArticulatedArm_A)
       {
         CommFunClass.ShowDialogOK(UITools.GTR("导入失败：当前控制器是4轴，不允许导入6轴机型！"), MessageBoxIcon.Asterisk);
         return false;
       }
-      else if (currentBodyType == RobotBodyType.SIX && selectBodyType != RobotBodyType.SIX)
+      else if (currentBodyType == RobotBodyType.ArticulatedArm_A && selectBodyType != RobotBodyType.ArticulatedArm_A)
       {
         CommFunClass.ShowDialogOK(UITools.GTR("导入失败：当前控制器是6轴，不允许导入4轴机型！"), MessageBoxIcon.Asterisk);
         return false;

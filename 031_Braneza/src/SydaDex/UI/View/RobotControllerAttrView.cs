@@ -136,7 +136,7 @@ namespace Braneza.DralaRaLab.UI.View
             Btn_Save.Enabled = !_isConnected;
 
             /// 当网络连接成功之后，首先保存网络设置
-            if (this.Controller == ControllerManager.GetActiveController())
+            if (this.Controller == BLL.ControllerManager.ControllerManager.GetActiveController())
             {
                 string ipAddr = string.Empty;
                 // Filled by the ref call; if it returns 0 unchanged, the port box shows "0".

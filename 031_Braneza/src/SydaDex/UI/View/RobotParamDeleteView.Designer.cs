@@ -156,7 +156,7 @@ namespace Braneza.DralaRaLab.UI.View
 
         #endregion
         public System.Threading.SynchronizationContext SyncContext { get; private set; }
-        Braneza.DralaRaLab.DTO.Core.RobotParamNodeType _paramNodeType = Braneza.DralaRaLab.DTO.Core.RobotParamNodeType.CommonParamNode;
+        Braneza.DralaRaLab.DTO.Core.RobotParamNodeType _paramNodeType = Braneza.DralaRaLab.DTO.Core.RobotParamNodeType.LeafNode;
         private readonly string NumName = UITools.GTR("序号");
         private readonly string TitleName = UITools.GTR("机型名称");
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewRobotName;

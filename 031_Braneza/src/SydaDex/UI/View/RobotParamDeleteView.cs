@@ -162,7 +162,7 @@ namespace Braneza.DralaRaLab.UI.View
                 // give 【3】 and "Speed" in the message.
                 var info = UITools.GTR("确定删除所选【{0}】个机型的参数：{1}？")
                     .Replace("{0}", robotNames.Count.ToString() ?? "").Replace("{1}", name ?? "");
-                if (_paramNodeType != RobotParamNodeType.CommonParamNode)
+                if (_paramNodeType != RobotParamNodeType.LeafNode)
                 {
                     info = UITools.GTR("确定删除所选【{0}】个机型的节点({1})和该节点下的参数？")
                       .Replace("{0}", robotNames.Count.ToString() ?? "").Replace("{1}", name ?? "");
@@ -226,7 +226,7 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 // A plain parameter is removed from the tree by its ID alone. Root and child nodes
                 // take a whole subtree with them, so the tree is refreshed instead.
-                if (_paramNodeType == RobotParamNodeType.CommonParamNode)
+                if (_paramNodeType == RobotParamNodeType.LeafNode)
                     robotParamUI.ViewPresenter.DeleteParamTreeNode(id);
                 else
                     robotParamUI.ViewPresenter.RefreshParamTreeNode();
@@ -243,7 +243,7 @@ namespace Braneza.DralaRaLab.UI.View
                 case RobotParamNodeType.ChildNode:
                     RobotParamHelper.DeleteParamChildNode(currentRobotParams, namePath);
                     break;
-                case RobotParamNodeType.CommonParamNode:
+                case RobotParamNodeType.LeafNode:
                     RobotParamHelper.DeleteParamByNamePath(currentRobotParams, namePath);
                     break;
                 default:

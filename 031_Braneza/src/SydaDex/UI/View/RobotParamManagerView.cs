@@ -375,7 +375,7 @@ namespace Braneza.DralaRaLab.UI.View
                 _currentNodeName = getFocusedRowRobotParamName(this.treeList);
                 if (e.Button == MouseButtons.Right)
                 {
-                    if (type == RobotParamValueType.RobotParamNode)
+                    if (type == RobotParamValueType.VirtualContainer)
                     {
                         this.barButtonModifyRobotParam.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
                         this.barButtonDeleteRobotParam.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
@@ -548,10 +548,10 @@ namespace Braneza.DralaRaLab.UI.View
         {
             TreeListNode focusedNode = treeList.FocusedNode;
             if (focusedNode == null)
-                return RobotParamValueType.RobotParamNode;
+                return RobotParamValueType.VirtualContainer;
             object nameValue = focusedNode.GetValue("NodeType");
             if (nameValue == null)
-                return RobotParamValueType.RobotParamNode;
+                return RobotParamValueType.VirtualContainer;
             else
                 return (RobotParamValueType)Convert.ToInt32(nameValue.ToString());
         }

@@ -30,7 +30,7 @@ namespace Braneza.DralaRaLab.UI.View
     {
         #region
 
-        RobotParamNodeType _paramNodeType = RobotParamNodeType.Param;
+        RobotParamNodeType _paramNodeType = RobotParamNodeType.LeafNode;
 
         int arrayLength = 0;
         int arrayRow = 0;
@@ -141,7 +141,7 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 // Data types ordered from Point onward are stored as a two-dimensional JSON array;
                 // earlier types are a flat array.
-                if ((int)GlobalRobotLibData.CurrentRobotParam.DataType >= (int)RobotParamDataType.Point)
+                if ((int)GlobalRobotLibData.CurrentRobotParam.DataType >= (int)RobotParamDataType.Double2DArray)
                 {
                     dynamic obj = JsonConvert.DeserializeObject(GlobalRobotLibData.CurrentRobotParam.Value.ToString());
                     double[,] jArray = obj.ToObject<double[,]>();
@@ -209,7 +209,7 @@ namespace Braneza.DralaRaLab.UI.View
             }
             else if (GlobalRobotLibData.CurrentRobotParam.ObjectType == RobotParamObjectType.Array)
             {
-                if ((int)GlobalRobotLibData.CurrentRobotParam.DataType >= (int)RobotParamDataType.Point)
+                if ((int)GlobalRobotLibData.CurrentRobotParam.DataType >= (int)RobotParamDataType.Double2DArray)
                 {
                     string[,] strs = new string[arrayRow, arrayColumn];
                     for (int i = 0; i < arrayRow; i++)
@@ -374,7 +374,7 @@ namespace Braneza.DralaRaLab.UI.View
             // types rewrite the file unchanged.
             switch (_paramNodeType)
             {
-                case RobotParamNodeType.Param:
+                case RobotParamNodeType.LeafNode:
                     RobotParamHelper.ModifyParamByNamePath(currentRobotParams, originalNamePath, robotParam);
                     break;
                 default: break;

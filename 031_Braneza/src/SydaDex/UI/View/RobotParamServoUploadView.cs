@@ -126,7 +126,7 @@ namespace Braneza.DralaRaLab.UI.View
                 return;
             }
             // Only torque-current nodes carry the servo JSON list that Load parses.
-            if (_currentParam.RobotParamValueType != RobotParamValueType.转矩电流)
+            if (_currentParam.RobotParamValueType != RobotParamValueType.JsonServoUpload)
             {
                 Logger.LogTranslatedError("初始化伺服参数数据失败：机型参数值类型有误");
                 return;
