@@ -4,11 +4,17 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.BLL.Framework;
+using Braneza.DralaRaLab.BLL.PluginManager.ControllerService;
+using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.UI.Presenter;
 using Braneza.DralaRaLab.UI.View;
 using DevExpress.XtraGrid;
+using MelraLia;
 using Xunit;
 
 namespace RobotLab.Tests
@@ -62,6 +68,63 @@ namespace RobotLab.Tests
                 SynchronizationContext.SetSynchronizationContext(previous);
                 Environment.CurrentDirectory = cwd;
                 Directory.Delete(dir, true);
+            }
+        }
+        /// <summary>
+        /// J13/J22: the line-number reset policy page of the parameter tree (行号重置策略) shows the
+        /// controller's policy and writes the one chosen on save; a user below the manager level is refused
+        /// and the controller keeps its policy.
+        /// </summary>
+        [Fact]
+        public async Task RunLineResetPolicyIsWrittenToTheController()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "rc-" + Path.GetRandomFileName());
+            Directory.CreateDirectory(root);
+            Environment.SetEnvironmentVariable("RobotControllerRoot", root);
+            try
+            {
+                MController.GetInstance().GetConnection().Disconnect();
+                MController.GetInstance().MSetControllerType(0);
+                var builder = new RobotControllerBuilder();
+                Assert.True(builder.BuildRobotControllerNode(new WorkstationNodeData { PathCode = Command.CreateSubItem(null, null), SelfId = Guid.NewGuid() }));
+                Command.SendCommand(builder.Controller.PathCode, (uint)CommandType.ACTIVE_CONTROLLER, true);
+                ControllerFactory.GetInstance().GetControllerInfo().SetController(builder.Controller);
+                Controller controller = builder.Controller;
+                Assert.True(await controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
+                FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
+                DataSerManage.Inst().MChangeMode((int)M_RunMode.RUN_MODE_TEACH);
+                Assert.Equal(0, MController.GetInstance().GetControlAuthorityObject().MWriteRunLineResetMode(MRunLineResetMode.NO));
+                controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
+
+                using (var form = new Form())
+                {
+                    var view = new RunLineResetView(new DocumentInfo { Name = "RunLineResetView", Text = "行号重置策略", Tag = controller });
+                    form.Controls.Add(view);
+                    form.Show();
+                    Application.DoEvents();
+                    var reset = Find<RadioButton>(view, "radioReset");
+                    var unreset = Find<RadioButton>(view, "radioUnreset");
+                    Assert.True(unreset.Checked);
+
+                    reset.Checked = true;
+                    view.SaveData(controller);
+                    var mode = MRunLineResetMode.UNKNOWN;
+                    Assert.Equal(0, MController.GetInstance().GetControlAuthorityObject().MReadRunLineResetMode(ref mode));
+                    Assert.Equal(MRunLineResetMode.YES, mode);
+
+                    controller.UserAuthority.Authority = M_EUSER_MODE.USER_CUSTOMER;
+                    unreset.Checked = true;
+                    view.SaveData(controller);
+                    Assert.Equal(0, MController.GetInstance().GetControlAuthorityObject().MReadRunLineResetMode(ref mode));
+                    Assert.Equal(MRunLineResetMode.YES, mode);
+                }
+                controller.Disconnect(false);
+            }
+            finally
+            {
+                FennoRex.VirtualController.Instance.ControlAuthority = 0;
+                Environment.SetEnvironmentVariable("RobotControllerRoot", null);
+                Directory.Delete(root, true);
             }
         }
     }
