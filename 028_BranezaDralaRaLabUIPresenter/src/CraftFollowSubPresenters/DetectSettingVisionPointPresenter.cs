@@ -25,7 +25,7 @@ namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
 
         public Controller Controller { get; set; }
 
-        private CraftFollow CraftFollow { get; set; }
+        private CraftFollow CraftFollow => Controller.CraftManager.CraftFollow;
 
         private bool _isInitialized = false;
         private bool _isSaved = true;
@@ -42,7 +42,6 @@ namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
 
         public void OnViewLoad(object sender, EventArgs e)
         {
-            CraftFollow = Controller.CraftManager.CraftFollow;
         }
 
         public void OnRefreshData(object sender, EventArgs e)
@@ -107,7 +106,7 @@ namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
         /// </summary>
         public void CloseVisionConnect()
         {
-            if (CraftFollow == null) return;
+            if (Controller == null) return;
             M_VisionConnectCfg cfg = new M_VisionConnectCfg();
             cfg.From(CraftFollow.VisionConnectPara);
             cfg.SendRcvFlag = (int)CraftFollow.CameraCommunicateFlag.GetConnectStatus;
@@ -154,8 +153,8 @@ namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
         /// </summary>
         public bool AllowEnable()
         {
-            if (CraftFollow == null)
-                return Authority;
+            if (Controller == null)
+                return false;
             switch (CraftFollow.CameraDataType)
             {
                 case 0: return false;

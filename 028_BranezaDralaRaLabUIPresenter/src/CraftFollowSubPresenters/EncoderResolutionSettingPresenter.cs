@@ -15,7 +15,7 @@ namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
     {
         public Controller Controller { get; set; }
 
-        private CraftFollow CraftFollow { get; set; }
+        private CraftFollow CraftFollow => Controller.CraftManager.CraftFollow;
 
         private bool _isInitilized = false;
         private bool _isSaved = true;
@@ -27,7 +27,6 @@ namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
 
         public void OnViewLoad(object sender, EventArgs e)
         {
-            CraftFollow = Controller.CraftManager.CraftFollow;
         }
 
         /// <summary>
@@ -35,7 +34,6 @@ namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
         /// </summary>
         public void OnRefreshData(object sender, EventArgs e)
         {
-            if (CraftFollow == null) CraftFollow = Controller.CraftManager.CraftFollow;
             _isInitilized = false;
             _isSlaveOn = CraftFollow.IsVaild && CraftFollow.DeviceType == (short)CraftFollow.DeviceTypes.Master;
             View.BeltType = CraftFollow.BeltType;

@@ -14,7 +14,7 @@ namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
     {
         public Controller Controller { get; set; }
 
-        private CraftFollow CraftFollow { get; set; }
+        private CraftFollow CraftFollow => Controller.CraftManager.CraftFollow;
 
         public EncoderResolutionVerificationPresenter(IEncoderResolutionVerificationPage view) : base(view)
         {
@@ -22,12 +22,10 @@ namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
 
         public void OnViewLoad(object sender, EventArgs e)
         {
-            CraftFollow = Controller.CraftManager.CraftFollow;
         }
 
         public void OnInitShowPage(object sender, EventArgs e)
         {
-            if (CraftFollow == null) CraftFollow = Controller.CraftManager.CraftFollow;
             View.BeltType = CraftFollow.BeltType;
             View.Point1 = new double[3];
             View.Encoder1 = 0;

@@ -15,7 +15,7 @@ namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
     {
         public Controller Controller { get; set; }
 
-        private CraftFollow CraftFollow { get; set; }
+        private CraftFollow CraftFollow => Controller.CraftManager.CraftFollow;
 
         private bool _isInitilized = false;
         private bool _isSaved = true;
@@ -26,7 +26,6 @@ namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
 
         public void OnViewLoad(object sender, EventArgs e)
         {
-            CraftFollow = Controller.CraftManager.CraftFollow;
             View.SetImage(ImageHelper.CraftFollowWorkpieceHeight);
         }
 
