@@ -31,7 +31,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             string ver = FileHelper.GetControllerVersion();
             ver = FileHelper.GetVRCVersion(ver, true);
-            _isNewerThan24C4 = FileHelper.CheckVRCVersion(ver, VRCVersion.v24C4);
+            _isNewerThan24C4 = FileHelper.CheckVRCVersion(ver, 4024, 4);
         }
 
         public bool _isNewerThan24C4 = false;
@@ -41,10 +41,10 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private string GetDataPathcode()
         {
             //机器人数据
-            string itemPathCode = Command.GetItemPathCode(Controller.PathCode, (uint) URConnectDataPathId.PATHID_ACU_ROBOT);
+            string itemPathCode = Command.GetItemPathCode(Controller.PathCode, (uint) NodeItemType.SYS_CONFIG);
             //碰撞检测
-            string itemPathCode1 = Command.GetItemPathCode(itemPathCode, (uint) ProjectSetsPathId.PATHID_ACU_RC_COLDETECT);
-            return Command.GetItemPathCode(itemPathCode1, (uint) ProjectSetsPathId.PATHID_ACU_RC_COLDETECT_PARAMETER);
+            string itemPathCode1 = Command.GetItemPathCode(itemPathCode, (uint) NodeItemType.ROBOT_CONFIG);
+            return Command.GetItemPathCode(itemPathCode1, (uint) NodeItemType.MOTION);
         }
 
         /// <summary>

@@ -54,12 +54,12 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
             // Normal stop is sent as {1,0}, power-off stop as {1,1}.
             ushort[] data = new ushort[2];
-            if (type == EmgStopType.NormalStopType)
+            if (type == EmgStopType.Type1Joint)
             {
                 data[0] = 1;
                 data[1] = 0;
             }
-            else if (type == EmgStopType.PowerStopType)
+            else if (type == EmgStopType.Type0)
             {
                 data[0] = 1;
                 data[1] = 1;
@@ -104,15 +104,15 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // holds.
             if ((arrData[0] == 0))
             {
-                type = EmgStopType.PowerStopType;
+                type = EmgStopType.Type0;
             }
             else if ((arrData[0] == 1) && (arrData[1] == 0))
             {
-                type = EmgStopType.NormalStopType;
+                type = EmgStopType.Type1Joint;
             }
             else if ((arrData[0] == 1) && (arrData[1] == 1))
             {
-                type = EmgStopType.PowerStopType;
+                type = EmgStopType.Type0;
             }
             else
             {

@@ -144,8 +144,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
             eIRSlaveType type = Controller.IRLinkManager.GetSlaveType(stationIndex, slaveIndex);
             // Only these four module types have a settings popup; any other type just logs a
             // message and opens nothing.
-            if(type!= eIRSlaveType.AI32CH && type != eIRSlaveType.AO16CH
-                && type != eIRSlaveType.Robot && type != eIRSlaveType.DIO)
+            if(type!= eIRSlaveType.ID_SLAVE_TYPE_4AD && type != eIRSlaveType.ID_SLAVE_TYPE_4DA
+                && type != eIRSlaveType.ID_SLAVE_TYPE_8AD && type != eIRSlaveType.ID_SLAVE_TYPE_2ENC)
             {
                 Logger.PrintTranslatedMessage("该IR-Link模块无需配置");
                 return;

@@ -229,7 +229,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             MelraLia.M_ToolData objToolData = new MelraLia.M_ToolData();
             bool result = MelraLia.MController.GetInstance().GetTool()
-                .Refresh((ushort)id, ref objToolData);
+                .GetToolParam((ushort)id, ref objToolData);
             // When the read fails, a message is shown to the user and an error is logged, and
             // nothing is appended to the view.
             if (!result)
@@ -265,7 +265,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             MelraLia.M_WobjData objWobjData = new MelraLia.M_WobjData();
             bool result = MelraLia.MController.GetInstance().GetWobj()
-                .Refresh((ushort)id, ref objWobjData);
+                .GetWobjParam((ushort)id, ref objWobjData);
             if (!result)
             {
                 Logger.PrintTranslatedMessage("读取工件失败");
@@ -275,7 +275,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
             // UFMec is a fixed-size byte buffer padded with NULs; removing them leaves the plain
             // name, and a buffer that is all zero gives an empty string.
-            var strMecName = System.Text.Encoding.UTF8.GetString(objWobjData.UFMec).Replace("\0", "");
+            var strMecName = System.Text.Encoding.UTF8.GetString((byte[])(object)objWobjData.UFMec).Replace("\0", "");
             string strContent =
                 string.Format("Wobj{0}:\r\n\tRobHold:{1}\r\n", id, objWobjData.RobHold) +
                 "\t" + DTO.Core.DTOTools.GTR("是否固定用户坐标系") + ":  " + string.Format("{0}\r\n",objWobjData.UFFix);

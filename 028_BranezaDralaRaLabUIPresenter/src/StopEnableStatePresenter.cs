@@ -36,7 +36,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             }
             // Returns null when no controller is set; otherwise the path is built from the
             // controller path and the StopEnableState data type.
-            return Command.GetItemPathCode(Controller.PathCode, (uint)M_EROBOT_DATA_TYPE.StopEnableState);
+            return Command.GetItemPathCode(Controller.PathCode, (uint)ParameterNodeType.StopEnableState);
         }
 
         /// <summary>
@@ -62,7 +62,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 Logger.PrintError(@"下发行号重置策略参数失败");
                 // On write failure the view shows ERROR instead of the unsaved selection, so it
                 // never shows a value the controller did not accept.
-                _view.SetState(MStopEnableState.ERROR);
+                _view.SetState(MStopEnableState.STOP_ENABLE_STATE_UNKNOWN);
             }
             else
             {
@@ -85,13 +85,13 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             Logger.LogOperation(DTOTools.GTR(@"控制器参数配置->系统设置->远程停止策略->刷新"));
             //获取参数
-            MStopEnableState stopEnableState = MStopEnableState.ERROR;
+            MStopEnableState stopEnableState = MStopEnableState.STOP_ENABLE_STATE_UNKNOWN;
             // The read starts from ERROR, so a failed read leaves the view in ERROR.
             int errorIdNow = MelraLia.MController.GetInstance().GetControlAuthorityObject().ReadStopEnableState(ref stopEnableState);
             if (errorIdNow != 0)
             {
                 Logger.PrintError(@"获取行号重置策略信息失败");
-                _view.SetState(MStopEnableState.ERROR);
+                _view.SetState(MStopEnableState.STOP_ENABLE_STATE_UNKNOWN);
             }
             else
                 _view.SetState(stopEnableState);

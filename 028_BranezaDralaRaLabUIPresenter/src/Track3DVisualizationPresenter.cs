@@ -284,6 +284,11 @@ namespace Braneza.DralaRaLab.UI.Presenter
       }
     }
 
+    private Series3D createSeries3D(Marker3DSpherePointModel markerModel, double markerSize)   //生成点样式的三维序列
+    {
+      return new Series3D { View = new Point3DSeriesView { MarkerModel = markerModel, MarkerSize = markerSize } };
+    }
+
     private void updateSeriesSource(List<Track3DPointValue> points)   //用point生成的DataSource绘图
     {
       if (points == null)

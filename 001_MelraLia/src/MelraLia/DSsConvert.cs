@@ -240,7 +240,7 @@ namespace MelraLia
         }
     }
 
-    public unsafe class MTrajectoryRecovery : IDisposable
+    public unsafe partial class MTrajectoryRecovery : IDisposable
     {
         private ITrajectoryRecovery* _trajectoryRecovery;
 
@@ -931,7 +931,7 @@ namespace MelraLia
     /// Has no state to release; it implements IDisposable so it can be used in a using block like
     /// the other wrappers.
     /// </summary>
-    public class DSPInvokeCon: IDisposable
+    public partial class DSPInvokeCon: IDisposable
     {
         public DSPInvokeCon()
         {

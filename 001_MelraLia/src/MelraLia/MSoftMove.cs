@@ -10,7 +10,7 @@ namespace MelraLia
     /// Holds an ISoftMove pointer without owning it. Disposing only forgets the pointer and never
     /// frees the native object.
     /// </summary>
-    public class MSoftMove : IDisposable
+    public partial class MSoftMove : IDisposable
     {
         private unsafe ISoftMove* _softMove;
 

@@ -5,5 +5,6 @@ namespace DevExpress.Xpf.Charts
     {
         public SeriesPoint3DSourceBase PointSource { get; set; }
         public string CrosshairLabelPattern { get; set; }
+        public Point3DSeriesView View { get; set; }
     }
 }
