@@ -51,7 +51,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 return null;
             }
 
-            return BLL.Core.Command.GetItemPathCode(Controller.PathCode, BLL.Core.CoreParam.RobotPath);
+            return BLL.Core.Command.GetItemPathCode(Controller.PathCode, (uint)BLL.Core.NodeItemType.ROBOT_CONFIG);
         }
 
         public void OnViewDestroyed(object sender, EventArgs e)
@@ -123,7 +123,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             if (!(MController.GetInstance() == null || (MController.GetInstance().GetRunStatus() != MControllerRunStatus.CONTROLLER_RUN_STATUS_STOP
                     && MController.GetInstance().GetRunStatus() != MControllerRunStatus.CONTROLLER_RUN_STATUS_PAUSE))
-                    || !Controller.ConfirmCtrlAuthority())
+                    || !Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, false))
             {
                 return true;
             }

@@ -257,11 +257,11 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         public ushort ReadCurUseIndex()
         {
-            var g0 = Command.GetItemPathCode(RcProject.Controller.PathCode, CmdDefinition.CMD_SDY_RBT_SYSPARAM);
-            var g1 = Command.GetItemPathCode(g0, CmdDefinition.CMD_GROUP_SDY_MANAGER_PARM_RobotConstantParam);
-            var parm = Command.GetItemPathCode(g1, CmdDefinition.CMD_PARM_GRIP_LOAD_CurSetDataIndex);
+            var g0 = Command.GetItemPathCode(RcProject.Controller.PathCode, 301989888u);
+            var g1 = Command.GetItemPathCode(g0, 302055424u);
+            var parm = Command.GetItemPathCode(g1, 302057216u);
             object value = new object();
-            Command.GetData(parm, CmdDefinition.PARAM_TYPE.PARAM_TYPE_SHORT, ref value);
+            Command.GetData(parm, 64u, ref value);
             // The read value is unboxed to ushort; any other boxed type throws.
             return (ushort) value;
         }

@@ -82,15 +82,15 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// </summary>
         private string MonitorDevPathCode()
         {
-            string ethercatNodePathCode = Command.GetItemPathCode(Controller.PathCode, (uint)ParameterPathSplit.EtherCAT);        //从控制器路径获取到EtherCAT设备的路径
-            string monitorDevPathCode = Command.GetItemPathCode(ethercatNodePathCode, (uint)ParameterPathSplit.Master);
+            string ethercatNodePathCode = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.MONITOR);        //从控制器路径获取到EtherCAT设备的路径
+            string monitorDevPathCode = Command.GetItemPathCode(ethercatNodePathCode, (uint)NodeItemType.MONITOR_DEVICES);
             return monitorDevPathCode;
         }
 
         private void RefreshCommStatus()
         {
             object statusObj = new object();
-            int rtn = Command.GetData(MonitorDevPathCode(), (uint)ParameterPathSplit.DeviceCommStatus, ref statusObj);
+            int rtn = Command.GetData(MonitorDevPathCode(), (uint)MonitorDevicesParaType.RC_COMM_STATUS, ref statusObj);
             if (rtn != 0)
             {
                 Logger.PrintTranslatedMessage("获取设备连接状态失败");
@@ -106,7 +106,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private void RefreshECatPdoLostInfo()
         {
             object retVal = new object();
-            int rtn = Command.GetData(MonitorDevPathCode(), (uint)ParameterPathSplit.ECatPdoLostInfo, ref retVal);
+            int rtn = Command.GetData(MonitorDevPathCode(), (uint)MonitorDevicesParaType.RC_ECAT_PDO_LOST_INFO, ref retVal);
             if (rtn != 0)
             {
                 View.ECatPdoLostInfo = null;
@@ -130,7 +130,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             object cfgObj = new object();
 
-            int rtn = Command.GetData(MonitorDevPathCode(), (uint)ParameterPathSplit.EthCfg, ref cfgObj);
+            int rtn = Command.GetData(MonitorDevPathCode(), (uint)MonitorDevicesParaType.RC_ETH_CONFIG, ref cfgObj);
 
             if (rtn != 0)
             {

@@ -73,11 +73,11 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // The view shows this placeholder until GetPingResult overwrites it.
             View.Result = DTOTools.GTR("Ping执行中...");
             var pathCode = Command.GetItemPathCode(Controller.PathCode,
-                (uint)M_CTL_OBJECT_TYPE.OBJ_SYSCONFIG_CLASS);
+                (uint)NodeItemType.SYS_CONFIG);
             // The address is sent exactly as typed in the view; any checking is left to the
             // controller.
-            var rtn = Command.SendCommand(pathCode, (uint)CtrlCmd.C_NETWORK_PING, View.Ip);
-            if (rtn != (int)MDRALARA_ERROR_CODE.ET_NOERR)
+            var rtn = Command.SendCommand(pathCode, (uint)CommandType.PING, View.Ip);
+            if (rtn != (int)BLL.Core.ErrorCode.NO_ERROR)
             {
                 return false;
             }
@@ -92,11 +92,11 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private string GetPingResult()
         {
             var pathCode = Command.GetItemPathCode(Controller.PathCode,
-                (uint)M_CTL_OBJECT_TYPE.OBJ_SYSCONFIG_CLASS);
+                (uint)NodeItemType.SYS_CONFIG);
             var result = new object();
             // The error code of the read is not checked, so the cast below assumes the controller
             // filled result with a string.
-            Command.GetData(pathCode, (uint)CtrlProp.P_SYSCFG_NEWWORK_PING_RESULT, ref result);
+            Command.GetData(pathCode, (uint)SystemConfigParaType.PING_ACK, ref result);
             return (string)result;
         }
         #endregion

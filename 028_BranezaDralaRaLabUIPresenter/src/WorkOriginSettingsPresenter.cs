@@ -209,18 +209,18 @@ namespace Braneza.DralaRaLab.UI.Presenter
             if (!Controller.IsConnected())
                 return;
 
-            var robotItemPathCode = Command.GetItemPathCode(Controller.PathCode, (uint)M_CTL_OBJECT_TYPE.OBJ_ROBOT_CLASS);
-            var motionItemPathCode = Command.GetItemPathCode(robotItemPathCode, (uint)M_CTL_OBJECT_TYPE.OBJ_MOTION_CLASS);
-            var pathCode = Command.GetItemPathCode(motionItemPathCode, (uint)M_CTL_OBJECT_TYPE.OBJ_MOTIONGROUP);
+            var robotItemPathCode = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);
+            var motionItemPathCode = Command.GetItemPathCode(robotItemPathCode, (uint)NodeItemType.ROBOT_CONFIG);
+            var pathCode = Command.GetItemPathCode(motionItemPathCode, (uint)NodeItemType.MOTION);
             var axisMin = new object();
             var axisMax = new object();
-            var errorCode = Command.GetData(pathCode, (uint)CtrlProp.P_MOTIONGROUP_AXIS_JPOS_MIN, ref axisMin);
-            var errorCode2 = Command.GetData(pathCode, (uint)CtrlProp.P_MOTIONGROUP_AXIS_JPOS_MAX, ref axisMax);
+            var errorCode = Command.GetData(pathCode, (uint)MotionParametersParaType.AXIS_PARA_NEGATIVE_LIMIT, ref axisMin);
+            var errorCode2 = Command.GetData(pathCode, (uint)MotionParametersParaType.AXIS_PARA_POSITIVE_LIMIT, ref axisMax);
             // These casts happen before the error check, so they assume the reads filled both
             // objects even when an error code was returned.
             PublicWorkOriginConst.RobotNegativeLimit = (M_AXIS_DBPARAM)axisMin;
             PublicWorkOriginConst.RobotPositivetiveLimit = (M_AXIS_DBPARAM)axisMax;
-            if (errorCode != (int)MDRALARA_ERROR_CODE.ET_NOERR || errorCode2 != (int)MDRALARA_ERROR_CODE.ET_NOERR)
+            if (errorCode != (int)BLL.Core.ErrorCode.NO_ERROR || errorCode2 != (int)BLL.Core.ErrorCode.NO_ERROR)
             {
                 Logger.PrintWarning( DTOTools.GTR("工作原点范围获取失败，请点击刷新进行重试"));
             }

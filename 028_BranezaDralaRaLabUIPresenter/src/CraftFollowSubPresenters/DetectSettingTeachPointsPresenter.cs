@@ -401,7 +401,7 @@ namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
         private MelraLia.M_AXIS_DBPARAM GetUserCsParam(int index)
         {
             object value = new object();
-            int result = Command.GetData(Controller.PathCode, (uint)ServiceCmd.SERVICE_CMD_CNVOTRACK_GETUSERCSPARAM,
+            int result = Command.GetData(Controller.PathCode, (uint)RobotControllerParaType.UserCsParamWithIndex,
                 ref value, index);
             if (result != 0)
                 return new MelraLia.M_AXIS_DBPARAM();
@@ -412,7 +412,7 @@ namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
         private double[] GetVisionResultStd(ushort index)
         {
             var ret = new object();
-            var result = Command.GetData(Controller.PathCode, (uint)ServiceCmd.SERVICE_CMD_CNVOTRACK_GET_VISION_TRANS_PARAM,
+            var result = Command.GetData(Controller.PathCode, (uint)RobotControllerParaType.VisionCommStd,
                 ref ret, index);
             if (result != 0)
             {
@@ -425,14 +425,14 @@ namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
 
         private int SetVisionResultStd(ushort index, double[] results)
         {
-            return Command.SetData(Controller.PathCode, (uint)ServiceCmd.SERVICE_CMD_CNVOTRACK_GET_VISION_TRANS_PARAM,
+            return Command.SetData(Controller.PathCode, (uint)RobotControllerParaType.VisionCommStd,
                 index, results);
         }
 
         private int GetVisionResultErrs(ref double[,] errs)
         {
             var ret = new object();
-            var result = Command.GetData(Controller.PathCode, (uint)ServiceCmd.SERVICE_CMD_CNVOTRACK_GET_CALI_ERR,
+            var result = Command.GetData(Controller.PathCode, (uint)RobotControllerParaType.VisionResultErrs,
                 ref ret);
             errs = ret as double[,];
             return result;
@@ -440,7 +440,7 @@ namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
 
         private int SetVisionResultErrs(double[,] errs)
         {
-            return Command.SetData(Controller.PathCode, (uint)ServiceCmd.SERVICE_CMD_CNVOTRACK_GET_CALI_ERR,
+            return Command.SetData(Controller.PathCode, (uint)RobotControllerParaType.VisionResultErrs,
                 errs, null);
         }
 

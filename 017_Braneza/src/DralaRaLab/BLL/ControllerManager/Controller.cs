@@ -336,16 +336,17 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             return false;
         }
 
-        /// <summary>Waits (at most 10 s) until the controller finished saving.</summary>
-        public void WaitCanWriteAndSaveParam()
+        /// <summary>Waits (at most 10 s) until the controller finished saving; false when it did not in time.</summary>
+        public bool WaitCanWriteAndSaveParam()
         {
             Stopwatch watch = Stopwatch.StartNew();
             while (watch.ElapsedMilliseconds < 10000)
             {
                 int flag = ReadValue<int>(RobotControllerParaType.WriteAndSaveParamFlag);
-                if (flag < 1 || flag > 10) return;
+                if (flag < 1 || flag > 10) return true;
                 Thread.Sleep(200);
             }
+            return false;
         }
 
         /// <summary>The controller's path-recover flag: 1 while a path can be recovered.</summary>
