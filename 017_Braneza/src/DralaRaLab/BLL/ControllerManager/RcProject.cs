@@ -19,7 +19,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
     /// JSON) in the project folder with the program files beside it and the point, label, coordinate
     /// and load files under "Data". An empty project has no file (FullName is empty).
     /// </summary>
-    public class RcProject
+    public partial class RcProject
     {
         /// <summary>
         /// What happened to a point file, so that the workstation tree can follow.

@@ -17,7 +17,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
     /// <summary>
     /// 工程标签实现类
     /// </summary>
-    public class LabelSettings
+    public partial class LabelSettings
     {
         /// <summary>
         /// 相对文件存储的路径
