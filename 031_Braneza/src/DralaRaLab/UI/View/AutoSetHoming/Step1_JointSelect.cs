@@ -37,7 +37,7 @@ namespace Braneza.DralaRaLab.UI.View.AutoSetHoming
         private void ComboxShowStrategy()
         {
             // DralaRa_5 offers only J3J4. This replaces the designer's default list.
-            if(ControllerManager.GetActiveController().RobotType == MelraLia.M_ERobotType.DralaRa_5)
+            if(ControllerManager.GetActiveController().RobotType == MelraLia.M_RBTTYPE_E.RBTYPE_FIVE_A)
             {
                 comboxJointSelect.Properties.Items.Clear();
                 comboxJointSelect.Properties.Items.AddRange(new object[] {
@@ -81,7 +81,7 @@ namespace Braneza.DralaRaLab.UI.View.AutoSetHoming
             else if (joint.StartsWith("J1") || joint.StartsWith("J2"))
             {
                 // Second guard for DralaRa_5. J1/J2 stays on this page with no log message.
-                if (ControllerManager.GetActiveController().RobotType == MelraLia.M_ERobotType.DralaRa_5)
+                if (ControllerManager.GetActiveController().RobotType == MelraLia.M_RBTTYPE_E.RBTYPE_FIVE_A)
                     return;
                 _parentView.OpenPage("Step2_J1J2CheckRangeOfMotion");
             }

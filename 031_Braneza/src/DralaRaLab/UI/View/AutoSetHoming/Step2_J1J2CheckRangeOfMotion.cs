@@ -98,7 +98,7 @@ namespace Braneza.DralaRaLab.UI.View.AutoSetHoming
 
             // Reset is allowed only after the controller confirms Mode2 authority. A refusal ends
             // silently.
-            bool ensure = controller.ConfirmUserAuthority(M_EUSER_MODE.Mode2, true);
+            bool ensure = controller.ConfirmUserAuthority(M_EUSER_MODE.USER_EDIT, true);
             if (ensure == false)
                 return;
      

@@ -95,7 +95,7 @@ namespace Braneza.DralaRaLab.UI.View.AutoSetHoming
             }
             // Reset opens only after expert rights are confirmed. Without an active Controller the
             // click does nothing.
-            if (!activeController.ConfirmUserAuthority(M_EUSER_MODE.Expert, true))
+            if (!activeController.ConfirmUserAuthority(M_EUSER_MODE.USER_MANAGE, true))
                 return;
             var resetParamForm = new ResetParamForm(_parentView);
             resetParamForm.ShowDialog();
