@@ -48,6 +48,7 @@ namespace RobotLab.Tests
                 Directory.CreateDirectory(Path.GetDirectoryName(file));
                 File.WriteAllLines(file, new[] { "2026-12-13 08:00:00.000 打开工程", "2026-12-13 08:05:00.000 保存工程" }, Encoding.UTF8);
 
+                ServiceLocator.Instance().RemoveService<IOperationLogService>();
                 using (var view = new OperationLogView())
                 {
                     var grid = Find<GridControl>(view, "operationGridControl");
