@@ -163,5 +163,56 @@ namespace RobotLab.Tests
             }
             controller.Disconnect(false);
         }
+
+        /// <summary>J29 safety-I/O actions: the parameter page lists the actions the controller holds (number,
+        /// note, instruction with its flag).</summary>
+        [Fact]
+        public async Task SafetyIoActionsOfTheControllerAreListed()
+        {
+            Controller controller = await ConnectedController();
+            var item = new M_CustomActionItem { ItemNo = 1, ItemDesc = "gripper open", Cmd = "SafeIO", CmdFlag = 1 };
+            item.ExecItems.Add(new M_CustomActionExecItem(1, "", 3, 1));
+            Assert.True(MController.GetInstance().GetCustomAction().CustomActionSet(item));
+
+            using (var view = new CustomActionSettingView(Doc("CustomActionSettingView", controller)))
+            using (Host(view))
+            {
+                var grid = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(view, "gridControl_CustomAction").MainView;
+                Assert.Equal(1, grid.RowCount);
+                Assert.Equal("gripper open", grid.GetRowCellValue(0, CustomActionSettingPresenter.ColName_Description));
+                Assert.Equal("SafeIO 1", grid.GetRowCellValue(0, CustomActionSettingPresenter.ColName_Instruction));
+                Assert.Equal("1", grid.GetRowCellValue(0, CustomActionSettingPresenter.ColName_SerialNum));
+            }
+            Assert.True(MController.GetInstance().GetCustomAction().CustomActionDelete(1));
+            controller.Disconnect(false);
+        }
+
+        /// <summary>J15 posture alignment: holding the align button with the world system chosen starts the
+        /// alignment on the controller and releasing it stops it.</summary>
+        [Fact]
+        public async Task AlignButtonHeldStartsAndReleaseStopsAlignment()
+        {
+            Controller controller = await ConnectedController();
+            var vc = FennoRex.VirtualController.Instance;
+            vc.ServoEnabled = true;
+            int before = vc.Commands.Count;
+            using (var view = new AlignView(Doc("AlignView", controller)))
+            using (Host(view))
+            {
+                var button = Find<Button>(view, "btnAlign");
+                var press = typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                var release = typeof(Control).GetMethod("OnMouseUp", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                var left = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+                press.Invoke(button, new object[] { left });
+                Assert.True(view.IsMouseKeyDown);
+                release.Invoke(button, new object[] { left });
+                Assert.False(view.IsMouseKeyDown);
+            }
+            var sent = vc.Commands.Skip(before).ToList();
+            Assert.Contains(sent, c => c.Key == "AlignStart" && (int)c.Value[0] == (int)MCoordType.COORD_WORLD);
+            Assert.Contains(sent, c => c.Key == "AlignStop");
+            vc.ServoEnabled = false;
+            controller.Disconnect(false);
+        }
     }
 }
