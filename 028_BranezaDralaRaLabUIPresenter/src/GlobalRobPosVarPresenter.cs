@@ -1427,7 +1427,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 // An empty list leaves the clipboard untouched. Serialization and clipboard errors
                 // are only logged.
-                var clipboardStr = RobotPositionSerializerV22.Serialize(items);
+                var clipboardStr = RobotPositionSerializerV22.Serialize(items, (int)BLL.Helper.ZiXianKind.Ji);
                 Clipboard.SetDataObject(clipboardStr);
             }
             catch (Exception procException)
@@ -1589,7 +1589,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         }
                     }
                 }
-                if (RcProject.IsContainLabel(labelName, (uint)Program.ProgramVarType.Point))
+                if (RcProject.IsContainLabel(labelName, 3u))
                 {
                     varName = RcProject.GetVarNameByLabel(labelName);
                     return true;
@@ -1742,7 +1742,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 // Clipboard text that fails to deserialize returns null, which callers treat as
                 // nothing to paste.
                 string clipboardStr = Clipboard.GetText();
-                posVarInfos = RobotPositionSerializerV22.Deserialize(clipboardStr);
+                posVarInfos = RobotPositionSerializerV22.Deserialize(clipboardStr, (int)BLL.Helper.ZiXianKind.Ji);
             }
             catch (Exception procException)
             {
@@ -2153,7 +2153,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             ushort toolIndex = _controllerModule.GetTool().GetCurrentId();
             ushort coordIndex = _controllerModule.GetWobj().GetCurrentId();
             // Accepts a pose in any read state, using the current tool and work object.
-            M_ReadCurPosState state = M_ReadCurPosState.M_READ_CURPOS_ANY;
+            M_ReadCurPosState state = M_ReadCurPosState.READ_POS_ING;
             bool ret = _pointOp.GetCurPos(toolIndex, (M_ReferObj)coordIndex, ref state, ref pos);
             return ret;
         }

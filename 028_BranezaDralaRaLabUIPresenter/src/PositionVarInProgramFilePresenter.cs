@@ -1508,7 +1508,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             var project = controller.GetDefaultRcProject();
             if (project.IsProjectEmpty()) return false;
 
-            if (project.IsContainLabel(labelName))
+            if (project.IsContainLabel(labelName, 3u))
             {
                 varName = project.GetVarNameByLabel(labelName);
                 return true;
@@ -2093,7 +2093,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             var curToolId = _controllerModule.GetTool().GetCurrentId();
             var curWorkObjId = _controllerModule.GetWobj().GetCurrentId();
-            var readState = M_ReadCurPosState.M_ReadCurPosStateInvalid;
+            var readState = M_ReadCurPosState.READ_POS_ERR;
             return _pointOp.GetCurPos(curToolId, curWorkObjId, ref readState, ref pos, false);
         }
 

@@ -574,6 +574,20 @@ namespace FennoRex
             return vc.Command("AlignStart", coordType) == 0;
         }
 
+        /// <summary>
+        /// Starts a move to a robot position (pos: the 112-byte M_RobPos layout, its 6 coordinates
+        /// first) by joint (0), linear (1), jump (2) or jump-linear (3) motion with the given tool
+        /// and work object; jumps carry their three heights. Refused when not connected or servo off.
+        /// </summary>
+        public bool RobPosMoveToPointStart(int moveType, byte* pos, int tool, int wobj, double lh, double mh, double rh)
+        {
+            var vc = VirtualController.Instance;
+            if (!vc.Connected || !vc.ServoEnabled) return false;
+            var target = new double[6];
+            for (int i = 0; i < 6; i++) target[i] = ((double*)pos)[i];
+            return vc.Command("RobPosMoveToPoint", moveType, target, tool, wobj, lh, mh, rh) == 0;
+        }
+
         /// <summary>Stops the alignment motion.</summary>
         public bool AlignStop()
         {
