@@ -1282,23 +1282,23 @@ namespace Braneza.DralaRaLab.UI.Presenter
             }
             var tId = _controllerModule.GetTool().GetCurrentId();
             var wId = _controllerModule.GetWobj().GetCurrentId();
-            switch (View.MoveType)
+            switch ((MoveType)View.MoveType)
             {
                 case MoveType.Movj:
-                    _motion.MovjToPointStart(pos, tId, wId, null);
+                    _motion.MovjToPointStart(pos, tId, (M_ReferObj)wId);
                     break;
 
                 case MoveType.Movl:
-                    _motion.MovlToPointStart(pos, tId, wId, null);
+                    _motion.MovlToPointStart(pos, tId, (M_ReferObj)wId);
                     break;
 
                 // Jump moves also pass the three height values entered in the view.
                 case MoveType.Jump:
-                    _motion.JumpToPointStart(pos, tId, wId, View.LhValue, View.MhValue, View.RhValue, null);
+                    _motion.JumpToPointStart(pos, tId, (M_ReferObj)wId, View.LhValue, View.MhValue, View.RhValue);
                     break;
 
                 case MoveType.JumpL:
-                    _motion.JumplToPointStart(pos, tId, wId, View.LhValue, View.MhValue, View.RhValue, null);
+                    _motion.JumplToPointStart(pos, tId, (M_ReferObj)wId, View.LhValue, View.MhValue, View.RhValue);
                     break;
             }
         }
@@ -2094,7 +2094,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             var curToolId = _controllerModule.GetTool().GetCurrentId();
             var curWorkObjId = _controllerModule.GetWobj().GetCurrentId();
             var readState = M_ReadCurPosState.READ_POS_ERR;
-            return _pointOp.GetCurPos(curToolId, curWorkObjId, ref readState, ref pos, false);
+            return _pointOp.GetCurPos(curToolId, (M_ReferObj)curWorkObjId, ref readState, ref pos, false);
         }
 
         #endregion 当前机器人位置查询

@@ -5,7 +5,7 @@ namespace Braneza.DralaRaLab.BLL.Core
     /// <summary>
     /// A program points (.pts) document: find-and-replace searches its points through this interface.
     /// </summary>
-    public interface IProgramPointDocument
+    public interface IProgramPointDocument : IDocument
     {
         string Name { get; set; }
 
