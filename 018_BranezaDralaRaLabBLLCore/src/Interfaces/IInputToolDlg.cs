@@ -16,7 +16,7 @@ namespace Braneza.DralaRaLab.BLL.Core
     /// <summary>
     /// Dialog that asks for one value typed by the user.
     /// </summary>
-    public interface IStringInputToolDlg
+    public interface IStringInputToolDlg : System.IDisposable
     {
         string EditMask { set; }
         string EditContent { get; set; }
@@ -29,7 +29,7 @@ namespace Braneza.DralaRaLab.BLL.Core
     /// <summary>
     /// Dialog that asks the user to pick one of given values.
     /// </summary>
-    public interface IDiscreteInputToolDlg
+    public interface IDiscreteInputToolDlg : System.IDisposable
     {
         string EditContent { get; }
         bool IsResultValid { get; }
