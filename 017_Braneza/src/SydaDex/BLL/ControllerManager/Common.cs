@@ -18,6 +18,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
     /// </summary>
     public enum CameraStyle
     {
+        None = 0,
         CamerastyleFixdown = 1,
         CamerastyleFixup = 2,
         CamerastyleMovj2 = 3,

@@ -56,16 +56,16 @@ namespace Braneza.DralaRaLab.UI.View
         {
             // The refresh type is ignored by ViewShowRefresh, so 0 has no special meaning.
             ViewShowRefresh(Controller, 0);
-            EventTrigger.TriggerEvent(OnLoadData, null);
+            EventTrigger.TriggerEvent(OnLoadData, null, null);
         }
 
         public void SaveData()
         {
             // A choice is refused when it is None, or when it is a movable style outside the
-            // robot's range: 4-axis robots reject anything above MovableBack, and 6-axis robots
-            // reject MovableAbove and MovableBack. Callers must catch the exception to stop the
+            // robot's range: 4-axis robots reject anything above J4, and 6-axis robots
+            // reject J2 and J4. Callers must catch the exception to stop the
             // save.
-            if (_cameraStyle == CameraStyle.None || (AxisCount == 4 && _cameraStyle > CameraStyle.MovableBack) || (AxisCount == 6 && (_cameraStyle == CameraStyle.MovableBack || _cameraStyle == CameraStyle.MovableAbove)))
+            if (_cameraStyle == CameraStyle.None || (AxisCount == 4 && _cameraStyle > CameraStyle.CamerastyleMovj4) || (AxisCount == 6 && (_cameraStyle == CameraStyle.CamerastyleMovj4 || _cameraStyle == CameraStyle.CamerastyleMovj2)))
             {
                 Logger.PrintMessage(UITools.GTR("请选择相机安装方式"));
                 // The exception carries no message; the reason goes to the log just above, so the
@@ -106,7 +106,7 @@ namespace Braneza.DralaRaLab.UI.View
 
         private void btn_Click(object sender, EventArgs e)
         {
-            EventTrigger.TriggerEvent(OnBtnClick, sender);
+            OnBtnClick?.Invoke(sender);
         }
 
         public void ViewShowRefresh(object controller, uint refreshType)
@@ -147,7 +147,7 @@ namespace Braneza.DralaRaLab.UI.View
                 // picture indices for 6-axis robots (6 and 7 instead of 0 and 1).
                 switch (_cameraStyle)
                 {
-                    case CameraStyle.FixedDownward:
+                    case CameraStyle.CamerastyleFixdown:
                         // This reads AxisCount, so AxisCount must be set before CameraStyle, or
                         // the 4-axis picture is chosen by default.
                         if (AxisCount == 6)
@@ -156,32 +156,32 @@ namespace Braneza.DralaRaLab.UI.View
                             imagePath = ImageHelper.VisionInstallWay[0];
                         btn0.Focus();
                         break;
-                    case CameraStyle.FixedBack:
+                    case CameraStyle.CamerastyleFixup:
                         if (AxisCount == 6)
                             imagePath = ImageHelper.VisionInstallWay[7];
                         else
                             imagePath = ImageHelper.VisionInstallWay[1];
                         btn1.Focus();
                         break;
-                    case CameraStyle.MovableAbove:
+                    case CameraStyle.CamerastyleMovj2:
                         imagePath = ImageHelper.VisionInstallWay[2];
                         btn2.Focus();
                         break;
-                    case CameraStyle.MovableBack:
+                    case CameraStyle.CamerastyleMovj4:
                         imagePath = ImageHelper.VisionInstallWay[3];
                         btn3.Focus();
                         break;
-                    case CameraStyle.MovableFront:
+                    case CameraStyle.CamerastyleMovj5:
                         imagePath = ImageHelper.VisionInstallWay[4];
                         btn4.Focus();
                         break;
-                    case CameraStyle.MovableEndEffector:
+                    case CameraStyle.CamerastyleMovj6:
                         imagePath = ImageHelper.VisionInstallWay[5];
                         btn5.Focus();
                         break;
                     // Other selects no picture and no button, so it falls through to the index 0
                     // picture below.
-                    case CameraStyle.Other:
+                    case CameraStyle.CamerastyleButt:
                         break;
                     case CameraStyle.None:
                     default:
