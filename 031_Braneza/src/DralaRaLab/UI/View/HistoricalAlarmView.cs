@@ -164,8 +164,8 @@ namespace Braneza.DralaRaLab.UI.View
             gridView.Columns[HistoricalAlarmDataStr.ReasonFieldName].Visible = false;
             gridView.Columns[HistoricalAlarmDataStr.ResolventFieldName].Visible = false;
 
-            Braneza.DralaRaLab.BLL.Helper.UIHelper.GridviewSetting(gridView);
-            Braneza.DralaRaLab.BLL.Helper.UIHelper.IsAllowEditGridView(gridView, false);
+            UIHelper.GridviewSetting(gridView);
+            UIHelper.IsAllowEditGridView(gridView, false);
             gridView.OptionsView.ColumnAutoWidth = false;
         }
         #endregion
@@ -173,7 +173,7 @@ namespace Braneza.DralaRaLab.UI.View
 
         private void HistoricalAlarmView_Load(object sender, EventArgs e)
         {
-            EventTrigger.TriggerEvent(_presenter.OnViewLoad);
+            EventTrigger.TriggerEvent((EventHandler)_presenter.OnViewLoad, sender, e);
         }
 
         private void gridViewAlarm_DoubleClick(object sender, EventArgs e)
@@ -239,7 +239,7 @@ namespace Braneza.DralaRaLab.UI.View
             if (!this._fileList.ContainsKey(comboBoxFile.Text)) return;
             // The path is updated before the presenter is notified.
             this.HistoricalAlarmFilePath = this._fileList[(string)comboBoxFile.Text];
-            EventTrigger.TriggerEvent(this._presenter.SettingsChangedEvent);
+            EventTrigger.TriggerEvent((EventHandler)this._presenter.SettingsChangedEvent, sender, e);
         }
         #endregion
 

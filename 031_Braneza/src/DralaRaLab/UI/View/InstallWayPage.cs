@@ -106,7 +106,7 @@ namespace Braneza.DralaRaLab.UI.View
 
         private void btn_Click(object sender, EventArgs e)
         {
-            OnBtnClick?.Invoke(sender);
+            EventTrigger.TriggerEvent(OnBtnClick, sender, null);
         }
 
         public void ViewShowRefresh(object controller, uint refreshType)
