@@ -734,8 +734,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 // The monitor path is built in two steps, first the items node under the
                 // controller path and then the IO items node under that.
-                var newPathCode = Command.GetItemPathCode(Controller.PathCode, (uint)ItemIndex.CNT_Items);
-                return Command.GetItemPathCode(newPathCode, (uint)ItemIndex.IO_Items);
+                var newPathCode = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.MONITOR);
+                return Command.GetItemPathCode(newPathCode, (uint)NodeItemType.MONITOR_IO);
             }
         }
         //获取ADAIOcount
@@ -747,7 +747,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             int errorCode = Command.GetData(MonitorIoPathCode, paramId, ref data, index);
             if (errorCode != 0)
             {
-                ErrorAnalyser.Parse(MonitorIoPathCode);
+                ErrorAnalyser.Parse(MonitorIoPathCode, null);
                 return null;
             }
             return data;

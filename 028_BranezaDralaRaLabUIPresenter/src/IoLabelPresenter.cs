@@ -173,7 +173,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 // Any exception from the document manager is logged and reported as a failed
                 // close.
-                ControllerManager.DocumentManager.CloseDocument(View.Name);
+                BLL.ControllerManager.DocumentManager.CloseDocument(View.Name);
             }
             catch (Exception ex)
             {
@@ -873,13 +873,13 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
             {
                 object obj2 = new object();
-                int ret2 = Command.GetData(GetFieldBusPathCode(), (int)MainStationCmd.Active, ref obj2);
+                int ret2 = Command.GetData(GetFieldBusPathCode(), (int)FieldBusParaType.MCActiveSts, ref obj2);
                 if (ret2 == 0)
                 {
                     if (((MelraLia.M_MC_ACTIVE_PARA)obj2).activeCmd == 1)
                     {
                         object obj3 = new object();
-                        int ret3 = Command.GetData(GetFieldBusPathCode(), (int)MainStationCmd.ConnectState, ref obj3);
+                        int ret3 = Command.GetData(GetFieldBusPathCode(), (int)FieldBusParaType.MCIpConnectCfg, ref obj3);
                         if (ret3 == 0)
                         {
                             var para = (MelraLia.M_MC_CONNECT_PARA[])obj3;
