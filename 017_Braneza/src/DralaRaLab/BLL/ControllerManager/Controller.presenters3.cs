@@ -11,12 +11,6 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// <summary>总线配置(地址分配、协议激活)改变后触发</summary>
         public event System.EventHandler FieldBusCfgChanged;
 
-        /// <summary>通知总线配置已改变</summary>
-        public void OnFieldBusCfgChanged()
-        {
-            FieldBusCfgChanged?.Invoke(this, System.EventArgs.Empty);
-        }
-
         /// <summary>数字输入点数</summary>
         public int DiCount => MController.GetInstance().GetInputNum();
 
