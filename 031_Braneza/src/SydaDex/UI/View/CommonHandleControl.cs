@@ -150,9 +150,9 @@ namespace Braneza.DralaRaLab.UI.View
         /// <returns></returns>
         private static bool GetEnable(Controller Controller)
         {
-            // Every condition must hold: connected, not debugging, not in simulation mode, control
-            // authority idle, and user authority strictly above process level.
-            return  Controller.IsConnected() && !(Controller.IsDebugging) && Controller.RunMode() != (int)M_CTL_MODE.CTL_MODE_SIMULATION && ((Controller.CtrlAuthority.Authority == M_CTL_AUTHORITY.CTL_AUTH_IDLE) && (Controller.UserAuthority.Authority > M_AUTHORITY.USER_AUTH_PROCESS));
+            // Every condition must hold: connected, not debugging, not in AUTO run mode, control
+            // authority local (teach pad), and user authority strictly above customer level.
+            return  Controller.IsConnected() && !(Controller.IsDebugging) && Controller.RunMode() != (int)M_RunMode.RUN_MODE_REAPPEAR && ((Controller.CtrlAuthority.Authority == M_CTL_AUTHORITY.AUTHORITY_TEACHPAD) && (Controller.UserAuthority.Authority > M_EUSER_MODE.USER_CUSTOMER));
         }
 
         public static void GetBtnListControl(Control control, ref List<Control> listControl)

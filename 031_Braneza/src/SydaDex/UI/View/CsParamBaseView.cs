@@ -390,16 +390,16 @@ namespace Braneza.DralaRaLab.UI.View
             Point pLocation = FlyoutPanel.Options.Location;
             switch (moveType)
             {
-                case MoveType.Single:
-                case MoveType.OneToOne:
+                case MoveType.Movj:
+                case MoveType.Movl:
                     // Height 29 fits one row of point controls; 54 below fits two.
                     NewFlyoutPanel(29);
                     break;
-                case MoveType.Double:
+                case MoveType.Jump:
                     NewFlyoutPanel(54);
                     break;
-                // Multi keeps the existing panel, but it is still removed and re-added below.
-                case MoveType.Multi:
+                // JumpL keeps the existing panel, but it is still removed and re-added below.
+                case MoveType.JumpL:
                     break;
                 default:
                     break;
