@@ -64,6 +64,13 @@ namespace Braneza.DralaRaLab.UI.View
         {
             _mvvmContext = new MVVMContext { ViewModelConstructorParameter = this, ViewModelType = typeof(VisionDataPresenter) };
         }
+        public void DoDataBind()
+        {
+            _presenter = _mvvmContext.GetViewModel<VisionDataPresenter>();
+            ViewLoadEvent += _presenter.OnViewLoad;
+            BeltChangeEvent += _presenter.OnBeltChange;
+            BeltClickEvent += _presenter.OnBeltClick;
+        }
         public void ViewShowRefresh(object controller, uint refreshType)
         {
             refreshControlShow();
