@@ -223,13 +223,13 @@ namespace Braneza.DralaRaLab.UI.View
         }
 
         /// <summary>
-        /// Only the E_RBTTYPE_ROBOT type can edit soft-move settings. Other types get a disabled
+        /// Only the RBTYPE_SIXR_A type can edit soft-move settings. Other types get a disabled
         /// panel and no data refresh.
         /// </summary>
         public void SoftMoveSubView_Load(object sender, EventArgs e)
         {
             MelraLia.M_RBTTYPE_E robotType = MelraLia.MController.GetInstance().GetRobotType();
-            if (robotType != MelraLia.M_RBTTYPE_E.E_RBTTYPE_ROBOT)
+            if (robotType != MelraLia.M_RBTTYPE_E.RBTYPE_SIXR_A)
             {
                 panelBkground.Enabled = false;
             }
