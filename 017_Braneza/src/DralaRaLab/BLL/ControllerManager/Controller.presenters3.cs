@@ -8,6 +8,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
     /// </summary>
     public partial class Controller
     {
+        /// <summary>总线配置(地址分配、协议激活)改变后触发</summary>
+        public event System.EventHandler FieldBusCfgChanged;
+
         /// <summary>数字输入点数</summary>
         public int DiCount => MController.GetInstance().GetInputNum();
 
