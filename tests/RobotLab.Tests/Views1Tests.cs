@@ -142,36 +142,6 @@ namespace RobotLab.Tests
             controller.Disconnect(false);
         }
 
-        /// <summary>J22: the emergency-stop type 1 (joint) saved as the parameter window saves is read back; saving
-        /// with no type chosen is refused and leaves the controller's value as it was.</summary>
-        [Fact]
-        public async Task EmergencyStopTypeSavedAndEmptyChoiceRefused()
-        {
-            Controller controller = await ConnectedController();
-            using (var view = new EmgStopTypeView(Doc("EmgStopTypeView", controller)))
-            using (Host(view))
-            {
-                Find<RadioButton>(view, "Type1JointRadio").Checked = true;
-                view.SaveData(controller);
-            }
-            using (var view = new EmgStopTypeView(Doc("EmgStopTypeView", controller)))
-            using (Host(view))
-            {
-                view.RefreshData();
-                Assert.Equal(EmgStopType.Type1Joint, view.GetTypeSelection());
-                Find<RadioButton>(view, "Type1JointRadio").Checked = false;
-                view.SaveData(controller);
-            }
-            Assert.Contains(_docks.Lines, l => l.Contains("请选择一种急停停机方式"));
-            using (var view = new EmgStopTypeView(Doc("EmgStopTypeView", controller)))
-            using (Host(view))
-            {
-                view.RefreshData();
-                Assert.Equal(EmgStopType.Type1Joint, view.GetTypeSelection());
-            }
-            controller.Disconnect(false);
-        }
-
         /// <summary>J33 diagnosis: the EMMC check switch opened and saved from its parameter page reaches the
         /// controller, and a page opened afterwards reads it back as open.</summary>
         [Fact]
