@@ -142,6 +142,31 @@ namespace RobotLab.Tests
             controller.Disconnect(false);
         }
 
+        /// <summary>J19 collision detection: with a trigger action chosen for both modes, the page opened as the
+        /// parameter window opens it saves its values to the controller, and a page opened afterwards reads the
+        /// action back.</summary>
+        [Fact]
+        public async Task CollisionDetectionReadAndSaved()
+        {
+            Controller controller = await ConnectedController();
+            using (var view = new CrashDetectionSettingView(Doc("CrashDetectionSettingView", controller)))
+            using (Host(view))
+            {
+                view.RefreshData();
+                Find<DevExpress.XtraEditors.ComboBoxEdit>(view, "cbeTrigActTeach").SelectedIndex = 0;
+                Find<DevExpress.XtraEditors.ComboBoxEdit>(view, "cbeTrigActRepeat").SelectedIndex = 1;
+                view.SaveData(controller);
+            }
+            Assert.Contains(_docks.Lines, l => l.Contains("保存碰撞检测参数成功"));
+            using (var again = new CrashDetectionSettingView(Doc("CrashDetectionSettingView", controller)))
+            using (Host(again))
+            {
+                again.RefreshData();
+                Assert.Equal(1, Find<DevExpress.XtraEditors.ComboBoxEdit>(again, "cbeTrigActRepeat").SelectedIndex);
+            }
+            controller.Disconnect(false);
+        }
+
         /// <summary>J33 diagnosis: the EMMC check switch opened and saved from its parameter page reaches the
         /// controller, and a page opened afterwards reads it back as open.</summary>
         [Fact]
