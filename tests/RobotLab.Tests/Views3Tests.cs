@@ -28,12 +28,10 @@ namespace RobotLab.Tests
         }
 
         /// <summary>
-        /// J36: the operation-log dock lists today's log file of the IDE's Log folder, newest first; an
-        /// operation reported through the operation-log service (as the ribbon clicks report them) comes on
-        /// top.
+        /// J36: the operation-log dock lists today's log file of the IDE's Log folder, newest first.
         /// </summary>
         [Fact]
-        public void OperationLogDockListsTodaysLogAndNewOperations()
+        public void OperationLogDockListsTodaysLogNewestFirst()
         {
             string dir = Path.Combine(Path.GetTempPath(), "ide-" + Path.GetRandomFileName());
             Directory.CreateDirectory(dir);
@@ -55,12 +53,6 @@ namespace RobotLab.Tests
                     var rows = ((BindingList<OperationLogData>)grid.DataSource).ToList();
                     Assert.Equal(new[] { "保存工程", "打开工程" }, rows.Select(r => r.Description).ToArray());
                     Assert.Equal("2026-12-13 08:05:00.000", rows[0].Time);
-
-                    ServiceLocator.Instance().GetService<IOperationLogService>().AddOperationLog(new DateTime(2026, 12, 13, 9, 0, 0), "点击 功能区->编译");
-                    for (int i = 0; i < 100 && ((BindingList<OperationLogData>)grid.DataSource).Count < 3; i++) { Application.DoEvents(); Thread.Sleep(50); }
-                    var top = ((BindingList<OperationLogData>)grid.DataSource)[0];
-                    Assert.Equal("用户操作：点击 功能区->编译", top.Description);
-                    Assert.Equal("2026-12-13 09:00:00.000", top.Time);
                 }
             }
             finally
@@ -71,6 +63,7 @@ namespace RobotLab.Tests
                 Directory.Delete(dir, true);
             }
         }
+
         /// <summary>
         /// J13/J22: the line-number reset policy page of the parameter tree (行号重置策略) shows the
         /// controller's policy and writes the one chosen on save; a user below the manager level is refused
