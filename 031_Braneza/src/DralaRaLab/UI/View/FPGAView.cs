@@ -1,63 +1,17 @@
 using Braneza.DralaRaLab.BLL.Update;
 using Braneza.DralaRaLab.UI.Presenter;
-using System;
 
 namespace Braneza.DralaRaLab.UI.View
 {
-    /// <summary>
-    /// Wizard page that updates one module of the controller at the IP typed here; the start
-    /// button hands the work to the presenter, which completes the page when the update is done.
-    /// </summary>
-    public partial class FPGAView : BaseWizardPage, IFPGAView
+    public class FPGAView : ModuleUpdatePageView, IFPGAView
     {
         private FPGAPresenter _presenter;
-        private readonly WizardNode _curNode;
-        private bool _isComplete;
-
-        private event EventHandler StartEvent;
 
         public FPGAView(WizardNode node)
+            : base(node, "更新FPGA模块")
         {
-            InitializeComponent();
             _presenter = new FPGAPresenter(this);
             StartEvent += _presenter.OnStart;
-            _curNode = node;
-        }
-
-        public string RcIp
-        {
-            get { return rcIpText.Text; }
-            set { rcIpText.Text = value; }
-        }
-
-        public bool IsComplete
-        {
-            get { return _isComplete; }
-            set { _isComplete = value; }
-        }
-
-        public bool CanReturn
-        {
-            get { return true; }
-        }
-
-        public WizardNode Node => _curNode;
-
-        public WizardNode PrevNode { get; set; }
-
-        public WizardNode NextNode { get; set; }
-
-        public bool ManagerExist => WizardManager != null;
-
-        public void PageCompleted()
-        {
-            _isComplete = true;
-            WizardManager.PageCompleted();
-        }
-
-        private void startButton_Click(object sender, EventArgs e)
-        {
-            StartEvent?.Invoke(sender, e);
         }
     }
 }

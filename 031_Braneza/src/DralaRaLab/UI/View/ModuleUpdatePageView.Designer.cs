@@ -1,6 +1,6 @@
 namespace Braneza.DralaRaLab.UI.View
 {
-    partial class FPGAView
+    partial class ModuleUpdatePageView
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -22,7 +22,6 @@ namespace Braneza.DralaRaLab.UI.View
             this.SuspendLayout();
             this.titleLabel.Location = new System.Drawing.Point(20, 20);
             this.titleLabel.Name = "titleLabel";
-            this.titleLabel.Text = "更新FPGA模块";
             this.ipLabel.Location = new System.Drawing.Point(20, 60);
             this.ipLabel.Name = "ipLabel";
             this.ipLabel.Text = "控制器IP";
@@ -38,7 +37,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.Controls.Add(this.ipLabel);
             this.Controls.Add(this.rcIpText);
             this.Controls.Add(this.startButton);
-            this.Name = "FPGAView";
+            this.Name = "ModuleUpdatePageView";
             this.Size = new System.Drawing.Size(600, 400);
             this.ResumeLayout(false);
         }
