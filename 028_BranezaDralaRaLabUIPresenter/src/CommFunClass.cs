@@ -53,7 +53,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         public static DialogResult ShowDialogOK(string text, MessageBoxIcon icon = MessageBoxIcon.Exclamation)
         {
-            return XtraMessageBox.Show(text, StrPrompt, MessageBoxButtons.OK, icon);
+            return ShowDialogOK(text, StrPrompt, icon);
         }
 
         public static DialogResult ShowDialogOK(string text, string title, MessageBoxIcon icon = MessageBoxIcon.Exclamation)
@@ -63,7 +63,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         public static DialogResult ShowDialogOKCancel(string text, MessageBoxIcon icon = MessageBoxIcon.Exclamation)
         {
-            return XtraMessageBox.Show(text, StrPrompt, MessageBoxButtons.OKCancel, icon);
+            return ShowDialogOKCancel(text, StrPrompt, icon);
         }
 
         public static DialogResult ShowDialogOKCancel(string text, string title, MessageBoxIcon icon = MessageBoxIcon.Exclamation)
@@ -73,7 +73,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         public static DialogResult ShowDialogYesNo(string text, MessageBoxIcon icon = MessageBoxIcon.Exclamation)
         {
-            return XtraMessageBox.Show(text, StrPrompt, MessageBoxButtons.YesNo, icon);
+            return ShowDialogYesNo(text, StrPrompt, icon);
         }
 
         public static DialogResult ShowDialogYesNo(string text, string title, MessageBoxIcon icon = MessageBoxIcon.Exclamation)
@@ -83,7 +83,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         public static DialogResult ShowDialogYesNoCancel(string text, MessageBoxIcon icon = MessageBoxIcon.Exclamation)
         {
-            return XtraMessageBox.Show(text, StrPrompt, MessageBoxButtons.YesNoCancel, icon);
+            return ShowDialogYesNoCancel(text, StrPrompt, icon);
         }
 
         public static DialogResult ShowDialogYesNoCancel(string text, string title, MessageBoxIcon icon = MessageBoxIcon.Exclamation)
@@ -93,7 +93,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         public static DialogResult ShowDialogWarning(string text, MessageBoxIcon icon = MessageBoxIcon.Exclamation)
         {
-            return XtraMessageBox.Show(text, StrWarning, MessageBoxButtons.OK, icon);
+            return ShowDialogWarning(text, StrWarning, icon);
         }
 
         public static DialogResult ShowDialogWarning(string text, string title, MessageBoxIcon icon = MessageBoxIcon.Exclamation)
