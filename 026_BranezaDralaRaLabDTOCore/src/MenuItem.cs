@@ -9,7 +9,7 @@ namespace Braneza.DralaRaLab.DTO.Core
     {
         public string Name { get; set; }
 
-        public object Executor { get; set; }
+        public IExecutor Executor { get; set; }
 
         public bool Visible { get; set; } = true;
 

@@ -582,6 +582,9 @@ namespace FennoRex
         public void SetVCRootLocation(string path) { Native.Vc.VCRootLocation = path ?? string.Empty; }
         /// <summary>Records the automatic-test (message server) flag: dialogs are then not modal.</summary>
         public void SetAutoTestFlag(bool flag) { Native.Vc.AutoTestFlag = flag; }
+        /// <summary>Password recovery with the backup password: -1 when not connected; otherwise -11 (backup password
+        /// wrong), since this controller holds no backup password.</summary>
+        public int FindOldPassword(int userMode, string backupPassword, ref string password) { return Native.Vc.Connected ? -11 : -1; }
 
         /// <summary>Stores the system black-box (OS diagnosis) switch; false without a connection.</summary>
         public bool SetOSDiagnosisSwitch(sbyte value) { return Native.Vc.Write("OSDiagnosisSwitch", value) == 0; }

@@ -93,7 +93,7 @@ namespace FennoRex
     }
 
     [StructLayout(LayoutKind.Sequential)]
-    public unsafe struct ILanguage
+    public unsafe partial struct ILanguage
     {
         public int Kind;
 

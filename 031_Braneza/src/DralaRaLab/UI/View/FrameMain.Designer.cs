@@ -1,5 +1,6 @@
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.UI.View.Properties;
+using Braneza.DralaRaLab.UI.Presenter;
 using System;
 using DevExpress.LookAndFeel;
 using System.Collections.Generic;

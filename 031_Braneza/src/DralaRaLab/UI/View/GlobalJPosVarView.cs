@@ -363,17 +363,17 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void MoveMethodIndexChangeClickOnClick(MoveType type)
         {
-            // Only Waypoint shows the bottom panel of extra jump values. N and Joint hide it, and
+            // Only Jump shows the bottom panel of extra jump values. Movl and Movj hide it, and
             // other types leave it as it is.
             switch (type)
             {
-                case DTO.Core.MoveType.N:
-                case DTO.Core.MoveType.Joint:
+                case DTO.Core.MoveType.Movl:
+                case DTO.Core.MoveType.Movj:
                     {
                         this.PointOperateView.panel_bottom.Visible = false;
                     }
                     break;
-                case DTO.Core.MoveType.Waypoint:
+                case DTO.Core.MoveType.Jump:
                     {
                         this.PointOperateView.panel_bottom.Visible = true;
                     }
@@ -412,9 +412,9 @@ namespace Braneza.DralaRaLab.UI.View
         /// <param name="listJumpValue"></param>
         private void GetJumpParameters(MoveType moveType, List<double> listJumpValue)
         {
-            // The three hand-system values are taken only for Waypoint and only when exactly three
+            // The three hand-system values are taken only for Jump and only when exactly three
             // are given. Otherwise the earlier values stay.
-            if (moveType == DTO.Core.MoveType.Waypoint)
+            if (moveType == DTO.Core.MoveType.Jump)
             {
                 if (listJumpValue.Count == 3)
                 {
@@ -434,8 +434,8 @@ namespace Braneza.DralaRaLab.UI.View
 
         private void InitMoveDestControls()
         {
-            // Starts at MoveType.N until the panel reports a move or stop.
-            MoveType = ((int)DTO.Core.MoveType.N);
+            // Starts at MoveType.Movl until the panel reports a move or stop.
+            MoveType = ((int)DTO.Core.MoveType.Movl);
             bandedGridView.FocusedRowChanged += PointFocusChanged;
         }
 
@@ -517,17 +517,17 @@ namespace Braneza.DralaRaLab.UI.View
                 e.Appearance.BackColor = UiStyle.FocusedBlue;
                 e.Appearance.BackColor2 = UiStyle.FocusedBlue;
             }
-            else if ((int)row["RowEditStatus"] == ((int)GlobalJPosVarPresenter.RowEditStatusEnum.UnChanged))
+            else if ((int)row["RowEditStatus"] == ((int)GlobalJPosVarPresenter.RowEditStatusEnum.Init))
             {
                 e.Appearance.BackColor = UiStyle.Write;
                 e.Appearance.ForeColor = UiStyle.Black;
             }
-            else if ((int)row["RowEditStatus"] == ((int)GlobalJPosVarPresenter.RowEditStatusEnum.Changing))
+            else if ((int)row["RowEditStatus"] == ((int)GlobalJPosVarPresenter.RowEditStatusEnum.Modified))
             {
                 e.Appearance.BackColor = UiStyle.ModifiedYellow;
                 e.Appearance.ForeColor = UiStyle.Write;
             }
-            else if ((int)row["RowEditStatus"] == ((int)GlobalJPosVarPresenter.RowEditStatusEnum.Changed))
+            else if ((int)row["RowEditStatus"] == ((int)GlobalJPosVarPresenter.RowEditStatusEnum.Saved))
             {
                 e.Appearance.BackColor = UiStyle.SavedGreen;
                 e.Appearance.ForeColor = UiStyle.Write;
@@ -625,7 +625,7 @@ namespace Braneza.DralaRaLab.UI.View
                         e.Valid = false;
                         return;
                     }
-                    if (RcProject.IsKeyWord(newStr))
+                    if (Braneza.DralaRaLab.BLL.Interpreter.RcInterpreter.IsKeyWord(newStr))
                     {
                         e.ErrorText = UITools.GTR("字符串{0}是关键字，不可作为标签名").Replace("{0}", newStr);
                         e.Valid = false;
@@ -645,7 +645,7 @@ namespace Braneza.DralaRaLab.UI.View
 
             // Reached only for a changed value that passed every check. It sets the yellow state
             // shown by CustomDrawCell.
-            row["RowEditStatus"] = GlobalJPosVarPresenter.RowEditStatusEnum.Changing;
+            row["RowEditStatus"] = GlobalJPosVarPresenter.RowEditStatusEnum.Modified;
         }
 
 
@@ -1168,7 +1168,7 @@ namespace Braneza.DralaRaLab.UI.View
             var searchResultFile = new SearchResultFile()
             {
                 Location = @"JP.pts",
-                SearchSource = SearchSource.Points,
+                SearchSource = SearchSource.GlobalJointPoint,
                 SearchResultLines = new List<SearchResultLine>()
             };
             for (int i = 0; i < bandedGridView.RowCount; i++)
@@ -1240,7 +1240,7 @@ namespace Braneza.DralaRaLab.UI.View
                     bandedGridView.SetRowCellValue(i, "E6", jointPoint.E6);
                     bandedGridView.SetRowCellValue(i, GlobalJPosVarPresenter.DescriptionName, jointPoint.Description);
                     // The updated row is marked as changing (yellow) and also gets focus.
-                    bandedGridView.SetRowCellValue(i, "RowEditStatus", GlobalJPosVarPresenter.RowEditStatusEnum.Changing);
+                    bandedGridView.SetRowCellValue(i, "RowEditStatus", GlobalJPosVarPresenter.RowEditStatusEnum.Modified);
                     return true;
                 }
             }

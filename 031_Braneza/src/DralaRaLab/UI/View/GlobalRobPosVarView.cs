@@ -369,10 +369,10 @@ namespace Braneza.DralaRaLab.UI.View
         {
             MoveType moveType = type;
             // Jump modes show the jump height panel. Modes below Jump hide it. Modes above Jump,
-            // other than JumpAbsPoint, leave it as it is.
+            // other than JumpL, leave it as it is.
             switch (moveType)
             {
-                case DTO.Core.MoveType.JumpAbsPoint: //跳点-笛卡尔
+                case DTO.Core.MoveType.JumpL: //跳点-笛卡尔
                 case DTO.Core.MoveType.Jump://跳点
                     PointOperateView.panel_bottom.Visible = true;
                     break;
@@ -410,7 +410,7 @@ namespace Braneza.DralaRaLab.UI.View
         private void GetJumpParameters(MoveType moveType, List<double> listJumpValue)
         {
             if (moveType == DTO.Core.MoveType.Jump ||
-                moveType == DTO.Core.MoveType.JumpAbsPoint)
+                moveType == DTO.Core.MoveType.JumpL)
             {
                 // Jump heights are taken only when exactly three values are given, in the order l,
                 // m, r. Otherwise the earlier values stay.
@@ -555,15 +555,15 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 switch ((GlobalRobPosVarPresenter.RowEditStatusEnum)row["RowEditStatus"])
                 {
-                    case GlobalRobPosVarPresenter.RowEditStatusEnum.NoEdit:
+                    case GlobalRobPosVarPresenter.RowEditStatusEnum.Init:
                         e.Appearance.BackColor = UiStyle.Write;
                         e.Appearance.ForeColor = UiStyle.Black;
                         break;
-                    case GlobalRobPosVarPresenter.RowEditStatusEnum.Edited:
+                    case GlobalRobPosVarPresenter.RowEditStatusEnum.Modified:
                         e.Appearance.BackColor = UiStyle.ModifiedYellow;
                         e.Appearance.ForeColor = UiStyle.Write;
                         break;
-                    case GlobalRobPosVarPresenter.RowEditStatusEnum.EditSaved:
+                    case GlobalRobPosVarPresenter.RowEditStatusEnum.Saved:
                         e.Appearance.BackColor = UiStyle.SavedGreen;
                         e.Appearance.ForeColor = UiStyle.Write;
                         break;
@@ -665,7 +665,7 @@ namespace Braneza.DralaRaLab.UI.View
                 if (colName == GlobalRobPosVarPresenter.LabelName)
                 {
                     var labelName = "";
-                    if (_presenter.IsExistLabel(newValue, out labelName))
+                    if (_presenter.IsExistLabel(newValue, ref labelName))
                     {
                         e.ErrorText = string.IsNullOrWhiteSpace(labelName)
                             ? UITools.GTR("输入的标签名重复")
@@ -675,7 +675,7 @@ namespace Braneza.DralaRaLab.UI.View
                     }
 
                     //是否为关键字
-                    if (RcProject.IsKeyWord(newValue))
+                    if (Braneza.DralaRaLab.BLL.Interpreter.RcInterpreter.IsKeyWord(newValue))
                     {
                         e.ErrorText = UITools.GTR("字符串{0}是关键字，不可作为标签名").Replace("{0}", newValue);
                         e.Valid = false; //数据无效，丢弃
@@ -697,7 +697,7 @@ namespace Braneza.DralaRaLab.UI.View
             var rCurRow = bandedGridView.GetDataRow(bandedGridView.FocusedRowHandle);
             if (rCurRow == null)
                 return;
-            rCurRow["RowEditStatus"] = GlobalRobPosVarPresenter.RowEditStatusEnum.Edited; //更改编辑状态
+            rCurRow["RowEditStatus"] = GlobalRobPosVarPresenter.RowEditStatusEnum.Modified; //更改编辑状态
         }
 
         /// <summary>
@@ -785,7 +785,7 @@ namespace Braneza.DralaRaLab.UI.View
                 bandedGridView.Columns["L/R"].ColumnEdit = comboLeftOrRightArm;
                 comboLeftOrRightArm.SelectedIndexChanged += comboLeftOrRightArm_SelectedIndexChanged;
 
-                comboJ4Range.Items.AddRange((_presenter.RobotType == RobotType.CobotArmRobot ? GlobalRobPosVarPresenter.DictJ4RArmParaToRange.Values : GlobalRobPosVarPresenter.DictJ4ArmParaToRange.Values));
+                comboJ4Range.Items.AddRange((_presenter.RobotType == M_RBTTYPE_E.RBTYPE_SCARA_R ? GlobalRobPosVarPresenter.DictJ4RArmParaToRange.Values : GlobalRobPosVarPresenter.DictJ4ArmParaToRange.Values));
                 comboJ4Range.AccessibleName = "comboJ4Range";
                 gridControl.RepositoryItems.Add(comboJ4Range);
                 bandedGridView.Columns[GlobalRobPosVarPresenter.J4RangeName].ColumnEdit = comboJ4Range;
@@ -844,8 +844,8 @@ namespace Braneza.DralaRaLab.UI.View
                 else
                 {
                     bandedGridView.Columns["[1]"].ColumnEdit = aramParaEditor;
-                    bandedGridView.Columns["[2]"].ColumnEdit = _presenter.RobotType == RobotType.CobotArmRobot ? aramJ4RTextEditor : arm0Editor;
-                    bandedGridView.Columns["[3]"].ColumnEdit = _presenter.RobotType == RobotType.CobotArmRobot ? aramJ4RTextEditor : arm0Editor;
+                    bandedGridView.Columns["[2]"].ColumnEdit = _presenter.RobotType == M_RBTTYPE_E.RBTYPE_SCARA_R ? aramJ4RTextEditor : arm0Editor;
+                    bandedGridView.Columns["[3]"].ColumnEdit = _presenter.RobotType == M_RBTTYPE_E.RBTYPE_SCARA_R ? aramJ4RTextEditor : arm0Editor;
                     bandedGridView.Columns["[4]"].ColumnEdit = arm0123Editor;
                 }
 
@@ -1407,7 +1407,7 @@ namespace Braneza.DralaRaLab.UI.View
             var searchResultFile = new DralaRa.Business.Model.Workstation.SearchResultFile
             {
                 Location = Text,
-                SearchSource = DralaRa.Business.Model.Workstation.SearchSource.GlobalPointsView,
+                SearchSource = DralaRa.Business.Model.Workstation.SearchSource.GlobalRobotPoint,
                 SearchResultLines = new List<DralaRa.Business.Model.Workstation.SearchResultLine>()
             };
 
@@ -1495,7 +1495,7 @@ namespace Braneza.DralaRaLab.UI.View
                     bandedGridView.SetRowCellValue(i, "E5", robotPoint.Pos.EPosData[4]);
                     bandedGridView.SetRowCellValue(i, "E6", robotPoint.Pos.EPosData[5]);
                     bandedGridView.SetRowCellValue(i, GlobalRobPosVarPresenter.DescriptionName, robotPoint.Description);
-                    bandedGridView.SetRowCellValue(i, "RowEditStatus", GlobalRobPosVarPresenter.RowEditStatusEnum.Edited);
+                    bandedGridView.SetRowCellValue(i, "RowEditStatus", GlobalRobPosVarPresenter.RowEditStatusEnum.Modified);
                     return true;
                 }
             }

@@ -13,6 +13,7 @@ using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.UI.Presenter;
 using Log = Braneza.DralaRaLab.BLL.Log.Logger;
 using BllEventTrigger = Braneza.DralaRaLab.UI.View.EventTrigger;
+using NodeType = Braneza.DralaRaLab.UI.Presenter.SynchronizeToRcPresenter.NodeType;
 
 namespace Braneza.DralaRaLab.UI.View
 {
@@ -187,11 +188,11 @@ namespace Braneza.DralaRaLab.UI.View
                 switch ((int)node["NodeType"])
                 {
                     // All
-                    case (int)CheckNodeType.All:
+                    case (int)NodeType.RobotController:
                         node.CheckState = CheckState.Checked;
                         break;
                     // Controller
-                    case (int)CheckNodeType.Controller:
+                    case (int)NodeType.Project:
                         {
                             foreach (TreeListNode nodeChild in node.Nodes)
                             {
@@ -207,20 +208,20 @@ namespace Braneza.DralaRaLab.UI.View
                                     switch ((int)nodeChild["NodeType"])
                                     {
                                         // SystemConfig
-                                        case (int)CheckNodeType.SystemConfig:
+                                        case (int)NodeType.ProgramFils:
                                             // With the same project, only SystemConfig depends on
                                             // the presenter. The other controller items always
                                             // start checked.
-                                            nodeChild.CheckState = _presenter.IsItemNeedSyn(NodeType.SystemConfig) ? CheckState.Checked : CheckState.Unchecked;
+                                            nodeChild.CheckState = _presenter.IsItemNeedSyn((uint)NodeType.ProgramFils) ? CheckState.Checked : CheckState.Unchecked;
                                             break;
                                         // CommensurateVars
-                                        case (int)CheckNodeType.CommensurateVars:
+                                        case (int)NodeType.GobalPoint:
                                         // FieldBusConfig
-                                        case (int)CheckNodeType.FieldBusConfig:
+                                        case (int)NodeType.GobalJointPoint:
                                         // CmdLib
-                                        case (int)CheckNodeType.CmdLib:
+                                        case (int)NodeType.Label:
                                         // StudioPreset
-                                        case (int)CheckNodeType.StudioPreset:
+                                        case (int)NodeType.UserDefineWarning:
                                             nodeChild.CheckState = CheckState.Checked;
                                             break;
                                     }
@@ -233,7 +234,7 @@ namespace Braneza.DralaRaLab.UI.View
                             break;
                         }
                     // Task
-                    case (int)CheckNodeType.Task:
+                    case (int)NodeType.ParamSet:
                         {
                             // The flags start true, so a Task with no parameter children, or with
                             // at least one existing parameter file, gets Tag "1".
@@ -245,7 +246,7 @@ namespace Braneza.DralaRaLab.UI.View
                                 switch ((int)nodeChild["NodeType"])
                                 {
                                     // ToolParam
-                                    case (int)CheckNodeType.ToolParam:
+                                    case (int)NodeType.ToolParam:
                                         nodeChild.CheckState = CheckState.Unchecked;
                                         // Tag "-1" marks a parameter set whose controller project
                                         // has neither a dat nor a jsn file. BeforeCheckNode keeps
@@ -262,7 +263,7 @@ namespace Braneza.DralaRaLab.UI.View
                                         }
                                         break;
                                     // WobjParam
-                                    case (int)CheckNodeType.WobjParam:
+                                    case (int)NodeType.WobjParam:
                                         nodeChild.CheckState = CheckState.Unchecked;
                                         if (!_presenter.RcProject.WobjParam.IsDatExists() && !_presenter.RcProject.WobjParam.IsJsnExists())
                                         {
@@ -275,7 +276,7 @@ namespace Braneza.DralaRaLab.UI.View
                                         }
                                         break;
                                     // LoadParam
-                                    case (int)CheckNodeType.LoadParam:
+                                    case (int)NodeType.LoadParam:
                                         nodeChild.CheckState = CheckState.Unchecked;
                                         if (!_presenter.RcProject.LoadParam.IsDatExists() && !_presenter.RcProject.LoadParam.IsJsnExists())
                                         {
@@ -434,7 +435,7 @@ namespace Braneza.DralaRaLab.UI.View
             // change. Every other click is logged and refused.
             if (!IsSameProjectWithRc)
             {
-                if ((int)e.Node["NodeType"] != (int)CheckNodeType.Task && (int)e.Node["NodeType"] != (int)CheckNodeType.ToolParam && (int)e.Node["NodeType"] != (int)CheckNodeType.WobjParam && (int)e.Node["NodeType"] != (int)CheckNodeType.LoadParam)
+                if ((int)e.Node["NodeType"] != (int)NodeType.ParamSet && (int)e.Node["NodeType"] != (int)NodeType.ToolParam && (int)e.Node["NodeType"] != (int)NodeType.WobjParam && (int)e.Node["NodeType"] != (int)NodeType.LoadParam)
                 {
                     Log.PrintTranslatedMessage("本地与控制器工程名称不一致，不允许改变该类型同步项");
                     e.CanCheck = false;
@@ -445,17 +446,17 @@ namespace Braneza.DralaRaLab.UI.View
             switch ((int)e.Node["NodeType"])
             {
                 // All
-                case (int)CheckNodeType.All:
+                case (int)NodeType.RobotController:
                     // Each click toggles between Checked and Unchecked, so a user click never
                     // lands on Indeterminate. An Indeterminate node becomes Checked.
                     e.State = e.PrevState == CheckState.Checked ? CheckState.Unchecked : CheckState.Checked;
                     break;
                 // Controller
-                case (int)CheckNodeType.Controller:
+                case (int)NodeType.Project:
                     e.State = e.PrevState == CheckState.Checked ? CheckState.Unchecked : CheckState.Checked;
                     break;
                 // Task
-                case (int)CheckNodeType.Task:
+                case (int)NodeType.ParamSet:
                     e.State = e.PrevState == CheckState.Checked ? CheckState.Unchecked : CheckState.Checked;
                     // Tag must be set before any click on a Task. A Task tagged "-1" stays
                     // unchecked whatever was clicked.
@@ -465,31 +466,31 @@ namespace Braneza.DralaRaLab.UI.View
                     }
                     break;
                 // SystemConfig
-                case (int)CheckNodeType.SystemConfig:
+                case (int)NodeType.ProgramFils:
                     e.State = e.PrevState == CheckState.Checked ? CheckState.Unchecked : CheckState.Checked;
                     break;
                 // CommensurateVars
-                case (int)CheckNodeType.CommensurateVars:
+                case (int)NodeType.GobalPoint:
                     e.State = e.PrevState == CheckState.Checked ? CheckState.Unchecked : CheckState.Checked;
                     break;
                 // FieldBusConfig
-                case (int)CheckNodeType.FieldBusConfig:
+                case (int)NodeType.GobalJointPoint:
                     e.State = e.PrevState == CheckState.Checked ? CheckState.Unchecked : CheckState.Checked;
                     break;
                 // CmdLib
-                case (int)CheckNodeType.CmdLib:
+                case (int)NodeType.Label:
                     e.State = e.PrevState == CheckState.Checked ? CheckState.Unchecked : CheckState.Checked;
                     break;
                 // StudioPreset
-                case (int)CheckNodeType.StudioPreset:
+                case (int)NodeType.UserDefineWarning:
                     e.State = e.PrevState == CheckState.Checked ? CheckState.Unchecked : CheckState.Checked;
                     break;
                 // ToolParam
-                case (int)CheckNodeType.ToolParam:
+                case (int)NodeType.ToolParam:
                 // WobjParam
-                case (int)CheckNodeType.WobjParam:
+                case (int)NodeType.WobjParam:
                 // LoadParam
-                case (int)CheckNodeType.LoadParam:
+                case (int)NodeType.LoadParam:
                     // Same rule as Task: a parameter set with no file on the controller side never
                     // becomes checked.
                     e.State = e.PrevState == CheckState.Checked ? CheckState.Unchecked : CheckState.Checked;
@@ -562,13 +563,13 @@ namespace Braneza.DralaRaLab.UI.View
             switch ((int)e.Node["NodeType"])
             {
                 // ToolParam
-                case (int)CheckNodeType.ToolParam:
+                case (int)NodeType.ToolParam:
                 // WobjParam
-                case (int)CheckNodeType.WobjParam:
+                case (int)NodeType.WobjParam:
                 // LoadParam
-                case (int)CheckNodeType.LoadParam:
+                case (int)NodeType.LoadParam:
                 // Task
-                case (int)CheckNodeType.Task:
+                case (int)NodeType.ParamSet:
                     {
                         // Only the drawing is disabled here; clicks on these nodes are kept
                         // unchecked by BeforeCheckNode. Tag must already be set when these rows

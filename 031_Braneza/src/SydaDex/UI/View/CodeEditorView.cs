@@ -800,7 +800,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             for (int lineNum = 0; lineNum < programEditor.Lines.Count; ++lineNum)
             {
-                FormatOneLineCodeFor((uint)lineNum, analyseResults, SyntaxCheckTriggerSource.FormatAll);                
+                FormatOneLineCodeFor((uint)lineNum, analyseResults, SyntaxCheckTriggerSource.Format);                
             }
             // Walks backward so that deleting a blank line does not shift lines not yet visited.
             // The loop stops before line 0, so the first line is never removed.
@@ -897,13 +897,13 @@ namespace Braneza.DralaRaLab.UI.View
             ResetSyntaxError((int)lineNumber);
             // An OutOfFocus check only clears the error marks on the line. Indentation is left
             // untouched.
-            if (triggerSource == SyntaxCheckTriggerSource.OutOfFocus)
+            if (triggerSource == SyntaxCheckTriggerSource.Click)
             {
                 //reset done, donothing
                 return;
 
             }
-            if (triggerSource == SyntaxCheckTriggerSource.Editing_Return)
+            if (triggerSource == SyntaxCheckTriggerSource.EnterKey)
             {
                 // The keys are sorted so that indentation flows top-down. The first line only sets
                 // the base: its own columns plus its NextIndentation times TabWidth. For example,
@@ -926,7 +926,7 @@ namespace Braneza.DralaRaLab.UI.View
                     }
                 }
             }
-            else if (triggerSource == SyntaxCheckTriggerSource.FormatAll)
+            else if (triggerSource == SyntaxCheckTriggerSource.Format)
             {
                 int tuneIndension = GetIndension((int)lineNumber, analyseResults);
                 AssignIndensionFor((int)lineNumber, tuneIndension);
@@ -1628,7 +1628,7 @@ namespace Braneza.DralaRaLab.UI.View
 
         private void SyntaxCheckTriggeredFor(int lineNumber, IDictionary<int, OneLineCode> codeLines)
         {
-            AddOneLineCodeEventArgs e = new AddOneLineCodeEventArgs(codeLines, SyntaxCheckTriggerSource.Editing_Return, lineNumber);
+            AddOneLineCodeEventArgs e = new AddOneLineCodeEventArgs(codeLines, SyntaxCheckTriggerSource.EnterKey, lineNumber);
             EventTrigger.TriggerEvent<AddOneLineCodeEventArgs>(SyntaxCheckTriggered, this, e);
         }
 
@@ -1661,7 +1661,7 @@ namespace Braneza.DralaRaLab.UI.View
             codeLines.Add(LastLine - 1, theSecondLastLine);
             OneLineCode nextLine = GetOneLineCode(LastLine + 1);
             codeLines.Add(LastLine + 1, nextLine);
-            AddOneLineCodeEventArgs e = new AddOneLineCodeEventArgs(codeLines, SyntaxCheckTriggerSource.OutOfFocus, LastLine);
+            AddOneLineCodeEventArgs e = new AddOneLineCodeEventArgs(codeLines, SyntaxCheckTriggerSource.Click, LastLine);
             EventTrigger.TriggerEvent<AddOneLineCodeEventArgs>(SyntaxCheckTriggered, this, e);
             UpdateLastLine();
         }
@@ -1835,7 +1835,7 @@ namespace Braneza.DralaRaLab.UI.View
                 ushort toolNo = MController.GetInstance().GetTool().GetCurrentId();
                 ushort wobjNo = MController.GetInstance().GetWobj().GetCurrentId();
                 M_RobPos pos = new M_RobPos();
-                M_ReadCurPosState posState = M_ReadCurPosState.ValidPos;
+                M_ReadCurPosState posState = M_ReadCurPosState.READ_POS_OK;
                 bool bRet = MController.GetInstance().GetPosition().GetCurPos(toolNo, (M_ReferObj)wobjNo, ref posState, ref pos, false);
                 if (!bRet)
                 {

@@ -22,7 +22,7 @@ namespace Braneza.DralaRaLab.UI.View
             copy(sender, e);
         }
 
-        public static void TriggerEvent(EventHandler handler, object sender, EventArgs e)
+        public static void TriggerEvent(EventHandler handler, object sender, EventArgs e = null)
         {
             AddOperationLog(sender, e);
             EventHandler copy = handler;

@@ -151,7 +151,7 @@ namespace Braneza.DralaRaLab.UI.View
              {
                 // Actions are disabled while the robot is in motion mode, while debugging, or when
                 // any non-zero authority value is set.
-                if (Controller.RunMode() == GlobalConstants.RobotMode.MOTION)
+                if (Controller.RunMode() == (int)MelraLia.M_RunMode.RUN_MODE_REAPPEAR)
                     return false;
                 if (Controller.IsDebugging)
                     return false;

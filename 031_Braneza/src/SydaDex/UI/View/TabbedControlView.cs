@@ -818,8 +818,8 @@ namespace Braneza.DralaRaLab.UI.View
                 // Editing is allowed only when the controller is not debugging, not in manual
                 // mode, and holds no control authority. A controller that is missing or not
                 // connected leaves editing enabled.
-                var enable = !(mController.IsDebugging || mController.RunMode() == (int)M_RUN_MODE.M_MANUAL_MODE
-                               || mController.CtrlAuthority.Authority != M_CTL_AUTHORITY.M_authority_none);
+                var enable = !(mController.IsDebugging || mController.RunMode() == (int)M_RunMode.RUN_MODE_REAPPEAR
+                               || mController.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_TEACHPAD);
                 return enable;
             }
             return true;
@@ -834,7 +834,7 @@ namespace Braneza.DralaRaLab.UI.View
             var workstationViewPresenterService = ServiceLocator.Instance().GetService<IWorkstationViewPresenterService>();
             // The controller is resolved from the active robot-controller node of the workstation
             // view.
-            var nodeData = workstationViewPresenterService.GetActivedRcOrSubNodeData((uint)RcType.NX100);
+            var nodeData = workstationViewPresenterService.GetActivedRcOrSubNodeData((uint)NodeItemType.ROBOT_CONTROLLER);
 
 
             var mController = ControllerManager.GetController(nodeData.PathCode);

@@ -21,6 +21,7 @@ using DevExpress.XtraTreeList.Blending;
 using System.Collections;
 using System.IO;
 using System.Drawing;
+using Braneza.DralaRaLab.UI.View.Properties;
 
 namespace Braneza.DralaRaLab.UI.View
 {
@@ -406,16 +407,16 @@ namespace Braneza.DralaRaLab.UI.View
 
             if (selectedNode is null) return;
 
-            WorkstationNodeType nodeType = (WorkstationNodeType)selectedNode.GetValue("NodeType");
+            uint nodeType = (uint)selectedNode.GetValue("NodeType");
 
             // Inline rename is limited to program files and the three folder kinds; every other
             // node type stays read-only.
             switch (nodeType)
             {
-                case WorkstationNodeType.ProgramFile:
-                case WorkstationNodeType.ControllerFolder:
-                case WorkstationNodeType.PublicFolder:
-                case WorkstationNodeType.TaskFolder:
+                case (uint)NodeItemType.PROGRAM_FILE:
+                case (uint)NodeItemType.PROJECT:
+                case (uint)NodeItemType.GLOBAL_ROBOT_POINTS_FILE:
+                case (uint)NodeItemType.MAIN_TASK:
                     e.Cancel = false;
                     break;
                 default:
