@@ -24,6 +24,13 @@ namespace DevExpress.XtraEditors
 
         public AppearanceObject AppearanceSelected { get; }
 
+        /// <summary>The selected item's value; null selects no item.</summary>
+        public new object SelectedValue
+        {
+            get => base.SelectedValue;
+            set { if (value == null) SelectedIndex = -1; else base.SelectedValue = value; }
+        }
+
         /// <summary>Highlights the item under the mouse.</summary>
         public bool HotTrackItems { get; set; }
 

@@ -35,6 +35,9 @@ namespace DevExpress.XtraTreeList
         private int nextId;
         private int updateCount;
         private bool rendering;
+        // The custom-draw events come as the tree is painted: after the change that caused the
+        // drawing, once the tree has a window (posted to its message loop), never inside the change.
+        private bool painting, paintPosted;
         private TreeListNode focusedNode;
         private TreeListColumn focusedColumn;
         private BaseEdit activeEditor;
@@ -621,7 +624,7 @@ namespace DevExpress.XtraTreeList
             foreach (TreeListColumn c in VisibleColumns)
             {
                 string text = node.GetDisplayText(c);
-                if (CustomDrawNodeCell != null)
+                if (CustomDrawNodeCell != null && painting)
                 {
                     var a = new CustomDrawNodeCellEventArgs(node, c, node.GetValue(c), text, new AppearanceObject());
                     CustomDrawNodeCell(this, a);
@@ -638,11 +641,11 @@ namespace DevExpress.XtraTreeList
             var app = new AppearanceObject();
             TreeListColumn col = VisibleColumns.FirstOrDefault();
             NodeCellStyle?.Invoke(this, new GetCustomNodeCellStyleEventArgs(node, col, app));
-            CustomDrawNodeIndent?.Invoke(this, new CustomDrawNodeIndentEventArgs(node, new AppearanceObject()));
-            if (CustomDrawNodeCheckBox != null && OptionsView.ShowCheckBoxes)
+            if (painting) CustomDrawNodeIndent?.Invoke(this, new CustomDrawNodeIndentEventArgs(node, new AppearanceObject()));
+            if (CustomDrawNodeCheckBox != null && OptionsView.ShowCheckBoxes && painting)
                 CustomDrawNodeCheckBox(this, new CustomDrawNodeCheckBoxEventArgs(node,
                     new CheckObjectInfoArgs(node.CheckState, DevExpress.Utils.Drawing.ObjectState.Normal)));
-            if (CustomDrawNodeCell != null && col != null)
+            if (CustomDrawNodeCell != null && col != null && painting)
             {
                 var a = new CustomDrawNodeCellEventArgs(node, col, node.GetValue(col), node.GetDisplayText(col), app);
                 CustomDrawNodeCell(this, a);
@@ -664,11 +667,34 @@ namespace DevExpress.XtraTreeList
                 StyleViewNode(node, v);
             }
             finally { rendering = false; }
+            RequestPaint();
         }
 
         private void RefreshNodeTexts()
         {
             foreach (TreeListNode n in GetNodeList()) SyncViewNode(n);
+        }
+
+        /// <summary>Asks for the painting pass that raises the custom-draw events.</summary>
+        private void RequestPaint()
+        {
+            if (painting || paintPosted || !IsHandleCreated) return;
+            if (CustomDrawNodeCell == null && CustomDrawNodeIndent == null && CustomDrawNodeCheckBox == null) return;
+            paintPosted = true;
+            BeginInvoke(new Action(() =>
+            {
+                paintPosted = false;
+                if (IsDisposed || updateCount > 0) return;
+                painting = true;
+                try { RefreshNodeTexts(); }
+                finally { painting = false; }
+            }));
+        }
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            RequestPaint();
         }
 
         /// <summary>Rebuilds the TreeView from the nodes.</summary>
@@ -706,6 +732,7 @@ namespace DevExpress.XtraTreeList
                 rendering = false;
             }
             if (focusedNode == null && Nodes.Count > 0 && dataSource == null) SetFocus(Nodes.FirstNode);
+            RequestPaint();
         }
 
         /// <summary>Puts the view options onto the TreeView.</summary>
