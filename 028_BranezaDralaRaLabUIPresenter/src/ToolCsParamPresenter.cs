@@ -585,18 +585,18 @@ namespace Braneza.DralaRaLab.UI.Presenter
             RcProject.Controller.ConfrimArmParamsSameWithCurrent(posVar, true);
 #pragma warning restore 618
 
-            // The first element selects the motion type (0 point, 1 jog, 2 wave). Wave also
+            // The first element selects the motion type (0 Movj, 1 Movl, 2 Jump). Jump also
             // carries the three values from the view.
             object inPara = new object();
             switch (View.MoveType)
             {
-                case MoveType.Point:
+                case MoveType.Movj:
                     inPara = new object[] {(ushort) 0, posVar};
                     break;
-                case MoveType.Jog:
+                case MoveType.Movl:
                     inPara = new object[] {(ushort) 1, posVar};
                     break;
-                case MoveType.Wave:
+                case MoveType.Jump:
                     inPara = new object[] {(ushort) 2, posVar, View.LhValue, View.MhValue, View.RhValue};
                     break;
             }

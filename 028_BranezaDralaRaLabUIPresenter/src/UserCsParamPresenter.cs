@@ -435,7 +435,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 Logger.PrintTranslatedError("坐标系变换失败");
                return;
             }
-            var code = Command.SendCommand(RcProject.Controller.PathCode, CmdDefinition.CMD_MOVE_TO_TARGETPOINT, pos);
+            var code = Command.SendCommand(RcProject.Controller.PathCode, (uint)CommandType.MOVJ_2_POSITION, pos);
             if (code != 0)
                 ErrorAnalyser.Parse(RcProject.Controller.PathCode,
                     DTOTools.GTR("执行关节运动到点失败"));
@@ -469,14 +469,14 @@ namespace Braneza.DralaRaLab.UI.Presenter
             object param = new object();
             switch (View.MoveType)
             {
-                case MoveType.RegularLineMotionToPoint:
+                case MoveType.Movj:
                     param = new object[] { (ushort)0, targetPoint };
                     break;
-                case MoveType.JointMotionToPoint:
+                case MoveType.Movl:
                     param = new object[] { (ushort)1, targetPoint };
                     break;
-                case MoveType.JointMotionToPointRelative:
-                    // Relative joint motion also carries the three hand values from the view.
+                case MoveType.Jump:
+                    // Jump motion also carries the three hand values from the view.
                     param = new object[] { (ushort)2, targetPoint
                     , View.LhValue, View.MhValue, View.RhValue};
                     break;

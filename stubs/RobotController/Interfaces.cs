@@ -569,6 +569,11 @@ namespace FennoRex
         public int GetWarningId() { return Native.Vc.WarningId; }
         public int GetRobotType() { return Native.Vc.RobotType; }
         public int GetControlAuthority() { return Native.Vc.ControlAuthority; }
+        /// <summary>
+        /// Whether the controller allows a maintenance operation (setting, threshold, backup):
+        /// only while connected and the PC software holds control (authority 1); refused otherwise.
+        /// </summary>
+        public bool ControllerOperationValid(ushort operationType) { return Native.Vc.Connected && Native.Vc.ControlAuthority == 1; }
         public string GetRobotName() { return Native.Vc.RobotName; }
         public byte GetSafeDoorState() { return Native.Vc.SafeDoorState; }
         /// <summary>Pulses a digital output (the camera trigger): recorded as a command.</summary>

@@ -20,9 +20,8 @@ using System.Threading;
 
 namespace Braneza.DralaRaLab.UI.View
 {
-    public class CommonHelper
+    public partial class CommonHelper
     {
-        public static bool IsGridViewValidateError = false;
 
         /// <summary>
         /// 将内存中的机型参数同步给当前控制器

@@ -28,7 +28,7 @@ namespace Braneza.DralaRaLab.UI.View
         /// <summary>
         /// 维护模块
         /// </summary>
-        public M_MaintenanceModule MaintenanceModule { get; set; } = M_MaintenanceModule.编码器电池;
+        public M_MaintenanceModule MaintenanceModule { get; set; } = M_MaintenanceModule.ENCODER_BATTERY_USETIME;
         /// <summary>
         /// 阈值
         /// </summary>
@@ -58,7 +58,7 @@ namespace Braneza.DralaRaLab.UI.View
                 // Screw grease arrives as a fraction and is shown in percent, so 0.35 becomes
                 // 35.00. The submit handler divides by 100 again, so the two scalings must stay
                 // paired.
-                case M_MaintenanceModule.丝杆油脂:
+                case M_MaintenanceModule.SCREW_GREASE_USETIME:
                     this.thresholdValue = threshold * 100;
                     break;
                 default:
@@ -114,7 +114,7 @@ namespace Braneza.DralaRaLab.UI.View
             DataTable dataTable = new DataTable();
             switch (MaintenanceModule)
             {
-                case M_MaintenanceModule.编码器电池:
+                case M_MaintenanceModule.ENCODER_BATTERY_USETIME:
                     dataTable.Columns.Add(DTOTools.GTR("组件类型"), typeof(string));
                     dataTable.Columns.Add(DTOTools.GTR("阈值(小时)"), typeof(string));
                     dataTable.Columns.Add(DTOTools.GTR("范围(小时)"), typeof(string));
@@ -125,7 +125,7 @@ namespace Braneza.DralaRaLab.UI.View
                     string location1 = "[0,50000]";
                     dataTable.Rows.Add(action1, extra1, location1);
                     break;
-                case M_MaintenanceModule.丝杆油脂:
+                case M_MaintenanceModule.SCREW_GREASE_USETIME:
                     dataTable.Columns.Add(DTOTools.GTR("组件类型"), typeof(string));
                     dataTable.Columns.Add(DTOTools.GTR("阈值(%)"), typeof(string));
                     dataTable.Columns.Add(DTOTools.GTR("范围(%)"), typeof(string));
@@ -136,7 +136,7 @@ namespace Braneza.DralaRaLab.UI.View
                     string file2Line = "[0,100]";
                     dataTable.Rows.Add(button2, file2, file2Line);
                     break;
-                case M_MaintenanceModule.同步带寿命:
+                case M_MaintenanceModule.SYNC_BELT_USETIME:
                     dataTable.Columns.Add(DTOTools.GTR("组件类型"), typeof(string));
                     dataTable.Columns.Add(DTOTools.GTR("阈值(小时)"), typeof(string));
                     dataTable.Columns.Add(DTOTools.GTR("范围(小时)"), typeof(string));
@@ -145,7 +145,7 @@ namespace Braneza.DralaRaLab.UI.View
                     string action3 = "[0,10000]";
                     dataTable.Rows.Add(sender3, extra3, action3);
                     break;
-                case M_MaintenanceModule.减速机油脂:
+                case M_MaintenanceModule.REDUCER_GREASE_USETIME:
                     dataTable.Columns.Add(DTOTools.GTR("组件类型"), typeof(string));
                     dataTable.Columns.Add(DTOTools.GTR("阈值(小时)"), typeof(string));
                     dataTable.Columns.Add(DTOTools.GTR("范围(小时)"), typeof(string));
@@ -157,7 +157,7 @@ namespace Braneza.DralaRaLab.UI.View
                 // The balance spring row reads its limit, range and current use count from the
                 // presenter rather than from thresholdValue. It also adds a fourth, read-only
                 // column.
-                case M_MaintenanceModule.平衡缸:
+                case M_MaintenanceModule.BALANCE_CYLINDER_SPRINT:
                     dataTable.Columns.Add(DTOTools.GTR("组件类型"), typeof(string));
                     dataTable.Columns.Add(DTOTools.GTR("阈值(次)"), typeof(string));
                     dataTable.Columns.Add(DTOTools.GTR("范围(次)"), typeof(string));
@@ -207,10 +207,10 @@ namespace Braneza.DralaRaLab.UI.View
             }
             switch (MaintenanceModule)
             {
-                case M_MaintenanceModule.编码器电池:
+                case M_MaintenanceModule.ENCODER_BATTERY_USETIME:
                     // A refused modify permission closes the dialog without a message from this
                     // method.
-                    if (!MController.GetInstance().ControllerOperationValid(M_ControllerOperationType.修改))
+                    if (!MController.GetInstance().ControllerOperationValid(M_ControllerOperationType.CONTROLLER_OPERATION_TYPE_MAINT_THRESHOLD))
                     {
                         this.Close();
                         return;
@@ -228,8 +228,8 @@ namespace Braneza.DralaRaLab.UI.View
                         }
                     }
                     break;
-                case M_MaintenanceModule.丝杆油脂:
-                    if (!MController.GetInstance().ControllerOperationValid(M_ControllerOperationType.修改))
+                case M_MaintenanceModule.SCREW_GREASE_USETIME:
+                    if (!MController.GetInstance().ControllerOperationValid(M_ControllerOperationType.CONTROLLER_OPERATION_TYPE_MAINT_THRESHOLD))
                     {
                         this.Close();
                         return;
@@ -259,8 +259,8 @@ namespace Braneza.DralaRaLab.UI.View
                         }
                     }
                     break;
-                case M_MaintenanceModule.同步带寿命:
-                    if (!MController.GetInstance().ControllerOperationValid(M_ControllerOperationType.修改))
+                case M_MaintenanceModule.SYNC_BELT_USETIME:
+                    if (!MController.GetInstance().ControllerOperationValid(M_ControllerOperationType.CONTROLLER_OPERATION_TYPE_MAINT_THRESHOLD))
                     {
                         this.Close();
                         return;
@@ -284,8 +284,8 @@ namespace Braneza.DralaRaLab.UI.View
                         }
                     }
                     break;
-                case M_MaintenanceModule.减速机油脂:
-                    if (!MController.GetInstance().ControllerOperationValid(M_ControllerOperationType.修改))
+                case M_MaintenanceModule.REDUCER_GREASE_USETIME:
+                    if (!MController.GetInstance().ControllerOperationValid(M_ControllerOperationType.CONTROLLER_OPERATION_TYPE_MAINT_THRESHOLD))
                     {
                         this.Close();
                         return;
@@ -309,7 +309,7 @@ namespace Braneza.DralaRaLab.UI.View
                         }
                     }
                     break;
-                case M_MaintenanceModule.平衡缸:
+                case M_MaintenanceModule.BALANCE_CYLINDER_SPRINT:
                     // The balance spring path has no permission check of its own. It writes the
                     // whole spring property object, with only the threshold replaced.
                     DialogResult result = DevExpress.XtraEditors.XtraMessageBox.Show(DTOTools.GTR("确认下发平衡缸弹簧的阈值吗？"), DTOTools.GTR("提示"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
@@ -350,10 +350,10 @@ namespace Braneza.DralaRaLab.UI.View
                 {
                     switch (MaintenanceModule)
                     {
-                        case M_MaintenanceModule.编码器电池:
-                        case M_MaintenanceModule.同步带寿命:
-                        case M_MaintenanceModule.减速机油脂:
-                        case M_MaintenanceModule.平衡缸:
+                        case M_MaintenanceModule.ENCODER_BATTERY_USETIME:
+                        case M_MaintenanceModule.SYNC_BELT_USETIME:
+                        case M_MaintenanceModule.REDUCER_GREASE_USETIME:
+                        case M_MaintenanceModule.BALANCE_CYLINDER_SPRINT:
                             string input = e.Value.ToString();
                             if (input == string.Empty)
                             {
@@ -399,7 +399,7 @@ namespace Braneza.DralaRaLab.UI.View
                                 thresholdValue = res;
                             }
                             break;
-                        case M_MaintenanceModule.丝杆油脂:
+                        case M_MaintenanceModule.SCREW_GREASE_USETIME:
                             string input2 = e.Value.ToString();
                             if (input2 == string.Empty)
                             {
@@ -452,10 +452,10 @@ namespace Braneza.DralaRaLab.UI.View
         {
             switch (MaintenanceModule)
             {
-                case M_MaintenanceModule.编码器电池:
-                case M_MaintenanceModule.同步带寿命:
-                case M_MaintenanceModule.减速机油脂:
-                case M_MaintenanceModule.平衡缸:
+                case M_MaintenanceModule.ENCODER_BATTERY_USETIME:
+                case M_MaintenanceModule.SYNC_BELT_USETIME:
+                case M_MaintenanceModule.REDUCER_GREASE_USETIME:
+                case M_MaintenanceModule.BALANCE_CYLINDER_SPRINT:
                 // The default case sits with the integer modules, so any module not named here is
                 // limited to digits only.
                 default:
@@ -464,7 +464,7 @@ namespace Braneza.DralaRaLab.UI.View
                         e.Handled = true;
                     }
                     break;
-                case M_MaintenanceModule.丝杆油脂:
+                case M_MaintenanceModule.SCREW_GREASE_USETIME:
                     // Only screw grease also allows '.', which matches its double parsing and
                     // two-decimal display.
                     if ((e.KeyChar > 57 || e.KeyChar < 48) && (e.KeyChar != 46) && (e.KeyChar != 8))

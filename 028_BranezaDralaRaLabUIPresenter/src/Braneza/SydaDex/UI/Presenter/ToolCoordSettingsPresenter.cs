@@ -171,16 +171,16 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 case (int)ToolCoordCalibMethod.Direct:
                     LoadParamForDirectMethod(CoordParams[0]);
                     break;
-                case (int)ToolCoordCalibMethod.ThreePoint:
+                case (int)ToolCoordCalibMethod.ThreePointTcp:
                     LoadParamForThreePoint(CoordParams[0]);
                     break;
-                case (int)ToolCoordCalibMethod.FivePoint:
+                case (int)ToolCoordCalibMethod.FivePointTcp:
                     LoadParamForFivePoint(CoordParams[0]);
                     break;
-                case (int)ToolCoordCalibMethod.ThreePointZx:
+                case (int)ToolCoordCalibMethod.ThreePointTcpZx:
                     LoadParamForThreePointZx(CoordParams[0]);
                     break;
-                case (int)ToolCoordCalibMethod.FivePointZx:
+                case (int)ToolCoordCalibMethod.FivePointTcpZx:
                     LoadParamForFivePointZx(CoordParams[0]);
                     break;
             }
@@ -196,7 +196,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         public void LoadParamForThreePoint(CoordParam coordParam)
         {
             _dataSource.LoadCoord(coordParam);
-            var listPointName = ToolCoordCalibration.Instance().GetPointName(ToolCoordCalibMethod.ThreePoint);
+            var listPointName = ToolCoordCalibration.Instance().GetPointName(ToolCoordCalibMethod.ThreePointTcp);
             coordParam.RenamePoints(listPointName);
             // The row count per method is 3, 5, 6 and 8 points; LoadPoint stops at an exception if
             // PointDatas is shorter.
@@ -206,7 +206,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         public void LoadParamForFivePoint(CoordParam coordParam)
         {
             _dataSource.LoadCoord(coordParam);
-            var listPointName = ToolCoordCalibration.Instance().GetPointName(ToolCoordCalibMethod.FivePoint);
+            var listPointName = ToolCoordCalibration.Instance().GetPointName(ToolCoordCalibMethod.FivePointTcp);
             coordParam.RenamePoints(listPointName);
             _dataSource.LoadPoint(coordParam, 5);
         }
@@ -214,7 +214,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         public void LoadParamForThreePointZx(CoordParam coordParam)
         {
             _dataSource.LoadCoord(coordParam);
-            var listPointName = ToolCoordCalibration.Instance().GetPointName(ToolCoordCalibMethod.ThreePointZx);
+            var listPointName = ToolCoordCalibration.Instance().GetPointName(ToolCoordCalibMethod.ThreePointTcpZx);
             coordParam.RenamePoints(listPointName);
             _dataSource.LoadPoint(coordParam, 6);
         }
@@ -222,7 +222,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         public void LoadParamForFivePointZx(CoordParam coordParam)
         {
             _dataSource.LoadCoord(coordParam);
-            var listPointName = ToolCoordCalibration.Instance().GetPointName(ToolCoordCalibMethod.FivePointZx);
+            var listPointName = ToolCoordCalibration.Instance().GetPointName(ToolCoordCalibMethod.FivePointTcpZx);
             coordParam.RenamePoints(listPointName);
             _dataSource.LoadPoint(coordParam, 8);
         }
@@ -268,7 +268,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 Logger.PrintTranslatedError("坐标系变换失败");
             }
-            int res = Command.SendCommand(Controller.PathCode, RobotCmdKeys.RCMD_GOTOJOINT,
+            int res = Command.SendCommand(Controller.PathCode, (uint)CommandType.MOVJ_2_POSITION,
                 jointPosition, 0);
 
             if (res != 0)
@@ -289,7 +289,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 Logger.PrintTranslatedError("坐标系变换失败");
             }
-            int res = Command.SendCommand(Controller.PathCode, RobotCmdKeys.RCMD_GOTOJOINT,
+            int res = Command.SendCommand(Controller.PathCode, (uint)CommandType.MOVJ_2_POSITION,
                 jointPosition, 0);
 
             if (res != 0)
@@ -310,19 +310,19 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 case (int)ToolCoordCalibMethod.Direct:
                     curCalibMethod = CurCalibMethod.METHOD_DIRECT;
                     break;
-                case (int)ToolCoordCalibMethod.ThreePoint:
+                case (int)ToolCoordCalibMethod.ThreePointTcp:
                     curCalibMethod = CurCalibMethod.METHOD_3P_TCP;
                     WriteCalibPosition(3);
                     break;
-                case (int)ToolCoordCalibMethod.FivePoint:
+                case (int)ToolCoordCalibMethod.FivePointTcp:
                     curCalibMethod = CurCalibMethod.METHOD_5P_TCP;
                     WriteCalibPosition(5);
                     break;
-                case (int)ToolCoordCalibMethod.ThreePointZx:
+                case (int)ToolCoordCalibMethod.ThreePointTcpZx:
                     curCalibMethod = CurCalibMethod.METHOD_3P_TCP_ZX;
                     WriteCalibPosition(5);
                     break;
-                case (int)ToolCoordCalibMethod.FivePointZx:
+                case (int)ToolCoordCalibMethod.FivePointTcpZx:
                     curCalibMethod = CurCalibMethod.METHOD_5P_TCP_ZX;
                     WriteCalibPosition(7);
                     break;

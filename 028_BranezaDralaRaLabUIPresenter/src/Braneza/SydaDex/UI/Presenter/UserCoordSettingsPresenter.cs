@@ -132,7 +132,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         private void LoadParamToDataSet()
         {
-            // Any method other than Direct, including FivePoint, shows three points.
+            // Any method other than Direct, including RotationMethod, shows three points.
             if (CurrentMethod == (int)UserCoordCalibMethod.Direct)
             {
                 LoadParamForDirectMethod(CoordParams[0]);
@@ -228,7 +228,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 Logger.PrintTranslatedError("坐标系变换失败");
             }
-            int res = Command.SendCommand(Controller.PathCode, RobotCmdKeys.RCMD_GOTOJOINT,
+            int res = Command.SendCommand(Controller.PathCode, (uint)CommandType.MOVJ_2_POSITION,
                 jointPosition, 0);
 
             if (res != 0)
@@ -251,7 +251,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     curCalibMethod = CurCalibMethod.METHOD_3P;
                     WriteCalibPosition();
                     break;
-                case (int)UserCoordCalibMethod.FivePoint:
+                case (int)UserCoordCalibMethod.RotationMethod:
                     curCalibMethod = CurCalibMethod.METHOD_ROTATION;
                     WriteCalibPosition();
                     break;
@@ -272,7 +272,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         // 操作：写3个点位
         public void WriteCalibPosition()
         {
-            // Always writes three points, even for the FivePoint method.
+            // Always writes three points, even for the RotationMethod method.
             for (var i = 0; i < 3; i++)
             {
                 Controller.UserCoordParam.WritePosition(i);
