@@ -114,7 +114,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 ID = _machineListNodeGuid,
                 ParentID = Guid.Empty,
                 Name = RobotListName,
-                RobotBodyType = RobotBodyUIType.Folder,
+                RobotBodyType = RobotBodyUIType.List,
                 Tag = null
             };
             _robotTreeNodes.Add(roRobotNameTreeNode);
@@ -125,7 +125,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 ParentID = _machineListNodeGuid,
                 Name = articulated,
                 Tag = null,
-                RobotBodyType = RobotBodyUIType.None
+                RobotBodyType = RobotBodyUIType.VirtualContainer
             };
             _robotTreeNodes.Add(articulatedRobotNameTreeNode);
             addDtRow(articulatedRobotNameTreeNode);
@@ -135,7 +135,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 ParentID = _machineListNodeGuid,
                 Name = scara,
                 Tag = null,
-                RobotBodyType = RobotBodyUIType.None
+                RobotBodyType = RobotBodyUIType.VirtualContainer
             };
             _robotTreeNodes.Add(scaraRobotNameTreeNode);
             addDtRow(scaraRobotNameTreeNode);
@@ -145,7 +145,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 ParentID = _machineListNodeGuid,
                 Name = test,
                 Tag = null,
-                RobotBodyType = RobotBodyUIType.None
+                RobotBodyType = RobotBodyUIType.VirtualContainer
             };
             _robotTreeNodes.Add(testNameTreeNode);
             addDtRow(testNameTreeNode);
@@ -305,7 +305,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             if (robotBodyInfos == null || robotBodyInfos.Count == 0)
                 return;
             //移除以前的，加载新的
-            _robotTreeNodes.RemoveAll(p => p.RobotBodyType != RobotBodyUIType.None && p.RobotBodyType != RobotBodyUIType.Folder);
+            _robotTreeNodes.RemoveAll(p => p.RobotBodyType != RobotBodyUIType.VirtualContainer && p.RobotBodyType != RobotBodyUIType.List);
             foreach (var robot in robotBodyInfos)
             {
                 RobotNameTreeNode robotNameTreeNode = new RobotNameTreeNode
@@ -327,9 +327,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         private Guid getParentID(RobotBodyUIType type)
         {
-            if (type == RobotBodyUIType.SixAxis)
+            if (type == RobotBodyUIType.ArticulatedArm)
                 return _articulatedNodeGuid;
-            if (type == RobotBodyUIType.Scara)
+            if (type == RobotBodyUIType.SCARA)
                 return _scaraNodeGuid;
             if (type == RobotBodyUIType.Test)
                 return _testListNodeGuid;
@@ -359,10 +359,10 @@ namespace Braneza.DralaRaLab.UI.Presenter
             };
             _robotTreeNodes.Add(robotNameTreeNode);
             //参数名称排序(参开路径的排序和机型列表相反)
-            List<RobotNameTreeNode> sortList = _robotTreeNodes.Where(p => p.RobotBodyType != RobotBodyUIType.None && p.RobotBodyType != RobotBodyUIType.Folder).ToList();
+            List<RobotNameTreeNode> sortList = _robotTreeNodes.Where(p => p.RobotBodyType != RobotBodyUIType.VirtualContainer && p.RobotBodyType != RobotBodyUIType.List).ToList();
             sortList = sortList.OrderBy(p => RobotParamHelper.PadNumbers(p.Name)).ToList();
             //移除以前的，加载新的
-            _robotTreeNodes.RemoveAll(p => p.RobotBodyType != RobotBodyUIType.None && p.RobotBodyType != RobotBodyUIType.Folder);
+            _robotTreeNodes.RemoveAll(p => p.RobotBodyType != RobotBodyUIType.VirtualContainer && p.RobotBodyType != RobotBodyUIType.List);
             foreach (var item in sortList)
             {
                 _robotTreeNodes.Add(item);

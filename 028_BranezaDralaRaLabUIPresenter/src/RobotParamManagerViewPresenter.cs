@@ -1,7 +1,9 @@
 using Braneza.DralaRaLab.UI.Presenter;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Helper;
+using Braneza.DralaRaLab.BLL.Framework;
 using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.UI.ShowingStrategy;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -173,6 +175,38 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 });
         }
         #endregion
+
+        /// <summary>
+        /// 选中参数树节点后，按参数值类型推出对应的参数编辑视图
+        /// </summary>
+        public void OnShowPanel(object sender, EventArgs e)
+        {
+            var parameterNodeData = sender as ParameterNodeData;
+            if (parameterNodeData == null)
+            {
+                return;
+            }
+            string viewName = RobotParamNodeCustom.GetViewNameFrom((RobotParamValueType)parameterNodeData.ParameterType);
+            if (string.IsNullOrWhiteSpace(viewName))
+            {
+                base.View.ShowPanel(null);
+                return;
+            }
+            IDocumentService documentService = ServiceLocator.Instance().GetService<IDocumentService>();
+            object obj = documentService.CreateDocumentBy(viewName, new DocumentInfo
+            {
+                Tag = new RobotParamValueModel
+                {
+                    Controller = Controller,
+                    RobotParamNode = parameterNodeData.Data as RobotParamNode,
+                    UpdateParamTreeTag = base.View.UpdateTreeTag,
+                    IsDataFromController = isDataFromController
+                },
+                Name = parameterNodeData.Caption
+            });
+            base.View.AddPanel(obj);
+            base.View.ShowPanel(obj);
+        }
 
         /// <summary>
         /// 根据ID删除参数树节点

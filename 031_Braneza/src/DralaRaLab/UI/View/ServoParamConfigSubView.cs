@@ -177,7 +177,7 @@ namespace Braneza.DralaRaLab.UI.View
             List<JProperty> rootProps = o.Properties().ToList();
             Dictionary<string, object> keyValues = new Dictionary<string, object>();
             //获取文件值形成键值对
-            RobotParamHelper.GetRobotParamsKeyValue(rootProps, keyValues);
+            RobotParamHelper.GetRobotParamsKeyValue(rootProps, keyValues, string.Empty);
             //根据键值对更新参数UI json
             RobotParamHelper.ModifyRobotParamsUIJsonValue(objNodes, keyValues);
             // Overwrites the UI file in place with the merged values.

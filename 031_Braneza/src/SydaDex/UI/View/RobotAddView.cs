@@ -151,7 +151,7 @@ namespace Braneza.DralaRaLab.UI.View
 
             // Parallel bodies have no Z stroke or screw rod segment in their names, so these
             // editors are locked.
-            if (_robotBodyType == RobotBodyUIType.Parallel)
+            if (_robotBodyType == RobotBodyUIType.ArticulatedArm)
             {
                 textZAxisStroke.Enabled = false;
                 comboScrewRod.ReadOnly = true;
@@ -187,7 +187,7 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 // Normal bodies preselect the first cabinet entry, and all other body types the
                 // second.
-                UIHelper.AddInfoToCheckedComboBoxEdit(checkedComboBoxIRCBType, ircbTypes, _robotBodyType == RobotBodyUIType.Normal ? 0 : 1, true);
+                UIHelper.AddInfoToCheckedComboBoxEdit(checkedComboBoxIRCBType, ircbTypes, _robotBodyType == RobotBodyUIType.SCARA ? 0 : 1, true);
             }
         }
 
@@ -207,11 +207,11 @@ namespace Braneza.DralaRaLab.UI.View
                 textZAxisStroke.Text = valueTuple.Item2 == string.Empty ? "0" : valueTuple.Item2;
                 // A wire code of "5" or "3" selects the matching wire type. Any other value,
                 // including an empty one, selects Without.
-                WireIDType type = valueTuple.Item3 == "5" ? WireIDType.With1088 : valueTuple.Item3 == "3" ? WireIDType.With717 : WireIDType.Without;
+                WireIDType type = valueTuple.Item3 == "5" ? WireIDType.W5 : valueTuple.Item3 == "3" ? WireIDType.W3 : WireIDType.W0;
                 comboWireID.EditValue = wireIDs.Where(p => p.valueInt == (int)type).FirstOrDefault();
             }
 
-            if (nameRuleType == RobotNameRuleType.NameRule_DouBaoMoPai)
+            if (nameRuleType == RobotNameRuleType.NewRule)
             {
                 if (sections.Length > 1)
                 {
@@ -255,7 +255,7 @@ namespace Braneza.DralaRaLab.UI.View
                         }
                     }
 
-                    if (_robotBodyType == RobotBodyUIType.Normal)
+                    if (_robotBodyType == RobotBodyUIType.SCARA)
                     {
                         if (sections[3].Length > 2)
                         {
@@ -303,20 +303,20 @@ namespace Braneza.DralaRaLab.UI.View
         private string GetProductOld(string name, string section)
         {
             RobotBodyUIType bodyType = RobotParamTypeHelper.GetRobotBodyUIType(name);
-            ProductCategoryType productCategory = ProductCategoryType.H;
+            ProductCategoryType productCategory = ProductCategoryType.S;
 
             switch (bodyType)
             {
-                case RobotBodyUIType.Normal:
+                case RobotBodyUIType.SCARA:
                     if (!string.IsNullOrWhiteSpace(section) && section.Contains("T"))
-                        productCategory = ProductCategoryType.H;
+                        productCategory = ProductCategoryType.S;
                     else
                         productCategory = ProductCategoryType.TS;
                     break;
-                case RobotBodyUIType.Parallel:
-                    productCategory = ProductCategoryType.DY;
+                case RobotBodyUIType.ArticulatedArm:
+                    productCategory = ProductCategoryType.R;
                     break;
-                case RobotBodyUIType.Cartesian:
+                case RobotBodyUIType.Test:
                     break;
             }
 
@@ -420,7 +420,7 @@ namespace Braneza.DralaRaLab.UI.View
         private Tuple<SeriesIDType, ProductCategoryType> GetSeriesProductNew(string section)
         {
             SeriesIDType serid = SeriesIDType.None;
-            ProductCategoryType pro = ProductCategoryType.H;
+            ProductCategoryType pro = ProductCategoryType.S;
 
             // The letter prefix is decoded by its length. Three characters mean a series letter
             // plus "TS". Two characters mean either "TS" alone or series + category. One character
@@ -462,16 +462,16 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private string GetInstallEnv(string section)
         {
-            string sectionResult = InstallEnvironmentType.Desktop.GetDescription();
+            string sectionResult = InstallEnvironmentType.S.GetDescription();
             if (string.IsNullOrWhiteSpace(section))
                 return sectionResult;
 
             if (section.Contains("C"))
-                return InstallEnvironmentType.Ceiling.GetDescription();
+                return InstallEnvironmentType.C.GetDescription();
             else if (section.Contains("S"))
                 return sectionResult;
             else if (section.Contains("P"))
-                return InstallEnvironmentType.Inverted.GetDescription();
+                return InstallEnvironmentType.P.GetDescription();
             else
                 return sectionResult;
         }
@@ -481,7 +481,7 @@ namespace Braneza.DralaRaLab.UI.View
             // Reducers start at index 3 for Normal bodies, after the controller, body and screw
             // rod characters. Parallel bodies have no screw rod, so they start at index 2.
             int start = 3;
-            if (_robotBodyType == RobotBodyUIType.Parallel)
+            if (_robotBodyType == RobotBodyUIType.ArticulatedArm)
             {
                 start = 2;
             }
@@ -656,7 +656,7 @@ namespace Braneza.DralaRaLab.UI.View
                 zAxisStroke = "Z" + (Convert.ToInt32(_zAxisStroke) / 10).ToString();
             }
 
-            if (_robotBodyType == RobotBodyUIType.Normal)
+            if (_robotBodyType == RobotBodyUIType.SCARA)
             {
                 // Builds the name as "IR-" + series + category + load, then "-" + arm length/10 +
                 // Z stroke + install environment + wire, then "-" + controller platform + body
@@ -937,30 +937,30 @@ namespace Braneza.DralaRaLab.UI.View
         /// <returns></returns>
         private int getRobotTypeFromProductCategory()
         {
-            RobotTypeDefineType robotType = RobotTypeDefineType.NormalType;
+            RobotTypeDefineType robotType = RobotTypeDefineType.RBTYPE_SCARA_A;
             var enumModelClass = comboProductCategory.SelectedItem as EnumModelClass;
             if (enumModelClass != null)
             {
                 ProductCategoryType productCategoryType = (ProductCategoryType)enumModelClass.valueInt;
                 switch (productCategoryType)
                 {
-                    case ProductCategoryType.H:
-                        robotType = RobotTypeDefineType.NormalType;
+                    case ProductCategoryType.S:
+                        robotType = RobotTypeDefineType.RBTYPE_SCARA_A;
                         break;
                     case ProductCategoryType.TS:
-                        robotType = RobotTypeDefineType.NormalNB;
+                        robotType = RobotTypeDefineType.RBTYPE_SCARA_R;
                         break;
-                    case ProductCategoryType.DY:
-                        robotType = RobotTypeDefineType.ParallelType;
+                    case ProductCategoryType.R:
+                        robotType = RobotTypeDefineType.RBTYPE_SIXR_A;
                         break;
-                    case ProductCategoryType.Q:
-                        robotType = RobotTypeDefineType.CartesianType;
+                    case ProductCategoryType.P:
+                        robotType = RobotTypeDefineType.RBTYPE_PALLET_A;
                         break;
-                    case ProductCategoryType.QZRD:
-                        robotType = RobotTypeDefineType.CartesianZType;
+                    case ProductCategoryType.C:
+                        robotType = RobotTypeDefineType.RBTYPE_FOUR_NA;
                         break;
-                    case ProductCategoryType.LJ:
-                        robotType = RobotTypeDefineType.CollaborativeType;
+                    case ProductCategoryType.D:
+                        robotType = RobotTypeDefineType.RBTYPE_DELTA_A;
                         break;
                 }
             }

@@ -205,7 +205,7 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         void GetJointType()
         {
-            EventTrigger.TriggerEvent(_actRadioChecked);
+            EventTrigger.TriggerEvent(_actRadioChecked, this, EventArgs.Empty);
         }
         #region 事件触发
         /// <summary>
@@ -215,7 +215,7 @@ namespace Braneza.DralaRaLab.UI.View
         /// <param name="e"></param>
         private void _timer_Tick(object sender, EventArgs e)
         {
-            EventTrigger.TriggerEvent(_actTimer);
+            EventTrigger.TriggerEvent(_actTimer, sender, e);
         }
         /// <summary>
         /// RadioButton点击事件
@@ -224,7 +224,7 @@ namespace Braneza.DralaRaLab.UI.View
         /// <param name="e"></param>
         private void OnRadioAxisChecked(object sender, EventArgs e)
         {
-            EventTrigger.TriggerEvent(RadioCheckedChange, _selecedSender);
+            EventTrigger.TriggerEvent(RadioCheckedChange, _selecedSender, e);
         }
         /// <summary>
         /// RadioButton选择变更事件

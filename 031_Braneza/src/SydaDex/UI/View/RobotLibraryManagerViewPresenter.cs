@@ -259,7 +259,7 @@ namespace Braneza.DralaRaLab.UI.View
             Text = param.Text;
 
             // The controller is passed as the event sender, not the view.
-            DataInitEvent.TriggerEvent(controller, EventArgs.Empty);
+            EventTrigger.TriggerEvent(DataInitEvent, controller, EventArgs.Empty);
         }
 
         /// <summary>
@@ -344,7 +344,7 @@ namespace Braneza.DralaRaLab.UI.View
                 GlobalRobotLibData.CurrentRobotName = robotNameValue;
             }
 
-            ShowPanelEvent.TriggerEvent(new ParameterNodeData
+            EventTrigger.TriggerEvent(ShowPanelEvent, new ParameterNodeData
             {
                 ParameterType = nodeType,
                 Caption = robotNameValue
@@ -488,7 +488,7 @@ namespace Braneza.DralaRaLab.UI.View
                 GlobalRobotLibData.CurrentRobotName = robotNameValue;
             }
 
-            ShowPanelEvent.TriggerEvent(new ParameterNodeData
+            EventTrigger.TriggerEvent(ShowPanelEvent, new ParameterNodeData
             {
                 ParameterType = nodeType,
                 Caption = robotNameValue
@@ -675,10 +675,10 @@ namespace Braneza.DralaRaLab.UI.View
                 if (e.Button == MouseButtons.Right)
                 {
                     var robotName = treeList.FocusedNode.GetValue("Name").ToString();
-                    // The menu shows only for node types other than CommonType and MoveRobotType.
+                    // The menu shows only on robot nodes, not on the list root or the group folders.
                     // Add is hidden for old-style robot names.
-                    if (robotBodyUIType != RobotBodyUIType.CommonType &&
-                    robotBodyUIType != RobotBodyUIType.MoveRobotType)
+                    if (robotBodyUIType != RobotBodyUIType.List &&
+                    robotBodyUIType != RobotBodyUIType.VirtualContainer)
                     {
                         if(RobotParamTypeHelper.IsOldRobotName(robotName))
                         {

@@ -236,10 +236,10 @@ namespace Braneza.DralaRaLab.UI.View
                 CommFunClass.ShowDialogOK(UITools.GTR("数值不能为空！"), MessageBoxIcon.Information);
                 return false;
             }
-            robotParamNode.ObjectType = RobotParamObjectType.ForArryValue_Trajectory;
-            // For RobotTarget arrays, no value or range check is made before the values are
+            robotParamNode.ObjectType = RobotParamObjectType.Array;
+            // For string arrays, no value or range check is made before the values are
             // written.
-            if (_currentRobotParamDataType != RobotParamDataType.RobotTarget)
+            if (_currentRobotParamDataType != RobotParamDataType.StringArray)
             {
                 foreach (RobotParamValueRangeModel model in RobotParamValues)
                 {
@@ -255,7 +255,7 @@ namespace Braneza.DralaRaLab.UI.View
             robotParamNode.Value = RobotParamTypeHelper.GetValueByStringArray(strValue, _currentRobotParamDataType);
             robotParamNode.MinValue = string.Join(",", RobotParamValues.Select(p => p.MinValue));
             robotParamNode.MaxValue = string.Join(",", RobotParamValues.Select(p => p.MaxValue));
-            robotParamNode.RobotParamValueType = RobotParamValueType.ArrayValue;
+            robotParamNode.RobotParamValueType = RobotParamValueType.Array;
             return true;
         }
 

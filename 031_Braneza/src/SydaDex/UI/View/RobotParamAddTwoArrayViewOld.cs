@@ -110,7 +110,7 @@ namespace Braneza.DralaRaLab.UI.View
             switch (_currentRobotParamDataType)
             {
                 case RobotParamDataType.Double:
-                case RobotParamDataType.RobotParamDataType_Double_IncNoteNote:
+                case RobotParamDataType.Double2DArray:
                     e.RepositoryItem = _doubleEdit;
                     break;
                 default:
@@ -190,10 +190,10 @@ namespace Braneza.DralaRaLab.UI.View
         {
             _currentRobotParamDataType = dataType;
 
-            // Types ordered below RobotParamDataType_Valar are the numeric ones; an odd underlying
+            // Types ordered below String are the numeric ones; an odd underlying
             // value keeps its signs, and an even one is treated as unsigned, so every minus sign
             // is stripped from all three columns.
-            if (dataType < RobotParamDataType.RobotParamDataType_Valar)
+            if (dataType < RobotParamDataType.String)
             {
                 if ((int)dataType % 2 != 0)
                 {

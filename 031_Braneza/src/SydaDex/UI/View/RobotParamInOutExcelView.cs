@@ -289,7 +289,7 @@ namespace Braneza.DralaRaLab.UI.View
                     _bUpdateMachineParamsUI = true;
                 }
 
-                if (item.SubIndexes < 0 && item.DataType != RobotParamDataType.TypeNone)
+                if (item.SubIndexes < 0 && item.DataType != RobotParamDataType.UnKnown)
                 {
                     item.SubIndexes = this.m_IndexsCount;
                     m_IndexsCount++;
@@ -369,10 +369,10 @@ namespace Braneza.DralaRaLab.UI.View
                 newData[14] = param.Install;
                 newData[15] = param.RobotParamValueType;
                 newData[16] = param.Remark;
-                if (param.DataType == RobotParamDataType.TypeIntArray ||
-                    param.DataType == RobotParamDataType.TypeStrArray ||
-                    param.DataType == RobotParamDataType.TypeFloatArray ||
-                    param.DataType == RobotParamDataType.TypeJContactArray)
+                if (param.DataType == RobotParamDataType.IntArray ||
+                    param.DataType == RobotParamDataType.StringArray ||
+                    param.DataType == RobotParamDataType.FloatArray ||
+                    param.DataType == RobotParamDataType.UIntArray)
                 {
                     // Int, string, float and contact arrays are all parsed as List<int> here. Each
                     // element becomes its own row that copies all 17 columns of the parent row and
@@ -393,8 +393,8 @@ namespace Braneza.DralaRaLab.UI.View
                         dataTable.Rows.Add(newObj);
                     }
                 }
-                else if (param.DataType == RobotParamDataType.TypeFloat3Array ||
-                    param.DataType == RobotParamDataType.TypeAngleArray)
+                else if (param.DataType == RobotParamDataType.DoubleArray ||
+                    param.DataType == RobotParamDataType.DoubleArray)
                 {
                     List<double> values = JsonConvert.DeserializeObject<List<double>>(param.Value.ToString());
                     for (int i = 0; i < values.Count; i++)
@@ -663,8 +663,8 @@ namespace Braneza.DralaRaLab.UI.View
                 {
                     // Variable, non-bool nodes are converted from text to the node's own data
                     // type. Everything else takes the imported object as it is.
-                    if (originalData[i].ObjectType == RobotParamObjectType.TypeVariable &&
-                        originalData[i].DataType != RobotParamDataType.TypeBool)
+                    if (originalData[i].ObjectType == RobotParamObjectType.Simple &&
+                        originalData[i].DataType != RobotParamDataType.UnKnown)
                     {
                         originalData[i].Value =
                             RobotParamTypeHelper.GetValueByString(robotParamNode.Value.ToString(), originalData[i].DataType);

@@ -608,7 +608,7 @@ namespace Braneza.DralaRaLab.UI.View
 
         /// <summary>
         /// Checks run in a fixed order and the first failure is logged: auto (task) mode, user
-        /// level below Debuggiing, control authority not Offline, then old PF-file parameters.
+        /// level below edit mode, control authority not the PC software, then old PF-file parameters.
         /// </summary>
         public static bool CheckPermissionForUpload(Controller controller, string opName)
         {
@@ -617,12 +617,12 @@ namespace Braneza.DralaRaLab.UI.View
                 Logger.PrintMessage(UITools.GTR("自动模式下，无法进行{0}").Replace("{0}", opName));
                 return false;
             }
-            else if (controller.UserAuthority.Authority < UserAuthority.AuthorityEnum.Debuggiing)
+            else if (controller.UserAuthority.Authority < MelraLia.M_EUSER_MODE.USER_EDIT)
             {
                 Logger.PrintMessage(UITools.GTR("当前用户权限下，无法进行{0}").Replace("{0}", opName));
                 return false;
             }
-            else if (controller.CtrlAuthority.Authority != CtrlAuthority.AuthorityEnum.Offline)
+            else if (controller.CtrlAuthority.Authority != MelraLia.M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
             {
                 Logger.PrintMessage(UITools.GTR("当前控制权下，无法进行{0}").Replace("{0}", opName));
                 return false;
@@ -646,12 +646,12 @@ namespace Braneza.DralaRaLab.UI.View
                 Logger.PrintMessage(UITools.GTR("自动模式下，无法进行{0}").Replace("{0}", opName));
                 return false;
             }
-            else if (controller.UserAuthority.Authority < UserAuthority.AuthorityEnum.Debuggiing)
+            else if (controller.UserAuthority.Authority < MelraLia.M_EUSER_MODE.USER_EDIT)
             {
                 Logger.PrintMessage(UITools.GTR("当前用户权限下，无法进行{0}").Replace("{0}", opName));
                 return false;
             }
-            else if (controller.CtrlAuthority.Authority != CtrlAuthority.AuthorityEnum.Offline)
+            else if (controller.CtrlAuthority.Authority != MelraLia.M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
             {
                 Logger.PrintMessage(UITools.GTR("当前控制权下，无法进行{0}").Replace("{0}", opName));
                 return false;
@@ -671,8 +671,8 @@ namespace Braneza.DralaRaLab.UI.View
         }
 
         /// <summary>
-        /// This is the strictest level: it needs Administrator, where the upload and servo checks
-        /// need Debuggiing.
+        /// This is the strictest level: it needs the manage level, where the upload and servo checks
+        /// need edit mode.
         /// </summary>
         public static bool CheckPermission(Controller controller, string opName)
         {
@@ -681,12 +681,12 @@ namespace Braneza.DralaRaLab.UI.View
                 Logger.PrintMessage(UITools.GTR("自动模式下，无法进行{0}").Replace("{0}", opName));
                 return false;
             }
-            else if (controller.UserAuthority.Authority < UserAuthority.AuthorityEnum.Administrator)
+            else if (controller.UserAuthority.Authority < MelraLia.M_EUSER_MODE.USER_MANAGE)
             {
                 Logger.PrintMessage(UITools.GTR("当前用户权限下，无法进行{0}").Replace("{0}", opName));
                 return false;
             }
-            else if (controller.CtrlAuthority.Authority != CtrlAuthority.AuthorityEnum.Offline)
+            else if (controller.CtrlAuthority.Authority != MelraLia.M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
             {
                 Logger.PrintMessage(UITools.GTR("当前控制权下，无法进行{0}").Replace("{0}", opName));
                 return false;
@@ -700,7 +700,7 @@ namespace Braneza.DralaRaLab.UI.View
         }
 
         /// <summary>
-        /// This needs Maintenance level. It does not check for old PF-file parameters.
+        /// This needs the manage level. It does not check for old PF-file parameters.
         /// </summary>
         public static bool CheckPermissionForUpdate(Controller Controller, string opName)
         {
@@ -709,12 +709,12 @@ namespace Braneza.DralaRaLab.UI.View
                 Logger.PrintMessage(UITools.GTR("自动模式下，无法进行{0}").Replace("{0}", opName));
                 return false;
             }
-            else if (Controller.UserAuthority.Authority < UserAuthority.AuthorityEnum.Maintenance)
+            else if (Controller.UserAuthority.Authority < MelraLia.M_EUSER_MODE.USER_MANAGE)
             {
                 Logger.PrintMessage(UITools.GTR("当前用户权限下，无法进行{0}").Replace("{0}", opName));
                 return false;
             }
-            else if (Controller.CtrlAuthority.Authority != CtrlAuthority.AuthorityEnum.Offline)
+            else if (Controller.CtrlAuthority.Authority != MelraLia.M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
             {
                 Logger.PrintMessage(UITools.GTR("当前控制权下，无法进行{0}").Replace("{0}", opName));
                 return false;
@@ -975,9 +975,9 @@ namespace Braneza.DralaRaLab.UI.View
                 try
                 {
                     // A double parse alone accepts forms such as "0." or "1e3". Types ordered
-                    // before BOOL are also run through the per-type conversion, and a throw there
+                    // before String are also run through the per-type conversion, and a throw there
                     // is reported as a type error.
-                    if (dataType < RobotParamDataType.BOOL)
+                    if (dataType < RobotParamDataType.String)
                         RobotParamTypeHelper.GetValueByString(value, dataType);
                 }
                 catch (Exception)
