@@ -149,7 +149,7 @@ namespace Braneza.DralaRaLab.UI.View
             initMachineCode();
             initIRCB();
 
-            // Parallel bodies have no Z stroke or screw rod segment in their names, so these
+            // ArticulatedArm bodies have no Z stroke or screw rod segment in their names, so these
             // editors are locked.
             if (_robotBodyType == RobotBodyUIType.ArticulatedArm)
             {
@@ -185,7 +185,7 @@ namespace Braneza.DralaRaLab.UI.View
             List<string> ircbTypes = RobotFileHelper.ReadFileLineDatas(RobotParamCommonData.IRCBListFilePath);
             if (ircbTypes != null && ircbTypes.Count > 0)
             {
-                // Normal bodies preselect the first cabinet entry, and all other body types the
+                // SCARA bodies preselect the first cabinet entry, and all other body types the
                 // second.
                 UIHelper.AddInfoToCheckedComboBoxEdit(checkedComboBoxIRCBType, ircbTypes, _robotBodyType == RobotBodyUIType.SCARA ? 0 : 1, true);
             }
@@ -206,7 +206,7 @@ namespace Braneza.DralaRaLab.UI.View
                 textArmLength.Text = valueTuple.Item1;
                 textZAxisStroke.Text = valueTuple.Item2 == string.Empty ? "0" : valueTuple.Item2;
                 // A wire code of "5" or "3" selects the matching wire type. Any other value,
-                // including an empty one, selects Without.
+                // including an empty one, selects W0.
                 WireIDType type = valueTuple.Item3 == "5" ? WireIDType.W5 : valueTuple.Item3 == "3" ? WireIDType.W3 : WireIDType.W0;
                 comboWireID.EditValue = wireIDs.Where(p => p.valueInt == (int)type).FirstOrDefault();
             }
@@ -243,7 +243,7 @@ namespace Braneza.DralaRaLab.UI.View
 
                     // Reads fixed character positions in the code section. Position 0 is the
                     // controller platform and position 1 is the body platform (digits only).
-                    // Position 2 is the screw rod for Normal bodies. The reducers follow, handled
+                    // Position 2 is the screw rod for SCARA bodies. The reducers follow, handled
                     // in setReducerValueNew.
                     comboControllerPlatform.EditValue = controllerPlatforms.Where(p => p.valueString == sections[3].Substring(0, 1)).FirstOrDefault();
                     if (sections[3].Length > 1)
@@ -297,8 +297,8 @@ namespace Braneza.DralaRaLab.UI.View
         }
 
         /// <summary>
-        /// For Normal bodies, a "T" in the section means H and anything else, including an empty
-        /// section, means TS. Parallel is always DY. Cartesian and any other body type keep H.
+        /// For SCARA bodies, a "T" in the section means S and anything else, including an empty
+        /// section, means TS. ArticulatedArm is always R. Test and any other body type keep S.
         /// </summary>
         private string GetProductOld(string name, string section)
         {
@@ -424,7 +424,7 @@ namespace Braneza.DralaRaLab.UI.View
 
             // The letter prefix is decoded by its length. Three characters mean a series letter
             // plus "TS". Two characters mean either "TS" alone or series + category. One character
-            // means the category alone. Any other length keeps None and H.
+            // means the category alone. Any other length keeps None and S.
             if (section.Length == 3)
             {
                 if (section.Contains("TS"))
@@ -456,9 +456,9 @@ namespace Braneza.DralaRaLab.UI.View
         }
 
         /// <summary>
-        /// The letters are tested in a fixed order: C (Ceiling), then S, then P (Inverted). A
-        /// section containing both C and P therefore resolves to Ceiling. Empty or unmatched
-        /// sections give Desktop.
+        /// The letters are tested in a fixed order: C, then S, then P. A
+        /// section containing both C and P therefore resolves to C. Empty or unmatched
+        /// sections give S.
         /// </summary>
         private string GetInstallEnv(string section)
         {
@@ -478,8 +478,8 @@ namespace Braneza.DralaRaLab.UI.View
 
         private void setReducerValueNew(string sections3)
         {
-            // Reducers start at index 3 for Normal bodies, after the controller, body and screw
-            // rod characters. Parallel bodies have no screw rod, so they start at index 2.
+            // Reducers start at index 3 for SCARA bodies, after the controller, body and screw
+            // rod characters. ArticulatedArm bodies have no screw rod, so they start at index 2.
             int start = 3;
             if (_robotBodyType == RobotBodyUIType.ArticulatedArm)
             {
@@ -672,10 +672,10 @@ namespace Braneza.DralaRaLab.UI.View
             }
             else
             {
-                // Same layout as the Normal branch, but with no Z stroke and no screw rod segment.
-                // This matches setComboBoxValue, which only reads a screw rod character for Normal
+                // Same layout as the SCARA branch, but with no Z stroke and no screw rod segment.
+                // This matches setComboBoxValue, which only reads a screw rod character for SCARA
                 // bodies, and setReducerValueNew, which starts the reducers one character earlier
-                // for Parallel bodies.
+                // for ArticulatedArm bodies.
                 _robotNameWithoutCode = "IR-" + _seriesID + _productCategory + _load + "-" + (Convert.ToInt32(_armLength) / 10).ToString()
                     + _installEnvironment + _wireID + "-" + _controllerPaltform + _bodyPaltform + _reducer1 + _reducer2 + _reducer3 + _noStandardID;
                 textEditRobotNameNew.Text = _robotNameWithoutCode + ((string.IsNullOrWhiteSpace(_machineCode)) ? "" : ("_" + _machineCode));
@@ -841,7 +841,7 @@ namespace Braneza.DralaRaLab.UI.View
             if (jsonParam != null)
             {
                 // Stores the numeric type code derived from the selected product category. It
-                // falls back to NormalType when nothing is selected or the category is not listed.
+                // falls back to RBTYPE_SCARA_A when nothing is selected or the category is not listed.
                 jsonParam.Value = getRobotTypeFromProductCategory();
                 RobotParamHelper.UpdateParamValue(paramList, jsonParam);
             }
