@@ -60,47 +60,54 @@ namespace RobotLab.Tests
             return builder.Controller;
         }
 
-        /// <summary>A model of the robot library (MachineParamsUI.json, written and read by the program's JsonHelper) opened in the parameter manager: the arm-length parameter chosen in the
-        /// tree opens its value view; a new value typed and saved is written to the model's MachineParamsUI.json; a value
+        /// <summary>The robot library (机型库管理) lists a model of the library folder under its group; the model chosen opens
+        /// its parameter tree (MachineParamsUI.json, written and read by the program's JsonHelper), and the arm-length parameter
+        /// chosen there opens its value view; a new value typed and saved is written to the model's MachineParamsUI.json; a value
         /// above the parameter's maximum is refused with a message and the file keeps the saved value.</summary>
         [Fact]
         public void ParameterValueIsSavedToTheModelFileAndOutOfRangeValueRefused()
         {
             string lib = Path.Combine(Path.GetTempPath(), "robotlib-" + Path.GetRandomFileName());
             const string robot = "IR-S4-60";
-            Directory.CreateDirectory(Path.Combine(lib, robot));
-            string file = Path.Combine(lib, robot, RobotParamCommonData.RobotParamUIFileName);
+            string body = Path.Combine(lib, RobotParamCommonData.RobotParamBodyPath);
+            Directory.CreateDirectory(Path.Combine(body, robot));
+            string file = Path.Combine(body, robot, RobotParamCommonData.RobotParamUIFileName);
             var arm = new RobotParamNode
             {
                 ID = "2", Parent = "1", IsLeafParam = true, Definition = "armLen", Name = "臂长一", NamePath = "本体->臂长一",
                 Value = 325.0, MinValue = "0", MaxValue = "600", DataType = RobotParamDataType.Double,
                 ObjectType = RobotParamObjectType.Simple, RobotParamValueType = RobotParamValueType.Simple
             };
-            var body = new RobotParamNode
+            var group = new RobotParamNode
             {
                 ID = "1", Parent = RobotParamCommonData.RootNodeParentID, Definition = "body", Name = "本体", NamePath = "本体",
                 RobotParamValueType = RobotParamValueType.VirtualContainer, Items = new List<RobotParamNode> { arm }
             };
-            JsonHelper.WriteDataToFile(new List<RobotParamNode> { body }, file);
+            JsonHelper.WriteDataToFile(new List<RobotParamNode> { group }, file);
             ServiceLocator.Instance().AddService<IDocumentService>(new ViewsByName());
-            GlobalRobotLibData.CurrentRobotParamPath = lib;
+            GlobalRobotLibData.CurrentRobotParamPath = body;
             var form = new Form();
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) => CloseMessageBoxes(form);
             try
             {
-                // As RobotLibraryManagerViewPresenter.OnShowPanel opens a model chosen in the library tree.
-                var view = new RobotParamManagerView(new DocumentInfo
-                {
-                    Name = robot,
-                    Tag = new RobotParamModel { Controller = NewController(), RobotParamNodes = null, RobotName = robot }
-                });
-                view.Dock = DockStyle.Fill;
-                form.Controls.Add(view);
+                // Tool -> 机型数据管理 -> 机型库管理 opens the library with the controller as its tag (OpenOnlyOneDocumentFloat).
+                var library = new RobotLibraryManagerView(new DocumentInfo { Name = "RobotLibraryManagerView", Text = "机型库管理", Tag = NewController() });
+                library.Dock = DockStyle.Fill;
+                form.Controls.Add(library);
                 form.Show();
                 Application.DoEvents();
                 timer.Start();
 
+                // The list root is chosen at start: the data-manager page lists the library's models under their groups.
+                var libPanel = library.Controls.Find("panelMain", true).Single();
+                Assert.IsType<RobotDataManagerView>(libPanel.Controls.Cast<Control>().Single());
+                var libTree = (TreeList)library.Controls.Find("treeList", true).Single();
+                var model = libTree.FindNodeByFieldValue("Name", robot);
+                Assert.Equal("SCARA", model.ParentNode.GetValue("Name"));
+
+                libTree.FocusedNode = model;
+                var view = libPanel.Controls.OfType<RobotParamManagerView>().Single();
                 var tree = (TreeList)view.Controls.Find("treeList", true).Single();
                 tree.FocusedNode = tree.FindNodeByFieldValue("ID", "2");
                 var valueView = view.Controls.Find("panelMain", true).Single().Controls.OfType<RobotParamSimpleView>().Single();
