@@ -1,6 +1,7 @@
 using Braneza.DralaRaLab.DTO.Core;
 using System;
 using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.UI.Presenter.RobotConfig;
 using Braneza.DralaRaLab.UI.ShowingStrategy;
 using MelraLia;
 using Braneza.DralaRaLab.BLL.Helper;
