@@ -269,8 +269,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
             var param = new TeachAxisParameters()
             {
                 AxisId = axisId,
-                PressState = M_PRESS_STATE.SCARA_RELEASE,
-                TurnDir = M_ROTATE_DIR.AXIS_POSITIVE_DIRECTION
+                PressState = M_PRESS_STATE.BTN_UP,
+                TurnDir = M_ROTATE_DIR.POSITIVE
 
             };
 
@@ -282,8 +282,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
             var param = new TeachAxisParameters()
             {
                 AxisId = axisId,
-                PressState = M_PRESS_STATE.SCARA_RELEASE,
-                TurnDir = M_ROTATE_DIR.AXIS_NEGATIVE_DIRECTION
+                PressState = M_PRESS_STATE.BTN_UP,
+                TurnDir = M_ROTATE_DIR.REVERSE
             };
 
             Command.SendCommand(this.View.Controller.PathCode, ECmdType.CMD_SET_TEACH_AXIS, param);
@@ -378,8 +378,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
             var param = new TeachAxisParameters()
             {
                 AxisId = axisId,
-                PressState = M_PRESS_STATE.SCARA_PRESS,
-                TurnDir = M_ROTATE_DIR.AXIS_POSITIVE_DIRECTION
+                PressState = M_PRESS_STATE.BTN_DOWN,
+                TurnDir = M_ROTATE_DIR.POSITIVE
             };
 
             Command.SendCommand(this.View.Controller.PathCode, ECmdType.CMD_SET_TEACH_AXIS, param);
@@ -390,8 +390,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
             var param = new TeachAxisParameters()
             {
                 AxisId = axisId,
-                PressState = M_PRESS_STATE.SCARA_PRESS,
-                TurnDir = M_ROTATE_DIR.AXIS_NEGATIVE_DIRECTION
+                PressState = M_PRESS_STATE.BTN_DOWN,
+                TurnDir = M_ROTATE_DIR.REVERSE
             };
 
             Command.SendCommand(this.View.Controller.PathCode, ECmdType.CMD_SET_TEACH_AXIS, param);

@@ -396,7 +396,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // Controller type 0 reads the robot's axis count; every other type is taken as 6 axes.
             RobotAxisCount = (ControllerManager.GetActiveController().MechUnitManager._controller.ControllerType == 0)
                     ? MController.GetInstance().GetRobotMechUnitAxisNum()
-                    : 6;
+                    : (byte)6;
 
             bool ret = _mMechUnitManage.ReadMechUnitCfgAndCalibDataFromFile();
             if (!ret)

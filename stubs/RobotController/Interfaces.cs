@@ -578,6 +578,7 @@ namespace FennoRex
 
         /// <summary>Records the controller type set before connecting: 0 a real controller, 1 a virtual one.</summary>
         public void SetControllerType(int type) { Native.Vc.ControllerType = type; }
+        public int GetControllerType() { return Native.Vc.ControllerType; }
         /// <summary>Records the virtual controller's root folder (empty for a real controller).</summary>
         public void SetVCRootLocation(string path) { Native.Vc.VCRootLocation = path ?? string.Empty; }
         /// <summary>Records the automatic-test (message server) flag: dialogs are then not modal.</summary>
@@ -633,6 +634,21 @@ namespace FennoRex
         }
 
         public int GetMechUnitCount() { return Native.Vc.MechUnits.Count; }
+
+        /// <summary>
+        /// Activates the mechanical unit of that name (jogging then moves its axes) and raises
+        /// MechUnitStatusChanged; false when not connected or no unit has that name.
+        /// </summary>
+        public bool MechUnitActive(string name)
+        {
+            var vc = Native.Vc;
+            if (!vc.Connected) return false;
+            int index = vc.MechUnits.FindIndex(u => u.Item1 == name);
+            if (index < 0) return false;
+            vc.ActiveMechUnit = index;
+            fixed (IController* self = &this) self->MechUnitStatusChangedEvent.Raise("MechUnitStatusChanged", true);
+            return true;
+        }
         public int GetActiveMechUnitIndex() { return Native.Vc.ActiveMechUnit; }
 
         /// <summary>Name, type and axis count of mechanical unit index.</summary>

@@ -534,6 +534,23 @@ namespace FennoRex
         /// <summary>Name of the mechanical unit the robot cooperates with ("" when none).</summary>
         public string GetRobotCooperateMechUnitName() { return VirtualController.Instance.CooperateMechUnitName; }
 
+        /// <summary>Cooperation can be switched on when an external mechanical unit (not a robot) is configured.</summary>
+        public bool GetMechUnitCooperateIsReady() { return VirtualController.Instance.MechUnits.Exists(u => u.Item2 != 0); }
+
+        /// <summary>
+        /// Makes the robot cooperate with the named mechanical unit ("" switches cooperation off)
+        /// and raises the change; false when not connected or no external unit has that name.
+        /// </summary>
+        public bool RobotCooperateMechUnit(string name)
+        {
+            var vc = VirtualController.Instance;
+            if (!vc.Connected) return false;
+            if (name.Length > 0 && !vc.MechUnits.Exists(u => u.Item1 == name && u.Item2 != 0)) return false;
+            vc.CooperateMechUnitName = name;
+            fixed (ICooperate* self = &this) self->peCooperatePowerInitSaftyPathPart.Raise("RobotCooperateMechUnitNameChanged", name);
+            return true;
+        }
+
         public static ICooperate* Create()
         {
             return NativeHeap.New<ICooperate>();
@@ -560,6 +577,14 @@ namespace FennoRex
 
         /// <summary>Marks whether a vision calibration is moving the robot.</summary>
         public void SetIsVisionCalibrating(bool calibrating) { VirtualController.Instance.VisionCalibrating = calibrating; }
+
+        /// <summary>Starts moving every joint to zero; refused when not connected or servo off.</summary>
+        public bool JointMoveToZeroStart()
+        {
+            var vc = VirtualController.Instance;
+            if (!vc.Connected || !vc.ServoEnabled) return false;
+            return vc.Command("JointMoveToZero") == 0;
+        }
 
         public bool MoveToPointStop()
         {

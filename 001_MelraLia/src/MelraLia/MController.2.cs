@@ -94,6 +94,7 @@ namespace MelraLia
                 case "RunStatusChanged": OnRunStatusChange((MControllerRunStatus)(int)value); break;
                 case "WarningIdChanged": OnWarningIdChange((int)value); break;
                 case "ErrorIdChanged": OnErrorIdChange((int)value); break;
+                case "MechUnitStatusChanged": OnMechUnitStatusChange((bool)value); break;
             }
         }
 

@@ -15,7 +15,7 @@ namespace DralaRa.Util
             return text == null ? string.Empty : text.Trim();
         }
 
-        public static bool EqualsIgnoreCase(string a, string b)
+        public static bool EqualsIgnoreCase(this string a, string b)
         {
             return string.Equals(a, b, StringComparison.OrdinalIgnoreCase);
         }

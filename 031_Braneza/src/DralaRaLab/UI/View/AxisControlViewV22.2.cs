@@ -63,7 +63,7 @@ namespace Braneza.DralaRaLab.UI.View
                     // The first robot is the default active name. Any unit whose status is active
                     // overrides it, so the highlight follows the controller and not list order.
                     activeMechUnitName = robot.Name;
-                    MMechUnit activeMecUnit = mechUnitList.Where(m => m.Status == MMechUnitStatus.MMECH_UNIT_STATUS_ACTIVE).FirstOrDefault();
+                    MMechUnit activeMecUnit = mechUnitList.Where(m => m.Status == MMechUnitStatus.MECH_UNIT_STATUS_ACTIVE).FirstOrDefault();
                     if (activeMecUnit != null)
                         activeMechUnitName = activeMecUnit.Name;
 
@@ -414,7 +414,7 @@ namespace Braneza.DralaRaLab.UI.View
                 dynamicBrakeInit(true);
 
                 // 目前仅支持6轴机器人效准
-                if (MelraLia.MController.GetInstance().GetRobotType() == MelraLia.M_RBTTYPE_E.M_GSR_CR
+                if (MelraLia.MController.GetInstance().GetRobotType() == MelraLia.M_RBTTYPE_E.RBTYPE_SIXR_A
                     && !RobotController.IsVritualController)
                 {
                     // The pose-correction button shows only for this one robot type, and only on a
@@ -434,9 +434,9 @@ namespace Braneza.DralaRaLab.UI.View
                 if (MelraLia.MController.GetInstance().GetCoord() != null)
                     isRobotCoord =
                         MelraLia.MController.GetInstance().GetCoord().GetCurrentCoordType() ==
-                        MelraLia.MCoordType.MROBOT_COORD_TYPE_ROBOT
+                        MelraLia.MCoordType.COORD_JOINT
                         || MelraLia.MController.GetInstance().GetCoord().GetCurrentCoordType() ==
-                        MelraLia.MCoordType.MROBOT_COORD_TYPE_TOOL;
+                        MelraLia.MCoordType.COORD_TOOL;
                 axisButtonRefresh(activeMechUnit, isRobotCoord);
 
                 mechUnitActiveRefreshMoveStep(true);
@@ -645,7 +645,7 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 switch (grade)
                 {
-                    case MelraLia.M_MoveStepGrade.M_MOVESTEP_RESERVE:
+                    case MelraLia.M_MoveStepGrade.MOVE_STEP_GRADE_NONE:
                         rbMoveStepG1.Checked = false;
                         rbMoveStepG2.Checked = false;
                         rbMoveStepG3.Checked = false;
@@ -670,7 +670,7 @@ namespace Braneza.DralaRaLab.UI.View
                             txtPoseStepSize.Visible = false;
                         }
                         break;
-                    case MelraLia.M_MoveStepGrade.M_MOVESTEP_GRADE_1:
+                    case MelraLia.M_MoveStepGrade.MOVE_STEP_GRADE_G1:
                         rbMoveStepG1.Checked = true;
                         rbMoveStepG2.Checked = false;
                         rbMoveStepG3.Checked = false;
@@ -693,7 +693,7 @@ namespace Braneza.DralaRaLab.UI.View
                             txtPoseStepSize.Visible = false;
                         }
                         break;
-                    case MelraLia.M_MoveStepGrade.M_MOVESTEP_GRADE_2:
+                    case MelraLia.M_MoveStepGrade.MOVE_STEP_GRADE_G2:
                         rbMoveStepG1.Checked = false;
                         rbMoveStepG2.Checked = true;
                         rbMoveStepG3.Checked = false;
@@ -717,7 +717,7 @@ namespace Braneza.DralaRaLab.UI.View
                             txtPoseStepSize.Visible = false;
                         }
                         break;
-                    case MelraLia.M_MoveStepGrade.M_MOVESTEP_GRADE_3:
+                    case MelraLia.M_MoveStepGrade.MOVE_STEP_GRADE_G3:
                         rbMoveStepG1.Checked = false;
                         rbMoveStepG2.Checked = false;
                         rbMoveStepG3.Checked = true;
@@ -740,7 +740,7 @@ namespace Braneza.DralaRaLab.UI.View
                             txtPoseStepSize.Visible = false;
                         }
                         break;
-                    case MelraLia.M_MoveStepGrade.M_MOVESTEP_GRADE_USER:
+                    case MelraLia.M_MoveStepGrade.MOVE_STEP_GRADE_U:
                         rbMoveStepG1.Checked = false;
                         rbMoveStepG2.Checked = false;
                         rbMoveStepG3.Checked = false;
@@ -799,7 +799,7 @@ namespace Braneza.DralaRaLab.UI.View
             // currentMoveStepGrade is updated only by the failure branch or the grade-changed
             // event. A successful SetGrade leaves it at the old value until the controller raises
             // that event.
-            if (currentMoveStepGrade == MelraLia.M_MoveStepGrade.M_MOVESTEP_RESERVE)
+            if (currentMoveStepGrade == MelraLia.M_MoveStepGrade.MOVE_STEP_GRADE_NONE)
                 return;
 
             Logger.LogTranslatedOperation(GetOperationStrs("关闭寸动"));
@@ -814,9 +814,9 @@ namespace Braneza.DralaRaLab.UI.View
             // With no move-step object, the click still writes its log entry but changes nothing.
             if (MelraLia.MController.GetInstance().GetMoveStep() == null)
                 return;
-            if (MelraLia.MController.GetInstance().GetMoveStep().SetGrade(MelraLia.M_MoveStepGrade.M_MOVESTEP_RESERVE))
+            if (MelraLia.MController.GetInstance().GetMoveStep().SetGrade(MelraLia.M_MoveStepGrade.MOVE_STEP_GRADE_NONE))
             {
-                moveStepRefresh(MelraLia.M_MoveStepGrade.M_MOVESTEP_RESERVE, isRobot);
+                moveStepRefresh(MelraLia.M_MoveStepGrade.MOVE_STEP_GRADE_NONE, isRobot);
             }
             else
             {
@@ -831,7 +831,7 @@ namespace Braneza.DralaRaLab.UI.View
 
         private void rbMoveStepG1_Click(object sender, EventArgs e)
         {
-            if (currentMoveStepGrade == MelraLia.M_MoveStepGrade.M_MOVESTEP_GRADE_1)
+            if (currentMoveStepGrade == MelraLia.M_MoveStepGrade.MOVE_STEP_GRADE_G1)
                 return;
 
             Logger.LogTranslatedOperation(GetStateChangedStrs("切换寸动{0}", "(G1)"));
@@ -845,9 +845,9 @@ namespace Braneza.DralaRaLab.UI.View
 
             if (MelraLia.MController.GetInstance().GetMoveStep() == null)
                 return;
-            if (MelraLia.MController.GetInstance().GetMoveStep().SetGrade(MelraLia.M_MoveStepGrade.M_MOVESTEP_GRADE_1))
+            if (MelraLia.MController.GetInstance().GetMoveStep().SetGrade(MelraLia.M_MoveStepGrade.MOVE_STEP_GRADE_G1))
             {
-                moveStepRefresh(MelraLia.M_MoveStepGrade.M_MOVESTEP_GRADE_1, isRobot);
+                moveStepRefresh(MelraLia.M_MoveStepGrade.MOVE_STEP_GRADE_G1, isRobot);
             }
             else
             {
@@ -860,7 +860,7 @@ namespace Braneza.DralaRaLab.UI.View
 
         private void rbMoveStepG2_Click(object sender, EventArgs e)
         {
-            if (currentMoveStepGrade == MelraLia.M_MoveStepGrade.M_MOVESTEP_GRADE_2)
+            if (currentMoveStepGrade == MelraLia.M_MoveStepGrade.MOVE_STEP_GRADE_G2)
                 return;
 
             Logger.LogTranslatedOperation(GetStateChangedStrs("切换寸动{0}", "(G2)"));
@@ -874,9 +874,9 @@ namespace Braneza.DralaRaLab.UI.View
 
             if (MelraLia.MController.GetInstance().GetMoveStep() == null)
                 return;
-            if (MelraLia.MController.GetInstance().GetMoveStep().SetGrade(MelraLia.M_MoveStepGrade.M_MOVESTEP_GRADE_2))
+            if (MelraLia.MController.GetInstance().GetMoveStep().SetGrade(MelraLia.M_MoveStepGrade.MOVE_STEP_GRADE_G2))
             {
-                moveStepRefresh(MelraLia.M_MoveStepGrade.M_MOVESTEP_GRADE_2, isRobot);
+                moveStepRefresh(MelraLia.M_MoveStepGrade.MOVE_STEP_GRADE_G2, isRobot);
             }
             else
             {
@@ -889,7 +889,7 @@ namespace Braneza.DralaRaLab.UI.View
 
         private void rbMoveStepG3_Click(object sender, EventArgs e)
         {
-            if (currentMoveStepGrade == MelraLia.M_MoveStepGrade.M_MOVESTEP_GRADE_3)
+            if (currentMoveStepGrade == MelraLia.M_MoveStepGrade.MOVE_STEP_GRADE_G3)
                 return;
 
             Logger.LogTranslatedOperation(GetStateChangedStrs("切换寸动{0}", "(G3)"));
@@ -903,9 +903,9 @@ namespace Braneza.DralaRaLab.UI.View
 
             if (MelraLia.MController.GetInstance().GetMoveStep() == null)
                 return;
-            if (MelraLia.MController.GetInstance().GetMoveStep().SetGrade(MelraLia.M_MoveStepGrade.M_MOVESTEP_GRADE_3))
+            if (MelraLia.MController.GetInstance().GetMoveStep().SetGrade(MelraLia.M_MoveStepGrade.MOVE_STEP_GRADE_G3))
             {
-                moveStepRefresh(MelraLia.M_MoveStepGrade.M_MOVESTEP_GRADE_3, isRobot);
+                moveStepRefresh(MelraLia.M_MoveStepGrade.MOVE_STEP_GRADE_G3, isRobot);
             }
             else
             {
@@ -918,7 +918,7 @@ namespace Braneza.DralaRaLab.UI.View
 
         private void rbMoveStepU_Click(object sender, EventArgs e)
         {
-            if (currentMoveStepGrade == MelraLia.M_MoveStepGrade.M_MOVESTEP_GRADE_USER)
+            if (currentMoveStepGrade == MelraLia.M_MoveStepGrade.MOVE_STEP_GRADE_U)
                 return;
 
             Logger.LogTranslatedOperation(GetStateChangedStrs("切换寸动{0}", "(U)"));
@@ -932,9 +932,9 @@ namespace Braneza.DralaRaLab.UI.View
 
             if (MelraLia.MController.GetInstance().GetMoveStep() == null)
                 return;
-            if (MelraLia.MController.GetInstance().GetMoveStep().SetGrade(MelraLia.M_MoveStepGrade.M_MOVESTEP_GRADE_USER))
+            if (MelraLia.MController.GetInstance().GetMoveStep().SetGrade(MelraLia.M_MoveStepGrade.MOVE_STEP_GRADE_U))
             {
-                moveStepRefresh(MelraLia.M_MoveStepGrade.M_MOVESTEP_GRADE_USER, isRobot);
+                moveStepRefresh(MelraLia.M_MoveStepGrade.MOVE_STEP_GRADE_U, isRobot);
             }
             else
             {

@@ -170,14 +170,14 @@ namespace Braneza.DralaRaLab.UI.View
 
         #region 运动到点
 
-        private void projectOpenedEventHandler(object sender, EventArgs e)
+        private void projectOpenedEventHandler(RcProject project)
         {
             // After a project opens, the first point is selected. The other refresh handlers pass
             // no index, so nothing is selected afterwards.
             refreshPoints(combPointFile.Properties.Items[combPointFile.SelectedIndex].ToString().ToUpper() == "JP.PTS", 0);
         }
 
-        private void projectClosedEventHandler(object sender, EventArgs e)
+        private void projectClosedEventHandler(RcProject project)
         {
             refreshPoints(combPointFile.Properties.Items[combPointFile.SelectedIndex].ToString().ToUpper() == "JP.PTS");
         }
@@ -359,7 +359,7 @@ namespace Braneza.DralaRaLab.UI.View
 
                 // Jump and JumpL are offered only for the two delta robot types. Other robots get
                 // Movj and Movl only.
-                if (MelraLia.MController.GetInstance().GetRobotType() == MelraLia.M_RBTTYPE_E.RBTTYPE_DELTAXYZABCST || MelraLia.MController.GetInstance().GetRobotType() == MelraLia.M_RBTTYPE_E.RBTTYPE_DELTAXYZA0B0C0ST)//Delta机器人
+                if (MelraLia.MController.GetInstance().GetRobotType() == MelraLia.M_RBTTYPE_E.RBTYPE_DELTA_A || MelraLia.MController.GetInstance().GetRobotType() == MelraLia.M_RBTTYPE_E.RBTYPE_DELTA_B)//Delta机器人
                 {
                     combMoveType.Properties.Items.Add("Jump");
                     combMoveType.Properties.Items.Add("JumpL");
@@ -548,18 +548,18 @@ namespace Braneza.DralaRaLab.UI.View
                         case "MOVJ":
                             // Each move uses the tool and work object currently active on the
                             // controller.
-                            isMovePointStartSuccess = MelraLia.MController.GetInstance().GetMotion().MovjToPointStart(data.Pos, (int)MelraLia.MController.GetInstance().GetTool().GetCurrentId(), (MelraLia.M_ReferObj)(int)MelraLia.MController.GetInstance().GetWobj().GetCurrentId());
+                            isMovePointStartSuccess = MelraLia.MController.GetInstance().GetMotion().MovjToPointStart(data.Pos, MelraLia.MController.GetInstance().GetTool().GetCurrentId(), (MelraLia.M_ReferObj)(int)MelraLia.MController.GetInstance().GetWobj().GetCurrentId());
                             break;
                         case "MOVL":
-                            isMovePointStartSuccess = MelraLia.MController.GetInstance().GetMotion().MovlToPointStart(data.Pos, (int)MelraLia.MController.GetInstance().GetTool().GetCurrentId(), (MelraLia.M_ReferObj)(int)MelraLia.MController.GetInstance().GetWobj().GetCurrentId());
+                            isMovePointStartSuccess = MelraLia.MController.GetInstance().GetMotion().MovlToPointStart(data.Pos, MelraLia.MController.GetInstance().GetTool().GetCurrentId(), (MelraLia.M_ReferObj)(int)MelraLia.MController.GetInstance().GetWobj().GetCurrentId());
                             break;
                         case "JUMP":
                             // Jump heights are read from the three height fields, in the order LH,
                             // MH, RH.
-                            isMovePointStartSuccess = MelraLia.MController.GetInstance().GetMotion().JumpToPointStart(data.Pos, (int)MelraLia.MController.GetInstance().GetTool().GetCurrentId(), (MelraLia.M_ReferObj)(int)MelraLia.MController.GetInstance().GetWobj().GetCurrentId(), double.Parse(txtJumpLH.Text.Trim()), double.Parse(txtJumpMH.Text.Trim()), double.Parse(txtJumpRH.Text.Trim()));
+                            isMovePointStartSuccess = MelraLia.MController.GetInstance().GetMotion().JumpToPointStart(data.Pos, MelraLia.MController.GetInstance().GetTool().GetCurrentId(), (MelraLia.M_ReferObj)(int)MelraLia.MController.GetInstance().GetWobj().GetCurrentId(), double.Parse(txtJumpLH.Text.Trim()), double.Parse(txtJumpMH.Text.Trim()), double.Parse(txtJumpRH.Text.Trim()));
                             break;
                         case "JUMPL":
-                            isMovePointStartSuccess = MelraLia.MController.GetInstance().GetMotion().JumplToPointStart(data.Pos, (int)MelraLia.MController.GetInstance().GetTool().GetCurrentId(), (MelraLia.M_ReferObj)(int)MelraLia.MController.GetInstance().GetWobj().GetCurrentId(), double.Parse(txtJumpLH.Text.Trim()), double.Parse(txtJumpMH.Text.Trim()), double.Parse(txtJumpRH.Text.Trim()));
+                            isMovePointStartSuccess = MelraLia.MController.GetInstance().GetMotion().JumplToPointStart(data.Pos, MelraLia.MController.GetInstance().GetTool().GetCurrentId(), (MelraLia.M_ReferObj)(int)MelraLia.MController.GetInstance().GetWobj().GetCurrentId(), double.Parse(txtJumpLH.Text.Trim()), double.Parse(txtJumpMH.Text.Trim()), double.Parse(txtJumpRH.Text.Trim()));
 
                             break;
                     }

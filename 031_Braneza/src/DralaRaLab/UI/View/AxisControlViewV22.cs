@@ -17,8 +17,8 @@ namespace Braneza.DralaRaLab.UI.View
                 lock (dynamicBrakeUpdateLock)
                 {
                     //控制器类型判断，不是SR返回
-                    if (MelraLia.MController.GetInstance().GetRobotType() != MelraLia.M_RBTTYPE_E.E_RBTTYPE_SR
-                        && MelraLia.MController.GetInstance().GetRobotType() != MelraLia.M_RBTTYPE_E.E_RBTTYPE_SRU)
+                    if (MelraLia.MController.GetInstance().GetRobotType() != MelraLia.M_RBTTYPE_E.RBTYPE_SCARA_R
+                        && MelraLia.MController.GetInstance().GetRobotType() != MelraLia.M_RBTTYPE_E.RBTYPE_SCARA_R)
                     {
                         this.labDynamicBrake.Visible = false;
                         this.switchDynamicBrake.Visible = false;
@@ -28,7 +28,7 @@ namespace Braneza.DralaRaLab.UI.View
                     //机械单元为空F时，动态制动按钮灰掉
                     List<MelraLia.MMechUnit> mechList = MelraLia.MController.GetInstance().GetMechUnitList();
                     if (mechList == null || mechList.Count == 0
-                        || (mechList.Count((m) => m.Type == MelraLia.MMechUnitType.MECH_UNIT_ROBOT && m.Status == MelraLia.MMechUnitStatus.MECHUNIT_MEMBER) == 0))
+                        || (mechList.Count((m) => m.Type == MelraLia.MMechUnitType.MECH_UNIT_ROBOT && m.Status == MelraLia.MMechUnitStatus.MECH_UNIT_STATUS_ACTIVE) == 0))
                     {
                         this.labDynamicBrake.Visible = false;
                         this.switchDynamicBrake.Visible = false;
@@ -90,7 +90,7 @@ namespace Braneza.DralaRaLab.UI.View
                 // If the controller rejects the toggle, the switch is flipped back under the model
                 // flag so it keeps showing the real brake state and does not fire a second
                 // request.
-                if (!MelraLia.MController.GetInstance().GetDynamicBrake().Toggle(this.switchDynamicBrake.IsOn))
+                if (!MelraLia.MController.GetInstance().GetDynamicBrake().Toggle())
                 {
                     this.isDynamicBrakeChangedByModel = true;
                     this.switchDynamicBrake.IsOn = !this.switchDynamicBrake.IsOn;
@@ -405,7 +405,7 @@ namespace Braneza.DralaRaLab.UI.View
                     // Some unit types relabel the first joint buttons as linear axes.
                     // recoverBtnText must undo exactly these renames, so any label change here
                     // needs the matching case there.
-                    if(activeMechUnit.Type==MelraLia.MMechUnitType.MECHUNIT_PTP)
+                    if(activeMechUnit.Type==MelraLia.MMechUnitType.MECH_UNIT_XYZ_AXIS_TRACK)
                     {
                         this.btnAxis1Inc.Text = "JX+";
                         this.btnAxis1Dec.Text = "JX-";
@@ -414,14 +414,14 @@ namespace Braneza.DralaRaLab.UI.View
                         this.btnAxis3Inc.Text = "JZ+";
                         this.btnAxis3Dec.Text = "JZ-";
                     }
-                    else if(activeMechUnit.Type==MelraLia.MMechUnitType.MECHUNIT_PRISMATIC_XZ)
+                    else if(activeMechUnit.Type==MelraLia.MMechUnitType.MECH_UNIT_XZ_AXIS_TRACK)
                     {
                         this.btnAxis1Inc.Text = "JX+";
                         this.btnAxis1Dec.Text = "JX-";
                         this.btnAxis2Inc.Text = "JZ+";
                         this.btnAxis2Dec.Text = "JZ-";                       
                     }
-                    else if (activeMechUnit.Type == MelraLia.MMechUnitType.MECHUNIT_PRISMATIC_YZ)
+                    else if (activeMechUnit.Type == MelraLia.MMechUnitType.MECH_UNIT_YZ_AXIS_TRACK)
                     {
                         this.btnAxis1Inc.Text = "JY+";
                         this.btnAxis1Dec.Text = "JY-";
@@ -509,7 +509,7 @@ namespace Braneza.DralaRaLab.UI.View
                     MelraLia.MCoordType currenCoordType = MelraLia.MController.GetInstance().GetCoord().GetCurrentCoordType();
                     // Both joint and user coordinates count as "joint" here, so they get J-labels.
                     // Every other coordinate type gets X/Y/Z/R labels.
-                    bool pageType = currenCoordType == MelraLia.MCoordType.COORD_JOINT || currenCoordType == MelraLia.MCoordType.COORD_USER;
+                    bool pageType = currenCoordType == MelraLia.MCoordType.COORD_JOINT || currenCoordType == MelraLia.MCoordType.COORD_WOBJ;
                     axisButtonRefresh(MelraLia.MController.GetInstance().GetActiveMechUnit(), pageType);
                 }
             }, null);
@@ -526,7 +526,7 @@ namespace Braneza.DralaRaLab.UI.View
             // while a unit is active.
             MelraLia.MMechUnit activeMechUnit = MelraLia.MController.GetInstance().GetActiveMechUnit();
             string axisName = string.Empty;
-            if (activeMechUnit.Type == MelraLia.MMechUnitType.MECHUNIT_PTP)
+            if (activeMechUnit.Type == MelraLia.MMechUnitType.MECH_UNIT_XYZ_AXIS_TRACK)
             {
                 switch (btnText)
                 {
@@ -552,7 +552,7 @@ namespace Braneza.DralaRaLab.UI.View
                         break;
                 }
             }
-            else if (activeMechUnit.Type == MelraLia.MMechUnitType.MECHUNIT_PRISMATIC_XZ)
+            else if (activeMechUnit.Type == MelraLia.MMechUnitType.MECH_UNIT_XZ_AXIS_TRACK)
             {
                 switch (btnText)
                 {
@@ -572,7 +572,7 @@ namespace Braneza.DralaRaLab.UI.View
                         break;
                 }
             }
-            else if (activeMechUnit.Type == MelraLia.MMechUnitType.MECHUNIT_PRISMATIC_YZ)
+            else if (activeMechUnit.Type == MelraLia.MMechUnitType.MECH_UNIT_YZ_AXIS_TRACK)
             {
                 switch (btnText)
                 {
@@ -612,7 +612,7 @@ namespace Braneza.DralaRaLab.UI.View
                 return;
             //当前机械单元为4轴机器人时不让操作6轴按钮
             MelraLia.MController.GetInstance().GetMotion().AxisMove(MelraLia.MController.GetInstance().GetActiveMechUnitAxisNum() == 4 ? _jogAxisID4[key] : _jogAxisID6[key],
-                   MelraLia.M_ROTATE_DIR.E_ROTATE_DIR_POSITIVE, MelraLia.M_PRESS_STATE.E_SWITCH_PRESS);
+                   MelraLia.M_ROTATE_DIR.POSITIVE, MelraLia.M_PRESS_STATE.BTN_DOWN);
         }
 
         private void axisIncButtonRelease(object sender, MouseEventArgs e)
@@ -634,7 +634,7 @@ namespace Braneza.DralaRaLab.UI.View
             if (MelraLia.MController.GetInstance().GetMotion() == null)
                 return;
             MelraLia.MController.GetInstance().GetMotion().AxisMove(MelraLia.MController.GetInstance().GetActiveMechUnitAxisNum() == 4 ? _jogAxisID4[key] : _jogAxisID6[key],
-                     MelraLia.M_ROTATE_DIR.E_ROTATE_DIR_POSITIVE, MelraLia.M_PRESS_STATE.E_NORMAL_UNPRESS);
+                     MelraLia.M_ROTATE_DIR.POSITIVE, MelraLia.M_PRESS_STATE.BTN_UP);
         }
 
         /// <summary>
@@ -657,7 +657,7 @@ namespace Braneza.DralaRaLab.UI.View
             // The direction must match axisIncButtonPress. The stop differs from the press only by
             // the unpressed state.
             MelraLia.MController.GetInstance().GetMotion().AxisMove(MelraLia.MController.GetInstance().GetActiveMechUnitAxisNum() == 4 ? _jogAxisID4[key] : _jogAxisID6[key],
-                     MelraLia.M_ROTATE_DIR.E_ROTATE_DIR_POSITIVE, MelraLia.M_PRESS_STATE.E_NORMAL_UNPRESS);
+                     MelraLia.M_ROTATE_DIR.POSITIVE, MelraLia.M_PRESS_STATE.BTN_UP);
         }
 
         private void axisDecButtonPress(object sender, MouseEventArgs e)
@@ -676,7 +676,7 @@ namespace Braneza.DralaRaLab.UI.View
                 return;
             // Same as the increase press, but with the negative direction.
             MelraLia.MController.GetInstance().GetMotion().AxisMove(MelraLia.MController.GetInstance().GetActiveMechUnitAxisNum() == 4 ? _jogAxisID4[key] : _jogAxisID6[key],
-                     MelraLia.M_ROTATE_DIR.E_ROTATE_DIR_NEGATIVE, MelraLia.M_PRESS_STATE.E_SWITCH_PRESS);
+                     MelraLia.M_ROTATE_DIR.REVERSE, MelraLia.M_PRESS_STATE.BTN_DOWN);
         }
 
         private void axisDecButtonRelease(object sender, MouseEventArgs e)
@@ -695,7 +695,7 @@ namespace Braneza.DralaRaLab.UI.View
             if (MelraLia.MController.GetInstance().GetMotion() == null)
                 return;
             MelraLia.MController.GetInstance().GetMotion().AxisMove(MelraLia.MController.GetInstance().GetActiveMechUnitAxisNum() == 4 ? _jogAxisID4[key] : _jogAxisID6[key],
-                     MelraLia.M_ROTATE_DIR.E_ROTATE_DIR_NEGATIVE, MelraLia.M_PRESS_STATE.E_NORMAL_UNPRESS);
+                     MelraLia.M_ROTATE_DIR.REVERSE, MelraLia.M_PRESS_STATE.BTN_UP);
         }
 
         private void axisDecButtonMouseLeave(object sender, EventArgs e)
@@ -712,7 +712,7 @@ namespace Braneza.DralaRaLab.UI.View
             if (MelraLia.MController.GetInstance().GetMotion() == null)
                 return;
             MelraLia.MController.GetInstance().GetMotion().AxisMove(MelraLia.MController.GetInstance().GetActiveMechUnitAxisNum() == 4 ? _jogAxisID4[key] : _jogAxisID6[key],
-                     MelraLia.M_ROTATE_DIR.E_ROTATE_DIR_NEGATIVE, MelraLia.M_PRESS_STATE.E_NORMAL_UNPRESS);
+                     MelraLia.M_ROTATE_DIR.REVERSE, MelraLia.M_PRESS_STATE.BTN_UP);
         }
 
         #endregion

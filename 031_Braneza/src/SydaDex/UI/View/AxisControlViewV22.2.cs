@@ -218,7 +218,7 @@ namespace Braneza.DralaRaLab.UI.View
 
             // 坐标系变化时需要更新轴按钮的使能情况
             if (isRefreshAxisButton)
-                axisButtonRefresh(MController.GetInstance().GetActiveMechUnit(), targetSelectedItem.Value == MCoordType.CoordType_Joint);
+                axisButtonRefresh(MController.GetInstance().GetActiveMechUnit(), targetSelectedItem.Value == MCoordType.COORD_JOINT);
         }
 
         /// <summary>
@@ -234,7 +234,7 @@ namespace Braneza.DralaRaLab.UI.View
                         // Axis buttons are refreshed before the membership check. This way
                         // CoordType_None, which has no combo entry, still gets joint-style
                         // buttons.
-                        axisButtonRefresh(MController.GetInstance().GetActiveMechUnit(), ((MCoordType)mCoordType == MCoordType.CoordType_None || (MCoordType)mCoordType == MCoordType.CoordType_Joint));
+                        axisButtonRefresh(MController.GetInstance().GetActiveMechUnit(), ((MCoordType)mCoordType == MCoordType.COORD_UNKNOW || (MCoordType)mCoordType == MCoordType.COORD_JOINT));
                     }
 
                     if (robotCoordList.Where(m => m.Value == (MCoordType)mCoordType).Count() == 0)
@@ -268,11 +268,11 @@ namespace Braneza.DralaRaLab.UI.View
                     // The list is rebuilt from scratch, and its insertion order becomes the combo
                     // order. Item 0 is the joint coordinate system.
                     robotCoordList.Clear();
-                    robotCoordList.Add(ConstantData.JointCoordinate, MCoordType.CoordType_Joint);
-                    robotCoordList.Add(ConstantData.WorldCoordinate, MCoordType.CoordType_World);
-                    robotCoordList.Add(ConstantData.BaseCoordinate, MCoordType.CoordType_Base);
-                    robotCoordList.Add(ConstantData.ToolCoordinate, MCoordType.CoordType_Tool);
-                    robotCoordList.Add(ConstantData.WobjCoordinate, MCoordType.CoordType_Wobj);
+                    robotCoordList.Add(ConstantData.JointCoordinate, MCoordType.COORD_JOINT);
+                    robotCoordList.Add(ConstantData.WorldCoordinate, MCoordType.COORD_WORLD);
+                    robotCoordList.Add(ConstantData.BaseCoordinate, MCoordType.COORD_BASE);
+                    robotCoordList.Add(ConstantData.ToolCoordinate, MCoordType.COORD_TOOL);
+                    robotCoordList.Add(ConstantData.WobjCoordinate, MCoordType.COORD_WOBJ);
 
                     // The flag is raised around Clear, AddRange and the default selection, so none
                     // of them is sent to the controller.

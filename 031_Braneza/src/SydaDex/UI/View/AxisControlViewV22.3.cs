@@ -36,7 +36,7 @@ namespace Braneza.DralaRaLab.UI.View
 
                 //取点操作在控制权不为本机的时候不被允许
                 M_CTL_AUTHORITY crtlAuthority = MController.GetInstance().GetControlAuthority();
-                if (crtlAuthority != M_CTL_AUTHORITY.CTL_LOCAL)
+                if (crtlAuthority != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
                 {
                     Logger.PrintMessage("控制权不在应用软件端，不允许取点");
                     return;
@@ -97,7 +97,7 @@ namespace Braneza.DralaRaLab.UI.View
                     MController.GetInstance().GetTool() != null &&
                     MController.GetInstance().GetWobj() != null)
                     {
-                        M_ReadCurPosState readState = M_ReadCurPosState.CONST_POS_STATE_UNINIT;
+                        M_ReadCurPosState readState = M_ReadCurPosState.READ_POS_ING;
                         M_RobPos pos = new M_RobPos();
                         // The tool id is narrowed to a byte and the work-object id is cast to
                         // M_ReferObj, so the position read back is expressed in the currently
@@ -200,7 +200,7 @@ namespace Braneza.DralaRaLab.UI.View
                     if (!MController.GetInstance().GetPosition().GetCurJPos(ref j))
                         return;
 
-                    Result<IProject> res = BusinessHelper.ProjectBuild(proj.FullName);
+                    Result<IProject> res = BusinessHelper.ProjectBuild(proj.FullName, false);
                     if (res.Code != ResultCode.Succ)
                     {
                         Logger.PrintTranslatedMessage(UITools.GTR("获取工程信息失败"));
@@ -435,7 +435,7 @@ namespace Braneza.DralaRaLab.UI.View
                 if (RobotController.IsVritualController)
                     this.btnPoseCorrect.Visible = false;
 
-                if(MController.GetInstance().GetRobotType() != M_RBTTYPE_E.RBTTYPE_COPEN)
+                if(MController.GetInstance().GetRobotType() != M_RBTTYPE_E.RBTYPE_SIXR_A)
                 {
                     this.btnPoseCorrect.Visible = false;
                     return;
@@ -450,7 +450,7 @@ namespace Braneza.DralaRaLab.UI.View
 
                 // The button is shown only when at least one mechanical unit of type 0 is switched
                 // on.
-                if (unitList.Count(m => m.Type == 0 && m.Status == MMechUnitStatus.ON) == 0)
+                if (unitList.Count(m => m.Type == 0 && m.Status == MMechUnitStatus.MECH_UNIT_STATUS_ACTIVE) == 0)
                 {
                     this.btnPoseCorrect.Visible = false;
                     return;
@@ -500,19 +500,19 @@ namespace Braneza.DralaRaLab.UI.View
             string sFormat = "";
             switch (format)
             {
-                case MPosFormat.POSFORMAT_JOINT:
+                case MPosFormat.FORMAT_JOINT:
                     sFormat = ConstantData.JointCoordinate;
                     break;
-                case MPosFormat.POSFORMAT_BASE:
+                case MPosFormat.FORMAT_BASE:
                     sFormat = ConstantData.BaseCoordinate;
                     break;
-                case MPosFormat.POSFORMAT_TOOL:
+                case MPosFormat.FORMAT_FLANGLE:
                     sFormat = ConstantData.FlangleCoordinate;
                     break;
-                case MPosFormat.POSFORMAT_USER:
+                case MPosFormat.FORMAT_WOBJ:
                     sFormat = ConstantData.WobjCoordinate;
                     break;
-                case MPosFormat.POSFORMAT_WORLD:
+                case MPosFormat.FORMAT_WORLD:
                     sFormat = ConstantData.WorldCoordinate;
                     break;
 
@@ -541,14 +541,14 @@ namespace Braneza.DralaRaLab.UI.View
 
             // Every Cartesian format needs at least six values, X Y Z A B C. The joint format
             // instead needs at least one axis.
-            if (format != MPosFormat.POSFORMAT_JOINT && positions.Length < 6)
+            if (format != MPosFormat.FORMAT_JOINT && positions.Length < 6)
                 return;
 
-            if (format == MPosFormat.POSFORMAT_JOINT && activeMechUnit.AxisNum < 1)
+            if (format == MPosFormat.FORMAT_JOINT && activeMechUnit.AxisNum < 1)
                 return;
 
             StringBuilder builder = new StringBuilder();
-            if (format == MPosFormat.POSFORMAT_JOINT)
+            if (format == MPosFormat.FORMAT_JOINT)
             {
                 double[] jointData;
                 // Take trims the values to the unit's axis count. For example, 8 reported values
@@ -558,18 +558,18 @@ namespace Braneza.DralaRaLab.UI.View
 
                 // Mixed gantry types show fixed axis letters instead of J numbers. They index
                 // jointData[0..2] without checking its length.
-                if (activeMechUnit.Type == MMechUnitType.ctXY_Mixed)
+                if (activeMechUnit.Type == MMechUnitType.MECH_UNIT_XYZ_AXIS_TRACK)
                 {
                     builder.Append("JX:" + jointData[0].ToString("0.000") + "\n" + "\n");
                     builder.Append("JY:" + jointData[1].ToString("0.000") + "\n" + "\n");
                     builder.Append("JZ:" + jointData[2].ToString("0.000") + "\n" + "\n");
                 }
-                else if (activeMechUnit.Type == MMechUnitType.ctXZ_Mixed)
+                else if (activeMechUnit.Type == MMechUnitType.MECH_UNIT_XZ_AXIS_TRACK)
                 {
                     builder.Append("JX:" + jointData[0].ToString("0.000") + "\n" + "\n");
                     builder.Append("JZ:" + jointData[1].ToString("0.000") + "\n" + "\n");
                 }
-                else if (activeMechUnit.Type == MMechUnitType.ctYZ_Mixed)
+                else if (activeMechUnit.Type == MMechUnitType.MECH_UNIT_YZ_AXIS_TRACK)
                 {
                     builder.Append("JY:" + jointData[0].ToString("0.000") + "\n" + "\n");
                     builder.Append("JZ:" + jointData[1].ToString("0.000") + "\n" + "\n");
@@ -589,9 +589,9 @@ namespace Braneza.DralaRaLab.UI.View
                 // unchanged.
                 switch (toolWobjMatchStatus)
                 {
-                    case M_ToolWobjMatchStatus.CONST_WOBJ_TOOL_MATCH:
+                    case M_ToolWobjMatchStatus.TOOL_WOBJ_MATCH:
                         break;
-                    case M_ToolWobjMatchStatus.CONST_WOBJ_IS_NOT_HOLD:
+                    case M_ToolWobjMatchStatus.TOOL_WOBJ_NOT_MATCH:
                         try
                         {
                             // Setting the label may throw while the control is being disposed. The
@@ -601,7 +601,7 @@ namespace Braneza.DralaRaLab.UI.View
                         catch
                         { }
                         return;
-                    case M_ToolWobjMatchStatus.CONST_HOLD_IS_NOT_SUIT:
+                    case M_ToolWobjMatchStatus.TOOL_WOBJ_NOT_MATCH_IN_WOBJ:
                         try
                         {
                             labPosition.Text = UITools.GTR("工件中夹持属性或固定属性设置有误，无法显示当前位置");
@@ -656,7 +656,7 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void positionFormat()
         {
-            refreshPositionFormat(MPosFormat.POSFORMAT_JOINT);
+            refreshPositionFormat(MPosFormat.FORMAT_JOINT);
         }
 
         private void positionInit()

@@ -84,22 +84,22 @@ namespace Braneza.DralaRaLab.UI.View
                     // Continuous jog uses no step, so every field is hidden and read-only and
                     // reset to the minimum value; switching back to a step grade later always
                     // rewrites the text anyway.
-                    case MelraLia.M_MoveStepGrade.T0: // 连续
+                    case MelraLia.M_MoveStepGrade.MOVE_STEP_GRADE_NONE: // 连续
                         rbMoveContinue.Checked = true;
                         rbMoveStepG1.Checked = false;
                         rbMoveStepG2.Checked = false;
                         rbMoveStepG3.Checked = false;
                         rbMoveStepU.Checked = false;
                         labJointStepSize.Visible = false;
-                        txtJointStepSize.Text = M_MoveStep.STEP_MIN_VALUE;
+                        txtJointStepSize.Text = STEP_MIN_VALUE;
                         txtJointStepSize.ReadOnly = true;
                         txtJointStepSize.Visible = false;
                         labPositionStepSize.Visible = false;
-                        txtPositionStepSize.Text = M_MoveStep.STEP_MIN_VALUE;
+                        txtPositionStepSize.Text = STEP_MIN_VALUE;
                         txtPositionStepSize.ReadOnly = true;
                         txtPositionStepSize.Visible = false;
                         labPoseStepSize.Visible = false;
-                        txtPoseStepSize.Text = M_MoveStep.STEP_MIN_VALUE;
+                        txtPoseStepSize.Text = STEP_MIN_VALUE;
                         txtPoseStepSize.ReadOnly = true;
                         txtPoseStepSize.Visible = false;
                         btnStepSizeSave.Visible = false;
@@ -107,62 +107,62 @@ namespace Braneza.DralaRaLab.UI.View
                     // Fixed grades fill all three fields with the same constant and keep them
                     // read-only, so only the custom grade can ever change what the user sees in
                     // them.
-                    case MelraLia.M_MoveStepGrade.T1: // 1级
+                    case MelraLia.M_MoveStepGrade.MOVE_STEP_GRADE_G1: // 1级
                         rbMoveContinue.Checked = false;
                         rbMoveStepG1.Checked = true;
                         rbMoveStepG2.Checked = false;
                         rbMoveStepG3.Checked = false;
                         rbMoveStepU.Checked = false;
                         labJointStepSize.Visible = true;
-                        txtJointStepSize.Text = M_MoveStep.STEP_G1_VALUE;
+                        txtJointStepSize.Text = STEP_G1_VALUE;
                         txtJointStepSize.ReadOnly = true;
                         txtJointStepSize.Visible = true;
                         labPositionStepSize.Visible = true;
-                        txtPositionStepSize.Text = M_MoveStep.STEP_G1_VALUE;
+                        txtPositionStepSize.Text = STEP_G1_VALUE;
                         txtPositionStepSize.ReadOnly = true;
                         txtPositionStepSize.Visible = true;
                         labPoseStepSize.Visible = true;
-                        txtPoseStepSize.Text = M_MoveStep.STEP_G1_VALUE;
+                        txtPoseStepSize.Text = STEP_G1_VALUE;
                         txtPoseStepSize.ReadOnly = true;
                         txtPoseStepSize.Visible = true;
                         btnStepSizeSave.Visible = false;
                         break;
-                    case MelraLia.M_MoveStepGrade.T2: // 2级
+                    case MelraLia.M_MoveStepGrade.MOVE_STEP_GRADE_G2: // 2级
                         rbMoveContinue.Checked = false;
                         rbMoveStepG1.Checked = false;
                         rbMoveStepG2.Checked = true;
                         rbMoveStepG3.Checked = false;
                         rbMoveStepU.Checked = false;
                         labJointStepSize.Visible = true;
-                        txtJointStepSize.Text = M_MoveStep.STEP_G2_VALUE;
+                        txtJointStepSize.Text = STEP_G2_VALUE;
                         txtJointStepSize.ReadOnly = true;
                         txtJointStepSize.Visible = true;
                         labPositionStepSize.Visible = true;
-                        txtPositionStepSize.Text = M_MoveStep.STEP_G2_VALUE;
+                        txtPositionStepSize.Text = STEP_G2_VALUE;
                         txtPositionStepSize.ReadOnly = true;
                         txtPositionStepSize.Visible = true;
                         labPoseStepSize.Visible = true;
-                        txtPoseStepSize.Text = M_MoveStep.STEP_G2_VALUE;
+                        txtPoseStepSize.Text = STEP_G2_VALUE;
                         txtPoseStepSize.ReadOnly = true;
                         txtPoseStepSize.Visible = true;
                         btnStepSizeSave.Visible = false;
                         break;
-                    case MelraLia.M_MoveStepGrade.T3: // 3级
+                    case MelraLia.M_MoveStepGrade.MOVE_STEP_GRADE_G3: // 3级
                         rbMoveContinue.Checked = false;
                         rbMoveStepG1.Checked = false;
                         rbMoveStepG2.Checked = false;
                         rbMoveStepG3.Checked = true;
                         rbMoveStepU.Checked = false;
                         labJointStepSize.Visible = true;
-                        txtJointStepSize.Text = M_MoveStep.STEP_G3_VALUE;
+                        txtJointStepSize.Text = STEP_G3_VALUE;
                         txtJointStepSize.ReadOnly = true;
                         txtJointStepSize.Visible = true;
                         labPositionStepSize.Visible = true;
-                        txtPositionStepSize.Text = M_MoveStep.STEP_G3_VALUE;
+                        txtPositionStepSize.Text = STEP_G3_VALUE;
                         txtPositionStepSize.ReadOnly = true;
                         txtPositionStepSize.Visible = true;
                         labPoseStepSize.Visible = true;
-                        txtPoseStepSize.Text = M_MoveStep.STEP_G3_VALUE;
+                        txtPoseStepSize.Text = STEP_G3_VALUE;
                         txtPoseStepSize.ReadOnly = true;
                         txtPoseStepSize.Visible = true;
                         btnStepSizeSave.Visible = false;
@@ -170,7 +170,7 @@ namespace Braneza.DralaRaLab.UI.View
                     // The custom grade is the only case that makes the fields editable and shows
                     // the save button; every other case hides the button so no fixed value can be
                     // saved as custom.
-                    case MelraLia.M_MoveStepGrade.T4: // 自定义
+                    case MelraLia.M_MoveStepGrade.MOVE_STEP_GRADE_U: // 自定义
                         rbMoveContinue.Checked = false;
                         rbMoveStepG1.Checked = false;
                         rbMoveStepG2.Checked = false;
@@ -191,15 +191,15 @@ namespace Braneza.DralaRaLab.UI.View
                         // Stored sizes are shown with three decimals, for example a joint size of
                         // 0.5 appears as 0.500; on failure the minimum value constant is shown
                         // instead so the field is never empty.
-                        txtJointStepSize.Text = result == true ? step.JointSize.ToString("0.000") : M_MoveStep.STEP_MIN_VALUE;
+                        txtJointStepSize.Text = result == true ? step.JointSize.ToString("0.000") : STEP_MIN_VALUE;
                         txtJointStepSize.ReadOnly = false;
                         txtJointStepSize.Visible = true;
                         labPositionStepSize.Visible = true;
-                        txtPositionStepSize.Text = result == true ? step.PositionSize.ToString("0.000") : M_MoveStep.STEP_MIN_VALUE;
+                        txtPositionStepSize.Text = result == true ? step.PositionSize.ToString("0.000") : STEP_MIN_VALUE;
                         txtPositionStepSize.ReadOnly = false;
                         txtPositionStepSize.Visible = true;
                         labPoseStepSize.Visible = true;
-                        txtPoseStepSize.Text = result == true ? step.PoseSize.ToString("0.000") : M_MoveStep.STEP_MIN_VALUE;
+                        txtPoseStepSize.Text = result == true ? step.PoseSize.ToString("0.000") : STEP_MIN_VALUE;
                         txtPoseStepSize.ReadOnly = false;
                         txtPoseStepSize.Visible = true;
                         btnStepSizeSave.Visible = true;
@@ -216,22 +216,22 @@ namespace Braneza.DralaRaLab.UI.View
 
                 switch (grade)
                 {
-                    case MelraLia.M_MoveStepGrade.T0: // 连续
+                    case MelraLia.M_MoveStepGrade.MOVE_STEP_GRADE_NONE: // 连续
                         rbMoveContinue.Checked = true;
                         rbMoveStepG1.Checked = false;
                         rbMoveStepG2.Checked = false;
                         rbMoveStepG3.Checked = false;
                         rbMoveStepU.Checked = false;
                         labJointStepSize.Visible = false;
-                        txtJointStepSize.Text = M_MoveStep.STEP_MIN_VALUE;
+                        txtJointStepSize.Text = STEP_MIN_VALUE;
                         txtJointStepSize.ReadOnly = true;
                         txtJointStepSize.Visible = false;
                         labPositionStepSize.Visible = false;
-                        txtPositionStepSize.Text = M_MoveStep.STEP_MIN_VALUE;
+                        txtPositionStepSize.Text = STEP_MIN_VALUE;
                         txtPositionStepSize.ReadOnly = true;
                         txtPositionStepSize.Visible = false;
                         labPoseStepSize.Visible = false;
-                        txtPoseStepSize.Text = M_MoveStep.STEP_MIN_VALUE;
+                        txtPoseStepSize.Text = STEP_MIN_VALUE;
                         txtPoseStepSize.ReadOnly = true;
                         txtPoseStepSize.Visible = false;
                         btnStepSizeSave.Visible = false;
@@ -239,62 +239,62 @@ namespace Braneza.DralaRaLab.UI.View
                     // For an external axis only the joint step is shown; the position and pose
                     // fields are still written with the grade value while hidden, so their text
                     // matches the grade if they are shown later.
-                    case MelraLia.M_MoveStepGrade.T1: // 1级
+                    case MelraLia.M_MoveStepGrade.MOVE_STEP_GRADE_G1: // 1级
                         rbMoveContinue.Checked = false;
                         rbMoveStepG1.Checked = true;
                         rbMoveStepG2.Checked = false;
                         rbMoveStepG3.Checked = false;
                         rbMoveStepU.Checked = false;
                         labJointStepSize.Visible = true;
-                        txtJointStepSize.Text = M_MoveStep.STEP_G1_VALUE;
+                        txtJointStepSize.Text = STEP_G1_VALUE;
                         txtJointStepSize.ReadOnly = true;
                         txtJointStepSize.Visible = true;
                         labPositionStepSize.Visible = false;
-                        txtPositionStepSize.Text = M_MoveStep.STEP_G1_VALUE;
+                        txtPositionStepSize.Text = STEP_G1_VALUE;
                         txtPositionStepSize.ReadOnly = true;
                         txtPositionStepSize.Visible = false;
                         labPoseStepSize.Visible = false;
-                        txtPoseStepSize.Text = M_MoveStep.STEP_G1_VALUE;
+                        txtPoseStepSize.Text = STEP_G1_VALUE;
                         txtPoseStepSize.ReadOnly = true;
                         txtPoseStepSize.Visible = false;
                         btnStepSizeSave.Visible = false;
                         break;
-                    case MelraLia.M_MoveStepGrade.T2: // 2级
+                    case MelraLia.M_MoveStepGrade.MOVE_STEP_GRADE_G2: // 2级
                         rbMoveContinue.Checked = false;
                         rbMoveStepG1.Checked = false;
                         rbMoveStepG2.Checked = true;
                         rbMoveStepG3.Checked = false;
                         rbMoveStepU.Checked = false;
                         labJointStepSize.Visible = true;
-                        txtJointStepSize.Text = M_MoveStep.STEP_G2_VALUE;
+                        txtJointStepSize.Text = STEP_G2_VALUE;
                         txtJointStepSize.ReadOnly = true;
                         txtJointStepSize.Visible = true;
                         labPositionStepSize.Visible = false;
-                        txtPositionStepSize.Text = M_MoveStep.STEP_G2_VALUE;
+                        txtPositionStepSize.Text = STEP_G2_VALUE;
                         txtPositionStepSize.ReadOnly = true;
                         txtPositionStepSize.Visible = false;
                         labPoseStepSize.Visible = false;
-                        txtPoseStepSize.Text = M_MoveStep.STEP_G2_VALUE;
+                        txtPoseStepSize.Text = STEP_G2_VALUE;
                         txtPoseStepSize.ReadOnly = true;
                         txtPoseStepSize.Visible = false;
                         btnStepSizeSave.Visible = false;
                         break;
-                    case MelraLia.M_MoveStepGrade.T3: // 3级
+                    case MelraLia.M_MoveStepGrade.MOVE_STEP_GRADE_G3: // 3级
                         rbMoveContinue.Checked = false;
                         rbMoveStepG1.Checked = false;
                         rbMoveStepG2.Checked = false;
                         rbMoveStepG3.Checked = true;
                         rbMoveStepU.Checked = false;
                         labJointStepSize.Visible = true;
-                        txtJointStepSize.Text = M_MoveStep.STEP_G3_VALUE;
+                        txtJointStepSize.Text = STEP_G3_VALUE;
                         txtJointStepSize.ReadOnly = true;
                         txtJointStepSize.Visible = true;
                         labPositionStepSize.Visible = false;
-                        txtPositionStepSize.Text = M_MoveStep.STEP_G3_VALUE;
+                        txtPositionStepSize.Text = STEP_G3_VALUE;
                         txtPositionStepSize.ReadOnly = true;
                         txtPositionStepSize.Visible = false;
                         labPoseStepSize.Visible = false;
-                        txtPoseStepSize.Text = M_MoveStep.STEP_G3_VALUE;
+                        txtPoseStepSize.Text = STEP_G3_VALUE;
                         txtPoseStepSize.ReadOnly = true;
                         txtPoseStepSize.Visible = false;
                         btnStepSizeSave.Visible = false;
@@ -302,7 +302,7 @@ namespace Braneza.DralaRaLab.UI.View
                     // The custom grade on an external axis reads the same stored sizes as the
                     // robot branch and makes all three fields editable, but only the joint field
                     // is visible, so only the joint size can be typed in here.
-                    case MelraLia.M_MoveStepGrade.T4: // 自定义
+                    case MelraLia.M_MoveStepGrade.MOVE_STEP_GRADE_U: // 自定义
                         rbMoveContinue.Checked = false;
                         rbMoveStepG1.Checked = false;
                         rbMoveStepG2.Checked = false;
@@ -315,17 +315,17 @@ namespace Braneza.DralaRaLab.UI.View
                             result = MelraLia.MController.GetInstance().GetMoveStep().GetSizePara(ref step);
                         }
                         labJointStepSize.Visible = true;
-                        txtJointStepSize.Text = result == true ? step.JointSize.ToString("0.000") : M_MoveStep.STEP_MIN_VALUE;
+                        txtJointStepSize.Text = result == true ? step.JointSize.ToString("0.000") : STEP_MIN_VALUE;
                         txtJointStepSize.ReadOnly = false;
                         txtJointStepSize.Visible = true;
                         // Position and pose stay hidden for external axes even in the custom
                         // grade; their text still carries the stored sizes or the minimum value.
                         labPositionStepSize.Visible = false;
-                        txtPositionStepSize.Text = result == true ? step.PositionSize.ToString("0.000") : M_MoveStep.STEP_MIN_VALUE;
+                        txtPositionStepSize.Text = result == true ? step.PositionSize.ToString("0.000") : STEP_MIN_VALUE;
                         txtPositionStepSize.ReadOnly = false;
                         txtPositionStepSize.Visible = false;
                         labPoseStepSize.Visible = false;
-                        txtPoseStepSize.Text = result == true ? step.PoseSize.ToString("0.000") : M_MoveStep.STEP_MIN_VALUE;
+                        txtPoseStepSize.Text = result == true ? step.PoseSize.ToString("0.000") : STEP_MIN_VALUE;
                         txtPoseStepSize.ReadOnly = false;
                         txtPoseStepSize.Visible = false;
                         btnStepSizeSave.Visible = true;

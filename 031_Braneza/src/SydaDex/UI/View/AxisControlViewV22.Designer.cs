@@ -200,7 +200,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.tabPageBasic.Margin = new global::System.Windows.Forms.Padding(0);
             this.tabPageBasic.Name = "tabPageBasic";
             this.tabPageBasic.Size = new System.Drawing.Size(971, 708);
-            this.tabPageBasic.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("基本");
+            this.tabPageBasic.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("基本");
             // 
             // tabPageBasicTablayout
             // 
@@ -243,7 +243,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.groupMovePoint.Padding = new global::System.Windows.Forms.Padding(5);
             this.groupMovePoint.Size = new System.Drawing.Size(763, 95);
             this.groupMovePoint.TabIndex = 13;
-            this.groupMovePoint.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("运动到点");
+            this.groupMovePoint.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("运动到点");
             // 
             // inoTableLayoutPanel3
             // 
@@ -304,7 +304,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labMoveType.Name = "labMoveType";
             this.labMoveType.Size = new System.Drawing.Size(48, 14);
             this.labMoveType.TabIndex = 16;
-            this.labMoveType.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("运动类型");
+            this.labMoveType.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("运动类型");
             // 
             // combPoint
             // 
@@ -344,7 +344,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labJumpLH.Name = "labJumpLH";
             this.labJumpLH.Size = new System.Drawing.Size(14, 18);
             this.labJumpLH.TabIndex = 10;
-            this.labJumpLH.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("LH");
+            this.labJumpLH.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("LH");
             this.labJumpLH.Visible = false;
             // 
             // txtJumpLH
@@ -372,7 +372,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labJumpMH.Name = "labJumpMH";
             this.labJumpMH.Size = new System.Drawing.Size(17, 18);
             this.labJumpMH.TabIndex = 18;
-            this.labJumpMH.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("MH");
+            this.labJumpMH.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("MH");
             this.labJumpMH.Visible = false;
             // 
             // txtJumpMH
@@ -399,7 +399,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labJumpRH.Name = "labJumpRH";
             this.labJumpRH.Size = new System.Drawing.Size(15, 18);
             this.labJumpRH.TabIndex = 20;
-            this.labJumpRH.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("RH");
+            this.labJumpRH.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("RH");
             this.labJumpRH.Visible = false;
             // 
             // txtJumpRH
@@ -426,7 +426,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labPoint.Name = "labPoint";
             this.labPoint.Size = new System.Drawing.Size(12, 14);
             this.labPoint.TabIndex = 14;
-            this.labPoint.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("点");
+            this.labPoint.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("点");
             // 
             // combPointFile
             // 
@@ -454,7 +454,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labPointFile.Name = "labPointFile";
             this.labPointFile.Size = new System.Drawing.Size(36, 14);
             this.labPointFile.TabIndex = 9;
-            this.labPointFile.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("点文件");
+            this.labPointFile.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("点文件");
             // 
             // btnMovePoint
             // 
@@ -465,7 +465,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.btnMovePoint.Name = "btnMovePoint";
             this.btnMovePoint.Size = new System.Drawing.Size(75, 22);
             this.btnMovePoint.TabIndex = 10;
-            this.btnMovePoint.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("运动到点");
+            this.btnMovePoint.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("运动到点");
             this.btnMovePoint.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.btnMovePoint_MouseDown);
             this.btnMovePoint.MouseLeave += new global::System.EventHandler(this.btnMovePoint_MouseLeave);
             this.btnMovePoint.MouseUp += new global::System.Windows.Forms.MouseEventHandler(this.btnMovePoint_MouseUp);
@@ -479,7 +479,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.btnSetPoint.Name = "btnSetPoint";
             this.btnSetPoint.Size = new System.Drawing.Size(75, 26);
             this.btnSetPoint.TabIndex = 9;
-            this.btnSetPoint.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("取当前点");
+            this.btnSetPoint.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("取当前点");
             this.btnSetPoint.Click += new global::System.EventHandler(this.btnSetPoint_Click);
             // 
             // groupUnit
@@ -493,7 +493,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.groupUnit.Padding = new global::System.Windows.Forms.Padding(5);
             this.groupUnit.Size = new System.Drawing.Size(409, 362);
             this.groupUnit.TabIndex = 8;
-            this.groupUnit.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("机械单元");
+            this.groupUnit.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("机械单元");
             // 
             // inoTableLayoutPanel10
             // 
@@ -604,7 +604,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labRobotName.Name = "labRobotName";
             this.labRobotName.Size = new System.Drawing.Size(108, 30);
             this.labRobotName.TabIndex = 11;
-            this.labRobotName.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("Robot");
+            this.labRobotName.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("Robot");
             this.labRobotName.UseMnemonic = false;
             this.labRobotName.Click += new global::System.EventHandler(this.labRobotName_Click);
             // 
@@ -734,7 +734,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labEx1Name.Name = "labEx1Name";
             this.labEx1Name.Size = new System.Drawing.Size(108, 30);
             this.labEx1Name.TabIndex = 12;
-            this.labEx1Name.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("External1");
+            this.labEx1Name.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("External1");
             this.labEx1Name.UseMnemonic = false;
             this.labEx1Name.Click += new global::System.EventHandler(this.labEx1Name_Click);
             // 
@@ -799,7 +799,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labEx4Name.Name = "labEx4Name";
             this.labEx4Name.Size = new System.Drawing.Size(108, 30);
             this.labEx4Name.TabIndex = 13;
-            this.labEx4Name.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("External4");
+            this.labEx4Name.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("External4");
             this.labEx4Name.UseMnemonic = false;
             this.labEx4Name.Click += new global::System.EventHandler(this.labEx4Name_Click);
             // 
@@ -901,7 +901,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labEx2Name.Name = "labEx2Name";
             this.labEx2Name.Size = new System.Drawing.Size(108, 30);
             this.labEx2Name.TabIndex = 13;
-            this.labEx2Name.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("External2");
+            this.labEx2Name.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("External2");
             this.labEx2Name.UseMnemonic = false;
             this.labEx2Name.Click += new global::System.EventHandler(this.labEx2Name_Click);
             // 
@@ -967,7 +967,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labEx3Name.Name = "labEx3Name";
             this.labEx3Name.Size = new System.Drawing.Size(108, 30);
             this.labEx3Name.TabIndex = 12;
-            this.labEx3Name.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("External3");
+            this.labEx3Name.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("External3");
             this.labEx3Name.UseMnemonic = false;
             this.labEx3Name.Click += new global::System.EventHandler(this.labEx3Name_Click);
             // 
@@ -1027,8 +1027,8 @@ namespace Braneza.DralaRaLab.UI.View
             this.switchCooperate.MinimumSize = new System.Drawing.Size(0, 23);
             this.switchCooperate.Name = "switchCooperate";
             this.switchCooperate.Properties.AutoWidth = true;
-            this.switchCooperate.Properties.OffText = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("关闭");
-            this.switchCooperate.Properties.OnText = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("打开");
+            this.switchCooperate.Properties.OffText = global::Braneza.DralaRaLab.UI.View.UITools.GTR("关闭");
+            this.switchCooperate.Properties.OnText = global::Braneza.DralaRaLab.UI.View.UITools.GTR("打开");
             this.switchCooperate.Size = new System.Drawing.Size(81, 19);
             this.switchCooperate.TabIndex = 13;
             this.switchCooperate.Visible = false;
@@ -1045,7 +1045,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labelCoordinate.Name = "labelCoordinate";
             this.labelCoordinate.Size = new System.Drawing.Size(50, 18);
             this.labelCoordinate.TabIndex = 14;
-            this.labelCoordinate.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("协调");
+            this.labelCoordinate.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("协调");
             this.labelCoordinate.Visible = false;
             // 
             // btnIndAxisReset
@@ -1058,7 +1058,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.btnIndAxisReset.Name = "btnIndAxisReset";
             this.btnIndAxisReset.Size = new System.Drawing.Size(75, 22);
             this.btnIndAxisReset.TabIndex = 15;
-            this.btnIndAxisReset.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("独立轴复位");
+            this.btnIndAxisReset.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("独立轴复位");
             this.btnIndAxisReset.Click += new global::System.EventHandler(this.btnIndAxisReset_Click);
             // 
             // btnPoseCorrect
@@ -1071,7 +1071,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.btnPoseCorrect.Name = "btnPoseCorrect";
             this.btnPoseCorrect.Size = new System.Drawing.Size(75, 22);
             this.btnPoseCorrect.TabIndex = 7;
-            this.btnPoseCorrect.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("姿态校准");
+            this.btnPoseCorrect.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("姿态校准");
             this.btnPoseCorrect.Visible = false;
             this.btnPoseCorrect.Click += new global::System.EventHandler(this.btnPoseCorrect_Click);
             // 
@@ -1084,8 +1084,8 @@ namespace Braneza.DralaRaLab.UI.View
             this.switchDynamicBrake.MinimumSize = new System.Drawing.Size(0, 23);
             this.switchDynamicBrake.Name = "switchDynamicBrake";
             this.switchDynamicBrake.Properties.AutoWidth = true;
-            this.switchDynamicBrake.Properties.OffText = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("关闭");
-            this.switchDynamicBrake.Properties.OnText = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("打开");
+            this.switchDynamicBrake.Properties.OffText = global::Braneza.DralaRaLab.UI.View.UITools.GTR("关闭");
+            this.switchDynamicBrake.Properties.OnText = global::Braneza.DralaRaLab.UI.View.UITools.GTR("打开");
             this.switchDynamicBrake.Size = new System.Drawing.Size(81, 19);
             this.switchDynamicBrake.TabIndex = 5;
             this.switchDynamicBrake.Visible = false;
@@ -1100,7 +1100,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labDynamicBrake.Name = "labDynamicBrake";
             this.labDynamicBrake.Size = new System.Drawing.Size(50, 18);
             this.labDynamicBrake.TabIndex = 6;
-            this.labDynamicBrake.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("动态制动");
+            this.labDynamicBrake.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("动态制动");
             this.labDynamicBrake.Visible = false;
             // 
             // switchSingAreaHandle
@@ -1111,8 +1111,8 @@ namespace Braneza.DralaRaLab.UI.View
             this.switchSingAreaHandle.MinimumSize = new System.Drawing.Size(0, 23);
             this.switchSingAreaHandle.Name = "switchSingAreaHandle";
             this.switchSingAreaHandle.Properties.AutoWidth = true;
-            this.switchSingAreaHandle.Properties.OffText = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("关闭");
-            this.switchSingAreaHandle.Properties.OnText = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("打开");
+            this.switchSingAreaHandle.Properties.OffText = global::Braneza.DralaRaLab.UI.View.UITools.GTR("关闭");
+            this.switchSingAreaHandle.Properties.OnText = global::Braneza.DralaRaLab.UI.View.UITools.GTR("打开");
             this.switchSingAreaHandle.Size = new System.Drawing.Size(81, 19);
             this.switchSingAreaHandle.TabIndex = 15;
             this.switchSingAreaHandle.Visible = false;
@@ -1127,7 +1127,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labSingAreaHandle.Name = "labSingAreaHandle";
             this.labSingAreaHandle.Size = new System.Drawing.Size(50, 18);
             this.labSingAreaHandle.TabIndex = 16;
-            this.labSingAreaHandle.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("奇异穿越");
+            this.labSingAreaHandle.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("奇异穿越");
             this.labSingAreaHandle.Visible = false;
             // 
             // switchMechLock
@@ -1138,8 +1138,8 @@ namespace Braneza.DralaRaLab.UI.View
             this.switchMechLock.MinimumSize = new System.Drawing.Size(0, 23);
             this.switchMechLock.Name = "switchMechLock";
             this.switchMechLock.Properties.AutoWidth = true;
-            this.switchMechLock.Properties.OffText = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("关闭");
-            this.switchMechLock.Properties.OnText = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("打开");
+            this.switchMechLock.Properties.OffText = global::Braneza.DralaRaLab.UI.View.UITools.GTR("关闭");
+            this.switchMechLock.Properties.OnText = global::Braneza.DralaRaLab.UI.View.UITools.GTR("打开");
             this.switchMechLock.Size = new System.Drawing.Size(81, 19);
             this.switchMechLock.TabIndex = 3;
             this.switchMechLock.Toggled += new global::System.EventHandler(this.switchMechLock_Toggled);
@@ -1153,7 +1153,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labMechLock.Name = "labMechLock";
             this.labMechLock.Size = new System.Drawing.Size(50, 18);
             this.labMechLock.TabIndex = 4;
-            this.labMechLock.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("机械锁定");
+            this.labMechLock.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("机械锁定");
             // 
             // btnGoHome
             // 
@@ -1165,7 +1165,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.btnGoHome.Name = "btnGoHome";
             this.btnGoHome.Size = new System.Drawing.Size(75, 22);
             this.btnGoHome.TabIndex = 8;
-            this.btnGoHome.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("回零");
+            this.btnGoHome.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("回零");
             this.btnGoHome.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.btnGoHome_MouseDown);
             this.btnGoHome.MouseUp += new global::System.Windows.Forms.MouseEventHandler(this.btnGoHome_MouseUp);
             // 
@@ -1183,7 +1183,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.groupSpeed.Padding = new global::System.Windows.Forms.Padding(5);
             this.groupSpeed.Size = new System.Drawing.Size(763, 60);
             this.groupSpeed.TabIndex = 7;
-            this.groupSpeed.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("速度设置");
+            this.groupSpeed.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("速度设置");
             // 
             // labSpeed
             // 
@@ -1192,7 +1192,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labSpeed.Name = "labSpeed";
             this.labSpeed.Size = new System.Drawing.Size(59, 14);
             this.labSpeed.TabIndex = 2;
-            this.labSpeed.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("(1~100%)");
+            this.labSpeed.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("(1~100%)");
             // 
             // txtSpeed
             // 
@@ -1239,7 +1239,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.groupMoveMode.Padding = new global::System.Windows.Forms.Padding(5);
             this.groupMoveMode.Size = new System.Drawing.Size(763, 92);
             this.groupMoveMode.TabIndex = 9;
-            this.groupMoveMode.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("运动模式");
+            this.groupMoveMode.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("运动模式");
             // 
             // inoTableLayoutPanel2
             // 
@@ -1302,7 +1302,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labPoseStepSize.Name = "labPoseStepSize";
             this.labPoseStepSize.Size = new System.Drawing.Size(64, 23);
             this.labPoseStepSize.TabIndex = 8;
-            this.labPoseStepSize.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("姿态步长(°)");
+            this.labPoseStepSize.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("姿态步长(°)");
             this.labPoseStepSize.Visible = false;
             // 
             // txtPositionStepSize
@@ -1334,7 +1334,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labPositionStepSize.Name = "labPositionStepSize";
             this.labPositionStepSize.Size = new System.Drawing.Size(78, 23);
             this.labPositionStepSize.TabIndex = 6;
-            this.labPositionStepSize.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("位置步长(mm)");
+            this.labPositionStepSize.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("位置步长(mm)");
             this.labPositionStepSize.Visible = false;
             // 
             // labJointStepSize
@@ -1346,7 +1346,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labJointStepSize.Name = "labJointStepSize";
             this.labJointStepSize.Size = new System.Drawing.Size(64, 23);
             this.labJointStepSize.TabIndex = 3;
-            this.labJointStepSize.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("关节步长(°)");
+            this.labJointStepSize.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("关节步长(°)");
             this.labJointStepSize.Visible = false;
             // 
             // btnStepSizeSave
@@ -1359,7 +1359,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.btnStepSizeSave.Name = "btnStepSizeSave";
             this.btnStepSizeSave.Size = new System.Drawing.Size(80, 22);
             this.btnStepSizeSave.TabIndex = 9;
-            this.btnStepSizeSave.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("保存");
+            this.btnStepSizeSave.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("保存");
             this.btnStepSizeSave.Visible = false;
             this.btnStepSizeSave.Click += new global::System.EventHandler(this.btnStepSizeSave_Click);
             // 
@@ -1410,7 +1410,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.rbMoveContinue.Size = new System.Drawing.Size(73, 18);
             this.rbMoveContinue.TabIndex = 0;
             this.rbMoveContinue.TabStop = true;
-            this.rbMoveContinue.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("持续运动");
+            this.rbMoveContinue.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("持续运动");
             this.rbMoveContinue.UseVisualStyleBackColor = true;
             this.rbMoveContinue.Click += new global::System.EventHandler(this.rbMoveContinue_Click);
             // 
@@ -1421,7 +1421,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.rbMoveStepG1.Name = "rbMoveStepG1";
             this.rbMoveStepG1.Size = new System.Drawing.Size(74, 18);
             this.rbMoveStepG1.TabIndex = 2;
-            this.rbMoveStepG1.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("寸动(G1)");
+            this.rbMoveStepG1.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("寸动(G1)");
             this.rbMoveStepG1.UseVisualStyleBackColor = true;
             this.rbMoveStepG1.Click += new global::System.EventHandler(this.rbMoveStepG1_Click);
             // 
@@ -1432,7 +1432,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.rbMoveStepG2.Name = "rbMoveStepG2";
             this.rbMoveStepG2.Size = new System.Drawing.Size(74, 18);
             this.rbMoveStepG2.TabIndex = 3;
-            this.rbMoveStepG2.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("寸动(G2)");
+            this.rbMoveStepG2.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("寸动(G2)");
             this.rbMoveStepG2.UseVisualStyleBackColor = true;
             this.rbMoveStepG2.Click += new global::System.EventHandler(this.rbMoveStepG2_Click);
             // 
@@ -1443,7 +1443,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.rbMoveStepG3.Name = "rbMoveStepG3";
             this.rbMoveStepG3.Size = new System.Drawing.Size(74, 18);
             this.rbMoveStepG3.TabIndex = 1;
-            this.rbMoveStepG3.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("寸动(G3)");
+            this.rbMoveStepG3.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("寸动(G3)");
             this.rbMoveStepG3.UseVisualStyleBackColor = true;
             this.rbMoveStepG3.Click += new global::System.EventHandler(this.rbMoveStepG3_Click);
             // 
@@ -1454,7 +1454,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.rbMoveStepU.Name = "rbMoveStepU";
             this.rbMoveStepU.Size = new System.Drawing.Size(67, 18);
             this.rbMoveStepU.TabIndex = 4;
-            this.rbMoveStepU.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("寸动(U)");
+            this.rbMoveStepU.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("寸动(U)");
             this.rbMoveStepU.UseVisualStyleBackColor = true;
             this.rbMoveStepU.Click += new global::System.EventHandler(this.rbMoveStepU_Click);
             // 
@@ -1483,7 +1483,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.groupAxis.Padding = new global::System.Windows.Forms.Padding(5);
             this.groupAxis.Size = new System.Drawing.Size(185, 362);
             this.groupAxis.TabIndex = 12;
-            this.groupAxis.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("轴运动控制");
+            this.groupAxis.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("轴运动控制");
             // 
             // btnAxis6Inc
             // 
@@ -1493,7 +1493,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.btnAxis6Inc.Name = "btnAxis6Inc";
             this.btnAxis6Inc.Size = new System.Drawing.Size(80, 28);
             this.btnAxis6Inc.TabIndex = 11;
-            this.btnAxis6Inc.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("J6+");
+            this.btnAxis6Inc.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("J6+");
             this.btnAxis6Inc.Visible = false;
             // 
             // btnAxis2Inc
@@ -1504,7 +1504,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.btnAxis2Inc.Name = "btnAxis2Inc";
             this.btnAxis2Inc.Size = new System.Drawing.Size(80, 28);
             this.btnAxis2Inc.TabIndex = 10;
-            this.btnAxis2Inc.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("J2+");
+            this.btnAxis2Inc.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("J2+");
             this.btnAxis2Inc.Visible = false;
             // 
             // btnAxis5Inc
@@ -1515,7 +1515,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.btnAxis5Inc.Name = "btnAxis5Inc";
             this.btnAxis5Inc.Size = new System.Drawing.Size(80, 28);
             this.btnAxis5Inc.TabIndex = 9;
-            this.btnAxis5Inc.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("J5+");
+            this.btnAxis5Inc.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("J5+");
             this.btnAxis5Inc.Visible = false;
             // 
             // btnAxis4Inc
@@ -1526,7 +1526,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.btnAxis4Inc.Name = "btnAxis4Inc";
             this.btnAxis4Inc.Size = new System.Drawing.Size(80, 28);
             this.btnAxis4Inc.TabIndex = 8;
-            this.btnAxis4Inc.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("J4+");
+            this.btnAxis4Inc.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("J4+");
             this.btnAxis4Inc.Visible = false;
             // 
             // btnAxis3Inc
@@ -1537,7 +1537,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.btnAxis3Inc.Name = "btnAxis3Inc";
             this.btnAxis3Inc.Size = new System.Drawing.Size(80, 28);
             this.btnAxis3Inc.TabIndex = 7;
-            this.btnAxis3Inc.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("J3+");
+            this.btnAxis3Inc.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("J3+");
             this.btnAxis3Inc.Visible = false;
             // 
             // btnAxis6Dec
@@ -1548,7 +1548,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.btnAxis6Dec.Name = "btnAxis6Dec";
             this.btnAxis6Dec.Size = new System.Drawing.Size(80, 28);
             this.btnAxis6Dec.TabIndex = 6;
-            this.btnAxis6Dec.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("J6-");
+            this.btnAxis6Dec.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("J6-");
             this.btnAxis6Dec.Visible = false;
             // 
             // btnAxis5Dec
@@ -1559,7 +1559,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.btnAxis5Dec.Name = "btnAxis5Dec";
             this.btnAxis5Dec.Size = new System.Drawing.Size(80, 28);
             this.btnAxis5Dec.TabIndex = 5;
-            this.btnAxis5Dec.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("J5-");
+            this.btnAxis5Dec.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("J5-");
             this.btnAxis5Dec.Visible = false;
             // 
             // btnAxis4Dec
@@ -1570,7 +1570,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.btnAxis4Dec.Name = "btnAxis4Dec";
             this.btnAxis4Dec.Size = new System.Drawing.Size(80, 28);
             this.btnAxis4Dec.TabIndex = 4;
-            this.btnAxis4Dec.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("J4-");
+            this.btnAxis4Dec.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("J4-");
             this.btnAxis4Dec.Visible = false;
             // 
             // btnAxis3Dec
@@ -1581,7 +1581,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.btnAxis3Dec.Name = "btnAxis3Dec";
             this.btnAxis3Dec.Size = new System.Drawing.Size(80, 28);
             this.btnAxis3Dec.TabIndex = 3;
-            this.btnAxis3Dec.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("J3-");
+            this.btnAxis3Dec.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("J3-");
             this.btnAxis3Dec.Visible = false;
             // 
             // btnAxis2Dec
@@ -1592,7 +1592,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.btnAxis2Dec.Name = "btnAxis2Dec";
             this.btnAxis2Dec.Size = new System.Drawing.Size(80, 28);
             this.btnAxis2Dec.TabIndex = 2;
-            this.btnAxis2Dec.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("J2-");
+            this.btnAxis2Dec.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("J2-");
             this.btnAxis2Dec.Visible = false;
             // 
             // btnAxis1Inc
@@ -1603,7 +1603,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.btnAxis1Inc.Name = "btnAxis1Inc";
             this.btnAxis1Inc.Size = new System.Drawing.Size(80, 28);
             this.btnAxis1Inc.TabIndex = 1;
-            this.btnAxis1Inc.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("J1+");
+            this.btnAxis1Inc.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("J1+");
             this.btnAxis1Inc.Visible = false;
             // 
             // btnAxis1Dec
@@ -1614,7 +1614,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.btnAxis1Dec.Name = "btnAxis1Dec";
             this.btnAxis1Dec.Size = new System.Drawing.Size(80, 28);
             this.btnAxis1Dec.TabIndex = 0;
-            this.btnAxis1Dec.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("J1-");
+            this.btnAxis1Dec.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("J1-");
             this.btnAxis1Dec.Visible = false;
             // 
             // groupPosition
@@ -1629,7 +1629,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.groupPosition.Padding = new global::System.Windows.Forms.Padding(5);
             this.groupPosition.Size = new System.Drawing.Size(149, 362);
             this.groupPosition.TabIndex = 11;
-            this.groupPosition.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("当前位置");
+            this.groupPosition.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("当前位置");
             // 
             // inoTableLayoutPanel4
             // 
@@ -1660,7 +1660,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labPosition.Name = "labPosition";
             this.labPosition.Size = new System.Drawing.Size(125, 154);
             this.labPosition.TabIndex = 9;
-            this.labPosition.Text = global::Braneza.DralaRaLab.BLL.Common.UITools.GTR("J1:0.000 \r\n\r\nJ2:0.000  \r\n\r\nJ3:0.000 \r\n\r\nJ4:0.000 \r\n\r\nJ5:0.000  \r\n\r\nJ6:0.000");
+            this.labPosition.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("J1:0.000 \r\n\r\nJ2:0.000  \r\n\r\nJ3:0.000 \r\n\r\nJ4:0.000 \r\n\r\nJ5:0.000  \r\n\r\nJ6:0.000");
             // 
             // combPosFormat
             // 

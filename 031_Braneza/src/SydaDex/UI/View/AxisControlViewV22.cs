@@ -108,7 +108,7 @@ namespace Braneza.DralaRaLab.UI.View
         };
         private Boolean _axisMoveButtonPressed = false;
         private String activeMechUnitName = "";
-        private M_MoveStepGrade currentMoveStepGrade = M_MoveStepGrade.STEP_G1;
+        private M_MoveStepGrade currentMoveStepGrade = M_MoveStepGrade.MOVE_STEP_GRADE_G1;
 
         // 步长
         private const string STEP_MIN_VALUE = "0.010"; // 度 / 毫米
