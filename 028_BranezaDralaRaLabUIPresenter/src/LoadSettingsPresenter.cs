@@ -123,7 +123,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             Logger.LogTranslatedOperation("控制器参数配置->安装参数->负载->刷新");
 
             //sender为默认的控件，e可忽略或为null,或为InoEventArgs
-            MLoadData loadData = new MLoadData();
+            M_LoadData loadData = new M_LoadData();
             if (!_load.Refresh(View.LoadId, ref loadData))
             {
                 return;
@@ -169,7 +169,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         public void OnLoadDataChanged(object sender, EventArgs e)
         {
 
-            MLoadData loadData = new MLoadData();
+            M_LoadData loadData = new M_LoadData();
             // The sender carries the load id, not a control, so it has to be convertible to an
             // integer.
             if (!_load.Refresh(Convert.ToInt32(sender), ref loadData))
