@@ -227,5 +227,62 @@ namespace Braneza.DralaRaLab.UI.Presenter
             }
         }
         #endregion
+
+        /// <summary>
+        /// Builds the rows of the eight group tables for the controller's axis count: the upper
+        /// limit of each axis, the lower limit of each axis, the stop category and the active flag,
+        /// in the order JigsawLoad and WriteDataTable read them. The ranges are the robot's axis
+        /// limit ranges (ParameterRangeHelper, as the axis limit page takes them).
+        /// </summary>
+        private void DataTableInitial()
+        {
+            for (int i = 0; i < 8; i++)
+            {
+                ParameterList = new List<Parameter>();
+                for (int j = 0; j < Controller.AxisCount; j++)
+                    ParameterList.Add(AxisLimitRow(j, DTOTools.GTR("1 - 正向")));
+                for (int j = 0; j < Controller.AxisCount; j++)
+                    ParameterList.Add(AxisLimitRow(j, DTOTools.GTR("2 - 负向")));
+                AddStopCatAndActiveRows(ParameterList, DTOTools.GTR("组") + (i + 1));
+                DataTable dt = Dts[i];
+                dt.Rows.Clear();
+                LoadParamToDataTable(ref dt, ParameterList);
+            }
+        }
+
+        private static Parameter AxisLimitRow(int axis, string group)
+        {
+            string name = "J" + (axis + 1) + "(°)";
+            return new ContinuousDoublef3
+            {
+                Name = name,
+                GroupLevelNameA = group,
+                Lower = ParameterRangeHelper.GetInstance().GetMinValue(name, "AxisLimitParamBackward"),
+                Upper = ParameterRangeHelper.GetInstance().GetMaxValue(name, "AxisLimitParamForward")
+            };
+        }
+
+        /// <summary>
+        /// 停机类别与激活两行: the values of MSafeStopCatCombbox and MSafeActivateCombbox.
+        /// </summary>
+        private static void AddStopCatAndActiveRows(List<Parameter> parameters, string group)
+        {
+            parameters.Add(new DiscreteStringNumber
+            {
+                Name = DTOTools.GTR("停机类型"),
+                GroupLevelNameA = group,
+                OptionalValue = new List<object> { (int)MSafeStopCatCombbox.STOPCAT_0, (int)MSafeStopCatCombbox.STOPCAT_1 },
+                OptionalString = new List<object> { DTOTools.GTR("0类停机"), DTOTools.GTR("1类停机") },
+                Value = (int)MSafeStopCatCombbox.STOPCAT_0
+            });
+            parameters.Add(new DiscreteStringNumber
+            {
+                Name = DTOTools.GTR("激活状态"),
+                GroupLevelNameA = group,
+                OptionalValue = new List<object> { (int)MSafeActivateCombbox.UNACT, (int)MSafeActivateCombbox.ACTIVATED },
+                OptionalString = new List<object> { DTOTools.GTR("未激活"), DTOTools.GTR("已激活") },
+                Value = (int)MSafeActivateCombbox.UNACT
+            });
+        }
     }
 }

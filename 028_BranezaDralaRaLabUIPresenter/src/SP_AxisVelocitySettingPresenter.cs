@@ -217,5 +217,58 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 return -1;
             }
         }
+
+        /// <summary>
+        /// Builds the rows of the eight group tables for the controller's axis count: the speed
+        /// limit of each axis, the stop category and the active flag, in the order JigsawLoad and
+        /// WriteDataTable read them. The speed ranges are 0 up to the robot's run speed limit
+        /// (ParameterRangeHelper, as the run parameter page takes it).
+        /// </summary>
+        private void DataTableInitial()
+        {
+            for (int i = 0; i < 8; i++)
+            {
+                ParameterList = new List<Parameter>();
+                string group = DTOTools.GTR("组") + (i + 1);
+                for (int j = 0; j < Controller.AxisCount; j++)
+                {
+                    string name = "J" + (j + 1) + "(°/s)";
+                    ParameterList.Add(new ContinuousDoublef3
+                    {
+                        Name = name,
+                        GroupLevelNameA = group,
+                        Lower = 0,
+                        Upper = ParameterRangeHelper.GetInstance().GetMaxValue(name, "RunVelocityParam")
+                    });
+                }
+                AddStopCatAndActiveRows(ParameterList, group);
+                DataTable dt = Dts[i];
+                dt.Rows.Clear();
+                LoadParamToDataTable(ref dt, ParameterList);
+            }
+        }
+
+        /// <summary>
+        /// 停机类别与激活两行: the values of MSafeStopCatCombbox and MSafeActivateCombbox.
+        /// </summary>
+        private static void AddStopCatAndActiveRows(List<Parameter> parameters, string group)
+        {
+            parameters.Add(new DiscreteStringNumber
+            {
+                Name = DTOTools.GTR("停机类型"),
+                GroupLevelNameA = group,
+                OptionalValue = new List<object> { (int)MSafeStopCatCombbox.STOPCAT_0, (int)MSafeStopCatCombbox.STOPCAT_1 },
+                OptionalString = new List<object> { DTOTools.GTR("0类停机"), DTOTools.GTR("1类停机") },
+                Value = (int)MSafeStopCatCombbox.STOPCAT_0
+            });
+            parameters.Add(new DiscreteStringNumber
+            {
+                Name = DTOTools.GTR("激活状态"),
+                GroupLevelNameA = group,
+                OptionalValue = new List<object> { (int)MSafeActivateCombbox.UNACT, (int)MSafeActivateCombbox.ACTIVATED },
+                OptionalString = new List<object> { DTOTools.GTR("未激活"), DTOTools.GTR("已激活") },
+                Value = (int)MSafeActivateCombbox.UNACT
+            });
+        }
     }
 }

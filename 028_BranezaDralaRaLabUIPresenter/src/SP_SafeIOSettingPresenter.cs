@@ -79,67 +79,67 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             Comb_DI_Dict = new Dictionary<MSafeIOCfgItem, string>
             {
-                { MSafeIOCfgItem.None , "NULL"},
-                { MSafeIOCfgItem.DI_IN_ExternalESTOP , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("外部急停触发")},
-                { MSafeIOCfgItem.DI_IN_ExternalProtect , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("外部保护性停止触发")},
-                { MSafeIOCfgItem.DI_IN_AxisPosEvt , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("轴位置监控触发")},
-                { MSafeIOCfgItem.DI_IN_AxisSevlocEvt , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("轴速度监控触发")},
-                { MSafeIOCfgItem.DI_IN_CartPosEvt , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("笛卡尔位置监控触发")},
-                { MSafeIOCfgItem.DI_IN_CartSevlocEvt , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("笛卡尔速度监控触发")},
-                { MSafeIOCfgItem.DI_IN_SafeLowSpeedEvt , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("安全低速监控触发")},
-                { MSafeIOCfgItem.DI_IN_ToolingModel , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("工具模式")},
-                { MSafeIOCfgItem.DI_IN_BIT0 , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("Bit0")},
-                { MSafeIOCfgItem.DI_IN_BIT1 , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("Bit1")},
-                { MSafeIOCfgItem.DI_IN_BIT2 , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("Bit2")},
-                { MSafeIOCfgItem.DI_IN_BIT3 , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("Bit3")},
-                { MSafeIOCfgItem.DI_IN_RelayEvt , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("继电器状态监控")},
-                { MSafeIOCfgItem.DI_IN_TPESTOP , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("示教器/控制柜急停触发")},
+                { MSafeIOCfgItem.SIOC_NONE , "NULL"},
+                { MSafeIOCfgItem.SIOC_DI_EMERSTOP , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("外部急停触发")},
+                { MSafeIOCfgItem.SIOC_DI_SAFEDOOR , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("外部保护性停止触发")},
+                { MSafeIOCfgItem.SIOC_DI_APOS , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("轴位置监控触发")},
+                { MSafeIOCfgItem.SIOC_DI_AVEL , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("轴速度监控触发")},
+                { MSafeIOCfgItem.SIOC_DI_CPOS , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("笛卡尔位置监控触发")},
+                { MSafeIOCfgItem.SIOC_DI_CVEL , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("笛卡尔速度监控触发")},
+                { MSafeIOCfgItem.SIOC_DI_SAFELOWSPEED , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("安全低速监控触发")},
+                { MSafeIOCfgItem.SIOC_DI_TCPORECP , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("工具模式")},
+                { MSafeIOCfgItem.SIOC_DI_BIT0 , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("Bit0")},
+                { MSafeIOCfgItem.SIOC_DI_BIT1 , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("Bit1")},
+                { MSafeIOCfgItem.SIOC_DI_BIT2 , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("Bit2")},
+                { MSafeIOCfgItem.SIOC_DI_BIT3 , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("Bit3")},
+                { MSafeIOCfgItem.SIOC_DI_RELAY_STATUES , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("继电器状态监控")},
+                { MSafeIOCfgItem.SIOC_DI_TP_CTRL_TRIGGER , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("示教器/控制柜急停触发")},
             };
             Comb_DO_Dict = new Dictionary<MSafeIOCfgItem, string>
             {
-                { MSafeIOCfgItem.None , "NULL"},
-                { MSafeIOCfgItem.DO_OUT_TPESTOP , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("示教器/控制柜急停状态")},
-                { MSafeIOCfgItem.DO_OUT_SystemESTOP , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("系统急停状态")},
-                { MSafeIOCfgItem.DO_OUT_Running , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("运行状态")},
-                { MSafeIOCfgItem.DO_OUT_Stopping , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("停止状态")},
-                { MSafeIOCfgItem.DO_OUT_AxisPosition , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("轴位置监控状态")},
-                { MSafeIOCfgItem.DO_OUT_AxisVelocity , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("轴速度监控状态")},
-                { MSafeIOCfgItem.DO_OUT_CartesianPosition , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("笛卡尔位置监控状态")},
-                { MSafeIOCfgItem.DO_OUT_CartesianVelocity , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("笛卡尔速度监控状态")},
-                { MSafeIOCfgItem.DO_OUT_SafeLowSpeedEvt , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("安全低速监控状态")},
-                { MSafeIOCfgItem.DO_OUT_SafeStatus , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("安全状态")},
+                { MSafeIOCfgItem.SIOC_NONE , "NULL"},
+                { MSafeIOCfgItem.SIOC_DO_TP_CTRL_EMERG_STOP , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("示教器/控制柜急停状态")},
+                { MSafeIOCfgItem.SIOC_DO_EMERSTOP , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("系统急停状态")},
+                { MSafeIOCfgItem.SIOC_DO_STATUS_RUN , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("运行状态")},
+                { MSafeIOCfgItem.SIOC_DO_STATUS_STOP , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("停止状态")},
+                { MSafeIOCfgItem.SIOC_DO_APOS , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("轴位置监控状态")},
+                { MSafeIOCfgItem.SIOC_DO_AVEL , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("轴速度监控状态")},
+                { MSafeIOCfgItem.SIOC_DO_CPOS , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("笛卡尔位置监控状态")},
+                { MSafeIOCfgItem.SIOC_DO_CVEL , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("笛卡尔速度监控状态")},
+                { MSafeIOCfgItem.SIOC_DO_SAFELOWSPEED , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("安全低速监控状态")},
+                { MSafeIOCfgItem.SIOC_DO_SAFESTATUS , Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("安全状态")},
             };
             Comb_DI_Dict_Re = new Dictionary<string, MSafeIOCfgItem>
             {
-                {"NULL" , MSafeIOCfgItem.None },
-                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("外部急停触发") , MSafeIOCfgItem.DI_IN_ExternalESTOP},
-                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("外部保护性停止触发") , MSafeIOCfgItem.DI_IN_ExternalProtect},
-                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("轴位置监控触发") , MSafeIOCfgItem.DI_IN_AxisPosEvt},
-                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("轴速度监控触发") , MSafeIOCfgItem.DI_IN_AxisSevlocEvt},
-                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("笛卡尔位置监控触发") , MSafeIOCfgItem.DI_IN_CartPosEvt},
-                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("笛卡尔速度监控触发") , MSafeIOCfgItem.DI_IN_CartSevlocEvt},
-                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("安全低速监控触发") , MSafeIOCfgItem.DI_IN_SafeLowSpeedEvt},
-                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("工具模式") , MSafeIOCfgItem.DI_IN_ToolingModel},
-                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("Bit0") , MSafeIOCfgItem.DI_IN_BIT0},
-                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("Bit1") , MSafeIOCfgItem.DI_IN_BIT1},
-                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("Bit2") , MSafeIOCfgItem.DI_IN_BIT2},
-                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("Bit3") , MSafeIOCfgItem.DI_IN_BIT3},
-                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("继电器状态监控") , MSafeIOCfgItem.DI_IN_RelayEvt},
-                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("示教器/控制柜急停触发") , MSafeIOCfgItem.DI_IN_TPESTOP},
+                {"NULL" , MSafeIOCfgItem.SIOC_NONE },
+                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("外部急停触发") , MSafeIOCfgItem.SIOC_DI_EMERSTOP},
+                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("外部保护性停止触发") , MSafeIOCfgItem.SIOC_DI_SAFEDOOR},
+                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("轴位置监控触发") , MSafeIOCfgItem.SIOC_DI_APOS},
+                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("轴速度监控触发") , MSafeIOCfgItem.SIOC_DI_AVEL},
+                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("笛卡尔位置监控触发") , MSafeIOCfgItem.SIOC_DI_CPOS},
+                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("笛卡尔速度监控触发") , MSafeIOCfgItem.SIOC_DI_CVEL},
+                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("安全低速监控触发") , MSafeIOCfgItem.SIOC_DI_SAFELOWSPEED},
+                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("工具模式") , MSafeIOCfgItem.SIOC_DI_TCPORECP},
+                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("Bit0") , MSafeIOCfgItem.SIOC_DI_BIT0},
+                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("Bit1") , MSafeIOCfgItem.SIOC_DI_BIT1},
+                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("Bit2") , MSafeIOCfgItem.SIOC_DI_BIT2},
+                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("Bit3") , MSafeIOCfgItem.SIOC_DI_BIT3},
+                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("继电器状态监控") , MSafeIOCfgItem.SIOC_DI_RELAY_STATUES},
+                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("示教器/控制柜急停触发") , MSafeIOCfgItem.SIOC_DI_TP_CTRL_TRIGGER},
             };
             Comb_DO_Dict_Re = new Dictionary<string, MSafeIOCfgItem>
             {
-                {"NULL" , MSafeIOCfgItem.None },
-                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("示教器/控制柜急停状态") , MSafeIOCfgItem.DO_OUT_TPESTOP},
-                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("系统急停状态") , MSafeIOCfgItem.DO_OUT_SystemESTOP},
-                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("运行状态") , MSafeIOCfgItem.DO_OUT_Running},
-                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("停止状态") , MSafeIOCfgItem.DO_OUT_Stopping},
-                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("轴位置监控状态") , MSafeIOCfgItem.DO_OUT_AxisPosition},
-                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("轴速度监控状态") , MSafeIOCfgItem.DO_OUT_AxisVelocity},
-                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("笛卡尔位置监控状态") , MSafeIOCfgItem.DO_OUT_CartesianPosition},
-                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("笛卡尔速度监控状态") , MSafeIOCfgItem.DO_OUT_CartesianVelocity},
-                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("安全低速监控状态") , MSafeIOCfgItem.DO_OUT_SafeLowSpeedEvt},
-                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("安全状态") , MSafeIOCfgItem.DO_OUT_SafeStatus},
+                {"NULL" , MSafeIOCfgItem.SIOC_NONE },
+                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("示教器/控制柜急停状态") , MSafeIOCfgItem.SIOC_DO_TP_CTRL_EMERG_STOP},
+                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("系统急停状态") , MSafeIOCfgItem.SIOC_DO_EMERSTOP},
+                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("运行状态") , MSafeIOCfgItem.SIOC_DO_STATUS_RUN},
+                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("停止状态") , MSafeIOCfgItem.SIOC_DO_STATUS_STOP},
+                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("轴位置监控状态") , MSafeIOCfgItem.SIOC_DO_APOS},
+                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("轴速度监控状态") , MSafeIOCfgItem.SIOC_DO_AVEL},
+                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("笛卡尔位置监控状态") , MSafeIOCfgItem.SIOC_DO_CPOS},
+                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("笛卡尔速度监控状态") , MSafeIOCfgItem.SIOC_DO_CVEL},
+                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("安全低速监控状态") , MSafeIOCfgItem.SIOC_DO_SAFELOWSPEED},
+                { Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("安全状态") , MSafeIOCfgItem.SIOC_DO_SAFESTATUS},
             };
         }
 
@@ -155,112 +155,112 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             Comb_DI1_availa = new List<MSafeIOCfgItem>()
             {
-                MSafeIOCfgItem.None ,
-                MSafeIOCfgItem.DI_IN_ExternalESTOP,
-                MSafeIOCfgItem.DI_IN_ExternalProtect,
-                MSafeIOCfgItem.DI_IN_AxisPosEvt,
-                MSafeIOCfgItem.DI_IN_AxisSevlocEvt,
-                MSafeIOCfgItem.DI_IN_CartPosEvt,
-                MSafeIOCfgItem.DI_IN_CartSevlocEvt,
-                MSafeIOCfgItem.DI_IN_SafeLowSpeedEvt,
-                MSafeIOCfgItem.DI_IN_RelayEvt,
-                MSafeIOCfgItem.DI_IN_TPESTOP
+                MSafeIOCfgItem.SIOC_NONE ,
+                MSafeIOCfgItem.SIOC_DI_EMERSTOP,
+                MSafeIOCfgItem.SIOC_DI_SAFEDOOR,
+                MSafeIOCfgItem.SIOC_DI_APOS,
+                MSafeIOCfgItem.SIOC_DI_AVEL,
+                MSafeIOCfgItem.SIOC_DI_CPOS,
+                MSafeIOCfgItem.SIOC_DI_CVEL,
+                MSafeIOCfgItem.SIOC_DI_SAFELOWSPEED,
+                MSafeIOCfgItem.SIOC_DI_RELAY_STATUES,
+                MSafeIOCfgItem.SIOC_DI_TP_CTRL_TRIGGER
             };
             Comb_DI2_availa = new List<MSafeIOCfgItem>()
             {
-                MSafeIOCfgItem.None ,
-                MSafeIOCfgItem.DI_IN_ExternalESTOP,
-                MSafeIOCfgItem.DI_IN_ExternalProtect,
-                MSafeIOCfgItem.DI_IN_AxisPosEvt,
-                MSafeIOCfgItem.DI_IN_AxisSevlocEvt,
-                MSafeIOCfgItem.DI_IN_CartPosEvt,
-                MSafeIOCfgItem.DI_IN_CartSevlocEvt,
-                MSafeIOCfgItem.DI_IN_SafeLowSpeedEvt,
-                MSafeIOCfgItem.DI_IN_RelayEvt,
-                MSafeIOCfgItem.DI_IN_TPESTOP
+                MSafeIOCfgItem.SIOC_NONE ,
+                MSafeIOCfgItem.SIOC_DI_EMERSTOP,
+                MSafeIOCfgItem.SIOC_DI_SAFEDOOR,
+                MSafeIOCfgItem.SIOC_DI_APOS,
+                MSafeIOCfgItem.SIOC_DI_AVEL,
+                MSafeIOCfgItem.SIOC_DI_CPOS,
+                MSafeIOCfgItem.SIOC_DI_CVEL,
+                MSafeIOCfgItem.SIOC_DI_SAFELOWSPEED,
+                MSafeIOCfgItem.SIOC_DI_RELAY_STATUES,
+                MSafeIOCfgItem.SIOC_DI_TP_CTRL_TRIGGER
             };
             Comb_DI3_availa = new List<MSafeIOCfgItem>()
             {
-                MSafeIOCfgItem.None ,
-                MSafeIOCfgItem.DI_IN_ExternalESTOP,
-                MSafeIOCfgItem.DI_IN_ExternalProtect,
-                MSafeIOCfgItem.DI_IN_AxisPosEvt,
-                MSafeIOCfgItem.DI_IN_AxisSevlocEvt,
-                MSafeIOCfgItem.DI_IN_CartPosEvt,
-                MSafeIOCfgItem.DI_IN_CartSevlocEvt,
-                MSafeIOCfgItem.DI_IN_SafeLowSpeedEvt,
-                MSafeIOCfgItem.DI_IN_RelayEvt,
-                MSafeIOCfgItem.DI_IN_TPESTOP
+                MSafeIOCfgItem.SIOC_NONE ,
+                MSafeIOCfgItem.SIOC_DI_EMERSTOP,
+                MSafeIOCfgItem.SIOC_DI_SAFEDOOR,
+                MSafeIOCfgItem.SIOC_DI_APOS,
+                MSafeIOCfgItem.SIOC_DI_AVEL,
+                MSafeIOCfgItem.SIOC_DI_CPOS,
+                MSafeIOCfgItem.SIOC_DI_CVEL,
+                MSafeIOCfgItem.SIOC_DI_SAFELOWSPEED,
+                MSafeIOCfgItem.SIOC_DI_RELAY_STATUES,
+                MSafeIOCfgItem.SIOC_DI_TP_CTRL_TRIGGER
             };
             Comb_DI4_availa = new List<MSafeIOCfgItem>()
             {
-                MSafeIOCfgItem.None ,
-                MSafeIOCfgItem.DI_IN_ExternalESTOP,
-                MSafeIOCfgItem.DI_IN_ExternalProtect,
-                MSafeIOCfgItem.DI_IN_AxisPosEvt,
-                MSafeIOCfgItem.DI_IN_AxisSevlocEvt,
-                MSafeIOCfgItem.DI_IN_CartPosEvt,
-                MSafeIOCfgItem.DI_IN_CartSevlocEvt,
-                MSafeIOCfgItem.DI_IN_SafeLowSpeedEvt,
-                MSafeIOCfgItem.DI_IN_ToolingModel,
-                MSafeIOCfgItem.DI_IN_RelayEvt,
-                MSafeIOCfgItem.DI_IN_TPESTOP
+                MSafeIOCfgItem.SIOC_NONE ,
+                MSafeIOCfgItem.SIOC_DI_EMERSTOP,
+                MSafeIOCfgItem.SIOC_DI_SAFEDOOR,
+                MSafeIOCfgItem.SIOC_DI_APOS,
+                MSafeIOCfgItem.SIOC_DI_AVEL,
+                MSafeIOCfgItem.SIOC_DI_CPOS,
+                MSafeIOCfgItem.SIOC_DI_CVEL,
+                MSafeIOCfgItem.SIOC_DI_SAFELOWSPEED,
+                MSafeIOCfgItem.SIOC_DI_TCPORECP,
+                MSafeIOCfgItem.SIOC_DI_RELAY_STATUES,
+                MSafeIOCfgItem.SIOC_DI_TP_CTRL_TRIGGER
             };
             Comb_DI5_availa = new List<MSafeIOCfgItem>()
             {
-                MSafeIOCfgItem.None ,
-                MSafeIOCfgItem.DI_IN_ExternalESTOP,
-                MSafeIOCfgItem.DI_IN_ExternalProtect,
-                MSafeIOCfgItem.DI_IN_AxisPosEvt,
-                MSafeIOCfgItem.DI_IN_AxisSevlocEvt,
-                MSafeIOCfgItem.DI_IN_CartPosEvt,
-                MSafeIOCfgItem.DI_IN_CartSevlocEvt,
-                MSafeIOCfgItem.DI_IN_SafeLowSpeedEvt,
-                MSafeIOCfgItem.DI_IN_RelayEvt,
-                MSafeIOCfgItem.DI_IN_TPESTOP,
-                MSafeIOCfgItem.DI_IN_BIT0
+                MSafeIOCfgItem.SIOC_NONE ,
+                MSafeIOCfgItem.SIOC_DI_EMERSTOP,
+                MSafeIOCfgItem.SIOC_DI_SAFEDOOR,
+                MSafeIOCfgItem.SIOC_DI_APOS,
+                MSafeIOCfgItem.SIOC_DI_AVEL,
+                MSafeIOCfgItem.SIOC_DI_CPOS,
+                MSafeIOCfgItem.SIOC_DI_CVEL,
+                MSafeIOCfgItem.SIOC_DI_SAFELOWSPEED,
+                MSafeIOCfgItem.SIOC_DI_RELAY_STATUES,
+                MSafeIOCfgItem.SIOC_DI_TP_CTRL_TRIGGER,
+                MSafeIOCfgItem.SIOC_DI_BIT0
             };
             Comb_DI6_availa = new List<MSafeIOCfgItem>()
             {
-                MSafeIOCfgItem.None ,
-                MSafeIOCfgItem.DI_IN_ExternalESTOP,
-                MSafeIOCfgItem.DI_IN_ExternalProtect,
-                MSafeIOCfgItem.DI_IN_AxisPosEvt,
-                MSafeIOCfgItem.DI_IN_AxisSevlocEvt,
-                MSafeIOCfgItem.DI_IN_CartPosEvt,
-                MSafeIOCfgItem.DI_IN_CartSevlocEvt,
-                MSafeIOCfgItem.DI_IN_RelayEvt,
-                MSafeIOCfgItem.DI_IN_TPESTOP,
-                MSafeIOCfgItem.DI_IN_SafeLowSpeedEvt,
-                MSafeIOCfgItem.DI_IN_BIT1
+                MSafeIOCfgItem.SIOC_NONE ,
+                MSafeIOCfgItem.SIOC_DI_EMERSTOP,
+                MSafeIOCfgItem.SIOC_DI_SAFEDOOR,
+                MSafeIOCfgItem.SIOC_DI_APOS,
+                MSafeIOCfgItem.SIOC_DI_AVEL,
+                MSafeIOCfgItem.SIOC_DI_CPOS,
+                MSafeIOCfgItem.SIOC_DI_CVEL,
+                MSafeIOCfgItem.SIOC_DI_RELAY_STATUES,
+                MSafeIOCfgItem.SIOC_DI_TP_CTRL_TRIGGER,
+                MSafeIOCfgItem.SIOC_DI_SAFELOWSPEED,
+                MSafeIOCfgItem.SIOC_DI_BIT1
             };
             Comb_DI7_availa = new List<MSafeIOCfgItem>()
             {
-                MSafeIOCfgItem.None ,
-                MSafeIOCfgItem.DI_IN_ExternalESTOP,
-                MSafeIOCfgItem.DI_IN_ExternalProtect,
-                MSafeIOCfgItem.DI_IN_AxisPosEvt,
-                MSafeIOCfgItem.DI_IN_AxisSevlocEvt,
-                MSafeIOCfgItem.DI_IN_CartPosEvt,
-                MSafeIOCfgItem.DI_IN_CartSevlocEvt,
-                MSafeIOCfgItem.DI_IN_SafeLowSpeedEvt,
-                MSafeIOCfgItem.DI_IN_RelayEvt,
-                MSafeIOCfgItem.DI_IN_TPESTOP,
-                MSafeIOCfgItem.DI_IN_BIT2
+                MSafeIOCfgItem.SIOC_NONE ,
+                MSafeIOCfgItem.SIOC_DI_EMERSTOP,
+                MSafeIOCfgItem.SIOC_DI_SAFEDOOR,
+                MSafeIOCfgItem.SIOC_DI_APOS,
+                MSafeIOCfgItem.SIOC_DI_AVEL,
+                MSafeIOCfgItem.SIOC_DI_CPOS,
+                MSafeIOCfgItem.SIOC_DI_CVEL,
+                MSafeIOCfgItem.SIOC_DI_SAFELOWSPEED,
+                MSafeIOCfgItem.SIOC_DI_RELAY_STATUES,
+                MSafeIOCfgItem.SIOC_DI_TP_CTRL_TRIGGER,
+                MSafeIOCfgItem.SIOC_DI_BIT2
             };
             Comb_DI8_availa = new List<MSafeIOCfgItem>()
             {
-                MSafeIOCfgItem.None ,
-                MSafeIOCfgItem.DI_IN_ExternalESTOP,
-                MSafeIOCfgItem.DI_IN_ExternalProtect,
-                MSafeIOCfgItem.DI_IN_AxisPosEvt,
-                MSafeIOCfgItem.DI_IN_AxisSevlocEvt,
-                MSafeIOCfgItem.DI_IN_CartPosEvt,
-                MSafeIOCfgItem.DI_IN_CartSevlocEvt,
-                MSafeIOCfgItem.DI_IN_SafeLowSpeedEvt,
-                MSafeIOCfgItem.DI_IN_RelayEvt,
-                MSafeIOCfgItem.DI_IN_TPESTOP,
-                MSafeIOCfgItem.DI_IN_BIT3
+                MSafeIOCfgItem.SIOC_NONE ,
+                MSafeIOCfgItem.SIOC_DI_EMERSTOP,
+                MSafeIOCfgItem.SIOC_DI_SAFEDOOR,
+                MSafeIOCfgItem.SIOC_DI_APOS,
+                MSafeIOCfgItem.SIOC_DI_AVEL,
+                MSafeIOCfgItem.SIOC_DI_CPOS,
+                MSafeIOCfgItem.SIOC_DI_CVEL,
+                MSafeIOCfgItem.SIOC_DI_SAFELOWSPEED,
+                MSafeIOCfgItem.SIOC_DI_RELAY_STATUES,
+                MSafeIOCfgItem.SIOC_DI_TP_CTRL_TRIGGER,
+                MSafeIOCfgItem.SIOC_DI_BIT3
             };
 
 
@@ -282,73 +282,73 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             Comb_DO1_availa = new List<MSafeIOCfgItem>()
             {
-                MSafeIOCfgItem.None ,
-                MSafeIOCfgItem.DO_OUT_TPESTOP,
-                MSafeIOCfgItem.DO_OUT_SystemESTOP,
-                MSafeIOCfgItem.DO_OUT_Running,
-                MSafeIOCfgItem.DO_OUT_Stopping,
-                MSafeIOCfgItem.DO_OUT_AxisPosition,
-                MSafeIOCfgItem.DO_OUT_AxisVelocity,
-                MSafeIOCfgItem.DO_OUT_CartesianPosition,
-                MSafeIOCfgItem.DO_OUT_CartesianVelocity,
-                MSafeIOCfgItem.DO_OUT_SafeLowSpeedEvt,
-                MSafeIOCfgItem.DO_OUT_SafeStatus
+                MSafeIOCfgItem.SIOC_NONE ,
+                MSafeIOCfgItem.SIOC_DO_TP_CTRL_EMERG_STOP,
+                MSafeIOCfgItem.SIOC_DO_EMERSTOP,
+                MSafeIOCfgItem.SIOC_DO_STATUS_RUN,
+                MSafeIOCfgItem.SIOC_DO_STATUS_STOP,
+                MSafeIOCfgItem.SIOC_DO_APOS,
+                MSafeIOCfgItem.SIOC_DO_AVEL,
+                MSafeIOCfgItem.SIOC_DO_CPOS,
+                MSafeIOCfgItem.SIOC_DO_CVEL,
+                MSafeIOCfgItem.SIOC_DO_SAFELOWSPEED,
+                MSafeIOCfgItem.SIOC_DO_SAFESTATUS
             };
             Comb_DO2_availa = new List<MSafeIOCfgItem>()
             {
-                MSafeIOCfgItem.None ,
-                MSafeIOCfgItem.DO_OUT_TPESTOP,
-                MSafeIOCfgItem.DO_OUT_SystemESTOP,
-                MSafeIOCfgItem.DO_OUT_Running,
-                MSafeIOCfgItem.DO_OUT_Stopping,
-                MSafeIOCfgItem.DO_OUT_AxisPosition,
-                MSafeIOCfgItem.DO_OUT_AxisVelocity,
-                MSafeIOCfgItem.DO_OUT_CartesianPosition,
-                MSafeIOCfgItem.DO_OUT_CartesianVelocity,
-                MSafeIOCfgItem.DO_OUT_SafeLowSpeedEvt,
-                MSafeIOCfgItem.DO_OUT_SafeStatus
+                MSafeIOCfgItem.SIOC_NONE ,
+                MSafeIOCfgItem.SIOC_DO_TP_CTRL_EMERG_STOP,
+                MSafeIOCfgItem.SIOC_DO_EMERSTOP,
+                MSafeIOCfgItem.SIOC_DO_STATUS_RUN,
+                MSafeIOCfgItem.SIOC_DO_STATUS_STOP,
+                MSafeIOCfgItem.SIOC_DO_APOS,
+                MSafeIOCfgItem.SIOC_DO_AVEL,
+                MSafeIOCfgItem.SIOC_DO_CPOS,
+                MSafeIOCfgItem.SIOC_DO_CVEL,
+                MSafeIOCfgItem.SIOC_DO_SAFELOWSPEED,
+                MSafeIOCfgItem.SIOC_DO_SAFESTATUS
             };
             Comb_DO3_availa = new List<MSafeIOCfgItem>()
             {
-                MSafeIOCfgItem.None ,
-                MSafeIOCfgItem.DO_OUT_TPESTOP,
-                MSafeIOCfgItem.DO_OUT_SystemESTOP,
-                MSafeIOCfgItem.DO_OUT_Running,
-                MSafeIOCfgItem.DO_OUT_Stopping,
-                MSafeIOCfgItem.DO_OUT_AxisPosition,
-                MSafeIOCfgItem.DO_OUT_AxisVelocity,
-                MSafeIOCfgItem.DO_OUT_CartesianPosition,
-                MSafeIOCfgItem.DO_OUT_CartesianVelocity,
-                MSafeIOCfgItem.DO_OUT_SafeLowSpeedEvt,
-                MSafeIOCfgItem.DO_OUT_SafeStatus
+                MSafeIOCfgItem.SIOC_NONE ,
+                MSafeIOCfgItem.SIOC_DO_TP_CTRL_EMERG_STOP,
+                MSafeIOCfgItem.SIOC_DO_EMERSTOP,
+                MSafeIOCfgItem.SIOC_DO_STATUS_RUN,
+                MSafeIOCfgItem.SIOC_DO_STATUS_STOP,
+                MSafeIOCfgItem.SIOC_DO_APOS,
+                MSafeIOCfgItem.SIOC_DO_AVEL,
+                MSafeIOCfgItem.SIOC_DO_CPOS,
+                MSafeIOCfgItem.SIOC_DO_CVEL,
+                MSafeIOCfgItem.SIOC_DO_SAFELOWSPEED,
+                MSafeIOCfgItem.SIOC_DO_SAFESTATUS
             };
             Comb_DO4_availa = new List<MSafeIOCfgItem>()
             {
-                MSafeIOCfgItem.None ,
-                MSafeIOCfgItem.DO_OUT_TPESTOP,
-                MSafeIOCfgItem.DO_OUT_SystemESTOP,
-                MSafeIOCfgItem.DO_OUT_Running,
-                MSafeIOCfgItem.DO_OUT_Stopping,
-                MSafeIOCfgItem.DO_OUT_AxisPosition,
-                MSafeIOCfgItem.DO_OUT_AxisVelocity,
-                MSafeIOCfgItem.DO_OUT_CartesianPosition,
-                MSafeIOCfgItem.DO_OUT_CartesianVelocity,
-                MSafeIOCfgItem.DO_OUT_SafeLowSpeedEvt,
-                MSafeIOCfgItem.DO_OUT_SafeStatus
+                MSafeIOCfgItem.SIOC_NONE ,
+                MSafeIOCfgItem.SIOC_DO_TP_CTRL_EMERG_STOP,
+                MSafeIOCfgItem.SIOC_DO_EMERSTOP,
+                MSafeIOCfgItem.SIOC_DO_STATUS_RUN,
+                MSafeIOCfgItem.SIOC_DO_STATUS_STOP,
+                MSafeIOCfgItem.SIOC_DO_APOS,
+                MSafeIOCfgItem.SIOC_DO_AVEL,
+                MSafeIOCfgItem.SIOC_DO_CPOS,
+                MSafeIOCfgItem.SIOC_DO_CVEL,
+                MSafeIOCfgItem.SIOC_DO_SAFELOWSPEED,
+                MSafeIOCfgItem.SIOC_DO_SAFESTATUS
             };
             Comb_DO5_availa = new List<MSafeIOCfgItem>()
             {
-                MSafeIOCfgItem.None ,
-                MSafeIOCfgItem.DO_OUT_TPESTOP,
-                MSafeIOCfgItem.DO_OUT_SystemESTOP,
-                MSafeIOCfgItem.DO_OUT_Running,
-                MSafeIOCfgItem.DO_OUT_Stopping,
-                MSafeIOCfgItem.DO_OUT_AxisPosition,
-                MSafeIOCfgItem.DO_OUT_AxisVelocity,
-                MSafeIOCfgItem.DO_OUT_CartesianPosition,
-                MSafeIOCfgItem.DO_OUT_CartesianVelocity,
-                MSafeIOCfgItem.DO_OUT_SafeLowSpeedEvt,
-                MSafeIOCfgItem.DO_OUT_SafeStatus
+                MSafeIOCfgItem.SIOC_NONE ,
+                MSafeIOCfgItem.SIOC_DO_TP_CTRL_EMERG_STOP,
+                MSafeIOCfgItem.SIOC_DO_EMERSTOP,
+                MSafeIOCfgItem.SIOC_DO_STATUS_RUN,
+                MSafeIOCfgItem.SIOC_DO_STATUS_STOP,
+                MSafeIOCfgItem.SIOC_DO_APOS,
+                MSafeIOCfgItem.SIOC_DO_AVEL,
+                MSafeIOCfgItem.SIOC_DO_CPOS,
+                MSafeIOCfgItem.SIOC_DO_CVEL,
+                MSafeIOCfgItem.SIOC_DO_SAFELOWSPEED,
+                MSafeIOCfgItem.SIOC_DO_SAFESTATUS
             };
 
             // Entry n is the list for output n+1, indexed by position in the reload method.
@@ -520,14 +520,14 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 // None may repeat on any number of inputs, so it is skipped before the pair
                 // search.
-                if (DI_para.DI[j].u8Attr == (byte)MSafeIOCfgItem.None) continue;
+                if (DI_para.DI[j].u8Attr == (byte)MSafeIOCfgItem.SIOC_NONE) continue;
                 for (int k = j + 1; k < DI_para.DI.Length; k++)
                 {
                     // A repeated value fails the check unless it is external e-stop or external
                     // protective stop; those two may sit on several inputs. Example: inputs 1 and
                     // 2 both on external e-stop pass, while both on axis position monitoring
                     // return -12.
-                    if (DI_para.DI[j].u8Attr == DI_para.DI[k].u8Attr && DI_para.DI[j].u8Attr != (byte)MSafeIOCfgItem.DI_IN_ExternalESTOP && DI_para.DI[j].u8Attr != (byte)MSafeIOCfgItem.DI_IN_ExternalProtect)
+                    if (DI_para.DI[j].u8Attr == DI_para.DI[k].u8Attr && DI_para.DI[j].u8Attr != (byte)MSafeIOCfgItem.SIOC_DI_EMERSTOP && DI_para.DI[j].u8Attr != (byte)MSafeIOCfgItem.SIOC_DI_SAFEDOOR)
                     {
                         Logger.PrintError(DTOTools.GTR("功能安全I/O") + ":" + DTOTools.GTR("非唯一的DI配置"));
                         return -12;
@@ -552,7 +552,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             }
             for (int j = 0; j < DO_para.DO.Length; j++)
             {
-                if (DO_para.DO[j].u8Attr == (byte)MSafeIOCfgItem.None) continue;
+                if (DO_para.DO[j].u8Attr == (byte)MSafeIOCfgItem.SIOC_NONE) continue;
                 for (int k = j + 1; k < DO_para.DO.Length; k++)
                 {
                     // Unlike the inputs, no output function may repeat; only None is allowed on
@@ -667,9 +667,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         // None, external e-stop and external protective stop are skipped, so they
                         // stay on offer to every input at once; this matches the two values
                         // LegalValuesDI lets repeat.
-                        if (Items[j] == MSafeIOCfgItem.None ||
-                            Items[j] == MSafeIOCfgItem.DI_IN_ExternalESTOP ||
-                            Items[j] == MSafeIOCfgItem.DI_IN_ExternalProtect) continue;
+                        if (Items[j] == MSafeIOCfgItem.SIOC_NONE ||
+                            Items[j] == MSafeIOCfgItem.SIOC_DI_EMERSTOP ||
+                            Items[j] == MSafeIOCfgItem.SIOC_DI_SAFEDOOR) continue;
                         Combs_DI_availa[i].Remove(Items[j]);
                     }
                 }
@@ -724,7 +724,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         if (i == j) continue;
                         // Only None is left on offer everywhere, since outputs have no shared
                         // functions.
-                        if (Items[j] == MSafeIOCfgItem.None) continue;
+                        if (Items[j] == MSafeIOCfgItem.SIOC_NONE) continue;
                         Combs_DO_availa[i].Remove(Items[j]);
                     }
                 }

@@ -141,6 +141,56 @@ namespace FennoRex
     {
         public int Kind;
 
+        /// <summary>The number of interference zones and of end-of-arm monitoring objects.</summary>
+        public const int Count = 16;
+
+        /// <summary>
+        /// Reads a record the controller holds under key (zeroes when none was written);
+        /// ErrNotConnected when not connected, ErrBadIndex for an index outside 0..Count-1.
+        /// </summary>
+        public int Read(string key, int index, void* data, int size)
+        {
+            var vc = VirtualController.Instance;
+            if (!vc.Connected) return VirtualController.ErrNotConnected;
+            if (index < 0 || index >= Count) return VirtualController.ErrBadIndex;
+            vc.ReadBlob(key, data, size);
+            return 0;
+        }
+
+        /// <summary>Stores a record under key; the same errors as Read.</summary>
+        public int Write(string key, int index, void* data, int size)
+        {
+            var vc = VirtualController.Instance;
+            if (!vc.Connected) return VirtualController.ErrNotConnected;
+            if (index < 0 || index >= Count) return VirtualController.ErrBadIndex;
+            vc.WriteBlob(key, data, size);
+            vc.Raise(key, index);
+            return 0;
+        }
+
+        /// <summary>Activation flags and remarks of all zones (tools: false).</summary>
+        public int ReadActivateStatus(bool zones, INTERFER_ZONES_STATUS* status)
+        {
+            return Read(zones ? "InterferZonesStatus" : "InterferToolsStatus", 0, status, sizeof(INTERFER_ZONES_STATUS));
+        }
+
+        public int WriteActivateStatus(bool zones, INTERFER_ZONES_STATUS* status)
+        {
+            return Write(zones ? "InterferZonesStatus" : "InterferToolsStatus", 0, status, sizeof(INTERFER_ZONES_STATUS));
+        }
+
+        public int ReadZone(ushort index, INTERFER_ZONE* zone) { return Read("InterferZone/" + index, index, zone, sizeof(INTERFER_ZONE)); }
+
+        public int WriteZone(INTERFER_ZONE* zone) { return Write("InterferZone/" + zone->u16Index, zone->u16Index, zone, sizeof(INTERFER_ZONE)); }
+
+        public int ReadZoneWobjParam(byte index, INTERFER_ZONE_WOBJPARAM* param) { return Read("InterferZoneWobj/" + index, index, param, sizeof(INTERFER_ZONE_WOBJPARAM)); }
+
+        public int ReadTool(ushort index, INTERFER_TOOL* tool) { return Read("InterferTool/" + index, index, tool, sizeof(INTERFER_TOOL)); }
+
+        public int WriteTool(INTERFER_TOOL* tool) { return Write("InterferTool/" + tool->u16Index, tool->u16Index, tool, sizeof(INTERFER_TOOL)); }
+
+        public int ReadToolMTCPParam(byte index, INTERFER_ZONE_MTCPTOOLPARAM* param) { return Read("InterferToolMTCP/" + index, index, param, sizeof(INTERFER_ZONE_MTCPTOOLPARAM)); }
+
         public static IInterferenceZonesAndTools* Create()
         {
             return NativeHeap.New<IInterferenceZonesAndTools>();

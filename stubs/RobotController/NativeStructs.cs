@@ -511,7 +511,7 @@ public unsafe struct EncoderCfg
 public unsafe struct INTERFER_ZONES_STATUS
 {
     public fixed ushort uint16IZonesIndex[16];
-    public fixed sbyte cRemarks[64];
+    public fixed sbyte cRemarks[16 * 32];
 }
 
 [StructLayout(LayoutKind.Sequential, Pack = 1, Size = 256)]

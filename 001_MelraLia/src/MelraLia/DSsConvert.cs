@@ -282,7 +282,7 @@ namespace MelraLia
         }
     }
 
-    public unsafe class MInterferenceZonesAndTools : IDisposable
+    public unsafe partial class MInterferenceZonesAndTools : IDisposable
     {
         private IInterferenceZonesAndTools* _interferenceZonesAndTools;
 

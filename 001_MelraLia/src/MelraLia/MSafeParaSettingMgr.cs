@@ -26,9 +26,9 @@ namespace MelraLia
         KartiTrigger = 25,
         /// <summary>笛卡尔速度限制, 26..33</summary>
         CVel = 26,
-        StopConf = 34,
-        SafeToolMode = 35,
-        SafeLowSpeed = 36,
+        StopConf = 2,
+        SafeToolMode = 163,
+        SafeLowSpeed = 3,
         DITrigger = 130,
         RelayResponseTime = 164,
     }

@@ -96,7 +96,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             if (_refreshing) return;
             var presenter = BaseView.PresenterSpe;
-            var items = _diCombos.Select(c => presenter.Comb_DI_Dict_Re.TryGetValue(c.Text, out var item) ? item : MSafeIOCfgItem.None).ToList();
+            var items = _diCombos.Select(c => presenter.Comb_DI_Dict_Re.TryGetValue(c.Text, out var item) ? item : MSafeIOCfgItem.SIOC_NONE).ToList();
             presenter.SetCombboxItems_DI(ref items);
             items = presenter.DI_para.DI.Select(d => (MSafeIOCfgItem)d.u8Attr).ToList();
             presenter.Reload_Available_CombboxItems_DI(ref items);
@@ -107,7 +107,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             if (_refreshing) return;
             var presenter = BaseView.PresenterSpe;
-            var items = _doCombos.Select(c => presenter.Comb_DO_Dict_Re.TryGetValue(c.Text, out var item) ? item : MSafeIOCfgItem.None).ToList();
+            var items = _doCombos.Select(c => presenter.Comb_DO_Dict_Re.TryGetValue(c.Text, out var item) ? item : MSafeIOCfgItem.SIOC_NONE).ToList();
             presenter.SetCombboxItems_DO(ref items);
             items = presenter.DO_para.DO.Select(d => (MSafeIOCfgItem)d.u8Attr).ToList();
             presenter.Reload_Available_CombboxItems_DO(ref items);
