@@ -15,7 +15,7 @@ namespace Braneza.DralaRaLab.UI.View
     public partial class SP_InterferenceAreaSettingsV25View : DataView, IInterferenceRegionSettingsView
     {
         private MVVMContext _mvvmContext;
-        public InterferenceAreaSettingsV25Presenter _presenter;
+        public SP_InterferenceAreaSettingsV25Presenter _presenter;
         public IPresenter<IView> Presenter => _mvvmContext.GetViewModel<SP_InterferenceAreaSettingsV25Presenter>();
         public event EventHandler ButtonVisableChanged = (c, d) => { };
 
