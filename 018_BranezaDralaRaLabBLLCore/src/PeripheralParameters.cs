@@ -408,7 +408,7 @@ namespace Braneza.DralaRaLab.BLL.Core
         }
     }
 
-    public class BrakeSetData
+    public partial class BrakeSetData
     {
         public byte State { get; set; }
         public uint Count { get; set; }

@@ -526,7 +526,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         public bool SetHomingMode(bool homingMode)
         {
-            return Controller.SetMode(homingMode ? (int)CtrlModeEnum.Home : (int)CtrlModeEnum.Character); ;
+            return Controller.SetRunMode(homingMode ? (int)CtrlModeEnum.Home : (int)CtrlModeEnum.Character); ;
         }
 
         public bool ReadHomeOffset(ref int[] offset)

@@ -233,7 +233,7 @@ namespace FennoRex
     }
 
     [StructLayout(LayoutKind.Sequential)]
-    public unsafe struct IZeroPoint
+    public unsafe partial struct IZeroPoint
     {
         /// <summary>Reads the zero-point calibration mode.</summary>
         public int ReadCalibrateMode(int* mode)

@@ -64,7 +64,7 @@ namespace Braneza.DralaRaLab.UI.View
                     object obj = new object();
                     // On a failed read BrakeState keeps its last values and no events fire for
                     // this cycle.
-                    int errCode = Command.GetData(Controller.PathCode, (uint)ParamCLUService.CLU_SERVO_BRAKE_RD,
+                    int errCode = Command.GetData(Controller.PathCode, (uint)RobotControllerParaType.BRAKE_STATE_GET,
                         ref obj, null);
                     if (errCode != ErrorDefinition.SUCCESS)
                     {
@@ -165,7 +165,7 @@ namespace Braneza.DralaRaLab.UI.View
                     // A failed send is not retried sooner; the next attempt comes one period
                     // later.
                     int errCode = Command.SetData(
-                        Controller.PathCode, (uint)ParamCLUService.CLU_SERVO_BRAKE_WR, data, null);
+                        Controller.PathCode, (uint)RobotControllerParaType.BRAKE_STATE_SET, data, null);
                     if (errCode != ErrorDefinition.SUCCESS)
                     {
                         Thread.Sleep(HEARTBEAT_INTERVAL);
@@ -280,7 +280,7 @@ namespace Braneza.DralaRaLab.UI.View
                     return false;
                 }
                 
-                if (MController.GetInstance() != null && MController.GetInstance().GetControlAuthority() != MControllerCtrlAuthority.MCA_MASTER)
+                if (MController.GetInstance() != null && MController.GetInstance().GetControlAuthority() != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
                 {
                     Logger.PrintTranslatedMessage("没有控制权限");
                     return false;
@@ -300,7 +300,7 @@ namespace Braneza.DralaRaLab.UI.View
                 data.AxisIndex = AxisIndex;
 
                 int errCode = Command.SetData(Controller.PathCode,
-                    (uint) ParamCLUService.CLU_SERVO_BRAKE_WR, data, null);
+                    (uint) RobotControllerParaType.BRAKE_STATE_SET, data, null);
                 if (errCode == ErrorDefinition.SUCCESS)
                 {
                     // Heartbeat starts only after the first open is accepted; its counter resumes
@@ -365,7 +365,7 @@ namespace Braneza.DralaRaLab.UI.View
                     Logger.PrintTranslatedMessage("程序运行中不允许合抱闸操作");
                     return false;
                 }
-                if (Controller.CtrlAuthority.Authority != MControllerCtrlAuthority.MCA_MASTER)
+                if (Controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
                 {
                     Logger.PrintTranslatedMessage("没有控制权限");
                     return false;
@@ -385,7 +385,7 @@ namespace Braneza.DralaRaLab.UI.View
                 data.AxisIndex = AxisIndex;
 
                 int errCode = Command.SetData(
-                    Controller.PathCode, (uint)ParamCLUService.CLU_SERVO_BRAKE_WR, data, null);
+                    Controller.PathCode, (uint)RobotControllerParaType.BRAKE_STATE_SET, data, null);
 
                 // The heartbeat stops even if the close request failed, so an open brake is no
                 // longer kept alive either way.
