@@ -7,7 +7,7 @@ namespace Braneza.DralaRaLab.DTO.Core
     /// <summary>
     /// 工作站树结点 数据格式设计
     /// </summary>
-    public class WorkstationNodeData : ControlState
+    public partial class WorkstationNodeData : ControlState
     {
         /// <summary>
         /// Leaves every field at its default. SelfId and ParentId stay null, which is the root-node

@@ -149,14 +149,14 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// </summary>
         public void OnViewLoad(object sender, EventArgs e)
         {
-            (this as IViewShowRefresh).AddShowRefresh(this);
+            AddShowRefresh(this);
 
             RefreshData(null, null);
         }
 
         public void OnViewDestroyed(object sender, EventArgs e)
         {
-            (this as IViewShowRefresh).RemoveShowRefresh(this);
+            RemoveShowRefresh(this);
         }
 
         /// <summary>
@@ -171,9 +171,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 return;
             }
 
-            // EtherCAT master mode edits per-device sizes through separate handlers, so the shared
+            // MC mode edits per-device sizes through separate handlers, so the shared
             // total fields are ignored here.
-            if (View.FieldBusType == FieldBusType.EhterCATMaster)
+            if (View.FieldBusType == FieldBusType.MC)
             {
                 return;
             }
@@ -227,7 +227,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     _paramMgr.ModbusAddrAssignCfgIo.InputSize = inputValue;
                 }
             }
-            else if(View.FieldBusType == FieldBusType.EtherNet_IP)
+            else if(View.FieldBusType == FieldBusType.EthernetIp)
             {
                 // EtherNet/IP and EtherCAT slave use the same bounds as the Modbus total: at least
                 // 2 × MinimumSize, at most MaximumSize. No split is kept for them.
@@ -237,7 +237,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     inputValue = MemoryDefaultAssignManager.MaximumSize;
                 _paramMgr.EipAddrAssignCfgIo.InputSize = inputValue;
             }
-            else if(View.FieldBusType == FieldBusType.EtherCat)
+            else if(View.FieldBusType == FieldBusType.EtherCATSlave)
             {
                 if(inputValue < MemoryDefaultAssignManager.MinimumSize + MemoryDefaultAssignManager.MinimumSize)
                     inputValue = MemoryDefaultAssignManager.MinimumSize + MemoryDefaultAssignManager.MinimumSize;
@@ -271,7 +271,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 return;
             }
-            if (View.FieldBusType == FieldBusType.EhterCATMaster)
+            if (View.FieldBusType == FieldBusType.MC)
             {
                 return;
             }
@@ -334,7 +334,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 return;
             }
-            if (View.FieldBusType == FieldBusType.EhterCATMaster)
+            if (View.FieldBusType == FieldBusType.MC)
             {
                 return;
             }
@@ -394,7 +394,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 return;
             }
-            if (View.FieldBusType == FieldBusType.EhterCATMaster)
+            if (View.FieldBusType == FieldBusType.MC)
             {
                 return;
             }
@@ -442,7 +442,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     _paramMgr.ModbusAddrAssignCfgIo.OutputSize = outputValue;
                 }
             }
-            else if(View.FieldBusType == FieldBusType.EtherNet_IP)
+            else if(View.FieldBusType == FieldBusType.EthernetIp)
             {
                 if(outputValue < MemoryDefaultAssignManager.MinimumSize + MemoryDefaultAssignManager.MinimumSize)
                     outputValue = MemoryDefaultAssignManager.MinimumSize + MemoryDefaultAssignManager.MinimumSize;
@@ -450,7 +450,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     outputValue = MemoryDefaultAssignManager.MaximumSize;
                 _paramMgr.EipAddrAssignCfgIo.OutputSize = outputValue;
             }
-            else if(View.FieldBusType == FieldBusType.EtherCat)
+            else if(View.FieldBusType == FieldBusType.EtherCATSlave)
             {
                 if(outputValue < MemoryDefaultAssignManager.MinimumSize + MemoryDefaultAssignManager.MinimumSize)
                     outputValue = MemoryDefaultAssignManager.MinimumSize + MemoryDefaultAssignManager.MinimumSize;
@@ -478,7 +478,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 return;
             }
-            if (View.FieldBusType == FieldBusType.EhterCATMaster)
+            if (View.FieldBusType == FieldBusType.MC)
             {
                 return;
             }
@@ -539,7 +539,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 return;
             }
 
-            if (View.FieldBusType == FieldBusType.EhterCATMaster)
+            if (View.FieldBusType == FieldBusType.MC)
             {
                 return;
             }
@@ -589,7 +589,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         }
 
         /// <summary>
-        /// EtherCAT master device entry. The input block runs from McInputStartAddress for
+        /// MC device entry. The input block runs from McInputStartAddress for
         /// McInputRegSize registers. If the new start would run into the output block, the output
         /// start is moved to the first address after the input block. Example: input start 10, size
         /// 20, output start 25 becomes 30.
@@ -876,7 +876,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         }
 
         /// <summary>
-        /// Copies only the fields of the current bus type into the model. For EtherCAT master only
+        /// Copies only the fields of the current bus type into the model. For MC only
         /// the selected device entry is read, because the others were already stored on combo
         /// change.
         /// </summary>
@@ -891,17 +891,17 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 _paramMgr.ModbusAddrAssignCfgIo.ModbusInputRegSize = View.InputRegSize;
                 _paramMgr.ModbusAddrAssignCfgIo.ModbusOutputRegSize = View.OutputRegSize;
             }
-            else if(View.FieldBusType == FieldBusType.EtherNet_IP)
+            else if(View.FieldBusType == FieldBusType.EthernetIp)
             {
                 _paramMgr.EipAddrAssignCfgIo.InputSize = View.InputSize;
                 _paramMgr.EipAddrAssignCfgIo.OutputSize = View.OutputSize;
             }
-            else if(View.FieldBusType == FieldBusType.EtherCat)
+            else if(View.FieldBusType == FieldBusType.EtherCATSlave)
             {
                 _paramMgr.EtherCATAddrAssignCfgIo.InputSize = View.InputSize;
                 _paramMgr.EtherCATAddrAssignCfgIo.OutputSize = View.OutputSize;
             }
-            else if(View.FieldBusType == FieldBusType.EhterCATMaster)
+            else if(View.FieldBusType == FieldBusType.MC)
             {
                 int curMcNo = View.CurrentMcNo;
                 _paramMgr.McAddrAssignCfgIo[curMcNo].InputSize = View.InputMCSize;
@@ -937,17 +937,17 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 View.InputRegSize = _paramMgr.ModbusAddrAssignCfgIo.ModbusInputRegSize;
                 View.OutputRegSize = _paramMgr.ModbusAddrAssignCfgIo.ModbusOutputRegSize;
             }
-            else if(View.FieldBusType == FieldBusType.EtherNet_IP)
+            else if(View.FieldBusType == FieldBusType.EthernetIp)
             {
                 View.InputSize = _paramMgr.EipAddrAssignCfgIo.InputSize;
                 View.OutputSize = _paramMgr.EipAddrAssignCfgIo.OutputSize;
             }
-            else if(View.FieldBusType == FieldBusType.EtherCat)
+            else if(View.FieldBusType == FieldBusType.EtherCATSlave)
             {
                 View.InputSize = _paramMgr.EtherCATAddrAssignCfgIo.InputSize;
                 View.OutputSize = _paramMgr.EtherCATAddrAssignCfgIo.OutputSize;
             }
-            else if(View.FieldBusType == FieldBusType.EhterCATMaster)
+            else if(View.FieldBusType == FieldBusType.MC)
             {
                 int curMcNo = View.CurrentMcNo;
                 View.InputMCSize = _paramMgr.McAddrAssignCfgIo[curMcNo].InputSize;

@@ -1786,7 +1786,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
             if (ret != (int)MControllerError.SUCCESS)
             {
-                ErrorAnalyser.Parse(GetMonitorIoPathCode());
+                ErrorAnalyser.Parse(GetMonitorIoPathCode(), "");
                 return null;
             }
 
@@ -1873,9 +1873,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 case IoTypesNodeType.StdInBit:
                     // For a standard input, "on" keeps the bit forced and sets it to ON only when
-                    // it is already forced. An unforced bit gets STATE_FORCE_NONE instead.
+                    // it is already forced. An unforced bit gets NO_FORCE instead.
                     MelraLia.M_E_FORCESTATE tmpState = (string)row[MonitorIoColumnHeaderStr.ForceName] == IoForcedStatusStr.Forced ?
-                        MelraLia.M_E_FORCESTATE.STATE_FORCE_ON : MelraLia.M_E_FORCESTATE.STATE_FORCE_NONE;
+                        MelraLia.M_E_FORCESTATE.FORCE_H : MelraLia.M_E_FORCESTATE.NO_FORCE;
                     SetData((uint)MonitorIOParaType.DIGITAL_IN_DATA, tmpIndex, (int)tmpState);
                     Logger.LogOperation(DTOTools.GTR("I/O监控->标准I/O(DIFORCECONFIG):In[{0}] {1}").
                         Replace("{0}", tmpIndex.ToString("D3")).
@@ -1965,7 +1965,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     // As in OnSwitchOn, forcing OFF only applies to a bit that is already forced;
                     // otherwise the force is cleared.
                     MelraLia.M_E_FORCESTATE tmpState = (string)row[MonitorIoColumnHeaderStr.ForceName] == IoForcedStatusStr.Forced ?
-                        MelraLia.M_E_FORCESTATE.STATE_FORCE_OFF : MelraLia.M_E_FORCESTATE.STATE_FORCE_NONE;
+                        MelraLia.M_E_FORCESTATE.FORCE_L : MelraLia.M_E_FORCESTATE.NO_FORCE;
                     SetData((uint)MonitorIOParaType.DIGITAL_IN_DATA, tmpIndex, (int)tmpState);
                     Logger.LogOperation(DTOTools.GTR("I/O监控->标准I/O(DIFORCECONFIG):In[{0}] {1}").
                         Replace("{0}", tmpIndex.ToString("D3")).
@@ -2051,7 +2051,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             if (View.CurrentNodeType == IoTypesNodeType.StdInBit)
             {
                 SetData((uint)MonitorIOParaType.DIGITAL_IN_DATA, tmpIndex,
-                    (int)MelraLia.M_E_FORCESTATE.STATE_FORCE_NONE);
+                    (int)MelraLia.M_E_FORCESTATE.NO_FORCE);
                 Logger.LogOperation(DTOTools.GTR("I/O监控->标准I/O(DIFORCECONFIG):In[{0}] {1}").
                     Replace("{0}", tmpIndex.ToString("D3")).
                     Replace("{1}", DTOTools.GTR("取消强制")));
@@ -2071,7 +2071,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 // The force is set to the level the input shows now, so forcing does not change
                 // the observed state.
                 MelraLia.M_E_FORCESTATE tmpState = (string)row[MonitorIoColumnHeaderStr.StatusName] == IoStatusStr.On ?
-                    MelraLia.M_E_FORCESTATE.STATE_FORCE_ON : MelraLia.M_E_FORCESTATE.STATE_FORCE_OFF;
+                    MelraLia.M_E_FORCESTATE.FORCE_H : MelraLia.M_E_FORCESTATE.FORCE_L;
                 SetData((uint)MonitorIOParaType.DIGITAL_IN_DATA, tmpIndex, (int)tmpState);
                 Logger.LogOperation(DTOTools.GTR("I/O监控->标准I/O(DIFORCECONFIG):In[{0}] {1}").
                     Replace("{0}", tmpIndex.ToString("D3")).
@@ -2094,7 +2094,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
             if (ret != (int)MControllerError.SUCCESS)
             {
-                ErrorAnalyser.Parse(GetMonitorIoPathCode());
+                ErrorAnalyser.Parse(GetMonitorIoPathCode(), "");
                 return false;
             }
 
