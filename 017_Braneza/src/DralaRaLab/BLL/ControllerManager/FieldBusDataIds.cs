@@ -140,4 +140,25 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         public const uint M_SystemCommuTypeSet = (uint)SystemConfigParaType.VISION_CONFIG;
         public const uint M_SystemConnectInfoSet = (uint)SystemConfigParaType.ETHCONNECTIONOP;
     }
+
+    /// <summary>Modbus address type of the slave switch settings (0: remote-I/O addresses, 1: bus I/O addresses).</summary>
+    public static class ModbusAddrType
+    {
+        public const byte MODBUS_70XI_ADDRESS = 1;
+    }
+
+    /// <summary>Nodes of the B/R/D label tree (the NodeType its presenter gives them).</summary>
+    public enum LabelNodeType : uint
+    {
+        CObject = 20,
+        DObject = 21,
+        DVal = 22,
+    }
+
+    /// <summary>AD and DA nodes of the AD monitor tree (IRLink; the EtherCAT ones are these + 5).</summary>
+    public enum ad_da_type_def : uint
+    {
+        AD_DA_TYPE_AD_DATA = 11,
+        AD_DA_TYPE_DA_DATA = 12,
+    }
 }

@@ -320,7 +320,7 @@ namespace Braneza.DralaRaLab.UI.View
             //备注添加中文检测
             if (fieldName == BRDLabelPresenter.DescriptionName)
             {
-                if (newValue.ContainChinese())
+                if (StringHelper.ContainChinese(newValue))
                 {
                     // With Chinese text, a description of 100 becomes 50, so 51 characters are
                     // rejected.

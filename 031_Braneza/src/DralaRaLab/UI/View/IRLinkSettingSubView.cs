@@ -108,7 +108,7 @@ namespace Braneza.DralaRaLab.UI.View
                 ListControlItem.Add(new ControlItemShowStrategy(_button, this.Presenter.Controller, 
                     ControlItemShowStrategy.Type.Enble)
                 {
-                    UserMode = MelraLia.M_EUSER_MODE.M_EUM_MAINTENANCE_USER,
+                    UserMode = MelraLia.M_EUSER_MODE.USER_MANAGE,
                     CtrlAuthority = true,
                     Debugging = false,
                     RepeatMode = false
@@ -279,7 +279,7 @@ namespace Braneza.DralaRaLab.UI.View
             // them.
             switch (targetSlaveType)
             {
-                case eIRSlaveType.AD4:
+                case eIRSlaveType.ID_SLAVE_TYPE_4AD:
                     {
                         IRLink4ADConfigView configView = new IRLink4ADConfigView(duplicateSlaveList);
                         drResult = DevExpress.XtraEditors.XtraDialog.Show(configView, UITools.GTR("4AD配置"), MessageBoxButtons.OKCancel);
@@ -294,7 +294,7 @@ namespace Braneza.DralaRaLab.UI.View
                         }
                         break;
                     }
-                case eIRSlaveType.DA4:
+                case eIRSlaveType.ID_SLAVE_TYPE_4DA:
                     {
                         IRLink4DAConfigView configView = new IRLink4DAConfigView(duplicateSlaveList);
                         drResult = DevExpress.XtraEditors.XtraDialog.Show(configView, UITools.GTR("4DA配置"), MessageBoxButtons.OKCancel);
@@ -309,7 +309,7 @@ namespace Braneza.DralaRaLab.UI.View
                         }
                         break;
                     }
-                case eIRSlaveType.AD8:
+                case eIRSlaveType.ID_SLAVE_TYPE_8AD:
                     {
                         IRLink8ADConfigView configView = new IRLink8ADConfigView(duplicateSlaveList);
                         drResult = DevExpress.XtraEditors.XtraDialog.Show(configView, UITools.GTR("8AD配置"), MessageBoxButtons.OKCancel);
@@ -322,7 +322,7 @@ namespace Braneza.DralaRaLab.UI.View
                         }
                         break;
                     }
-                case eIRSlaveType.ENC2:
+                case eIRSlaveType.ID_SLAVE_TYPE_2ENC:
                     {
                         IRLink2ENCConfigView configView = new IRLink2ENCConfigView(duplicateSlaveList);
                         drResult = DevExpress.XtraEditors.XtraDialog.Show(configView, UITools.GTR("2ENC配置"), MessageBoxButtons.OKCancel);

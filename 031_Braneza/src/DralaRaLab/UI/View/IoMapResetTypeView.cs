@@ -25,22 +25,22 @@ namespace Braneza.DralaRaLab.UI.View
         #region Methods
         private void IoMapResetTypeView_Load(object sender, System.EventArgs e)
         {
-            // Each Load selects ALL again, so a SetResetType call made before the control loads is
+            // Each Load selects Unknow (clear all) again, so a SetResetType call made before the control loads is
             // overwritten.
-            SetResetType(MemoryZoneType.ALL);
+            SetResetType(MemoryZoneType.Unknow);
         }
         public void SetResetType(MemoryZoneType resetType)
         {
             // Values other than these three leave the current radio selection unchanged.
             switch (resetType)
             {
-                case MemoryZoneType.ALL:
+                case MemoryZoneType.Unknow:
                     this.ResetType0Radio.Checked = true;
                     break;
-                case MemoryZoneType.DIO:
+                case MemoryZoneType.DigitalIo:
                     this.ResetType1Radio.Checked = true;
                     break;
-                case MemoryZoneType.FIOAXIS:
+                case MemoryZoneType.FieldBusIo:
                     this.ResetType2Radio.Checked = true;
                     break;
                 default:
@@ -48,24 +48,24 @@ namespace Braneza.DralaRaLab.UI.View
             }
         }
         /// <summary>
-        /// If no radio is checked, the result falls back to ALL.
+        /// If no radio is checked, the result falls back to Unknow (clear all).
         /// </summary>
         public MemoryZoneType GetResetType()
         {
-            // Order of the checks: first radio to ALL, second to DIO, third to FIOAXIS, matching
+            // Order of the checks: first radio to Unknow (clear all), second to DigitalIo, third to FieldBusIo, matching
             // rows 0 to 2 of the layout.
-            MemoryZoneType result = MemoryZoneType.ALL;
+            MemoryZoneType result = MemoryZoneType.Unknow;
             if (this.ResetType0Radio.Checked)
             {
-                result = MemoryZoneType.ALL;
+                result = MemoryZoneType.Unknow;
             }
             else if (this.ResetType1Radio.Checked)
             {
-                result = MemoryZoneType.DIO;
+                result = MemoryZoneType.DigitalIo;
             }
             else if (this.ResetType2Radio.Checked)
             {
-                result = MemoryZoneType.FIOAXIS;
+                result = MemoryZoneType.FieldBusIo;
             }
             return result;
         }

@@ -831,16 +831,16 @@ namespace Braneza.DralaRaLab.UI.View
                     return;
                 }
 
-                // Either normal or safety control authority is enough.
-                if (!_presenter.Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.A_NORMAL, false)
-                    && !_presenter.Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.A_SAFETY, false))
+                // Either local or PC control authority is enough.
+                if (!_presenter.Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_TEACHPAD, false)
+                    && !_presenter.Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, false))
                 {
                     Logger.PrintTranslatedMessage("控制权不符，操作无效");
                     return;
                 }
 
                 //自动模式下不允许操作
-                if (_presenter.Controller.RunMode() == (int)MControllerMode.M_CTL_MODE_AUTO)
+                if (_presenter.Controller.RunMode() == (int)M_RunMode.RUN_MODE_REAPPEAR)
                 {
                     Logger.PrintTranslatedMessage("自动模式下，操作无效");
                     return;

@@ -52,7 +52,7 @@ namespace Braneza.DralaRaLab.UI.View
 
         public FieldBusAddrAssignPresenter Presenter { get; set; }
 
-        private FieldBusType _curBusType = FieldBusType.FILEDBUS_NULL;
+        private FieldBusType _curBusType = FieldBusType.Unknow;
         private static readonly string _filedBusName_Unknow = UITools.GTR("无");
         private const string _filedBusName_Modbus = "Modbus";
         private const string _filedBusName_EthernetIP = "Ethernet/IP";
@@ -106,7 +106,7 @@ namespace Braneza.DralaRaLab.UI.View
                 this.Presenter.Controller,
                 ControlItemShowStrategy.Type.Enble)
                 {
-                    UserMode = MelraLia.M_EUSER_MODE.EM_USER_PROGRAM,
+                    UserMode = MelraLia.M_EUSER_MODE.USER_EDIT,
                     CtrlAuthority = true,
                     Debugging = false,
                     RepeatMode = false
@@ -146,7 +146,7 @@ namespace Braneza.DralaRaLab.UI.View
 
         private void InitialField()
         {
-            _curBusType = FieldBusType.FILEDBUS_NULL;
+            _curBusType = FieldBusType.Unknow;
 
             // WinForms timer, so ticks run on the UI thread and can touch controls directly; it is
             // enabled on Load and disabled when the handle is destroyed.
@@ -161,7 +161,7 @@ namespace Braneza.DralaRaLab.UI.View
             // Controller must be set before the control loads or this throws.
             if (!this.Controller.IsConnected())
             {
-                SetCurFieldBusType(FieldBusType.FILEDBUS_NULL);
+                SetCurFieldBusType(FieldBusType.Unknow);
                 return;
             }
 
@@ -199,7 +199,7 @@ namespace Braneza.DralaRaLab.UI.View
             // Runs during construction, before DataBind, so the Profinet branch of
             // SetMCControlsVisable (which uses Presenter) must not be reached here; it is not,
             // because _curBusType is still null.
-            SetCurFieldBusType(FieldBusType.FILEDBUS_NULL);
+            SetCurFieldBusType(FieldBusType.Unknow);
         }
 
         private void SetSimpleButtonAppearance(SimpleButton button)
@@ -399,7 +399,7 @@ namespace Braneza.DralaRaLab.UI.View
             // For Profinet only the two Size unit labels are switched to words; the coil and
             // register unit labels keep whatever text they had before, and the visible argument is
             // ignored in this branch.
-            if (_curBusType == FieldBusType.FILEDBUS_PROFINET)
+            if (_curBusType == FieldBusType.Profinet)
             {
 
                 // Only the Profinet branch raises IsImporting; it is set back to false
@@ -448,7 +448,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             switch (busType)
             {
-                case FieldBusType.FILEDBUS_MODBUS:
+                case FieldBusType.Modbus:
                     CurFieldBusName.Text = _filedBusName_Modbus;
 
                     SetMCControlsVisable(false);
@@ -461,7 +461,7 @@ namespace Braneza.DralaRaLab.UI.View
                         SetCoilRegEditorVisible(true);
                     break;
 
-                case FieldBusType.FILEDBUS_ETHIP:
+                case FieldBusType.EthernetIp:
                     CurFieldBusName.Text = _filedBusName_EthernetIP;
 
                     SetMCControlsVisable(false);
@@ -471,7 +471,7 @@ namespace Braneza.DralaRaLab.UI.View
                         SetCoilRegEditorVisible(false);
                     break;
 
-                case FieldBusType.FILEDBUS_ETHERCAT:
+                case FieldBusType.EtherCATSlave:
                     UInt32 masterMode = 0;
                     masterMode = MelraLia.MController.GetInstance().GetBusInstall();
                     // Bit 0 of the bus install mask selects whether EtherCAT is shown as the
@@ -508,7 +508,7 @@ namespace Braneza.DralaRaLab.UI.View
 
                     break;
 
-                case FieldBusType.FILEDBUS_FINS:
+                case FieldBusType.FINS:
                     CurFieldBusName.Text = _filedBusName_FINS;
 
                     SetMCControlsVisable(false);
@@ -518,7 +518,7 @@ namespace Braneza.DralaRaLab.UI.View
                         SetCoilRegEditorVisible(false);
                     break;
 
-                case FieldBusType.FILEDBUS_MC:
+                case FieldBusType.MC:
                     CurFieldBusName.Text = _filedBusName_MC;
 
                     SetMCControlsVisable(true);
@@ -526,14 +526,14 @@ namespace Braneza.DralaRaLab.UI.View
 
                     break;
 
-                case FieldBusType.FILEDBUS_PROFINET:
+                case FieldBusType.Profinet:
                     CurFieldBusName.Text = _filedBusName_Profinet;
 
                     SetMCControlsVisable(false);
                     SetCoilRegEditorVisible(false);
                     break;
 
-                case FieldBusType.FILEDBUS_NULL:
+                case FieldBusType.Unknow:
                 default:
                     CurFieldBusName.Text = _filedBusName_Unknow;
 
@@ -568,7 +568,7 @@ namespace Braneza.DralaRaLab.UI.View
                 // Profinet uses its own size range; every other bus uses the general range. Values
                 // outside the range are clamped rather than rejected, e.g. a value above the
                 // maximum shows the maximum.
-                if (_curBusType == FieldBusType.FILEDBUS_PROFINET)
+                if (_curBusType == FieldBusType.Profinet)
                 {
                     if (value < MemoryDefaultAssignManager.ProfinetMinimumSize)
                     {
@@ -700,7 +700,7 @@ namespace Braneza.DralaRaLab.UI.View
 
             set
             {
-                if (_curBusType == FieldBusType.FILEDBUS_PROFINET)
+                if (_curBusType == FieldBusType.Profinet)
                 {
                     if (value < MemoryDefaultAssignManager.ProfinetMinimumSize)
                     {
@@ -1078,7 +1078,7 @@ namespace Braneza.DralaRaLab.UI.View
             // register part, except under Profinet, which has its own minimum; e.g. with a minimum
             // of 1 the floor is 2.
             int minimumSize = MemoryDefaultAssignManager.MinimumSize * 2;
-            if (_curBusType == FieldBusType.FILEDBUS_PROFINET)
+            if (_curBusType == FieldBusType.Profinet)
             {
                 minimumSize = MemoryDefaultAssignManager.ProfinetMinimumSize;
             }

@@ -295,7 +295,7 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 this.ListControlItem.Add(new ControlItemShowStrategy(item, this.Presenter.Controller, ControlItemShowStrategy.Type.Enble)
                 {
-                    UserMode = MelraLia.M_EUSER_MODE.MNG_UM_OP,//点击上控屏后权限降低
+                    UserMode = MelraLia.M_EUSER_MODE.USER_CUSTOMER,//点击上控屏后权限降低
                     CtrlAuthority = true,//需要控制权限才能控制
                     Debugging = false,//示教器控制无效
                     RepeatMode = false//再现模式下无效
@@ -305,7 +305,7 @@ namespace Braneza.DralaRaLab.UI.View
             //使能控制
             this.ListControlItem.Add(new ControlItemShowStrategy(this.ModbusAddrTypeSwitch, this.Presenter.Controller, ControlItemShowStrategy.Type.Enble)
             {
-                UserMode = MelraLia.M_EUSER_MODE.MNG_UM_SM,
+                UserMode = MelraLia.M_EUSER_MODE.USER_MANAGE,
             });
         }
 
@@ -390,20 +390,20 @@ namespace Braneza.DralaRaLab.UI.View
 
         public FieldBusType GetCurBusTypeTab()
         {
-            var curBusType = FieldBusType._NULL_;
+            var curBusType = FieldBusType.Unknow;
             // Tabs are told apart by TabIndex. If two pages share a TabIndex, the first match in
             // this order wins.
             if (this.xtraTabControl1.SelectedTabPage.TabIndex.Equals(this.ModbusTab.TabIndex))
             {
-                curBusType = FieldBusType.MODBUS;
+                curBusType = FieldBusType.Modbus;
             }
             else if (this.xtraTabControl1.SelectedTabPage.TabIndex.Equals(this.EthernetIpTab.TabIndex))
             {
-                curBusType = FieldBusType.EIP;
+                curBusType = FieldBusType.EthernetIp;
             }
             else if (this.xtraTabControl1.SelectedTabPage.TabIndex.Equals(this.EtherCATSlaveTab.TabIndex))
             {
-                curBusType = FieldBusType.ECAT;
+                curBusType = FieldBusType.EtherCATSlave;
             }
             else if (this.xtraTabControl1.SelectedTabPage.TabIndex.Equals(this.MCProtocolTab.TabIndex))
             {

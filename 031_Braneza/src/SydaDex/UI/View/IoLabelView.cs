@@ -215,7 +215,7 @@ namespace Braneza.DralaRaLab.UI.View
 
         private void IoLabelView_Load(object sender, EventArgs e)
         {
-            EventTrigger.TriggerEvent(OnViewLoadEvent);
+            EventTrigger.TriggerEvent(OnViewLoadEvent, this, EventArgs.Empty);
             ViewShowRefresh(null, 0);
         }
 
@@ -280,7 +280,7 @@ namespace Braneza.DralaRaLab.UI.View
             string lenErrInfo = "";
             if (fieldName == IoLabelPresenter.DescriptionName)
             {
-                if (newValue.ContainChinese())
+                if (StringHelper.ContainChinese(newValue))
                 {
                     // Text containing Chinese is limited to half the length, for example a
                     // 60-character description with one Chinese character is rejected because the
@@ -346,7 +346,7 @@ namespace Braneza.DralaRaLab.UI.View
 
             // Only fires after InitControls has set the flag, so cell changes during setup are not
             // reported.
-            EventTrigger.TriggerEvent(DataChangedEvent);
+            EventTrigger.TriggerEvent(DataChangedEvent, this, EventArgs.Empty);
         }
 
 
@@ -356,7 +356,7 @@ namespace Braneza.DralaRaLab.UI.View
             treeList.CollapseAll();
             switch (labelType)
             {
-                case LabelType.PhysicalIo:
+                case LabelType.IOStandard:
                 {
                     // Tree IDs follow one pattern: a group base (physical 100, manual 1000,
                     // virtual 1100, global 1200), plus 1 for inputs or 5 for outputs, and then 2,
@@ -391,7 +391,7 @@ namespace Braneza.DralaRaLab.UI.View
                     }
                 }
                     break;
-                case LabelType.VirtualIo:
+                case LabelType.IOSlaveBus:
                 {
                     var nodeVirtualIo = treeList.FindNodeByKeyID(1100u);
                     if (nodeVirtualIo != null) nodeVirtualIo.Expand();
@@ -420,7 +420,7 @@ namespace Braneza.DralaRaLab.UI.View
                     }
                 }
                     break;
-                case LabelType.ManualIo:
+                case LabelType.IOMasterBus:
                 {
                     var nodeManualIo = treeList.FindNodeByKeyID(1000u);
                     if (nodeManualIo != null) nodeManualIo.Expand();
@@ -449,7 +449,7 @@ namespace Braneza.DralaRaLab.UI.View
                     }
                 }
                     break;
-                case LabelType.GlobalPoint:
+                case LabelType.IOMemory:
                 {
                     var nodeManualIo = treeList.FindNodeByKeyID(1200u);
                     if (nodeManualIo != null) nodeManualIo.Expand();
