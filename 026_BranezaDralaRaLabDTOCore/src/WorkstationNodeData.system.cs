@@ -4,11 +4,11 @@ namespace Braneza.DralaRaLab.DTO.Core
 {
     public partial class WorkstationNodeData
     {
-        /// <summary>Root nodes below a controller node (the NodeItemType values).</summary>
+        /// <summary>Nodes a tool view asks the workstation for to find its controller (the NodeItemType values).</summary>
         public enum RcRootType : uint
         {
-            /// <summary>The "工具" node with the auxiliary tools (axis panel, tasks, communication services).</summary>
-            AUXILIARY = NodeItemType.TOOL,
+            /// <summary>The active controller node itself: its path code is the one ControllerManager knows.</summary>
+            AUXILIARY = NodeItemType.ROBOT_CONTROLLER,
         }
     }
 }
