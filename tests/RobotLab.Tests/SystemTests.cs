@@ -9,6 +9,7 @@ using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.BLL.Framework;
 using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
 using Braneza.DralaRaLab.UI.View;
 using DevExpress.XtraEditors;
 using MelraLia;
@@ -121,6 +122,63 @@ namespace RobotLab.Tests
                     Assert.Equal(6000, (int)sent.stPeerAddrInfo.nPort);
                     Assert.Equal(5001, (int)sent.stLocalAddrInfo.nPort);
                     Assert.Equal(1, (int)sent.nNetStatus);
+                }
+            }
+            finally
+            {
+                FennoRex.VirtualController.Instance.ControlAuthority = 0;
+                controller.Disconnect(false);
+            }
+        }
+
+        private static T FindType<T>(Control parent) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is T found) return found;
+                var inner = FindType<T>(c);
+                if (inner != null) return inner;
+            }
+            return null;
+        }
+
+        /// <summary>Double-clicks a cell of a grid as the mouse does.</summary>
+        private static void DoubleClickCell(DevExpress.XtraGrid.GridControl grid, string column, int row)
+        {
+            DataGridView dgv = grid.Grid;
+            var args = new DataGridViewCellMouseEventArgs(dgv.Columns[column].Index, row, 1, 1, new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0));
+            typeof(DataGridView).GetMethod("OnCellMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dgv, new object[] { args });
+        }
+
+        /// <summary>
+        /// J24: in the I/O monitor (监控 → I/O监控) a double click on the state of a standard output switches it
+        /// on at the controller.
+        /// </summary>
+        [Fact]
+        public async Task DoubleClickedOutputIsSwitchedOnAtTheController()
+        {
+            Controller controller = await ConnectedController();
+            FennoRex.VirtualController.Instance.Remove("FieldBusOutputBitStatus");
+            FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
+            DataSerManage.Inst().MChangeMode((int)M_RunMode.RUN_MODE_TEACH);
+            try
+            {
+                using (var form = new Form())
+                {
+                    var view = new MonitorIoView(new DocumentInfo { Name = "MonitorIoView", Text = "I/O监控", Tag = controller });
+                    form.Controls.Add(view);
+                    form.Show();
+                    Application.DoEvents();
+
+                    var tree = FindType<DevExpress.XtraTreeList.TreeList>(view);
+                    tree.SetFocusedNode(tree.FindNodeByKeyID((uint)IoTypesNodeType.StdOutBit));
+                    Application.DoEvents();
+                    Assert.Equal(IoTypesNodeType.StdOutBit, view.CurrentNodeType);
+
+                    view.MainGridView.FocusedRowHandle = 3;
+                    DoubleClickCell(view.GridControl, MonitorIoColumnHeaderStr.StatusName, 3);
+                    Assert.Equal(3, FennoRex.VirtualController.Instance.Read<int>("FieldBusOutputBitStatus", 0));
+                    Assert.Equal(1, FennoRex.VirtualController.Instance.Read<int>("FieldBusOutputBitStatus", 1));
                 }
             }
             finally
