@@ -273,16 +273,16 @@ namespace Braneza.DralaRaLab.UI.Presenter
             var type = (BLL.ControllerManager.eUpCommitDataType)objHeader;
             switch (type)
             {
-                case BLL.ControllerManager.eUpCommitDataType.eMessage:
+                case BLL.ControllerManager.eUpCommitDataType.DATATYPE_BURNERROR:
                     OnBurnError((string)objContent);
                     break;
-                case BLL.ControllerManager.eUpCommitDataType.eProgress:
+                case BLL.ControllerManager.eUpCommitDataType.DATATYPE_BURNPERCENT:
                     OnRefreshBurnProgress((int)objContent);
                     break;
-                case BLL.ControllerManager.eUpCommitDataType.eAbort:
+                case BLL.ControllerManager.eUpCommitDataType.DATATYPE_BURNABORT:
                     OnBurnAbort();
                     break;
-                case BLL.ControllerManager.eUpCommitDataType.eFinish:
+                case BLL.ControllerManager.eUpCommitDataType.DATATYPE_BURNFINISH:
                     OnBurnFinish((TimeSpan)objContent);
                     break;
             }

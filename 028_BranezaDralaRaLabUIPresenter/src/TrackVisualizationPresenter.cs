@@ -363,5 +363,101 @@ namespace Braneza.DralaRaLab.UI.Presenter
             string interfaceErrorInfo = DTOTools.GTR("界面出错，请尝试重启该页面！");
             CommFunClass.ShowError(interfaceErrorInfo);
         }
+
+        /// <summary>
+        /// 初始化曲线：表中已勾选绘制的参数（来自公式表）画出曲线
+        /// </summary>
+        private void InitChart()
+        {
+            foreach (DataRow dr in _trackVisualizationDt.Rows)
+            {
+                if (dr[TrackVisualizationDataStr.DrawFieldName] is bool draw && draw)
+                    AddParaSeries(dr);
+            }
+        }
+
+        /// <summary>
+        /// 按参数行生成曲线：时间为横轴，数值乘以倍数，颜色与点显示取自该行
+        /// </summary>
+        private void AddParaSeries(DataRow dr)
+        {
+            string paraName = dr[TrackVisualizationDataStr.ParaFieldName].ToString();
+            if (SeriesTrack.ContainsKey(paraName) || !_paraNameIndex.ContainsKey(paraName))
+                return;
+            double multiple = Convert.ToDouble(dr[TrackVisualizationDataStr.MultipleFieldName]);
+            List<double> data = View.ControllerTrackData.TrackData[_paraNameIndex[paraName]];
+            Series series = new Series(paraName, ViewType.Line);
+            SeriesPoint[] points = new SeriesPoint[data.Count];
+            for (int i = 0; i < data.Count; i++)
+                points[i] = new SeriesPoint(View.ControllerTrackData.SampleTime * i, data[i] * multiple);
+            series.Points.AddRange(points);
+            series.View.Color = (Color)dr[TrackVisualizationDataStr.ColorFieldName];
+            SetMarker(series, dr[TrackVisualizationDataStr.PointFieldName] is bool point && point);
+            SeriesTrack[paraName] = series;
+            SeriesValue[series] = multiple;
+            View.AddSeries(series);
+        }
+
+        private static void SetMarker(Series series, bool isPoint)
+        {
+            if (series.View is LineSeriesView lineView)
+                lineView.MarkerVisibility = isPoint ? DefaultBoolean.True : DefaultBoolean.False;
+        }
+
+        /// <summary>
+        /// 绘制/取消绘制选中参数的曲线
+        /// </summary>
+        public void DrawEvent(object sender, EventArgs e)
+        {
+            // A null parameter cell means the clicked row is a group header.
+            object cellValue = View.GetRowCellValue(TrackVisualizationDataStr.ParaFieldName);
+            if (cellValue == null)
+                return;
+            DataRow[] drs = getSelectDataRow();
+            if (drs == null || drs.Length == 0)
+            {
+                InterfaceError();
+                return;
+            }
+
+            drs[0][TrackVisualizationDataStr.DrawFieldName] = View.TrackVisualizationData.IsDraw;
+            string paraName = cellValue.ToString();
+            if (View.TrackVisualizationData.IsDraw)
+            {
+                AddParaSeries(drs[0]);
+            }
+            else if (SeriesTrack.ContainsKey(paraName))
+            {
+                Series series = SeriesTrack[paraName];
+                View.DeleteSeries(series);
+                SeriesTrack.Remove(paraName);
+                SeriesValue.Remove(series);
+            }
+            View.ChartControlUpdate();
+        }
+
+        /// <summary>
+        /// 曲线上显示/隐藏数据点
+        /// </summary>
+        public void DrawPoint(object sender, EventArgs e)
+        {
+            object cellValue = View.GetRowCellValue(TrackVisualizationDataStr.ParaFieldName);
+            if (cellValue == null)
+                return;
+            DataRow[] drs = getSelectDataRow();
+            if (drs == null || drs.Length == 0)
+            {
+                InterfaceError();
+                return;
+            }
+
+            drs[0][TrackVisualizationDataStr.PointFieldName] = View.TrackVisualizationData.IsPoint;
+            string paraName = cellValue.ToString();
+            if (SeriesTrack.ContainsKey(paraName))
+            {
+                SetMarker(SeriesTrack[paraName], View.TrackVisualizationData.IsPoint);
+                View.ChartControlUpdate();
+            }
+        }
     }
 }

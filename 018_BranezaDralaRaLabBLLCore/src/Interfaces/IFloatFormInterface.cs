@@ -10,5 +10,6 @@ namespace Braneza.DralaRaLab.BLL.Core
         void FocusNode(uint nodeType);
         void BringToTop();
         uint CurFocusedNode { get; }
+        void Close();
     }
 }

@@ -280,7 +280,7 @@ namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
         public void OnPageEnter(object sender, EventArgs e)
         {
             // Each entry rereads the file, and the Enable and Monitor columns are rebuilt from it.
-            CraftFollow.CurStepPage = StepPages.MainPage;
+            CraftFollow.CurStepPage = StepPages.Main;
             CraftFollow.ReadFollowCraftCfgFromFile();
             updateLastMasterSlaveState();
             for (short i = 0; i < MaxBeltCount; i++)
@@ -407,7 +407,7 @@ namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
                     Logger.PrintMessage("主从功能开启，相机数据类型已调整为像素，请悉知。".GTR());
                 }
                 // A slave always reads its encoder over EtherCAT through fixed channel 8.
-                if (CraftFollow.IsVaild && CraftFollow.DeviceType == (int)DeviceType.Slave)
+                if (CraftFollow.IsVaild && CraftFollow.DeviceType == (int)CraftFollow.DeviceTypes.Slave)
                 {
                     CraftFollow.EncoderNum = ETHERCAT_ENCODER_CHANEL;
                     View.EncoderChanel = CraftFollow.EncoderNum;
@@ -425,8 +425,8 @@ namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
 
                     // Base settings are rewritten only when the robot newly becomes a slave,
                     // coming from master or from disabled.
-                    if ((_lastDeviceType == (int)DeviceType.Master || !_lastIsVaild)
-                        && CraftFollow.IsVaild && CraftFollow.DeviceType == (int)DeviceType.Slave)
+                    if ((_lastDeviceType == (int)CraftFollow.DeviceTypes.Master || !_lastIsVaild)
+                        && CraftFollow.IsVaild && CraftFollow.DeviceType == (int)CraftFollow.DeviceTypes.Slave)
                     {
                         CraftFollow.WriteParaPageBaseSetting();
 
@@ -464,11 +464,11 @@ namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
                     }
                     else
                     {
-                        bool isMasterToSlave = GlobalEtherCAT.FollowCraft.DeviceType == (int)DeviceType.Master
+                        bool isMasterToSlave = GlobalEtherCAT.FollowCraft.DeviceType == (int)CraftFollow.DeviceTypes.Master
                             && GlobalEtherCAT.FollowCraft.MasterSlaveIsValid;
                         if (isMasterToSlave)
                         {
-                            if (CraftFollow.DeviceType == (int)DeviceType.Master
+                            if (CraftFollow.DeviceType == (int)CraftFollow.DeviceTypes.Master
                                 && CraftFollow.MemberNum - 1 == GlobalEtherCAT.FollowCraft.SlaveNum
                                 && CraftFollow.IsVaild)
                             {
@@ -484,7 +484,7 @@ namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
                         }
                         else
                         {
-                            if (CraftFollow.DeviceType == (int)DeviceType.Master && CraftFollow.IsVaild)
+                            if (CraftFollow.DeviceType == (int)CraftFollow.DeviceTypes.Master && CraftFollow.IsVaild)
                             {
                                 updateEtherCATMasterIsValidAndSlaveNum();
                                 msg.TextMessage = "跟随工艺配置文件保存成功，请在“控制器参数设置->外设配置->主站总线配置->EtherCAT”进行组态并同步到控制器\n若组态已同步，请重启控制柜！".GTR();
@@ -508,9 +508,9 @@ namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
         /// </summary>
         private int writeMasterCfgAndDownloadXml(bool isVersionBelow26)
         {
-            if (_lastIsVaild && _lastDeviceType == (int)DeviceType.Master)
+            if (_lastIsVaild && _lastDeviceType == (int)CraftFollow.DeviceTypes.Master)
             {
-                bool isMasterNow = CraftFollow.IsVaild && CraftFollow.DeviceType == (int)DeviceType.Master;
+                bool isMasterNow = CraftFollow.IsVaild && CraftFollow.DeviceType == (int)CraftFollow.DeviceTypes.Master;
                 bool isSameMemberNum = CraftFollow.MemberNum == _lastMemberNum;
                 // 开启之前为主控，且此时更改为非主控，或者更改从控数量时，下发
                 if (!isMasterNow || !isSameMemberNum)
@@ -525,7 +525,7 @@ namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
             else
             {
                 // 当前为主控，则写xml
-                if (CraftFollow.IsVaild && CraftFollow.DeviceType == (int)DeviceType.Master)
+                if (CraftFollow.IsVaild && CraftFollow.DeviceType == (int)CraftFollow.DeviceTypes.Master)
                 {
                     if (isVersionBelow26)
                     {
@@ -568,7 +568,7 @@ namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
         {
             // Changing between master and slave while connected needs confirmation, because it
             // drops the live connections.
-            if (_lastDeviceType == (int)DeviceType.Master && View.DeviceType == (int)DeviceType.Slave)
+            if (_lastDeviceType == (int)CraftFollow.DeviceTypes.Master && View.DeviceType == (int)CraftFollow.DeviceTypes.Slave)
             {
                 //在连接状态下，切换设备类型需要断开连接
                 if (MasterPagePresenter.ConnectState == 1)
@@ -584,7 +584,7 @@ namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
                         View.DisconnAllSlave();
                 }
             }
-            else if (_lastDeviceType == (int)DeviceType.Slave && View.DeviceType == (int)DeviceType.Master)
+            else if (_lastDeviceType == (int)CraftFollow.DeviceTypes.Slave && View.DeviceType == (int)CraftFollow.DeviceTypes.Master)
             {
                 // Slave states 1 and 2 both count as connected to the master.
                 if (SlavePagePresenter.ConnectState == 1 ||
@@ -641,9 +641,9 @@ namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
         {
             CraftFollow.DeviceType = View.DeviceType;
             // A slave must not keep the master's ID, so it is moved to the slave value.
-            if (CraftFollow.DeviceType == (int)DeviceType.Slave && CraftFollow.CurSlaveID == (int)DeviceType.Master)
+            if (CraftFollow.DeviceType == (int)CraftFollow.DeviceTypes.Slave && CraftFollow.CurSlaveID == (int)CraftFollow.DeviceTypes.Master)
             {
-                CraftFollow.CurSlaveID = (int)DeviceType.Slave;
+                CraftFollow.CurSlaveID = (int)CraftFollow.DeviceTypes.Slave;
             }
             if (_initialized)
                 _isMasterSlaveSaved = false;

@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.XtraCharts.ChartControl (DevExpress WinForms): a 2D line chart drawn with GDI+: titles,
-// X/Y axes fitted to the data (X from numeric arguments, else the point index), one polyline per series, a legend,
+// X/Y axes fitted to the data (X from numeric arguments, else the point index), one polyline per series (with point markers when its line view shows them), a legend,
 // and a crosshair that follows the mouse (CustomDrawCrosshair may rewrite its labels). The mouse wheel zooms X.
 using System;
 using System.Collections.Generic;
@@ -128,6 +128,8 @@ namespace DevExpress.XtraCharts
                 {
                     if (pts.Length > 1) g.DrawLines(pen, pts);
                     else if (pts.Length == 1) g.FillEllipse(new SolidBrush(c), pts[0].X - 2, pts[0].Y - 2, 4, 4);
+                    if ((s.View as LineSeriesView)?.MarkerVisibility == DefaultBoolean.True)
+                        using (var b = new SolidBrush(c)) foreach (PointF p in pts) g.FillEllipse(b, p.X - 3, p.Y - 3, 6, 6);
                 }
             }
             g.Clip = clip;

@@ -10,6 +10,8 @@ namespace DevExpress.XtraCharts
     {
         public Series() : this("") { }
 
+        public Series(string name, ViewType viewType) : this(name) { }
+
         public Series(string name)
         {
             Name = name;
@@ -19,7 +21,7 @@ namespace DevExpress.XtraCharts
         public string Name { get; set; }
         public bool Visible { get; set; } = true;
         public SeriesPointCollection Points { get; }
-        public SeriesViewBase View { get; } = new SeriesViewBase();
+        public SeriesViewBase View { get; } = new LineSeriesView();
 
         internal event EventHandler Changed;
     }
@@ -29,6 +31,15 @@ namespace DevExpress.XtraCharts
     {
         public Color Color { get; set; } = Color.Empty;
     }
+
+    /// <summary>Stand-in for DevExpress.XtraCharts.LineSeriesView: a line, with a marker on each point when MarkerVisibility is True.</summary>
+    public class LineSeriesView : SeriesViewBase
+    {
+        public DevExpress.Utils.DefaultBoolean MarkerVisibility { get; set; }
+    }
+
+    /// <summary>Stand-in for DevExpress.XtraCharts.ViewType: the kind of series view (only the line is drawn here).</summary>
+    public enum ViewType { Line }
 
     /// <summary>Stand-in for DevExpress.XtraCharts.SeriesPointCollection: the points of a series.</summary>
     public class SeriesPointCollection : Collection<SeriesPoint>

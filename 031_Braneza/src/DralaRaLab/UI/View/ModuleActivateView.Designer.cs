@@ -1,4 +1,5 @@
 using SyvaTia.Business;
+using Braneza.DralaRaLab.DTO.Core;
 namespace Braneza.DralaRaLab.UI.View
 {
     partial class ModuleActivateView

@@ -221,6 +221,38 @@ namespace Braneza.DralaRaLab.UI.View
             EventTrigger.TriggerEvent(ImportActivatelicenseEvent, null, null);
         }
 
+        /// <summary>
+        /// Checking a feature that is not activated marks it for activation; unchecking it takes
+        /// the mark off again, so the export lists only the features the user chose.
+        /// </summary>
+        private void checkedListBoxModuleSelect_ItemCheck(object sender, DevExpress.XtraEditors.Controls.ItemCheckEventArgs e)
+        {
+            if (e.Index < 0 || e.Index >= checkedListBoxModuleSelect.Items.Count)
+                return;
+            CheckedListBoxItem item = checkedListBoxModuleSelect.Items[e.Index];
+            if (!item.Enabled || !(item.Value is ModuleActivatePresenter.CheckBoxVal))
+                return;
+            var val = (ModuleActivatePresenter.CheckBoxVal)item.Value;
+            if (e.State == CheckState.Checked && val.status == (int)ObjectModuleActivateStatus.EOmActivateNot)
+                val.status = (int)ObjectModuleActivateStatus.EOmActivateFunction;
+            else if (e.State != CheckState.Checked && val.status == (int)ObjectModuleActivateStatus.EOmActivateFunction)
+                val.status = (int)ObjectModuleActivateStatus.EOmActivateNot;
+            item.Value = val;
+        }
+
+        /// <summary>
+        /// Shows the selected feature's name and description (the item's tag).
+        /// </summary>
+        private void whenSelectedIndexChanged(object sender, EventArgs e)
+        {
+            int index = checkedListBoxModuleSelect.SelectedIndex;
+            if (index < 0 || index >= checkedListBoxModuleSelect.Items.Count)
+                return;
+            CheckedListBoxItem item = checkedListBoxModuleSelect.Items[index];
+            labelControlShowModuleCaption.Text = item.Description;
+            labelModuleDescription.Text = item.Tag?.ToString() ?? string.Empty;
+        }
+
         private void btnRefresh_Click(object sender, EventArgs e)
         {
             ViewShowRefresh(null, 0);

@@ -519,7 +519,7 @@ namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
         {
             // Each of these buttons first checks the connection with simulation allowed, then
             // saves. The follow-on event only fires when OnSaveData does not return -1.
-            if (!_presenter.Controller.ConfirmConnected(onLinePrompt: true, supportSimulation: true))
+            if (!_presenter.Controller.ConfirmConnected(showTips: true))
                 return;
 
             _subPageMgr.StepNextBtnText = UITools.GTR("下一步");
@@ -541,7 +541,7 @@ namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
         /// </summary>
         private void btnAccuracyVerification_Click(object sender, EventArgs e)
         {
-            if (!_presenter.Controller.ConfirmConnected(onLinePrompt: true, supportSimulation: true))
+            if (!_presenter.Controller.ConfirmConnected(showTips: true))
                 return;
 
             bool[] state = new bool[] { false, false };
@@ -558,7 +558,7 @@ namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
         /// </summary>
         private void btnMasterSlaveSetClick(object sender, EventArgs e)
         {
-            if (!_presenter.Controller.ConfirmConnected(onLinePrompt: true, supportSimulation: true))
+            if (!_presenter.Controller.ConfirmConnected(showTips: true))
                 return;
 
             bool[] state = new bool[] { false, false };

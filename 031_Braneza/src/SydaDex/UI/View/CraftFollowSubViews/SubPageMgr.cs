@@ -109,33 +109,33 @@ namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
             InitMvvmContext();
             InitControls();
             DoDataBind();
-            _subPages.Add(StepPages.BaseParamSetting, new BaseParamPage(controller));
+            _subPages.Add(StepPages.BaseParam, new BaseParamPage(controller));
             _subPages.Add(StepPages.EncoderResolutionSetting, new EncoderResolutionSettingPage(controller));
             _subPages.Add(StepPages.ObjHeightCalib, new ObjHeightCalibPage(controller));
-            _subPages.Add(StepPages.BoundarySettingForLinePage, new BoundarySettingForLinePage(controller));
-            _subPages.Add(StepPages.BoundarySettingForCirclePage, new BoundarySettingForCirclePage(controller));
-            _subPages.Add(StepPages.DetectSettingCameraBaseSettingPage, new DetectSettingCameraBaseSettingPage(controller));
-            _subPages.Add(StepPages.DetectSettingVisionPointPage, new DetectSettingVisionPointPage(controller));
-            _subPages.Add(StepPages.DetectSettingTeachPointsPage, new DetectSettingTeachPointsPage(controller));
-            _subPages.Add(StepPages.DetectSettingSensorPage, new DetectSettingSensorPage(controller));
-            _subPages.Add(StepPages.DetectSettingCameraAndSensorPage, new DetectSettingCameraAndSensorPage(controller));
-            _subPages.Add(StepPages.EncoderResolutionVerificationPage, new EncoderResolutionVerificationPage(controller));
-            _subPages.Add(StepPages.BoundarySettingForLineTitlePage, new TiltBoundarySettingForLinePage(controller));
-            _subPages.Add(StepPages.DetectSettingVisionCommunicationPage, new DetectSettingVisionCommunicationPage(controller));
+            _subPages.Add(StepPages.BoundarySettingForLine, new BoundarySettingForLinePage(controller));
+            _subPages.Add(StepPages.BoundarySettingForCircle, new BoundarySettingForCirclePage(controller));
+            _subPages.Add(StepPages.DetectSettingCameraBase, new DetectSettingCameraBaseSettingPage(controller));
+            _subPages.Add(StepPages.DetectSettingGetVisionPoints, new DetectSettingVisionPointPage(controller));
+            _subPages.Add(StepPages.DetectSettingGetTeachPoins, new DetectSettingTeachPointsPage(controller));
+            _subPages.Add(StepPages.DetectSettingSensor, new DetectSettingSensorPage(controller));
+            _subPages.Add(StepPages.DetectSettingCameraAndSensor, new DetectSettingCameraAndSensorPage(controller));
+            _subPages.Add(StepPages.EncoderResolutionVerification, new EncoderResolutionVerificationPage(controller));
+            _subPages.Add(StepPages.TiltBoundarySettingForLine, new TiltBoundarySettingForLinePage(controller));
+            _subPages.Add(StepPages.DetectSettingVisionCommunication, new DetectSettingVisionCommunicationPage(controller));
             //事件绑定
             var encoderPage = _subPages[StepPages.EncoderResolutionSetting] as EncoderResolutionSettingPage;
             if (encoderPage != null)
             {
                 encoderPage.ResolutionVerificationEvent += ShowResolutionVerificationPage;
             }
-            var visionPointPage = _subPages[StepPages.DetectSettingVisionPointPage] as DetectSettingVisionPointPage;
+            var visionPointPage = _subPages[StepPages.DetectSettingGetVisionPoints] as DetectSettingVisionPointPage;
             if (visionPointPage != null)
             {
                 // Handlers are presenter methods, so this line throws if DoDataBind has not
                 // already set _presenter.
                 visionPointPage.VisionCommunicationEvent += _presenter.ShowVisionCommunicationPage;
             }
-            var visionCommunicationPage = _subPages[StepPages.DetectSettingVisionCommunicationPage] as DetectSettingVisionCommunicationPage;
+            var visionCommunicationPage = _subPages[StepPages.DetectSettingVisionCommunication] as DetectSettingVisionCommunicationPage;
             if (visionCommunicationPage != null)
             {
                 visionCommunicationPage.BackToDetectSettingVisionPointEvent += _presenter.BackToDetectSettingVisionPointPage;
@@ -291,7 +291,7 @@ namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
             EventTrigger.TriggerEvent(ShowResolutionVerificationEvent, null, EventArgs.Empty);
             // Assumes the verification page is registered as EncoderResolutionVerificationPage;
             // this line throws otherwise.
-            var page = _subPages[StepPages.EncoderResolutionVerificationPage] as EncoderResolutionVerificationPage;
+            var page = _subPages[StepPages.EncoderResolutionVerification] as EncoderResolutionVerificationPage;
             page.InitShowPage();
         }
         #region MVVM
@@ -393,8 +393,8 @@ namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
         {
             // Reads the step from the controller's CraftFollow state rather than _curStepPage, so
             // it stays correct even if ShowSubPage has not yet run for the new step.
-            if (_presenter.Controller.CraftManager.CraftFollow.CurStepPage == StepPages.EncoderResolutionVerificationPage ||
-                _presenter.Controller.CraftManager.CraftFollow.CurStepPage == StepPages.DetectSettingVisionCommunicationPage)//页面作为比较页面，用户不能操作
+            if (_presenter.Controller.CraftManager.CraftFollow.CurStepPage == StepPages.EncoderResolutionVerification ||
+                _presenter.Controller.CraftManager.CraftFollow.CurStepPage == StepPages.DetectSettingVisionCommunication)//页面作为比较页面，用户不能操作
             {
                 btnStepLast.Enabled = false;
                 btnStepNext.Enabled = false;
@@ -421,14 +421,14 @@ namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
                 return;
             // Boundary pages push their data through the presenter before the generic save below,
             // which pushes it again through PageDataSave's own boundary check.
-            if (_curStepPage == StepPages.BoundarySettingForLinePage || _curStepPage == StepPages.BoundarySettingForLineTitlePage)
+            if (_curStepPage == StepPages.BoundarySettingForLine || _curStepPage == StepPages.TiltBoundarySettingForLine)
             {
                 EventTrigger.TriggerEvent(SaveDataEvent, false, EventArgs.Empty);
             }
             // Going back from the sensor or camera detection pages asks the presenter to reload
             // data, so the previous page shows values that are not left half-edited.
-            if (_curStepPage == StepPages.DetectSettingSensorPage || _curStepPage == StepPages.DetectSettingCameraBaseSettingPage
-                || _curStepPage == StepPages.DetectSettingCameraAndSensorPage)
+            if (_curStepPage == StepPages.DetectSettingSensor || _curStepPage == StepPages.DetectSettingCameraBase
+                || _curStepPage == StepPages.DetectSettingCameraAndSensor)
             {
                 EventTrigger.TriggerEvent(RefreshDataEvent, null, EventArgs.Empty);
             }
@@ -460,7 +460,7 @@ namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
             {
                 return;
             }
-            if (_curStepPage == StepPages.BoundarySettingForLinePage || _curStepPage == StepPages.BoundarySettingForLineTitlePage)
+            if (_curStepPage == StepPages.BoundarySettingForLine || _curStepPage == StepPages.TiltBoundarySettingForLine)
             {
                 EventTrigger.TriggerEvent(SaveDataEvent, false, EventArgs.Empty);
             }
@@ -491,7 +491,7 @@ namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
         {
             // Only the vision communication page saves on close; other pages close without saving
             // here.
-            if (_curStepPage == StepPages.DetectSettingVisionCommunicationPage)
+            if (_curStepPage == StepPages.DetectSettingVisionCommunication)
             {
                 PageDataSave(false, true);
             }
@@ -530,7 +530,7 @@ namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
             if (!_subPages.ContainsKey(_curStepPage))
                 return;
             // Boundary pages always raise SaveDataEvent with false, whatever isForce is.
-            if (_curStepPage == StepPages.BoundarySettingForLineTitlePage || _curStepPage == StepPages.BoundarySettingForLinePage)
+            if (_curStepPage == StepPages.TiltBoundarySettingForLine || _curStepPage == StepPages.BoundarySettingForLine)
             {
                 EventTrigger.TriggerEvent(SaveDataEvent, false, EventArgs.Empty);
             }
@@ -546,7 +546,7 @@ namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
             if (!_presenter.Controller.ConfirmCanWriteAndSaveParamFlag(true))
                 return;
             // A click on the step already shown is ignored, so no save or reload happens.
-            if (_presenter.Controller.CraftManager.CraftFollow.CurStepPage == StepPages.BaseParamSetting)
+            if (_presenter.Controller.CraftManager.CraftFollow.CurStepPage == StepPages.BaseParam)
                 return;
             PageDataSave(false, true);
             EventTrigger.TriggerEvent(StepBaseClickEvent, null, EventArgs.Empty);
@@ -584,7 +584,7 @@ namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
                 return;
             // Both the line and circle boundary pages count as the boundary step; the tilted line
             // page does not, so clicking the label from there still navigates.
-            if (_presenter.Controller.CraftManager.CraftFollow.CurStepPage == StepPages.BoundarySettingForCirclePage || _presenter.Controller.CraftManager.CraftFollow.CurStepPage == StepPages.BoundarySettingForLinePage)
+            if (_presenter.Controller.CraftManager.CraftFollow.CurStepPage == StepPages.BoundarySettingForCircle || _presenter.Controller.CraftManager.CraftFollow.CurStepPage == StepPages.BoundarySettingForLine)
                 return;
             PageDataSave(false, true);
             EventTrigger.TriggerEvent(StepBoundaryClickEvent, null, EventArgs.Empty);
@@ -598,8 +598,8 @@ namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
                 return;
             // The sensor and camera base pages count as the detection step; other detection
             // sub-pages still navigate to the start of this step when the label is clicked.
-            if (_presenter.Controller.CraftManager.CraftFollow.CurStepPage == StepPages.DetectSettingCameraBaseSettingPage
-                || _presenter.Controller.CraftManager.CraftFollow.CurStepPage == StepPages.DetectSettingSensorPage)
+            if (_presenter.Controller.CraftManager.CraftFollow.CurStepPage == StepPages.DetectSettingCameraBase
+                || _presenter.Controller.CraftManager.CraftFollow.CurStepPage == StepPages.DetectSettingSensor)
                 return;
             PageDataSave(false, true);
             EventTrigger.TriggerEvent(StepDetectClickEvent, null, EventArgs.Empty);
