@@ -188,7 +188,18 @@ namespace FennoRex
                 case "EmgeStopOn": EmergencyStop = true; Raise("EmergencyStop", true); return true;
                 case "EmgeStopOff": EmergencyStop = false; Raise("EmergencyStop", false); return true;
                 case "SyncProjectInfo": SyncProject(Convert.ToString(value)); return true;
+                case "MaintenanceDataClear": ClearValues("MaintenanceUsage/"); return true;
                 default: return false;
+            }
+        }
+
+        /// <summary>Forgets every value stored under a key that starts with prefix.</summary>
+        private void ClearValues(string prefix)
+        {
+            lock (_values)
+            {
+                foreach (string key in new List<string>(_values.Keys))
+                    if (key.StartsWith(prefix, StringComparison.Ordinal)) _values.Remove(key);
             }
         }
 

@@ -180,9 +180,9 @@ namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
             if (!CraftFollow.DetectTypeDict.ContainsKey(detectType))
                 detectType = -1;
             // The calibration error field applies only to vision-based detection modes.
-            bool caliErrorVisible = detectType == (int)DetectType.VISION
-                || detectType == (int)DetectType.VISION_PHOTO_SENSOR
-                || detectType == (int)DetectType.VISION_COMMAND;
+            bool caliErrorVisible = detectType == (int)CraftFollow.DetectTypes.Vision
+                || detectType == (int)CraftFollow.DetectTypes.VisionAndSensor
+                || detectType == (int)CraftFollow.DetectTypes.VisionAndCmd;
             View.SetCaliErrorVisiable(caliErrorVisible);
             View.DetectTypeStr = CraftFollow.DetectTypeDict[detectType];
 
@@ -402,7 +402,7 @@ namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
                 // With master/slave on, the camera data type is always forced to pixel.
                 if (CraftFollow.IsVaild)
                 {
-                    CraftFollow.CameraDataType = (short)EnumCameraTriggerMode.PIXEL;
+                    CraftFollow.CameraDataType = (short)CraftFollow.CameraDataTypeEnum.Pixel;
                     CraftFollow.WriteParaPageDetectSettingCameraBaseSetting();
                     Logger.PrintMessage("主从功能开启，相机数据类型已调整为像素，请悉知。".GTR());
                 }
@@ -612,10 +612,10 @@ namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
         {
             if (View.IsVaild)
             {
-                if (CraftFollow.BeltType != (int)BeltType.LINE
-                    || (CraftFollow.DetectType != (int)DetectType.VISION
-                    && CraftFollow.DetectType != (int)DetectType.VISION_COMMAND
-                    && CraftFollow.DetectType != (int)DetectType.VISION_PHOTO_SENSOR))
+                if (CraftFollow.BeltType != (int)CraftFollow.BeltTypes.Linear
+                    || (CraftFollow.DetectType != (int)CraftFollow.DetectTypes.Vision
+                    && CraftFollow.DetectType != (int)CraftFollow.DetectTypes.VisionAndCmd
+                    && CraftFollow.DetectType != (int)CraftFollow.DetectTypes.VisionAndSensor))
                 {
                     View.IsVaild = false;
                     Logger.PrintMessage("若要开启当前传送带一拖多功能，请将传送带类型设为直线型，检测方式设为视觉、视觉+指令或视觉+传感器".GTR());

@@ -243,14 +243,14 @@ namespace Braneza.DralaRaLab.UI.View
 
 
                     //2.检查版本是否匹配
-                    if (!isRcFilesAllExist(Path.Combine(strReleasePath, strReleasePath.GetFirstDirName())))
+                    if (!isRcFilesAllExist(Path.Combine(strReleasePath, FileHelper.GetFirstDirName(strReleasePath))))
                     {
                         return false;
                     }
                     // Both checks read the folder named by GetFirstDirName inside the release
                     // folder. The file check runs first, so a package with missing files never
                     // reaches the version check.
-                    if (!isRcVersionMatch(Path.Combine(strReleasePath, strReleasePath.GetFirstDirName())))//备份升级功能
+                    if (!isRcVersionMatch(Path.Combine(strReleasePath, FileHelper.GetFirstDirName(strReleasePath))))//备份升级功能
                         return false;
                 }
                 else
