@@ -14,17 +14,5 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
         /// <summary>True while the joint axes move to zero started from the axis control panel.</summary>
         public bool IsGoToZero { get; set; }
-
-        /// <summary>The point the axes move to (the zero point); null when no such move runs.</summary>
-        public M_Position TagetPoint { get; set; }
-
-        /// <summary>
-        /// True when the tool and user coordinate parameters of the project are on the controller
-        /// (nothing waits to be synchronised).
-        /// </summary>
-        public bool ConfirmToolAndUserParamSynchronized(bool showTips = true)
-        {
-            return ConfirmNeedSync(false, showTips);
-        }
     }
 }
