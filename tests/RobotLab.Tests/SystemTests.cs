@@ -57,7 +57,11 @@ namespace RobotLab.Tests
             ServiceLocator.Instance().RemoveService<IOutputViewPresenterService>();
             ServiceLocator.Instance().RemoveService<IOperationLogService>();
             ServiceLocator.Instance().RemoveService<IWorkstationViewPresenterService>();
+            if (previousWorkstation != null) ServiceLocator.Instance().AddService(previousWorkstation);
         }
+
+        /// <summary>The workstation service another test left registered, put back after this one.</summary>
+        private static IWorkstationViewPresenterService previousWorkstation;
 
         /// <summary>A connected controller, created in the workstation as the IDE creates it (ControllerManager)
         /// and active there.</summary>
@@ -66,6 +70,8 @@ namespace RobotLab.Tests
             MController.GetInstance().GetConnection().Disconnect();
             MController.GetInstance().MSetControllerType(0);
             MController.GetInstance().MSetVCRootLocation("");
+            if (ServiceLocator.Instance().ContainsService<IWorkstationViewPresenterService>() && previousWorkstation == null)
+                previousWorkstation = ServiceLocator.Instance().GetService<IWorkstationViewPresenterService>();
             ServiceLocator.Instance().RemoveService<IWorkstationViewPresenterService>();
             var workstation = new NoMainWindow<IWorkstationViewPresenterService>();
             ServiceLocator.Instance().AddService((IWorkstationViewPresenterService)workstation.GetTransparentProxy());
