@@ -700,7 +700,7 @@ namespace Braneza.DralaRaLab.UI.View
         }
 
         /// <summary>
-        /// This needs Maintenance level. It does not check for old PF-file parameters.
+        /// This needs the manage level. It does not check for old PF-file parameters.
         /// </summary>
         public static bool CheckPermissionForUpdate(Controller Controller, string opName)
         {
