@@ -82,7 +82,9 @@ namespace DevExpress.Utils.MVVM
             try
             {
                 if (ViewModelConstructorParameter != null)
-                    vm = Activator.CreateInstance(viewModelType, ViewModelConstructorParameter);
+                    vm = Activator.CreateInstance(viewModelType.IsAbstract
+                        ? POCOViewModelSource.GetConcreteType(viewModelType, ViewModelConstructorParameter.GetType())
+                        : viewModelType, ViewModelConstructorParameter);
                 else
                     vm = Activator.CreateInstance(POCOViewModelSource.GetPOCOType(viewModelType));
             }

@@ -1,6 +1,7 @@
 // Part of the stand-in for DevExpress.Utils.MVVM.MVVMContext (DevExpress WinForms): builds the "POCO" subclass of a
 // view model type at run time (Reflection.Emit). Each public virtual property with a setter is overridden so that
-// setting it stores the value, calls the type's OnXxxChanged() if there is one, and raises PropertyChanged.
+// setting it stores the value, calls the type's OnXxxChanged() if there is one, and raises PropertyChanged. An abstract
+// view model made with a constructor argument gets a concrete subclass that passes the argument on.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -27,6 +28,42 @@ namespace DevExpress.Utils.MVVM
             }
         }
 
+        private static readonly Dictionary<Type, Type> concrete = new Dictionary<Type, Type>();
+
+        /// <summary>
+        /// A concrete subclass of an abstract view model type, whose constructor passes its one argument (the view)
+        /// to the base constructor that takes it.
+        /// </summary>
+        internal static Type GetConcreteType(Type type, Type argType)
+        {
+            lock (cache)
+            {
+                if (concrete.TryGetValue(type, out Type t)) return t;
+                ConstructorInfo baseCtor = type.GetConstructors(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+                    .First(c => c.GetParameters().Length == 1 && c.GetParameters()[0].ParameterType.IsAssignableFrom(argType));
+                TypeBuilder tb = Module().DefineType(type.FullName + "_" + Guid.NewGuid().ToString("N"), TypeAttributes.Public | TypeAttributes.Class, type);
+                ConstructorBuilder ctor = tb.DefineConstructor(MethodAttributes.Public, CallingConventions.Standard, new[] { baseCtor.GetParameters()[0].ParameterType });
+                ILGenerator il = ctor.GetILGenerator();
+                il.Emit(OpCodes.Ldarg_0);
+                il.Emit(OpCodes.Ldarg_1);
+                il.Emit(OpCodes.Call, baseCtor);
+                il.Emit(OpCodes.Ret);
+                t = tb.CreateType();
+                concrete[type] = t;
+                return t;
+            }
+        }
+
+        private static ModuleBuilder Module()
+        {
+            if (module == null)
+            {
+                AssemblyBuilder ab = AppDomain.CurrentDomain.DefineDynamicAssembly(new AssemblyName("DevExpress.Mvvm.POCOProxies"), AssemblyBuilderAccess.Run);
+                module = ab.DefineDynamicModule("DevExpress.Mvvm.POCOProxies");
+            }
+            return module;
+        }
+
         private static PropertyInfo[] OverridableProperties(Type type) =>
             type.GetProperties(BindingFlags.Public | BindingFlags.Instance)
                 .Where(p => p.CanRead && p.GetIndexParameters().Length == 0)
@@ -42,11 +79,7 @@ namespace DevExpress.Utils.MVVM
             PropertyInfo[] props = OverridableProperties(type);
             if (props.Length == 0) return null;
 
-            if (module == null)
-            {
-                AssemblyBuilder ab = AppDomain.CurrentDomain.DefineDynamicAssembly(new AssemblyName("DevExpress.Mvvm.POCOProxies"), AssemblyBuilderAccess.Run);
-                module = ab.DefineDynamicModule("DevExpress.Mvvm.POCOProxies");
-            }
+            Module();
             bool notifies = typeof(INotifyPropertyChanged).IsAssignableFrom(type);
             TypeBuilder tb = module.DefineType(type.FullName + "_" + Guid.NewGuid().ToString("N"), TypeAttributes.Public | TypeAttributes.Class, type,
                 notifies ? Type.EmptyTypes : new[] { typeof(INotifyPropertyChanged) });

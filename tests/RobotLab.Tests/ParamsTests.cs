@@ -1,0 +1,188 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Framework;
+using Braneza.DralaRaLab.BLL.Log;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.UI.View;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using MelraLia;
+using Xunit;
+
+namespace RobotLab.Tests
+{
+    /// <summary>
+    /// The parameter pages (031 settings views over ParamSetBaseView) as the parameter window opens them: a
+    /// view built with its DocumentInfo (the controller in its tag), edited through its grid, saved as the
+    /// window's save button saves it, and read back through a page opened afterwards.
+    /// </summary>
+    public class ParamsTests : IDisposable
+    {
+        private class Docks : IOutputViewPresenterService, IOperationLogService
+        {
+            public readonly List<string> Lines = new List<string>();
+            public void StartUp() { }
+            public void TearDown() { }
+            public void PrintText(InoLogLevel level, string msg) { Lines.Add(msg); }
+            public void PrintTexts(InoLogLevel level, IList<string> msgs) { Lines.AddRange(msgs); }
+            public void AddOperationLog(DateTime dt, string data) { }
+            public void AddOperationLogFromFile(string fileName) { }
+            public void ClearOperationLogDataList() { }
+            public void ShowCalendarView(object sender) { }
+        }
+
+        private readonly Docks _docks = new Docks();
+
+        public ParamsTests()
+        {
+            ServiceLocator.Instance().AddService<IOutputViewPresenterService>(_docks);
+            ServiceLocator.Instance().AddService<IOperationLogService>(_docks);
+        }
+
+        public void Dispose()
+        {
+            ServiceLocator.Instance().RemoveService<IOutputViewPresenterService>();
+            ServiceLocator.Instance().RemoveService<IOperationLogService>();
+        }
+
+        private static async Task<Controller> ConnectedController()
+        {
+            MController.GetInstance().GetConnection().Disconnect();
+            MController.GetInstance().MSetControllerType(0);
+            MController.GetInstance().MSetVCRootLocation("");
+            var builder = new RobotControllerBuilder();
+            Assert.True(builder.BuildRobotControllerNode(new WorkstationNodeData { PathCode = Command.CreateSubItem(null, null), SelfId = Guid.NewGuid() }));
+            Command.SendCommand(builder.Controller.PathCode, (uint)CommandType.ACTIVE_CONTROLLER, true);
+            Assert.True(await builder.Controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
+            return builder.Controller;
+        }
+
+        private static T Find<T>(Control parent) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is T found) return found;
+                var inner = Find<T>(c);
+                if (inner != null) return inner;
+            }
+            return null;
+        }
+
+        private static Form Host(Control view)
+        {
+            var form = new Form { Width = 900, Height = 600 };
+            view.Dock = DockStyle.Fill;
+            form.Controls.Add(view);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        private static GridView Grid(Control view) => (GridView)Find<GridControl>(view).MainView;
+
+        /// <summary>Types a value into a page's value cell through the grid's in-place editor, as a user does.</summary>
+        private static void Type(GridView grid, int row, string text)
+        {
+            grid.FocusedRowHandle = row;
+            grid.FocusedColumn = grid.Columns["Value1"];
+            grid.ShowEditor();
+            // The pages give their number cells the regex mask "########0.000", which the DevExpress stand-in
+            // takes as a literal pattern; the page's own range check is what is tried here.
+            ((DevExpress.XtraEditors.TextEdit)grid.ActiveEditor).Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.None;
+            grid.ActiveEditor.EditValue = text;
+            grid.CloseEditor();
+        }
+
+        /// <summary>Answers the next message box with the given button; returns what it said (read after it closed).</summary>
+        private static Func<string> Answer(DialogResult button)
+        {
+            string said = null;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (o, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!f.GetType().Name.Contains("MessageBox")) continue;
+                    timer.Stop();
+                    said = string.Join(" ", All(f).Select(c => c.Text));
+                    Button b = All(f).OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == button.ToString());
+                    if (b != null) b.PerformClick(); else f.Close();
+                    return;
+                }
+            };
+            timer.Start();
+            return () => { timer.Stop(); return said; };
+        }
+
+        private static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control inner in All(c)) yield return inner;
+            }
+        }
+
+        private static DocumentInfo Doc(string name, Controller controller) => new DocumentInfo { Name = name, Text = name, Tag = controller };
+
+        private static object Cell(GridView grid, int row) => grid.GetRowCellValue(row, "Value1");
+
+        /// <summary>J19 teach parameters: the J1 teach speed typed into the page's grid and saved as the parameter
+        /// window saves reaches the controller and a page opened afterwards shows it; a typed text is refused
+        /// (the editor stays open, the range is reported) and the value is kept.</summary>
+        [Fact]
+        public async Task TeachSpeedTypedIsSavedAndTextRefused()
+        {
+            Controller controller = await ConnectedController();
+            controller.RobotCollect.CurrentRobot.RobotType = M_RBTTYPE_E.RBTYPE_SIXR_A;
+            using (var view = new TeachParamSettingsView(Doc("TeachParamSettingsView", controller)))
+            using (Host(view))
+            {
+                GridView grid = Grid(view);
+                Assert.Equal("J1(°/s)", grid.GetRowCellValue(2, "ParamName"));
+                Type(grid, 2, "120.5");
+                Func<string> box = Answer(DialogResult.OK);
+                Type(grid, 3, "fast");
+                Assert.NotNull(box());
+                Assert.NotNull(grid.ActiveEditor);
+                Assert.True(CommonHelper.IsGridViewValidateError);
+                grid.HideEditor();
+                view.SaveData(controller);
+            }
+            using (var view = new TeachParamSettingsView(Doc("TeachParamSettingsView", controller)))
+            using (Host(view))
+            {
+                Assert.Equal(120.5, Convert.ToDouble(Cell(Grid(view), 2)));
+                Assert.Equal(0d, Convert.ToDouble(Cell(Grid(view), 3)));
+            }
+            controller.Disconnect(false);
+        }
+
+        /// <summary>J22 maintenance: while the teach pendant holds control, confirming a maintenance is refused by
+        /// the controller's operation check; the dialog closes and no maintenance time is written.</summary>
+        [Fact]
+        public async Task MaintenanceRefusedWithoutPcControl()
+        {
+            Controller controller = await ConnectedController();
+            FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
+            using (var dialog = new MaintSettingsView(M_MaintenanceModule.SYNC_BELT_USETIME, new[] { 1 }, null))
+            {
+                dialog.Show();
+                Application.DoEvents();
+                All(dialog).OfType<DevExpress.XtraEditors.SimpleButton>().First(b => b.Name == "btnConfirm").PerformClick();
+                Application.DoEvents();
+                Assert.False(dialog.Visible);
+            }
+            var time = new M_MaintenanceTime();
+            MController.GetInstance().GetRobotMaintenance().ReadMaintenanceTime(M_MaintenanceModule.SYNC_BELT_USETIME, 1, ref time);
+            Assert.Equal(0, time.Year);
+            controller.Disconnect(false);
+        }
+    }
+}
