@@ -140,16 +140,16 @@ namespace Braneza.DralaRaLab.UI.View
             MPosFormat posFormat = MController.GetInstance().GetPosition().GetPosFormat();
             switch (posFormat)
             {
-                case MPosFormat.World:
+                case MPosFormat.FORMAT_WORLD:
                     rbWorld.Checked = true;
                     break;
-                case MPosFormat.Base:
+                case MPosFormat.FORMAT_BASE:
                     rbBase.Checked = true;
                     break;
-                case MPosFormat.Wobj:
+                case MPosFormat.FORMAT_WOBJ:
                     rbWobj.Checked = true;
                     break;
-                case MPosFormat.Flange:
+                case MPosFormat.FORMAT_FLANGLE:
                     rbFlange.Checked = true;
                     break;
                 // An unrecognised format returns before the tool check, so the flange button stays
@@ -196,13 +196,13 @@ namespace Braneza.DralaRaLab.UI.View
         private void btnConfirm_Click(object sender, EventArgs e)
         {
             // World is the fallback when no button is checked.
-            MPosFormat posFormat = MPosFormat.World;
-            if (rbWorld.Checked) posFormat = MPosFormat.World;
+            MPosFormat posFormat = MPosFormat.FORMAT_WORLD;
+            if (rbWorld.Checked) posFormat = MPosFormat.FORMAT_WORLD;
             // The buttons are mutually exclusive, so at most one of these branches assigns a
             // value.
-            if (rbBase.Checked) posFormat = MPosFormat.Base;
-            else if (rbWobj.Checked) posFormat = MPosFormat.Wobj;
-            else if (rbFlange.Checked) posFormat = MPosFormat.Flange;
+            if (rbBase.Checked) posFormat = MPosFormat.FORMAT_BASE;
+            else if (rbWobj.Checked) posFormat = MPosFormat.FORMAT_WOBJ;
+            else if (rbFlange.Checked) posFormat = MPosFormat.FORMAT_FLANGLE;
             // With no position service there is nothing to apply, so the click does nothing.
             if (MController.GetInstance().GetPosition() == null) return;
             // Logging and closing happen only when the controller accepts the format. On failure
@@ -225,13 +225,13 @@ namespace Braneza.DralaRaLab.UI.View
         {
             switch (posFormat)
             {
-                case MPosFormat.World:
+                case MPosFormat.FORMAT_WORLD:
                     return UITools.GTR("世界坐标");
-                case MPosFormat.Base:
+                case MPosFormat.FORMAT_BASE:
                     return UITools.GTR("基坐标");
-                case MPosFormat.Wobj:
+                case MPosFormat.FORMAT_WOBJ:
                     return UITools.GTR("工件坐标");
-                case MPosFormat.Flange:
+                case MPosFormat.FORMAT_FLANGLE:
                     return UITools.GTR("法兰坐标");
                 default:
                     return "";
