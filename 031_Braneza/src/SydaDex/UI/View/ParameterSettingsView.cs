@@ -649,11 +649,11 @@ namespace Braneza.DralaRaLab.UI.View
                 case ParameterNodeType.PROP_NOTEPAD:
                 case ParameterNodeType.MODULE_NOTEPAD_FILE:
                 case ParameterNodeType.PROG_IN_OUT_MAP:
-                case ParameterNodeType.TOOL_COORD:
+                case ParameterNodeType.ToolCoordSettings:
                 case ParameterNodeType.CTRL_EVENT_CFG:
                 // Fieldbus network pages use their own upload and download buttons instead of save
                 // and refresh.
-                case ParameterNodeType.FieldBus_NetworkCfg_Info:
+                case ParameterNodeType.FieldBusNetWorkConfig:
                 case ParameterNodeType.ETHERCAT_NOTEPAD_FILE:
                 case ParameterNodeType.ETHERCAT_NetworkParam_Info:
                 case ParameterNodeType.PROG_AI_FUNCTION:
@@ -661,8 +661,8 @@ namespace Braneza.DralaRaLab.UI.View
                     buttonSave.Visible = false;
                     break;
                 // 工程设置页面特殊处理
-                case ParameterNodeType.PROP_PROJECT:
-                case ParameterNodeType.MODULE_PROJECT:
+                case ParameterNodeType.PrjConfig:
+                case ParameterNodeType.RPointFileConfig:
                     buttonRefresh.Visible = true;
                     buttonSave.Visible = false;
                     break;
@@ -674,7 +674,7 @@ namespace Braneza.DralaRaLab.UI.View
             }
 
             // 外设配置特殊处理
-            if (noteType == ParameterNodeType.FieldBus_NetworkCfg_Info)
+            if (noteType == ParameterNodeType.FieldBusNetWorkConfig)
             {
                 SetSimpleButtonAppearance(simpleBtnDownload,
                                           Color.FromArgb(45, 160, 75),
@@ -706,33 +706,33 @@ namespace Braneza.DralaRaLab.UI.View
                 case ParameterNodeType.CTRL_START:
                 case ParameterNodeType.CTRL_SAFETY_CFG:
                 case ParameterNodeType.BACKUP_RUNPARA:
-                    ControlItemShowStrategyObj.UserMode = MelraLia.M_EUSER_MODE.M_EUSER_MODE_PARAM;
+                    ControlItemShowStrategyObj.UserMode = MelraLia.M_EUSER_MODE.USER_EDIT;
                     ControlItemShowStrategyObj.CtrlAuthority = true;
                     ControlItemShowStrategyObj.Debugging = false;
                     ControlItemShowStrategyObj.RepeatMode = false;
 
                     break;
                 case ParameterNodeType.SYS_COORD:
-                case ParameterNodeType.TOOL_TOOL:
-                case ParameterNodeType.TOOL_WOBJ:
+                case ParameterNodeType.ToolSettings:
+                case ParameterNodeType.WorkpieceSettings:
                 case ParameterNodeType.TOOL_DATUM:
                 case ParameterNodeType.TOOL_SERVO:
                 case ParameterNodeType.TOOL_CAMERA:
                 case ParameterNodeType.SYS_VARIABLE:
                 case ParameterNodeType.MODULE_GENERAL:
-                case ParameterNodeType.MODULE_MECHANISM:
+                case ParameterNodeType.MechUnitConfig:
                 case ParameterNodeType.MODULE_ACCESSOR:
                 case ParameterNodeType.HMI_MATERIAL:
                 case ParameterNodeType.HMI_VALVE:
                 case ParameterNodeType.ETHERCAT_MasterStation_Info:
-                    ControlItemShowStrategyObj.UserMode = MelraLia.M_EUSER_MODE.M_EUSER_MODE_DEBUG;
+                    ControlItemShowStrategyObj.UserMode = MelraLia.M_EUSER_MODE.USER_EDIT;
                     ControlItemShowStrategyObj.CtrlAuthority = true;
                     ControlItemShowStrategyObj.Debugging = false;
                     ControlItemShowStrategyObj.RepeatMode = false;
 
                     break;
                 case ParameterNodeType.PROP_BASICPARA:
-                case ParameterNodeType.PROP_MOTION:
+                case ParameterNodeType.MotionParamSettings:
                 case ParameterNodeType.PROP_DYNAMICS:
                 case ParameterNodeType.PROP_COMM:
                 case ParameterNodeType.PROP_BRAKE:
@@ -743,19 +743,19 @@ namespace Braneza.DralaRaLab.UI.View
                 case ParameterNodeType.CTRL_TRACE:
                 case ParameterNodeType.CTRL_LOG:
                 case ParameterNodeType.CTRL_MOTION:
-                case ParameterNodeType.CTRL_SPACE_LIMIT:
+                case ParameterNodeType.AxisLimitSettings:
                 case ParameterNodeType.CTRL_IOARB:
                 case ParameterNodeType.CTRL_OPT_STOP:
                 case ParameterNodeType.CTRL_ADVANCED:
                 // CTRL_EVENT_CFG and ETHERCAT_NetworkParam_Info get admin mode here even though
                 // VisibleButton hides their save button.
                 case ParameterNodeType.CTRL_EVENT_CFG:
-                case ParameterNodeType.CTRL_DIAGNOSTIC:
-                case ParameterNodeType.CTRL_JOG:
+                case ParameterNodeType.SystemDiagnose:
+                case ParameterNodeType.TeachParamSettings:
                 case ParameterNodeType.CTRL_REMOTE:
-                case ParameterNodeType.CTRL_COLLISION:
-                case ParameterNodeType.BACKUP_SYSPARA:
-                case ParameterNodeType.AXIS_BASICPARA:
+                case ParameterNodeType.CrashDetection:
+                case ParameterNodeType.SystemBackupAndUpdate:
+                case ParameterNodeType.AxisParamSettings:
                 case ParameterNodeType.AXIS_NETPARA:
                 case ParameterNodeType.AXIS_MOTION:
                 case ParameterNodeType.AXIS_FBPARA:
@@ -770,13 +770,13 @@ namespace Braneza.DralaRaLab.UI.View
                 case ParameterNodeType.ETHERCAT_PanelParam:
                 case ParameterNodeType.ETHERCAT_NetworkParam_Info:
                 case ParameterNodeType.ETHERCAT_MotionFitter_Info:
-                    ControlItemShowStrategyObj.UserMode = MelraLia.M_EUSER_MODE.M_EUSER_MODE_ADMIN;
+                    ControlItemShowStrategyObj.UserMode = MelraLia.M_EUSER_MODE.USER_MANAGE;
                     ControlItemShowStrategyObj.CtrlAuthority = true;
                     ControlItemShowStrategyObj.Debugging = false;
                     ControlItemShowStrategyObj.RepeatMode = false;
 
                     break;
-                case ParameterNodeType.TOOL_COORD:
+                case ParameterNodeType.ToolCoordSettings:
                     // Some node types build a fresh strategy bound to buttonSave instead of
                     // changing the existing one. Types with no case keep whatever strategy the
                     // previous page left behind.
@@ -785,7 +785,7 @@ namespace Braneza.DralaRaLab.UI.View
                 case ParameterNodeType.CTRL_MARK:
                     // 始终可主动刷新
                     ControlItemShowStrategyObj = new ControlItemShowStrategy(buttonSave, Controller, ControlItemShowStrategy.Type.Enble);
-                    ControlItemShowStrategyObj.UserMode = MelraLia.M_EUSER_MODE.M_EUSER_MODE_ADMIN;
+                    ControlItemShowStrategyObj.UserMode = MelraLia.M_EUSER_MODE.USER_MANAGE;
                     break;
                 // f系列独有页面
                 case ParameterNodeType.ETHERCAT_FILE_Info:
@@ -797,7 +797,7 @@ namespace Braneza.DralaRaLab.UI.View
                 case ParameterNodeType.ETHERCAT_Prepro_AI:
                 case ParameterNodeType.ETHERCAT_CoeParam_Info:
                     ControlItemShowStrategyObj = new ControlItemShowStrategy(buttonSave, Controller, ControlItemShowStrategy.Type.Enble);
-                    ControlItemShowStrategyObj.UserMode = MelraLia.M_EUSER_MODE.M_EUSER_MODE_DEBUG;
+                    ControlItemShowStrategyObj.UserMode = MelraLia.M_EUSER_MODE.USER_EDIT;
                     ControlItemShowStrategyObj.CtrlAuthority = true;
                     ControlItemShowStrategyObj.Debugging = false;
                     ControlItemShowStrategyObj.RepeatMode = false;
@@ -1060,7 +1060,7 @@ namespace Braneza.DralaRaLab.UI.View
             // Only the first child's type is tested. A group is treated as the safety group when
             // its first child is CTRL_SECPARA, wherever the other children sit.
             uint nodeType = (uint)node.Nodes.FirstNode.GetValue("NodeType");
-            if (nodeType != (int)ParameterNodeType.CTRL_SECPARA) return;
+            if (nodeType != (int)ParameterNodeType.SP_ParaOption) return;
 
             // A zero result from the parameterless check lets the group expand with no prompt. Any
             // other value falls through to the password dialog.
