@@ -99,27 +99,6 @@ namespace RobotLab.Tests
             grid.CloseEditor();
         }
 
-        /// <summary>Answers the next message box with the given button; returns what it said (read after it closed).</summary>
-        private static Func<string> Answer(DialogResult button)
-        {
-            string said = null;
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (o, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (!f.GetType().Name.Contains("MessageBox")) continue;
-                    timer.Stop();
-                    said = string.Join(" ", All(f).Select(c => c.Text));
-                    Button b = All(f).OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == button.ToString());
-                    if (b != null) b.PerformClick(); else f.Close();
-                    return;
-                }
-            };
-            timer.Start();
-            return () => { timer.Stop(); return said; };
-        }
-
         private static IEnumerable<Control> All(Control parent)
         {
             foreach (Control c in parent.Controls)
@@ -147,9 +126,10 @@ namespace RobotLab.Tests
                 GridView grid = Grid(view);
                 Assert.Equal("J1(°/s)", grid.GetRowCellValue(2, "ParamName"));
                 Type(grid, 2, "120.5");
-                Func<string> box = Answer(DialogResult.OK);
+                string refused = null;
+                grid.InvalidValueException += (s, e) => { refused = e.ErrorText; e.ExceptionMode = DevExpress.XtraEditors.Controls.ExceptionMode.NoAction; };
                 Type(grid, 3, "fast");
-                Assert.NotNull(box());
+                Assert.StartsWith("[", refused);
                 Assert.NotNull(grid.ActiveEditor);
                 Assert.True(CommonHelper.IsGridViewValidateError);
                 grid.HideEditor();
@@ -162,6 +142,67 @@ namespace RobotLab.Tests
                 Assert.Equal(0d, Convert.ToDouble(Cell(Grid(view), 3)));
             }
             controller.Disconnect(false);
+        }
+
+        /// <summary>Stands in for the main window's service that a project document registers with: keeps nothing.</summary>
+        private class NoMainWindow : System.Runtime.Remoting.Proxies.RealProxy
+        {
+            public NoMainWindow() : base(typeof(IMainViewPresenterService)) { }
+
+            public override System.Runtime.Remoting.Messaging.IMessage Invoke(System.Runtime.Remoting.Messaging.IMessage msg)
+            {
+                var call = (System.Runtime.Remoting.Messaging.IMethodCallMessage)msg;
+                Type type = ((System.Reflection.MethodInfo)call.MethodBase).ReturnType;
+                object value = type.IsValueType && type != typeof(void) ? Activator.CreateInstance(type) : null;
+                return new System.Runtime.Remoting.Messaging.ReturnMessage(value, null, 0, call.LogicalCallContext, call);
+            }
+        }
+
+        /// <summary>J18 tool frames of the project (资源 → 工具参数): for Tool 1 the X offset and an angle typed into the
+        /// page are saved as the document is saved, into the project's Data\ToolCoordSysParam.jsn; an angle past 180°
+        /// is clamped to 180° with a message.</summary>
+        [Fact]
+        public async Task ToolFrameTypedIsSavedToTheProjectAndAngleClamped()
+        {
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "toolcs-" + System.IO.Path.GetRandomFileName());
+            System.IO.Directory.CreateDirectory(dir);
+            string prj = System.IO.Path.Combine(dir, "Demo.prj");
+            System.IO.File.WriteAllText(prj, Newtonsoft.Json.JsonConvert.SerializeObject(new RcProjectData()));
+            ServiceLocator.Instance().AddService((IMainViewPresenterService)new NoMainWindow().GetTransparentProxy());
+            try
+            {
+                Controller controller = await ConnectedController();
+                RcProject project = controller.GetDefaultRcProject();
+                Assert.True(project.Open(prj));
+                using (var view = new ToolCsParamView(new DocumentInfo { Name = "ToolCsParamView", Text = "工具参数", Tag = project }))
+                using (Host(view))
+                {
+                    All(view).OfType<DevExpress.XtraEditors.ComboBoxEdit>().First(c => c.Name == "comboCsNo").SelectedItem = "Tool 1";
+                    var main = (GridView)All(view).OfType<GridControl>().First(g => g.Name == "gridControl").MainView;
+                    foreach (var cell in new[] { Tuple.Create("X(mm)", 12.5), Tuple.Create("A(°)", 200d) })
+                    {
+                        main.FocusedRowHandle = 0;
+                        main.FocusedColumn = main.Columns[cell.Item1];
+                        main.ShowEditor();
+                        ((DevExpress.XtraEditors.TextEdit)main.ActiveEditor).Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.None;
+                        main.ActiveEditor.EditValue = cell.Item2;
+                        main.CloseEditor();
+                    }
+                    Assert.True(((IDocument)view.Presenter).Save());
+                }
+                string file = System.IO.Path.Combine(dir, "Data", "ToolCoordSysParam.jsn");
+                var saved = Newtonsoft.Json.JsonConvert.DeserializeObject<ToolCsParamData>(System.IO.File.ReadAllText(file));
+                Assert.Equal(12.5, saved.Items[1].PosData[0]);
+                Assert.Equal(180d, saved.Items[1].PosData[3]);
+                Assert.Contains(_docks.Lines, l => l.Contains("[-180,180]"));
+                Assert.Equal(0d, saved.Items[0].PosData[0]);
+                controller.Disconnect(false);
+            }
+            finally
+            {
+                ServiceLocator.Instance().RemoveService<IMainViewPresenterService>();
+                System.IO.Directory.Delete(dir, true);
+            }
         }
 
         /// <summary>J22 maintenance: while the teach pendant holds control, confirming a maintenance is refused by

@@ -139,6 +139,13 @@ namespace Braneza.DralaRaLab.UI.View
             MethodSelectChanged += _presenter.OnMethodSelectChanged;
             MoveToPointClick += _presenter.OnMoveToPointNew;
             RecordPointClick += _presenter.OnRecordPoint;
+            // The base page's buttons, its editor and the page's load and end reach the presenter.
+            CalResultEvent += _presenter.OnGetResult;
+            SaveDataEvent += _presenter.OnSave;
+            ClearCalibPtsEvent += _presenter.OnClearCalibPts;
+            ViewShownEditor += _presenter.OnDataChangedByEditor;
+            Load += _presenter.OnViewLoad;
+            HandleDestroyed += _presenter.OnViewDestroyed;
         }
 
         /// <summary>
