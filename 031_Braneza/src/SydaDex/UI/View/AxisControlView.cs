@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using DevExpress.Utils.MVVM;
 using DevExpress.XtraEditors;
 using Braneza.DralaRaLab.BLL.Framework;
+using Braneza.DralaRaLab.UI.View.Modules.ToolViews;
 
 using System.Collections;
 
