@@ -117,5 +117,6 @@ namespace RobotLab.Tests
             vc.ServoEnabled = false;
             controller.Disconnect(false);
         }
+
     }
 }
