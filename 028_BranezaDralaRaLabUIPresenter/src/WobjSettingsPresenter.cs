@@ -183,8 +183,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             // If either frame uses a taught method, the methods and points saved in the file are
             // shown. Otherwise both frames fall back to from-coordinate with empty points.
-            if (WobjCalibDataFromFile.UMethodDatas[View.WobjId].MethodType != (int)MWobjUFrameCalibMethod.WobjUFromCoord ||
-                WobjCalibDataFromFile.OMethodDatas[View.WobjId].MethodType != (int)MWobjOFrameCalibMethod.WobjFromCoord)
+            if (WobjCalibDataFromFile.UMethodDatas[View.WobjId].MethodType != (int)MWobjUFrameCalibMethod.NO_MODIFY ||
+                WobjCalibDataFromFile.OMethodDatas[View.WobjId].MethodType != (int)MWobjOFrameCalibMethod.NO_MODIFY)
             {
                 View.UFrameCalibMethod = (MWobjUFrameCalibMethod)WobjCalibDataFromFile.UMethodDatas[View.WobjId].MethodType;
                 View.OFrameCalibMethod = (MWobjOFrameCalibMethod)WobjCalibDataFromFile.OMethodDatas[View.WobjId].MethodType;
@@ -192,8 +192,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
             }
             else
             {
-                View.UFrameCalibMethod = MWobjUFrameCalibMethod.WobjUFromCoord;
-                View.OFrameCalibMethod = MWobjOFrameCalibMethod.WobjFromCoord;
+                View.UFrameCalibMethod = MWobjUFrameCalibMethod.NO_MODIFY;
+                View.OFrameCalibMethod = MWobjOFrameCalibMethod.NO_MODIFY;
                 SetCalibPointsDt(View.UFrameCalibMethod, View.OFrameCalibMethod, false);
             }
         }
@@ -279,7 +279,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
             var uFrame = new M_Pose();
 
-            if (uFrameCalibMethod != MWobjUFrameCalibMethod.WobjUFromCoord)
+            if (uFrameCalibMethod != MWobjUFrameCalibMethod.NO_MODIFY)
             {
                 // With a taught user frame, rows 0-2 are its points and rows 3-5 belong to the
                 // object frame.
@@ -288,7 +288,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     uCalibPointGroup.Points[i] = (M_RobPos) CalibPointsDt.Rows[i][Tag];
                 }
                 
-                if(oFrameCalibMethod != MWobjOFrameCalibMethod.WobjFromCoord)
+                if(oFrameCalibMethod != MWobjOFrameCalibMethod.NO_MODIFY)
                 {
                     for (int i = 0; i < 3; i++)
                     {
@@ -302,7 +302,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 // With a from-coordinate user frame there are no user-frame rows. The frame comes
                 // from the view, and object-frame points start at row 0.
                 uFrame = View.UFrame;
-                if(oFrameCalibMethod != MWobjOFrameCalibMethod.WobjFromCoord)
+                if(oFrameCalibMethod != MWobjOFrameCalibMethod.NO_MODIFY)
                 {
                     for (int i = 0; i < 3; i++)
                     {
@@ -434,7 +434,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         public void OnViewLoad(object sender, EventArgs e)
         {
             base.AddShowRefresh(this);
-            base.RefreshData(null, null);
+            RefreshData(null, null);
         }
 
         public void OnViewDestroyed(object sender, EventArgs e)

@@ -162,8 +162,8 @@ namespace Braneza.DralaRaLab.UI.View
         {
             // True only when the combo text equals the UFFIX_TRUE display name. Any other text,
             // including an empty box, reads as false.
-            get { return _panelWobj.combUFFix.Text == Presenter.MWobj.UserFrameFixedNameSearch(MUserFrameFixed.UFFIX_TRUE); }
-            set { _panelWobj.combUFFix.Text = value ? Presenter.MWobj.UserFrameFixedNameSearch(MUserFrameFixed.UFFIX_TRUE) : Presenter.MWobj.UserFrameFixedNameSearch(MUserFrameFixed.UFFIX_FALSE); }
+            get { return _panelWobj.combUFFix.Text == Presenter.MWobj.UserFrameFixedNameSearch(MUserFrameFixed.FIXED_TRUE); }
+            set { _panelWobj.combUFFix.Text = value ? Presenter.MWobj.UserFrameFixedNameSearch(MUserFrameFixed.FIXED_TRUE) : Presenter.MWobj.UserFrameFixedNameSearch(MUserFrameFixed.FIXED_FALSE); }
         }
 
         /// <summary>
@@ -348,7 +348,7 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 // KEFRAME_NONE is the fallback when the combo text matches no method name. It
                 // means "UFrame is not calibrated".
-                MWobjUFrameCalibMethod method = MWobjUFrameCalibMethod.KEFRAME_NONE;
+                MWobjUFrameCalibMethod method = MWobjUFrameCalibMethod.NO_MODIFY;
                 foreach (MWobjUFrameCalibMethod tempMethod in Enum.GetValues(typeof(MWobjUFrameCalibMethod)))
                 {
                     if (Presenter.MWobj.CalibMethodNameSearch(tempMethod).Equals(_panelCalib.combUserCalib.Text))
@@ -370,7 +370,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             get
             {
-                MWobjOFrameCalibMethod method = MWobjOFrameCalibMethod.OFKEFRAME_NONE;
+                MWobjOFrameCalibMethod method = MWobjOFrameCalibMethod.NO_MODIFY;
                 foreach (MWobjOFrameCalibMethod tempMethod in Enum.GetValues(typeof(MWobjOFrameCalibMethod)))
                 {
                     if (Presenter.MWobj.CalibMethodNameSearch(tempMethod).Equals(_panelCalib.combTargetCalib.Text))
@@ -449,7 +449,7 @@ namespace Braneza.DralaRaLab.UI.View
             _panelWobj.combWobj.SelectedIndexChanged += new System.EventHandler(combWobj_SelectedIndexChanged);
             _panelWobj.txtDescription.Properties.NullValuePromptShowForEmptyValue = true;
             _panelWobj.txtDescription.Properties.NullValuePrompt = UITools.GTR("备注");
-            UIHelper.LimitTextEditDescription(_panelWobj.txtDescription, 100);
+            DralaRa.DeviceNet.UIHelper.LimitTextEditDescription(_panelWobj.txtDescription, 100);
         }
 
         /// <summary>
@@ -752,10 +752,10 @@ namespace Braneza.DralaRaLab.UI.View
                         param.GetParameter();
                         switch (param.RobotType)
                         {
-                            case M_RBTTYPE_E.RBTTYPE_SIX_NORMAL:
-                            case M_RBTTYPE_E.RBTTYPE_SIX_SCARA:
-                            case M_RBTTYPE_E.RBTTYPE_SIX_ZDOF_CANTILEVER:
-                            case M_RBTTYPE_E.RBTTYPE_SIX_ZDOF_INVERTED:
+                            case M_RBTTYPE_E.RBTYPE_SIXR_A:
+                            case M_RBTTYPE_E.RBTYPE_SIXR_B:
+                            case M_RBTTYPE_E.RBTYPE_SIXR_C:
+                            case M_RBTTYPE_E.RBTYPE_SIXR_D:
                                 isSixAxisRobot = true;
                                 break;
                             default:
@@ -775,21 +775,21 @@ namespace Braneza.DralaRaLab.UI.View
                 {
                     switch (MController.GetInstance().GetRobotType())
                     {
-                        case M_RBTTYPE_E.RBTTYPE_FOUR_NORMAL:
-                        case M_RBTTYPE_E.RBTTYPE_FOUR_NORMAL_FOR2623:
-                        case M_RBTTYPE_E.RBTTYPE_FOUR_NORMAL_FOR2130:
-                        case M_RBTTYPE_E.RBTTYPE_FOUR_REVERSE_SHORT:
-                        case M_RBTTYPE_E.RBTTYPE_FOUR_REVERSE_LONG:
-                        case M_RBTTYPE_E.RBTTYPE_FOUR_PARALLEL_HOR:
-                        case M_RBTTYPE_E.RBTTYPE_FOUR_PARALLEL_UP:
-                        case M_RBTTYPE_E.RBTTYPE_FOUR_ELEVATOR:
-                        case M_RBTTYPE_E.RBTTYPE_FOUR_WALL_CANTILEVER:
+                        case M_RBTTYPE_E.RBTYPE_SCARA_A:
+                        case M_RBTTYPE_E.RBTYPE_SCARA_C:
+                        case M_RBTTYPE_E.RBTYPE_SCARA_E:
+                        case M_RBTTYPE_E.RBTYPE_SCARA_R:
+                        case M_RBTTYPE_E.RBTYPE_SCARA_D:
+                        case M_RBTTYPE_E.RBTYPE_PALLET_A:
+                        case M_RBTTYPE_E.RBTYPE_PALLET_B:
+                        case M_RBTTYPE_E.RBTYPE_SCARA_SCREW_FOUR:
+                        case M_RBTTYPE_E.RBTYPE_FOUR_NA:
                             isSixAxisRobot = false;
                             break;
-                        case M_RBTTYPE_E.RBTTYPE_SIX_NORMAL:
-                        case M_RBTTYPE_E.RBTTYPE_SIX_SCARA:
-                        case M_RBTTYPE_E.RBTTYPE_SIX_ZDOF_CANTILEVER:
-                        case M_RBTTYPE_E.RBTTYPE_SIX_ZDOF_INVERTED:
+                        case M_RBTTYPE_E.RBTYPE_SIXR_A:
+                        case M_RBTTYPE_E.RBTYPE_SIXR_B:
+                        case M_RBTTYPE_E.RBTYPE_SIXR_C:
+                        case M_RBTTYPE_E.RBTYPE_SIXR_D:
                             isSixAxisRobot = true;
                             break;
                         default:
@@ -910,7 +910,7 @@ namespace Braneza.DralaRaLab.UI.View
             _panelCalib.combUserCalib.Properties.Items.Clear();
 
             // The lists of offered methods depend on whether the robot holds the workpiece.
-            MRobotHoldWobjType robotHoldWobjType = RobHold ? MRobotHoldWobjType.ROBHOLD_WOBJ : MRobotHoldWobjType.UN_ROBHOLD_WOBJ;
+            MRobotHoldWobjType robotHoldWobjType = RobHold ? MRobotHoldWobjType.ROBOT_HOLD : MRobotHoldWobjType.FIXED_WOBJ;
             List<string> ufCalibList = Presenter.MWobj.HoldTypeUFrameCalibMethodSearch(robotHoldWobjType);
             foreach (string ufCalib in ufCalibList)
             {
@@ -957,9 +957,9 @@ namespace Braneza.DralaRaLab.UI.View
             //没有固定UF时，用户坐标系只能选择三点法
             if (!UFFix)
             {
-                if (UFrameCalibMethod != MWobjUFrameCalibMethod.KEFRAME_NONE)
+                if (UFrameCalibMethod != MWobjUFrameCalibMethod.NO_MODIFY)
                 {
-                    UFrameCalibMethod = MWobjUFrameCalibMethod.KEFRAME_NONE;
+                    UFrameCalibMethod = MWobjUFrameCalibMethod.NO_MODIFY;
                     _panelCalib.gridPoints.DataSource = Presenter.CalibPointsDt.Copy();
                     Presenter.SetCalibPointsDt(UFrameCalibMethod, OFrameCalibMethod);
                     _panelCalib.gridPoints.DataSource = Presenter.CalibPointsDt;
@@ -1030,21 +1030,21 @@ namespace Braneza.DralaRaLab.UI.View
             // Grid heights depend on the method pair: 137 for three UFrame points plus four OFrame
             // points, 80 when only one of them is calibrated, and 20 when neither is. Any other
             // pair leaves the size unchanged.
-            if ((uFrameCalibMethod.Equals(MWobjUFrameCalibMethod.KEFRAME_TREE_POINTS_TYPE1) || uFrameCalibMethod.Equals(MWobjUFrameCalibMethod.KEFRAME_TREE_POINTS_TYPE2)
-                || uFrameCalibMethod.Equals(MWobjUFrameCalibMethod.KEFRAME_TREE_POINTS_TYPE3)) && (oFrameCalibMethod.Equals(MWobjOFrameCalibMethod.OFKEFRAME_FOUR_POINTS_TYPE1) || oFrameCalibMethod.Equals(MWobjOFrameCalibMethod.OFKEFRAME_FOUR_POINTS_TYPE2)))
+            if ((uFrameCalibMethod.Equals(MWobjUFrameCalibMethod.THREE_POINT) || uFrameCalibMethod.Equals(MWobjUFrameCalibMethod.THREE_POINT)
+                || uFrameCalibMethod.Equals(MWobjUFrameCalibMethod.THREE_POINT)) && (oFrameCalibMethod.Equals(MWobjOFrameCalibMethod.THREE_POINT) || oFrameCalibMethod.Equals(MWobjOFrameCalibMethod.THREE_POINT)))
             {
                 _panelCalib.gridPoints.Size = new Size(165, 137);
                 return;
             }
 
-            if (((uFrameCalibMethod.Equals(MWobjUFrameCalibMethod.KEFRAME_TREE_POINTS_TYPE1) || uFrameCalibMethod.Equals(MWobjUFrameCalibMethod.KEFRAME_TREE_POINTS_TYPE2) || uFrameCalibMethod.Equals(MWobjUFrameCalibMethod.KEFRAME_TREE_POINTS_TYPE3))
-                 && (oFrameCalibMethod.Equals(MWobjOFrameCalibMethod.OFKEFRAME_NONE)))
-                 || (uFrameCalibMethod.Equals(MWobjUFrameCalibMethod.KEFRAME_NONE)) && (oFrameCalibMethod.Equals(MWobjOFrameCalibMethod.OFKEFRAME_FOUR_POINTS_TYPE1) || oFrameCalibMethod.Equals(MWobjOFrameCalibMethod.OFKEFRAME_FOUR_POINTS_TYPE2)))
+            if (((uFrameCalibMethod.Equals(MWobjUFrameCalibMethod.THREE_POINT) || uFrameCalibMethod.Equals(MWobjUFrameCalibMethod.THREE_POINT) || uFrameCalibMethod.Equals(MWobjUFrameCalibMethod.THREE_POINT))
+                 && (oFrameCalibMethod.Equals(MWobjOFrameCalibMethod.NO_MODIFY)))
+                 || (uFrameCalibMethod.Equals(MWobjUFrameCalibMethod.NO_MODIFY)) && (oFrameCalibMethod.Equals(MWobjOFrameCalibMethod.THREE_POINT) || oFrameCalibMethod.Equals(MWobjOFrameCalibMethod.THREE_POINT)))
             {
                 _panelCalib.gridPoints.Size = new Size(165, 80);
                 return;
             }
-            if (uFrameCalibMethod.Equals(MWobjUFrameCalibMethod.KEFRAME_NONE) && oFrameCalibMethod.Equals(MWobjOFrameCalibMethod.OFKEFRAME_NONE))
+            if (uFrameCalibMethod.Equals(MWobjUFrameCalibMethod.NO_MODIFY) && oFrameCalibMethod.Equals(MWobjOFrameCalibMethod.NO_MODIFY))
             {
                 _panelCalib.gridPoints.Size = new Size(165, 20);
                 return;
@@ -1148,7 +1148,7 @@ namespace Braneza.DralaRaLab.UI.View
             // The LH, MH and RH distance fields are visible only for the KEFRAME_POINTS_SAVE move
             // type. The combo is filled with KEFRAME_POINTS_MOVE alone, so they stay hidden unless
             // more items are added.
-            if (_panelCalib.combCalibPointMoveCmd.Text == Presenter.MWobj.WobjExcuteMoveTypeNameSearch(MMoveType.KEFRAME_POINTS_SAVE))
+            if (_panelCalib.combCalibPointMoveCmd.Text == Presenter.MWobj.WobjExcuteMoveTypeNameSearch(MMoveType.JUMP))
             {
                 _panelCalib.label_LH.Visible = true;
                 _panelCalib.label_MH.Visible = true;
@@ -1194,7 +1194,7 @@ namespace Braneza.DralaRaLab.UI.View
             #endregion 标定点数据
 
             #region 标定结果数据
-            if (UFrameCalibMethod == MWobjUFrameCalibMethod.KEFRAME_NONE)
+            if (UFrameCalibMethod == MWobjUFrameCalibMethod.NO_MODIFY)
             {
                 ShowUFrame = false;
             }
@@ -1203,7 +1203,7 @@ namespace Braneza.DralaRaLab.UI.View
                 ShowUFrame = true;
             }
 
-            if (OFrameCalibMethod == MWobjOFrameCalibMethod.OFKEFRAME_NONE)
+            if (OFrameCalibMethod == MWobjOFrameCalibMethod.NO_MODIFY)
             {
                 ShowOFrame = false;
             }
@@ -1229,7 +1229,7 @@ namespace Braneza.DralaRaLab.UI.View
 
             // There is no prompt while both methods are NONE, because no points can have been
             // taught yet. Answering No cancels the change before SelectedIndexChanged runs.
-            if (UFrameCalibMethod != MWobjUFrameCalibMethod.KEFRAME_NONE || OFrameCalibMethod != MWobjOFrameCalibMethod.OFKEFRAME_NONE)
+            if (UFrameCalibMethod != MWobjUFrameCalibMethod.NO_MODIFY || OFrameCalibMethod != MWobjOFrameCalibMethod.NO_MODIFY)
             {
                 DialogResult result = XtraMessageBox.Show(UITools.GTR("标定方法改变将清空用户标定和目标标定中间点数据,是否切换"), UITools.GTR("提示"), MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
                 if (DialogResult.No == result)
@@ -1349,7 +1349,7 @@ namespace Braneza.DralaRaLab.UI.View
                 //执行运动方式
                 _panelCalib.combCalibPointMoveCmd.Properties.Items.Clear();
                 // Only KEFRAME_POINTS_MOVE is offered as the move command.
-                _panelCalib.combCalibPointMoveCmd.Properties.Items.Add(Presenter.MWobj.WobjExcuteMoveTypeNameSearch(MMoveType.KEFRAME_POINTS_MOVE));
+                _panelCalib.combCalibPointMoveCmd.Properties.Items.Add(Presenter.MWobj.WobjExcuteMoveTypeNameSearch(MMoveType.MOVJ));
                 _panelCalib.combCalibPointMoveCmd.SelectedItem = _panelCalib.combCalibPointMoveCmd.Properties.Items[0];
             }
             #endregion 初始化标定界面控件
@@ -1359,7 +1359,7 @@ namespace Braneza.DralaRaLab.UI.View
             // The return value tells whether the active tool could be identified at all. The out
             // flag tells whether its type suits the hold mode: a held workpiece needs an external
             // tool and an external workpiece needs a held tool.
-            bool isHoldWobj = Presenter.IsToolMatchingWhenCalib(RobHold, out result);
+            bool isHoldWobj = Presenter.IsToolMatchingWhenCalib(RobHold, ref result);
             if (!isHoldWobj)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show(UITools.GTR("当前工具未知，请检查"), UITools.GTR("提示"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -1480,7 +1480,7 @@ namespace Braneza.DralaRaLab.UI.View
             // name is read but not used below.
             string name = (string)dataRow[WobjSettingsPresenter.Name];
 
-            MRobotHoldWobjType robotHoldWobjType = RobHold ? MRobotHoldWobjType.ROBHOLD_WOBJ : MRobotHoldWobjType.UN_ROBHOLD_WOBJ;
+            MRobotHoldWobjType robotHoldWobjType = RobHold ? MRobotHoldWobjType.ROBOT_HOLD : MRobotHoldWobjType.FIXED_WOBJ;
 
             Logger.LogTranslatedOperation("【控制器参数配置】-【安装参数】-【工件】-【标定】-【执行运动】:按下");
 
@@ -1522,7 +1522,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             #region 标定前检查
             bool result = true;
-            bool isHoldWobj = Presenter.IsToolMatchingWhenCalib(RobHold, out result);
+            bool isHoldWobj = Presenter.IsToolMatchingWhenCalib(RobHold, ref result);
             if (!isHoldWobj)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show(UITools.GTR("当前工具未知，请检查"), UITools.GTR("提示"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -1541,7 +1541,7 @@ namespace Braneza.DralaRaLab.UI.View
                 return;
             }
 
-            if (UFrameCalibMethod == MWobjUFrameCalibMethod.KEFRAME_NONE && OFrameCalibMethod == MWobjOFrameCalibMethod.OFKEFRAME_NONE)
+            if (UFrameCalibMethod == MWobjUFrameCalibMethod.NO_MODIFY && OFrameCalibMethod == MWobjOFrameCalibMethod.NO_MODIFY)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show(UITools.GTR("未选择标定方法，无法取点"), UITools.GTR("提示"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -1558,11 +1558,11 @@ namespace Braneza.DralaRaLab.UI.View
             #region 保存数据到对应的点表中
             M_RobPos rPos = new M_RobPos();
 
-            MRobotHoldWobjType robotHoldWobjType = RobHold ? MRobotHoldWobjType.ROBHOLD_WOBJ : MRobotHoldWobjType.UN_ROBHOLD_WOBJ;
+            MRobotHoldWobjType robotHoldWobjType = RobHold ? MRobotHoldWobjType.ROBOT_HOLD : MRobotHoldWobjType.FIXED_WOBJ;
 
             // The position is read in the frame matching the hold mode. If that read fails,
             // nothing is stored and the modified flag stays as it was.
-            if (!Presenter.GetCurPos(robotHoldWobjType, out rPos))
+            if (!Presenter.GetCurPos(robotHoldWobjType, ref rPos))
                 return;
 
             dataRow["Tag"] = rPos;
@@ -1599,7 +1599,7 @@ namespace Braneza.DralaRaLab.UI.View
         /// <param name="e"></param>
         private void btnCalibResultCount_Click(object sender, EventArgs e)
         {
-            if (UFrameCalibMethod == MWobjUFrameCalibMethod.KEFRAME_NONE && OFrameCalibMethod == MWobjOFrameCalibMethod.OFKEFRAME_NONE)
+            if (UFrameCalibMethod == MWobjUFrameCalibMethod.NO_MODIFY && OFrameCalibMethod == MWobjOFrameCalibMethod.NO_MODIFY)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show(UITools.GTR("标定方法均是无修改，无法标定计算"), UITools.GTR("提示"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -1609,11 +1609,11 @@ namespace Braneza.DralaRaLab.UI.View
             M_Pose OFrameResult = new M_Pose();
 
             //根据不同的标定方法，标定计算
-            MRobotHoldWobjType robotHoldWobjType = RobHold ? MRobotHoldWobjType.ROBHOLD_WOBJ : MRobotHoldWobjType.UN_ROBHOLD_WOBJ;
+            MRobotHoldWobjType robotHoldWobjType = RobHold ? MRobotHoldWobjType.ROBOT_HOLD : MRobotHoldWobjType.FIXED_WOBJ;
 
             // The UFMec text and the UFFix value go into the calculation. On failure, earlier
             // results and flags are kept.
-            if (!Presenter.CalculateCalibResult(_panelWobj.txtUFMec.Text, robotHoldWobjType, UFFix, UFrameCalibMethod, OFrameCalibMethod, out UFrameResult, out OFrameResult))
+            if (!Presenter.CalculateCalibResult(_panelWobj.txtUFMec.Text, robotHoldWobjType, UFFix, UFrameCalibMethod, OFrameCalibMethod, ref UFrameResult, ref OFrameResult))
                 return;
 
             _isCalibPointDataModified = false;
@@ -1639,12 +1639,12 @@ namespace Braneza.DralaRaLab.UI.View
 
             // Only frames with a method other than NONE are overwritten. The other frame keeps its
             // value on screen and is saved as shown.
-            if (UFrameCalibMethod != MWobjUFrameCalibMethod.KEFRAME_NONE)
+            if (UFrameCalibMethod != MWobjUFrameCalibMethod.NO_MODIFY)
             {
                 UFrame = UFrameCalibResult;
             }
 
-            if (OFrameCalibMethod != MWobjOFrameCalibMethod.OFKEFRAME_NONE)
+            if (OFrameCalibMethod != MWobjOFrameCalibMethod.NO_MODIFY)
             {
                 OFrame = OFrameCalibResult;
             }
