@@ -629,6 +629,10 @@ namespace FennoRex
         public int GetElectricControlCabinetType() { return Native.Vc.CabinetType; }
         public int GetToolWobjMatchStatus() { return Native.Vc.ToolWobjMatchStatus; }
         public bool GetIdentifyState() { return Native.Vc.IdentifyState; }
+        /// <summary>Marks whether an identification runs (set by the page that starts or ends it).</summary>
+        public void SetIdentifyState(bool running) { Native.Vc.IdentifyState = running; }
+        /// <summary>Records which identification function the pages use.</summary>
+        public void SetIdentifyFunctionType(int type) { Native.Vc.IdentifyFunctionType = type; }
         public int GetRmtIoStopEnableState() { return Native.Vc.RmtIoStopEnableState; }
         public int GetRmtIoSubMode() { return Native.Vc.RmtIoSubMode; }
 

@@ -960,7 +960,11 @@ public enum M_IdentifyFunctionType
     /// 工具辨识
     TOOL_IDENTIFY,
     /// 负载辨识
-    LOAD_IDENTIFY
+    LOAD_IDENTIFY,
+    /// 无辨识功能
+    IDENTIFY_NONE,
+    /// 二次编码器辨识
+    IDENTIFY_SECOND_ENCODER
 }
 
 /// 语言包检测结果枚举

@@ -371,7 +371,7 @@ namespace Braneza.DralaRaLab.UI.View
             M_RBTTYPE_E robotType = MelraLia.MController.GetInstance().GetRobotType();
             // The identify button shows only for the R24_6A type or controllers at version 4024.4
             // or later, and never on a virtual controller.
-            if (robotType != M_RBTTYPE_E.M_R24_6A&&!this._isNewerThan24C4)
+            if (robotType != M_RBTTYPE_E.RBTYPE_SIXR_A&&!this._isNewerThan24C4)
             {
                 this._panelLoad.btnIdentifyFuntion.Visible = false;
             }
@@ -466,10 +466,10 @@ namespace Braneza.DralaRaLab.UI.View
                         structuralParameter.GetParameter();
                         switch (structuralParameter.RobotType)
                         {
-                            case M_RBTTYPE_E.M_R24_6A:
-                            case M_RBTTYPE_E.M_R64_6A:
-                            case M_RBTTYPE_E.M_R64_6C_F2:
-                            case M_RBTTYPE_E.M_R64_6C_F3:
+                            case M_RBTTYPE_E.RBTYPE_SIXR_A:
+                            case M_RBTTYPE_E.RBTYPE_SIXR_B:
+                            case M_RBTTYPE_E.RBTYPE_SIXR_C:
+                            case M_RBTTYPE_E.RBTYPE_SIXR_D:
                                 isSixAxisRobot = true;
                                 break;
                             default:
@@ -483,21 +483,21 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 switch (MController.GetInstance().GetRobotType())
                 {
-                    case M_RBTTYPE_E.M_R24_4C_F3:
-                    case M_RBTTYPE_E.M_R32_4:
-                    case M_RBTTYPE_E.M_R32_4E:
-                    case M_RBTTYPE_E.M_R43_4S:
-                    case M_RBTTYPE_E.M_R43_4M:
-                    case M_RBTTYPE_E.M_R35_4A:
-                    case M_RBTTYPE_E.M_R45_4S:
-                    case M_RBTTYPE_E.M_R55_4XL:
-                    case M_RBTTYPE_E.M_R80_4S:
+                    case M_RBTTYPE_E.RBTYPE_SCARA_A:
+                    case M_RBTTYPE_E.RBTYPE_SCARA_C:
+                    case M_RBTTYPE_E.RBTYPE_SCARA_E:
+                    case M_RBTTYPE_E.RBTYPE_SCARA_R:
+                    case M_RBTTYPE_E.RBTYPE_SCARA_D:
+                    case M_RBTTYPE_E.RBTYPE_PALLET_A:
+                    case M_RBTTYPE_E.RBTYPE_PALLET_B:
+                    case M_RBTTYPE_E.RBTYPE_SCARA_SCREW_FOUR:
+                    case M_RBTTYPE_E.RBTYPE_FOUR_NA:
                         isSixAxisRobot = false;
                         break;
-                    case M_RBTTYPE_E.M_R24_6A:
-                    case M_RBTTYPE_E.M_R64_6A:
-                    case M_RBTTYPE_E.M_R64_6C_F2:
-                    case M_RBTTYPE_E.M_R64_6C_F3:
+                    case M_RBTTYPE_E.RBTYPE_SIXR_A:
+                    case M_RBTTYPE_E.RBTYPE_SIXR_B:
+                    case M_RBTTYPE_E.RBTYPE_SIXR_C:
+                    case M_RBTTYPE_E.RBTYPE_SIXR_D:
                         isSixAxisRobot = true;
                         break;
                     default:
@@ -647,7 +647,7 @@ namespace Braneza.DralaRaLab.UI.View
             if (sender == null)
                 return;
             M_IdentifyFunctionType curNum = MController.GetInstance().GetIdentifyFunctionType();
-            if (curNum == M_IdentifyFunctionType.M_FUNCTION_NONE)
+            if (curNum == M_IdentifyFunctionType.IDENTIFY_NONE)
                 return;
             int status = (int)sender;
             int index = getPageIndex(status);
@@ -1064,7 +1064,7 @@ namespace Braneza.DralaRaLab.UI.View
             }
             Presenter.ShowMessage(UITools.GTR("※建议完成热机后再进行空载校准/带载辨识。"));
             MelraLia.MController.GetInstance().SetIdentifyPermitFlag(false);
-            MelraLia.MController.GetInstance().SetIdentifyFunctionType(MelraLia.M_IdentifyFunctionType.M_FUNCTION_LOAD);
+            MelraLia.MController.GetInstance().SetIdentifyFunctionType(MelraLia.M_IdentifyFunctionType.LOAD_IDENTIFY);
             M_LoadIdentifyData trajectoryData = new M_LoadIdentifyData();
             this.Presenter.MLoad.GetTrajectory(ref trajectoryData);
             this.RefreshTrajectoryInfo(trajectoryData);
@@ -2080,7 +2080,7 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 return;
             }
-            if (!controller.ConfirmUserAuthority(M_EUSER_MODE.M_MODE_ES, false))
+            if (!controller.ConfirmUserAuthority(M_EUSER_MODE.USER_MANAGE, false))
             {
                 if (_isPageEdit)
                 {

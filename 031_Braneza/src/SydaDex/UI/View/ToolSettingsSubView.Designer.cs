@@ -1071,7 +1071,7 @@ namespace Braneza.DralaRaLab.UI.View
 
             // 是否二次编码器模式
             var type = MController.GetInstance().GetIdentifyFunctionType();
-            if (type == M_IdentifyFunctionType.IDENTIFY_SECONDENCODER_FUNC)
+            if (type == M_IdentifyFunctionType.IDENTIFY_SECOND_ENCODER)
             {
                 return;
             }
@@ -1600,7 +1600,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             _panelCalib.labelCalibTool.Text = _panelTool.combTool.Text;
 
-            MRobotHoldToolType installType = RobHold ? MRobotHoldToolType.HOLD : MRobotHoldToolType.UNHOLD;
+            MRobotHoldToolType installType = RobHold ? MRobotHoldToolType.ROBOT_HOLD : MRobotHoldToolType.EXTERN_TOOL;
             _panelCalib.labelToolCalib.Text = Presenter.MTool.ToolCalibrateTitleSearch(installType);
             _panelCalib.combCalibMethod.Properties.Items.Clear();
             List<string> calibMethodList = Presenter.MTool.HoldTypeCalibMethodSearch(installType);
@@ -2144,7 +2144,7 @@ namespace Braneza.DralaRaLab.UI.View
 
             Presenter.ShowMessage(UITools.GTR("※建议完成热机后再进行空载校准/带载辨识。"));
             MController.GetInstance().SetIdentifyPermitFlag(false);
-            MController.GetInstance().SetIdentifyFunctionType(M_IdentifyFunctionType.IDENTIFY_COMMON_FUNC);//设置类型为普通辨识
+            MController.GetInstance().SetIdentifyFunctionType(M_IdentifyFunctionType.TOOL_IDENTIFY);//设置类型为普通辨识
             M_LoadIdentifyData trajectoryData = new M_LoadIdentifyData();  //取得当前轨迹信息并显示
             Presenter.MTool.GetTrajectory(ref trajectoryData);
             RefreshTrajectoryInfo(trajectoryData);
@@ -3199,7 +3199,7 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 return;
             }
-            else if (controller.ConfirmUserAuthority(M_EUSER_MODE.USER_APPLICATION_GROUP, false) == false)
+            else if (controller.ConfirmUserAuthority(M_EUSER_MODE.USER_MANAGE, false) == false)
             {
                 if (true == _isPageEdit)
                 {
