@@ -277,16 +277,16 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // mode (robot-held or not). Otherwise the table is rebuilt empty for the method
             // selected in the view.
             if (View.RobHold &&
-                (MelraLia.MToolCalibMethod.RobotHold_TCP == calibMethod
-                 || MelraLia.MToolCalibMethod.RobotHold_TCP2 == calibMethod
+                (MelraLia.MToolCalibMethod.ROB_HOLD_TOOL_3TCP == calibMethod
+                 || MelraLia.MToolCalibMethod.ROB_HOLD_TOOL_3TCPZX == calibMethod
                 )
                 ||
                   !View.RobHold
                     &&
-                  (MelraLia.MToolCalibMethod.RobotNotHold_TCP == calibMethod
-                 || MelraLia.MToolCalibMethod.RobotNotHold_XAxis == calibMethod
-                 || MelraLia.MToolCalibMethod.RobotNotHold_YAxis == calibMethod
-                 || MelraLia.MToolCalibMethod.RobotNotHold_Origin == calibMethod
+                  (MelraLia.MToolCalibMethod.EXTERN_TOOL_1TCP == calibMethod
+                 || MelraLia.MToolCalibMethod.EXTERN_TOOL_1TCPX == calibMethod
+                 || MelraLia.MToolCalibMethod.EXTERN_TOOL_1TCPZX == calibMethod
+                 || MelraLia.MToolCalibMethod.EXTERN_TOOL_3TCP == calibMethod
                     )
                  )
             {

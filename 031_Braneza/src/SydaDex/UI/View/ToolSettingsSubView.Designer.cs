@@ -119,7 +119,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             get
             {
-                MToolCalibMethod calibMethod = MToolCalibMethod.CALIB_TOOL_XY_OLD;
+                MToolCalibMethod calibMethod = MToolCalibMethod.ROB_HOLD_TOOL_3TCP;
 
                 foreach (MToolCalibMethod enumObj in Enum.GetValues(typeof(MToolCalibMethod)))
                 {
@@ -241,7 +241,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             get
             {
-                int excuteMoveType = (int)MMoveType.Joint_Move;
+                int excuteMoveType = (int)MMoveType.MOVJ;
 
                 foreach (MMoveType enumObj in Enum.GetValues(typeof(MMoveType)))
                 {
@@ -714,7 +714,7 @@ namespace Braneza.DralaRaLab.UI.View
             }
 
             M_RBTTYPE_E robotType = MController.GetInstance().GetRobotType(); //获取机器人类型
-            if (robotType != M_RBTTYPE_E.MNJ6 && !_isNewerThan24C4)  //协作机型且不满足控制器版本号需求
+            if (robotType != M_RBTTYPE_E.RBTYPE_SIXR_A && !_isNewerThan24C4)  //协作机型且不满足控制器版本号需求
             {
                 _panelTool.btnIdentifyFuntion.Visible = false;
             }
@@ -825,7 +825,7 @@ namespace Braneza.DralaRaLab.UI.View
             SetCalibControlsShow();
 
             _panelCalib.combCalibPointMoveCmd.Properties.Items.Clear();
-            _panelCalib.combCalibPointMoveCmd.Properties.Items.Add(Presenter.MTool.ToolExcuteMoveTypeNameSearch(MMoveType.Joint_Move));
+            _panelCalib.combCalibPointMoveCmd.Properties.Items.Add(Presenter.MTool.ToolExcuteMoveTypeNameSearch(MMoveType.MOVJ));
             _panelCalib.combCalibPointMoveCmd.SelectedItem = _panelCalib.combCalibPointMoveCmd.Properties.Items[0];
 
             _panelTool.combTool.Properties.Items.Clear();
@@ -918,10 +918,10 @@ namespace Braneza.DralaRaLab.UI.View
                         M_RBTTYPE_E mch_type = structParam.RobotType;
                         switch (mch_type)
                         {
-                            case M_RBTTYPE_E.MNJ6:
-                            case M_RBTTYPE_E.MNJ6_T550:
-                            case M_RBTTYPE_E.MNJ6_HR1:
-                            case M_RBTTYPE_E.MNJ6_H1A:
+                            case M_RBTTYPE_E.RBTYPE_SIXR_A:
+                            case M_RBTTYPE_E.RBTYPE_SIXR_B:
+                            case M_RBTTYPE_E.RBTYPE_SIXR_C:
+                            case M_RBTTYPE_E.RBTYPE_SIXR_D:
                                 isSixAxisRobot = true;
                                 break;
                             default:
@@ -940,21 +940,21 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 switch (MController.GetInstance().GetRobotType())
                 {
-                    case M_RBTTYPE_E.MTSCARA:
-                    case M_RBTTYPE_E.MTSCARA_RIGHTARM:
-                    case M_RBTTYPE_E.MTSCARA_LEFTARM:
-                    case M_RBTTYPE_E.MPSCARA:
-                    case M_RBTTYPE_E.MDELTARB:
-                    case M_RBTTYPE_E.MPALLET:
-                    case M_RBTTYPE_E.MPICKER:
-                    case M_RBTTYPE_E.MCUSTOM:
-                    case M_RBTTYPE_E.MQASCARA:
+                    case M_RBTTYPE_E.RBTYPE_SCARA_A:
+                    case M_RBTTYPE_E.RBTYPE_SCARA_C:
+                    case M_RBTTYPE_E.RBTYPE_SCARA_E:
+                    case M_RBTTYPE_E.RBTYPE_SCARA_R:
+                    case M_RBTTYPE_E.RBTYPE_DELTA_A:
+                    case M_RBTTYPE_E.RBTYPE_PALLET_A:
+                    case M_RBTTYPE_E.RBTYPE_PALLET_B:
+                    case M_RBTTYPE_E.RBTYPE_FOUR_NA:
+                    case M_RBTTYPE_E.RBTYPE_SCARA_D:
                         isSixAxisRobot = false;
                         break;
-                    case M_RBTTYPE_E.MNJ6:
-                    case M_RBTTYPE_E.MNJ6_T550:
-                    case M_RBTTYPE_E.MNJ6_HR1:
-                    case M_RBTTYPE_E.MNJ6_H1A:
+                    case M_RBTTYPE_E.RBTYPE_SIXR_A:
+                    case M_RBTTYPE_E.RBTYPE_SIXR_B:
+                    case M_RBTTYPE_E.RBTYPE_SIXR_C:
+                    case M_RBTTYPE_E.RBTYPE_SIXR_D:
                         isSixAxisRobot = true;
                         break;
                     default:
@@ -1536,8 +1536,8 @@ namespace Braneza.DralaRaLab.UI.View
                 }
             }
 
-            if (Presenter.MTool.CalibMethodNameSearch(MToolCalibMethod.CALIB_TOOL_XY_OLD).Equals(combCalibMethod.Text) ||
-                Presenter.MTool.CalibMethodNameSearch(MToolCalibMethod.CALIB_TOOL_ZDIR_OLD).Equals(combCalibMethod.Text))
+            if (Presenter.MTool.CalibMethodNameSearch(MToolCalibMethod.ROB_HOLD_TOOL_3TCP).Equals(combCalibMethod.Text) ||
+                Presenter.MTool.CalibMethodNameSearch(MToolCalibMethod.ROB_HOLD_TOOL_3TCPZX).Equals(combCalibMethod.Text))
             {
                 ushort toolId = MController.GetInstance().GetTool().GetCurrentId();
                 _panelCalib.labelCurrentToolId.Text = Presenter.MTool.ToolIdNameSearch((MToolId)(int)toolId);
@@ -1563,31 +1563,31 @@ namespace Braneza.DralaRaLab.UI.View
         /// <param name="calibMethod"></param>
         private void SetGridViewSize(MToolCalibMethod calibMethod)
         {
-            if (calibMethod.Equals(MToolCalibMethod.CALIB_TOOL_XY_NEW))
+            if (calibMethod.Equals(MToolCalibMethod.EXTERN_TOOL_1TCP))
             {
                 _panelCalib.labelCalibMethodDesc.Visible = true;
             }
-            else if (calibMethod.Equals(MToolCalibMethod.CALIB_TOOL_ZDIR_NEW))
+            else if (calibMethod.Equals(MToolCalibMethod.EXTERN_TOOL_1TCPZX))
             {
                     _panelCalib.labelCalibMethodDesc.Visible = true;
             }
-            else if (calibMethod.Equals(MToolCalibMethod.CALIB_TOOL_FIVE_POINT_NEW) || calibMethod.Equals(MToolCalibMethod.CALIB_FLANGE_FOUR_POINT))  //新增更小取点方式
+            else if (calibMethod.Equals(MToolCalibMethod.EXTERN_TOOL_3TCPZX) || calibMethod.Equals(MToolCalibMethod.EXTERN_TOOL_3TCP))  //新增更小取点方式
             {
                 _panelCalib.labelCalibMethodDesc.Visible = false;
             }
-            else if (calibMethod.Equals(MToolCalibMethod.CALIB_TOOL_XY_OLD))
+            else if (calibMethod.Equals(MToolCalibMethod.ROB_HOLD_TOOL_3TCP))
             {
                 _panelCalib.labelCalibMethodDesc.Visible = true;
             }
-            else if (calibMethod.Equals(MToolCalibMethod.CALIB_TOOL_ZDIR_OLD))
+            else if (calibMethod.Equals(MToolCalibMethod.ROB_HOLD_TOOL_3TCPZX))
             {
                 _panelCalib.labelCalibMethodDesc.Visible = false;
             }
-            else if (calibMethod.Equals(MToolCalibMethod.CALIB_TOOL_FIVE_POINT_OLD)|| calibMethod.Equals(MToolCalibMethod.CALIB_FLANGE_FOUR_POINT_OLD))
+            else if (calibMethod.Equals(MToolCalibMethod.EXTERN_TOOL_1TCPX)|| calibMethod.Equals(MToolCalibMethod.ROB_HOLD_TOOL_3TCPX))
             {
                 _panelCalib.labelCalibMethodDesc.Visible = false;
             }
-            else if (calibMethod.Equals(MToolCalibMethod.CALIB_TOOL_ANGLE_REFERENCE))
+            else if (calibMethod.Equals(MToolCalibMethod.EXTERN_TOOL_3TCPX))
             {
                 _panelCalib.labelCalibMethodDesc.Visible = false;
             }
@@ -1787,7 +1787,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             M_Pose result = new M_Pose();
             //所有示教点均设置完成判断移在前台
-            MToolCalibMethod calibMethod = MToolCalibMethod.CALIB_TOOL_XY_NEW;
+            MToolCalibMethod calibMethod = MToolCalibMethod.EXTERN_TOOL_1TCP;
 
             foreach (MToolCalibMethod enumObj in Enum.GetValues(typeof(MToolCalibMethod)))
             {
@@ -1985,12 +1985,12 @@ namespace Braneza.DralaRaLab.UI.View
             M_RBTTYPE_E robotType = MController.GetInstance().GetRobotType(); //获取机器人类型
             switch (robotType)
             {
-                case M_RBTTYPE_E.MNJ6:
-                case M_RBTTYPE_E.MNJ6_T550:
-                case M_RBTTYPE_E.MNJ6_HR1:
-                case M_RBTTYPE_E.MNJ6_H1A:
+                case M_RBTTYPE_E.RBTYPE_SIXR_A:
+                case M_RBTTYPE_E.RBTYPE_SIXR_B:
+                case M_RBTTYPE_E.RBTYPE_SIXR_C:
+                case M_RBTTYPE_E.RBTYPE_SIXR_D:
                     _panelTool.ToolLoadEdit.EnableBaseOnRobotJointNum = 6;
-                    if (robotType == M_RBTTYPE_E.MNJ6)   //目前只有MNJ开放辨识功能
+                    if (robotType == M_RBTTYPE_E.RBTYPE_SIXR_A)   //目前只有MNJ开放辨识功能
                     {
                         _panelTool.btnIdentifyFuntion.Enabled = flag;
                     }
@@ -2008,7 +2008,7 @@ namespace Braneza.DralaRaLab.UI.View
         /// <param name="e"></param>
         private void combCalibPointMoveCmd_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (_panelCalib.combCalibPointMoveCmd.Text == Presenter.MTool.ToolExcuteMoveTypeNameSearch(MMoveType.Space_Arc_Star))
+            if (_panelCalib.combCalibPointMoveCmd.Text == Presenter.MTool.ToolExcuteMoveTypeNameSearch(MMoveType.JUMP))
             {
                 _panelCalib.label_LH.Visible = true;
                 _panelCalib.label_MH.Visible = true;
