@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Remoting.Messaging;
@@ -22,23 +23,12 @@ namespace RobotLab.Tests
     /// </summary>
     public class MechUnitTests : IDisposable
     {
-        private static async Task<Controller> ConnectedController()
-        {
-            MController.GetInstance().GetConnection().Disconnect();
-            MController.GetInstance().MSetControllerType(0);
-            MController.GetInstance().MSetVCRootLocation("");
-            var builder = new RobotControllerBuilder();
-            Assert.True(builder.BuildRobotControllerNode(new WorkstationNodeData { PathCode = Command.CreateSubItem(null, null), SelfId = Guid.NewGuid() }));
-            Command.SendCommand(builder.Controller.PathCode, (uint)CommandType.ACTIVE_CONTROLLER, true);
-            ControllerFactory.GetInstance().GetControllerInfo().SetController(builder.Controller);
-            Assert.True(await builder.Controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
-            return builder.Controller;
-        }
-
-        /// <summary>A service of the main window (its presenter, output and operation-log docks) that the pages
-        /// register with and log to; the main window is not there, so every call does nothing.</summary>
+        /// <summary>A service of the main window or the workstation tree: the main window is not there, so every
+        /// call does nothing, except that the workstation names the active controller's node.</summary>
         private class NoMainWindow<T> : RealProxy
         {
+            public string RcPathCode;
+
             public NoMainWindow() : base(typeof(T)) { }
 
             public static T Service => (T)new NoMainWindow<T>().GetTransparentProxy();
@@ -48,8 +38,31 @@ namespace RobotLab.Tests
                 var call = (IMethodCallMessage)msg;
                 Type type = ((MethodInfo)call.MethodBase).ReturnType;
                 object result = type != typeof(void) && type.IsValueType ? Activator.CreateInstance(type) : null;
+                if (call.MethodName == "get_CurActivatedRcPathCode")
+                    result = RcPathCode;
                 return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
             }
+        }
+
+        /// <summary>A connected controller, created in the workstation as the IDE creates it and active there.</summary>
+        private static async Task<Controller> ConnectedController()
+        {
+            MController.GetInstance().GetConnection().Disconnect();
+            MController.GetInstance().MSetControllerType(0);
+            MController.GetInstance().MSetVCRootLocation("");
+            ServiceLocator.Instance().RemoveService<IWorkstationViewPresenterService>();
+            var workstation = new NoMainWindow<IWorkstationViewPresenterService>();
+            ServiceLocator.Instance().AddService((IWorkstationViewPresenterService)workstation.GetTransparentProxy());
+            Controller controller = null;
+            ControllerChange added = c => controller = c;
+            ControllerManager.ControllerAdded += added;
+            ControllerManager.CreateRobotController(new WorkstationNodeData { PathCode = Command.CreateSubItem(null, null), SelfId = Guid.NewGuid() });
+            ControllerManager.ControllerAdded -= added;
+            workstation.RcPathCode = controller.PathCode;
+            Command.SendCommand(controller.PathCode, (uint)CommandType.ACTIVE_CONTROLLER, true);
+            ControllerFactory.GetInstance().GetControllerInfo().SetController(controller);
+            Assert.True(await controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
+            return controller;
         }
 
         public MechUnitTests()
@@ -64,6 +77,7 @@ namespace RobotLab.Tests
             ServiceLocator.Instance().RemoveService<IMainViewPresenterService>();
             ServiceLocator.Instance().RemoveService<IOutputViewPresenterService>();
             ServiceLocator.Instance().RemoveService<IOperationLogService>();
+            ServiceLocator.Instance().RemoveService<IWorkstationViewPresenterService>();
         }
 
         private static T Find<T>(Control parent, string name) where T : Control
@@ -118,5 +132,78 @@ namespace RobotLab.Tests
             controller.Disconnect(false);
         }
 
+        /// <summary>Closes each message box a page shows while the test drives it.</summary>
+        private static Timer CloseMessageBoxes(Form host)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f != host && f.Modal)
+                    {
+                        f.DialogResult = DialogResult.OK;
+                        f.Close();
+                    }
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>A program folder holding the work-object page's pictures (skin2), as the installed IDE has them.</summary>
+        private static string WithWobjPictures()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "wobj-" + Path.GetRandomFileName());
+            foreach (FieldInfo f in typeof(Braneza.DralaRaLab.DTO.Core.ImageHelper.ImageHelper).GetFields(BindingFlags.Public | BindingFlags.Static))
+            {
+                if (!f.Name.StartsWith("Wobj", StringComparison.Ordinal)) continue;
+                // The page names them with '\\' separators, which Mono takes as part of the file name.
+                string file = Path.Combine(dir, (string)f.GetValue(null));
+                Directory.CreateDirectory(Path.GetDirectoryName(file));
+                using (var picture = new System.Drawing.Bitmap(2, 2)) picture.Save(file, System.Drawing.Imaging.ImageFormat.Jpeg);
+            }
+            return dir;
+        }
+
+        /// <summary>J18 work objects (安装参数 -> 工件): a user frame typed for wobj1 and saved as the parameter
+        /// window saves reaches the controller; a robot-held work object with a user frame that is not fixed is
+        /// refused and leaves the controller's data as it was.</summary>
+        [Fact]
+        public async Task WobjUserFrameIsSavedAndHeldWobjWithLooseFrameRefused()
+        {
+            // The IDE keeps the robot type of the controller it worked with last.
+            int robotType = Braneza.DralaRaLab.BLL.Config.IdeConfig.Data.RobotType;
+            Braneza.DralaRaLab.BLL.Config.IdeConfig.Data.RobotType = (int)M_RBTTYPE_E.RBTYPE_SIXR_A;
+            Controller controller = await ConnectedController();
+            string cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = WithWobjPictures();
+            using (var view = new WobjSettingsView(new DocumentInfo { Name = "WobjSettingsView", Text = "工件", Tag = controller }))
+            using (var host = Host(view))
+            using (CloseMessageBoxes(host))
+            {
+                view.RefreshData();
+                Find<DevExpress.XtraEditors.ComboBoxEdit>(view, "combWobj").Text = "wobj1";
+                Application.DoEvents();
+                Find<XYZABCEdit>(view, "txtUFrame").EditValue = new double[] { 100, 200, 300, 0, 0, 90 };
+                view.SaveData(controller);
+
+                var saved = new M_WobjData();
+                Assert.True(MController.GetInstance().GetWobj().GetWobjParam(1, ref saved));
+                Assert.Equal(new double[] { 100, 200, 300, 0, 0, 90 }, saved.UFrame.Data);
+                Assert.False(saved.RobHold);
+
+                Find<DevExpress.XtraEditors.ToggleSwitch>(view, "switchRobHold").IsOn = true;
+                Find<XYZABCEdit>(view, "txtUFrame").EditValue = new double[] { 1, 2, 3, 0, 0, 0 };
+                view.SaveData(controller);
+
+                Assert.True(MController.GetInstance().GetWobj().GetWobjParam(1, ref saved));
+                Assert.False(saved.RobHold);
+                Assert.Equal(100, saved.UFrame.Data[0]);
+            }
+            Environment.CurrentDirectory = cwd;
+            controller.Disconnect(false);
+            Braneza.DralaRaLab.BLL.Config.IdeConfig.Data.RobotType = robotType;
+        }
     }
 }

@@ -142,6 +142,9 @@ namespace Braneza.DralaRaLab.UI.View
         {
             _presenter = _mvvmContext.GetViewModel<ToolSettingsPresenter>();
             Presenter = _presenter;
+            _subView.DataBind(_presenter);
+            Load += OnLoad;
+            HandleDestroyed += _presenter.OnViewDestroyed;
         }
 
         public void ViewShowRefresh(object controller, uint refreshType)
