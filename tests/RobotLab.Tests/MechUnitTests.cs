@@ -23,12 +23,10 @@ namespace RobotLab.Tests
     /// </summary>
     public class MechUnitTests : IDisposable
     {
-        /// <summary>A service of the main window or the workstation tree: the main window is not there, so every
-        /// call does nothing, except that the workstation names the active controller's node.</summary>
+        /// <summary>A service of the main window or the workstation tree that the pages register with, log to or
+        /// ask; neither is there, so every call does nothing.</summary>
         private class NoMainWindow<T> : RealProxy
         {
-            public string RcPathCode;
-
             public NoMainWindow() : base(typeof(T)) { }
 
             public static T Service => (T)new NoMainWindow<T>().GetTransparentProxy();
@@ -38,31 +36,25 @@ namespace RobotLab.Tests
                 var call = (IMethodCallMessage)msg;
                 Type type = ((MethodInfo)call.MethodBase).ReturnType;
                 object result = type != typeof(void) && type.IsValueType ? Activator.CreateInstance(type) : null;
-                if (call.MethodName == "get_CurActivatedRcPathCode")
-                    result = RcPathCode;
                 return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
             }
         }
 
-        /// <summary>A connected controller, created in the workstation as the IDE creates it and active there.</summary>
+        /// <summary>A connected controller of the workstation, built and activated as the workstation does; the
+        /// workstation tree (no node active there) answers the pages that ask it.</summary>
         private static async Task<Controller> ConnectedController()
         {
             MController.GetInstance().GetConnection().Disconnect();
             MController.GetInstance().MSetControllerType(0);
             MController.GetInstance().MSetVCRootLocation("");
             ServiceLocator.Instance().RemoveService<IWorkstationViewPresenterService>();
-            var workstation = new NoMainWindow<IWorkstationViewPresenterService>();
-            ServiceLocator.Instance().AddService((IWorkstationViewPresenterService)workstation.GetTransparentProxy());
-            Controller controller = null;
-            ControllerChange added = c => controller = c;
-            ControllerManager.ControllerAdded += added;
-            ControllerManager.CreateRobotController(new WorkstationNodeData { PathCode = Command.CreateSubItem(null, null), SelfId = Guid.NewGuid() });
-            ControllerManager.ControllerAdded -= added;
-            workstation.RcPathCode = controller.PathCode;
-            Command.SendCommand(controller.PathCode, (uint)CommandType.ACTIVE_CONTROLLER, true);
-            ControllerFactory.GetInstance().GetControllerInfo().SetController(controller);
-            Assert.True(await controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
-            return controller;
+            ServiceLocator.Instance().AddService(NoMainWindow<IWorkstationViewPresenterService>.Service);
+            var builder = new RobotControllerBuilder();
+            Assert.True(builder.BuildRobotControllerNode(new WorkstationNodeData { PathCode = Command.CreateSubItem(null, null), SelfId = Guid.NewGuid() }));
+            Command.SendCommand(builder.Controller.PathCode, (uint)CommandType.ACTIVE_CONTROLLER, true);
+            ControllerFactory.GetInstance().GetControllerInfo().SetController(builder.Controller);
+            Assert.True(await builder.Controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
+            return builder.Controller;
         }
 
         public MechUnitTests()
@@ -172,9 +164,6 @@ namespace RobotLab.Tests
         [Fact]
         public async Task WobjUserFrameIsSavedAndHeldWobjWithLooseFrameRefused()
         {
-            // The IDE keeps the robot type of the controller it worked with last.
-            int robotType = Braneza.DralaRaLab.BLL.Config.IdeConfig.Data.RobotType;
-            Braneza.DralaRaLab.BLL.Config.IdeConfig.Data.RobotType = (int)M_RBTTYPE_E.RBTYPE_SIXR_A;
             Controller controller = await ConnectedController();
             string cwd = Environment.CurrentDirectory;
             Environment.CurrentDirectory = WithWobjPictures();
@@ -203,7 +192,6 @@ namespace RobotLab.Tests
             }
             Environment.CurrentDirectory = cwd;
             controller.Disconnect(false);
-            Braneza.DralaRaLab.BLL.Config.IdeConfig.Data.RobotType = robotType;
         }
     }
 }
