@@ -67,7 +67,7 @@ namespace Braneza.DralaRaLab.UI.View
                     BaseView.PresenterSpe.SetRelayResponseTime(time);
             };
             foreach (Control control in _diCombos.Concat<Control>(_doCombos).Concat(new[] { _triggerEdit, _relayTimeEdit }))
-                ListControlItem.Add(new ControlItemShowStrategy(control, null, ControlItemShowStrategy.Type.Enble) { CtrlAuthority = true });
+                ListControlItem.Add(new ControlItemShowStrategy(control, BaseView.PresenterSpe.Controller, ControlItemShowStrategy.Type.Enble) { CtrlAuthority = true });
         }
 
         private static ComboBoxEdit NewCombo()

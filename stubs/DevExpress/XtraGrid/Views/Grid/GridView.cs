@@ -1072,6 +1072,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             GridColumn col = ColumnOf(e.ColumnIndex);
             if (col == null) return;
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, col, GetRowCellValue(e.RowIndex, col)));
+            // A check cell the user edited: the vendor's in-place check editor raises its column editor's CheckedChanged.
+            if (col.ColumnEdit is RepositoryItemCheckEdit check && dgv.CurrentCell != null
+                && dgv.CurrentCell.RowIndex == e.RowIndex && dgv.CurrentCell.ColumnIndex == e.ColumnIndex)
+                check.RaiseCheckedChanged(new CheckEdit { Checked = Equals(dgv.CurrentCell.Value, true) }, EventArgs.Empty);
         }
 
         private void Dgv_DataError(object sender, DataGridViewDataErrorEventArgs e)
