@@ -1,4 +1,6 @@
-namespace MelraLia
+using MelraLia;
+
+namespace Braneza.DralaRaLab.UI.Presenter
 {
     /// <summary>
     /// 功能安全参数模块号(读): the ids of MSafeParaSettingMgr.MRead/MGet_SP_*, as the safety
