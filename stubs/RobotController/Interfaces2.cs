@@ -179,13 +179,25 @@ namespace FennoRex
             return Write(zones ? "InterferZonesStatus" : "InterferToolsStatus", 0, status, sizeof(INTERFER_ZONES_STATUS));
         }
 
-        public int ReadZone(ushort index, INTERFER_ZONE* zone) { return Read("InterferZone/" + index, index, zone, sizeof(INTERFER_ZONE)); }
+        /// <summary>Zone index (one never written is zeroes but for its index).</summary>
+        public int ReadZone(ushort index, INTERFER_ZONE* zone)
+        {
+            int nErr = Read("InterferZone/" + index, index, zone, sizeof(INTERFER_ZONE));
+            if (nErr == 0) zone->u16Index = index;
+            return nErr;
+        }
 
         public int WriteZone(INTERFER_ZONE* zone) { return Write("InterferZone/" + zone->u16Index, zone->u16Index, zone, sizeof(INTERFER_ZONE)); }
 
         public int ReadZoneWobjParam(byte index, INTERFER_ZONE_WOBJPARAM* param) { return Read("InterferZoneWobj/" + index, index, param, sizeof(INTERFER_ZONE_WOBJPARAM)); }
 
-        public int ReadTool(ushort index, INTERFER_TOOL* tool) { return Read("InterferTool/" + index, index, tool, sizeof(INTERFER_TOOL)); }
+        /// <summary>Monitoring object index (one never written is zeroes but for its index).</summary>
+        public int ReadTool(ushort index, INTERFER_TOOL* tool)
+        {
+            int nErr = Read("InterferTool/" + index, index, tool, sizeof(INTERFER_TOOL));
+            if (nErr == 0) tool->u16Index = index;
+            return nErr;
+        }
 
         public int WriteTool(INTERFER_TOOL* tool) { return Write("InterferTool/" + tool->u16Index, tool->u16Index, tool, sizeof(INTERFER_TOOL)); }
 
