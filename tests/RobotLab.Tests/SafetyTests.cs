@@ -45,8 +45,14 @@ namespace RobotLab.Tests
 
         private static Controller Active;
 
+        /// <summary>The workstation service another test left registered, put back after this one.</summary>
+        private readonly IWorkstationViewPresenterService _previousWorkstation;
+
         public SafetyTests()
         {
+            if (ServiceLocator.Instance().ContainsService<IWorkstationViewPresenterService>())
+                _previousWorkstation = ServiceLocator.Instance().GetService<IWorkstationViewPresenterService>();
+            ServiceLocator.Instance().RemoveService<IWorkstationViewPresenterService>();
             ServiceLocator.Instance().AddService(NoMainWindow<IWorkstationViewPresenterService>.Service);
             ServiceLocator.Instance().AddService(NoMainWindow<IOutputViewPresenterService>.Service);
             ServiceLocator.Instance().AddService(NoMainWindow<IOperationLogService>.Service);
@@ -57,6 +63,7 @@ namespace RobotLab.Tests
             ServiceLocator.Instance().RemoveService<IWorkstationViewPresenterService>();
             ServiceLocator.Instance().RemoveService<IOutputViewPresenterService>();
             ServiceLocator.Instance().RemoveService<IOperationLogService>();
+            if (_previousWorkstation != null) ServiceLocator.Instance().AddService(_previousWorkstation);
         }
 
         private static T Find<T>(Control parent, string name) where T : Control
