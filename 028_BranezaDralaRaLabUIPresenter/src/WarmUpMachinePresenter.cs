@@ -71,9 +71,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // Registers for show-refresh before the first load so later refresh notifications
             // reach this presenter.
             base.AddShowRefresh(this);
-            // This calls the base RefreshData, not the override above, so the refresh is not
-            // logged as a user action.
-            base.RefreshData(null, null);
+            // Refreshes the view without the override above, so the refresh is not logged as a
+            // user action.
+            View.ViewShowRefresh(null, 0);
         }
 
         /// <summary>

@@ -258,7 +258,7 @@ namespace FennoRex
     }
 
     [StructLayout(LayoutKind.Sequential)]
-    public unsafe struct IWarmUpMachine
+    public unsafe partial struct IWarmUpMachine
     {
         public NativeEvent peRobProgInstancePart2;
 
