@@ -12,6 +12,14 @@ public class MSelfLearningVibrationControlFile
     public static string FileType() { return "SelfLearningVibrationControl"; }
 
     /// <summary>
+    /// 控制器中的学习数据版本是否为新格式(旧格式数据不带版本)
+    /// </summary>
+    public static bool IsNewVersion(string version)
+    {
+        return !string.IsNullOrEmpty(version);
+    }
+
+    /// <summary>
     /// 文件是否为带文件头的新格式
     /// </summary>
     public static void IsNewFormatFile(string fileName, ref bool isNewFormat)

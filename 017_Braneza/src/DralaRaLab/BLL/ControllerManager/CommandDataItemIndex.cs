@@ -27,3 +27,21 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         TemperatrueCalibFlag = 1
     }
 }
+
+namespace Braneza.DralaRaLab.BLL.ControllerManager
+{
+    /// <summary>Child nodes on the data-item bus below the controller: its model, the model's motion parameters and their torque-rectify node.</summary>
+    public enum DataItem : uint
+    {
+        机器人控制器模型 = 1,
+        Robot_Motion_Para = 2,
+        Robot_Motion_Para_TorqueRectify = 3
+    }
+
+    /// <summary>Data items of the torque-rectify node: the coefficients and the auto-learn record.</summary>
+    public enum MDataItemMapping : uint
+    {
+        para_TorqueRectify = 1,
+        para_TorqueRectifyAutoLearn = 2
+    }
+}
