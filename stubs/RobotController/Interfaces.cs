@@ -569,6 +569,11 @@ namespace FennoRex
         public int GetWarningId() { return Native.Vc.WarningId; }
         public int GetRobotType() { return Native.Vc.RobotType; }
         public int GetControlAuthority() { return Native.Vc.ControlAuthority; }
+        /// <summary>
+        /// Whether the controller allows a maintenance operation (setting, threshold, backup):
+        /// only while connected and the PC software holds control (authority 1); refused otherwise.
+        /// </summary>
+        public bool ControllerOperationValid(ushort operationType) { return Native.Vc.Connected && Native.Vc.ControlAuthority == 1; }
         public string GetRobotName() { return Native.Vc.RobotName; }
         public byte GetSafeDoorState() { return Native.Vc.SafeDoorState; }
         /// <summary>Pulses a digital output (the camera trigger): recorded as a command.</summary>
@@ -578,10 +583,14 @@ namespace FennoRex
 
         /// <summary>Records the controller type set before connecting: 0 a real controller, 1 a virtual one.</summary>
         public void SetControllerType(int type) { Native.Vc.ControllerType = type; }
+        public int GetControllerType() { return Native.Vc.ControllerType; }
         /// <summary>Records the virtual controller's root folder (empty for a real controller).</summary>
         public void SetVCRootLocation(string path) { Native.Vc.VCRootLocation = path ?? string.Empty; }
         /// <summary>Records the automatic-test (message server) flag: dialogs are then not modal.</summary>
         public void SetAutoTestFlag(bool flag) { Native.Vc.AutoTestFlag = flag; }
+        /// <summary>Password recovery with the backup password: -1 when not connected; otherwise -11 (backup password
+        /// wrong), since this controller holds no backup password.</summary>
+        public int FindOldPassword(int userMode, string backupPassword, ref string password) { return Native.Vc.Connected ? -11 : -1; }
 
         /// <summary>Stores the system black-box (OS diagnosis) switch; false without a connection.</summary>
         public bool SetOSDiagnosisSwitch(sbyte value) { return Native.Vc.Write("OSDiagnosisSwitch", value) == 0; }
@@ -633,6 +642,21 @@ namespace FennoRex
         }
 
         public int GetMechUnitCount() { return Native.Vc.MechUnits.Count; }
+
+        /// <summary>
+        /// Activates the mechanical unit of that name (jogging then moves its axes) and raises
+        /// MechUnitStatusChanged; false when not connected or no unit has that name.
+        /// </summary>
+        public bool MechUnitActive(string name)
+        {
+            var vc = Native.Vc;
+            if (!vc.Connected) return false;
+            int index = vc.MechUnits.FindIndex(u => u.Item1 == name);
+            if (index < 0) return false;
+            vc.ActiveMechUnit = index;
+            fixed (IController* self = &this) self->MechUnitStatusChangedEvent.Raise("MechUnitStatusChanged", true);
+            return true;
+        }
         public int GetActiveMechUnitIndex() { return Native.Vc.ActiveMechUnit; }
 
         /// <summary>Name, type and axis count of mechanical unit index.</summary>
