@@ -32,9 +32,9 @@ namespace Braneza.DralaRaLab.UI.View
         {
             get
             {
-                // Falls back to Four when no method name matches the combo text. If several names
+                // Falls back to P8_POINT_METHOD when no method name matches the combo text. If several names
                 // matched, the last one in enum order would win.
-                MZeroPointRepairCalibMethod repairCalibMethod = MZeroPointRepairCalibMethod.Four;
+                MZeroPointRepairCalibMethod repairCalibMethod = MZeroPointRepairCalibMethod.P8_POINT_METHOD;
                 foreach (MZeroPointRepairCalibMethod item in Enum.GetValues(typeof(MZeroPointRepairCalibMethod)))
                 {
                     // The combo holds display names, not enum values, so the method is found by
@@ -208,8 +208,8 @@ namespace Braneza.DralaRaLab.UI.View
             combCalibMethod.Properties.Items.Clear();
             foreach (MZeroPointRepairCalibMethod item in Enum.GetValues(typeof(MZeroPointRepairCalibMethod)))
             {
-                // Eight is never offered in the list, so a user cannot choose it from here.
-                if (item == MZeroPointRepairCalibMethod.Eight)
+                // P15_POINT_METHOD is never offered in the list, so a user cannot choose it from here.
+                if (item == MZeroPointRepairCalibMethod.P15_POINT_METHOD)
                 {
                     continue;
                 }
@@ -342,10 +342,10 @@ namespace Braneza.DralaRaLab.UI.View
                 _isCalibPointDataModified = false; //标定计算成功后，可修改的中间点数据标志位重置为初始值
                 gridAbsZero.DataSource = _presenter.CalibAbsZeroPointDt;
                 // The error array is printed with count - 1 entries: 7 for the offered methods and
-                // 14 for Eight. For example, count 8 prints f64Err[0] to f64Err[6] as "[e0, e1,
+                // 14 for P15_POINT_METHOD. For example, count 8 prints f64Err[0] to f64Err[6] as "[e0, e1,
                 // ..., e6]". f64Err must hold at least that many values.
                 int count = 8;
-                if (this.CalibMethod == MZeroPointRepairCalibMethod.Eight)
+                if (this.CalibMethod == MZeroPointRepairCalibMethod.P15_POINT_METHOD)
                 {
                     count = 15;
                 }
