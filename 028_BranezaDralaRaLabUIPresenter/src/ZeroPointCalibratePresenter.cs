@@ -150,7 +150,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 return false;
 
             //运行状态
-            if (Controller.RunMode() == (int)SystemWorkMode.AutoMode)
+            if (Controller.RunMode() == (int)M_RunMode.RUN_MODE_REAPPEAR)
             {
                 Logger.PrintMessage(DTOTools.GTR("自动模式不允许此操作"));
                 return false;

@@ -113,10 +113,18 @@ namespace MelraLia
         {
             switch (name)
             {
-                case "StateChanged": OnStateChange((M_ZeroPointCalibrateParam)value); break;
+                case "StateChanged": OnStateChange(ToParam((System.IntPtr)value)); break;
                 case "CalibrateIsSuccessed": OnCalibrateIsSuccessed((bool)value); break;
                 case "CalibrateIsExit": OnCalibrateIsExit((bool)value); break;
             }
+        }
+
+        /// <summary>The axis record the native side reports (a ZeroPointCalibrateParam).</summary>
+        private static unsafe M_ZeroPointCalibrateParam ToParam(System.IntPtr um)
+        {
+            M_ZeroPointCalibrateParam param = new M_ZeroPointCalibrateParam();
+            param.FromUm((ZeroPointCalibrateParam*)um);
+            return param;
         }
     }
 

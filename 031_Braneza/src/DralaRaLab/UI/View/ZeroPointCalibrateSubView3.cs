@@ -229,7 +229,7 @@ namespace Braneza.DralaRaLab.UI.View
                             {
                                 // Changing a single axis also needs engineer authority. If that is
                                 // refused, the box is cleared and the presenter is left unchanged.
-                                if (!Controller.ConfirmUserAuthority((M_EUSER_MODE)M_EUSER_MODE.USER_ENGINNER, true))
+                                if (!Controller.ConfirmUserAuthority((M_EUSER_MODE)M_EUSER_MODE.USER_MANAGE, true))
                                     checkEdit.Checked = false;
                                 else
                                 {
@@ -395,7 +395,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             // The reset button is shown only for manufacturer-level users. This runs once, from
             // initControls.
-            if (Controller.ConfirmUserAuthority((M_EUSER_MODE)M_EUSER_MODE.USER_MANUFACTURER, false))
+            if (Controller.ConfirmUserAuthority((M_EUSER_MODE)M_EUSER_MODE.USER_FACTORY, false))
                 btnReset.Visible = true;
             else
                 btnReset.Visible = false;
