@@ -196,9 +196,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 return false;
             }
 
-            // With the part-fixed camera style, calibration is refused when the robot's last axis
+            // With the camera on J6, calibration is refused when the robot's last axis
             // is an active independent axis.
-            if (VisionCaliManager.Instance.GetVisionParameterObj().CameraStyle == (int)CameraStyle.HolonomicPartFixed)
+            if (VisionCaliManager.Instance.GetVisionParameterObj().CameraStyle == (int)CameraStyle.CamerastyleMovj6)
             {
                 MMechUnitManage mechgMangage = new MMechUnitManage();
                 MelraLia.M_MechUnitsCfgData cfgDataTemp = new MelraLia.M_MechUnitsCfgData();
@@ -252,7 +252,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 listPoint[0][i] = View.CenterPosInfo.JointData[i];
             }
             //provide 9 robot points
-            if (!VisionCaliManager.Instance.Cal9Points(MVisionCalibMode.ModeCalcMerge, listPoint,
+            if (!VisionCaliManager.Instance.Cal9Points(MVisionCalibMode.FULL_AUTO_CALIB, listPoint,
                 View.CentrlDistance, ref ListRobotPoint))
             {
                 return false;
@@ -489,9 +489,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private void OnMoveComplete(object sender, System.EventArgs e)
         {
             // The sender carries the move status, not the source object. Any status other than
-            // Complete or IsRuning counts as an error.
-            _isMoveFinish = (M_MoveStatus)sender == M_MoveStatus.Complete;
-            if ((M_MoveStatus)sender != M_MoveStatus.Complete && (M_MoveStatus)sender != M_MoveStatus.IsRuning)
+            // DIRMOVSTS_FINISH or DIRMOVSTS_MOVING counts as an error.
+            _isMoveFinish = (M_MoveStatus)sender == M_MoveStatus.DIRMOVSTS_FINISH;
+            if ((M_MoveStatus)sender != M_MoveStatus.DIRMOVSTS_FINISH && (M_MoveStatus)sender != M_MoveStatus.DIRMOVSTS_MOVING)
             {
                 _isError = true;
             }

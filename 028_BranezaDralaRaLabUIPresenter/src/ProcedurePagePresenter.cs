@@ -37,15 +37,15 @@ namespace Braneza.DralaRaLab.UI.Presenter
             VisitionPage tmpPage;
             switch (Controller.VisionCaliManager.CurrentPage)
             {
-                case VisitionPage.PageParametersBuild:
-                case VisitionPage.PageAutoTeach:
-                case VisitionPage.PageAutoTeachCalcWobj:
-                    tmpPage = VisitionPage.PageCalcVisonCoord;
+                case VisitionPage.ManualNinePointTeachPage:
+                case VisitionPage.SemiAutoNinePointTeachPage:
+                case VisitionPage.AutoNinePointTeachPage:
+                    tmpPage = VisitionPage.BasicPointTeachPage;
                     break;
 
-                case VisitionPage.PageRunCal:
-                    // Reverses the forward jump taken from PageCalcVisonCoord, which goes
-                    // VisionKind+1 pages ahead, across the three method pages to PageRunCal. For
+                case VisitionPage.CoordinateInfo:
+                    // Reverses the forward jump taken from BasicPointTeachPage, which goes
+                    // VisionKind+1 pages ahead, across the three method pages to CoordinateInfo. For
                     // example, VisionKind 0 steps back 3 pages.
                     tmpPage = Controller.VisionCaliManager.CurrentPage - (4 - (int)Controller.VisionCaliManager.GetVisionParameterObj().VisionKind - 1);
                     break;
@@ -54,9 +54,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     break;
             }
 
-            // Stepping back past the first page lands on PageInvalid, which returns to the main
+            // Stepping back past the first page lands on MainViewPage, which returns to the main
             // page.
-            if (tmpPage == VisitionPage.PageInvalid)
+            if (tmpPage == VisitionPage.MainViewPage)
 
                 View.BackToMainPage();
             else
@@ -68,16 +68,16 @@ namespace Braneza.DralaRaLab.UI.Presenter
             VisitionPage tmpPage;
             switch (Controller.VisionCaliManager.CurrentPage)
             {
-                case VisitionPage.PageCalcVisonCoord:
+                case VisitionPage.BasicPointTeachPage:
                     // VisionKind chooses one of the method pages directly after
-                    // PageCalcVisonCoord. For example, VisionKind 1 skips 2 pages.
+                    // BasicPointTeachPage. For example, VisionKind 1 skips 2 pages.
                     tmpPage = Controller.VisionCaliManager.CurrentPage + (int)Controller.VisionCaliManager.GetVisionParameterObj().VisionKind + 1;
                     break;
 
-                case VisitionPage.PageParametersBuild:
-                case VisitionPage.PageAutoTeach:
-                case VisitionPage.PageAutoTeachCalcWobj:
-                    tmpPage = VisitionPage.PageRunCal;
+                case VisitionPage.ManualNinePointTeachPage:
+                case VisitionPage.SemiAutoNinePointTeachPage:
+                case VisitionPage.AutoNinePointTeachPage:
+                    tmpPage = VisitionPage.CoordinateInfo;
                     break;
                 default:
                     tmpPage = Controller.VisionCaliManager.CurrentPage + 1;

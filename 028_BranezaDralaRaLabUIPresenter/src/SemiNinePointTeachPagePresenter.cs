@@ -327,7 +327,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // With a robot-mounted camera, calibration is refused if J6 is an active independent
             // axis, since the camera would not follow the joint moves. The check uses the last
             // robot axis index, nAxis - 1, in the status buffer.
-            if (VisionCaliManager.Instance.GetVisionParameterObj().CameraStyle == (int)MelraLia.MVisionCameraStyle.ROBOT_MOVING_CAMERA_RETENTION)
+            if (VisionCaliManager.Instance.GetVisionParameterObj().CameraStyle == (int)CameraStyle.CamerastyleMovj6)
             {
                 MelraLia.MMechUnitManage mechUnitManage = new MelraLia.MMechUnitManage();
                 MelraLia.M_MechUnitsCfgData mechUnitsCfgData = new MelraLia.M_MechUnitsCfgData();
@@ -375,7 +375,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 }
                 ListPalletBasePosDouble.Add(tmpdouble);
             }
-            if (VisionCaliManager.Instance.Cal9Points(MelraLia.MVisionCalibMode.VISION_CALIB_PALLET, ListPalletBasePosDouble, 0, ref ListJointPos) == false)
+            if (VisionCaliManager.Instance.Cal9Points(MelraLia.MVisionCalibMode.SEMI_AUTO_CALIB, ListPalletBasePosDouble, 0, ref ListJointPos) == false)
             {
                 return false;
             }
@@ -598,10 +598,10 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private void OnMoveComplete(object sender, EventArgs e)
         {
             // The move status arrives as the event sender, not in the event args. Only
-            // M_MOVE_PROCESS counts as finished; any status other than PROCESS or READY sets the
+            // DIRMOVSTS_FINISH counts as finished; any status other than FINISH or MOVING sets the
             // error flag, which ends the wait loop in ProcessWorkStart.
-            _isMoveFinish = ((MelraLia.M_MoveStatus)sender == MelraLia.M_MoveStatus.M_MOVE_PROCESS ? true : false);
-            if ((MelraLia.M_MoveStatus)sender != MelraLia.M_MoveStatus.M_MOVE_PROCESS && (MelraLia.M_MoveStatus)sender != MelraLia.M_MoveStatus.M_MOVE_READY)
+            _isMoveFinish = ((MelraLia.M_MoveStatus)sender == MelraLia.M_MoveStatus.DIRMOVSTS_FINISH ? true : false);
+            if ((MelraLia.M_MoveStatus)sender != MelraLia.M_MoveStatus.DIRMOVSTS_FINISH && (MelraLia.M_MoveStatus)sender != MelraLia.M_MoveStatus.DIRMOVSTS_MOVING)
             {
                 _isError = true;
             }

@@ -25,7 +25,13 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         CamerastyleMovj4 = 4,
         CamerastyleMovj5 = 5,
         CamerastyleMovj6 = 6,
-        CamerastyleButt = 7
+        CamerastyleButt = 7,
+        // The multi-camera styles (two or three cameras, with or without glue safety) that the
+        // base-point page tells apart; no install way above matches them.
+        Cameras2 = 8,
+        Cameras2GlueSafty = 9,
+        Cameras3 = 10,
+        Cameras3GlueSafty = 11
     }
 
     /// <summary>

@@ -163,7 +163,7 @@ namespace Braneza.DralaRaLab.UI.View
             StopCalibrationBtnState = false;
 
             //触发事件，初始化界面
-            ViewLoadAct.TriggerEvent();
+            EventTrigger.TriggerEvent(ViewLoadAct, null, null);
 
             SetLabelText();
         }
@@ -194,7 +194,7 @@ namespace Braneza.DralaRaLab.UI.View
         /// <param name="e"></param>
         private void pictureCoord_Click(object sender, EventArgs e)
         {
-            PictureCoordClickEvent.TriggerEvent(sender, e);
+            EventTrigger.TriggerEvent(PictureCoordClickEvent, sender, e);
         }
 
         /// <summary>
@@ -249,7 +249,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             // The view refresh runs after the load handlers, so button state reflects the freshly
             // loaded data.
-            OnLoadData.TriggerEvent();
+            EventTrigger.TriggerEvent(OnLoadData, null, null);
 
             //刷新视图显示
             ViewShowRefresh(Controller, 0);
@@ -257,7 +257,7 @@ namespace Braneza.DralaRaLab.UI.View
 
         public void SaveData()
         {
-            OnSaveData.TriggerEvent();
+            EventTrigger.TriggerEvent(OnSaveData, null, null);
 
         }
 
@@ -298,7 +298,7 @@ namespace Braneza.DralaRaLab.UI.View
         /// <param name="e"></param>
         private void btnGetPresentPoint_Click(object sender, EventArgs e)
         {
-            GetPresentPointAct.TriggerEvent();
+            EventTrigger.TriggerEvent(GetPresentPointAct, null, null);
         }
 
         /// <summary>
@@ -308,7 +308,7 @@ namespace Braneza.DralaRaLab.UI.View
         /// <param name="e"></param>
         private void btnOneKeyCalibration_Click(object sender, EventArgs e)
         {
-            OneKeyCalibrationAct.TriggerEvent();
+            EventTrigger.TriggerEvent(OneKeyCalibrationAct, null, null);
         }
 
         /// <summary>
@@ -318,7 +318,7 @@ namespace Braneza.DralaRaLab.UI.View
         /// <param name="e"></param>
         private void btnStopCalibration_Click(object sender, EventArgs e)
         {
-            StopCalibrationAct.TriggerEvent();
+            EventTrigger.TriggerEvent(StopCalibrationAct, null, null);
         }
 
         /// <summary>
@@ -402,7 +402,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             // The picture is passed as sender instead of the label. Handlers then see the same
             // sender as for a click on the picture cell itself.
-            PictureCoordClickEvent.TriggerEvent(pictureCoord1, e);
+            EventTrigger.TriggerEvent(PictureCoordClickEvent, pictureCoord1, e);
         }
 
         /// <summary>
@@ -413,7 +413,7 @@ namespace Braneza.DralaRaLab.UI.View
         private void labelP1_Click(object sender, EventArgs e)
         {
             // P[1] belongs to the bottom-left cell, pictureCoord7.
-            PictureCoordClickEvent.TriggerEvent(pictureCoord7, e);
+            EventTrigger.TriggerEvent(PictureCoordClickEvent, pictureCoord7, e);
         }
 
         /// <summary>
@@ -424,7 +424,7 @@ namespace Braneza.DralaRaLab.UI.View
         private void labelP2_Click(object sender, EventArgs e)
         {
             // P[2] belongs to the bottom-right cell, pictureCoord9.
-            PictureCoordClickEvent.TriggerEvent(pictureCoord9, e);
+            EventTrigger.TriggerEvent(PictureCoordClickEvent, pictureCoord9, e);
         }
 
         /// <summary>
