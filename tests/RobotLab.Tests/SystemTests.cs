@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Concurrent;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Braneza.DralaRaLab.BLL.ControllerManager;
@@ -131,6 +133,59 @@ namespace RobotLab.Tests
             }
         }
 
+        /// <summary>
+        /// J25: on the slave-bus switch page (外设配置 → 从站总线配置 → 开关设置) the controller is switched on as an
+        /// EtherNet/IP slave; the setting is on the controller when read back.
+        /// </summary>
+        [Fact]
+        public async Task EthernetIpSlaveSwitchedOnFromThePageIsOnTheController()
+        {
+            Controller controller = await ConnectedController();
+            controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
+            FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
+            var manager = controller.RobotCollect.CurrentRobot.GetFieldBusSwitchManager();
+            // The controller on the bus address table that offers EtherNet/IP, the slave switched off.
+            var start = new FieldBusSwitchCfgIo();
+            start.ModbusParaConfig.ModbusAddrType = ModbusAddrType.MODBUS_70XI_ADDRESS;
+            Assert.True(manager.WriteParam(start, FieldBusType.Modbus));
+            Assert.True(manager.WriteParam(start, FieldBusType.EthernetIp));
+            SynchronizationContext previous = SynchronizationContext.Current;
+            var posts = new PostQueue();
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(posts);
+            try
+            {
+                using (var form = new Form())
+                {
+                    var view = new FieldBusSwitchCfgView(new DocumentInfo { Name = "开关设置", Tag = controller });
+                    form.Controls.Add(view);
+                    form.Show();
+                    posts.RunFor(300);
+
+                    var tabs = Find<DevExpress.XtraTab.XtraTabControl>(view, "xtraTabControl1");
+                    var page = tabs.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().First(p => p.Name == "EthernetIpTab");
+                    tabs.SelectedTabPage = page;
+                    Application.DoEvents();
+                    Assert.Equal(FieldBusType.EthernetIp, view.GetCurBusTypeTab());
+                    var eip = Find<ToggleSwitch>(page, "eipSwitch");
+                    Assert.False(eip.IsOn);
+                    eip.IsOn = true;
+                    view.SaveData(controller);
+
+                    var read = new FieldBusSwitchCfgIo();
+                    Assert.True(manager.ReadParam(ref read, false));
+                    Assert.Equal(1, (int)read.EthernetIPPara.ActiveCmd);
+                }
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(previous);
+                WindowsFormsSynchronizationContext.AutoInstall = true;
+                FennoRex.VirtualController.Instance.ControlAuthority = 0;
+                controller.Disconnect(false);
+            }
+        }
+
         private static T FindType<T>(Control parent) where T : Control
         {
             foreach (Control c in parent.Controls)
@@ -140,6 +195,27 @@ namespace RobotLab.Tests
                 if (inner != null) return inner;
             }
             return null;
+        }
+
+        /// <summary>The UI thread's post queue as a view sees it (SynchronizationContext.Current when it is made),
+        /// run by the test on its own thread: the posts of Mono's forms context go to the thread that made it
+        /// first, which need not be the test's.</summary>
+        private sealed class PostQueue : SynchronizationContext
+        {
+            private readonly ConcurrentQueue<Action> _posts = new ConcurrentQueue<Action>();
+
+            public override void Post(SendOrPostCallback d, object state) => _posts.Enqueue(() => d(state));
+
+            public void RunFor(int milliseconds)
+            {
+                DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+                while (DateTime.Now < end)
+                {
+                    while (_posts.TryDequeue(out Action post)) post();
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                }
+            }
         }
 
         /// <summary>Double-clicks a cell of a grid as the mouse does.</summary>
@@ -161,6 +237,10 @@ namespace RobotLab.Tests
             FennoRex.VirtualController.Instance.Remove("FieldBusOutputBitStatus");
             FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
             DataSerManage.Inst().MChangeMode((int)M_RunMode.RUN_MODE_TEACH);
+            SynchronizationContext previous = SynchronizationContext.Current;
+            var posts = new PostQueue();
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(posts);
             try
             {
                 using (var form = new Form())
@@ -172,7 +252,7 @@ namespace RobotLab.Tests
 
                     var tree = FindType<DevExpress.XtraTreeList.TreeList>(view);
                     tree.SetFocusedNode(tree.FindNodeByKeyID((uint)IoTypesNodeType.StdOutBit));
-                    Application.DoEvents();
+                    posts.RunFor(300);
                     Assert.Equal(IoTypesNodeType.StdOutBit, view.CurrentNodeType);
 
                     view.MainGridView.FocusedRowHandle = 3;
@@ -183,6 +263,8 @@ namespace RobotLab.Tests
             }
             finally
             {
+                SynchronizationContext.SetSynchronizationContext(previous);
+                WindowsFormsSynchronizationContext.AutoInstall = true;
                 FennoRex.VirtualController.Instance.ControlAuthority = 0;
                 controller.Disconnect(false);
             }

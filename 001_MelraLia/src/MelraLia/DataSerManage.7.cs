@@ -791,6 +791,10 @@ namespace MelraLia
         {
             int nErr = 0;
             if (nErr == 0) nErr = Load("EthernetIpConnStatus", 0, ref eipConnPara);
+            // The activation written last (MWriteEthernetIpConfig) is the one the controller reports.
+            M_ETHERNET_IP_PARA config = null;
+            if (nErr == 0 && Load("EthernetIpConfig", 0, ref config) == 0 && config != null)
+                eipConnPara.activeSts = (byte)(config.ActiveCmd == 1 ? 1 : 0);
             return nErr;
         }
 
@@ -1019,6 +1023,14 @@ namespace MelraLia
         {
             int nErr = 0;
             if (nErr == 0) nErr = Load("ModbusConnStatus", 0, ref modbusConnPara);
+            // The Modbus settings written last (MWriteModbusConfig) are the ones the controller reports.
+            M_MODBUS_PARA_CONFIG config = null;
+            if (nErr == 0 && Load("ModbusConfig", 0, ref config) == 0 && config != null)
+            {
+                modbusConnPara.ModbusAddrType = config.ModbusAddrType;
+                modbusConnPara.stModbusTcpPara = config.ModbusTcpPara;
+                modbusConnPara.stModbusRtuPara = config.ModbusRtuPara;
+            }
             return nErr;
         }
 
