@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Remoting.Messaging;
@@ -183,6 +184,50 @@ namespace RobotLab.Tests
                 WindowsFormsSynchronizationContext.AutoInstall = true;
                 FennoRex.VirtualController.Instance.ControlAuthority = 0;
                 controller.Disconnect(false);
+            }
+        }
+
+        /// <summary>
+        /// J23: a label typed for a standard output in the project's I/O labels (标签 → I/O标签) is saved at once
+        /// to the project's Data\Labels.jsn.
+        /// </summary>
+        [Fact]
+        public async Task IoLabelTypedForAnOutputIsSavedToTheProject()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "labels-" + Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            string prj = Path.Combine(dir, "Demo.prj");
+            File.WriteAllText(prj, Newtonsoft.Json.JsonConvert.SerializeObject(new RcProjectData()));
+            Controller controller = await ConnectedController();
+            try
+            {
+                RcProject project = controller.GetDefaultRcProject();
+                Assert.True(project.Open(prj));
+                using (var form = new Form())
+                {
+                    var view = new IoLabelView(new DocumentInfo { Name = "IoLabelView", Text = "I/O标签", Tag = project });
+                    form.Controls.Add(view);
+                    form.Show();
+                    Application.DoEvents();
+
+                    var tree = FindType<DevExpress.XtraTreeList.TreeList>(view);
+                    tree.SetFocusedNode(tree.FindNodeByKeyID(106u));
+                    Application.DoEvents();
+                    var grid = (DevExpress.XtraGrid.Views.Grid.GridView)FindType<DevExpress.XtraGrid.GridControl>(view).MainView;
+                    grid.FocusedRowHandle = 2;
+                    grid.FocusedColumn = grid.Columns[IoLabelPresenter.LabelName];
+                    grid.ShowEditor();
+                    grid.ActiveEditor.EditValue = "DoorLamp";
+                    grid.CloseEditor();
+
+                    string saved = File.ReadAllText(Path.Combine(dir, "Data", "Labels.jsn"));
+                    Assert.Contains("DoorLamp", saved);
+                }
+            }
+            finally
+            {
+                controller.Disconnect(false);
+                Directory.Delete(dir, true);
             }
         }
 
