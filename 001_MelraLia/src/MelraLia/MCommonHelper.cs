@@ -26,5 +26,32 @@ namespace MelraLia
         {
             return MController.GetInstance().TrigDo(doNum, signalType);
         }
+
+        /// <summary>
+        /// Sends a real-time command (id and state) to the controller and waits for its answer; the
+        /// return value is the controller's code.
+        /// </summary>
+        public static int MRealCmdIo(ref M_REALTIME_CMD cmd)
+        {
+            return DataSerManage.CommIo("RealCmdIo", cmd.nId, cmd.nState);
+        }
+
+        /// <summary>
+        /// Sends a non-real-time command (id, state, auxiliary command and content) to the controller
+        /// and waits for its answer; the return value is the controller's code.
+        /// </summary>
+        public static int MUnRealCmdIo(ref M_UNREALTIME_CMD cmd)
+        {
+            return DataSerManage.CommIo("UnRealCmdIo", cmd.nId, cmd.nState, cmd.nAssitCmd, cmd.nContent);
+        }
+
+        /// <summary>
+        /// Reads an extra data packet of the given type from the controller; the return value is the
+        /// controller's code.
+        /// </summary>
+        public static int MExtraDataIoR(ref M_EXTRA_DATA cmd)
+        {
+            return DataSerManage.CommIo("ExtraDataIoR", cmd.nType, cmd.nContent);
+        }
     }
 }
