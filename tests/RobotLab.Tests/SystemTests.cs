@@ -61,29 +61,33 @@ namespace RobotLab.Tests
             ServiceLocator.Instance().RemoveService<IOperationLogService>();
             ServiceLocator.Instance().RemoveService<IWorkstationViewPresenterService>();
             if (previousWorkstation != null) ServiceLocator.Instance().AddService(previousWorkstation);
+            if (registered != null) ControllerManager.RobotControllers.Remove(registered);
         }
 
         /// <summary>The workstation service another test left registered, put back after this one.</summary>
         private static IWorkstationViewPresenterService previousWorkstation;
 
-        /// <summary>A connected controller, created in the workstation as the IDE creates it (ControllerManager)
-        /// and active there.</summary>
+        /// <summary>The path code of the controller this test registered with ControllerManager.</summary>
+        private static string registered;
+
+        /// <summary>A connected controller of the workstation, built and activated as the workstation does and
+        /// registered with ControllerManager as CreateRobotController registers it (the workstation names it as the
+        /// active controller).</summary>
         private static async Task<Controller> ConnectedController()
         {
             MController.GetInstance().GetConnection().Disconnect();
             MController.GetInstance().MSetControllerType(0);
             MController.GetInstance().MSetVCRootLocation("");
+            var builder = new RobotControllerBuilder();
+            Assert.True(builder.BuildRobotControllerNode(new WorkstationNodeData { PathCode = Command.CreateSubItem(null, null), SelfId = Guid.NewGuid() }));
+            Controller controller = builder.Controller;
+            ControllerManager.RobotControllers[controller.PathCode] = controller;
+            registered = controller.PathCode;
             if (ServiceLocator.Instance().ContainsService<IWorkstationViewPresenterService>() && previousWorkstation == null)
                 previousWorkstation = ServiceLocator.Instance().GetService<IWorkstationViewPresenterService>();
             ServiceLocator.Instance().RemoveService<IWorkstationViewPresenterService>();
-            var workstation = new NoMainWindow<IWorkstationViewPresenterService>();
+            var workstation = new NoMainWindow<IWorkstationViewPresenterService> { RcPathCode = controller.PathCode };
             ServiceLocator.Instance().AddService((IWorkstationViewPresenterService)workstation.GetTransparentProxy());
-            Controller controller = null;
-            ControllerChange added = c => controller = c;
-            ControllerManager.ControllerAdded += added;
-            ControllerManager.CreateRobotController(new WorkstationNodeData { PathCode = Command.CreateSubItem(null, null), SelfId = Guid.NewGuid() });
-            ControllerManager.ControllerAdded -= added;
-            workstation.RcPathCode = controller.PathCode;
             Command.SendCommand(controller.PathCode, (uint)CommandType.ACTIVE_CONTROLLER, true);
             Assert.True(await controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
             return controller;
