@@ -1,8 +1,11 @@
 using System;
+using System.Collections.Concurrent;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Braneza.DralaRaLab.BLL.ControllerManager;
@@ -58,29 +61,33 @@ namespace RobotLab.Tests
             ServiceLocator.Instance().RemoveService<IOperationLogService>();
             ServiceLocator.Instance().RemoveService<IWorkstationViewPresenterService>();
             if (previousWorkstation != null) ServiceLocator.Instance().AddService(previousWorkstation);
+            if (registered != null) ControllerManager.RobotControllers.Remove(registered);
         }
 
         /// <summary>The workstation service another test left registered, put back after this one.</summary>
         private static IWorkstationViewPresenterService previousWorkstation;
 
-        /// <summary>A connected controller, created in the workstation as the IDE creates it (ControllerManager)
-        /// and active there.</summary>
+        /// <summary>The path code of the controller this test registered with ControllerManager.</summary>
+        private static string registered;
+
+        /// <summary>A connected controller of the workstation, built and activated as the workstation does and
+        /// registered with ControllerManager as CreateRobotController registers it (the workstation names it as the
+        /// active controller).</summary>
         private static async Task<Controller> ConnectedController()
         {
             MController.GetInstance().GetConnection().Disconnect();
             MController.GetInstance().MSetControllerType(0);
             MController.GetInstance().MSetVCRootLocation("");
+            var builder = new RobotControllerBuilder();
+            Assert.True(builder.BuildRobotControllerNode(new WorkstationNodeData { PathCode = Command.CreateSubItem(null, null), SelfId = Guid.NewGuid() }));
+            Controller controller = builder.Controller;
+            ControllerManager.RobotControllers[controller.PathCode] = controller;
+            registered = controller.PathCode;
             if (ServiceLocator.Instance().ContainsService<IWorkstationViewPresenterService>() && previousWorkstation == null)
                 previousWorkstation = ServiceLocator.Instance().GetService<IWorkstationViewPresenterService>();
             ServiceLocator.Instance().RemoveService<IWorkstationViewPresenterService>();
-            var workstation = new NoMainWindow<IWorkstationViewPresenterService>();
+            var workstation = new NoMainWindow<IWorkstationViewPresenterService> { RcPathCode = controller.PathCode };
             ServiceLocator.Instance().AddService((IWorkstationViewPresenterService)workstation.GetTransparentProxy());
-            Controller controller = null;
-            ControllerChange added = c => controller = c;
-            ControllerManager.ControllerAdded += added;
-            ControllerManager.CreateRobotController(new WorkstationNodeData { PathCode = Command.CreateSubItem(null, null), SelfId = Guid.NewGuid() });
-            ControllerManager.ControllerAdded -= added;
-            workstation.RcPathCode = controller.PathCode;
             Command.SendCommand(controller.PathCode, (uint)CommandType.ACTIVE_CONTROLLER, true);
             Assert.True(await controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
             return controller;
@@ -137,6 +144,103 @@ namespace RobotLab.Tests
             }
         }
 
+        /// <summary>
+        /// J25: on the slave-bus switch page (外设配置 → 从站总线配置 → 开关设置) the controller is switched on as an
+        /// EtherNet/IP slave; the setting is on the controller when read back.
+        /// </summary>
+        [Fact]
+        public async Task EthernetIpSlaveSwitchedOnFromThePageIsOnTheController()
+        {
+            Controller controller = await ConnectedController();
+            controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
+            FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
+            var manager = controller.RobotCollect.CurrentRobot.GetFieldBusSwitchManager();
+            // The controller on the bus address table that offers EtherNet/IP, the slave switched off.
+            var start = new FieldBusSwitchCfgIo();
+            start.ModbusParaConfig.ModbusAddrType = ModbusAddrType.MODBUS_70XI_ADDRESS;
+            Assert.True(manager.WriteParam(start, FieldBusType.Modbus));
+            Assert.True(manager.WriteParam(start, FieldBusType.EthernetIp));
+            SynchronizationContext previous = SynchronizationContext.Current;
+            var posts = new PostQueue();
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(posts);
+            try
+            {
+                using (var form = new Form())
+                {
+                    var view = new FieldBusSwitchCfgView(new DocumentInfo { Name = "开关设置", Tag = controller });
+                    form.Controls.Add(view);
+                    form.Show();
+                    posts.RunFor(300);
+
+                    var tabs = Find<DevExpress.XtraTab.XtraTabControl>(view, "xtraTabControl1");
+                    var page = tabs.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().First(p => p.Name == "EthernetIpTab");
+                    tabs.SelectedTabPage = page;
+                    Application.DoEvents();
+                    Assert.Equal(FieldBusType.EthernetIp, view.GetCurBusTypeTab());
+                    var eip = Find<ToggleSwitch>(page, "eipSwitch");
+                    Assert.False(eip.IsOn);
+                    eip.IsOn = true;
+                    view.SaveData(controller);
+
+                    var read = new FieldBusSwitchCfgIo();
+                    Assert.True(manager.ReadParam(ref read, false));
+                    Assert.Equal(1, (int)read.EthernetIPPara.ActiveCmd);
+                }
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(previous);
+                WindowsFormsSynchronizationContext.AutoInstall = true;
+                FennoRex.VirtualController.Instance.ControlAuthority = 0;
+                controller.Disconnect(false);
+            }
+        }
+
+        /// <summary>
+        /// J23: a label typed for a standard output in the project's I/O labels (标签 → I/O标签) is saved at once
+        /// to the project's Data\Labels.jsn.
+        /// </summary>
+        [Fact]
+        public async Task IoLabelTypedForAnOutputIsSavedToTheProject()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "labels-" + Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            string prj = Path.Combine(dir, "Demo.prj");
+            File.WriteAllText(prj, Newtonsoft.Json.JsonConvert.SerializeObject(new RcProjectData()));
+            Controller controller = await ConnectedController();
+            try
+            {
+                RcProject project = controller.GetDefaultRcProject();
+                Assert.True(project.Open(prj));
+                using (var form = new Form())
+                {
+                    var view = new IoLabelView(new DocumentInfo { Name = "IoLabelView", Text = "I/O标签", Tag = project });
+                    form.Controls.Add(view);
+                    form.Show();
+                    Application.DoEvents();
+
+                    var tree = FindType<DevExpress.XtraTreeList.TreeList>(view);
+                    tree.SetFocusedNode(tree.FindNodeByKeyID(106u));
+                    Application.DoEvents();
+                    var grid = (DevExpress.XtraGrid.Views.Grid.GridView)FindType<DevExpress.XtraGrid.GridControl>(view).MainView;
+                    grid.FocusedRowHandle = 2;
+                    grid.FocusedColumn = grid.Columns[IoLabelPresenter.LabelName];
+                    grid.ShowEditor();
+                    grid.ActiveEditor.EditValue = "DoorLamp";
+                    grid.CloseEditor();
+
+                    string saved = File.ReadAllText(Path.Combine(dir, "Data", "Labels.jsn"));
+                    Assert.Contains("DoorLamp", saved);
+                }
+            }
+            finally
+            {
+                controller.Disconnect(false);
+                Directory.Delete(dir, true);
+            }
+        }
+
         private static T FindType<T>(Control parent) where T : Control
         {
             foreach (Control c in parent.Controls)
@@ -146,6 +250,27 @@ namespace RobotLab.Tests
                 if (inner != null) return inner;
             }
             return null;
+        }
+
+        /// <summary>The UI thread's post queue as a view sees it (SynchronizationContext.Current when it is made),
+        /// run by the test on its own thread: the posts of Mono's forms context go to the thread that made it
+        /// first, which need not be the test's.</summary>
+        private sealed class PostQueue : SynchronizationContext
+        {
+            private readonly ConcurrentQueue<Action> _posts = new ConcurrentQueue<Action>();
+
+            public override void Post(SendOrPostCallback d, object state) => _posts.Enqueue(() => d(state));
+
+            public void RunFor(int milliseconds)
+            {
+                DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+                while (DateTime.Now < end)
+                {
+                    while (_posts.TryDequeue(out Action post)) post();
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                }
+            }
         }
 
         /// <summary>Double-clicks a cell of a grid as the mouse does.</summary>
@@ -167,6 +292,10 @@ namespace RobotLab.Tests
             FennoRex.VirtualController.Instance.Remove("FieldBusOutputBitStatus");
             FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
             DataSerManage.Inst().MChangeMode((int)M_RunMode.RUN_MODE_TEACH);
+            SynchronizationContext previous = SynchronizationContext.Current;
+            var posts = new PostQueue();
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(posts);
             try
             {
                 using (var form = new Form())
@@ -178,7 +307,7 @@ namespace RobotLab.Tests
 
                     var tree = FindType<DevExpress.XtraTreeList.TreeList>(view);
                     tree.SetFocusedNode(tree.FindNodeByKeyID((uint)IoTypesNodeType.StdOutBit));
-                    Application.DoEvents();
+                    posts.RunFor(300);
                     Assert.Equal(IoTypesNodeType.StdOutBit, view.CurrentNodeType);
 
                     view.MainGridView.FocusedRowHandle = 3;
@@ -189,6 +318,8 @@ namespace RobotLab.Tests
             }
             finally
             {
+                SynchronizationContext.SetSynchronizationContext(previous);
+                WindowsFormsSynchronizationContext.AutoInstall = true;
                 FennoRex.VirtualController.Instance.ControlAuthority = 0;
                 controller.Disconnect(false);
             }
