@@ -166,7 +166,7 @@ namespace Braneza.DralaRaLab.BLL.Update
             foreach (var file in folderObj.FileList)
             {
                 //压缩类型存储的路径不含跟目录所以，需要截取分割
-                string refrPath = folderObj.Name.Replace(rootPath + "\\", "");
+                string refrPath = folderObj.Name.Replace(rootPath + Path.DirectorySeparatorChar, "");
 
                 string srcFileName = Path.Combine(folderObj.Name, file.Name);
                 FileInfo info = new FileInfo(srcFileName);

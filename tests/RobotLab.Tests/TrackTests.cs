@@ -1,0 +1,230 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Framework;
+using Braneza.DralaRaLab.BLL.Update;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.UI.View;
+using DevExpress.XtraEditors;
+using MelraLia;
+using Xunit;
+
+namespace RobotLab.Tests
+{
+    /// <summary>
+    /// The service and maintenance jobs of the track scope: module activation (J37), system diagnosis
+    /// (J33) and the update wizard's package for one robot type (J31), each view opened as the IDE opens it.
+    /// </summary>
+    public class TrackTests
+    {
+        /// <summary>Records what the logger sends to the output window.</summary>
+        private class OutputRecorder : IOutputViewPresenterService
+        {
+            public readonly List<string> Lines = new List<string>();
+            public void StartUp() { }
+            public void TearDown() { }
+            public void PrintText(InoLogLevel level, string msg) { lock (Lines) Lines.Add(msg); }
+            public void PrintTexts(InoLogLevel level, IList<string> msgs) { foreach (var m in msgs) PrintText(level, m); }
+        }
+
+        /// <summary>A service of the main window that the views register with or log to: it keeps nothing;
+        /// as the workstation, it answers only the active controller's path code.</summary>
+        private class Keeps : RealProxy
+        {
+            private readonly string _pathCode;
+
+            public Keeps(Type service, string pathCode = null) : base(service) { _pathCode = pathCode; }
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                Type type = ((MethodInfo)call.MethodBase).ReturnType;
+                object value = call.MethodName == "get_CurActivatedRcPathCode" ? _pathCode
+                    : type.IsValueType && type != typeof(void) ? Activator.CreateInstance(type) : null;
+                return new ReturnMessage(value, null, 0, call.LogicalCallContext, call);
+            }
+        }
+
+        /// <summary>A controller of the workstation, connected to the stand-in and made the active one.</summary>
+        private static async Task<Controller> ActiveConnectedController()
+        {
+            MController.GetInstance().GetConnection().Disconnect();
+            MController.GetInstance().MSetControllerType(0);
+            MController.GetInstance().MSetVCRootLocation("");
+            var builder = new RobotControllerBuilder();
+            Assert.True(builder.BuildRobotControllerNode(new WorkstationNodeData { PathCode = Command.CreateSubItem(null, null), SelfId = Guid.NewGuid() }));
+            Controller controller = builder.Controller;
+            Command.SendCommand(controller.PathCode, (uint)CommandType.ACTIVE_CONTROLLER, true);
+            ControllerManager.RobotControllers[controller.PathCode] = controller;
+            ServiceLocator.Instance().AddService((IWorkstationViewPresenterService)new Keeps(typeof(IWorkstationViewPresenterService), controller.PathCode).GetTransparentProxy());
+            ServiceLocator.Instance().AddService((IMainViewPresenterService)new Keeps(typeof(IMainViewPresenterService)).GetTransparentProxy());
+            ServiceLocator.Instance().AddService((IOperationLogService)new Keeps(typeof(IOperationLogService)).GetTransparentProxy());
+            Assert.True(await controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
+            return controller;
+        }
+
+        private static IEnumerable<Control> All(Control root)
+        {
+            foreach (Control c in root.Controls)
+            {
+                yield return c;
+                foreach (Control d in All(c)) yield return d;
+            }
+        }
+
+        private static T Find<T>(Control root, string text) where T : Control
+        {
+            return All(root).OfType<T>().First(c => c.Text == text);
+        }
+
+        /// <summary>Runs act while closing every modal window it opens (message boxes), as a user would.</summary>
+        private static void ClosingModals(Action act)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    f.Close();
+            };
+            timer.Start();
+            try { act(); }
+            finally { timer.Dispose(); }
+        }
+
+        /// <summary>
+        /// J37: the module-activation window opened from the ribbon (About → 模块激活) for the connected
+        /// controller. Importing a licence is refused before any file is asked for: the controller has no
+        /// encryption chip to activate (the stand-in holds no activation and accepts none).
+        /// </summary>
+        [Fact]
+        public async Task ModuleActivationImportIsRefusedWithoutTheEncryptionChip()
+        {
+            var output = new OutputRecorder();
+            ServiceLocator.Instance().AddService<IOutputViewPresenterService>(output);
+            var form = new Form();
+            try
+            {
+                await ActiveConnectedController();
+                var view = new ModuleActivateView(new DocumentInfo { Name = "ModuleActivateView", Text = "模块激活" });
+                view.Dock = DockStyle.Fill;
+                form.Controls.Add(view);
+                form.Show();
+                Application.DoEvents();
+
+                ClosingModals(() => Find<SimpleButton>(view, "导入激活文件").PerformClick());
+
+                Assert.Contains("无需进行模块激活操作.", output.Lines);
+                Assert.DoesNotContain(output.Lines, l => l.Contains("控制柜获取模块激活信息成功"));
+            }
+            finally
+            {
+                form.Dispose();
+                ServiceLocator.Instance().RemoveService<IOutputViewPresenterService>();
+                ServiceLocator.Instance().RemoveService<IWorkstationViewPresenterService>();
+                ServiceLocator.Instance().RemoveService<IMainViewPresenterService>();
+                ServiceLocator.Instance().RemoveService<IOperationLogService>();
+                MController.GetInstance().GetConnection().Disconnect();
+            }
+        }
+
+        /// <summary>
+        /// J33: system diagnosis (调试 → 系统诊断) for the connected controller. Starting with no diagnosis
+        /// object chosen is refused; with I/O chosen the start reaches the controller as its diagnosis
+        /// configuration (enabled, I/O channel on, the others off).
+        /// </summary>
+        [Fact]
+        public async Task SystemDiagnosisStartsOnlyWithAChosenObject()
+        {
+            var output = new OutputRecorder();
+            ServiceLocator.Instance().AddService<IOutputViewPresenterService>(output);
+            var form = new Form();
+            try
+            {
+                Controller controller = await ActiveConnectedController();
+                var view = new SystemDiagnoseView(new DocumentInfo { Name = "SystemDiagnoseView", Text = "系统诊断", Tag = controller });
+                view.Dock = DockStyle.Fill;
+                form.Controls.Add(view);
+                form.Show();
+                Application.DoEvents();
+
+                Find<SimpleButton>(view, "启动诊断").PerformClick();
+                Assert.Contains("未选择诊断对象", output.Lines);
+                Assert.DoesNotContain("正在启动系统诊断", output.Lines);
+
+                Find<CheckEdit>(view, "IO").Checked = true;
+                Find<SimpleButton>(view, "启动诊断").PerformClick();
+                Assert.Contains("正在启动系统诊断", output.Lines);
+                var config = FennoRex.VirtualController.Instance.Read<M_DiagnoseConfig>("SystemDiagnoseConfig");
+                Assert.Equal(1, config.nEnable);
+                Assert.Equal(new[] { 1, 0, 0 }, config.uChannelSelc);
+            }
+            finally
+            {
+                form.Dispose();
+                ServiceLocator.Instance().RemoveService<IOutputViewPresenterService>();
+                ServiceLocator.Instance().RemoveService<IWorkstationViewPresenterService>();
+                ServiceLocator.Instance().RemoveService<IMainViewPresenterService>();
+                ServiceLocator.Instance().RemoveService<IOperationLogService>();
+                MController.GetInstance().GetConnection().Disconnect();
+            }
+        }
+
+        /// <summary>
+        /// J31: the update wizard's page that builds the package of one robot type. Activated for an
+        /// old-style package, it lists the package's robot types (dsp_fw.list) and, for the chosen type,
+        /// its cabinets (dsp_pf.list). An export before a robot type is chosen is refused on the page;
+        /// the export writes a zip of the version files marked for that robot type.
+        /// </summary>
+        [Fact]
+        public void SpecifiedRobotTypePackListsThePackageTypesAndExportsOne()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "pack-" + Path.GetRandomFileName());
+            string ver = Path.Combine(dir, "V1");
+            Directory.CreateDirectory(ver);
+            File.WriteAllText(Path.Combine(ver, "dsp_fw.list"), "R6:Robot six\nR4:Robot four\n");
+            File.WriteAllText(Path.Combine(ver, "dsp_pf.list"), "C1:Cabinet one\n");
+            File.WriteAllText(Path.Combine(ver, "version"), "1.0");
+            WizardManager.Instance.ClearData();
+            var manager = WizardManager.Instance;
+            var page = new MakeSpecifiedRobotTypePackView(WizardNode.MakeSpecifiedRobotTypePack);
+            try
+            {
+                manager.PackageFileType = PackageFileType.OnlyOldPackage;
+                manager.VerFilesFolder = ver;
+                page.OnActivated();
+
+                var robotCombo = All(page).OfType<ComboBoxEdit>().First(c => c.Properties.Items.Contains("R6"));
+                Assert.Equal(new object[] { "R6", "R4" }, robotCombo.Properties.Items.Cast<object>().ToArray());
+
+                page.ExportClick();
+                Assert.Contains(All(page), c => c.Text == "请先选择机型");
+
+                page.RobotType = "R4";
+                Assert.Equal("C1", page.CabType);
+                string zip = Path.Combine(dir, "R4_C1.zip");
+                var presenter = (MakeSpecifiedRobotTypePackPresenter)typeof(MakeSpecifiedRobotTypePackView)
+                    .GetField("_presenter", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+                Assert.True(presenter.Export(zip).Item1);
+                string unpacked = Path.Combine(dir, "unpacked");
+                Assert.True(ZipHelper.Decompress(zip, unpacked));
+                Assert.True(File.Exists(Path.Combine(unpacked, "R4_C1", "R4.small")));
+                Assert.True(File.Exists(Path.Combine(unpacked, "R4_C1", "version")));
+            }
+            finally
+            {
+                page.Dispose();
+                manager.ClearData();
+                Directory.Delete(dir, true);
+            }
+        }
+    }
+}
