@@ -93,7 +93,7 @@ namespace FennoRex
     }
 
     [StructLayout(LayoutKind.Sequential)]
-    public unsafe struct ILanguage
+    public unsafe partial struct ILanguage
     {
         public int Kind;
 
@@ -140,6 +140,56 @@ namespace FennoRex
     public unsafe struct IInterferenceZonesAndTools
     {
         public int Kind;
+
+        /// <summary>The number of interference zones and of end-of-arm monitoring objects.</summary>
+        public const int Count = 16;
+
+        /// <summary>
+        /// Reads a record the controller holds under key (zeroes when none was written);
+        /// ErrNotConnected when not connected, ErrBadIndex for an index outside 0..Count-1.
+        /// </summary>
+        public int Read(string key, int index, void* data, int size)
+        {
+            var vc = VirtualController.Instance;
+            if (!vc.Connected) return VirtualController.ErrNotConnected;
+            if (index < 0 || index >= Count) return VirtualController.ErrBadIndex;
+            vc.ReadBlob(key, data, size);
+            return 0;
+        }
+
+        /// <summary>Stores a record under key; the same errors as Read.</summary>
+        public int Write(string key, int index, void* data, int size)
+        {
+            var vc = VirtualController.Instance;
+            if (!vc.Connected) return VirtualController.ErrNotConnected;
+            if (index < 0 || index >= Count) return VirtualController.ErrBadIndex;
+            vc.WriteBlob(key, data, size);
+            vc.Raise(key, index);
+            return 0;
+        }
+
+        /// <summary>Activation flags and remarks of all zones (tools: false).</summary>
+        public int ReadActivateStatus(bool zones, INTERFER_ZONES_STATUS* status)
+        {
+            return Read(zones ? "InterferZonesStatus" : "InterferToolsStatus", 0, status, sizeof(INTERFER_ZONES_STATUS));
+        }
+
+        public int WriteActivateStatus(bool zones, INTERFER_ZONES_STATUS* status)
+        {
+            return Write(zones ? "InterferZonesStatus" : "InterferToolsStatus", 0, status, sizeof(INTERFER_ZONES_STATUS));
+        }
+
+        public int ReadZone(ushort index, INTERFER_ZONE* zone) { return Read("InterferZone/" + index, index, zone, sizeof(INTERFER_ZONE)); }
+
+        public int WriteZone(INTERFER_ZONE* zone) { return Write("InterferZone/" + zone->u16Index, zone->u16Index, zone, sizeof(INTERFER_ZONE)); }
+
+        public int ReadZoneWobjParam(byte index, INTERFER_ZONE_WOBJPARAM* param) { return Read("InterferZoneWobj/" + index, index, param, sizeof(INTERFER_ZONE_WOBJPARAM)); }
+
+        public int ReadTool(ushort index, INTERFER_TOOL* tool) { return Read("InterferTool/" + index, index, tool, sizeof(INTERFER_TOOL)); }
+
+        public int WriteTool(INTERFER_TOOL* tool) { return Write("InterferTool/" + tool->u16Index, tool->u16Index, tool, sizeof(INTERFER_TOOL)); }
+
+        public int ReadToolMTCPParam(byte index, INTERFER_ZONE_MTCPTOOLPARAM* param) { return Read("InterferToolMTCP/" + index, index, param, sizeof(INTERFER_ZONE_MTCPTOOLPARAM)); }
 
         public static IInterferenceZonesAndTools* Create()
         {
@@ -233,7 +283,7 @@ namespace FennoRex
     }
 
     [StructLayout(LayoutKind.Sequential)]
-    public unsafe struct IZeroPoint
+    public unsafe partial struct IZeroPoint
     {
         /// <summary>Reads the zero-point calibration mode.</summary>
         public int ReadCalibrateMode(int* mode)
@@ -534,6 +584,23 @@ namespace FennoRex
         /// <summary>Name of the mechanical unit the robot cooperates with ("" when none).</summary>
         public string GetRobotCooperateMechUnitName() { return VirtualController.Instance.CooperateMechUnitName; }
 
+        /// <summary>Cooperation can be switched on when an external mechanical unit (not a robot) is configured.</summary>
+        public bool GetMechUnitCooperateIsReady() { return VirtualController.Instance.MechUnits.Exists(u => u.Item2 != 0); }
+
+        /// <summary>
+        /// Makes the robot cooperate with the named mechanical unit ("" switches cooperation off)
+        /// and raises the change; false when not connected or no external unit has that name.
+        /// </summary>
+        public bool RobotCooperateMechUnit(string name)
+        {
+            var vc = VirtualController.Instance;
+            if (!vc.Connected) return false;
+            if (name.Length > 0 && !vc.MechUnits.Exists(u => u.Item1 == name && u.Item2 != 0)) return false;
+            vc.CooperateMechUnitName = name;
+            fixed (ICooperate* self = &this) self->peCooperatePowerInitSaftyPathPart.Raise("RobotCooperateMechUnitNameChanged", name);
+            return true;
+        }
+
         public static ICooperate* Create()
         {
             return NativeHeap.New<ICooperate>();
@@ -560,6 +627,14 @@ namespace FennoRex
 
         /// <summary>Marks whether a vision calibration is moving the robot.</summary>
         public void SetIsVisionCalibrating(bool calibrating) { VirtualController.Instance.VisionCalibrating = calibrating; }
+
+        /// <summary>Starts moving every joint to zero; refused when not connected or servo off.</summary>
+        public bool JointMoveToZeroStart()
+        {
+            var vc = VirtualController.Instance;
+            if (!vc.Connected || !vc.ServoEnabled) return false;
+            return vc.Command("JointMoveToZero") == 0;
+        }
 
         public bool MoveToPointStop()
         {
