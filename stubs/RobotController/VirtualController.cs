@@ -31,10 +31,12 @@ namespace FennoRex
             }
         }
 
-        /// <summary>Written values by name; the controller starts neither compiling nor taking files (TransforFileFlag 0).</summary>
+        /// <summary>Written values by name; the controller starts neither compiling nor taking files (TransforFileFlag 0)
+        /// and runs no configuration-file operation (BackupStatus 0).</summary>
         private readonly Dictionary<string, object[]> _values = new Dictionary<string, object[]>
         {
             { "TransforFileFlag", new object[] { (short)0 } },
+            { "BackupStatus", new object[] { 0 } },
         };
         private readonly List<KeyValuePair<string, object[]>> _commands = new List<KeyValuePair<string, object[]>>();
 
@@ -189,8 +191,31 @@ namespace FennoRex
                 case "EmgeStopOff": EmergencyStop = false; Raise("EmergencyStop", false); return true;
                 case "SyncProjectInfo": SyncProject(Convert.ToString(value)); return true;
                 case "MaintenanceDataClear": ClearValues("MaintenanceUsage/"); return true;
+                case "StartupBackupConfigure": BackupConfigure(); return true;
                 default: return false;
             }
+        }
+
+        /// <summary>The controller's configuration backup file, which FTP fetches as ./Exchange/robotcfg.cfg.bk.</summary>
+        public const string BackupFile = "Exchange/robotcfg.cfg.bk";
+
+        /// <summary>
+        /// Backs up the configuration: every value written to the controller, one "name=value;value..." line
+        /// each (the native backup format is not in the tree), into BackupFile; then the file operation is
+        /// done (BackupStatus 1).
+        /// </summary>
+        private void BackupConfigure()
+        {
+            var text = new System.Text.StringBuilder();
+            lock (_values)
+            {
+                foreach (var kv in _values)
+                    text.Append(kv.Key).Append('=').Append(string.Join(";", Array.ConvertAll(kv.Value, v => Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture)))).Append('\n');
+            }
+            string file = MapPath(BackupFile);
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.WriteAllText(file, text.ToString());
+            lock (_values) { _values["BackupStatus"] = new object[] { 1 }; }
         }
 
         /// <summary>Forgets every value stored under a key that starts with prefix.</summary>

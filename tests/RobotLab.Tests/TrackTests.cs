@@ -36,26 +36,44 @@ namespace RobotLab.Tests
             public void PrintTexts(InoLogLevel level, IList<string> msgs) { foreach (var m in msgs) PrintText(level, m); }
         }
 
-        /// <summary>A service of the main window that the views register with or log to: it keeps nothing;
-        /// as the workstation, it answers only the active controller's path code.</summary>
+        /// <summary>A service of the main window that the views register with or log to: it keeps nothing and
+        /// answers only what answer gives for a member's name (the workstation its active controller's path code).</summary>
         private class Keeps : RealProxy
         {
-            private readonly string _pathCode;
+            private readonly Func<string, object> _answer;
 
-            public Keeps(Type service, string pathCode = null) : base(service) { _pathCode = pathCode; }
+            public Keeps(Type service, Func<string, object> answer = null) : base(service) { _answer = answer; }
 
             public override IMessage Invoke(IMessage msg)
             {
                 var call = (IMethodCallMessage)msg;
                 Type type = ((MethodInfo)call.MethodBase).ReturnType;
-                object value = call.MethodName == "get_CurActivatedRcPathCode" ? _pathCode
-                    : type.IsValueType && type != typeof(void) ? Activator.CreateInstance(type) : null;
+                object value = _answer?.Invoke(call.MethodName)
+                    ?? (type.IsValueType && type != typeof(void) ? Activator.CreateInstance(type) : null);
                 return new ReturnMessage(value, null, 0, call.LogicalCallContext, call);
             }
         }
 
+        private readonly List<Action> _restore = new List<Action>();
+
+        /// <summary>Registers service in place of the one of its type that another test may have left; RestoreServices puts that back.</summary>
+        private void Use<T>(T service) where T : IService
+        {
+            var locator = ServiceLocator.Instance();
+            T previous = locator.ContainsService<T>() ? locator.GetService<T>() : default(T);
+            locator.RemoveService<T>();
+            locator.AddService(service);
+            _restore.Add(() => { locator.RemoveService<T>(); if (previous != null) locator.AddService(previous); });
+        }
+
+        private void RestoreServices()
+        {
+            for (int i = _restore.Count - 1; i >= 0; i--) _restore[i]();
+            _restore.Clear();
+        }
+
         /// <summary>A controller of the workstation, connected to the stand-in and made the active one.</summary>
-        private static async Task<Controller> ActiveConnectedController()
+        private async Task<Controller> ActiveConnectedController(Func<string, object> mainWindow = null)
         {
             MController.GetInstance().GetConnection().Disconnect();
             MController.GetInstance().MSetControllerType(0);
@@ -65,9 +83,9 @@ namespace RobotLab.Tests
             Controller controller = builder.Controller;
             Command.SendCommand(controller.PathCode, (uint)CommandType.ACTIVE_CONTROLLER, true);
             ControllerManager.RobotControllers[controller.PathCode] = controller;
-            ServiceLocator.Instance().AddService((IWorkstationViewPresenterService)new Keeps(typeof(IWorkstationViewPresenterService), controller.PathCode).GetTransparentProxy());
-            ServiceLocator.Instance().AddService((IMainViewPresenterService)new Keeps(typeof(IMainViewPresenterService)).GetTransparentProxy());
-            ServiceLocator.Instance().AddService((IOperationLogService)new Keeps(typeof(IOperationLogService)).GetTransparentProxy());
+            Use((IWorkstationViewPresenterService)new Keeps(typeof(IWorkstationViewPresenterService), m => m == "get_CurActivatedRcPathCode" ? controller.PathCode : null).GetTransparentProxy());
+            Use((IMainViewPresenterService)new Keeps(typeof(IMainViewPresenterService), mainWindow).GetTransparentProxy());
+            Use((IOperationLogService)new Keeps(typeof(IOperationLogService)).GetTransparentProxy());
             Assert.True(await controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
             return controller;
         }
@@ -86,17 +104,23 @@ namespace RobotLab.Tests
             return All(root).OfType<T>().First(c => c.Text == text);
         }
 
-        /// <summary>Runs act while closing every modal window it opens (message boxes), as a user would.</summary>
-        private static void ClosingModals(Action act)
+        /// <summary>Runs act while answering every modal window it opens (message boxes, progress frames) with
+        /// answer, as a user would; then goes on answering for a second, while the windows it started open.</summary>
+        private static void ClosingModals(Action act, DialogResult answer = DialogResult.Cancel)
         {
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                    f.Close();
+                    f.DialogResult = answer;
             };
             timer.Start();
-            try { act(); }
+            try
+            {
+                act();
+                for (DateTime end = DateTime.Now.AddSeconds(1); DateTime.Now < end; System.Threading.Thread.Sleep(20))
+                    Application.DoEvents();
+            }
             finally { timer.Dispose(); }
         }
 
@@ -109,7 +133,7 @@ namespace RobotLab.Tests
         public async Task ModuleActivationImportIsRefusedWithoutTheEncryptionChip()
         {
             var output = new OutputRecorder();
-            ServiceLocator.Instance().AddService<IOutputViewPresenterService>(output);
+            Use<IOutputViewPresenterService>(output);
             var form = new Form();
             try
             {
@@ -128,10 +152,7 @@ namespace RobotLab.Tests
             finally
             {
                 form.Dispose();
-                ServiceLocator.Instance().RemoveService<IOutputViewPresenterService>();
-                ServiceLocator.Instance().RemoveService<IWorkstationViewPresenterService>();
-                ServiceLocator.Instance().RemoveService<IMainViewPresenterService>();
-                ServiceLocator.Instance().RemoveService<IOperationLogService>();
+                RestoreServices();
                 MController.GetInstance().GetConnection().Disconnect();
             }
         }
@@ -145,7 +166,7 @@ namespace RobotLab.Tests
         public async Task SystemDiagnosisStartsOnlyWithAChosenObject()
         {
             var output = new OutputRecorder();
-            ServiceLocator.Instance().AddService<IOutputViewPresenterService>(output);
+            Use<IOutputViewPresenterService>(output);
             var form = new Form();
             try
             {
@@ -170,10 +191,7 @@ namespace RobotLab.Tests
             finally
             {
                 form.Dispose();
-                ServiceLocator.Instance().RemoveService<IOutputViewPresenterService>();
-                ServiceLocator.Instance().RemoveService<IWorkstationViewPresenterService>();
-                ServiceLocator.Instance().RemoveService<IMainViewPresenterService>();
-                ServiceLocator.Instance().RemoveService<IOperationLogService>();
+                RestoreServices();
                 MController.GetInstance().GetConnection().Disconnect();
             }
         }
@@ -224,6 +242,52 @@ namespace RobotLab.Tests
                 page.Dispose();
                 manager.ClearData();
                 Directory.Delete(dir, true);
+            }
+        }
+        /// <summary>
+        /// J30: backing up the controller's configuration (系统设置 → 系统备份与加载 → 配置文件备份). The backup
+        /// is saved on the PC under the name chosen in the save dialog, with the .cfg.bk extension: the file the
+        /// controller wrote, fetched over FTP.
+        /// </summary>
+        [Fact]
+        public async Task ConfigurationBackupIsFetchedFromTheControllerToThePc()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "rc-" + Path.GetRandomFileName());
+            string pc = Path.Combine(Path.GetTempPath(), "pc-" + Path.GetRandomFileName());
+            Directory.CreateDirectory(root);
+            Directory.CreateDirectory(pc);
+            File.WriteAllText(Path.Combine(root, ".ftpusers"), "robot:<ftp-password>\n");
+            string oldRoot = Environment.GetEnvironmentVariable("RobotControllerRoot");
+            Environment.SetEnvironmentVariable("RobotControllerRoot", root);
+            var saveDialog = (IInoFileDlg)new Keeps(typeof(IInoFileDlg), m => m == "get_CurDiertory" ? pc
+                : m == "get_FileName" ? "robotcfg" : m == "ShowDialog" ? (object)DialogResult.OK : null).GetTransparentProxy();
+            var output = new OutputRecorder();
+            Use<IOutputViewPresenterService>(output);
+            var form = new Form();
+            try
+            {
+                Controller controller = await ActiveConnectedController(m => m == "CreateSaveFileDlg" ? saveDialog : null);
+                var view = new SystemBackupAndUpdateView(new DocumentInfo { Name = "SystemBackupAndUpdateView", Text = "系统备份与加载", Tag = controller });
+                view.Dock = DockStyle.Fill;
+                form.Controls.Add(view);
+                form.Show();
+                Application.DoEvents();
+
+                ClosingModals(() => Find<SimpleButton>(view, "配置文件备份").PerformClick(), DialogResult.Yes);
+
+                string backup = Path.Combine(pc, "robotcfg.cfg.bk");
+                Assert.True(File.Exists(backup), string.Join(" | ", output.Lines));
+                Assert.Equal(File.ReadAllText(Path.Combine(root, "Exchange", "robotcfg.cfg.bk")), File.ReadAllText(backup));
+                Assert.Contains("TransforFileFlag=0", File.ReadAllLines(backup));
+            }
+            finally
+            {
+                form.Dispose();
+                RestoreServices();
+                MController.GetInstance().GetConnection().Disconnect();
+                Environment.SetEnvironmentVariable("RobotControllerRoot", oldRoot);
+                Directory.Delete(root, true);
+                Directory.Delete(pc, true);
             }
         }
     }

@@ -66,6 +66,12 @@ namespace DevExpress.XtraEditors
             }
         }
 
+        /// <summary>Clicks the button as DevExpress does: also when it takes no focus (AllowFocus false).</summary>
+        public new void PerformClick()
+        {
+            if (Enabled && Visible) OnClick(EventArgs.Empty);
+        }
+
         public string ToolTip
         {
             get => toolTip;

@@ -57,6 +57,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             _presenter = _mvvmContext.GetViewModel<SystemBackupAndUpdatePresenter>();
             Presenter = _presenter;
+            _subView.BindData(_presenter);
         }
         /// <summary>
         /// refreshType is ignored; every sub view item is refreshed with false as its second
