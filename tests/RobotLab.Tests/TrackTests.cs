@@ -290,5 +290,36 @@ namespace RobotLab.Tests
                 Directory.Delete(pc, true);
             }
         }
+        /// <summary>
+        /// J31: the update wizard (Tool → 机器人软件更新) opens on its start page with no way back; 下一步 goes on
+        /// to the version selection, and 上一步 from there back to the start.
+        /// </summary>
+        [Fact]
+        public void UpdateWizardOpensOnItsStartPageAndStepsThroughItsPages()
+        {
+            WizardManager.Instance.ClearData();
+            var wizard = new MainForm(null);
+            try
+            {
+                wizard.Show();
+                Application.DoEvents();
+                Control pagePanel = All(wizard).First(c => c.Name == "pagePanel");
+                Assert.IsType<UpdateHomePageView>(pagePanel.Controls.Cast<Control>().Single());
+                Assert.False(Find<SimpleButton>(wizard, "上一步").Enabled);
+
+                Find<SimpleButton>(wizard, "下一步").PerformClick();
+                Application.DoEvents();
+                Assert.IsType<VersionSelectPageView>(pagePanel.Controls.Cast<Control>().Single());
+
+                Find<SimpleButton>(wizard, "上一步").PerformClick();
+                Application.DoEvents();
+                Assert.IsType<UpdateHomePageView>(pagePanel.Controls.Cast<Control>().Single());
+            }
+            finally
+            {
+                wizard.Close();
+                wizard.Dispose();
+            }
+        }
     }
 }
