@@ -155,11 +155,11 @@ namespace RobotLab.Tests
             controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
             FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
             var manager = controller.RobotCollect.CurrentRobot.GetFieldBusSwitchManager();
-            // The controller on the bus address table that offers EtherNet/IP, the slave switched off.
+            // The controller on the bus address table that offers EtherNet/IP, every slave bus switched off.
             var start = new FieldBusSwitchCfgIo();
             start.ModbusParaConfig.ModbusAddrType = ModbusAddrType.MODBUS_70XI_ADDRESS;
-            Assert.True(manager.WriteParam(start, FieldBusType.Modbus));
-            Assert.True(manager.WriteParam(start, FieldBusType.EthernetIp));
+            foreach (FieldBusType bus in new[] { FieldBusType.Modbus, FieldBusType.EthernetIp, FieldBusType.EtherCATSlave, FieldBusType.Profinet })
+                Assert.True(manager.WriteParam(start, bus));
             SynchronizationContext previous = SynchronizationContext.Current;
             var posts = new PostQueue();
             WindowsFormsSynchronizationContext.AutoInstall = false;
