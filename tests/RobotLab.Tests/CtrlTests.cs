@@ -80,6 +80,9 @@ namespace RobotLab.Tests
         [Fact]
         public async Task VirtualControllerIsCreatedStartedAndStopped()
         {
+            // A virtual controller shows or hides nodes of the workstation tree, which is not there.
+            if (!ServiceLocator.Instance().ContainsService<IWorkstationViewPresenterService>())
+                ServiceLocator.Instance().AddService(NoMainWindow<IWorkstationViewPresenterService>.Service);
             string app = NewFolder("vc");
             string version = app + Vc.RelativeVersionPath + "\\V1";
             Write(version + "\\rootfs\\bin\\controller.exe", "controller");
