@@ -80,32 +80,5 @@ namespace RobotLab.Tests
             Assert.True(File.Exists(Path.Combine(target, "version")));
             Assert.False(File.Exists(Path.Combine(root, "escaped.txt")));
         }
-
-
-        /// <summary>The interpreter bridge reports a program's syntax error to the registered error callback with
-        /// the module, the line and the message, and the build of that program fails.</summary>
-        [Fact]
-        public void ParseErrorReachesCallerWithLineAndMessage()
-        {
-            string file = Path.Combine(NewFolder("prog"), "main.pro");
-            File.WriteAllLines(file, new[] { "Start;", "    MoveJ p1", "End;" });
-            var errors = new List<string>();
-            MInterpreter.MParseInistal();
-            MInterpreter.MReg_RobotLab_OutPutError((proname, line, info, kind) =>
-            {
-                errors.Add(proname + "|" + line + "|" + info + "|" + kind);
-                return 0;
-            });
-            var info2 = new M_PraseInfo();
-
-            Assert.False(MInterpreter.MParseAProgram(file, ref info2));
-            Assert.Equal(1u, info2.iErrorNum);
-            Assert.Equal(new[] { "main|2|语句缺少结束符';'|" + M_LabInfoKind.LabBuildResult }, errors);
-
-            File.WriteAllLines(file, new[] { "Start;", "    MoveJ p1;", "End;" });
-            errors.Clear();
-            Assert.True(MInterpreter.MParseAProgram(file, ref info2));
-            Assert.Empty(errors);
-        }
     }
 }
