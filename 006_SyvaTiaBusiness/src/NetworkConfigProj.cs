@@ -10,7 +10,7 @@ namespace SyvaTia.Business
     /// <summary>
     /// 网络配置工程类
     /// </summary>
-    public class NetworkConfigProj : INetworkConfigProj
+    public partial class NetworkConfigProj : INetworkConfigProj
     {
         #region  字段
 

@@ -7,7 +7,7 @@ namespace SyvaTia.IBusiness
 	/// <summary>
 	/// Network view project: device list, selection, drawing and bus removal.
 	/// </summary>
-	public interface INetworkConfigProj
+	public partial interface INetworkConfigProj
 	{
         int DrawPanelHeiht { get; }
         void SetDeviceDrawingScale();

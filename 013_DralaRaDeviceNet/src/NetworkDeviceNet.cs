@@ -12,7 +12,7 @@ namespace DralaRa.DeviceNet
     /// Grouped network device for a DeviceNet master; moving, scaling and drawing are passed on to
     /// every child in _devList.
     /// </summary>
-    public class NetworkDeviceNet : NetWorkDevBase, INetworkCanOpen
+    public partial class NetworkDeviceNet : NetWorkDevBase, INetworkCanOpen
     {
         private string _edsFilePath;                                    //DeviceNet从站的eds文件绝对路径
 
