@@ -1,0 +1,212 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Braneza.DralaRaLab.BLL.Common;
+using Braneza.DralaRaLab.BLL.Config;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Framework;
+using Braneza.DralaRaLab.BLL.Interpreter;
+using Braneza.DralaRaLab.UI.View;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraTreeList;
+using MelraLia;
+using Xunit;
+
+namespace RobotLab.Tests
+{
+    /// <summary>
+    /// The IDE's start as Program.Main runs it (J1) up to the main window shown, and what opens from its ribbon:
+    /// the language view (J2), the local settings and the layout reset (J3), the version information and the
+    /// manuals (J4).
+    /// </summary>
+    public class StartWindowTests : IDisposable
+    {
+        private readonly string _cwd = Environment.CurrentDirectory;
+        private readonly Dictionary<Type, IService> _services;
+        private readonly List<Action> _restoreEvents = new List<Action>();
+        private FrameMain _main;
+
+        public StartWindowTests()
+        {
+            _services = new Dictionary<Type, IService>(Services());
+            // The window's parts subscribe to process-wide events (static, or of singletons); they are taken
+            // back with the window, as the process would end with it.
+            var owners = new List<(Type, object)>
+            {
+                (typeof(Braneza.DralaRaLab.BLL.Core.RobotController), null), (typeof(ControllerManager), null), (typeof(IdeConfig), null),
+                (typeof(Braneza.DralaRaLab.BLL.Core.DralaRaLabBllCore), null),
+                (typeof(RcInterpreter), RcInterpreter.Inst()),
+                (MController.GetInstance().GetConnection().GetType(), MController.GetInstance().GetConnection()),
+            };
+            foreach (var (type, owner) in owners)
+                foreach (var field in type.GetFields(BindingFlags.Public | BindingFlags.NonPublic | (owner == null ? BindingFlags.Static : BindingFlags.Instance)))
+                    if (typeof(Delegate).IsAssignableFrom(field.FieldType))
+                    {
+                        object value = field.GetValue(owner);
+                        _restoreEvents.Add(() => field.SetValue(owner, value));
+                    }
+        }
+
+        /// <summary>The service locator's table, to leave it as the test found it.</summary>
+        private static IDictionary<Type, IService> Services()
+        {
+            var field = typeof(ServiceLocator).GetField("_services", BindingFlags.NonPublic | BindingFlags.Instance);
+            return (IDictionary<Type, IService>)field.GetValue(ServiceLocator.Instance());
+        }
+
+        public void Dispose()
+        {
+            if (_main != null && !_main.IsDisposed) _main.Dispose();
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+            var services = Services();
+            foreach (var type in services.Keys.ToList())
+                if (!_services.ContainsKey(type)) services.Remove(type);
+            DocumentControlFactory.Parent = null;
+            _restoreEvents.ForEach(restore => restore());
+            Environment.CurrentDirectory = _cwd;
+        }
+
+        private static void Pump(int ms = 300)
+        {
+            var until = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+        }
+
+        /// <summary>Program.Main's steps after its checks, then the main window shown as Application.Run shows it.</summary>
+        private FrameMain Start()
+        {
+            IdeConfig.Refresh();
+            var lang = MController.GetInstance().GetLanguage().GetLanguage();
+            Assert.True(lang.IsInit);
+            MController.GetInstance().MSetAutoTestFlag(IdeConfig.Data.MsgServerActive);
+            // The program's folder is the test's working folder (the IDE's logs and layouts go below it).
+            EnvironmentInitializer.InitEnvironmentVariable(new string[0], _cwd);
+            ServiceRegister.RegisterServices();
+            UIServiceRegister.RegisterUIServices();
+            // The factory registers itself once per process (as it is built); an earlier test removed it again.
+            ServiceLocator.Instance().AddService(DocumentControlFactory.Instance());
+            RcInterpreter.Inst();
+            _main = new FrameMain(new string[0]);
+            _main.Show();
+            Pump(1000);
+            // The window's presenters cancel their controller callbacks when finalized, through the services
+            // this test removes again: they go with the window.
+            foreach (Control c in All(_main))
+                foreach (var field in c.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance))
+                {
+                    object p = field.GetValue(c);
+                    if (p is DevExpress.Utils.MVVM.MVVMContext context && context.ViewModelType != null)
+                        p = context.GetViewModel<object>();
+                    if (p != null && p.GetType().Namespace == "Braneza.DralaRaLab.UI.Presenter") GC.SuppressFinalize(p);
+                }
+            return _main;
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        private static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control inner in All(c)) yield return inner;
+            }
+        }
+
+        private void Click(string item)
+        {
+            Field<BarItem>(_main, item).PerformClick();
+            Pump();
+        }
+
+        [Fact]
+        public void J1_TheStartShowsTheMainWindowWithTheWorkstationAndItsController()
+        {
+            FrameMain main = Start();
+            Assert.True(main.Visible);
+            TreeList tree = All(main).OfType<WorkstationView>().Single().treeList;
+            var controller = tree.GetNodeList().Single(n => (uint)n.GetValue("NodeType") == (uint)NodeItemType.ROBOT_CONTROLLER);
+            Assert.Equal((uint)NodeItemType.SOLUTION, (uint)controller.ParentNode.GetValue("NodeType"));
+            Assert.Contains(All(main), c => c is StartPageView);
+            main.Close();
+            Pump();
+            Assert.True(main.IsDisposed);
+        }
+
+        [Fact]
+        public void J2_TheLanguageViewListsTheControllersLanguagesAndRefusesAChangeWhileDisconnected()
+        {
+            Start();
+            Click("barButtonLanguage");
+            LanguageView view = Application.OpenForms.Cast<Form>().SelectMany(All).OfType<LanguageView>().Distinct().Single();
+            var combo = All(view).OfType<ComboBoxEdit>().Single();
+            var codes = combo.Properties.Items.Cast<MLanguageItem>().Select(i => i.Code).ToList();
+            Assert.Equal(new[] { "ZH-CN", "EN" }, codes.OrderByDescending(c => c).ToArray());
+            Assert.Equal("ZH-CN", ((MLanguageItem)combo.SelectedItem).Code);
+
+            combo.SelectedIndex = codes.IndexOf("EN");
+            All(view).OfType<SimpleButton>().Single(b => b.Name == "btnApply").PerformClick();
+            Assert.Equal("ZH-CN", MController.GetInstance().GetLanguage().GetLanguage().Current.Code);
+        }
+
+        [Fact]
+        public void J3_TheLayoutResetWritesTheDefaultLayoutAndTheLocalSettingsAskTheManagerPassword()
+        {
+            Start();
+            string layout = Path.Combine(_cwd, "Layout", "ZH-CN_LayoutDefault.xml");
+            File.Delete(layout);
+            Click("barButtonLayoutReset");
+            Assert.True(File.Exists(layout));
+
+            Click("barButtonLocalSetting");
+            LocalSettingView view = All(_main).OfType<LocalSettingView>().Single();
+            string config = typeof(LocalSettingView).Assembly.Location + ".config";
+            string saved = File.ReadAllText(config);
+            bool refused = false;
+            // The save asks for a manager password in a modal dialog: a wrong one is refused, then it is cancelled.
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                InputCheck dlg = Application.OpenForms.OfType<InputCheck>().FirstOrDefault(f => f.Visible);
+                if (dlg == null) return;
+                timer.Stop();
+                All(dlg).OfType<TextEdit>().First().Text = "123456";
+                ((Button)dlg.AcceptButton).PerformClick();
+                refused = dlg.Visible && dlg.DialogResult == DialogResult.None;
+                ((Button)dlg.CancelButton).PerformClick();
+            };
+            timer.Start();
+            All(view).OfType<CheckEdit>().Single(c => c.Name == "checkEdit_Pallet").Checked = true;
+            All(view).OfType<SimpleButton>().Single(b => b.Name == "simpleButton_ExitConfig_Save").PerformClick();
+            timer.Dispose();
+            Assert.True(refused);
+            Assert.Equal(saved, File.ReadAllText(config));
+        }
+
+        [Fact]
+        public void J4_VersionInformationOpensInItsOwnWindowAndAMissingManualStartsNothing()
+        {
+            Start();
+            Click("barButtonVersion");
+            VersionInfoView view = Application.OpenForms.Cast<Form>().SelectMany(All).OfType<VersionInfoView>().Distinct().Single(v => v.FindForm() != _main);
+            // (The IDE version comes from Config/TeachPadVersion.ini beside Application.ExecutablePath: the test
+            // runner's folder here, so it is not read back.)
+            Assert.Equal("版本信息", view.FindForm().Text);
+
+            Click("barBtnOpenUserManual");
+            // No manual is installed (Manuals/ZH-CN/用户手册.chm): the viewer process is never started.
+            var viewer = Field<System.Diagnostics.Process>(_main, "_manualDocProcess");
+            Assert.EndsWith(Path.Combine("Manuals", "ZH-CN", "用户手册.chm"), viewer.StartInfo.FileName);
+            Assert.Throws<InvalidOperationException>(() => viewer.Id);
+        }
+    }
+}
