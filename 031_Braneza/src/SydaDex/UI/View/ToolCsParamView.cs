@@ -622,9 +622,9 @@ namespace Braneza.DralaRaLab.UI.View
         //检查跳转参数
         private void GetJumpParameter(MoveType movetype, List<double> listJumpValue)
         {
-            // Jump values are taken only for MOVEL with exactly three entries. Otherwise the
+            // Jump values are taken only for a jump move with exactly three entries. Otherwise the
             // previous Lh/Mh/Rh values remain.
-            if (movetype == MoveType.Movl)
+            if (movetype == MoveType.Jump)
             {
                 if (listJumpValue.Count == 3)
                 {
