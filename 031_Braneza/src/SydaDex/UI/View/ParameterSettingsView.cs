@@ -1058,7 +1058,7 @@ namespace Braneza.DralaRaLab.UI.View
             if (!node.HasChildren) return;
 
             // Only the first child's type is tested. A group is treated as the safety group when
-            // its first child is CTRL_SECPARA, wherever the other children sit.
+            // its first child is SP_ParaOption, wherever the other children sit.
             uint nodeType = (uint)node.Nodes.FirstNode.GetValue("NodeType");
             if (nodeType != (int)ParameterNodeType.SP_ParaOption) return;
 
