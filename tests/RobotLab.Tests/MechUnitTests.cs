@@ -47,8 +47,10 @@ namespace RobotLab.Tests
             MController.GetInstance().GetConnection().Disconnect();
             MController.GetInstance().MSetControllerType(0);
             MController.GetInstance().MSetVCRootLocation("");
-            ServiceLocator.Instance().RemoveService<IWorkstationViewPresenterService>();
-            ServiceLocator.Instance().AddService(NoMainWindow<IWorkstationViewPresenterService>.Service);
+            // The IDE always has its workstation tree; one registered here stays, as a page of a later test
+            // (or a controller director built before) may ask it.
+            if (!ServiceLocator.Instance().ContainsService<IWorkstationViewPresenterService>())
+                ServiceLocator.Instance().AddService(NoMainWindow<IWorkstationViewPresenterService>.Service);
             var builder = new RobotControllerBuilder();
             Assert.True(builder.BuildRobotControllerNode(new WorkstationNodeData { PathCode = Command.CreateSubItem(null, null), SelfId = Guid.NewGuid() }));
             Command.SendCommand(builder.Controller.PathCode, (uint)CommandType.ACTIVE_CONTROLLER, true);
@@ -69,7 +71,6 @@ namespace RobotLab.Tests
             ServiceLocator.Instance().RemoveService<IMainViewPresenterService>();
             ServiceLocator.Instance().RemoveService<IOutputViewPresenterService>();
             ServiceLocator.Instance().RemoveService<IOperationLogService>();
-            ServiceLocator.Instance().RemoveService<IWorkstationViewPresenterService>();
         }
 
         private static T Find<T>(Control parent, string name) where T : Control
