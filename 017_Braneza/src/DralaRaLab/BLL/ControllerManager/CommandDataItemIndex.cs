@@ -1,0 +1,47 @@
+namespace Braneza.DralaRaLab.BLL.ControllerManager
+{
+    /// <summary>Child nodes of the controller on the data-item bus (Command.GetItemPathCode).</summary>
+    public enum CommandControllerDataItemIndex : uint
+    {
+        ControllerInstallParam = 1,
+        MechUnits = 2
+    }
+
+    /// <summary>Child nodes of a mechanical unit on the data-item bus.</summary>
+    public enum CommandMechUnitDataItemIndex : uint
+    {
+        AutoWarmUpMachine = 1,
+        TemperatrueCalib = 2
+    }
+
+    /// <summary>Data items of a mechanical unit's automatic warm-up node.</summary>
+    public enum CommandMechUnitWarmUpMachineDataIndex : uint
+    {
+        IsOpen = 1,
+        WarmUpMachineSupport = 2
+    }
+
+    /// <summary>Data items of a mechanical unit's temperature-calibration node.</summary>
+    public enum CommandMechUnitTemperatrueCalibIndex : uint
+    {
+        TemperatrueCalibFlag = 1
+    }
+}
+
+namespace Braneza.DralaRaLab.BLL.ControllerManager
+{
+    /// <summary>Child nodes on the data-item bus below the controller: its model, the model's motion parameters and their torque-rectify node.</summary>
+    public enum DataItem : uint
+    {
+        机器人控制器模型 = 1,
+        Robot_Motion_Para = 2,
+        Robot_Motion_Para_TorqueRectify = 3
+    }
+
+    /// <summary>Data items of the torque-rectify node: the coefficients and the auto-learn record.</summary>
+    public enum MDataItemMapping : uint
+    {
+        para_TorqueRectify = 1,
+        para_TorqueRectifyAutoLearn = 2
+    }
+}
