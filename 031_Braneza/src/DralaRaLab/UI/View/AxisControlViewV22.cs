@@ -517,7 +517,7 @@ namespace Braneza.DralaRaLab.UI.View
 
         /// <summary>
         /// Maps a button's shown label back to the key used in _jogAxisID4 and _jogAxisID6. For
-        /// example "JZ+" on a PRISMATIC_XZ unit gives "J2+", while the same text on a PTP unit
+        /// example "JZ+" on a MECH_UNIT_XZ_AXIS_TRACK unit gives "J2+", while the same text on a MECH_UNIT_XYZ_AXIS_TRACK unit
         /// gives "J3+". Text with no rename, such as "X+" or "J4-", is returned unchanged.
         /// </summary>
         private string recoverBtnText(string btnText)

@@ -199,7 +199,7 @@ namespace Braneza.DralaRaLab.UI.View
             if (MController.GetInstance().GetCoord() == null)
                 return;
             MCoordType coordTypeFromModel = MController.GetInstance().GetCoord().GetCurrentCoordType();
-            // A coordinate type missing from robotCoordList, such as CoordType_None, leaves the
+            // A coordinate type missing from robotCoordList, such as COORD_UNKNOW, leaves the
             // combo untouched.
             if (robotCoordList.Where(m => m.Value == coordTypeFromModel).Count() == 0)
             {
@@ -232,7 +232,7 @@ namespace Braneza.DralaRaLab.UI.View
                 {
                     {
                         // Axis buttons are refreshed before the membership check. This way
-                        // CoordType_None, which has no combo entry, still gets joint-style
+                        // COORD_UNKNOW, which has no combo entry, still gets joint-style
                         // buttons.
                         axisButtonRefresh(MController.GetInstance().GetActiveMechUnit(), ((MCoordType)mCoordType == MCoordType.COORD_UNKNOW || (MCoordType)mCoordType == MCoordType.COORD_JOINT));
                     }

@@ -160,7 +160,7 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         public bool UFFix
         {
-            // True only when the combo text equals the UFFIX_TRUE display name. Any other text,
+            // True only when the combo text equals the FIXED_TRUE display name. Any other text,
             // including an empty box, reads as false.
             get { return _panelWobj.combUFFix.Text == Presenter.MWobj.UserFrameFixedNameSearch(MUserFrameFixed.FIXED_TRUE); }
             set { _panelWobj.combUFFix.Text = value ? Presenter.MWobj.UserFrameFixedNameSearch(MUserFrameFixed.FIXED_TRUE) : Presenter.MWobj.UserFrameFixedNameSearch(MUserFrameFixed.FIXED_FALSE); }
@@ -190,7 +190,7 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 // When UFrame is not being calibrated, its result field is disabled and the label
                 // says it stays unchanged. btnCalibApply_Click likewise skips UFrame for
-                // KEFRAME_NONE.
+                // NO_MODIFY.
                 _panelCalib.CalibUFrame.Enabled = value;
                 if (value)
                 {
@@ -346,7 +346,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             get
             {
-                // KEFRAME_NONE is the fallback when the combo text matches no method name. It
+                // NO_MODIFY is the fallback when the combo text matches no method name. It
                 // means "UFrame is not calibrated".
                 MWobjUFrameCalibMethod method = MWobjUFrameCalibMethod.NO_MODIFY;
                 foreach (MWobjUFrameCalibMethod tempMethod in Enum.GetValues(typeof(MWobjUFrameCalibMethod)))
@@ -1139,14 +1139,14 @@ namespace Braneza.DralaRaLab.UI.View
 
         #region 标定界面事件
         /// <summary>
-        /// 当执行运动方式为KEFRAME_POINTS_SAVE时，显示安全距离
+        /// 当执行运动方式为JUMP时，显示安全距离
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void combCalibPointMoveCmd_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // The LH, MH and RH distance fields are visible only for the KEFRAME_POINTS_SAVE move
-            // type. The combo is filled with KEFRAME_POINTS_MOVE alone, so they stay hidden unless
+            // The LH, MH and RH distance fields are visible only for the JUMP move
+            // type. The combo is filled with MOVJ alone, so they stay hidden unless
             // more items are added.
             if (_panelCalib.combCalibPointMoveCmd.Text == Presenter.MWobj.WobjExcuteMoveTypeNameSearch(MMoveType.JUMP))
             {
@@ -1348,7 +1348,7 @@ namespace Braneza.DralaRaLab.UI.View
                 SetCalibControlsShow();
                 //执行运动方式
                 _panelCalib.combCalibPointMoveCmd.Properties.Items.Clear();
-                // Only KEFRAME_POINTS_MOVE is offered as the move command.
+                // Only MOVJ is offered as the move command.
                 _panelCalib.combCalibPointMoveCmd.Properties.Items.Add(Presenter.MWobj.WobjExcuteMoveTypeNameSearch(MMoveType.MOVJ));
                 _panelCalib.combCalibPointMoveCmd.SelectedItem = _panelCalib.combCalibPointMoveCmd.Properties.Items[0];
             }
