@@ -164,18 +164,18 @@ namespace MelraLia
         }
 
         /// <summary>
-        /// 读各轴抱闸状态：MWriteBrakeState写入的命令记在其轴号上
+        /// 读各轴抱闸状态(0松开，1抱合)：各轴抱合，MWriteBrakeState写入的命令记在其轴号(从1起)上
         /// </summary>
         public int MReadBrakeState(ref byte[] states)
         {
-            sbyte cmd = 0;
-            int axis = -1;
+            sbyte cmd = 1;
+            int axis = 0;
             int nErr = Load("BrakeState", 0, ref cmd);
             if (nErr != 0)
                 return nErr;
             Load("BrakeState", 2, ref axis);
-            if (states != null && axis >= 0 && axis < states.Length)
-                states[axis] = (byte)cmd;
+            for (int i = 0; states != null && i < states.Length; i++)
+                states[i] = (byte)(i == axis - 1 ? cmd : 1);
             return 0;
         }
 

@@ -51,11 +51,10 @@ namespace Braneza.DralaRaLab.UI.View
             // from the document tag; the cast throws if the tag is not a Controller.
             Controller = (Controller)param.Tag;
             DoDataBind();
+            // The sub view is the data panel, so it must exist before InitPanel asks for it.
+            _subview = new AutoSetHomingSubView(this);
             InitPanel(param.Name, param.Text);
             DoAfterDisposed();
-            // The sub view is created last, so members that forward to _subview must not be called
-            // earlier in the constructor.
-            _subview = new AutoSetHomingSubView(this);
         }
 
         public string SelectJointName

@@ -36,7 +36,7 @@ namespace Braneza.DralaRaLab.UI.View
         /// <summary>
         /// Presenter
         /// </summary>
-        public IPresenter<IView> Presenter { get; }
+        public IPresenter<IView> Presenter => _presenter;
 
         /// <summary>
         /// 预热机器人参数

@@ -1,0 +1,247 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Framework;
+using Braneza.DralaRaLab.BLL.PluginManager.ControllerService;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.UI.View;
+using Braneza.DralaRaLab.UI.View.AutoSetHoming;
+using MelraLia;
+using Xunit;
+
+namespace RobotLab.Tests
+{
+    /// <summary>
+    /// Zero point and homing, brake release and warm-up: views opened with their DocumentInfo as the IDE opens
+    /// them, driven through their controls, results read back from the stand-in controller.
+    /// </summary>
+    public class CalibTests : IDisposable
+    {
+        private static async Task<Controller> ConnectedController()
+        {
+            MController.GetInstance().GetConnection().Disconnect();
+            MController.GetInstance().MSetControllerType(0);
+            MController.GetInstance().MSetVCRootLocation("");
+            var builder = new RobotControllerBuilder();
+            Assert.True(builder.BuildRobotControllerNode(new WorkstationNodeData { PathCode = Command.CreateSubItem(null, null), SelfId = Guid.NewGuid() }));
+            Command.SendCommand(builder.Controller.PathCode, (uint)CommandType.ACTIVE_CONTROLLER, true);
+            ControllerFactory.GetInstance().GetControllerInfo().SetController(builder.Controller);
+            Assert.True(await builder.Controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
+            ServiceLocator.Instance().RemoveService<IWorkstationViewPresenterService>();
+            ServiceLocator.Instance().AddService((IWorkstationViewPresenterService)new Workstation(builder.Controller.PathCode).GetTransparentProxy());
+            ControllerManager.RobotControllers[builder.Controller.PathCode] = builder.Controller;
+            return builder.Controller;
+        }
+
+        /// <summary>A service of the main window that the pages register with and log to; it does nothing.</summary>
+        private class NoMainWindow<T> : RealProxy
+        {
+            public NoMainWindow() : base(typeof(T)) { }
+
+            public static T Service => (T)new NoMainWindow<T>().GetTransparentProxy();
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                Type type = ((MethodInfo)call.MethodBase).ReturnType;
+                object result = type != typeof(void) && type.IsValueType ? Activator.CreateInstance(type) : null;
+                return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
+            }
+        }
+
+        /// <summary>The workstation tree's service: its active controller is the one the test built.</summary>
+        private class Workstation : RealProxy
+        {
+            private readonly string _active;
+
+            public Workstation(string active) : base(typeof(IWorkstationViewPresenterService)) { _active = active; }
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                Type type = ((MethodInfo)call.MethodBase).ReturnType;
+                object result = call.MethodName == "get_CurActivatedRcPathCode" ? _active
+                    : type != typeof(void) && type.IsValueType ? Activator.CreateInstance(type) : null;
+                return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
+            }
+        }
+
+        public CalibTests()
+        {
+            ServiceLocator.Instance().AddService(NoMainWindow<IMainViewPresenterService>.Service);
+            ServiceLocator.Instance().AddService(NoMainWindow<IOutputViewPresenterService>.Service);
+            ServiceLocator.Instance().AddService(NoMainWindow<IOperationLogService>.Service);
+        }
+
+        public void Dispose()
+        {
+            ServiceLocator.Instance().RemoveService<IMainViewPresenterService>();
+            ServiceLocator.Instance().RemoveService<IOutputViewPresenterService>();
+            ServiceLocator.Instance().RemoveService<IOperationLogService>();
+            ServiceLocator.Instance().RemoveService<IWorkstationViewPresenterService>();
+            ControllerManager.RobotControllers.Clear();
+            var vc = FennoRex.VirtualController.Instance;
+            vc.Command("EmgeStopOff");
+            vc.ControlAuthority = 0;
+            vc.CabinetType = 1;
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c.Name == name && c is T found) return found;
+                var inner = Find<T>(c, name);
+                if (inner != null) return inner;
+            }
+            return null;
+        }
+
+        private static Form Host(Control view)
+        {
+            var form = new Form { Width = 900, Height = 700 };
+            view.Dock = DockStyle.Fill;
+            form.Controls.Add(view);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        private static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>Runs click; each modal window that opens meanwhile is handed to onDialog once (what it does is
+        /// posted to the window, so a message box it opens is answered Yes too) and closed on a later tick.</summary>
+        private static void WhileModal(Action click, Action<Form> onDialog)
+        {
+            var handled = new System.Collections.Generic.Dictionary<Form, bool>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!f.Modal || !f.Visible) continue;
+                    if (f.GetType().Name.Contains("MessageBox"))
+                    {
+                        f.DialogResult = DialogResult.Yes;
+                        f.Close();
+                    }
+                    else if (!handled.ContainsKey(f))
+                    {
+                        handled[f] = false;
+                        f.BeginInvoke((Action)(() => { onDialog(f); handled[f] = true; }));
+                    }
+                    else if (handled[f])
+                    {
+                        f.Close();
+                    }
+                }
+            };
+            timer.Start();
+            try { click(); }
+            finally { timer.Stop(); timer.Dispose(); }
+        }
+
+        /// <summary>J17 (automatic homing, 回零校准): the zero offsets typed into the reset-parameter form of the
+        /// J1/J2 step reach the controller's zero-point reset parameters.</summary>
+        [Fact]
+        public async Task HomingResetOffsetsReachTheController()
+        {
+            Controller controller = await ConnectedController();
+            controller.UserAuthority.Authority = M_EUSER_MODE.USER_FACTORY;
+            FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
+            using (var view = new AutoSetHomingView(new DocumentInfo { Name = "AutoSetHomingView", Text = "回零校准", Tag = controller }))
+            using (Host(view))
+            {
+                Find<Control>(view, "comboxJointSelect").Text = "J1";
+                Click(Find<Control>(view.Controls.Find("Step1_JointSelect", true)[0], "btnNextStep"));
+                Control step2 = view.Controls.Find("Step2_J1J2CheckRangeOfMotion", true)[0];
+                Assert.True(step2.Visible);
+                bool filled = false;
+                WhileModal(() => Click(Find<Control>(step2, "btnResetParam")), dialog =>
+                {
+                    if (!(dialog is ResetParamForm)) return;
+                    Find<Control>(dialog, "textJ1").Text = "1234";
+                    Find<Control>(dialog, "textJ2").Text = "-56";
+                    filled = true;
+                    Click(Find<Control>(dialog, "btnSave"));
+                });
+                Assert.True(filled);
+            }
+            var read = new M_ZeroPointResetParam();
+            Assert.Equal(0, MController.GetInstance().GetZeroPointCalibrate().ReadZeroParam(ref read));
+            Assert.Equal(1234, read.i32PosOffset[0]);
+            Assert.Equal(-56, read.i32PosOffset[1]);
+            controller.Disconnect(false);
+        }
+
+        /// <summary>J33 (松抱闸): outside emergency stop the brake dialog is refused; in emergency stop the J1
+        /// brake is released, and the controller then reports J1 released and the other joints engaged.</summary>
+        [Fact]
+        public async Task BrakeOfJ1IsReleasedOnlyInEmergencyStop()
+        {
+            var vc = FennoRex.VirtualController.Instance;
+            vc.CabinetType = (int)RobotElectricControlCabinetTypeEnum.HS580;
+            Controller controller = await ConnectedController();
+            controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
+            Assert.Equal(9, (int)controller.ElectricControlCabinetType);
+            vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
+            using (var view = new LooseBrakeView(new DocumentInfo { Name = "LooseBrakeView", Text = "松抱闸", Tag = controller }))
+            using (Host(view))
+            {
+                Control brake = Find<Control>(view, "btnBrake");
+                bool opened = false;
+                WhileModal(() => Click(brake), dialog => opened = true);
+                Assert.False(opened);
+
+                vc.Command("EmgeStopOn");
+                for (int i = 0; i < 100 && controller.GetEmergenceState() != 1; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+                Assert.Equal(1, controller.GetEmergenceState());
+                WhileModal(() => Click(brake), dialog =>
+                {
+                    if (!(dialog is BrakeSubView)) return;
+                    opened = true;
+                    Click(Find<Control>(dialog, "rbJ1"));
+                    Click(Find<Control>(dialog, "btnOpen"));
+                });
+                Assert.True(opened);
+            }
+            object states = null;
+            Assert.Equal(0, Command.GetData(controller.PathCode, (uint)RobotControllerParaType.BRAKE_STATE_GET, ref states));
+            Assert.Equal(new byte[] { 0, 1, 1, 1, 1, 1 }, (byte[])states);
+            controller.Disconnect(false);
+        }
+
+        /// <summary>J33 (自动热机): the warm-up mode, time and joints saved as the parameter window saves reach the
+        /// controller.</summary>
+        [Fact]
+        public async Task WarmUpParametersSavedReachTheController()
+        {
+            Controller controller = await ConnectedController();
+            using (var view = new WarmUpMachineView(new DocumentInfo { Name = "WarmUpMachineView", Text = "自动热机参数", Tag = controller }))
+            using (Host(view))
+            {
+                view.RefreshData();
+                ((DevExpress.XtraEditors.ComboBoxEdit)Find<Control>(view, "cmbMode")).SelectedIndex = 1;
+                ((DevExpress.XtraEditors.SpinEdit)Find<Control>(view, "spinEditTime")).Value = 30;
+                ((DevExpress.XtraEditors.CheckEdit)Find<Control>(view, "checkEditJ2")).Checked = true;
+                view.SaveData(controller);
+            }
+            var read = new M_WarmUpMachineParam();
+            Assert.Equal(0, MController.GetInstance().GetWarmUpMachine().ReadWarmUpMachineParam(read));
+            Assert.Equal(1, read.mode);
+            Assert.Equal(30, read.time);
+            Assert.Equal(new short[] { 0, 1, 0, 0, 0, 0, 0, 0 }, read.axisEnableArr);
+            controller.Disconnect(false);
+        }
+    }
+}
