@@ -166,6 +166,9 @@ namespace FennoRex
             return VirtualController.Instance.Write("ZeroPointLoadCompensation", v);
         }
 
+        /// <summary>Whether the robot is a model up to 35 kg (the "Robot35kgType" flag the controller holds; none by default).</summary>
+        public bool ControllerIs35kgType() { return VirtualController.Instance.Read<int>("Robot35kgType") != 0; }
+
         /// <summary>Starts or stops the dowel-pin check.</summary>
         public int DowelCheck(bool start)
         {

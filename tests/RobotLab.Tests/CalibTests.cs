@@ -10,6 +10,7 @@ using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.BLL.Framework;
 using Braneza.DralaRaLab.BLL.PluginManager.ControllerService;
 using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.DTO.Core.ImageHelper;
 using Braneza.DralaRaLab.UI.Presenter;
 using Braneza.DralaRaLab.UI.View;
 using Braneza.DralaRaLab.UI.View.AutoSetHoming;
@@ -120,7 +121,7 @@ namespace RobotLab.Tests
         }
 
         /// <summary>Runs click; each modal window that opens meanwhile is handed to onDialog once (what it does is
-        /// posted to the window, so a message box it opens is answered Yes too) and closed on a later tick.</summary>
+        /// posted to the window, so a message box it opens is answered Yes or OK too) and closed on a later tick.</summary>
         private static void WhileModal(Action click, Action<Form> onDialog)
         {
             var handled = new System.Collections.Generic.Dictionary<Form, bool>();
@@ -132,8 +133,10 @@ namespace RobotLab.Tests
                     if (!f.Modal || !f.Visible) continue;
                     if (f.GetType().Name.Contains("MessageBox"))
                     {
-                        f.DialogResult = DialogResult.Yes;
-                        f.Close();
+                        Button yes = f.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes || b.DialogResult == DialogResult.OK
+                            || b.Text.Replace("&", "") == "Yes" || b.Text == "OK");
+                        if (yes != null) yes.PerformClick();
+                        else { f.DialogResult = DialogResult.Yes; f.Close(); }
                     }
                     else if (!handled.ContainsKey(f))
                     {
@@ -181,6 +184,52 @@ namespace RobotLab.Tests
             Assert.Equal(0, MController.GetInstance().GetZeroPointCalibrate().ReadZeroParam(ref read));
             Assert.Equal(1234, read.i32PosOffset[0]);
             Assert.Equal(-56, read.i32PosOffset[1]);
+            controller.Disconnect(false);
+        }
+
+        /// <summary>J17 (零点校准): through the wizard's steps, J1 checked and calibrated; the value the controller
+        /// found for it, applied in emergency stop, becomes J1's absolute zero.</summary>
+        [Fact]
+        public async Task ZeroPointCalibratedForJ1IsAppliedAsItsAbsoluteZero()
+        {
+            var vc = FennoRex.VirtualController.Instance;
+            Controller controller = await ConnectedController();
+            controller.UserAuthority.Authority = M_EUSER_MODE.USER_FACTORY;
+            vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
+            vc.Write("ZeroPointCalibrateValue", 4321, 0, 0, 0, 0, 0);
+            // The steps show pictures the program's folder holds (skin2\*.jpg, read by that relative name from the
+            // working folder the start sets); blank ones stand in for them here.
+            string cwd = Environment.CurrentDirectory;
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "zeropoint-" + System.IO.Path.GetRandomFileName());
+            System.IO.Directory.CreateDirectory(dir);
+            foreach (string picture in new[] { ImageHelper.ZeroPointCalibrateloadRobot, ImageHelper.ZeroPointCalibrateRobot })
+                using (var blank = new System.Drawing.Bitmap(1, 1))
+                    blank.Save(System.IO.Path.Combine(dir, picture), System.Drawing.Imaging.ImageFormat.Jpeg);
+            Environment.CurrentDirectory = dir;
+            try
+            {
+            using (var view = new ZeroPointCalibrateView(new DocumentInfo { Name = "ZeroPointCalibrateView", Text = "零点校准", Tag = controller }))
+            using (Host(view))
+            {
+                Control next = Find<Control>(view, "btnStepNext");
+                WhileModal(() =>
+                {
+                    Click(next);
+                    Click(next);
+                    Click(next);
+                    Assert.NotNull(Find<Control>(view, "btnStart"));
+                    ((DevExpress.XtraEditors.CheckEdit)Find<Control>(view, "checkJ1")).Checked = true;
+                    Click(Find<Control>(view, "btnStart"));
+                    vc.Command("EmgeStopOn");
+                    for (int i = 0; i < 100 && controller.GetEmergenceState() != 1; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+                    Click(Find<Control>(view, "btnApply"));
+                }, dialog => { });
+            }
+            }
+            finally { Environment.CurrentDirectory = cwd; }
+            var absZero = new M_AXIS_DBPARAM();
+            Assert.Equal(0, DataSerManage.Inst().MReadAbsZero(ref absZero));
+            Assert.Equal(4321, absZero.dbValue[0]);
             controller.Disconnect(false);
         }
 

@@ -153,5 +153,10 @@ namespace MelraLia
         public unsafe int DowelCheck() { return _zeroPoint->DowelCheck(true); }
 
         public unsafe int WriteStopDowelCheck() { return _zeroPoint->DowelCheck(false); }
+
+        /// <summary>
+        /// 是否35kg以下机型(校准时J5需转动以便安装定位销)
+        /// </summary>
+        public unsafe bool ControllerIs35kgType() { return _zeroPoint->ControllerIs35kgType(); }
     }
 }

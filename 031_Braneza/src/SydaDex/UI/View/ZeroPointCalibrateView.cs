@@ -20,7 +20,7 @@ using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
 {
-    public class ZeroPointCalibrateView : DataView, IZeroPointCalibrateView
+    public partial class ZeroPointCalibrateView : DataView, IZeroPointCalibrateView
     {
         #region 字段
 
@@ -33,7 +33,7 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private int currentPage = (int)ZeroPointCalibratePage.SubViewPre;
 
-        private ZeroPointCalibrateSubViewPre _subViewPre = new ZeroPointCalibrateSubViewPre();
+        private ZeroPointCalibrateSubViewPre _subViewPre;
         private ZeroPointCalibrateSubView3 _subView3;
 
         /// <summary>
@@ -280,9 +280,9 @@ namespace Braneza.DralaRaLab.UI.View
                         {
                             int calibratemode = 0;
                             _presenter.ReadCalibrateMode( ref calibratemode );
-                            // Absolute calibration mode never prompts here; only other modes can
+                            // Tool-load record mode (it gives no calibration value) never prompts; other modes can
                             // leave per-axis values that still need applying.
-                            if (calibratemode != (int)CalibrateMode.AbsCalib )
+                            if (calibratemode != (int)EZeroPointCalibrateMode.E_TOOL_LOAD_RECORD )
                             {
                                 // Axes are indexed 0 to 5. The prompt appears at most once: the
                                 // first axis reporting success triggers it, then the loop breaks
