@@ -24,16 +24,12 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         public M_Position TagetPoint { get; set; }
 
         /// <summary>
-        /// True when the project's tool and user frame parameters are synchronized to the
-        /// controller (or no project is open); showTips logs the refusal.
+        /// True when the tool and user coordinate parameters of the project are on the controller
+        /// (nothing waits to be synchronised); showTips logs the refusal.
         /// </summary>
         public bool ConfirmToolAndUserParamSynchronized(bool showTips = true)
         {
-            RcProject project = GetDefaultRcProject();
-            if (project.IsProjectEmpty() || (project.ToolCsParam.Synchronized && project.UserCsParam.Synchronized))
-                return true;
-            if (showTips) Logger.PrintTranslatedWarning("工具或用户坐标系参数未同步到控制器");
-            return false;
+            return ConfirmNeedSync(false, showTips);
         }
 
         /// <summary>
