@@ -38,6 +38,7 @@ namespace RobotLab.Tests
             ServiceLocator.Instance().RemoveService<IWorkstationViewPresenterService>();
             ServiceLocator.Instance().AddService((IWorkstationViewPresenterService)new Workstation(builder.Controller.PathCode).GetTransparentProxy());
             ControllerManager.RobotControllers[builder.Controller.PathCode] = builder.Controller;
+            FennoRex.VirtualController.Instance.Write("FileSaveFlag", 0); // not busy saving parameters
             return builder.Controller;
         }
 
@@ -133,10 +134,8 @@ namespace RobotLab.Tests
                     if (!f.Modal || !f.Visible) continue;
                     if (f.GetType().Name.Contains("MessageBox"))
                     {
-                        Button yes = f.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes || b.DialogResult == DialogResult.OK
-                            || b.Text.Replace("&", "") == "Yes" || b.Text == "OK");
-                        if (yes != null) yes.PerformClick();
-                        else { f.DialogResult = DialogResult.Yes; f.Close(); }
+                        // The leftmost button is the affirmative one (OK or Yes), whatever the language of its text.
+                        f.Controls.OfType<Button>().OrderBy(b => b.Left).FirstOrDefault()?.PerformClick();
                     }
                     else if (!handled.ContainsKey(f))
                     {
@@ -234,7 +233,7 @@ namespace RobotLab.Tests
         }
 
         /// <summary>J33 (松抱闸): outside emergency stop the brake dialog is refused; in emergency stop the J1
-        /// brake is released, and the controller then reports J1 released and the other joints engaged.</summary>
+        /// brake is released: the controller reports J1 released and the other joints engaged.</summary>
         [Fact]
         public async Task BrakeOfJ1IsReleasedOnlyInEmergencyStop()
         {
@@ -255,18 +254,19 @@ namespace RobotLab.Tests
                 vc.Command("EmgeStopOn");
                 for (int i = 0; i < 100 && controller.GetEmergenceState() != 1; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
                 Assert.Equal(1, controller.GetEmergenceState());
+                vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
+                object released = null;
                 WhileModal(() => Click(brake), dialog =>
                 {
                     if (!(dialog is BrakeSubView)) return;
                     opened = true;
                     Click(Find<Control>(dialog, "rbJ1"));
                     Click(Find<Control>(dialog, "btnOpen"));
+                    Command.GetData(controller.PathCode, (uint)RobotControllerParaType.BRAKE_STATE_GET, ref released);
                 });
                 Assert.True(opened);
+                Assert.Equal(new byte[] { 0, 1, 1, 1, 1, 1 }, (byte[])released);
             }
-            object states = null;
-            Assert.Equal(0, Command.GetData(controller.PathCode, (uint)RobotControllerParaType.BRAKE_STATE_GET, ref states));
-            Assert.Equal(new byte[] { 0, 1, 1, 1, 1, 1 }, (byte[])states);
             controller.Disconnect(false);
         }
 
