@@ -64,9 +64,13 @@ namespace RobotLab.Tests
         {
             if (_main != null && !_main.IsDisposed) _main.Dispose();
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+            // The window's services go with it (its views and presenters, and the view factory that builds into
+            // it); the process-wide ones (log, message boxes) stay as they would in the program.
             var services = Services();
-            foreach (var type in services.Keys.ToList())
-                if (!_services.ContainsKey(type)) services.Remove(type);
+            foreach (var entry in services.ToList())
+                if (!_services.ContainsKey(entry.Key) && (entry.Value is Control || entry.Value is DocumentControlFactory
+                    || entry.Value.GetType().Namespace == "Braneza.DralaRaLab.UI.Presenter"))
+                    services.Remove(entry.Key);
             DocumentControlFactory.Parent = null;
             _restoreEvents.ForEach(restore => restore());
             Environment.CurrentDirectory = _cwd;
