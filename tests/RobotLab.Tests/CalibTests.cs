@@ -255,6 +255,8 @@ namespace RobotLab.Tests
                 for (int i = 0; i < 100 && controller.GetEmergenceState() != 1; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
                 Assert.Equal(1, controller.GetEmergenceState());
                 vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
+                vc.Command("ChangeMode", (int)M_RunMode.RUN_MODE_TEACH); // teaching, no program running
+                vc.RunStatus = 0;
                 object released = null;
                 WhileModal(() => Click(brake), dialog =>
                 {
