@@ -153,7 +153,7 @@ namespace Braneza.DralaRaLab.UI.View
 
         /// <summary>
         /// Save is enabled only when all five hold: connected, not debugging, run mode not 2,
-        /// control authority CTL_NONE and user level above LEVEL_NOUAL. Any one false disables it.
+        /// no control authority set (AUTHORITY_CTL_NULL) and a known user level. Any one false disables it.
         /// </summary>
         public void ViewShowRefresh(object controller, uint refreshType)
         {
@@ -161,8 +161,8 @@ namespace Braneza.DralaRaLab.UI.View
             var authority1 = !Controller.IsDebugging;
             var authority2 = Controller.RunMode() != 2;
             //主控制器权限
-            var authority3 = Controller.CtrlAuthority.Authority == M_CTL_AUTHORITY.CTL_NONE;
-            var authority4 = Controller.UserAuthority.Authority > LoginPermission.LEVEL_NOUAL;
+            var authority3 = Controller.CtrlAuthority.Authority == M_CTL_AUTHORITY.AUTHORITY_CTL_NULL;
+            var authority4 = Controller.UserAuthority.Authority > M_EUSER_MODE.USER_UNKNOW;
             var isEnable = conntcted && authority1 && authority2 && authority3 && authority4;
 
             btnSave.Enabled = isEnable;
