@@ -294,5 +294,37 @@ namespace RobotLab.Tests
             Assert.Equal(new short[] { 0, 1, 0, 0, 0, 0, 0, 0 }, read.axisEnableArr);
             controller.Disconnect(false);
         }
+
+        /// <summary>J29 (视觉标定工艺): the camera IP and port typed into the basic-parameter page are saved to the
+        /// vision calibration file when the page is finished.</summary>
+        [Fact]
+        public async Task VisionBasicParametersAreSaved()
+        {
+            Controller controller = await ConnectedController();
+            controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
+            string file = System.IO.Path.Combine(VisionCaliResource.LocalCfgPath, VisionCaliResource.FileName);
+            if (System.IO.File.Exists(file)) System.IO.File.Delete(file);
+            // The file records the version the program's folder names (VerInfo.ini); a plain one stands in for it.
+            string verInfo = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Application.ExecutablePath), "VerInfo.ini");
+            bool ownVerInfo = !System.IO.File.Exists(verInfo);
+            if (ownVerInfo) System.IO.File.WriteAllText(verInfo, "robot_fw:1.0;" + Environment.NewLine);
+            try
+            {
+            using (var view = new VisionCalibrationView(new DocumentInfo { Name = "VisionCalibrationView", Text = "视觉标定工艺", Tag = controller }))
+            using (Host(view))
+            {
+                Click(Find<Control>(view, "btnBasicParam"));
+                Find<Control>(view, "txtIP").Text = "192.168.1.77";
+                Find<Control>(view, "txtPort").Text = "6001";
+                WhileModal(() => Click(Find<Control>(view, "btnStepNext")), dialog => { });
+                Assert.NotNull(Find<Control>(view, "btnVisionCalibration"));
+            }
+            }
+            finally { if (ownVerInfo) System.IO.File.Delete(verInfo); }
+            var saved = Newtonsoft.Json.JsonConvert.DeserializeObject<VisionCfgIo>(System.IO.File.ReadAllText(file));
+            Assert.Equal("192.168.1.77", saved.CoorCfgList[0].CameraInfo.Ip);
+            Assert.Equal(6001, saved.CoorCfgList[0].CameraInfo.Port);
+            controller.Disconnect(false);
+        }
     }
 }

@@ -34,7 +34,8 @@ namespace Braneza.DralaRaLab.BLL.ICore
 
         public override int GetData(ref object objData, uint u32ParameterId, object objExtParameters)
         {
-            return (int)ErrorCode.NO_ERROR;
+            // It holds no parameter, so a read answers nothing (and leaves objData as it was).
+            return (int)ErrorCode.GET_PARA_ID_INVALID;
         }
 
         public override int SaveData(string strPathCode)

@@ -27,6 +27,7 @@ namespace Braneza.DralaRaLab.UI.View
 
         private readonly MainViewPage _mainViewPage;
         private readonly IVisionCalibrationView _parentView;
+        private readonly Dictionary<VisitionPage, Func<Control>> _pageFactories = new Dictionary<VisitionPage, Func<Control>>();
         private readonly Dictionary<VisitionPage, Control> _pages = new Dictionary<VisitionPage, Control>();
         private AutoNinePointTeachPage _autoNinePointTeachPage;
         private SemiAutoNinePointTeachPage _semiAutoNinePointTeachPage;
@@ -63,19 +64,19 @@ namespace Braneza.DralaRaLab.UI.View
             btnStepNext.Click += btnStepNext_Click;
         }
 
+        /// <summary>
+        /// Each page is built when first shown: the pages read the vision parameters, which the main
+        /// page loads when it is shown.
+        /// </summary>
         private void AddPages()
         {
-            _autoNinePointTeachPage = new AutoNinePointTeachPage(Controller);
-            _semiAutoNinePointTeachPage = new SemiAutoNinePointTeachPage(Controller);
-            _pages.Add(VisitionPage.BasicParaMeterPage, new BasicParaMeterPage(Controller));
-            _pages.Add(VisitionPage.InstallWayPage, new InstallWayPage(Controller));
-            _pages.Add(VisitionPage.BasicPointTeachPage, new BasicPointTeachPage(Controller));
-            _pages.Add(VisitionPage.ManualNinePointTeachPage, new ManualNinePointTeachPage(Controller));
-            _pages.Add(VisitionPage.SemiAutoNinePointTeachPage, _semiAutoNinePointTeachPage);
-            _pages.Add(VisitionPage.AutoNinePointTeachPage, _autoNinePointTeachPage);
-            _pages.Add(VisitionPage.ParameterBuild, new ParameterBuildPage(Controller));
-            foreach (Control page in _pages.Values)
-                page.Dock = DockStyle.Fill;
+            _pageFactories.Add(VisitionPage.BasicParaMeterPage, () => new BasicParaMeterPage(Controller));
+            _pageFactories.Add(VisitionPage.InstallWayPage, () => new InstallWayPage(Controller));
+            _pageFactories.Add(VisitionPage.BasicPointTeachPage, () => new BasicPointTeachPage(Controller));
+            _pageFactories.Add(VisitionPage.ManualNinePointTeachPage, () => new ManualNinePointTeachPage(Controller));
+            _pageFactories.Add(VisitionPage.SemiAutoNinePointTeachPage, () => _semiAutoNinePointTeachPage = new SemiAutoNinePointTeachPage(Controller));
+            _pageFactories.Add(VisitionPage.AutoNinePointTeachPage, () => _autoNinePointTeachPage = new AutoNinePointTeachPage(Controller));
+            _pageFactories.Add(VisitionPage.ParameterBuild, () => new ParameterBuildPage(Controller));
         }
 
         public void ViewShowRefresh(object controller, uint refreshType)
@@ -111,8 +112,14 @@ namespace Braneza.DralaRaLab.UI.View
         {
             if (!_pages.TryGetValue(page, out Control control))
             {
-                Logger.PrintMessage(DTOTools.GTR("该步骤暂不可用"));
-                return;
+                if (!_pageFactories.TryGetValue(page, out Func<Control> create))
+                {
+                    Logger.PrintMessage(DTOTools.GTR("该步骤暂不可用"));
+                    return;
+                }
+                control = create();
+                control.Dock = DockStyle.Fill;
+                _pages.Add(page, control);
             }
             panelPage.Controls.Clear();
             panelPage.Controls.Add(control);
@@ -140,9 +147,9 @@ namespace Braneza.DralaRaLab.UI.View
         public void StopCalib()
         {
             if (Controller.VisionCaliManager.CurrentPage == VisitionPage.AutoNinePointTeachPage)
-                _autoNinePointTeachPage.OnStopCalibration?.Invoke();
+                _autoNinePointTeachPage?.OnStopCalibration?.Invoke();
             else if (Controller.VisionCaliManager.CurrentPage == VisitionPage.SemiAutoNinePointTeachPage)
-                _semiAutoNinePointTeachPage.StopCalibrationAct?.Invoke();
+                _semiAutoNinePointTeachPage?.StopCalibrationAct?.Invoke();
         }
 
         private void btnStepLast_Click(object sender, EventArgs e)
