@@ -1,6 +1,7 @@
 // Stand-in for the native client SDK's other controller interfaces that 001 holds by pointer.
 // Each carries the event members 001 registers its sinks on; the members 001 calls are added as
 // the wrappers use them.
+using System;
 using System.Runtime.InteropServices;
 
 namespace FennoRex
@@ -496,6 +497,31 @@ namespace FennoRex
         public static IMechUnitManage* Create()
         {
             return NativeHeap.New<IMechUnitManage>();
+        }
+
+        /// <summary>Adds a mechanical unit; false when the name is empty or already used.</summary>
+        public bool AddMechUnit(string name, int type, int axisNum)
+        {
+            var units = VirtualController.Instance.MechUnits;
+            if (string.IsNullOrEmpty(name) || units.Exists(u => u.Item1 == name)) return false;
+            units.Add(Tuple.Create(name, type, axisNum));
+            return true;
+        }
+
+        /// <summary>Removes the mechanical unit of that name; false when there is none.</summary>
+        public bool DeleteMechUnit(string name)
+        {
+            return VirtualController.Instance.MechUnits.RemoveAll(u => u.Item1 == name) > 0;
+        }
+
+        /// <summary>Renames a mechanical unit; false when it is missing or the new name is empty or used.</summary>
+        public bool RenameMechUnit(string oldName, string newName)
+        {
+            var units = VirtualController.Instance.MechUnits;
+            int index = units.FindIndex(u => u.Item1 == oldName);
+            if (index < 0 || string.IsNullOrEmpty(newName) || units.Exists(u => u.Item1 == newName)) return false;
+            units[index] = Tuple.Create(newName, units[index].Item2, units[index].Item3);
+            return true;
         }
     }
 
