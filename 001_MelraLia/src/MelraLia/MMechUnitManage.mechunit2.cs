@@ -110,6 +110,7 @@ namespace MelraLia
         /// </summary>
         public bool CheckPlatformModifAuthority(string name, bool productField)
         {
+            name = (name ?? "").TrimEnd('\0');
             foreach (MMechUnit unit in GetMechUnitList())
             {
                 if (unit.Name == name)
@@ -132,6 +133,7 @@ namespace MelraLia
                 case MMechUnitType.MECH_UNIT_NO_MODEL_1_AXIS: return "独立轴1";
                 case MMechUnitType.MECH_UNIT_NO_MODEL_2_AXIS: return "独立轴2";
                 case MMechUnitType.MECH_UNIT_NO_MODEL_3_AXIS: return "独立轴3";
+                case MMechUnitType.AxisRefPoint: return "轴参考点";
                 default: return type.ToString();
             }
         }

@@ -283,7 +283,9 @@ public enum MMechUnitType
     /// 独立轴2
     MECH_UNIT_NO_MODEL_2_AXIS = 0x66,
     /// 独立轴3
-    MECH_UNIT_NO_MODEL_3_AXIS = 0x67
+    MECH_UNIT_NO_MODEL_3_AXIS = 0x67,
+    /// 轴参考点(非机械单元，不可改名)
+    AxisRefPoint = 0xC8
 }
 
 /// 回调函数

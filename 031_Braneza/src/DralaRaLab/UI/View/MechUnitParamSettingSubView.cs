@@ -305,32 +305,32 @@ namespace Braneza.DralaRaLab.UI.View
             _axisTypeAct.TextEditStyle = TextEditStyles.DisableTextEditor;
             // This is only a starting set. UpdateParamRangeCombboxItem later replaces these items
             // per axis.
-            _axisTypeAct.Items.AddRange(new object[] { Presenter.MMechUnitManage.ExternalAxisTypeNameSearch(MExternalAxisType.MExternalAxisTypeAC) });
+            _axisTypeAct.Items.AddRange(new object[] { Presenter.MMechUnitManage.ExternalAxisTypeNameSearch(MExternalAxisType.ROTATE_AXIS) });
 
             /// 轴运动类型：旋转/线性
             _axisMoveTypeAct = new RepositoryItemComboBox();
             _axisMoveTypeAct.SelectedIndexChanged += new EventHandler(AxisMoveTypeAct_SelectedIndexChanged);
             _axisMoveTypeAct.TextEditStyle = TextEditStyles.DisableTextEditor;
-            _axisMoveTypeAct.Items.AddRange(new object[] { Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.MExternalAxisMoveTypeWave), Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.MExternalAxisMoveTypeLinear) });
+            _axisMoveTypeAct.Items.AddRange(new object[] { Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.ROTATE_TO_ROTATE), Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.ROTATE_TO_LINEAR) });
 
             /// 轴驱动设备类型
             _axisDrviceTypeStr = new RepositoryItemComboBox();
             _axisDrviceTypeStr.TextEditStyle = TextEditStyles.DisableTextEditor;
-            _axisDrviceTypeStr.Items.AddRange(new object[] { Presenter.MMechUnitManage.ExternalAxisDeviceTypeNameSearch(MExternalAxisDeviceType.MExternalAxisDeviceTypeWave), Presenter.MMechUnitManage.ExternalAxisDeviceTypeNameSearch(MExternalAxisDeviceType.MExternalAxisDeviceTypeLinearSorew), Presenter.MMechUnitManage.ExternalAxisDeviceTypeNameSearch(MExternalAxisDeviceType.MExternalAxisDeviceTypeLinerRack), Presenter.MMechUnitManage.ExternalAxisDeviceTypeNameSearch(MExternalAxisDeviceType.MExternalAxisDeviceTypePulley) });
+            _axisDrviceTypeStr.Items.AddRange(new object[] { Presenter.MMechUnitManage.ExternalAxisDeviceTypeNameSearch(MExternalAxisDeviceType.DEVICE_SV620N), Presenter.MMechUnitManage.ExternalAxisDeviceTypeNameSearch(MExternalAxisDeviceType.DEVICE_SV660N), Presenter.MMechUnitManage.ExternalAxisDeviceTypeNameSearch(MExternalAxisDeviceType.DEVICE_SV680N), Presenter.MMechUnitManage.ExternalAxisDeviceTypeNameSearch(MExternalAxisDeviceType.DEVICE_SV680LN) });
             _axisDrviceTypeStr.SelectedIndexChanged += new EventHandler(AxisDrviceTypeStr_SelectedIndexChanged);
 
 
             /// 独立轴支持标志
             _indAxisSupportFlagType = new RepositoryItemComboBox();
             _indAxisSupportFlagType.TextEditStyle = TextEditStyles.DisableTextEditor;
-            _indAxisSupportFlagType.Items.AddRange(new object[] {Presenter.MMechUnitManage.IndependantAxisSupportFlagSearch(MIndependantAxisSupportFlag.Disable),
-                Presenter.MMechUnitManage.IndependantAxisSupportFlagSearch(MIndependantAxisSupportFlag.Enable) });
+            _indAxisSupportFlagType.Items.AddRange(new object[] {Presenter.MMechUnitManage.IndependantAxisSupportFlagSearch(MIndependantAxisSupportFlag.NOT_SUPPORT),
+                Presenter.MMechUnitManage.IndependantAxisSupportFlagSearch(MIndependantAxisSupportFlag.SUPPORT) });
 
             /// 外部轴伺服控制类型
             _axisSerVoControlType = new RepositoryItemComboBox();
             _axisSerVoControlType.TextEditStyle = TextEditStyles.DisableTextEditor;
 
-            _axisSerVoControlType.Items.AddRange(new object[] {Presenter.MMechUnitManage.ExternalAxisServoControlTypeNameSearch(MExternalAxisServoControlType.MExternalAxisServoControlTypeETController)});
+            _axisSerVoControlType.Items.AddRange(new object[] {Presenter.MMechUnitManage.ExternalAxisServoControlTypeNameSearch(MExternalAxisServoControlType.LOCATION_TYPE)});
         }
 
         /// <summary>
@@ -502,7 +502,7 @@ namespace Braneza.DralaRaLab.UI.View
             GridView gridView = sender as GridView;
             // Row 1, column 1 holds the servo control type. When it equals the Ext controller
             // type, the value cells of rows 5, 6, 7, 13 and 14 cannot be opened for editing.
-            if (gridView.GetRowCellValue(1, gridView.Columns[1]).Equals(Presenter.MMechUnitManage.ExternalAxisServoControlTypeNameSearch(MExternalAxisServoControlType.MExternalAxisServoControlTypeETControllerExt))
+            if (gridView.GetRowCellValue(1, gridView.Columns[1]).Equals(Presenter.MMechUnitManage.ExternalAxisServoControlTypeNameSearch(MExternalAxisServoControlType.SPEED_TYPE))
             && (gridView.FocusedRowHandle == 5 || gridView.FocusedRowHandle == 6 || gridView.FocusedRowHandle == 7 || gridView.FocusedRowHandle == 13 || gridView.FocusedRowHandle == 14)
             && gridView.FocusedColumn.VisibleIndex == 1)
             {
@@ -521,12 +521,12 @@ namespace Braneza.DralaRaLab.UI.View
                 string displayMsg = UITools.GTR("物理传动比涉及安全问题，务必填写准确，修改物理传动比后，\n请务必重新设置轴零点，重新示教点位");
                 switch (((M_MechUnit)Presenter.CurMechUnit["UnitParam"]).Type)
                 {
-                    case (ushort)MMechUnitType.MMechUnitTypeRobotMechTransInxus:
-                    case (ushort)MMechUnitType.MMechUnitTypeXBox:
-                    case (ushort)MMechUnitType.MMechUnitTypeWeldPositioner:
-                    case (ushort)MMechUnitType.MMechUnitTypeXScanner:
-                    case (ushort)MMechUnitType.MMechUnitTypeWeldWorkbench:
-                    case (ushort)MMechUnitType.MMechUnitTypeCoordinatorPositioner:
+                    case (ushort)MMechUnitType.MECH_UNIT_X_AXIS_TRACK:
+                    case (ushort)MMechUnitType.MECH_UNIT_ROT_DEVICE_2_AXIS:
+                    case (ushort)MMechUnitType.MECH_UNIT_ROT_DEVICE_1_AXIS:
+                    case (ushort)MMechUnitType.MECH_UNIT_XZ_AXIS_TRACK:
+                    case (ushort)MMechUnitType.MECH_UNIT_YZ_AXIS_TRACK:
+                    case (ushort)MMechUnitType.MECH_UNIT_XYZ_AXIS_TRACK:
                         {
                             displayMsg += UITools.GTR("，请重新标定机械单元");
                         }
@@ -554,12 +554,12 @@ namespace Braneza.DralaRaLab.UI.View
                 string displayMsg = UITools.GTR("物理传动比涉及安全问题，务必填写准确，修改物理传动比后，\n请务必重新设置轴零点，重新示教点位");
                 switch (((M_MechUnit)Presenter.CurMechUnit["UnitParam"]).Type)
                 {
-                    case (ushort)MMechUnitType.MMechUnitTypeRobotMechTransInxus:
-                    case (ushort)MMechUnitType.MMechUnitTypeXBox:
-                    case (ushort)MMechUnitType.MMechUnitTypeWeldPositioner:
-                    case (ushort)MMechUnitType.MMechUnitTypeXScanner:
-                    case (ushort)MMechUnitType.MMechUnitTypeWeldWorkbench:
-                    case (ushort)MMechUnitType.MMechUnitTypeCoordinatorPositioner:
+                    case (ushort)MMechUnitType.MECH_UNIT_X_AXIS_TRACK:
+                    case (ushort)MMechUnitType.MECH_UNIT_ROT_DEVICE_2_AXIS:
+                    case (ushort)MMechUnitType.MECH_UNIT_ROT_DEVICE_1_AXIS:
+                    case (ushort)MMechUnitType.MECH_UNIT_XZ_AXIS_TRACK:
+                    case (ushort)MMechUnitType.MECH_UNIT_YZ_AXIS_TRACK:
+                    case (ushort)MMechUnitType.MECH_UNIT_XYZ_AXIS_TRACK:
                         {
                             displayMsg += UITools.GTR("，请重新标定机械单元");
                         }
@@ -595,7 +595,7 @@ namespace Braneza.DralaRaLab.UI.View
             try
             {
                 DataTable dt = gridControl.DataSource as DataTable;
-                if(comboBoxEdit.SelectedItem.Equals(Presenter.MMechUnitManage.ExternalAxisTypeNameSearch(MExternalAxisType.MExternalAxisTypeDC)))
+                if(comboBoxEdit.SelectedItem.Equals(Presenter.MMechUnitManage.ExternalAxisTypeNameSearch(MExternalAxisType.LINEAR_AXIS)))
                 {
                     //直流
                 }
@@ -631,34 +631,34 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 M_MechUnit _unit = (M_MechUnit)Presenter.CurMechUnit["UnitParam"];
                 DataTable dt = gridControl.DataSource as DataTable;
-                if (comboBoxEdit.SelectedItem.Equals(Presenter.MMechUnitManage.ExternalAxisDeviceTypeNameSearch(MExternalAxisDeviceType.MExternalAxisDeviceTypePulley)))
+                if (comboBoxEdit.SelectedItem.Equals(Presenter.MMechUnitManage.ExternalAxisDeviceTypeNameSearch(MExternalAxisDeviceType.DEVICE_SV680LN)))
                 {
                     // Choosing a pulley device forces row 2 to DC and row 3 to pulley movement
                     // before the option sets are narrowed.
-                    dt.Rows[2]["Value"] = Presenter.MMechUnitManage.ExternalAxisTypeNameSearch(MExternalAxisType.MExternalAxisTypeDC);//直流
-                    dt.Rows[3]["Value"] = Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.MExternalAxisMoveTypePulley);
+                    dt.Rows[2]["Value"] = Presenter.MMechUnitManage.ExternalAxisTypeNameSearch(MExternalAxisType.LINEAR_AXIS);//直流
+                    dt.Rows[3]["Value"] = Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.LINEAR_TO_LINEAR);
                     UpdateParamRangeCombboxItem(ref dt, _unit, true);
                 }
                 else
                 {
                     // For any other device, row 3 falls back to the move type allowed for this
                     // unit type and row 2 to AC.
-                    if (_unit.Type == (ushort)MMechUnitType.MMechUnitTypeRobotMechTransInxus ||
-                        _unit.Type == (ushort)MMechUnitType.MMechUnitTypeCoordinatorPositioner || 
-                        _unit.Type == (ushort)MMechUnitType.MMechUnitTypeXScanner || _unit.Type == (ushort)MMechUnitType.MMechUnitTypeWeldWorkbench)
+                    if (_unit.Type == (ushort)MMechUnitType.MECH_UNIT_X_AXIS_TRACK ||
+                        _unit.Type == (ushort)MMechUnitType.MECH_UNIT_XYZ_AXIS_TRACK || 
+                        _unit.Type == (ushort)MMechUnitType.MECH_UNIT_XZ_AXIS_TRACK || _unit.Type == (ushort)MMechUnitType.MECH_UNIT_YZ_AXIS_TRACK)
                     {
-                        dt.Rows[2]["Value"] = Presenter.MMechUnitManage.ExternalAxisTypeNameSearch(MExternalAxisType.MExternalAxisTypeAC);
-                        dt.Rows[3]["Value"] = Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.MExternalAxisMoveTypeLinear);
+                        dt.Rows[2]["Value"] = Presenter.MMechUnitManage.ExternalAxisTypeNameSearch(MExternalAxisType.ROTATE_AXIS);
+                        dt.Rows[3]["Value"] = Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.ROTATE_TO_LINEAR);
                     }
-                    else if (_unit.Type == (ushort)MMechUnitType.MMechUnitTypeWeldPositioner || _unit.Type == (ushort)MMechUnitType.MMechUnitTypeXBox)
+                    else if (_unit.Type == (ushort)MMechUnitType.MECH_UNIT_ROT_DEVICE_1_AXIS || _unit.Type == (ushort)MMechUnitType.MECH_UNIT_ROT_DEVICE_2_AXIS)
                     {
-                        dt.Rows[2]["Value"] = Presenter.MMechUnitManage.ExternalAxisTypeNameSearch(MExternalAxisType.MExternalAxisTypeAC);
-                        dt.Rows[3]["Value"] = Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.MExternalAxisMoveTypeWave);
+                        dt.Rows[2]["Value"] = Presenter.MMechUnitManage.ExternalAxisTypeNameSearch(MExternalAxisType.ROTATE_AXIS);
+                        dt.Rows[3]["Value"] = Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.ROTATE_TO_ROTATE);
                     }
                     else
                     {
-                        dt.Rows[2]["Value"] = Presenter.MMechUnitManage.ExternalAxisTypeNameSearch(MExternalAxisType.MExternalAxisTypeAC);
-                        dt.Rows[3]["Value"] = Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.MExternalAxisMoveTypeWave);
+                        dt.Rows[2]["Value"] = Presenter.MMechUnitManage.ExternalAxisTypeNameSearch(MExternalAxisType.ROTATE_AXIS);
+                        dt.Rows[3]["Value"] = Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.ROTATE_TO_ROTATE);
                     }
                     UpdateParamRangeCombboxItem(ref dt, _unit, false);
                 }
@@ -688,8 +688,8 @@ namespace Braneza.DralaRaLab.UI.View
             try
             {
                 DataTable dt = gridControl.DataSource as DataTable;
-                if (comboBoxEdit.SelectedItem.Equals(Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.MExternalAxisMoveTypeLinear))
-                    || comboBoxEdit.SelectedItem.Equals(Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.MExternalAxisMoveTypePulley)))
+                if (comboBoxEdit.SelectedItem.Equals(Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.ROTATE_TO_LINEAR))
+                    || comboBoxEdit.SelectedItem.Equals(Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.LINEAR_TO_LINEAR)))
                 {
                     UpdateGridViewParamNameSub(ref dt, true);
                 }
@@ -967,12 +967,12 @@ namespace Braneza.DralaRaLab.UI.View
                 AxisLogicPage.PageVisible = false;
                 xtraTabControl_MechanicalUnitConfig.SelectedTabPage = MechanicalTransformPage;
             }
-            else if (unit.Type == (ushort)MMechUnitType.MMechUnitTypeRobotMechTransInxus ||
-                unit.Type == (ushort)MMechUnitType.MMechUnitTypeWeldPositioner ||
-                unit.Type == (ushort)MMechUnitType.MMechUnitTypeCoordinatorPositioner ||
-                unit.Type == (ushort)MMechUnitType.MMechUnitTypeXScanner ||
-                unit.Type == (ushort)MMechUnitType.MMechUnitTypeXBox ||
-                unit.Type == (ushort)MMechUnitType.MMechUnitTypeWeldWorkbench)
+            else if (unit.Type == (ushort)MMechUnitType.MECH_UNIT_X_AXIS_TRACK ||
+                unit.Type == (ushort)MMechUnitType.MECH_UNIT_ROT_DEVICE_1_AXIS ||
+                unit.Type == (ushort)MMechUnitType.MECH_UNIT_XYZ_AXIS_TRACK ||
+                unit.Type == (ushort)MMechUnitType.MECH_UNIT_XZ_AXIS_TRACK ||
+                unit.Type == (ushort)MMechUnitType.MECH_UNIT_ROT_DEVICE_2_AXIS ||
+                unit.Type == (ushort)MMechUnitType.MECH_UNIT_YZ_AXIS_TRACK)
             {
                 MechanicalTransformPage.Controls.Clear();
                 MechanicalTransformPage.Controls.Add(_mechUnitTransforSubView);
@@ -1051,7 +1051,7 @@ namespace Braneza.DralaRaLab.UI.View
             // 所有选项
             foreach (MExternalAxisNum item in Enum.GetValues(typeof(MExternalAxisNum)))
             {
-                if (item == MExternalAxisNum.MExternalAxisNumNoAssigned)
+                if (item == MExternalAxisNum.Null)
                     continue;
 
                 if (!containsMap.Exists(r => r == (int)item))
@@ -1059,7 +1059,7 @@ namespace Braneza.DralaRaLab.UI.View
             }
             // NoAssigned is always offered, so an axis can be released. Its position is set by the
             // sort in SetComBoBoxItem.
-            logic.Add((int)MExternalAxisNum.MExternalAxisNumNoAssigned);
+            logic.Add((int)MExternalAxisNum.Null);
 
             cmb_AxisLogic1.Properties.Items.Clear();
             cmb_AxisLogic2.Properties.Items.Clear();
@@ -1097,16 +1097,16 @@ namespace Braneza.DralaRaLab.UI.View
             _axisMoveTypeAct.Items.Clear();
             _axisDrviceTypeStr.Items.Clear();
 
-            if (type == (ushort)MMechUnitType.MMechUnitTypeRobotMechTransInxus ||
-                type == (ushort)MMechUnitType.MMechUnitTypeCoordinatorPositioner ||
-                type == (ushort)MMechUnitType.MMechUnitTypeXScanner ||
-                type == (ushort)MMechUnitType.MMechUnitTypeWeldWorkbench)
+            if (type == (ushort)MMechUnitType.MECH_UNIT_X_AXIS_TRACK ||
+                type == (ushort)MMechUnitType.MECH_UNIT_XYZ_AXIS_TRACK ||
+                type == (ushort)MMechUnitType.MECH_UNIT_XZ_AXIS_TRACK ||
+                type == (ushort)MMechUnitType.MECH_UNIT_YZ_AXIS_TRACK)
             {
-                _axisDrviceTypeStr.Items.AddRange(new object[] { Presenter.MMechUnitManage.ExternalAxisDeviceTypeNameSearch(MExternalAxisDeviceType.MExternalAxisDeviceTypeWave),
-                    Presenter.MMechUnitManage.ExternalAxisDeviceTypeNameSearch(MExternalAxisDeviceType.MExternalAxisDeviceTypeLinearSorew),
-                    Presenter.MMechUnitManage.ExternalAxisDeviceTypeNameSearch(MExternalAxisDeviceType.MExternalAxisDeviceTypeLinerRack),
-                    Presenter.MMechUnitManage.ExternalAxisDeviceTypeNameSearch(MExternalAxisDeviceType.MExternalAxisDeviceTypePulley) });
-                _axisMoveTypeAct.Items.AddRange(new object[] { Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.MExternalAxisMoveTypeLinear) });
+                _axisDrviceTypeStr.Items.AddRange(new object[] { Presenter.MMechUnitManage.ExternalAxisDeviceTypeNameSearch(MExternalAxisDeviceType.DEVICE_SV620N),
+                    Presenter.MMechUnitManage.ExternalAxisDeviceTypeNameSearch(MExternalAxisDeviceType.DEVICE_SV660N),
+                    Presenter.MMechUnitManage.ExternalAxisDeviceTypeNameSearch(MExternalAxisDeviceType.DEVICE_SV680N),
+                    Presenter.MMechUnitManage.ExternalAxisDeviceTypeNameSearch(MExternalAxisDeviceType.DEVICE_SV680LN) });
+                _axisMoveTypeAct.Items.AddRange(new object[] { Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.ROTATE_TO_LINEAR) });
                 
                 for (int i = 0; i < axisCount; i++)
                 {
@@ -1117,12 +1117,12 @@ namespace Braneza.DralaRaLab.UI.View
                     axisAttribute[i].Rows[3][MechUnitConfigPresenter.ParamRange] = DTOTools.GTR("{旋转-直线}");
                 }
             }
-            else if (type == (ushort)MMechUnitType.MMechUnitTypeWeldPositioner || type == (ushort)MMechUnitType.MMechUnitTypeXBox)
+            else if (type == (ushort)MMechUnitType.MECH_UNIT_ROT_DEVICE_1_AXIS || type == (ushort)MMechUnitType.MECH_UNIT_ROT_DEVICE_2_AXIS)
             {
-                _axisDrviceTypeStr.Items.AddRange(new object[] { Presenter.MMechUnitManage.ExternalAxisDeviceTypeNameSearch(MExternalAxisDeviceType.MExternalAxisDeviceTypeWave),
-                    Presenter.MMechUnitManage.ExternalAxisDeviceTypeNameSearch(MExternalAxisDeviceType.MExternalAxisDeviceTypeLinearSorew),
-                    Presenter.MMechUnitManage.ExternalAxisDeviceTypeNameSearch(MExternalAxisDeviceType.MExternalAxisDeviceTypeLinerRack) });
-                _axisMoveTypeAct.Items.AddRange(new object[] { Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.MExternalAxisMoveTypeWave) });
+                _axisDrviceTypeStr.Items.AddRange(new object[] { Presenter.MMechUnitManage.ExternalAxisDeviceTypeNameSearch(MExternalAxisDeviceType.DEVICE_SV620N),
+                    Presenter.MMechUnitManage.ExternalAxisDeviceTypeNameSearch(MExternalAxisDeviceType.DEVICE_SV660N),
+                    Presenter.MMechUnitManage.ExternalAxisDeviceTypeNameSearch(MExternalAxisDeviceType.DEVICE_SV680N) });
+                _axisMoveTypeAct.Items.AddRange(new object[] { Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.ROTATE_TO_ROTATE) });
 
                 for (int i = 0; i < axisCount; i++)
                 {
@@ -1134,21 +1134,21 @@ namespace Braneza.DralaRaLab.UI.View
             }
             else
             {
-                _axisDrviceTypeStr.Items.AddRange(new object[] { Presenter.MMechUnitManage.ExternalAxisDeviceTypeNameSearch(MExternalAxisDeviceType.MExternalAxisDeviceTypeWave),
-                    Presenter.MMechUnitManage.ExternalAxisDeviceTypeNameSearch(MExternalAxisDeviceType.MExternalAxisDeviceTypeLinearSorew),
-                    Presenter.MMechUnitManage.ExternalAxisDeviceTypeNameSearch(MExternalAxisDeviceType.MExternalAxisDeviceTypeLinerRack),
-                    Presenter.MMechUnitManage.ExternalAxisDeviceTypeNameSearch(MExternalAxisDeviceType.MExternalAxisDeviceTypePulley),
+                _axisDrviceTypeStr.Items.AddRange(new object[] { Presenter.MMechUnitManage.ExternalAxisDeviceTypeNameSearch(MExternalAxisDeviceType.DEVICE_SV620N),
+                    Presenter.MMechUnitManage.ExternalAxisDeviceTypeNameSearch(MExternalAxisDeviceType.DEVICE_SV660N),
+                    Presenter.MMechUnitManage.ExternalAxisDeviceTypeNameSearch(MExternalAxisDeviceType.DEVICE_SV680N),
+                    Presenter.MMechUnitManage.ExternalAxisDeviceTypeNameSearch(MExternalAxisDeviceType.DEVICE_SV680LN),
                 });
 
                 // The spot-weld device choice is added under the same condition as the range text
                 // below, so the list and the range agree.
                 if (!Presenter._bSpotGunFlag)
                 {
-                    _axisDrviceTypeStr.Items.Add(Presenter.MMechUnitManage.ExternalAxisDeviceTypeNameSearch(MExternalAxisDeviceType.MExternalAxisDeviceTypeSpotWeld));
+                    _axisDrviceTypeStr.Items.Add(Presenter.MMechUnitManage.ExternalAxisDeviceTypeNameSearch(MExternalAxisDeviceType.DEVICE_SV660N_STOP));
                 }
 
-                _axisMoveTypeAct.Items.AddRange(new object[] {Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.MExternalAxisMoveTypeWave),
-                    Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.MExternalAxisMoveTypeLinear)});
+                _axisMoveTypeAct.Items.AddRange(new object[] {Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.ROTATE_TO_ROTATE),
+                    Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.ROTATE_TO_LINEAR)});
                 for (int i = 0; i < axisCount; i++)
                 {
                     // The extra spot-weld motor option is offered only while _bSpotGunFlag is
@@ -1187,7 +1187,7 @@ namespace Braneza.DralaRaLab.UI.View
                 return;
             // Row 0 holds the drive device type. A pulley device switches rows 2 and 3 to the
             // pulley/DC option sets.
-            if (axisAttribute[index].Rows[0]["Value"].Equals(Presenter.MMechUnitManage.ExternalAxisDeviceTypeNameSearch(MExternalAxisDeviceType.MExternalAxisDeviceTypePulley)))
+            if (axisAttribute[index].Rows[0]["Value"].Equals(Presenter.MMechUnitManage.ExternalAxisDeviceTypeNameSearch(MExternalAxisDeviceType.DEVICE_SV680LN)))
             {
                 UpdateParamRangeCombboxItem(ref axisAttribute[index], unit, true);
             }
@@ -1206,58 +1206,58 @@ namespace Braneza.DralaRaLab.UI.View
             // The pulley case allows only DC in row 2. Every other case allows only AC.
             if (d680LNFlag)
             {
-                if (unit.Type == (ushort)MMechUnitType.MMechUnitTypeRobotMechTransInxus ||
-                    unit.Type == (ushort)MMechUnitType.MMechUnitTypeCoordinatorPositioner ||
-                    unit.Type == (ushort)MMechUnitType.MMechUnitTypeXScanner || 
-                    unit.Type == (ushort)MMechUnitType.MMechUnitTypeWeldWorkbench)
+                if (unit.Type == (ushort)MMechUnitType.MECH_UNIT_X_AXIS_TRACK ||
+                    unit.Type == (ushort)MMechUnitType.MECH_UNIT_XYZ_AXIS_TRACK ||
+                    unit.Type == (ushort)MMechUnitType.MECH_UNIT_XZ_AXIS_TRACK || 
+                    unit.Type == (ushort)MMechUnitType.MECH_UNIT_YZ_AXIS_TRACK)
                 {
-                    _axisMoveTypeAct.Items.AddRange(new object[] {Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.MExternalAxisMoveTypePulley)});
-                    dt.Rows[3][MechUnitConfigPresenter.ParamRange] = "{" + Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.MExternalAxisMoveTypePulley) + "}";
+                    _axisMoveTypeAct.Items.AddRange(new object[] {Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.LINEAR_TO_LINEAR)});
+                    dt.Rows[3][MechUnitConfigPresenter.ParamRange] = "{" + Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.LINEAR_TO_LINEAR) + "}";
                 }
                 else
                 {
-                    _axisMoveTypeAct.Items.AddRange(new object[] {Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.MExternalAxisMoveTypeLinearRack),
-                    Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.MExternalAxisMoveTypePulley)});
-                    dt.Rows[3][MechUnitConfigPresenter.ParamRange] = "{" + Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.MExternalAxisMoveTypeLinearRack) + "," + Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.MExternalAxisMoveTypePulley) + "}";
+                    _axisMoveTypeAct.Items.AddRange(new object[] {Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.LINEAR_TO_ROTATE),
+                    Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.LINEAR_TO_LINEAR)});
+                    dt.Rows[3][MechUnitConfigPresenter.ParamRange] = "{" + Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.LINEAR_TO_ROTATE) + "," + Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.LINEAR_TO_LINEAR) + "}";
                 }
 
-                _axisTypeAct.Items.AddRange(new object[]{Presenter.MMechUnitManage.ExternalAxisTypeNameSearch(MExternalAxisType.MExternalAxisTypeDC)});
-                dt.Rows[2][MechUnitConfigPresenter.ParamRange] = "{" + Presenter.MMechUnitManage.ExternalAxisTypeNameSearch(MExternalAxisType.MExternalAxisTypeDC) + "}";
+                _axisTypeAct.Items.AddRange(new object[]{Presenter.MMechUnitManage.ExternalAxisTypeNameSearch(MExternalAxisType.LINEAR_AXIS)});
+                dt.Rows[2][MechUnitConfigPresenter.ParamRange] = "{" + Presenter.MMechUnitManage.ExternalAxisTypeNameSearch(MExternalAxisType.LINEAR_AXIS) + "}";
             }
             else
             {
-                if(unit.Type == (ushort)MMechUnitType.MMechUnitTypeRobotMechTransInxus ||
-                    unit.Type == (ushort)MMechUnitType.MMechUnitTypeCoordinatorPositioner ||
-                    unit.Type == (ushort)MMechUnitType.MMechUnitTypeXScanner || 
-                    unit.Type == (ushort)MMechUnitType.MMechUnitTypeWeldWorkbench)
+                if(unit.Type == (ushort)MMechUnitType.MECH_UNIT_X_AXIS_TRACK ||
+                    unit.Type == (ushort)MMechUnitType.MECH_UNIT_XYZ_AXIS_TRACK ||
+                    unit.Type == (ushort)MMechUnitType.MECH_UNIT_XZ_AXIS_TRACK || 
+                    unit.Type == (ushort)MMechUnitType.MECH_UNIT_YZ_AXIS_TRACK)
                 {
-                    _axisMoveTypeAct.Items.AddRange(new object[] { Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.MExternalAxisMoveTypeLinear) });
-                    dt.Rows[3][MechUnitConfigPresenter.ParamRange] = "{" + Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.MExternalAxisMoveTypeLinear) + "}";
-                    _axisTypeAct.Items.AddRange(new object[] { Presenter.MMechUnitManage.ExternalAxisTypeNameSearch(MExternalAxisType.MExternalAxisTypeAC) });
-                    dt.Rows[2][MechUnitConfigPresenter.ParamRange] = "{" + Presenter.MMechUnitManage.ExternalAxisTypeNameSearch(MExternalAxisType.MExternalAxisTypeAC) + "}";
+                    _axisMoveTypeAct.Items.AddRange(new object[] { Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.ROTATE_TO_LINEAR) });
+                    dt.Rows[3][MechUnitConfigPresenter.ParamRange] = "{" + Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.ROTATE_TO_LINEAR) + "}";
+                    _axisTypeAct.Items.AddRange(new object[] { Presenter.MMechUnitManage.ExternalAxisTypeNameSearch(MExternalAxisType.ROTATE_AXIS) });
+                    dt.Rows[2][MechUnitConfigPresenter.ParamRange] = "{" + Presenter.MMechUnitManage.ExternalAxisTypeNameSearch(MExternalAxisType.ROTATE_AXIS) + "}";
                 }
-                else if (unit.Type == (ushort)MMechUnitType.MMechUnitTypeWeldPositioner || unit.Type == (ushort)MMechUnitType.MMechUnitTypeXBox)
+                else if (unit.Type == (ushort)MMechUnitType.MECH_UNIT_ROT_DEVICE_1_AXIS || unit.Type == (ushort)MMechUnitType.MECH_UNIT_ROT_DEVICE_2_AXIS)
                 {
-                    _axisMoveTypeAct.Items.AddRange(new object[] { Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.MExternalAxisMoveTypeWave) });
-                    dt.Rows[3][MechUnitConfigPresenter.ParamRange] = "{" + Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.MExternalAxisMoveTypeWave) + "}";
-                    _axisTypeAct.Items.AddRange(new object[] { Presenter.MMechUnitManage.ExternalAxisTypeNameSearch(MExternalAxisType.MExternalAxisTypeAC) });
-                    dt.Rows[2][MechUnitConfigPresenter.ParamRange] = "{" + Presenter.MMechUnitManage.ExternalAxisTypeNameSearch(MExternalAxisType.MExternalAxisTypeAC) + "}";
+                    _axisMoveTypeAct.Items.AddRange(new object[] { Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.ROTATE_TO_ROTATE) });
+                    dt.Rows[3][MechUnitConfigPresenter.ParamRange] = "{" + Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.ROTATE_TO_ROTATE) + "}";
+                    _axisTypeAct.Items.AddRange(new object[] { Presenter.MMechUnitManage.ExternalAxisTypeNameSearch(MExternalAxisType.ROTATE_AXIS) });
+                    dt.Rows[2][MechUnitConfigPresenter.ParamRange] = "{" + Presenter.MMechUnitManage.ExternalAxisTypeNameSearch(MExternalAxisType.ROTATE_AXIS) + "}";
                 }
                 else
                 {
-                    _axisMoveTypeAct.Items.AddRange(new object[] {Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.MExternalAxisMoveTypeWave),
-                    Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.MExternalAxisMoveTypeLinear)});
-                    dt.Rows[3][MechUnitConfigPresenter.ParamRange] = "{" + Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.MExternalAxisMoveTypeWave) + "," + Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.MExternalAxisMoveTypeLinear) + "}";
-                    _axisTypeAct.Items.AddRange(new object[]{Presenter.MMechUnitManage.ExternalAxisTypeNameSearch(MExternalAxisType.MExternalAxisTypeAC)});
-                    dt.Rows[2][MechUnitConfigPresenter.ParamRange] = "{" + Presenter.MMechUnitManage.ExternalAxisTypeNameSearch(MExternalAxisType.MExternalAxisTypeAC) + "}";
+                    _axisMoveTypeAct.Items.AddRange(new object[] {Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.ROTATE_TO_ROTATE),
+                    Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.ROTATE_TO_LINEAR)});
+                    dt.Rows[3][MechUnitConfigPresenter.ParamRange] = "{" + Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.ROTATE_TO_ROTATE) + "," + Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.ROTATE_TO_LINEAR) + "}";
+                    _axisTypeAct.Items.AddRange(new object[]{Presenter.MMechUnitManage.ExternalAxisTypeNameSearch(MExternalAxisType.ROTATE_AXIS)});
+                    dt.Rows[2][MechUnitConfigPresenter.ParamRange] = "{" + Presenter.MMechUnitManage.ExternalAxisTypeNameSearch(MExternalAxisType.ROTATE_AXIS) + "}";
                 }
                 
             }
 
             // Linear and pulley movement use mm units and everything else uses degrees. This
             // relabels rows 4 and 6 to 12 to match the move type just allowed.
-            if (dt.Rows[3]["Value"].Equals(Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.MExternalAxisMoveTypeLinear))
-                || dt.Rows[3]["Value"].Equals(Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.MExternalAxisMoveTypePulley)))
+            if (dt.Rows[3]["Value"].Equals(Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.ROTATE_TO_LINEAR))
+                || dt.Rows[3]["Value"].Equals(Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.LINEAR_TO_LINEAR)))
             {
                 UpdateGridViewParamNameSub(ref dt, true);
             }
@@ -1344,7 +1344,7 @@ namespace Braneza.DralaRaLab.UI.View
                     if (Presenter.MMechUnitManage.ExternalAxisNumNameSearch(item).Equals(cmb_AxisLogic1.Text))
                         return (int)item;
                 }
-                return (int)MExternalAxisNum.MExternalAxisNumNoAssigned;
+                return (int)MExternalAxisNum.Null;
             }
             set
             {
@@ -1363,7 +1363,7 @@ namespace Braneza.DralaRaLab.UI.View
                     if (Presenter.MMechUnitManage.ExternalAxisNumNameSearch(item).Equals(cmb_AxisLogic2.Text))
                         return (int)item;
                 }
-                return (int)MExternalAxisNum.MExternalAxisNumNoAssigned;
+                return (int)MExternalAxisNum.Null;
             }
             set
             {
@@ -1380,7 +1380,7 @@ namespace Braneza.DralaRaLab.UI.View
                     if (Presenter.MMechUnitManage.ExternalAxisNumNameSearch(item).Equals(cmb_AxisLogic3.Text))
                         return (int)item;
                 }
-                return (int)MExternalAxisNum.MExternalAxisNumNoAssigned;
+                return (int)MExternalAxisNum.Null;
             }
             set
             {
@@ -1397,7 +1397,7 @@ namespace Braneza.DralaRaLab.UI.View
                     if (Presenter.MMechUnitManage.ExternalAxisNumNameSearch(item).Equals(cmb_AxisLogic4.Text))
                         return (int)item;
                 }
-                return (int)MExternalAxisNum.MExternalAxisNumNoAssigned;
+                return (int)MExternalAxisNum.Null;
             }
             set
             {
@@ -1414,7 +1414,7 @@ namespace Braneza.DralaRaLab.UI.View
                     if (Presenter.MMechUnitManage.ExternalAxisNumNameSearch(item).Equals(cmb_AxisLogic5.Text))
                         return (int)item;
                 }
-                return (int)MExternalAxisNum.MExternalAxisNumNoAssigned;
+                return (int)MExternalAxisNum.Null;
             }
             set
             {
@@ -1431,7 +1431,7 @@ namespace Braneza.DralaRaLab.UI.View
                     if (Presenter.MMechUnitManage.ExternalAxisNumNameSearch(item).Equals(cmb_AxisLogic6.Text))
                         return (int)item;
                 }
-                return (int)MExternalAxisNum.MExternalAxisNumNoAssigned;
+                return (int)MExternalAxisNum.Null;
             }
             set
             {
@@ -1464,7 +1464,7 @@ namespace Braneza.DralaRaLab.UI.View
             }
 
             // 排除所有选项
-            logic.Add((int)MExternalAxisNum.MExternalAxisNumNoAssigned);
+            logic.Add((int)MExternalAxisNum.Null);
             M_MechUnit unit = (M_MechUnit)Presenter.CurMechUnit["UnitParam"];
             // Only visible combos (index < AxisCount) count as taken. Hidden combos may hold stale
             // text that must not block an axis.
@@ -1494,7 +1494,7 @@ namespace Braneza.DralaRaLab.UI.View
             // out, so no axis can be picked twice.
             foreach (MExternalAxisNum item in Enum.GetValues(typeof(MExternalAxisNum)))
             {
-                if (item == MExternalAxisNum.MExternalAxisNumNoAssigned)
+                if (item == MExternalAxisNum.Null)
                     continue;
 
                 if (!containsMap.Exists(r => r == (int)item))
@@ -1534,7 +1534,7 @@ namespace Braneza.DralaRaLab.UI.View
                 // Re-adds the combo's current axis so clearing Items does not drop the selection.
                 // NoAssigned is excluded because it is already in the list.
                 if (Presenter.MMechUnitManage.ExternalAxisNumNameSearch(item).Equals(comboBox.Text) && 
-                    !Presenter.MMechUnitManage.ExternalAxisNumNameSearch(MExternalAxisNum.MExternalAxisNumNoAssigned).Equals(comboBox.Text))
+                    !Presenter.MMechUnitManage.ExternalAxisNumNameSearch(MExternalAxisNum.Null).Equals(comboBox.Text))
 
                     logicSort.Add((int)item);
             }
@@ -1556,8 +1556,8 @@ namespace Braneza.DralaRaLab.UI.View
             try
             {
                 DataTable dt = gridControl.DataSource as DataTable;
-                if (dt.Rows[3]["Value"].Equals(Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.MExternalAxisMoveTypeLinear))
-                || dt.Rows[3]["Value"].Equals(Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.MExternalAxisMoveTypePulley)))
+                if (dt.Rows[3]["Value"].Equals(Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.ROTATE_TO_LINEAR))
+                || dt.Rows[3]["Value"].Equals(Presenter.MMechUnitManage.ExternalAxisMoveTypeNameSearch(MExternalAxisMoveType.LINEAR_TO_LINEAR)))
                 {
                     UpdateGridViewParamNameSub(ref dt, true);
                 }

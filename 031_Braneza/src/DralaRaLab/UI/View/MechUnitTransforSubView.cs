@@ -272,7 +272,7 @@ namespace Braneza.DralaRaLab.UI.View
             M_MechUnit transData = (M_MechUnit)Presenter.CurMechUnit["UnitParam"];
             // Each unit type sets which calibration button is visible, the grid height and the
             // picture. Track types never show per-axis buttons.
-            if (transData.Type == (int)MMechUnitType.Track)
+            if (transData.Type == (int)MMechUnitType.MECH_UNIT_X_AXIS_TRACK)
             {
                 btn_CalibRobotBase_Track.Visible = true;
                 btn_CalibTrack.Visible = false;
@@ -280,7 +280,7 @@ namespace Braneza.DralaRaLab.UI.View
                 this.CalibBtnVisible(0);
                 pictureEdit_MechUnit.Image = Properties.Resources.Track;
             }
-            else if (transData.Type == (int)MMechUnitType.XyztrCoord)
+            else if (transData.Type == (int)MMechUnitType.MECH_UNIT_XYZ_AXIS_TRACK)
             {
                 btn_CalibRobotBase_Track.Visible = false;
                 btn_CalibTrack.Visible = true;
@@ -288,7 +288,7 @@ namespace Braneza.DralaRaLab.UI.View
                 this.CalibBtnVisible(0);
                 pictureEdit_MechUnit.Image = Properties.Resources.TrackXYZ;
             }
-            else if (transData.Type == (int)MMechUnitType.AxZCoord)
+            else if (transData.Type == (int)MMechUnitType.MECH_UNIT_XZ_AXIS_TRACK)
             {
                 btn_CalibRobotBase_Track.Visible = false;
                 btn_CalibTrack.Visible = true;
@@ -296,7 +296,7 @@ namespace Braneza.DralaRaLab.UI.View
                 this.CalibBtnVisible(0);
                 pictureEdit_MechUnit.Image = Properties.Resources.TrackXZ;
             }
-            else if (transData.Type == (int)MMechUnitType.YZCoord)
+            else if (transData.Type == (int)MMechUnitType.MECH_UNIT_YZ_AXIS_TRACK)
             {
                 btn_CalibRobotBase_Track.Visible = false;
                 btn_CalibTrack.Visible = true;
@@ -347,7 +347,7 @@ namespace Braneza.DralaRaLab.UI.View
             DataRow dataRow = gView.GetFocusedDataRow();
 
             // The track's Global row is fully read-only: no X, Y, Z, A, B or C cell can be edited.
-            relObjName = Presenter.MMechUnitManage.RelativeObjNameSearch(MMechUnitType.Track, MRelativeObject.Global);
+            relObjName = Presenter.MMechUnitManage.RelativeObjNameSearch(MMechUnitType.MECH_UNIT_X_AXIS_TRACK, MRelativeObject.WORLD);
             if (dataRow[MechUnitConfigPresenter.Name].ToString() == relObjName)
             {
                 if (gView.FocusedColumn.FieldName == "X" || gView.FocusedColumn.FieldName == "Y" || gView.FocusedColumn.FieldName == "Z"
@@ -357,7 +357,7 @@ namespace Braneza.DralaRaLab.UI.View
 
             // On the track's Robotbase row only X and Y are locked. Z and the angles A, B and C
             // stay editable.
-            relObjName = Presenter.MMechUnitManage.RelativeObjNameSearch(MMechUnitType.Track, MRelativeObject.Robotbase);
+            relObjName = Presenter.MMechUnitManage.RelativeObjNameSearch(MMechUnitType.MECH_UNIT_X_AXIS_TRACK, MRelativeObject.BASE);
             if (dataRow[MechUnitConfigPresenter.Name].ToString() == relObjName)
             {
                 if (gView.FocusedColumn.FieldName == "X" || gView.FocusedColumn.FieldName == "Y")
@@ -371,7 +371,7 @@ namespace Braneza.DralaRaLab.UI.View
             GridView gView = sender as GridView;
             DataRow dataRow = gView.GetFocusedDataRow();
 
-            relObjName = Presenter.MMechUnitManage.RelativeObjNameSearch(mechUnitType, MRelativeObject.Global);
+            relObjName = Presenter.MMechUnitManage.RelativeObjNameSearch(mechUnitType, MRelativeObject.WORLD);
             if (dataRow[MechUnitConfigPresenter.Name].ToString() == relObjName)
             {
                 if (gView.FocusedColumn.FieldName == "X" || gView.FocusedColumn.FieldName == "Y" || gView.FocusedColumn.FieldName == "Z"
@@ -386,7 +386,7 @@ namespace Braneza.DralaRaLab.UI.View
             bool isExternalTool=true;
             // isExternalTool starts true and is overwritten by IsToolMatchingWhenCalib. An unknown
             // tool is reported before the tool type is examined.
-            bool isToolMatching = Presenter.IsToolMatchingWhenCalib(MRelativeObject.Robotbase,ref isExternalTool);
+            bool isToolMatching = Presenter.IsToolMatchingWhenCalib(MRelativeObject.BASE,ref isExternalTool);
             if(!isToolMatching)
             {
                 XtraMessageBox.Show(UITools.GTR("当前工具未知，请检查"), UITools.GTR("提示"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -413,7 +413,7 @@ namespace Braneza.DralaRaLab.UI.View
             }
             // CurRelativeObj must be set before the event fires, because the handler reads it from
             // the presenter to know what to calibrate.
-            Presenter.CurRelativeObj = MRelativeObject.Robotbase;
+            Presenter.CurRelativeObj = MRelativeObject.BASE;
             EventTrigger.TriggerEvent(TransforMatrixCalibEvent, null, System.EventArgs.Empty);
         }
 
@@ -421,7 +421,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             Logger.LogTranslatedOperation("外设配置->机械单元配置->标定RobotBase-Track");
             bool isExternalTool = true;
-            bool isToolMatching = Presenter.IsToolMatchingWhenCalib(MRelativeObject.Robotbase, ref isExternalTool);
+            bool isToolMatching = Presenter.IsToolMatchingWhenCalib(MRelativeObject.BASE, ref isExternalTool);
             if (!isToolMatching)
             {
                 XtraMessageBox.Show(UITools.GTR("当前工具未知，请检查"), UITools.GTR("提示"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -446,7 +446,7 @@ namespace Braneza.DralaRaLab.UI.View
             }
             // This button shares the checks of the RobotBase-Track button but calibrates relative
             // to the Track object.
-            Presenter.CurRelativeObj = MRelativeObject.Track;
+            Presenter.CurRelativeObj = MRelativeObject.J1;
             EventTrigger.TriggerEvent(TransforMatrixCalibEvent, null, System.EventArgs.Empty);
         }
 
@@ -454,7 +454,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             Logger.LogTranslatedOperation("外设配置->机械单元配置->标定轴1");
             bool isExternalTool = true;
-            bool isToolMatching = Presenter.IsToolMatchingWhenCalib(MRelativeObject.Track, ref isExternalTool);
+            bool isToolMatching = Presenter.IsToolMatchingWhenCalib(MRelativeObject.J1, ref isExternalTool);
             if (!isToolMatching)
             {
                 XtraMessageBox.Show(UITools.GTR("当前工具未知，请检查"), UITools.GTR("提示"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -473,7 +473,7 @@ namespace Braneza.DralaRaLab.UI.View
                 return;
             }
 
-            Presenter.CurRelativeObj = MRelativeObject.Track;
+            Presenter.CurRelativeObj = MRelativeObject.J1;
             EventTrigger.TriggerEvent(TransforMatrixCalibEvent, null, System.EventArgs.Empty);
         }
 
@@ -481,7 +481,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             Logger.LogTranslatedOperation("外设配置->机械单元配置->标定轴2");
             bool isExternalTool =true;
-            bool isToolMatching = Presenter.IsToolMatchingWhenCalib(MRelativeObject.Axis2, ref isExternalTool);
+            bool isToolMatching = Presenter.IsToolMatchingWhenCalib(MRelativeObject.J2, ref isExternalTool);
             if (!isToolMatching)
             {
                 XtraMessageBox.Show(UITools.GTR("当前工具未知，请检查"), UITools.GTR("提示"),MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -499,7 +499,7 @@ namespace Braneza.DralaRaLab.UI.View
                 XtraMessageBox.Show(UITools.GTR("数据存在修改，保存数据后，请断电重启控制器后再进行标定"), UITools.GTR("提示"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            Presenter.CurRelativeObj = MRelativeObject.Axis2;
+            Presenter.CurRelativeObj = MRelativeObject.J2;
             EventTrigger.TriggerEvent(TransforMatrixCalibEvent, null, System.EventArgs.Empty);
         }
 
@@ -507,7 +507,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             Logger.LogTranslatedOperation("外设配置->机械单元配置->标定轴3");
             bool isExternalTool =true;
-            bool isToolMatching = Presenter.IsToolMatchingWhenCalib(MRelativeObject.Axis3, ref isExternalTool);
+            bool isToolMatching = Presenter.IsToolMatchingWhenCalib(MRelativeObject.J3, ref isExternalTool);
             if (!isToolMatching)
             {
                 XtraMessageBox.Show(UITools.GTR("当前工具未知，请检查"), UITools.GTR("提示"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -523,7 +523,7 @@ namespace Braneza.DralaRaLab.UI.View
                 XtraMessageBox.Show(UITools.GTR("数据存在修改，保存数据后，请断电重启控制器后再进行标定"), UITools.GTR("提示"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            Presenter.CurRelativeObj = MRelativeObject.Axis3;
+            Presenter.CurRelativeObj = MRelativeObject.J3;
             EventTrigger.TriggerEvent(TransforMatrixCalibEvent, null, System.EventArgs.Empty);
         }
 
@@ -537,7 +537,7 @@ namespace Braneza.DralaRaLab.UI.View
                 XtraMessageBox.Show(UITools.GTR("数据存在修改，保存数据后，请断电重启控制器后再进行标定"), UITools.GTR("提示"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            Presenter.CurRelativeObj = MRelativeObject.Axis4;
+            Presenter.CurRelativeObj = MRelativeObject.J4;
             EventTrigger.TriggerEvent(TransforMatrixCalibEvent, null, System.EventArgs.Empty);
         }
 
@@ -548,7 +548,7 @@ namespace Braneza.DralaRaLab.UI.View
                 XtraMessageBox.Show(UITools.GTR("数据存在修改，保存数据后，请断电重启控制器后再进行标定"), UITools.GTR("提示"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            Presenter.CurRelativeObj = MRelativeObject.Axis5;
+            Presenter.CurRelativeObj = MRelativeObject.J5;
             EventTrigger.TriggerEvent(TransforMatrixCalibEvent, null, System.EventArgs.Empty);
         }
 
@@ -559,7 +559,7 @@ namespace Braneza.DralaRaLab.UI.View
                 XtraMessageBox.Show(UITools.GTR("数据存在修改，保存数据后，请断电重启控制器后再进行标定"), UITools.GTR("提示"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            Presenter.CurRelativeObj = MRelativeObject.Axis6;
+            Presenter.CurRelativeObj = MRelativeObject.J6;
             EventTrigger.TriggerEvent(TransforMatrixCalibEvent, null, System.EventArgs.Empty);
         }
 

@@ -137,10 +137,10 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 // Only moving units (track, external axis and gantry types) can carry the robot,
                 // so only they are listed.
-                if (((M_MechUnit)item["UnitParam"]).Type == (Byte)EnumMechUnitType.EmMToyotaMoveAxis ||
-                    ((M_MechUnit)item["UnitParam"]).Type == (Byte)EnumMechUnitType.EmMExAxis ||
-                    ((M_MechUnit)item["UnitParam"]).Type == (Byte)EnumMechUnitType.EmMGantryAxis ||
-                    ((M_MechUnit)item["UnitParam"]).Type == (Byte)EnumMechUnitType.EmMToyotaGantry)
+                if (((M_MechUnit)item["UnitParam"]).Type == (Byte)MMechUnitType.MECH_UNIT_X_AXIS_TRACK ||
+                    ((M_MechUnit)item["UnitParam"]).Type == (Byte)MMechUnitType.MECH_UNIT_XYZ_AXIS_TRACK ||
+                    ((M_MechUnit)item["UnitParam"]).Type == (Byte)MMechUnitType.MECH_UNIT_XZ_AXIS_TRACK ||
+                    ((M_MechUnit)item["UnitParam"]).Type == (Byte)MMechUnitType.MECH_UNIT_YZ_AXIS_TRACK)
                 {
                     IsHaveMove = true;
                     this.cmb_TrackName.Properties.Items.Add(item[MechUnitConfigPresenter.Name].ToString());
@@ -324,7 +324,7 @@ namespace Braneza.DralaRaLab.UI.View
             }
 
             // Base calibration always works relative to no object.
-            Presenter.CurRelativeObj = MRelativeObject.EmRelativeObjNone;
+            Presenter.CurRelativeObj = MRelativeObject.WORLD;
             EventTrigger.TriggerEvent(TransforMatrixCalibEvent, null, EventArgs.Empty);
 
         }
@@ -417,7 +417,7 @@ namespace Braneza.DralaRaLab.UI.View
             GridView view = sender as GridView;
             DataRow tool = view.GetFocusedDataRow();
 
-            string robotName = Presenter.MMechUnitManage.RelativeObjNameSearch(MMechUnitType.EmNone, MRelativeObject.EmRelativeObjNone);
+            string robotName = Presenter.MMechUnitManage.RelativeObjNameSearch(MMechUnitType.MECH_UNIT_ROBOT, MRelativeObject.WORLD);
 
             // The robot's own row in the offset table is read-only for X, Y, Z, A, B and C; only
             // the other units' offsets can be edited.

@@ -118,7 +118,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.label_Caption.Name = "label_Caption";
             this.label_Caption.Size = new System.Drawing.Size(8, 14);
             this.label_Caption.TabIndex = 0;
-            this.label_Caption.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("--");
+            this.label_Caption.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("--");
             // 
             // labelControl2
             // 
@@ -128,7 +128,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labelControl2.Name = "labelControl2";
             this.labelControl2.Size = new System.Drawing.Size(52, 14);
             this.labelControl2.TabIndex = 1;
-            this.labelControl2.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("机械单元:");
+            this.labelControl2.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("机械单元:");
             // 
             // label_MechUnitName
             // 
@@ -138,7 +138,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.label_MechUnitName.Name = "label_MechUnitName";
             this.label_MechUnitName.Size = new System.Drawing.Size(8, 14);
             this.label_MechUnitName.TabIndex = 2;
-            this.label_MechUnitName.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("--");
+            this.label_MechUnitName.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("--");
             // 
             // label_CurTool
             // 
@@ -148,7 +148,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.label_CurTool.Name = "label_CurTool";
             this.label_CurTool.Size = new System.Drawing.Size(52, 14);
             this.label_CurTool.TabIndex = 3;
-            this.label_CurTool.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("当前工具:");
+            this.label_CurTool.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("当前工具:");
             // 
             // label_CurToolNum
             // 
@@ -158,7 +158,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.label_CurToolNum.Name = "label_CurToolNum";
             this.label_CurToolNum.Size = new System.Drawing.Size(8, 14);
             this.label_CurToolNum.TabIndex = 4;
-            this.label_CurToolNum.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("--");
+            this.label_CurToolNum.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("--");
             // 
             // label_Axis
             // 
@@ -168,7 +168,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.label_Axis.Name = "label_Axis";
             this.label_Axis.Size = new System.Drawing.Size(16, 14);
             this.label_Axis.TabIndex = 5;
-            this.label_Axis.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("轴:");
+            this.label_Axis.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("轴:");
             // 
             // label_AxisNum
             // 
@@ -178,7 +178,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.label_AxisNum.Name = "label_AxisNum";
             this.label_AxisNum.Size = new System.Drawing.Size(8, 14);
             this.label_AxisNum.TabIndex = 6;
-            this.label_AxisNum.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("--");
+            this.label_AxisNum.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("--");
             // 
             // cmb_CalibMethod
             // 
@@ -202,7 +202,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labelControl10.Name = "labelControl10";
             this.labelControl10.Size = new System.Drawing.Size(7, 14);
             this.labelControl10.TabIndex = 10;
-            this.labelControl10.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("X");
+            this.labelControl10.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("X");
             // 
             // labelControl11
             // 
@@ -212,7 +212,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labelControl11.Name = "labelControl11";
             this.labelControl11.Size = new System.Drawing.Size(8, 14);
             this.labelControl11.TabIndex = 11;
-            this.labelControl11.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("Y");
+            this.labelControl11.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("Y");
             // 
             // labelControl12
             // 
@@ -222,7 +222,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labelControl12.Name = "labelControl12";
             this.labelControl12.Size = new System.Drawing.Size(7, 14);
             this.labelControl12.TabIndex = 12;
-            this.labelControl12.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("Z");
+            this.labelControl12.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("Z");
             // 
             // text_XValue
             // 
@@ -285,7 +285,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.groupControl1.Padding = new System.Windows.Forms.Padding(5);
             this.groupControl1.Size = new System.Drawing.Size(441, 59);
             this.groupControl1.TabIndex = 16;
-            this.groupControl1.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("当前");
+            this.groupControl1.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("当前");
             // 
             // inoTableLayoutPanel5
             // 
@@ -331,7 +331,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.groupControl2.Padding = new System.Windows.Forms.Padding(5);
             this.groupControl2.Size = new System.Drawing.Size(441, 65);
             this.groupControl2.TabIndex = 17;
-            this.groupControl2.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("方法");
+            this.groupControl2.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("方法");
             // 
             // inoTableLayoutPanel4
             // 
@@ -364,7 +364,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.groupControl_FixedReferencePoint.Padding = new System.Windows.Forms.Padding(5);
             this.groupControl_FixedReferencePoint.Size = new System.Drawing.Size(441, 65);
             this.groupControl_FixedReferencePoint.TabIndex = 18;
-            this.groupControl_FixedReferencePoint.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("世界坐标系下的固定参考点");
+            this.groupControl_FixedReferencePoint.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("世界坐标系下的固定参考点");
             // 
             // inoTableLayoutPanel3
             // 
@@ -410,7 +410,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labelControl8.Name = "labelControl8";
             this.labelControl8.Size = new System.Drawing.Size(20, 14);
             this.labelControl8.TabIndex = 16;
-            this.labelControl8.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("mm");
+            this.labelControl8.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("mm");
             // 
             // labelControl9
             // 
@@ -420,7 +420,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labelControl9.Name = "labelControl9";
             this.labelControl9.Size = new System.Drawing.Size(20, 14);
             this.labelControl9.TabIndex = 17;
-            this.labelControl9.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("mm");
+            this.labelControl9.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("mm");
             // 
             // labelControl13
             // 
@@ -430,7 +430,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.labelControl13.Name = "labelControl13";
             this.labelControl13.Size = new System.Drawing.Size(20, 14);
             this.labelControl13.TabIndex = 18;
-            this.labelControl13.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("mm");
+            this.labelControl13.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("mm");
             // 
             // groupControl_CalibTempPoint
             // 
@@ -445,7 +445,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.groupControl_CalibTempPoint.Padding = new System.Windows.Forms.Padding(5);
             this.groupControl_CalibTempPoint.Size = new System.Drawing.Size(441, 291);
             this.groupControl_CalibTempPoint.TabIndex = 19;
-            this.groupControl_CalibTempPoint.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("标定中间点");
+            this.groupControl_CalibTempPoint.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("标定中间点");
             // 
             // inoTableLayoutPanel2
             // 
@@ -546,7 +546,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.label_MH.Name = "label_MH";
             this.label_MH.Size = new System.Drawing.Size(17, 14);
             this.label_MH.TabIndex = 5;
-            this.label_MH.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("MH");
+            this.label_MH.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("MH");
             // 
             // memoEdit_CurPosition
             // 
@@ -590,7 +590,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.btn_ExecuteMove.Padding = new System.Windows.Forms.Padding(9, 0, 9, 0);
             this.btn_ExecuteMove.Size = new System.Drawing.Size(80, 25);
             this.btn_ExecuteMove.TabIndex = 2;
-            this.btn_ExecuteMove.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("执行运动");
+            this.btn_ExecuteMove.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("执行运动");
             this.btn_ExecuteMove.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btn_ExecuteMove_MouseDown);
             this.btn_ExecuteMove.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btn_ExecuteMove_MouseUp);
             // 
@@ -602,7 +602,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.label_LH.Name = "label_LH";
             this.label_LH.Size = new System.Drawing.Size(14, 14);
             this.label_LH.TabIndex = 4;
-            this.label_LH.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("LH");
+            this.label_LH.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("LH");
             // 
             // text_RH
             // 
@@ -628,7 +628,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.label_RH.Name = "label_RH";
             this.label_RH.Size = new System.Drawing.Size(15, 14);
             this.label_RH.TabIndex = 6;
-            this.label_RH.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("RH");
+            this.label_RH.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("RH");
             // 
             // btn_Modify
             // 
@@ -641,7 +641,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.btn_Modify.Padding = new System.Windows.Forms.Padding(9, 0, 9, 0);
             this.btn_Modify.Size = new System.Drawing.Size(80, 25);
             this.btn_Modify.TabIndex = 1;
-            this.btn_Modify.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("修改位置");
+            this.btn_Modify.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("修改位置");
             this.btn_Modify.Click += new System.EventHandler(this.btn_Modify_Click);
             // 
             // groupControl_CalibResult
@@ -657,7 +657,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.groupControl_CalibResult.Padding = new System.Windows.Forms.Padding(5);
             this.groupControl_CalibResult.Size = new System.Drawing.Size(441, 231);
             this.groupControl_CalibResult.TabIndex = 20;
-            this.groupControl_CalibResult.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("结果计算及应用");
+            this.groupControl_CalibResult.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("结果计算及应用");
             // 
             // inoTableLayoutPanel1
             // 
@@ -716,7 +716,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.btn_Calib.Padding = new System.Windows.Forms.Padding(9, 0, 9, 0);
             this.btn_Calib.Size = new System.Drawing.Size(80, 25);
             this.btn_Calib.TabIndex = 0;
-            this.btn_Calib.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("标定计算");
+            this.btn_Calib.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("标定计算");
             this.btn_Calib.Click += new System.EventHandler(this.btn_Calib_Click);
             // 
             // memoEdit_Y
@@ -745,7 +745,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.btn_Apply.Padding = new System.Windows.Forms.Padding(9, 0, 9, 0);
             this.btn_Apply.Size = new System.Drawing.Size(80, 25);
             this.btn_Apply.TabIndex = 2;
-            this.btn_Apply.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("应用");
+            this.btn_Apply.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("应用");
             this.btn_Apply.Click += new System.EventHandler(this.btn_Apply_Click);
             // 
             // calibResult_X
@@ -756,7 +756,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.calibResult_X.Name = "calibResult_X";
             this.calibResult_X.Size = new System.Drawing.Size(19, 14);
             this.calibResult_X.TabIndex = 6;
-            this.calibResult_X.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("轴X");
+            this.calibResult_X.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("轴X");
             // 
             // calibResult_Y
             // 
@@ -766,7 +766,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.calibResult_Y.Name = "calibResult_Y";
             this.calibResult_Y.Size = new System.Drawing.Size(20, 14);
             this.calibResult_Y.TabIndex = 7;
-            this.calibResult_Y.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("轴Y");
+            this.calibResult_Y.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("轴Y");
             // 
             // memoEdit_Z
             // 
@@ -791,7 +791,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.calibResult_Z.Name = "calibResult_Z";
             this.calibResult_Z.Size = new System.Drawing.Size(19, 14);
             this.calibResult_Z.TabIndex = 8;
-            this.calibResult_Z.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("轴Z");
+            this.calibResult_Z.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("轴Z");
             // 
             // btn_Reture
             // 
@@ -804,7 +804,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.btn_Reture.Padding = new System.Windows.Forms.Padding(9, 0, 9, 0);
             this.btn_Reture.Size = new System.Drawing.Size(80, 25);
             this.btn_Reture.TabIndex = 21;
-            this.btn_Reture.Text = global::Braneza.DralaRaLab.UI.UITools.GTR("返回");
+            this.btn_Reture.Text = global::Braneza.DralaRaLab.UI.View.UITools.GTR("返回");
             this.btn_Reture.Click += new System.EventHandler(this.btn_Reture_Click);
             // 
             // inoTableLayoutPanel7

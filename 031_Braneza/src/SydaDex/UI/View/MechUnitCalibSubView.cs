@@ -66,7 +66,7 @@ namespace Braneza.DralaRaLab.UI.View
                         return (byte)type;
                     }
                 }
-                return (byte)MMechUnitCalibMethod.MECH_UNIT_CALIB_METHOD_3P_CIRCLE;
+                return (byte)MMechUnitCalibMethod.THREE_POINT_ROTATE;
             }
             set
             {
@@ -504,11 +504,11 @@ namespace Braneza.DralaRaLab.UI.View
             if (this.Presenter.CurMechUnit["CalibData"] is M_MechUnitsCalibDataItem)
             {
                 M_MechUnitsCalibDataItem CalibData = (M_MechUnitsCalibDataItem)this.Presenter.CurMechUnit["CalibData"];
-                if (this.Presenter.CurRelativeObj == MRelativeObject.REL_OBJ_NONE || this.Presenter.CurRelativeObj == MRelativeObject.REL_OBJ_ROBOT_BASE)
+                if (this.Presenter.CurRelativeObj == MRelativeObject.WORLD || this.Presenter.CurRelativeObj == MRelativeObject.BASE)
                 {
                     this.CalibMethodType = CalibData.MethodItem[0].MethodType;
                 }
-                else if (this.Presenter.CurRelativeObj == MRelativeObject.REL_OBJ_ROTARY_BASE_DOUBLE_AXIS)
+                else if (this.Presenter.CurRelativeObj == MRelativeObject.J3)
                 {
                     // The double-axis rotary base reads its method from index CurRelativeObj - 2,
                     // while other relative objects use CurRelativeObj - 1. SaveCurMechUnitData
@@ -555,7 +555,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             // 保存标定方式 只有保存即写入DataTable生效
             M_MechUnitsCalibDataItem CalibData = (M_MechUnitsCalibDataItem)this.Presenter.CurMechUnit["CalibData"];
-            if (this.Presenter.CurRelativeObj == MRelativeObject.REL_OBJ_NONE || this.Presenter.CurRelativeObj == MRelativeObject.REL_OBJ_ROBOT_BASE)
+            if (this.Presenter.CurRelativeObj == MRelativeObject.WORLD || this.Presenter.CurRelativeObj == MRelativeObject.BASE)
             {
                 CalibData.MethodItem[0].MethodType = CalibMethodType;
             }
@@ -576,7 +576,7 @@ namespace Braneza.DralaRaLab.UI.View
         private void InitControls()
         {
             cmb_ExecuteMove.Properties.Items.Clear();
-            cmb_ExecuteMove.Properties.Items.Add(this.Presenter.MMechUnitManage.ExecuteMoveTypeNameSearch(MMoveType.MOVE_JOINT));
+            cmb_ExecuteMove.Properties.Items.Add(this.Presenter.MMechUnitManage.ExecuteMoveTypeNameSearch(MMoveType.MOVJ));
             cmb_ExecuteMove.SelectedIndex = 0;
         }
 
@@ -591,21 +591,21 @@ namespace Braneza.DralaRaLab.UI.View
             M_MechUnit MechUnit = (M_MechUnit)this.Presenter.CurMechUnit["UnitParam"];
 
             // 根据当前的类型来设置标定方式和标定状态
-            switch ((MechUnitType)(int)MechUnit.Type)
+            switch ((MMechUnitType)(int)MechUnit.Type)
             {
-                case MechUnitType.MECH_UNIT_TRACK_3AXIS:
+                case MMechUnitType.MECH_UNIT_XYZ_AXIS_TRACK:
                     {
                         SetControlsVisible(true);
                         break;
                     }
-                case MechUnitType.MECH_UNIT_TRACK_AXIS_X:
+                case MMechUnitType.MECH_UNIT_XZ_AXIS_TRACK:
                     {
                         SetControlsVisible(true);
                         calibResult_Y.Visible = false;
                         memoEdit_Y.Visible = false;
                         break;
                     }
-                case MechUnitType.MECH_UNIT_TRACK_AXIS_Y:
+                case MMechUnitType.MECH_UNIT_YZ_AXIS_TRACK:
                     {
                         SetControlsVisible(true);
                         calibResult_X.Visible = false;
@@ -766,7 +766,7 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void SetGridViewSize(string calibMethod)
         {
-            if (calibMethod.Equals(this.Presenter.MMechUnitManage.CalibMethodNameSearch(MMechUnitCalibMethod.MECH_UNIT_CALIB_METHOD_2P_MID_7POINT)))
+            if (calibMethod.Equals(this.Presenter.MMechUnitManage.CalibMethodNameSearch(MMechUnitCalibMethod.NINE_POINT)))
             {
                 this.btn_Modify.Location = new Point(10, 140);
             }
@@ -848,7 +848,7 @@ namespace Braneza.DralaRaLab.UI.View
         private void cmb_ExecuteMove_SelectedIndexChanged(object sender, EventArgs e)
         {
             ComboBoxEdit cmbName = sender as ComboBoxEdit;
-            if (cmbName.Text.Equals(this.Presenter.MMechUnitManage.ExecuteMoveTypeNameSearch(MMoveType.MOVE_LINE)))
+            if (cmbName.Text.Equals(this.Presenter.MMechUnitManage.ExecuteMoveTypeNameSearch(MMoveType.MOVL)))
             {
                 this.label_LH.Visible = true;
                 this.label_MH.Visible = true;
@@ -919,13 +919,13 @@ namespace Braneza.DralaRaLab.UI.View
             }
             if (!isWorldMatching)
             {
-                if (this.Presenter.CurRelativeObj == MRelativeObject.REL_OBJ_ROBOT_BASE)
+                if (this.Presenter.CurRelativeObj == MRelativeObject.BASE)
                 {
                     XtraMessageBox.Show(UITools.GTR("当前激活工具为外部工具，标定机器人基座导轨时，取点无意义，\n请将激活工具改为夹持工具"), UITools.GTR("提示"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
-                else if (this.Presenter.CurRelativeObj == MRelativeObject.REL_OBJ_ROT_DEVICE_1_AXIS ||
-                    this.Presenter.CurRelativeObj == MRelativeObject.REL_OBJ_ROT_DEVICE_2_AXIS ||
-                    this.Presenter.CurRelativeObj == MRelativeObject.REL_OBJ_ROTARY_BASE_DOUBLE_AXIS)
+                else if (this.Presenter.CurRelativeObj == MRelativeObject.J1 ||
+                    this.Presenter.CurRelativeObj == MRelativeObject.J2 ||
+                    this.Presenter.CurRelativeObj == MRelativeObject.J3)
                 {
                     XtraMessageBox.Show(UITools.GTR("当前激活工具为外部工具，标定变位机时，取点无意义，\n请将激活工具改为夹持工具"), UITools.GTR("提示"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
@@ -1026,8 +1026,8 @@ namespace Braneza.DralaRaLab.UI.View
         {
             M_MechUnit MechUnit = (M_MechUnit)this.Presenter.CurMechUnit["UnitParam"];
 
-            if (CalibMethodType == (byte)MMechUnitCalibMethod.MECH_UNIT_CALIB_METHOD_2P_TRACK ||
-                CalibMethodType == (byte)MMechUnitCalibMethod.MECH_UNIT_CALIB_METHOD_3P_TRACK)//三轴标定专用
+            if (CalibMethodType == (byte)MMechUnitCalibMethod.KNOWN_ONE_POINT_ZX ||
+                CalibMethodType == (byte)MMechUnitCalibMethod.UNKNOWN_THREE_POINT_ZX)//三轴标定专用
             {
                 M_Pose[] calibResult = new M_Pose[3];
                 bool result;
@@ -1051,7 +1051,7 @@ namespace Braneza.DralaRaLab.UI.View
                 Presenter.SaveMechUnitData(); // 实际写入文件 
                 _isCalibPointDataModified = false;
 
-                if (CalibMethodType == (byte)MMechUnitCalibMethod.MECH_UNIT_CALIB_METHOD_3P_TRACK)
+                if (CalibMethodType == (byte)MMechUnitCalibMethod.UNKNOWN_THREE_POINT_ZX)
                 {
                     CalibResult = calibResult[0];
                     CalibResult_Y = calibResult[1];
@@ -1066,12 +1066,12 @@ namespace Braneza.DralaRaLab.UI.View
                 {
                     // For a two-point track, slot 0 is the unit's own axis and slot 1 is shown as
                     // Z. Other unit types leave the display unchanged but still copy both slots.
-                    if ((MechUnitType)MechUnit.Type == MechUnitType.MECH_UNIT_TRACK_AXIS_X)
+                    if ((MMechUnitType)MechUnit.Type == MMechUnitType.MECH_UNIT_XZ_AXIS_TRACK)
                     {
                         CalibResult = calibResult[0];
                         CalibResult_Z = calibResult[1];
                     }
-                    else if ((MechUnitType)MechUnit.Type == MechUnitType.MECH_UNIT_TRACK_AXIS_Y)//标定计算里检查过，只有这两种情况
+                    else if ((MMechUnitType)MechUnit.Type == MMechUnitType.MECH_UNIT_YZ_AXIS_TRACK)//标定计算里检查过，只有这两种情况
                     {
                         CalibResult_Y = calibResult[0];
                         CalibResult_Z = calibResult[1];
@@ -1115,11 +1115,11 @@ namespace Braneza.DralaRaLab.UI.View
             }
             // Track methods apply the saved per-axis arrays. Other methods apply the single
             // CalibResult pose.
-            if (CalibMethodType == (byte)MMechUnitCalibMethod.MECH_UNIT_CALIB_METHOD_3P_TRACK)
+            if (CalibMethodType == (byte)MMechUnitCalibMethod.UNKNOWN_THREE_POINT_ZX)
             {
                 Presenter.ApplyAxisCalibResult(ref TrackXYZCalibResult);
             }
-            else if(CalibMethodType == (byte)MMechUnitCalibMethod.MECH_UNIT_CALIB_METHOD_2P_TRACK)
+            else if(CalibMethodType == (byte)MMechUnitCalibMethod.KNOWN_ONE_POINT_ZX)
             {
                 Presenter.ApplyAxisCalibResult(ref DoubleTrackCalibResult);
             }
