@@ -85,6 +85,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             MechUnitList.Columns.Add("AxisCount", typeof(int));
             MechUnitList.Columns.Add("UnitParam", typeof(object));
             MechUnitList.Columns.Add("CalibData", typeof(object));
+            UpdateAxisAttributeDt();
         }
 
         private static DataTable NewTable(params string[] columns)
@@ -104,6 +105,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             dt.Columns.Add(ParamRange, typeof(string));
             dt.Columns.Add(ParamModified, typeof(bool));
             dt.Columns.Add(ParamSaved, typeof(bool));
+            dt.Columns.Add("object", typeof(object));
             return dt;
         }
 
@@ -285,12 +287,16 @@ namespace Braneza.DralaRaLab.UI.Presenter
             DataTable[] tables = AxisAttributes;
             for (int axis = 0; axis < tables.Length; axis++)
             {
-                tables[axis].Rows.Clear();
-                if (CurMechUnit == null || axis >= CurUnitParam.AxisCount) continue;
                 object[] values;
-                if (!_axisValues.TryGetValue(ParamKey(axis), out values)) values = new object[ExternalAxisParameterNameDict.Count];
+                if (CurMechUnit == null || !_axisValues.TryGetValue(ParamKey(axis), out values)) values = new object[ExternalAxisParameterNameDict.Count];
                 for (int i = 0; i < ExternalAxisParameterNameDict.Count; i++)
-                    tables[axis].Rows.Add(ExternalAxisParameterNameDict[i], values[i], "", false, true);
+                {
+                    if (tables[axis].Rows.Count <= i) tables[axis].Rows.Add(ExternalAxisParameterNameDict[i], null, "", false, true);
+                    DataRow row = tables[axis].Rows[i];
+                    row["Value"] = values[i] ?? "";
+                    row[ParamModified] = false;
+                    row[ParamSaved] = true;
+                }
             }
         }
 
