@@ -326,5 +326,34 @@ namespace RobotLab.Tests
             Assert.Equal(6001, saved.CoorCfgList[0].CameraInfo.Port);
             controller.Disconnect(false);
         }
+
+        /// <summary>J17 (零点校准 from the parameter settings): the wizard records the aligned position, switches the
+        /// controller to zero mode and, with J1 chosen, goes on to the collision-tool step.</summary>
+        [Fact]
+        public async Task ZeroPointWizardRecordsThePositionAndEntersZeroMode()
+        {
+            var vc = FennoRex.VirtualController.Instance;
+            Controller controller = await ConnectedController();
+            controller.UserAuthority.Authority = M_EUSER_MODE.USER_FACTORY;
+            vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
+            using (var view = new ZeroPointCalibrateViewMain(new DocumentInfo { Name = "ZeroPointCalibrateViewMain", Text = "零点校准", Tag = controller }))
+            using (Host(view))
+            {
+                Control next = Find<Control>(view, "btnStepNext");
+                WhileModal(() =>
+                {
+                    Click(next);
+                    Click(next);
+                    ((DevExpress.XtraEditors.ToggleSwitch)Find<Control>(view, "switchHomingMode")).IsOn = true;
+                    ((DevExpress.XtraEditors.CheckEdit)Find<Control>(view, "checkAxis1")).Checked = true;
+                    Click(next);
+                }, dialog => { });
+                Assert.Equal("5/10", Find<Control>(view, "labelStep").Text);
+            }
+            Assert.Equal((int)M_RunMode.RUN_MODE_HOMING, vc.RunMode);
+            Assert.NotNull(vc.Read<double[]>("ZeroPointCalibrateRecordPos"));
+            vc.RunMode = (int)M_RunMode.RUN_MODE_TEACH;
+            controller.Disconnect(false);
+        }
     }
 }

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
 using MelraLia;
 using SyvaTia.Business;
 
@@ -17,6 +18,8 @@ namespace Braneza.DralaRaLab.UI.View
     {
         protected readonly ZeroPointCalibrateViewMain _mainView;
         protected readonly MZeroPointCalibrate _zeroPointCalibrate;
+        /// <summary>The main view's presenter (null for the steps built without the main view).</summary>
+        protected ZeroPointCalibratePresenter Presenter => _mainView?.Presenter as ZeroPointCalibratePresenter;
         protected InoLabelControl labelGuide;
         protected InoLabelControl labelStatus;
         protected FlowLayoutPanel panelButtons;

@@ -16,9 +16,9 @@ namespace Braneza.DralaRaLab.UI.View
         {
             AddButton("btnApply", DTOTools.GTR("应用"), (sender, e) =>
             {
-                if (!_zeroPointCalibrate.CheckSavePermission())
+                if (!Presenter.CheckPermission())
                     return;
-                Logger.PrintTranslatedMessage(_zeroPointCalibrate.ApplyValue() ? "应用成功" : "应用失败，请检查通讯状态！");
+                Logger.PrintTranslatedMessage(Presenter.Apply() ? "应用成功" : "应用失败，请检查通讯状态！");
             });
         }
 
@@ -28,7 +28,7 @@ namespace Braneza.DralaRaLab.UI.View
         public void UpdateView(bool refreshParam)
         {
             if (refreshParam)
-                _zeroPointCalibrate.RefreshParameterStruct();
+                Presenter.RefreshParameterStruct();
             ShowStatus();
         }
 

@@ -25,7 +25,7 @@ namespace Braneza.DralaRaLab.UI.View
                 _axisChecks[i].CheckedChanged += (sender, e) =>
                 {
                     if (!_updating)
-                        _zeroPointCalibrate.SetAxisIsChecked(axis, _axisChecks[axis].Checked);
+                        Presenter.SetAxisIsChecked(axis, _axisChecks[axis].Checked);
                 };
                 panelButtons.Controls.Add(_axisChecks[i]);
             }
@@ -38,7 +38,7 @@ namespace Braneza.DralaRaLab.UI.View
         public void UpdateView(bool refreshParam)
         {
             if (refreshParam)
-                _zeroPointCalibrate.RefreshParameterStruct();
+                Presenter.RefreshParameterStruct();
             ShowStatus();
         }
 

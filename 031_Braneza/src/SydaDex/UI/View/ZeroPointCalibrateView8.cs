@@ -16,6 +16,8 @@ namespace Braneza.DralaRaLab.UI.View
         {
             AddButton("btnStart", DTOTools.GTR("开始验证"), (sender, e) =>
             {
+                if (!Presenter.CheckUserPermission())
+                    return;
                 // The check runs for the length of the call; Next is refused meanwhile.
                 _zeroPointCalibrate.SetIsDowelChecking(true);
                 if (_zeroPointCalibrate.DowelCheck() != 0)

@@ -17,13 +17,14 @@ namespace Braneza.DralaRaLab.UI.View
         {
             AddButton("btnStart", DTOTools.GTR("开始"), (sender, e) =>
             {
-                if (_zeroPointCalibrate.StartCalibrate() != 0)
-                    Logger.PrintTranslatedMessage("开始校准失败，请检查通讯状态！");
+                if (!Presenter.CheckUserPermission())
+                    return;
+                Presenter.StartCalibrate();
                 ShowStatus();
             });
             AddButton("btnStop", DTOTools.GTR("停止"), (sender, e) =>
             {
-                _zeroPointCalibrate.StopCalibrate();
+                Presenter.StopCalibrate();
                 ShowStatus();
             });
             ListenModelEvents();

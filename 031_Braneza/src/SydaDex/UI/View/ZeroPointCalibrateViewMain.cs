@@ -1242,6 +1242,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.btnStepNext.Location = new System.Drawing.Point(3, 49);
             this.btnStepNext.MinimumSize = new System.Drawing.Size(150, 40);
             this.btnStepNext.Name = "btnStepNext";
+            this.btnStepNext.Click += new System.EventHandler(this.btnStepNext_Click);
             this.btnStepNext.Size = new System.Drawing.Size(150, 40);
             this.btnStepNext.TabIndex = 64;
             this.btnStepNext.Text = UITools.GTR("下一步");
@@ -1256,6 +1257,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.btnStepExit.Location = new System.Drawing.Point(3, 95);
             this.btnStepExit.MinimumSize = new System.Drawing.Size(150, 40);
             this.btnStepExit.Name = "btnStepExit";
+            this.btnStepExit.Click += new System.EventHandler(this.btnStepExit_Click);
             this.btnStepExit.Size = new System.Drawing.Size(150, 40);
             this.btnStepExit.TabIndex = 63;
             this.btnStepExit.Text = UITools.GTR("退出");
@@ -1270,6 +1272,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.btnStepLast.Location = new System.Drawing.Point(3, 3);
             this.btnStepLast.MinimumSize = new System.Drawing.Size(150, 40);
             this.btnStepLast.Name = "btnStepLast";
+            this.btnStepLast.Click += new System.EventHandler(this.btnStepLast_Click);
             this.btnStepLast.Size = new System.Drawing.Size(150, 40);
             this.btnStepLast.TabIndex = 60;
             this.btnStepLast.Text = UITools.GTR("上一步");
@@ -1298,6 +1301,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.switchHomingMode.Location = new System.Drawing.Point(4, 60);
             this.switchHomingMode.Margin = new System.Windows.Forms.Padding(4);
             this.switchHomingMode.Name = "switchHomingMode";
+            this.switchHomingMode.Toggled += new System.EventHandler(this.switchHomingMode_Toggled);
             this.switchHomingMode.Properties.GlyphAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.switchHomingMode.Properties.OffText = UITools.GTR("关闭");
             this.switchHomingMode.Properties.OnText = UITools.GTR("打开");
