@@ -5,7 +5,7 @@ namespace SyvaTia.IBusiness
     /// <summary>
     /// Parameter bag for network add actions.
     /// </summary>
-    public class NetworkActionParamModel
+    public partial class NetworkActionParamModel
     {
         public string ProductName;
         public DeviceIdentification DeviceIdentification;

@@ -78,6 +78,14 @@ namespace SyvaTia.Model
         DBT_ETHERNETIP = 13,
         DBT_ILINK = 14,
         DBT_ILINK_EXT = 15,
+        DBT_CONTROLLER = 16,
+        DBT_BRANEZA_MOTOR_CTRL = 17,
+        DBT_RTEX = 18,
+        DBT_FOCUS_LINK = 19,
+        DBT_LOCAL_MOTOR_CTRL = 20,
+        DBT_EMI2 = 21,
+        DBT_USER_IO = 22,
+        DBT_SRVPACK = 23,
         DBT_NULL = 0
     }
 
@@ -187,7 +195,8 @@ namespace SyvaTia.Model
         TT_NW_ETHERCAT = 11,
         TT_NW_IRLINK = 12,
         TT_NW_DEVICENET_MODULE = 13,
-        TT_NW_ETHERNETIP = 14
+        TT_NW_ETHERNETIP = 14,
+        TT_NW_COPY = 15
     }
 
     public enum UndoRedoType

@@ -6,6 +6,7 @@ namespace DralaRa.DeviceNet
     /// </summary>
     public enum DeviceState
     {
+        DEVICE_DIS_ACTIVE = 0,
         DISPLAY = 1
     }
 }

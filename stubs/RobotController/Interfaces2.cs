@@ -223,6 +223,15 @@ namespace FennoRex
             return 0;
         }
 
+        /// <summary>Checks an EtherCAT master configuration file against the electric box: the native
+        /// file format is not in the tree, so any readable file matches; ErrNotConnected when not
+        /// connected, -1 when the file cannot be read.</summary>
+        public int IsMatchedCurrentBox(string fileName)
+        {
+            if (!VirtualController.Instance.Connected) return VirtualController.ErrNotConnected;
+            return System.IO.File.Exists(fileName) ? 0 : -1;
+        }
+
         public static IEtherCAT* Create()
         {
             return NativeHeap.New<IEtherCAT>();

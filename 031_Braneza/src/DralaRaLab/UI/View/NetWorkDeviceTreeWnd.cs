@@ -103,7 +103,7 @@ namespace Braneza.DralaRaLab.UI.View
             // The panel can outlive its form, so events after the form is disposed are ignored.
             if (_nwForm == null || _nwForm.IsDisposed) return;
 
-            INetworkCpu networkCpu = _nwForm.NetworkConfigProj.GetNwCpuModule();
+            INetworkCpu networkCpu = _nwForm.NetworkConfigProj.GetNwCpuModule() as INetworkCpu;
             // Removes any button shown on the network CPU before each double-click is handled,
             // whether or not a device gets added.
             networkCpu.RmoveButton();
@@ -114,19 +114,19 @@ namespace Braneza.DralaRaLab.UI.View
             // The bus type is read from CurrentConfigTool, which MouseDown set from the clicked
             // node before this double-click fires. CANopen and DeviceNet masters are mutually
             // exclusive.
-            if (_nwForm.CurrentConfigTool.SlaverDevNodeTag._devType == HwDevType.NET_DEVICENET) {
+            if (_nwForm.CurrentConfigTool.SlaverDevNodeTag._devType == HwDevType.HDV_DEVICENET_MODULE) {
                 if (_nwForm.cpuConfigurationForm.IsCanopenChecked()) {
                     DevMessageboxHelper.ShowDialogOKTranslated("当前已经配置了CANopen主站，无法配置为DeviceNet主站", MessageBoxIcon.Asterisk); return;
                 }
             }
 
-            if (_nwForm.CurrentConfigTool.SlaverDevNodeTag._devType == HwDevType.NET_CANOPEN) {
+            if (_nwForm.CurrentConfigTool.SlaverDevNodeTag._devType == HwDevType.HDV_CANOPEN_MODULE) {
                 if (_nwForm.cpuConfigurationForm.IsDeviceNetChecked()) {
                     DevMessageboxHelper.ShowDialogOKTranslated("当前已经配置了DeviceNet主站，无法配置为CANopen主站", MessageBoxIcon.Asterisk); return;
                 }
             }
 
-            if (_nwForm.CurrentConfigTool.SlaverDevNodeTag._devType == HwDevType.NET_ETHERCAT) {
+            if (_nwForm.CurrentConfigTool.SlaverDevNodeTag._devType == HwDevType.HDV_ETHERCAT_MODULE) {
                 // Takes the decimal vendor id from a tooltip such as "Vendor: 1234". With no
                 // match, the double-click is ignored without a message.
                 string v = @"Vendor:\s*(\d+)\s*";
@@ -197,14 +197,14 @@ namespace Braneza.DralaRaLab.UI.View
                 return;
             }
             // Shows the placing cursor only while a device node is picked from the tree.
-            if (_nwForm.IsSelectDevNode) _nwForm.SetCursorShape(CursorShape.NONEZERO);
+            if (_nwForm.IsSelectDevNode) _nwForm.SetCursorShape(CursorShape.CS_DEV);
         }
 
         private void NwDevTreeView_MouseDown(object sender, MouseEventArgs e)
         {
             if (_nwForm == null || _nwForm.IsDisposed) return;
 
-            INetworkCpu networkCpu = _nwForm.NetworkConfigProj.GetNwCpuModule();
+            INetworkCpu networkCpu = _nwForm.NetworkConfigProj.GetNwCpuModule() as INetworkCpu;
             if (networkCpu == null) return;
             networkCpu.RmoveButton();
 
@@ -233,7 +233,7 @@ namespace Braneza.DralaRaLab.UI.View
             // normal.
             _nwForm.IsSelectDevNode = false;
             _nwForm.SetCursorShape(CursorShape.CS_NORMAL);
-            _nwForm.CurrentConfigTool = ConfigTool.GetConfigTool(ToolType.NORMAL, _nwForm, null);
+            _nwForm.CurrentConfigTool = ConfigTool.GetConfigTool(ToolType.TT_NW_SELECT, _nwForm, null);
 
             if (e.Button == MouseButtons.Right) {
                 AddMenuItem(e);
@@ -257,8 +257,8 @@ namespace Braneza.DralaRaLab.UI.View
                 // clicked node.
                 _currentTreeNode = selectedNode;
                 System.Windows.Forms.ContextMenu m_MenuRightButtonDown = new ContextMenu();
-                m_MenuRightButtonDown.MenuItems.Add(new MenuItem(DTOTools.GTR("导入EDS"), new EventHandler(ImportEDS)));
-                m_MenuRightButtonDown.MenuItems.Add(new MenuItem(DTOTools.GTR("卸载EDS"), new EventHandler(DeleteEDS)));
+                m_MenuRightButtonDown.MenuItems.Add(new System.Windows.Forms.MenuItem(DTOTools.GTR("导入EDS"), new EventHandler(ImportEDS)));
+                m_MenuRightButtonDown.MenuItems.Add(new System.Windows.Forms.MenuItem(DTOTools.GTR("卸载EDS"), new EventHandler(DeleteEDS)));
                 m_MenuRightButtonDown.Show(nwDevTreeView, e.Location);
             }
         }
@@ -338,7 +338,7 @@ namespace Braneza.DralaRaLab.UI.View
             if (!isRepeatImport) {
                 bool bCreateNewNode = false;
                 NwDevTreeView nwDevTreeView = (NwDevTreeView)this.NetworkDevTreeView;
-                CANopenTreeviewHelper.AddCanopenNodeByImport(strEdsFile, this.nwDevTreeView, nwDevTreeView.DevTreeFileParser, ref bCreateNewNode);
+                CANopenTreeviewHelper.AddCanopenNodeByImport(strEdsFile, this.nwDevTreeView, nwDevTreeView.DevTreeFileParser, out bCreateNewNode);
                 ((NwDevTreeView)this.NetworkDevTreeView).CurrentBusType = DevBusType.DBT_NULL;
 
                 this.NetworkDevTreeView.ExpandSpecificDeviceNode(DevBusType.DBT_CANOPEN, bCreateNewNode);
@@ -386,7 +386,7 @@ namespace Braneza.DralaRaLab.UI.View
                 if (!isRepeatImport) {
                     bool bCreateNewNode = false;
                     NwDevTreeView nwDevTreeView = (NwDevTreeView)this.NetworkDevTreeView;
-                    DeviceNetTreeviewHelper.AddDeviceNetNodeByImport(destinationFileName, this.nwDevTreeView, nwDevTreeView.DevTreeFileParser, ref bCreateNewNode);
+                    DeviceNetTreeviewHelper.AddDeviceNetNodeByImport(destinationFileName, this.nwDevTreeView, nwDevTreeView.DevTreeFileParser, out bCreateNewNode);
                     ((NwDevTreeView)this.NetworkDevTreeView).CurrentBusType = DevBusType.DBT_NULL;
 
                     this.NetworkDevTreeView.ExpandSpecificDeviceNode(DevBusType.DBT_DEVICENET, bCreateNewNode);
@@ -407,7 +407,7 @@ namespace Braneza.DralaRaLab.UI.View
 
                 // 解析EDS文件
                 EthernetIPSlaveConfig slaveConfig = new EthernetIPSlaveConfig();
-                EthernetIPDeviceInfo ethernetIPDevInfo = slaveConfig.GetDeviceInfo(fileName, ref bParseFlag);
+                EthernetIPDeviceInfo ethernetIPDevInfo = slaveConfig.GetDeviceInfo(fileName, out bParseFlag);
                 // A parse failure or a duplicate product name skips only this file, and the rest
                 // of the selection continues.
                 if (ethernetIPDevInfo == null) {
@@ -443,7 +443,7 @@ namespace Braneza.DralaRaLab.UI.View
 
                 bool bCreateNewNode = false;
                 NwDevTreeView nwDevTreeView = (NwDevTreeView)this.NetworkDevTreeView;
-                EthernetIPTreeviewHelper.AddEthernetIPNodeByImport(ethernetIPDevInfo, destinationFileName, this.nwDevTreeView, nwDevTreeView.DevTreeFileParser, ref bCreateNewNode);
+                EthernetIPTreeviewHelper.AddEthernetIPNodeByImport(ethernetIPDevInfo, destinationFileName, this.nwDevTreeView, nwDevTreeView.DevTreeFileParser, out bCreateNewNode);
                 ((NwDevTreeView)this.NetworkDevTreeView).CurrentBusType = DevBusType.DBT_NULL;
 
                 this.NetworkDevTreeView.ExpandSpecificDeviceNode(DevBusType.DBT_ETHERNETIP, bCreateNewNode);

@@ -91,7 +91,7 @@ namespace Braneza.DralaRaLab.UI.View
             //释放所有的工具
             ConfigTool.ReleaseNetworkConfigTool();
             //获得主站工具
-            CurrentConfigTool = ConfigTool.GetConfigTool(SyvaTia.Model.ToolType.SELECTTOOL, this);
+            CurrentConfigTool = ConfigTool.GetConfigTool(SyvaTia.Model.ToolType.TT_NW_SELECT, this);
 
             this.cpuConfigurationForm.Init(HardwareConfigProj);
         }
@@ -155,7 +155,7 @@ namespace Braneza.DralaRaLab.UI.View
 
                         // CANopen and DeviceNet masters cannot both be configured. Dropping a
                         // slave of one bus type is refused while the other master is checked.
-                        if (CurrentConfigTool.SlaverDevNodeTag._devType == HwDevType.DEVICENET)
+                        if (CurrentConfigTool.SlaverDevNodeTag._devType == HwDevType.HDV_DEVICENET_MODULE)
                         {
                             if (cpuConfigurationForm.IsCanopenChecked())
                             {
@@ -164,7 +164,7 @@ namespace Braneza.DralaRaLab.UI.View
                                 return;
                             }
                         }
-                        if (CurrentConfigTool.SlaverDevNodeTag._devType == HwDevType.CANOPEN)
+                        if (CurrentConfigTool.SlaverDevNodeTag._devType == HwDevType.HDV_CANOPEN_MODULE)
                         {
                             if (cpuConfigurationForm.IsDeviceNetChecked())
                             {
@@ -174,7 +174,7 @@ namespace Braneza.DralaRaLab.UI.View
                             }
                         }
 
-                        if (CurrentConfigTool.SlaverDevNodeTag._devType == HwDevType.ETHERCAT)
+                        if (CurrentConfigTool.SlaverDevNodeTag._devType == HwDevType.HDV_ETHERCAT_MODULE)
                         {
                             NetworkEtherCATTag nodeTag = (NetworkEtherCATTag)CurrentConfigTool.SlaverDevNodeTag;
                             if (nodeTag == null)
@@ -312,11 +312,11 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 // The manage and switch entries are shown only on firmware newer than V4R24C4, and
                 // only for EtherCAT and EtherNet/IP slaves.
-                if((FieldBusHelper.IsNewerThanV4R24C4) && (networkDevice.HardwareDev.DEVTYPE == HwDevType.ETHERCAT || networkDevice.HardwareDev.DEVTYPE == HwDevType.ETHERNET_IP))
+                if((FieldBusHelper.IsNewerThanV4R24C4) && (networkDevice.HardwareDev.DEVTYPE == HwDevType.HDV_ETHERCAT_MODULE || networkDevice.HardwareDev.DEVTYPE == HwDevType.HDV_ETHERNETIP_MODULE))
                 {
                     ChangeManageState.Visible = true;
                     ChangeSwitchingState.Visible = true;
-                    if (networkDevice.HardwareDev.DEVTYPE == HwDevType.ETHERCAT)
+                    if (networkDevice.HardwareDev.DEVTYPE == HwDevType.HDV_ETHERCAT_MODULE)
                     {
                         // Tree node IDs start at 1 and the helper tables start at 0. Example: node
                         // 3 reads index 2.
@@ -381,7 +381,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.IsSelectDevNode = false;
             // Any finished or cancelled drop goes back to the select tool, keeping the selection
             // from before.
-            CurrentConfigTool = ConfigTool.GetConfigTool(ToolType.SELECTTOOL, this);
+            CurrentConfigTool = ConfigTool.GetConfigTool(ToolType.TT_NW_SELECT, this);
             INetworkDevice preSelDev = NetworkConfigProj.GetCurSelectedDevice();
             if (preSelDev != null)
             {
@@ -451,7 +451,7 @@ namespace Braneza.DralaRaLab.UI.View
 
             if(networkDevice!=null)
             {
-                if (networkDevice.HardwareDev.DEVTYPE == HwDevType.ETHERCAT)
+                if (networkDevice.HardwareDev.DEVTYPE == HwDevType.HDV_ETHERCAT_MODULE)
                     mnuECATChangeSwitchState_Click(sender, e);
                 else
                     mnuEIPChangeSwitchState_Click(sender, e);
@@ -468,7 +468,7 @@ namespace Braneza.DralaRaLab.UI.View
             INetworkDevice networkDevice = NetworkConfigProj.GetCurSelectedDevice();
             if(networkDevice!=null)
             {
-                if (networkDevice.HardwareDev.DEVTYPE == HwDevType.ETHERCAT)
+                if (networkDevice.HardwareDev.DEVTYPE == HwDevType.HDV_ETHERCAT_MODULE)
                     mnuECATChangeManageState_Click(sender, e);
                 else
                     mnuEIPChangeManageState_Click(sender, e);
@@ -636,10 +636,10 @@ namespace Braneza.DralaRaLab.UI.View
         public void ExpandSpecificBusDeviceNode(DevBusType busType, int nPortNo)
         {
             // Internal devices have no bus node to expand.
-            if (busType == DevBusType.INTERNAL_DEVICE)
+            if (busType == DevBusType.DBT_LOCAL_BUSFIELD)
                 return;
             NetworkDeviceTreeWnd.NetworkDevTreeView.ExpandSpecificDeviceNode(
-                busType);
+                busType, false);
         }
 
         //自动创建所必须的服务节点，比如：cpu下面有一个特殊总线的节点。
@@ -654,13 +654,13 @@ namespace Braneza.DralaRaLab.UI.View
             int nPortNo = nodeTag._nPortNo;
             CommunicationPortType portType = nodeTag._protType;
             DevBusType busType = commonInterface.ConvertDevTypeToBusType(devType);
-            bool isMasterCreated = nwCpu.InternalDeviceCreated(busType, nPortNo, CommunicationMode.PDO); // Only mater is necessary
+            bool isMasterCreated = nwCpu.InternalDeviceCreated(busType, nPortNo, CommunicationMode.CM_MASTER); // Only mater is necessary
 
             if (!isMasterCreated)
             {
                 // The master is selected on the CPU form and then shown in the UI. The order
                 // matters so that the UI reflects the new selection.
-                cpuConfigurationForm.BusSelect(portType, nPortNo, busType, CommunicationMode.PDO);
+                cpuConfigurationForm.BusSelect(portType, nPortNo, busType, CommunicationMode.CM_MASTER);
                 cpuConfigurationForm.BusSelectionInfoToUI();
             }
             return 0;
@@ -704,7 +704,7 @@ namespace Braneza.DralaRaLab.UI.View
                     case CursorShape.CS_NORMAL:
                         this.Cursor = Cursors.Default;
                         break;
-                    case CursorShape.HAND_POINT:
+                    case CursorShape.CS_BUS_MOVE:
                         {
                             Icon dbCursorIcon2 = new Icon(Properties.Resources.Port, new Size(16, 16));
                             Cursor dbCursor2 = new Cursor(dbCursorIcon2.Handle);
@@ -732,35 +732,35 @@ namespace Braneza.DralaRaLab.UI.View
             // A tree node without a tag, such as a category, gives the select tool.
             if (node.Tag == null)
             {
-                return ConfigTool.GetConfigTool(ToolType.SELECTTOOL, this);
+                return ConfigTool.GetConfigTool(ToolType.TT_NW_SELECT, this);
             }
             else
             {
                 switch (((NodeTag)node.Tag)._devType)
                 {
-                    case HwDevType.ADC:
-                        return ConfigTool.GetConfigTool(ToolType.ADDADCTOOL, this, ((NodeTag)node.Tag));
-                    case HwDevType.CANOPEN:
-                        return ConfigTool.GetConfigTool(ToolType.ADDCANOPENTOOL, this, ((NodeTag)node.Tag));
-                    case HwDevType.IO:
-                        return ConfigTool.GetConfigTool(ToolType.ADDIODEVICETOOL, this, ((NodeTag)node.Tag));
-                    case HwDevType.DANCERAXIS:
-                        return ConfigTool.GetConfigTool(ToolType.ADDPortONTOOL, this, ((NodeTag)node.Tag));
-                    case HwDevType.ENCODERAXIS:
-                        return ConfigTool.GetConfigTool(ToolType.ADDENCODERAXISTOOL, this, ((NodeTag)node.Tag));
-                    case HwDevType.ETHERCAT:
-                        return ConfigTool.GetConfigTool(ToolType.ADDETHERCATTOOL, this, ((NodeTag)node.Tag));
-                    case HwDevType.MODBUSTCP:
-                        return ConfigTool.GetConfigTool(ToolType.ADDMODBUSTCPTOOL, this, ((NodeTag)node.Tag));
-                    case HwDevType.DEVICENET:
-                        return ConfigTool.GetConfigTool(ToolType.ADDDEVICENETTOOL, this, ((NodeTag)node.Tag));
-                    case HwDevType.ETHERNET_IP:
-                        return ConfigTool.GetConfigTool(ToolType.ADDETHERNETIPTOOL, this, ((NodeTag)node.Tag));
+                    case HwDevType.HDV_ANALOGMODULE:
+                        return ConfigTool.GetConfigTool(ToolType.TT_IO_MODULE, this, ((NodeTag)node.Tag));
+                    case HwDevType.HDV_CANOPEN_MODULE:
+                        return ConfigTool.GetConfigTool(ToolType.TT_NW_CANOPEN_MODULE, this, ((NodeTag)node.Tag));
+                    case HwDevType.HDV_DATAMODULE:
+                        return ConfigTool.GetConfigTool(ToolType.TT_IO_MODULE, this, ((NodeTag)node.Tag));
+                    case HwDevType.HDV_MOTIONMODULE:
+                        return ConfigTool.GetConfigTool(ToolType.TT_IO_MODULE, this, ((NodeTag)node.Tag));
+                    case HwDevType.HDV_ENCODERMODULE:
+                        return ConfigTool.GetConfigTool(ToolType.TT_IO_MODULE, this, ((NodeTag)node.Tag));
+                    case HwDevType.HDV_ETHERCAT_MODULE:
+                        return ConfigTool.GetConfigTool(ToolType.TT_NW_ETHERCAT, this, ((NodeTag)node.Tag));
+                    case HwDevType.HDV_MODBUS_TCP:
+                        return ConfigTool.GetConfigTool(ToolType.TT_NW_MODBUS_TCP, this, ((NodeTag)node.Tag));
+                    case HwDevType.HDV_DEVICENET_MODULE:
+                        return ConfigTool.GetConfigTool(ToolType.TT_NW_DEVICENET_MODULE, this, ((NodeTag)node.Tag));
+                    case HwDevType.HDV_ETHERNETIP_MODULE:
+                        return ConfigTool.GetConfigTool(ToolType.TT_NW_ETHERNETIP, this, ((NodeTag)node.Tag));
                     default:
                         break;
                 }
                 // Any device type not listed falls back to the select tool.
-                return ConfigTool.GetConfigTool(ToolType.SELECTTOOL, this);
+                return ConfigTool.GetConfigTool(ToolType.TT_NW_SELECT, this);
             }
         }
 
@@ -829,10 +829,10 @@ namespace Braneza.DralaRaLab.UI.View
             IConfigUndoManager unDoManager = unDoFactory.CreateConfigUndoManager();
             // Undo and redo here only touch the network configuration at the internal-device
             // scope.
-            if (unDoManager.CanUndo(ConfigType.CT_NW, DevBusType.INTERNAL_DEVICE))
+            if (unDoManager.CanUndo(ConfigType.CT_NW, DevBusType.DBT_LOCAL_BUSFIELD))
             {
                 this.Cursor = Cursors.WaitCursor;
-                unDoManager.Undo(ConfigType.CT_NW, DevBusType.INTERNAL_DEVICE);
+                unDoManager.Undo(ConfigType.CT_NW, DevBusType.DBT_LOCAL_BUSFIELD);
                 Graphics g = NwDrawPanel.CreateGraphics();
                 CurrentConfigTool.UpdateAllDev(g, ConfigType.CT_NW);
                 g.Dispose();
@@ -849,10 +849,10 @@ namespace Braneza.DralaRaLab.UI.View
         {
             IConfigUnDoManagerFactory unDoFactory = new ConfigUnDoManagerFactory();
             IConfigUndoManager unDoManager = unDoFactory.CreateConfigUndoManager();
-            if (unDoManager.CanRedo(ConfigType.CT_NW, DevBusType.INTERNAL_DEVICE))
+            if (unDoManager.CanRedo(ConfigType.CT_NW, DevBusType.DBT_LOCAL_BUSFIELD))
             {
                 this.Cursor = Cursors.WaitCursor;
-                unDoManager.ReDo(ConfigType.CT_NW, DevBusType.INTERNAL_DEVICE);
+                unDoManager.ReDo(ConfigType.CT_NW, DevBusType.DBT_LOCAL_BUSFIELD);
                 Graphics g = NwDrawPanel.CreateGraphics();
                 CurrentConfigTool.UpdateAllDev(g, ConfigType.CT_NW);
                 g.Dispose();
@@ -967,7 +967,7 @@ namespace Braneza.DralaRaLab.UI.View
                     errorMsg = new List<string>();
 
                 //释放工具
-                CurrentConfigTool = ConfigTool.GetConfigTool(ToolType.SELECTTOOL, this);
+                CurrentConfigTool = ConfigTool.GetConfigTool(ToolType.TT_NW_SELECT, this);
 
                   //加载组态文件中的SDO
                 List<CANopenSDO> sdos = doc.SDO;
@@ -1113,7 +1113,7 @@ namespace Braneza.DralaRaLab.UI.View
                     }
 
                 //释放工具
-                CurrentConfigTool = ConfigTool.GetConfigTool(ToolType.SELECTTOOL, this);
+                CurrentConfigTool = ConfigTool.GetConfigTool(ToolType.TT_NW_SELECT, this);
 
                 //加载组态文件中的SDO
                 List<CANopenSDO> fileSdos = fileDoc.SDO;
@@ -1172,7 +1172,7 @@ namespace Braneza.DralaRaLab.UI.View
                 if (slaves == null || slaves.Count == 0)
                 {
                     Braneza.DralaRaLab.BLL.Log.Logger.LogMessage(DTOTools.GTR("解析控制器返回的组态文件：缺少从站"));
-                    if (jsonSorceType == DeviceNetJsonSorceType.LoadFromController)
+                    if (jsonSorceType == DeviceNetJsonSorceType.SCAN)
                     {
                         DevMessageboxHelper.ShowDialogOKTranslated("未扫描到从站", MessageBoxIcon.Asterisk);
                     }
@@ -1266,7 +1266,7 @@ namespace Braneza.DralaRaLab.UI.View
 
                 }
                 //释放工具
-                CurrentConfigTool = ConfigTool.GetConfigTool(ToolType.SELECTTOOL, this);
+                CurrentConfigTool = ConfigTool.GetConfigTool(ToolType.TT_NW_SELECT, this);
             }
             catch (Exception ex)
             {
@@ -1397,7 +1397,7 @@ namespace Braneza.DralaRaLab.UI.View
                     }
                 }
                 //释放工具
-                CurrentConfigTool = ConfigTool.GetConfigTool(ToolType.SELECTTOOL, this);
+                CurrentConfigTool = ConfigTool.GetConfigTool(ToolType.TT_NW_SELECT, this);
             }
             catch (Exception ex)
             {
@@ -1492,8 +1492,8 @@ namespace Braneza.DralaRaLab.UI.View
                         // cached before it are kept.
                         if (productType == null)
                             return false;
-                        if (productType.ECATDevType != ECATDevType.IO_8IN8OUT && productType.ECATDevType != ECATDevType.IO_16IN16OUT &&
-                            productType.ECATDevType != ECATDevType.IO_24IN16OUT)
+                        if (productType.ECATDevType != ECATDevType.EtherCAT_AD && productType.ECATDevType != ECATDevType.EtherCAT_DA &&
+                            productType.ECATDevType != ECATDevType.DIGITAL_IO)
                         {
                             check = false;
                         }
@@ -1536,7 +1536,7 @@ namespace Braneza.DralaRaLab.UI.View
                         {
                             //RT-620特殊功能 一轴加载时 映射文件使用老的格式
                             ECATFunctionType functionType = EtherCATHelper.GetFunctionType(slaveinfos[i].productCode.ToString());
-                            if (functionType == ECATFunctionType.STANDARD || functionType == ECATFunctionType.NINEAXISFORRT620)
+                            if (functionType == ECATFunctionType.BASIC || functionType == ECATFunctionType.THIRDPARTY)
                                 mapCnt++;
                         }
 
@@ -1552,10 +1552,10 @@ namespace Braneza.DralaRaLab.UI.View
                                 ECATFunctionType functionType = EtherCATHelper.GetFunctionType(slaveinfos[i].productCode.ToString());
                                 switch (functionType)
                                 {
-                                    case ECATFunctionType.STANDARD:
+                                    case ECATFunctionType.BASIC:
                                         check = true;
                                         break;
-                                    case ECATFunctionType.NINEAXISFORRT620:
+                                    case ECATFunctionType.THIRDPARTY:
                                         check = true;
                                         break;
 
@@ -1619,7 +1619,7 @@ namespace Braneza.DralaRaLab.UI.View
                 nodeID++;
             }
             //释放工具
-            CurrentConfigTool = ConfigTool.GetConfigTool(ToolType.SELECTTOOL, this);
+            CurrentConfigTool = ConfigTool.GetConfigTool(ToolType.TT_NW_SELECT, this);
 
             return true;
         }
@@ -1692,7 +1692,7 @@ namespace Braneza.DralaRaLab.UI.View
             ECATFunctionType eCATFunctionType = EtherCATHelper.GetFunctionType(dataInfo.productCode.ToString());
             // Single-axis special modules are listed under a name ending in "_1Axis". The suffix
             // is added once, never twice.
-            if (eCATFunctionType == ECATFunctionType.SINGLEAXISSPECIAL)
+            if (eCATFunctionType == ECATFunctionType.UNKNOW)
                 {
                     if(!slaveName.Contains("_1Axis"))
                     {
@@ -1795,7 +1795,7 @@ namespace Braneza.DralaRaLab.UI.View
                     nodeID++;
                 }
                 //释放工具
-                CurrentConfigTool = ConfigTool.GetConfigTool(ToolType.SELECTTOOL, this);
+                CurrentConfigTool = ConfigTool.GetConfigTool(ToolType.TT_NW_SELECT, this);
             }
             catch (Exception ex)
             {
@@ -1832,7 +1832,7 @@ namespace Braneza.DralaRaLab.UI.View
                 }
                 else
                 {
-                    if(jsonSorceType == EthernetIPJsonSorceType.LoadFromController)
+                    if(jsonSorceType == EthernetIPJsonSorceType.SCAN)
                     {
                         if (_nwCfgView == null)
                             _nwCfgView = UserControlHelper.FindNwCfgView();
@@ -1905,7 +1905,7 @@ namespace Braneza.DralaRaLab.UI.View
                     }
 
                     //释放工具
-                    CurrentConfigTool = ConfigTool.GetConfigTool(ToolType.SELECTTOOL, this);
+                    CurrentConfigTool = ConfigTool.GetConfigTool(ToolType.TT_NW_SELECT, this);
                 }
             }
             catch (Exception ex)
@@ -1934,7 +1934,7 @@ namespace Braneza.DralaRaLab.UI.View
                 return;
 
             EIPDeviceInfo eipSlvDevice = (EIPDeviceInfo)state;
-            GlobalEthernetIP.ModifytIOMapping(eipSlvDevice, EIPIOAction.Add);
+            GlobalEthernetIP.ModifytIOMapping(eipSlvDevice, EIPIOAction.EIPIOAdd);
 
         }
 
@@ -2078,7 +2078,7 @@ namespace Braneza.DralaRaLab.UI.View
                     }
 
                     //释放工具
-                    CurrentConfigTool = ConfigTool.GetConfigTool(ToolType.SELECTTOOL, this);
+                    CurrentConfigTool = ConfigTool.GetConfigTool(ToolType.TT_NW_SELECT, this);
                 }
 
                 #endregion

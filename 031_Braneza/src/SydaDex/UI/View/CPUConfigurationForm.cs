@@ -67,26 +67,26 @@ namespace Braneza.DralaRaLab.UI.View
                 // so a box left checked by an earlier load stays checked.
                 foreach (IDev.PortUseInfo portUseInfo in cpuDevModule.PortUseInfoArray)
                 {
-                    if (portUseInfo._currentBusDes.BusType == Model.DevBusType.Canopen
+                    if (portUseInfo._currentBusDes.BusType == Model.DevBusType.DBT_CANOPEN
                         && portUseInfo._currentBusDes.CurrentCommMode == Model.CommunicationMode.CM_MASTER)
                     {
                         this.CANOPEN_MASTER_CHECK.CheckState = CheckState.Checked;
                         continue;
                     }
-                    if (portUseInfo._currentBusDes.BusType == Model.DevBusType.Devicenet
+                    if (portUseInfo._currentBusDes.BusType == Model.DevBusType.DBT_DEVICENET
                      && portUseInfo._currentBusDes.CurrentCommMode == Model.CommunicationMode.CM_MASTER)
                     {
                         this.DEVICENET_MASTER_CHECK.CheckState = CheckState.Checked;
                         continue;
                     }
-                    if (portUseInfo._currentBusDes.BusType == Model.DevBusType.Ethercat
+                    if (portUseInfo._currentBusDes.BusType == Model.DevBusType.DBT_ETHERCAT
                      && portUseInfo._currentBusDes.CurrentCommMode == Model.CommunicationMode.CM_MASTER)
                     {
                         this.ECAT_MASTER_CHECK.CheckState = CheckState.Checked;
                         continue;
                     }
 
-                    if (portUseInfo._currentBusDes.BusType == Model.DevBusType.EthernetIp
+                    if (portUseInfo._currentBusDes.BusType == Model.DevBusType.DBT_ETHERNETIP
                      && portUseInfo._currentBusDes.CurrentCommMode == Model.CommunicationMode.CM_MASTER)
                     {
                         this.EIP_MASTER_CHECK.CheckState = CheckState.Checked;
@@ -106,16 +106,16 @@ namespace Braneza.DralaRaLab.UI.View
         public void SetMasterUnchecked()
         {
             CANOPEN_MASTER_CHECK.CheckState = CheckState.Unchecked;
-            BusSelect(Model.CommunicationPortType.CanLinkPort, 0, Model.DevBusType.None, Model.CommunicationMode.CM_MASTER);
+            BusSelect(Model.CommunicationPortType.CPT_CAN_PORT, 0, Model.DevBusType.DBT_NULL, Model.CommunicationMode.CM_MASTER);
 
             DEVICENET_MASTER_CHECK.CheckState = CheckState.Unchecked;
-            BusSelect(Model.CommunicationPortType.DeviceNetPort, 0, Model.DevBusType.None, Model.CommunicationMode.CM_MASTER);
+            BusSelect(Model.CommunicationPortType.CPT_DEVICENET_PORT, 0, Model.DevBusType.DBT_NULL, Model.CommunicationMode.CM_MASTER);
 
             ECAT_MASTER_CHECK.CheckState = CheckState.Unchecked;
-            BusSelect(Model.CommunicationPortType.EnetPort, 0, Model.DevBusType.None, Model.CommunicationMode.CM_MASTER);
+            BusSelect(Model.CommunicationPortType.CPT_ETHERCAT_NET_PORT, 0, Model.DevBusType.DBT_NULL, Model.CommunicationMode.CM_MASTER);
 
             EIP_MASTER_CHECK.CheckState = CheckState.Unchecked;
-            BusSelect(Model.CommunicationPortType.Ethernet_1, 0, Model.DevBusType.None, Model.CommunicationMode.CM_MASTER);
+            BusSelect(Model.CommunicationPortType.CPT_ETHERNET_PORT, 0, Model.DevBusType.DBT_NULL, Model.CommunicationMode.CM_MASTER);
         }
 
         internal void BusSelect(Model.CommunicationPortType currentPortType, int nPortNo, Model.DevBusType currentBusType, Model.CommunicationMode currentCommMode)
@@ -142,7 +142,7 @@ namespace Braneza.DralaRaLab.UI.View
                 }
                 else
                 {
-                    oldPortInfo._currentBusDes.BusType = Model.DevBusType.None;
+                    oldPortInfo._currentBusDes.BusType = Model.DevBusType.DBT_NULL;
                     oldPortInfo._currentBusDes.IsShowNetwork = false;
                 }
 
@@ -162,7 +162,7 @@ namespace Braneza.DralaRaLab.UI.View
         private void DeletePreviousDevIfAny(IDev.PortUseInfo oldPortInfo)
         {
             // A port with no bus has nothing in the tree or project to remove.
-            if (oldPortInfo._currentBusDes.BusType == Model.DevBusType.None) return;
+            if (oldPortInfo._currentBusDes.BusType == Model.DevBusType.DBT_NULL) return;
 
             var nwCfgView = UserControlHelper.FindNwCfgView();
             if (nwCfgView != null)
@@ -203,14 +203,14 @@ namespace Braneza.DralaRaLab.UI.View
 
             // Only non-CanLink buses in a mode other than Slave or Serial show a network, and only
             // those get a special bus further down.
-            if (currentBusType == Model.DevBusType.CanLink)
+            if (currentBusType == Model.DevBusType.DBT_CANLINK)
             {
                 oldPortInfo._currentBusDes.IsShowNetwork = false;
             }
             else
             {
                 if (oldPortInfo._currentBusDes.CurrentCommMode == Model.CommunicationMode.CM_SALVE ||
-                    oldPortInfo._currentBusDes.CurrentCommMode == Model.CommunicationMode.Serial)
+                    oldPortInfo._currentBusDes.CurrentCommMode == Model.CommunicationMode.CM_NULL)
                 {
                     oldPortInfo._currentBusDes.IsShowNetwork = false;
                 }
@@ -222,7 +222,7 @@ namespace Braneza.DralaRaLab.UI.View
 
             // This runs after the parser lookup, so these fixed names replace whatever name the
             // parser returned for CanLink.
-            if (oldPortInfo._currentBusDes.BusType == Model.DevBusType.CanLink)
+            if (oldPortInfo._currentBusDes.BusType == Model.DevBusType.DBT_CANLINK)
             {
                 if (oldPortInfo._currentBusDes.CurrentCommMode == Model.CommunicationMode.CM_MASTER)
                 {
@@ -239,23 +239,23 @@ namespace Braneza.DralaRaLab.UI.View
             IDev.INetworkDevice networkDevice = new Business.NetWorkDevBase { DevModel = _cpuDevModel, StationNo = 0 };
             // CanopenMaster is the fallback. Any bus type not listed below gets a CANopen master
             // node.
-            Model.BusMsType busMs = Model.BusMsType.CanopenMaster;
-            if (currentBusType == Model.DevBusType.Devicenet)
+            Model.BusMsType busMs = Model.BusMsType.CANopen_Master;
+            if (currentBusType == Model.DevBusType.DBT_DEVICENET)
             {
-                busMs = Model.BusMsType.DeviceNetMaster;
+                busMs = Model.BusMsType.DeviceNet_Master;
             }
-            else if (currentBusType == Model.DevBusType.Ethercat)
+            else if (currentBusType == Model.DevBusType.DBT_ETHERCAT)
             {
-                busMs = Model.BusMsType.EtcatMaster;
+                busMs = Model.BusMsType.EtherCAT_Master;
             }
-            else if (currentBusType == Model.DevBusType.EthernetIp)
+            else if (currentBusType == Model.DevBusType.DBT_ETHERNETIP)
             {
-                busMs = Model.BusMsType.EthernetIpMaster;
+                busMs = Model.BusMsType.EthernetIP_Master;
             }
 
-            nwCfgView.AddTreeNode(busMs, networkDevice, DTO.Core.ParameterNodeType.BusMasterCcoModeName);
+            nwCfgView.AddTreeNode(busMs, networkDevice, DTO.Core.ParameterNodeType.NetWorkConfig);
 
-            if (oldPortInfo._currentBusDes.BusType != Model.DevBusType.None
+            if (oldPortInfo._currentBusDes.BusType != Model.DevBusType.DBT_NULL
                     && oldPortInfo._currentBusDes.IsShowNetwork)
             {
                 AddSpecialBus(oldPortInfo._nPortNo, oldPortInfo._portType);
@@ -369,8 +369,8 @@ namespace Braneza.DralaRaLab.UI.View
             if (thisBox.CheckState == CheckState.Checked)
             {
                 SetCheckBoxCheckedRed(thisBox);
-                BusSelect(Model.CommunicationPortType.CanLinkPort,
-                   0, Model.DevBusType.Canopen, Model.CommunicationMode.CM_MASTER);
+                BusSelect(Model.CommunicationPortType.CPT_CAN_PORT,
+                   0, Model.DevBusType.DBT_CANOPEN, Model.CommunicationMode.CM_MASTER);
             }
             else
             {
@@ -385,23 +385,23 @@ namespace Braneza.DralaRaLab.UI.View
                 {
                     SetCheckBoxUncheckBlack(thisBox);
                     thisBox.CheckState = CheckState.Unchecked;
-                    BusSelect(Model.CommunicationPortType.CanLinkPort,
-                   0, Model.DevBusType.None, Model.CommunicationMode.CM_MASTER);
+                    BusSelect(Model.CommunicationPortType.CPT_CAN_PORT,
+                   0, Model.DevBusType.DBT_NULL, Model.CommunicationMode.CM_MASTER);
                 }
             }
         }
 
         public void CanopenMasterChecked()
         {
-            BusSelect(Model.CommunicationPortType.CanLinkPort,
-                   0, Model.DevBusType.Canopen, Model.CommunicationMode.CM_MASTER);
+            BusSelect(Model.CommunicationPortType.CPT_CAN_PORT,
+                   0, Model.DevBusType.DBT_CANOPEN, Model.CommunicationMode.CM_MASTER);
         }
 
         public void SetCANopenUnchecked()
         {
             CANOPEN_MASTER_CHECK.CheckState = CheckState.Unchecked;
-            BusSelect(Model.CommunicationPortType.CanLinkPort,
-                 0, Model.DevBusType.None, Model.CommunicationMode.CM_MASTER);
+            BusSelect(Model.CommunicationPortType.CPT_CAN_PORT,
+                 0, Model.DevBusType.DBT_NULL, Model.CommunicationMode.CM_MASTER);
         }
         #region
         public bool IsDeviceNetChecked()
@@ -443,8 +443,8 @@ namespace Braneza.DralaRaLab.UI.View
             if (thisBox.CheckState == CheckState.Checked)
             {
                 SetCheckBoxCheckedRed(thisBox);
-                BusSelect(Model.CommunicationPortType.DeviceNetPort,
-                   0, Model.DevBusType.Devicenet, Model.CommunicationMode.CM_MASTER);
+                BusSelect(Model.CommunicationPortType.CPT_DEVICENET_PORT,
+                   0, Model.DevBusType.DBT_DEVICENET, Model.CommunicationMode.CM_MASTER);
             }
             else
             {
@@ -457,16 +457,16 @@ namespace Braneza.DralaRaLab.UI.View
                 {
                     SetCheckBoxUncheckBlack(thisBox);
                     thisBox.CheckState = CheckState.Unchecked;
-                    BusSelect(Model.CommunicationPortType.DeviceNetPort,
-                   0, Model.DevBusType.None, Model.CommunicationMode.CM_MASTER);
+                    BusSelect(Model.CommunicationPortType.CPT_DEVICENET_PORT,
+                   0, Model.DevBusType.DBT_NULL, Model.CommunicationMode.CM_MASTER);
                 }
             }
         }
 
         public void DeviceNetMasterChecked()
         {
-            BusSelect(Model.CommunicationPortType.DeviceNetPort,
-                   0, Model.DevBusType.Devicenet, Model.CommunicationMode.CM_MASTER);
+            BusSelect(Model.CommunicationPortType.CPT_DEVICENET_PORT,
+                   0, Model.DevBusType.DBT_DEVICENET, Model.CommunicationMode.CM_MASTER);
         }
 
         public void DeviceNetSelectedByUI()
@@ -483,8 +483,8 @@ namespace Braneza.DralaRaLab.UI.View
         public void SetDeviceNetUnchecked()
         {
             DEVICENET_MASTER_CHECK.CheckState = CheckState.Unchecked;
-            BusSelect(Model.CommunicationPortType.DeviceNetPort,
-                  0, Model.DevBusType.None, Model.CommunicationMode.CM_MASTER);
+            BusSelect(Model.CommunicationPortType.CPT_DEVICENET_PORT,
+                  0, Model.DevBusType.DBT_NULL, Model.CommunicationMode.CM_MASTER);
         }
         #endregion
         #region
@@ -517,8 +517,8 @@ namespace Braneza.DralaRaLab.UI.View
             if (thisBox.CheckState == CheckState.Checked)
             {
                 SetCheckBoxCheckedRed(thisBox);
-                BusSelect(Model.CommunicationPortType.EnetPort,
-                   0, Model.DevBusType.Ethercat, Model.CommunicationMode.CM_MASTER);
+                BusSelect(Model.CommunicationPortType.CPT_ETHERCAT_NET_PORT,
+                   0, Model.DevBusType.DBT_ETHERCAT, Model.CommunicationMode.CM_MASTER);
             }
             else
             {
@@ -531,8 +531,8 @@ namespace Braneza.DralaRaLab.UI.View
                 {
                     SetCheckBoxUncheckBlack(thisBox);
                     thisBox.CheckState = CheckState.Unchecked;
-                    BusSelect(Model.CommunicationPortType.EnetPort,
-                   0, Model.DevBusType.None, Model.CommunicationMode.CM_MASTER);
+                    BusSelect(Model.CommunicationPortType.CPT_ETHERCAT_NET_PORT,
+                   0, Model.DevBusType.DBT_NULL, Model.CommunicationMode.CM_MASTER);
                 }
             }
         }
@@ -550,8 +550,8 @@ namespace Braneza.DralaRaLab.UI.View
 
         public void EtherCATMasterChecked()
         {
-            BusSelect(Model.CommunicationPortType.EnetPort,
-                   0, Model.DevBusType.Ethercat, Model.CommunicationMode.CM_MASTER);
+            BusSelect(Model.CommunicationPortType.CPT_ETHERCAT_NET_PORT,
+                   0, Model.DevBusType.DBT_ETHERCAT, Model.CommunicationMode.CM_MASTER);
         }
 
         #endregion
@@ -569,8 +569,8 @@ namespace Braneza.DralaRaLab.UI.View
             if (thisBox.CheckState == CheckState.Checked)
             {
                 SetCheckBoxCheckedRed(thisBox);
-                BusSelect(Model.CommunicationPortType.Ethernet_1,
-                   0, Model.DevBusType.EthernetIp, Model.CommunicationMode.CM_MASTER);
+                BusSelect(Model.CommunicationPortType.CPT_ETHERNET_PORT,
+                   0, Model.DevBusType.DBT_ETHERNETIP, Model.CommunicationMode.CM_MASTER);
             }
             else
             {
@@ -583,8 +583,8 @@ namespace Braneza.DralaRaLab.UI.View
                 {
                     SetCheckBoxUncheckBlack(thisBox);
                     thisBox.CheckState = CheckState.Unchecked;
-                    BusSelect(Model.CommunicationPortType.Ethernet_1,
-                   0, Model.DevBusType.None, Model.CommunicationMode.CM_MASTER);
+                    BusSelect(Model.CommunicationPortType.CPT_ETHERNET_PORT,
+                   0, Model.DevBusType.DBT_NULL, Model.CommunicationMode.CM_MASTER);
                 }
             }
         }
@@ -601,11 +601,11 @@ namespace Braneza.DralaRaLab.UI.View
             // removes the EtherNet/IP bus from Ethernet_1.
             EIP_MASTER_CHECK.Checked = Convert.ToBoolean(state);
             if(Convert.ToBoolean(state))
-                BusSelect(Model.CommunicationPortType.Ethernet_1,
-                   0, Model.DevBusType.EthernetIp, Model.CommunicationMode.CM_MASTER);
+                BusSelect(Model.CommunicationPortType.CPT_ETHERNET_PORT,
+                   0, Model.DevBusType.DBT_ETHERNETIP, Model.CommunicationMode.CM_MASTER);
             else
-                BusSelect(Model.CommunicationPortType.Ethernet_1,
-                   0, Model.DevBusType.None, Model.CommunicationMode.CM_MASTER);
+                BusSelect(Model.CommunicationPortType.CPT_ETHERNET_PORT,
+                   0, Model.DevBusType.DBT_NULL, Model.CommunicationMode.CM_MASTER);
         }
 
 

@@ -388,12 +388,12 @@ namespace Braneza.DralaRaLab.UI.View
                 if (iNodeType == BusMsType.Controller_Device)
                 {
                     Control childView = new ControllerInfoView(GlobalCANopen.ControllerDeviceInfos);
-                    AddXtraTabPage(displayName, childView, HwDevType.HW_DEV_CONTROLLER);
+                    AddXtraTabPage(displayName, childView, HwDevType.HDV_CPU);
                 }
                 else if (iNodeType == BusMsType.Network_Config)
                 {
                     Control childView = xtraTabPageNetworkCfg;
-                    AddXtraTabPage(ComConst.NetWorkCfg, childView, HwDevType.HW_DEV_IO_MAPPING);
+                    AddXtraTabPage(ComConst.NetWorkCfg, childView, HwDevType.HDV_NULL);
                 }
                 else if (iNodeType == BusMsType.EtherCAT_CardBoard)
                 {
@@ -476,7 +476,7 @@ namespace Braneza.DralaRaLab.UI.View
             };
             var page = new EtherCATCardBoard(ename, cardInfo);
             if (page != null) 
-                AddXtraTabPage(ename, page, HwDevType.HW_DEV_ETHERCAT_CARD_BOARD);
+                AddXtraTabPage(ename, page, HwDevType.HDV_ETHERCAT_MODULE);
         }
 
         private void initDevicePage(SlaveDeviceCustomInfo coDevice, string displayName)
@@ -487,7 +487,7 @@ namespace Braneza.DralaRaLab.UI.View
             if (coDevice.BusType == BusMsType.CANopen_Master)
             {
                 ucDevPage = new CanOpenMasterPage(displayName);
-                AddXtraTabPage(displayName, ucDevPage, HwDevType.HW_DEV_CANOPEN_MASTER, true);
+                AddXtraTabPage(displayName, ucDevPage, HwDevType.HDV_CANOPEN_MODULE, true);
             }
             // CANopen 从站
             else if (coDevice.BusType == BusMsType.CANopen_Slaver)
@@ -497,19 +497,19 @@ namespace Braneza.DralaRaLab.UI.View
                 displayName = coDevice.DeviceName + "_" + coDevice.StationNo;
                 ucDevPage = new CanOpenSlaverPage(displayName, coDevice);
                 ((CanOpenSlaverPage)ucDevPage).SetAction(UpdateNodeId);
-                AddXtraTabPage(displayName, ucDevPage, HwDevType.HW_DEV_CANOPEN_MASTER);
+                AddXtraTabPage(displayName, ucDevPage, HwDevType.HDV_CANOPEN_MODULE);
             }
             else if (coDevice.BusType == BusMsType.DeviceNet_Master)
             {
                 ucDevPage = new DeviceNetMasterPage(displayName);
-                AddXtraTabPage(displayName, ucDevPage, HwDevType.HW_DEV_DEVICENET_MASTER, true);
+                AddXtraTabPage(displayName, ucDevPage, HwDevType.HDV_DEVICENET_MODULE, true);
             }
             else if (coDevice.BusType == BusMsType.DeviceNet_Slaver)
             {
                 displayName = coDevice.DeviceName + "_" + coDevice.StationNo;
                 ucDevPage = new DeviceNetSlaverPage(displayName, coDevice);
                 ((DeviceNetSlaverPage)ucDevPage).SetAction(UpdateNodeId);
-                AddXtraTabPage(displayName, ucDevPage, HwDevType.HW_DEV_DEVICENET_MASTER);
+                AddXtraTabPage(displayName, ucDevPage, HwDevType.HDV_DEVICENET_MODULE);
             }
             else if (coDevice.BusType == BusMsType.EtherCAT_Slave)
             {
@@ -524,29 +524,29 @@ namespace Braneza.DralaRaLab.UI.View
                 {
                     switch (findSlaveInfo.ECATDevType)
                     {
-                        case ECATDevType.IO_COUPLER:
+                        case ECATDevType.EtherCAT_RTU:
                             ucDevPage = new EtherCATIOCoupler(displayName, deviceInfoParam);
                             ((EtherCATIOCoupler)ucDevPage).SetAddAction(AddECATCardBoardPage);
                             ((EtherCATIOCoupler)ucDevPage).SetDeleteAction(DeleteECATCardBoardPage);
                             ((EtherCATIOCoupler)ucDevPage).ModifyCardBoardAction(ModifyCardBoardAction);
                             ((EtherCATIOCoupler)ucDevPage).SetNodeSelected(SetNodeSelected);
                             break;
-                        case ECATDevType.DRIVER:
+                        case ECATDevType.EtherCAT_AD:
                             ucDevPage = new EtherCATSlavePage(displayName, deviceInfoParam);
                             break;
-                        case ECATDevType.ROBOT_DRIVER:
+                        case ECATDevType.EtherCAT_DA:
                             ucDevPage = new EtherCATSlavePage(displayName, deviceInfoParam);
                             break;
-                        case ECATDevType.VISION_CAMERA:
+                        case ECATDevType.DIGITAL_IO:
                             ucDevPage = new EtherCATDigitalSlavePage(displayName, deviceInfoParam);
                             break;
-                        case ECATDevType.MECH_UNIT:
+                        case ECATDevType.MECHUNIT:
                             ucDevPage = new EtherCATMechUnitPage(displayName, deviceInfoParam);
                             break;
-                        case ECATDevType.CONTROLLER:
+                        case ECATDevType.CONTROLLER_SLAVE:
                             ucDevPage = new EtherCATControllerSlavePage(displayName, deviceInfoParam);
                             break;
-                        case ECATDevType.OTHER:
+                        case ECATDevType.EtherCAT_Unkown:
                             ucDevPage = new EtherCATThirdPartyDevicePage(displayName, deviceInfoParam);
                             break;
                         default:
@@ -555,7 +555,7 @@ namespace Braneza.DralaRaLab.UI.View
 
                     if (ucDevPage != null)
                     {
-                        AddXtraTabPage(displayName, ucDevPage, HwDevType.HW_DEV_ETHERCAT_CARD_BOARD);
+                        AddXtraTabPage(displayName, ucDevPage, HwDevType.HDV_ETHERCAT_MODULE);
                     }
                 }
             }
@@ -563,13 +563,13 @@ namespace Braneza.DralaRaLab.UI.View
             else if (coDevice.BusType == BusMsType.EthernetIP_Master)
             {
                 ucDevPage = new EthernetIPMasterPage(displayName);
-                AddXtraTabPage(displayName, ucDevPage, HwDevType.HW_DEV_ETHERNET_IP_MASTER, true);
+                AddXtraTabPage(displayName, ucDevPage, HwDevType.HDV_ETHERNETIP_MODULE, true);
             }
             else if (coDevice.BusType == BusMsType.EthernetIP_Slave)
             {
                 displayName = coDevice.DeviceName + "_" + coDevice.StationNo;
                 ucDevPage = new EthernetIPSlavePage(displayName, coDevice);
-                AddXtraTabPage(displayName, ucDevPage, HwDevType.HW_DEV_ETHERNET_IP_MASTER);
+                AddXtraTabPage(displayName, ucDevPage, HwDevType.HDV_ETHERNETIP_MODULE);
             }
 
             if (ucDevPage != null)
@@ -645,7 +645,7 @@ namespace Braneza.DralaRaLab.UI.View
                             {
                                 // The item is labelled for the opposite of the current state: a
                                 // disabled device shows "activate".
-                                var text = selDev.DevStatus == (int)DeviceStatus.DEVICE_DIS_ACTIVE ? DTOTools.GTR("激活") : DTOTools.GTR("禁用");
+                                var text = selDev.DevStatus == (int)DeviceState.DEVICE_DIS_ACTIVE ? DTOTools.GTR("激活") : DTOTools.GTR("禁用");
                                 ToolStripMenuItem mnuCtrolDevStatus = new ToolStripMenuItem();
                                 mnuCtrolDevStatus.Text = DTOTools.GTR(text);
                                 mnuCtrolDevStatus.Click += new EventHandler(mnuCtrolDevStatus_Click);
@@ -754,7 +754,7 @@ namespace Braneza.DralaRaLab.UI.View
                 //更新树形控件节点
                 EtherCATHelper.NodeModifyModel modifyModel = new EtherCATHelper.NodeModifyModel()
                 {
-                    NodeOperate = EtherCATHelper.NodeOperate.DELETE,
+                    NodeOperate = EtherCATHelper.NodeOperate.DeleteNode,
                     ParentName = parentName,
                     CurrentModuleName = name,
                     CurrentModuleIndex = slotNum
@@ -882,13 +882,13 @@ namespace Braneza.DralaRaLab.UI.View
             // the other. For example, with DIS_ACTIVE = a and ACTIVE = b, the value a becomes
             // a^a^b = b, and b becomes b^a^b = a. Any other starting value comes out as neither
             // state.
-            selectedDev.DevStatus = selectedDev.DevStatus ^ (int)DeviceStatus.DEVICE_DIS_ACTIVE ^ (int)DeviceStatus.DEVICE_ACTIVE;   //切换激活/禁用
+            selectedDev.DevStatus = selectedDev.DevStatus ^ (int)DeviceState.DEVICE_DIS_ACTIVE ^ (int)DeviceState.DISPLAY;   //切换激活/禁用
             selDev.DevStatus = selectedDev.DevStatus;
             this.networkConfigForm1.NetworkConfigProj.SetDevStatus(selectedDev.DevStatus);
 
             Graphics graphics = this.networkConfigForm1.NwDrawPanel.CreateGraphics();   //重新绘制设备
             this.networkConfigForm1.IsDrawMapChanged = true;
-            this.networkConfigForm1.CurrentConfigTool.UpdateAllDev(graphics,ConfigType.SLAVE_DEVICE);
+            this.networkConfigForm1.CurrentConfigTool.UpdateAllDev(graphics,ConfigType.CT_NW);
         }
 
         private void mnuEIPChangeManageState_Click(object sender, EventArgs e)
@@ -1182,10 +1182,10 @@ namespace Braneza.DralaRaLab.UI.View
                 BusMsType busMsType;
                 switch (hwDevType)
                 {
-                    case HwDevType.HW_DEV_DEVICENET_MASTER:
+                    case HwDevType.HDV_DEVICENET_MODULE:
                         busMsType = BusMsType.DeviceNet_Slaver;
                         break;
-                    case HwDevType.HW_DEV_CANOPEN_MASTER:
+                    case HwDevType.HDV_CANOPEN_MODULE:
                         busMsType = BusMsType.CANopen_Slaver;
                         break;
                     default:
@@ -1339,7 +1339,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             switch (devBusType)
             {
-                case DevBusType.CONTROLLER:
+                case DevBusType.DBT_CONTROLLER:
                     break;
                 case DevBusType.DBT_CANOPEN:
                     removeSpecialTreeNode(BusMsType.CANopen_Slaver);
@@ -1356,19 +1356,19 @@ namespace Braneza.DralaRaLab.UI.View
                     removeSpecialTreeNode(BusMsType.EthernetIP_Slave);
                     removeSpecialTreeNode(BusMsType.EthernetIP_Master);
                     break;
-                case DevBusType.BRANEZA_MOTOR_CTRL:
+                case DevBusType.DBT_BRANEZA_MOTOR_CTRL:
                     break;
-                case DevBusType.RTEX:
+                case DevBusType.DBT_RTEX:
                     break;
-                case DevBusType.FOCUS_LINK:
+                case DevBusType.DBT_FOCUS_LINK:
                     break;
-                case DevBusType.LOCAL_MOTOR_CTRL:
+                case DevBusType.DBT_LOCAL_MOTOR_CTRL:
                     break;
-                case DevBusType.EMI2:
+                case DevBusType.DBT_EMI2:
                     break;
-                case DevBusType.USER_IO:
+                case DevBusType.DBT_USER_IO:
                     break;
-                case DevBusType.SRVPACK:
+                case DevBusType.DBT_SRVPACK:
                     break;
                 case DevBusType.DBT_DEVICENET:
                     removeSpecialTreeNode(BusMsType.DeviceNet_Slaver);
@@ -1454,7 +1454,7 @@ namespace Braneza.DralaRaLab.UI.View
 
                 // These page types get a 1000x800 minimum scroll area so that large pages can
                 // scroll.
-                if (hwDevType == HwDevType.HW_DEV_ETHERCAT_CARD_BOARD || hwDevType == HwDevType.HW_DEV_ETHERNET_IP_MASTER)
+                if (hwDevType == HwDevType.HDV_ETHERCAT_MODULE || hwDevType == HwDevType.HDV_ETHERNETIP_MODULE)
                 {
                     page.AutoScrollMinSize = new Size(1000, 800);
                     page.AutoScroll = true;
@@ -1690,7 +1690,7 @@ namespace Braneza.DralaRaLab.UI.View
                     {
                         mechNum++;
                     }
-                    else if (type == ECATFunctionType.COTROLLERSLAVE_CONNECTED_ECATCFG)
+                    else if (type == ECATFunctionType.FOLLOWCRAFT)
                     {
                         followNum++;
                     }
@@ -1859,12 +1859,12 @@ namespace Braneza.DralaRaLab.UI.View
                                 canSuccess = false;
                             }
                             devSuccess = true;
-                            networkConfigForm1.InitDeviceNetNetwork(DeviceNetJsonSorceType.Controller);
+                            networkConfigForm1.InitDeviceNetNetwork(DeviceNetJsonSorceType.COMMON);
                             break;
                         case NetworkFieldBusType.EIP:
                             this.EIPStatusManage = true;
                             eipSuccess = true;
-                            networkConfigForm1.InitEthernetIPNetwork(EthernetIPJsonSorceType.Controller);
+                            networkConfigForm1.InitEthernetIPNetwork(EthernetIPJsonSorceType.COMMON);
                             break;
                     }
                 }
@@ -2318,7 +2318,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             switch (devBusType)
             {
-                case DevBusType.CONTROLLER:
+                case DevBusType.DBT_CONTROLLER:
                     break;
                 case DevBusType.DBT_CANOPEN:
                     GlobalCANopen.ClearCANopen();
@@ -2329,19 +2329,19 @@ namespace Braneza.DralaRaLab.UI.View
                 case DevBusType.DBT_ETHERNETIP:
                     GlobalEthernetIP.ClearEthernetIP();
                     break;
-                case DevBusType.BRANEZA_MOTOR_CTRL:
+                case DevBusType.DBT_BRANEZA_MOTOR_CTRL:
                     break;
-                case DevBusType.RTEX:
+                case DevBusType.DBT_RTEX:
                     break;
-                case DevBusType.FOCUS_LINK:
+                case DevBusType.DBT_FOCUS_LINK:
                     break;
-                case DevBusType.LOCAL_MOTOR_CTRL:
+                case DevBusType.DBT_LOCAL_MOTOR_CTRL:
                     break;
-                case DevBusType.EMI2:
+                case DevBusType.DBT_EMI2:
                     break;
-                case DevBusType.USER_IO:
+                case DevBusType.DBT_USER_IO:
                     break;
-                case DevBusType.SRVPACK:
+                case DevBusType.DBT_SRVPACK:
                     break;
                 case DevBusType.DBT_DEVICENET:
                     GlobalDeviceNet.ClearDeviceNet();
@@ -2487,7 +2487,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             EtherCATCardBoard page = new EtherCATCardBoard(name, cardBoard);
             // Opens or activates the card-board tab under the given name.
-            if (page != null) AddXtraTabPage(name, page, HwDevType.HW_DEV_ETHERCAT_CARD_BOARD);
+            if (page != null) AddXtraTabPage(name, page, HwDevType.HDV_ETHERCAT_MODULE);
         }
 
         public void DeleteECATCardBoardPage(string name, string parentName)
@@ -2527,7 +2527,7 @@ namespace Braneza.DralaRaLab.UI.View
             if (modifyModel == null) return;
 
             // Any operation other than ADD is handled as a delete.
-            if (modifyModel.NodeOperate == EtherCATHelper.NodeOperate.ADD)
+            if (modifyModel.NodeOperate == EtherCATHelper.NodeOperate.AddNode)
             {
                 AddTreeNode(BusMsType.EtherCAT_CardBoard, modifyModel);
             }

@@ -112,7 +112,7 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
             // device exist; otherwise only the drawing is updated.
             if (nwCfgView != null && selDevice != null)
             {
-                nwCfgView.AddTreeNode(BusMsType.CANopen, selDevice, ParameterNodeType.BUT_SLAVER);
+                nwCfgView.AddTreeNode(BusMsType.CANopen_Slaver, selDevice, ParameterNodeType.NetWorkConfig);
                 nwCfgView.SetTabPageCfgSelect();
             }
 

@@ -98,12 +98,12 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
             IConfigUndoManager manager = unDoFactory.CreateConfigUndoManager();
             // Registering the add with the undo manager is also what applies it. Every check that
             // can reject the device must come before this line.
-            manager.AddToUnDoManager(ConfigType.Add, action, DevBusType.DBT_DEVICENET);
+            manager.AddToUnDoManager(ConfigType.CT_NW, action, DevBusType.DBT_DEVICENET);
 
             //选中新加入的设备
             INetworkDevice selDevice = NetConfigProj.GetCurSelectedDevice();
             NwCfgView NwCfgForm = UserControlHelper.FindNwCfgView();
-            NwCfgForm.AddTreeNode(BusMsType.DeviceNet, selDevice, ParameterNodeType.Folder_Device);
+            NwCfgForm.AddTreeNode(BusMsType.DeviceNet_Slaver, selDevice, ParameterNodeType.NetWorkConfig);
 
             //构建预置的I/O项
             NetPresetIoItemTable PresetIoItemTable = NetConfigProj.PresetIoItemTable;
@@ -111,7 +111,7 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
             // is a DeviceNet device.
             if (null != PresetIoItemTable && selDevice is INetworkDevice_DeviceNet dev)
             {
-                List<NetPresetIoItemModel> IoItemList = PresetIoItemTable.GetPresetIoItemList(HdWareCfgBusType.DeviceNet, dev.DevModel);
+                List<NetPresetIoItemModel> IoItemList = PresetIoItemTable.GetPresetIoItemList(DevBusType.DBT_DEVICENET, dev.DevModel);
                 if (null != IoItemList)
                 {
                     NwCfgForm.CreateDevTreeNodeFormIoItem(dev, IoItemList);
@@ -119,10 +119,10 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
             }
 
             NwCfgForm.SetTabPageCfgSelect();
-            UpdateOneDev(g, ConfigType.Add, selDevice);
+            UpdateOneDev(g, ConfigType.CT_NW, selDevice);
 
             NwConfigFrm.Cursor = Cursors.Default;
-            LogHelper.LoggerCfg.Info("Button Op: On DeviceNet add device config tool Succeeded. ");
+            LogHelper.LogMessage("Button Op: On DeviceNet add device config tool Succeeded. ");
             NwConfigFrm.GotoSelectDeviceArea(selDevice);
 
             // Callers that fill the slave caches themselves pass false to skip this background
@@ -132,7 +132,7 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
                 Task.Run(() =>
                 {
                     //使用后台线程初始化Eds文件
-                    IniFileProcess iniFile = DeviceNetSlaverHelper.InitEdsFile(selDevice.DevModel);
+                    DralaRa.DeviceNet.IniFileProcess iniFile = DeviceNetSlaverHelper.InitEdsFile(selDevice.DevModel);
                     if (null != iniFile)
                     {
                         DeviceNetSlaverHelper.InitSlaveInfoFromEds(iniFile, selDevice.StationNo);
@@ -198,12 +198,12 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
             IConfigAction action = factory.CreateEtherCATAddAction(actionParam);
             IConfigUnDoManagerFactory unDoFactory = new ConfigUnDoManagerFactory();
             IConfigUndoManager manager = unDoFactory.CreateConfigUndoManager();
-            manager.AddToUnDoManager(ConfigType.Add, action, DevBusType.DBT_ETHERCAT);
+            manager.AddToUnDoManager(ConfigType.CT_NW, action, DevBusType.DBT_ETHERCAT);
 
             //选中新加入的设备
             INetworkDevice selDevice = NetConfigProj.GetCurSelectedDevice();
             NwCfgView NwCfgForm = UserControlHelper.FindNwCfgView();
-            NwCfgForm.AddTreeNode(BusMsType.EtherCAT, selDevice, ParameterNodeType.Folder_Device);
+            NwCfgForm.AddTreeNode(BusMsType.EtherCAT_Slave, selDevice, ParameterNodeType.NetWorkConfig);
 
             // 检查是否是CollectiveProfile总线型从站
             EtherCATSlaveInfo collectiveSlave = GlobalEtherCAT.EtherCATSlavesCache.FirstOrDefault(info => info.nodeID == selDevice.StationNo);
@@ -220,29 +220,29 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
                     string sSlotName = GlobalEtherCAT.GetModuleName(collectiveSlave.virSlotId[i]) + "_" + i;
                     EtherCATHelper.NodeModifyModel model = new EtherCATHelper.NodeModifyModel()
                     {
-                        NodeOperate = EtherCATHelper.NodeOperate.Add,
+                        NodeOperate = EtherCATHelper.NodeOperate.AddNode,
                         ParentName = selDevice.DevModel + "_" + selDevice.StationNo,
                         CurrentModuleName = GlobalEtherCAT.GetModuleName(collectiveSlave.virSlotId[i]),
                         CurrentModuleIndex = i
                     };
-                    NwCfgForm.AddTreeNode(BusMsType.EtherCATModule, model);
+                    NwCfgForm.AddTreeNode(BusMsType.EtherCAT_CardBoard, model);
                 }
             }
 
             NwCfgForm.SetTabPageCfgSelect();
-            UpdateOneDev(g, ConfigType.Add, selDevice);
+            UpdateOneDev(g, ConfigType.CT_NW, selDevice);
 
             NwConfigFrm.Cursor = Cursors.Default;
             NwConfigFrm.GotoSelectDeviceArea(selDevice);
 
             bool ioMapSaveFlag = false; //将IO点存入本地缓存
             ECATFunctionType functionType = EtherCATHelper.GetFunctionType(SlaverDeviceTag._sDevDescription);
-            // Only servo and servo-bus slaves have their IO map saved to the local cache; every
-            // other function type leaves the flag false.
+            // Only slaves with an entry in the IO mapping file (basic I/O and third-party) have their
+            // IO map saved to the local cache; every other function type leaves the flag false.
             switch (functionType)
             {
-                case ECATFunctionType.SERVO:
-                case ECATFunctionType.SERVOBUS:
+                case ECATFunctionType.BASIC:
+                case ECATFunctionType.THIRDPARTY:
                     ioMapSaveFlag = true;
                     break;
             }
@@ -362,15 +362,15 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
             IConfigAction action = factory.CreateEthernetIPAddAction(actionParam);
             IConfigUnDoManagerFactory unDoFactory = new ConfigUnDoManagerFactory();
             IConfigUndoManager manager = unDoFactory.CreateConfigUndoManager();
-            manager.AddToUnDoManager(ConfigType.Add, action, DevBusType.DBT_ETHERNETIP);
+            manager.AddToUnDoManager(ConfigType.CT_NW, action, DevBusType.DBT_ETHERNETIP);
 
             //选中新加入的设备
             INetworkDevice selDevice = NetConfigProj.GetCurSelectedDevice();
             NwCfgView NwCfgForm = UserControlHelper.FindNwCfgView();
-            NwCfgForm.AddTreeNode(BusMsType.EthernetIP, selDevice, ParameterNodeType.Folder_Device);
+            NwCfgForm.AddTreeNode(BusMsType.EthernetIP_Slave, selDevice, ParameterNodeType.NetWorkConfig);
 
             NwCfgForm.SetTabPageCfgSelect();
-            UpdateOneDev(g, ConfigType.Add, selDevice);
+            UpdateOneDev(g, ConfigType.CT_NW, selDevice);
 
             NwConfigFrm.Cursor = Cursors.Default;
             NwConfigFrm.GotoSelectDeviceArea(selDevice);
@@ -464,15 +464,15 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
             // Delete and other types not listed stay cached.
             for (int i = _toolList.Count - 1; i >= 0; i--)
             {
-                if (_toolList[i]._toolType == ToolType.Tool_CanOpenSlave
-                    || _toolList[i]._toolType == ToolType.Tool_Modbus
-                    || _toolList[i]._toolType == ToolType.Tool_Ethercat
-                    || _toolList[i]._toolType == ToolType.Tool_ModbusTcpSlave
-                    || _toolList[i]._toolType == ToolType.Tool_ModbusRtuMaster
-                    || _toolList[i]._toolType == ToolType.Tool_ModbusRtuSlave
-                    || _toolList[i]._toolType == ToolType.Tool_ModuleSelect
-                    || _toolList[i]._toolType == ToolType.Tool_RemoteIo
-                    || _toolList[i]._toolType == ToolType.Tool_EthernetIP)
+                if (_toolList[i]._toolType == ToolType.TT_NW_CANOPEN_MODULE
+                    || _toolList[i]._toolType == ToolType.TT_NW_MODBUS
+                    || _toolList[i]._toolType == ToolType.TT_NW_ETHERCAT
+                    || _toolList[i]._toolType == ToolType.TT_NW_MODBUS_TCP
+                    || _toolList[i]._toolType == ToolType.TT_NW_MODBUS
+                    || _toolList[i]._toolType == ToolType.TT_NW_MODBUS_FREE_PROTOCOL
+                    || _toolList[i]._toolType == ToolType.TT_NW_SELECT
+                    || _toolList[i]._toolType == ToolType.TT_NW_IRLINK
+                    || _toolList[i]._toolType == ToolType.TT_NW_ETHERNETIP)
                 {
                     _toolList.RemoveAt(i);
                 }
@@ -483,7 +483,7 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
         /// At most one tool per type is kept. A later request returns the cached instance, not a
         /// new one built from the new form.
         /// </summary>
-        public static ConfigTool GetConfigTool(ToolType toolType, NetworkConfigForm networkForm, NodeTag nodeTag)
+        public static ConfigTool GetConfigTool(ToolType toolType, NetworkConfigForm networkForm, NodeTag nodeTag = null)
         {
             foreach (var tool in _toolList)
             {
@@ -491,16 +491,16 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
                 {
                     // Only these types take the new node tag on reuse; any other cached tool keeps
                     // the tag it was created with.
-                    if (toolType == ToolType.Tool_ModbusTcpSlave
-                     || toolType == ToolType.Tool_CanOpenSlave
-                     || toolType == ToolType.Tool_Modbus
-                     || toolType == ToolType.Tool_Ethercat
-                     || toolType == ToolType.Tool_Tool
-                     || toolType == ToolType.Tool_Copy
-                     || toolType == ToolType.Tool_DeviceNet
-                     || toolType == ToolType.Tool_RemoteIo
-                     || toolType == ToolType.Tool_EthernetIP
-                     || toolType == ToolType.Tool_Delete)
+                    if (toolType == ToolType.TT_NW_MODBUS_TCP
+                     || toolType == ToolType.TT_NW_CANOPEN_MODULE
+                     || toolType == ToolType.TT_NW_MODBUS
+                     || toolType == ToolType.TT_NW_ETHERCAT
+                     || toolType == ToolType.TT_SELECT
+                     || toolType == ToolType.TT_NW_COPY
+                     || toolType == ToolType.TT_NW_DEVICENET_MODULE
+                     || toolType == ToolType.TT_NW_IRLINK
+                     || toolType == ToolType.TT_NW_ETHERNETIP
+                     || toolType == ToolType.TT_COMM_MODULE)
                     {
                         tool.SlaverDevNodeTag = nodeTag;
                     }
@@ -513,32 +513,32 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
             {
                 // Delete is served by the plain CommModuleTool, which keeps every base no-op
                 // handler.
-                case ToolType.Tool_Delete:
-                    CommModuleTool commModuleTool = new CommModuleTool(ToolType.Tool_Delete, networkForm, nodeTag);
+                case ToolType.TT_COMM_MODULE:
+                    CommModuleTool commModuleTool = new CommModuleTool(ToolType.TT_COMM_MODULE, networkForm, nodeTag);
                     _toolList.Add(commModuleTool);
                     return commModuleTool;
-                case ToolType.Tool_ModuleSelect:
-                    NwDevSelectTool nwCfgTool = new NwDevSelectTool(ToolType.Tool_ModuleSelect, networkForm, nodeTag);
+                case ToolType.TT_NW_SELECT:
+                    NwDevSelectTool nwCfgTool = new NwDevSelectTool(ToolType.TT_NW_SELECT, networkForm, nodeTag);
                     _toolList.Add(nwCfgTool);
                     return nwCfgTool;
-                case ToolType.Tool_CanOpenSlave:
-                    NwCanopenDevTool canOpenTool = new NwCanopenDevTool(ToolType.Tool_CanOpenSlave, networkForm, nodeTag);
+                case ToolType.TT_NW_CANOPEN_MODULE:
+                    NwCanopenDevTool canOpenTool = new NwCanopenDevTool(ToolType.TT_NW_CANOPEN_MODULE, networkForm, nodeTag);
                     _toolList.Add(canOpenTool);
                     return canOpenTool;
-                case ToolType.Tool_ModbusTcpSlave:
-                    NwModbusDevTool modbusTool = new NwModbusDevTool(ToolType.Tool_ModbusTcpSlave, networkForm, nodeTag);
+                case ToolType.TT_NW_MODBUS_TCP:
+                    NwModbusDevTool modbusTool = new NwModbusDevTool(ToolType.TT_NW_MODBUS_TCP, networkForm, nodeTag);
                     _toolList.Add(modbusTool);
                     return modbusTool;
-                case ToolType.Tool_DeviceNet:
-                    NwDeviceNetDevTool deviceNetTool = new NwDeviceNetDevTool(ToolType.Tool_DeviceNet, networkForm, nodeTag);
+                case ToolType.TT_NW_DEVICENET_MODULE:
+                    NwDeviceNetDevTool deviceNetTool = new NwDeviceNetDevTool(ToolType.TT_NW_DEVICENET_MODULE, networkForm, nodeTag);
                     _toolList.Add(deviceNetTool);
                     return deviceNetTool;
-                case ToolType.Tool_Ethercat:
-                    NwEtherCATDevTool nwEtherCATDevTool = new NwEtherCATDevTool(ToolType.Tool_Ethercat, networkForm, nodeTag);
+                case ToolType.TT_NW_ETHERCAT:
+                    NwEtherCATDevTool nwEtherCATDevTool = new NwEtherCATDevTool(ToolType.TT_NW_ETHERCAT, networkForm, nodeTag);
                     _toolList.Add(nwEtherCATDevTool);
                     return nwEtherCATDevTool;
-                case ToolType.Tool_EthernetIP:
-                    NwEthernetIPDevTool nwEthernetIPDevTool = new NwEthernetIPDevTool(ToolType.Tool_EthernetIP, networkForm, nodeTag);
+                case ToolType.TT_NW_ETHERNETIP:
+                    NwEthernetIPDevTool nwEthernetIPDevTool = new NwEthernetIPDevTool(ToolType.TT_NW_ETHERNETIP, networkForm, nodeTag);
                     _toolList.Add(nwEthernetIPDevTool);
                     return nwEthernetIPDevTool;
                 default:
@@ -555,7 +555,7 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
         public void UpdateOneDev(Graphics g, ConfigType configType, INetworkDevice selDevice)
         {
             // Only Add redraws; any other config type leaves the panel untouched.
-            if (configType == ConfigType.Add)
+            if (configType == ConfigType.CT_NW)
             {
                 Size szNw = NetConfigProj.GetMaxDevCoordinate();
                 // The scroll area covers whichever is larger, panel or content. A panel 800 wide

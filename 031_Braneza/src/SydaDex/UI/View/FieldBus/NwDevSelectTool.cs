@@ -100,7 +100,7 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
             _selectedDev = NetConfigProj.GetCurSelectedDevice();
 
             // The controller itself can never be deleted; with nothing selected, nothing happens.
-            if (_selectedDev == null || _selectedDev.HardwareDev.DEVTYPE == HwDevType.CONTROLLER)
+            if (_selectedDev == null || _selectedDev.HardwareDev.DEVTYPE == HwDevType.HDV_CPU)
                 return;
 
             NwConfigFrm.Cursor = Cursors.WaitCursor;
@@ -143,13 +143,13 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
             NwCfgView view = UserControlHelper.FindNwCfgView();
             switch (hwDevType)
             {
-                case HwDevType.CANopen:
+                case HwDevType.HDV_CANOPEN_MODULE:
                     GlobalCANopen.DeleteSlavesCANopenNodeID(nodeId);
                     GlobalCANopen.DeleteCANOpenSDO(nodeId);
                     GlobalCANopen.DeleteCANOpenPDO(nodeId);
                     GlobalCANopen.DeleteDeviceInfo(nodeId);
                     break;
-                case HwDevType.EtherCAT:
+                case HwDevType.HDV_ETHERCAT_MODULE:
                     GlobalEtherCAT.DeleteSlavesEtherCATNodeID(nodeId);
                     GlobalEtherCAT.DeleteEtherCATSlaveCache(nodeId);
                     GlobalEtherCAT.DeleteEtherCATMapping(nodeId);
@@ -159,11 +159,11 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
                     view.ECATStatusManage = false;
                     view.PrintWarningMessageUI("ECAT:" + DTOTools.GTR("当前组态配置与控制器不一致，从站的连接状态显示不再生效，请重新同步到控制器！"));
                     break;
-                case HwDevType.DeviceNet_Slaver:
+                case HwDevType.HDV_DEVICENET_MODULE:
                     GlobalDeviceNet.DeleteSlavesDeviceNetNodeID(nodeId);
                     GlobalDeviceNet.DeleteDeviceNetSlaveInfo(nodeId);
                     break;
-                case HwDevType.EthernetIP_Slaver:
+                case HwDevType.HDV_ETHERNETIP_MODULE:
                     GlobalEthernetIP.DeleteSlavesEthernetIPNodeID(nodeId);
                     GlobalEthernetIP.DeleteEthernetIPSlaveCache(nodeId);
                     // Same as EtherCAT: the EtherNet/IP status display stays off until the project
@@ -334,7 +334,7 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
         /// </summary>
         private void OpenNwCpuMasterEditorView(DevBusType busType)
         {
-            ICpuModule Cpu = (ICpuModule)this.HdConfigProj.GetCpuModule();
+            ICpuModule Cpu = (ICpuModule)HdConfigProj.GetCpuModule();
 
             DeviceIdentification deviceIdentification = new DeviceIdentification();
             for (int i = 0; i < Cpu.BusDescriptionArray.Length; i++)
@@ -376,7 +376,7 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
             string tabPageCaption = selectedDev.DevModel + "_" + selectedDev.StationNo;
             switch (selectedDev.HardwareDev.DEVTYPE)
             {
-                case HwDevType.CONTROLLER:
+                case HwDevType.HDV_CPU:
                     nwCfgView = UserControlHelper.FindNwCfgView();
                     if (nwCfgView != null)
                     {
@@ -384,10 +384,10 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
                         // info and replaces the model_station caption.
                         tabPageCaption = DTOTools.GTR("控制器") + "(" + GlobalCANopen.ControllerDeviceInfos.ProductName + ")";
                         Control control = new ControllerInfoView(GlobalCANopen.ControllerDeviceInfos);
-                        nwCfgView.AddXtraTabPage(tabPageCaption, control, HwDevType.CONTROLLER, false);
+                        nwCfgView.AddXtraTabPage(tabPageCaption, control, HwDevType.HDV_CPU, false);
                     }
                     break;
-                case HwDevType.CANopen:
+                case HwDevType.HDV_CANOPEN_MODULE:
                     nwCfgView = UserControlHelper.FindNwCfgView();
                     SlaveDeviceCustomInfo DevInfo1 = new SlaveDeviceCustomInfo()
                     {
@@ -404,11 +404,11 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
                             // node id here updates the tree.
                             control.SetAction(view.UpdateNodeId);
                         }
-                        nwCfgView.AddXtraTabPage(tabPageCaption, control, HwDevType.CANopen, false);
+                        nwCfgView.AddXtraTabPage(tabPageCaption, control, HwDevType.HDV_CANOPEN_MODULE, false);
                         nwCfgView.SetNodeSelected(tabPageCaption, -1);
                     }
                     break;
-                case HwDevType.DeviceNet_Slaver:
+                case HwDevType.HDV_DEVICENET_MODULE:
                     nwCfgView = UserControlHelper.FindNwCfgView();
                     SlaveDeviceCustomInfo DevInfo2 = new SlaveDeviceCustomInfo()
                     {
@@ -424,11 +424,11 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
                         {
                             control.SetAction(view.UpdateNodeId);
                         }
-                        nwCfgView.AddXtraTabPage(tabPageCaption, control, HwDevType.DeviceNet_Slaver, false);
+                        nwCfgView.AddXtraTabPage(tabPageCaption, control, HwDevType.HDV_DEVICENET_MODULE, false);
                         nwCfgView.SetNodeSelected(tabPageCaption, -1);
                     }
                     break;
-                case HwDevType.EtherCAT:
+                case HwDevType.HDV_ETHERCAT_MODULE:
                     SlaveDeviceEtherCATInfo defInfo = new SlaveDeviceEtherCATInfo
                     {
                         DeviceName = selectedDev.DevModel,
@@ -437,7 +437,7 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
                     };
                     // An EtherCAT page opens only when a custom info entry exists for this model;
                     // without one nothing opens.
-                    var deviceCustomInfo = SyvaTia.Business.GlobalData.SlaveDeviceCustomInfos.FirstOrDefault(p => p.BusType == SyvaTia.Model.BusMsType.EtherCAT
+                    var deviceCustomInfo = SyvaTia.Business.GlobalData.SlaveDeviceCustomInfos.FirstOrDefault(p => p.BusType == SyvaTia.Model.BusMsType.EtherCAT_Slave
                                                                  && p.DeviceName == selectedDev.DevModel);
                     if (deviceCustomInfo != null)
                     {
@@ -449,41 +449,41 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
                             // added.
                             switch (deviceCustomInfo.ECATDevType)
                             {
-                                case ECATDevType.AxisCoupler:
+                                case ECATDevType.EtherCAT_RTU:
                                     tabPageGridMainView = new EtherCATIOCoupler(tabPageCaption, defInfo);
                                     ((EtherCATIOCoupler)tabPageGridMainView).SetAddAction(nwCfgView.AddECATCardBoardPage);
                                     ((EtherCATIOCoupler)tabPageGridMainView).SetDeleteAction(nwCfgView.DeleteECATCardBoardPage);
                                     ((EtherCATIOCoupler)tabPageGridMainView).ModifyCardBoardAction(nwCfgView.ModifyCardBoardAction);
                                     ((EtherCATIOCoupler)tabPageGridMainView).SetNodeSelected(nwCfgView.SetNodeSelected);
                                     break;
-                                case ECATDevType.AxisSlave:
+                                case ECATDevType.EtherCAT_AD:
                                     tabPageGridMainView = new EtherCATSlavePage(tabPageCaption, defInfo);
                                     break;
-                                case ECATDevType.ServoDrive:
+                                case ECATDevType.EtherCAT_DA:
                                     tabPageGridMainView = new EtherCATSlavePage(tabPageCaption, defInfo);
                                     break;
-                                case ECATDevType.DigitalIo:
+                                case ECATDevType.DIGITAL_IO:
                                     tabPageGridMainView = new EtherCATDigitalSlavePage(tabPageCaption, defInfo);
                                     break;
-                                case ECATDevType.Mechanic:
+                                case ECATDevType.MECHUNIT:
                                     tabPageGridMainView = new EtherCATMechUnitPage(tabPageCaption, defInfo);
                                     break;
-                                case ECATDevType.Controller:
+                                case ECATDevType.CONTROLLER_SLAVE:
                                     tabPageGridMainView = new EtherCATControllerSlavePage(tabPageCaption, defInfo);
                                     break;
-                                case ECATDevType.Others:
+                                case ECATDevType.EtherCAT_Unkown:
                                     tabPageGridMainView = new EtherCATThirdPartyDevicePage(tabPageCaption, defInfo);
                                     break;
                             }
                             if (tabPageGridMainView != null)
                             {
-                                nwCfgView.AddXtraTabPage(tabPageCaption, tabPageGridMainView, HwDevType.EtherCAT, false);
+                                nwCfgView.AddXtraTabPage(tabPageCaption, tabPageGridMainView, HwDevType.HDV_ETHERCAT_MODULE, false);
                                 nwCfgView.SetNodeSelected(tabPageCaption, -1);
                             }
                         }
                     }
                     break;
-                case HwDevType.EthernetIP_Slaver:
+                case HwDevType.HDV_ETHERNETIP_MODULE:
                     nwCfgView = UserControlHelper.FindNwCfgView();
                     SlaveDeviceCustomInfo slaveDeviceCustomInfo = new SlaveDeviceCustomInfo()
                     {
@@ -493,12 +493,12 @@ namespace Braneza.DralaRaLab.UI.View.FieldBus
                     if (nwCfgView != null)
                     {
                         EthernetIPSlavePage control = new EthernetIPSlavePage(tabPageCaption, slaveDeviceCustomInfo);
-                        nwCfgView.AddXtraTabPage(tabPageCaption, control, HwDevType.EthernetIP_Slaver, false);
+                        nwCfgView.AddXtraTabPage(tabPageCaption, control, HwDevType.HDV_ETHERNETIP_MODULE, false);
                         nwCfgView.SetNodeSelected(tabPageCaption, -1);
                     }
                     break;
                 // DAS devices have no settings page.
-                case HwDevType.DAS:
+                case HwDevType.HDV_DP_MODULE:
                     break;
             }
         }
