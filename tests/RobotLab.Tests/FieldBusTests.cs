@@ -50,7 +50,7 @@ namespace RobotLab.Tests
         /// <summary>
         /// The parser reads the file once, from the working directory, when it is first asked for.
         /// </summary>
-        private static ConfigDevTreeFileParser Parser()
+        internal static ConfigDevTreeFileParser Parser()
         {
             lock (Gate)
             {

@@ -3,7 +3,8 @@ namespace Braneza.DralaRaLab.UI.View.Properties
     /// <summary>
     /// The images and icons of the views, looked up by name in the assembly's resources
     /// (Properties/Resources.resx); an image the resources do not hold is an empty 16x16 one (image
-    /// lists and buttons take no null), an icon they do not hold is null.
+    /// lists and buttons take no null), an icon they do not hold is null (but Port, which the field-bus
+    /// device tree puts in an image list: an empty 16x16 one).
     /// </summary>
     internal partial class Resources
     {
@@ -72,7 +73,7 @@ namespace Braneza.DralaRaLab.UI.View.Properties
         internal static System.Drawing.Bitmap ParamSet => GetBitmap("ParamSet");
         internal static System.Drawing.Bitmap Paste => GetBitmap("Paste");
         internal static System.Drawing.Bitmap PluginManager => GetBitmap("PluginManager");
-        internal static System.Drawing.Icon Port => (System.Drawing.Icon)ResourceManager.GetObject("Port", Culture);
+        internal static System.Drawing.Icon Port => (System.Drawing.Icon)ResourceManager.GetObject("Port", Culture) ?? System.Drawing.Icon.FromHandle(new System.Drawing.Bitmap(16, 16).GetHicon());
         internal static System.Drawing.Bitmap Positions => GetBitmap("Positions");
         internal static System.Drawing.Bitmap ProgramFile => GetBitmap("ProgramFile");
         internal static System.Drawing.Bitmap ProgramFolder => GetBitmap("ProgramFolder");
