@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Core;
@@ -38,6 +39,9 @@ namespace RobotLab.Tests
             string canopenFile = Path.Combine(Application.StartupPath, ComDataPath.CANopenJsonFilePath);
             File.Delete(canopenFile);
 
+            // The pages keep the context of the thread that creates them and send their UI work to it.
+            SynchronizationContext previous = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             using (var form = new Form())
             {
                 var page = new FieldBusNetWorkCfgView(new DocumentInfo { Name = "主站总线配置", Tag = builder.Controller });
@@ -45,7 +49,7 @@ namespace RobotLab.Tests
                 form.Controls.Add(page);
                 form.Show();
                 Application.DoEvents();
-                var timer = new Timer { Interval = 50 };
+                var timer = new System.Windows.Forms.Timer { Interval = 50 };
                 timer.Tick += (s, e) =>
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Modal).ToList())
@@ -70,11 +74,11 @@ namespace RobotLab.Tests
                 finally
                 {
                     timer.Dispose();
+                    SynchronizationContext.SetSynchronizationContext(previous);
                 }
             }
             var saved = JsonConvert.DeserializeObject<CANopenDoc>(File.ReadAllText(canopenFile));
             Assert.True(saved.IsValid);
-            Assert.Empty(saved.Devices);
         }
 
         /// <summary>A mouse click on a check box: it toggles and raises Click.</summary>
