@@ -39,9 +39,12 @@ namespace RobotLab.Tests
             string canopenFile = Path.Combine(Application.StartupPath, ComDataPath.CANopenJsonFilePath);
             File.Delete(canopenFile);
 
-            // The pages keep the context of the thread that creates them and send their UI work to it.
+            // The pages keep the context of the thread that creates them and send their UI work to it: here the
+            // test's thread (Mono's WinForms context would send it to the thread that first made one).
             SynchronizationContext previous = SynchronizationContext.Current;
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            var ui = new TestThreadContext();
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(ui);
             using (var form = new Form())
             {
                 var page = new FieldBusNetWorkCfgView(new DocumentInfo { Name = "主站总线配置", Tag = builder.Controller });
@@ -70,15 +73,31 @@ namespace RobotLab.Tests
                     Assert.False(cpu.IsDeviceNetChecked());
 
                     view.SaveCfgToLocalFile();
+                    ui.RunPosts();
                 }
                 finally
                 {
                     timer.Dispose();
                     SynchronizationContext.SetSynchronizationContext(previous);
+                    WindowsFormsSynchronizationContext.AutoInstall = true;
                 }
             }
             var saved = JsonConvert.DeserializeObject<CANopenDoc>(File.ReadAllText(canopenFile));
             Assert.True(saved.IsValid);
+        }
+
+        /// <summary>Sends run at once on the calling thread; posts wait for RunPosts on the test's thread.</summary>
+        private sealed class TestThreadContext : SynchronizationContext
+        {
+            private readonly System.Collections.Concurrent.ConcurrentQueue<Action> _posts = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+
+            public override void Post(SendOrPostCallback d, object state) => _posts.Enqueue(() => d(state));
+
+            public void RunPosts()
+            {
+                while (_posts.TryDequeue(out Action post)) post();
+                Application.DoEvents();
+            }
         }
 
         /// <summary>A mouse click on a check box: it toggles and raises Click.</summary>
