@@ -262,8 +262,11 @@ namespace RobotLab.Tests
                 {
                     if (!(dialog is BrakeSubView)) return;
                     opened = true;
+                    // The buttons follow the brake states that the page polls from the controller.
+                    Control open = Find<Control>(dialog, "btnOpen");
+                    for (int i = 0; i < 200 && !open.Enabled; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
                     Click(Find<Control>(dialog, "rbJ1"));
-                    Click(Find<Control>(dialog, "btnOpen"));
+                    Click(open);
                     Command.GetData(controller.PathCode, (uint)RobotControllerParaType.BRAKE_STATE_GET, ref released);
                 });
                 Assert.True(opened);

@@ -14,6 +14,7 @@ using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.UI.View;
 using MelraLia;
 using Xunit;
+using static RobotLab.Tests.TestUi;
 
 namespace RobotLab.Tests
 {
@@ -23,23 +24,6 @@ namespace RobotLab.Tests
     /// </summary>
     public class MechUnitTests : IDisposable
     {
-        /// <summary>A service of the main window or the workstation tree that the pages register with, log to or
-        /// ask; neither is there, so every call does nothing.</summary>
-        private class NoMainWindow<T> : RealProxy
-        {
-            public NoMainWindow() : base(typeof(T)) { }
-
-            public static T Service => (T)new NoMainWindow<T>().GetTransparentProxy();
-
-            public override IMessage Invoke(IMessage msg)
-            {
-                var call = (IMethodCallMessage)msg;
-                Type type = ((MethodInfo)call.MethodBase).ReturnType;
-                object result = type != typeof(void) && type.IsValueType ? Activator.CreateInstance(type) : null;
-                return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
-            }
-        }
-
         /// <summary>A connected controller of the workstation, built and activated as the workstation does; the
         /// workstation tree (no node active there) answers the pages that ask it.</summary>
         private static async Task<Controller> ConnectedController()
@@ -71,27 +55,6 @@ namespace RobotLab.Tests
             ServiceLocator.Instance().RemoveService<IMainViewPresenterService>();
             ServiceLocator.Instance().RemoveService<IOutputViewPresenterService>();
             ServiceLocator.Instance().RemoveService<IOperationLogService>();
-        }
-
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            foreach (Control c in parent.Controls)
-            {
-                if (c.Name == name && c is T found) return found;
-                var inner = Find<T>(c, name);
-                if (inner != null) return inner;
-            }
-            return null;
-        }
-
-        private static Form Host(Control view)
-        {
-            var form = new Form { Width = 900, Height = 700 };
-            view.Dock = DockStyle.Fill;
-            form.Controls.Add(view);
-            form.Show();
-            Application.DoEvents();
-            return form;
         }
 
         private static void Mouse(Control control, string method)

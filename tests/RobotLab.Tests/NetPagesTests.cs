@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DralaRa.DeviceNet;
 using Xunit;
+using static RobotLab.Tests.TestUi;
 
 namespace RobotLab.Tests
 {
@@ -49,27 +50,6 @@ namespace RobotLab.Tests
                 GlobalDeviceNet.DeleteSlavesDeviceNetNodeID(5);
                 GlobalDeviceNet.DeviceNetMaster = new SyvaTia.Model.DeviceNetMaster { nodeID = 0, baudrate = "500000" };
             }
-        }
-
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            foreach (Control c in parent.Controls)
-            {
-                if (c.Name == name && c is T found) return found;
-                var inner = Find<T>(c, name);
-                if (inner != null) return inner;
-            }
-            return null;
-        }
-
-        private static Form Host(Control view)
-        {
-            var form = new Form { Width = 900, Height = 700 };
-            view.Dock = DockStyle.Fill;
-            form.Controls.Add(view);
-            form.Show();
-            Application.DoEvents();
-            return form;
         }
 
         /// <summary>Closes each message box the page shows while the test drives it.</summary>

@@ -14,6 +14,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using MelraLia;
 using Xunit;
+using static RobotLab.Tests.TestUi;
 
 namespace RobotLab.Tests
 {
@@ -61,27 +62,6 @@ namespace RobotLab.Tests
             Command.SendCommand(builder.Controller.PathCode, (uint)CommandType.ACTIVE_CONTROLLER, true);
             Assert.True(await builder.Controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
             return builder.Controller;
-        }
-
-        private static T Find<T>(Control parent) where T : Control
-        {
-            foreach (Control c in parent.Controls)
-            {
-                if (c is T found) return found;
-                var inner = Find<T>(c);
-                if (inner != null) return inner;
-            }
-            return null;
-        }
-
-        private static Form Host(Control view)
-        {
-            var form = new Form { Width = 900, Height = 600 };
-            view.Dock = DockStyle.Fill;
-            form.Controls.Add(view);
-            form.Show();
-            Application.DoEvents();
-            return form;
         }
 
         private static GridView Grid(Control view) => (GridView)Find<GridControl>(view).MainView;
@@ -144,20 +124,6 @@ namespace RobotLab.Tests
             controller.Disconnect(false);
         }
 
-        /// <summary>Stands in for the main window's service that a project document registers with: keeps nothing.</summary>
-        private class NoMainWindow : System.Runtime.Remoting.Proxies.RealProxy
-        {
-            public NoMainWindow() : base(typeof(IMainViewPresenterService)) { }
-
-            public override System.Runtime.Remoting.Messaging.IMessage Invoke(System.Runtime.Remoting.Messaging.IMessage msg)
-            {
-                var call = (System.Runtime.Remoting.Messaging.IMethodCallMessage)msg;
-                Type type = ((System.Reflection.MethodInfo)call.MethodBase).ReturnType;
-                object value = type.IsValueType && type != typeof(void) ? Activator.CreateInstance(type) : null;
-                return new System.Runtime.Remoting.Messaging.ReturnMessage(value, null, 0, call.LogicalCallContext, call);
-            }
-        }
-
         /// <summary>J18 tool frames of the project (资源 → 工具参数): for Tool 1 the X offset and an angle typed into the
         /// page are saved as the document is saved, into the project's Data\ToolCoordSysParam.jsn; an angle past 180°
         /// is clamped to 180° with a message.</summary>
@@ -168,7 +134,7 @@ namespace RobotLab.Tests
             System.IO.Directory.CreateDirectory(dir);
             string prj = System.IO.Path.Combine(dir, "Demo.prj");
             System.IO.File.WriteAllText(prj, Newtonsoft.Json.JsonConvert.SerializeObject(new RcProjectData()));
-            ServiceLocator.Instance().AddService((IMainViewPresenterService)new NoMainWindow().GetTransparentProxy());
+            ServiceLocator.Instance().AddService(NoMainWindow<IMainViewPresenterService>.Service);
             try
             {
                 Controller controller = await ConnectedController();

@@ -17,6 +17,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using MelraLia;
 using Xunit;
+using static RobotLab.Tests.TestUi;
 
 namespace RobotLab.Tests
 {
@@ -64,11 +65,6 @@ namespace RobotLab.Tests
             ServiceLocator.Instance().RemoveService<IOutputViewPresenterService>();
             ServiceLocator.Instance().RemoveService<IOperationLogService>();
             if (_previousWorkstation != null) ServiceLocator.Instance().AddService(_previousWorkstation);
-        }
-
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return parent.Controls.Find(name, true).OfType<T>().First();
         }
 
         /// <summary>An active controller, connected, in teach mode, used by a manager.</summary>

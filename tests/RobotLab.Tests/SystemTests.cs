@@ -17,6 +17,7 @@ using Braneza.DralaRaLab.UI.View;
 using DevExpress.XtraEditors;
 using MelraLia;
 using Xunit;
+using static RobotLab.Tests.TestUi;
 
 namespace RobotLab.Tests
 {
@@ -91,11 +92,6 @@ namespace RobotLab.Tests
             Command.SendCommand(controller.PathCode, (uint)CommandType.ACTIVE_CONTROLLER, true);
             Assert.True(await controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
             return controller;
-        }
-
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return parent.Controls.Find(name, true).OfType<T>().First();
         }
 
         /// <summary>

@@ -12,6 +12,7 @@ using Braneza.DralaRaLab.UI.Presenter;
 using Braneza.DralaRaLab.UI.View;
 using MelraLia;
 using Xunit;
+using static RobotLab.Tests.TestUi;
 
 namespace RobotLab.Tests
 {
@@ -62,31 +63,9 @@ namespace RobotLab.Tests
             return builder.Controller;
         }
 
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            foreach (Control c in parent.Controls)
-            {
-                if (c.Name == name && c is T found) return found;
-                var inner = Find<T>(c, name);
-                if (inner != null) return inner;
-            }
-            return null;
-        }
-
         private static DocumentInfo Doc(string name, Controller controller)
         {
             return new DocumentInfo { Name = name, Text = name, Tag = controller };
-        }
-
-        /// <summary>Shows the view in a floating window, as the parameter window holds it.</summary>
-        private static Form Host(Control view)
-        {
-            var form = new Form { Width = 700, Height = 500 };
-            view.Dock = DockStyle.Fill;
-            form.Controls.Add(view);
-            form.Show();
-            Application.DoEvents();
-            return form;
         }
 
         /// <summary>J22 system settings: the dynamic brake switched on and saved as the parameter window saves reaches

@@ -13,6 +13,7 @@ using Braneza.DralaRaLab.UI.View;
 using DevExpress.XtraGrid;
 using MelraLia;
 using Xunit;
+using static RobotLab.Tests.TestUi;
 
 namespace RobotLab.Tests
 {
@@ -22,23 +23,6 @@ namespace RobotLab.Tests
     /// </summary>
     public class Views2Tests : IDisposable
     {
-        /// <summary>A service of the main window (its presenter, output and operation-log docks), which the pages
-        /// register with and log to; the main window is not there, so every call does nothing.</summary>
-        private class NoMainWindow<T> : RealProxy
-        {
-            public NoMainWindow() : base(typeof(T)) { }
-
-            public static T Service => (T)new NoMainWindow<T>().GetTransparentProxy();
-
-            public override IMessage Invoke(IMessage msg)
-            {
-                var call = (IMethodCallMessage)msg;
-                Type type = ((MethodInfo)call.MethodBase).ReturnType;
-                object result = type != typeof(void) && type.IsValueType ? Activator.CreateInstance(type) : null;
-                return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
-            }
-        }
-
         public Views2Tests()
         {
             ServiceLocator.Instance().AddService(NoMainWindow<IMainViewPresenterService>.Service);
@@ -64,28 +48,6 @@ namespace RobotLab.Tests
             Command.SendCommand(builder.Controller.PathCode, (uint)Braneza.DralaRaLab.BLL.Core.CommandType.ACTIVE_CONTROLLER, true);
             Assert.True(await builder.Controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
             return builder.Controller;
-        }
-
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            foreach (Control c in parent.Controls)
-            {
-                if (c.Name == name && c is T found) return found;
-                var inner = Find<T>(c, name);
-                if (inner != null) return inner;
-            }
-            return null;
-        }
-
-        /// <summary>Shows the view in a window, as the document tab holds it.</summary>
-        private static Form Host(Control view)
-        {
-            var form = new Form { Width = 700, Height = 500 };
-            view.Dock = DockStyle.Fill;
-            form.Controls.Add(view);
-            form.Show();
-            Application.DoEvents();
-            return form;
         }
 
         /// <summary>J24 working condition (Monitor -> 工况监控): the page shows, per axis, the load ratio and the present

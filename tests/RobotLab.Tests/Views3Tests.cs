@@ -16,17 +16,13 @@ using Braneza.DralaRaLab.UI.View;
 using DevExpress.XtraGrid;
 using MelraLia;
 using Xunit;
+using static RobotLab.Tests.TestUi;
 
 namespace RobotLab.Tests
 {
     /// <summary>The views of 031 from N to R, opened as the IDE opens them.</summary>
     public class Views3Tests
     {
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return parent.Controls.Find(name, true).OfType<T>().First();
-        }
-
         /// <summary>
         /// J36: the operation-log dock lists today's log file of the IDE's Log folder, newest first.
         /// </summary>

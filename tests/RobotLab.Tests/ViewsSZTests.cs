@@ -33,20 +33,6 @@ namespace RobotLab.Tests
             return builder.Controller;
         }
 
-        /// <summary>The main window's service as a view's presenter registers with it: it keeps nothing.</summary>
-        private class NoMainWindow : RealProxy
-        {
-            public NoMainWindow() : base(typeof(IMainViewPresenterService)) { }
-
-            public override IMessage Invoke(IMessage msg)
-            {
-                var call = (IMethodCallMessage)msg;
-                Type type = ((MethodInfo)call.MethodBase).ReturnType;
-                object value = type.IsValueType && type != typeof(void) ? Activator.CreateInstance(type) : null;
-                return new ReturnMessage(value, null, 0, call.LogicalCallContext, call);
-            }
-        }
-
         /// <summary>J23: the project's user alarm texts (用户自定义报警). A text typed into a row is saved at once to
         /// Data\UserDefineWarning.jsn and the controller is marked for synchronisation; a text longer than 40
         /// characters is refused in the cell and not saved.</summary>
@@ -57,7 +43,7 @@ namespace RobotLab.Tests
             Directory.CreateDirectory(dir);
             string prj = Path.Combine(dir, "Demo.prj");
             File.WriteAllText(prj, Newtonsoft.Json.JsonConvert.SerializeObject(new RcProjectData()));
-            ServiceLocator.Instance().AddService((IMainViewPresenterService)new NoMainWindow().GetTransparentProxy());
+            ServiceLocator.Instance().AddService(NoMainWindow<IMainViewPresenterService>.Service);
             var form = new Form();
             try
             {

@@ -1,0 +1,42 @@
+using System.Windows.Forms;
+
+namespace RobotLab.Tests
+{
+    /// <summary>Finding a view's controls and showing a view in a window, as the document tab holds it.</summary>
+    internal static class TestUi
+    {
+        /// <summary>The first control below the parent with this name and type; null when there is none.</summary>
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c.Name == name && c is T found) return found;
+                var inner = Find<T>(c, name);
+                if (inner != null) return inner;
+            }
+            return null;
+        }
+
+        /// <summary>The first control below the parent of this type; null when there is none.</summary>
+        public static T Find<T>(Control parent) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is T found) return found;
+                var inner = Find<T>(c);
+                if (inner != null) return inner;
+            }
+            return null;
+        }
+
+        public static Form Host(Control view)
+        {
+            var form = new Form { Width = 900, Height = 700 };
+            view.Dock = DockStyle.Fill;
+            form.Controls.Add(view);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+    }
+}
