@@ -255,13 +255,18 @@ namespace RobotLab.Tests
                 for (int i = 0; i < 100 && controller.GetEmergenceState() != 1; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
                 Assert.Equal(1, controller.GetEmergenceState());
                 vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
+                vc.Command("ChangeMode", (int)M_RunMode.RUN_MODE_TEACH); // teaching, no program running
+                vc.RunStatus = 0;
                 object released = null;
                 WhileModal(() => Click(brake), dialog =>
                 {
                     if (!(dialog is BrakeSubView)) return;
                     opened = true;
+                    // The buttons follow the brake states that the page polls from the controller.
+                    Control open = Find<Control>(dialog, "btnOpen");
+                    for (int i = 0; i < 200 && !open.Enabled; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
                     Click(Find<Control>(dialog, "rbJ1"));
-                    Click(Find<Control>(dialog, "btnOpen"));
+                    Click(open);
                     Command.GetData(controller.PathCode, (uint)RobotControllerParaType.BRAKE_STATE_GET, ref released);
                 });
                 Assert.True(opened);

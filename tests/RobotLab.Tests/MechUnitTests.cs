@@ -14,6 +14,7 @@ using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.UI.View;
 using MelraLia;
 using Xunit;
+using static RobotLab.Tests.TestUi;
 
 namespace RobotLab.Tests
 {
@@ -23,23 +24,6 @@ namespace RobotLab.Tests
     /// </summary>
     public class MechUnitTests : IDisposable
     {
-        /// <summary>A service of the main window or the workstation tree that the pages register with, log to or
-        /// ask; neither is there, so every call does nothing.</summary>
-        private class NoMainWindow<T> : RealProxy
-        {
-            public NoMainWindow() : base(typeof(T)) { }
-
-            public static T Service => (T)new NoMainWindow<T>().GetTransparentProxy();
-
-            public override IMessage Invoke(IMessage msg)
-            {
-                var call = (IMethodCallMessage)msg;
-                Type type = ((MethodInfo)call.MethodBase).ReturnType;
-                object result = type != typeof(void) && type.IsValueType ? Activator.CreateInstance(type) : null;
-                return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
-            }
-        }
-
         /// <summary>A connected controller of the workstation, built and activated as the workstation does; the
         /// workstation tree (no node active there) answers the pages that ask it.</summary>
         private static async Task<Controller> ConnectedController()
@@ -71,27 +55,6 @@ namespace RobotLab.Tests
             ServiceLocator.Instance().RemoveService<IMainViewPresenterService>();
             ServiceLocator.Instance().RemoveService<IOutputViewPresenterService>();
             ServiceLocator.Instance().RemoveService<IOperationLogService>();
-        }
-
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            foreach (Control c in parent.Controls)
-            {
-                if (c.Name == name && c is T found) return found;
-                var inner = Find<T>(c, name);
-                if (inner != null) return inner;
-            }
-            return null;
-        }
-
-        private static Form Host(Control view)
-        {
-            var form = new Form { Width = 900, Height = 700 };
-            view.Dock = DockStyle.Fill;
-            form.Controls.Add(view);
-            form.Show();
-            Application.DoEvents();
-            return form;
         }
 
         private static void Mouse(Control control, string method)
@@ -192,6 +155,56 @@ namespace RobotLab.Tests
                 Assert.Equal(100, saved.UFrame.Data[0]);
             }
             Environment.CurrentDirectory = cwd;
+            controller.Disconnect(false);
+        }
+
+        /// <summary>The workstation tree's service whose active controller is the given one.</summary>
+        private class ActiveWorkstation : RealProxy
+        {
+            private readonly string _active;
+
+            public ActiveWorkstation(string active) : base(typeof(IWorkstationViewPresenterService)) { _active = active; }
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                Type type = ((MethodInfo)call.MethodBase).ReturnType;
+                object result = call.MethodName == "get_CurActivatedRcPathCode" ? _active
+                    : type != typeof(void) && type.IsValueType ? Activator.CreateInstance(type) : null;
+                return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
+            }
+        }
+
+        /// <summary>J27 mechanical units (外设配置 -> 机械单元配置): 新建 with the dialog's default type and name
+        /// creates the unit on the controller; renaming it to a name another unit has is refused.</summary>
+        [Fact]
+        public async Task NewMechUnitReachesControllerAndDuplicateRenameRefused()
+        {
+            Controller controller = await ConnectedController();
+            var vc = FennoRex.VirtualController.Instance;
+            vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
+            controller.UserAuthority.Authority = M_EUSER_MODE.USER_EDIT;
+            ControllerManager.RobotControllers[controller.PathCode] = controller;
+            ServiceLocator.Instance().RemoveService<IWorkstationViewPresenterService>();
+            ServiceLocator.Instance().AddService((IWorkstationViewPresenterService)new ActiveWorkstation(controller.PathCode).GetTransparentProxy());
+            using (var view = new MechUnitConfigView(new DocumentInfo { Name = "MechUnitConfigView", Text = "机械单元配置", Tag = controller }))
+            using (var host = Host(view))
+            using (CloseMessageBoxes(host))
+            {
+                Find<Button>(view, "btn_New").PerformClick();
+                Application.DoEvents();
+                var unit = MController.GetInstance().GetMechUnitList().Single(u => u.Name == "TRACK_1");
+                Assert.Equal(MMechUnitType.MECH_UNIT_X_AXIS_TRACK, unit.Type);
+
+                var name = Find<Control>(view, "text_MechanicalUnitName");
+                Assert.Equal("TRACK_1", name.Text);
+                name.Text = "ROB_1";
+                typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(name, new object[] { EventArgs.Empty });
+                Assert.Equal(new[] { "ROB_1", "TRACK_1" }, MController.GetInstance().GetMechUnitList().Select(u => u.Name).ToArray());
+            }
+            vc.MechUnits.RemoveAll(u => u.Item1 != "ROB_1");
+            ServiceLocator.Instance().RemoveService<IWorkstationViewPresenterService>();
+            ServiceLocator.Instance().AddService(NoMainWindow<IWorkstationViewPresenterService>.Service);
             controller.Disconnect(false);
         }
     }
