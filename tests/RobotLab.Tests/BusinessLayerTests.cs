@@ -46,6 +46,7 @@ namespace RobotLab.Tests
             IdeConfig.Refresh();
             Assert.Equal(new[] { @"C:\b\two.sln" }, IdeConfig.Data.RecentRcSolutionFullNames);
             File.Delete(file);
+            IdeConfig.Refresh(); // the defaults again (a six-axis robot) for the tests after this one
         }
 
         /// <summary>The station booked speed as the control-authority manager sets and reads it: by path code through
