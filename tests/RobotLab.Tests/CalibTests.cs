@@ -262,11 +262,10 @@ namespace RobotLab.Tests
                 {
                     if (!(dialog is BrakeSubView)) return;
                     opened = true;
-                    // The buttons follow the brake states that the page polls from the controller.
-                    Control open = Find<Control>(dialog, "btnOpen");
-                    for (int i = 0; i < 200 && !open.Enabled; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+                    // The page releases only a joint that its last poll of the controller read engaged.
+                    for (int i = 0; i < 200 && BrakeBusiness.Instance.BrakeState?[0] != 1; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
                     Click(Find<Control>(dialog, "rbJ1"));
-                    Click(open);
+                    Click(Find<Control>(dialog, "btnOpen"));
                     Command.GetData(controller.PathCode, (uint)RobotControllerParaType.BRAKE_STATE_GET, ref released);
                 });
                 Assert.True(opened);
