@@ -81,7 +81,8 @@ namespace RobotLab.Tests
         public async Task VirtualControllerIsCreatedStartedAndStopped()
         {
             // A virtual controller shows or hides nodes of the workstation tree, which is not there.
-            if (!ServiceLocator.Instance().ContainsService<IWorkstationViewPresenterService>())
+            bool ownTree = !ServiceLocator.Instance().ContainsService<IWorkstationViewPresenterService>();
+            if (ownTree)
                 ServiceLocator.Instance().AddService(NoMainWindow<IWorkstationViewPresenterService>.Service);
             string app = NewFolder("vc");
             string version = app + Vc.RelativeVersionPath + "\\V1";
@@ -139,6 +140,8 @@ namespace RobotLab.Tests
                 vc.CloseItemProcess(vc);
                 MController.GetInstance().MSetControllerType(0);
                 Directory.Delete(app, true);
+                if (ownTree)
+                    ServiceLocator.Instance().RemoveService<IWorkstationViewPresenterService>();
             }
         }
 
