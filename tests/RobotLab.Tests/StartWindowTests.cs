@@ -149,6 +149,7 @@ namespace RobotLab.Tests
         [Fact]
         public void J2_TheLanguageViewListsTheControllersLanguagesAndRefusesAChangeWhileDisconnected()
         {
+            MController.GetInstance().GetConnection().Disconnect();
             Start();
             Click("barButtonLanguage");
             LanguageView view = Application.OpenForms.Cast<Form>().SelectMany(All).OfType<LanguageView>().Distinct().Single();
@@ -173,6 +174,8 @@ namespace RobotLab.Tests
 
             Click("barButtonLocalSetting");
             LocalSettingView view = All(_main).OfType<LocalSettingView>().Single();
+            // A manager or the factory saves without the password; an operator is asked for it.
+            ControllerManager.GetActiveController().UserAuthority.Authority = M_EUSER_MODE.USER_CUSTOMER;
             string config = typeof(LocalSettingView).Assembly.Location + ".config";
             string saved = File.ReadAllText(config);
             bool refused = false;
