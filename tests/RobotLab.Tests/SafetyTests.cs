@@ -80,6 +80,8 @@ namespace RobotLab.Tests
             Assert.True(await controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
             DataSerManage.Inst().MChangeMode((int)M_RunMode.RUN_MODE_TEACH);
             controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
+            // Control as the safety pages take it to be the software's (another test may have left another holder).
+            FennoRex.VirtualController.Instance.ControlAuthority = 0;
             ControllerManager.RobotControllers[controller.PathCode] = controller;
             Active = controller;
             return controller;
