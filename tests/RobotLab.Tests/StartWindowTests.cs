@@ -71,6 +71,7 @@ namespace RobotLab.Tests
                 if (!_services.ContainsKey(entry.Key) && (entry.Value is Control || entry.Value is DocumentControlFactory
                     || entry.Value.GetType().Namespace == "Braneza.DralaRaLab.UI.Presenter"))
                     services.Remove(entry.Key);
+            foreach (var entry in _services) services[entry.Key] = entry.Value;
             DocumentControlFactory.Parent = null;
             _restoreEvents.ForEach(restore => restore());
             Environment.CurrentDirectory = _cwd;
@@ -96,6 +97,8 @@ namespace RobotLab.Tests
             // The factory registers itself once per process (as it is built); an earlier test removed it again.
             ServiceLocator.Instance().AddService(DocumentControlFactory.Instance());
             RcInterpreter.Inst();
+            // The window's workstation tree registers itself; a stand-in another test left would be found instead.
+            ServiceLocator.Instance().RemoveService<IWorkstationViewPresenterService>();
             _main = new FrameMain(new string[0]);
             _main.Show();
             Pump(1000);
