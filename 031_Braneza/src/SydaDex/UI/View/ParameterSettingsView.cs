@@ -85,6 +85,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             Controller = (Controller)param.Tag;
             InitializeComponent();
+            ControlItemShowStrategyObj = new ControlItemShowStrategy(buttonSave, Controller, ControlItemShowStrategy.Type.Enble);
 
             // 选择菜单指定不显示展开和折叠
             treeList.OptionsMenu.ShowExpandCollapseItems = false;
