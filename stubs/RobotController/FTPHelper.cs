@@ -124,7 +124,7 @@ namespace FennoRex
             foreach (var e in entries)
             {
                 string n = Path.GetFileName(e);
-                if (n == ".ftpusers") continue;
+                if (n == ".ftpusers" || n == VirtualController.PasswordFile) continue;
                 if (!withAttr) { names.Add(n); continue; }
                 bool dir = Directory.Exists(e);
                 names.Add(string.Join(">", dir ? "d" : "f", n,

@@ -71,7 +71,8 @@ namespace FennoRex
         /// <summary>The mechanical units (name, type, axis count); the first is the active one.</summary>
         public readonly List<Tuple<string, int, int>> MechUnits = new List<Tuple<string, int, int>> { Tuple.Create("ROB_1", 0, 6) };
         public int ActiveMechUnit;
-        public int IndAxisMoving;
+        /// <summary>Whether an independent axis has moved, as IsAnyIndAxisOnMoving answers: 0 one has, 1 none.</summary>
+        public int IndAxisMoving = 1;
         public int ZeroPointCalibrateMode;
         public byte SafeDoorState;
         public int IdentifyFunctionType;
@@ -165,6 +166,11 @@ namespace FennoRex
         public int Write(string key, params object[] values)
         {
             if (!Connected) return ErrNotConnected;
+            if (PasswordName(key) != null)
+            {
+                WritePassword(PasswordName(key), Convert.ToString(values[0], System.Globalization.CultureInfo.InvariantCulture));
+                return 0;
+            }
             lock (_values) { _values[key] = values; }
             if (!Apply(key, values.Length > 0 ? values[0] : null))
                 Raise(key, values.Length == 1 ? values[0] : values);
@@ -185,6 +191,7 @@ namespace FennoRex
                 case "CoordType": CoordType = Convert.ToInt32(value); Raise("CoordType", CoordType); return true;
                 case "ElecMachiEnable": ServoEnabled = Convert.ToInt64(value) != 0; Raise("ServoEnabled", ServoEnabled); return true;
                 case "MechaLock": MechLock = Convert.ToInt64(value) != 0; Raise("MechLock", MechLock); return true;
+                case "CtlAuthority": ControlAuthority = Convert.ToInt32(value); return true;
                 case "RmtIoSubMode": RmtIoSubMode = Convert.ToInt32(value); return true;
                 case "RmtIoStopEnableState": RmtIoStopEnableState = Convert.ToInt32(value); return true;
                 case "EmgeStopOn": EmergencyStop = true; Raise("EmergencyStop", true); return true;
@@ -276,6 +283,8 @@ namespace FennoRex
                 case "CoordType": state = CoordType; break;
                 case "RmtIoSubMode": state = RmtIoSubMode; break;
                 case "RmtIoStopEnableState": state = RmtIoStopEnableState; break;
+                case "CtlAuthority": state = ControlAuthority; break;
+                default: if (PasswordName(key) != null) state = ReadPassword(PasswordName(key)); break;
             }
             if (state != null) return (T)Convert.ChangeType(state, typeof(T));
             object[] v;
@@ -291,7 +300,40 @@ namespace FennoRex
 
         public bool Has(string key)
         {
+            if (PasswordName(key) != null) return ReadPassword(PasswordName(key)) != null;
             lock (_values) { return _values.ContainsKey(key); }
+        }
+
+        /// <summary>
+        /// The controller's password store: the "name:password" lines of this file in Root, name being a user
+        /// mode's number (the passwords written as "UserPwd/&lt;mode&gt;") or "safety" (the functional-safety
+        /// password, "SafeParaPassword"); none by default.
+        /// </summary>
+        public const string PasswordFile = ".passwords";
+
+        private static string PasswordName(string key)
+        {
+            if (key == "SafeParaPassword") return "safety";
+            return key.StartsWith("UserPwd/", StringComparison.Ordinal) ? key.Substring("UserPwd/".Length) : null;
+        }
+
+        /// <summary>The password stored under name; null when there is none.</summary>
+        private string ReadPassword(string name)
+        {
+            string file = Path.Combine(Root, PasswordFile);
+            if (!File.Exists(file)) return null;
+            foreach (string line in File.ReadAllLines(file))
+                if (line.StartsWith(name + ":", StringComparison.Ordinal)) return line.Substring(name.Length + 1);
+            return null;
+        }
+
+        private void WritePassword(string name, string password)
+        {
+            string file = Path.Combine(Root, PasswordFile);
+            var lines = File.Exists(file) ? new List<string>(File.ReadAllLines(file)) : new List<string>();
+            lines.RemoveAll(l => l.StartsWith(name + ":", StringComparison.Ordinal));
+            lines.Add(name + ":" + password);
+            File.WriteAllLines(file, lines);
         }
 
         /// <summary>The keys of the written values that start with prefix.</summary>
