@@ -716,11 +716,12 @@ namespace FennoRex
             return VirtualController.Instance.Command("AlignStop") == 0;
         }
 
-        /// <summary>Jogs one axis while the key is pressed (press state 1) and stops it on release.</summary>
+        /// <summary>Jogs one axis while the key is pressed (press state 1) and stops it on release (VirtualController.Jog).</summary>
         public bool AxisMove(int axis, int direction, int pressState)
         {
             var vc = VirtualController.Instance;
             if (!vc.Connected || (pressState != 0 && !vc.ServoEnabled)) return false;
+            vc.Jog(axis, direction, pressState != 0);
             return vc.Command("AxisMove", axis, direction, pressState) == 0;
         }
 

@@ -51,7 +51,8 @@ namespace FennoRex
         public int Speed = 100;
         public int MoveStepGrade;
         public int CoordType = 1;
-        public int PosFormat;
+        /// <summary>The position format (MPosFormat): joint (1) at the start.</summary>
+        public int PosFormat = 1;
         public int CurrentTool;
         public int CurrentWobj;
         public int CurrentLoad;
@@ -158,8 +159,38 @@ namespace FennoRex
 
         public void Disconnect()
         {
+            Jog(0, 0, false);
             Connected = false;
             Raise("Connection", false);
+        }
+
+        /// <summary>Milliseconds between two steps of a jog.</summary>
+        public const int JogTick = 100;
+        private System.Threading.Timer _jog;
+        private readonly object _jogSync = new object();
+
+        /// <summary>
+        /// Jogging: while a jog key is held (pressed) the axis (counted from 1) moves every JogTick ms by Speed/100,
+        /// forward for direction 0 and back for 1, while the servo is on: in the joint coordinate system (CoordType 1)
+        /// its joint (degrees), otherwise that Cartesian coordinate; each step is reported as a position change.
+        /// A release, another key or the end of the connection stops it.
+        /// </summary>
+        public void Jog(int axis, int direction, bool pressed)
+        {
+            lock (_jogSync)
+            {
+                if (_jog != null) _jog.Dispose();
+                _jog = null;
+                double[] pos = CoordType == 1 ? JointPos : CartPos;
+                if (!pressed || axis < 1 || axis > pos.Length) return;
+                double step = (direction == 0 ? 1 : -1) * Speed / 100.0;
+                _jog = new System.Threading.Timer(_ =>
+                {
+                    if (!ServoEnabled) return;
+                    pos[axis - 1] += step;
+                    Raise("Position", null);
+                }, null, JogTick, JogTick);
+            }
         }
 
         /// <summary>Stores a written value set; returns 0 or ErrNotConnected.</summary>

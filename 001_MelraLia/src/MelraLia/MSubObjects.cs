@@ -280,13 +280,15 @@ namespace MelraLia
         }
 
         /// <summary>
-        /// 当前笛卡尔位置(x, y, z, a, b, c)
+        /// 当前位置, 按当前位置格式: 关节格式为8个关节值, 其余为笛卡尔位置(x, y, z, a, b, c)
         /// </summary>
         public unsafe double[] GetCurrentPosition()
         {
-            double* um = stackalloc double[M_Constants.CARTESIAN_DOF];
-            _position->GetCurPos(um, M_Constants.CARTESIAN_DOF);
-            double[] pos = new double[M_Constants.CARTESIAN_DOF];
+            bool joint = GetPosFormat() == MPosFormat.FORMAT_JOINT;
+            int count = joint ? 8 : M_Constants.CARTESIAN_DOF;
+            double* um = stackalloc double[count];
+            if (joint) _position->GetCurJPos(um, count); else _position->GetCurPos(um, count);
+            double[] pos = new double[count];
             for (int i = 0; i < pos.Length; i++)
                 pos[i] = um[i];
             return pos;
