@@ -223,6 +223,8 @@ namespace FennoRex
                 case "ElecMachiEnable": ServoEnabled = Convert.ToInt64(value) != 0; Raise("ServoEnabled", ServoEnabled); return true;
                 case "MechaLock": MechLock = Convert.ToInt64(value) != 0; Raise("MechLock", MechLock); return true;
                 case "CtlAuthority": ControlAuthority = Convert.ToInt32(value); return true;
+                // A save of the parameters (the flag 1..10 while saving) is done at once: the flag reads 0 again.
+                case "FileSaveFlag": lock (_values) { _values["FileSaveFlag"] = new object[] { 0 }; } return true;
                 case "RmtIoSubMode": RmtIoSubMode = Convert.ToInt32(value); return true;
                 case "RmtIoStopEnableState": RmtIoStopEnableState = Convert.ToInt32(value); return true;
                 case "EmgeStopOn": EmergencyStop = true; Raise("EmergencyStop", true); return true;
@@ -272,13 +274,17 @@ namespace FennoRex
         /// <summary>
         /// The controller takes the project sent into SentProjectFolder as the project at path
         /// ("/robot/TeachProgram/name"; "/robot" is the folder's root): its files are copied there
-        /// and it becomes the active project.
+        /// and it becomes the active project, parsed (ProjectParserFlag 1).
         /// </summary>
         private void SyncProject(string path)
         {
             string rel = path.StartsWith("/robot/", StringComparison.Ordinal) ? path.Substring("/robot/".Length) : path;
             CopyTree(MapPath(SentProjectFolder), MapPath(rel));
-            lock (_values) { _values["ActiveProjectDir"] = new object[] { Path.GetFileName(rel.TrimEnd('/')) }; }
+            lock (_values)
+            {
+                _values["ActiveProjectDir"] = new object[] { Path.GetFileName(rel.TrimEnd('/')) };
+                _values["ProjectParserFlag"] = new object[] { (sbyte)1 };
+            }
         }
 
         private static void CopyTree(string src, string dest)

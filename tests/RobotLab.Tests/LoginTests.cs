@@ -1,0 +1,174 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.UI.View;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using VirtualController = FennoRex.VirtualController;
+using MelraLia;
+using Xunit;
+using static RobotLab.Tests.TestUi;
+
+namespace RobotLab.Tests
+{
+    /// <summary>
+    /// J7 (log-in, control authority) and J15 (jogging) from the main window (the start-window tests' start),
+    /// its controller connected to the stand-in, whose root is a folder of the test's own.
+    /// </summary>
+    public class LoginTests : IDisposable
+    {
+        private readonly StartWindowTests _window = new StartWindowTests();
+        private readonly string _oldRoot = Environment.GetEnvironmentVariable("RobotControllerRoot");
+        private readonly string _root = Path.Combine(Path.GetTempPath(), "rc-login-" + Guid.NewGuid().ToString("N"));
+        private Controller _controller;
+        private FrameMain _main;
+
+        public LoginTests()
+        {
+            Directory.CreateDirectory(_root);
+            Environment.SetEnvironmentVariable("RobotControllerRoot", _root);
+        }
+
+        public void Dispose()
+        {
+            var vc = VirtualController.Instance;
+            vc.Jog(0, 0, false);
+            vc.ServoEnabled = false;
+            Array.Clear(vc.JointPos, 0, vc.JointPos.Length);
+            vc.ControlAuthority = 0;
+            vc.Remove("ActiveProjectDir");
+            vc.Remove("ProjectParserFlag");
+            _controller?.Disconnect(false);
+            _window.Dispose();
+            Environment.SetEnvironmentVariable("RobotControllerRoot", _oldRoot);
+            Directory.Delete(_root, true);
+        }
+
+        /// <summary>The main window, its workstation's controller connected to the stand-in.</summary>
+        private void Connected()
+        {
+            _main = _window.Start();
+            _controller = ControllerManager.GetActiveController();
+            Assert.True(_controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false).Result);
+            StartWindowTests.Pump();
+            Assert.True(_controller.IsConnected());
+        }
+
+        /// <summary>Clicks the quick-bar item and works on the view of type T in the modal window it opens; the
+        /// window is closed afterwards if it is still open.</summary>
+        private void InDialog<T>(string item, Action<T> act) where T : Control
+        {
+            Exception failed = null;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                T view = Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).SelectMany(StartWindowTests.All).OfType<T>().FirstOrDefault();
+                if (view == null) return;
+                timer.Stop();
+                try { act(view); } catch (Exception ex) { failed = ex; }
+                Form form = view.FindForm();
+                if (form != null && form.Visible) form.Close();
+            };
+            timer.Start();
+            _window.Click(item);
+            timer.Dispose();
+            if (failed != null) throw failed;
+        }
+
+        [Fact]
+        public void J7_AManagerLogsInWithThePasswordOfTheControllersFileAWrongOneIsRefusedAndAChangeIsKept()
+        {
+            string passwords = Path.Combine(_root, VirtualController.PasswordFile);
+            File.WriteAllText(passwords, "3:135790\n");
+            Connected();
+            InDialog<UserLoginView>("barBtnUserLogin", view =>
+            {
+                Find<ComboBoxEdit>(view, "comboUserType").Text = UserAuthority.UserNameDict[M_EUSER_MODE.USER_MANAGE];
+                Find<TextEdit>(view, "editPassword").Text = "246810";
+                Find<SimpleButton>(view, "btnLogin").PerformClick();
+                Assert.Equal(M_EUSER_MODE.USER_CUSTOMER, _controller.UserAuthority.Authority);
+                Assert.True(view.FindForm().Visible);
+                Find<TextEdit>(view, "editPassword").Text = "135790";
+                Find<SimpleButton>(view, "btnLogin").PerformClick();
+            });
+            Assert.Equal(M_EUSER_MODE.USER_MANAGE, _controller.UserAuthority.Authority);
+
+            InDialog<UserLoginView>("barBtnUserLogin", view =>
+            {
+                Find<CheckEdit>(view, "checkEditPwModify").Checked = true;
+                Find<TextEdit>(view, "editOldPw").Text = "135790";
+                Find<TextEdit>(view, "editNewPw").Text = "112358";
+                Find<TextEdit>(view, "editConfirm").Text = "112358";
+                Find<SimpleButton>(view, "btnConfirmModify").PerformClick();
+            });
+            Assert.Equal(new[] { "3:112358" }, File.ReadAllLines(passwords));
+        }
+
+        /// <summary>Switches the control authority in the window 控制权限 opens to the one of the radio button.</summary>
+        private void SwitchTo(string radio)
+        {
+            InDialog<ControlAuthoritySubView>("barBtnRobotControl", view =>
+            {
+                Find<RadioButton>(view, radio).PerformClick();
+                Find<SimpleButton>(view, "btnChangeCtrlAuthority").PerformClick();
+            });
+        }
+
+        [Fact]
+        public void J7_AManagerHandsControlToTheRemoteClientAndBackToThisSoftware()
+        {
+            Connected();
+            _controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
+            // The controller holds a parsed project, as after a project was sent to it.
+            Assert.Equal(0, VirtualController.Instance.Write("SyncProjectInfo", "/robot/TeachProgram/demo"));
+            var status = StartWindowTests.Field<BarButtonItem>(_main, "barBtnStatusCtrlAuthority");
+
+            SwitchTo("radioRemoteNetDevClient");
+            Assert.Equal(M_CTL_AUTHORITY.AUTHORITY_RMT_ETHERNET, MController.GetInstance().GetControlAuthority());
+            Assert.Contains(CtrlAuthority.CtrlAuthorityNameDict[M_CTL_AUTHORITY.AUTHORITY_RMT_ETHERNET], status.Caption);
+
+            SwitchTo("radioPcPlatform");
+            Assert.Equal(M_CTL_AUTHORITY.AUTHORITY_TEACHPAD, MController.GetInstance().GetControlAuthority());
+            Assert.Contains("DralaRaLab", status.Caption);
+        }
+
+        /// <summary>Holds the jog button pressed for the time given, then lets it go.</summary>
+        private static void Hold(Control button, int ms)
+        {
+            MethodInfo down = typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance);
+            MethodInfo up = typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance);
+            down.Invoke(button, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+            StartWindowTests.Pump(ms);
+            up.Invoke(button, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+            StartWindowTests.Pump();
+        }
+
+        [Fact]
+        public void J15_HoldingJ1PlusTurnsJointOneUntilReleasedAndJ2MinusTurnsJointTwoBack()
+        {
+            Connected();
+            Assert.True(_controller.SetEnable());
+            _window.Click("barButtonRobotManualMove");
+            AxisControlViewV22 view = StartWindowTests.All(_main).OfType<AxisControlViewV22>().Single();
+            double[] joints = VirtualController.Instance.JointPos;
+
+            Hold(StartWindowTests.All(view).OfType<SimpleButton>().Single(b => b.Text == "J1+" && b.Visible), 600);
+            double j1 = joints[0];
+            Assert.True(j1 > 0);
+            StartWindowTests.Pump();
+            Assert.Equal(j1, joints[0]);
+            string shown = "J1:" + j1.ToString("0.000", CultureInfo.InvariantCulture);
+            Assert.Contains(shown, StartWindowTests.Field<BarButtonItem>(_main, "barBtnStatusCoordInfo").Caption);
+            Assert.Contains(shown, Find<Control>(view, "labPosition").Text);
+
+            Hold(StartWindowTests.All(view).OfType<SimpleButton>().Single(b => b.Text == "J2-" && b.Visible), 600);
+            Assert.True(joints[1] < 0);
+            Assert.Equal(j1, joints[0]);
+        }
+    }
+}
