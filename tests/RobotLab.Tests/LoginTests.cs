@@ -43,6 +43,7 @@ namespace RobotLab.Tests
             vc.ControlAuthority = 0;
             vc.Remove("ActiveProjectDir");
             vc.Remove("ProjectParserFlag");
+            vc.Remove("CurSysLoginMode");
             _controller?.Disconnect(false);
             _window.Dispose();
             Environment.SetEnvironmentVariable("RobotControllerRoot", _oldRoot);
