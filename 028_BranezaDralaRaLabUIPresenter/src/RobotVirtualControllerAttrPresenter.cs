@@ -72,6 +72,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // Lets RobotController call back here to reset the connection state when the
             // controller service is closed or fails to reconnect.
             RobotController.VirtualControllerReConnectDelegate = new Action<object, bool>(OnNotitfyCloseVirtualControllerServiceAsync);
+            if (base.View.Controller != null) base.View.Controller.ConnectedStatusChanged += OnConnectedChanged;
         }
 
         private void OnConnectedChanged(object sender, System.EventArgs e)
@@ -90,7 +91,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// <param name="e"></param>
         public void OnViewHandleDistroyed(object sender, System.EventArgs e)
         {
-
+            if (base.View.Controller != null) base.View.Controller.ConnectedStatusChanged -= OnConnectedChanged;
         }
 
         /// <summary>

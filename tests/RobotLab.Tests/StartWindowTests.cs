@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -217,6 +218,90 @@ namespace RobotLab.Tests
             var viewer = Field<System.Diagnostics.Process>(_main, "_manualDocProcess");
             Assert.EndsWith(Path.Combine("Manuals", "ZH-CN", "用户手册.chm"), viewer.StartInfo.FileName);
             Assert.Throws<InvalidOperationException>(() => viewer.Id);
+        }
+        /// <summary>J6 from the controller node's 虚拟控制器 entry: the wizard refuses a name with other than letters and
+        /// digits and creates VC1 from the installed version; the page lists it, connecting it starts its runtime and
+        /// connects to it as the virtual controller, disconnecting closes and stops it.</summary>
+        [Fact]
+        public void J6_AVirtualControllerIsCreatedWithTheWizardStartedConnectedAndStopped()
+        {
+            MController.GetInstance().GetConnection().Disconnect();
+            string vcRoot = Path.Combine(Application.StartupPath, "VC"), version = Path.Combine(vcRoot, "Versions", "V1");
+            Assert.False(Directory.Exists(vcRoot));
+            foreach (var (file, text) in new[] { ("rootfs/bin/controller.exe", ""), ("motion/dsp_Six.exe", ""),
+                ("rootfs/mnt/robotcfg/InoControlConf/robotConf/initConf/motioncfg.ini", "Cycle=4"),
+                ("params/Standard/Body/ArticulatedArm_A/IR-R7-70.json", "{}"), ("params/Standard/Cabinet/CAB1.json", "{}"),
+                ("params/Standard/dspfw_mapping.list", "IR-R7-70:ArticulatedArm_A"), ("params/Standard/dsp_pf.list", "CAB1:IR-R7-70"),
+                ("params/Standard/version", "V1"), ("rootfs/robot/SystemInfo/CreateSoftLink.bat", "") })
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(version, file)));
+                File.WriteAllText(Path.Combine(version, file), text);
+            }
+            string cwd = Environment.CurrentDirectory;
+            try
+            {
+                Start();
+                Environment.CurrentDirectory = Application.StartupPath;
+                // The controller node's context entry, as the tree runs it on the node.
+                var tree = (Braneza.DralaRaLab.UI.Presenter.WorkstationViewPresenter)All(_main).OfType<WorkstationView>().Single().Presenter;
+                DataRow node = tree.WorkstationNodes.Select("NodeType=" + (uint)NodeItemType.ROBOT_CONTROLLER)[0];
+                var entry = new ControllerContextManager(ControllerManager.GetActiveController()).GetOperation()["虚拟控制器"];
+                tree.OnExecuteWorkstationContext(null, new Braneza.DralaRaLab.BLL.EventArgs.WorkstationContextEventArgs(entry, tree.WorkstationNodes.Rows.IndexOf(node)));
+                Pump();
+                VirtualControllerAttrView view = All(_main).OfType<VirtualControllerAttrView>().Single();
+                Field<SimpleButton>(view, "Btn_Connect").PerformClick();
+                Assert.Equal("请选择虚拟控制器", Field<LabelControl>(view, "label_Msg").Text);
+
+                bool refused = false;
+                var timer = new Timer { Interval = 300 };
+                timer.Tick += (s, e) =>
+                {
+                    var wizard = Application.OpenForms.OfType<FrmCreateVirtualControllerWizard>().FirstOrDefault(f => f.Visible);
+                    if (wizard == null) return;
+                    timer.Stop();
+                    Field<TextBox>(wizard, "txtDeviceName").Text = "vc_1";
+                    refused = !Field<SimpleButton>(wizard, "btnNext").Enabled;
+                    Field<TextBox>(wizard, "txtDeviceName").Text = "VC1";
+                    Field<SimpleButton>(wizard, "btnNext").PerformClick();
+                    Field<ComboBox>(wizard, "cmbProduct").SelectedIndex = 1;
+                    Field<SimpleButton>(wizard, "btnNext").PerformClick();
+                    Field<SimpleButton>(wizard, "btnFinish").PerformClick();
+                };
+                timer.Start();
+                Field<SimpleButton>(view, "Btn_New").PerformClick();
+                timer.Dispose();
+                Assert.True(refused);
+                string store = Path.Combine(vcRoot, "Historys", "VirtualControllers.vc");
+                for (int i = 0; i < 50 && !(File.Exists(store) && File.ReadAllText(store).Contains("VC1")); i++) Pump(100);
+
+                var list = Field<ComboBoxEdit>(view, "comboBox_List");
+                list.Focus();
+                Pump();
+                Assert.Equal(new object[] { "VC1" }, list.Properties.Items.Cast<object>().ToArray());
+                list.SelectedIndex = 0;
+                Field<SimpleButton>(view, "Btn_Connect").PerformClick();
+                Controller controller = ControllerManager.GetActiveController();
+                for (int i = 0; i < 200 && !controller.IsConnected(); i++) Pump(100);
+                Assert.True(controller.IsConnected());
+                Assert.True(RobotController.IsVritualController);
+                Assert.Equal("VC1", ((Braneza.DralaRaLab.BLL.ControllerManager.VirtualController)RobotController.CurrentVirtualController).DeviceName);
+                Assert.True(Field<SimpleButton>(view, "Btn_Disconnect").Enabled);
+
+                Field<SimpleButton>(view, "Btn_Disconnect").PerformClick();
+                Pump();
+                Assert.False(controller.IsConnected());
+                Assert.False(FennoRex.VirtualControllerRuntime.ControllerRunning);
+                Assert.Null(RobotController.CurrentVirtualController);
+                Assert.True(Field<SimpleButton>(view, "Btn_Connect").Enabled);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+                FennoRex.VirtualControllerRuntime.Stop("controller");
+                FennoRex.VirtualControllerRuntime.Stop("dsp_Six");
+                MController.GetInstance().MSetControllerType(0);
+                Directory.Delete(vcRoot, true);
+            }
         }
     }
 }

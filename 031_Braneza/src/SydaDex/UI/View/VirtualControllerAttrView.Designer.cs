@@ -25,9 +25,37 @@ namespace Braneza.DralaRaLab.UI.View
             this.Btn_Connect = new InoSimpleButton();
             this.Btn_Disconnect = new InoSimpleButton();
             this.label_Msg = new InoLabelControl();
+            this.label_List = new InoLabelControl();
+            this.comboBox_List = new InoComboBoxEdit();
+            this.Btn_New = new InoSimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit_Ip.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit_Port.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.comboBox_List.Properties)).BeginInit();
             this.SuspendLayout();
+            // 
+            // label_List
+            // 
+            this.label_List.Location = new System.Drawing.Point(300, 23);
+            this.label_List.Name = "label_List";
+            this.label_List.Size = new System.Drawing.Size(80, 14);
+            this.label_List.Text = UITools.GTR("虚拟控制器");
+            // 
+            // comboBox_List
+            // 
+            this.comboBox_List.Location = new System.Drawing.Point(390, 20);
+            this.comboBox_List.Name = "comboBox_List";
+            this.comboBox_List.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            this.comboBox_List.Size = new System.Drawing.Size(180, 20);
+            this.comboBox_List.Enter += new System.EventHandler(this.comboBox_ListEnter);
+            this.comboBox_List.SelectedIndexChanged += new System.EventHandler(this.comboBox_ListSelectedIndexChanged);
+            // 
+            // Btn_New
+            // 
+            this.Btn_New.Location = new System.Drawing.Point(390, 52);
+            this.Btn_New.Name = "Btn_New";
+            this.Btn_New.Size = new System.Drawing.Size(85, 25);
+            this.Btn_New.Text = UITools.GTR("新建");
+            this.Btn_New.Click += new System.EventHandler(this.Btn_NewClick);
             // 
             // label_Ip
             // 
@@ -90,6 +118,9 @@ namespace Braneza.DralaRaLab.UI.View
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.Btn_New);
+            this.Controls.Add(this.comboBox_List);
+            this.Controls.Add(this.label_List);
             this.Controls.Add(this.label_Msg);
             this.Controls.Add(this.Btn_Disconnect);
             this.Controls.Add(this.Btn_Connect);
@@ -98,10 +129,11 @@ namespace Braneza.DralaRaLab.UI.View
             this.Controls.Add(this.textEdit_Ip);
             this.Controls.Add(this.label_Ip);
             this.Name = "VirtualControllerAttrView";
-            this.Size = new System.Drawing.Size(450, 170);
+            this.Size = new System.Drawing.Size(600, 170);
             this.Load += new System.EventHandler(this.VirtualControllerAttrView_Load);
             ((System.ComponentModel.ISupportInitialize)(this.textEdit_Ip.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit_Port.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.comboBox_List.Properties)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -115,5 +147,8 @@ namespace Braneza.DralaRaLab.UI.View
         private InoSimpleButton Btn_Connect;
         private InoSimpleButton Btn_Disconnect;
         private InoLabelControl label_Msg;
+        private InoLabelControl label_List;
+        private InoComboBoxEdit comboBox_List;
+        private InoSimpleButton Btn_New;
     }
 }

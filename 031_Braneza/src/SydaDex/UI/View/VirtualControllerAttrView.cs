@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using DevExpress.Utils.MVVM;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Core;
@@ -8,9 +10,10 @@ using Braneza.DralaRaLab.UI.Presenter;
 namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
-    /// 虚拟控制器属性页: address and port of the current virtual controller, its connection state
-    /// and a message line, with connect and disconnect. Connect starts the virtual controller's
-    /// service and connects to it through the presenter.
+    /// 虚拟控制器属性页: the virtual controllers the creation wizard saved (新建 opens the wizard),
+    /// address and port of the chosen one, its connection state and a message line, with connect
+    /// and disconnect. Connect starts the chosen virtual controller's service and connects to it
+    /// through the presenter; disconnect closes it and stops its service.
     /// </summary>
     public partial class VirtualControllerAttrView : DevExpress.XtraEditors.XtraUserControl, IVirtaulControllerAttrView
     {
@@ -21,6 +24,7 @@ namespace Braneza.DralaRaLab.UI.View
         private MVVMContext _mvvmContext;
         private RobotVirtualControllerAttrPresenter _presenter;
         private bool _isConnected;
+        private List<VirtualController> _virtualControllers = new List<VirtualController>();
 
         public VirtualControllerAttrView(DocumentInfo param)
         {
@@ -41,6 +45,18 @@ namespace Braneza.DralaRaLab.UI.View
         }
 
         public Controller Controller { get; set; }
+
+        /// <summary>
+        /// The virtual controller chosen in the list (null when none is chosen).
+        /// </summary>
+        private VirtualController ChosenVirtualController
+        {
+            get
+            {
+                int i = comboBox_List.SelectedIndex;
+                return i >= 0 && i < _virtualControllers.Count ? _virtualControllers[i] : null;
+            }
+        }
 
         /// <summary>
         /// The virtual controller the IDE works with (RobotController.CurrentVirtualController).
@@ -137,21 +153,78 @@ namespace Braneza.DralaRaLab.UI.View
             };
         }
 
+        /// <summary>
+        /// Lists the virtual controllers saved in StorePath, keeping the one chosen.
+        /// </summary>
+        private void LoadVirtualControllers()
+        {
+            string chosen = ChosenVirtualController?.DeviceName;
+            _virtualControllers = new VirtualController().GetJsonFile<List<VirtualController>>(StorePath) ?? new List<VirtualController>();
+            comboBox_List.Properties.Items.Clear();
+            comboBox_List.Properties.Items.AddRange(_virtualControllers.Select(v => v.DeviceName).ToArray());
+            comboBox_List.SelectedIndex = _virtualControllers.FindIndex(v => v.DeviceName == chosen);
+        }
+
         private void VirtualControllerAttrView_Load(object sender, EventArgs e)
         {
             ViewLoadEvent?.Invoke(this, e);
+            LoadVirtualControllers();
+        }
+
+        /// <summary>
+        /// The wizard saves the new virtual controller after it closes, so the list is read again
+        /// each time it is entered.
+        /// </summary>
+        private void comboBox_ListEnter(object sender, EventArgs e)
+        {
+            LoadVirtualControllers();
+        }
+
+        private void comboBox_ListSelectedIndexChanged(object sender, EventArgs e)
+        {
+            var vc = ChosenVirtualController;
+            if (vc == null) return;
+            Ip = vc.Ip;
+            Port = vc.Port;
+        }
+
+        private void Btn_NewClick(object sender, EventArgs e)
+        {
+            var wizard = new FrmCreateVirtualControllerWizard(new DocumentInfo
+            {
+                Name = nameof(FrmCreateVirtualControllerWizard),
+                Text = DTOTools.GTR("新建虚拟控制器向导"),
+                Tag = Controller,
+            });
+            wizard.ShowDialog(this);
+            LoadVirtualControllers();
         }
 
         private void Btn_ConnectClick(object sender, EventArgs e)
         {
             Msg = "";
-            ConnectEvent?.Invoke(CurrentVirtualController, e);
+            var vc = ChosenVirtualController;
+            if (vc == null)
+            {
+                Msg = DTOTools.GTR("请选择虚拟控制器");
+                return;
+            }
+            ConnectEvent?.Invoke(vc, e);
         }
 
+        /// <summary>
+        /// Disconnects the virtual controller that runs (the chosen one when none runs).
+        /// </summary>
         private void Btn_DisconnectClick(object sender, EventArgs e)
         {
             Msg = "";
-            DisconnectEvent?.Invoke(CurrentVirtualController, e);
+            var vc = CurrentVirtualController ?? ChosenVirtualController;
+            if (vc == null)
+            {
+                Msg = DTOTools.GTR("请选择虚拟控制器");
+                return;
+            }
+            DisconnectEvent?.Invoke(vc, e);
         }
     }
 }
