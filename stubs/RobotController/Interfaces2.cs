@@ -482,7 +482,10 @@ namespace FennoRex
 
         public static IRobotControllerEvents* Create()
         {
-            return NativeHeap.New<IRobotControllerEvents>();
+            var p = NativeHeap.New<IRobotControllerEvents>();
+            Native.Bind(p, (int)Marshal.OffsetOf(typeof(IRobotControllerEvents), nameof(OnSignalReducerDataReadyStateChanged)),
+                "SignalReducerDataReady", "SignalReducerDataReadyChanged");
+            return p;
         }
     }
 

@@ -9,7 +9,7 @@ using System.IO;
 
 namespace FennoRex
 {
-    public sealed class VirtualController
+    public sealed partial class VirtualController
     {
         /// <summary>Error code the SDK returns when a call needs a connection and there is none.</summary>
         public const int ErrNotConnected = -1;
@@ -192,6 +192,7 @@ namespace FennoRex
                 case "SyncProjectInfo": SyncProject(Convert.ToString(value)); return true;
                 case "MaintenanceDataClear": ClearValues("MaintenanceUsage/"); return true;
                 case "StartupBackupConfigure": BackupConfigure(); return true;
+                case "SampleDuty": StartSampling(); return false;
                 default: return false;
             }
         }

@@ -303,5 +303,49 @@ namespace RobotLab.Tests
                 Directory.Delete(vcRoot, true);
             }
         }
+        /// <summary>J35 data sampling and listening from PHM -> 数据采集: the controller records its joint state while
+        /// sampling runs and reports each recording; listening fetches it over FTP into the local folder, where the
+        /// file monitor reads its header (machine name, six axes).</summary>
+        [Fact]
+        public async System.Threading.Tasks.Task J35_SamplingProducesDataThatListeningDownloads()
+        {
+            var vc = FennoRex.VirtualController.Instance;
+            string users = Path.Combine(vc.Root, ".ftpusers"), saved = File.Exists(users) ? File.ReadAllText(users) : null;
+            File.WriteAllText(users, "robot:<ftp-password>\n");
+            Start();
+            Controller controller = ControllerManager.GetActiveController();
+            Assert.True(await controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false, true));
+            FileMonitorView view = null;
+            try
+            {
+                Click("barBtnItemDataSample");
+                view = All(_main).OfType<FileMonitorView>().Single();
+                Field<TextEdit>(view, "textEdit_Info").Text = "M1";
+                Field<TextEdit>(view, "textEdit_Dormacy").Text = "0";
+                Field<SimpleButton>(view, "simpleButton_SetDataSampleConfig").PerformClick();
+                Field<SimpleButton>(view, "simpleButton_SampleDutyOn").PerformClick();
+                Field<SimpleButton>(view, "listenButton").PerformClick();
+                for (int i = 0; i < 100 && FileMonitor.Inst().FileList.Count == 0; i++) Pump(100);
+                string file = FileMonitor.Inst().FileList.First();
+                Assert.StartsWith(Path.GetFullPath(Field<TextEdit>(view, "textEdit_FileRoute").Text), Path.GetFullPath(file));
+                string header = null, tail = null;
+                Assert.Equal(0, FileMonitor.Inst().DecryptDataFile(file, ref header, ref tail));
+                var json = Newtonsoft.Json.Linq.JObject.Parse(header);
+                Assert.Equal("M1", (string)json["Info"]);
+                Assert.Equal(6, (int)json["AxisNum"]);
+            }
+            finally
+            {
+                if (view != null)
+                {
+                    Field<SimpleButton>(view, "simpleButton_SampleDutyOff").PerformClick();
+                    if (FileMonitor.Inst().FileMonitorFlag) Field<SimpleButton>(view, "listenButton").PerformClick();
+                    Pump(1500);
+                    Directory.Delete(FileMonitor.Inst().LocalDest, true);
+                }
+                if (saved == null) File.Delete(users); else File.WriteAllText(users, saved);
+                controller.Disconnect();
+            }
+        }
     }
 }

@@ -128,7 +128,8 @@ namespace Braneza.DralaRaLab.UI.View
             radioGroup_Restart.SelectedIndexChanged -= new System.EventHandler(RadioGroup_Restart_SelectedIndexChanged);
             // A missing key yields 0 through Convert.ToInt32(null), and a non-numeric value
             // throws. Values outside 0..2 fall back to index 0, which is "RestartNope".
-            int val = System.Convert.ToInt32(ConfigurationManager.AppSettings["PHMReStart"]);
+            // Read from the configuration file itself: Mono's RefreshSection keeps the appSettings it cached.
+            int val = System.Convert.ToInt32(ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings["PHMReStart"]?.Value);
             if (val >= 0 && val <= 2)
                 radioGroup_Restart.SelectedIndex = val;
             else
