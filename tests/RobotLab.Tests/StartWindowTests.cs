@@ -227,7 +227,7 @@ namespace RobotLab.Tests
         {
             MController.GetInstance().GetConnection().Disconnect();
             string vcRoot = Path.Combine(Application.StartupPath, "VC"), version = Path.Combine(vcRoot, "Versions", "V1");
-            Assert.False(Directory.Exists(vcRoot));
+            if (Directory.Exists(vcRoot)) Directory.Delete(vcRoot, true);
             foreach (var (file, text) in new[] { ("rootfs/bin/controller.exe", ""), ("motion/dsp_Six.exe", ""),
                 ("rootfs/mnt/robotcfg/InoControlConf/robotConf/initConf/motioncfg.ini", "Cycle=4"),
                 ("params/Standard/Body/ArticulatedArm_A/IR-R7-70.json", "{}"), ("params/Standard/Cabinet/CAB1.json", "{}"),
@@ -275,8 +275,9 @@ namespace RobotLab.Tests
                 for (int i = 0; i < 50 && !(File.Exists(store) && File.ReadAllText(store).Contains("VC1")); i++) Pump(100);
 
                 var list = Field<ComboBoxEdit>(view, "comboBox_List");
-                list.Focus();
+                list.ShowPopup();
                 Pump();
+                list.ClosePopup();
                 Assert.Equal(new object[] { "VC1" }, list.Properties.Items.Cast<object>().ToArray());
                 list.SelectedIndex = 0;
                 Field<SimpleButton>(view, "Btn_Connect").PerformClick();

@@ -47,6 +47,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.comboBox_List.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             this.comboBox_List.Size = new System.Drawing.Size(180, 20);
             this.comboBox_List.Enter += new System.EventHandler(this.comboBox_ListEnter);
+            this.comboBox_List.BeforePopup += new System.EventHandler(this.comboBox_ListEnter);
             this.comboBox_List.SelectedIndexChanged += new System.EventHandler(this.comboBox_ListSelectedIndexChanged);
             // 
             // Btn_New

@@ -173,7 +173,7 @@ namespace Braneza.DralaRaLab.UI.View
 
         /// <summary>
         /// The wizard saves the new virtual controller after it closes, so the list is read again
-        /// each time it is entered.
+        /// each time it is entered or dropped down.
         /// </summary>
         private void comboBox_ListEnter(object sender, EventArgs e)
         {
