@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Threading;
 
 namespace Braneza.DralaRaLab.UI.Restart
@@ -57,7 +58,7 @@ namespace Braneza.DralaRaLab.UI.Restart
                 {
                     // The path is built from the current working directory, not the helper's own
                     // folder, so the helper must be launched from the folder holding RobotLab.exe.
-                    Process.Start(System.Environment.CurrentDirectory + "\\RobotLab.exe");
+                    Process.Start(Path.Combine(System.Environment.CurrentDirectory, "RobotLab.exe"));
                     Environment.Exit(0);
                     Process.GetCurrentProcess().Kill();
 

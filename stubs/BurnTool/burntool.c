@@ -2,8 +2,8 @@
  * Stand-in for BurnTool.Native.dll, the vendor's native SD-card burning module that the update
  * wizard's USB page (UsbPagePresenter, through BurnCardHelper) loads. The module writes a system
  * image to a removable card through Windows drive letters; here there is no such card writer, so
- * the module reports that it could not initialise and refuses every burn. The IDE's config file
- * maps the DLL's name to this library with <dllmap>.
+ * the module reports that it could not initialise and refuses every burn. The build puts this
+ * library beside the program as libBurnTool.Native.so, the name Mono tries for the DLL.
  */
 #include <stdint.h>
 

@@ -88,7 +88,17 @@ namespace FennoRex
             Tuple.Create("ZH-CN", "简体中文", true),
             Tuple.Create("EN", "English", true),
         };
-        public string CurrentLanguage = "ZH-CN";
+        /// <summary>The current language; the controller keeps it across starts, in the file CurrentLanguage of its folder.</summary>
+        public string CurrentLanguage
+        {
+            get
+            {
+                string file = Path.Combine(Root, "CurrentLanguage");
+                return _currentLanguage ?? (_currentLanguage = File.Exists(file) ? File.ReadAllText(file).Trim() : "ZH-CN");
+            }
+            set { File.WriteAllText(Path.Combine(Root, "CurrentLanguage"), _currentLanguage = value); }
+        }
+        private string _currentLanguage;
         public string CooperateMechUnitName = "";
         public ushort ElectricBoxType;
         public bool VisionCalibrating;

@@ -1,8 +1,8 @@
 /*
  * Stand-in for the Windows API functions (user32, kernel32, shell32) that RobotLab calls through
- * DllImport on its start-up path and in its jobs. Mono on Linux has none of these DLLs; the IDE's
- * config file (RobotLab.exe.config, from App.config) maps their names to this library with
- * <dllmap>. Where Linux has nothing that corresponds, a function gives the plain answer a Windows
+ * DllImport on its start-up path and in its jobs. Mono on Linux has none of these DLLs; the build
+ * puts this library beside the program under the names Mono tries for them (libuser32.so,
+ * libUser32.so, libkernel32.so, libshell32.so). Where Linux has nothing that corresponds, a function gives the plain answer a Windows
  * desktop without that window/state would give.
  */
 #include <errno.h>

@@ -5,12 +5,12 @@ using Xunit;
 
 namespace RobotLab.Tests
 {
-    /// <summary>The Windows API calls of the start-up path, under Mono through the IDE's dllmap (App.config) to
-    /// stubs/Win32 (libWin32.so): Program.Main's crash filter and FrameMain_Load's keyboard state.</summary>
+    /// <summary>The Windows API calls of the start-up path, under Mono through stubs/Win32 (libkernel32.so,
+    /// libuser32.so beside the program): Program.Main's crash filter and FrameMain_Load's keyboard state.</summary>
     public class Win32Tests
     {
-        // Program.Main's declaration (031 Program.cs, not yet in the build), with the same signature.
-        [DllImport("kernel32.dll")]
+        // Program.Main's declaration (031 Program.cs), with the same signature.
+        [DllImport("kernel32")]
         private static extern IntPtr SetUnhandledExceptionFilter(IntPtr lpTopLevelExceptionFilter);
         [UnmanagedFunctionPointer(CallingConvention.StdCall)]
         private delegate int TopLevelExceptionFilterDelegate(IntPtr exceptionPointers);
@@ -18,7 +18,7 @@ namespace RobotLab.Tests
         private static readonly TopLevelExceptionFilterDelegate Filter = pointers => 1;
 
         [Fact]
-        public void StartupWindowsCallsReturnThroughTheDllmap()
+        public void StartupWindowsCallsReturnThroughTheStandIn()
         {
             IntPtr filter = Marshal.GetFunctionPointerForDelegate(Filter);
             IntPtr before = SetUnhandledExceptionFilter(filter);

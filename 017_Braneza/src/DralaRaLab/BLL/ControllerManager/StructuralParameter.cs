@@ -41,16 +41,16 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             switch (RobotType)
             {
                 case M_RBTTYPE_E.RBTYPE_SCARA_A:
-                    ImageName = ImageHelper.Dir + @"\teach_set_robot_type_4.jpg";
+                    ImageName = ImageHelper.Dir + @"teach_set_robot_type_4.jpg";
                     break;
                 case M_RBTTYPE_E.RBTYPE_SCARA_R:
-                    ImageName = ImageHelper.Dir + @"\teach_set_robot_type_4110.jpg";
+                    ImageName = ImageHelper.Dir + @"teach_set_robot_type_4110.jpg";
                     break;
                 case M_RBTTYPE_E.RBTYPE_SIXR_A:
-                    ImageName = ImageHelper.Dir + @"\teach_set_robot_type_6.jpg";
+                    ImageName = ImageHelper.Dir + @"teach_set_robot_type_6.jpg";
                     break;
                 default:
-                    ImageName = ImageHelper.Dir + @"\teach_set_robot_type_4.jpg";
+                    ImageName = ImageHelper.Dir + @"teach_set_robot_type_4.jpg";
                     break;
             }
         }

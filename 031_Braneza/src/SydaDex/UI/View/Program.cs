@@ -25,7 +25,8 @@ namespace Braneza.DralaRaLab.UI.View
 {
     static class Program
     {
-        [DllImport("kernel32.dll")]
+        // "kernel32": Mono's own config sends "kernel32.dll" into the runtime, which lacks this function.
+        [DllImport("kernel32")]
         private static extern IntPtr SetUnhandledExceptionFilter(IntPtr lpTopLevelExceptionFilter);
         [UnmanagedFunctionPointer(CallingConvention.StdCall)]
         private delegate Int32 TopLevelExceptionFilterDelegate(IntPtr exceptionPointers);
