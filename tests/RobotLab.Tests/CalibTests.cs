@@ -10,7 +10,6 @@ using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.BLL.Framework;
 using Braneza.DralaRaLab.BLL.PluginManager.ControllerService;
 using Braneza.DralaRaLab.DTO.Core;
-using Braneza.DralaRaLab.DTO.Core.ImageHelper;
 using Braneza.DralaRaLab.UI.Presenter;
 using Braneza.DralaRaLab.UI.View;
 using Braneza.DralaRaLab.UI.View.AutoSetHoming;
@@ -197,14 +196,9 @@ namespace RobotLab.Tests
             vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
             vc.Write("ZeroPointCalibrateValue", 4321, 0, 0, 0, 0, 0);
             // The steps show pictures the program's folder holds (skin2\*.jpg, read by that relative name from the
-            // working folder the start sets); blank ones stand in for them here.
+            // working folder: the program's, as the IDE is started).
             string cwd = Environment.CurrentDirectory;
-            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "zeropoint-" + System.IO.Path.GetRandomFileName());
-            System.IO.Directory.CreateDirectory(dir);
-            foreach (string picture in new[] { ImageHelper.ZeroPointCalibrateloadRobot, ImageHelper.ZeroPointCalibrateRobot })
-                using (var blank = new System.Drawing.Bitmap(1, 1))
-                    blank.Save(System.IO.Path.Combine(dir, picture), System.Drawing.Imaging.ImageFormat.Jpeg);
-            Environment.CurrentDirectory = dir;
+            Environment.CurrentDirectory = AppContext.BaseDirectory;
             try
             {
             using (var view = new ZeroPointCalibrateView(new DocumentInfo { Name = "ZeroPointCalibrateView", Text = "零点校准", Tag = controller }))

@@ -107,21 +107,6 @@ namespace RobotLab.Tests
             return timer;
         }
 
-        /// <summary>A program folder holding the work-object page's pictures (skin2), as the installed IDE has them.</summary>
-        private static string WithWobjPictures()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "wobj-" + Path.GetRandomFileName());
-            foreach (FieldInfo f in typeof(Braneza.DralaRaLab.DTO.Core.ImageHelper.ImageHelper).GetFields(BindingFlags.Public | BindingFlags.Static))
-            {
-                if (!f.Name.StartsWith("Wobj", StringComparison.Ordinal)) continue;
-                // The page names them with '\\' separators, which Mono takes as part of the file name.
-                string file = Path.Combine(dir, (string)f.GetValue(null));
-                Directory.CreateDirectory(Path.GetDirectoryName(file));
-                using (var picture = new System.Drawing.Bitmap(2, 2)) picture.Save(file, System.Drawing.Imaging.ImageFormat.Jpeg);
-            }
-            return dir;
-        }
-
         /// <summary>J18 work objects (安装参数 -> 工件): a user frame typed for wobj1 and saved as the parameter
         /// window saves reaches the controller; a robot-held work object with a user frame that is not fixed is
         /// refused and leaves the controller's data as it was.</summary>
@@ -130,7 +115,8 @@ namespace RobotLab.Tests
         {
             Controller controller = await ConnectedController();
             string cwd = Environment.CurrentDirectory;
-            Environment.CurrentDirectory = WithWobjPictures();
+            // The page reads its pictures (skin2) from the working folder: the program's, as the IDE is started.
+            Environment.CurrentDirectory = AppContext.BaseDirectory;
             using (var view = new WobjSettingsView(new DocumentInfo { Name = "WobjSettingsView", Text = "工件", Tag = controller }))
             using (var host = Host(view))
             using (CloseMessageBoxes(host))

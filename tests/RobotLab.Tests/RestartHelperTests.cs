@@ -6,7 +6,8 @@ using Xunit;
 
 namespace RobotLab.Tests
 {
-    /// <summary>The restart helper (032) as the IDE starts it: "1,&lt;pid&gt;" from the install folder.</summary>
+    /// <summary>The restart helper (032) as the IDE starts it: "1,&lt;pid&gt;" from the install folder; what it
+    /// refuses (the restart itself: RestartJobsTests).</summary>
     public class RestartHelperTests
     {
         private static string Helper => Path.Combine(AppContext.BaseDirectory, "Braneza.DralaRaLab.UI.Restart.exe");
@@ -40,14 +41,6 @@ namespace RobotLab.Tests
                 if (!p.WaitForExit(10000)) p.Kill();
             }
             return File.Exists(mark);
-        }
-
-        [Fact]
-        public void StartsRobotLabOnceTheOldProcessHasEnded()
-        {
-            var old = Process.Start("true");
-            old.WaitForExit();
-            Assert.True(RunHelper(InstallFolder(), "1," + old.Id));
         }
 
         [Theory]

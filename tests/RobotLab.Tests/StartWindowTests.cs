@@ -85,7 +85,7 @@ namespace RobotLab.Tests
         }
 
         /// <summary>Program.Main's steps after its checks, then the main window shown as Application.Run shows it.</summary>
-        private FrameMain Start()
+        internal FrameMain Start()
         {
             IdeConfig.Refresh();
             var lang = MController.GetInstance().GetLanguage().GetLanguage();
@@ -130,7 +130,7 @@ namespace RobotLab.Tests
             }
         }
 
-        private void Click(string item)
+        internal void Click(string item)
         {
             Field<BarItem>(_main, item).PerformClick();
             Pump();

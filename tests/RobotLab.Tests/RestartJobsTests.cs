@@ -1,0 +1,111 @@
+using System;
+using System.Configuration;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.UI.View;
+using DevExpress.XtraEditors;
+using MelraLia;
+using Xunit;
+using static RobotLab.Tests.TestUi;
+
+namespace RobotLab.Tests
+{
+    /// <summary>
+    /// The IDE started again, from a copy of the program's folder: after the local settings rewrote its configuration
+    /// (J3), and by the restart helper that a language change starts (J2, J41).
+    /// </summary>
+    public class RestartJobsTests
+    {
+        /// <summary>A copy of the program's folder (the tests' output holds the program and the files it reads),
+        /// without what a run leaves there.</summary>
+        private static string ProgramFolder()
+        {
+            string from = AppContext.BaseDirectory, to = Path.Combine(Path.GetTempPath(), "ide-" + Guid.NewGuid().ToString("N"));
+            foreach (string file in Directory.GetFiles(from, "*", SearchOption.AllDirectories))
+            {
+                string rel = file.Substring(from.Length).TrimStart('/');
+                if (new[] { "Log/", "Layout/", "StartFlag/", "RobotController/" }.Any(rel.StartsWith)) continue;
+                Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(to, rel)));
+                File.Copy(file, Path.Combine(to, rel));
+            }
+            return to;
+        }
+
+        /// <summary>Whether the IDE started in dir showed its main window (which writes the default layout of the
+        /// current language, Layout/&lt;code&gt;_LayoutDefault.xml, into its working folder) within two minutes;
+        /// then ends it (its process id names its file in StartFlag/).</summary>
+        private static bool IdeCameUp(string dir, string language)
+        {
+            string layout = Path.Combine(dir, "Layout", language + "_LayoutDefault.xml");
+            for (int i = 0; i < 1200 && !File.Exists(layout); i++) Thread.Sleep(100);
+            bool up = File.Exists(layout);
+            string flags = Path.Combine(dir, "StartFlag");
+            foreach (string flag in Directory.Exists(flags) ? Directory.GetFiles(flags) : new string[0])
+                try { Process.GetProcessById(int.Parse(Path.GetFileName(flag))).Kill(); } catch (ArgumentException) { }
+            return up;
+        }
+
+        /// <summary>J3 (关于 -> 设置): a manager saves the exit settings, which rewrites the program's configuration
+        /// (Configuration.Save keeps only the sections it knows); the program starts again on that configuration.</summary>
+        [Fact]
+        public void TheIdeStartsAgainAfterTheLocalSettingsAreSaved()
+        {
+            string config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).FilePath;
+            string saved = File.ReadAllText(config);
+            using (var window = new StartWindowTests())
+            {
+                FrameMain main = window.Start();
+                window.Click("barButtonLocalSetting");
+                LocalSettingView view = Find<LocalSettingView>(main);
+                var user = ControllerManager.GetActiveController().UserAuthority;
+                M_EUSER_MODE before = user.Authority;
+                user.Authority = M_EUSER_MODE.USER_MANAGE;
+                try
+                {
+                    Find<CheckEdit>(view, "checkEdit_Pallet").Checked = true;
+                    Find<SimpleButton>(view, "simpleButton_ExitConfig_Save").PerformClick();
+                    Assert.NotEqual(saved, File.ReadAllText(config));
+
+                    string dir = ProgramFolder();
+                    File.Copy(config, Path.Combine(dir, "RobotLab.exe.config"), true);
+                    Process.Start(new ProcessStartInfo("sh", "-c 'exec mono RobotLab.exe > ide.log 2>&1'") { WorkingDirectory = dir, UseShellExecute = false });
+                    Assert.True(IdeCameUp(dir, "ZH-CN"), File.ReadAllText(Path.Combine(dir, "ide.log")));
+                }
+                finally
+                {
+                    user.Authority = before;
+                    File.WriteAllText(config, saved);
+                    ConfigurationManager.RefreshSection("appSettings");
+                }
+            }
+        }
+
+        /// <summary>J2/J41 (关于 -> 语言设置 -> 应用): the IDE switched the controller's language and started the restart
+        /// helper with "1,&lt;its pid&gt;" from its folder, in a terminal; once it has ended, the helper brings it back
+        /// from that folder, in the language the controller now holds.</summary>
+        [Fact]
+        public void TheRestartHelperBringsTheIdeBackInTheControllersLanguage()
+        {
+            string dir = ProgramFolder();
+            Directory.CreateDirectory(Path.Combine(dir, "RobotController"));
+            File.WriteAllText(Path.Combine(dir, "RobotController", "CurrentLanguage"), "EN");
+            var old = Process.Start("true");
+            old.WaitForExit();
+            // The terminal's shell stays, so the IDE the helper starts keeps the terminal after the helper ends.
+            var info = new ProcessStartInfo("script", "-qec \"mono Braneza.DralaRaLab.UI.Restart.exe 1," + old.Id + "; sleep 300\" /dev/null")
+            {
+                WorkingDirectory = dir, UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true,
+            };
+            info.EnvironmentVariables["TERM"] = "xterm";
+            using (var terminal = Process.Start(info))
+            {
+                terminal.BeginOutputReadLine();
+                try { Assert.True(IdeCameUp(dir, "EN")); }
+                finally { terminal.Kill(); }
+            }
+        }
+    }
+}
