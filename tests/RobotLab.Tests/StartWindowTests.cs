@@ -78,7 +78,7 @@ namespace RobotLab.Tests
             Environment.CurrentDirectory = _cwd;
         }
 
-        private static void Pump(int ms = 300)
+        internal static void Pump(int ms = 300)
         {
             var until = DateTime.Now.AddMilliseconds(ms);
             while (DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
@@ -116,12 +116,12 @@ namespace RobotLab.Tests
             return _main;
         }
 
-        private static T Field<T>(object owner, string name)
+        internal static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
-        private static IEnumerable<Control> All(Control parent)
+        internal static IEnumerable<Control> All(Control parent)
         {
             foreach (Control c in parent.Controls)
             {
