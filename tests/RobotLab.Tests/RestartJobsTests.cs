@@ -2,7 +2,6 @@ using System;
 using System.Configuration;
 using System.Diagnostics;
 using System.IO;
-using System.Linq;
 using System.Threading;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.UI.View;
@@ -23,20 +22,23 @@ namespace RobotLab.Tests
         /// without what a run leaves there.</summary>
         private static string ProgramFolder()
         {
-            string from = AppContext.BaseDirectory, to = Path.Combine(Path.GetTempPath(), "ide-" + Guid.NewGuid().ToString("N"));
-            foreach (string file in Directory.GetFiles(from, "*", SearchOption.AllDirectories))
-            {
-                string rel = file.Substring(from.Length).TrimStart('/');
-                if (new[] { "Log/", "Layout/", "StartFlag/", "RobotController/" }.Any(rel.StartsWith)) continue;
-                Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(to, rel)));
-                File.Copy(file, Path.Combine(to, rel));
-            }
+            string to = Path.Combine(Path.GetTempPath(), "restart-ide-" + Guid.NewGuid().ToString("N"));
+            Shell("cp", "-a \"" + Path.Combine(AppContext.BaseDirectory, ".") + "\" \"" + to + "\"");
+            foreach (string left in new[] { "Log", "Layout", "StartFlag", "RobotController" })
+                if (Directory.Exists(Path.Combine(to, left))) Directory.Delete(Path.Combine(to, left), true);
             return to;
+        }
+
+        /// <summary>Runs a shell tool to its end: the pictures' names hold '\\', which Mono (MONO_IOMAP) takes as a
+        /// separator in a full path, so its own file calls would not find them.</summary>
+        private static void Shell(string tool, string args)
+        {
+            Process.Start(new ProcessStartInfo(tool, args) { UseShellExecute = false }).WaitForExit();
         }
 
         /// <summary>Whether the IDE started in dir showed its main window (which writes the default layout of the
         /// current language, Layout/&lt;code&gt;_LayoutDefault.xml, into its working folder) within two minutes;
-        /// then ends it (its process id names its file in StartFlag/).</summary>
+        /// then ends it (its process id names its file in StartFlag/) and removes the folder.</summary>
         private static bool IdeCameUp(string dir, string language)
         {
             string layout = Path.Combine(dir, "Layout", language + "_LayoutDefault.xml");
@@ -44,7 +46,14 @@ namespace RobotLab.Tests
             bool up = File.Exists(layout);
             string flags = Path.Combine(dir, "StartFlag");
             foreach (string flag in Directory.Exists(flags) ? Directory.GetFiles(flags) : new string[0])
-                try { Process.GetProcessById(int.Parse(Path.GetFileName(flag))).Kill(); } catch (ArgumentException) { }
+                try
+                {
+                    var ide = Process.GetProcessById(int.Parse(Path.GetFileName(flag)));
+                    ide.Kill();
+                    ide.WaitForExit(10000);
+                }
+                catch (ArgumentException) { }
+            Shell("rm", "-rf \"" + dir + "\"");
             return up;
         }
 
@@ -71,8 +80,8 @@ namespace RobotLab.Tests
 
                     string dir = ProgramFolder();
                     File.Copy(config, Path.Combine(dir, "RobotLab.exe.config"), true);
-                    Process.Start(new ProcessStartInfo("sh", "-c 'exec mono RobotLab.exe > ide.log 2>&1'") { WorkingDirectory = dir, UseShellExecute = false });
-                    Assert.True(IdeCameUp(dir, "ZH-CN"), File.ReadAllText(Path.Combine(dir, "ide.log")));
+                    Process.Start(new ProcessStartInfo("mono", "RobotLab.exe") { WorkingDirectory = dir, UseShellExecute = false });
+                    Assert.True(IdeCameUp(dir, "ZH-CN"));
                 }
                 finally
                 {
