@@ -205,7 +205,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 // The monitor path code is built in two steps from the controller's path code. It
                 // is rebuilt on every access, so it follows a change of Controller.
                 string codeController = Command.GetItemPathCode(Controller.PathCode, 0x13000000);
-                return Command.GetItemPathCode(codeController, 0x13100000);
+                return Command.GetItemPathCode(codeController, 0x13030000);
             }
         }
         /// <summary>

@@ -136,6 +136,12 @@ public unsafe struct CDataSrvBase
         for (int i = 0; i < 8; i++) joints[i] = jointPos[i];
         return FennoRex.VirtualController.Instance.Write("MotionParam", modeFlag, jogDistance, joints);
     }
+
+    /// <summary>Sends bytes on the message server's connection (answers and output of the message server).</summary>
+    public int MsgServerSend(byte[] data)
+    {
+        return FennoRex.VirtualController.Instance.MsgServerSend(data);
+    }
 }
 
 public unsafe struct CGlobalParameter

@@ -119,6 +119,7 @@ namespace FennoRex
             var vc = VirtualController.Instance;
             if (!vc.Connected || !vc.Languages.Exists(l => l.Item1 == code)) return false;
             vc.CurrentLanguage = code;
+            vc.SaveLanguage();
             vc.Raise("Language", code);
             return true;
         }

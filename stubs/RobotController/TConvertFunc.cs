@@ -860,16 +860,17 @@ public static unsafe class TConvertFunc
             return VirtualController.Instance.Read<int>("RefreshInitData");
         }
 
-        /// <summary>MsgServerActive (called by DataSerManage.MMsgServerActive).</summary>
-        public static void ToCSharpFunc_hjf(CDataSrvBase* self)
+        /// <summary>MsgServerActive (called by DataSerManage.MMsgServerActive): starts the message server, which hands
+        /// each message received to receive.</summary>
+        public static void ToCSharpFunc_hjf(CDataSrvBase* self, System.Action<string> receive)
         {
-            VirtualController.Instance.Command("MsgServerActive");
+            VirtualController.Instance.MsgServerActive(true, receive);
         }
 
-        /// <summary>MsgServerActive (called by DataSerManage.MMsgServerActive).</summary>
+        /// <summary>MsgServerActive (called by DataSerManage.MMsgServerActive): stops the message server.</summary>
         public static void ToCSharpFunc_hje(CDataSrvBase* self)
         {
-            VirtualController.Instance.Command("MsgServerActive");
+            VirtualController.Instance.MsgServerActive(false, null);
         }
 
         /// <summary>BrakeState (called by DataSerManage.MWriteBrakeState).</summary>
@@ -890,10 +891,13 @@ public static unsafe class TConvertFunc
             return VirtualController.Instance.Command("RefreshRPFileConfig");
         }
 
-        /// <summary>FieldBusOutputBitStatus (called by DataSerManage.MWriteFieldBusOutputBitStatus).</summary>
+        /// <summary>FieldBusOutputBitStatus (called by DataSerManage.MWriteFieldBusOutputBitStatus): sets or clears bit
+        /// bitId of the output bytes, which the byte writes and reads keep as FieldBusOutputStatus/(byte address).</summary>
         public static int ToCSharpFunc_hjp(CDataSrvBase* self, ushort bitId, byte bitValue)
         {
-            return VirtualController.Instance.Write("FieldBusOutputBitStatus", (object)bitId, (object)bitValue);
+            string key = "FieldBusOutputStatus/" + bitId / 8;
+            int mask = 1 << (bitId % 8), old = VirtualController.Instance.Read<byte>(key);
+            return VirtualController.Instance.Write(key, (byte)(bitValue != 0 ? old | mask : old & ~mask));
         }
 
         /// <summary>BrakeRelieve (called by DataSerManage.MWriteBrakeRelieve).</summary>

@@ -9,7 +9,7 @@ using System.IO;
 
 namespace FennoRex
 {
-    public sealed class VirtualController
+    public sealed partial class VirtualController
     {
         /// <summary>Error code the SDK returns when a call needs a connection and there is none.</summary>
         public const int ErrNotConnected = -1;
@@ -187,8 +187,11 @@ namespace FennoRex
                 case "MechaLock": MechLock = Convert.ToInt64(value) != 0; Raise("MechLock", MechLock); return true;
                 case "RmtIoSubMode": RmtIoSubMode = Convert.ToInt32(value); return true;
                 case "RmtIoStopEnableState": RmtIoStopEnableState = Convert.ToInt32(value); return true;
-                case "EmgeStopOn": EmergencyStop = true; Raise("EmergencyStop", true); return true;
-                case "EmgeStopOff": EmergencyStop = false; Raise("EmergencyStop", false); return true;
+                case "EmgeStopOn": EmergencyStop = true; Raise("EmergencyStop", true); SetErrorId(EmergencyStopAlarm); return true;
+                case "EmgeStopOff": EmergencyStop = false; Raise("EmergencyStop", false); SetErrorId(0); return true;
+                case "ErrorRecordFile": WriteErrorRecord(Convert.ToString(value)); return true;
+                case "HisWarning": ClearErrorRecord(); return true;
+                case "ReConectReadSysData": WriteVerInfo(); return true;
                 case "SyncProjectInfo": SyncProject(Convert.ToString(value)); return true;
                 case "MaintenanceDataClear": ClearValues("MaintenanceUsage/"); return true;
                 case "StartupBackupConfigure": BackupConfigure(); return true;
@@ -256,6 +259,7 @@ namespace FennoRex
         {
             if (!Connected) return ErrNotConnected;
             lock (_commands) { _commands.Add(new KeyValuePair<string, object[]>(key, args)); }
+            if (key == "EthCommonOperation") return EthCommonOperation(args);
             if (!Apply(key, args.Length > 0 ? args[0] : null))
                 Raise(key, args);
             return 0;

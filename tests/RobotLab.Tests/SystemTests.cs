@@ -285,7 +285,7 @@ namespace RobotLab.Tests
         public async Task DoubleClickedOutputIsSwitchedOnAtTheController()
         {
             Controller controller = await ConnectedController();
-            FennoRex.VirtualController.Instance.Remove("FieldBusOutputBitStatus");
+            FennoRex.VirtualController.Instance.Remove("FieldBusOutputStatus/");
             FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
             DataSerManage.Inst().MChangeMode((int)M_RunMode.RUN_MODE_TEACH);
             SynchronizationContext previous = SynchronizationContext.Current;
@@ -308,8 +308,7 @@ namespace RobotLab.Tests
 
                     view.MainGridView.FocusedRowHandle = 3;
                     DoubleClickCell(view.GridControl, MonitorIoColumnHeaderStr.StatusName, 3);
-                    Assert.Equal(3, FennoRex.VirtualController.Instance.Read<int>("FieldBusOutputBitStatus", 0));
-                    Assert.Equal(1, FennoRex.VirtualController.Instance.Read<int>("FieldBusOutputBitStatus", 1));
+                    Assert.Equal(1 << 3, FennoRex.VirtualController.Instance.Read<int>("FieldBusOutputStatus/0"));
                 }
             }
             finally

@@ -87,7 +87,7 @@ namespace MelraLia
         /// </summary>
         public int MWriteFieldBusOutputStatus(ushort index, ushort registerInfo, byte[] value)
         {
-            return s_pDataSrv->WriteValues("FieldBusOutputStatus/" + index, registerInfo, (byte[])value.Clone());
+            return WriteFieldBus("FieldBusOutputStatus/", index, value);
         }
 
         /// <summary>

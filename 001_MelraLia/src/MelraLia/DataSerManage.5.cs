@@ -1,3 +1,5 @@
+using System;
+
 namespace MelraLia
 {
     public unsafe partial class DataSerManage
@@ -30,12 +32,20 @@ namespace MelraLia
         /// </summary>
         public int MReadDAPageValue(int startIndex, ref M_DA_STATE[] states)
         {
-            if (states == null || states.Length < 8)
-                states = new M_DA_STATE[8];
-            for (int i = 0; i < 8; i++)
+            return ReadAnalogPage("DAState/", startIndex, ref states);
+        }
+
+        /// <summary>
+        /// 读一页(8路)模拟量状态到states[startIndex]起的8项(每路按通道号保存；从未写过的通道读为全0状态)
+        /// </summary>
+        private int ReadAnalogPage(string name, int startIndex, ref M_DA_STATE[] states)
+        {
+            if (states == null || states.Length < startIndex + 8)
+                Array.Resize(ref states, startIndex + 8);
+            for (int i = startIndex; i < startIndex + 8; i++)
             {
                 M_DA_STATE state;
-                int nErr = s_pDataSrv->ReadValue("DAState/" + (startIndex + i), 0, out state);
+                int nErr = s_pDataSrv->ReadValue(name + i, 0, out state);
                 if (nErr != 0)
                     return nErr;
                 states[i] = state ?? new M_DA_STATE();

@@ -23,7 +23,7 @@ namespace MelraLia
         /// </summary>
         public int MWriteFieldBusInputStatus(ushort index, ushort registerInfo, byte[] value)
         {
-            return s_pDataSrv->WriteValues("FieldBusInputStatus/" + index, registerInfo, (byte[])value.Clone());
+            return WriteFieldBus("FieldBusInputStatus/", index, value);
         }
 
         /// <summary>
@@ -31,7 +31,7 @@ namespace MelraLia
         /// </summary>
         public int MWriteFieldBusInputForceHighStatus(ushort index, ushort registerInfo, byte[] value)
         {
-            return s_pDataSrv->WriteValues("FieldBusInputForceHighStatus/" + index, registerInfo, (byte[])value.Clone());
+            return WriteFieldBus("FieldBusInputForceHighStatus/", index, value);
         }
 
         /// <summary>
@@ -39,7 +39,7 @@ namespace MelraLia
         /// </summary>
         public int MWriteFieldBusInputForceLowStatus(ushort index, ushort registerInfo, byte[] value)
         {
-            return s_pDataSrv->WriteValues("FieldBusInputForceLowStatus/" + index, registerInfo, (byte[])value.Clone());
+            return WriteFieldBus("FieldBusInputForceLowStatus/", index, value);
         }
 
         public int MReadFieldBusInputStatus(ushort index, ushort registerInfo, ref byte[] value)
@@ -63,18 +63,32 @@ namespace MelraLia
         }
 
         /// <summary>
-        /// 读一段现场总线状态：控制器保存的值；从未写过的位置读为0
+        /// 读一段现场总线状态：控制器按字节地址保存的值(name + 字节地址)；从未写过的字节读为0
         /// </summary>
         private int ReadFieldBus(string name, ushort index, ref byte[] value)
         {
-            byte[] stored;
-            int nErr = s_pDataSrv->ReadValue(name + index, 1, out stored);
-            if (nErr != 0)
-                return nErr;
             if (value == null)
-                value = new byte[stored == null ? 0 : stored.Length];
+                value = new byte[0];
             for (int i = 0; i < value.Length; i++)
-                value[i] = stored != null && i < stored.Length ? stored[i] : (byte)0;
+            {
+                int nErr = s_pDataSrv->ReadValue(name + (index + i), 0, out value[i]);
+                if (nErr != 0)
+                    return nErr;
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// 写一段现场总线状态：从字节地址index起每个字节分别保存(name + 字节地址)
+        /// </summary>
+        private int WriteFieldBus(string name, ushort index, byte[] value)
+        {
+            for (int i = 0; i < value.Length; i++)
+            {
+                int nErr = s_pDataSrv->WriteValues(name + (index + i), value[i]);
+                if (nErr != 0)
+                    return nErr;
+            }
             return 0;
         }
     }

@@ -365,12 +365,10 @@ namespace MelraLia
             return nErr == 0;
         }
 
-        /// <summary>读 ADPageValue (由对应的写入存入控制器)</summary>
+        /// <summary>读一页(8路)AD输入状态，从value开始(同DA的读法)</summary>
         public int MReadADPageValue(int value, ref M_DA_STATE[] aiStatus)
         {
-            int nErr = 0;
-            if (nErr == 0) nErr = Load(Key("ADPageValue", value), 0, ref aiStatus);
-            return nErr;
+            return ReadAnalogPage("ADState/", value, ref aiStatus);
         }
 
         /// <summary>读 AbsZero (由对应的写入存入控制器)</summary>
@@ -577,13 +575,43 @@ namespace MelraLia
             return nErr;
         }
 
-        /// <summary>读 CommonNetStatusInfo (由对应的写入存入控制器)</summary>
+        /// <summary>读控制器的通讯连接(本地类型、状态、本地IP与端口、远端IP与端口各一行)及服务器状态</summary>
         public int MReadCommonNetStatusInfo(ref M_CommonNetStatus[] ethCommInfo, ref ushort serverStatus)
         {
-            int nErr = 0;
-            if (nErr == 0) nErr = Load("CommonNetStatusInfo", 0, ref ethCommInfo);
-            if (nErr == 0) nErr = Load("CommonNetStatusInfo", 1, ref serverStatus);
-            return nErr;
+            object[][] rows;
+            int nErr = s_pDataSrv->ReadValue("CommonNetStatusInfo", 0, out rows);
+            if (nErr == 0) nErr = s_pDataSrv->ReadValue("CommonNetStatusInfo", 1, out serverStatus);
+            if (nErr != 0 || rows == null)
+                return nErr;
+            ethCommInfo = new M_CommonNetStatus[rows.Length];
+            for (int i = 0; i < rows.Length; i++)
+            {
+                var info = new M_CommonNetStatus { nLocalNetType = (int)rows[i][0], nNetStatus = (int)rows[i][1] };
+                info.stLocalAddrInfo.sIP = IpBytes((string)rows[i][2]);
+                info.stLocalAddrInfo.nPort = (int)rows[i][3];
+                info.stPeerAddrInfo.sIP = IpBytes((string)rows[i][4]);
+                info.stPeerAddrInfo.nPort = (int)rows[i][5];
+                ethCommInfo[i] = info;
+            }
+            return 0;
+        }
+
+        /// <summary>IP地址文本 → 16字节的以0结尾的字符数组</summary>
+        private static sbyte[] IpBytes(string ip)
+        {
+            var bytes = new sbyte[16];
+            for (int i = 0; i < ip.Length && i < bytes.Length - 1; i++)
+                bytes[i] = (sbyte)ip[i];
+            return bytes;
+        }
+
+        /// <summary>以0结尾的字符数组 → IP地址文本</summary>
+        private static string IpText(sbyte[] ip)
+        {
+            var text = new System.Text.StringBuilder();
+            for (int i = 0; ip != null && i < ip.Length && ip[i] != 0; i++)
+                text.Append((char)ip[i]);
+            return text.ToString();
         }
 
         /// <summary>读 ConnectType (由对应的写入存入控制器)</summary>
@@ -1100,12 +1128,10 @@ namespace MelraLia
             return nErr;
         }
 
-        /// <summary>读 OutputCtrlAuthorityStatus (由对应的写入存入控制器)</summary>
+        /// <summary>读输出点的映射占用状态(按字节地址；控制器未映射的字节读为0)</summary>
         public int MReadOutputCtrlAuthorityStatus(ushort iZoneOfs, ushort bYTE_NUM_IN_PACKAGE, ref byte[] readBuf)
         {
-            int nErr = 0;
-            if (nErr == 0) nErr = Load(Key("OutputCtrlAuthorityStatus", iZoneOfs, bYTE_NUM_IN_PACKAGE), 0, ref readBuf);
-            return nErr;
+            return ReadFieldBus("OutputCtrlAuthorityStatus/", iZoneOfs, ref readBuf);
         }
 
         /// <summary>读 OverHeatLimit (由对应的写入存入控制器)</summary>
@@ -1776,6 +1802,10 @@ namespace MelraLia
         public int MWriteEthCommonOperation(M_CommonNetStatus ethCommOperation)
         {
             int nErr = Store("EthCommonOperation", ethCommOperation);
+            if (nErr == 0)
+                nErr = s_pDataSrv->Command("EthCommonOperation", ethCommOperation.nLocalNetType, ethCommOperation.nNetStatus,
+                    IpText(ethCommOperation.stLocalAddrInfo.sIP), ethCommOperation.stLocalAddrInfo.nPort,
+                    IpText(ethCommOperation.stPeerAddrInfo.sIP), ethCommOperation.stPeerAddrInfo.nPort);
             return nErr;
         }
 

@@ -243,11 +243,21 @@ namespace MelraLia
         }
 
         /// <summary>
+        /// 消息服务收到一条消息时由原生消息服务调用，交给注册的接收回调
+        /// </summary>
+        public void MOnMsgServerRecvCallBack(string content)
+        {
+            MMsgServerRecv callBack = _pMMsgServerRecv;
+            if (callBack != null)
+                callBack(content);
+        }
+
+        /// <summary>
         /// 消息服务输出(UTF-8/本地编码的字节)
         /// </summary>
         public int MMsgServerOutput(byte[] data)
         {
-            return s_pDataSrv->Command("MsgServerOutput", (object)data.Clone());
+            return s_pDataSrv->MsgServerSend(data);
         }
 
         /// <summary>
@@ -255,7 +265,7 @@ namespace MelraLia
         /// </summary>
         public int MMsgServerCmdResp(byte[] data)
         {
-            return s_pDataSrv->Command("MsgServerCmdResp", (object)data.Clone());
+            return s_pDataSrv->MsgServerSend(data);
         }
 
         #endregion

@@ -1741,7 +1741,7 @@ namespace MelraLia
             // failed.
             if (acitve)
             {
-                TConvertFunc.ToCSharpFunc_hjf(s_pDataSrv);
+                TConvertFunc.ToCSharpFunc_hjf(s_pDataSrv, MOnMsgServerRecvCallBack);
                 nErr = 0;
             }
             else

@@ -35,6 +35,8 @@ namespace DevExpress.Utils
             Control owner = OwnerControl ?? Parent;
             HidePopup(true);
             Parent?.Controls.Remove(this);
+            // In the popup the panel fills its host; where it stood before does not move it inside.
+            Location = Point.Empty;
             Visible = true;
             var host = new ToolStripControlHost(this) { AutoSize = false, Size = Size, Margin = Padding.Empty, Padding = Padding.Empty };
             dropDown = new ToolStripDropDown { AutoClose = Options.CloseOnOuterClick, Padding = Padding.Empty, DropShadowEnabled = false };

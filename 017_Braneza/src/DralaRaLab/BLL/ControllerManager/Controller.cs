@@ -33,6 +33,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             MachineLock = new MachineLock(this);
             ModbusSlaveManager = new ModbusSlaveSettingManager(this);
             TasksFileList = new List<List<string>>();
+            var msgServerResp = new MsgServerRespForController(this);
+            DralaRaLabBllCore.MsgServerRecvied += (sender, e) => msgServerResp.DoResp(sender as Tuple<string, object>);
         }
 
         /// <summary>Most tasks a controller runs (the main task and the extra ones).</summary>
