@@ -8,7 +8,6 @@ using System.Configuration;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Text;
 using System.Threading;
 
@@ -52,7 +51,7 @@ namespace FennoRex
         {
             file = file.Replace('\\', Path.DirectorySeparatorChar);
             Directory.CreateDirectory(Path.GetDirectoryName(file));
-            lock (_alarmHistory) { File.WriteAllLines(file, _alarmHistory, Encoding.UTF8); }
+            lock (_alarmHistory) { File.WriteAllLines(file, _alarmHistory); }
         }
 
         /// <summary>Forgets the alarm history (HisWarning).</summary>
@@ -67,7 +66,7 @@ namespace FennoRex
         /// </summary>
         private void WriteVerInfo()
         {
-            string dir = Path.GetDirectoryName((Assembly.GetEntryAssembly() ?? typeof(VirtualController).Assembly).Location);
+            string dir = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
             var lines = new List<string> { "type:" + CabinetType + ";" };
             foreach (string key in new[] { "sys_ver", "kernel", "bootloader", "robot_ctr", "robot_fw", "InoRobShop_ver" })
                 lines.Add(key + ":" + ControllerVersion + ";");

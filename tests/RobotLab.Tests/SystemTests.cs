@@ -270,7 +270,7 @@ namespace RobotLab.Tests
         }
 
         /// <summary>Double-clicks a cell of a grid as the mouse does.</summary>
-        private static void DoubleClickCell(DevExpress.XtraGrid.GridControl grid, string column, int row)
+        internal static void DoubleClickCell(DevExpress.XtraGrid.GridControl grid, string column, int row)
         {
             DataGridView dgv = grid.Grid;
             var args = new DataGridViewCellMouseEventArgs(dgv.Columns[column].Index, row, 1, 1, new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0));

@@ -56,6 +56,8 @@ namespace DevExpress.Utils
             Point location = PopupLocation(owner);
             if (owner != null && owner.IsHandleCreated) shown.Show(owner, location);
             else shown.Show(owner?.PointToScreen(location) ?? location);
+            // The content scales to the screen's font once shown; the popup grows to hold it.
+            foreach (Control c in Controls) Size = host.Size = new Size(Math.Max(Width, c.Right), Math.Max(Height, c.Bottom));
             Shown?.Invoke(this, EventArgs.Empty);
         }
 

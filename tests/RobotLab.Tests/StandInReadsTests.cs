@@ -1,0 +1,258 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.EventArgs;
+using Braneza.DralaRaLab.BLL.Framework;
+using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.UI.View;
+using DevExpress.XtraBars.Docking;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using MelraLia;
+using Xunit;
+using static RobotLab.Tests.StartWindowTests;
+
+namespace RobotLab.Tests
+{
+    /// <summary>
+    /// What the IDE reads back from the controller, walked from the main window with its controller connected: the
+    /// outputs and analog inputs of the monitors (J24), the alarm history and the operation log's calendar (J36),
+    /// the communication services (J28), the version information (J4), the language kept across a restart (J2) and
+    /// the message server (J39).
+    /// </summary>
+    public class StandInReadsTests : IDisposable
+    {
+        private readonly StartWindowTests _window = new StartWindowTests();
+        private readonly FrameMain _main;
+        private readonly Controller _controller;
+
+        public StandInReadsTests()
+        {
+            MController.GetInstance().GetConnection().Disconnect();
+            MController.GetInstance().MSetControllerType(0);
+            MController.GetInstance().MSetVCRootLocation("");
+            _main = _window.Start();
+            _controller = ControllerManager.GetActiveController();
+            _controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false).GetAwaiter().GetResult();
+            Pump(500);
+            Assert.True(_controller.IsConnected());
+        }
+
+        public void Dispose()
+        {
+            _controller.Disconnect(false);
+            _window.Dispose();
+        }
+
+        /// <summary>Double-clicks the workstation tree's node of that type, as the mouse does.</summary>
+        private void DoubleClickNode(NodeItemType type)
+        {
+            WorkstationView workstation = All(_main).OfType<WorkstationView>().Single();
+            var node = workstation.treeList.GetNodeList().First(n => (uint)n.GetValue("NodeType") == (uint)type);
+            var presenter = (WorkstationViewPresenter)typeof(WorkstationView).GetField("_presenter", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(workstation);
+            presenter.OnWorkStationItemDoubleClick(workstation.treeList, new WorkstationNodeEventArgs(node.Id));
+            Pump(1000);
+        }
+
+        private void Invoke(object owner, string method, params object[] args)
+        {
+            owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
+            Pump(1000);
+        }
+
+        [Fact]
+        public void J24_TwoOutputsSwitchedInTheIoMonitorShowOnAndOneSwitchedBackShowsOff()
+        {
+            FennoRex.VirtualController.Instance.Remove("FieldBusOutputStatus/");
+            DoubleClickNode(NodeItemType.MONITOR_IO);
+            MonitorIoView view = All(_main).OfType<MonitorIoView>().Single();
+            var tree = TestUi.Find<DevExpress.XtraTreeList.TreeList>(view);
+            tree.SetFocusedNode(tree.FindNodeByKeyID((uint)IoTypesNodeType.StdOutBit));
+            Pump(1000);
+            foreach (int row in new[] { 0, 3, 0 })
+            {
+                view.MainGridView.FocusedRowHandle = row;
+                SystemTests.DoubleClickCell(view.GridControl, MonitorIoColumnHeaderStr.StatusName, row);
+                Pump(1000);
+            }
+            string State(int row) => (string)view.MainGridView.GetDataRow(row)[MonitorIoColumnHeaderStr.StatusName];
+            Assert.Equal(new[] { "OFF", "OFF", "OFF", "ON" }, Enumerable.Range(0, 4).Select(State).ToArray());
+        }
+
+        [Fact]
+        public void J24_TheAdMonitorShowsEachChannelReadFromTheController()
+        {
+            DoubleClickNode(NodeItemType.MONITOR_AD);
+            MonitorAdView view = All(_main).OfType<MonitorAdView>().Single();
+            var rows = ((DataTable)TestUi.Find<GridControl>(view).DataSource).Rows.Cast<DataRow>().ToList();
+            Assert.Equal(FennoRex.VirtualController.Instance.AdNum, rows.Count);
+            // The rows are made with "0.0"; each refresh writes the value read, to three decimals.
+            Assert.All(rows, r => Assert.Equal("0.000", r[MonitorAdPresenter.ValueName]));
+        }
+
+        [Fact]
+        public void J36_AnEmergencyStopShowsInTheAlarmHistoryAndClearingEmptiesIt()
+        {
+            RobotControllerStateView panel = All(_main).OfType<RobotControllerStateView>().Single();
+            Invoke(panel, "emergencyStopState_Click", null, EventArgs.Empty);
+            Invoke(panel, "emergencyStopState_Click", null, EventArgs.Empty);
+            Invoke(panel, "emergencyStopState_Click", null, EventArgs.Empty);
+            var warnLog = Field<DockPanel>("dockPanelWarnLog");
+            Invoke(_main, "dockPanelWarnLog_CustomButtonClick", warnLog, new DevExpress.XtraBars.Docking2010.ButtonEventArgs(warnLog.CustomHeaderButtons[0]));
+            var list = (BindingList<WarnLogData>)TestUi.Find<GridControl>(All(_main).OfType<WarnLogView>().Single()).DataSource;
+            Assert.Equal(new[] { "0x0001", "0x0001" }, list.Select(d => d.ID).ToArray());
+
+            // Clearing asks first: "No" keeps the history, "Yes" clears it at the controller.
+            foreach (string answer in new[] { "No", "Yes" })
+            {
+                var timer = new Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "清除报警" && f.Visible);
+                    if (box == null) return;
+                    timer.Stop();
+                    All(box).OfType<Button>().Single(b => b.Text.Contains(answer)).PerformClick();
+                };
+                timer.Start();
+                Invoke(_main, "dockPanelWarnLog_CustomButtonClick", warnLog, new DevExpress.XtraBars.Docking2010.ButtonEventArgs(warnLog.CustomHeaderButtons[1]));
+                timer.Dispose();
+                list = (BindingList<WarnLogData>)TestUi.Find<GridControl>(All(_main).OfType<WarnLogView>().Single()).DataSource;
+                Assert.Equal(answer == "No" ? 2 : 0, list.Count);
+            }
+
+            // The operation log's calendar opens with its days inside the flyout.
+            var operationLog = Field<DockPanel>("dockPanelOperationLog");
+            Invoke(_main, "dockPanelOperationLog_CustomButtonClick", operationLog, new DevExpress.XtraBars.Docking2010.ButtonEventArgs(operationLog.CustomHeaderButtons[0]));
+            OperationLogView log = All(_main).OfType<OperationLogView>().Single();
+            var flyout = (Control)typeof(OperationLogView).GetProperty("FlyoutPanel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(log);
+            CalendarView calendar = flyout.Controls.OfType<CalendarView>().Last();
+            Control popup = flyout.Parent;
+            Assert.True(popup.Visible);
+            Assert.True(popup.RectangleToScreen(popup.ClientRectangle).Contains(calendar.RectangleToScreen(calendar.ClientRectangle)));
+        }
+
+        private T Field<T>(string name)
+        {
+            return (T)typeof(FrameMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_main);
+        }
+
+        [Fact]
+        public void J28_TwoClientConnectionsMadeInTheCommunicationServicesShowInItsList()
+        {
+            _controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
+            _window.Click("barBtnItemCommManage");
+            CommunicationManagerView view = All(_main).OfType<CommunicationManagerView>().Single();
+            var client = view.Controls.Find("editServerIp", true).OfType<TextEdit>().First().Parent;
+            foreach (var (ip, port, local) in new[] { ("192.0.2.20", "6000", "5001"), ("192.0.2.21", "6001", "5002") })
+            {
+                TestUi.Find<TextEdit>(client, "editServerIp").Text = ip;
+                TestUi.Find<TextEdit>(client, "editServerPort").Text = port;
+                TestUi.Find<TextEdit>(client, "editClientPort").Text = local;
+                TestUi.Find<SimpleButton>(client, "btnNewConn").PerformClick();
+                Pump();
+            }
+            var rows = ((DataTable)TestUi.Find<GridControl>(client).DataSource).Rows.Cast<DataRow>().Select(r => (string)r[3] + " " + (string)r[4]).ToArray();
+            Assert.Equal(new[] { "192.0.2.20:6000 连接", "192.0.2.21:6001 连接" }, rows);
+        }
+
+        [Fact]
+        public void J4_TheVersionWindowShowsTheControllersVersion()
+        {
+            // The window reads Config/TeachPadVersion.ini and VerInfo.ini beside Application.ExecutablePath: the test
+            // runner's folder here. The IDE's version file is the program's (bin/Config); the controller writes the other.
+            string folder = Path.GetDirectoryName(Application.ExecutablePath);
+            string teachPad = Path.Combine(folder, "Config", "TeachPadVersion.ini"), verInfo = Path.Combine(folder, "VerInfo.ini");
+            bool ownTeachPad = !File.Exists(teachPad), ownVerInfo = !File.Exists(verInfo);
+            Directory.CreateDirectory(Path.GetDirectoryName(teachPad));
+            if (ownTeachPad) File.Copy(Path.Combine(Path.GetDirectoryName(typeof(FrameMain).Assembly.Location), "Config", "TeachPadVersion.ini"), teachPad);
+            try
+            {
+                File.WriteAllText(verInfo, "");
+                _window.Click("barButtonVersion");
+                VersionInfoView view = Application.OpenForms.Cast<Form>().SelectMany(All).OfType<VersionInfoView>().Distinct().Single(v => v.FindForm() != _main);
+                Assert.Equal(FennoRex.VirtualController.Instance.ControllerVersion, view.ControllerVer);
+            }
+            finally
+            {
+                if (ownTeachPad) File.Delete(teachPad);
+                if (ownVerInfo) File.Delete(verInfo);
+            }
+        }
+
+        [Fact]
+        public void J2_EnglishAppliedInTheLanguageViewIsTheControllersLanguageAfterARestart()
+        {
+            _window.Click("barButtonLanguage");
+            LanguageView view = Application.OpenForms.Cast<Form>().SelectMany(All).OfType<LanguageView>().Distinct().Single();
+            var combo = All(view).OfType<ComboBoxEdit>().Single();
+            combo.SelectedItem = combo.Properties.Items.Cast<MLanguageItem>().Single(i => i.Code == "EN");
+            try
+            {
+                // The language changes, then the IDE starts its restart helper, which is not beside the test runner.
+                var apply = All(view).OfType<SimpleButton>().Single(b => b.Name == "btnApply");
+                Assert.ThrowsAny<Exception>(() => apply.PerformClick());
+                // The controller after the restart: a new one, reading what this one kept.
+                var restarted = (FennoRex.VirtualController)Activator.CreateInstance(typeof(FennoRex.VirtualController), true);
+                Assert.Equal("EN", restarted.CurrentLanguage);
+            }
+            finally
+            {
+                Assert.True(MController.GetInstance().GetLanguage().ChangeCurrentLanguage("ZH-CN"));
+            }
+        }
+
+        [Fact]
+        public void J39_TheMessageServerAnswersTwoCommandsOnItsConnectionAndRefusesAMalformedOne()
+        {
+            var free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            string previousPort = Environment.GetEnvironmentVariable("MsgServerPort");
+            Environment.SetEnvironmentVariable("MsgServerPort", port.ToString());
+            // As the start does while the IDE setting MsgServerActive is on.
+            DralaRaLabBllCore.MsgServerAcitve = true;
+            FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
+            try
+            {
+                using (var client = new TcpClient("127.0.0.1", port))
+                {
+                    NetworkStream stream = client.GetStream();
+                    stream.ReadTimeout = 5000;
+                    string Ask(string message, string until)
+                    {
+                        byte[] data = Encoding.UTF8.GetBytes(message);
+                        stream.Write(data, 0, data.Length);
+                        var answer = new StringBuilder();
+                        var buffer = new byte[1024];
+                        while (!answer.ToString().Contains(until))
+                            answer.Append(Encoding.UTF8.GetString(buffer, 0, stream.Read(buffer, 0, buffer.Length)));
+                        return answer.ToString();
+                    }
+                    Assert.Equal("=>Controller.SetSpeed\r\n", Ask("Start\nController.SetSpeed\n50\nEnd\n", "\r\n"));
+                    Assert.Equal(50, FennoRex.VirtualController.Instance.Speed);
+                    // A line outside a Start/End frame is no command: it gets no answer; the next command is answered.
+                    string answer2 = Ask("Controller.SetSpeed 30\nStart\nController.ConnectState\nEnd\n", "SEnd");
+                    Assert.Equal("SStart\nController.ConnectState\ntrue\nSEnd", answer2.Replace("\r", "").Trim());
+                    Assert.Equal(50, FennoRex.VirtualController.Instance.Speed);
+                }
+            }
+            finally
+            {
+                DralaRaLabBllCore.MsgServerAcitve = false;
+                Environment.SetEnvironmentVariable("MsgServerPort", previousPort);
+                FennoRex.VirtualController.Instance.Speed = 100;
+                FennoRex.VirtualController.Instance.ControlAuthority = 0;
+            }
+        }
+    }
+}
