@@ -174,6 +174,7 @@ namespace FennoRex
                     }
                 }
                 catch (IOException) { }
+                catch (ObjectDisposedException) { }
             }
         }
 

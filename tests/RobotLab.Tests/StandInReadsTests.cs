@@ -73,19 +73,23 @@ namespace RobotLab.Tests
         public void J24_TwoOutputsSwitchedInTheIoMonitorShowOnAndOneSwitchedBackShowsOff()
         {
             FennoRex.VirtualController.Instance.Remove("FieldBusOutputStatus/");
-            DoubleClickNode(NodeItemType.MONITOR_IO);
-            MonitorIoView view = All(_main).OfType<MonitorIoView>().Single();
-            var tree = TestUi.Find<DevExpress.XtraTreeList.TreeList>(view);
-            tree.SetFocusedNode(tree.FindNodeByKeyID((uint)IoTypesNodeType.StdOutBit));
-            Pump(1000);
-            foreach (int row in new[] { 0, 3, 0 })
+            try
             {
-                view.MainGridView.FocusedRowHandle = row;
-                SystemTests.DoubleClickCell(view.GridControl, MonitorIoColumnHeaderStr.StatusName, row);
+                DoubleClickNode(NodeItemType.MONITOR_IO);
+                MonitorIoView view = All(_main).OfType<MonitorIoView>().Single();
+                var tree = TestUi.Find<DevExpress.XtraTreeList.TreeList>(view);
+                tree.SetFocusedNode(tree.FindNodeByKeyID((uint)IoTypesNodeType.StdOutBit));
                 Pump(1000);
+                foreach (int row in new[] { 0, 3, 0 })
+                {
+                    view.MainGridView.FocusedRowHandle = row;
+                    SystemTests.DoubleClickCell(view.GridControl, MonitorIoColumnHeaderStr.StatusName, row);
+                    Pump(1000);
+                }
+                string State(int row) => (string)view.MainGridView.GetDataRow(row)[MonitorIoColumnHeaderStr.StatusName];
+                Assert.Equal(new[] { "OFF", "OFF", "OFF", "ON" }, Enumerable.Range(0, 4).Select(State).ToArray());
             }
-            string State(int row) => (string)view.MainGridView.GetDataRow(row)[MonitorIoColumnHeaderStr.StatusName];
-            Assert.Equal(new[] { "OFF", "OFF", "OFF", "ON" }, Enumerable.Range(0, 4).Select(State).ToArray());
+            finally { FennoRex.VirtualController.Instance.Remove("FieldBusOutputStatus/"); }
         }
 
         [Fact]
@@ -138,6 +142,11 @@ namespace RobotLab.Tests
             Control popup = flyout.Parent;
             Assert.True(popup.Visible);
             Assert.True(popup.RectangleToScreen(popup.ClientRectangle).Contains(calendar.RectangleToScreen(calendar.ClientRectangle)));
+            popup.Dispose();
+            flyout.Dispose();
+            // The emergency stop is released again.
+            Invoke(panel, "emergencyStopState_Click", null, EventArgs.Empty);
+            Assert.Equal(0, FennoRex.VirtualController.Instance.ErrorId);
         }
 
         private T Field<T>(string name)
@@ -148,20 +157,26 @@ namespace RobotLab.Tests
         [Fact]
         public void J28_TwoClientConnectionsMadeInTheCommunicationServicesShowInItsList()
         {
+            var vc = FennoRex.VirtualController.Instance;
+            object[] before = { vc.Read<object[][]>("CommonNetStatusInfo"), vc.Read<ushort>("CommonNetStatusInfo", 1) };
             _controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
-            _window.Click("barBtnItemCommManage");
-            CommunicationManagerView view = All(_main).OfType<CommunicationManagerView>().Single();
-            var client = view.Controls.Find("editServerIp", true).OfType<TextEdit>().First().Parent;
-            foreach (var (ip, port, local) in new[] { ("192.0.2.20", "6000", "5001"), ("192.0.2.21", "6001", "5002") })
+            try
             {
-                TestUi.Find<TextEdit>(client, "editServerIp").Text = ip;
-                TestUi.Find<TextEdit>(client, "editServerPort").Text = port;
-                TestUi.Find<TextEdit>(client, "editClientPort").Text = local;
-                TestUi.Find<SimpleButton>(client, "btnNewConn").PerformClick();
-                Pump();
+                _window.Click("barBtnItemCommManage");
+                CommunicationManagerView view = All(_main).OfType<CommunicationManagerView>().Single();
+                var client = view.Controls.Find("editServerIp", true).OfType<TextEdit>().First().Parent;
+                foreach (var (ip, port, local) in new[] { ("192.0.2.20", "6000", "5001"), ("192.0.2.21", "6001", "5002") })
+                {
+                    TestUi.Find<TextEdit>(client, "editServerIp").Text = ip;
+                    TestUi.Find<TextEdit>(client, "editServerPort").Text = port;
+                    TestUi.Find<TextEdit>(client, "editClientPort").Text = local;
+                    TestUi.Find<SimpleButton>(client, "btnNewConn").PerformClick();
+                    Pump();
+                }
+                var rows = ((DataTable)TestUi.Find<GridControl>(client).DataSource).Rows.Cast<DataRow>().Select(r => (string)r[3] + " " + (string)r[4]).ToArray();
+                Assert.Equal(new[] { "192.0.2.20:6000 连接", "192.0.2.21:6001 连接" }, rows);
             }
-            var rows = ((DataTable)TestUi.Find<GridControl>(client).DataSource).Rows.Cast<DataRow>().Select(r => (string)r[3] + " " + (string)r[4]).ToArray();
-            Assert.Equal(new[] { "192.0.2.20:6000 连接", "192.0.2.21:6001 连接" }, rows);
+            finally { vc.Write("CommonNetStatusInfo", before); }
         }
 
         [Fact]
@@ -221,7 +236,9 @@ namespace RobotLab.Tests
             Environment.SetEnvironmentVariable("MsgServerPort", port.ToString());
             // As the start does while the IDE setting MsgServerActive is on.
             DralaRaLabBllCore.MsgServerAcitve = true;
-            FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
+            var vc = FennoRex.VirtualController.Instance;
+            int speed = vc.Speed, authority = vc.ControlAuthority;
+            vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
             try
             {
                 using (var client = new TcpClient("127.0.0.1", port))
@@ -250,8 +267,8 @@ namespace RobotLab.Tests
             {
                 DralaRaLabBllCore.MsgServerAcitve = false;
                 Environment.SetEnvironmentVariable("MsgServerPort", previousPort);
-                FennoRex.VirtualController.Instance.Speed = 100;
-                FennoRex.VirtualController.Instance.ControlAuthority = 0;
+                vc.Speed = speed;
+                vc.ControlAuthority = authority;
             }
         }
     }
