@@ -196,6 +196,7 @@ namespace FennoRex
                 case "SyncProjectInfo": SyncProject(Convert.ToString(value)); return true;
                 case "MaintenanceDataClear": ClearValues("MaintenanceUsage/"); return true;
                 case "StartupBackupConfigure": BackupConfigure(); return true;
+                case "SampleDuty": StartSampling(); return false;
                 default: return false;
             }
         }
