@@ -40,6 +40,9 @@ namespace RobotLab.Tests
             MController.GetInstance().GetConnection().Disconnect();
             MController.GetInstance().MSetControllerType(0);
             MController.GetInstance().MSetVCRootLocation("");
+            // The window's docks register themselves; one another test left would be found instead.
+            ServiceLocator.Instance().RemoveService<IWarnLogService>();
+            ServiceLocator.Instance().RemoveService<IOperationLogService>();
             _main = _window.Start();
             _controller = ControllerManager.GetActiveController();
             _controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false).GetAwaiter().GetResult();
@@ -160,6 +163,7 @@ namespace RobotLab.Tests
             var vc = FennoRex.VirtualController.Instance;
             object[] before = { vc.Read<object[][]>("CommonNetStatusInfo"), vc.Read<ushort>("CommonNetStatusInfo", 1) };
             _controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
+            vc.Write("CommonNetStatusInfo", new object[0][], (ushort)1);
             try
             {
                 _window.Click("barBtnItemCommManage");

@@ -31,6 +31,24 @@ namespace DevExpress.XtraEditors
 
         public void EndInit() { }
 
+        /// <summary>
+        /// An auto-sized group takes its content's own size: Mono's group box measured a docked child by the size
+        /// the docking had just given it, so the group grew with every layout.
+        /// </summary>
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            if (!AutoSize) return base.GetPreferredSize(proposedSize);
+            Rectangle inner = DisplayRectangle;
+            Size content = Size.Empty;
+            foreach (Control c in Controls)
+            {
+                if (!c.Visible) continue;
+                Size size = c.Dock == DockStyle.None ? new Size(c.Right - inner.Left, c.Bottom - inner.Top) : c.GetPreferredSize(Size.Empty) + c.Margin.Size;
+                content = new Size(Math.Max(content.Width, size.Width), Math.Max(content.Height, size.Height));
+            }
+            return content + (Size - inner.Size);
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             // The caption is drawn here (in the caption font, after the image) instead of by the GroupBox.
