@@ -51,7 +51,8 @@ namespace FennoRex
         public int Speed = 100;
         public int MoveStepGrade;
         public int CoordType = 1;
-        public int PosFormat;
+        /// <summary>The position format (MPosFormat): joint (1) at the start.</summary>
+        public int PosFormat = 1;
         public int CurrentTool;
         public int CurrentWobj;
         public int CurrentLoad;
@@ -71,7 +72,8 @@ namespace FennoRex
         /// <summary>The mechanical units (name, type, axis count); the first is the active one.</summary>
         public readonly List<Tuple<string, int, int>> MechUnits = new List<Tuple<string, int, int>> { Tuple.Create("ROB_1", 0, 6) };
         public int ActiveMechUnit;
-        public int IndAxisMoving;
+        /// <summary>Whether an independent axis has moved, as IsAnyIndAxisOnMoving answers: 0 one has, 1 none.</summary>
+        public int IndAxisMoving = 1;
         public int ZeroPointCalibrateMode;
         public byte SafeDoorState;
         public int IdentifyFunctionType;
@@ -157,14 +159,49 @@ namespace FennoRex
 
         public void Disconnect()
         {
+            Jog(0, 0, false);
             Connected = false;
             Raise("Connection", false);
+        }
+
+        /// <summary>Milliseconds between two steps of a jog.</summary>
+        public const int JogTick = 100;
+        private System.Threading.Timer _jog;
+        private readonly object _jogSync = new object();
+
+        /// <summary>
+        /// Jogging: while a jog key is held (pressed) the axis (counted from 1) moves every JogTick ms by Speed/100,
+        /// forward for direction 0 and back for 1, while the servo is on: in the joint coordinate system (CoordType 1)
+        /// its joint (degrees), otherwise that Cartesian coordinate; each step is reported as a position change.
+        /// A release, another key or the end of the connection stops it.
+        /// </summary>
+        public void Jog(int axis, int direction, bool pressed)
+        {
+            lock (_jogSync)
+            {
+                if (_jog != null) _jog.Dispose();
+                _jog = null;
+                double[] pos = CoordType == 1 ? JointPos : CartPos;
+                if (!pressed || axis < 1 || axis > pos.Length) return;
+                double step = (direction == 0 ? 1 : -1) * Speed / 100.0;
+                _jog = new System.Threading.Timer(_ =>
+                {
+                    if (!ServoEnabled) return;
+                    pos[axis - 1] += step;
+                    Raise("Position", null);
+                }, null, JogTick, JogTick);
+            }
         }
 
         /// <summary>Stores a written value set; returns 0 or ErrNotConnected.</summary>
         public int Write(string key, params object[] values)
         {
             if (!Connected) return ErrNotConnected;
+            if (PasswordName(key) != null)
+            {
+                WritePassword(PasswordName(key), Convert.ToString(values[0], System.Globalization.CultureInfo.InvariantCulture));
+                return 0;
+            }
             lock (_values) { _values[key] = values; }
             if (!Apply(key, values.Length > 0 ? values[0] : null))
                 Raise(key, values.Length == 1 ? values[0] : values);
@@ -185,6 +222,9 @@ namespace FennoRex
                 case "CoordType": CoordType = Convert.ToInt32(value); Raise("CoordType", CoordType); return true;
                 case "ElecMachiEnable": ServoEnabled = Convert.ToInt64(value) != 0; Raise("ServoEnabled", ServoEnabled); return true;
                 case "MechaLock": MechLock = Convert.ToInt64(value) != 0; Raise("MechLock", MechLock); return true;
+                case "CtlAuthority": ControlAuthority = Convert.ToInt32(value); return true;
+                // A save of the parameters (the flag 1..10 while saving) is done at once: the flag reads 0 again.
+                case "FileSaveFlag": lock (_values) { _values["FileSaveFlag"] = new object[] { 0 }; } return true;
                 case "RmtIoSubMode": RmtIoSubMode = Convert.ToInt32(value); return true;
                 case "RmtIoStopEnableState": RmtIoStopEnableState = Convert.ToInt32(value); return true;
                 case "EmgeStopOn": EmergencyStop = true; Raise("EmergencyStop", true); SetErrorId(EmergencyStopAlarm); return true;
@@ -239,13 +279,17 @@ namespace FennoRex
         /// <summary>
         /// The controller takes the project sent into SentProjectFolder as the project at path
         /// ("/robot/TeachProgram/name"; "/robot" is the folder's root): its files are copied there
-        /// and it becomes the active project.
+        /// and it becomes the active project, parsed (ProjectParserFlag 1).
         /// </summary>
         private void SyncProject(string path)
         {
             string rel = path.StartsWith("/robot/", StringComparison.Ordinal) ? path.Substring("/robot/".Length) : path;
             CopyTree(MapPath(SentProjectFolder), MapPath(rel));
-            lock (_values) { _values["ActiveProjectDir"] = new object[] { Path.GetFileName(rel.TrimEnd('/')) }; }
+            lock (_values)
+            {
+                _values["ActiveProjectDir"] = new object[] { Path.GetFileName(rel.TrimEnd('/')) };
+                _values["ProjectParserFlag"] = new object[] { (sbyte)1 };
+            }
         }
 
         private static void CopyTree(string src, string dest)
@@ -282,6 +326,8 @@ namespace FennoRex
                 case "CoordType": state = CoordType; break;
                 case "RmtIoSubMode": state = RmtIoSubMode; break;
                 case "RmtIoStopEnableState": state = RmtIoStopEnableState; break;
+                case "CtlAuthority": state = ControlAuthority; break;
+                default: if (PasswordName(key) != null) state = ReadPassword(PasswordName(key)); break;
             }
             if (state != null) return (T)Convert.ChangeType(state, typeof(T));
             object[] v;
@@ -297,7 +343,40 @@ namespace FennoRex
 
         public bool Has(string key)
         {
+            if (PasswordName(key) != null) return ReadPassword(PasswordName(key)) != null;
             lock (_values) { return _values.ContainsKey(key); }
+        }
+
+        /// <summary>
+        /// The controller's password store: the "name:password" lines of this file in Root, name being a user
+        /// mode's number (the passwords written as "UserPwd/&lt;mode&gt;") or "safety" (the functional-safety
+        /// password, "SafeParaPassword"); none by default.
+        /// </summary>
+        public const string PasswordFile = ".passwords";
+
+        private static string PasswordName(string key)
+        {
+            if (key == "SafeParaPassword") return "safety";
+            return key.StartsWith("UserPwd/", StringComparison.Ordinal) ? key.Substring("UserPwd/".Length) : null;
+        }
+
+        /// <summary>The password stored under name; null when there is none.</summary>
+        private string ReadPassword(string name)
+        {
+            string file = Path.Combine(Root, PasswordFile);
+            if (!File.Exists(file)) return null;
+            foreach (string line in File.ReadAllLines(file))
+                if (line.StartsWith(name + ":", StringComparison.Ordinal)) return line.Substring(name.Length + 1);
+            return null;
+        }
+
+        private void WritePassword(string name, string password)
+        {
+            string file = Path.Combine(Root, PasswordFile);
+            var lines = File.Exists(file) ? new List<string>(File.ReadAllLines(file)) : new List<string>();
+            lines.RemoveAll(l => l.StartsWith(name + ":", StringComparison.Ordinal));
+            lines.Add(name + ":" + password);
+            File.WriteAllLines(file, lines);
         }
 
         /// <summary>The keys of the written values that start with prefix.</summary>
