@@ -7,6 +7,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Core;
@@ -35,8 +36,13 @@ namespace RobotLab.Tests
         private readonly FrameMain _main;
         private readonly Controller _controller;
 
+        private readonly SynchronizationContext _context = SynchronizationContext.Current;
+
         public StandInReadsTests()
         {
+            // The window's views post to the context they are made under: this thread's own WinForms one, which the
+            // pumping below runs (the one the test starts under may belong to a thread an earlier test ran on).
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             MController.GetInstance().GetConnection().Disconnect();
             MController.GetInstance().MSetControllerType(0);
             MController.GetInstance().MSetVCRootLocation("");
@@ -54,6 +60,7 @@ namespace RobotLab.Tests
         {
             _controller.Disconnect(false);
             _window.Dispose();
+            SynchronizationContext.SetSynchronizationContext(_context);
         }
 
         /// <summary>Double-clicks the workstation tree's node of that type, as the mouse does.</summary>
@@ -121,7 +128,7 @@ namespace RobotLab.Tests
             // Clearing asks first: "No" keeps the history, "Yes" clears it at the controller.
             foreach (string answer in new[] { "No", "Yes" })
             {
-                var timer = new Timer { Interval = 200 };
+                var timer = new System.Windows.Forms.Timer { Interval = 200 };
                 timer.Tick += (s, e) =>
                 {
                     Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "清除报警" && f.Visible);
