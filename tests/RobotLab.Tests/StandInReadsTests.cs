@@ -52,8 +52,15 @@ namespace RobotLab.Tests
             _main = _window.Start();
             _controller = ControllerManager.GetActiveController();
             _controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false).GetAwaiter().GetResult();
-            Pump(500);
-            Assert.True(_controller.IsConnected());
+            Assert.True(Until(() => _controller.IsConnected()));
+        }
+
+        /// <summary>Pumps the window's messages until done holds (or 20 s passed); whether it holds.</summary>
+        private static bool Until(Func<bool> done)
+        {
+            var until = DateTime.Now.AddSeconds(20);
+            while (!done() && DateTime.Now < until) Pump(50);
+            return done();
         }
 
         public void Dispose()
@@ -90,13 +97,14 @@ namespace RobotLab.Tests
                 var tree = TestUi.Find<DevExpress.XtraTreeList.TreeList>(view);
                 tree.SetFocusedNode(tree.FindNodeByKeyID((uint)IoTypesNodeType.StdOutBit));
                 Pump(1000);
-                foreach (int row in new[] { 0, 3, 0 })
+                string State(int row) => (string)view.MainGridView.GetDataRow(row)?[MonitorIoColumnHeaderStr.StatusName];
+                Assert.True(Until(() => view.CurrentNodeType == IoTypesNodeType.StdOutBit && State(3) == "OFF"));
+                foreach (var (row, now) in new[] { (0, "ON"), (3, "ON"), (0, "OFF") })
                 {
                     view.MainGridView.FocusedRowHandle = row;
                     SystemTests.DoubleClickCell(view.GridControl, MonitorIoColumnHeaderStr.StatusName, row);
-                    Pump(1000);
+                    Assert.True(Until(() => State(row) == now));
                 }
-                string State(int row) => (string)view.MainGridView.GetDataRow(row)[MonitorIoColumnHeaderStr.StatusName];
                 Assert.Equal(new[] { "OFF", "OFF", "OFF", "ON" }, Enumerable.Range(0, 4).Select(State).ToArray());
             }
             finally { FennoRex.VirtualController.Instance.Remove("FieldBusOutputStatus/"); }
@@ -107,10 +115,10 @@ namespace RobotLab.Tests
         {
             DoubleClickNode(NodeItemType.MONITOR_AD);
             MonitorAdView view = All(_main).OfType<MonitorAdView>().Single();
-            var rows = ((DataTable)TestUi.Find<GridControl>(view).DataSource).Rows.Cast<DataRow>().ToList();
-            Assert.Equal(FennoRex.VirtualController.Instance.AdNum, rows.Count);
+            var rows = ((DataTable)TestUi.Find<GridControl>(view).DataSource).Rows;
             // The rows are made with "0.0"; each refresh writes the value read, to three decimals.
-            Assert.All(rows, r => Assert.Equal("0.000", r[MonitorAdPresenter.ValueName]));
+            Assert.True(Until(() => rows.Count == FennoRex.VirtualController.Instance.AdNum
+                && rows.Cast<DataRow>().All(r => (string)r[MonitorAdPresenter.ValueName] == "0.000")));
         }
 
         [Fact]
@@ -122,8 +130,10 @@ namespace RobotLab.Tests
             Invoke(panel, "emergencyStopState_Click", null, EventArgs.Empty);
             var warnLog = Field<DockPanel>("dockPanelWarnLog");
             Invoke(_main, "dockPanelWarnLog_CustomButtonClick", warnLog, new DevExpress.XtraBars.Docking2010.ButtonEventArgs(warnLog.CustomHeaderButtons[0]));
-            var list = (BindingList<WarnLogData>)TestUi.Find<GridControl>(All(_main).OfType<WarnLogView>().Single()).DataSource;
-            Assert.Equal(new[] { "0x0001", "0x0001" }, list.Select(d => d.ID).ToArray());
+            GridControl grid = TestUi.Find<GridControl>(All(_main).OfType<WarnLogView>().Single());
+            BindingList<WarnLogData> List() => (BindingList<WarnLogData>)grid.DataSource;
+            Assert.True(Until(() => List()?.Count == 2));
+            Assert.Equal(new[] { "0x0001", "0x0001" }, List().Select(d => d.ID).ToArray());
 
             // Clearing asks first: "No" keeps the history, "Yes" clears it at the controller.
             foreach (string answer in new[] { "No", "Yes" })
@@ -139,8 +149,7 @@ namespace RobotLab.Tests
                 timer.Start();
                 Invoke(_main, "dockPanelWarnLog_CustomButtonClick", warnLog, new DevExpress.XtraBars.Docking2010.ButtonEventArgs(warnLog.CustomHeaderButtons[1]));
                 timer.Dispose();
-                list = (BindingList<WarnLogData>)TestUi.Find<GridControl>(All(_main).OfType<WarnLogView>().Single()).DataSource;
-                Assert.Equal(answer == "No" ? 2 : 0, list.Count);
+                Assert.True(Until(() => List()?.Count == (answer == "No" ? 2 : 0)));
             }
 
             // The operation log's calendar opens with its days inside the flyout.
@@ -182,10 +191,10 @@ namespace RobotLab.Tests
                     TestUi.Find<TextEdit>(client, "editServerPort").Text = port;
                     TestUi.Find<TextEdit>(client, "editClientPort").Text = local;
                     TestUi.Find<SimpleButton>(client, "btnNewConn").PerformClick();
-                    Pump();
                 }
-                var rows = ((DataTable)TestUi.Find<GridControl>(client).DataSource).Rows.Cast<DataRow>().Select(r => (string)r[3] + " " + (string)r[4]).ToArray();
-                Assert.Equal(new[] { "192.0.2.20:6000 连接", "192.0.2.21:6001 连接" }, rows);
+                string[] Rows() => ((DataTable)TestUi.Find<GridControl>(client).DataSource).Rows.Cast<DataRow>().Select(r => (string)r[3] + " " + (string)r[4]).ToArray();
+                Assert.True(Until(() => Rows().Length == 2));
+                Assert.Equal(new[] { "192.0.2.20:6000 连接", "192.0.2.21:6001 连接" }, Rows());
             }
             finally { vc.Write("CommonNetStatusInfo", before); }
         }
@@ -205,7 +214,7 @@ namespace RobotLab.Tests
                 File.WriteAllText(verInfo, "");
                 _window.Click("barButtonVersion");
                 VersionInfoView view = Application.OpenForms.Cast<Form>().SelectMany(All).OfType<VersionInfoView>().Distinct().Single(v => v.FindForm() != _main);
-                Assert.Equal(FennoRex.VirtualController.Instance.ControllerVersion, view.ControllerVer);
+                Assert.True(Until(() => view.ControllerVer == FennoRex.VirtualController.Instance.ControllerVersion));
             }
             finally
             {
