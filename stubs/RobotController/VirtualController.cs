@@ -232,7 +232,6 @@ namespace FennoRex
                 case "ErrorRecordFile": WriteErrorRecord(Convert.ToString(value)); return true;
                 case "HisWarning": ClearErrorRecord(); return true;
                 case "ReConectReadSysData": WriteVerInfo(); return true;
-                case "SpeedGrade": Speed = Convert.ToInt32(value); Raise("Speed", (ushort)Speed); return true;
                 case "SyncProjectInfo": SyncProject(Convert.ToString(value)); return true;
                 case "MaintenanceDataClear": ClearValues("MaintenanceUsage/"); return true;
                 case "StartupBackupConfigure": BackupConfigure(); return true;

@@ -124,6 +124,10 @@ namespace RobotLab.Tests
         [Fact]
         public void J36_AnEmergencyStopShowsInTheAlarmHistoryAndClearingEmptiesIt()
         {
+            // No emergency stop and no alarm history before (another test may leave them).
+            var vc = FennoRex.VirtualController.Instance;
+            if (vc.EmergencyStop) vc.Command("EmgeStopOff");
+            vc.Write("HisWarning", 1);
             RobotControllerStateView panel = All(_main).OfType<RobotControllerStateView>().Single();
             Invoke(panel, "emergencyStopState_Click", null, EventArgs.Empty);
             Invoke(panel, "emergencyStopState_Click", null, EventArgs.Empty);
@@ -165,7 +169,7 @@ namespace RobotLab.Tests
             flyout.Dispose();
             // The emergency stop is released again.
             Invoke(panel, "emergencyStopState_Click", null, EventArgs.Empty);
-            Assert.Equal(0, FennoRex.VirtualController.Instance.ErrorId);
+            Assert.Equal(0, vc.ErrorId);
         }
 
         private T Field<T>(string name)
@@ -257,7 +261,8 @@ namespace RobotLab.Tests
             // As the start does while the IDE setting MsgServerActive is on.
             DralaRaLabBllCore.MsgServerAcitve = true;
             var vc = FennoRex.VirtualController.Instance;
-            int speed = vc.Speed, authority = vc.ControlAuthority;
+            int authority = vc.ControlAuthority;
+            object[] grade = vc.Has("SpeedGrade") ? new object[] { vc.Read<int>("SpeedGrade") } : null;
             vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
             try
             {
@@ -276,18 +281,18 @@ namespace RobotLab.Tests
                         return answer.ToString();
                     }
                     Assert.Equal("=>Controller.SetSpeed\r\n", Ask("Start\nController.SetSpeed\n50\nEnd\n", "\r\n"));
-                    Assert.Equal(50, FennoRex.VirtualController.Instance.Speed);
+                    Assert.Equal(50, vc.Read<int>("SpeedGrade"));
                     // A line outside a Start/End frame is no command: it gets no answer; the next command is answered.
                     string answer2 = Ask("Controller.SetSpeed 30\nStart\nController.ConnectState\nEnd\n", "SEnd");
                     Assert.Equal("SStart\nController.ConnectState\ntrue\nSEnd", answer2.Replace("\r", "").Trim());
-                    Assert.Equal(50, FennoRex.VirtualController.Instance.Speed);
+                    Assert.Equal(50, vc.Read<int>("SpeedGrade"));
                 }
             }
             finally
             {
                 DralaRaLabBllCore.MsgServerAcitve = false;
                 Environment.SetEnvironmentVariable("MsgServerPort", previousPort);
-                vc.Speed = speed;
+                if (grade == null) vc.Remove("SpeedGrade"); else vc.Write("SpeedGrade", grade);
                 vc.ControlAuthority = authority;
             }
         }
