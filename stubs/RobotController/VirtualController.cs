@@ -237,8 +237,11 @@ namespace FennoRex
                 case "FileSaveFlag": lock (_values) { _values["FileSaveFlag"] = new object[] { 0 }; } return true;
                 case "RmtIoSubMode": RmtIoSubMode = Convert.ToInt32(value); return true;
                 case "RmtIoStopEnableState": RmtIoStopEnableState = Convert.ToInt32(value); return true;
-                case "EmgeStopOn": EmergencyStop = true; Raise("EmergencyStop", true); return true;
-                case "EmgeStopOff": EmergencyStop = false; Raise("EmergencyStop", false); return true;
+                case "EmgeStopOn": EmergencyStop = true; Raise("EmergencyStop", true); SetErrorId(EmergencyStopAlarm); return true;
+                case "EmgeStopOff": EmergencyStop = false; Raise("EmergencyStop", false); SetErrorId(0); return true;
+                case "ErrorRecordFile": WriteErrorRecord(Convert.ToString(value)); return true;
+                case "HisWarning": ClearErrorRecord(); return true;
+                case "ReConectReadSysData": WriteVerInfo(); return true;
                 case "SyncProjectInfo": SyncProject(Convert.ToString(value)); return true;
                 case "MaintenanceDataClear": ClearValues("MaintenanceUsage/"); return true;
                 case "StartupBackupConfigure": BackupConfigure(); return true;
@@ -311,6 +314,7 @@ namespace FennoRex
         {
             if (!Connected) return ErrNotConnected;
             lock (_commands) { _commands.Add(new KeyValuePair<string, object[]>(key, args)); }
+            if (key == "EthCommonOperation") return EthCommonOperation(args);
             if (!Apply(key, args.Length > 0 ? args[0] : null))
                 Raise(key, args);
             return 0;

@@ -1,0 +1,300 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.EventArgs;
+using Braneza.DralaRaLab.BLL.Framework;
+using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.UI.View;
+using DevExpress.XtraBars.Docking;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using MelraLia;
+using Xunit;
+using static RobotLab.Tests.StartWindowTests;
+
+namespace RobotLab.Tests
+{
+    /// <summary>
+    /// What the IDE reads back from the controller, walked from the main window with its controller connected: the
+    /// outputs and analog inputs of the monitors (J24), the alarm history and the operation log's calendar (J36),
+    /// the communication services (J28), the version information (J4), the language kept across a restart (J2) and
+    /// the message server (J39).
+    /// </summary>
+    public class StandInReadsTests : IDisposable
+    {
+        private readonly StartWindowTests _window = new StartWindowTests();
+        private readonly FrameMain _main;
+        private readonly Controller _controller;
+
+        private readonly SynchronizationContext _context = SynchronizationContext.Current;
+
+        public StandInReadsTests()
+        {
+            // The window's views post to the context they are made under: this thread's own WinForms one, which the
+            // pumping below runs (the one the test starts under may belong to a thread an earlier test ran on).
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            MController.GetInstance().GetConnection().Disconnect();
+            MController.GetInstance().MSetControllerType(0);
+            MController.GetInstance().MSetVCRootLocation("");
+            // The window's docks register themselves; one another test left would be found instead.
+            ServiceLocator.Instance().RemoveService<IWarnLogService>();
+            ServiceLocator.Instance().RemoveService<IOperationLogService>();
+            _main = _window.Start();
+            _controller = ControllerManager.GetActiveController();
+            _controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false).GetAwaiter().GetResult();
+            Assert.True(Until(() => _controller.IsConnected()));
+        }
+
+        /// <summary>Pumps the window's messages until done holds (or 20 s passed); whether it holds.</summary>
+        private static bool Until(Func<bool> done)
+        {
+            var until = DateTime.Now.AddSeconds(20);
+            while (!done() && DateTime.Now < until) Pump(50);
+            return done();
+        }
+
+        public void Dispose()
+        {
+            _controller.Disconnect(false);
+            _window.Dispose();
+            SynchronizationContext.SetSynchronizationContext(_context);
+        }
+
+        /// <summary>Double-clicks the workstation tree's node of that type, as the mouse does.</summary>
+        private void DoubleClickNode(NodeItemType type)
+        {
+            WorkstationView workstation = All(_main).OfType<WorkstationView>().Single();
+            var node = workstation.treeList.GetNodeList().First(n => (uint)n.GetValue("NodeType") == (uint)type);
+            var presenter = (WorkstationViewPresenter)typeof(WorkstationView).GetField("_presenter", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(workstation);
+            presenter.OnWorkStationItemDoubleClick(workstation.treeList, new WorkstationNodeEventArgs(node.Id));
+            Pump(1000);
+        }
+
+        private void Invoke(object owner, string method, params object[] args)
+        {
+            owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
+            Pump(1000);
+        }
+
+        [Fact]
+        public void J24_TwoOutputsSwitchedInTheIoMonitorShowOnAndOneSwitchedBackShowsOff()
+        {
+            FennoRex.VirtualController.Instance.Remove("FieldBusOutputStatus/");
+            try
+            {
+                DoubleClickNode(NodeItemType.MONITOR_IO);
+                MonitorIoView view = All(_main).OfType<MonitorIoView>().Single();
+                var tree = TestUi.Find<DevExpress.XtraTreeList.TreeList>(view);
+                tree.SetFocusedNode(tree.FindNodeByKeyID((uint)IoTypesNodeType.StdOutBit));
+                Pump(1000);
+                string State(int row) => (string)view.MainGridView.GetDataRow(row)?[MonitorIoColumnHeaderStr.StatusName];
+                Assert.True(Until(() => view.CurrentNodeType == IoTypesNodeType.StdOutBit && State(3) == "OFF"));
+                foreach (var (row, now) in new[] { (0, "ON"), (3, "ON"), (0, "OFF") })
+                {
+                    view.MainGridView.FocusedRowHandle = row;
+                    SystemTests.DoubleClickCell(view.GridControl, MonitorIoColumnHeaderStr.StatusName, row);
+                    Assert.True(Until(() => State(row) == now));
+                }
+                Assert.Equal(new[] { "OFF", "OFF", "OFF", "ON" }, Enumerable.Range(0, 4).Select(State).ToArray());
+            }
+            finally { FennoRex.VirtualController.Instance.Remove("FieldBusOutputStatus/"); }
+        }
+
+        [Fact]
+        public void J24_TheAdMonitorShowsEachChannelReadFromTheController()
+        {
+            DoubleClickNode(NodeItemType.MONITOR_AD);
+            MonitorAdView view = All(_main).OfType<MonitorAdView>().Single();
+            var rows = ((DataTable)TestUi.Find<GridControl>(view).DataSource).Rows;
+            // The rows are made with "0.0"; each refresh writes the value read, to three decimals.
+            Assert.True(Until(() => rows.Count == FennoRex.VirtualController.Instance.AdNum
+                && rows.Cast<DataRow>().All(r => (string)r[MonitorAdPresenter.ValueName] == "0.000")));
+        }
+
+        [Fact]
+        public void J36_AnEmergencyStopShowsInTheAlarmHistoryAndClearingEmptiesIt()
+        {
+            // No emergency stop and no alarm history before (another test may leave them).
+            var vc = FennoRex.VirtualController.Instance;
+            if (vc.EmergencyStop) vc.Command("EmgeStopOff");
+            vc.Write("HisWarning", 1);
+            RobotControllerStateView panel = All(_main).OfType<RobotControllerStateView>().Single();
+            Invoke(panel, "emergencyStopState_Click", null, EventArgs.Empty);
+            Invoke(panel, "emergencyStopState_Click", null, EventArgs.Empty);
+            Invoke(panel, "emergencyStopState_Click", null, EventArgs.Empty);
+            var warnLog = Field<DockPanel>("dockPanelWarnLog");
+            Invoke(_main, "dockPanelWarnLog_CustomButtonClick", warnLog, new DevExpress.XtraBars.Docking2010.ButtonEventArgs(warnLog.CustomHeaderButtons[0]));
+            GridControl grid = TestUi.Find<GridControl>(All(_main).OfType<WarnLogView>().Single());
+            BindingList<WarnLogData> List() => (BindingList<WarnLogData>)grid.DataSource;
+            Assert.True(Until(() => List()?.Count == 2));
+            Assert.Equal(new[] { "0x0001", "0x0001" }, List().Select(d => d.ID).ToArray());
+
+            // Clearing asks first: "No" keeps the history, "Yes" clears it at the controller.
+            foreach (string answer in new[] { "No", "Yes" })
+            {
+                var timer = new System.Windows.Forms.Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "清除报警" && f.Visible);
+                    if (box == null) return;
+                    timer.Stop();
+                    All(box).OfType<Button>().Single(b => b.Text.Contains(answer)).PerformClick();
+                };
+                timer.Start();
+                Invoke(_main, "dockPanelWarnLog_CustomButtonClick", warnLog, new DevExpress.XtraBars.Docking2010.ButtonEventArgs(warnLog.CustomHeaderButtons[1]));
+                timer.Dispose();
+                Assert.True(Until(() => List()?.Count == (answer == "No" ? 2 : 0)));
+            }
+
+            // The operation log's calendar opens with its days inside the flyout.
+            var operationLog = Field<DockPanel>("dockPanelOperationLog");
+            Invoke(_main, "dockPanelOperationLog_CustomButtonClick", operationLog, new DevExpress.XtraBars.Docking2010.ButtonEventArgs(operationLog.CustomHeaderButtons[0]));
+            OperationLogView log = All(_main).OfType<OperationLogView>().Single();
+            var flyout = (Control)typeof(OperationLogView).GetProperty("FlyoutPanel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(log);
+            CalendarView calendar = flyout.Controls.OfType<CalendarView>().Last();
+            Control popup = flyout.Parent;
+            Assert.True(popup.Visible);
+            Assert.True(popup.RectangleToScreen(popup.ClientRectangle).Contains(calendar.RectangleToScreen(calendar.ClientRectangle)));
+            popup.Dispose();
+            flyout.Dispose();
+            // The emergency stop is released again.
+            Invoke(panel, "emergencyStopState_Click", null, EventArgs.Empty);
+            Assert.Equal(0, vc.ErrorId);
+        }
+
+        private T Field<T>(string name)
+        {
+            return (T)typeof(FrameMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_main);
+        }
+
+        [Fact]
+        public void J28_TwoClientConnectionsMadeInTheCommunicationServicesShowInItsList()
+        {
+            var vc = FennoRex.VirtualController.Instance;
+            object[] before = { vc.Read<object[][]>("CommonNetStatusInfo"), vc.Read<ushort>("CommonNetStatusInfo", 1) };
+            _controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
+            vc.Write("CommonNetStatusInfo", new object[0][], (ushort)1);
+            try
+            {
+                _window.Click("barBtnItemCommManage");
+                CommunicationManagerView view = All(_main).OfType<CommunicationManagerView>().Single();
+                var client = view.Controls.Find("editServerIp", true).OfType<TextEdit>().First().Parent;
+                foreach (var (ip, port, local) in new[] { ("192.0.2.20", "6000", "5001"), ("192.0.2.21", "6001", "5002") })
+                {
+                    TestUi.Find<TextEdit>(client, "editServerIp").Text = ip;
+                    TestUi.Find<TextEdit>(client, "editServerPort").Text = port;
+                    TestUi.Find<TextEdit>(client, "editClientPort").Text = local;
+                    TestUi.Find<SimpleButton>(client, "btnNewConn").PerformClick();
+                }
+                string[] Rows() => ((DataTable)TestUi.Find<GridControl>(client).DataSource).Rows.Cast<DataRow>().Select(r => (string)r[3] + " " + (string)r[4]).ToArray();
+                Assert.True(Until(() => Rows().Length == 2));
+                Assert.Equal(new[] { "192.0.2.20:6000 连接", "192.0.2.21:6001 连接" }, Rows());
+            }
+            finally { vc.Write("CommonNetStatusInfo", before); }
+        }
+
+        [Fact]
+        public void J4_TheVersionWindowShowsTheControllersVersion()
+        {
+            // The window reads Config/TeachPadVersion.ini and VerInfo.ini beside Application.ExecutablePath: the test
+            // runner's folder here. The IDE's version file is the program's (bin/Config); the controller writes the other.
+            string folder = Path.GetDirectoryName(Application.ExecutablePath);
+            string teachPad = Path.Combine(folder, "Config", "TeachPadVersion.ini"), verInfo = Path.Combine(folder, "VerInfo.ini");
+            bool ownTeachPad = !File.Exists(teachPad), ownVerInfo = !File.Exists(verInfo);
+            Directory.CreateDirectory(Path.GetDirectoryName(teachPad));
+            if (ownTeachPad) File.Copy(Path.Combine(Path.GetDirectoryName(typeof(FrameMain).Assembly.Location), "Config", "TeachPadVersion.ini"), teachPad);
+            try
+            {
+                File.WriteAllText(verInfo, "");
+                _window.Click("barButtonVersion");
+                VersionInfoView view = Application.OpenForms.Cast<Form>().SelectMany(All).OfType<VersionInfoView>().Distinct().Single(v => v.FindForm() != _main);
+                Assert.True(Until(() => view.ControllerVer == FennoRex.VirtualController.Instance.ControllerVersion));
+            }
+            finally
+            {
+                if (ownTeachPad) File.Delete(teachPad);
+                if (ownVerInfo) File.Delete(verInfo);
+            }
+        }
+
+        [Fact]
+        public void J2_EnglishAppliedInTheLanguageViewIsTheControllersLanguageAfterARestart()
+        {
+            _window.Click("barButtonLanguage");
+            LanguageView view = Application.OpenForms.Cast<Form>().SelectMany(All).OfType<LanguageView>().Distinct().Single();
+            var combo = All(view).OfType<ComboBoxEdit>().Single();
+            combo.SelectedItem = combo.Properties.Items.Cast<MLanguageItem>().Single(i => i.Code == "EN");
+            try
+            {
+                // The language changes, then the IDE starts its restart helper, which is not beside the test runner.
+                var apply = All(view).OfType<SimpleButton>().Single(b => b.Name == "btnApply");
+                Assert.ThrowsAny<Exception>(() => apply.PerformClick());
+                // The controller after the restart: a new one, reading what this one kept.
+                var restarted = (FennoRex.VirtualController)Activator.CreateInstance(typeof(FennoRex.VirtualController), true);
+                Assert.Equal("EN", restarted.CurrentLanguage);
+            }
+            finally
+            {
+                Assert.True(MController.GetInstance().GetLanguage().ChangeCurrentLanguage("ZH-CN"));
+            }
+        }
+
+        [Fact]
+        public void J39_TheMessageServerAnswersTwoCommandsOnItsConnectionAndRefusesAMalformedOne()
+        {
+            var free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            string previousPort = Environment.GetEnvironmentVariable("MsgServerPort");
+            Environment.SetEnvironmentVariable("MsgServerPort", port.ToString());
+            // As the start does while the IDE setting MsgServerActive is on.
+            DralaRaLabBllCore.MsgServerAcitve = true;
+            var vc = FennoRex.VirtualController.Instance;
+            int authority = vc.ControlAuthority;
+            object[] grade = vc.Has("SpeedGrade") ? new object[] { vc.Read<int>("SpeedGrade") } : null;
+            vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
+            try
+            {
+                using (var client = new TcpClient("127.0.0.1", port))
+                {
+                    NetworkStream stream = client.GetStream();
+                    stream.ReadTimeout = 5000;
+                    string Ask(string message, string until)
+                    {
+                        byte[] data = Encoding.UTF8.GetBytes(message);
+                        stream.Write(data, 0, data.Length);
+                        var answer = new StringBuilder();
+                        var buffer = new byte[1024];
+                        while (!answer.ToString().Contains(until))
+                            answer.Append(Encoding.UTF8.GetString(buffer, 0, stream.Read(buffer, 0, buffer.Length)));
+                        return answer.ToString();
+                    }
+                    Assert.Equal("=>Controller.SetSpeed\r\n", Ask("Start\nController.SetSpeed\n50\nEnd\n", "\r\n"));
+                    Assert.Equal(50, vc.Read<int>("SpeedGrade"));
+                    // A line outside a Start/End frame is no command: it gets no answer; the next command is answered.
+                    string answer2 = Ask("Controller.SetSpeed 30\nStart\nController.ConnectState\nEnd\n", "SEnd");
+                    Assert.Equal("SStart\nController.ConnectState\ntrue\nSEnd", answer2.Replace("\r", "").Trim());
+                    Assert.Equal(50, vc.Read<int>("SpeedGrade"));
+                }
+            }
+            finally
+            {
+                DralaRaLabBllCore.MsgServerAcitve = false;
+                Environment.SetEnvironmentVariable("MsgServerPort", previousPort);
+                if (grade == null) vc.Remove("SpeedGrade"); else vc.Write("SpeedGrade", grade);
+                vc.ControlAuthority = authority;
+            }
+        }
+    }
+}
