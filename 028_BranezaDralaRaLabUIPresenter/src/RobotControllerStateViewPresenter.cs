@@ -49,9 +49,10 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             string pathCode = GetActivedRcPathCode();
             if (string.IsNullOrWhiteSpace(pathCode)) return;//当前烧录了ethcatV1的控制器，不关注状态和回调
-            // Registers items 2, 3, 22 and 23. CancelCallBacks passes the same codes with the
+            // Registers items 1, 2, 3, 22 and 23. CancelCallBacks passes the same codes with the
             // 0x80000000 bit set and the same handlers, e.g. 22 becomes 0x80000016; keep both
             // lists in step.
+            BLL.Core.Command.RegisterItemCallback(pathCode, 1u, OnConnectStatusChangeEvent);
             BLL.Core.Command.RegisterItemCallback(pathCode,
                 2u, OnErrorStopChangeEvent);
             BLL.Core.Command.RegisterItemCallback(pathCode,
@@ -63,6 +64,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             string pathCode = GetActivedRcPathCode();
             if (string.IsNullOrWhiteSpace(pathCode)) return;//当前烧录了ethcatV1的控制器，不关注状态和回调
+            BLL.Core.Command.RegisterItemCallback(pathCode, 0x80000001u, OnConnectStatusChangeEvent);
             BLL.Core.Command.RegisterItemCallback(pathCode,
                 0x80000002u, OnErrorStopChangeEvent);
             BLL.Core.Command.RegisterItemCallback(pathCode,

@@ -1010,13 +1010,13 @@ namespace Braneza.DralaRaLab.UI.Presenter
             IList<WorkstationNodeData> nodes = GetNodeDatasByType((uint)NodeItemType.ROBOT_CONTROLLER);
             foreach (WorkstationNodeData n in nodes)
             {
-                object RcConnStatus = new object();
-                Braneza.DralaRaLab.BLL.Core.Command.GetData(n.PathCode, (uint)RobotControllerParaType.CONNECT_STATUS,
-                    ref RcConnStatus, null);
+                object RcIp = new object();
+                Braneza.DralaRaLab.BLL.Core.Command.GetData(n.PathCode, (uint)RobotControllerParaType.IP_ADDR,
+                    ref RcIp, null);
                 if (null != n.SelfId)
                 {
                     WorkstationNodes.Rows.Find(n.SelfId)["Name"]
-                        = "控制器[{0};未连接]".Replace("{0}", RcConnStatus as string ?? "");
+                        = "控制器[{0};未连接]".Replace("{0}", RcIp as string ?? "");
                 }
             }
 
@@ -1025,8 +1025,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
             CurActivatedRcPathCode = pathCode;
         }
         /// <summary>
-        /// Relabels the active controller node with its name and connection state, for example
-        /// "控制器[RC1;已连接]". A negative result from the RC_Name query leaves the label unchanged.
+        /// Relabels the active controller node with its address and connection state, for example
+        /// "控制器[192.0.2.10;已连接]" (the address that the node's 连接 reads back). A negative result
+        /// from the address query leaves the label unchanged.
         /// </summary>
         private void OnRcConnectStatusChanged()
         {
@@ -1035,12 +1036,12 @@ namespace Braneza.DralaRaLab.UI.Presenter
             if (null == node)
                 return;
             String isConnected = ControllerManager.GetActiveController().IsConnected() ? "已连接" : "未连接";
-            object oRcName = new object();
-            int iRet = Braneza.DralaRaLab.BLL.Core.Command.GetData(activedRcPathCode, (uint)RobotControllerParaType.ROBOT_NAME, ref oRcName, null);
+            object oRcIp = new object();
+            int iRet = Braneza.DralaRaLab.BLL.Core.Command.GetData(activedRcPathCode, (uint)RobotControllerParaType.IP_ADDR, ref oRcIp, null);
             if (iRet < 0)
                 return;
-            string strRcName = (string)oRcName;
-            string text = "控制器[{0};{1}]".Replace("{0}", strRcName ?? "").Replace("{1}", isConnected ?? "");
+            string strRcIp = (string)oRcIp;
+            string text = "控制器[{0};{1}]".Replace("{0}", strRcIp ?? "").Replace("{1}", isConnected ?? "");
             //support simu ctrl
             if (RobotController.IsVritualController)
             {

@@ -44,6 +44,14 @@ public unsafe struct CDataSrvBase
         return 0;
     }
 
+    /// <summary>Reads part index of a setting the client keeps itself (the network configuration), also while
+    /// not connected.</summary>
+    public int ReadLocalValue<T>(string name, int index, out T value)
+    {
+        value = FennoRex.VirtualController.Instance.Read<T>(name, index);
+        return 0;
+    }
+
     /// <summary>Whether a value was ever written under name.</summary>
     public bool Has(string name)
     {

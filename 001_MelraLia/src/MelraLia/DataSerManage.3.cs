@@ -25,10 +25,10 @@ namespace MelraLia
         {
             string ipValue;
             ushort portValue;
-            int nErr = s_pDataSrv->ReadValue("NetworkConfig", 0, out ipValue);
+            int nErr = s_pDataSrv->ReadLocalValue("NetworkConfig", 0, out ipValue);
             if (nErr != 0)
                 return nErr;
-            s_pDataSrv->ReadValue("NetworkConfig", 1, out portValue);
+            s_pDataSrv->ReadLocalValue("NetworkConfig", 1, out portValue);
             ip = ipValue;
             port = portValue;
             return 0;

@@ -96,6 +96,20 @@ namespace Braneza.DralaRaLab.BLL.Config
         }
 
         /// <summary>
+        /// 解决方案变化: 打开的解决方案记入最近列表末尾并保存，然后通知(关闭时全名为空)
+        /// </summary>
+        public static void ChangeSolution(string fullName)
+        {
+            if (!string.IsNullOrWhiteSpace(fullName))
+            {
+                Data.RecentRcSolutionFullNames.RemoveAll(name => string.Equals(name, fullName, StringComparison.OrdinalIgnoreCase));
+                Data.RecentRcSolutionFullNames.Add(fullName);
+                Save();
+            }
+            SolutionChanged?.Invoke(fullName ?? "", System.EventArgs.Empty);
+        }
+
+        /// <summary>
         /// 清除所有最近的解决方案并保存
         /// </summary>
         public static void ClearRecentItems()

@@ -29,7 +29,13 @@ namespace DevExpress.XtraBars
         public object Tag { get; set; }
         public BarManager Manager { get; set; }
         public BarItemLinkAlignment Alignment { get; set; }
-        public Ribbon.RibbonItemStyles RibbonStyle { get; set; } = Ribbon.RibbonItemStyles.All;
+        public Ribbon.RibbonItemStyles RibbonStyle { get => ribbonStyle; set { ribbonStyle = value; UpdateLinks(); } }
+        private Ribbon.RibbonItemStyles ribbonStyle = Ribbon.RibbonItemStyles.All;
+
+        /// <summary>On a ribbon page a large button: when its style allows Large, and with every style allowed
+        /// only when it has a large image.</summary>
+        internal bool IsLargeInRibbon => (ribbonStyle & Ribbon.RibbonItemStyles.Large) != 0
+            && (ribbonStyle != Ribbon.RibbonItemStyles.All || ImageOptions.LargeImage != null);
         public BarItemImageOptions ImageOptions { get; }
         public BarItemAppearances ItemAppearance { get; }
 

@@ -22,18 +22,20 @@ namespace DevExpress.XtraBars
 
         internal BarItemLinkCollection Collection { get; private set; }
         internal ToolStripItem ToolStripItem { get; private set; }
-        internal bool Large { get; private set; }
+        /// <summary>Drawn as a large button: on a ribbon page, by the item's style and images as they are now.</summary>
+        internal bool Large => onRibbonPage && Item.IsLargeInRibbon;
+        private bool onRibbonPage;
         internal bool InStatusBar { get; private set; }
         internal RibbonControl OwnerRibbon => Collection?.Ribbon;
 
         /// <summary>Creates (once) the ToolStripItem for this link.</summary>
-        internal ToolStripItem GetToolStripItem(bool inMenu, bool large, bool inStatusBar)
+        internal ToolStripItem GetToolStripItem(bool inMenu, bool onRibbonPage, bool inStatusBar)
         {
             if (ToolStripItem == null || ToolStripItem.IsDisposed)
             {
-                Large = large;
+                this.onRibbonPage = onRibbonPage;
                 InStatusBar = inStatusBar;
-                ToolStripItem = Item.CreateToolStripItem(this, inMenu, large);
+                ToolStripItem = Item.CreateToolStripItem(this, inMenu, Large);
                 ToolStripItem.Tag = this;
             }
             Update();

@@ -54,9 +54,7 @@ namespace DevExpress.XtraBars.Ribbon
                 if (Strip.Items.Count > 0) Strip.Items.Add(new ToolStripSeparator());
                 foreach (BarItemLink link in g.ItemLinks)
                 {
-                    BarItem item = link.Item;
-                    bool large = item.ImageOptions.LargeImage != null && (item.RibbonStyle == RibbonItemStyles.All || (item.RibbonStyle & RibbonItemStyles.Large) != 0);
-                    Strip.Items.Add(link.GetToolStripItem(false, large, false));
+                    Strip.Items.Add(link.GetToolStripItem(false, true, false));
                 }
             }
             Strip.ResumeLayout();

@@ -1,5 +1,6 @@
 using System;
 using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Framework;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
 
@@ -36,8 +37,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         }
 
         /// <summary>
-        /// Reads the controller's address and port; a failure in either read is logged and not
-        /// rethrown, so the callback source never sees it.
+        /// Reads the controller's address and port, then has the main window refresh its views for
+        /// the new connection state; a failure is logged and not rethrown, so the callback source
+        /// never sees it.
         /// </summary>
         public override void Handle(object eventParam)
         {
@@ -45,6 +47,10 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             {
                 Ip = GetIp();
                 PortNumber = GetPortNumber();
+                bool connected = System.Convert.ToUInt32(eventParam) == (uint)ICore.ConnectStatus.Connected;
+                if (ServiceLocator.Instance().ContainsService<IMainViewPresenterService>())
+                    ServiceLocator.Instance().GetService<IMainViewPresenterService>().ViewShowRefresh(Controller,
+                        (uint)(connected ? ViewShowRefreshType.Types.RcConnect : ViewShowRefreshType.Types.RcDisconnect));
             }
             catch (Exception exp)
             {

@@ -33,6 +33,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             MachineLock = new MachineLock(this);
             ModbusSlaveManager = new ModbusSlaveSettingManager(this);
             TasksFileList = new List<List<string>>();
+            new RobotControllerBusinessEvent(this);
         }
 
         /// <summary>Most tasks a controller runs (the main task and the extra ones).</summary>

@@ -58,6 +58,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             MultiTaskContext = new MultiTaskContextMgr(this);
             ModulesContext = new ModulesContextMgr(this);
             MainTaskContext = new MainTaskContextMgr(this);
+            ProjectOpenedEvent += p => Config.IdeConfig.ChangeSolution(p.FullName);
+            ProjectClosedEvent += p => Config.IdeConfig.ChangeSolution("");
         }
 
         /// <summary>

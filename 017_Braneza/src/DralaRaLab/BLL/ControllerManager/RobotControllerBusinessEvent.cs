@@ -47,9 +47,14 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             Handlers.Add(CallbackID.MODE_SWITCH, new ModeSwitchHandler(Controller));
         }
 
+        /// <summary>
+        /// The controller item's connection, enable and mode-switch callbacks reach their handlers; the
+        /// alarm, warning and emergency-stop callbacks are the control panel's, which reports them itself.
+        /// </summary>
         public sealed override void RegisterCallBack()
         {
-            
+            foreach (CallbackID id in new[] { CallbackID.CONNECT_STATUS, CallbackID.ENABLE, CallbackID.MODE_SWITCH })
+                Command.RegisterItemCallback(Controller.PathCode, (uint)id, (sender, e) => CallBack((uint)id, e.ObjArg));
         }
         
         /// <summary>
