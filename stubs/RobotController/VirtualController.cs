@@ -180,8 +180,9 @@ namespace FennoRex
         {
             switch (key)
             {
-                case "Mode":
-                case "ChangeMode": RunMode = Convert.ToInt32(value); Raise("RunMode", RunMode); return true;
+                case "Mode": RunMode = Convert.ToInt32(value); Raise("RunMode", RunMode); return true;
+                // The mode switch's codes are 1 teach and 3 play-back; the run mode reads play-back as 2.
+                case "ChangeMode": RunMode = Convert.ToInt32(value) == 3 ? 2 : Convert.ToInt32(value); Raise("RunMode", RunMode); return true;
                 case "CoordType": CoordType = Convert.ToInt32(value); Raise("CoordType", CoordType); return true;
                 case "ElecMachiEnable": ServoEnabled = Convert.ToInt64(value) != 0; Raise("ServoEnabled", ServoEnabled); return true;
                 case "MechaLock": MechLock = Convert.ToInt64(value) != 0; Raise("MechLock", MechLock); return true;

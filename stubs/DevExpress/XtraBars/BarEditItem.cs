@@ -1,5 +1,7 @@
 // Stand-in for DevExpress.XtraBars.BarEditItem (DevExpress WinForms): an item hosting an editor (the speed slider and
-// speed field of the quick toolbar). Drawn as a ToolStripControlHost around the editor its repository item makes.
+// speed field of the quick toolbar). Drawn as a ToolStripControlHost around a panel holding the editor its repository
+// item makes; the editor is made anew when Edit changes (the designer sets it after adding the item's links), so the
+// repository item's key, leave and mouse events come from the editor shown.
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -12,7 +14,9 @@ namespace DevExpress.XtraBars
         private object editValue;
         private int editWidth = 100;
 
-        public RepositoryItem Edit { get; set; }
+        private RepositoryItem edit;
+
+        public RepositoryItem Edit { get => edit; set { edit = value; UpdateLinks(); } }
         public int EditWidth { get => editWidth; set { editWidth = value; UpdateLinks(); } }
 
         public object EditValue
@@ -31,6 +35,19 @@ namespace DevExpress.XtraBars
 
         internal override ToolStripItem CreateToolStripItem(BarItemLink link, bool inMenu, bool large)
         {
+            return new Host(new Panel()) { AutoSize = false, Size = new System.Drawing.Size(editWidth, 22) };
+        }
+
+        /// <summary>Keeps the size given (the edit width), whatever the panel's own preferred size.</summary>
+        private class Host : ToolStripControlHost
+        {
+            public Host(Control c) : base(c) { }
+
+            public override System.Drawing.Size GetPreferredSize(System.Drawing.Size constrainingSize) => Size;
+        }
+
+        private Control CreateEditor()
+        {
             // The editor comes from the repository item (a TrackBarControl, a TextEdit, ...), as in a grid cell.
             Control editor;
             if (Edit != null)
@@ -48,8 +65,8 @@ namespace DevExpress.XtraBars
                 box.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) EditValue = box.Text; };
                 editor = box;
             }
-            editor.Height = 22;
-            return new ToolStripControlHost(editor) { AutoSize = false, Size = new System.Drawing.Size(editWidth, 22) };
+            editor.Dock = DockStyle.Fill;
+            return editor;
         }
 
         internal override void UpdateToolStripItem(BarItemLink link, ToolStripItem t)
@@ -61,13 +78,21 @@ namespace DevExpress.XtraBars
             if (!(t is ToolStripControlHost host)) return;
             host.Control.Width = editWidth;
             host.Width = editWidth;
-            if (host.Control is BaseEdit edit)
+            Control editor = host.Control.Controls.Count > 0 ? host.Control.Controls[0] : null;
+            if (editor == null || (editor as BaseEdit)?.Properties != Edit)
             {
-                if (!Equals(edit.EditValue, editValue)) edit.EditValue = editValue;
+                host.Control.Controls.Clear();
+                editor?.Dispose();
+                editor = CreateEditor();
+                host.Control.Controls.Add(editor);
             }
-            else if (!host.Control.Focused)
+            if (editor is BaseEdit be)
             {
-                host.Control.Text = Convert.ToString(editValue);
+                if (!Equals(be.EditValue, editValue)) be.EditValue = editValue;
+            }
+            else if (!editor.Focused)
+            {
+                editor.Text = Convert.ToString(editValue);
             }
         }
     }

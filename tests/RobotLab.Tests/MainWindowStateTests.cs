@@ -1,0 +1,204 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Braneza.DralaRaLab.BLL.Config;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Framework;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.UI.View;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Navigation;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using MelraLia;
+using Newtonsoft.Json;
+using Xunit;
+using static RobotLab.Tests.StartWindowTests;
+
+namespace RobotLab.Tests
+{
+    /// <summary>
+    /// What the main window shows of the controller and the project: the connection from the property page and the
+    /// tree (J5), the control panel and the quick bar's speed (J8), the title and recent list (J9), the ribbon.
+    /// </summary>
+    public class MainWindowStateTests : IDisposable
+    {
+        private readonly StartWindowTests _window = new StartWindowTests();
+        private readonly FennoRex.VirtualController _vc = FennoRex.VirtualController.Instance;
+        private readonly string _ip;
+        private readonly ushort _port;
+
+        public MainWindowStateTests()
+        {
+            MController.GetInstance().GetConnection().Disconnect();
+            _ip = _vc.Read<string>("NetworkConfig", 0);
+            _port = _vc.Read<ushort>("NetworkConfig", 1);
+        }
+
+        public void Dispose()
+        {
+            MController.GetInstance().GetConnection().Disconnect();
+            _vc.Write("NetworkConfig", _ip, _port);
+            _window.Dispose();
+        }
+
+        private static void Until(Func<bool> done, Func<string> seen = null, int ms = 15000)
+        {
+            var until = DateTime.Now.AddMilliseconds(ms);
+            while (!done() && DateTime.Now < until) Pump(100);
+            Assert.True(done(), seen?.Invoke());
+        }
+
+        private static string Output(FrameMain main) => All(main).OfType<OutputViewV2>().Single().Content;
+
+        [Fact]
+        public void J5_ConnectingFromThePageAndTheTreeRelabelsTheControllerAndTheControlPanelFollows()
+        {
+            FrameMain main = _window.Start();
+            Controller controller = ControllerManager.GetActiveController();
+            var workstation = ServiceLocator.Instance().GetService<IWorkstationViewPresenterService>();
+            Func<string> label = () => workstation.GetNodeDataByPathCode(controller.PathCode).Name;
+            var panel = All(main).OfType<RobotControllerStateView>().Single();
+            Func<string> panelShows = () => Field<AccordionControlElement>(panel, "conectState").Text;
+            Action<string> tree = item => controller.ContextManager.GetOperation()[item].Executor.Execute(workstation.GetNodeDataByPathCode(controller.PathCode));
+
+            tree("属性");
+            var page = All(main).OfType<RobotControllerAttrView>().Single();
+            page.Ip = "192.0.2.10";
+            Field<SimpleButton>(page, "Btn_Connect").PerformClick();
+            Until(() => label() == "控制器[192.0.2.10;已连接]" && panelShows() == "已连接");
+
+            tree("断开");
+            Until(() => label() == "控制器[192.0.2.10;未连接]" && panelShows() == "断开");
+            Until(() => page.Ip == "192.0.2.10" && page.Port == 3333);
+
+            page.Ip = "127.0.0.1";
+            Field<SimpleButton>(page, "Btn_Connect").PerformClick();
+            Until(() => Output(main).Contains("IP地址非法"));
+            page.Ip = "192.0.2.20";
+            Field<SimpleButton>(page, "Btn_Connect").PerformClick();
+            Until(() => label() == "控制器[192.0.2.20;已连接]" && panelShows() == "已连接");
+            Field<SimpleButton>(page, "Btn_Disconnect").PerformClick();
+            Until(() => label() == "控制器[192.0.2.20;未连接]");
+
+            tree("连接");
+            Until(() => label() == "控制器[192.0.2.20;已连接]" && panelShows() == "已连接");
+        }
+
+        [Fact]
+        public void J8_EnableEmergencyStopModeAndTypedSpeedReachThePanelTheOutputAndTheController()
+        {
+            FrameMain main = _window.Start();
+            Controller controller = ControllerManager.GetActiveController();
+            int speed = _vc.Speed, authority = _vc.ControlAuthority;
+            M_EUSER_MODE user = controller.UserAuthority.Authority;
+            try
+            {
+                Assert.True(controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false, true).Result);
+                // The panel's enable is for an expert while the remote I/O unit holds control in manual mode (as the
+                // log-in and the control-authority switch leave it).
+                controller.UserAuthority.Authority = M_EUSER_MODE.USER_EDIT;
+                _vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_RMT_IO;
+                controller.CtrlAuthority.GetAuthority();
+                ServiceLocator.Instance().GetService<IMainViewPresenterService>().ViewShowRefresh(controller, (uint)ViewShowRefreshType.Types.ControlAuthority);
+                Pump();
+                var panel = All(main).OfType<RobotControllerStateView>().Single();
+                Func<string, Button> button = text => All(panel).OfType<Button>().Single(b => b.Text.StartsWith(text));
+                Func<string> state = () => string.Join(",", All(panel).OfType<Button>().Select(b => b.Text)) + " | " + Output(main) + " | speed " + _vc.Speed;
+
+                button("使能").PerformClick();
+                Until(() => button("使能").Text == "使能:ON" && Output(main).Contains("控制器上使能"), state);
+                button("快速停机").PerformClick();
+                Until(() => button("快速停机").Text == "快速停机:ON" && Output(main).Contains("急停已按下"), state);
+                // The controller's own mode switch (its key) comes back the same way.
+                _vc.Write("Mode", (int)M_RunMode.RUN_MODE_REAPPEAR);
+                Until(() => button("模式").Text == "模式:自动" && Output(main).Contains("已切换到自动模式"), state);
+                _vc.Write("Mode", (int)M_RunMode.RUN_MODE_TEACH);
+                Until(() => button("模式").Text == "模式:手动", state);
+                button("快速停机").PerformClick();
+                Until(() => button("快速停机").Text == "快速停机:OFF" && Output(main).Contains("急停已松开"), state);
+                if (button("使能").Text == "使能:ON") button("使能").PerformClick();
+                Until(() => button("使能").Text == "使能:OFF", state);
+
+                // The quick bar's speed field: 37 typed, then Enter.
+                var field = All(main).OfType<TextEdit>().Single(t => t.Properties == Field<RepositoryItemTextEdit>(main, "barMainSpeedRepositoryItemTextEdit"));
+                var box = All(field).OfType<TextBox>().Single();
+                box.Text = "37";
+                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
+                Until(() => _vc.Speed == 37 && Convert.ToInt32(Field<BarEditItem>(main, "barMainSpeedTrack").EditValue) == 37, state);
+            }
+            finally
+            {
+                _vc.Speed = speed;
+                _vc.ControlAuthority = authority;
+                controller.UserAuthority.Authority = user;
+            }
+        }
+
+        [Fact]
+        public void J9_TheTitleNamesTheProjectOpenedFromTheStartPageAndTheRecentListKeepsIt()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "MainWindowStateTests", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string project = Path.Combine(dir, "demo.prj");
+            File.WriteAllText(Path.Combine(dir, "main.pro"), "");
+            File.WriteAllText(project, JsonConvert.SerializeObject(new RcProjectData { ProgramFiles = { "main.pro" } }));
+            string config = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, IdeConfig.FileName);
+            string saved = File.Exists(config) ? File.ReadAllText(config) : null;
+            try
+            {
+                FrameMain main = _window.Start();
+                var start = (StartPagePresenter)All(main).OfType<StartPageView>().Single().Presenter;
+                start.OnRecentRcSolutionSelected(project, EventArgs.Empty);
+                Assert.Equal(project + " - SydaDex", main.Text);
+                IdeConfig.Refresh();
+                Assert.Equal(project, IdeConfig.Data.RecentRcSolutionFullNames.Last());
+
+                start.OnRecentRcSolutionSelected(Path.Combine(dir, "gone.prj"), EventArgs.Empty);
+                Pump();
+                Assert.Contains("工程文件不存在", Output(main));
+                Assert.Equal(project + " - SydaDex", main.Text);
+
+                ((MainViewPresenter)ServiceLocator.Instance().GetService<IMainViewPresenterService>()).OnCloseSolution(null, EventArgs.Empty);
+                Assert.Equal(MainViewPresenter.EmptySolutionName + " - SydaDex", main.Text);
+            }
+            finally
+            {
+                if (saved == null) File.Delete(config); else File.WriteAllText(config, saved);
+                IdeConfig.Refresh();
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void TheRibbonShowsTheCaptionOfEveryButtonOfItsPages()
+        {
+            FrameMain main = _window.Start();
+            var ribbon = Field<RibbonControl>(main, "ribbonControl");
+            foreach (RibbonPage page in ribbon.Pages.Cast<RibbonPage>().Where(p => p.Visible).ToList())
+            {
+                ribbon.SelectedPage = page;
+                Pump(100);
+            }
+            foreach (string name in new[] { "barButtonBuild", "barButtonTasksBackToStart", "barButtonStart", "barButtonStop", "barButtonExit",
+                "barButtonShowWorkStation", "barButtonControlPanel", "barButtonShowOutput", "barButtonShowCheckResult", "barBtnShowVarMonitor",
+                "barBtnShowWarnLog", "barBtnShowOperationLog" })
+            {
+                BarItem item = Field<BarItem>(main, name);
+                var shown = All(ribbon).OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).Where(t => t.Name == name).ToList();
+                Assert.NotEmpty(shown);
+                Assert.All(shown, t =>
+                {
+                    Assert.Equal(item.Caption, t.Text);
+                    Assert.NotEqual(ToolStripItemDisplayStyle.Image, t.DisplayStyle);
+                    Assert.Equal(ToolStripItemPlacement.Main, t.Placement);
+                });
+            }
+        }
+    }
+}
