@@ -46,6 +46,18 @@ namespace RobotLab.Tests
             _window.Dispose();
         }
 
+        /// <summary>The main window started; its own presenters register themselves in place of the stand-ins other
+        /// tests leave for a window they have not (the window's services go back with it).</summary>
+        private FrameMain Start()
+        {
+            ServiceLocator.Instance().RemoveService<IMainViewPresenterService>();
+            ServiceLocator.Instance().RemoveService<IRCStateViewPresenterService>();
+            ServiceLocator.Instance().RemoveService<IOutputViewPresenterService>();
+            ServiceLocator.Instance().RemoveService<IOperationLogService>();
+            ServiceLocator.Instance().RemoveService<ITabbedControlViewPresenterService>();
+            return _window.Start();
+        }
+
         private static void Until(Func<bool> done, Func<string> seen = null, int ms = 15000)
         {
             var until = DateTime.Now.AddMilliseconds(ms);
@@ -58,7 +70,7 @@ namespace RobotLab.Tests
         [Fact]
         public void J5_ConnectingFromThePageAndTheTreeRelabelsTheControllerAndTheControlPanelFollows()
         {
-            FrameMain main = _window.Start();
+            FrameMain main = Start();
             Controller controller = ControllerManager.GetActiveController();
             var workstation = ServiceLocator.Instance().GetService<IWorkstationViewPresenterService>();
             Func<string> label = () => workstation.GetNodeDataByPathCode(controller.PathCode).Name;
@@ -92,7 +104,7 @@ namespace RobotLab.Tests
         [Fact]
         public void J8_EnableEmergencyStopModeAndTypedSpeedReachThePanelTheOutputAndTheController()
         {
-            FrameMain main = _window.Start();
+            FrameMain main = Start();
             Controller controller = ControllerManager.GetActiveController();
             int speed = _vc.Speed, authority = _vc.ControlAuthority;
             M_EUSER_MODE user = controller.UserAuthority.Authority;
@@ -152,7 +164,7 @@ namespace RobotLab.Tests
             string saved = File.Exists(config) ? File.ReadAllText(config) : null;
             try
             {
-                FrameMain main = _window.Start();
+                FrameMain main = Start();
                 var start = (StartPagePresenter)All(main).OfType<StartPageView>().Single().Presenter;
                 start.OnRecentRcSolutionSelected(project, EventArgs.Empty);
                 Assert.Equal(project + " - SydaDex", main.Text);
@@ -178,7 +190,7 @@ namespace RobotLab.Tests
         [Fact]
         public void TheRibbonShowsTheCaptionOfEveryButtonOfItsPages()
         {
-            FrameMain main = _window.Start();
+            FrameMain main = Start();
             var ribbon = Field<RibbonControl>(main, "ribbonControl");
             foreach (RibbonPage page in ribbon.Pages.Cast<RibbonPage>().Where(p => p.Visible).ToList())
             {
