@@ -72,11 +72,14 @@ namespace RobotLab.Tests
         {
             FrameMain main = Start();
             Controller controller = ControllerManager.GetActiveController();
-            var workstation = ServiceLocator.Instance().GetService<IWorkstationViewPresenterService>();
-            Func<string> label = () => workstation.GetNodeDataByPathCode(controller.PathCode).Name;
+            var workstation = (WorkstationViewPresenter)All(main).OfType<WorkstationView>().Single().Presenter;
+            System.Data.DataRow node = workstation.WorkstationNodes.Select("NodeType=" + (uint)NodeItemType.ROBOT_CONTROLLER)[0];
+            Func<string> label = () => (string)node["Name"];
             var panel = All(main).OfType<RobotControllerStateView>().Single();
             Func<string> panelShows = () => Field<AccordionControlElement>(panel, "conectState").Text;
-            Action<string> tree = item => controller.ContextManager.GetOperation()[item].Executor.Execute(workstation.GetNodeDataByPathCode(controller.PathCode));
+            // An entry of the controller node's context menu, as the tree runs it on the node.
+            Action<string> tree = item => workstation.OnExecuteWorkstationContext(null, new Braneza.DralaRaLab.BLL.EventArgs.WorkstationContextEventArgs(
+                controller.ContextManager.GetOperation()[item], workstation.WorkstationNodes.Rows.IndexOf(node)));
 
             tree("属性");
             var page = All(main).OfType<RobotControllerAttrView>().Single();
