@@ -78,6 +78,7 @@ namespace RobotLab.Tests
             var panel = All(main).OfType<RobotControllerStateView>().Single();
             Func<string> panelShows = () => Field<AccordionControlElement>(panel, "conectState").Text;
             // An entry of the controller node's context menu, as the tree runs it on the node.
+            Func<string> state = () => label() + " | " + panelShows() + " | " + Output(main);
             Action<string> tree = item => workstation.OnExecuteWorkstationContext(null, new Braneza.DralaRaLab.BLL.EventArgs.WorkstationContextEventArgs(
                 controller.ContextManager.GetOperation()[item], workstation.WorkstationNodes.Rows.IndexOf(node)));
 
@@ -85,23 +86,23 @@ namespace RobotLab.Tests
             var page = All(main).OfType<RobotControllerAttrView>().Single();
             page.Ip = "192.0.2.10";
             Field<SimpleButton>(page, "Btn_Connect").PerformClick();
-            Until(() => label() == "控制器[192.0.2.10;已连接]" && panelShows() == "已连接");
+            Until(() => label() == "控制器[192.0.2.10;已连接]" && panelShows() == "已连接", state);
 
             tree("断开");
-            Until(() => label() == "控制器[192.0.2.10;未连接]" && panelShows() == "断开");
-            Until(() => page.Ip == "192.0.2.10" && page.Port == 3333);
+            Until(() => label() == "控制器[192.0.2.10;未连接]" && panelShows() == "断开", state);
+            Until(() => page.Ip == "192.0.2.10" && page.Port == 3333, state);
 
             page.Ip = "127.0.0.1";
             Field<SimpleButton>(page, "Btn_Connect").PerformClick();
-            Until(() => Output(main).Contains("IP地址非法"));
+            Until(() => Output(main).Contains("IP地址非法"), state);
             page.Ip = "192.0.2.20";
             Field<SimpleButton>(page, "Btn_Connect").PerformClick();
-            Until(() => label() == "控制器[192.0.2.20;已连接]" && panelShows() == "已连接");
+            Until(() => label() == "控制器[192.0.2.20;已连接]" && panelShows() == "已连接", state);
             Field<SimpleButton>(page, "Btn_Disconnect").PerformClick();
-            Until(() => label() == "控制器[192.0.2.20;未连接]");
+            Until(() => label() == "控制器[192.0.2.20;未连接]", state);
 
             tree("连接");
-            Until(() => label() == "控制器[192.0.2.20;已连接]" && panelShows() == "已连接");
+            Until(() => label() == "控制器[192.0.2.20;已连接]" && panelShows() == "已连接", state);
         }
 
         [Fact]
@@ -123,8 +124,10 @@ namespace RobotLab.Tests
                 Pump();
                 var panel = All(main).OfType<RobotControllerStateView>().Single();
                 Func<string, Button> button = text => All(panel).OfType<Button>().Single(b => b.Text.StartsWith(text));
-                Func<string> state = () => string.Join(",", All(panel).OfType<Button>().Select(b => b.Text)) + " | " + Output(main) + " | speed " + _vc.Speed;
+                Func<string> state = () => string.Join(",", All(panel).OfType<Button>().Select(b => b.Text + (b.Enabled ? "" : "(off)"))) + " | " + Output(main) + " | speed " + _vc.Speed
+                    + " user " + controller.UserAuthority.Authority + " ctl " + controller.CtrlAuthority.Authority + " conn " + controller.IsConnected();
 
+                Until(() => button("使能").Enabled, state);
                 button("使能").PerformClick();
                 Until(() => button("使能").Text == "使能:ON" && Output(main).Contains("控制器上使能"), state);
                 button("快速停机").PerformClick();
