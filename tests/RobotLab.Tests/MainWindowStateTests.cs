@@ -111,17 +111,19 @@ namespace RobotLab.Tests
             FrameMain main = Start();
             Controller controller = ControllerManager.GetActiveController();
             int speed = _vc.Speed, authority = _vc.ControlAuthority;
+            bool emergencyStop = _vc.EmergencyStop, servo = _vc.ServoEnabled;
             M_EUSER_MODE user = controller.UserAuthority.Authority;
             try
             {
+                // The controller comes with its emergency stop released and its servo off.
+                _vc.EmergencyStop = false;
+                _vc.ServoEnabled = false;
                 Assert.True(controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false, true).Result);
-                // The panel's enable is for an expert while the remote I/O unit holds control in manual mode (as the
-                // log-in and the control-authority switch leave it).
-                controller.UserAuthority.Authority = M_EUSER_MODE.USER_EDIT;
-                _vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_RMT_IO;
+                // The panel is for an expert or above (as the log-in leaves it) while this program holds the control.
+                _vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
                 controller.CtrlAuthority.GetAuthority();
-                ServiceLocator.Instance().GetService<IMainViewPresenterService>().ViewShowRefresh(controller, (uint)ViewShowRefreshType.Types.ControlAuthority);
-                Pump();
+                controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
+                ServiceLocator.Instance().GetService<IMainViewPresenterService>().ViewShowRefresh(controller, (uint)ViewShowRefreshType.Types.UserAuthority);
                 var panel = All(main).OfType<RobotControllerStateView>().Single();
                 Func<string, Button> button = text => All(panel).OfType<Button>().Single(b => b.Text.StartsWith(text));
                 Func<string> state = () => string.Join(",", All(panel).OfType<Button>().Select(b => b.Text + (b.Enabled ? "" : "(off)"))) + " | " + Output(main) + " | speed " + _vc.Speed
@@ -153,6 +155,8 @@ namespace RobotLab.Tests
             finally
             {
                 _vc.Speed = speed;
+                _vc.EmergencyStop = emergencyStop;
+                _vc.ServoEnabled = servo;
                 _vc.ControlAuthority = authority;
                 controller.UserAuthority.Authority = user;
             }

@@ -65,6 +65,14 @@ namespace DevExpress.XtraBars
                 box.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) EditValue = box.Text; };
                 editor = box;
             }
+            // Tab leaves the editor for the form's next control, as it leaves a bar editor.
+            editor.KeyDown += (s, e) =>
+            {
+                if (e.KeyCode != Keys.Tab) return;
+                Control bar = editor;
+                while (bar.Parent != null && !(bar.Parent is Form)) bar = bar.Parent;
+                bar.Parent?.SelectNextControl(bar, !e.Shift, true, true, true);
+            };
             editor.Dock = DockStyle.Fill;
             return editor;
         }

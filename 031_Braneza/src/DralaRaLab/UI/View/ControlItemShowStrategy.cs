@@ -117,10 +117,11 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 // A user level below _userMode (by enum order) disables the element.
                 if (_controller.UserAuthority.Authority < _userMode) return SetUnusable();
-                if (!_ctrlAuthorityYes && _controller.CtrlAuthority.Authority == M_CTL_AUTHORITY.AUTHORITY_CTL_NULL) return SetUnusable();
-                // Requiring no authority here needs a set RmtManualEnable; with both remote-manual
-                // flags still true, any defined authority counts as unusable.
-                if (!_ctrlAuthorityNo && _controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_CTL_NULL)
+                // The control is this program's when the controller names it (AUTHORITY_TEACHPAD, shown as
+                // DralaRaLab). With another holder an element that asks for control is usable only where
+                // RmtManualEnable allows it; with both remote-manual flags still true it is unusable.
+                if (!_ctrlAuthorityYes && _controller.CtrlAuthority.Authority == M_CTL_AUTHORITY.AUTHORITY_TEACHPAD) return SetUnusable();
+                if (!_ctrlAuthorityNo && _controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)
                 {
                     if (_rmtManualEnableYes != _rmtManualEnableNo)
                     {
@@ -258,7 +259,7 @@ namespace Braneza.DralaRaLab.UI.View
         private delegate void UpdateUI();
 
         /// <summary>
-        /// true requires a defined control authority; false requires rca_undefined.
+        /// true asks for the control to be this program's (see RefreshShow); false for it to be another's.
         /// </summary>
         public bool CtrlAuthority
         {
