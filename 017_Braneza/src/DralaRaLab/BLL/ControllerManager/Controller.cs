@@ -35,6 +35,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             TasksFileList = new List<List<string>>();
             var msgServerResp = new MsgServerRespForController(this);
             DralaRaLabBllCore.MsgServerRecvied += (sender, e) => msgServerResp.DoResp(sender as Tuple<string, object>);
+            new RobotControllerBusinessEvent(this);
         }
 
         /// <summary>Most tasks a controller runs (the main task and the extra ones).</summary>
