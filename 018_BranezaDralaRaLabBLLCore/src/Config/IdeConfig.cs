@@ -96,6 +96,21 @@ namespace Braneza.DralaRaLab.BLL.Config
         }
 
         /// <summary>
+        /// 解决方案变化: the project file now open ("" when none); an opened one goes last in the recent
+        /// list, which is saved, then SolutionChanged tells the views.
+        /// </summary>
+        public static void ChangeSolution(string fullName)
+        {
+            if (!string.IsNullOrEmpty(fullName))
+            {
+                Data.RecentRcSolutionFullNames.RemoveAll(name => string.Equals(name, fullName, StringComparison.OrdinalIgnoreCase));
+                Data.RecentRcSolutionFullNames.Add(fullName);
+                Save();
+            }
+            SolutionChanged?.Invoke(fullName, System.EventArgs.Empty);
+        }
+
+        /// <summary>
         /// 清除所有最近的解决方案并保存
         /// </summary>
         public static void ClearRecentItems()

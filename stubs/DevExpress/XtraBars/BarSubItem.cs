@@ -27,6 +27,7 @@ namespace DevExpress.XtraBars
             foreach (LinkPersistInfo info in LinksPersistInfo)
             {
                 if (info?.Item == null) continue;
+                if (info.Item.Manager == null) info.Item.Manager = Manager; // a sub-menu's items click through its manager
                 if (info.BeginGroup && t.DropDownItems.Count > 0) t.DropDownItems.Add(new ToolStripSeparator());
                 t.DropDownItems.Add(links.Add(info.Item).GetToolStripItem(true, false, false));
             }

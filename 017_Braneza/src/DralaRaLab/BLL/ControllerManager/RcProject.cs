@@ -95,10 +95,12 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             }
         }
 
+        /// <summary>The node of one of the project's programs, under 公共, the main task or a task.</summary>
         public WorkstationNodeData GetProgramFileNode(string fileName)
         {
-            WorkstationNodeData modules = ModulesNode;
-            return modules == null ? null : Workstation.GetChildNodeByName(modules, Path.GetFileName(fileName));
+            WorkstationNodeData project = NodeData;
+            return project == null ? null : Workstation.GetAllNodesFromRoot(project).FirstOrDefault(n =>
+                n.NodeType == (uint)NodeItemType.PROGRAM_FILE && n.Name == Path.GetFileName(fileName));
         }
 
         /// <summary>
@@ -313,9 +315,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             using (IInoFileDlg dlg = mainView.CreateOpenFileDlg())
             {
                 dlg.Caption = DTOTools.GTR("添加本地文件");
-                dlg.FileFilters = new List<string> { ".pro" };
+                dlg.FileFilters = new List<string> { DTOTools.GTR("文件") + "(.pro)" };
                 if (dlg.ShowDialog() != DialogResult.OK) return;
-                AddLocalProgramFilesByList(dlg.FileNameList.Count > 0 ? dlg.FileNameList : new List<string> { dlg.FileName });
+                AddLocalProgramFilesByList(ChosenFiles(dlg));
             }
         }
 
@@ -402,9 +404,42 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             if (!string.IsNullOrEmpty(file) && File.Exists(file)) GlobalPositionVars.Load(file);
         }
 
+        /// <summary>
+        /// Hangs the project's files under its tree node: the point files under 全局位置点位, the main
+        /// program under the main task, each task's entry program under its task node (Task_n[...]) and
+        /// the other programs under 公共; nodes of files the project no longer has go.
+        /// </summary>
         public void RefreshProramFileNodes()
         {
+            WorkstationNodeData project = NodeData;
+            if (project != null && !IsProjectEmpty())
+            {
+                Workstation.SetNodeName(project.SelfId.Value, ProjectName + DTOTools.GTR("[工程]"));
+                string main = Core.Project.DEFAULT_MAIN_PROGRAM_FILE_NAME;
+                SetFileNodes(Workstation.GetChildNodeDataBy(project, (uint)NodeItemType.GLOBAL_ROBOT_POINTS),
+                    (uint)NodeItemType.GLOBAL_ROBOT_POINTS_FILE, Data.RobPointFiles, 26);
+                SetFileNodes(Workstation.GetChildNodeDataBy(project, (uint)NodeItemType.MAIN_TASK),
+                    (uint)NodeItemType.PROGRAM_FILE, Data.ProgramFiles.Where(f => f == main), 4);
+                foreach (WorkstationNodeData task in Workstation.GetChildNodeDatas(project).Where(n => n.NodeType == (uint)NodeItemType.PLC_TASK))
+                    SetFileNodes(task, (uint)NodeItemType.PROGRAM_FILE, Data.MultiTaskInfos
+                        .Where(t => task.Name.StartsWith("Task_" + t.TaskId + "[")).Select(t => t.EnterProgramFile), 4);
+                SetFileNodes(ModulesNode, (uint)NodeItemType.PROGRAM_FILE, Data.ProgramFiles
+                    .Where(f => f != main && Data.MultiTaskInfos.All(t => t.EnterProgramFile != f)), 4);
+            }
             Workstation?.Refresh();
+        }
+
+        private static void SetFileNodes(WorkstationNodeData parent, uint type, IEnumerable<string> names, int imageIndex)
+        {
+            if (parent == null) return;
+            List<string> missing = names.ToList();
+            foreach (WorkstationNodeData child in Workstation.GetChildNodeDatas(parent).Where(n => n.NodeType == type))
+                if (!missing.Remove(child.Name)) Workstation.DeleteWorkstationNode(child);
+            Workstation.AddWorkstationMultiNode(missing.Select(name => new WorkstationNodeData
+            {
+                Name = name, NodeType = type, PathCode = "", SelfId = Guid.NewGuid(), ParentId = parent.SelfId,
+                ImageIndex = imageIndex, Tag = new WorkstationNodeDataTag { Name = name }
+            }).ToList());
         }
 
         /// <summary>Writes the project's labels to a chosen file.</summary>
@@ -577,6 +612,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 Data.MultiTaskCount = Data.MultiTaskInfos.Count;
                 File.WriteAllText(FullName, JsonConvert.SerializeObject(Data, Formatting.Indented));
                 Modified = false;
+                RefreshProramFileNodes();
                 return true;
             }
             catch (Exception ex)
@@ -627,6 +663,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                     FullName = string.Empty;
                     return false;
                 }
+                Config.IdeConfig.ChangeSolution(FullName);
                 ProjectOpenedEvent(this);
                 return true;
             }
@@ -684,6 +721,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             if (LabelSettings.FileExistCheck()) LabelSettings.RefreshData();
             if (UserDefineWarings.FileExistCheck()) UserDefineWarings.RefreshData();
             UpgradeRcProject(true);
+            RefreshProramFileNodes();
+            Config.IdeConfig.ChangeSolution(FullName);
             ProjectOpenedEvent(this);
             return true;
         }
@@ -736,6 +775,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             FullName = string.Empty;
             Data = new RcProjectData();
             Modified = false;
+            Config.IdeConfig.ChangeSolution(string.Empty);
             ProjectClosedEvent(this);
             return true;
         }
@@ -850,7 +890,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             var documents = ServiceLocator.Instance().GetService<IDocumentService>();
             if (mainView == null || documents == null) return;
             if (mainView.HasForm(caption)) return;
-            object view = documents.CreateDocumentBy(viewName, new DocumentInfo { Name = viewName, Text = caption, Tag = Controller });
+            object view = documents.CreateDocumentBy(viewName, new DocumentInfo { Name = viewName, Text = caption, Tag = this });
             mainView.ShowForm(view, caption, width, height, isModal);
         }
 
@@ -890,10 +930,17 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             OpenOnlyOneDocumentFloat("SynchronizeToRcView", DTOTools.GTR("同步到控制器"), 0, 0, true);
         }
 
+        /// <summary>
+        /// Asks which project of the controller to take and where ("name,local .prj path"), then fetches it
+        /// there and opens it.
+        /// </summary>
         public void LoadFromRc()
         {
             if (!Controller.ConfirmConnected()) return;
-            OpenOnlyOneDocumentFloat("GetProjectFromControllerView", DTOTools.GTR("打开控制器工程"), 0, 0, true);
+            string picked = Workstation?.GetPrjFromControllerByView(Controller.PathCode);
+            if (string.IsNullOrEmpty(picked)) return;
+            int comma = picked.IndexOf(',');
+            LoadProjFromRc(picked.Substring(0, comma), picked.Substring(comma + 1));
         }
 
         /// <summary>
@@ -924,7 +971,11 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             }
             string name = Path.GetFileName(((string)active).TrimEnd('/', '\\'));
             string dir = IsProjectEmpty() ? Path.Combine(GetDefaultProjectDir(), name) : Dir;
-            string fullName = Path.Combine(dir, name + ProjectExtension);
+            return LoadProjFromRc(name, Path.Combine(dir, name + ProjectExtension));
+        }
+
+        private bool LoadProjFromRc(string name, string fullName)
+        {
             if (!Close(true)) return false;
             if (Command.SendCommand(Controller.PathCode, (uint)CommandType.LoadProjectFromRc, new[] { fullName, name }) != 0)
             {
@@ -948,10 +999,17 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             using (IInoFileDlg dlg = save ? mainView.CreateSaveFileDlg() : mainView.CreateOpenFileDlg())
             {
                 dlg.Caption = caption;
-                dlg.FileFilters = new List<string> { extension };
+                dlg.FileFilters = new List<string> { DTOTools.GTR("文件") + "(" + extension + ")" };
                 if (dlg.ShowDialog() != DialogResult.OK) return null;
-                return dlg.FileName;
+                return ChosenFiles(dlg)[0];
             }
+        }
+
+        /// <summary>The files chosen in a file dialog, with its folder (the dialog gives the bare names).</summary>
+        private static List<string> ChosenFiles(IInoFileDlg dlg)
+        {
+            List<string> names = dlg.FileNameList?.Count > 0 ? dlg.FileNameList : new List<string> { dlg.FileName };
+            return names.Select(n => Path.Combine(dlg.CurDiertory, n.Trim('"'))).ToList();
         }
 
         private static void CopyDirectory(string src, string dest)

@@ -134,9 +134,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             {
                 dlg.Caption = caption;
                 dlg.ButtonOpenText = buttonText;
-                dlg.FileFilters = new List<string> { extension };
+                dlg.FileFilters = new List<string> { DTOTools.GTR("文件") + "(" + extension + ")" };
                 if (dlg.ShowDialog() != DialogResult.OK) return null;
-                return dlg.FileNameList.Count > 0 ? dlg.FileNameList.ToList() : new List<string> { dlg.FileName };
+                return ChosenFiles(dlg);
             }
         }
 

@@ -138,8 +138,7 @@ namespace Braneza.DralaRaLab.UI.View
 			if (!CheckValid())
 				return;
 			this.IsResultValid = true;
-			// The form is closed by disposing it, so the result properties are read after Dispose.
-			this.Dispose();
+			this.Close();
 		}
 
 		private void btn_Cancel_Click(object sender, EventArgs e)
@@ -147,7 +146,7 @@ namespace Braneza.DralaRaLab.UI.View
 			// Cancel clears the text so a caller reading EditContent after closing gets an empty
 			// string; IsResultValid stays false.
 			this.EditContent = "";
-			this.Dispose();
+			this.Close();
 		}
 
 		private void textEdit_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
@@ -157,7 +156,7 @@ namespace Braneza.DralaRaLab.UI.View
 				if (!CheckValid())
 					return;
 				this.IsResultValid = true;
-				this.Dispose();
+				this.Close();
 			}
 		}
 
