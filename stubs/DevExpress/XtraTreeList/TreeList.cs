@@ -226,6 +226,7 @@ namespace DevExpress.XtraTreeList
             }
             var expanded = new HashSet<object>(GetNodeList().Where(n => n.Expanded).Select(KeyOf).Where(k => k != null));
             var checkedKeys = GetNodeList().Where(n => n.CheckState != CheckState.Unchecked).ToDictionary(n => KeyOf(n) ?? n, n => n.CheckState);
+            var hidden = new HashSet<object>(GetNodeList().Where(n => !n.Visible).Select(KeyOf).Where(k => k != null));
             object focusedKey = focusedNode != null ? KeyOf(focusedNode) : null;
             ClearNodesCore();
             nodeByRecord.Clear();
@@ -257,6 +258,7 @@ namespace DevExpress.XtraTreeList
                     object key = KeyOf(node);
                     if (key != null && expanded.Contains(key)) SetExpandedSilently(node, true);
                     if (key != null && checkedKeys.TryGetValue(key, out CheckState cs)) SetCheckSilently(node, cs);
+                    if (key != null && hidden.Contains(key)) { silent = true; try { node.Visible = false; } finally { silent = false; } }
                 }
                 nextId = list.Count;
             }
