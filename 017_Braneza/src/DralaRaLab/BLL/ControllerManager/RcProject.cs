@@ -518,9 +518,16 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             if (IsProjectEmpty() || !Controller.ConfirmConnected()) return false;
             if (!Save(false)) return false;
             string collect = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.PROJECT_COLLECT);
-            string project = Command.GetItemPathCode(collect, (uint)NodeItemType.PROJECT);
+            // The core's item of this project (by its folder; another project opened before has its own).
+            string project = Command.GetItemsPathCodeList(collect, (uint)NodeItemType.PROJECT)?.FirstOrDefault(p =>
+            {
+                object dir = null;
+                return Command.GetData(p, (uint)ProjectParaType.DIRECTORY, ref dir) == 0 && dir is string d
+                    && string.Equals(Path.GetFullPath(d).TrimEnd(Path.DirectorySeparatorChar), Dir, StringComparison.OrdinalIgnoreCase);
+            });
             if (string.IsNullOrEmpty(project))
                 project = Command.CreateSubItem(collect, FullName);
+            Command.SetData(project, (uint)ProjectParaType.ROBOT_POINT_FILES_TEMP, Data.RobPointFiles.ToList());
             if (Command.SendCommand(project, (uint)CommandType.SynToController, flags) != 0)
             {
                 Logger.PrintTranslatedError("同步工程到控制器失败");
