@@ -1,0 +1,267 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Braneza.DralaRaLab.BLL.Config;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.EventArgs;
+using Braneza.DralaRaLab.BLL.Framework;
+using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.UI.View;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraTreeList;
+using MelraLia;
+using Xunit;
+using static RobotLab.Tests.StartWindowTests;
+
+namespace RobotLab.Tests
+{
+    /// <summary>
+    /// Projects (J9, J10, J30): the IDE started as StartWindowTests starts it, a project made from the start page,
+    /// its files handled from the workstation tree's context menus, the project taken to the controller stand-in
+    /// and back, the controller's parameters backed up into it. Modal windows are answered as a person would.
+    /// </summary>
+    public class ProjectJobsTests : IDisposable
+    {
+        private readonly StartWindowTests _ide = new StartWindowTests();
+        private readonly FennoRex.VirtualController _vc = FennoRex.VirtualController.Instance;
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "ProjectJobs_" + Guid.NewGuid().ToString("N"));
+        private readonly List<string> _recent = new List<string>(IdeConfig.Data.RecentRcSolutionFullNames);
+        private FrameMain _main;
+        private WorkstationView _tree;
+        private Controller _controller;
+        private string _ftpUsers;
+
+        public ProjectJobsTests()
+        {
+            Directory.CreateDirectory(_dir);
+        }
+
+        public void Dispose()
+        {
+            ControllerManager.GetActiveController().GetDefaultRcProject().Close(false);
+            if (_ftpUsers != null) File.WriteAllText(Path.Combine(_vc.Root, ".ftpusers"), _ftpUsers);
+            _vc.ControlAuthority = 0;
+            _controller?.Disconnect(false);
+            _ide.Dispose();
+            IdeConfig.Data.RecentRcSolutionFullNames = _recent;
+            IdeConfig.Save();
+            Directory.Delete(_dir, true);
+        }
+
+        private WorkstationViewPresenter Presenter => (WorkstationViewPresenter)_tree.Presenter;
+
+        /// <summary>Answers the next window that shows a T, once, as a person would.</summary>
+        private static void Answer<T>(Action<T> act) where T : Control
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                T view = Application.OpenForms.Cast<Form>().ToList().Where(f => f.Visible)
+                    .SelectMany(f => new Control[] { f }.Concat(All(f))).OfType<T>().FirstOrDefault();
+                if (view == null) return;
+                timer.Stop();
+                timer.Dispose();
+                act(view);
+            };
+            timer.Start();
+        }
+
+        /// <summary>Answers the next message box with its Yes button.</summary>
+        private static void AnswerYes()
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().ToList().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
+                if (box == null) return;
+                timer.Stop();
+                timer.Dispose();
+                All(box).OfType<Button>().First(b => b.Text == "Yes" || b.DialogResult == DialogResult.Yes).PerformClick();
+            };
+            timer.Start();
+        }
+
+        /// <summary>The name prompt answered with a name and OK.</summary>
+        private static void AnswerName(string name)
+        {
+            Answer<StringInputView>(v =>
+            {
+                TestUi.Find<TextEdit>(v, "textEdit").Text = name;
+                TestUi.Find<SimpleButton>(v, "btn_Ok").PerformClick();
+            });
+        }
+
+        /// <summary>The row of the tree's node of this type and name.</summary>
+        private int Row(NodeItemType type, string name)
+        {
+            DataTable nodes = Presenter.WorkstationNodes;
+            return nodes.Rows.IndexOf(nodes.Select("NodeType=" + (uint)type).Single(r => (string)r["Name"] == name));
+        }
+
+        private bool HasNode(NodeItemType type, string name)
+        {
+            return Presenter.WorkstationNodes.Select("NodeType=" + (uint)type).Any(r => (string)r["Name"] == name);
+        }
+
+        /// <summary>A right click on the node, then the menu entry (an entry of its sub-menu when two are given).</summary>
+        private void Menu(int row, string entry, string subEntry = null)
+        {
+            _tree.treeList.SetFocusedNode(_tree.treeList.FindNodeByID(row));
+            Presenter.OnWorkstationItemRequireContext(null, new WorkstationNodeEventArgs(row));
+            var popup = Field<PopupMenu>(_tree, "popupMenu");
+            BarItem item = popup.LinksPersistInfo.Cast<LinkPersistInfo>().Select(l => l.Item).Single(i => i.Caption == entry);
+            if (subEntry != null)
+                item = ((BarSubItem)item).LinksPersistInfo.Cast<LinkPersistInfo>().Select(l => l.Item).Single(i => i.Caption == subEntry);
+            item.PerformClick();
+            popup.HidePopup();
+            Pump();
+        }
+
+        /// <summary>The IDE started; 起始页 -> 新建工程 makes the project in its own folder below the test's.</summary>
+        private RcProject NewProject(string name)
+        {
+            _main = _ide.Start();
+            _tree = All(_main).OfType<WorkstationView>().Single();
+            string folder = Path.Combine(_dir, name);
+            Directory.CreateDirectory(folder);
+            Answer<InoSaveFileDlg>(dlg =>
+            {
+                TestUi.Find<FileManagerView>(dlg).ShowFilesList(folder, false);
+                TestUi.Find<TextEdit>(dlg, "textEdit").Text = name;
+                TestUi.Find<SimpleButton>(dlg, "btnOpen").PerformClick();
+            });
+            All(_main).OfType<StartPageView>().Single().Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)))
+                .OfType<SimpleButton>().Single(b => b.Name == "btnNewSolution").PerformClick();
+            Pump();
+            RcProject project = ControllerManager.GetActiveController().GetDefaultRcProject();
+            Assert.Equal(Path.Combine(folder, name + ".prj"), project.FullName);
+            return project;
+        }
+
+        private void Connect()
+        {
+            _controller = ControllerManager.GetActiveController();
+            Task<bool> connect = _controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false, true);
+            while (!connect.IsCompleted) Pump(50);
+            Assert.True(connect.Result);
+        }
+
+        [Fact]
+        public void J9_ANewProjectsFilesAreMadeOpenedRenamedAndDeletedFromTheTree()
+        {
+            RcProject project = NewProject("demo");
+            string dir = project.Dir;
+            Assert.True(HasNode(NodeItemType.PROJECT, "demo[工程]"));
+            Assert.True(HasNode(NodeItemType.GLOBAL_ROBOT_POINTS_FILE, "P.pts"));
+            Assert.True(HasNode(NodeItemType.PROGRAM_FILE, "main.pro"));
+            int projectRow = Row(NodeItemType.PROJECT, "demo[工程]");
+
+            // 新建文件 -> 新建程序文件 twice, a name taken once (refused), 新建位置点位文件 twice.
+            foreach (string name in new[] { "prog1", "prog2", "prog1" })
+            {
+                AnswerName(name);
+                Menu(projectRow, "新建文件", "新建程序文件");
+                Assert.True(_main.Enabled);
+            }
+            foreach (string name in new[] { "pts2", "pts3" })
+            {
+                AnswerName(name);
+                Menu(projectRow, "新建文件", "新建位置点位文件");
+            }
+            Assert.Equal(new[] { "main.pro", "prog1.pro", "prog2.pro" }, project.Data.ProgramFiles.ToArray());
+            Assert.True(HasNode(NodeItemType.PROGRAM_FILE, "prog2.pro"));
+            Assert.True(HasNode(NodeItemType.GLOBAL_ROBOT_POINTS_FILE, "pts3.pts"));
+            Assert.True(File.Exists(Path.Combine(dir, "Data", "pts3.pts")));
+
+            // Double clicks open the program and the point file.
+            var tabs = ServiceLocator.Instance().GetService<ITabbedControlViewPresenterService>();
+            Presenter.OnWorkStationItemDoubleClick(null, new WorkstationNodeEventArgs(Row(NodeItemType.PROGRAM_FILE, "prog1.pro")));
+            Presenter.OnWorkStationItemDoubleClick(null, new WorkstationNodeEventArgs(Row(NodeItemType.GLOBAL_ROBOT_POINTS_FILE, "pts2.pts")));
+            Pump();
+            Assert.True(tabs.HasName(Path.Combine(dir, "prog1.pro")));
+            Assert.True(tabs.HasName(Path.Combine(dir, "Data", "pts2.pts")));
+
+            // prog2 renamed in place, prog1 deleted from its menu.
+            Presenter.OnWorkStationItemRename(null, new WorkstationNodeRenameEventArgs(Row(NodeItemType.PROGRAM_FILE, "prog2.pro"), "motion"));
+            Menu(Row(NodeItemType.PROGRAM_FILE, "prog1.pro"), "删除");
+            Pump();
+            Assert.True(HasNode(NodeItemType.PROGRAM_FILE, "motion.pro"));
+            Assert.False(HasNode(NodeItemType.PROGRAM_FILE, "prog2.pro") || HasNode(NodeItemType.PROGRAM_FILE, "prog1.pro"));
+            Assert.Equal(new[] { "main.pro", "motion.pro" }, project.Data.ProgramFiles.ToArray());
+            Assert.True(File.Exists(Path.Combine(dir, "motion.pro")));
+            Assert.False(File.Exists(Path.Combine(dir, "prog1.pro")));
+        }
+
+        [Fact]
+        public void J10_TheProjectGoesToTheControllerComesBackWithItsOpenEntryAndIsSyncedToLocal()
+        {
+            RcProject project = NewProject("cell");
+            string users = Path.Combine(_vc.Root, ".ftpusers");
+            Directory.CreateDirectory(_vc.Root);
+            _ftpUsers = File.Exists(users) ? File.ReadAllText(users) : "";
+            File.WriteAllText(users, "robot:<FTP_PASSWORD>\nrobot:<ftp-password>\n");
+            Connect();
+            _vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
+            File.WriteAllText(Path.Combine(project.Dir, "main.pro"), "FUNCTION main\nEND\n");
+
+            // Project node -> 同步到控制器 -> 确定.
+            Answer<SynchronizeToRcView>(v => TestUi.Find<SimpleButton>(v, "btnOk").PerformClick());
+            Menu(Row(NodeItemType.PROJECT, "cell[工程]"), "同步到控制器");
+            string remote = Path.Combine(_vc.Root, "TeachProgram", "cell");
+            Assert.Equal("FUNCTION main\nEND\n", File.ReadAllText(Path.Combine(remote, "main.pro")));
+            Assert.True(File.Exists(Path.Combine(remote, "Data", "P.pts")));
+            Assert.True(File.Exists(Path.Combine(remote, "cell.prj")));
+
+            // 起始页 -> 打开控制器工程: the controller's project chosen, fetched into a new folder and opened.
+            string fetched = Path.Combine(_dir, "fetched", "cell.prj");
+            Answer<GetProjectFromControllerView>(v =>
+            {
+                TreeList list = TestUi.Find<TreeList>(v);
+                list.SetFocusedNode(list.GetNodeList().Single(n => (string)n[GetProjectFromControllerPresenter.ProjectName] == "cell"));
+                Assert.Equal("cell", v.ProjectName);
+                v.LocalFullName = fetched;
+                TestUi.Find<SimpleButton>(v, "btn_Ok").PerformClick();
+            });
+            All(_main).OfType<StartPageView>().Single().Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)))
+                .OfType<SimpleButton>().Single(b => b.Name == "btnLoadSolutionFromController").PerformClick();
+            Pump();
+            Assert.Equal(fetched, project.FullName);
+            Assert.Equal("FUNCTION main\nEND\n", File.ReadAllText(Path.Combine(project.Dir, "main.pro")));
+            Assert.True(HasNode(NodeItemType.PROGRAM_FILE, "main.pro"));
+
+            // 调试 -> 同步到本地 takes the controller's copy back over a local change.
+            File.WriteAllText(Path.Combine(project.Dir, "main.pro"), "changed here\n");
+            Field<BarItem>(_main, "barBtnItemUpload").PerformClick();
+            Pump();
+            Assert.Equal(fetched, project.FullName);
+            Assert.Equal("FUNCTION main\nEND\n", File.ReadAllText(Path.Combine(project.Dir, "main.pro")));
+        }
+
+        [Fact]
+        public void J30_BackupToTheLocalProjectWritesTheCheckedParameters()
+        {
+            RcProject project = NewProject("backup");
+            Connect();
+            // Controller node -> 备份到本地工程: 负载参数 unchecked, 确定, the overwrite question answered Yes.
+            Answer<ParamSaveSelectView>(v =>
+            {
+                TreeList list = TestUi.Find<TreeList>(v);
+                list.GetNodeList().Single(n => (string)n[ParamSaveSelectViewPresenter.NodeName] == "负载参数").Checked = false;
+                AnswerYes();
+                TestUi.Find<SimpleButton>(v, "splBtn_OK").PerformClick();
+            });
+            Menu(Presenter.WorkstationNodes.Rows.IndexOf(Presenter.WorkstationNodes.Select("NodeType=" + (uint)NodeItemType.ROBOT_CONTROLLER)[0]), "备份到本地工程");
+            string data = Path.Combine(project.Dir, "Data");
+            Assert.True(File.Exists(Path.Combine(data, "ToolParam.dat")));
+            Assert.True(File.Exists(Path.Combine(data, "WobjParam.dat")));
+            Assert.False(File.Exists(Path.Combine(data, "LoadParam.dat")));
+            Assert.True(_main.Visible);
+        }
+    }
+}
