@@ -172,6 +172,14 @@ WINAPI_EXPORT int32_t SHFileOperation(SHFILEOPSTRUCTW *op)
     return result;
 }
 
+/* SystemIconsHelper.GetIconByFileName (the file dialogs' list): a desktop without shell icons has
+ * no icon for the file; returns 0 (nothing found) and leaves the record as it is. */
+WINAPI_EXPORT intptr_t SHGetFileInfo(const void *path, uint32_t attributes, void *info, uint32_t size, uint32_t flags)
+{
+    (void)path; (void)attributes; (void)info; (void)size; (void)flags;
+    return 0;
+}
+
 /* user32 */
 
 /* KeyboardState (CapsLock/Insert/NumLock): one state byte per virtual key. No key is reported

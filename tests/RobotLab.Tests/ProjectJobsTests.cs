@@ -35,7 +35,6 @@ namespace RobotLab.Tests
         private FrameMain _main;
         private WorkstationView _tree;
         private Controller _controller;
-        private string _ftpUsers;
 
         public ProjectJobsTests()
         {
@@ -45,7 +44,7 @@ namespace RobotLab.Tests
         public void Dispose()
         {
             ControllerManager.GetActiveController().GetDefaultRcProject().Close(false);
-            if (_ftpUsers != null) File.WriteAllText(Path.Combine(_vc.Root, ".ftpusers"), _ftpUsers);
+            Environment.SetEnvironmentVariable("RobotControllerRoot", null);
             _vc.ControlAuthority = 0;
             _controller?.Disconnect(false);
             _ide.Dispose();
@@ -202,10 +201,10 @@ namespace RobotLab.Tests
         public void J10_TheProjectGoesToTheControllerComesBackWithItsOpenEntryAndIsSyncedToLocal()
         {
             RcProject project = NewProject("cell");
-            string users = Path.Combine(_vc.Root, ".ftpusers");
-            Directory.CreateDirectory(_vc.Root);
-            _ftpUsers = File.Exists(users) ? File.ReadAllText(users) : "";
-            File.WriteAllText(users, "robot:<FTP_PASSWORD>\nrobot:<ftp-password>\n");
+            // The controller's folder (what FTP reaches) is the test's own, with the account the code names.
+            Directory.CreateDirectory(Path.Combine(_dir, "rc"));
+            Environment.SetEnvironmentVariable("RobotControllerRoot", Path.Combine(_dir, "rc"));
+            File.WriteAllText(Path.Combine(_vc.Root, ".ftpusers"), "robot:<FTP_PASSWORD>\nrobot:<ftp-password>\n");
             Connect();
             _vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
             File.WriteAllText(Path.Combine(project.Dir, "main.pro"), "FUNCTION main\nEND\n");

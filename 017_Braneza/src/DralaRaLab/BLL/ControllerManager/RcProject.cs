@@ -75,8 +75,10 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// </summary>
         public bool IsAutoUpgrade { get; private set; }
 
+        /// <summary>The workstation tree; null without one (its callers ask with ?.).</summary>
         private static IWorkstationViewPresenterService Workstation =>
-            ServiceLocator.Instance().GetService<IWorkstationViewPresenterService>();
+            ServiceLocator.Instance().ContainsService<IWorkstationViewPresenterService>()
+                ? ServiceLocator.Instance().GetService<IWorkstationViewPresenterService>() : null;
 
         /// <summary>
         /// The project's node in the workstation tree.

@@ -25,7 +25,8 @@ namespace Braneza.DralaRaLab.BLL.Helper
         }
 
         /// <summary>
-        /// 根据文件名取得小图标; null when the shell has none for it.
+        /// 根据文件名取得小图标; the plain application icon when the shell has none for it (as a shell always
+        /// gives one, the file list adds it to its image list as it is).
         /// </summary>
         public static Icon GetIconByFileName(string fileName)
         {
@@ -33,7 +34,7 @@ namespace Braneza.DralaRaLab.BLL.Helper
             IntPtr found = WinApi.SHGetFileInfo(fileName, 0, ref info, (uint)Marshal.SizeOf(info), WinApi.ShgfiIcon | WinApi.ShgfiSmallicon);
             if (found == IntPtr.Zero || info.hIcon == IntPtr.Zero)
             {
-                return null;
+                return SystemIcons.Application;
             }
             return Icon.FromHandle(info.hIcon);
         }
