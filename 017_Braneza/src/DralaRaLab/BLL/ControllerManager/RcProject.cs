@@ -58,8 +58,6 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             MultiTaskContext = new MultiTaskContextMgr(this);
             ModulesContext = new ModulesContextMgr(this);
             MainTaskContext = new MainTaskContextMgr(this);
-            ProjectOpenedEvent += p => Config.IdeConfig.ChangeSolution(p.FullName);
-            ProjectClosedEvent += p => Config.IdeConfig.ChangeSolution("");
         }
 
         /// <summary>
@@ -77,8 +75,10 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// </summary>
         public bool IsAutoUpgrade { get; private set; }
 
+        /// <summary>The workstation tree; null without one (its callers ask with ?.).</summary>
         private static IWorkstationViewPresenterService Workstation =>
-            ServiceLocator.Instance().GetService<IWorkstationViewPresenterService>();
+            ServiceLocator.Instance().ContainsService<IWorkstationViewPresenterService>()
+                ? ServiceLocator.Instance().GetService<IWorkstationViewPresenterService>() : null;
 
         /// <summary>
         /// The project's node in the workstation tree.
@@ -97,10 +97,12 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             }
         }
 
+        /// <summary>The node of one of the project's programs, under 公共, the main task or a task.</summary>
         public WorkstationNodeData GetProgramFileNode(string fileName)
         {
-            WorkstationNodeData modules = ModulesNode;
-            return modules == null ? null : Workstation.GetChildNodeByName(modules, Path.GetFileName(fileName));
+            WorkstationNodeData project = NodeData;
+            return project == null ? null : Workstation.GetAllNodesFromRoot(project).FirstOrDefault(n =>
+                n.NodeType == (uint)NodeItemType.PROGRAM_FILE && n.Name == Path.GetFileName(fileName));
         }
 
         /// <summary>
@@ -315,9 +317,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             using (IInoFileDlg dlg = mainView.CreateOpenFileDlg())
             {
                 dlg.Caption = DTOTools.GTR("添加本地文件");
-                dlg.FileFilters = new List<string> { ".pro" };
+                dlg.FileFilters = new List<string> { DTOTools.GTR("文件") + "(.pro)" };
                 if (dlg.ShowDialog() != DialogResult.OK) return;
-                AddLocalProgramFilesByList(dlg.FileNameList.Count > 0 ? dlg.FileNameList : new List<string> { dlg.FileName });
+                AddLocalProgramFilesByList(ChosenFiles(dlg));
             }
         }
 
@@ -404,9 +406,42 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             if (!string.IsNullOrEmpty(file) && File.Exists(file)) GlobalPositionVars.Load(file);
         }
 
+        /// <summary>
+        /// Hangs the project's files under its tree node: the point files under 全局位置点位, the main
+        /// program under the main task, each task's entry program under its task node (Task_n[...]) and
+        /// the other programs under 公共; nodes of files the project no longer has go.
+        /// </summary>
         public void RefreshProramFileNodes()
         {
+            WorkstationNodeData project = NodeData;
+            if (project != null && !IsProjectEmpty())
+            {
+                Workstation.SetNodeName(project.SelfId.Value, ProjectName + DTOTools.GTR("[工程]"));
+                string main = Core.Project.DEFAULT_MAIN_PROGRAM_FILE_NAME;
+                SetFileNodes(Workstation.GetChildNodeDataBy(project, (uint)NodeItemType.GLOBAL_ROBOT_POINTS),
+                    (uint)NodeItemType.GLOBAL_ROBOT_POINTS_FILE, Data.RobPointFiles, 26);
+                SetFileNodes(Workstation.GetChildNodeDataBy(project, (uint)NodeItemType.MAIN_TASK),
+                    (uint)NodeItemType.PROGRAM_FILE, Data.ProgramFiles.Where(f => f == main), 4);
+                foreach (WorkstationNodeData task in Workstation.GetChildNodeDatas(project).Where(n => n.NodeType == (uint)NodeItemType.PLC_TASK))
+                    SetFileNodes(task, (uint)NodeItemType.PROGRAM_FILE, Data.MultiTaskInfos
+                        .Where(t => task.Name.StartsWith("Task_" + t.TaskId + "[")).Select(t => t.EnterProgramFile), 4);
+                SetFileNodes(ModulesNode, (uint)NodeItemType.PROGRAM_FILE, Data.ProgramFiles
+                    .Where(f => f != main && Data.MultiTaskInfos.All(t => t.EnterProgramFile != f)), 4);
+            }
             Workstation?.Refresh();
+        }
+
+        private static void SetFileNodes(WorkstationNodeData parent, uint type, IEnumerable<string> names, int imageIndex)
+        {
+            if (parent == null) return;
+            List<string> missing = names.ToList();
+            foreach (WorkstationNodeData child in Workstation.GetChildNodeDatas(parent).Where(n => n.NodeType == type))
+                if (!missing.Remove(child.Name)) Workstation.DeleteWorkstationNode(child);
+            Workstation.AddWorkstationMultiNode(missing.Select(name => new WorkstationNodeData
+            {
+                Name = name, NodeType = type, PathCode = "", SelfId = Guid.NewGuid(), ParentId = parent.SelfId,
+                ImageIndex = imageIndex, Tag = new WorkstationNodeDataTag { Name = name }
+            }).ToList());
         }
 
         /// <summary>Writes the project's labels to a chosen file.</summary>
@@ -485,9 +520,16 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             if (IsProjectEmpty() || !Controller.ConfirmConnected()) return false;
             if (!Save(false)) return false;
             string collect = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.PROJECT_COLLECT);
-            string project = Command.GetItemPathCode(collect, (uint)NodeItemType.PROJECT);
+            // The core's item of this project (by its folder; another project opened before has its own).
+            string project = Command.GetItemsPathCodeList(collect, (uint)NodeItemType.PROJECT)?.FirstOrDefault(p =>
+            {
+                object dir = null;
+                return Command.GetData(p, (uint)ProjectParaType.DIRECTORY, ref dir) == 0 && dir is string d
+                    && string.Equals(Path.GetFullPath(d).TrimEnd(Path.DirectorySeparatorChar), Dir, StringComparison.OrdinalIgnoreCase);
+            });
             if (string.IsNullOrEmpty(project))
                 project = Command.CreateSubItem(collect, FullName);
+            Command.SetData(project, (uint)ProjectParaType.ROBOT_POINT_FILES_TEMP, Data.RobPointFiles.ToList());
             if (Command.SendCommand(project, (uint)CommandType.SynToController, flags) != 0)
             {
                 Logger.PrintTranslatedError("同步工程到控制器失败");
@@ -579,6 +621,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 Data.MultiTaskCount = Data.MultiTaskInfos.Count;
                 File.WriteAllText(FullName, JsonConvert.SerializeObject(Data, Formatting.Indented));
                 Modified = false;
+                RefreshProramFileNodes();
                 return true;
             }
             catch (Exception ex)
@@ -629,6 +672,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                     FullName = string.Empty;
                     return false;
                 }
+                Config.IdeConfig.ChangeSolution(FullName);
                 ProjectOpenedEvent(this);
                 return true;
             }
@@ -686,6 +730,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             if (LabelSettings.FileExistCheck()) LabelSettings.RefreshData();
             if (UserDefineWarings.FileExistCheck()) UserDefineWarings.RefreshData();
             UpgradeRcProject(true);
+            RefreshProramFileNodes();
+            Config.IdeConfig.ChangeSolution(FullName);
             ProjectOpenedEvent(this);
             return true;
         }
@@ -738,6 +784,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             FullName = string.Empty;
             Data = new RcProjectData();
             Modified = false;
+            Config.IdeConfig.ChangeSolution(string.Empty);
             ProjectClosedEvent(this);
             return true;
         }
@@ -852,7 +899,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             var documents = ServiceLocator.Instance().GetService<IDocumentService>();
             if (mainView == null || documents == null) return;
             if (mainView.HasForm(caption)) return;
-            object view = documents.CreateDocumentBy(viewName, new DocumentInfo { Name = viewName, Text = caption, Tag = Controller });
+            object view = documents.CreateDocumentBy(viewName, new DocumentInfo { Name = viewName, Text = caption, Tag = this });
             mainView.ShowForm(view, caption, width, height, isModal);
         }
 
@@ -892,10 +939,17 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             OpenOnlyOneDocumentFloat("SynchronizeToRcView", DTOTools.GTR("同步到控制器"), 0, 0, true);
         }
 
+        /// <summary>
+        /// Asks which project of the controller to take and where ("name,local .prj path"), then fetches it
+        /// there and opens it.
+        /// </summary>
         public void LoadFromRc()
         {
             if (!Controller.ConfirmConnected()) return;
-            OpenOnlyOneDocumentFloat("GetProjectFromControllerView", DTOTools.GTR("打开控制器工程"), 0, 0, true);
+            string picked = Workstation?.GetPrjFromControllerByView(Controller.PathCode);
+            if (string.IsNullOrEmpty(picked)) return;
+            int comma = picked.IndexOf(',');
+            LoadProjFromRc(picked.Substring(0, comma), picked.Substring(comma + 1));
         }
 
         /// <summary>
@@ -926,7 +980,11 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             }
             string name = Path.GetFileName(((string)active).TrimEnd('/', '\\'));
             string dir = IsProjectEmpty() ? Path.Combine(GetDefaultProjectDir(), name) : Dir;
-            string fullName = Path.Combine(dir, name + ProjectExtension);
+            return LoadProjFromRc(name, Path.Combine(dir, name + ProjectExtension));
+        }
+
+        private bool LoadProjFromRc(string name, string fullName)
+        {
             if (!Close(true)) return false;
             if (Command.SendCommand(Controller.PathCode, (uint)CommandType.LoadProjectFromRc, new[] { fullName, name }) != 0)
             {
@@ -950,10 +1008,17 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             using (IInoFileDlg dlg = save ? mainView.CreateSaveFileDlg() : mainView.CreateOpenFileDlg())
             {
                 dlg.Caption = caption;
-                dlg.FileFilters = new List<string> { extension };
+                dlg.FileFilters = new List<string> { DTOTools.GTR("文件") + "(" + extension + ")" };
                 if (dlg.ShowDialog() != DialogResult.OK) return null;
-                return dlg.FileName;
+                return ChosenFiles(dlg)[0];
             }
+        }
+
+        /// <summary>The files chosen in a file dialog, with its folder (the dialog gives the bare names).</summary>
+        private static List<string> ChosenFiles(IInoFileDlg dlg)
+        {
+            List<string> names = dlg.FileNameList?.Count > 0 ? dlg.FileNameList : new List<string> { dlg.FileName };
+            return names.Select(n => Path.Combine(dlg.CurDiertory, n.Trim('"'))).ToList();
         }
 
         private static void CopyDirectory(string src, string dest)
