@@ -111,7 +111,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // Any missing link in the chain counts as a failed sync, so nothing is encrypted.
             if (controller == null || controller.RobotCollect == null || controller.RobotCollect.CurrentRobot == null || controller.RobotCollect.CurrentRobot.GetRobotParamManager() == null)
                 return false;
-            bool isSuccess = controller.RobotCollect.CurrentRobot.GetRobotParamManager().SendData("", RobotParamCommandType.SyncRobotParamFileToController);
+            bool isSuccess = controller.RobotCollect.CurrentRobot.GetRobotParamManager().SendData("", RobotParamCommandType.SyncRobotParamFileToLocal);
             if (!isSuccess)
             {
                 //加载机型参数到本地失败再重试2次
@@ -121,7 +121,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 for (int i = 0; i < 2; i++)
                 {
                     Task.Delay(2000).Wait();
-                    isSuccess = controller.RobotCollect.CurrentRobot.GetRobotParamManager().SendData("", RobotParamCommandType.SyncRobotParamFileToController);
+                    isSuccess = controller.RobotCollect.CurrentRobot.GetRobotParamManager().SendData("", RobotParamCommandType.SyncRobotParamFileToLocal);
                     if (isSuccess)
                     {
                         break;

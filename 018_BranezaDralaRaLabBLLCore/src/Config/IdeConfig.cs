@@ -19,8 +19,8 @@ namespace Braneza.DralaRaLab.BLL.Config
         public string RobotName { get; set; } = "";
         /// <summary>默认机器人本体型号</summary>
         public string RobotStructName { get; set; } = "";
-        /// <summary>默认机器人类型(M_RBTTYPE_E)</summary>
-        public int RobotType { get; set; }
+        /// <summary>默认机器人类型(M_RBTTYPE_E)：六轴机器人</summary>
+        public int RobotType { get; set; } = 6;
         /// <summary>最近打开的工程路径</summary>
         public string DefaultPath { get; set; } = "";
         /// <summary>最近打开/保存的文件路径</summary>

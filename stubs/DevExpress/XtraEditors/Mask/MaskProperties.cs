@@ -1,5 +1,6 @@
 // Stand-in for DevExpress.XtraEditors.Mask.MaskProperties (DevExpress WinForms): the input mask of a text editor.
-// Numeric masks ("f3", "d", "n0", ...) accept a number; RegEx masks accept text that the whole expression matches.
+// Numeric masks ("f3", "d", "n0", ...) accept a number; RegEx masks accept text that the whole expression matches,
+// except that a numeric format given as the expression ("d", "########0.000") is taken as that numeric mask.
 using System;
 using System.Globalization;
 using System.Text.RegularExpressions;
@@ -37,6 +38,8 @@ namespace DevExpress.XtraEditors.Mask
             if (MaskType == MaskType.RegEx)
             {
                 if (string.IsNullOrEmpty(EditMask)) return true;
+                if (Regex.IsMatch(EditMask, @"^(d|#*0*(\.0+)?)$"))
+                    return new MaskProperties { MaskType = MaskType.Numeric, EditMask = EditMask }.IsMatch(text);
                 try { return Regex.IsMatch(text, "^(?:" + EditMask + ")$"); }
                 catch (ArgumentException) { return true; }
             }

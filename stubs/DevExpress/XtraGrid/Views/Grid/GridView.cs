@@ -977,11 +977,19 @@ namespace DevExpress.XtraGrid.Views.Grid
             object value = GetRowCellValue(rowHandle, col);
             editor.EditValue = value is DBNull ? null : value;
             editor.Bounds = dgv.GetCellDisplayRectangle(dc.Index, rowHandle, false);
+            editor.PreviewKeyDown += ActiveEditor_PreviewKeyDown;
             editor.KeyDown += ActiveEditor_KeyDown;
             editor.Leave += ActiveEditor_Leave;
             dgv.Controls.Add(editor);
             editor.Focus();
             ShownEditor?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>Enter and Escape go to the editor (which closes itself), not on to the DataGridView, which would move
+        /// to the next row with the editor still open.</summary>
+        private void ActiveEditor_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Escape) e.IsInputKey = true;
         }
 
         private void ActiveEditor_KeyDown(object sender, KeyEventArgs e)
@@ -1022,6 +1030,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 activeEditor = null;
                 editorColumn = null;
                 editorRow = GridControl.InvalidRowHandle;
+                editor.PreviewKeyDown -= ActiveEditor_PreviewKeyDown;
                 editor.KeyDown -= ActiveEditor_KeyDown;
                 editor.Leave -= ActiveEditor_Leave;
                 dgv?.Controls.Remove(editor);
