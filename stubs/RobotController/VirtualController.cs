@@ -146,8 +146,35 @@ namespace FennoRex
         /// <summary>Counts the connections made, so that what holds for one connection can tell it from the next.</summary>
         public int ConnectionNumber;
 
+        /// <summary>
+        /// The controller's own settings, which the program reads but never writes (its model, options, the state
+        /// a person sets at the device): the "name=value[,value...]" lines of this file in Root, taken when a
+        /// connection is made; a name of one of the public fields above sets that field, any other is held as a
+        /// written value. None by default.
+        /// </summary>
+        public const string SettingsFile = ".controller";
+
+        private void LoadSettings()
+        {
+            string file = Path.Combine(Root, SettingsFile);
+            if (!File.Exists(file)) return;
+            foreach (string line in File.ReadAllLines(file))
+            {
+                int eq = line.IndexOf('=');
+                if (eq <= 0) continue;
+                string name = line.Substring(0, eq).Trim();
+                string[] values = line.Substring(eq + 1).Split(',');
+                var field = GetType().GetField(name);
+                if (field != null && !field.IsInitOnly && (field.FieldType.IsPrimitive || field.FieldType == typeof(string)))
+                    field.SetValue(this, Convert.ChangeType(values[0].Trim(), field.FieldType, System.Globalization.CultureInfo.InvariantCulture));
+                else
+                    lock (_values) { _values[name] = Array.ConvertAll(values, v => (object)v.Trim()); }
+            }
+        }
+
         public int Connect(string ip)
         {
+            LoadSettings();
             Ip = ip ?? "";
             ConnectionNumber++;
             Connected = true;
