@@ -71,7 +71,7 @@ namespace Braneza.DralaRaLab.DTO.Core
                     {ParameterNodeType.LoadSettings,"LoadSettingsView"},
                     {ParameterNodeType.ArmLoadSettings,"ArmLoadSettingsView"},
                     {ParameterNodeType.AxisLimitSettings,"AxisLimitSettingsView"},
-                    {ParameterNodeType.InterferenceRegionSettings,"InterferenceRegionSettingsView"},
+                    {ParameterNodeType.InterferenceRegionSettings,"InterferenceAreaSettingsV25View"},
                     {ParameterNodeType.InterferenceAreaSettingsV25,"InterferenceAreaSettingsV25View"},
                     {ParameterNodeType.SP_InterferenceAreaSettingsV25,"SP_InterferenceAreaSettingsV25View"},
                     {ParameterNodeType.SP_SafeLowSpeedSetting,"SPSafeLowSpeedSettingView"},

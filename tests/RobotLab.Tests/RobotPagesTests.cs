@@ -39,15 +39,20 @@ namespace RobotLab.Tests
             _ide.Dispose();
         }
 
-        /// <summary>The IDE started and connected, the parameter window opened from the workstation tree.</summary>
-        private ParameterSettingsView OpenWindow()
+        /// <summary>The IDE started and connected (the controller holding its own settings first), the parameter window
+        /// opened from the workstation tree.</summary>
+        private ParameterSettingsView OpenWindow(params (string, object)[] settings)
         {
             FrameMain main = _ide.Start();
             _controller = ControllerManager.GetActiveController();
             Task<bool> connect = _controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false, true);
             while (!connect.IsCompleted) Pump(50);
             Assert.True(connect.Result);
+            // Control at this software, as the control switch leaves it.
+            _vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
+            _controller.CtrlAuthority.Authority = M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
             _vc.Write("FileSaveFlag", 0); // not busy saving parameters
+            foreach (var (name, value) in settings) _vc.Write(name, value);
             var tree = (WorkstationViewPresenter)All(main).OfType<WorkstationView>().Single().Presenter;
             DataRow node = tree.WorkstationNodes.Select("NodeType=" + (uint)NodeItemType.SYS_CONFIG)[0];
             tree.OnWorkStationItemDoubleClick(null, new WorkstationNodeEventArgs(tree.WorkstationNodes.Rows.IndexOf(node)));
@@ -73,6 +78,21 @@ namespace RobotLab.Tests
             grid.ShowEditor();
             grid.ActiveEditor.Text = text;
             grid.CloseEditor();
+        }
+
+        /// <summary>Runs click; each modal dialog that opens meanwhile is handed to answer (on the dialog's own loop).</summary>
+        private static void WhileModal(Action click, Action<Form> answer)
+        {
+            var timer = new Timer { Interval = 100 };
+            var seen = new System.Collections.Generic.HashSet<Form>();
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && seen.Add(f)).ToList())
+                    f.BeginInvoke((Action)(() => answer(f)));
+            };
+            timer.Start();
+            try { click(); }
+            finally { timer.Dispose(); }
         }
 
         private static void Save(ParameterSettingsView window)
@@ -114,6 +134,120 @@ namespace RobotLab.Tests
             Pump();
             Field<SimpleButton>(window, "buttonRefresh").PerformClick();
             Assert.Equal(1234, Convert.ToInt32(grid.GetRowCellValue(0, "Value1")));
+        }
+
+        /// <summary>J21 (工作空间 -> 干涉区设置, the controller's safety module in its cabinet): zones 2 and 4 switched on
+        /// in the overview; an operator's save is refused, a manager holding control saves them and 刷新 shows them.</summary>
+        [Fact]
+        public void J21_TwoInterferenceZonesSwitchedOnAreSavedAndReadBack()
+        {
+            ParameterSettingsView window = OpenWindow(("SafeParaCabinet", 1));
+            var page = Page<InterferenceAreaSettingsV25View>(window, ParameterNodeType.InterferenceRegionSettings);
+            DataGridView zones = TestUi.Find<GridControl>(page, "gridControl_InterferenceAreas").Grid;
+            foreach (int zone in new[] { 1, 3 })
+            {
+                zones.CurrentCell = zones.Rows[zone].Cells[InterferenceAreaSettingsV25Presenter.ColumnCaption_IsUsed];
+                zones.BeginEdit(false);
+                ((DataGridViewCheckBoxCell)zones.CurrentCell).EditingCellFormattedValue = true;
+                zones.EndEdit();
+            }
+            MInterferenceZonesAndTools zonesAndTools = MController.GetInstance().GetInterferenceZonesAndTools();
+            var read = new M_INTERFER_ZONES_STATUS();
+
+            _controller.UserAuthority.Authority = M_EUSER_MODE.USER_CUSTOMER;
+            Save(window);
+            Assert.Equal(0, zonesAndTools.MReadInterferenceZoneActivateStatus(ref read));
+            Assert.Equal(new ushort[] { 0, 0, 0, 0 }, read.uint16IZonesIndex.Take(4).ToArray());
+
+            _controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
+            Save(window);
+            Assert.Equal(0, zonesAndTools.MReadInterferenceZoneActivateStatus(ref read));
+            Assert.Equal(new ushort[] { 0, 1, 0, 1 }, read.uint16IZonesIndex.Take(4).ToArray());
+
+            zones.Rows[1].Cells[InterferenceAreaSettingsV25Presenter.ColumnCaption_IsUsed].Value = false;
+            Pump();
+            Field<SimpleButton>(window, "buttonRefresh").PerformClick();
+            Assert.True(Equals(zones.Rows[1].Cells[InterferenceAreaSettingsV25Presenter.ColumnCaption_IsUsed].Value, true));
+        }
+
+        /// <summary>J20 (功能安全设置, behind its password): opening the group asks for the safety password, a wrong one is
+        /// refused; with the right one, safety input 1 given the external emergency stop on 功能安全IO and synchronised
+        /// is what the controller holds.</summary>
+        [Fact]
+        public void J20_SafetyInputSetBehindThePasswordReachesTheController()
+        {
+            string root = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "rc-" + System.IO.Path.GetRandomFileName());
+            System.IO.Directory.CreateDirectory(root);
+            Environment.SetEnvironmentVariable("RobotControllerRoot", root);
+            try
+            {
+                ParameterSettingsView window = OpenWindow(("SafeParaCabinet", 0), ("SafeParaPassword", 2468u));
+                _controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
+                _vc.ControlAuthority = 0; // the safety pages take control 0 to be at this software
+                var answers = new System.Collections.Generic.List<bool>();
+                // The group's expand box, as a person clicks it.
+                TreeView tree = All(window).OfType<TreeView>().Single();
+                TreeNode group = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == DTOTools.GTR("功能安全设置"));
+                WhileModal(() => group.Expand(), dialog =>
+                {
+                    var input = All(dialog).OfType<TextEdit>().First();
+                    input.Text = "1357";
+                    ((Button)dialog.AcceptButton).PerformClick();
+                    answers.Add(dialog.Visible);
+                    input.Text = "2468";
+                    ((Button)dialog.AcceptButton).PerformClick();
+                });
+                Assert.Equal(new[] { true }, answers);
+                Assert.True(group.IsExpanded);
+                var page = Page<SP_SafeIOSettingView>(window, ParameterNodeType.SP_SafeIOSetting);
+                ComboBoxEdit di1 = page.Subview.Controls.OfType<ComboBoxEdit>().First();
+                di1.SelectedIndex = di1.Properties.Items.IndexOf(DTOTools.GTR("外部急停触发"));
+                WhileModal(() => Save(window), dialog => dialog.DialogResult = DialogResult.Yes);
+
+                MSafeParaSettingMgr mgr = MController.GetInstance().GetSafeParaSettingMgr();
+                Assert.Equal(0, mgr.MRead((int)MSafeParaId.SafeDI, 0, 1));
+                var di = new M_S_SAFEIO_DI();
+                Assert.Equal(0, mgr.MGet_SP_DI(ref di));
+                Assert.Equal((byte)MSafeIOCfgItem.SIOC_DI_EMERSTOP, di.DI[0].u8Attr);
+            }
+            finally
+            {
+                _controller?.Disconnect(false);
+                Environment.SetEnvironmentVariable("RobotControllerRoot", null);
+                System.IO.Directory.Delete(root, true);
+            }
+        }
+
+        /// <summary>J19 (运动参数 -> 示教参数设置 and 运行参数设置): a manager holding control changes the J1 teach speed and the
+        /// run page's first value; a text typed for a speed is refused; saved, the pages read the two values back.</summary>
+        [Fact]
+        public void J19_TeachAndRunParametersChangedAreSavedAndATextRefused()
+        {
+            ParameterSettingsView window = OpenWindow();
+            _controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
+            var teach = Page<TeachParamSettingsView>(window, ParameterNodeType.TeachParamSettings);
+            GridView grid = Grid(teach);
+            Assert.Equal("J1(°/s)", grid.GetRowCellValue(2, "ParamName"));
+            Type(grid, 2, "120.5");
+            string refused = null;
+            grid.InvalidValueException += (s, e) => { refused = e.ErrorText; e.ExceptionMode = DevExpress.XtraEditors.Controls.ExceptionMode.NoAction; };
+            Type(grid, 3, "fast");
+            Assert.StartsWith("[", refused);
+            grid.HideEditor();
+            CommonHelper.IsGridViewValidateError = false; // the window is resized, as the person's next click does
+            Save(window);
+
+            var run = Page<MotionParamSettingsView>(window, ParameterNodeType.MotionParamSettings);
+            GridView runGrid = Grid(run);
+            Type(runGrid, 0, "800");
+            Save(window);
+
+            Field<SimpleButton>(window, "buttonRefresh").PerformClick();
+            Assert.Equal(800d, Convert.ToDouble(runGrid.GetRowCellValue(0, "Value1")));
+            Page<TeachParamSettingsView>(window, ParameterNodeType.TeachParamSettings);
+            Pump();
+            Field<SimpleButton>(window, "buttonRefresh").PerformClick();
+            Assert.Equal(120.5, Convert.ToDouble(grid.GetRowCellValue(2, "Value1")));
         }
     }
 }

@@ -183,7 +183,8 @@ namespace DevExpress.XtraEditors
         {
             var e = new InvalidValueExceptionEventArgs(errorText, value);
             InvalidValue?.Invoke(this, e);
-            if (e.ExceptionMode == ExceptionMode.DisplayError && !string.IsNullOrEmpty(e.ErrorText))
+            // An editor already taken off its form (a grid's closed cell editor) shows nothing.
+            if (e.ExceptionMode == ExceptionMode.DisplayError && !string.IsNullOrEmpty(e.ErrorText) && Parent != null && !IsDisposed)
             {
                 if (toolTipComponent == null) toolTipComponent = new ToolTip();
                 toolTipComponent.Show(e.ErrorText, this, 0, Height, 3000);

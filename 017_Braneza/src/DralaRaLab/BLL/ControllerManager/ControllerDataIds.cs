@@ -58,28 +58,31 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
     /// <summary>Nodes and data of the default run parameters.</summary>
     public enum OBTYPE_E : uint
     {
-        OT_CTLPARAMS = 1,
-        OT_CTLRUNPARAMS = 2,
+        OT_CTLPARAMS = NodeItemType.SYS_CONFIG,
+        OT_CTLRUNPARAMS = NodeItemType.ROBOT_CONFIG,
     }
 
+    /// <summary>The run parameters are the motion parameter node's, as the teach parameters are.</summary>
     public enum CTLRUNPARAMSSCLS_E : uint
     {
-        CTLRUNPARAMSSCLS_DEFAULT = 1,
+        CTLRUNPARAMSSCLS_DEFAULT = NodeItemType.MOTION,
     }
 
+    /// <summary>The run parameters in the order RunParameter reads them, each read where its creator writes it
+    /// (ScaraRunParamCreator: the motion parameter node's RUN codes).</summary>
     public enum CTLRUNPARAMSSCLS_BTYPE_E : uint
     {
-        CTL_CVELRATIO = 1,
-        CTL_CACCTIME,
-        CTL_CVELCAND,
-        CTL_JVELRATIO,
-        CTL_JACCTIME,
-        CTL_JVELCAND,
-        CTL_MOVEVELRATIO,
-        CTL_MOVEACCTIME,
-        CTL_MOVEVELCAND,
-        CTL_OVLPVEL,
-        CTL_OVLPACC,
+        CTL_CVELRATIO = MotionParametersParaType.RUN_SPEED_MAX_POS_SPEED,
+        CTL_CACCTIME = MotionParametersParaType.RUN_SPEED_MAX_ANGLE_SPEED,
+        CTL_CVELCAND = MotionParametersParaType.RUN_SPEED_MAX_JOINT_SPEED,
+        CTL_JVELRATIO = MotionParametersParaType.RUN_ACC_MAX_POS_ACC,
+        CTL_JACCTIME = MotionParametersParaType.RUN_ACC_MAX_ANGLE_ACC,
+        CTL_JVELCAND = MotionParametersParaType.RUN_ACC_MAX_JOINT_ACC,
+        CTL_MOVEVELRATIO = MotionParametersParaType.RUN_DEC_MAX_POS_DEC,
+        CTL_MOVEACCTIME = MotionParametersParaType.RUN_DEC_MAX_ANGLE_DEC,
+        CTL_MOVEVELCAND = MotionParametersParaType.RUN_DEC_MAX_JOINT_DEC,
+        CTL_OVLPVEL = MotionParametersParaType.TRANSIENT_JOINT_DISTANCE,
+        CTL_OVLPACC = MotionParametersParaType.TRANSIENT_POS_DISTANCE,
     }
 
     /// <summary>Program run commands and start-line data of the controller node.</summary>

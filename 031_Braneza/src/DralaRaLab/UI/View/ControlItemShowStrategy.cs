@@ -117,10 +117,10 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 // A user level below _userMode (by enum order) disables the element.
                 if (_controller.UserAuthority.Authority < _userMode) return SetUnusable();
-                if (!_ctrlAuthorityYes && _controller.CtrlAuthority.Authority == M_CTL_AUTHORITY.AUTHORITY_CTL_NULL) return SetUnusable();
-                // Requiring no authority here needs a set RmtManualEnable; with both remote-manual
-                // flags still true, any defined authority counts as unusable.
-                if (!_ctrlAuthorityNo && _controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_CTL_NULL)
+                if (!_ctrlAuthorityYes && _controller.CtrlAuthority.Authority == M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP) return SetUnusable();
+                // Control held elsewhere is usable only where RmtManualEnable allows remote manual;
+                // with both remote-manual flags still true, it counts as unusable.
+                if (!_ctrlAuthorityNo && _controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
                 {
                     if (_rmtManualEnableYes != _rmtManualEnableNo)
                     {
@@ -258,7 +258,8 @@ namespace Braneza.DralaRaLab.UI.View
         private delegate void UpdateUI();
 
         /// <summary>
-        /// true requires a defined control authority; false requires rca_undefined.
+        /// true requires control at this software (AUTHORITY_INOROBSHOP, what the save check asks for); false requires
+        /// it elsewhere.
         /// </summary>
         public bool CtrlAuthority
         {

@@ -401,11 +401,9 @@ namespace Braneza.DralaRaLab.UI.View
                     {
                         sender.MinimumSize = new Size(width, height);
                     }
-                    // The first size is the smallest; GrowOnly lets the frame grow to fit the
-                    // control but never shrink below it.
-                    sender.MinimumSize = new Size(width, height);
-                    sender.AutoSize = true;
-                    sender.AutoSizeMode = AutoSizeMode.GrowOnly;
+                    // The first size is the smallest, grown to fit the control (with border room as
+                    // above); Mono docks no child of an auto-sized form, so the frame is not one.
+                    sender.MinimumSize = new Size(Math.Max(width, c.Width + 15), Math.Max(height, c.Height + 40));
                     sender.Controls.Add(c);
                     c.Dock = DockStyle.Fill;
                     c.Margin = new Padding(0, 0, 0, 0);
