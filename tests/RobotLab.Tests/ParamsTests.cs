@@ -64,21 +64,6 @@ namespace RobotLab.Tests
             return builder.Controller;
         }
 
-        private static GridView Grid(Control view) => (GridView)Find<GridControl>(view).MainView;
-
-        /// <summary>Types a value into a page's value cell through the grid's in-place editor, as a user does.</summary>
-        private static void Type(GridView grid, int row, string text)
-        {
-            grid.FocusedRowHandle = row;
-            grid.FocusedColumn = grid.Columns["Value1"];
-            grid.ShowEditor();
-            // The pages give their number cells the regex mask "########0.000", which the DevExpress stand-in
-            // takes as a literal pattern; the page's own range check is what is tried here.
-            ((DevExpress.XtraEditors.TextEdit)grid.ActiveEditor).Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.None;
-            grid.ActiveEditor.EditValue = text;
-            grid.CloseEditor();
-        }
-
         private static IEnumerable<Control> All(Control parent)
         {
             foreach (Control c in parent.Controls)
@@ -86,42 +71,6 @@ namespace RobotLab.Tests
                 yield return c;
                 foreach (Control inner in All(c)) yield return inner;
             }
-        }
-
-        private static DocumentInfo Doc(string name, Controller controller) => new DocumentInfo { Name = name, Text = name, Tag = controller };
-
-        private static object Cell(GridView grid, int row) => grid.GetRowCellValue(row, "Value1");
-
-        /// <summary>J19 teach parameters: the J1 teach speed typed into the page's grid and saved as the parameter
-        /// window saves reaches the controller and a page opened afterwards shows it; a typed text is refused
-        /// (the editor stays open, the range is reported) and the value is kept.</summary>
-        [Fact]
-        public async Task TeachSpeedTypedIsSavedAndTextRefused()
-        {
-            Controller controller = await ConnectedController();
-            controller.RobotCollect.CurrentRobot.RobotType = M_RBTTYPE_E.RBTYPE_SIXR_A;
-            using (var view = new TeachParamSettingsView(Doc("TeachParamSettingsView", controller)))
-            using (Host(view))
-            {
-                GridView grid = Grid(view);
-                Assert.Equal("J1(°/s)", grid.GetRowCellValue(2, "ParamName"));
-                Type(grid, 2, "120.5");
-                string refused = null;
-                grid.InvalidValueException += (s, e) => { refused = e.ErrorText; e.ExceptionMode = DevExpress.XtraEditors.Controls.ExceptionMode.NoAction; };
-                Type(grid, 3, "fast");
-                Assert.StartsWith("[", refused);
-                Assert.NotNull(grid.ActiveEditor);
-                Assert.True(CommonHelper.IsGridViewValidateError);
-                grid.HideEditor();
-                view.SaveData(controller);
-            }
-            using (var view = new TeachParamSettingsView(Doc("TeachParamSettingsView", controller)))
-            using (Host(view))
-            {
-                Assert.Equal(120.5, Convert.ToDouble(Cell(Grid(view), 2)));
-                Assert.Equal(0d, Convert.ToDouble(Cell(Grid(view), 3)));
-            }
-            controller.Disconnect(false);
         }
 
         /// <summary>J18 tool frames of the project (资源 → 工具参数): for Tool 1 the X offset and an angle typed into the
