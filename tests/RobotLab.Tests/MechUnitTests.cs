@@ -107,57 +107,6 @@ namespace RobotLab.Tests
             return timer;
         }
 
-        /// <summary>A program folder holding the work-object page's pictures (skin2), as the installed IDE has them.</summary>
-        private static string WithWobjPictures()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "wobj-" + Path.GetRandomFileName());
-            foreach (FieldInfo f in typeof(Braneza.DralaRaLab.DTO.Core.ImageHelper.ImageHelper).GetFields(BindingFlags.Public | BindingFlags.Static))
-            {
-                if (!f.Name.StartsWith("Wobj", StringComparison.Ordinal)) continue;
-                // The page names them with '\\' separators, which Mono takes as part of the file name.
-                string file = Path.Combine(dir, (string)f.GetValue(null));
-                Directory.CreateDirectory(Path.GetDirectoryName(file));
-                using (var picture = new System.Drawing.Bitmap(2, 2)) picture.Save(file, System.Drawing.Imaging.ImageFormat.Jpeg);
-            }
-            return dir;
-        }
-
-        /// <summary>J18 work objects (安装参数 -> 工件): a user frame typed for wobj1 and saved as the parameter
-        /// window saves reaches the controller; a robot-held work object with a user frame that is not fixed is
-        /// refused and leaves the controller's data as it was.</summary>
-        [Fact]
-        public async Task WobjUserFrameIsSavedAndHeldWobjWithLooseFrameRefused()
-        {
-            Controller controller = await ConnectedController();
-            string cwd = Environment.CurrentDirectory;
-            Environment.CurrentDirectory = WithWobjPictures();
-            using (var view = new WobjSettingsView(new DocumentInfo { Name = "WobjSettingsView", Text = "工件", Tag = controller }))
-            using (var host = Host(view))
-            using (CloseMessageBoxes(host))
-            {
-                view.RefreshData();
-                Find<DevExpress.XtraEditors.ComboBoxEdit>(view, "combWobj").Text = "wobj1";
-                Application.DoEvents();
-                Find<XYZABCEdit>(view, "txtUFrame").EditValue = new double[] { 100, 200, 300, 0, 0, 90 };
-                view.SaveData(controller);
-
-                var saved = new M_WobjData();
-                Assert.True(MController.GetInstance().GetWobj().GetWobjParam(1, ref saved));
-                Assert.Equal(new double[] { 100, 200, 300, 0, 0, 90 }, saved.UFrame.Data);
-                Assert.False(saved.RobHold);
-
-                Find<DevExpress.XtraEditors.ToggleSwitch>(view, "switchRobHold").IsOn = true;
-                Find<XYZABCEdit>(view, "txtUFrame").EditValue = new double[] { 1, 2, 3, 0, 0, 0 };
-                view.SaveData(controller);
-
-                Assert.True(MController.GetInstance().GetWobj().GetWobjParam(1, ref saved));
-                Assert.False(saved.RobHold);
-                Assert.Equal(100, saved.UFrame.Data[0]);
-            }
-            Environment.CurrentDirectory = cwd;
-            controller.Disconnect(false);
-        }
-
         /// <summary>The workstation tree's service whose active controller is the given one.</summary>
         private class ActiveWorkstation : RealProxy
         {

@@ -249,5 +249,31 @@ namespace RobotLab.Tests
             Field<SimpleButton>(window, "buttonRefresh").PerformClick();
             Assert.Equal(120.5, Convert.ToDouble(grid.GetRowCellValue(2, "Value1")));
         }
+
+        /// <summary>J18 (安装参数 -> 工件): a user frame typed for wobj1 and saved reaches the controller; a robot-held work
+        /// object whose user frame is not fixed is refused and the controller keeps what it had.</summary>
+        [Fact]
+        public void J18_WorkObjectFrameTypedIsSavedAndAHeldOneWithALooseFrameRefused()
+        {
+            ParameterSettingsView window = OpenWindow();
+            _controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
+            // The page reads its pictures (skin2) from the working folder: the program's, as the IDE is started.
+            Environment.CurrentDirectory = AppContext.BaseDirectory;
+            var page = Page<WobjSettingsView>(window, ParameterNodeType.WorkpieceSettings);
+            TestUi.Find<ComboBoxEdit>(page, "combWobj").Text = "wobj1";
+            Pump();
+            TestUi.Find<XYZABCEdit>(page, "txtUFrame").EditValue = new double[] { 100, 200, 300, 0, 0, 90 };
+            WhileModal(() => Save(window), dialog => dialog.DialogResult = DialogResult.OK);
+            var saved = new M_WobjData();
+            Assert.True(MController.GetInstance().GetWobj().GetWobjParam(1, ref saved));
+            Assert.Equal(new double[] { 100, 200, 300, 0, 0, 90 }, saved.UFrame.Data);
+
+            TestUi.Find<ToggleSwitch>(page, "switchRobHold").IsOn = true;
+            TestUi.Find<XYZABCEdit>(page, "txtUFrame").EditValue = new double[] { 1, 2, 3, 0, 0, 0 };
+            WhileModal(() => Save(window), dialog => dialog.DialogResult = DialogResult.OK);
+            Assert.True(MController.GetInstance().GetWobj().GetWobjParam(1, ref saved));
+            Assert.False(saved.RobHold);
+            Assert.Equal(100, saved.UFrame.Data[0]);
+        }
     }
 }
