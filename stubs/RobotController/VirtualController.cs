@@ -149,8 +149,8 @@ namespace FennoRex
         /// <summary>
         /// The controller's own settings, which the program reads but never writes (its model, options, the state
         /// a person sets at the device): the "name=value[,value...]" lines of this file in Root, taken when a
-        /// connection is made; a name of one of the public fields above sets that field, any other is held as a
-        /// written value. None by default.
+        /// connection is made; a name of one of the public fields above sets that field (and is reported as its change),
+        /// any other is held as a written value. None by default.
         /// </summary>
         public const string SettingsFile = ".controller";
 
@@ -166,7 +166,10 @@ namespace FennoRex
                 string[] values = line.Substring(eq + 1).Split(',');
                 var field = GetType().GetField(name);
                 if (field != null && !field.IsInitOnly && (field.FieldType.IsPrimitive || field.FieldType == typeof(string)))
+                {
                     field.SetValue(this, Convert.ChangeType(values[0].Trim(), field.FieldType, System.Globalization.CultureInfo.InvariantCulture));
+                    Raise(name, field.GetValue(this));
+                }
                 else
                     lock (_values) { _values[name] = Array.ConvertAll(values, v => (object)v.Trim()); }
             }
@@ -174,11 +177,11 @@ namespace FennoRex
 
         public int Connect(string ip)
         {
-            LoadSettings();
             Ip = ip ?? "";
             ConnectionNumber++;
             Connected = true;
             Raise("Connection", true);
+            LoadSettings();
             return 0;
         }
 

@@ -37,13 +37,7 @@ namespace Braneza.DralaRaLab.UI.View
             Name = name;
             Text = text;
 
-            var data = CreateDataPanel();
-            if (data != null)
-            {
-                panelData.Controls.Clear();
-                data.Dock = DockStyle.Fill;
-                panelData.Controls.Add(data);
-            }
+            AddDataPanel();
 
             var wizard = CreateWizardPanel();
             if (wizard == null)
@@ -69,6 +63,26 @@ namespace Braneza.DralaRaLab.UI.View
                 panelOperate.Controls.Add(operate);
                 panelOperate.Show();
             }
+        }
+
+        /// <summary>
+        /// Puts the data panel into place; pages that make it after InitPanel (their subview) get it when they load.
+        /// </summary>
+        private void AddDataPanel()
+        {
+            var data = CreateDataPanel();
+            if (data != null)
+            {
+                panelData.Controls.Clear();
+                data.Dock = DockStyle.Fill;
+                panelData.Controls.Add(data);
+            }
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            if (panelData.Controls.Count == 0) AddDataPanel();
+            base.OnLoad(e);
         }
 
         public virtual Control CreateDataPanel()
