@@ -48,9 +48,9 @@ namespace RobotLab.Tests
             Task<bool> connect = _controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false, true);
             while (!connect.IsCompleted) Pump(50);
             Assert.True(connect.Result);
-            // Control at this software, as the control switch leaves it.
-            _vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
-            _controller.CtrlAuthority.Authority = M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
+            // Control at this software (DralaRaLab), as the control switch leaves it.
+            _vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
+            _controller.CtrlAuthority.Authority = M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
             _vc.Write("FileSaveFlag", 0); // not busy saving parameters
             foreach (var (name, value) in settings) _vc.Write(name, value);
             var tree = (WorkstationViewPresenter)All(main).OfType<WorkstationView>().Single().Presenter;
@@ -183,7 +183,6 @@ namespace RobotLab.Tests
             {
                 ParameterSettingsView window = OpenWindow(("SafeParaCabinet", 0), ("SafeParaPassword", 2468u));
                 _controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
-                _vc.ControlAuthority = 0; // the safety pages take control 0 to be at this software
                 var answers = new System.Collections.Generic.List<bool>();
                 // The group's expand box, as a person clicks it.
                 TreeView tree = All(window).OfType<TreeView>().Single();

@@ -117,10 +117,10 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 // A user level below _userMode (by enum order) disables the element.
                 if (_controller.UserAuthority.Authority < _userMode) return SetUnusable();
-                if (!_ctrlAuthorityYes && _controller.CtrlAuthority.Authority == M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP) return SetUnusable();
+                if (!_ctrlAuthorityYes && _controller.CtrlAuthority.Authority == M_CTL_AUTHORITY.AUTHORITY_TEACHPAD) return SetUnusable();
                 // Control held elsewhere is usable only where RmtManualEnable allows remote manual;
                 // with both remote-manual flags still true, it counts as unusable.
-                if (!_ctrlAuthorityNo && _controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
+                if (!_ctrlAuthorityNo && _controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)
                 {
                     if (_rmtManualEnableYes != _rmtManualEnableNo)
                     {
@@ -258,8 +258,8 @@ namespace Braneza.DralaRaLab.UI.View
         private delegate void UpdateUI();
 
         /// <summary>
-        /// true requires control at this software (AUTHORITY_INOROBSHOP, what the save check asks for); false requires
-        /// it elsewhere.
+        /// true requires control at this software (DralaRaLab: AUTHORITY_TEACHPAD, as CtrlAuthority names it); false
+        /// requires it elsewhere.
         /// </summary>
         public bool CtrlAuthority
         {
