@@ -241,6 +241,12 @@ namespace RobotLab.Tests
             Type(runGrid, 0, "800");
             Save(window);
 
+            var teachSpeeds = new M_AXIS_DBPARAM();
+            Assert.Equal(0, DataSerManage.Inst().MReadTeachAxisMaxSpeed(ref teachSpeeds));
+            Assert.Equal(120.5, teachSpeeds.dbValue[0]);
+            double runPosSpeed = 0;
+            Assert.Equal(0, DataSerManage.Inst().MReadCoorMaxSpeed(ref runPosSpeed));
+            Assert.Equal(800d, runPosSpeed);
             Field<SimpleButton>(window, "buttonRefresh").PerformClick();
             Assert.Equal(800d, Convert.ToDouble(runGrid.GetRowCellValue(0, "Value1")));
             Page<TeachParamSettingsView>(window, ParameterNodeType.TeachParamSettings);

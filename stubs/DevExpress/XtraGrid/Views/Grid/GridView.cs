@@ -1001,8 +1001,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void ActiveEditor_Leave(object sender, EventArgs e)
         {
-            if (!closingEditor) CloseEditor();
+            // Focus going to the error box of this editor's own value is no leaving.
+            if (!closingEditor && !reportingInvalid) CloseEditor();
         }
+
+        private bool reportingInvalid;
+        private object reportedInvalid;
 
         /// <summary>Validates the open repository editor's value and writes it to the cell.</summary>
         private bool PostActiveEditor()
@@ -1012,9 +1016,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             ValidatingEditor?.Invoke(this, a);
             if (!a.Valid)
             {
-                ReportInvalidValue(a.ErrorText, a.Value);
+                // Reported once for the value typed: the editor stays open on it, and focus coming back from the
+                // error box leaves it again without a second report.
+                if (!Equals(reportedInvalid, a.Value)) ReportInvalidValue(a.ErrorText, a.Value);
+                reportedInvalid = a.Value;
                 return false;
             }
+            reportedInvalid = null;
             object old = GetRowCellValue(editorRow, editorColumn);
             if (!Equals(old is DBNull ? null : old, a.Value)) SetRowCellValue(editorRow, editorColumn, a.Value);
             return true;
@@ -1025,6 +1033,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             BaseEdit editor = activeEditor;
             if (editor == null) return;
             closingEditor = true;
+            reportedInvalid = null;
             try
             {
                 activeEditor = null;
@@ -1045,7 +1054,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             var a = new InvalidValueExceptionEventArgs(string.IsNullOrEmpty(errorText) ? "Invalid value" : errorText, value);
             InvalidValueException?.Invoke(this, a);
             if (a.ExceptionMode == ExceptionMode.DisplayError)
-                MessageBox.Show(GridControl?.FindForm(), a.ErrorText, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            {
+                reportingInvalid = true;
+                try { MessageBox.Show(GridControl?.FindForm(), a.ErrorText, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); }
+                finally { reportingInvalid = false; }
+            }
         }
 
         private void Dgv_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e) =>
