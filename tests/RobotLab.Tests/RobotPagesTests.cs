@@ -136,8 +136,9 @@ namespace RobotLab.Tests
             Assert.Equal(1234, Convert.ToInt32(grid.GetRowCellValue(0, "Value1")));
         }
 
-        /// <summary>J21 (工作空间 -> 干涉区设置, the controller's safety module in its cabinet): zones 2 and 4 switched on
-        /// in the overview; an operator's save is refused, a manager holding control saves them and 刷新 shows them.</summary>
+        /// <summary>J21 (工作空间, the controller's safety module in its cabinet): on 干涉区设置 zones 2 and 4 switched on in
+        /// the overview; an operator's save is refused, a manager holding control saves them and 刷新 shows them; on
+        /// 轴极限设置 J1's forward and backward soft limits saved reach the controller.</summary>
         [Fact]
         public void J21_TwoInterferenceZonesSwitchedOnAreSavedAndReadBack()
         {
@@ -168,6 +169,18 @@ namespace RobotLab.Tests
             Pump();
             Field<SimpleButton>(window, "buttonRefresh").PerformClick();
             Assert.True(Equals(zones.Rows[1].Cells[InterferenceAreaSettingsV25Presenter.ColumnCaption_IsUsed].Value, true));
+
+            // 轴极限设置: J1's forward and backward soft limits.
+            GridView limits = Grid(Page<AxisLimitSettingsView>(window, ParameterNodeType.AxisLimitSettings));
+            Type(limits, 0, "170");
+            Type(limits, 6, "-165");
+            Save(window);
+            var positive = new M_AXIS_DBPARAM();
+            var negative = new M_AXIS_DBPARAM();
+            Assert.Equal(0, DataSerManage.Inst().MReadPosLimt(ref positive));
+            Assert.Equal(0, DataSerManage.Inst().MReadNegLimt(ref negative));
+            Assert.Equal(170, positive.dbValue[0]);
+            Assert.Equal(-165, negative.dbValue[0]);
         }
 
         /// <summary>J20 (功能安全设置, behind its password): opening the group asks for the safety password, a wrong one is

@@ -196,10 +196,12 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         PATH_AXIS__SOFTLIMIT = NodeItemType.MOTION,
     }
 
+    /// <summary>The forward and backward soft limits AxisLimitParameter reads and writes: the motion parameter node's
+    /// positive and negative axis limits.</summary>
     public enum axisPathType : uint
     {
-        PATHRIN_SRVAXS_SOFTLIMIT_DEF_d = 1,
-        PATHRIN_SRVAXS_SOFTLIMIT_RUN_d = 2,
+        PATHRIN_SRVAXS_SOFTLIMIT_DEF_d = MotionParametersParaType.AXIS_PARA_POSITIVE_LIMIT,
+        PATHRIN_SRVAXS_SOFTLIMIT_RUN_d = MotionParametersParaType.AXIS_PARA_NEGATIVE_LIMIT,
     }
 
     /// <summary>Nodes and data of the internal compensation.</summary>
