@@ -467,7 +467,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupFIELDBUSCFG,
                     "I/O映射关系设置".GTR(),
-                    ParameterNodeType.FieldBusAddrAssign,
+                    ParameterNodeType.IoSettings,
                     null
                 });
 

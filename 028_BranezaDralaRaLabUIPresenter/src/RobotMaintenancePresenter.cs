@@ -1,5 +1,6 @@
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Framework;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.DTO.Core;
 using MelraLia;
@@ -15,7 +16,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
     /// threshold and last maintenance time, the balance cylinder spring settings, and backup and
     /// restore of the thresholds and maintenance times.
     /// </summary>
-    public class RobotMaintenancePresenter : Presenter<IRobotMaintenanceView>
+    public class RobotMaintenancePresenter : Presenter<IRobotMaintenanceView>, IMaintenanceService
     {
         public static readonly string UsedName = DTOTools.GTR("已使用");
         public static readonly string UsagePercentName = DTOTools.GTR("使用率(%)");
@@ -62,6 +63,21 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         public RobotMaintenancePresenter(IRobotMaintenanceView view) : base(view)
         {
+            // The parameter window refreshes the open maintenance page through this service.
+            ServiceLocator.Instance().AddService<IMaintenanceService>(this);
+        }
+
+        public void StartUp()
+        {
+        }
+
+        public void TearDown()
+        {
+        }
+
+        public void OnViewDestroyed(object sender, EventArgs e)
+        {
+            ServiceLocator.Instance().RemoveService<IMaintenanceService>();
         }
 
         private static MRobotMaintenance Maintenance => MController.GetInstance().GetRobotMaintenance();

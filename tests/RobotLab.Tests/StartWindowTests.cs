@@ -77,14 +77,14 @@ namespace RobotLab.Tests
             Environment.CurrentDirectory = _cwd;
         }
 
-        private static void Pump(int ms = 300)
+        internal static void Pump(int ms = 300)
         {
             var until = DateTime.Now.AddMilliseconds(ms);
             while (DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
         }
 
         /// <summary>Program.Main's steps after its checks, then the main window shown as Application.Run shows it.</summary>
-        private FrameMain Start()
+        internal FrameMain Start()
         {
             IdeConfig.Refresh();
             var lang = MController.GetInstance().GetLanguage().GetLanguage();
@@ -115,12 +115,12 @@ namespace RobotLab.Tests
             return _main;
         }
 
-        private static T Field<T>(object owner, string name)
+        internal static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
-        private static IEnumerable<Control> All(Control parent)
+        internal static IEnumerable<Control> All(Control parent)
         {
             foreach (Control c in parent.Controls)
             {

@@ -114,10 +114,9 @@ namespace Braneza.DralaRaLab.UI.View
             };
         }
 
-        public void InitPanel(string name, string text)
+        public new void InitPanel(string name, string text)
         {
-            Name = name;
-            Text = text;
+            base.InitPanel(name, text);
         }
 
         public override Control CreateDataPanel()

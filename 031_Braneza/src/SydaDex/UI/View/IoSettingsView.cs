@@ -51,12 +51,12 @@ namespace Braneza.DralaRaLab.UI.View
             InitializeComponent();
             InitMvvmContext();
             DoDataBind();
-            this.InitPanel(param.Name, param.Text);
 
             // The direct cast throws when Tag is not a Controller, while the presenter assignment
-            // below uses "as". CreateOperatePanel depends on this property being set.
+            // below uses "as". CreateOperatePanel (run by InitPanel) depends on this property being set.
             this.Controller = (Controller)param.Tag;
             this._presenter.Controller = param.Tag as Controller;
+            this.InitPanel(param.Name, param.Text);
 
             this.DoAfterDisposed();
         }

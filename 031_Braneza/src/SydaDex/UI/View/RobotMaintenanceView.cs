@@ -74,6 +74,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             _presenter = _mvvmContext.GetViewModel<Braneza.DralaRaLab.UI.Presenter.RobotMaintenancePresenter>();
             Presenter = _presenter;
+            HandleDestroyed += _presenter.OnViewDestroyed;
             _subview = new RobotMaintenanceBaseView(_presenter);
             InitPanel(Name, Text);
             RobotMaintenceParamAsync();
