@@ -123,7 +123,7 @@ namespace RobotLab.Tests
 
         /// <summary>Runs click; each modal window that opens meanwhile is handed to onDialog once (what it does is
         /// posted to the window, so a message box it opens is answered Yes or OK too) and closed on a later tick.</summary>
-        private static void WhileModal(Action click, Action<Form> onDialog)
+        internal static void WhileModal(Action click, Action<Form> onDialog)
         {
             var handled = new System.Collections.Generic.Dictionary<Form, bool>();
             var timer = new Timer { Interval = 50 };

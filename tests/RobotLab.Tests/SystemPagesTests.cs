@@ -7,10 +7,14 @@ using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.UI.View;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using MelraLia;
 using Xunit;
+using static RobotLab.Tests.TestUi;
 using WorkstationNodeEventArgs = Braneza.DralaRaLab.BLL.EventArgs.WorkstationNodeEventArgs;
 
 namespace RobotLab.Tests
@@ -23,11 +27,29 @@ namespace RobotLab.Tests
     public class SystemPagesTests : IDisposable
     {
         private readonly StartWindowTests _start = new StartWindowTests();
+        private readonly int _authority = FennoRex.VirtualController.Instance.ControlAuthority;
         private Controller _controller;
+        private M_EUSER_MODE _user;
+        /// <summary>What the program's own handler (Program.Main sets one) would log; without a handler Mono
+        /// ends the application on the first exception of a window message.</summary>
+        private readonly List<Exception> _thrown = new List<Exception>();
+
+        public SystemPagesTests()
+        {
+            Application.ThreadException += OnThreadException;
+        }
+
+        private void OnThreadException(object sender, System.Threading.ThreadExceptionEventArgs e) => _thrown.Add(e.Exception);
 
         public void Dispose()
         {
-            _controller?.Disconnect(false);
+            Application.ThreadException -= OnThreadException;
+            if (_controller != null)
+            {
+                _controller.UserAuthority.Authority = _user;
+                _controller.Disconnect(false);
+            }
+            FennoRex.VirtualController.Instance.ControlAuthority = _authority;
             _start.Dispose();
         }
 
@@ -39,6 +61,10 @@ namespace RobotLab.Tests
         {
             FrameMain main = _start.Start();
             _controller = ControllerManager.GetActiveController();
+            _user = _controller.UserAuthority.Authority;
+            // A manager holding control at this software (the log-in and the hand-over of control are J7's).
+            _controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
+            FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
             Assert.True(await _controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false, true));
             StartWindowTests.Pump();
             WorkstationView workstation = All(main).OfType<WorkstationView>().Single();
@@ -58,12 +84,85 @@ namespace RobotLab.Tests
             return StartWindowTests.Field<Control>(window, "panelMain").Controls.Cast<Control>().SingleOrDefault(c => c.Visible);
         }
 
+        /// <summary>Types into a grid cell through its in-place text box, as a user does, and leaves the cell.</summary>
+        private static void Type(GridView view, DataGridView grid, int row, int column, string text)
+        {
+            view.FocusedRowHandle = row;
+            view.FocusedColumn = view.Columns[column];
+            view.ShowEditor();
+            grid.EditingControl.Text = text;
+            view.CloseEditor();
+        }
+
+        private static void Save(ParameterSettingsView window)
+        {
+            Find<SimpleButton>(window, "buttonSave").PerformClick();
+            StartWindowTests.Pump();
+        }
+
+        /// <summary>J22: the controller's clock set to the PC's time is read back on the time page; a static address
+        /// saved on the network page is the controller's, and an address out of range is refused by the field;
+        /// a maintenance threshold (J1 sync belt) confirmed in its dialog reaches the controller, one past its
+        /// range is refused and leaves it.</summary>
+        [Fact]
+        public async Task J22_TimeNetworkAndMaintenanceReachTheController()
+        {
+            ParameterSettingsView window = await OpenWindow();
+            Control time = Page(window, "时间设置");
+            Find<SimpleButton>(time, "btnSetSysTime").PerformClick();
+            var clock = new M_SYSTEMTIME();
+            DataSerManage.Inst().MReadDevSysTime(ref clock);
+            Assert.Equal(DateTime.Now.Date, new DateTime(clock.wYear, clock.wMonth, clock.wDay));
+            Assert.Equal(DateTime.Now.Date, ((DateTime)Find<DateEdit>(time, "dateEditController").EditValue).Date);
+
+            Control net = Page(window, "网络配置");
+            Find<RadioButton>(net, "radioBtnGetUnderIp").Checked = true;
+            TextEdit ip = Find<TextEdit>(net, "textEdit_Ip");
+            ip.Text = "192.0.2.20";
+            Save(window);
+            var eth = new M_ControllerEthCfg();
+            DataSerManage.Inst().MReadEthConfig(ref eth);
+            Assert.Equal("192.0.2.20", eth.strcEth0.strIP);
+            Assert.Equal("0", eth.strcEth0.strDHCP);
+            ip.Text = "";
+            Find<SimpleButton>(window, "buttonRefresh").PerformClick();
+            Assert.Equal("192.0.2.20", ip.Text);
+            // Leaving the field with a part past 255 is refused (the focus stays in it).
+            ip.Text = "192.0.2.300";
+            var leaving = new System.ComponentModel.CancelEventArgs();
+            typeof(Control).GetMethod("OnValidating", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(ip, new object[] { leaving });
+            Assert.True(leaving.Cancel);
+
+            Control maint = Page(window, "机器人维保");
+            StartWindowTests.Pump(1500);
+            GridView grid = (GridView)Find<GridControl>(maint, "gridMaintenance").MainView;
+            foreach (string typed in new[] { "20000", "800" })
+            {
+                // The J1 sync belt's row (the table is bound again after each change).
+                int row = Enumerable.Range(0, grid.RowCount).First(r => (string)grid.GetRowCellValue(r, "CompName2") == "J1"
+                    && (int)grid.GetRowCellValue(r, "CompModule") == (int)M_MaintenanceModule.SYNC_BELT_USETIME);
+                grid.ClearSelection();
+                grid.SelectRow(row);
+                CalibTests.WhileModal(() => Find<SimpleButton>(maint, "btnThreshold").PerformClick(), dialog =>
+                {
+                    GridControl thresholds = Find<GridControl>(dialog, "gridThreshold");
+                    Type((GridView)thresholds.MainView, thresholds.Grid, 0, 1, typed);
+                    Find<SimpleButton>(dialog, "btnSubmit").PerformClick();
+                });
+                double written = 0;
+                MController.GetInstance().GetRobotMaintenance().ReadMaintenanceThreshold(M_MaintenanceModule.SYNC_BELT_USETIME, 1, ref written);
+                Assert.NotEqual(20000, written);
+            }
+            double threshold = 0;
+            MController.GetInstance().GetRobotMaintenance().ReadMaintenanceThreshold(M_MaintenanceModule.SYNC_BELT_USETIME, 1, ref threshold);
+            Assert.Equal(800, threshold);
+        }
+
         [Fact]
         public async Task Debug()
         {
             ParameterSettingsView window = await OpenWindow();
             TreeList tree = StartWindowTests.Field<TreeList>(window, "treeList");
-            foreach (var n in tree.GetNodeList()) Console.WriteLine("NODE " + n.GetValue("Name") + " " + n.GetValue("NodeType"));
             string log = System.IO.Path.Combine(Environment.CurrentDirectory, "Log", "AppException.log");
             foreach (string caption in Environment.GetEnvironmentVariable("PAGES").Split(','))
             {
