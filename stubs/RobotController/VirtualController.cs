@@ -37,6 +37,10 @@ namespace FennoRex
         {
             { "TransforFileFlag", new object[] { (short)0 } },
             { "BackupStatus", new object[] { 0 } },
+            // The controller's slave buses: the newer Modbus address table (EtherNet/IP and PROFINET slaves
+            // offered) and an EtherCAT slave card installed (bit 0).
+            { "ModbusAddrType", new object[] { (byte)1 } },
+            { "BusInstall", new object[] { 1u } },
         };
         private readonly List<KeyValuePair<string, object[]>> _commands = new List<KeyValuePair<string, object[]>>();
 

@@ -160,27 +160,5 @@ namespace RobotLab.Tests
                 Environment.CurrentDirectory = cwd;
             }
         }
-
-        /// <summary>
-        /// J25: the controller as an EtherCAT slave, switched on with its station alias and frame-loss
-        /// limit as the slave bus page writes them, reads back the same from the controller.
-        /// </summary>
-        [Fact]
-        public async Task EtherCATSlaveSettingsAreWrittenAndReadBack()
-        {
-            Controller controller = await ConnectedController(NewFolder("robotcontroller"));
-            var manager = new FieldBusSwitchManager(controller);
-            var written = new FieldBusSwitchCfgIo();
-            written.EthCATPara.ActiveCmd = 1;
-            written.EthCATPara.SiteAlias = 7;
-            written.EthCATPara.MaxFramLossTimes = 3;
-            Assert.True(manager.WriteParam(written, FieldBusType.EtherCATSlave));
-
-            var read = new FieldBusSwitchCfgIo();
-            Assert.True(manager.ReadParam(ref read, false));
-            Assert.Equal(1, read.EthCATPara.ActiveCmd);
-            Assert.Equal(7, read.EthCATPara.SiteAlias);
-            Assert.Equal(3, read.EthCATPara.MaxFramLossTimes);
-        }
     }
 }

@@ -158,6 +158,57 @@ namespace RobotLab.Tests
             Assert.Equal(800, threshold);
         }
 
+        private static void Tab(Control page, string name)
+        {
+            var tabs = Find<DevExpress.XtraTab.XtraTabControl>(page, "xtraTabControl1");
+            tabs.SelectedTabPage = tabs.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().First(p => p.Name == name);
+            StartWindowTests.Pump();
+        }
+
+        /// <summary>J25: the controller as a field-bus slave (开关设置): Modbus TCP on port 1502, then EtherNet/IP, then
+        /// the EtherCAT slave with site alias 2 are switched on (only one bus at a time: the page offers to close
+        /// the others) and saved; each is on the controller when read back. An operator's switching is put back.</summary>
+        [Fact]
+        public async Task J25_SlaveBusesSwitchedOnAreOnTheController()
+        {
+            ParameterSettingsView window = await OpenWindow();
+            Control page = Page(window, "开关设置");
+            var manager = _controller.RobotCollect.CurrentRobot.GetFieldBusSwitchManager();
+            FieldBusSwitchCfgIo Read()
+            {
+                var read = new FieldBusSwitchCfgIo();
+                Assert.True(manager.ReadParam(ref read, false));
+                return read;
+            }
+
+            Tab(page, "EthernetIpTab");
+            _controller.UserAuthority.Authority = M_EUSER_MODE.USER_CUSTOMER;
+            CalibTests.WhileModal(() => Find<ToggleSwitch>(page, "eipSwitch").IsOn = true, dialog => { });
+            StartWindowTests.Pump();
+            Assert.False(Find<ToggleSwitch>(page, "eipSwitch").IsOn);
+            _controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
+
+            Tab(page, "ModbusTab");
+            CalibTests.WhileModal(() => Find<ToggleSwitch>(page, "tsModbusTcp").IsOn = true, dialog => { });
+            Find<NumericUpDown>(page, "nudTcpPort").Value = 1502;
+            CalibTests.WhileModal(() => Save(window), dialog => { });
+            Assert.Equal(1502, Read().ModbusParaConfig.ModbusTcpPara.port);
+
+            Tab(page, "EthernetIpTab");
+            CalibTests.WhileModal(() => Find<ToggleSwitch>(page, "eipSwitch").IsOn = true, dialog => { });
+            CalibTests.WhileModal(() => Save(window), dialog => { });
+            Assert.Equal(1, (int)Read().EthernetIPPara.ActiveCmd);
+
+            Tab(page, "EtherCATSlaveTab");
+            CalibTests.WhileModal(() => Find<ToggleSwitch>(page, "etherCATSlaveSwitch").IsOn = true, dialog => { });
+            Find<NumericUpDown>(page, "siteAliasNud").Value = 2;
+            CalibTests.WhileModal(() => Save(window), dialog => { });
+            FieldBusSwitchCfgIo slave = Read();
+            Assert.Equal(1, (int)slave.EthCATPara.ActiveCmd);
+            Assert.Equal(2, (int)slave.EthCATPara.SiteAlias);
+            Assert.Equal(0, (int)slave.EthernetIPPara.ActiveCmd);
+        }
+
         [Fact]
         public async Task Debug()
         {

@@ -141,59 +141,6 @@ namespace RobotLab.Tests
         }
 
         /// <summary>
-        /// J25: on the slave-bus switch page (外设配置 → 从站总线配置 → 开关设置) the controller is switched on as an
-        /// EtherNet/IP slave; the setting is on the controller when read back.
-        /// </summary>
-        [Fact]
-        public async Task EthernetIpSlaveSwitchedOnFromThePageIsOnTheController()
-        {
-            Controller controller = await ConnectedController();
-            controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
-            FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
-            var manager = controller.RobotCollect.CurrentRobot.GetFieldBusSwitchManager();
-            // The controller on the bus address table that offers EtherNet/IP, every slave bus switched off.
-            var start = new FieldBusSwitchCfgIo();
-            start.ModbusParaConfig.ModbusAddrType = ModbusAddrType.MODBUS_70XI_ADDRESS;
-            foreach (FieldBusType bus in new[] { FieldBusType.Modbus, FieldBusType.EthernetIp, FieldBusType.EtherCATSlave, FieldBusType.Profinet })
-                Assert.True(manager.WriteParam(start, bus));
-            SynchronizationContext previous = SynchronizationContext.Current;
-            var posts = new PostQueue();
-            WindowsFormsSynchronizationContext.AutoInstall = false;
-            SynchronizationContext.SetSynchronizationContext(posts);
-            try
-            {
-                using (var form = new Form())
-                {
-                    var view = new FieldBusSwitchCfgView(new DocumentInfo { Name = "开关设置", Tag = controller });
-                    form.Controls.Add(view);
-                    form.Show();
-                    posts.RunFor(300);
-
-                    var tabs = Find<DevExpress.XtraTab.XtraTabControl>(view, "xtraTabControl1");
-                    var page = tabs.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().First(p => p.Name == "EthernetIpTab");
-                    tabs.SelectedTabPage = page;
-                    Application.DoEvents();
-                    Assert.Equal(FieldBusType.EthernetIp, view.GetCurBusTypeTab());
-                    var eip = Find<ToggleSwitch>(page, "eipSwitch");
-                    Assert.False(eip.IsOn);
-                    eip.IsOn = true;
-                    view.SaveData(controller);
-
-                    var read = new FieldBusSwitchCfgIo();
-                    Assert.True(manager.ReadParam(ref read, false));
-                    Assert.Equal(1, (int)read.EthernetIPPara.ActiveCmd);
-                }
-            }
-            finally
-            {
-                SynchronizationContext.SetSynchronizationContext(previous);
-                WindowsFormsSynchronizationContext.AutoInstall = true;
-                FennoRex.VirtualController.Instance.ControlAuthority = 0;
-                controller.Disconnect(false);
-            }
-        }
-
-        /// <summary>
         /// J23: a label typed for a standard output in the project's I/O labels (标签 → I/O标签) is saved at once
         /// to the project's Data\Labels.jsn.
         /// </summary>

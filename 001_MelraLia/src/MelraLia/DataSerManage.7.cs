@@ -1023,6 +1023,7 @@ namespace MelraLia
         {
             int nErr = 0;
             if (nErr == 0) nErr = Load("ModbusConnStatus", 0, ref modbusConnPara);
+            if (nErr == 0) nErr = Load("ModbusAddrType", 0, ref modbusConnPara.ModbusAddrType);
             // The Modbus settings written last (MWriteModbusConfig) are the ones the controller reports.
             M_MODBUS_PARA_CONFIG config = null;
             if (nErr == 0 && Load("ModbusConfig", 0, ref config) == 0 && config != null)
