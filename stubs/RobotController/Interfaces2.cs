@@ -482,7 +482,10 @@ namespace FennoRex
 
         public static IRobotControllerEvents* Create()
         {
-            return NativeHeap.New<IRobotControllerEvents>();
+            var p = NativeHeap.New<IRobotControllerEvents>();
+            Native.Bind(p, (int)Marshal.OffsetOf(typeof(IRobotControllerEvents), nameof(OnSignalReducerDataReadyStateChanged)),
+                "SignalReducerDataReady", "SignalReducerDataReadyChanged");
+            return p;
         }
     }
 
@@ -716,11 +719,12 @@ namespace FennoRex
             return VirtualController.Instance.Command("AlignStop") == 0;
         }
 
-        /// <summary>Jogs one axis while the key is pressed (press state 1) and stops it on release.</summary>
+        /// <summary>Jogs one axis while the key is pressed (press state 1) and stops it on release (VirtualController.Jog).</summary>
         public bool AxisMove(int axis, int direction, int pressState)
         {
             var vc = VirtualController.Instance;
             if (!vc.Connected || (pressState != 0 && !vc.ServoEnabled)) return false;
+            vc.Jog(axis, direction, pressState != 0);
             return vc.Command("AxisMove", axis, direction, pressState) == 0;
         }
 
