@@ -157,55 +157,5 @@ namespace RobotLab.Tests
             Environment.CurrentDirectory = cwd;
             controller.Disconnect(false);
         }
-
-        /// <summary>The workstation tree's service whose active controller is the given one.</summary>
-        private class ActiveWorkstation : RealProxy
-        {
-            private readonly string _active;
-
-            public ActiveWorkstation(string active) : base(typeof(IWorkstationViewPresenterService)) { _active = active; }
-
-            public override IMessage Invoke(IMessage msg)
-            {
-                var call = (IMethodCallMessage)msg;
-                Type type = ((MethodInfo)call.MethodBase).ReturnType;
-                object result = call.MethodName == "get_CurActivatedRcPathCode" ? _active
-                    : type != typeof(void) && type.IsValueType ? Activator.CreateInstance(type) : null;
-                return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
-            }
-        }
-
-        /// <summary>J27 mechanical units (外设配置 -> 机械单元配置): 新建 with the dialog's default type and name
-        /// creates the unit on the controller; renaming it to a name another unit has is refused.</summary>
-        [Fact]
-        public async Task NewMechUnitReachesControllerAndDuplicateRenameRefused()
-        {
-            Controller controller = await ConnectedController();
-            var vc = FennoRex.VirtualController.Instance;
-            vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
-            controller.UserAuthority.Authority = M_EUSER_MODE.USER_EDIT;
-            ControllerManager.RobotControllers[controller.PathCode] = controller;
-            ServiceLocator.Instance().RemoveService<IWorkstationViewPresenterService>();
-            ServiceLocator.Instance().AddService((IWorkstationViewPresenterService)new ActiveWorkstation(controller.PathCode).GetTransparentProxy());
-            using (var view = new MechUnitConfigView(new DocumentInfo { Name = "MechUnitConfigView", Text = "机械单元配置", Tag = controller }))
-            using (var host = Host(view))
-            using (CloseMessageBoxes(host))
-            {
-                Find<Button>(view, "btn_New").PerformClick();
-                Application.DoEvents();
-                var unit = MController.GetInstance().GetMechUnitList().Single(u => u.Name == "TRACK_1");
-                Assert.Equal(MMechUnitType.MECH_UNIT_X_AXIS_TRACK, unit.Type);
-
-                var name = Find<Control>(view, "text_MechanicalUnitName");
-                Assert.Equal("TRACK_1", name.Text);
-                name.Text = "ROB_1";
-                typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(name, new object[] { EventArgs.Empty });
-                Assert.Equal(new[] { "ROB_1", "TRACK_1" }, MController.GetInstance().GetMechUnitList().Select(u => u.Name).ToArray());
-            }
-            vc.MechUnits.RemoveAll(u => u.Item1 != "ROB_1");
-            ServiceLocator.Instance().RemoveService<IWorkstationViewPresenterService>();
-            ServiceLocator.Instance().AddService(NoMainWindow<IWorkstationViewPresenterService>.Service);
-            controller.Disconnect(false);
-        }
     }
 }

@@ -209,6 +209,60 @@ namespace RobotLab.Tests
             Assert.Equal(0, (int)slave.EthernetIPPara.ActiveCmd);
         }
 
+        /// <summary>J27: an IR-Link station with two modules added and saved is on the controller when the page is read
+        /// again; two new mechanical units reach the controller's unit list, renaming one to the other's name is
+        /// refused.</summary>
+        [Fact]
+        public async Task J27_IrLinkModulesAndTwoMechanicalUnitsReachTheController()
+        {
+            ParameterSettingsView window = await OpenWindow();
+            Control irlink = Page(window, "IR-Link设置");
+            GridView available = (GridView)Find<GridControl>(irlink, "gridControlAvailableSlave").MainView;
+            Find<SimpleButton>(irlink, "btnAddStation").PerformClick();
+            foreach (int module in new[] { 0, 1 })
+            {
+                available.FocusedRowHandle = module;
+                Find<SimpleButton>(irlink, "btnAddSlave").PerformClick();
+            }
+            CalibTests.WhileModal(() => Save(window), dialog => { });
+            GridView stations = (GridView)Find<GridControl>(irlink, "gridControlStation").MainView;
+            GridView modules = (GridView)Find<GridControl>(irlink, "gridControlSlave").MainView;
+            // A second station is refused (one station per controller); the station taken away here only on the
+            // page comes back with its two modules when the page is read from the controller again.
+            Find<SimpleButton>(irlink, "btnAddStation").PerformClick();
+            Assert.Equal(1, stations.RowCount);
+            Find<SimpleButton>(irlink, "btnMinusStation").PerformClick();
+            Assert.Equal(0, stations.RowCount);
+            Find<SimpleButton>(window, "buttonRefresh").PerformClick();
+            Assert.Equal(1, stations.RowCount);
+            stations.FocusedRowHandle = 0;
+            Assert.Equal(2, modules.RowCount);
+
+            var vc = FennoRex.VirtualController.Instance;
+            try
+            {
+                Control units = Page(window, "机械单元配置");
+                foreach (string name in new[] { "TRACK_A", "TRACK_B" })
+                    CalibTests.WhileModal(() => Find<Button>(units, "btn_New").PerformClick(), dialog =>
+                    {
+                        Find<TextEdit>(dialog, "textEdit_MechUnitName").Text = name;
+                        Find<SimpleButton>(dialog, "btn_OK").PerformClick();
+                    });
+                Assert.Equal(new[] { "ROB_1", "TRACK_A", "TRACK_B" }, MController.GetInstance().GetMechUnitList().Select(u => u.Name).ToArray());
+                // The last one made is the unit shown; renaming it to the other's name is refused.
+                var shown = Find<Control>(units, "text_MechanicalUnitName");
+                Assert.Equal("TRACK_B", shown.Text);
+                shown.Text = "TRACK_A";
+                typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(shown, new object[] { EventArgs.Empty });
+                StartWindowTests.Pump();
+                Assert.Equal(new[] { "ROB_1", "TRACK_A", "TRACK_B" }, MController.GetInstance().GetMechUnitList().Select(u => u.Name).ToArray());
+            }
+            finally
+            {
+                vc.MechUnits.RemoveAll(u => u.Item1 != "ROB_1");
+            }
+        }
+
         [Fact]
         public async Task Debug()
         {
