@@ -263,6 +263,41 @@ namespace RobotLab.Tests
             }
         }
 
+        /// <summary>J29 safety-I/O actions (安全I/O动作): two actions made on the page (新增, note and instruction, 保存)
+        /// are the controller's and listed again; one whose safe-area size is not a number is refused.</summary>
+        [Fact]
+        public async Task J29_TwoSafetyIoActionsAreSavedToTheControllerAndABadAreaIsRefused()
+        {
+            ParameterSettingsView window = await OpenWindow();
+            Control page = Page(window, "安全I/O动作");
+            var actions = MController.GetInstance().GetCustomAction();
+            try
+            {
+                foreach (var (note, side) in new[] { ("gripper open", "100"), ("gripper close", "side"), ("gripper close", "50") })
+                {
+                    Find<SimpleButton>(page, "simpleButton_AddNew").PerformClick();
+                    StartWindowTests.Pump();
+                    Find<TextEdit>(page, "textEdit_Desc").Text = note;
+                    Find<TextEdit>(page, "textEdit_Cmd").Text = "SafeIO";
+                    Find<TextEdit>(page, "textEdit_SideLength").Text = side;
+                    Find<SimpleButton>(page, "simpleButton_Save").PerformClick();
+                    StartWindowTests.Pump();
+                    if (side == "side") Find<SimpleButton>(page, "simpleButton_Back").PerformClick();
+                }
+                M_CustomAction held = actions.GetCustomAction();
+                Assert.Equal(new[] { "gripper open", "gripper close" }, held.Items.Select(i => i.ItemDesc).ToArray());
+                Assert.Equal(50f, held.Items[1].SafeSpace.SideLength);
+                var grid = (GridView)Find<GridControl>(page, "gridControl_CustomAction").MainView;
+                Assert.Equal(2, grid.RowCount);
+                Assert.Equal("gripper close", grid.GetRowCellValue(1, Braneza.DralaRaLab.UI.Presenter.CustomActionSettingPresenter.ColName_Description));
+            }
+            finally
+            {
+                actions.CustomActionDelete(2);
+                actions.CustomActionDelete(1);
+            }
+        }
+
         [Fact]
         public async Task Debug()
         {

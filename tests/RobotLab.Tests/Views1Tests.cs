@@ -168,29 +168,6 @@ namespace RobotLab.Tests
             controller.Disconnect(false);
         }
 
-        /// <summary>J29 safety-I/O actions: the parameter page lists the actions the controller holds (number,
-        /// note, instruction with its flag).</summary>
-        [Fact]
-        public async Task SafetyIoActionsOfTheControllerAreListed()
-        {
-            Controller controller = await ConnectedController();
-            var item = new M_CustomActionItem { ItemNo = 1, ItemDesc = "gripper open", Cmd = "SafeIO", CmdFlag = 1 };
-            item.ExecItems.Add(new M_CustomActionExecItem(1, "", 3, 1));
-            Assert.True(MController.GetInstance().GetCustomAction().CustomActionSet(item));
-
-            using (var view = new CustomActionSettingView(Doc("CustomActionSettingView", controller)))
-            using (Host(view))
-            {
-                var grid = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(view, "gridControl_CustomAction").MainView;
-                Assert.Equal(1, grid.RowCount);
-                Assert.Equal("gripper open", grid.GetRowCellValue(0, CustomActionSettingPresenter.ColName_Description));
-                Assert.Equal("SafeIO 1", grid.GetRowCellValue(0, CustomActionSettingPresenter.ColName_Instruction));
-                Assert.Equal("1", grid.GetRowCellValue(0, CustomActionSettingPresenter.ColName_SerialNum));
-            }
-            Assert.True(MController.GetInstance().GetCustomAction().CustomActionDelete(1));
-            controller.Disconnect(false);
-        }
-
         /// <summary>J15 posture alignment: holding the align button with the world system chosen starts the
         /// alignment on the controller and releasing it stops it.</summary>
         [Fact]
