@@ -809,6 +809,16 @@ namespace ScintillaNET
             }
             if (ReadOnly && (e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back))
                 ModifyAttempt?.Invoke(this, EventArgs.Empty);
+            // Enter makes the line break on the key itself, before the key's character is raised, as the
+            // editor's key map does; it ends the line with "\r\n", the editor's line ending.
+            if (e.KeyCode == Keys.Return && !e.Control && !e.Alt && !e.SuppressKeyPress)
+            {
+                _typing = true;
+                if (!ReadOnly)
+                    _pendingChar = '\n';
+                ReplaceSelection("\r\n");
+                ScrollToCaret();
+            }
             // A handler marking the key handled does not stop the editor's caret keys; only a suppressed key
             // press is swallowed.
             if (!e.SuppressKeyPress)
@@ -821,7 +831,13 @@ namespace ScintillaNET
             if (e.Handled)
                 return;
             char c = e.KeyChar;
-            if (c < ' ' && c != '\r' && c != '\t')
+            if (c == '\r')
+            {
+                // The line break was made on the key (OnKeyDown); the box's own would be "\n".
+                e.Handled = true;
+                return;
+            }
+            if (c < ' ' && c != '\t')
                 return;
             if (ReadOnly)
             {
@@ -829,15 +845,6 @@ namespace ScintillaNET
                 return;
             }
             _typing = true;
-            if (c == '\r')
-            {
-                // Enter ends the line with "\r\n", the editor's line ending (the box's own would be "\n").
-                e.Handled = true;
-                _pendingChar = '\n';
-                ReplaceSelection("\r\n");
-                ScrollToCaret();
-                return;
-            }
             _pendingChar = c;
         }
 

@@ -42,6 +42,11 @@ namespace DevExpress.XtraGrid
                 e.Control.KeyPress -= OnEditorKeyPress;
                 e.Control.KeyPress += OnEditorKeyPress;
             };
+            // The grid is the control the mouse is over: its mouse events are the control's own.
+            Grid.MouseDown += (s, e) => OnMouseDown(e);
+            Grid.MouseUp += (s, e) => OnMouseUp(e);
+            Grid.MouseClick += (s, e) => OnMouseClick(e);
+            Grid.MouseDoubleClick += (s, e) => OnMouseDoubleClick(e);
             Controls.Add(Grid);
             ViewCollection = new ViewCollection(this);
             RepositoryItems = new RepositoryItemCollection();

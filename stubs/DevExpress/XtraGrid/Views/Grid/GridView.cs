@@ -1116,6 +1116,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         private void Dgv_MouseDown(object sender, MouseEventArgs e)
         {
             SyncMultiSelect();
+            // A right press focuses the row under the mouse, before the control's own mouse events are raised.
+            GridHitInfo hit = e.Button == MouseButtons.Right ? CalcHitInfo(e.Location) : null;
+            if (hit != null && hit.InRow && IsValidRowHandle(hit.RowHandle) && !IsRowSelected(hit.RowHandle)) FocusedRowHandle = hit.RowHandle;
             MouseDown?.Invoke(this, e);
         }
         private void Dgv_MouseMove(object sender, MouseEventArgs e) => MouseMove?.Invoke(this, e);
@@ -1128,7 +1131,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             MouseUp?.Invoke(this, e);
             if (e.Button != MouseButtons.Right) return;
             GridHitInfo hit = CalcHitInfo(e.Location);
-            if (hit.InRow && IsValidRowHandle(hit.RowHandle) && !IsRowSelected(hit.RowHandle)) FocusedRowHandle = hit.RowHandle;
             GridMenuType type = hit.InRowCell ? GridMenuType.Row : hit.InColumn ? GridMenuType.Column : GridMenuType.User;
             var menu = new GridViewMenu(this);
             var a = new PopupMenuShowingEventArgs(type, menu, hit, e.Location);
