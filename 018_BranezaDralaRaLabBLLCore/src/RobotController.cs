@@ -815,6 +815,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                 _dataServiceManage.MWriteTeachPadVerInfo(RobotController.GetTeachPadVersion(), isNeedErr, errLevel);
                 //重新连接，读输入输出偏移！
                 MController.GetInstance().SetIsRealData(true);
+                _dataSubscribe.Start();//开启变量订阅接收
                 bool bReadSysDataSuccess = _dataServiceManage.MReConectReadSysData();
                 if (bReadSysDataSuccess)
                 {

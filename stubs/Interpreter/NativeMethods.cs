@@ -5,7 +5,8 @@
 //
 // The language it knows: "#" starts a comment line; "Include <module>;"; blocks "Start;" .. "End;",
 // "Func <name>(..)" .. "EndFunc;", "Trap <name>(..)" .. "EndTrap;"; declarations
-// "<TYPE> <name>[n][m] [= value];" with TYPE one of BOOL BYTE INT FLOAT DOUBLE CHAR (kind 1..6);
+// "<TYPE> <name>[n][m] [= value];" with TYPE one of BOOL BYTE INT FLOAT DOUBLE CHAR (kind 1..6), global to the
+// project when "GLOBAL " goes before it outside any block;
 // every other line is a statement that ends with ";". Lines are numbered from 1.
 using System;
 using System.Collections.Generic;
@@ -48,9 +49,9 @@ namespace TelveRia
         static readonly string[] TypeNames = { "BOOL", "BYTE", "INT", "FLOAT", "DOUBLE", "CHAR" };
         static readonly string[] BlockOpen = { "Start", "Func", "Trap" };
         static readonly string[] BlockClose = { "End", "EndFunc", "EndTrap" };
-        static readonly string[] Keywords = BlockOpen.Concat(BlockClose).Concat(TypeNames).Concat(new[] { "Include" }).ToArray();
+        static readonly string[] Keywords = BlockOpen.Concat(BlockClose).Concat(TypeNames).Concat(new[] { "Include", "GLOBAL" }).ToArray();
 
-        class Var { public string Name; public int Kind; public int[] Dims; public int Line; public string Func; }
+        class Var { public string Name; public int Kind; public int[] Dims; public int Line; public string Func; public bool Global; public string Value; }
         class Func { public string Name; public int Start; public int End; public string Header; }
         class Module
         {
@@ -146,6 +147,8 @@ namespace TelveRia
                 int no = i + 1;
                 string t = lines[i].Trim();
                 if (t.Length == 0 || t.StartsWith("#")) continue;
+                bool global = FirstWord(t) == "GLOBAL" && open.Count == 0;
+                if (global) t = t.Substring(6).Trim();
                 string word = FirstWord(t);
                 string body = t.TrimEnd(';').Trim();
                 int open1 = Array.FindIndex(BlockOpen, k => k == word);
@@ -193,6 +196,7 @@ namespace TelveRia
                     if (v == null) { error(no, "变量定义格式错误"); continue; }
                     v.Kind = Array.IndexOf(TypeNames, word) + 1;
                     v.Line = no;
+                    v.Global = global;
                     if (m.Vars.Any(x => x.Name == v.Name && x.Func == v.Func)) error(no, "变量重复定义");
                     else m.Vars.Add(v);
                 }
@@ -229,7 +233,7 @@ namespace TelveRia
                 b = s.Length > 0 ? 0 : -1;
             }
             if (dims.Count > 3) return null;
-            return new Var { Name = name, Dims = dims.ToArray(), Func = func };
+            return new Var { Name = name, Dims = dims.ToArray(), Func = func, Value = eq >= 0 ? text.Substring(eq + 1).Trim() : "" };
         }
 
         static Module ParseFile(string fullName, int infoKind, out int errors)
@@ -241,9 +245,25 @@ namespace TelveRia
                 if (_outPutError != null) _outPutError(name, 0, Tr("文件不存在"), infoKind);
                 return null;
             }
-            Module m = Parse(name, File.ReadAllLines(fullName), infoKind, out errors);
+            Module m = Parse(name, CodeLines(File.ReadAllLines(fullName)), infoKind, out errors);
             _modules[name] = m;
             return m;
+        }
+
+        // The code of a saved file: its header (ProgramInfo .. EndProgramInfo, the Version and point lines before
+        // the code) is skipped as the IDE skips it (ProgramFile.ParseCodeFrom); lines count from the first code line.
+        static List<string> CodeLines(string[] lines)
+        {
+            int i = 0;
+            bool inInfo = false;
+            for (; i < lines.Length; i++)
+            {
+                string t = lines[i].Trim();
+                if (inInfo) { if (t.StartsWith("EndProgramInfo")) inInfo = false; continue; }
+                if (t.StartsWith("ProgramInfo")) { inInfo = true; continue; }
+                if (!t.StartsWith("Version") && !t.StartsWith("LP[") && !t.StartsWith("P[")) break;
+            }
+            return lines.Skip(i).ToList();
         }
 
         public static bool PraseAProgram(string fullName, out uint errorNum, out uint lineNum)
@@ -412,11 +432,11 @@ namespace TelveRia
             return v.Dims.Length > 0 && !name.Contains("[") ? 1 : 0;
         }
 
-        // -1 unknown, 1 module, 2 function.
+        // -1 unknown, 0 global, 1 module, 2 function.
         public static int GetVarScopeForRobotLab(sbyte* varName)
         {
             Var v = FindVar(Str(varName));
-            return v == null ? -1 : v.Func == "" ? 1 : 2;
+            return v == null ? -1 : v.Global ? 0 : v.Func == "" ? 1 : 2;
         }
 
         public static int GetArrayInfoForRobotLab(sbyte* varName, int[] lenInfos)

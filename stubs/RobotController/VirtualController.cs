@@ -9,7 +9,7 @@ using System.IO;
 
 namespace FennoRex
 {
-    public sealed class VirtualController
+    public sealed partial class VirtualController
     {
         /// <summary>Error code the SDK returns when a call needs a connection and there is none.</summary>
         public const int ErrNotConnected = -1;
@@ -158,6 +158,7 @@ namespace FennoRex
         public void Disconnect()
         {
             Connected = false;
+            lock (_subscriptions) { _subscriptions.Clear(); }
             Raise("Connection", false);
         }
 
@@ -190,6 +191,7 @@ namespace FennoRex
                 case "EmgeStopOn": EmergencyStop = true; Raise("EmergencyStop", true); return true;
                 case "EmgeStopOff": EmergencyStop = false; Raise("EmergencyStop", false); return true;
                 case "SyncProjectInfo": SyncProject(Convert.ToString(value)); return true;
+                case "UdpSendTo": Subscribe((byte[])value); return true;
                 case "MaintenanceDataClear": ClearValues("MaintenanceUsage/"); return true;
                 case "StartupBackupConfigure": BackupConfigure(); return true;
                 default: return false;
@@ -241,6 +243,7 @@ namespace FennoRex
             string rel = path.StartsWith("/robot/", StringComparison.Ordinal) ? path.Substring("/robot/".Length) : path;
             CopyTree(MapPath(SentProjectFolder), MapPath(rel));
             lock (_values) { _values["ActiveProjectDir"] = new object[] { Path.GetFileName(rel.TrimEnd('/')) }; }
+            ProjectFolder = MapPath(rel);
         }
 
         private static void CopyTree(string src, string dest)
@@ -276,6 +279,7 @@ namespace FennoRex
                 case "CoordType": state = CoordType; break;
                 case "RmtIoSubMode": state = RmtIoSubMode; break;
                 case "RmtIoStopEnableState": state = RmtIoStopEnableState; break;
+                case "SubscribeData": state = NextSubscribeFrame(); break;
             }
             if (state != null) return (T)Convert.ChangeType(state, typeof(T));
             object[] v;
@@ -291,6 +295,7 @@ namespace FennoRex
 
         public bool Has(string key)
         {
+            if (key == "SubscribeData") return HasSubscriptions;
             lock (_values) { return _values.ContainsKey(key); }
         }
 

@@ -77,21 +77,22 @@ namespace RobotLab.Tests
             Environment.CurrentDirectory = _cwd;
         }
 
-        private static void Pump(int ms = 300)
+        internal static void Pump(int ms = 300)
         {
             var until = DateTime.Now.AddMilliseconds(ms);
             while (DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
         }
 
-        /// <summary>Program.Main's steps after its checks, then the main window shown as Application.Run shows it.</summary>
-        private FrameMain Start()
+        /// <summary>Program.Main's steps after its checks, then the main window shown as Application.Run shows it
+        /// (with the program's arguments, e.g. a project to open).</summary>
+        internal FrameMain Start(params string[] args)
         {
             IdeConfig.Refresh();
             var lang = MController.GetInstance().GetLanguage().GetLanguage();
             Assert.True(lang.IsInit);
             MController.GetInstance().MSetAutoTestFlag(IdeConfig.Data.MsgServerActive);
             // The program's folder is the test's working folder (the IDE's logs and layouts go below it).
-            EnvironmentInitializer.InitEnvironmentVariable(new string[0], _cwd);
+            EnvironmentInitializer.InitEnvironmentVariable(args, _cwd);
             ServiceRegister.RegisterServices();
             UIServiceRegister.RegisterUIServices();
             // The factory registers itself once per process (as it is built); an earlier test removed it again.
@@ -99,7 +100,7 @@ namespace RobotLab.Tests
             RcInterpreter.Inst();
             // The window's workstation tree registers itself; a stand-in another test left would be found instead.
             ServiceLocator.Instance().RemoveService<IWorkstationViewPresenterService>();
-            _main = new FrameMain(new string[0]);
+            _main = new FrameMain(args);
             _main.Show();
             Pump(1000);
             // The window's presenters cancel their controller callbacks when finalized, through the services
@@ -115,12 +116,12 @@ namespace RobotLab.Tests
             return _main;
         }
 
-        private static T Field<T>(object owner, string name)
+        internal static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
-        private static IEnumerable<Control> All(Control parent)
+        internal static IEnumerable<Control> All(Control parent)
         {
             foreach (Control c in parent.Controls)
             {

@@ -1,0 +1,243 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Braneza.DralaRaLab.BLL.Common;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.EventArgs;
+using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.UI.View;
+using DevExpress.XtraBars;
+using DevExpress.XtraGrid;
+using DevExpress.XtraTreeList.Nodes;
+using Xunit;
+using static RobotLab.Tests.StartWindowTests;
+
+namespace RobotLab.Tests
+{
+    /// <summary>
+    /// Programs and points of a project opened at the IDE's start: the editor (J11), the build (J12), the points
+    /// (J14) and the global variable monitor (J16).
+    /// </summary>
+    public class EditorJobsTests : IDisposable
+    {
+        private const string Header = "ProgramInfo\r\n    Version = \"V4R24\"\r\n    VRC = \"V4R24\"\r\nEndProgramInfo\r\n";
+        private readonly StartWindowTests _ide = new StartWindowTests();
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "editorjobs-" + Path.GetRandomFileName());
+        private FrameMain _main;
+
+        public EditorJobsTests()
+        {
+            Directory.CreateDirectory(Path.Combine(_dir, "Data"));
+            File.WriteAllText(Path.Combine(_dir, "demo.prj"), "{ \"FileType\": \"RobotProjectConfigFile\", \"Company\": \"Braneza\", "
+                + "\"MajorVersion\": 2, \"MinorVersion\": 1, \"ProgramFiles\": [\"main.pro\"] }");
+            File.WriteAllText(Path.Combine(_dir, "main.pro"), Header + "GLOBAL INT count = 3;\r\nGLOBAL DOUBLE speed = 2.5;\r\nStart;\r\ncount = 4;\r\nEnd;\r\n");
+            string points = "ProgramInfo\r\n    Version = \"V4R24\"\r\n    Time = \"2026/1/1 0:0:0\"\r\n    RobotName = \"\"\r\nEndProgramInfo\r\n";
+            File.WriteAllText(Path.Combine(_dir, "Data", "P.pts"), points);
+            File.WriteAllText(Path.Combine(_dir, "Data", "JP.pts"), points);
+        }
+
+        public void Dispose()
+        {
+            _ide.Dispose();
+            typeof(EnvironmentInitializer).GetProperty("StartUpRcSolution").SetValue(null, null);
+            Directory.Delete(_dir, true);
+        }
+
+        /// <summary>The IDE started with the project as its argument, its project open.</summary>
+        private RcProject Start()
+        {
+            _main = _ide.Start(Path.Combine(_dir, "demo.prj"));
+            RcProject project = ControllerManager.GetActiveController().GetDefaultRcProject();
+            for (int i = 0; i < 50 && project.IsProjectEmpty(); i++) Pump(100);
+            Assert.Equal(_dir, project.Dir);
+            return project;
+        }
+
+        /// <summary>A double click on the workstation tree's node of that name.</summary>
+        private void DoubleClick(string name)
+        {
+            WorkstationView view = All(_main).OfType<WorkstationView>().Single();
+            TreeListNode node = view.treeList.GetNodeList().First(n => (string)n.GetValue("Name") == name
+                || Path.GetFileName((string)n.GetValue("Name")) == name);
+            Field<WorkstationViewPresenter>(view, "_presenter").OnWorkStationItemDoubleClick(view.treeList, new WorkstationNodeEventArgs(node.Id));
+            Pump(500);
+        }
+
+        private static void Raise(Control c, string method, EventArgs e)
+        {
+            c.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
+        }
+
+        /// <summary>The Enter key as the keyboard gives it: pressed, its character, released.</summary>
+        private static void Enter(Control editor)
+        {
+            Raise(editor, "OnKeyDown", new KeyEventArgs(Keys.Return));
+            Raise(editor, "OnKeyPress", new KeyPressEventArgs('\r'));
+            Raise(editor, "OnKeyUp", new KeyEventArgs(Keys.Return));
+            Pump(100);
+        }
+
+        private string Output() => string.Join("\n", All(_main).OfType<OutputViewV2>().SelectMany(v => All(v)).OfType<TextBoxBase>().Select(t => t.Text));
+
+        /// <summary>J11: main.pro opened from the tree; two lines typed after "Start;", each ended with Enter, read
+        /// as typed, the second Enter leaving the caret on a new empty line before "count = 4;".</summary>
+        [Fact]
+        public void J11_LinesTypedWithEnterReadAsTyped()
+        {
+            Start();
+            DoubleClick("main.pro");
+            ScintillaNET.Scintilla editor = All(_main).OfType<CodeEditorView>().SelectMany(v => All(v)).OfType<ScintillaNET.Scintilla>().Single();
+            editor.GotoPosition(editor.Text.IndexOf("Start;") + "Start;".Length);
+            Enter(editor);
+            editor.ReplaceSelection("INT a = 1;");
+            Enter(editor);
+            editor.ReplaceSelection("INT b = 2;");
+            Assert.Equal(new[] { "GLOBAL INT count = 3;", "GLOBAL DOUBLE speed = 2.5;", "Start;", "INT a = 1;", "INT b = 2;", "count = 4;", "End;" },
+                editor.Text.Split(new[] { "\r\n" }, StringSplitOptions.None).Select(l => l.Trim()).Where(l => l.Length > 0).ToArray());
+        }
+        /// <summary>A right click in a grid, as the mouse gives it, at a point of the grid.</summary>
+        private static void RightClick(GridControl grid, System.Drawing.Point at)
+        {
+            Raise(grid.Grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, at.X, at.Y, 0));
+            Raise(grid.Grid, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, at.X, at.Y, 0));
+            Pump(100);
+        }
+
+        /// <summary>The context menu's item of that caption, clicked.</summary>
+        private static void Menu(Control view, string caption)
+        {
+            BarItem item = Field<BarManager>(view, "barManager").Items.Cast<BarItem>().Single(i => i.Caption == caption);
+            Assert.True(item.Enabled, caption);
+            item.PerformClick();
+            Pump(200);
+        }
+
+        /// <summary>J14: P.pts opened from the tree, connected; a right click in its grid shows the context menu:
+        /// two points added (新增), the second taught at the position the robot was jogged to (取当前点), the
+        /// first deleted; saved (保存到文件), the file holds the taught point only.</summary>
+        [Fact]
+        public async System.Threading.Tasks.Task J14_PointsAreAddedTaughtAndDeletedFromTheGridsMenu()
+        {
+            RcProject project = Start();
+            Controller controller = ControllerManager.GetActiveController();
+            Assert.True(await controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
+            var vc = FennoRex.VirtualController.Instance;
+            double[] cart = (double[])vc.CartPos.Clone();
+            try
+            {
+                DoubleClick("P.pts");
+                GlobalRobPosVarView view = All(_main).OfType<GlobalRobPosVarView>().Single();
+                GridControl grid = All(view).OfType<GridControl>().First();
+                var empty = new System.Drawing.Point(grid.Width / 2, grid.Height - 5);
+                RightClick(grid, empty);
+                Menu(view, "新增");
+                RightClick(grid, empty);
+                Menu(view, "新增");
+                var presenter = Field<GlobalRobPosVarPresenter>(view, "_presenter");
+                Assert.Equal(2, presenter.PositionDataTable.Rows.Count);
+
+                vc.CartPos = new[] { 400.0, 15.0, 300.0, 180.0, 0.0, 90.0 };
+                RightClick(grid, grid.Grid.GetCellDisplayRectangle(1, 1, false).Location + new System.Drawing.Size(3, 3));
+                Menu(view, "取当前点");
+                RightClick(grid, grid.Grid.GetCellDisplayRectangle(1, 0, false).Location + new System.Drawing.Size(3, 3));
+                Menu(view, "删除");
+                Assert.Equal(1, presenter.PositionDataTable.Rows.Count);
+                Assert.Equal(400.0, Convert.ToDouble(presenter.PositionDataTable.Rows[0]["X"]));
+                RightClick(grid, empty);
+                Menu(view, "保存到文件");
+                string[] saved = File.ReadAllLines(Path.Combine(_dir, "Data", "P.pts")).Where(l => l.StartsWith("P[")).ToArray();
+                Assert.StartsWith("P[1] = 400.000000, 15.000000, 300.000000, 180.000000, 0.000000, 90.000000;", Assert.Single(saved));
+            }
+            finally
+            {
+                vc.CartPos = cart;
+                controller.Disconnect(false);
+            }
+        }
+        /// <summary>J12: the saved main.pro (with the header the IDE writes) builds from the ribbon's 编译; then two
+        /// mistakes are typed into it (a statement without ';', a statement outside any block) and saved, and the
+        /// build lists both, each with its line.</summary>
+        [Fact]
+        public void J12_ASavedProgramBuildsAndTwoMistakesAreBothListed()
+        {
+            Start();
+            Field<BarItem>(_main, "barButtonBuild").PerformClick();
+            Pump(500);
+            Assert.Contains("编译成功", Output());
+            Assert.DoesNotContain("编译结果信息", Output());
+
+            DoubleClick("main.pro");
+            ScintillaNET.Scintilla editor = All(_main).OfType<CodeEditorView>().SelectMany(v => All(v)).OfType<ScintillaNET.Scintilla>().Single();
+            editor.GotoPosition(0);
+            editor.ReplaceSelection("stray;\r\n");
+            editor.GotoPosition(editor.Text.IndexOf("count = 4;") + "count = 4".Length);
+            editor.SetSelection(editor.CurrentPosition + 1, editor.CurrentPosition);
+            editor.ReplaceSelection("");
+            Raise(editor, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.S));
+            Pump(200);
+            Assert.Contains("count = 4\r\n", File.ReadAllText(Path.Combine(_dir, "main.pro")));
+            Field<BarItem>(_main, "barButtonBuild").PerformClick();
+            Pump(500);
+            string output = Output();
+            Assert.Contains("行(1),语句不在函数内", output);
+            Assert.Contains("行(5),语句缺少结束符';'", output);
+            Assert.Contains("编译失败", output);
+        }
+
+        /// <summary>J16: with the built project on the controller, 全局变量监控 opened from the tree; its 添加 takes
+        /// two global variables, which then show the values their declarations give.</summary>
+        [Fact]
+        public async System.Threading.Tasks.Task J16_GlobalVariablesAddedToTheMonitorShowTheirValues()
+        {
+            RcProject project = Start();
+            Controller controller = ControllerManager.GetActiveController();
+            Assert.True(await controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
+            var vc = FennoRex.VirtualController.Instance;
+            string remote = vc.MapPath("TeachProgram/demo");
+            try
+            {
+                Field<BarItem>(_main, "barButtonBuild").PerformClick();
+                // The project as the sync (J10) hands it to the controller.
+                Directory.CreateDirectory(remote);
+                File.Copy(Path.Combine(_dir, "main.pro"), Path.Combine(remote, "main.pro"), true);
+                vc.ProjectFolder = remote;
+                DoubleClick("全局变量监控");
+                MonitorGlobalVarView view = All(_main).OfType<MonitorGlobalVarView>().Single();
+                foreach (string name in new[] { "count", "speed" })
+                {
+                    AnswerNextInput(name);
+                    view.GetType().GetMethod("OnAddItem", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { null, EventArgs.Empty });
+                    Pump(200);
+                }
+                MonitorGlobalVarData data = Field<MonitroGlobalVarPresenter>(view, "_presenter").Data;
+                for (int i = 0; i < 30 && data.Rows.Cast<System.Data.DataRow>().Any(r => (string)r[MonitorGlobalVarData.Value] != "3" && (string)r[MonitorGlobalVarData.Value] != "2.5"); i++) Pump(100);
+                Assert.Equal(new[] { "count=3", "speed=2.5" }, data.Rows.Cast<System.Data.DataRow>().Select(r => r[MonitorGlobalVarData.Name] + "=" + r[MonitorGlobalVarData.Value]).ToArray());
+            }
+            finally
+            {
+                controller.Disconnect(false);
+                vc.ProjectFolder = null;
+                Directory.Delete(remote, true);
+            }
+        }
+
+        /// <summary>Types the text into the next input prompt and confirms it.</summary>
+        private static void AnswerNextInput(string text)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                StringInputView prompt = Application.OpenForms.OfType<StringInputView>().FirstOrDefault(f => f.Visible);
+                if (prompt == null) return;
+                timer.Stop();
+                timer.Dispose();
+                Field<Control>(prompt, "textEdit").Text = text;
+                Field<Button>(prompt, "btn_Ok").PerformClick();
+            };
+            timer.Start();
+        }
+    }
+}
