@@ -235,6 +235,8 @@ namespace ScintillaNET
                 EndUndoAction();
             }
             base.Select(selStart, Math.Max(0, selEnd - selStart));
+            // The box repaints only the lines it thinks changed; lines moved by a line break are drawn again.
+            Invalidate();
         }
 
         private static int MovePosition(int pos, int position, int length, int delta)
