@@ -192,6 +192,11 @@ namespace FennoRex
                 case "EmgeStopOff": EmergencyStop = false; Raise("EmergencyStop", false); return true;
                 case "SyncProjectInfo": SyncProject(Convert.ToString(value)); return true;
                 case "UdpSendTo": Subscribe((byte[])value); return true;
+                case "StartMove": RunProgram(); return true;
+                case "StopMove": StopProgram(); return true;
+                case "OneStepAhead": StepProgram(); return true;
+                case "AllTasksBackToStartLine":
+                case "TaskBackStartLine": ProgramBackToStart(); return true;
                 case "MaintenanceDataClear": ClearValues("MaintenanceUsage/"); return true;
                 case "StartupBackupConfigure": BackupConfigure(); return true;
                 default: return false;
@@ -244,6 +249,7 @@ namespace FennoRex
             CopyTree(MapPath(SentProjectFolder), MapPath(rel));
             lock (_values) { _values["ActiveProjectDir"] = new object[] { Path.GetFileName(rel.TrimEnd('/')) }; }
             ProjectFolder = MapPath(rel);
+            LoadProgram();
         }
 
         private static void CopyTree(string src, string dest)

@@ -33,7 +33,7 @@ namespace RobotLab.Tests
             Directory.CreateDirectory(Path.Combine(_dir, "Data"));
             File.WriteAllText(Path.Combine(_dir, "demo.prj"), "{ \"FileType\": \"RobotProjectConfigFile\", \"Company\": \"Braneza\", "
                 + "\"MajorVersion\": 2, \"MinorVersion\": 1, \"ProgramFiles\": [\"main.pro\"] }");
-            File.WriteAllText(Path.Combine(_dir, "main.pro"), Header + "GLOBAL INT count = 3;\r\nGLOBAL DOUBLE speed = 2.5;\r\nStart;\r\ncount = 4;\r\nEnd;\r\n");
+            File.WriteAllText(Path.Combine(_dir, "main.pro"), Header + "GLOBAL INT count = 3;\r\nGLOBAL DOUBLE speed = 2.5;\r\nStart;\r\ncount = 4;\r\ncount = 5;\r\ncount = 6;\r\ncount = 7;\r\ncount = 8;\r\nEnd;\r\n");
             string points = "ProgramInfo\r\n    Version = \"V4R24\"\r\n    Time = \"2026/1/1 0:0:0\"\r\n    RobotName = \"\"\r\nEndProgramInfo\r\n";
             File.WriteAllText(Path.Combine(_dir, "Data", "P.pts"), points);
             File.WriteAllText(Path.Combine(_dir, "Data", "JP.pts"), points);
@@ -83,7 +83,7 @@ namespace RobotLab.Tests
         private string Output() => string.Join("\n", All(_main).OfType<OutputViewV2>().SelectMany(v => All(v)).OfType<TextBoxBase>().Select(t => t.Text));
 
         /// <summary>J11: main.pro opened from the tree; two lines typed after "Start;", each ended with Enter, read
-        /// as typed, the second Enter leaving the caret on a new empty line before "count = 4;".</summary>
+        /// as typed, each line where it was typed.</summary>
         [Fact]
         public void J11_LinesTypedWithEnterReadAsTyped()
         {
@@ -95,7 +95,7 @@ namespace RobotLab.Tests
             editor.ReplaceSelection("INT a = 1;");
             Enter(editor);
             editor.ReplaceSelection("INT b = 2;");
-            Assert.Equal(new[] { "GLOBAL INT count = 3;", "GLOBAL DOUBLE speed = 2.5;", "Start;", "INT a = 1;", "INT b = 2;", "count = 4;", "End;" },
+            Assert.Equal(new[] { "GLOBAL INT count = 3;", "GLOBAL DOUBLE speed = 2.5;", "Start;", "INT a = 1;", "INT b = 2;", "count = 4;", "count = 5;", "count = 6;", "count = 7;", "count = 8;", "End;" },
                 editor.Text.Split(new[] { "\r\n" }, StringSplitOptions.None).Select(l => l.Trim()).Where(l => l.Length > 0).ToArray());
         }
         /// <summary>A right click in a grid, as the mouse gives it, at a point of the grid.</summary>
@@ -221,6 +221,81 @@ namespace RobotLab.Tests
                 controller.Disconnect(false);
                 vc.ProjectFolder = null;
                 Directory.Delete(remote, true);
+            }
+        }
+
+        /// <summary>The handler of the main window's ribbon item, as its click or press runs it.</summary>
+        private void Ribbon(string handler)
+        {
+            typeof(FrameMain).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_main, new object[] { null, null });
+            Pump(100);
+        }
+
+        /// <summary>Waits up to 5 s for the main task's record, as the IDE reads it, to satisfy the condition.</summary>
+        private static MelraLia.MTaskRunInfoItem MainTask(Controller controller, Func<MelraLia.MTaskRunInfoItem, bool> until)
+        {
+            for (int i = 0; i < 50 && !until(controller.GetTasksInfo().Infos[0]); i++) Pump(100);
+            return controller.GetTasksInfo().Infos[0];
+        }
+
+        /// <summary>J13: the built project synced to the controller (in teach mode, enabled); main.pro opened from
+        /// the tree, F9 on line 6; 启动 runs the main task until it stops before line 6 at the breakpoint, 逐语句
+        /// twice goes on to lines 7 and 8, 停止 holds it there and 返回起始行 brings it back to line 4.</summary>
+        [Fact]
+        public async System.Threading.Tasks.Task J13_ASyncedProgramRunsStopsAtABreakpointStepsAndStops()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "rc-" + Path.GetRandomFileName());
+            Directory.CreateDirectory(root);
+            // The controller's FTP account as the sync uses it (its password stays the code's placeholder).
+            File.WriteAllText(Path.Combine(root, ".ftpusers"), "robot:<FTP_PASSWORD>\n");
+            Environment.SetEnvironmentVariable("RobotControllerRoot", root);
+            RcProject project = Start();
+            Controller controller = ControllerManager.GetActiveController();
+            Assert.True(await controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
+            try
+            {
+                MelraLia.DataSerManage.Inst().MChangeMode((int)MelraLia.M_RunMode.RUN_MODE_TEACH);
+                if (!controller.IsEnabled()) controller.SetEnable();
+                Field<BarItem>(_main, "barButtonBuild").PerformClick();
+                // What the sync dialog (同步到控制器, J10) hands on: the project file, programs and points; the sync wants
+                // control at this PC software (018 AuthorityVerify), debugging at the teach pad (ControllerDebugger).
+                var parsed = MelraLia.M_RcProjectParseState.Err;
+                FennoRex.VirtualController.Instance.ControlAuthority = (int)MelraLia.M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
+                Assert.True(project.SynProjectToController(new sbyte[] { 1, 1, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0 }, ref parsed));
+                FennoRex.VirtualController.Instance.ControlAuthority = (int)MelraLia.M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
+                Assert.Equal(4, MainTask(controller, t => t.StartLineNum == 4).StartLineNum);
+
+                DoubleClick("main.pro");
+                ScintillaNET.Scintilla editor = All(_main).OfType<CodeEditorView>().SelectMany(v => All(v)).OfType<ScintillaNET.Scintilla>().Single();
+                editor.GotoPosition(editor.Text.IndexOf("count = 6;"));
+                Raise(editor, "OnKeyDown", new KeyEventArgs(Keys.F9));
+
+                Ribbon("barButtonStart_ItemPress");
+                MelraLia.MTaskRunInfoItem task = MainTask(controller, t => t.BreakpointFlag != 0);
+                Assert.Equal(new object[] { (byte)0, (ushort)6, "main.pro" }, new object[] { task.State, task.StartLineNum, task.StartLineProgram });
+                Pump(500);
+                Assert.True(controller.Debugger.IsAtBreakpoint);
+
+                Ribbon("barButtonStepInto_ItemPress");
+                Assert.Equal(7, MainTask(controller, t => t.StartLineNum == 7).StartLineNum);
+                Ribbon("barButtonStepInto_ItemPress");
+                Assert.Equal(8, MainTask(controller, t => t.StartLineNum == 8).StartLineNum);
+                Ribbon("barButtonStop_ItemClick");
+                task = MainTask(controller, t => t.State == 0);
+                Assert.Equal(new object[] { (byte)0, (ushort)8 }, new object[] { task.State, task.StartLineNum });
+                Ribbon("barButtonTasksBackToStart_ItemClick");
+                Assert.Equal(4, MainTask(controller, t => t.StartLineNum == 4).StartLineNum);
+            }
+            finally
+            {
+                if (controller.IsEnabled()) controller.SetEnable();
+                controller.Disconnect(false);
+                var vc = FennoRex.VirtualController.Instance;
+                vc.ControlAuthority = 0;
+                vc.ProjectFolder = null;
+                foreach (string key in new[] { "TaskRunInfo[", "ProjectParserFlag", "ActiveProjectDir", "BreakpointsContent" }) vc.Remove(key);
+                Environment.SetEnvironmentVariable("RobotControllerRoot", null);
+                Directory.Delete(root, true);
             }
         }
 

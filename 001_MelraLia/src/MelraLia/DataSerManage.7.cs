@@ -1389,7 +1389,18 @@ namespace MelraLia
         public int MReadTasksRunInfo(ref MTasksRunInfo allTasksRunInfo)
         {
             int nErr = 0;
-            if (nErr == 0) nErr = Load("TasksRunInfo", 0, ref allTasksRunInfo);
+            // Each task's record: state, start line, run line, breakpoint flag, start program, run program.
+            for (int i = 0; nErr == 0 && i < allTasksRunInfo.Infos.Length; i++)
+            {
+                string name = "TaskRunInfo[" + i + "]";
+                MTaskRunInfoItem item = allTasksRunInfo.Infos[i];
+                if (nErr == 0) nErr = Load(name, 0, ref item.State);
+                if (nErr == 0) nErr = Load(name, 1, ref item.StartLineNum);
+                if (nErr == 0) nErr = Load(name, 2, ref item.RunLineNum);
+                if (nErr == 0) nErr = Load(name, 3, ref item.BreakpointFlag);
+                if (nErr == 0) nErr = Load(name, 4, ref item.StartLineProgram);
+                if (nErr == 0) nErr = Load(name, 5, ref item.RunLineProgram);
+            }
             return nErr;
         }
 

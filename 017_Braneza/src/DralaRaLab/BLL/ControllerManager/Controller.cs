@@ -49,7 +49,13 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         public VisionCaliManager VisionCaliManager => VisionCaliManager.Instance;
 
         /// <summary>Set while this IDE debugs the controller's program (ControllerDebugger).</summary>
-        public bool IsDebugging { get; set; }
+        public bool IsDebugging
+        {
+            get => _isDebugging;
+            // Turning on starts the debugger's poll of the tasks (OnDebugging), which ends when it turns off.
+            set { bool start = value && !_isDebugging; _isDebugging = value; if (start) Debugger.OnDebugging(); }
+        }
+        private bool _isDebugging;
 
         /// <summary>Set while this IDE runs the controller's program (ControllerDebugger).</summary>
         public bool IsRunning { get; set; }
