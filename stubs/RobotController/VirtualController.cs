@@ -199,6 +199,7 @@ namespace FennoRex
                 case "TaskBackStartLine": ProgramBackToStart(); return true;
                 case "MaintenanceDataClear": ClearValues("MaintenanceUsage/"); return true;
                 case "StartupBackupConfigure": BackupConfigure(); return true;
+                case "SampleDuty": StartSampling(); return false;
                 default: return false;
             }
         }
