@@ -25,7 +25,8 @@ namespace FennoRex
         public string ProjectFolder;
 
         private readonly Dictionary<uint, string> _subscriptions = new Dictionary<uint, string>();
-        private int _nextSubscription;
+        // Each reader (a client's receiving thread) gets the subscriptions in turn.
+        [ThreadStatic] private static int _nextSubscription;
 
         private bool HasSubscriptions { get { lock (_subscriptions) { return Connected && _subscriptions.Count > 0; } } }
 
@@ -43,8 +44,8 @@ namespace FennoRex
             }
         }
 
-        /// <summary>The next subscription's answer, in turn: id, type (0), length, the request's JSON with each
-        /// variable's value.</summary>
+        /// <summary>The next subscription's answer for the reading thread, in turn: id, type (0), length, the
+        /// request's JSON with each variable's value.</summary>
         private byte[] NextSubscribeFrame()
         {
             uint id;

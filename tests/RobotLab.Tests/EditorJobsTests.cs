@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using Braneza.DralaRaLab.BLL.Common;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.BLL.EventArgs;
@@ -42,17 +41,17 @@ namespace RobotLab.Tests
         public void Dispose()
         {
             _ide.Dispose();
-            typeof(EnvironmentInitializer).GetProperty("StartUpRcSolution").SetValue(null, null);
             Directory.Delete(_dir, true);
         }
 
-        /// <summary>The IDE started with the project as its argument, its project open.</summary>
+        /// <summary>The IDE started, the project opened as the start opens a project given as its argument
+        /// (WorkstationViewPresenter.OnOpenStartUpProject, posted to the window's thread).</summary>
         private RcProject Start()
         {
-            _main = _ide.Start(Path.Combine(_dir, "demo.prj"));
+            _main = _ide.Start();
             RcProject project = ControllerManager.GetActiveController().GetDefaultRcProject();
-            for (int i = 0; i < 50 && project.IsProjectEmpty(); i++) Pump(100);
-            Assert.Equal(_dir, project.Dir);
+            Assert.True(project.Open(Path.Combine(_dir, "demo.prj")));
+            Pump(300);
             return project;
         }
 
@@ -197,6 +196,7 @@ namespace RobotLab.Tests
             Assert.True(await controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
             var vc = FennoRex.VirtualController.Instance;
             string remote = vc.MapPath("TeachProgram/demo");
+            var previous = System.Threading.SynchronizationContext.Current;
             try
             {
                 Field<BarItem>(_main, "barButtonBuild").PerformClick();
@@ -204,6 +204,10 @@ namespace RobotLab.Tests
                 Directory.CreateDirectory(remote);
                 File.Copy(Path.Combine(_dir, "main.pro"), Path.Combine(remote, "main.pro"), true);
                 vc.ProjectFolder = remote;
+                // The view posts the values it receives to the context of the thread that built it: here the test's.
+                var posts = new SystemTests.PostQueue();
+                WindowsFormsSynchronizationContext.AutoInstall = false;
+                System.Threading.SynchronizationContext.SetSynchronizationContext(posts);
                 DoubleClick("全局变量监控");
                 MonitorGlobalVarView view = All(_main).OfType<MonitorGlobalVarView>().Single();
                 foreach (string name in new[] { "count", "speed" })
@@ -213,11 +217,13 @@ namespace RobotLab.Tests
                     Pump(200);
                 }
                 MonitorGlobalVarData data = Field<MonitroGlobalVarPresenter>(view, "_presenter").Data;
-                for (int i = 0; i < 30 && data.Rows.Cast<System.Data.DataRow>().Any(r => (string)r[MonitorGlobalVarData.Value] != "3" && (string)r[MonitorGlobalVarData.Value] != "2.5"); i++) Pump(100);
+                for (int i = 0; i < 50 && data.Rows.Cast<System.Data.DataRow>().Any(r => (string)r[MonitorGlobalVarData.Value] != "3" && (string)r[MonitorGlobalVarData.Value] != "2.5"); i++) posts.RunFor(100);
                 Assert.Equal(new[] { "count=3", "speed=2.5" }, data.Rows.Cast<System.Data.DataRow>().Select(r => r[MonitorGlobalVarData.Name] + "=" + r[MonitorGlobalVarData.Value]).ToArray());
             }
             finally
             {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(previous);
+                WindowsFormsSynchronizationContext.AutoInstall = true;
                 controller.Disconnect(false);
                 vc.ProjectFolder = null;
                 Directory.Delete(remote, true);

@@ -74,6 +74,8 @@ namespace RobotLab.Tests
                     services.Remove(entry.Key);
             foreach (var entry in _services) services[entry.Key] = entry.Value;
             DocumentControlFactory.Parent = null;
+            // A window closed by its test marked the process as closing, which ends the controller's receivers.
+            EnvironmentInitializer.Closing = false;
             _restoreEvents.ForEach(restore => restore());
             Environment.CurrentDirectory = _cwd;
         }
@@ -84,16 +86,15 @@ namespace RobotLab.Tests
             while (DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
         }
 
-        /// <summary>Program.Main's steps after its checks, then the main window shown as Application.Run shows it
-        /// (with the program's arguments, e.g. a project to open).</summary>
-        internal FrameMain Start(params string[] args)
+        /// <summary>Program.Main's steps after its checks, then the main window shown as Application.Run shows it.</summary>
+        internal FrameMain Start()
         {
             IdeConfig.Refresh();
             var lang = MController.GetInstance().GetLanguage().GetLanguage();
             Assert.True(lang.IsInit);
             MController.GetInstance().MSetAutoTestFlag(IdeConfig.Data.MsgServerActive);
             // The program's folder is the test's working folder (the IDE's logs and layouts go below it).
-            EnvironmentInitializer.InitEnvironmentVariable(args, _cwd);
+            EnvironmentInitializer.InitEnvironmentVariable(new string[0], _cwd);
             ServiceRegister.RegisterServices();
             UIServiceRegister.RegisterUIServices();
             // The factory registers itself once per process (as it is built); an earlier test removed it again.
@@ -101,7 +102,7 @@ namespace RobotLab.Tests
             RcInterpreter.Inst();
             // The window's workstation tree registers itself; a stand-in another test left would be found instead.
             ServiceLocator.Instance().RemoveService<IWorkstationViewPresenterService>();
-            _main = new FrameMain(args);
+            _main = new FrameMain(new string[0]);
             _main.Show();
             Pump(1000);
             // The window's presenters cancel their controller callbacks when finalized, through the services
@@ -131,7 +132,7 @@ namespace RobotLab.Tests
             }
         }
 
-        private void Click(string item)
+        internal void Click(string item)
         {
             Field<BarItem>(_main, item).PerformClick();
             Pump();

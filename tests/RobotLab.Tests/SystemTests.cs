@@ -251,7 +251,7 @@ namespace RobotLab.Tests
         /// <summary>The UI thread's post queue as a view sees it (SynchronizationContext.Current when it is made),
         /// run by the test on its own thread: the posts of Mono's forms context go to the thread that made it
         /// first, which need not be the test's.</summary>
-        private sealed class PostQueue : SynchronizationContext
+        internal sealed class PostQueue : SynchronizationContext
         {
             private readonly ConcurrentQueue<Action> _posts = new ConcurrentQueue<Action>();
 
