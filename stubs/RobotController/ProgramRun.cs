@@ -106,8 +106,7 @@ namespace FennoRex
         private byte _taskState;
         private Timer _runTimer;
 
-        /// <summary>Takes the synced project's first program: its statements, the first one next; the project is
-        /// parsed (ProjectParserFlag 1).</summary>
+        /// <summary>Takes the synced project's first program: its statements, the first one next.</summary>
         private void LoadProgram()
         {
             lock (_run)
@@ -120,7 +119,6 @@ namespace FennoRex
                 _statements = Statements(Path.Combine(ProjectFolder, _program));
                 _next = 0;
                 _taskState = 0;
-                lock (_values) { _values["ProjectParserFlag"] = new object[] { (sbyte)1 }; }
                 Publish(false);
             }
         }
