@@ -205,6 +205,7 @@ namespace FennoRex
         {
             Jog(0, 0, false);
             Connected = false;
+            lock (_subscriptions) { _subscriptions.Clear(); }
             Raise("Connection", false);
         }
 
@@ -278,6 +279,12 @@ namespace FennoRex
                 case "HisWarning": ClearErrorRecord(); return true;
                 case "ReConectReadSysData": WriteVerInfo(); return true;
                 case "SyncProjectInfo": SyncProject(Convert.ToString(value)); return true;
+                case "UdpSendTo": Subscribe((byte[])value); return true;
+                case "StartMove": RunProgram(); return true;
+                case "StopMove": StopProgram(); return true;
+                case "OneStepAhead": StepProgram(); return true;
+                case "AllTasksBackToStartLine":
+                case "TaskBackStartLine": ProgramBackToStart(); return true;
                 case "MaintenanceDataClear": ClearValues("MaintenanceUsage/"); return true;
                 case "StartupBackupConfigure": BackupConfigure(); return true;
                 case "SampleDuty": StartSampling(); return false;
@@ -334,6 +341,8 @@ namespace FennoRex
                 _values["ActiveProjectDir"] = new object[] { Path.GetFileName(rel.TrimEnd('/')) };
                 _values["ProjectParserFlag"] = new object[] { (sbyte)1 };
             }
+            ProjectFolder = MapPath(rel);
+            LoadProgram();
         }
 
         private static void CopyTree(string src, string dest)
@@ -370,6 +379,7 @@ namespace FennoRex
                 case "CoordType": state = CoordType; break;
                 case "RmtIoSubMode": state = RmtIoSubMode; break;
                 case "RmtIoStopEnableState": state = RmtIoStopEnableState; break;
+                case "SubscribeData": state = NextSubscribeFrame(); break;
                 case "CtlAuthority": state = ControlAuthority; break;
                 default: if (PasswordName(key) != null) state = ReadPassword(PasswordName(key)); break;
             }
@@ -387,6 +397,7 @@ namespace FennoRex
 
         public bool Has(string key)
         {
+            if (key == "SubscribeData") return HasSubscriptions;
             if (PasswordName(key) != null) return ReadPassword(PasswordName(key)) != null;
             lock (_values) { return _values.ContainsKey(key); }
         }

@@ -74,6 +74,8 @@ namespace RobotLab.Tests
                     services.Remove(entry.Key);
             foreach (var entry in _services) services[entry.Key] = entry.Value;
             DocumentControlFactory.Parent = null;
+            // A window closed by its test marked the process as closing, which ends the controller's receivers.
+            EnvironmentInitializer.Closing = false;
             _restoreEvents.ForEach(restore => restore());
             Environment.CurrentDirectory = _cwd;
         }

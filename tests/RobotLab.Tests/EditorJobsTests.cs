@@ -1,0 +1,324 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.EventArgs;
+using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.UI.View;
+using DevExpress.XtraBars;
+using DevExpress.XtraGrid;
+using DevExpress.XtraTreeList.Nodes;
+using Xunit;
+using static RobotLab.Tests.StartWindowTests;
+
+namespace RobotLab.Tests
+{
+    /// <summary>
+    /// Programs and points of a project opened at the IDE's start: the editor (J11), the build (J12), the points
+    /// (J14) and the global variable monitor (J16).
+    /// </summary>
+    public class EditorJobsTests : IDisposable
+    {
+        private const string Header = "ProgramInfo\r\n    Version = \"V4R24\"\r\n    VRC = \"V4R24\"\r\nEndProgramInfo\r\n";
+        private readonly StartWindowTests _ide = new StartWindowTests();
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "editorjobs-" + Path.GetRandomFileName());
+        private FrameMain _main;
+
+        public EditorJobsTests()
+        {
+            Directory.CreateDirectory(Path.Combine(_dir, "Data"));
+            File.WriteAllText(Path.Combine(_dir, "demo.prj"), "{ \"FileType\": \"RobotProjectConfigFile\", \"Company\": \"Braneza\", "
+                + "\"MajorVersion\": 2, \"MinorVersion\": 1, \"ProgramFiles\": [\"main.pro\"] }");
+            File.WriteAllText(Path.Combine(_dir, "main.pro"), Header + "GLOBAL INT count = 3;\r\nGLOBAL DOUBLE speed = 2.5;\r\nStart;\r\ncount = 4;\r\ncount = 5;\r\ncount = 6;\r\ncount = 7;\r\ncount = 8;\r\nEnd;\r\n");
+            string points = "ProgramInfo\r\n    Version = \"V4R24\"\r\n    Time = \"2026/1/1 0:0:0\"\r\n    RobotName = \"\"\r\nEndProgramInfo\r\n";
+            File.WriteAllText(Path.Combine(_dir, "Data", "P.pts"), points);
+            File.WriteAllText(Path.Combine(_dir, "Data", "JP.pts"), points);
+        }
+
+        public void Dispose()
+        {
+            _ide.Dispose();
+            Directory.Delete(_dir, true);
+        }
+
+        /// <summary>The IDE started, the project opened as the start opens a project given as its argument
+        /// (WorkstationViewPresenter.OnOpenStartUpProject, posted to the window's thread).</summary>
+        private RcProject Start()
+        {
+            _main = _ide.Start();
+            RcProject project = ControllerManager.GetActiveController().GetDefaultRcProject();
+            Assert.True(project.Open(Path.Combine(_dir, "demo.prj")));
+            Pump(300);
+            return project;
+        }
+
+        /// <summary>A double click on the workstation tree's node of that name.</summary>
+        private void DoubleClick(string name)
+        {
+            WorkstationView view = All(_main).OfType<WorkstationView>().Single();
+            TreeListNode node = view.treeList.GetNodeList().First(n => (string)n.GetValue("Name") == name
+                || Path.GetFileName((string)n.GetValue("Name")) == name);
+            Field<WorkstationViewPresenter>(view, "_presenter").OnWorkStationItemDoubleClick(view.treeList, new WorkstationNodeEventArgs(node.Id));
+            Pump(500);
+        }
+
+        private static void Raise(Control c, string method, EventArgs e)
+        {
+            c.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
+        }
+
+        /// <summary>The Enter key as the keyboard gives it: pressed, its character, released.</summary>
+        private static void Enter(Control editor)
+        {
+            Raise(editor, "OnKeyDown", new KeyEventArgs(Keys.Return));
+            Raise(editor, "OnKeyPress", new KeyPressEventArgs('\r'));
+            Raise(editor, "OnKeyUp", new KeyEventArgs(Keys.Return));
+            Pump(100);
+        }
+
+        private string Output() => string.Join("\n", All(_main).OfType<OutputViewV2>().SelectMany(v => All(v)).OfType<TextBoxBase>().Select(t => t.Text));
+
+        /// <summary>J11: main.pro opened from the tree; two lines typed after "Start;", each ended with Enter, read
+        /// as typed, each line where it was typed.</summary>
+        [Fact]
+        public void J11_LinesTypedWithEnterReadAsTyped()
+        {
+            Start();
+            DoubleClick("main.pro");
+            ScintillaNET.Scintilla editor = All(_main).OfType<CodeEditorView>().SelectMany(v => All(v)).OfType<ScintillaNET.Scintilla>().Single();
+            editor.GotoPosition(editor.Text.IndexOf("Start;") + "Start;".Length);
+            Enter(editor);
+            editor.ReplaceSelection("INT a = 1;");
+            Enter(editor);
+            editor.ReplaceSelection("INT b = 2;");
+            Assert.Equal(new[] { "GLOBAL INT count = 3;", "GLOBAL DOUBLE speed = 2.5;", "Start;", "INT a = 1;", "INT b = 2;", "count = 4;", "count = 5;", "count = 6;", "count = 7;", "count = 8;", "End;" },
+                editor.Text.Split(new[] { "\r\n" }, StringSplitOptions.None).Select(l => l.Trim()).Where(l => l.Length > 0).ToArray());
+        }
+        /// <summary>A right click in a grid, as the mouse gives it, at a point of the grid.</summary>
+        private static void RightClick(GridControl grid, System.Drawing.Point at)
+        {
+            Raise(grid.Grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, at.X, at.Y, 0));
+            Raise(grid.Grid, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, at.X, at.Y, 0));
+            Pump(100);
+        }
+
+        /// <summary>The context menu's item of that caption, clicked.</summary>
+        private static void Menu(Control view, string caption)
+        {
+            BarItem item = Field<BarManager>(view, "barManager").Items.Cast<BarItem>().Single(i => i.Caption == caption);
+            Assert.True(item.Enabled, caption);
+            item.PerformClick();
+            Pump(200);
+        }
+
+        /// <summary>J14: P.pts opened from the tree, connected; a right click in its grid shows the context menu:
+        /// two points added (新增), the second taught at the position the robot was jogged to (取当前点), the
+        /// first deleted; saved (保存到文件), the file holds the taught point only.</summary>
+        [Fact]
+        public async System.Threading.Tasks.Task J14_PointsAreAddedTaughtAndDeletedFromTheGridsMenu()
+        {
+            RcProject project = Start();
+            Controller controller = ControllerManager.GetActiveController();
+            Assert.True(await controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
+            var vc = FennoRex.VirtualController.Instance;
+            double[] cart = (double[])vc.CartPos.Clone();
+            try
+            {
+                DoubleClick("P.pts");
+                GlobalRobPosVarView view = All(_main).OfType<GlobalRobPosVarView>().Single();
+                GridControl grid = All(view).OfType<GridControl>().First();
+                var empty = new System.Drawing.Point(grid.Width / 2, grid.Height - 5);
+                RightClick(grid, empty);
+                Menu(view, "新增");
+                RightClick(grid, empty);
+                Menu(view, "新增");
+                var presenter = Field<GlobalRobPosVarPresenter>(view, "_presenter");
+                Assert.Equal(2, presenter.PositionDataTable.Rows.Count);
+
+                vc.CartPos = new[] { 400.0, 15.0, 300.0, 180.0, 0.0, 90.0 };
+                RightClick(grid, grid.Grid.GetCellDisplayRectangle(1, 1, false).Location + new System.Drawing.Size(3, 3));
+                Menu(view, "取当前点");
+                RightClick(grid, grid.Grid.GetCellDisplayRectangle(1, 0, false).Location + new System.Drawing.Size(3, 3));
+                Menu(view, "删除");
+                Assert.Equal(1, presenter.PositionDataTable.Rows.Count);
+                Assert.Equal(400.0, Convert.ToDouble(presenter.PositionDataTable.Rows[0]["X"]));
+                RightClick(grid, empty);
+                Menu(view, "保存到文件");
+                string[] saved = File.ReadAllLines(Path.Combine(_dir, "Data", "P.pts")).Where(l => l.StartsWith("P[")).ToArray();
+                Assert.StartsWith("P[1] = 400.000000, 15.000000, 300.000000, 180.000000, 0.000000, 90.000000;", Assert.Single(saved));
+            }
+            finally
+            {
+                vc.CartPos = cart;
+                controller.Disconnect(false);
+            }
+        }
+        /// <summary>J12: the saved main.pro (with the header the IDE writes) builds from the ribbon's 编译; then two
+        /// mistakes are typed into it (a statement without ';', a statement outside any block) and saved, and the
+        /// build lists both, each with its line.</summary>
+        [Fact]
+        public void J12_ASavedProgramBuildsAndTwoMistakesAreBothListed()
+        {
+            Start();
+            Field<BarItem>(_main, "barButtonBuild").PerformClick();
+            Pump(500);
+            Assert.Contains("编译成功", Output());
+            Assert.DoesNotContain("编译结果信息", Output());
+
+            DoubleClick("main.pro");
+            ScintillaNET.Scintilla editor = All(_main).OfType<CodeEditorView>().SelectMany(v => All(v)).OfType<ScintillaNET.Scintilla>().Single();
+            editor.GotoPosition(0);
+            editor.ReplaceSelection("stray;\r\n");
+            editor.GotoPosition(editor.Text.IndexOf("count = 4;") + "count = 4".Length);
+            editor.SetSelection(editor.CurrentPosition + 1, editor.CurrentPosition);
+            editor.ReplaceSelection("");
+            Raise(editor, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.S));
+            Pump(200);
+            Assert.Contains("count = 4\r\n", File.ReadAllText(Path.Combine(_dir, "main.pro")));
+            Field<BarItem>(_main, "barButtonBuild").PerformClick();
+            Pump(500);
+            string output = Output();
+            Assert.Contains("行(1),语句不在函数内", output);
+            Assert.Contains("行(5),语句缺少结束符';'", output);
+            Assert.Contains("编译失败", output);
+        }
+
+        /// <summary>J16: with the built project on the controller, 全局变量监控 opened from the tree; its 添加 takes
+        /// two global variables, which then show the values their declarations give.</summary>
+        [Fact]
+        public async System.Threading.Tasks.Task J16_GlobalVariablesAddedToTheMonitorShowTheirValues()
+        {
+            RcProject project = Start();
+            Controller controller = ControllerManager.GetActiveController();
+            Assert.True(await controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
+            var vc = FennoRex.VirtualController.Instance;
+            string remote = vc.MapPath("TeachProgram/demo");
+            var previous = System.Threading.SynchronizationContext.Current;
+            try
+            {
+                Field<BarItem>(_main, "barButtonBuild").PerformClick();
+                // The project as the sync (J10) hands it to the controller.
+                Directory.CreateDirectory(remote);
+                File.Copy(Path.Combine(_dir, "main.pro"), Path.Combine(remote, "main.pro"), true);
+                vc.ProjectFolder = remote;
+                // The view posts the values it receives to the context of the thread that built it: here the test's.
+                var posts = new SystemTests.PostQueue();
+                WindowsFormsSynchronizationContext.AutoInstall = false;
+                System.Threading.SynchronizationContext.SetSynchronizationContext(posts);
+                DoubleClick("全局变量监控");
+                MonitorGlobalVarView view = All(_main).OfType<MonitorGlobalVarView>().Single();
+                foreach (string name in new[] { "count", "speed" })
+                {
+                    AnswerNextInput(name);
+                    view.GetType().GetMethod("OnAddItem", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { null, EventArgs.Empty });
+                    Pump(200);
+                }
+                MonitorGlobalVarData data = Field<MonitroGlobalVarPresenter>(view, "_presenter").Data;
+                for (int i = 0; i < 50 && data.Rows.Cast<System.Data.DataRow>().Any(r => (string)r[MonitorGlobalVarData.Value] != "3" && (string)r[MonitorGlobalVarData.Value] != "2.5"); i++) posts.RunFor(100);
+                Assert.Equal(new[] { "count=3", "speed=2.5" }, data.Rows.Cast<System.Data.DataRow>().Select(r => r[MonitorGlobalVarData.Name] + "=" + r[MonitorGlobalVarData.Value]).ToArray());
+            }
+            finally
+            {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(previous);
+                WindowsFormsSynchronizationContext.AutoInstall = true;
+                controller.Disconnect(false);
+                vc.ProjectFolder = null;
+                Directory.Delete(remote, true);
+            }
+        }
+
+        /// <summary>The handler of the main window's ribbon item, as its click or press runs it.</summary>
+        private void Ribbon(string handler)
+        {
+            typeof(FrameMain).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_main, new object[] { null, null });
+            Pump(100);
+        }
+
+        /// <summary>Waits up to 5 s for the main task's record, as the IDE reads it, to satisfy the condition.</summary>
+        private static MelraLia.MTaskRunInfoItem MainTask(Controller controller, Func<MelraLia.MTaskRunInfoItem, bool> until)
+        {
+            for (int i = 0; i < 50 && !until(controller.GetTasksInfo().Infos[0]); i++) Pump(100);
+            return controller.GetTasksInfo().Infos[0];
+        }
+
+        /// <summary>J13: the built project synced to the controller (in teach mode, enabled); main.pro opened from
+        /// the tree, F9 on line 6; 启动 runs the main task until it stops before line 6 at the breakpoint, 逐语句
+        /// twice goes on to lines 7 and 8, 停止 holds it there and 返回起始行 brings it back to line 4.</summary>
+        [Fact]
+        public async System.Threading.Tasks.Task J13_ASyncedProgramRunsStopsAtABreakpointStepsAndStops()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "rc-" + Path.GetRandomFileName());
+            Directory.CreateDirectory(root);
+            // The controller's FTP account as the sync uses it (its password stays the code's placeholder).
+            File.WriteAllText(Path.Combine(root, ".ftpusers"), "robot:<FTP_PASSWORD>\n");
+            Environment.SetEnvironmentVariable("RobotControllerRoot", root);
+            RcProject project = Start();
+            Controller controller = ControllerManager.GetActiveController();
+            Assert.True(await controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
+            try
+            {
+                MelraLia.DataSerManage.Inst().MChangeMode((int)MelraLia.M_RunMode.RUN_MODE_TEACH);
+                if (!controller.IsEnabled()) controller.SetEnable();
+                Field<BarItem>(_main, "barButtonBuild").PerformClick();
+                // What the sync dialog (同步到控制器, J10) hands on: the project file, programs and points; the sync wants
+                // control at this PC software (018 AuthorityVerify), debugging at the teach pad (ControllerDebugger).
+                var parsed = MelraLia.M_RcProjectParseState.Err;
+                FennoRex.VirtualController.Instance.ControlAuthority = (int)MelraLia.M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
+                Assert.True(project.SynProjectToController(new sbyte[] { 1, 1, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0 }, ref parsed));
+                FennoRex.VirtualController.Instance.ControlAuthority = (int)MelraLia.M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
+                Assert.Equal(4, MainTask(controller, t => t.StartLineNum == 4).StartLineNum);
+
+                DoubleClick("main.pro");
+                ScintillaNET.Scintilla editor = All(_main).OfType<CodeEditorView>().SelectMany(v => All(v)).OfType<ScintillaNET.Scintilla>().Single();
+                editor.GotoPosition(editor.Text.IndexOf("count = 6;"));
+                Raise(editor, "OnKeyDown", new KeyEventArgs(Keys.F9));
+
+                Ribbon("barButtonStart_ItemPress");
+                MelraLia.MTaskRunInfoItem task = MainTask(controller, t => t.BreakpointFlag != 0);
+                Assert.Equal(new object[] { (byte)0, (ushort)6, "main.pro" }, new object[] { task.State, task.StartLineNum, task.StartLineProgram });
+                Pump(500);
+                Assert.True(controller.Debugger.IsAtBreakpoint);
+
+                Ribbon("barButtonStepInto_ItemPress");
+                Assert.Equal(7, MainTask(controller, t => t.StartLineNum == 7).StartLineNum);
+                Ribbon("barButtonStepInto_ItemPress");
+                Assert.Equal(8, MainTask(controller, t => t.StartLineNum == 8).StartLineNum);
+                Ribbon("barButtonStop_ItemClick");
+                task = MainTask(controller, t => t.State == 0);
+                Assert.Equal(new object[] { (byte)0, (ushort)8 }, new object[] { task.State, task.StartLineNum });
+                Ribbon("barButtonTasksBackToStart_ItemClick");
+                Assert.Equal(4, MainTask(controller, t => t.StartLineNum == 4).StartLineNum);
+            }
+            finally
+            {
+                if (controller.IsEnabled()) controller.SetEnable();
+                controller.Disconnect(false);
+                var vc = FennoRex.VirtualController.Instance;
+                vc.ControlAuthority = 0;
+                vc.ProjectFolder = null;
+                foreach (string key in new[] { "TaskRunInfo[", "ProjectParserFlag", "ActiveProjectDir", "BreakpointsContent" }) vc.Remove(key);
+                Environment.SetEnvironmentVariable("RobotControllerRoot", null);
+                Directory.Delete(root, true);
+            }
+        }
+
+        /// <summary>Types the text into the next input prompt and confirms it.</summary>
+        private static void AnswerNextInput(string text)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                StringInputView prompt = Application.OpenForms.OfType<StringInputView>().FirstOrDefault(f => f.Visible);
+                if (prompt == null) return;
+                timer.Stop();
+                timer.Dispose();
+                Field<Control>(prompt, "textEdit").Text = text;
+                Field<Button>(prompt, "btn_Ok").PerformClick();
+            };
+            timer.Start();
+        }
+    }
+}
