@@ -1,10 +1,15 @@
+using System;
+using System.IO;
 using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.DTO.Core;
 
 namespace Braneza.DralaRaLab.BLL.ICore
 {
     /// <summary>
     /// The vision calibration node under the controller's resources. Its configuration lives in
-    /// files (VisionCaliResource); the node itself holds no data.
+    /// files (VisionCaliResource): setting the configuration file (VisionCfgFile) sends the local
+    /// file to the controller, getting it fetches the controller's copy, over FTP as the other craft
+    /// files go. The node itself holds no data.
     /// </summary>
     public class VisionCaliNode : DralaRaDataItemBase
     {
@@ -29,13 +34,28 @@ namespace Braneza.DralaRaLab.BLL.ICore
 
         public override int SetData(object objData, uint u32ParameterId, object objExtParameters)
         {
+            if (u32ParameterId == (uint)VisionCalibrateParaType.VisionCfgFile)
+                return (int)FTPHelper.DownloadSingleFile(GetPathCode(), CfgFile());
             return (int)ErrorCode.NO_ERROR;
         }
 
         public override int GetData(ref object objData, uint u32ParameterId, object objExtParameters)
         {
-            // It holds no parameter, so a read answers nothing (and leaves objData as it was).
+            if (u32ParameterId == (uint)VisionCalibrateParaType.VisionCfgFile)
+                return (int)FTPHelper.UploadSingleJsonFile(GetPathCode(), CfgFile());
+            // It holds no other parameter, so a read answers nothing (and leaves objData as it was).
             return (int)ErrorCode.GET_PARA_ID_INVALID;
+        }
+
+        /// <summary>The configuration file here and on the controller.</summary>
+        private static FileSyncModel CfgFile()
+        {
+            return new FileSyncModel
+            {
+                FileName = VisionCaliResource.FileName,
+                LocalFileFullPath = Path.Combine(Environment.CurrentDirectory, VisionCaliResource.LocalCfgPath, VisionCaliResource.FileName),
+                RemoteFilePath = VisionCaliResource.RemoteCfgPath,
+            };
         }
 
         public override int SaveData(string strPathCode)

@@ -53,6 +53,17 @@ namespace DevExpress.XtraEditors
             }
         }
 
+        /// <summary>An auto-sized panel also takes in the least size of the children docked to fill it.</summary>
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            Size size = base.GetPreferredSize(proposedSize);
+            if (AutoSize)
+                foreach (Control c in Controls)
+                    if (c.Visible && c.Dock == DockStyle.Fill)
+                        size = new Size(Math.Max(size.Width, c.MinimumSize.Width + Padding.Horizontal), Math.Max(size.Height, c.MinimumSize.Height + Padding.Vertical));
+            return size;
+        }
+
         public void BeginInit() { }
 
         public void EndInit() { }

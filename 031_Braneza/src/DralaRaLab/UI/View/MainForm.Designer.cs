@@ -29,7 +29,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.buttonPanel.Controls.Add(this.cancelButton);
             this.buttonPanel.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.buttonPanel.Name = "buttonPanel";
-            this.buttonPanel.Size = new System.Drawing.Size(800, 48);
+            this.buttonPanel.Size = new System.Drawing.Size(910, 48);
             this.prevButton.Location = new System.Drawing.Point(480, 10);
             this.prevButton.Name = "prevButton";
             this.prevButton.Size = new System.Drawing.Size(90, 28);
@@ -45,7 +45,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.cancelButton.Size = new System.Drawing.Size(90, 28);
             this.cancelButton.Text = "取消";
             this.cancelButton.Click += new System.EventHandler(this.cancelButton_Click);
-            this.ClientSize = new System.Drawing.Size(800, 560);
+            this.ClientSize = new System.Drawing.Size(910, 563);
             this.Controls.Add(this.pagePanel);
             this.Controls.Add(this.buttonPanel);
             this.Name = "MainForm";

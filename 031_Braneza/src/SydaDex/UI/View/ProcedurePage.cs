@@ -179,7 +179,7 @@ namespace Braneza.DralaRaLab.UI.View
             Controls.Add(panelPage);
             Controls.Add(buttons);
             Name = "ProcedurePage";
-            Size = new Size(400, 500);
+            MinimumSize = Size = new Size(400, 500);
             ResumeLayout(false);
         }
     }

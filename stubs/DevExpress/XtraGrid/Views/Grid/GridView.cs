@@ -27,6 +27,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private DataGridView dgv;
         private int initCount;
         private bool building;
+        private bool checkReverting;
         private int lastFocusedRow = GridControl.InvalidRowHandle;
         private GridColumn lastFocusedColumn;
         private int topRowIndex;
@@ -1072,10 +1073,19 @@ namespace DevExpress.XtraGrid.Views.Grid
             GridColumn col = ColumnOf(e.ColumnIndex);
             if (col == null) return;
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, col, GetRowCellValue(e.RowIndex, col)));
-            // A check cell the user edited: the vendor's in-place check editor raises its column editor's CheckedChanged.
-            if (col.ColumnEdit is RepositoryItemCheckEdit check && dgv.CurrentCell != null
+            // A check cell the user edited: the vendor's in-place check editor raises its column editor's CheckedChanged,
+            // then its Click (the box already changed); a Click handler that sets the editor back puts the cell back.
+            if (col.ColumnEdit is RepositoryItemCheckEdit check && !checkReverting && dgv.CurrentCell != null
                 && dgv.CurrentCell.RowIndex == e.RowIndex && dgv.CurrentCell.ColumnIndex == e.ColumnIndex)
-                check.RaiseCheckedChanged(new CheckEdit { Checked = Equals(dgv.CurrentCell.Value, true) }, EventArgs.Empty);
+            {
+                bool value = Equals(dgv.CurrentCell.Value, true);
+                var editor = new CheckEdit { Checked = value };
+                check.RaiseCheckedChanged(editor, EventArgs.Empty);
+                check.RaiseClick(editor, EventArgs.Empty);
+                checkReverting = editor.Checked != value;
+                try { if (checkReverting) dgv.CurrentCell.Value = editor.Checked; }
+                finally { checkReverting = false; }
+            }
         }
 
         private void Dgv_DataError(object sender, DataGridViewDataErrorEventArgs e)

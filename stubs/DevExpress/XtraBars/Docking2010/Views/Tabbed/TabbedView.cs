@@ -192,7 +192,8 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
         internal void Float(BaseDocument doc)
         {
             if (doc.FloatForm != null) return;
-            Size size = doc.Control.Size;
+            // An auto-sized control floats at the size its content asks for.
+            Size size = doc.Control.AutoSize ? doc.Control.GetPreferredSize(Size.Empty) : doc.Control.Size;
             Detach(doc);
             var form = new FloatDocumentForm(doc) { Text = doc.Caption, ClientSize = size.Width > 0 && size.Height > 0 ? size : new Size(400, 300) };
             doc.Control.Dock = DockStyle.Fill;
