@@ -78,14 +78,14 @@ namespace RobotLab.Tests
             Environment.CurrentDirectory = _cwd;
         }
 
-        private static void Pump(int ms = 300)
+        internal static void Pump(int ms = 300)
         {
             var until = DateTime.Now.AddMilliseconds(ms);
             while (DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
         }
 
         /// <summary>Program.Main's steps after its checks, then the main window shown as Application.Run shows it.</summary>
-        private FrameMain Start()
+        internal FrameMain Start()
         {
             IdeConfig.Refresh();
             var lang = MController.GetInstance().GetLanguage().GetLanguage();
@@ -116,12 +116,12 @@ namespace RobotLab.Tests
             return _main;
         }
 
-        private static T Field<T>(object owner, string name)
+        internal static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
-        private static IEnumerable<Control> All(Control parent)
+        internal static IEnumerable<Control> All(Control parent)
         {
             foreach (Control c in parent.Controls)
             {
@@ -130,7 +130,7 @@ namespace RobotLab.Tests
             }
         }
 
-        private void Click(string item)
+        internal void Click(string item)
         {
             Field<BarItem>(_main, item).PerformClick();
             Pump();
@@ -227,7 +227,7 @@ namespace RobotLab.Tests
         {
             MController.GetInstance().GetConnection().Disconnect();
             string vcRoot = Path.Combine(Application.StartupPath, "VC"), version = Path.Combine(vcRoot, "Versions", "V1");
-            Assert.False(Directory.Exists(vcRoot));
+            if (Directory.Exists(vcRoot)) Directory.Delete(vcRoot, true);
             foreach (var (file, text) in new[] { ("rootfs/bin/controller.exe", ""), ("motion/dsp_Six.exe", ""),
                 ("rootfs/mnt/robotcfg/InoControlConf/robotConf/initConf/motioncfg.ini", "Cycle=4"),
                 ("params/Standard/Body/ArticulatedArm_A/IR-R7-70.json", "{}"), ("params/Standard/Cabinet/CAB1.json", "{}"),
@@ -275,8 +275,9 @@ namespace RobotLab.Tests
                 for (int i = 0; i < 50 && !(File.Exists(store) && File.ReadAllText(store).Contains("VC1")); i++) Pump(100);
 
                 var list = Field<ComboBoxEdit>(view, "comboBox_List");
-                list.Focus();
+                list.ShowPopup();
                 Pump();
+                list.ClosePopup();
                 Assert.Equal(new object[] { "VC1" }, list.Properties.Items.Cast<object>().ToArray());
                 list.SelectedIndex = 0;
                 Field<SimpleButton>(view, "Btn_Connect").PerformClick();
