@@ -80,7 +80,9 @@ namespace RobotLab.Tests
 
                     string dir = ProgramFolder();
                     File.Copy(config, Path.Combine(dir, "RobotLab.exe.config"), true);
-                    Process.Start(new ProcessStartInfo("mono", "RobotLab.exe") { WorkingDirectory = dir, UseShellExecute = false });
+                    var ide = new ProcessStartInfo("mono", "RobotLab.exe") { WorkingDirectory = dir, UseShellExecute = false };
+                    ide.EnvironmentVariables.Remove("RobotControllerRoot"); // its controller's folder is its own (another test may set one)
+                    Process.Start(ide);
                     Assert.True(IdeCameUp(dir, "ZH-CN"));
                 }
                 finally
@@ -109,6 +111,7 @@ namespace RobotLab.Tests
                 WorkingDirectory = dir, UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true,
             };
             info.EnvironmentVariables["TERM"] = "xterm";
+            info.EnvironmentVariables.Remove("RobotControllerRoot"); // its controller's folder is its own (another test may set one)
             using (var terminal = Process.Start(info))
             {
                 terminal.BeginOutputReadLine();
