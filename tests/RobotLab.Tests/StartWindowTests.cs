@@ -303,7 +303,7 @@ namespace RobotLab.Tests
                 FennoRex.VirtualControllerRuntime.Stop("controller");
                 FennoRex.VirtualControllerRuntime.Stop("dsp_Six");
                 MController.GetInstance().MSetControllerType(0);
-                Directory.Delete(vcRoot, true);
+                if (Directory.Exists(vcRoot)) Directory.Delete(vcRoot, true);
             }
         }
         /// <summary>J35 data sampling and listening from PHM -> 数据采集: the controller records its joint state while
