@@ -1095,18 +1095,20 @@ namespace DevExpress.XtraGrid.Views.Grid
             GridColumn col = ColumnOf(e.ColumnIndex);
             if (col == null) return;
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, col, GetRowCellValue(e.RowIndex, col)));
-            // A check cell the user edited: the vendor's in-place check editor raises its column editor's CheckedChanged,
-            // then its Click (the box already changed); a Click handler that sets the editor back puts the cell back.
+            // A check cell the user clicked: the vendor's in-place check editor raises its column editor's Click while it
+            // still holds the state before the click, then toggles from what the handler left (a handler may set it)
+            // and raises CheckedChanged.
             if (col.ColumnEdit is RepositoryItemCheckEdit check && !checkReverting && dgv.CurrentCell != null
                 && dgv.CurrentCell.RowIndex == e.RowIndex && dgv.CurrentCell.ColumnIndex == e.ColumnIndex)
             {
                 bool value = Equals(dgv.CurrentCell.Value, true);
-                var editor = new CheckEdit { Checked = value };
-                check.RaiseCheckedChanged(editor, EventArgs.Empty);
+                var editor = new CheckEdit { Checked = !value };
                 check.RaiseClick(editor, EventArgs.Empty);
+                editor.Checked = !editor.Checked;
                 checkReverting = editor.Checked != value;
                 try { if (checkReverting) dgv.CurrentCell.Value = editor.Checked; }
                 finally { checkReverting = false; }
+                check.RaiseCheckedChanged(editor, EventArgs.Empty);
             }
         }
 
