@@ -57,7 +57,8 @@ namespace FennoRex
         public int CurrentWobj;
         public int CurrentLoad;
         public int Language;
-        public int ControlAuthority;
+        /// <summary>Who holds control (M_CTL_AUTHORITY): the PC software (1) at the start.</summary>
+        public int ControlAuthority = 1;
         public int RunStatus;
         public int ErrorId;
         public int WarningId;

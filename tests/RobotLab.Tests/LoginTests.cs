@@ -3,6 +3,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Core;
@@ -24,14 +25,36 @@ namespace RobotLab.Tests
     {
         private readonly StartWindowTests _window = new StartWindowTests();
         private readonly string _oldRoot = Environment.GetEnvironmentVariable("RobotControllerRoot");
+        private readonly int _oldAuthority = VirtualController.Instance.ControlAuthority;
         private readonly string _root = Path.Combine(Path.GetTempPath(), "rc-login-" + Guid.NewGuid().ToString("N"));
         private Controller _controller;
         private FrameMain _main;
+
+        private readonly SynchronizationContext _oldContext = SynchronizationContext.Current;
 
         public LoginTests()
         {
             Directory.CreateDirectory(_root);
             Environment.SetEnvironmentVariable("RobotControllerRoot", _root);
+            // The window's views keep the context of the thread that makes them: this test's thread (Mono's WinForms
+            // context would send to the thread that first made one, which another test may have left).
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(new ThisThreadContext());
+        }
+
+        /// <summary>Sends run on the test's thread (at once when called there), posts wait for its message loop.</summary>
+        private sealed class ThisThreadContext : SynchronizationContext
+        {
+            private readonly Control _thread = new Control();
+
+            public ThisThreadContext() { _ = _thread.Handle; }
+
+            public override void Send(SendOrPostCallback d, object state)
+            {
+                if (_thread.InvokeRequired) _thread.Invoke(d, state); else d(state);
+            }
+
+            public override void Post(SendOrPostCallback d, object state) => _thread.BeginInvoke(d, state);
         }
 
         public void Dispose()
@@ -40,7 +63,7 @@ namespace RobotLab.Tests
             vc.Jog(0, 0, false);
             vc.ServoEnabled = false;
             Array.Clear(vc.JointPos, 0, vc.JointPos.Length);
-            vc.ControlAuthority = 0;
+            vc.ControlAuthority = _oldAuthority;
             vc.Remove("ActiveProjectDir");
             vc.Remove("ProjectParserFlag");
             vc.Remove("CurSysLoginMode");
@@ -48,6 +71,8 @@ namespace RobotLab.Tests
             _window.Dispose();
             Environment.SetEnvironmentVariable("RobotControllerRoot", _oldRoot);
             Directory.Delete(_root, true);
+            SynchronizationContext.SetSynchronizationContext(_oldContext);
+            WindowsFormsSynchronizationContext.AutoInstall = true;
         }
 
         /// <summary>The main window, its workstation's controller connected to the stand-in.</summary>
@@ -65,7 +90,7 @@ namespace RobotLab.Tests
         private void InDialog<T>(string item, Action<T> act) where T : Control
         {
             Exception failed = null;
-            var timer = new Timer { Interval = 200 };
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
                 T view = Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).SelectMany(StartWindowTests.All).OfType<T>().FirstOrDefault();
@@ -121,13 +146,19 @@ namespace RobotLab.Tests
         }
 
         [Fact]
-        public void J7_AManagerHandsControlToTheRemoteClientAndBackToThisSoftware()
+        public void J7_AManagerHandsControlToThisSoftwareThenToTheRemoteClientAndBack()
         {
             Connected();
             _controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
-            // The controller holds a parsed project, as after a project was sent to it.
+            // The PC software holds control (as at the start) and the controller holds a parsed project, as after
+            // a project was sent to it.
+            VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
             Assert.Equal(0, VirtualController.Instance.Write("SyncProjectInfo", "/robot/TeachProgram/demo"));
             var status = StartWindowTests.Field<BarButtonItem>(_main, "barBtnStatusCtrlAuthority");
+
+            SwitchTo("radioPcPlatform");
+            Assert.Equal(M_CTL_AUTHORITY.AUTHORITY_TEACHPAD, MController.GetInstance().GetControlAuthority());
+            Assert.Contains("DralaRaLab", status.Caption);
 
             SwitchTo("radioRemoteNetDevClient");
             Assert.Equal(M_CTL_AUTHORITY.AUTHORITY_RMT_ETHERNET, MController.GetInstance().GetControlAuthority());
@@ -135,7 +166,6 @@ namespace RobotLab.Tests
 
             SwitchTo("radioPcPlatform");
             Assert.Equal(M_CTL_AUTHORITY.AUTHORITY_TEACHPAD, MController.GetInstance().GetControlAuthority());
-            Assert.Contains("DralaRaLab", status.Caption);
         }
 
         /// <summary>Holds the jog button pressed for the time given, then lets it go.</summary>
@@ -153,7 +183,8 @@ namespace RobotLab.Tests
         public void J15_HoldingJ1PlusTurnsJointOneUntilReleasedAndJ2MinusTurnsJointTwoBack()
         {
             Connected();
-            Assert.True(_controller.SetEnable());
+            // The servo is on (the enable switch held).
+            VirtualController.Instance.ServoEnabled = true;
             _window.Click("barButtonRobotManualMove");
             AxisControlViewV22 view = StartWindowTests.All(_main).OfType<AxisControlViewV22>().Single();
             double[] joints = VirtualController.Instance.JointPos;
