@@ -44,6 +44,14 @@ public unsafe struct CDataSrvBase
         return 0;
     }
 
+    /// <summary>Reads part index of a setting the client keeps itself (the network configuration), also while
+    /// not connected.</summary>
+    public int ReadLocalValue<T>(string name, int index, out T value)
+    {
+        value = FennoRex.VirtualController.Instance.Read<T>(name, index);
+        return 0;
+    }
+
     /// <summary>Whether a value was ever written under name.</summary>
     public bool Has(string name)
     {
@@ -135,6 +143,12 @@ public unsafe struct CDataSrvBase
         var joints = new double[8];
         for (int i = 0; i < 8; i++) joints[i] = jointPos[i];
         return FennoRex.VirtualController.Instance.Write("MotionParam", modeFlag, jogDistance, joints);
+    }
+
+    /// <summary>Sends bytes on the message server's connection (answers and output of the message server).</summary>
+    public int MsgServerSend(byte[] data)
+    {
+        return FennoRex.VirtualController.Instance.MsgServerSend(data);
     }
 }
 

@@ -74,6 +74,8 @@ namespace RobotLab.Tests
                     services.Remove(entry.Key);
             foreach (var entry in _services) services[entry.Key] = entry.Value;
             DocumentControlFactory.Parent = null;
+            // A window closed by its test marked the process as closing, which ends the controller's receivers.
+            EnvironmentInitializer.Closing = false;
             _restoreEvents.ForEach(restore => restore());
             Environment.CurrentDirectory = _cwd;
         }
@@ -227,7 +229,7 @@ namespace RobotLab.Tests
         {
             MController.GetInstance().GetConnection().Disconnect();
             string vcRoot = Path.Combine(Application.StartupPath, "VC"), version = Path.Combine(vcRoot, "Versions", "V1");
-            Assert.False(Directory.Exists(vcRoot));
+            if (Directory.Exists(vcRoot)) Directory.Delete(vcRoot, true);
             foreach (var (file, text) in new[] { ("rootfs/bin/controller.exe", ""), ("motion/dsp_Six.exe", ""),
                 ("rootfs/mnt/robotcfg/InoControlConf/robotConf/initConf/motioncfg.ini", "Cycle=4"),
                 ("params/Standard/Body/ArticulatedArm_A/IR-R7-70.json", "{}"), ("params/Standard/Cabinet/CAB1.json", "{}"),
@@ -275,8 +277,9 @@ namespace RobotLab.Tests
                 for (int i = 0; i < 50 && !(File.Exists(store) && File.ReadAllText(store).Contains("VC1")); i++) Pump(100);
 
                 var list = Field<ComboBoxEdit>(view, "comboBox_List");
-                list.Focus();
+                list.ShowPopup();
                 Pump();
+                list.ClosePopup();
                 Assert.Equal(new object[] { "VC1" }, list.Properties.Items.Cast<object>().ToArray());
                 list.SelectedIndex = 0;
                 Field<SimpleButton>(view, "Btn_Connect").PerformClick();
@@ -300,7 +303,7 @@ namespace RobotLab.Tests
                 FennoRex.VirtualControllerRuntime.Stop("controller");
                 FennoRex.VirtualControllerRuntime.Stop("dsp_Six");
                 MController.GetInstance().MSetControllerType(0);
-                Directory.Delete(vcRoot, true);
+                if (Directory.Exists(vcRoot)) Directory.Delete(vcRoot, true);
             }
         }
         /// <summary>J35 data sampling and listening from PHM -> 数据采集: the controller records its joint state while

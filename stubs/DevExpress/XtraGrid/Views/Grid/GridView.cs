@@ -27,6 +27,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private DataGridView dgv;
         private int initCount;
         private bool building;
+        private bool checkReverting;
         private int lastFocusedRow = GridControl.InvalidRowHandle;
         private GridColumn lastFocusedColumn;
         private int topRowIndex;
@@ -977,11 +978,19 @@ namespace DevExpress.XtraGrid.Views.Grid
             object value = GetRowCellValue(rowHandle, col);
             editor.EditValue = value is DBNull ? null : value;
             editor.Bounds = dgv.GetCellDisplayRectangle(dc.Index, rowHandle, false);
+            editor.PreviewKeyDown += ActiveEditor_PreviewKeyDown;
             editor.KeyDown += ActiveEditor_KeyDown;
             editor.Leave += ActiveEditor_Leave;
             dgv.Controls.Add(editor);
             editor.Focus();
             ShownEditor?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>Enter and Escape go to the editor (which closes itself), not on to the DataGridView, which would move
+        /// to the next row with the editor still open.</summary>
+        private void ActiveEditor_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Escape) e.IsInputKey = true;
         }
 
         private void ActiveEditor_KeyDown(object sender, KeyEventArgs e)
@@ -993,8 +1002,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void ActiveEditor_Leave(object sender, EventArgs e)
         {
-            if (!closingEditor) CloseEditor();
+            // Focus going to the error box of this editor's own value is no leaving.
+            if (!closingEditor && !reportingInvalid) CloseEditor();
         }
+
+        private bool reportingInvalid;
+        private object reportedInvalid;
 
         /// <summary>Validates the open repository editor's value and writes it to the cell.</summary>
         private bool PostActiveEditor()
@@ -1004,9 +1017,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             ValidatingEditor?.Invoke(this, a);
             if (!a.Valid)
             {
-                ReportInvalidValue(a.ErrorText, a.Value);
+                // Reported once for the value typed: the editor stays open on it, and focus coming back from the
+                // error box leaves it again without a second report.
+                if (!Equals(reportedInvalid, a.Value)) ReportInvalidValue(a.ErrorText, a.Value);
+                reportedInvalid = a.Value;
                 return false;
             }
+            reportedInvalid = null;
             object old = GetRowCellValue(editorRow, editorColumn);
             if (!Equals(old is DBNull ? null : old, a.Value)) SetRowCellValue(editorRow, editorColumn, a.Value);
             return true;
@@ -1017,11 +1034,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             BaseEdit editor = activeEditor;
             if (editor == null) return;
             closingEditor = true;
+            reportedInvalid = null;
             try
             {
                 activeEditor = null;
                 editorColumn = null;
                 editorRow = GridControl.InvalidRowHandle;
+                editor.PreviewKeyDown -= ActiveEditor_PreviewKeyDown;
                 editor.KeyDown -= ActiveEditor_KeyDown;
                 editor.Leave -= ActiveEditor_Leave;
                 dgv?.Controls.Remove(editor);
@@ -1036,7 +1055,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             var a = new InvalidValueExceptionEventArgs(string.IsNullOrEmpty(errorText) ? "Invalid value" : errorText, value);
             InvalidValueException?.Invoke(this, a);
             if (a.ExceptionMode == ExceptionMode.DisplayError)
-                MessageBox.Show(GridControl?.FindForm(), a.ErrorText, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            {
+                reportingInvalid = true;
+                try { MessageBox.Show(GridControl?.FindForm(), a.ErrorText, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); }
+                finally { reportingInvalid = false; }
+            }
         }
 
         private void Dgv_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e) =>
@@ -1072,10 +1095,19 @@ namespace DevExpress.XtraGrid.Views.Grid
             GridColumn col = ColumnOf(e.ColumnIndex);
             if (col == null) return;
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, col, GetRowCellValue(e.RowIndex, col)));
-            // A check cell the user edited: the vendor's in-place check editor raises its column editor's CheckedChanged.
-            if (col.ColumnEdit is RepositoryItemCheckEdit check && dgv.CurrentCell != null
+            // A check cell the user edited: the vendor's in-place check editor raises its column editor's CheckedChanged,
+            // then its Click (the box already changed); a Click handler that sets the editor back puts the cell back.
+            if (col.ColumnEdit is RepositoryItemCheckEdit check && !checkReverting && dgv.CurrentCell != null
                 && dgv.CurrentCell.RowIndex == e.RowIndex && dgv.CurrentCell.ColumnIndex == e.ColumnIndex)
-                check.RaiseCheckedChanged(new CheckEdit { Checked = Equals(dgv.CurrentCell.Value, true) }, EventArgs.Empty);
+            {
+                bool value = Equals(dgv.CurrentCell.Value, true);
+                var editor = new CheckEdit { Checked = value };
+                check.RaiseCheckedChanged(editor, EventArgs.Empty);
+                check.RaiseClick(editor, EventArgs.Empty);
+                checkReverting = editor.Checked != value;
+                try { if (checkReverting) dgv.CurrentCell.Value = editor.Checked; }
+                finally { checkReverting = false; }
+            }
         }
 
         private void Dgv_DataError(object sender, DataGridViewDataErrorEventArgs e)
@@ -1116,6 +1148,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         private void Dgv_MouseDown(object sender, MouseEventArgs e)
         {
             SyncMultiSelect();
+            // A right press focuses the row under the mouse, before the control's own mouse events are raised.
+            GridHitInfo hit = e.Button == MouseButtons.Right ? CalcHitInfo(e.Location) : null;
+            if (hit != null && hit.InRow && IsValidRowHandle(hit.RowHandle) && !IsRowSelected(hit.RowHandle)) FocusedRowHandle = hit.RowHandle;
             MouseDown?.Invoke(this, e);
         }
         private void Dgv_MouseMove(object sender, MouseEventArgs e) => MouseMove?.Invoke(this, e);
@@ -1128,7 +1163,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             MouseUp?.Invoke(this, e);
             if (e.Button != MouseButtons.Right) return;
             GridHitInfo hit = CalcHitInfo(e.Location);
-            if (hit.InRow && IsValidRowHandle(hit.RowHandle) && !IsRowSelected(hit.RowHandle)) FocusedRowHandle = hit.RowHandle;
             GridMenuType type = hit.InRowCell ? GridMenuType.Row : hit.InColumn ? GridMenuType.Column : GridMenuType.User;
             var menu = new GridViewMenu(this);
             var a = new PopupMenuShowingEventArgs(type, menu, hit, e.Location);

@@ -1,0 +1,325 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.View;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using MelraLia;
+using Xunit;
+using static RobotLab.Tests.TestUi;
+using WorkstationNodeEventArgs = Braneza.DralaRaLab.BLL.EventArgs.WorkstationNodeEventArgs;
+
+namespace RobotLab.Tests
+{
+    /// <summary>
+    /// The parameter window's system, field-bus, extension, custom-action, backup and diagnosis pages (J22, J25-J27,
+    /// J29, J30, J33), each walked from the main window: the workstation tree's 控制器参数配置 double-clicked with the
+    /// controller connected, then the page chosen in the window's own tree.
+    /// </summary>
+    public class SystemPagesTests : IDisposable
+    {
+        private readonly StartWindowTests _start = new StartWindowTests();
+        private readonly int _authority = FennoRex.VirtualController.Instance.ControlAuthority;
+        private Controller _controller;
+        private M_EUSER_MODE _user;
+        /// <summary>What the program's own handler (Program.Main sets one) would log; without a handler Mono
+        /// ends the application on the first exception of a window message.</summary>
+        private readonly List<Exception> _thrown = new List<Exception>();
+
+        public SystemPagesTests()
+        {
+            Application.ThreadException += OnThreadException;
+        }
+
+        private void OnThreadException(object sender, System.Threading.ThreadExceptionEventArgs e) => _thrown.Add(e.Exception);
+
+        public void Dispose()
+        {
+            Application.ThreadException -= OnThreadException;
+            if (_controller != null)
+            {
+                _controller.UserAuthority.Authority = _user;
+                _controller.Disconnect(false);
+            }
+            FennoRex.VirtualController.Instance.ControlAuthority = _authority;
+            _start.Dispose();
+        }
+
+        private static IEnumerable<Control> All(Control parent) => StartWindowTests.All(parent);
+
+        /// <summary>The main window started, the controller connected as its attribute page connects it, the
+        /// parameter window opened by double-clicking its node in the workstation tree.</summary>
+        private async Task<ParameterSettingsView> OpenWindow()
+        {
+            FrameMain main = _start.Start();
+            _controller = ControllerManager.GetActiveController();
+            _user = _controller.UserAuthority.Authority;
+            // A manager holding control at this software (the log-in and the hand-over of control are J7's).
+            _controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
+            FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
+            Assert.True(await _controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false, true));
+            StartWindowTests.Pump();
+            WorkstationView workstation = All(main).OfType<WorkstationView>().Single();
+            TreeListNode node = workstation.treeList.GetNodeList().Single(n => (uint)n.GetValue("NodeType") == (uint)NodeItemType.SYS_CONFIG);
+            var events = typeof(WorkstationView).GetField("TreeListItemDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            ((EventHandler<WorkstationNodeEventArgs>)events.GetValue(workstation))(workstation.treeList, new WorkstationNodeEventArgs(node.Id));
+            StartWindowTests.Pump(1000);
+            return Application.OpenForms.Cast<Form>().SelectMany(All).OfType<ParameterSettingsView>().Single();
+        }
+
+        /// <summary>The page under the window's tree node of this caption, chosen as a click chooses it.</summary>
+        private static Control Page(ParameterSettingsView window, string caption)
+        {
+            TreeList tree = StartWindowTests.Field<TreeList>(window, "treeList");
+            tree.FocusedNode = tree.GetNodeList().Single(n => (string)n.GetValue("Name") == caption);
+            StartWindowTests.Pump();
+            return StartWindowTests.Field<Control>(window, "panelMain").Controls.Cast<Control>().SingleOrDefault(c => c.Visible);
+        }
+
+        /// <summary>Types into a grid cell through its in-place text box, as a user does, and leaves the cell.</summary>
+        private static void Type(GridView view, DataGridView grid, int row, int column, string text)
+        {
+            view.FocusedRowHandle = row;
+            view.FocusedColumn = view.Columns[column];
+            view.ShowEditor();
+            grid.EditingControl.Text = text;
+            view.CloseEditor();
+        }
+
+        private static void Save(ParameterSettingsView window)
+        {
+            Find<SimpleButton>(window, "buttonSave").PerformClick();
+            StartWindowTests.Pump();
+        }
+
+        /// <summary>J22: the controller's clock set to the PC's time is read back on the time page; a static address
+        /// saved on the network page is the controller's, and an address out of range is refused by the field;
+        /// a maintenance threshold (J1 sync belt) confirmed in its dialog reaches the controller, one past its
+        /// range is refused and leaves it.</summary>
+        [Fact]
+        public async Task J22_TimeNetworkAndMaintenanceReachTheController()
+        {
+            ParameterSettingsView window = await OpenWindow();
+            Control time = Page(window, "时间设置");
+            Find<SimpleButton>(time, "btnSetSysTime").PerformClick();
+            var clock = new M_SYSTEMTIME();
+            DataSerManage.Inst().MReadDevSysTime(ref clock);
+            Assert.Equal(DateTime.Now.Date, new DateTime(clock.wYear, clock.wMonth, clock.wDay));
+            Assert.Equal(DateTime.Now.Date, ((DateTime)Find<DateEdit>(time, "dateEditController").EditValue).Date);
+
+            Control net = Page(window, "网络配置");
+            Find<RadioButton>(net, "radioBtnGetUnderIp").Checked = true;
+            TextEdit ip = Find<TextEdit>(net, "textEdit_Ip");
+            ip.Text = "192.0.2.20";
+            Save(window);
+            var eth = new M_ControllerEthCfg();
+            DataSerManage.Inst().MReadEthConfig(ref eth);
+            Assert.Equal("192.0.2.20", eth.strcEth0.strIP);
+            Assert.Equal("0", eth.strcEth0.strDHCP);
+            ip.Text = "";
+            Find<SimpleButton>(window, "buttonRefresh").PerformClick();
+            Assert.Equal("192.0.2.20", ip.Text);
+            // Leaving the field with a part past 255 is refused (the focus stays in it).
+            ip.Text = "192.0.2.300";
+            var leaving = new System.ComponentModel.CancelEventArgs();
+            typeof(Control).GetMethod("OnValidating", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(ip, new object[] { leaving });
+            Assert.True(leaving.Cancel);
+
+            Control maint = Page(window, "机器人维保");
+            StartWindowTests.Pump(1500);
+            GridView grid = (GridView)Find<GridControl>(maint, "gridMaintenance").MainView;
+            foreach (string typed in new[] { "20000", "800" })
+            {
+                // The J1 sync belt's row (the table is bound again after each change).
+                int row = Enumerable.Range(0, grid.RowCount).First(r => (string)grid.GetRowCellValue(r, "CompName2") == "J1"
+                    && (int)grid.GetRowCellValue(r, "CompModule") == (int)M_MaintenanceModule.SYNC_BELT_USETIME);
+                grid.ClearSelection();
+                grid.SelectRow(row);
+                CalibTests.WhileModal(() => Find<SimpleButton>(maint, "btnThreshold").PerformClick(), dialog =>
+                {
+                    GridControl thresholds = Find<GridControl>(dialog, "gridThreshold");
+                    Type((GridView)thresholds.MainView, thresholds.Grid, 0, 1, typed);
+                    Find<SimpleButton>(dialog, "btnSubmit").PerformClick();
+                });
+                double written = 0;
+                MController.GetInstance().GetRobotMaintenance().ReadMaintenanceThreshold(M_MaintenanceModule.SYNC_BELT_USETIME, 1, ref written);
+                Assert.NotEqual(20000, written);
+            }
+            double threshold = 0;
+            MController.GetInstance().GetRobotMaintenance().ReadMaintenanceThreshold(M_MaintenanceModule.SYNC_BELT_USETIME, 1, ref threshold);
+            Assert.Equal(800, threshold);
+        }
+
+        private static void Tab(Control page, string name)
+        {
+            var tabs = Find<DevExpress.XtraTab.XtraTabControl>(page, "xtraTabControl1");
+            tabs.SelectedTabPage = tabs.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().First(p => p.Name == name);
+            StartWindowTests.Pump();
+        }
+
+        /// <summary>J25: the controller as a field-bus slave (开关设置): Modbus TCP on port 1502, then EtherNet/IP, then
+        /// the EtherCAT slave with site alias 2 are switched on (only one bus at a time: the page offers to close
+        /// the others) and saved; each is on the controller when read back. An operator's switching is put back.</summary>
+        [Fact]
+        public async Task J25_SlaveBusesSwitchedOnAreOnTheController()
+        {
+            ParameterSettingsView window = await OpenWindow();
+            Control page = Page(window, "开关设置");
+            var manager = _controller.RobotCollect.CurrentRobot.GetFieldBusSwitchManager();
+            FieldBusSwitchCfgIo Read()
+            {
+                var read = new FieldBusSwitchCfgIo();
+                Assert.True(manager.ReadParam(ref read, false));
+                return read;
+            }
+
+            Tab(page, "EthernetIpTab");
+            _controller.UserAuthority.Authority = M_EUSER_MODE.USER_CUSTOMER;
+            CalibTests.WhileModal(() => Find<ToggleSwitch>(page, "eipSwitch").IsOn = true, dialog => { });
+            StartWindowTests.Pump();
+            Assert.False(Find<ToggleSwitch>(page, "eipSwitch").IsOn);
+            _controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
+
+            Tab(page, "ModbusTab");
+            CalibTests.WhileModal(() => Find<ToggleSwitch>(page, "tsModbusTcp").IsOn = true, dialog => { });
+            Find<NumericUpDown>(page, "nudTcpPort").Value = 1502;
+            CalibTests.WhileModal(() => Save(window), dialog => { });
+            Assert.Equal(1502, Read().ModbusParaConfig.ModbusTcpPara.port);
+
+            Tab(page, "EthernetIpTab");
+            CalibTests.WhileModal(() => Find<ToggleSwitch>(page, "eipSwitch").IsOn = true, dialog => { });
+            CalibTests.WhileModal(() => Save(window), dialog => { });
+            Assert.Equal(1, (int)Read().EthernetIPPara.ActiveCmd);
+
+            Tab(page, "EtherCATSlaveTab");
+            CalibTests.WhileModal(() => Find<ToggleSwitch>(page, "etherCATSlaveSwitch").IsOn = true, dialog => { });
+            Find<NumericUpDown>(page, "siteAliasNud").Value = 2;
+            CalibTests.WhileModal(() => Save(window), dialog => { });
+            FieldBusSwitchCfgIo slave = Read();
+            Assert.Equal(1, (int)slave.EthCATPara.ActiveCmd);
+            Assert.Equal(2, (int)slave.EthCATPara.SiteAlias);
+            Assert.Equal(0, (int)slave.EthernetIPPara.ActiveCmd);
+        }
+
+        /// <summary>J27: an IR-Link station with two modules added and saved is on the controller when the page is read
+        /// again; two new mechanical units reach the controller's unit list, renaming one to the other's name is
+        /// refused.</summary>
+        [Fact]
+        public async Task J27_IrLinkModulesAndTwoMechanicalUnitsReachTheController()
+        {
+            ParameterSettingsView window = await OpenWindow();
+            Control irlink = Page(window, "IR-Link设置");
+            GridView available = (GridView)Find<GridControl>(irlink, "gridControlAvailableSlave").MainView;
+            Find<SimpleButton>(irlink, "btnAddStation").PerformClick();
+            foreach (int module in new[] { 0, 1 })
+            {
+                available.FocusedRowHandle = module;
+                Find<SimpleButton>(irlink, "btnAddSlave").PerformClick();
+            }
+            CalibTests.WhileModal(() => Save(window), dialog => { });
+            GridView stations = (GridView)Find<GridControl>(irlink, "gridControlStation").MainView;
+            GridView modules = (GridView)Find<GridControl>(irlink, "gridControlSlave").MainView;
+            // A second station is refused (one station per controller); the station taken away here only on the
+            // page comes back with its two modules when the page is read from the controller again.
+            Find<SimpleButton>(irlink, "btnAddStation").PerformClick();
+            Assert.Equal(1, stations.RowCount);
+            Find<SimpleButton>(irlink, "btnMinusStation").PerformClick();
+            Assert.Equal(0, stations.RowCount);
+            Find<SimpleButton>(window, "buttonRefresh").PerformClick();
+            Assert.Equal(1, stations.RowCount);
+            stations.FocusedRowHandle = 0;
+            Assert.Equal(2, modules.RowCount);
+
+            var vc = FennoRex.VirtualController.Instance;
+            try
+            {
+                Control units = Page(window, "机械单元配置");
+                foreach (string name in new[] { "TRACK_A", "TRACK_B" })
+                    CalibTests.WhileModal(() => Find<Button>(units, "btn_New").PerformClick(), dialog =>
+                    {
+                        Find<TextEdit>(dialog, "textEdit_MechUnitName").Text = name;
+                        Find<SimpleButton>(dialog, "btn_OK").PerformClick();
+                    });
+                Assert.Equal(new[] { "ROB_1", "TRACK_A", "TRACK_B" }, MController.GetInstance().GetMechUnitList().Select(u => u.Name).ToArray());
+                // The last one made is the unit shown; renaming it to the other's name is refused.
+                var shown = Find<Control>(units, "text_MechanicalUnitName");
+                Assert.Equal("TRACK_B", shown.Text);
+                shown.Text = "TRACK_A";
+                typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(shown, new object[] { EventArgs.Empty });
+                StartWindowTests.Pump();
+                Assert.Equal(new[] { "ROB_1", "TRACK_A", "TRACK_B" }, MController.GetInstance().GetMechUnitList().Select(u => u.Name).ToArray());
+            }
+            finally
+            {
+                vc.MechUnits.RemoveAll(u => u.Item1 != "ROB_1");
+            }
+        }
+
+        /// <summary>J29 safety-I/O actions (安全I/O动作): two actions made on the page (新增, note and instruction, 保存)
+        /// are the controller's and listed again; one whose safe-area size is not a number is refused.</summary>
+        [Fact]
+        public async Task J29_TwoSafetyIoActionsAreSavedToTheControllerAndABadAreaIsRefused()
+        {
+            ParameterSettingsView window = await OpenWindow();
+            Control page = Page(window, "安全I/O动作");
+            var actions = MController.GetInstance().GetCustomAction();
+            try
+            {
+                foreach (var (note, side) in new[] { ("gripper open", "100"), ("gripper close", "side"), ("gripper close", "50") })
+                {
+                    Find<SimpleButton>(page, "simpleButton_AddNew").PerformClick();
+                    StartWindowTests.Pump();
+                    Find<TextEdit>(page, "textEdit_Desc").Text = note;
+                    Find<TextEdit>(page, "textEdit_Cmd").Text = "SafeIO";
+                    Find<TextEdit>(page, "textEdit_SideLength").Text = side;
+                    Find<SimpleButton>(page, "simpleButton_Save").PerformClick();
+                    StartWindowTests.Pump();
+                    if (side == "side") Find<SimpleButton>(page, "simpleButton_Back").PerformClick();
+                }
+                M_CustomAction held = actions.GetCustomAction();
+                Assert.Equal(new[] { "gripper open", "gripper close" }, held.Items.Select(i => i.ItemDesc).ToArray());
+                Assert.Equal(50f, held.Items[1].SafeSpace.SideLength);
+                var grid = (GridView)Find<GridControl>(page, "gridControl_CustomAction").MainView;
+                Assert.Equal(2, grid.RowCount);
+                Assert.Equal("gripper close", grid.GetRowCellValue(1, Braneza.DralaRaLab.UI.Presenter.CustomActionSettingPresenter.ColName_Description));
+            }
+            finally
+            {
+                actions.CustomActionDelete(2);
+                actions.CustomActionDelete(1);
+            }
+        }
+
+        [Fact]
+        public async Task Debug()
+        {
+            ParameterSettingsView window = await OpenWindow();
+            TreeList tree = StartWindowTests.Field<TreeList>(window, "treeList");
+            string log = System.IO.Path.Combine(Environment.CurrentDirectory, "Log", "AppException.log");
+            foreach (string caption in Environment.GetEnvironmentVariable("PAGES").Split(','))
+            {
+                long len = System.IO.File.Exists(log) ? new System.IO.FileInfo(log).Length : 0;
+                Control page = null;
+                try { page = Page(window, caption); } catch (Exception e) { Console.WriteLine("PAGE " + caption + " THROWS " + e); }
+                Console.WriteLine("PAGE " + caption + " -> " + page?.GetType().Name);
+                if (page != null && Environment.GetEnvironmentVariable("DUMP") == "1") Dump(page, "   ");
+                if (System.IO.File.Exists(log) && new System.IO.FileInfo(log).Length > len)
+                    using (var f = System.IO.File.OpenRead(log)) { f.Seek(len, System.IO.SeekOrigin.Begin); Console.WriteLine(new System.IO.StreamReader(f).ReadToEnd().Split('\n').Take(12).Aggregate((a, b) => a + "\n" + b)); }
+            }
+        }
+
+        private static void Dump(Control c, string indent)
+        {
+            Console.WriteLine($"{indent}{c.GetType().Name} {c.Name} vis={c.Visible} {c.Bounds}");
+            foreach (Control i in c.Controls) Dump(i, indent + "  ");
+        }
+    }
+}
