@@ -31,6 +31,7 @@ namespace RobotLab.Tests
         private readonly FennoRex.VirtualController _vc = FennoRex.VirtualController.Instance;
         private readonly string _ip;
         private readonly ushort _port;
+        private readonly System.Threading.SynchronizationContext _context = System.Threading.SynchronizationContext.Current;
 
         public MainWindowStateTests()
         {
@@ -44,6 +45,7 @@ namespace RobotLab.Tests
             MController.GetInstance().GetConnection().Disconnect();
             _vc.Write("NetworkConfig", _ip, _port);
             _window.Dispose();
+            System.Threading.SynchronizationContext.SetSynchronizationContext(_context);
         }
 
         /// <summary>The main window started; its own presenters register themselves in place of the stand-ins other
@@ -55,6 +57,9 @@ namespace RobotLab.Tests
             ServiceLocator.Instance().RemoveService<IOutputViewPresenterService>();
             ServiceLocator.Instance().RemoveService<IOperationLogService>();
             ServiceLocator.Instance().RemoveService<ITabbedControlViewPresenterService>();
+            // The window posts its refreshes to the context of the thread it is made on, as on the program's UI
+            // thread (the test runner's own context would run them on other threads).
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             return _window.Start();
         }
 
