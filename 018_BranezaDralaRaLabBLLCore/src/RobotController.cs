@@ -827,10 +827,10 @@ namespace Braneza.DralaRaLab.BLL.Core
             }
             //设置当前登录模式
             _dataServiceManage.MSetCurSysLoginMode((uint)MSys_Login_Mode.M_Login_NorMal);
-            // Listeners are called before _u32ConnectStatus is updated, so during the callback
-            // IsConnected() still returns the old status.
-            CallbackRegisteredFunction(CallbackID.CONNECT_STATUS, u32ConnectStatus);
+            // The status is taken before the listeners are told, so that what they read back
+            // (IsConnected, the run mode) is the new connection's.
             _u32ConnectStatus = u32ConnectStatus;
+            CallbackRegisteredFunction(CallbackID.CONNECT_STATUS, u32ConnectStatus);
         }
 
         /// <summary>
