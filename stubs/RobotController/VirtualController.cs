@@ -37,6 +37,10 @@ namespace FennoRex
         {
             { "TransforFileFlag", new object[] { (short)0 } },
             { "BackupStatus", new object[] { 0 } },
+            // The controller's slave buses: the newer Modbus address table (EtherNet/IP and PROFINET slaves
+            // offered) and an EtherCAT slave card installed (bit 0).
+            { "ModbusAddrType", new object[] { (byte)1 } },
+            { "BusInstall", new object[] { 1u } },
         };
         private readonly List<KeyValuePair<string, object[]>> _commands = new List<KeyValuePair<string, object[]>>();
 
@@ -90,7 +94,17 @@ namespace FennoRex
             Tuple.Create("ZH-CN", "简体中文", true),
             Tuple.Create("EN", "English", true),
         };
-        public string CurrentLanguage = "ZH-CN";
+        /// <summary>The current language; the controller keeps it across starts, in the file CurrentLanguage of its folder.</summary>
+        public string CurrentLanguage
+        {
+            get
+            {
+                string file = Path.Combine(Root, "CurrentLanguage");
+                return _currentLanguage ?? (_currentLanguage = File.Exists(file) ? File.ReadAllText(file).Trim() : "ZH-CN");
+            }
+            set { File.WriteAllText(Path.Combine(Root, "CurrentLanguage"), _currentLanguage = value); }
+        }
+        private string _currentLanguage;
         public string CooperateMechUnitName = "";
         public ushort ElectricBoxType;
         public bool VisionCalibrating;
@@ -148,12 +162,42 @@ namespace FennoRex
         /// <summary>Counts the connections made, so that what holds for one connection can tell it from the next.</summary>
         public int ConnectionNumber;
 
+        /// <summary>
+        /// The controller's own settings, which the program reads but never writes (its model, options, the state
+        /// a person sets at the device): the "name=value[,value...]" lines of this file in Root, taken when a
+        /// connection is made; a name of one of the public fields above sets that field (and is reported as its change),
+        /// any other is held as a written value. None by default.
+        /// </summary>
+        public const string SettingsFile = ".controller";
+
+        private void LoadSettings()
+        {
+            string file = Path.Combine(Root, SettingsFile);
+            if (!File.Exists(file)) return;
+            foreach (string line in File.ReadAllLines(file))
+            {
+                int eq = line.IndexOf('=');
+                if (eq <= 0) continue;
+                string name = line.Substring(0, eq).Trim();
+                string[] values = line.Substring(eq + 1).Split(',');
+                var field = GetType().GetField(name);
+                if (field != null && !field.IsInitOnly && (field.FieldType.IsPrimitive || field.FieldType == typeof(string)))
+                {
+                    field.SetValue(this, Convert.ChangeType(values[0].Trim(), field.FieldType, System.Globalization.CultureInfo.InvariantCulture));
+                    Raise(name, field.GetValue(this));
+                }
+                else
+                    lock (_values) { _values[name] = Array.ConvertAll(values, v => (object)v.Trim()); }
+            }
+        }
+
         public int Connect(string ip)
         {
             Ip = ip ?? "";
             ConnectionNumber++;
             Connected = true;
             Raise("Connection", true);
+            LoadSettings();
             return 0;
         }
 
@@ -161,6 +205,7 @@ namespace FennoRex
         {
             Jog(0, 0, false);
             Connected = false;
+            lock (_subscriptions) { _subscriptions.Clear(); }
             Raise("Connection", false);
         }
 
@@ -228,9 +273,18 @@ namespace FennoRex
                 case "FileSaveFlag": lock (_values) { _values["FileSaveFlag"] = new object[] { 0 }; } return true;
                 case "RmtIoSubMode": RmtIoSubMode = Convert.ToInt32(value); return true;
                 case "RmtIoStopEnableState": RmtIoStopEnableState = Convert.ToInt32(value); return true;
-                case "EmgeStopOn": EmergencyStop = true; Raise("EmergencyStop", true); return true;
-                case "EmgeStopOff": EmergencyStop = false; Raise("EmergencyStop", false); return true;
+                case "EmgeStopOn": EmergencyStop = true; Raise("EmergencyStop", true); SetErrorId(EmergencyStopAlarm); return true;
+                case "EmgeStopOff": EmergencyStop = false; Raise("EmergencyStop", false); SetErrorId(0); return true;
+                case "ErrorRecordFile": WriteErrorRecord(Convert.ToString(value)); return true;
+                case "HisWarning": ClearErrorRecord(); return true;
+                case "ReConectReadSysData": WriteVerInfo(); return true;
                 case "SyncProjectInfo": SyncProject(Convert.ToString(value)); return true;
+                case "UdpSendTo": Subscribe((byte[])value); return true;
+                case "StartMove": RunProgram(); return true;
+                case "StopMove": StopProgram(); return true;
+                case "OneStepAhead": StepProgram(); return true;
+                case "AllTasksBackToStartLine":
+                case "TaskBackStartLine": ProgramBackToStart(); return true;
                 case "MaintenanceDataClear": ClearValues("MaintenanceUsage/"); return true;
                 case "StartupBackupConfigure": BackupConfigure(); return true;
                 case "SampleDuty": StartSampling(); return false;
@@ -287,6 +341,8 @@ namespace FennoRex
                 _values["ActiveProjectDir"] = new object[] { Path.GetFileName(rel.TrimEnd('/')) };
                 _values["ProjectParserFlag"] = new object[] { (sbyte)1 };
             }
+            ProjectFolder = MapPath(rel);
+            LoadProgram();
         }
 
         private static void CopyTree(string src, string dest)
@@ -302,6 +358,7 @@ namespace FennoRex
         {
             if (!Connected) return ErrNotConnected;
             lock (_commands) { _commands.Add(new KeyValuePair<string, object[]>(key, args)); }
+            if (key == "EthCommonOperation") return EthCommonOperation(args);
             if (!Apply(key, args.Length > 0 ? args[0] : null))
                 Raise(key, args);
             return 0;
@@ -322,6 +379,7 @@ namespace FennoRex
                 case "CoordType": state = CoordType; break;
                 case "RmtIoSubMode": state = RmtIoSubMode; break;
                 case "RmtIoStopEnableState": state = RmtIoStopEnableState; break;
+                case "SubscribeData": state = NextSubscribeFrame(); break;
                 case "CtlAuthority": state = ControlAuthority; break;
                 default: if (PasswordName(key) != null) state = ReadPassword(PasswordName(key)); break;
             }
@@ -339,6 +397,7 @@ namespace FennoRex
 
         public bool Has(string key)
         {
+            if (key == "SubscribeData") return HasSubscriptions;
             if (PasswordName(key) != null) return ReadPassword(PasswordName(key)) != null;
             lock (_values) { return _values.ContainsKey(key); }
         }
