@@ -407,9 +407,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         }
 
         /// <summary>
-        /// Hangs the project's files under its tree node: the point files under 全局位置点位, the main
-        /// program under the main task, each task's entry program under its task node (Task_n[...]) and
-        /// the other programs under 公共; nodes of files the project no longer has go.
+        /// Hangs the project's files under its tree node: the point files (the default P.pts first) under
+        /// 全局位置点位, the main program under the main task, each task's entry program under its task node
+        /// (Task_n[...]) and the other programs under 公共; nodes of files the project no longer has go.
         /// </summary>
         public void RefreshProramFileNodes()
         {
@@ -419,7 +419,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 Workstation.SetNodeName(project.SelfId.Value, ProjectName + DTOTools.GTR("[工程]"));
                 string main = Core.Project.DEFAULT_MAIN_PROGRAM_FILE_NAME;
                 SetFileNodes(Workstation.GetChildNodeDataBy(project, (uint)NodeItemType.GLOBAL_ROBOT_POINTS),
-                    (uint)NodeItemType.GLOBAL_ROBOT_POINTS_FILE, Data.RobPointFiles, 26);
+                    (uint)NodeItemType.GLOBAL_ROBOT_POINTS_FILE, new[] { GlobalPositionVars.DefaultFileName }.Union(Data.RobPointFiles), 26);
                 SetFileNodes(Workstation.GetChildNodeDataBy(project, (uint)NodeItemType.MAIN_TASK),
                     (uint)NodeItemType.PROGRAM_FILE, Data.ProgramFiles.Where(f => f == main), 4);
                 foreach (WorkstationNodeData task in Workstation.GetChildNodeDatas(project).Where(n => n.NodeType == (uint)NodeItemType.PLC_TASK))
