@@ -100,6 +100,9 @@ namespace RobotLab.Tests
             RcInterpreter.Inst();
             // The window's workstation tree registers itself; a stand-in another test left would be found instead.
             ServiceLocator.Instance().RemoveService<IWorkstationViewPresenterService>();
+            // So does its main presenter, whose context the pages send to (one another test left would send to a
+            // thread that no longer runs).
+            ServiceLocator.Instance().RemoveService<IMainViewPresenterService>();
             _main = new FrameMain(new string[0]);
             _main.Show();
             Pump(1000);
