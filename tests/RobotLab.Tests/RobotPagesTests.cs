@@ -43,11 +43,15 @@ namespace RobotLab.Tests
         /// opened from the workstation tree.</summary>
         private ParameterSettingsView OpenWindow(params (string, object)[] settings)
         {
+            // A real controller (an earlier test may leave a virtual one chosen).
+            MController.GetInstance().GetConnection().Disconnect();
+            MController.GetInstance().MSetControllerType(0);
+            MController.GetInstance().MSetVCRootLocation("");
             FrameMain main = _ide.Start();
             _controller = ControllerManager.GetActiveController();
             Task<bool> connect = _controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false, true);
-            while (!connect.IsCompleted) Pump(50);
-            Assert.True(connect.Result);
+            for (int i = 0; i < 400 && !connect.IsCompleted; i++) Pump(50);
+            Assert.True(connect.IsCompleted && connect.Result);
             // Control at this software (DralaRaLab), as the control switch leaves it.
             _vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
             _controller.CtrlAuthority.Authority = M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
