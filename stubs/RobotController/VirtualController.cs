@@ -37,6 +37,10 @@ namespace FennoRex
         {
             { "TransforFileFlag", new object[] { (short)0 } },
             { "BackupStatus", new object[] { 0 } },
+            // The controller's slave buses: the newer Modbus address table (EtherNet/IP and PROFINET slaves
+            // offered) and an EtherCAT slave card installed (bit 0).
+            { "ModbusAddrType", new object[] { (byte)1 } },
+            { "BusInstall", new object[] { 1u } },
         };
         private readonly List<KeyValuePair<string, object[]>> _commands = new List<KeyValuePair<string, object[]>>();
 
@@ -90,7 +94,17 @@ namespace FennoRex
             Tuple.Create("ZH-CN", "简体中文", true),
             Tuple.Create("EN", "English", true),
         };
-        public string CurrentLanguage = "ZH-CN";
+        /// <summary>The current language; the controller keeps it across starts, in the file CurrentLanguage of its folder.</summary>
+        public string CurrentLanguage
+        {
+            get
+            {
+                string file = Path.Combine(Root, "CurrentLanguage");
+                return _currentLanguage ?? (_currentLanguage = File.Exists(file) ? File.ReadAllText(file).Trim() : "ZH-CN");
+            }
+            set { File.WriteAllText(Path.Combine(Root, "CurrentLanguage"), _currentLanguage = value); }
+        }
+        private string _currentLanguage;
         public string CooperateMechUnitName = "";
         public ushort ElectricBoxType;
         public bool VisionCalibrating;
@@ -191,6 +205,7 @@ namespace FennoRex
         {
             Jog(0, 0, false);
             Connected = false;
+            lock (_subscriptions) { _subscriptions.Clear(); }
             Raise("Connection", false);
         }
 
@@ -247,8 +262,9 @@ namespace FennoRex
         {
             switch (key)
             {
-                case "Mode":
-                case "ChangeMode": RunMode = Convert.ToInt32(value); Raise("RunMode", RunMode); return true;
+                case "Mode": RunMode = Convert.ToInt32(value); Raise("RunMode", RunMode); return true;
+                // The mode switch's codes are 1 teach and 3 play-back; the run mode reads play-back as 2.
+                case "ChangeMode": RunMode = Convert.ToInt32(value) == 3 ? 2 : Convert.ToInt32(value); Raise("RunMode", RunMode); return true;
                 case "CoordType": CoordType = Convert.ToInt32(value); Raise("CoordType", CoordType); return true;
                 case "ElecMachiEnable": ServoEnabled = Convert.ToInt64(value) != 0; Raise("ServoEnabled", ServoEnabled); return true;
                 case "MechaLock": MechLock = Convert.ToInt64(value) != 0; Raise("MechLock", MechLock); return true;
@@ -257,9 +273,18 @@ namespace FennoRex
                 case "FileSaveFlag": lock (_values) { _values["FileSaveFlag"] = new object[] { 0 }; } return true;
                 case "RmtIoSubMode": RmtIoSubMode = Convert.ToInt32(value); return true;
                 case "RmtIoStopEnableState": RmtIoStopEnableState = Convert.ToInt32(value); return true;
-                case "EmgeStopOn": EmergencyStop = true; Raise("EmergencyStop", true); return true;
-                case "EmgeStopOff": EmergencyStop = false; Raise("EmergencyStop", false); return true;
+                case "EmgeStopOn": EmergencyStop = true; Raise("EmergencyStop", true); SetErrorId(EmergencyStopAlarm); return true;
+                case "EmgeStopOff": EmergencyStop = false; Raise("EmergencyStop", false); SetErrorId(0); return true;
+                case "ErrorRecordFile": WriteErrorRecord(Convert.ToString(value)); return true;
+                case "HisWarning": ClearErrorRecord(); return true;
+                case "ReConectReadSysData": WriteVerInfo(); return true;
                 case "SyncProjectInfo": SyncProject(Convert.ToString(value)); return true;
+                case "UdpSendTo": Subscribe((byte[])value); return true;
+                case "StartMove": RunProgram(); return true;
+                case "StopMove": StopProgram(); return true;
+                case "OneStepAhead": StepProgram(); return true;
+                case "AllTasksBackToStartLine":
+                case "TaskBackStartLine": ProgramBackToStart(); return true;
                 case "MaintenanceDataClear": ClearValues("MaintenanceUsage/"); return true;
                 case "StartupBackupConfigure": BackupConfigure(); return true;
                 case "SampleDuty": StartSampling(); return false;
@@ -316,6 +341,8 @@ namespace FennoRex
                 _values["ActiveProjectDir"] = new object[] { Path.GetFileName(rel.TrimEnd('/')) };
                 _values["ProjectParserFlag"] = new object[] { (sbyte)1 };
             }
+            ProjectFolder = MapPath(rel);
+            LoadProgram();
         }
 
         private static void CopyTree(string src, string dest)
@@ -331,6 +358,7 @@ namespace FennoRex
         {
             if (!Connected) return ErrNotConnected;
             lock (_commands) { _commands.Add(new KeyValuePair<string, object[]>(key, args)); }
+            if (key == "EthCommonOperation") return EthCommonOperation(args);
             if (!Apply(key, args.Length > 0 ? args[0] : null))
                 Raise(key, args);
             return 0;
@@ -351,6 +379,7 @@ namespace FennoRex
                 case "CoordType": state = CoordType; break;
                 case "RmtIoSubMode": state = RmtIoSubMode; break;
                 case "RmtIoStopEnableState": state = RmtIoStopEnableState; break;
+                case "SubscribeData": state = NextSubscribeFrame(); break;
                 case "CtlAuthority": state = ControlAuthority; break;
                 default: if (PasswordName(key) != null) state = ReadPassword(PasswordName(key)); break;
             }
@@ -368,6 +397,7 @@ namespace FennoRex
 
         public bool Has(string key)
         {
+            if (key == "SubscribeData") return HasSubscriptions;
             if (PasswordName(key) != null) return ReadPassword(PasswordName(key)) != null;
             lock (_values) { return _values.ContainsKey(key); }
         }

@@ -74,6 +74,8 @@ namespace RobotLab.Tests
                     services.Remove(entry.Key);
             foreach (var entry in _services) services[entry.Key] = entry.Value;
             DocumentControlFactory.Parent = null;
+            // A window closed by its test marked the process as closing, which ends the controller's receivers.
+            EnvironmentInitializer.Closing = false;
             _restoreEvents.ForEach(restore => restore());
             Environment.CurrentDirectory = _cwd;
         }
@@ -304,7 +306,7 @@ namespace RobotLab.Tests
                 FennoRex.VirtualControllerRuntime.Stop("controller");
                 FennoRex.VirtualControllerRuntime.Stop("dsp_Six");
                 MController.GetInstance().MSetControllerType(0);
-                Directory.Delete(vcRoot, true);
+                if (Directory.Exists(vcRoot)) Directory.Delete(vcRoot, true);
             }
         }
         /// <summary>J35 data sampling and listening from PHM -> 数据采集: the controller records its joint state while

@@ -141,59 +141,6 @@ namespace RobotLab.Tests
         }
 
         /// <summary>
-        /// J25: on the slave-bus switch page (外设配置 → 从站总线配置 → 开关设置) the controller is switched on as an
-        /// EtherNet/IP slave; the setting is on the controller when read back.
-        /// </summary>
-        [Fact]
-        public async Task EthernetIpSlaveSwitchedOnFromThePageIsOnTheController()
-        {
-            Controller controller = await ConnectedController();
-            controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
-            FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
-            var manager = controller.RobotCollect.CurrentRobot.GetFieldBusSwitchManager();
-            // The controller on the bus address table that offers EtherNet/IP, every slave bus switched off.
-            var start = new FieldBusSwitchCfgIo();
-            start.ModbusParaConfig.ModbusAddrType = ModbusAddrType.MODBUS_70XI_ADDRESS;
-            foreach (FieldBusType bus in new[] { FieldBusType.Modbus, FieldBusType.EthernetIp, FieldBusType.EtherCATSlave, FieldBusType.Profinet })
-                Assert.True(manager.WriteParam(start, bus));
-            SynchronizationContext previous = SynchronizationContext.Current;
-            var posts = new PostQueue();
-            WindowsFormsSynchronizationContext.AutoInstall = false;
-            SynchronizationContext.SetSynchronizationContext(posts);
-            try
-            {
-                using (var form = new Form())
-                {
-                    var view = new FieldBusSwitchCfgView(new DocumentInfo { Name = "开关设置", Tag = controller });
-                    form.Controls.Add(view);
-                    form.Show();
-                    posts.RunFor(300);
-
-                    var tabs = Find<DevExpress.XtraTab.XtraTabControl>(view, "xtraTabControl1");
-                    var page = tabs.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().First(p => p.Name == "EthernetIpTab");
-                    tabs.SelectedTabPage = page;
-                    Application.DoEvents();
-                    Assert.Equal(FieldBusType.EthernetIp, view.GetCurBusTypeTab());
-                    var eip = Find<ToggleSwitch>(page, "eipSwitch");
-                    Assert.False(eip.IsOn);
-                    eip.IsOn = true;
-                    view.SaveData(controller);
-
-                    var read = new FieldBusSwitchCfgIo();
-                    Assert.True(manager.ReadParam(ref read, false));
-                    Assert.Equal(1, (int)read.EthernetIPPara.ActiveCmd);
-                }
-            }
-            finally
-            {
-                SynchronizationContext.SetSynchronizationContext(previous);
-                WindowsFormsSynchronizationContext.AutoInstall = true;
-                FennoRex.VirtualController.Instance.ControlAuthority = 0;
-                controller.Disconnect(false);
-            }
-        }
-
-        /// <summary>
         /// J23: a label typed for a standard output in the project's I/O labels (标签 → I/O标签) is saved at once
         /// to the project's Data\Labels.jsn.
         /// </summary>
@@ -251,7 +198,7 @@ namespace RobotLab.Tests
         /// <summary>The UI thread's post queue as a view sees it (SynchronizationContext.Current when it is made),
         /// run by the test on its own thread: the posts of Mono's forms context go to the thread that made it
         /// first, which need not be the test's.</summary>
-        private sealed class PostQueue : SynchronizationContext
+        internal sealed class PostQueue : SynchronizationContext
         {
             private readonly ConcurrentQueue<Action> _posts = new ConcurrentQueue<Action>();
 
@@ -270,7 +217,7 @@ namespace RobotLab.Tests
         }
 
         /// <summary>Double-clicks a cell of a grid as the mouse does.</summary>
-        private static void DoubleClickCell(DevExpress.XtraGrid.GridControl grid, string column, int row)
+        internal static void DoubleClickCell(DevExpress.XtraGrid.GridControl grid, string column, int row)
         {
             DataGridView dgv = grid.Grid;
             var args = new DataGridViewCellMouseEventArgs(dgv.Columns[column].Index, row, 1, 1, new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0));
@@ -285,7 +232,7 @@ namespace RobotLab.Tests
         public async Task DoubleClickedOutputIsSwitchedOnAtTheController()
         {
             Controller controller = await ConnectedController();
-            FennoRex.VirtualController.Instance.Remove("FieldBusOutputBitStatus");
+            FennoRex.VirtualController.Instance.Remove("FieldBusOutputStatus/");
             FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
             DataSerManage.Inst().MChangeMode((int)M_RunMode.RUN_MODE_TEACH);
             SynchronizationContext previous = SynchronizationContext.Current;
@@ -308,8 +255,7 @@ namespace RobotLab.Tests
 
                     view.MainGridView.FocusedRowHandle = 3;
                     DoubleClickCell(view.GridControl, MonitorIoColumnHeaderStr.StatusName, 3);
-                    Assert.Equal(3, FennoRex.VirtualController.Instance.Read<int>("FieldBusOutputBitStatus", 0));
-                    Assert.Equal(1, FennoRex.VirtualController.Instance.Read<int>("FieldBusOutputBitStatus", 1));
+                    Assert.Equal(1 << 3, FennoRex.VirtualController.Instance.Read<int>("FieldBusOutputStatus/0"));
                 }
             }
             finally

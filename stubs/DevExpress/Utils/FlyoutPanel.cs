@@ -35,6 +35,8 @@ namespace DevExpress.Utils
             Control owner = OwnerControl ?? Parent;
             HidePopup(true);
             Parent?.Controls.Remove(this);
+            // In the popup the panel fills its host; where it stood before does not move it inside.
+            Location = Point.Empty;
             Visible = true;
             var host = new ToolStripControlHost(this) { AutoSize = false, Size = Size, Margin = Padding.Empty, Padding = Padding.Empty };
             dropDown = new ToolStripDropDown { AutoClose = Options.CloseOnOuterClick, Padding = Padding.Empty, DropShadowEnabled = false };
@@ -54,6 +56,8 @@ namespace DevExpress.Utils
             Point location = PopupLocation(owner);
             if (owner != null && owner.IsHandleCreated) shown.Show(owner, location);
             else shown.Show(owner?.PointToScreen(location) ?? location);
+            // The content scales to the screen's font once shown; the popup grows to hold it.
+            foreach (Control c in Controls) Size = host.Size = new Size(Math.Max(Width, c.Right), Math.Max(Height, c.Bottom));
             Shown?.Invoke(this, EventArgs.Empty);
         }
 

@@ -27,6 +27,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private DataGridView dgv;
         private int initCount;
         private bool building;
+        private bool checkReverting;
         private int lastFocusedRow = GridControl.InvalidRowHandle;
         private GridColumn lastFocusedColumn;
         private int topRowIndex;
@@ -1094,10 +1095,21 @@ namespace DevExpress.XtraGrid.Views.Grid
             GridColumn col = ColumnOf(e.ColumnIndex);
             if (col == null) return;
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, col, GetRowCellValue(e.RowIndex, col)));
-            // A check cell the user edited: the vendor's in-place check editor raises its column editor's CheckedChanged.
-            if (col.ColumnEdit is RepositoryItemCheckEdit check && dgv.CurrentCell != null
+            // A check cell the user clicked: the vendor's in-place check editor raises its column editor's Click while it
+            // still holds the state before the click, then toggles from what the handler left (a handler may set it)
+            // and raises CheckedChanged.
+            if (col.ColumnEdit is RepositoryItemCheckEdit check && !checkReverting && dgv.CurrentCell != null
                 && dgv.CurrentCell.RowIndex == e.RowIndex && dgv.CurrentCell.ColumnIndex == e.ColumnIndex)
-                check.RaiseCheckedChanged(new CheckEdit { Checked = Equals(dgv.CurrentCell.Value, true) }, EventArgs.Empty);
+            {
+                bool value = Equals(dgv.CurrentCell.Value, true);
+                var editor = new CheckEdit { Checked = !value };
+                check.RaiseClick(editor, EventArgs.Empty);
+                editor.Checked = !editor.Checked;
+                checkReverting = editor.Checked != value;
+                try { if (checkReverting) dgv.CurrentCell.Value = editor.Checked; }
+                finally { checkReverting = false; }
+                check.RaiseCheckedChanged(editor, EventArgs.Empty);
+            }
         }
 
         private void Dgv_DataError(object sender, DataGridViewDataErrorEventArgs e)
@@ -1138,6 +1150,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         private void Dgv_MouseDown(object sender, MouseEventArgs e)
         {
             SyncMultiSelect();
+            // A right press focuses the row under the mouse, before the control's own mouse events are raised.
+            GridHitInfo hit = e.Button == MouseButtons.Right ? CalcHitInfo(e.Location) : null;
+            if (hit != null && hit.InRow && IsValidRowHandle(hit.RowHandle) && !IsRowSelected(hit.RowHandle)) FocusedRowHandle = hit.RowHandle;
             MouseDown?.Invoke(this, e);
         }
         private void Dgv_MouseMove(object sender, MouseEventArgs e) => MouseMove?.Invoke(this, e);
@@ -1150,7 +1165,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             MouseUp?.Invoke(this, e);
             if (e.Button != MouseButtons.Right) return;
             GridHitInfo hit = CalcHitInfo(e.Location);
-            if (hit.InRow && IsValidRowHandle(hit.RowHandle) && !IsRowSelected(hit.RowHandle)) FocusedRowHandle = hit.RowHandle;
             GridMenuType type = hit.InRowCell ? GridMenuType.Row : hit.InColumn ? GridMenuType.Column : GridMenuType.User;
             var menu = new GridViewMenu(this);
             var a = new PopupMenuShowingEventArgs(type, menu, hit, e.Location);
