@@ -236,6 +236,8 @@ namespace FennoRex
                 case "SyncProjectInfo": SyncProject(Convert.ToString(value)); return true;
                 case "MaintenanceDataClear": ClearValues("MaintenanceUsage/"); return true;
                 case "StartupBackupConfigure": BackupConfigure(); return true;
+                // A factory reset (the default-value mark 1 while restoring) is done at once: the mark reads 0 again.
+                case "DefValueMark": lock (_values) { _values["DefValueMark"] = new object[] { 0 }; } return true;
                 case "SampleDuty": StartSampling(); return false;
                 default: return false;
             }

@@ -297,29 +297,5 @@ namespace RobotLab.Tests
                 actions.CustomActionDelete(1);
             }
         }
-
-        [Fact]
-        public async Task Debug()
-        {
-            ParameterSettingsView window = await OpenWindow();
-            TreeList tree = StartWindowTests.Field<TreeList>(window, "treeList");
-            string log = System.IO.Path.Combine(Environment.CurrentDirectory, "Log", "AppException.log");
-            foreach (string caption in Environment.GetEnvironmentVariable("PAGES").Split(','))
-            {
-                long len = System.IO.File.Exists(log) ? new System.IO.FileInfo(log).Length : 0;
-                Control page = null;
-                try { page = Page(window, caption); } catch (Exception e) { Console.WriteLine("PAGE " + caption + " THROWS " + e); }
-                Console.WriteLine("PAGE " + caption + " -> " + page?.GetType().Name);
-                if (page != null && Environment.GetEnvironmentVariable("DUMP") == "1") Dump(page, "   ");
-                if (System.IO.File.Exists(log) && new System.IO.FileInfo(log).Length > len)
-                    using (var f = System.IO.File.OpenRead(log)) { f.Seek(len, System.IO.SeekOrigin.Begin); Console.WriteLine(new System.IO.StreamReader(f).ReadToEnd().Split('\n').Take(12).Aggregate((a, b) => a + "\n" + b)); }
-            }
-        }
-
-        private static void Dump(Control c, string indent)
-        {
-            Console.WriteLine($"{indent}{c.GetType().Name} {c.Name} vis={c.Visible} {c.Bounds}");
-            foreach (Control i in c.Controls) Dump(i, indent + "  ");
-        }
     }
 }
