@@ -19,8 +19,8 @@ namespace Braneza.DralaRaLab.BLL.Config
         public string RobotName { get; set; } = "";
         /// <summary>默认机器人本体型号</summary>
         public string RobotStructName { get; set; } = "";
-        /// <summary>默认机器人类型(M_RBTTYPE_E)</summary>
-        public int RobotType { get; set; }
+        /// <summary>默认机器人类型(M_RBTTYPE_E)：六轴机器人</summary>
+        public int RobotType { get; set; } = 6;
         /// <summary>最近打开的工程路径</summary>
         public string DefaultPath { get; set; } = "";
         /// <summary>最近打开/保存的文件路径</summary>
@@ -93,6 +93,20 @@ namespace Braneza.DralaRaLab.BLL.Config
             if (string.IsNullOrWhiteSpace(Data.DefaultFilePath)) return defaultDir;
             string dir = Path.GetDirectoryName(Data.DefaultFilePath);
             return Directory.Exists(dir) ? dir : defaultDir;
+        }
+
+        /// <summary>
+        /// 解决方案变化: 打开的解决方案记入最近列表末尾并保存，然后通知(关闭时全名为空)
+        /// </summary>
+        public static void ChangeSolution(string fullName)
+        {
+            if (!string.IsNullOrWhiteSpace(fullName))
+            {
+                Data.RecentRcSolutionFullNames.RemoveAll(name => string.Equals(name, fullName, StringComparison.OrdinalIgnoreCase));
+                Data.RecentRcSolutionFullNames.Add(fullName);
+                Save();
+            }
+            SolutionChanged?.Invoke(fullName ?? "", System.EventArgs.Empty);
         }
 
         /// <summary>
