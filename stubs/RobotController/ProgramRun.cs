@@ -111,7 +111,7 @@ namespace FennoRex
         {
             lock (_run)
             {
-                string prj = Directory.GetFiles(ProjectFolder, "*.prj").FirstOrDefault();
+                string prj = Directory.Exists(ProjectFolder) ? Directory.GetFiles(ProjectFolder, "*.prj").FirstOrDefault() : null;
                 var data = prj == null ? null : new JavaScriptSerializer().Deserialize<Dictionary<string, object>>(File.ReadAllText(prj));
                 object files;
                 _program = data != null && data.TryGetValue("ProgramFiles", out files) && files is System.Collections.ArrayList && ((System.Collections.ArrayList)files).Count > 0
