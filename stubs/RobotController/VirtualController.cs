@@ -231,12 +231,12 @@ namespace FennoRex
                 case "EmgeStopOn": EmergencyStop = true; Raise("EmergencyStop", true); return true;
                 case "EmgeStopOff": EmergencyStop = false; Raise("EmergencyStop", false); return true;
                 case "SyncProjectInfo": SyncProject(Convert.ToString(value)); return true;
-                case "UdpSendTo": Subscribe((byte[])value); return true;
-                case "StartMove": RunProgram(); return true;
-                case "StopMove": StopProgram(); return true;
-                case "OneStepAhead": StepProgram(); return true;
+                case "UdpSendTo": Subscribe((byte[])value); return false;
+                case "StartMove": RunProgram(); return false;
+                case "StopMove": StopProgram(); return false;
+                case "OneStepAhead": StepProgram(); return false;
                 case "AllTasksBackToStartLine":
-                case "TaskBackStartLine": ProgramBackToStart(); return true;
+                case "TaskBackStartLine": ProgramBackToStart(); return false;
                 case "MaintenanceDataClear": ClearValues("MaintenanceUsage/"); return true;
                 case "StartupBackupConfigure": BackupConfigure(); return true;
                 case "SampleDuty": StartSampling(); return false;
