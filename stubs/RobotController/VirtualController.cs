@@ -280,12 +280,12 @@ namespace FennoRex
                 case "HisWarning": ClearErrorRecord(); return true;
                 case "ReConectReadSysData": WriteVerInfo(); return true;
                 case "SyncProjectInfo": SyncProject(Convert.ToString(value)); return true;
-                case "UdpSendTo": Subscribe((byte[])value); return true;
-                case "StartMove": RunProgram(); return true;
-                case "StopMove": StopProgram(); return true;
-                case "OneStepAhead": StepProgram(); return true;
+                case "UdpSendTo": Subscribe((byte[])value); return false;
+                case "StartMove": RunProgram(); return false;
+                case "StopMove": StopProgram(); return false;
+                case "OneStepAhead": StepProgram(); return false;
                 case "AllTasksBackToStartLine":
-                case "TaskBackStartLine": ProgramBackToStart(); return true;
+                case "TaskBackStartLine": ProgramBackToStart(); return false;
                 case "MaintenanceDataClear": ClearValues("MaintenanceUsage/"); return true;
                 case "StartupBackupConfigure": BackupConfigure(); return true;
                 // A factory reset (the default-value mark 1 while restoring) is done at once: the mark reads 0 again.
