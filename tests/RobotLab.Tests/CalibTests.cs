@@ -90,7 +90,7 @@ namespace RobotLab.Tests
             ControllerManager.RobotControllers.Clear();
             var vc = FennoRex.VirtualController.Instance;
             vc.Command("EmgeStopOff");
-            vc.ControlAuthority = 0;
+            vc.ControlAuthority = 1;
             vc.CabinetType = 1;
         }
 

@@ -191,7 +191,7 @@ namespace RobotLab.Tests
             finally
             {
                 ServiceLocator.Instance().RemoveService<ITabbedControlViewPresenterService>();
-                FennoRex.VirtualController.Instance.ControlAuthority = 0;
+                FennoRex.VirtualController.Instance.ControlAuthority = 1;
                 Environment.SetEnvironmentVariable("RobotControllerRoot", null);
                 Directory.Delete(root, true);
                 Directory.Delete(dir, true);

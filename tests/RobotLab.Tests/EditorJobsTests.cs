@@ -263,12 +263,9 @@ namespace RobotLab.Tests
                 MelraLia.DataSerManage.Inst().MChangeMode((int)MelraLia.M_RunMode.RUN_MODE_TEACH);
                 if (!controller.IsEnabled()) controller.SetEnable();
                 Field<BarItem>(_main, "barButtonBuild").PerformClick();
-                // What the sync dialog (同步到控制器, J10) hands on: the project file, programs and points; the sync wants
-                // control at this PC software (018 AuthorityVerify), debugging at the teach pad (ControllerDebugger).
+                // What the sync dialog (同步到控制器, J10) hands on: the project file, programs and points.
                 var parsed = MelraLia.M_RcProjectParseState.Err;
-                FennoRex.VirtualController.Instance.ControlAuthority = (int)MelraLia.M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
                 Assert.True(project.SynProjectToController(new sbyte[] { 1, 1, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0 }, ref parsed));
-                FennoRex.VirtualController.Instance.ControlAuthority = (int)MelraLia.M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
                 Assert.Equal(4, MainTask(controller, t => t.StartLineNum == 4).StartLineNum);
 
                 DoubleClick("main.pro");
@@ -297,7 +294,7 @@ namespace RobotLab.Tests
                 if (controller.IsEnabled()) controller.SetEnable();
                 controller.Disconnect(false);
                 var vc = FennoRex.VirtualController.Instance;
-                vc.ControlAuthority = 0;
+                vc.ControlAuthority = 1;
                 vc.ProjectFolder = null;
                 foreach (string key in new[] { "TaskRunInfo[", "ProjectParserFlag", "ActiveProjectDir", "BreakpointsContent" }) vc.Remove(key);
                 Environment.SetEnvironmentVariable("RobotControllerRoot", null);

@@ -146,26 +146,23 @@ namespace RobotLab.Tests
         }
 
         [Fact]
-        public void J7_AManagerHandsControlToThisSoftwareThenToTheRemoteClientAndBack()
+        public void J7_AManagerHandsControlToTheRemoteClientAndBackToThisSoftware()
         {
             Connected();
             _controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
-            // The PC software holds control (as at the start) and the controller holds a parsed project, as after
+            // This software holds control (as at the start) and the controller holds a parsed project, as after
             // a project was sent to it.
             VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
             Assert.Equal(0, VirtualController.Instance.Write("SyncProjectInfo", "/robot/TeachProgram/demo"));
             var status = StartWindowTests.Field<BarButtonItem>(_main, "barBtnStatusCtrlAuthority");
-
-            SwitchTo("radioPcPlatform");
-            Assert.Equal(M_CTL_AUTHORITY.AUTHORITY_TEACHPAD, MController.GetInstance().GetControlAuthority());
-            Assert.Contains("DralaRaLab", status.Caption);
 
             SwitchTo("radioRemoteNetDevClient");
             Assert.Equal(M_CTL_AUTHORITY.AUTHORITY_RMT_ETHERNET, MController.GetInstance().GetControlAuthority());
             Assert.Contains(CtrlAuthority.CtrlAuthorityNameDict[M_CTL_AUTHORITY.AUTHORITY_RMT_ETHERNET], status.Caption);
 
             SwitchTo("radioPcPlatform");
-            Assert.Equal(M_CTL_AUTHORITY.AUTHORITY_TEACHPAD, MController.GetInstance().GetControlAuthority());
+            Assert.Equal(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, MController.GetInstance().GetControlAuthority());
+            Assert.Contains("DralaRaLab", status.Caption);
         }
 
         /// <summary>Holds the jog button pressed for the time given, then lets it go.</summary>

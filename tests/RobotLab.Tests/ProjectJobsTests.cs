@@ -45,7 +45,7 @@ namespace RobotLab.Tests
         {
             ControllerManager.GetActiveController().GetDefaultRcProject().Close(false);
             Environment.SetEnvironmentVariable("RobotControllerRoot", null);
-            _vc.ControlAuthority = 0;
+            _vc.ControlAuthority = 1;
             _controller?.Disconnect(false);
             _ide.Dispose();
             IdeConfig.Data.RecentRcSolutionFullNames = _recent;

@@ -89,6 +89,11 @@ namespace RobotLab.Tests
         /// <summary>Program.Main's steps after its checks, then the main window shown as Application.Run shows it.</summary>
         internal FrameMain Start()
         {
+            // Mono's WindowsFormsSynchronizationContext sends to one control made on the first thread that used it;
+            // xunit may run this test on another thread, and a Send to a thread that pumps no more never returns.
+            var sendTo = new Control();
+            sendTo.CreateControl();
+            typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, sendTo);
             IdeConfig.Refresh();
             var lang = MController.GetInstance().GetLanguage().GetLanguage();
             Assert.True(lang.IsInit);

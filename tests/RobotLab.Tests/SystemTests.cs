@@ -135,7 +135,7 @@ namespace RobotLab.Tests
             }
             finally
             {
-                FennoRex.VirtualController.Instance.ControlAuthority = 0;
+                FennoRex.VirtualController.Instance.ControlAuthority = 1;
                 controller.Disconnect(false);
             }
         }
@@ -262,7 +262,7 @@ namespace RobotLab.Tests
             {
                 SynchronizationContext.SetSynchronizationContext(previous);
                 WindowsFormsSynchronizationContext.AutoInstall = true;
-                FennoRex.VirtualController.Instance.ControlAuthority = 0;
+                FennoRex.VirtualController.Instance.ControlAuthority = 1;
                 controller.Disconnect(false);
             }
         }

@@ -112,7 +112,7 @@ namespace RobotLab.Tests
             }
             finally
             {
-                FennoRex.VirtualController.Instance.ControlAuthority = 0;
+                FennoRex.VirtualController.Instance.ControlAuthority = 1;
                 Environment.SetEnvironmentVariable("RobotControllerRoot", null);
                 Directory.Delete(root, true);
             }
