@@ -214,7 +214,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
             Controller controller = BLL.ControllerManager.ControllerManager.GetActiveController();
             int mode = controller.RunMode();
 
-            if (controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
+            // The authority the controller holds is read anew (and shown in the status bar): the one kept is
+            // the last connection's, or none.
+            if (controller.CtrlAuthority.GetAuthority() != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
             {
                 UpdateUiShowingStrategy(mode == (int)M_RunMode.RUN_MODE_REAPPEAR
                     ? "RunUnCtrlAuthorityMenuStrategy"

@@ -82,32 +82,46 @@ namespace RobotLab.Tests
             Func<string> label = () => (string)node["Name"];
             var panel = All(main).OfType<RobotControllerStateView>().Single();
             Func<string> panelShows = () => Field<AccordionControlElement>(panel, "conectState").Text;
+            var status = Field<BarButtonItem>(main, "barBtnStatusCtrlAuthority");
             // An entry of the controller node's context menu, as the tree runs it on the node.
-            Func<string> state = () => label() + " | " + panelShows() + " | " + Output(main);
+            Func<string> state = () => label() + " | " + panelShows() + " | " + status.Caption + " | " + Output(main);
             Action<string> tree = item => workstation.OnExecuteWorkstationContext(null, new Braneza.DralaRaLab.BLL.EventArgs.WorkstationContextEventArgs(
                 controller.ContextManager.GetOperation()[item], workstation.WorkstationNodes.Rows.IndexOf(node)));
 
-            tree("属性");
-            var page = All(main).OfType<RobotControllerAttrView>().Single();
-            page.Ip = "192.0.2.10";
-            Field<SimpleButton>(page, "Btn_Connect").PerformClick();
-            Until(() => label() == "控制器[192.0.2.10;已连接]" && panelShows() == "已连接", state);
+            int authority = _vc.ControlAuthority;
+            M_CTL_AUTHORITY kept = controller.CtrlAuthority.Authority;
+            try
+            {
+                // The controller gives this software control (as at its start); the IDE has read none yet (as at its start).
+                _vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
+                controller.CtrlAuthority.Authority = M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
+                tree("属性");
+                var page = All(main).OfType<RobotControllerAttrView>().Single();
+                page.Ip = "192.0.2.10";
+                Field<SimpleButton>(page, "Btn_Connect").PerformClick();
+                Until(() => label() == "控制器[192.0.2.10;已连接]" && panelShows() == "已连接" && status.Caption == "[控制权: DralaRaLab]", state);
 
-            tree("断开");
-            Until(() => label() == "控制器[192.0.2.10;未连接]" && panelShows() == "断开", state);
-            Until(() => page.Ip == "192.0.2.10" && page.Port == 3333, state);
+                tree("断开");
+                Until(() => label() == "控制器[192.0.2.10;未连接]" && panelShows() == "断开", state);
+                Until(() => page.Ip == "192.0.2.10" && page.Port == 3333, state);
 
-            page.Ip = "127.0.0.1";
-            Field<SimpleButton>(page, "Btn_Connect").PerformClick();
-            Until(() => Output(main).Contains("IP地址非法"), state);
-            page.Ip = "192.0.2.20";
-            Field<SimpleButton>(page, "Btn_Connect").PerformClick();
-            Until(() => label() == "控制器[192.0.2.20;已连接]" && panelShows() == "已连接", state);
-            Field<SimpleButton>(page, "Btn_Disconnect").PerformClick();
-            Until(() => label() == "控制器[192.0.2.20;未连接]", state);
+                page.Ip = "127.0.0.1";
+                Field<SimpleButton>(page, "Btn_Connect").PerformClick();
+                Until(() => Output(main).Contains("IP地址非法"), state);
+                page.Ip = "192.0.2.20";
+                Field<SimpleButton>(page, "Btn_Connect").PerformClick();
+                Until(() => label() == "控制器[192.0.2.20;已连接]" && panelShows() == "已连接", state);
+                Field<SimpleButton>(page, "Btn_Disconnect").PerformClick();
+                Until(() => label() == "控制器[192.0.2.20;未连接]", state);
 
-            tree("连接");
-            Until(() => label() == "控制器[192.0.2.20;已连接]" && panelShows() == "已连接", state);
+                tree("连接");
+                Until(() => label() == "控制器[192.0.2.20;已连接]" && panelShows() == "已连接", state);
+            }
+            finally
+            {
+                _vc.ControlAuthority = authority;
+                controller.CtrlAuthority.Authority = kept;
+            }
         }
 
         [Fact]
@@ -148,6 +162,17 @@ namespace RobotLab.Tests
                 Until(() => button("快速停机").Text == "快速停机:OFF" && Output(main).Contains("急停已松开"), state);
                 if (button("使能").Text == "使能:ON") button("使能").PerformClick();
                 Until(() => button("使能").Text == "使能:OFF", state);
+                // The panel's mode button: refused while the controller holds no project, taken once it holds a
+                // parsed one (as 同步到控制器 leaves it).
+                _vc.Remove("ActiveProjectDir");
+                button("模式").PerformClick();
+                Until(() => Output(main).Contains("当前控制器激活工程为空"), state);
+                _vc.Write("ActiveProjectDir", "demo");
+                _vc.Write("ProjectParserFlag", (sbyte)1);
+                button("模式").PerformClick();
+                Until(() => button("模式").Text == "模式:自动" && _vc.RunMode == (int)M_RunMode.RUN_MODE_REAPPEAR, state);
+                button("模式").PerformClick();
+                Until(() => button("模式").Text == "模式:手动" && Output(main).Contains("已切换到手动模式"), state);
 
                 // The quick bar's speed field: 37 typed, then Enter.
                 var field = All(main).OfType<TextEdit>().Single(t => t.Properties == Field<RepositoryItemTextEdit>(main, "barMainSpeedRepositoryItemTextEdit"));
@@ -163,6 +188,8 @@ namespace RobotLab.Tests
                 _vc.EmergencyStop = emergencyStop;
                 _vc.ServoEnabled = servo;
                 _vc.ControlAuthority = authority;
+                _vc.Remove("ActiveProjectDir");
+                _vc.Remove("ProjectParserFlag");
                 controller.UserAuthority.Authority = user;
             }
         }
