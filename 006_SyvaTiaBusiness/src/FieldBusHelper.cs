@@ -221,7 +221,7 @@ namespace SyvaTia.Business
                 FieldBusLogger.PrintTranslatedMessage("用户权不符，操作无效");
                 return false;
             }
-            if (!controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, true))
+            if (!controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_TEACHPAD, true))
             {
                 FieldBusLogger.PrintTranslatedMessage("控制权不符，操作无效");
                 return false;
@@ -252,7 +252,7 @@ namespace SyvaTia.Business
                 FieldBusLogger.PrintTranslatedMessage("控制器未连接，操作无效");
                 return false;
             }
-            if (!controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, true))
+            if (!controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_TEACHPAD, true))
             {
                 FieldBusLogger.PrintTranslatedMessage("控制权不符，操作无效");
                 return false;

@@ -1962,8 +1962,8 @@ namespace Braneza.DralaRaLab.BLL.Core
         private bool AuthorityVerify()
         {
             _authority = MController.GetInstance().GetControlAuthority();
-            // Only AUTHORITY_INOROBSHOP (this PC tool holding control) authority allows motion and speed commands.
-            bool bflag = (_authority) == M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP ? true : false;
+            // Only AUTHORITY_TEACHPAD (this software, DralaRaLab, holding control) allows motion and speed commands.
+            bool bflag = (_authority) == M_CTL_AUTHORITY.AUTHORITY_TEACHPAD ? true : false;
             return bflag; //判断当前权限是否为监控权，当前问题为1受用户权限限制，2受安全管理授权限制3工控机无授权限制
         }
 

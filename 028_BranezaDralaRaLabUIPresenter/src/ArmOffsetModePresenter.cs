@@ -123,7 +123,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             if (!(MController.GetInstance() == null || (MController.GetInstance().GetRunStatus() != MControllerRunStatus.CONTROLLER_RUN_STATUS_STOP
                     && MController.GetInstance().GetRunStatus() != MControllerRunStatus.CONTROLLER_RUN_STATUS_PAUSE))
-                    || !Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, false))
+                    || !Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_TEACHPAD, false))
             {
                 return true;
             }

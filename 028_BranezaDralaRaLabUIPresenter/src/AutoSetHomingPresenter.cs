@@ -279,7 +279,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             }
             if (!Controller.ConfirmUserAuthority(M_EUSER_MODE.USER_FACTORY, true))
                 return false;
-            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, true))
+            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_TEACHPAD, true))
                 return false;
 
             //运行状态
@@ -662,7 +662,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     return false;
                 if (!Controller.ConfirmUserAuthority(M_EUSER_MODE.USER_FACTORY, false))
                     return false;
-                if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, false))
+                if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_TEACHPAD, false))
                     return false;
 
                 //运行状态
@@ -733,7 +733,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             if (!Controller.ConfirmUserAuthority(M_EUSER_MODE.USER_FACTORY))
                 return false;
-            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP))
+            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_TEACHPAD))
                 return false;
             //运行状态
             if (Controller.RunMode() == 2)

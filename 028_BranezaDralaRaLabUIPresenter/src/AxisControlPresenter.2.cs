@@ -851,7 +851,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             if (!this.View.Controller.ConfirmConnected(true, true))
                 return false;
 
-            if (!this.View.Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, showMsg))
+            if (!this.View.Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_TEACHPAD, showMsg))
                 return false;
 
             if (!this.View.Controller.ConfirmIsRunning(false, showMsg))

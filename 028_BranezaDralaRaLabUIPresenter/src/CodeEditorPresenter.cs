@@ -254,7 +254,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// </summary>
         public void OnAttemptModify(object sender, EventArgs e)
         {
-            if (GetController().CtrlAuthority.Authority != MelraLia.M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
+            if (GetController().CtrlAuthority.Authority != MelraLia.M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)
             {
                 DelayShowDocLockMessage(GTR("当前控制权不符，文件已锁定"));
             }

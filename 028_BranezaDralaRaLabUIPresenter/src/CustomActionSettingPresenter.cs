@@ -420,7 +420,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
             // 控制权检查
             MelraLia.M_CTL_AUTHORITY modeCtrl = MelraLia.MController.GetInstance().GetControlAuthority();
-            if (modeCtrl != MelraLia.M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
+            if (modeCtrl != MelraLia.M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)
             {
                 Logger.PrintTranslatedWarning("控制权不在应用软件端，不允许修改");
                 return false;

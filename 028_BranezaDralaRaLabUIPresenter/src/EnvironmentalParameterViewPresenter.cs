@@ -26,7 +26,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 // Both the remote-controller control right and the Configurer user mode are
                 // required; either check failing denies access.
-                if (Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, false)&&Controller.ConfirmUserAuthority(M_EUSER_MODE.USER_EDIT, false))
+                if (Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_TEACHPAD, false)&&Controller.ConfirmUserAuthority(M_EUSER_MODE.USER_EDIT, false))
                 {
                     return true;
                 }

@@ -643,7 +643,7 @@ namespace Braneza.DralaRaLab.UI.Presenter {
             if (!Controller.ConfirmDebugging(false, showMsg)) return false;
             if (!Controller.ConfirmUserAuthority(M_EUSER_MODE.USER_MANAGE, showMsg))
                 return false;
-            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, showMsg))
+            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_TEACHPAD, showMsg))
             {
                 return false;
             }

@@ -632,7 +632,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 return false;
             }
             var ctlAuthority = MelraLia.MController.GetInstance().GetControlAuthority();
-            if (ctlAuthority != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
+            if (ctlAuthority != M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)
             {
                 BLL.Log.Logger.PrintTranslatedWarning("控制权不在应用软件端,不允许修改");
                 return false;

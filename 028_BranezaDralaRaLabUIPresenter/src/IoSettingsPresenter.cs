@@ -155,7 +155,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 DevMessageboxHelper.Show("用户权不符，操作无效".GTR());
                 return false;
             }
-            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, showMsg))
+            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_TEACHPAD, showMsg))
             {
                 DevMessageboxHelper.Show("控制权不符，操作无效".GTR());
                 return false;

@@ -214,7 +214,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             Controller controller = BLL.ControllerManager.ControllerManager.GetActiveController();
             int mode = controller.RunMode();
 
-            if (controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
+            if (controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)
             {
                 UpdateUiShowingStrategy(mode == (int)M_RunMode.RUN_MODE_REAPPEAR
                     ? "RunUnCtrlAuthorityMenuStrategy"
@@ -1107,7 +1107,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 // In run mode, the reappear strategy is applied first. If there is no authority,
                 // the no-authority strategy is posted after it and so takes effect last.
                 UpdateUiShowingStrategy("ReappearModeMenuStrategy");
-                if (controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
+                if (controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)
                 {
                     UpdateUiShowingStrategy("RunUnCtrlAuthorityMenuStrategy");
                 }
@@ -1118,7 +1118,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 {
                     UpdateUiShowingStrategy("TeachModeMenuStrategy");
                 }
-                if (controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
+                if (controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)
                 {
                     UpdateUiShowingStrategy("DebugUnCtrlAuthorityMenuStrategy");
                 }
@@ -1204,7 +1204,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             // The start page opens only when this IDE holds control authority. The check can
             // report the refusal to the user.
-            if (!Controller.ConfirmCtrlAuthority(MelraLia.M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, true))
+            if (!Controller.ConfirmCtrlAuthority(MelraLia.M_CTL_AUTHORITY.AUTHORITY_TEACHPAD, true))
                     return;
 
             IDocumentService documentService = ServiceLocator.Instance().GetService<IDocumentService>();
@@ -2216,7 +2216,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 string opStrategyName = "RunOpBtnShowDefaultStrategy";
                 var controller = BLL.ControllerManager.ControllerManager.GetActiveController();
                 // A missing control authority overrides every task status in run mode.
-                if (controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
+                if (controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)
                 {
                     opStrategyName = "RunOpBtnShowNoneCtrlAuthorityStrategy";
                 }

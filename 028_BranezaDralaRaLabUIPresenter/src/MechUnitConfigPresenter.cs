@@ -62,7 +62,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             get
             {
-                return Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, false) && Controller.ConfirmUserAuthority(M_EUSER_MODE.USER_EDIT, false);
+                return Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_TEACHPAD, false) && Controller.ConfirmUserAuthority(M_EUSER_MODE.USER_EDIT, false);
             }
         }
 

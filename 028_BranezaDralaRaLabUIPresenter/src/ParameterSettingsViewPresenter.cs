@@ -1407,9 +1407,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 listConditions.Add("连接机器人控制器".GTR());
             }
-            // Saving needs control at DralaRaLab (AUTHORITY_INOROBSHOP, as CtrlAuthority names it). Any
+            // Saving needs control at DralaRaLab (AUTHORITY_TEACHPAD, as CtrlAuthority names it). Any
             // other value adds the prompt to hand control to DralaRaLab.
-            if (Controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
+            if (Controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)
             {
                 listConditions.Add("将控制权切至DralaRaLab".GTR());
             }

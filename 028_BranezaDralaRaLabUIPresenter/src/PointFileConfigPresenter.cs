@@ -140,7 +140,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private bool CheckOperationPromission()
         {
             if (!Controller.ConfirmConnected()) return false;
-            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)) return false;
+            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)) return false;
             if (!Controller.ConfirmUserAuthority(M_EUSER_MODE.USER_MANAGE)) return false;
             if (!Controller.ConfirmRunMode(M_RunMode.RUN_MODE_TEACH)) return false;
             if (!Controller.ConfirmDebugging(false)) return false;

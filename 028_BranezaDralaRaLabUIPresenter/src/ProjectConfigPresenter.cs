@@ -133,7 +133,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private bool CheckOperationPromission()
         {
             if (!Controller.ConfirmConnected(true, true)) return false;
-            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, true)) return false;
+            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_TEACHPAD, true)) return false;
             if (!Controller.ConfirmUserAuthority(M_EUSER_MODE.USER_EDIT, true)) return false;
             if (!Controller.ConfirmRunMode(M_RunMode.RUN_MODE_TEACH, true)) return false;
             if (!Controller.ConfirmDebugging(false, true)) return false;// 调试状态禁止添加

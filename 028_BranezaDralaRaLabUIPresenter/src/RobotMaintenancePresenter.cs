@@ -161,7 +161,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// </summary>
         public void OnRestoreClick(object sender, EventArgs e)
         {
-            if (MController.GetInstance().GetControlAuthority() != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
+            if (MController.GetInstance().GetControlAuthority() != M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)
             {
                 Logger.PrintTranslatedWarning("控制权不在应用软件端，不允许修改");
                 return;

@@ -86,7 +86,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             if (!Controller.ConfirmConnected())
                 return false;
 
-            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, true))
+            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_TEACHPAD, true))
                 return false;
 
             if (!Controller.ConfirmUserAuthority(M_EUSER_MODE.USER_MANAGE))

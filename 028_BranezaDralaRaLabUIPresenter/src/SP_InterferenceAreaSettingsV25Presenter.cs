@@ -574,7 +574,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             }
 
             M_CTL_AUTHORITY controlAuth = MelraLia.MController.GetInstance().GetControlAuthority();
-            if (controlAuth != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
+            if (controlAuth != M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)
             {
                 Logger.PrintTranslatedWarning("控制权不在应用软件端,不允许修改");
                 return false;

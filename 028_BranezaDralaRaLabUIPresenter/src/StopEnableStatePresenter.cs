@@ -107,7 +107,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             if (!Controller.ConfirmConnected(true, true))
                 return false;
             //检查权限
-            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, true))
+            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_TEACHPAD, true))
                 return false;
             //检查用户权限
             if (!Controller.ConfirmUserAuthority(M_EUSER_MODE.USER_CUSTOMER, true))

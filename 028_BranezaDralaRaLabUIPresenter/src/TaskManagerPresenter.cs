@@ -442,7 +442,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 if (!Controller.ConfirmConnected()) return; // 未连接控制器提示
                 if (!Controller.ConfirmNeedSync(false)) return; // 未同步工程提示
-                if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)) return; // 不具备相关权限提示
+                if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)) return; // 不具备相关权限提示
                 if (Controller.RunMode() == 2)
                 {
                     PrintTranslatedMessage("自动模式中，不允许手动切换激活状态");

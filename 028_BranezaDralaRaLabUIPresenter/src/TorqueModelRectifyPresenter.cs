@@ -225,7 +225,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private bool CheckOperationPromission()
         {
             return Controller.ConfirmConnected() &&
-                   Controller.ConfirmCtrlAuthority(MelraLia.M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP) &&
+                   Controller.ConfirmCtrlAuthority(MelraLia.M_CTL_AUTHORITY.AUTHORITY_TEACHPAD) &&
                    Controller.ConfirmUserAuthority(MelraLia.M_EUSER_MODE.USER_EDIT) &&
                    Controller.ConfirmRunMode(MelraLia.M_RunMode.RUN_MODE_TEACH) &&
                    Controller.ConfirmDebugging(false) &&

@@ -107,7 +107,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             if (!Controller.ConfirmIsRunning(false, showMsg)) return false;
             if (!Controller.ConfirmDebugging(false, showMsg)) return false;
             if (!Controller.ConfirmUserAuthority(M_EUSER_MODE.USER_EDIT, showMsg)) return false;
-            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, showMsg)) return false;
+            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_TEACHPAD, showMsg)) return false;
             if (!Controller.ConfirmEnable(false, true)) return false;
 
             return true;

@@ -144,7 +144,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             if (!Controller.ConfirmUserAuthority(M_EUSER_MODE.USER_FACTORY, isShowMsg))
                 return false;
             // Unlike the user check, this always shows its message regardless of isShowMsg.
-            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP))
+            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_TEACHPAD))
                 return false;
             if(checkSaveFlag && !Controller.ConfirmCanWriteAndSaveParamFlag())
                 return false;

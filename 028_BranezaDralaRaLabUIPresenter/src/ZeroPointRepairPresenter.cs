@@ -584,7 +584,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 }
             }
 
-            if (controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
+            if (controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)
             {
                 CommFunClass.ShowDialogWarning(DTOTools.GTR("控制权不符，操作无效"), System.Windows.Forms.MessageBoxIcon.Warning);
                 return false;

@@ -571,9 +571,9 @@ namespace FennoRex
         public int GetControlAuthority() { return Native.Vc.ControlAuthority; }
         /// <summary>
         /// Whether the controller allows a maintenance operation (setting, threshold, backup):
-        /// only while connected and the PC software holds control (authority 1); refused otherwise.
+        /// only while connected and this software holds control (authority 0); refused otherwise.
         /// </summary>
-        public bool ControllerOperationValid(ushort operationType) { return Native.Vc.Connected && Native.Vc.ControlAuthority == 1; }
+        public bool ControllerOperationValid(ushort operationType) { return Native.Vc.Connected && Native.Vc.ControlAuthority == 0; }
         public string GetRobotName() { return Native.Vc.RobotName; }
         public byte GetSafeDoorState() { return Native.Vc.SafeDoorState; }
         /// <summary>Pulses a digital output (the camera trigger): recorded as a command.</summary>

@@ -61,8 +61,8 @@ namespace FennoRex
         public int CurrentWobj;
         public int CurrentLoad;
         public int Language;
-        /// <summary>Who holds control (M_CTL_AUTHORITY): the PC software (1) at the start.</summary>
-        public int ControlAuthority = 1;
+        /// <summary>Who holds control (M_CTL_AUTHORITY): this software (0, DralaRaLab) at the start.</summary>
+        public int ControlAuthority = 0;
         public int RunStatus;
         public int ErrorId;
         public int WarningId;

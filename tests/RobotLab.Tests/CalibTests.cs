@@ -90,7 +90,7 @@ namespace RobotLab.Tests
             ControllerManager.RobotControllers.Clear();
             var vc = FennoRex.VirtualController.Instance;
             vc.Command("EmgeStopOff");
-            vc.ControlAuthority = 1;
+            vc.ControlAuthority = 0;
             vc.CabinetType = 1;
         }
 
@@ -159,7 +159,7 @@ namespace RobotLab.Tests
         {
             Controller controller = await ConnectedController();
             controller.UserAuthority.Authority = M_EUSER_MODE.USER_FACTORY;
-            FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
+            FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
             using (var view = new AutoSetHomingView(new DocumentInfo { Name = "AutoSetHomingView", Text = "回零校准", Tag = controller }))
             using (Host(view))
             {
@@ -193,7 +193,7 @@ namespace RobotLab.Tests
             var vc = FennoRex.VirtualController.Instance;
             Controller controller = await ConnectedController();
             controller.UserAuthority.Authority = M_EUSER_MODE.USER_FACTORY;
-            vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
+            vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
             vc.Write("ZeroPointCalibrateValue", 4321, 0, 0, 0, 0, 0);
             // The steps show pictures the program's folder holds (skin2\*.jpg, read by that relative name from the
             // working folder: the program's, as the IDE is started).
@@ -236,7 +236,7 @@ namespace RobotLab.Tests
             Controller controller = await ConnectedController();
             controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
             Assert.Equal(9, (int)controller.ElectricControlCabinetType);
-            vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
+            vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
             using (var view = new LooseBrakeView(new DocumentInfo { Name = "LooseBrakeView", Text = "松抱闸", Tag = controller }))
             using (Host(view))
             {
@@ -248,7 +248,7 @@ namespace RobotLab.Tests
                 vc.Command("EmgeStopOn");
                 for (int i = 0; i < 100 && controller.GetEmergenceState() != 1; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
                 Assert.Equal(1, controller.GetEmergenceState());
-                vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
+                vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
                 vc.Command("ChangeMode", (int)M_RunMode.RUN_MODE_TEACH); // teaching, no program running
                 vc.RunStatus = 0;
                 object released = null;
@@ -331,7 +331,7 @@ namespace RobotLab.Tests
             var vc = FennoRex.VirtualController.Instance;
             Controller controller = await ConnectedController();
             controller.UserAuthority.Authority = M_EUSER_MODE.USER_FACTORY;
-            vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
+            vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
             using (var view = new ZeroPointCalibrateViewMain(new DocumentInfo { Name = "ZeroPointCalibrateViewMain", Text = "零点校准", Tag = controller }))
             using (Host(view))
             {

@@ -165,7 +165,7 @@ namespace RobotLab.Tests
             {
                 Controller controller = NewController();
                 Assert.True(await controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
-                FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
+                FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
                 RcProject project = controller.GetDefaultRcProject();
                 Assert.True(project.Open(prj));
 
@@ -191,7 +191,7 @@ namespace RobotLab.Tests
             finally
             {
                 ServiceLocator.Instance().RemoveService<ITabbedControlViewPresenterService>();
-                FennoRex.VirtualController.Instance.ControlAuthority = 1;
+                FennoRex.VirtualController.Instance.ControlAuthority = 0;
                 Environment.SetEnvironmentVariable("RobotControllerRoot", null);
                 Directory.Delete(root, true);
                 Directory.Delete(dir, true);

@@ -294,7 +294,7 @@ namespace RobotLab.Tests
                 if (controller.IsEnabled()) controller.SetEnable();
                 controller.Disconnect(false);
                 var vc = FennoRex.VirtualController.Instance;
-                vc.ControlAuthority = 1;
+                vc.ControlAuthority = 0;
                 vc.ProjectFolder = null;
                 foreach (string key in new[] { "TaskRunInfo[", "ProjectParserFlag", "ActiveProjectDir", "BreakpointsContent" }) vc.Remove(key);
                 Environment.SetEnvironmentVariable("RobotControllerRoot", null);

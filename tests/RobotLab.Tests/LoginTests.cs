@@ -152,7 +152,7 @@ namespace RobotLab.Tests
             _controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
             // This software holds control (as at the start) and the controller holds a parsed project, as after
             // a project was sent to it.
-            VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
+            VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
             Assert.Equal(0, VirtualController.Instance.Write("SyncProjectInfo", "/robot/TeachProgram/demo"));
             var status = StartWindowTests.Field<BarButtonItem>(_main, "barBtnStatusCtrlAuthority");
 
@@ -161,7 +161,7 @@ namespace RobotLab.Tests
             Assert.Contains(CtrlAuthority.CtrlAuthorityNameDict[M_CTL_AUTHORITY.AUTHORITY_RMT_ETHERNET], status.Caption);
 
             SwitchTo("radioPcPlatform");
-            Assert.Equal(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, MController.GetInstance().GetControlAuthority());
+            Assert.Equal(M_CTL_AUTHORITY.AUTHORITY_TEACHPAD, MController.GetInstance().GetControlAuthority());
             Assert.Contains("DralaRaLab", status.Caption);
         }
 

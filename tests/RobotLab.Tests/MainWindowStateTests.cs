@@ -125,7 +125,7 @@ namespace RobotLab.Tests
                 _vc.ServoEnabled = false;
                 Assert.True(controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false, true).Result);
                 // The panel is for an expert or above (as the log-in leaves it) while this program holds the control.
-                _vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
+                _vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
                 controller.CtrlAuthority.GetAuthority();
                 controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
                 ServiceLocator.Instance().GetService<IMainViewPresenterService>().ViewShowRefresh(controller, (uint)ViewShowRefreshType.Types.UserAuthority);

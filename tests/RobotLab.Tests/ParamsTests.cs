@@ -126,7 +126,7 @@ namespace RobotLab.Tests
         public async Task MaintenanceRefusedWithoutPcControl()
         {
             Controller controller = await ConnectedController();
-            FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
+            FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
             using (var dialog = new MaintSettingsView(M_MaintenanceModule.SYNC_BELT_USETIME, new[] { 1 }, null))
             {
                 dialog.Show();

@@ -45,7 +45,7 @@ namespace RobotLab.Tests
         {
             ControllerManager.GetActiveController().GetDefaultRcProject().Close(false);
             Environment.SetEnvironmentVariable("RobotControllerRoot", null);
-            _vc.ControlAuthority = 1;
+            _vc.ControlAuthority = 0;
             _controller?.Disconnect(false);
             _ide.Dispose();
             IdeConfig.Data.RecentRcSolutionFullNames = _recent;
@@ -206,7 +206,7 @@ namespace RobotLab.Tests
             Environment.SetEnvironmentVariable("RobotControllerRoot", Path.Combine(_dir, "rc"));
             File.WriteAllText(Path.Combine(_vc.Root, ".ftpusers"), "robot:<FTP_PASSWORD>\nrobot:<ftp-password>\n");
             Connect();
-            _vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
+            _vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
             File.WriteAllText(Path.Combine(project.Dir, "main.pro"), "FUNCTION main\nEND\n");
 
             // Project node -> 同步到控制器 -> 确定.

@@ -33,7 +33,7 @@ namespace RobotLab.Tests
         public void Dispose()
         {
             _vc.Command("EmgeStopOff");
-            _vc.ControlAuthority = 1;
+            _vc.ControlAuthority = 0;
             _controller?.Disconnect(false);
             CommonHelper.IsGridViewValidateError = false;
             _ide.Dispose();
@@ -53,8 +53,8 @@ namespace RobotLab.Tests
             for (int i = 0; i < 400 && !connect.IsCompleted; i++) Pump(50);
             Assert.True(connect.IsCompleted && connect.Result);
             // Control at this software (DralaRaLab), as the control switch leaves it.
-            _vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
-            _controller.CtrlAuthority.Authority = M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
+            _vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
+            _controller.CtrlAuthority.Authority = M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
             _vc.Write("FileSaveFlag", 0); // not busy saving parameters
             foreach (var (name, value) in settings) _vc.Write(name, value);
             var tree = (WorkstationViewPresenter)All(main).OfType<WorkstationView>().Single().Presenter;

@@ -263,7 +263,7 @@ namespace RobotLab.Tests
             var vc = FennoRex.VirtualController.Instance;
             int authority = vc.ControlAuthority;
             object[] grade = vc.Has("SpeedGrade") ? new object[] { vc.Read<int>("SpeedGrade") } : null;
-            vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
+            vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
             try
             {
                 using (var client = new TcpClient("127.0.0.1", port))

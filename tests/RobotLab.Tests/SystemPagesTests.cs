@@ -64,7 +64,7 @@ namespace RobotLab.Tests
             _user = _controller.UserAuthority.Authority;
             // A manager holding control at this software (the log-in and the hand-over of control are J7's).
             _controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
-            FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
+            FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
             Assert.True(await _controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false, true));
             StartWindowTests.Pump();
             WorkstationView workstation = All(main).OfType<WorkstationView>().Single();

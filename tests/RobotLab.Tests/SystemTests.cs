@@ -105,7 +105,7 @@ namespace RobotLab.Tests
             Controller controller = await ConnectedController();
             FennoRex.VirtualController.Instance.Remove("EthCommonOperation");
             controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
-            FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
+            FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
             try
             {
                 using (var form = new Form())
@@ -135,7 +135,7 @@ namespace RobotLab.Tests
             }
             finally
             {
-                FennoRex.VirtualController.Instance.ControlAuthority = 1;
+                FennoRex.VirtualController.Instance.ControlAuthority = 0;
                 controller.Disconnect(false);
             }
         }
@@ -233,7 +233,7 @@ namespace RobotLab.Tests
         {
             Controller controller = await ConnectedController();
             FennoRex.VirtualController.Instance.Remove("FieldBusOutputStatus/");
-            FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
+            FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
             DataSerManage.Inst().MChangeMode((int)M_RunMode.RUN_MODE_TEACH);
             SynchronizationContext previous = SynchronizationContext.Current;
             var posts = new PostQueue();
@@ -262,7 +262,7 @@ namespace RobotLab.Tests
             {
                 SynchronizationContext.SetSynchronizationContext(previous);
                 WindowsFormsSynchronizationContext.AutoInstall = true;
-                FennoRex.VirtualController.Instance.ControlAuthority = 1;
+                FennoRex.VirtualController.Instance.ControlAuthority = 0;
                 controller.Disconnect(false);
             }
         }

@@ -81,7 +81,7 @@ namespace RobotLab.Tests
                 ControllerFactory.GetInstance().GetControllerInfo().SetController(builder.Controller);
                 Controller controller = builder.Controller;
                 Assert.True(await controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
-                FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
+                FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
                 DataSerManage.Inst().MChangeMode((int)M_RunMode.RUN_MODE_TEACH);
                 Assert.Equal(0, MController.GetInstance().GetControlAuthorityObject().MWriteRunLineResetMode(MRunLineResetMode.NO));
                 controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
@@ -112,7 +112,7 @@ namespace RobotLab.Tests
             }
             finally
             {
-                FennoRex.VirtualController.Instance.ControlAuthority = 1;
+                FennoRex.VirtualController.Instance.ControlAuthority = 0;
                 Environment.SetEnvironmentVariable("RobotControllerRoot", null);
                 Directory.Delete(root, true);
             }

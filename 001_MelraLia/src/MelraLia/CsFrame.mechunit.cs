@@ -128,7 +128,7 @@ namespace MelraLia
         {
             MController controller = MController.GetInstance();
             return controller.GetConnection().GetConnectionStatus() == MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED
-                && controller.GetControlAuthority() == M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
+                && controller.GetControlAuthority() == M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
         }
     }
 }

@@ -278,7 +278,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 if (!controller.IsConnected()) return true;
                 bool editable = !controller.IsDebugging && //不能处于调试状态下
                                                controller.RunMode() != 2 && //不能处于在线模式下
-                                               controller.CtrlAuthority.Authority == M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP; //只允许应用程序编辑，不允许示教器编辑.PC默认RemoteAuthority
+                                               controller.CtrlAuthority.Authority == M_CTL_AUTHORITY.AUTHORITY_TEACHPAD; //只允许应用程序编辑，不允许示教器编辑.PC默认RemoteAuthority
 
                 return editable;
             }
@@ -299,7 +299,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 if (controller == null) return false;
                 if (!controller.IsConnected()) return false;
                 if (controller.Debugger.TaskState == ETaskStatus.Running) return false;
-                bool canaddvartomonitor = controller.CtrlAuthority.Authority == M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP; // 只允许应用程序编辑，不允许示教器编辑.PC默认RemoteAuthority
+                bool canaddvartomonitor = controller.CtrlAuthority.Authority == M_CTL_AUTHORITY.AUTHORITY_TEACHPAD; // 只允许应用程序编辑，不允许示教器编辑.PC默认RemoteAuthority
                 return canaddvartomonitor;
             }
         }
@@ -330,7 +330,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 }
 
                 bool canSetStartLine = controller.RunMode() != 2 && //不能处于在线模式下
-                                controller.CtrlAuthority.Authority == M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP; //只允许应用程序编辑，不允许示教器编辑.PC默认RemoteAuthority
+                                controller.CtrlAuthority.Authority == M_CTL_AUTHORITY.AUTHORITY_TEACHPAD; //只允许应用程序编辑，不允许示教器编辑.PC默认RemoteAuthority
                 return canSetStartLine;
             }
         }

@@ -48,7 +48,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             // Returns true (enabled) when there is no controller or it is disconnected. When
             // connected, returns false if the controller is debugging, in AUTO run mode, or holds
             // any authority other than manual.
-            return Controller.IsConnected() ? (Controller.IsDebugging || Controller.RunMode() == (int)M_RunMode.RUN_MODE_REAPPEAR || Controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP) == false : true;
+            return Controller.IsConnected() ? (Controller.IsDebugging || Controller.RunMode() == (int)M_RunMode.RUN_MODE_REAPPEAR || Controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_TEACHPAD) == false : true;
         }
     }
 

@@ -129,7 +129,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 if (!Controller.ConfirmConnected(true, true))
                     return false;
                 //检查控制权
-                if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, true))
+                if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_TEACHPAD, true))
                     return false;
                 if (MController.GetInstance().GetRunMode().GetMode() == M_RunMode.RUN_MODE_HOMING)
                 {
@@ -200,7 +200,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                     return false;
 
                 //检查控制权
-                if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, true))
+                if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_TEACHPAD, true))
                     return false;
                 if (MController.GetInstance().GetRunMode().GetMode() == M_RunMode.RUN_MODE_HOMING)
                 {
@@ -242,7 +242,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                     return false;
                 }
                 //检查控制权
-                if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, true))
+                if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_TEACHPAD, true))
                     return false;
 
                 //校验使能
@@ -307,7 +307,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                     return false;
 
                 //检查控制权
-                if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, true))
+                if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_TEACHPAD, true))
                     return false;
                 if (MController.GetInstance().GetRunMode().GetMode() == M_RunMode.RUN_MODE_HOMING)
                 {
@@ -345,7 +345,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                     return false;
 
                 //检查控制权
-                if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, true))
+                if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_TEACHPAD, true))
                     return false;
                 //校验使能
                 if (!Controller.ConfirmEnable(true, true))
@@ -426,7 +426,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                     return false;
                 }
                 //检查控制权
-                if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, false))
+                if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_TEACHPAD, false))
                 {
                     M_CTL_AUTHORITY ctlAuthority = MController.GetInstance().GetControlAuthority();
                     if (ctlAuthority == M_CTL_AUTHORITY.AUTHORITY_RMT_IO ||
@@ -973,7 +973,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             if (!Controller.ConfirmNeedSync(false, true))
                 return false;
             //检查控制权
-            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, true))
+            if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_TEACHPAD, true))
                 return false;
             // While debugging, every task must be stopped first. Outside debugging this check is
             // skipped.

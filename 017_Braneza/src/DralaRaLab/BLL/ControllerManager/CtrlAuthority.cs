@@ -291,12 +291,12 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             closeView = true;
 
             //当前控制权与目标控制权均为DralaRaLab，表示前后控制权不变
-            if (authority == Authority && authority == M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP) return true;
+            if (authority == Authority && authority == M_CTL_AUTHORITY.AUTHORITY_TEACHPAD) return true;
 
             #region 控制权变更处理
             // Teach pendant to InoRobShop or remote Ethernet client: write, save, reload data,
             // then wait for the controller to confirm.
-            if ((Authority == M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP) && ((authority == M_CTL_AUTHORITY.AUTHORITY_TEACHPAD) ||
+            if ((Authority == M_CTL_AUTHORITY.AUTHORITY_TEACHPAD) && ((authority == M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP) ||
                 (authority == M_CTL_AUTHORITY.AUTHORITY_RMT_ETHERNET)))
             {
                 if (!CheckAuthorityFromTeachPadToOthers()) return false;
@@ -328,7 +328,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
                 #endregion
             }
-            else if ((Authority == M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP) && 
+            else if ((Authority == M_CTL_AUTHORITY.AUTHORITY_TEACHPAD) && 
                 (authority == M_CTL_AUTHORITY.AUTHORITY_RMT_IO || authority == M_CTL_AUTHORITY.AUTHORITY_RMT_IO_AUTO || 
                 authority == M_CTL_AUTHORITY.AUTHORITY_RMT_MODBUS))
             {
@@ -453,8 +453,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 closeView = true; 
                 #endregion
             }
-            else if (Authority != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP && 
-                authority == M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
+            else if (Authority != M_CTL_AUTHORITY.AUTHORITY_TEACHPAD && 
+                authority == M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)
             {
                 #region new function
                 if (!Controller.ConfirmCanWriteAndSaveParamFlag()) return false;
@@ -551,8 +551,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
                 closeView = true;
             }          
-            else if (Authority != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP && 
-                authority != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP && 
+            else if (Authority != M_CTL_AUTHORITY.AUTHORITY_TEACHPAD && 
+                authority != M_CTL_AUTHORITY.AUTHORITY_TEACHPAD && 
                 Authority != authority)
             {
                 Logger.PrintTranslatedMessage("禁止非DralaRaLab控制权之间切换");
@@ -574,7 +574,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             // Run mode 1 selects the debug menu strategy and 2 the run strategy; other modes leave
             // the menus as they are.
             var mode = Controller.RunMode();
-            if (authority != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
+            if (authority != M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)
             {
                 if (mode == 1)
                     presenter.UpdateUiShowingStrategy("DebugUnCtrlAuthorityMenuStrategy");
@@ -616,7 +616,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         public bool SetAuthorityAuto(M_CTL_AUTHORITY authority)
         {
             //当前控制权与目标控制权均为DralaRaLab，表示前后控制权不变
-            if (authority == Authority && authority == M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP) return true;
+            if (authority == Authority && authority == M_CTL_AUTHORITY.AUTHORITY_TEACHPAD) return true;
 
             Authority = authority;
 
@@ -624,7 +624,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 ServiceLocator.Instance().GetService<IMainViewPresenterService>();
             presenter.ViewShowRefresh(Controller, 2);
             var mode = Controller.RunMode();
-            if (authority != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
+            if (authority != M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)
             {
                 if (mode == 1)
                     presenter.UpdateUiShowingStrategy("DebugUnCtrlAuthorityMenuStrategy");
@@ -663,8 +663,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// </summary>
         public readonly static Dictionary<string, M_CTL_AUTHORITY> CtrlAuthorityDict = new Dictionary<string, M_CTL_AUTHORITY>()
         {
-            { "DralaRaLab", M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP },
-            { "InoRobShop", M_CTL_AUTHORITY.AUTHORITY_TEACHPAD },
+            { "DralaRaLab", M_CTL_AUTHORITY.AUTHORITY_TEACHPAD },
+            { "InoRobShop", M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP },
             { "远程以太网客户端".GTR(), M_CTL_AUTHORITY.AUTHORITY_RMT_ETHERNET },
             { "远程I/O单元(自动与手动模式下均生效)".GTR(), M_CTL_AUTHORITY.AUTHORITY_RMT_IO },
             { "远程Modbus单元".GTR(), M_CTL_AUTHORITY.AUTHORITY_RMT_MODBUS },
@@ -678,8 +678,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// </summary>
         public readonly static Dictionary<MelraLia.M_CTL_AUTHORITY, string> CtrlAuthorityNameDict = new Dictionary<MelraLia.M_CTL_AUTHORITY, string>()
         {
-            { MelraLia.M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, "DralaRaLab" },
-            { MelraLia.M_CTL_AUTHORITY.AUTHORITY_TEACHPAD, "InoRobShop" },
+            { MelraLia.M_CTL_AUTHORITY.AUTHORITY_TEACHPAD, "DralaRaLab" },
+            { MelraLia.M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, "InoRobShop" },
             { MelraLia.M_CTL_AUTHORITY.AUTHORITY_RMT_ETHERNET, "远程以太网客户端".GTR() },
             { MelraLia.M_CTL_AUTHORITY.AUTHORITY_RMT_IO, "远程I/O单元(自动与手动模式下均生效)".GTR() },
             { MelraLia.M_CTL_AUTHORITY.AUTHORITY_RMT_MODBUS, "远程Modbus单元".GTR() },

@@ -316,7 +316,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             // message is shown when either check fails.
             if (!_controller.ConfirmUserAuthority( M_EUSER_MODE.USER_FACTORY, showTips: false))
                 return false;
-            if (!_controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, showTips: false))
+            if (!_controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_TEACHPAD, showTips: false))
                 return false;
             return true;
         }

@@ -2254,7 +2254,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             // toggled.
             if (!_controller.ConfirmConnected(true, true))
                 return;
-            if (!_controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, true))
+            if (!_controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_TEACHPAD, true))
                 return;
 
             MCommonHelper.MTrigDo(trigDoNum, trigSignalType);

@@ -1759,11 +1759,11 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                      isSave = false;
                  }
                  //不是锁定设备拥有者
-                 if (Controller.CtrlAuthority.Authority != MelraLia.M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
+                 if (Controller.CtrlAuthority.Authority != MelraLia.M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)
                  {
                      isSave = false;
                  }
-                 if (Controller.CtrlAuthority.Authority != MelraLia.M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
+                 if (Controller.CtrlAuthority.Authority != MelraLia.M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)
                  {
                      isSave = false;
                  }

@@ -280,7 +280,7 @@ namespace Braneza.DralaRaLab.UI.View
                     return false;
                 }
                 
-                if (MController.GetInstance() != null && MController.GetInstance().GetControlAuthority() != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
+                if (MController.GetInstance() != null && MController.GetInstance().GetControlAuthority() != M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)
                 {
                     Logger.PrintTranslatedMessage("没有控制权限");
                     return false;
@@ -365,7 +365,7 @@ namespace Braneza.DralaRaLab.UI.View
                     Logger.PrintTranslatedMessage("程序运行中不允许合抱闸操作");
                     return false;
                 }
-                if (Controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
+                if (Controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)
                 {
                     Logger.PrintTranslatedMessage("没有控制权限");
                     return false;

@@ -280,7 +280,7 @@ namespace Braneza.DralaRaLab.UI.View
                         radio = radioInoRobShop;
                         break;
 
-                    case MelraLia.M_CTL_AUTHORITY.AUTHORITY_TEACHPAD:
+                    case MelraLia.M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP:
                         radioInoRobShop.Checked = true;
                         radio = radioInoRobShop;
                         break;
@@ -305,7 +305,7 @@ namespace Braneza.DralaRaLab.UI.View
                         radio = radioRemoteModbus;
                         break;
 
-                    case MelraLia.M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP:
+                    case MelraLia.M_CTL_AUTHORITY.AUTHORITY_TEACHPAD:
                         radioPcPlatform.Checked = true;
                         radio = radioPcPlatform;
                         break;

@@ -117,11 +117,11 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 // A user level below _userMode (by enum order) disables the element.
                 if (_controller.UserAuthority.Authority < _userMode) return SetUnusable();
-                // The control is this program's when the controller names it (AUTHORITY_INOROBSHOP, shown as
+                // The control is this program's when the controller names it (AUTHORITY_TEACHPAD, shown as
                 // DralaRaLab). With another holder an element that asks for control is usable only where
                 // RmtManualEnable allows it; with both remote-manual flags still true it is unusable.
-                if (!_ctrlAuthorityYes && _controller.CtrlAuthority.Authority == M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP) return SetUnusable();
-                if (!_ctrlAuthorityNo && _controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
+                if (!_ctrlAuthorityYes && _controller.CtrlAuthority.Authority == M_CTL_AUTHORITY.AUTHORITY_TEACHPAD) return SetUnusable();
+                if (!_ctrlAuthorityNo && _controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)
                 {
                     if (_rmtManualEnableYes != _rmtManualEnableNo)
                     {

@@ -116,7 +116,7 @@ namespace Braneza.DralaRaLab.UI.View
             tableLayoutPanel1.Enabled = Controller.IsConnected() &&
                                         !Controller.IsDebugging && 
                                         Controller.RunMode()!=2 &&
-                                        Controller.CtrlAuthority.Authority == M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP &&
+                                        Controller.CtrlAuthority.Authority == M_CTL_AUTHORITY.AUTHORITY_TEACHPAD &&
                                         Controller.UserAuthority.Authority > M_EUSER_MODE.USER_CUSTOMER;
         }
 

@@ -36,7 +36,7 @@ namespace Braneza.DralaRaLab.UI.View
 
                 //取点操作在控制权不为本机的时候不被允许
                 M_CTL_AUTHORITY crtlAuthority = MController.GetInstance().GetControlAuthority();
-                if (crtlAuthority != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
+                if (crtlAuthority != M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)
                 {
                     Logger.PrintMessage("控制权不在应用软件端，不允许取点");
                     return;

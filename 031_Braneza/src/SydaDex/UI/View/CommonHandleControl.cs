@@ -152,7 +152,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             // Every condition must hold: connected, not debugging, not in AUTO run mode, control
             // authority local (teach pad), and user authority strictly above customer level.
-            return  Controller.IsConnected() && !(Controller.IsDebugging) && Controller.RunMode() != (int)M_RunMode.RUN_MODE_REAPPEAR && ((Controller.CtrlAuthority.Authority == M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP) && (Controller.UserAuthority.Authority > M_EUSER_MODE.USER_CUSTOMER));
+            return  Controller.IsConnected() && !(Controller.IsDebugging) && Controller.RunMode() != (int)M_RunMode.RUN_MODE_REAPPEAR && ((Controller.CtrlAuthority.Authority == M_CTL_AUTHORITY.AUTHORITY_TEACHPAD) && (Controller.UserAuthority.Authority > M_EUSER_MODE.USER_CUSTOMER));
         }
 
         public static void GetBtnListControl(Control control, ref List<Control> listControl)

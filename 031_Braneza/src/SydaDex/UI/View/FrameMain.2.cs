@@ -169,7 +169,7 @@ namespace Braneza.DralaRaLab.UI.View
 
                 // Operate authority is checked before asking, so users without it never see the
                 // confirmation.
-                if (!ControllerManager.GetActiveController().ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, true)) return;
+                if (!ControllerManager.GetActiveController().ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_TEACHPAD, true)) return;
                 DialogResult result = MessageBox.Show(UITools.GTR("是否清除历史报警？"), UITools.GTR("清除报警"), MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                 if (result == DialogResult.Yes)
                 {

@@ -651,7 +651,7 @@ namespace Braneza.DralaRaLab.UI.View {
                         M_CTL_AUTHORITY ansType = CtrlAuthority.CtrlAuthorityDict[value];
                         switch (ansType) {
                             // 有控制车权限
-                            case M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP:
+                            case M_CTL_AUTHORITY.AUTHORITY_TEACHPAD:
 
                                 barBtnRobotControl.ImageOptions.Image = Properties.Resources.有权限;
                                 break;

@@ -338,7 +338,7 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 // Switching is allowed only with master control access; anything else is logged
                 // and ignored.
-                if (_presenter.Controller.CtrlAuthority.Authority != MelraLia.M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
+                if (_presenter.Controller.CtrlAuthority.Authority != MelraLia.M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)
                 {
                     Logger.PrintTranslatedMessage("无控制权，无法进行该操作");
                     return;

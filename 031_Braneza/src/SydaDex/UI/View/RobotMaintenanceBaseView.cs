@@ -240,7 +240,7 @@ namespace Braneza.DralaRaLab.UI.View
             // Every modifying action checks first that the application holds robot control; if it
             // does not, a warning is logged and the action stops.
             var auth = MController.GetInstance().GetControlAuthority();
-            if (auth != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
+            if (auth != M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)
             {
                 Logger.PrintTranslatedWarning("控制权不在应用软件端，不允许修改");
                 return;
@@ -300,7 +300,7 @@ namespace Braneza.DralaRaLab.UI.View
         private void btnMaint_Click(object sender, EventArgs e)
         {
             var auth = MController.GetInstance().GetControlAuthority();
-            if (auth != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
+            if (auth != M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)
             {
                 Logger.PrintTranslatedWarning("控制权不在应用软件端，不允许修改");
                 return;
@@ -357,7 +357,7 @@ namespace Braneza.DralaRaLab.UI.View
         private void btnClear_Click(object sender, EventArgs e)
         {
             var auth = MController.GetInstance().GetControlAuthority();
-            if (auth != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
+            if (auth != M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)
             {
                 Logger.PrintTranslatedWarning("控制权不在应用软件端，不允许修改");
                 return;

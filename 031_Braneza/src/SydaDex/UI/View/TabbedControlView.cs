@@ -819,7 +819,7 @@ namespace Braneza.DralaRaLab.UI.View
                 // mode, and holds no control authority. A controller that is missing or not
                 // connected leaves editing enabled.
                 var enable = !(mController.IsDebugging || mController.RunMode() == (int)M_RunMode.RUN_MODE_REAPPEAR
-                               || mController.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP);
+                               || mController.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_TEACHPAD);
                 return enable;
             }
             return true;

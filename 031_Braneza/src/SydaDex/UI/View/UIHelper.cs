@@ -608,7 +608,7 @@ namespace Braneza.DralaRaLab.UI.View
 
         /// <summary>
         /// Checks run in a fixed order and the first failure is logged: auto (task) mode, user
-        /// level below USER_EDIT, control authority not AUTHORITY_INOROBSHOP, then old PF-file parameters.
+        /// level below USER_EDIT, control authority not AUTHORITY_TEACHPAD, then old PF-file parameters.
         /// </summary>
         public static bool CheckPermissionForUpload(Controller controller, string opName)
         {
@@ -622,7 +622,7 @@ namespace Braneza.DralaRaLab.UI.View
                 Logger.PrintMessage(UITools.GTR("当前用户权限下，无法进行{0}").Replace("{0}", opName));
                 return false;
             }
-            else if (controller.CtrlAuthority.Authority != MelraLia.M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
+            else if (controller.CtrlAuthority.Authority != MelraLia.M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)
             {
                 Logger.PrintMessage(UITools.GTR("当前控制权下，无法进行{0}").Replace("{0}", opName));
                 return false;
@@ -651,7 +651,7 @@ namespace Braneza.DralaRaLab.UI.View
                 Logger.PrintMessage(UITools.GTR("当前用户权限下，无法进行{0}").Replace("{0}", opName));
                 return false;
             }
-            else if (controller.CtrlAuthority.Authority != MelraLia.M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
+            else if (controller.CtrlAuthority.Authority != MelraLia.M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)
             {
                 Logger.PrintMessage(UITools.GTR("当前控制权下，无法进行{0}").Replace("{0}", opName));
                 return false;
@@ -686,7 +686,7 @@ namespace Braneza.DralaRaLab.UI.View
                 Logger.PrintMessage(UITools.GTR("当前用户权限下，无法进行{0}").Replace("{0}", opName));
                 return false;
             }
-            else if (controller.CtrlAuthority.Authority != MelraLia.M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
+            else if (controller.CtrlAuthority.Authority != MelraLia.M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)
             {
                 Logger.PrintMessage(UITools.GTR("当前控制权下，无法进行{0}").Replace("{0}", opName));
                 return false;
@@ -714,7 +714,7 @@ namespace Braneza.DralaRaLab.UI.View
                 Logger.PrintMessage(UITools.GTR("当前用户权限下，无法进行{0}").Replace("{0}", opName));
                 return false;
             }
-            else if (Controller.CtrlAuthority.Authority != MelraLia.M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
+            else if (Controller.CtrlAuthority.Authority != MelraLia.M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)
             {
                 Logger.PrintMessage(UITools.GTR("当前控制权下，无法进行{0}").Replace("{0}", opName));
                 return false;
