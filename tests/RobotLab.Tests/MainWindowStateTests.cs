@@ -92,9 +92,10 @@ namespace RobotLab.Tests
             M_CTL_AUTHORITY kept = controller.CtrlAuthority.Authority;
             try
             {
-                // The controller gives this software control (as at its start); the IDE has read none yet (as at its start).
-                _vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
-                controller.CtrlAuthority.Authority = M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
+                // This software holds control (as at the controller's start); the IDE still keeps the remote client's
+                // from an earlier connection.
+                _vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
+                controller.CtrlAuthority.Authority = M_CTL_AUTHORITY.AUTHORITY_RMT_ETHERNET;
                 tree("属性");
                 var page = All(main).OfType<RobotControllerAttrView>().Single();
                 page.Ip = "192.0.2.10";
@@ -139,7 +140,7 @@ namespace RobotLab.Tests
                 _vc.ServoEnabled = false;
                 Assert.True(controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false, true).Result);
                 // The panel is for an expert or above (as the log-in leaves it) while this program holds the control.
-                _vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
+                _vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
                 controller.CtrlAuthority.GetAuthority();
                 controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
                 ServiceLocator.Instance().GetService<IMainViewPresenterService>().ViewShowRefresh(controller, (uint)ViewShowRefreshType.Types.UserAuthority);
