@@ -1109,7 +1109,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 // In run mode, the reappear strategy is applied first. If there is no authority,
                 // the no-authority strategy is posted after it and so takes effect last.
                 UpdateUiShowingStrategy("ReappearModeMenuStrategy");
-                if (controller.CtrlAuthority.GetAuthority() != M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)
+                if (controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)
                 {
                     UpdateUiShowingStrategy("RunUnCtrlAuthorityMenuStrategy");
                 }
@@ -1120,7 +1120,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 {
                     UpdateUiShowingStrategy("TeachModeMenuStrategy");
                 }
-                if (controller.CtrlAuthority.GetAuthority() != M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)
+                if (controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)
                 {
                     UpdateUiShowingStrategy("DebugUnCtrlAuthorityMenuStrategy");
                 }
@@ -2218,7 +2218,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 string opStrategyName = "RunOpBtnShowDefaultStrategy";
                 var controller = BLL.ControllerManager.ControllerManager.GetActiveController();
                 // A missing control authority overrides every task status in run mode.
-                if (controller.CtrlAuthority.GetAuthority() != M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)
+                if (controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)
                 {
                     opStrategyName = "RunOpBtnShowNoneCtrlAuthorityStrategy";
                 }
