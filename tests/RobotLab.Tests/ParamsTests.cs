@@ -126,19 +126,28 @@ namespace RobotLab.Tests
         public async Task MaintenanceRefusedWithoutPcControl()
         {
             Controller controller = await ConnectedController();
+            int authority = FennoRex.VirtualController.Instance.ControlAuthority;
             FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
-            using (var dialog = new MaintSettingsView(M_MaintenanceModule.SYNC_BELT_USETIME, new[] { 1 }, null))
+            try
             {
-                dialog.Show();
-                Application.DoEvents();
-                All(dialog).OfType<DevExpress.XtraEditors.SimpleButton>().First(b => b.Name == "btnConfirm").PerformClick();
-                Application.DoEvents();
-                Assert.False(dialog.Visible);
+                using (var dialog = new MaintSettingsView(M_MaintenanceModule.SYNC_BELT_USETIME, new[] { 1 }, null))
+                {
+                    dialog.Show();
+                    Application.DoEvents();
+                    All(dialog).OfType<DevExpress.XtraEditors.SimpleButton>().First(b => b.Name == "btnConfirm").PerformClick();
+                    Application.DoEvents();
+                    Assert.False(dialog.Visible);
+                }
+                var time = new M_MaintenanceTime();
+                MController.GetInstance().GetRobotMaintenance().ReadMaintenanceTime(M_MaintenanceModule.SYNC_BELT_USETIME, 1, ref time);
+                Assert.Equal(0, time.Year);
             }
-            var time = new M_MaintenanceTime();
-            MController.GetInstance().GetRobotMaintenance().ReadMaintenanceTime(M_MaintenanceModule.SYNC_BELT_USETIME, 1, ref time);
-            Assert.Equal(0, time.Year);
-            controller.Disconnect(false);
+            finally
+            {
+                // Another holding control stays with this test: later tests' connections read the authority.
+                FennoRex.VirtualController.Instance.ControlAuthority = authority;
+                controller.Disconnect(false);
+            }
         }
     }
 }
