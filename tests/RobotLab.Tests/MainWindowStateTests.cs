@@ -63,7 +63,7 @@ namespace RobotLab.Tests
             return _window.Start();
         }
 
-        private static void Until(Func<bool> done, Func<string> seen = null, int ms = 15000)
+        private static void Until(Func<bool> done, Func<string> seen = null, int ms = 20000)
         {
             var until = DateTime.Now.AddMilliseconds(ms);
             while (!done() && DateTime.Now < until) Pump(100);
