@@ -56,7 +56,7 @@ namespace RobotLab.Tests
         }
 
         /// <summary>Pumps the window's messages until done holds (or 20 s passed); whether it holds.</summary>
-        private static bool Until(Func<bool> done)
+        internal static bool Until(Func<bool> done)
         {
             var until = DateTime.Now.AddSeconds(20);
             while (!done() && DateTime.Now < until) Pump(50);

@@ -165,6 +165,17 @@ namespace RobotLab.Tests
             StartWindowTests.Pump();
         }
 
+        /// <summary>The page's posts to its view, counted once they have run.</summary>
+        private sealed class CountedPosts : System.Threading.SynchronizationContext
+        {
+            private readonly System.Threading.SynchronizationContext _inner;
+            public int Run;
+            public CountedPosts(System.Threading.SynchronizationContext inner) { _inner = inner; }
+            public override void Post(System.Threading.SendOrPostCallback d, object state) =>
+                _inner.Post(s => { try { d(s); } finally { System.Threading.Interlocked.Increment(ref Run); } }, state);
+            public override void Send(System.Threading.SendOrPostCallback d, object state) => _inner.Send(d, state);
+        }
+
         /// <summary>J25: the controller as a field-bus slave (开关设置): Modbus TCP on port 1502, then EtherNet/IP, then
         /// the EtherCAT slave with site alias 2 are switched on (only one bus at a time: the page offers to close
         /// the others) and saved; each is on the controller when read back. An operator's switching is put back.</summary>
@@ -173,6 +184,17 @@ namespace RobotLab.Tests
         {
             ParameterSettingsView window = await OpenWindow();
             Control page = Page(window, "开关设置");
+            var sv = (Braneza.DralaRaLab.UI.Presenter.IFieldBusSwitchCfgView)page;
+            // After a save the page reads the controller again, half a second later and off the window's thread,
+            // and posts what it read to the view: a switch turned before that lands is turned back. So each save
+            // waits (as a user sees the page refreshed) for that read-back, and answers what it shows.
+            var posts = new CountedPosts(sv.SyncContext);
+            sv.SyncContext = posts;
+            void SaveAndReadBack()
+            {
+                int before = posts.Run;
+                CalibTests.WhileModal(() => { Save(window); Assert.True(StandInReadsTests.Until(() => posts.Run > before)); }, dialog => { });
+            }
             var manager = _controller.RobotCollect.CurrentRobot.GetFieldBusSwitchManager();
             FieldBusSwitchCfgIo Read()
             {
@@ -191,18 +213,18 @@ namespace RobotLab.Tests
             Tab(page, "ModbusTab");
             CalibTests.WhileModal(() => Find<ToggleSwitch>(page, "tsModbusTcp").IsOn = true, dialog => { });
             Find<NumericUpDown>(page, "nudTcpPort").Value = 1502;
-            CalibTests.WhileModal(() => Save(window), dialog => { });
+            SaveAndReadBack();
             Assert.Equal(1502, Read().ModbusParaConfig.ModbusTcpPara.port);
 
             Tab(page, "EthernetIpTab");
             CalibTests.WhileModal(() => Find<ToggleSwitch>(page, "eipSwitch").IsOn = true, dialog => { });
-            CalibTests.WhileModal(() => Save(window), dialog => { });
+            SaveAndReadBack();
             Assert.Equal(1, (int)Read().EthernetIPPara.ActiveCmd);
 
             Tab(page, "EtherCATSlaveTab");
             CalibTests.WhileModal(() => Find<ToggleSwitch>(page, "etherCATSlaveSwitch").IsOn = true, dialog => { });
             Find<NumericUpDown>(page, "siteAliasNud").Value = 2;
-            CalibTests.WhileModal(() => Save(window), dialog => { });
+            SaveAndReadBack();
             FieldBusSwitchCfgIo slave = Read();
             Assert.Equal(1, (int)slave.EthCATPara.ActiveCmd);
             Assert.Equal(2, (int)slave.EthCATPara.SiteAlias);
