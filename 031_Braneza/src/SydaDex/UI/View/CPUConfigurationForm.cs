@@ -304,7 +304,6 @@ namespace Braneza.DralaRaLab.UI.View
             checkBox.ForeColor = System.Drawing.Color.Red;
             Font font = new Font(new FontFamily("宋体"), 10.5f, FontStyle.Bold);
             checkBox.Font = font;
-            font.Dispose();
         }
         
         private void SetCheckBoxUncheckBlack(CheckBox checkBox)
@@ -312,7 +311,6 @@ namespace Braneza.DralaRaLab.UI.View
             checkBox.ForeColor = System.Drawing.Color.Black;
             Font font = new Font(new FontFamily("宋体"), 10.5f, FontStyle.Regular);
             checkBox.Font = font;
-            font.Dispose();
         }
 
         public void CanopenSelectedByUI()
