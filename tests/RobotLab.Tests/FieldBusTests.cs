@@ -11,8 +11,8 @@ using Xunit;
 namespace RobotLab.Tests
 {
     /// <summary>
-    /// J26 (field-bus master configuration), hardware side: the device tree description
-    /// (Data/DeviceTreeDescription.xml) read by ConfigDevTreeFileParser into the hardware project.
+    /// J26 (field-bus master configuration), hardware side: a device tree description (in the form of
+    /// Data/DeviceTreeDescription.xml) read by ConfigDevTreeFileParser into the hardware project.
     /// </summary>
     public class FieldBusTests
     {

@@ -231,6 +231,62 @@ namespace RobotLab.Tests
             Assert.Equal(0, (int)slave.EthernetIPPara.ActiveCmd);
         }
 
+        /// <summary>J26 主站总线配置: the page shows the controller the program's device tree names (Data/
+        /// DeviceTreeDescription.xml beside the program); the controller chosen on the network drawing offers its
+        /// masters, the CANopen master ticked joins the network tree and is saved by 同步到控制器 (in emergency
+        /// stop, as the page asks) to the local canopen.json; the DeviceNet master beside it is refused.</summary>
+        [Fact]
+        public async Task J26_CanopenMasterTickedOnTheControllerIsSavedAndASecondCanMasterRefused()
+        {
+            // The device tree is read once per process, from the program's folder, when the page first asks for it.
+            var instance = typeof(SyvaTia.Business.ConfigDevTreeFileParser).GetField("_instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            var document = typeof(SyvaTia.Business.ConfigDevTreeFileParser).GetField("_deviceTreeDescriptioinXml", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            object parser = instance.GetValue(null), xml = document.GetValue(null);
+            var vc = FennoRex.VirtualController.Instance;
+            bool stop = vc.EmergencyStop;
+            string canopen = System.IO.Path.Combine(Application.StartupPath, SyvaTia.Model.ComDataPath.CANopenJsonFilePath);
+            try
+            {
+                instance.SetValue(null, null);
+                System.IO.File.Delete(canopen);
+                ParameterSettingsView window = await OpenWindow();
+                Control page = Page(window, "主站总线配置");
+                NwCfgView view = All(page).OfType<NwCfgView>().Single();
+                TreeList nodes = view.treeList;
+                Assert.Contains("控制器(RC)", nodes.GetNodeList().Select(n => (string)n.GetValue("Name")));
+
+                // The controller is drawn at the network's top left (150, 30), 280 x 126.
+                NetworkConfigForm network = All(view).OfType<NetworkConfigForm>().Single();
+                typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(network.NwDrawPanel, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 290, 90, 0) });
+                StartWindowTests.Pump();
+                CPUConfigurationForm cpu = network.cpuConfigurationForm;
+                Assert.True(cpu.Visible);
+                Tick(cpu.CANOPEN_MASTER_CHECK);
+                Assert.Contains("CANopen(CAN Master)", nodes.GetNodeList().Select(n => (string)n.GetValue("Name")));
+                CalibTests.WhileModal(() => Tick(cpu.DEVICENET_MASTER_CHECK), dialog => { });
+                Assert.False(cpu.IsDeviceNetChecked());
+
+                vc.EmergencyStop = true;
+                CalibTests.WhileModal(() => StartWindowTests.Field<SimpleButton>(window, "simpleBtnDownload").PerformClick(), dialog => { });
+                var saved = Newtonsoft.Json.JsonConvert.DeserializeObject<DralaRa.CANopen.CANopenDoc>(System.IO.File.ReadAllText(canopen));
+                Assert.True(saved.IsValid);
+            }
+            finally
+            {
+                vc.EmergencyStop = stop;
+                instance.SetValue(null, parser);
+                document.SetValue(null, xml);
+            }
+        }
+
+        /// <summary>A mouse click on a check box: it toggles and raises Click.</summary>
+        private static void Tick(CheckBox box)
+        {
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
+            StartWindowTests.Pump();
+        }
+
         /// <summary>J27: an IR-Link station with two modules added and saved is on the controller when the page is read
         /// again; two new mechanical units reach the controller's unit list, renaming one to the other's name is
         /// refused.</summary>
