@@ -954,7 +954,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Guid.NewGuid(),
                     groupController,
                     "启动释放策略".GTR(),
-                    ParameterNodeType.LooseBrake,
+                    ParameterNodeType.SetDebugButtonMode,
                     null,
                 });
                 //行号重置策略 
