@@ -288,6 +288,7 @@ namespace FennoRex
                 case "TaskBackStartLine": ProgramBackToStart(); return false;
                 case "MaintenanceDataClear": ClearValues("MaintenanceUsage/"); return true;
                 case "StartupBackupConfigure": BackupConfigure(); return true;
+                case "StartupLoadConfigure": LoadConfigure(); return true;
                 // A factory reset (the default-value mark 1 while restoring) is done at once: the mark reads 0 again.
                 case "DefValueMark": lock (_values) { _values["DefValueMark"] = new object[] { 0 }; } return true;
                 case "SampleDuty": StartSampling(); return false;
@@ -314,6 +315,26 @@ namespace FennoRex
             string file = MapPath(BackupFile);
             Directory.CreateDirectory(Path.GetDirectoryName(file));
             File.WriteAllText(file, text.ToString());
+            lock (_values) { _values["BackupStatus"] = new object[] { 1 }; }
+        }
+
+        /// <summary>
+        /// Loads a configuration put into BackupFile: each of its lines whose values are all numbers (the settings; a
+        /// record written as a whole has no such text form) is written again, as BackupConfigure wrote it; then the
+        /// file operation is done (BackupStatus 1). No file: nothing is loaded and the operation fails (BackupStatus 2).
+        /// </summary>
+        private void LoadConfigure()
+        {
+            string file = MapPath(BackupFile);
+            if (!File.Exists(file)) { lock (_values) { _values["BackupStatus"] = new object[] { 2 }; } return; }
+            foreach (string line in File.ReadAllLines(file))
+            {
+                int eq = line.IndexOf('=');
+                if (eq <= 0) continue;
+                string[] parts = line.Substring(eq + 1).Split(';');
+                if (Array.TrueForAll(parts, v => double.TryParse(v, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _)))
+                    lock (_values) { _values[line.Substring(0, eq)] = Array.ConvertAll(parts, v => (object)v); }
+            }
             lock (_values) { _values["BackupStatus"] = new object[] { 1 }; }
         }
 

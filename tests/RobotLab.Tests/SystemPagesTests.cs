@@ -280,6 +280,82 @@ namespace RobotLab.Tests
             }
         }
 
+        /// <summary>J30 系统备份与加载: 配置文件备份 saves the controller's configuration on the PC under the name typed; a
+        /// setting changed afterwards is put back by 配置文件加载 of that file, behind the functional-safety password
+        /// (a wrong one is refused first); 恢复出厂设置 runs the reset on the controller and its progress reaches 100.</summary>
+        [Fact]
+        public async Task J30_ConfigurationBackedUpIsLoadedBackAndTheFactoryResetFinishes()
+        {
+            string root = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "rc-" + System.IO.Path.GetRandomFileName());
+            string pc = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "pc-" + System.IO.Path.GetRandomFileName());
+            System.IO.Directory.CreateDirectory(root);
+            System.IO.Directory.CreateDirectory(pc);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(root, ".ftpusers"), "robot:<ftp-password>\n");
+            System.IO.File.WriteAllText(System.IO.Path.Combine(root, ".passwords"), "safety:2468\n");
+            string oldRoot = Environment.GetEnvironmentVariable("RobotControllerRoot");
+            Environment.SetEnvironmentVariable("RobotControllerRoot", root);
+            var vc = FennoRex.VirtualController.Instance;
+            void Answer(Form dialog)
+            {
+                if (All(dialog).OfType<FileManagerView>().Any())
+                {
+                    Find<FileManagerView>(dialog).ShowFilesList(pc, false);
+                    Find<TextEdit>(dialog, "textEdit").Text = dialog is InoSaveFileDlg ? "cfgA" : "cfgA.cfg.bk";
+                    Find<SimpleButton>(dialog, "btnOpen").PerformClick();
+                }
+                else if (dialog is InputCheck)
+                {
+                    var password = StartWindowTests.Field<TextEdit>(dialog, "txtInput");
+                    var ok = StartWindowTests.Field<SimpleButton>(dialog, "btnOk");
+                    password.Text = "1111";
+                    ok.PerformClick();
+                    Assert.NotEqual(DialogResult.OK, dialog.DialogResult);
+                    password.Text = "2468";
+                    ok.PerformClick();
+                }
+                else if (dialog is SystemBackupLoadDlg)
+                    StartWindowTests.Field<SimpleButton>(dialog, "btnOK").PerformClick();
+            }
+            try
+            {
+                ParameterSettingsView window = await OpenWindow();
+                Control page = Page(window, "系统备份与加载");
+                vc.Write("StartMode", 1, 1);
+                string backup = System.IO.Path.Combine(pc, "cfgA.cfg.bk");
+                CalibTests.WhileModal(() =>
+                {
+                    Button(page, "配置文件备份").PerformClick();
+                    Assert.True(StandInReadsTests.Until(() => System.IO.File.Exists(backup)));
+                }, Answer);
+                Assert.Contains("StartMode=1;1", System.IO.File.ReadAllLines(backup));
+
+                vc.Write("StartMode", 0, 0);
+                CalibTests.WhileModal(() =>
+                {
+                    Button(page, "配置文件加载").PerformClick();
+                    Assert.True(StandInReadsTests.Until(() => vc.Read<int>("StartMode") == 1));
+                }, Answer);
+
+                var progress = StartWindowTests.Field<ProgressView>(page, "_progressView");
+                CalibTests.WhileModal(() =>
+                {
+                    Button(page, "恢复出厂设置").PerformClick();
+                    progress = StartWindowTests.Field<ProgressView>(page, "_progressView");
+                    Assert.True(StandInReadsTests.Until(() => progress != null && progress.CurrentPosition == 100));
+                    Assert.True(StandInReadsTests.Until(() => progress.MsgInfo == "系统恢复出厂设置完成,请将控制器重上电"), progress.MsgInfo);
+                }, Answer);
+                Assert.Empty(_thrown);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("RobotControllerRoot", oldRoot);
+                System.IO.Directory.Delete(root, true);
+                System.IO.Directory.Delete(pc, true);
+            }
+        }
+
+        private static SimpleButton Button(Control page, string caption) => All(page).OfType<SimpleButton>().First(b => b.Text == caption);
+
         /// <summary>A mouse click on a check box: it toggles and raises Click.</summary>
         private static void Tick(CheckBox box)
         {

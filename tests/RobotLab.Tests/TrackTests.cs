@@ -245,52 +245,6 @@ namespace RobotLab.Tests
             }
         }
         /// <summary>
-        /// J30: backing up the controller's configuration (系统设置 → 系统备份与加载 → 配置文件备份). The backup
-        /// is saved on the PC under the name chosen in the save dialog, with the .cfg.bk extension: the file the
-        /// controller wrote, fetched over FTP.
-        /// </summary>
-        [Fact]
-        public async Task ConfigurationBackupIsFetchedFromTheControllerToThePc()
-        {
-            string root = Path.Combine(Path.GetTempPath(), "rc-" + Path.GetRandomFileName());
-            string pc = Path.Combine(Path.GetTempPath(), "pc-" + Path.GetRandomFileName());
-            Directory.CreateDirectory(root);
-            Directory.CreateDirectory(pc);
-            File.WriteAllText(Path.Combine(root, ".ftpusers"), "robot:<ftp-password>\n");
-            string oldRoot = Environment.GetEnvironmentVariable("RobotControllerRoot");
-            Environment.SetEnvironmentVariable("RobotControllerRoot", root);
-            var saveDialog = (IInoFileDlg)new Keeps(typeof(IInoFileDlg), m => m == "get_CurDiertory" ? pc
-                : m == "get_FileName" ? "robotcfg" : m == "ShowDialog" ? (object)DialogResult.OK : null).GetTransparentProxy();
-            var output = new OutputRecorder();
-            Use<IOutputViewPresenterService>(output);
-            var form = new Form();
-            try
-            {
-                Controller controller = await ActiveConnectedController(m => m == "CreateSaveFileDlg" ? saveDialog : null);
-                var view = new SystemBackupAndUpdateView(new DocumentInfo { Name = "SystemBackupAndUpdateView", Text = "系统备份与加载", Tag = controller });
-                view.Dock = DockStyle.Fill;
-                form.Controls.Add(view);
-                form.Show();
-                Application.DoEvents();
-
-                ClosingModals(() => Find<SimpleButton>(view, "配置文件备份").PerformClick(), DialogResult.Yes);
-
-                string backup = Path.Combine(pc, "robotcfg.cfg.bk");
-                Assert.True(File.Exists(backup), string.Join(" | ", output.Lines));
-                Assert.Equal(File.ReadAllText(Path.Combine(root, "Exchange", "robotcfg.cfg.bk")), File.ReadAllText(backup));
-                Assert.Contains("TransforFileFlag=0", File.ReadAllLines(backup));
-            }
-            finally
-            {
-                form.Dispose();
-                RestoreServices();
-                MController.GetInstance().GetConnection().Disconnect();
-                Environment.SetEnvironmentVariable("RobotControllerRoot", oldRoot);
-                Directory.Delete(root, true);
-                Directory.Delete(pc, true);
-            }
-        }
-        /// <summary>
         /// J31: the update wizard (Tool → 机器人软件更新) opens on its start page with no way back; 下一步 goes on
         /// to the version selection, and 上一步 from there back to the start.
         /// </summary>
