@@ -354,6 +354,28 @@ namespace RobotLab.Tests
             }
         }
 
+        /// <summary>J33 系统诊断: starting with no diagnosis object chosen is refused; with I/O and the logic data chosen
+        /// the start reaches the controller as its diagnosis configuration (enabled, those two channels on).</summary>
+        [Fact]
+        public async Task J33_SystemDiagnosisStartsWithTheObjectsChosenAndNotWithout()
+        {
+            ParameterSettingsView window = await OpenWindow();
+            Control page = Page(window, "系统诊断");
+            OutputViewV2 output = Application.OpenForms.OfType<FrameMain>().SelectMany(All).OfType<OutputViewV2>().Single();
+            Button(page, "启动诊断").PerformClick();
+            StartWindowTests.Pump();
+            Assert.Contains("未选择诊断对象", output.Content);
+            Assert.DoesNotContain("正在启动系统诊断", output.Content);
+
+            All(page).OfType<CheckEdit>().Single(c => c.Text == "IO").Checked = true;
+            All(page).OfType<CheckEdit>().Single(c => c.Text == "逻辑数据").Checked = true;
+            Button(page, "启动诊断").PerformClick();
+            Assert.True(StandInReadsTests.Until(() => output.Content.Contains("正在启动系统诊断")), output.Content);
+            var config = FennoRex.VirtualController.Instance.Read<M_DiagnoseConfig>("SystemDiagnoseConfig");
+            Assert.Equal(1, config.nEnable);
+            Assert.Equal(new[] { 1, 1, 0 }, config.uChannelSelc);
+        }
+
         private static SimpleButton Button(Control page, string caption) => All(page).OfType<SimpleButton>().First(b => b.Text == caption);
 
         /// <summary>A mouse click on a check box: it toggles and raises Click.</summary>

@@ -158,45 +158,6 @@ namespace RobotLab.Tests
         }
 
         /// <summary>
-        /// J33: system diagnosis (调试 → 系统诊断) for the connected controller. Starting with no diagnosis
-        /// object chosen is refused; with I/O chosen the start reaches the controller as its diagnosis
-        /// configuration (enabled, I/O channel on, the others off).
-        /// </summary>
-        [Fact]
-        public async Task SystemDiagnosisStartsOnlyWithAChosenObject()
-        {
-            var output = new OutputRecorder();
-            Use<IOutputViewPresenterService>(output);
-            var form = new Form();
-            try
-            {
-                Controller controller = await ActiveConnectedController();
-                var view = new SystemDiagnoseView(new DocumentInfo { Name = "SystemDiagnoseView", Text = "系统诊断", Tag = controller });
-                view.Dock = DockStyle.Fill;
-                form.Controls.Add(view);
-                form.Show();
-                Application.DoEvents();
-
-                Find<SimpleButton>(view, "启动诊断").PerformClick();
-                Assert.Contains("未选择诊断对象", output.Lines);
-                Assert.DoesNotContain("正在启动系统诊断", output.Lines);
-
-                Find<CheckEdit>(view, "IO").Checked = true;
-                Find<SimpleButton>(view, "启动诊断").PerformClick();
-                Assert.Contains("正在启动系统诊断", output.Lines);
-                var config = FennoRex.VirtualController.Instance.Read<M_DiagnoseConfig>("SystemDiagnoseConfig");
-                Assert.Equal(1, config.nEnable);
-                Assert.Equal(new[] { 1, 0, 0 }, config.uChannelSelc);
-            }
-            finally
-            {
-                form.Dispose();
-                RestoreServices();
-                MController.GetInstance().GetConnection().Disconnect();
-            }
-        }
-
-        /// <summary>
         /// J31: the update wizard's page that builds the package of one robot type. Activated for an
         /// old-style package, it lists the package's robot types (dsp_fw.list) and, for the chosen type,
         /// its cabinets (dsp_pf.list). An export before a robot type is chosen is refused on the page;
