@@ -46,7 +46,8 @@ namespace FennoRex
 
         public bool Connected;
         public string Ip = "";
-        public int RunMode;
+        /// <summary>The run mode: teach (manual, 1) at the start, as the control panel shows it.</summary>
+        public int RunMode = 1;
         public bool ServoEnabled;
         public bool EmergencyStop;
         public bool MechLock;

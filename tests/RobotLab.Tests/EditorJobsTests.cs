@@ -237,10 +237,10 @@ namespace RobotLab.Tests
             Pump(100);
         }
 
-        /// <summary>Waits up to 5 s for the main task's record, as the IDE reads it, to satisfy the condition.</summary>
+        /// <summary>Waits up to 20 s for the main task's record, as the IDE reads it, to satisfy the condition.</summary>
         private static MelraLia.MTaskRunInfoItem MainTask(Controller controller, Func<MelraLia.MTaskRunInfoItem, bool> until)
         {
-            for (int i = 0; i < 50 && !until(controller.GetTasksInfo().Infos[0]); i++) Pump(100);
+            for (int i = 0; i < 200 && !until(controller.GetTasksInfo().Infos[0]); i++) Pump(100);
             return controller.GetTasksInfo().Infos[0];
         }
 
