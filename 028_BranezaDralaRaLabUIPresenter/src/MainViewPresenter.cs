@@ -214,7 +214,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             Controller controller = BLL.ControllerManager.ControllerManager.GetActiveController();
             int mode = controller.RunMode();
 
-            if (controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
+            if (controller.CtrlAuthority.GetAuthority() != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
             {
                 UpdateUiShowingStrategy(mode == (int)M_RunMode.RUN_MODE_REAPPEAR
                     ? "RunUnCtrlAuthorityMenuStrategy"
