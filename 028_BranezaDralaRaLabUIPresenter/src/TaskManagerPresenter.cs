@@ -541,8 +541,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         private void RefreshBtnEnableShow()
         {
-            // Control held elsewhere than at this software disables both buttons.
-            if (!Controller.IsConnected() || Controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
+            // Any authority value other than 0 disables both buttons.
+            if (!Controller.IsConnected() || Controller.CtrlAuthority.Authority != 0)
             {
                 View.BtnStartEnable = false;
                 View.BtnStopEnable = false;
