@@ -541,8 +541,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         private void RefreshBtnEnableShow()
         {
-            // Any authority value other than 0 disables both buttons.
-            if (!Controller.IsConnected() || Controller.CtrlAuthority.Authority != 0)
+            // Control held anywhere but at this software disables both buttons.
+            if (!Controller.IsConnected() || Controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
             {
                 View.BtnStartEnable = false;
                 View.BtnStopEnable = false;

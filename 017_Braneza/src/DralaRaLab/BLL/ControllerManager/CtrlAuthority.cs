@@ -26,7 +26,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// </summary>
         const int VIRSION_25 = 2;
 
-        private MelraLia.M_CTL_AUTHORITY _authority;
+        // This software holds control (DralaRaLab) until the controller is read.
+        private MelraLia.M_CTL_AUTHORITY _authority = MelraLia.M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
 
         public bool IsManualSetAuthority;
 

@@ -2236,10 +2236,10 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
         public bool CheckAuthority()
         {
-            // The rules, in order: connected, control authority code 0, user authority at least
+            // The rules, in order: connected, control at this software, user authority at least
             // maintain, not debugging, not in auto mode.
             if (!_controller.IsConnected()) return false;
-            if ((int)_controller.CtrlAuthority.Authority != 0) return false;
+            if (_controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP) return false;
             if ((int)_controller.UserAuthority.Authority < (int)MelraLia.M_EUSER_MODE.USER_MANAGE) return false;
             if (_controller.IsDebugging) return false;
             // The mode is compared with the enum's hash code, which for an enum is its underlying

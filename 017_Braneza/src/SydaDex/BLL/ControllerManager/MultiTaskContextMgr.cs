@@ -79,9 +79,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             get
             {
                 Controller robotController = _rcProject.Controller;
-                // Switching type needs no debug session, a run mode other than 2, and an authority
-                // value of 0; it does not check the connection itself.
-                if (!robotController.IsDebugging && robotController.RunMode() != 2 && robotController.CtrlAuthority.Authority == 0)
+                // Switching type needs no debug session, a run mode other than 2, and control at this
+                // software; it does not check the connection itself.
+                if (!robotController.IsDebugging && robotController.RunMode() != 2 && robotController.CtrlAuthority.Authority == MelraLia.M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
                     return true;
                 return false;
             }

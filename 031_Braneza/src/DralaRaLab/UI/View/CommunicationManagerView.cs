@@ -348,7 +348,7 @@ namespace Braneza.DralaRaLab.UI.View
                 SetSelect();
                 return false;
             }
-            if ((uint)Controller.CtrlAuthority.Authority != 0)
+            if (Controller.CtrlAuthority.Authority != MelraLia.M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
             {
                 Logger.PrintTranslatedMessage("当前控制权下，无法进行切换");
                 SetSelect();

@@ -150,12 +150,12 @@ namespace Braneza.DralaRaLab.UI.View
              if (Controller.IsConnected())
              {
                 // Actions are disabled while the robot is in motion mode, while debugging, or when
-                // any non-zero authority value is set.
+                // this software does not hold control.
                 if (Controller.RunMode() == (int)MelraLia.M_RunMode.RUN_MODE_REAPPEAR)
                     return false;
                 if (Controller.IsDebugging)
                     return false;
-                if (Controller.CtrlAuthority.Authority != 0)
+                if (Controller.CtrlAuthority.Authority != MelraLia.M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
                     return false;
              }
             return true;
