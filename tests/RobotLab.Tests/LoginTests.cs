@@ -156,13 +156,19 @@ namespace RobotLab.Tests
             Assert.Equal(0, VirtualController.Instance.Write("SyncProjectInfo", "/robot/TeachProgram/demo"));
             var status = StartWindowTests.Field<BarButtonItem>(_main, "barBtnStatusCtrlAuthority");
 
+            // The start page offers new and opened projects only while this software holds control.
+            Control newProject = Find<Control>(StartWindowTests.All(_main).OfType<StartPageView>().Single(), "btnNewSolution");
+            bool Until(bool enabled) { for (int i = 0; i < 200 && newProject.Enabled != enabled; i++) StartWindowTests.Pump(50); return newProject.Enabled == enabled; }
+
             SwitchTo("radioRemoteNetDevClient");
             Assert.Equal(M_CTL_AUTHORITY.AUTHORITY_RMT_ETHERNET, MController.GetInstance().GetControlAuthority());
             Assert.Contains(CtrlAuthority.CtrlAuthorityNameDict[M_CTL_AUTHORITY.AUTHORITY_RMT_ETHERNET], status.Caption);
+            Assert.True(Until(false));
 
             SwitchTo("radioPcPlatform");
             Assert.Equal(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP, MController.GetInstance().GetControlAuthority());
             Assert.Contains("DralaRaLab", status.Caption);
+            Assert.True(Until(true));
         }
 
         /// <summary>Holds the jog button pressed for the time given, then lets it go.</summary>

@@ -127,18 +127,26 @@ namespace RobotLab.Tests
         {
             Controller controller = await ConnectedController();
             FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
-            using (var dialog = new MaintSettingsView(M_MaintenanceModule.SYNC_BELT_USETIME, new[] { 1 }, null))
+            try
             {
-                dialog.Show();
-                Application.DoEvents();
-                All(dialog).OfType<DevExpress.XtraEditors.SimpleButton>().First(b => b.Name == "btnConfirm").PerformClick();
-                Application.DoEvents();
-                Assert.False(dialog.Visible);
+                using (var dialog = new MaintSettingsView(M_MaintenanceModule.SYNC_BELT_USETIME, new[] { 1 }, null))
+                {
+                    dialog.Show();
+                    Application.DoEvents();
+                    All(dialog).OfType<DevExpress.XtraEditors.SimpleButton>().First(b => b.Name == "btnConfirm").PerformClick();
+                    Application.DoEvents();
+                    Assert.False(dialog.Visible);
+                }
+                var time = new M_MaintenanceTime();
+                MController.GetInstance().GetRobotMaintenance().ReadMaintenanceTime(M_MaintenanceModule.SYNC_BELT_USETIME, 1, ref time);
+                Assert.Equal(0, time.Year);
             }
-            var time = new M_MaintenanceTime();
-            MController.GetInstance().GetRobotMaintenance().ReadMaintenanceTime(M_MaintenanceModule.SYNC_BELT_USETIME, 1, ref time);
-            Assert.Equal(0, time.Year);
-            controller.Disconnect(false);
+            finally
+            {
+                // Control back at this software, as the controller starts.
+                FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
+                controller.Disconnect(false);
+            }
         }
     }
 }

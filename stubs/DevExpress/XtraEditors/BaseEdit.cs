@@ -183,8 +183,8 @@ namespace DevExpress.XtraEditors
         {
             var e = new InvalidValueExceptionEventArgs(errorText, value);
             InvalidValue?.Invoke(this, e);
-            // An editor already taken off its form (a grid's closed cell editor) shows nothing.
-            if (e.ExceptionMode == ExceptionMode.DisplayError && !string.IsNullOrEmpty(e.ErrorText) && Parent != null && !IsDisposed)
+            // An editor already taken off its form (a grid's closed cell editor, a view being swapped out) shows nothing.
+            if (e.ExceptionMode == ExceptionMode.DisplayError && !string.IsNullOrEmpty(e.ErrorText) && FindForm() != null && !IsDisposed)
             {
                 if (toolTipComponent == null) toolTipComponent = new ToolTip();
                 toolTipComponent.Show(e.ErrorText, this, 0, Height, 3000);

@@ -326,7 +326,7 @@ namespace Braneza.DralaRaLab.UI.View
         /// <summary>
         /// Checks run in order and stop at the first failure, each logging its reason and restoring
         /// the previous selection. Blocked when disconnected, when RunMode is 2, when user
-        /// authority is below 3, or when control authority is not 0.
+        /// authority is below 3, or when this software does not hold control.
         /// </summary>
         private bool CheckPermission()
         {
