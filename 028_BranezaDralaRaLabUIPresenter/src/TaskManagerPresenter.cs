@@ -442,7 +442,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 if (!Controller.ConfirmConnected()) return; // 未连接控制器提示
                 if (!Controller.ConfirmNeedSync(false)) return; // 未同步工程提示
-                if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)) return; // 不具备相关权限提示
+                if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)) return; // 不具备相关权限提示
                 if (Controller.RunMode() == 2)
                 {
                     PrintTranslatedMessage("自动模式中，不允许手动切换激活状态");
@@ -541,8 +541,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         private void RefreshBtnEnableShow()
         {
-            // Control held anywhere but at this software disables both buttons.
-            if (!Controller.IsConnected() || Controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
+            // Any authority value other than 0 disables both buttons.
+            if (!Controller.IsConnected() || Controller.CtrlAuthority.Authority != 0)
             {
                 View.BtnStartEnable = false;
                 View.BtnStopEnable = false;

@@ -326,7 +326,7 @@ namespace Braneza.DralaRaLab.UI.View
         /// <summary>
         /// Checks run in order and stop at the first failure, each logging its reason and restoring
         /// the previous selection. Blocked when disconnected, when RunMode is 2, when user
-        /// authority is below 3, or when this software does not hold control.
+        /// authority is below 3, or when control authority is not 0.
         /// </summary>
         private bool CheckPermission()
         {
@@ -348,7 +348,7 @@ namespace Braneza.DralaRaLab.UI.View
                 SetSelect();
                 return false;
             }
-            if (Controller.CtrlAuthority.Authority != MelraLia.M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP)
+            if ((uint)Controller.CtrlAuthority.Authority != 0)
             {
                 Logger.PrintTranslatedMessage("当前控制权下，无法进行切换");
                 SetSelect();
