@@ -214,8 +214,6 @@ namespace Braneza.DralaRaLab.UI.Presenter
             Controller controller = BLL.ControllerManager.ControllerManager.GetActiveController();
             int mode = controller.RunMode();
 
-            // The authority the controller holds now is read (and shown in the status bar): the one kept is
-            // what an earlier connection read.
             if (controller.CtrlAuthority.GetAuthority() != M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)
             {
                 UpdateUiShowingStrategy(mode == (int)M_RunMode.RUN_MODE_REAPPEAR

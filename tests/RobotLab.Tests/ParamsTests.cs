@@ -126,7 +126,6 @@ namespace RobotLab.Tests
         public async Task MaintenanceRefusedWithoutPcControl()
         {
             Controller controller = await ConnectedController();
-            int authority = FennoRex.VirtualController.Instance.ControlAuthority;
             FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
             try
             {
@@ -144,8 +143,8 @@ namespace RobotLab.Tests
             }
             finally
             {
-                // Another holding control stays with this test: later tests' connections read the authority.
-                FennoRex.VirtualController.Instance.ControlAuthority = authority;
+                // Control back at this software, as the controller starts.
+                FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
                 controller.Disconnect(false);
             }
         }

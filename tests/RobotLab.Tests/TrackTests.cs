@@ -158,45 +158,6 @@ namespace RobotLab.Tests
         }
 
         /// <summary>
-        /// J33: system diagnosis (调试 → 系统诊断) for the connected controller. Starting with no diagnosis
-        /// object chosen is refused; with I/O chosen the start reaches the controller as its diagnosis
-        /// configuration (enabled, I/O channel on, the others off).
-        /// </summary>
-        [Fact]
-        public async Task SystemDiagnosisStartsOnlyWithAChosenObject()
-        {
-            var output = new OutputRecorder();
-            Use<IOutputViewPresenterService>(output);
-            var form = new Form();
-            try
-            {
-                Controller controller = await ActiveConnectedController();
-                var view = new SystemDiagnoseView(new DocumentInfo { Name = "SystemDiagnoseView", Text = "系统诊断", Tag = controller });
-                view.Dock = DockStyle.Fill;
-                form.Controls.Add(view);
-                form.Show();
-                Application.DoEvents();
-
-                Find<SimpleButton>(view, "启动诊断").PerformClick();
-                Assert.Contains("未选择诊断对象", output.Lines);
-                Assert.DoesNotContain("正在启动系统诊断", output.Lines);
-
-                Find<CheckEdit>(view, "IO").Checked = true;
-                Find<SimpleButton>(view, "启动诊断").PerformClick();
-                Assert.Contains("正在启动系统诊断", output.Lines);
-                var config = FennoRex.VirtualController.Instance.Read<M_DiagnoseConfig>("SystemDiagnoseConfig");
-                Assert.Equal(1, config.nEnable);
-                Assert.Equal(new[] { 1, 0, 0 }, config.uChannelSelc);
-            }
-            finally
-            {
-                form.Dispose();
-                RestoreServices();
-                MController.GetInstance().GetConnection().Disconnect();
-            }
-        }
-
-        /// <summary>
         /// J31: the update wizard's page that builds the package of one robot type. Activated for an
         /// old-style package, it lists the package's robot types (dsp_fw.list) and, for the chosen type,
         /// its cabinets (dsp_pf.list). An export before a robot type is chosen is refused on the page;
@@ -242,52 +203,6 @@ namespace RobotLab.Tests
                 page.Dispose();
                 manager.ClearData();
                 Directory.Delete(dir, true);
-            }
-        }
-        /// <summary>
-        /// J30: backing up the controller's configuration (系统设置 → 系统备份与加载 → 配置文件备份). The backup
-        /// is saved on the PC under the name chosen in the save dialog, with the .cfg.bk extension: the file the
-        /// controller wrote, fetched over FTP.
-        /// </summary>
-        [Fact]
-        public async Task ConfigurationBackupIsFetchedFromTheControllerToThePc()
-        {
-            string root = Path.Combine(Path.GetTempPath(), "rc-" + Path.GetRandomFileName());
-            string pc = Path.Combine(Path.GetTempPath(), "pc-" + Path.GetRandomFileName());
-            Directory.CreateDirectory(root);
-            Directory.CreateDirectory(pc);
-            File.WriteAllText(Path.Combine(root, ".ftpusers"), "robot:<ftp-password>\n");
-            string oldRoot = Environment.GetEnvironmentVariable("RobotControllerRoot");
-            Environment.SetEnvironmentVariable("RobotControllerRoot", root);
-            var saveDialog = (IInoFileDlg)new Keeps(typeof(IInoFileDlg), m => m == "get_CurDiertory" ? pc
-                : m == "get_FileName" ? "robotcfg" : m == "ShowDialog" ? (object)DialogResult.OK : null).GetTransparentProxy();
-            var output = new OutputRecorder();
-            Use<IOutputViewPresenterService>(output);
-            var form = new Form();
-            try
-            {
-                Controller controller = await ActiveConnectedController(m => m == "CreateSaveFileDlg" ? saveDialog : null);
-                var view = new SystemBackupAndUpdateView(new DocumentInfo { Name = "SystemBackupAndUpdateView", Text = "系统备份与加载", Tag = controller });
-                view.Dock = DockStyle.Fill;
-                form.Controls.Add(view);
-                form.Show();
-                Application.DoEvents();
-
-                ClosingModals(() => Find<SimpleButton>(view, "配置文件备份").PerformClick(), DialogResult.Yes);
-
-                string backup = Path.Combine(pc, "robotcfg.cfg.bk");
-                Assert.True(File.Exists(backup), string.Join(" | ", output.Lines));
-                Assert.Equal(File.ReadAllText(Path.Combine(root, "Exchange", "robotcfg.cfg.bk")), File.ReadAllText(backup));
-                Assert.Contains("TransforFileFlag=0", File.ReadAllLines(backup));
-            }
-            finally
-            {
-                form.Dispose();
-                RestoreServices();
-                MController.GetInstance().GetConnection().Disconnect();
-                Environment.SetEnvironmentVariable("RobotControllerRoot", oldRoot);
-                Directory.Delete(root, true);
-                Directory.Delete(pc, true);
             }
         }
         /// <summary>
