@@ -122,6 +122,8 @@ namespace RobotLab.Tests
         {
             RcProject project = Start();
             Controller controller = ControllerManager.GetActiveController();
+            // This software holds control, as at the controller's start (an earlier test may have handed it on).
+            FennoRex.VirtualController.Instance.ControlAuthority = (int)MelraLia.M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
             Assert.True(await controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
             var vc = FennoRex.VirtualController.Instance;
             double[] cart = (double[])vc.CartPos.Clone();
@@ -193,6 +195,8 @@ namespace RobotLab.Tests
         {
             RcProject project = Start();
             Controller controller = ControllerManager.GetActiveController();
+            // This software holds control, as at the controller's start (an earlier test may have handed it on).
+            FennoRex.VirtualController.Instance.ControlAuthority = (int)MelraLia.M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
             Assert.True(await controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
             var vc = FennoRex.VirtualController.Instance;
             string remote = vc.MapPath("TeachProgram/demo");
@@ -257,6 +261,8 @@ namespace RobotLab.Tests
             Environment.SetEnvironmentVariable("RobotControllerRoot", root);
             RcProject project = Start();
             Controller controller = ControllerManager.GetActiveController();
+            // This software holds control, as at the controller's start (an earlier test may have handed it on).
+            FennoRex.VirtualController.Instance.ControlAuthority = (int)MelraLia.M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
             Assert.True(await controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
             try
             {
