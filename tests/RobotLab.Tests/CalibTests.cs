@@ -15,6 +15,7 @@ using Braneza.DralaRaLab.UI.View;
 using Braneza.DralaRaLab.UI.View.AutoSetHoming;
 using MelraLia;
 using Xunit;
+using static RobotLab.Tests.TestUi;
 
 namespace RobotLab.Tests
 {
@@ -24,7 +25,7 @@ namespace RobotLab.Tests
     /// </summary>
     public class CalibTests : IDisposable
     {
-        private static async Task<Controller> ConnectedController()
+        private static Controller ConnectedController()
         {
             MController.GetInstance().GetConnection().Disconnect();
             MController.GetInstance().MSetControllerType(0);
@@ -33,7 +34,7 @@ namespace RobotLab.Tests
             Assert.True(builder.BuildRobotControllerNode(new WorkstationNodeData { PathCode = Command.CreateSubItem(null, null), SelfId = Guid.NewGuid() }));
             Command.SendCommand(builder.Controller.PathCode, (uint)CommandType.ACTIVE_CONTROLLER, true);
             ControllerFactory.GetInstance().GetControllerInfo().SetController(builder.Controller);
-            Assert.True(await builder.Controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
+            Assert.True(Wait(builder.Controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true)));
             ServiceLocator.Instance().RemoveService<IWorkstationViewPresenterService>();
             ServiceLocator.Instance().AddService((IWorkstationViewPresenterService)new Workstation(builder.Controller.PathCode).GetTransparentProxy());
             ControllerManager.RobotControllers[builder.Controller.PathCode] = builder.Controller;
@@ -155,9 +156,9 @@ namespace RobotLab.Tests
         /// <summary>J17 (automatic homing, 回零校准): the zero offsets typed into the reset-parameter form of the
         /// J1/J2 step reach the controller's zero-point reset parameters.</summary>
         [Fact]
-        public async Task HomingResetOffsetsReachTheController()
+        public void HomingResetOffsetsReachTheController()
         {
-            Controller controller = await ConnectedController();
+            Controller controller = ConnectedController();
             controller.UserAuthority.Authority = M_EUSER_MODE.USER_FACTORY;
             FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
             using (var view = new AutoSetHomingView(new DocumentInfo { Name = "AutoSetHomingView", Text = "回零校准", Tag = controller }))
@@ -188,10 +189,10 @@ namespace RobotLab.Tests
         /// <summary>J17 (零点校准): through the wizard's steps, J1 checked and calibrated; the value the controller
         /// found for it, applied in emergency stop, becomes J1's absolute zero.</summary>
         [Fact]
-        public async Task ZeroPointCalibratedForJ1IsAppliedAsItsAbsoluteZero()
+        public void ZeroPointCalibratedForJ1IsAppliedAsItsAbsoluteZero()
         {
             var vc = FennoRex.VirtualController.Instance;
-            Controller controller = await ConnectedController();
+            Controller controller = ConnectedController();
             controller.UserAuthority.Authority = M_EUSER_MODE.USER_FACTORY;
             vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
             vc.Write("ZeroPointCalibrateValue", 4321, 0, 0, 0, 0, 0);
@@ -229,11 +230,11 @@ namespace RobotLab.Tests
         /// <summary>J33 (松抱闸): outside emergency stop the brake dialog is refused; in emergency stop the J1
         /// brake is released: the controller reports J1 released and the other joints engaged.</summary>
         [Fact]
-        public async Task BrakeOfJ1IsReleasedOnlyInEmergencyStop()
+        public void BrakeOfJ1IsReleasedOnlyInEmergencyStop()
         {
             var vc = FennoRex.VirtualController.Instance;
             vc.CabinetType = (int)RobotElectricControlCabinetTypeEnum.HS580;
-            Controller controller = await ConnectedController();
+            Controller controller = ConnectedController();
             controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
             Assert.Equal(9, (int)controller.ElectricControlCabinetType);
             vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
@@ -271,9 +272,9 @@ namespace RobotLab.Tests
         /// <summary>J33 (自动热机): the warm-up mode, time and joints saved as the parameter window saves reach the
         /// controller.</summary>
         [Fact]
-        public async Task WarmUpParametersSavedReachTheController()
+        public void WarmUpParametersSavedReachTheController()
         {
-            Controller controller = await ConnectedController();
+            Controller controller = ConnectedController();
             using (var view = new WarmUpMachineView(new DocumentInfo { Name = "WarmUpMachineView", Text = "自动热机参数", Tag = controller }))
             using (Host(view))
             {
@@ -294,9 +295,9 @@ namespace RobotLab.Tests
         /// <summary>J29 (视觉标定工艺): the camera IP and port typed into the basic-parameter page are saved to the
         /// vision calibration file when the page is finished.</summary>
         [Fact]
-        public async Task VisionBasicParametersAreSaved()
+        public void VisionBasicParametersAreSaved()
         {
-            Controller controller = await ConnectedController();
+            Controller controller = ConnectedController();
             controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
             string file = System.IO.Path.Combine(VisionCaliResource.LocalCfgPath, VisionCaliResource.FileName);
             if (System.IO.File.Exists(file)) System.IO.File.Delete(file);
@@ -326,10 +327,10 @@ namespace RobotLab.Tests
         /// <summary>J17 (零点校准 from the parameter settings): the wizard records the aligned position, switches the
         /// controller to zero mode and, with J1 chosen, goes on to the collision-tool step.</summary>
         [Fact]
-        public async Task ZeroPointWizardRecordsThePositionAndEntersZeroMode()
+        public void ZeroPointWizardRecordsThePositionAndEntersZeroMode()
         {
             var vc = FennoRex.VirtualController.Instance;
-            Controller controller = await ConnectedController();
+            Controller controller = ConnectedController();
             controller.UserAuthority.Authority = M_EUSER_MODE.USER_FACTORY;
             vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
             using (var view = new ZeroPointCalibrateViewMain(new DocumentInfo { Name = "ZeroPointCalibrateViewMain", Text = "零点校准", Tag = controller }))

@@ -10,6 +10,7 @@ using Braneza.DralaRaLab.DTO.Core;
 using MelraLia;
 using Xunit;
 using Vc = Braneza.DralaRaLab.BLL.ControllerManager.VirtualController;
+using static RobotLab.Tests.TestUi;
 
 namespace RobotLab.Tests
 {
@@ -41,17 +42,17 @@ namespace RobotLab.Tests
         /// <summary>J5: connecting and disconnecting are seen as status changes; a port below 1024 is refused with
         /// its error and makes no connection.</summary>
         [Fact]
-        public async Task ConnectAndDisconnectAreSeen()
+        public void ConnectAndDisconnectAreSeen()
         {
             Controller controller = NewController();
             List<uint> seen = WatchConnectStatus(controller);
 
-            Assert.False(await controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 80 }, false));
+            Assert.False(Wait(controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 80 }, false)));
             Assert.Equal((uint)ErrorCode.CONNECT_IP_PORT, Command.GetLastErrorCode(controller.PathCode));
             Assert.False(controller.IsConnected());
             Assert.False(FennoRex.VirtualController.Instance.Connected);
 
-            Assert.True(await controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
+            Assert.True(Wait(controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true)));
             Assert.True(controller.IsConnected());
             Assert.Equal("127.0.0.1", controller.Ip());
             Assert.True(controller.Disconnect(false));
@@ -78,7 +79,7 @@ namespace RobotLab.Tests
         /// and connected over loopback as the attribute page does (it is then the current, virtual controller) and
         /// stopped with the close command. Before its runtime runs, a virtual connection is refused.</summary>
         [Fact]
-        public async Task VirtualControllerIsCreatedStartedAndStopped()
+        public void VirtualControllerIsCreatedStartedAndStopped()
         {
             // A virtual controller shows or hides nodes of the workstation tree, which is not there.
             bool ownTree = !ServiceLocator.Instance().ContainsService<IWorkstationViewPresenterService>();
@@ -95,10 +96,10 @@ namespace RobotLab.Tests
             vc.CreateFileByDeviceName(vc.DeviceName, app + Vc.RelativeSystemPath);
             using (var done = new AutoResetEvent(false))
             {
-                await vc.CopyDirectoryAsync(version + "\\rootfs", vc.SystemPath, done, "bin");
-                await vc.CopyDirectoryAsync(version + "\\rootfs\\bin", vc.SystemPath + "\\usr\\lib", done, "media;mnt;SystemInfo");
-                await vc.CopyDirectoryAsync(version + "\\motion", vc.SystemPath + "\\usr\\lib", Vc.tstrSixJoint, vc, done);
-                await vc.CopyDirectoryAsync(version + Vc.Rel_RP_Body_Src, vc.SystemPath + "\\robotConf", vc.RobotType, "MachineParams.json", done);
+                Wait(vc.CopyDirectoryAsync(version + "\\rootfs", vc.SystemPath, done, "bin"));
+                Wait(vc.CopyDirectoryAsync(version + "\\rootfs\\bin", vc.SystemPath + "\\usr\\lib", done, "media;mnt;SystemInfo"));
+                Wait(vc.CopyDirectoryAsync(version + "\\motion", vc.SystemPath + "\\usr\\lib", Vc.tstrSixJoint, vc, done));
+                Wait(vc.CopyDirectoryAsync(version + Vc.Rel_RP_Body_Src, vc.SystemPath + "\\robotConf", vc.RobotType, "MachineParams.json", done));
             }
             Assert.True(File.Exists(vc.SystemPath + "\\usr\\lib\\controller.exe"));
             Assert.True(File.Exists(vc.SystemPath + "\\mnt\\robotcfg\\InoControlConf\\robotConf\\initConf\\motioncfg.ini"));
@@ -111,18 +112,18 @@ namespace RobotLab.Tests
             Controller controller = NewController();
             MController.GetInstance().MSetControllerType(1);
             MController.GetInstance().MSetVCRootLocation(vc.SystemPath);
-            Assert.False(await controller.Connect(new ConnectParameters { Ip = vc.Ip, Port = vc.Port }, false));
+            Assert.False(Wait(controller.Connect(new ConnectParameters { Ip = vc.Ip, Port = vc.Port }, false)));
             Assert.False(controller.IsConnected());
 
             using (var started = new AutoResetEvent(false))
             {
-                await vc.OpenVritualControllerExeAsync(vc.SystemPath + "\\usr\\lib", vc.ServerExeName, started, 0);
-                await vc.OpenVritualControllerExeAsync(vc.SystemPath + "\\usr\\lib", vc.ControllerExeName, started, 0);
+                Wait(vc.OpenVritualControllerExeAsync(vc.SystemPath + "\\usr\\lib", vc.ServerExeName, started, 0));
+                Wait(vc.OpenVritualControllerExeAsync(vc.SystemPath + "\\usr\\lib", vc.ControllerExeName, started, 0));
             }
             try
             {
                 Assert.True(vc.CheckExeIsExist("controller"));
-                Assert.True(await controller.Connect(new ConnectParameters { Ip = vc.Ip, Port = vc.Port }, false, true));
+                Assert.True(Wait(controller.Connect(new ConnectParameters { Ip = vc.Ip, Port = vc.Port }, false, true)));
                 Assert.True(RobotController.IsVritualController);
                 Assert.Same(vc, RobotController.CurrentVirtualController);
                 Assert.Equal(vc.SystemPath, FennoRex.VirtualController.Instance.VCRootLocation);
@@ -148,7 +149,7 @@ namespace RobotLab.Tests
         /// <summary>J10: a local project is sent to the controller (its files arrive in the controller's folder) and
         /// taken back as the project the controller uses (its files come back equal).</summary>
         [Fact]
-        public async Task ProjectIsSentToTheControllerAndTakenBack()
+        public void ProjectIsSentToTheControllerAndTakenBack()
         {
             string root = NewFolder("rc");
             File.WriteAllText(Path.Combine(root, ".ftpusers"), RobotController.FtpUser + ":" + RobotController.FtpPwd + "\n");
@@ -164,7 +165,7 @@ namespace RobotLab.Tests
             try
             {
                 Controller controller = NewController();
-                Assert.True(await controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
+                Assert.True(Wait(controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true)));
                 FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
                 RcProject project = controller.GetDefaultRcProject();
                 Assert.True(project.Open(prj));

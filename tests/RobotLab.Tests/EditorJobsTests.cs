@@ -13,6 +13,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraTreeList.Nodes;
 using Xunit;
 using static RobotLab.Tests.StartWindowTests;
+using static RobotLab.Tests.TestUi;
 
 namespace RobotLab.Tests
 {
@@ -118,13 +119,13 @@ namespace RobotLab.Tests
         /// two points added (新增), the second taught at the position the robot was jogged to (取当前点), the
         /// first deleted; saved (保存到文件), the file holds the taught point only.</summary>
         [Fact]
-        public async System.Threading.Tasks.Task J14_PointsAreAddedTaughtAndDeletedFromTheGridsMenu()
+        public void J14_PointsAreAddedTaughtAndDeletedFromTheGridsMenu()
         {
             RcProject project = Start();
             Controller controller = ControllerManager.GetActiveController();
             // This software holds control, as at the controller's start (an earlier test may have handed it on).
             FennoRex.VirtualController.Instance.ControlAuthority = (int)MelraLia.M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
-            Assert.True(await controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
+            Assert.True(Wait(controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true)));
             var vc = FennoRex.VirtualController.Instance;
             double[] cart = (double[])vc.CartPos.Clone();
             try
@@ -191,13 +192,13 @@ namespace RobotLab.Tests
         /// <summary>J16: with the built project on the controller, 全局变量监控 opened from the tree; its 添加 takes
         /// two global variables, which then show the values their declarations give.</summary>
         [Fact]
-        public async System.Threading.Tasks.Task J16_GlobalVariablesAddedToTheMonitorShowTheirValues()
+        public void J16_GlobalVariablesAddedToTheMonitorShowTheirValues()
         {
             RcProject project = Start();
             Controller controller = ControllerManager.GetActiveController();
             // This software holds control, as at the controller's start (an earlier test may have handed it on).
             FennoRex.VirtualController.Instance.ControlAuthority = (int)MelraLia.M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
-            Assert.True(await controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
+            Assert.True(Wait(controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true)));
             var vc = FennoRex.VirtualController.Instance;
             string remote = vc.MapPath("TeachProgram/demo");
             var previous = System.Threading.SynchronizationContext.Current;
@@ -252,7 +253,7 @@ namespace RobotLab.Tests
         /// the tree, F9 on line 6; 启动 runs the main task until it stops before line 6 at the breakpoint, 逐语句
         /// twice goes on to lines 7 and 8, 停止 holds it there and 返回起始行 brings it back to line 4.</summary>
         [Fact]
-        public async System.Threading.Tasks.Task J13_ASyncedProgramRunsStopsAtABreakpointStepsAndStops()
+        public void J13_ASyncedProgramRunsStopsAtABreakpointStepsAndStops()
         {
             string root = Path.Combine(Path.GetTempPath(), "rc-" + Path.GetRandomFileName());
             Directory.CreateDirectory(root);
@@ -263,7 +264,7 @@ namespace RobotLab.Tests
             Controller controller = ControllerManager.GetActiveController();
             // This software holds control, as at the controller's start (an earlier test may have handed it on).
             FennoRex.VirtualController.Instance.ControlAuthority = (int)MelraLia.M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
-            Assert.True(await controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
+            Assert.True(Wait(controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true)));
             try
             {
                 MelraLia.DataSerManage.Inst().MChangeMode((int)MelraLia.M_RunMode.RUN_MODE_TEACH);

@@ -14,6 +14,7 @@ using Newtonsoft.Json;
 using SyvaTia.Business;
 using SyvaTia.Model;
 using Xunit;
+using static RobotLab.Tests.TestUi;
 
 namespace RobotLab.Tests
 {
@@ -46,12 +47,12 @@ namespace RobotLab.Tests
 
         /// <summary>A controller folder whose FTP accounts are the ones the field-bus transfers log on with,
         /// and a controller of the workstation connected to it as the attribute page connects.</summary>
-        private static async Task<Controller> ConnectedController(string root)
+        private static Controller ConnectedController(string root)
         {
             File.WriteAllText(Path.Combine(root, ".ftpusers"), "robot:<FTP_PASSWORD>\nrobot:<ftp-password>\n");
             Environment.SetEnvironmentVariable("RobotControllerRoot", root);
             Controller controller = NewController();
-            Assert.True(await controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
+            Assert.True(Wait(controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true)));
             return controller;
         }
 
@@ -61,11 +62,11 @@ namespace RobotLab.Tests
         /// reports stopped, and fetched back from there as the network upload fetches it: the same network.
         /// </summary>
         [Fact]
-        public async Task CanopenNetworkIsWrittenToTheControllerAndReadBack()
+        public void CanopenNetworkIsWrittenToTheControllerAndReadBack()
         {
             string root = NewFolder("robotcontroller");
             Directory.CreateDirectory(Path.Combine(root, "CANopen"));
-            Controller controller = await ConnectedController(root);
+            Controller controller = ConnectedController(root);
             string work = NewFolder("ide");
             string cwd = Environment.CurrentDirectory;
             Environment.CurrentDirectory = work;
@@ -108,10 +109,10 @@ namespace RobotLab.Tests
         /// an install whose files are not all there, or an uninstall of a plug-in not installed, fails.
         /// </summary>
         [Fact]
-        public async Task PluginIsInstalledUpgradedAndUninstalledOnTheController()
+        public void PluginIsInstalledUpgradedAndUninstalledOnTheController()
         {
             string root = NewFolder("robotcontroller");
-            await ConnectedController(root);
+            ConnectedController(root);
             PluginManager manager = PluginManager.GetInstance();
             string[] files = { "Weld.dll", "PluginConf.json" };
             Directory.CreateDirectory(Path.Combine(root, "Plugins", "Weld"));

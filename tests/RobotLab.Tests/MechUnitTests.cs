@@ -26,7 +26,7 @@ namespace RobotLab.Tests
     {
         /// <summary>A connected controller of the workstation, built and activated as the workstation does; the
         /// workstation tree (no node active there) answers the pages that ask it.</summary>
-        private static async Task<Controller> ConnectedController()
+        private static Controller ConnectedController()
         {
             MController.GetInstance().GetConnection().Disconnect();
             MController.GetInstance().MSetControllerType(0);
@@ -39,7 +39,7 @@ namespace RobotLab.Tests
             Assert.True(builder.BuildRobotControllerNode(new WorkstationNodeData { PathCode = Command.CreateSubItem(null, null), SelfId = Guid.NewGuid() }));
             Command.SendCommand(builder.Controller.PathCode, (uint)CommandType.ACTIVE_CONTROLLER, true);
             ControllerFactory.GetInstance().GetControllerInfo().SetController(builder.Controller);
-            Assert.True(await builder.Controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
+            Assert.True(Wait(builder.Controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true)));
             return builder.Controller;
         }
 
@@ -66,9 +66,9 @@ namespace RobotLab.Tests
         /// <summary>J15: on the axis control panel (轴控制面板), holding J1+ jogs the robot's first axis in the
         /// positive direction and releasing the button stops it.</summary>
         [Fact]
-        public async Task HoldingJ1PlusJogsTheFirstAxisAndReleaseStopsIt()
+        public void HoldingJ1PlusJogsTheFirstAxisAndReleaseStopsIt()
         {
-            Controller controller = await ConnectedController();
+            Controller controller = ConnectedController();
             var vc = FennoRex.VirtualController.Instance;
             vc.ServoEnabled = true;
             int before = vc.Commands.Count;

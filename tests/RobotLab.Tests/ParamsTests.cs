@@ -52,7 +52,7 @@ namespace RobotLab.Tests
             ServiceLocator.Instance().RemoveService<IOperationLogService>();
         }
 
-        private static async Task<Controller> ConnectedController()
+        private static Controller ConnectedController()
         {
             MController.GetInstance().GetConnection().Disconnect();
             MController.GetInstance().MSetControllerType(0);
@@ -60,7 +60,7 @@ namespace RobotLab.Tests
             var builder = new RobotControllerBuilder();
             Assert.True(builder.BuildRobotControllerNode(new WorkstationNodeData { PathCode = Command.CreateSubItem(null, null), SelfId = Guid.NewGuid() }));
             Command.SendCommand(builder.Controller.PathCode, (uint)CommandType.ACTIVE_CONTROLLER, true);
-            Assert.True(await builder.Controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
+            Assert.True(Wait(builder.Controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true)));
             return builder.Controller;
         }
 
@@ -77,7 +77,7 @@ namespace RobotLab.Tests
         /// page are saved as the document is saved, into the project's Data\ToolCoordSysParam.jsn; an angle past 180°
         /// is clamped to 180° with a message.</summary>
         [Fact]
-        public async Task ToolFrameTypedIsSavedToTheProjectAndAngleClamped()
+        public void ToolFrameTypedIsSavedToTheProjectAndAngleClamped()
         {
             string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "toolcs-" + System.IO.Path.GetRandomFileName());
             System.IO.Directory.CreateDirectory(dir);
@@ -86,7 +86,7 @@ namespace RobotLab.Tests
             ServiceLocator.Instance().AddService(NoMainWindow<IMainViewPresenterService>.Service);
             try
             {
-                Controller controller = await ConnectedController();
+                Controller controller = ConnectedController();
                 RcProject project = controller.GetDefaultRcProject();
                 Assert.True(project.Open(prj));
                 using (var view = new ToolCsParamView(new DocumentInfo { Name = "ToolCsParamView", Text = "工具参数", Tag = project }))
@@ -123,9 +123,9 @@ namespace RobotLab.Tests
         /// <summary>J22 maintenance: while the teach pendant holds control, confirming a maintenance is refused by
         /// the controller's operation check; the dialog closes and no maintenance time is written.</summary>
         [Fact]
-        public async Task MaintenanceRefusedWithoutPcControl()
+        public void MaintenanceRefusedWithoutPcControl()
         {
-            Controller controller = await ConnectedController();
+            Controller controller = ConnectedController();
             FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_INOROBSHOP;
             try
             {

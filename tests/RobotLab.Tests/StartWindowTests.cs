@@ -18,6 +18,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using MelraLia;
 using Xunit;
+using static RobotLab.Tests.TestUi;
 
 namespace RobotLab.Tests
 {
@@ -95,6 +96,8 @@ namespace RobotLab.Tests
             sendTo.CreateControl();
             typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, sendTo);
             IdeConfig.Refresh();
+            // The program starts with no connection (an earlier test may have left the controller's link up).
+            MController.GetInstance().GetConnection().Disconnect();
             var lang = MController.GetInstance().GetLanguage().GetLanguage();
             Assert.True(lang.IsInit);
             MController.GetInstance().MSetAutoTestFlag(IdeConfig.Data.MsgServerActive);
@@ -318,14 +321,14 @@ namespace RobotLab.Tests
         /// sampling runs and reports each recording; listening fetches it over FTP into the local folder, where the
         /// file monitor reads its header (machine name, six axes).</summary>
         [Fact]
-        public async System.Threading.Tasks.Task J35_SamplingProducesDataThatListeningDownloads()
+        public void J35_SamplingProducesDataThatListeningDownloads()
         {
             var vc = FennoRex.VirtualController.Instance;
             string users = Path.Combine(vc.Root, ".ftpusers"), saved = File.Exists(users) ? File.ReadAllText(users) : null;
             File.WriteAllText(users, "robot:<ftp-password>\n");
             Start();
             Controller controller = ControllerManager.GetActiveController();
-            Assert.True(await controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false, true));
+            Assert.True(Wait(controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false, true)));
             FileMonitorView view = null;
             try
             {

@@ -57,7 +57,7 @@ namespace RobotLab.Tests
 
         /// <summary>The main window started, the controller connected as its attribute page connects it, the
         /// parameter window opened by double-clicking its node in the workstation tree.</summary>
-        private async Task<ParameterSettingsView> OpenWindow()
+        private ParameterSettingsView OpenWindow()
         {
             FrameMain main = _start.Start();
             _controller = ControllerManager.GetActiveController();
@@ -65,7 +65,7 @@ namespace RobotLab.Tests
             // A manager holding control at this software (the log-in and the hand-over of control are J7's).
             _controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
             FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
-            Assert.True(await _controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false, true));
+            Assert.True(Wait(_controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false, true)));
             StartWindowTests.Pump();
             WorkstationView workstation = All(main).OfType<WorkstationView>().Single();
             TreeListNode node = workstation.treeList.GetNodeList().Single(n => (uint)n.GetValue("NodeType") == (uint)NodeItemType.SYS_CONFIG);
@@ -105,9 +105,9 @@ namespace RobotLab.Tests
         /// a maintenance threshold (J1 sync belt) confirmed in its dialog reaches the controller, one past its
         /// range is refused and leaves it.</summary>
         [Fact]
-        public async Task J22_TimeNetworkAndMaintenanceReachTheController()
+        public void J22_TimeNetworkAndMaintenanceReachTheController()
         {
-            ParameterSettingsView window = await OpenWindow();
+            ParameterSettingsView window = OpenWindow();
             Control time = Page(window, "时间设置");
             Find<SimpleButton>(time, "btnSetSysTime").PerformClick();
             var clock = new M_SYSTEMTIME();
@@ -180,9 +180,9 @@ namespace RobotLab.Tests
         /// the EtherCAT slave with site alias 2 are switched on (only one bus at a time: the page offers to close
         /// the others) and saved; each is on the controller when read back. An operator's switching is put back.</summary>
         [Fact]
-        public async Task J25_SlaveBusesSwitchedOnAreOnTheController()
+        public void J25_SlaveBusesSwitchedOnAreOnTheController()
         {
-            ParameterSettingsView window = await OpenWindow();
+            ParameterSettingsView window = OpenWindow();
             Control page = Page(window, "开关设置");
             var sv = (Braneza.DralaRaLab.UI.Presenter.IFieldBusSwitchCfgView)page;
             // After a save the page reads the controller again, half a second later and off the window's thread,
@@ -236,7 +236,7 @@ namespace RobotLab.Tests
         /// masters, the CANopen master ticked joins the network tree and is saved by 同步到控制器 (in emergency
         /// stop, as the page asks) to the local canopen.json; the DeviceNet master beside it is refused.</summary>
         [Fact]
-        public async Task J26_CanopenMasterTickedOnTheControllerIsSavedAndASecondCanMasterRefused()
+        public void J26_CanopenMasterTickedOnTheControllerIsSavedAndASecondCanMasterRefused()
         {
             // The device tree is read once per process, from the program's folder, when the page first asks for it.
             var instance = typeof(SyvaTia.Business.ConfigDevTreeFileParser).GetField("_instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
@@ -249,7 +249,7 @@ namespace RobotLab.Tests
             {
                 instance.SetValue(null, null);
                 System.IO.File.Delete(canopen);
-                ParameterSettingsView window = await OpenWindow();
+                ParameterSettingsView window = OpenWindow();
                 Control page = Page(window, "主站总线配置");
                 NwCfgView view = All(page).OfType<NwCfgView>().Single();
                 TreeList nodes = view.treeList;
@@ -284,7 +284,7 @@ namespace RobotLab.Tests
         /// setting changed afterwards is put back by 配置文件加载 of that file, behind the functional-safety password
         /// (a wrong one is refused first); 恢复出厂设置 runs the reset on the controller and its progress reaches 100.</summary>
         [Fact]
-        public async Task J30_ConfigurationBackedUpIsLoadedBackAndTheFactoryResetFinishes()
+        public void J30_ConfigurationBackedUpIsLoadedBackAndTheFactoryResetFinishes()
         {
             string root = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "rc-" + System.IO.Path.GetRandomFileName());
             string pc = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "pc-" + System.IO.Path.GetRandomFileName());
@@ -318,7 +318,7 @@ namespace RobotLab.Tests
             }
             try
             {
-                ParameterSettingsView window = await OpenWindow();
+                ParameterSettingsView window = OpenWindow();
                 Control page = Page(window, "系统备份与加载");
                 vc.Write("StartMode", 1, 1);
                 string backup = System.IO.Path.Combine(pc, "cfgA.cfg.bk");
@@ -357,9 +357,9 @@ namespace RobotLab.Tests
         /// <summary>J33 系统诊断: starting with no diagnosis object chosen is refused; with I/O and the logic data chosen
         /// the start reaches the controller as its diagnosis configuration (enabled, those two channels on).</summary>
         [Fact]
-        public async Task J33_SystemDiagnosisStartsWithTheObjectsChosenAndNotWithout()
+        public void J33_SystemDiagnosisStartsWithTheObjectsChosenAndNotWithout()
         {
-            ParameterSettingsView window = await OpenWindow();
+            ParameterSettingsView window = OpenWindow();
             Control page = Page(window, "系统诊断");
             OutputViewV2 output = Application.OpenForms.OfType<FrameMain>().SelectMany(All).OfType<OutputViewV2>().Single();
             Button(page, "启动诊断").PerformClick();
@@ -389,9 +389,9 @@ namespace RobotLab.Tests
         /// again; two new mechanical units reach the controller's unit list, renaming one to the other's name is
         /// refused.</summary>
         [Fact]
-        public async Task J27_IrLinkModulesAndTwoMechanicalUnitsReachTheController()
+        public void J27_IrLinkModulesAndTwoMechanicalUnitsReachTheController()
         {
-            ParameterSettingsView window = await OpenWindow();
+            ParameterSettingsView window = OpenWindow();
             Control irlink = Page(window, "IR-Link设置");
             GridView available = (GridView)Find<GridControl>(irlink, "gridControlAvailableSlave").MainView;
             Find<SimpleButton>(irlink, "btnAddStation").PerformClick();
@@ -442,9 +442,9 @@ namespace RobotLab.Tests
         /// <summary>J29 safety-I/O actions (安全I/O动作): two actions made on the page (新增, note and instruction, 保存)
         /// are the controller's and listed again; one whose safe-area size is not a number is refused.</summary>
         [Fact]
-        public async Task J29_TwoSafetyIoActionsAreSavedToTheControllerAndABadAreaIsRefused()
+        public void J29_TwoSafetyIoActionsAreSavedToTheControllerAndABadAreaIsRefused()
         {
-            ParameterSettingsView window = await OpenWindow();
+            ParameterSettingsView window = OpenWindow();
             Control page = Page(window, "安全I/O动作");
             var actions = MController.GetInstance().GetCustomAction();
             try

@@ -74,7 +74,7 @@ namespace RobotLab.Tests
         /// <summary>A connected controller of the workstation, built and activated as the workstation does and
         /// registered with ControllerManager as CreateRobotController registers it (the workstation names it as the
         /// active controller).</summary>
-        private static async Task<Controller> ConnectedController()
+        private static Controller ConnectedController()
         {
             MController.GetInstance().GetConnection().Disconnect();
             MController.GetInstance().MSetControllerType(0);
@@ -90,7 +90,7 @@ namespace RobotLab.Tests
             var workstation = new NoMainWindow<IWorkstationViewPresenterService> { RcPathCode = controller.PathCode };
             ServiceLocator.Instance().AddService((IWorkstationViewPresenterService)workstation.GetTransparentProxy());
             Command.SendCommand(controller.PathCode, (uint)CommandType.ACTIVE_CONTROLLER, true);
-            Assert.True(await controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
+            Assert.True(Wait(controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true)));
             return controller;
         }
 
@@ -100,9 +100,9 @@ namespace RobotLab.Tests
         /// (3333) is refused and nothing is sent.
         /// </summary>
         [Fact]
-        public async Task ClientConnectionIsSentToTheControllerAndAReservedPortIsRefused()
+        public void ClientConnectionIsSentToTheControllerAndAReservedPortIsRefused()
         {
-            Controller controller = await ConnectedController();
+            Controller controller = ConnectedController();
             FennoRex.VirtualController.Instance.Remove("EthCommonOperation");
             controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
             FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
@@ -145,13 +145,13 @@ namespace RobotLab.Tests
         /// to the project's Data\Labels.jsn.
         /// </summary>
         [Fact]
-        public async Task IoLabelTypedForAnOutputIsSavedToTheProject()
+        public void IoLabelTypedForAnOutputIsSavedToTheProject()
         {
             string dir = Path.Combine(Path.GetTempPath(), "labels-" + Path.GetRandomFileName());
             Directory.CreateDirectory(dir);
             string prj = Path.Combine(dir, "Demo.prj");
             File.WriteAllText(prj, Newtonsoft.Json.JsonConvert.SerializeObject(new RcProjectData()));
-            Controller controller = await ConnectedController();
+            Controller controller = ConnectedController();
             try
             {
                 RcProject project = controller.GetDefaultRcProject();
@@ -229,9 +229,9 @@ namespace RobotLab.Tests
         /// on at the controller.
         /// </summary>
         [Fact]
-        public async Task DoubleClickedOutputIsSwitchedOnAtTheController()
+        public void DoubleClickedOutputIsSwitchedOnAtTheController()
         {
-            Controller controller = await ConnectedController();
+            Controller controller = ConnectedController();
             FennoRex.VirtualController.Instance.Remove("FieldBusOutputStatus/");
             FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
             DataSerManage.Inst().MChangeMode((int)M_RunMode.RUN_MODE_TEACH);

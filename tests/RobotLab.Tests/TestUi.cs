@@ -5,6 +5,21 @@ namespace RobotLab.Tests
     /// <summary>Finding a view's controls and showing a view in a window, as the document tab holds it.</summary>
     internal static class TestUi
     {
+        /// <summary>The task's end, waited for on this thread while its window messages are handled: what the
+        /// program's code awaits on the window's thread comes back to it there, and would never run while the test
+        /// waited elsewhere.</summary>
+        public static T Wait<T>(System.Threading.Tasks.Task<T> task)
+        {
+            Wait((System.Threading.Tasks.Task)task);
+            return task.Result;
+        }
+
+        public static void Wait(System.Threading.Tasks.Task task)
+        {
+            while (!task.IsCompleted) StartWindowTests.Pump(20);
+            task.GetAwaiter().GetResult();
+        }
+
         /// <summary>The first control below the parent with this name and type; null when there is none.</summary>
         public static T Find<T>(Control parent, string name) where T : Control
         {

@@ -17,6 +17,7 @@ using Braneza.DralaRaLab.UI.View;
 using DevExpress.XtraEditors;
 using MelraLia;
 using Xunit;
+using static RobotLab.Tests.TestUi;
 
 namespace RobotLab.Tests
 {
@@ -73,7 +74,7 @@ namespace RobotLab.Tests
         }
 
         /// <summary>A controller of the workstation, connected to the stand-in and made the active one.</summary>
-        private async Task<Controller> ActiveConnectedController(Func<string, object> mainWindow = null)
+        private Controller ActiveConnectedController(Func<string, object> mainWindow = null)
         {
             MController.GetInstance().GetConnection().Disconnect();
             MController.GetInstance().MSetControllerType(0);
@@ -86,7 +87,7 @@ namespace RobotLab.Tests
             Use((IWorkstationViewPresenterService)new Keeps(typeof(IWorkstationViewPresenterService), m => m == "get_CurActivatedRcPathCode" ? controller.PathCode : null).GetTransparentProxy());
             Use((IMainViewPresenterService)new Keeps(typeof(IMainViewPresenterService), mainWindow).GetTransparentProxy());
             Use((IOperationLogService)new Keeps(typeof(IOperationLogService)).GetTransparentProxy());
-            Assert.True(await controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
+            Assert.True(Wait(controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true)));
             return controller;
         }
 
@@ -130,14 +131,14 @@ namespace RobotLab.Tests
         /// encryption chip to activate (the stand-in holds no activation and accepts none).
         /// </summary>
         [Fact]
-        public async Task ModuleActivationImportIsRefusedWithoutTheEncryptionChip()
+        public void ModuleActivationImportIsRefusedWithoutTheEncryptionChip()
         {
             var output = new OutputRecorder();
             Use<IOutputViewPresenterService>(output);
             var form = new Form();
             try
             {
-                await ActiveConnectedController();
+                ActiveConnectedController();
                 var view = new ModuleActivateView(new DocumentInfo { Name = "ModuleActivateView", Text = "模块激活" });
                 view.Dock = DockStyle.Fill;
                 form.Controls.Add(view);

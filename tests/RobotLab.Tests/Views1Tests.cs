@@ -51,7 +51,7 @@ namespace RobotLab.Tests
         }
 
         /// <summary>A connected controller of the workstation, built and activated as the workstation does.</summary>
-        private static async Task<Controller> ConnectedController()
+        private static Controller ConnectedController()
         {
             MController.GetInstance().GetConnection().Disconnect();
             MController.GetInstance().MSetControllerType(0);
@@ -59,7 +59,7 @@ namespace RobotLab.Tests
             var builder = new RobotControllerBuilder();
             Assert.True(builder.BuildRobotControllerNode(new WorkstationNodeData { PathCode = Command.CreateSubItem(null, null), SelfId = Guid.NewGuid() }));
             Command.SendCommand(builder.Controller.PathCode, (uint)CommandType.ACTIVE_CONTROLLER, true);
-            Assert.True(await builder.Controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
+            Assert.True(Wait(builder.Controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true)));
             return builder.Controller;
         }
 
@@ -71,9 +71,9 @@ namespace RobotLab.Tests
         /// <summary>J22 system settings: the dynamic brake switched on and saved as the parameter window saves reaches
         /// the controller, and a page opened afterwards reads it back as on.</summary>
         [Fact]
-        public async Task DynamicBrakeSwitchedOnIsReadBack()
+        public void DynamicBrakeSwitchedOnIsReadBack()
         {
-            Controller controller = await ConnectedController();
+            Controller controller = ConnectedController();
             using (var view = new DynBrakeView(Doc("DynBrakeView", controller)))
             using (Host(view))
             {
@@ -94,9 +94,9 @@ namespace RobotLab.Tests
         /// <summary>J22: the quick-stop trigger saved as the parameter window saves is read back; saving with no
         /// trigger chosen is refused and leaves the controller's value as it was.</summary>
         [Fact]
-        public async Task QuickStopTriggerSavedAndEmptyChoiceRefused()
+        public void QuickStopTriggerSavedAndEmptyChoiceRefused()
         {
-            Controller controller = await ConnectedController();
+            Controller controller = ConnectedController();
             using (var view = new EmgTrigTypeView(Doc("EmgTrigTypeView", controller)))
             using (Host(view))
             {
@@ -125,9 +125,9 @@ namespace RobotLab.Tests
         /// parameter window opens it saves its values to the controller, and a page opened afterwards reads the
         /// action back.</summary>
         [Fact]
-        public async Task CollisionDetectionReadAndSaved()
+        public void CollisionDetectionReadAndSaved()
         {
-            Controller controller = await ConnectedController();
+            Controller controller = ConnectedController();
             using (var view = new CrashDetectionSettingView(Doc("CrashDetectionSettingView", controller)))
             using (Host(view))
             {
@@ -149,9 +149,9 @@ namespace RobotLab.Tests
         /// <summary>J33 diagnosis: the EMMC check switch opened and saved from its parameter page reaches the
         /// controller, and a page opened afterwards reads it back as open.</summary>
         [Fact]
-        public async Task EmmcCheckSwitchSavedIsReadBack()
+        public void EmmcCheckSwitchSavedIsReadBack()
         {
-            Controller controller = await ConnectedController();
+            Controller controller = ConnectedController();
             using (var view = new EMMCConfigView(Doc("EMMCConfigView", controller)))
             using (Host(view))
             {
@@ -171,9 +171,9 @@ namespace RobotLab.Tests
         /// <summary>J15 posture alignment: holding the align button with the world system chosen starts the
         /// alignment on the controller and releasing it stops it.</summary>
         [Fact]
-        public async Task AlignButtonHeldStartsAndReleaseStopsAlignment()
+        public void AlignButtonHeldStartsAndReleaseStopsAlignment()
         {
-            Controller controller = await ConnectedController();
+            Controller controller = ConnectedController();
             var vc = FennoRex.VirtualController.Instance;
             vc.ServoEnabled = true;
             int before = vc.Commands.Count;

@@ -38,7 +38,7 @@ namespace RobotLab.Tests
         }
 
         /// <summary>A connected controller of the workstation, built and activated as the workstation does.</summary>
-        private static async Task<Controller> ConnectedController()
+        private static Controller ConnectedController()
         {
             MController.GetInstance().GetConnection().Disconnect();
             MController.GetInstance().MSetControllerType(0);
@@ -46,16 +46,16 @@ namespace RobotLab.Tests
             var builder = new RobotControllerBuilder();
             Assert.True(builder.BuildRobotControllerNode(new WorkstationNodeData { PathCode = Command.CreateSubItem(null, null), SelfId = Guid.NewGuid() }));
             Command.SendCommand(builder.Controller.PathCode, (uint)Braneza.DralaRaLab.BLL.Core.CommandType.ACTIVE_CONTROLLER, true);
-            Assert.True(await builder.Controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
+            Assert.True(Wait(builder.Controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true)));
             return builder.Controller;
         }
 
         /// <summary>J24 working condition (Monitor -> 工况监控): the page shows, per axis, the load ratio and the present
         /// and highest currents the controller reports; a refresh after the link is lost shows none.</summary>
         [Fact]
-        public async Task WorkingConditionShowsTheControllersLoadAndCurrents()
+        public void WorkingConditionShowsTheControllersLoadAndCurrents()
         {
-            Controller controller = await ConnectedController();
+            Controller controller = ConnectedController();
             var vc = FennoRex.VirtualController.Instance;
             vc.Write("ActLoadrate", (object)new double[] { 11, 12, 13, 14, 15, 16, 0, 0 });
             vc.Write("ActCurrent", (object)new double[] { 21, 22, 23, 24, 25, 26, 0, 0 });
@@ -83,9 +83,9 @@ namespace RobotLab.Tests
         /// puts the controller into mechanical lock; while the servo is enabled the change is refused and the mode
         /// stays.</summary>
         [Fact]
-        public async Task MechanicalLockIsSwitchedButNotWhileEnabled()
+        public void MechanicalLockIsSwitchedButNotWhileEnabled()
         {
-            Controller controller = await ConnectedController();
+            Controller controller = ConnectedController();
             var vc = FennoRex.VirtualController.Instance;
             vc.Write("ElecMachiEnable", 0);
             vc.Write("MechaLock", 0);

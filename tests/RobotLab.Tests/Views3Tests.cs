@@ -66,7 +66,7 @@ namespace RobotLab.Tests
         /// and the controller keeps its policy.
         /// </summary>
         [Fact]
-        public async Task RunLineResetPolicyIsWrittenToTheController()
+        public void RunLineResetPolicyIsWrittenToTheController()
         {
             string root = Path.Combine(Path.GetTempPath(), "rc-" + Path.GetRandomFileName());
             Directory.CreateDirectory(root);
@@ -80,7 +80,7 @@ namespace RobotLab.Tests
                 Command.SendCommand(builder.Controller.PathCode, (uint)CommandType.ACTIVE_CONTROLLER, true);
                 ControllerFactory.GetInstance().GetControllerInfo().SetController(builder.Controller);
                 Controller controller = builder.Controller;
-                Assert.True(await controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true));
+                Assert.True(Wait(controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true)));
                 FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
                 DataSerManage.Inst().MChangeMode((int)M_RunMode.RUN_MODE_TEACH);
                 Assert.Equal(0, MController.GetInstance().GetControlAuthorityObject().MWriteRunLineResetMode(MRunLineResetMode.NO));
