@@ -66,7 +66,9 @@ namespace Braneza.DralaRaLab.UI.View
         /// <summary>
         /// 默认布局
         /// </summary>
-        public override DockStyle Dock { get => DockStyle.Fill; }
+        // The stored value, as 006's copy has it: Mono's layout reads this property, and Fill stretched the box that
+        // InoPaint sets back to its fixed size, so it painted and laid out without end.
+        public override DockStyle Dock { get => base.Dock; }
 
         #endregion
 
