@@ -272,6 +272,43 @@ namespace RobotLab.Tests
             Assert.Equal(120.5, Convert.ToDouble(grid.GetRowCellValue(2, "Value1")));
         }
 
+        /// <summary>J18 (安装参数 -> 工具): tools 1 and 2 typed (the frame, the load's mass, tool 1 held by the robot) and
+        /// saved reach the controller; chosen again, tool 1 shows what the controller holds. The page opens at all: its
+        /// load box once painted and laid out without end.</summary>
+        [Fact]
+        public void J18_TwoToolsTypedAreSavedAndReadBack()
+        {
+            ParameterSettingsView window = OpenWindow();
+            _controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
+            Environment.CurrentDirectory = AppContext.BaseDirectory; // the page's pictures (skin2), as the IDE is started
+            var page = Page<ToolSettingsView>(window, ParameterNodeType.ToolSettings);
+            var tool = TestUi.Find<ComboBoxEdit>(page, "combTool");
+            var frame = TestUi.Find<XYZABCEdit>(page, "txtTFrame");
+            var mass = TestUi.Find<TextEdit>(page, "txtTLoadMass");
+            foreach (var (name, z, kg, held) in new[] { ("tool1", 150d, "2.5", true), ("tool2", 250d, "8", false) })
+            {
+                tool.Text = name;
+                Pump();
+                frame.EditValue = new double[] { 10, 20, z, 0, 0, 0 };
+                mass.Text = kg;
+                TestUi.Find<ToggleSwitch>(page, "switchRobHold").IsOn = held;
+                Save(window);
+            }
+            var saved = new M_ToolData();
+            Assert.True(MController.GetInstance().GetTool().GetToolParam(1, ref saved));
+            Assert.Equal(new double[] { 10, 20, 150, 0, 0, 0 }, saved.TFrame.Data);
+            Assert.Equal(2.5, saved.TLoad.mass);
+            Assert.True(saved.RobHold);
+            Assert.True(MController.GetInstance().GetTool().GetToolParam(2, ref saved));
+            Assert.Equal(250, saved.TFrame.Data[2]);
+            Assert.Equal(8, saved.TLoad.mass);
+
+            tool.Text = "tool1";
+            Pump();
+            Assert.Equal(150, frame.EditValue[2]);
+            Assert.Equal(2.5, Convert.ToDouble(mass.Text));
+        }
+
         /// <summary>J18 (安装参数 -> 工件): a user frame typed for wobj1 and saved reaches the controller; a robot-held work
         /// object whose user frame is not fixed is refused and the controller keeps what it had.</summary>
         [Fact]
