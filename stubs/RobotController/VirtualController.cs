@@ -197,8 +197,8 @@ namespace FennoRex
             Ip = ip ?? "";
             ConnectionNumber++;
             Connected = true;
+            LoadSettings(); // before the program hears of the connection and reads the model and version
             Raise("Connection", true);
-            LoadSettings();
             return 0;
         }
 

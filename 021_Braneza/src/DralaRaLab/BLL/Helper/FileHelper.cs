@@ -40,7 +40,7 @@ namespace Braneza.DralaRaLab.BLL.Helper
         /// <summary>
         /// controller version file name
         /// </summary>
-        public const string ControllerVersionFileName = @"Verinfo.ini";
+        public const string ControllerVersionFileName = @"VerInfo.ini";
         
         private const int FO_DELETE = 3;
         private const ushort FOF_NOCONFIRMATION = 0x0010;               // Don't ask for confirm 
