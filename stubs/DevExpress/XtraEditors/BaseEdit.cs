@@ -192,10 +192,18 @@ namespace DevExpress.XtraEditors
             return e.ExceptionMode;
         }
 
+        /// <summary>The text the Validating handlers refused last (null once one passed).</summary>
+        private string refusedText;
+
         protected override void OnValidating(CancelEventArgs e)
         {
+            // Mono validates the editor again when its form comes back after the message box a handler showed for the
+            // refusal (the editor, no longer focused, is "left" once more), and the box shows again without end: the
+            // text refused stays refused there without asking the handlers again.
+            if (refusedText != null && !ContainsFocus && Text == refusedText) { e.Cancel = true; return; }
             base.OnValidating(e);
             if (!e.Cancel) properties.RaiseValidating(this, e);
+            refusedText = e.Cancel ? Text : null;
         }
 
         protected override void OnGotFocus(EventArgs e)
