@@ -166,9 +166,9 @@ namespace FennoRex
 
         /// <summary>
         /// The controller's own settings, which the program reads but never writes (its model, options, the state
-        /// a person sets at the device): the "name=value[,value...]" lines of this file in Root, taken when a
-        /// connection is made; a name of one of the public fields above sets that field (and is reported as its change),
-        /// any other is held as a written value. None by default.
+        /// a person sets at the device): the "name=value[,value...]" lines of this file in Root, taken when the
+        /// stand-in starts and at each connection; a name of one of the public fields above sets that field (and is
+        /// reported as its change), any other is held as a written value. None by default.
         /// </summary>
         public const string SettingsFile = ".controller";
 
@@ -198,8 +198,8 @@ namespace FennoRex
             Ip = ip ?? "";
             ConnectionNumber++;
             Connected = true;
-            LoadSettings(); // before the program hears of the connection and reads the model and version
             Raise("Connection", true);
+            LoadSettings();
             return 0;
         }
 

@@ -20,6 +20,7 @@ namespace FennoRex
             string language = LanguageFile;
             if (File.Exists(language)) CurrentLanguage = File.ReadAllText(language).Trim();
             _values["CommonNetStatusInfo"] = new object[] { new object[0][], (ushort)1 };
+            LoadSettings(); // the device's own settings hold from its start, before the first connection
         }
 
         /// <summary>The file in the controller's folder that keeps the current language's code.</summary>

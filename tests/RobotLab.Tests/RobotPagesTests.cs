@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Reflection;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Core;
@@ -49,9 +48,7 @@ namespace RobotLab.Tests
             MController.GetInstance().MSetVCRootLocation("");
             FrameMain main = _ide.Start();
             _controller = ControllerManager.GetActiveController();
-            Task<bool> connect = _controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false, true);
-            for (int i = 0; i < 400 && !connect.IsCompleted; i++) Pump(50);
-            Assert.True(connect.IsCompleted && connect.Result);
+            Assert.True(TestUi.Wait(_controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false, true)));
             // Control at this software (DralaRaLab), as the control switch leaves it.
             _vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
             _controller.CtrlAuthority.Authority = M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
