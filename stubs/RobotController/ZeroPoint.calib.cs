@@ -1,7 +1,8 @@
 // Stand-in for the native zero-point calibration object (IZeroPoint). The calibration itself (the
 // axes driven against their mechanical reference) happens in the controller: here the zero found
 // for an axis is what the controller holds under "ZeroPointCalibrateValue" (index = axis, 0 when
-// none was set). A run calibrates every checked axis at once, reporting each axis's
+// none was set). A run calibrates the axis the axis-by-axis wizard chose (SetCalibratingAxisNo),
+// otherwise every checked axis at once, reporting each axis's
 // ZeroPointCalibrateParam record (10 bytes: axis, value, status, checked, success) through
 // OnStateChange, then OnCalibrateIsSuccessed and OnCalibrateIsExit. The reset parameters, the
 // developer parameters and the load compensation are kept as written.
@@ -50,7 +51,7 @@ namespace FennoRex
             }
         }
 
-        /// <summary>Calibrates the checked axes; refused when not connected or when none is checked.</summary>
+        /// <summary>Calibrates the chosen axis, else the checked ones; refused when not connected or none is checked.</summary>
         public int StartCalibrate()
         {
             var vc = VirtualController.Instance;
@@ -60,7 +61,7 @@ namespace FennoRex
             {
                 for (int axis = 0; axis < AxisCount; axis++)
                 {
-                    if (!GetAxisIsChecked(axis)) continue;
+                    if (!GetAxisIsChecked(axis) || (_axisChosen != 0 && axis != _calibratingAxis)) continue;
                     any = true;
                     byte* p = Param(axis);
                     *(short*)p = (short)axis;

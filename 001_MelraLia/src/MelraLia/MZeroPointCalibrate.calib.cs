@@ -40,7 +40,7 @@ namespace MelraLia
         }
 
         /// <summary>
-        /// 应用校准值：校准成功的轴，其校准值写为绝对零点
+        /// 应用校准值：校准成功的轴（及逐轴向导已校准的轴），其校准值写为绝对零点
         /// </summary>
         public unsafe bool ApplyValue()
         {
@@ -49,7 +49,7 @@ namespace MelraLia
                 return false;
             for (int i = 0; i < IZeroPoint.AxisCount && i < absZero.dbValue.Length; i++)
             {
-                if (_zeroPoint->GetCalibrateIsSuccess(i))
+                if (_zeroPoint->GetCalibrateIsSuccess(i) || _zeroPoint->GetIsCalibrated(i))
                     absZero.dbValue[i] = _zeroPoint->GetCalibrateValue(i);
             }
             if (DataSerManage.Inst().MWriteAbsZero(absZero) != 0)
@@ -65,7 +65,7 @@ namespace MelraLia
         {
             for (int i = 0; i < IZeroPoint.AxisCount; i++)
             {
-                if (_zeroPoint->GetCalibrateIsSuccess(i))
+                if (_zeroPoint->GetCalibrateIsSuccess(i) || _zeroPoint->GetIsCalibrated(i))
                     return true;
             }
             return false;
@@ -84,6 +84,11 @@ namespace MelraLia
         public unsafe bool GetCalibrateIsSuccess(int axisNo) { return _zeroPoint->GetCalibrateIsSuccess(axisNo); }
 
         public unsafe void SetCalibrateIsSuccess(int axisNo, bool success) { _zeroPoint->SetCalibrateIsSuccess(axisNo, success); }
+
+        /// <summary>
+        /// 逐轴向导所选的轴已校准（向导在每个运动步骤后清除其成功标志）
+        /// </summary>
+        public unsafe bool GetIsCalibrated(int axisNo) { return _zeroPoint->GetIsCalibrated(axisNo); }
 
         /// <summary>
         /// 轴的校准值
