@@ -185,9 +185,12 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             return ReadValue<int>(RobotControllerParaType.RUNMODE);
         }
 
+        /// <summary>Teach and play-back through the mode switch (CHANGE_MODE takes only those); the other run modes
+        /// (homing, ...) are set as they are (MODE).</summary>
         public bool SetRunMode(int mode)
         {
-            return Command.SendCommand(PathCode, (uint)CommandType.CHANGE_MODE, mode) == 0;
+            var command = mode > (int)M_RunMode.RUN_MODE_REAPPEAR ? CommandType.MODE : CommandType.CHANGE_MODE;
+            return Command.SendCommand(PathCode, (uint)command, mode) == 0;
         }
 
         public bool ConfirmRunMode(M_RunMode mode, bool showTips = true)
