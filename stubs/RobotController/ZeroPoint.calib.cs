@@ -1,8 +1,8 @@
 // Stand-in for the native zero-point calibration object (IZeroPoint). The calibration itself (the
 // axes driven against their mechanical reference) happens in the controller: here the zero found
 // for an axis is what the controller holds under "ZeroPointCalibrateValue" (index = axis, 0 when
-// none was set). A run calibrates the axis the axis-by-axis wizard chose (SetCalibratingAxisNo),
-// otherwise every checked axis at once, reporting each axis's
+// none was set). A run in zero mode (run mode 6, the axis-by-axis wizard) calibrates the axis being
+// calibrated (SetCalibratingAxisNo), otherwise every checked axis at once, reporting each axis's
 // ZeroPointCalibrateParam record (10 bytes: axis, value, status, checked, success) through
 // OnStateChange, then OnCalibrateIsSuccessed and OnCalibrateIsExit. The reset parameters, the
 // developer parameters and the load compensation are kept as written.
@@ -21,6 +21,7 @@ namespace FennoRex
         private int _calibratingAxis;
         private int _motionType;
         private byte _applied;
+        private byte _oneAxisRun;
 
         private byte* Param(int axis)
         {
@@ -51,17 +52,18 @@ namespace FennoRex
             }
         }
 
-        /// <summary>Calibrates the chosen axis, else the checked ones; refused when not connected or none is checked.</summary>
+        /// <summary>Calibrates the checked axes (in zero mode the one being calibrated); refused offline or with none checked.</summary>
         public int StartCalibrate()
         {
             var vc = VirtualController.Instance;
             if (!vc.Connected) return VirtualController.ErrNotConnected;
             bool any = false;
+            _oneAxisRun = (byte)(vc.RunMode == 6 ? 1 : 0);
             fixed (IZeroPoint* self = &this)
             {
                 for (int axis = 0; axis < AxisCount; axis++)
                 {
-                    if (!GetAxisIsChecked(axis) || (_axisChosen != 0 && axis != _calibratingAxis)) continue;
+                    if (!GetAxisIsChecked(axis) || (_oneAxisRun != 0 && axis != _calibratingAxis)) continue;
                     any = true;
                     byte* p = Param(axis);
                     *(short*)p = (short)axis;

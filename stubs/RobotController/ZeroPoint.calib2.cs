@@ -38,12 +38,11 @@ namespace FennoRex
             return false;
         }
 
-        private byte _axisChosen;
-        public void SetCalibratingAxisNo(int axis) { _calibratingAxis = axis; _axisChosen = 1; }
-        /// <summary>The axis the wizard chose, calibrated by a run (the wizard clears its success flag after each motion step).</summary>
+        public void SetCalibratingAxisNo(int axis) { _calibratingAxis = axis; }
+        /// <summary>The axis the last run, in zero mode, calibrated (the wizard clears its success flag after each motion step).</summary>
         public bool GetIsCalibrated(int axis)
         {
-            return _axisChosen != 0 && axis == _calibratingAxis && *(short*)(Param(axis) + 6) == StatusOk;
+            return _oneAxisRun != 0 && axis == _calibratingAxis && *(short*)(Param(axis) + 6) == StatusOk;
         }
         public void SetMotionType(int type) { _motionType = type; }
 

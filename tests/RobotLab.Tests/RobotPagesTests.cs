@@ -137,6 +137,103 @@ namespace RobotLab.Tests
             Assert.Equal(1234, Convert.ToInt32(grid.GetRowCellValue(0, "Value1")));
         }
 
+        /// <summary>J17 (零点设置 -> 零点校准, the axis-by-axis wizard, a manufacturer holding control): axes 2 and 3 chosen
+        /// in zero mode are calibrated, verified and applied in turn (下一步 before the run is refused); the absolute zero
+        /// holds both values.</summary>
+        [Fact]
+        public void J17_ZeroPointWizardAppliesTwoAxesInTurn()
+        {
+            var before = new M_AXIS_DBPARAM();
+            MZeroPointCalibrate model = MController.GetInstance().GetZeroPointCalibrate();
+            ParameterSettingsView window = OpenWindow(("ZeroPointCalibrateSupport", 1));
+            try
+            {
+                DataSerManage.Inst().MReadAbsZero(ref before);
+                _vc.Write("ZeroPointCalibrateValue", 0, 1200, -800, 0, 0, 0);
+                _controller.UserAuthority.Authority = M_EUSER_MODE.USER_FACTORY;
+                Environment.CurrentDirectory = AppContext.BaseDirectory; // the wizard's pictures (skin2)
+                var wizard = Page<ZeroPointCalibrateViewMain>(window, ParameterNodeType.ZeroPointCalibrate);
+                SimpleButton next = Field<SimpleButton>(wizard, "btnStepNext");
+                Control step = Field<Control>(wizard, "labelStep");
+                void Click(string page, string button) => TestUi.Find<SimpleButton>(TestUi.Find<Control>(wizard, page), button).PerformClick();
+                WhileModal(() =>
+                {
+                    next.PerformClick();
+                    next.PerformClick(); // the current position recorded
+                    TestUi.Find<CheckEdit>(wizard, "checkAxis2").Checked = true;
+                    TestUi.Find<CheckEdit>(wizard, "checkAxis3").Checked = true;
+                    Field<ToggleSwitch>(wizard, "switchHomingMode").IsOn = true;
+                    foreach (int axis in new[] { 2, 3 })
+                    {
+                        next.PerformClick(); // to the collision tool (axis 2), or on to the next axis (axis 3)
+                        next.PerformClick(); // the tool is fitted
+                        next.PerformClick(); // refused: not calibrated yet
+                        Assert.Equal("7/10", step.Text);
+                        Click("ZeroPointCalibrateView7", "btnStart");
+                        next.PerformClick();
+                        Click("ZeroPointCalibrateView8", "btnStart");
+                        next.PerformClick();
+                        Assert.Equal("10/10", step.Text);
+                        Click("ZeroPointCalibrateView10", "btnApply");
+                    }
+                    Field<SimpleButton>(wizard, "btnStepExit").PerformClick(); // reminds that the collision tool comes off
+                }, dialog => dialog.DialogResult = DialogResult.Yes);
+                Assert.Equal("1/10", step.Text);
+                var absZero = new M_AXIS_DBPARAM();
+                Assert.Equal(0, DataSerManage.Inst().MReadAbsZero(ref absZero));
+                Assert.Equal(new double[] { 1200, -800 }, absZero.dbValue.Skip(1).Take(2).ToArray());
+            }
+            finally
+            {
+                DataSerManage.Inst().MWriteAbsZero(before);
+                _vc.Write("ZeroPointCalibrateValue", 0, 0, 0, 0, 0, 0);
+                _vc.Write("ZeroPointCalibrateSupport", 0);
+                _vc.Write("Mode", (int)M_RunMode.RUN_MODE_TEACH);
+                for (int axis = 0; axis < 6; axis++) { model.SetAxisIsChecked(axis, false); model.SetCalibrateIsSuccess(axis, false); }
+            }
+        }
+
+        /// <summary>J17 (零点设置 -> 零点校准 on a model without zero-point calibration: automatic homing, a manufacturer):
+        /// J1 chosen, step 2's 下一步 enters the homing mode and opens the homing form; its start sends J1's homing
+        /// start, its stop the stop and leaves the homing mode for teach.</summary>
+        [Fact]
+        public void J17_HomingOfJ1EntersTheHomingModeAndLeavesItOnStop()
+        {
+            int robotType = _vc.RobotType;
+            _vc.RobotType = (int)M_RBTTYPE_E.RBTYPE_SIXR_B;
+            try
+            {
+                ParameterSettingsView window = OpenWindow();
+                _controller.UserAuthority.Authority = M_EUSER_MODE.USER_FACTORY;
+                Environment.CurrentDirectory = AppContext.BaseDirectory; // the steps' pictures (skin2)
+                var page = Page<AutoSetHomingView>(window, ParameterNodeType.AutoSetHoming);
+                var joint = TestUi.Find<Control>(page, "Step1_JointSelect");
+                TestUi.Find<ComboBoxEdit>(joint, "comboxJointSelect").SelectedIndex = 0;
+                TestUi.Find<SimpleButton>(joint, "btnNextStep").PerformClick();
+                Pump();
+                TestUi.Find<SimpleButton>(TestUi.Find<Control>(page, "Step2_J1J2CheckRangeOfMotion"), "btnNextStep").PerformClick();
+                Pump();
+                Assert.Equal((int)M_RunMode.RUN_MODE_HOMING, _vc.RunMode);
+                Form homing = Application.OpenForms.OfType<Braneza.DralaRaLab.UI.View.AutoSetHoming.HomingForm>().Single(f => f.Visible);
+                try
+                {
+                    TestUi.Find<SimpleButton>(homing, "btnStartHoming").PerformClick();
+                    Assert.Equal(1, _vc.Read<M_ST_HOMING_OPT>("HomingOpt").cmd);
+                    Assert.Equal(0, _vc.Read<M_ST_HOMING_OPT>("HomingOpt").axis);
+                    TestUi.Find<SimpleButton>(homing, "btnStopHoming").PerformClick();
+                    Assert.Equal(0, _vc.Read<M_ST_HOMING_OPT>("HomingOpt").cmd);
+                    Assert.Equal((int)M_RunMode.RUN_MODE_TEACH, _vc.RunMode);
+                }
+                finally { homing.Close(); }
+            }
+            finally
+            {
+                _vc.RobotType = robotType;
+                _vc.Write("ElecMachiEnable", 0);
+                _vc.Write("Mode", (int)M_RunMode.RUN_MODE_TEACH);
+            }
+        }
+
         /// <summary>J21 (工作空间, the controller's safety module in its cabinet): on 干涉区设置 zones 2 and 4 switched on in
         /// the overview; an operator's save is refused, a manager holding control saves them and 刷新 shows them; on
         /// 轴极限设置 J1's forward and backward soft limits saved reach the controller.</summary>
