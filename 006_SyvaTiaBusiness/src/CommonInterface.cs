@@ -251,7 +251,7 @@ namespace SyvaTia.Business
         }
 
         /// <summary>
-        /// Not the exact inverse of the method above: CANOpen and IRlink devices map to BusInvalid,
+        /// Not the exact inverse of the method above: IRlink devices map to BusInvalid,
         /// and EtherNetIP devices map to a bus type that does not map back.
         /// </summary>
         public SyvaTia.Model.DevBusType ConvertDevTypeToBusType(SyvaTia.Model.HwDevType devType)
@@ -260,6 +260,8 @@ namespace SyvaTia.Business
             { 
                 case Model.HwDevType.HDV_MODBUS_TCP:
                     return Model.DevBusType.DBT_MODBUS_TCP;
+                case Model.HwDevType.HDV_CANOPEN_MODULE:
+                    return Model.DevBusType.DBT_CANOPEN;
                 case Model.HwDevType.HDV_DP_MODULE: 
                     return Model.DevBusType.DBT_DP;
                 case Model.HwDevType.HDV_ETHERCAT_MODULE: 

@@ -490,9 +490,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                 return -1;
             }
 
-            // If the remote directory cannot be entered, it is created. The code does not cd into
-            // it again after MakeDir, so GetFile relies on MakeDir leaving the session in that
-            // folder or the name resolving from the current one.
+            // If the remote directory cannot be entered, it is created and entered.
             if (!client.Cd(SyvaTia.Model.ComDataPath.CANopenJsonFileRemotePath))
             {
                 if (!client.MakeDir(SyvaTia.Model.ComDataPath.CANopenJsonFileRemotePath))
@@ -500,6 +498,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                     client.LogOff();
                     return -3;
                 }
+                client.Cd(SyvaTia.Model.ComDataPath.CANopenJsonFileRemotePath);
             }
             if (!client.GetFile(SyvaTia.Model.ComDataPath.CANopenJsonFileName, localJsonFileName))
             {
@@ -547,6 +546,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                     client.LogOff();
                     return -3;
                 }
+                client.Cd(SyvaTia.Model.ComDataPath.CANopenJsonFileRemotePath);
             }
             if (!client.PutFile(SyvaTia.Model.ComDataPath.CANopenJsonFileName, jsonFileName))
             {

@@ -41,6 +41,9 @@ namespace FennoRex
             // offered) and an EtherCAT slave card installed (bit 0).
             { "ModbusAddrType", new object[] { (byte)1 } },
             { "BusInstall", new object[] { 1u } },
+            // No field-bus master network downloaded yet, so the CANopen master is stopped.
+            { "NetworkFieldBusUpload", new object[] { System.Text.Encoding.UTF8.GetBytes("[]") } },
+            { "CanOpenMasterState", new object[] { System.Text.Encoding.UTF8.GetBytes("{\"Status\":\"stopped\"}") } },
         };
         private readonly List<KeyValuePair<string, object[]>> _commands = new List<KeyValuePair<string, object[]>>();
 
@@ -293,8 +296,47 @@ namespace FennoRex
                 // A factory reset (the default-value mark 1 while restoring) is done at once: the mark reads 0 again.
                 case "DefValueMark": lock (_values) { _values["DefValueMark"] = new object[] { 0 }; } return true;
                 case "SampleDuty": StartSampling(); return false;
+                case "NetworkFieldBusDownload": KeepNetworkFieldBus(Convert.ToString(value)); return true;
+                case "CanOpenMasterStop": SetCanOpenMaster(false); return true;
+                // A system diagnosis started (nEnable 1) runs until it is stopped (0): its progress is that state
+                // (1 running, 3 stopped) and percent 0.
+                case "SystemDiagnoseConfig":
+                    lock (_values) { _values["SystemDiagnoseProgress"] = new object[] { Convert.ToInt32(value.GetType().GetField("nEnable").GetValue(value)) == 1 ? 1 : 3, 0 }; }
+                    return true;
                 default: return false;
             }
+        }
+
+        /// <summary>Where the controller keeps the configuration file of a master bus (by its type: CANopen 0, DeviceNet 1,
+        /// EtherNet/IP 3), as the IDE puts it there by FTP; EtherCAT keeps its own files.</summary>
+        private static readonly Dictionary<int, string> FieldBusFiles = new Dictionary<int, string>
+        {
+            { 0, "CANopen/canopen.json" }, { 1, "DeviceNet/devicenet.json" }, { 3, "robotConfParameter/EtIPConfig.json" },
+        };
+
+        /// <summary>
+        /// The master buses downloaded last (a JSON list of Type, IsActivated, IsChanged, Path) are what an upload
+        /// reports (NetworkFieldBusUpload: Type, ActiveCmd, Path), each with the file the controller keeps for it; the
+        /// CANopen master runs when CANopen is activated, else it is stopped.
+        /// </summary>
+        private void KeepNetworkFieldBus(string download)
+        {
+            var json = new System.Web.Script.Serialization.JavaScriptSerializer();
+            var upload = new List<Dictionary<string, object>>();
+            foreach (var bus in json.Deserialize<List<Dictionary<string, object>>>(download) ?? new List<Dictionary<string, object>>())
+                if (FieldBusFiles.TryGetValue(Convert.ToInt32(bus["Type"]), out string file))
+                {
+                    upload.Add(new Dictionary<string, object> { { "Type", bus["Type"] }, { "ActiveCmd", bus["IsActivated"] }, { "Path", file } });
+                    if (Convert.ToInt32(bus["Type"]) == 0) SetCanOpenMaster(Convert.ToInt32(bus["IsActivated"]) == 1);
+                }
+            lock (_values) { _values["NetworkFieldBusUpload"] = new object[] { System.Text.Encoding.UTF8.GetBytes(json.Serialize(upload)) }; }
+        }
+
+        /// <summary>The CANopen master's state as the controller reports it (CanOpenMasterState): running or stopped.</summary>
+        private void SetCanOpenMaster(bool running)
+        {
+            string state = "{\"Status\":\"" + (running ? "running" : "stopped") + "\"}";
+            lock (_values) { _values["CanOpenMasterState"] = new object[] { System.Text.Encoding.UTF8.GetBytes(state) }; }
         }
 
         /// <summary>The controller's configuration backup file, which FTP fetches as ./Exchange/robotcfg.cfg.bk.</summary>

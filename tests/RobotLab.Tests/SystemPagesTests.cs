@@ -231,12 +231,24 @@ namespace RobotLab.Tests
             Assert.Equal(0, (int)slave.EthernetIPPara.ActiveCmd);
         }
 
+        /// <summary>A CANopen device description as a vendor gives it (the plainest: identity objects only).</summary>
+        private static string Eds(string product, int code) => string.Join("\n",
+            "[FileInfo]", "FileVersion=1", "FileRevision=0", "Description=" + product,
+            "[DeviceInfo]", "VendorName=Acme Devices", "VendorNumber=0x123", "ProductName=" + product, "ProductNumber=" + code,
+            "RevisionNumber=0x10000", "OrderCode=" + product, "NrOfRXPDO=0", "NrOfTXPDO=0",
+            "[1000]", "ParameterName=Device type", "ObjectType=0x7", "DataType=0x0007", "AccessType=ro", "DefaultValue=0x191",
+            "[1018sub1]", "ParameterName=Vendor ID", "ObjectType=0x7", "DataType=0x0007", "AccessType=ro", "DefaultValue=0x123",
+            "[1018sub2]", "ParameterName=Product code", "ObjectType=0x7", "DataType=0x0007", "AccessType=ro", "DefaultValue=" + code,
+            "[1018sub3]", "ParameterName=Revision", "ObjectType=0x7", "DataType=0x0007", "AccessType=ro", "DefaultValue=0x10000");
+
         /// <summary>J26 主站总线配置: the page shows the controller the program's device tree names (Data/
-        /// DeviceTreeDescription.xml beside the program); the controller chosen on the network drawing offers its
-        /// masters, the CANopen master ticked joins the network tree and is saved by 同步到控制器 (in emergency
-        /// stop, as the page asks) to the local canopen.json; the DeviceNet master beside it is refused.</summary>
+        /// DeviceTreeDescription.xml beside the program) and its device list (the CANopen descriptions imported before,
+        /// which 导入EDS puts in Data/EDS/CANopen); two devices double-clicked there join a CANopen network, whose master
+        /// is made for them (ticked on the controller's form); the DeviceNet master beside it is refused; 同步到控制器 (in emergency stop, as the page
+        /// asks) puts the network on the controller; the master removed on the page comes back with both devices by
+        /// 同步到本地.</summary>
         [Fact]
-        public void J26_CanopenMasterTickedOnTheControllerIsSavedAndASecondCanMasterRefused()
+        public void J26_TwoCanopenDevicesAreSavedToTheControllerAndReadBackAndASecondCanMasterRefused()
         {
             // The device tree is read once per process, from the program's folder, when the page first asks for it.
             var instance = typeof(SyvaTia.Business.ConfigDevTreeFileParser).GetField("_instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
@@ -244,16 +256,66 @@ namespace RobotLab.Tests
             object parser = instance.GetValue(null), xml = document.GetValue(null);
             var vc = FennoRex.VirtualController.Instance;
             bool stop = vc.EmergencyStop;
+            string version = vc.ControllerVersion;
             string canopen = System.IO.Path.Combine(Application.StartupPath, SyvaTia.Model.ComDataPath.CANopenJsonFilePath);
+            string eds = System.IO.Path.Combine(Application.StartupPath, SyvaTia.Model.ComDataPath.EdsCANopenPath);
+            string[] devices = { "IoNode1", "IoNode2" };
+            string root = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "rc-" + System.IO.Path.GetRandomFileName());
+            System.IO.Directory.CreateDirectory(root);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(root, ".ftpusers"), "robot:<ftp-password>\nrobot:<FTP_PASSWORD>\n");
+            string oldRoot = Environment.GetEnvironmentVariable("RobotControllerRoot");
+            Environment.SetEnvironmentVariable("RobotControllerRoot", root);
+            // The program takes the folder of its exe (Application.StartupPath) for its working folder; under the test
+            // runner they differ, so the runner's Config and Data folders stand for the working folder's while it runs.
+            var aliased = new List<(string link, string aside)>();
+            foreach (string name in new[] { "Config", "Data" })
+            {
+                string link = System.IO.Path.Combine(Application.StartupPath, name), target = System.IO.Path.Combine(Environment.CurrentDirectory, name);
+                if (System.IO.Path.GetFullPath(link) == System.IO.Path.GetFullPath(target)) continue;
+                string aside = System.IO.Directory.Exists(link) ? link + "-" + System.IO.Path.GetRandomFileName() : null;
+                if (aside != null) System.IO.Directory.Move(link, aside);
+                System.IO.Directory.CreateDirectory(target);
+                System.Diagnostics.Process.Start("ln", "-s \"" + target + "\" \"" + link + "\"").WaitForExit();
+                aliased.Add((link, aside));
+            }
+            void Invoke(Control control, string method, EventArgs args) =>
+                control.GetType().GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new[] { args.GetType() }, null).Invoke(control, new object[] { args });
             try
             {
                 instance.SetValue(null, null);
                 System.IO.File.Delete(canopen);
+                // The copies of what an earlier controller held (the references a download compares with) go: this
+                // controller holds nothing yet.
+                string held = System.IO.Path.Combine(Environment.CurrentDirectory, SyvaTia.Model.ComDataPath.FieldBusCfgRcPath);
+                if (System.IO.Directory.Exists(held)) System.IO.Directory.Delete(held, true);
+                System.IO.Directory.CreateDirectory(eds);
+                for (int i = 0; i < devices.Length; i++)
+                    System.IO.File.WriteAllText(System.IO.Path.Combine(eds, devices[i] + ".eds"), Eds(devices[i], i + 1));
+                // A controller new enough for the EtherCAT configuration the download sends with the network.
+                vc.ControllerVersion = "4.24.3";
                 ParameterSettingsView window = OpenWindow();
                 Control page = Page(window, "主站总线配置");
                 NwCfgView view = All(page).OfType<NwCfgView>().Single();
                 TreeList nodes = view.treeList;
-                Assert.Contains("控制器(RC)", nodes.GetNodeList().Select(n => (string)n.GetValue("Name")));
+                IEnumerable<string> Network() => nodes.GetNodeList().Select(n => (string)n.GetValue("Name")).ToList();
+                Assert.Contains("控制器(RC)", Network());
+
+                // Each device double-clicked in the device list (the press on it, then the double click).
+                NetWorkDeviceTreeWnd list = All(view).OfType<NetWorkDeviceTreeWnd>().Single();
+                Assert.True(list.Width > 100, "device list " + list.Width + " px wide");
+                TreeView catalog = StartWindowTests.Field<TreeView>(list, "nwDevTreeView");
+                foreach (string device in devices)
+                {
+                    TreeNode node = catalog.Nodes.Find(device, true).Single(n => n.Tag != null);
+                    catalog.SelectedNode = node;
+                    Invoke(catalog, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, node.Bounds.X + 2, node.Bounds.Y + 2, 0));
+                    Invoke(catalog, "OnNodeMouseDoubleClick", new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, node.Bounds.X + 2, node.Bounds.Y + 2));
+                    Invoke(catalog, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, node.Bounds.X + 2, node.Bounds.Y + 2, 0));
+                    StartWindowTests.Pump();
+                }
+                Assert.Contains("CANopen(CAN Master)", Network());
+                Assert.Contains("IoNode1_1", Network());
+                Assert.Contains("IoNode2_2", Network());
 
                 // The controller is drawn at the network's top left (150, 30), 280 x 126.
                 NetworkConfigForm network = All(view).OfType<NetworkConfigForm>().Single();
@@ -261,20 +323,45 @@ namespace RobotLab.Tests
                     .Invoke(network.NwDrawPanel, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 290, 90, 0) });
                 StartWindowTests.Pump();
                 CPUConfigurationForm cpu = network.cpuConfigurationForm;
-                Assert.True(cpu.Visible);
-                Tick(cpu.CANOPEN_MASTER_CHECK);
-                Assert.Contains("CANopen(CAN Master)", nodes.GetNodeList().Select(n => (string)n.GetValue("Name")));
+                Assert.True(cpu.Visible, "CPU form");
+                Assert.True(cpu.IsCanopenChecked(), "CANopen master");
                 CalibTests.WhileModal(() => Tick(cpu.DEVICENET_MASTER_CHECK), dialog => { });
                 Assert.False(cpu.IsDeviceNetChecked());
 
                 vc.EmergencyStop = true;
                 CalibTests.WhileModal(() => StartWindowTests.Field<SimpleButton>(window, "simpleBtnDownload").PerformClick(), dialog => { });
                 var saved = Newtonsoft.Json.JsonConvert.DeserializeObject<DralaRa.CANopen.CANopenDoc>(System.IO.File.ReadAllText(canopen));
-                Assert.True(saved.IsValid);
+                Assert.True(saved.IsValid, "saved");
+                string onController = System.IO.Path.Combine(root, "CANopen", "canopen.json");
+                Assert.True(System.IO.File.Exists(onController), StartWindowTests.Field<System.Windows.Forms.RichTextBox>(view, "textMessage").Text);
+                var sent = Newtonsoft.Json.JsonConvert.DeserializeObject<DralaRa.CANopen.CANopenDoc>(System.IO.File.ReadAllText(onController));
+                Assert.Equal(new[] { 1, 2 }, sent.SlavesNodeID);
+
+                // The master and its network removed on the page (confirmed) come back from the controller.
+                CalibTests.WhileModal(() => Tick(cpu.CANOPEN_MASTER_CHECK), dialog => { });
+                Assert.DoesNotContain("IoNode1_1", Network());
+                System.IO.File.Delete(canopen);
+                CalibTests.WhileModal(() => StartWindowTests.Field<SimpleButton>(window, "simpleBtnUpload").PerformClick(), dialog => { });
+                Assert.Contains("IoNode1_1", Network());
+                Assert.Contains("IoNode2_2", Network());
+                Assert.True(cpu.IsCanopenChecked());
             }
             finally
             {
                 vc.EmergencyStop = stop;
+                vc.ControllerVersion = version;
+                // The controller holds no network again, its CANopen master stopped.
+                vc.Write("CanOpenMasterStop");
+                vc.Write("NetworkFieldBusDownload", "[]");
+                Environment.SetEnvironmentVariable("RobotControllerRoot", oldRoot);
+                System.IO.Directory.Delete(root, true);
+                foreach (var (link, aside) in aliased)
+                {
+                    System.Diagnostics.Process.Start("rm", "\"" + link + "\"").WaitForExit();
+                    if (aside != null) System.IO.Directory.Move(aside, link);
+                }
+                foreach (string device in devices) System.IO.File.Delete(System.IO.Path.Combine(eds, device + ".eds"));
+                SyvaTia.Business.GlobalData.SlaveDeviceCustomInfos.RemoveAll(d => devices.Contains(d.DeviceName));
                 instance.SetValue(null, parser);
                 document.SetValue(null, xml);
             }
@@ -355,7 +442,8 @@ namespace RobotLab.Tests
         }
 
         /// <summary>J33 系统诊断: starting with no diagnosis object chosen is refused; with I/O and the logic data chosen
-        /// the start reaches the controller as its diagnosis configuration (enabled, those two channels on).</summary>
+        /// the start reaches the controller as its diagnosis configuration (enabled, those two channels on); while it
+        /// runs a second start is refused, and 停止诊断 (confirmed) stops it on the controller.</summary>
         [Fact]
         public void J33_SystemDiagnosisStartsWithTheObjectsChosenAndNotWithout()
         {
@@ -369,11 +457,27 @@ namespace RobotLab.Tests
 
             All(page).OfType<CheckEdit>().Single(c => c.Text == "IO").Checked = true;
             All(page).OfType<CheckEdit>().Single(c => c.Text == "逻辑数据").Checked = true;
-            Button(page, "启动诊断").PerformClick();
-            Assert.True(StandInReadsTests.Until(() => output.Content.Contains("正在启动系统诊断")), output.Content);
-            var config = FennoRex.VirtualController.Instance.Read<M_DiagnoseConfig>("SystemDiagnoseConfig");
-            Assert.Equal(1, config.nEnable);
-            Assert.Equal(new[] { 1, 1, 0 }, config.uChannelSelc);
+            var vc = FennoRex.VirtualController.Instance;
+            try
+            {
+                Button(page, "启动诊断").PerformClick();
+                Assert.True(StandInReadsTests.Until(() => output.Content.Contains("正在启动系统诊断")), output.Content);
+                var config = vc.Read<M_DiagnoseConfig>("SystemDiagnoseConfig");
+                Assert.Equal(1, config.nEnable);
+                Assert.Equal(new[] { 1, 1, 0 }, config.uChannelSelc);
+
+                Button(page, "启动诊断").PerformClick();
+                Assert.True(StandInReadsTests.Until(() => output.Content.Contains("正在进行上一次系统诊断过程")), output.Content);
+                CalibTests.WhileModal(() => Button(page, "停止诊断").PerformClick(), dialog => { });
+                Assert.True(StandInReadsTests.Until(() => output.Content.Contains("正在停止系统诊断")), output.Content);
+                Assert.Equal(0, vc.Read<M_DiagnoseConfig>("SystemDiagnoseConfig").nEnable);
+                Assert.True(StandInReadsTests.Until(() => output.Content.Contains("系统诊断已被终止")), output.Content);
+            }
+            finally
+            {
+                // No diagnosis is left running on the controller.
+                vc.Write("SystemDiagnoseConfig", new M_DiagnoseConfig());
+            }
         }
 
         private static SimpleButton Button(Control page, string caption) => All(page).OfType<SimpleButton>().First(b => b.Text == caption);

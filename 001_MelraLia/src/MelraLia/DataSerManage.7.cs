@@ -1408,7 +1408,8 @@ namespace MelraLia
         public int MReadSystemDiagnoseProgress(ref M_DiagnoseProgress diagnoseProgress)
         {
             int nErr = 0;
-            if (nErr == 0) nErr = Load("SystemDiagnoseProgress", 0, ref diagnoseProgress);
+            if (nErr == 0) nErr = Load("SystemDiagnoseProgress", 0, ref diagnoseProgress.nRet);
+            if (nErr == 0) nErr = Load("SystemDiagnoseProgress", 1, ref diagnoseProgress.nPercent);
             return nErr;
         }
 

@@ -57,7 +57,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.panelControlBottom.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelControlBottom.Location = new System.Drawing.Point(3, 627);
             this.panelControlBottom.Name = "panelControlBottom";
-            this.inoTableLayoutPanel1.SetRowSpan(this.panelControlBottom, 4);
+            this.inoTableLayoutPanel1.SetRowSpan(this.panelControlBottom, 1);
             this.panelControlBottom.Size = new System.Drawing.Size(660, 126);
             this.panelControlBottom.TabIndex = 1;
             // 
@@ -176,7 +176,7 @@ namespace Braneza.DralaRaLab.UI.View
             // 
             this.netWorkDeviceTreeWnd1.AutoSize = true;
             this.netWorkDeviceTreeWnd1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.inoTableLayoutPanel1.SetColumnSpan(this.netWorkDeviceTreeWnd1, 2);
+            this.inoTableLayoutPanel1.SetColumnSpan(this.netWorkDeviceTreeWnd1, 1);
             this.netWorkDeviceTreeWnd1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.netWorkDeviceTreeWnd1.Location = new System.Drawing.Point(423, 3);
             this.netWorkDeviceTreeWnd1.Name = "netWorkDeviceTreeWnd1";
