@@ -27,19 +27,12 @@ namespace RobotLab.Tests
     {
         private static Controller ConnectedController()
         {
-            MController.GetInstance().GetConnection().Disconnect();
-            MController.GetInstance().MSetControllerType(0);
-            MController.GetInstance().MSetVCRootLocation("");
-            var builder = new RobotControllerBuilder();
-            Assert.True(builder.BuildRobotControllerNode(new WorkstationNodeData { PathCode = Command.CreateSubItem(null, null), SelfId = Guid.NewGuid() }));
-            Command.SendCommand(builder.Controller.PathCode, (uint)CommandType.ACTIVE_CONTROLLER, true);
-            ControllerFactory.GetInstance().GetControllerInfo().SetController(builder.Controller);
-            Assert.True(Wait(builder.Controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true)));
+            Controller controller = TestUi.ConnectedController();
             ServiceLocator.Instance().RemoveService<IWorkstationViewPresenterService>();
-            ServiceLocator.Instance().AddService((IWorkstationViewPresenterService)new Workstation(builder.Controller.PathCode).GetTransparentProxy());
-            ControllerManager.RobotControllers[builder.Controller.PathCode] = builder.Controller;
+            ServiceLocator.Instance().AddService((IWorkstationViewPresenterService)new Workstation(controller.PathCode).GetTransparentProxy());
+            ControllerManager.RobotControllers[controller.PathCode] = controller;
             FennoRex.VirtualController.Instance.Write("FileSaveFlag", 0); // not busy saving parameters
-            return builder.Controller;
+            return controller;
         }
 
         /// <summary>A service of the main window that the pages register with and log to; it does nothing.</summary>

@@ -28,19 +28,11 @@ namespace RobotLab.Tests
         /// workstation tree (no node active there) answers the pages that ask it.</summary>
         private static Controller ConnectedController()
         {
-            MController.GetInstance().GetConnection().Disconnect();
-            MController.GetInstance().MSetControllerType(0);
-            MController.GetInstance().MSetVCRootLocation("");
             // The IDE always has its workstation tree; one registered here stays, as a page of a later test
             // (or a controller director built before) may ask it.
             if (!ServiceLocator.Instance().ContainsService<IWorkstationViewPresenterService>())
                 ServiceLocator.Instance().AddService(NoMainWindow<IWorkstationViewPresenterService>.Service);
-            var builder = new RobotControllerBuilder();
-            Assert.True(builder.BuildRobotControllerNode(new WorkstationNodeData { PathCode = Command.CreateSubItem(null, null), SelfId = Guid.NewGuid() }));
-            Command.SendCommand(builder.Controller.PathCode, (uint)CommandType.ACTIVE_CONTROLLER, true);
-            ControllerFactory.GetInstance().GetControllerInfo().SetController(builder.Controller);
-            Assert.True(Wait(builder.Controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true)));
-            return builder.Controller;
+            return TestUi.ConnectedController();
         }
 
         public MechUnitTests()

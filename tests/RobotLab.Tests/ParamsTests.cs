@@ -52,17 +52,6 @@ namespace RobotLab.Tests
             ServiceLocator.Instance().RemoveService<IOperationLogService>();
         }
 
-        private static Controller ConnectedController()
-        {
-            MController.GetInstance().GetConnection().Disconnect();
-            MController.GetInstance().MSetControllerType(0);
-            MController.GetInstance().MSetVCRootLocation("");
-            var builder = new RobotControllerBuilder();
-            Assert.True(builder.BuildRobotControllerNode(new WorkstationNodeData { PathCode = Command.CreateSubItem(null, null), SelfId = Guid.NewGuid() }));
-            Command.SendCommand(builder.Controller.PathCode, (uint)CommandType.ACTIVE_CONTROLLER, true);
-            Assert.True(Wait(builder.Controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true)));
-            return builder.Controller;
-        }
 
         private static IEnumerable<Control> All(Control parent)
         {

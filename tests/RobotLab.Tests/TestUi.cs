@@ -1,4 +1,11 @@
+using System;
 using System.Windows.Forms;
+using Braneza.DralaRaLab.BLL.ControllerManager;
+using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.PluginManager.ControllerService;
+using Braneza.DralaRaLab.DTO.Core;
+using MelraLia;
+using Xunit;
 
 namespace RobotLab.Tests
 {
@@ -42,6 +49,21 @@ namespace RobotLab.Tests
                 if (inner != null) return inner;
             }
             return null;
+        }
+
+        /// <summary>A controller node built as the workstation builds one, made the active controller and connected to
+        /// the stand-in controller.</summary>
+        public static Controller ConnectedController()
+        {
+            MController.GetInstance().GetConnection().Disconnect();
+            MController.GetInstance().MSetControllerType(0);
+            MController.GetInstance().MSetVCRootLocation("");
+            var builder = new RobotControllerBuilder();
+            Assert.True(builder.BuildRobotControllerNode(new WorkstationNodeData { PathCode = Command.CreateSubItem(null, null), SelfId = Guid.NewGuid() }));
+            Command.SendCommand(builder.Controller.PathCode, (uint)CommandType.ACTIVE_CONTROLLER, true);
+            ControllerFactory.GetInstance().GetControllerInfo().SetController(builder.Controller);
+            Assert.True(Wait(builder.Controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true)));
+            return builder.Controller;
         }
 
         public static Form Host(Control view)

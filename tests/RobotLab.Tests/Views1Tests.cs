@@ -51,17 +51,6 @@ namespace RobotLab.Tests
         }
 
         /// <summary>A connected controller of the workstation, built and activated as the workstation does.</summary>
-        private static Controller ConnectedController()
-        {
-            MController.GetInstance().GetConnection().Disconnect();
-            MController.GetInstance().MSetControllerType(0);
-            MController.GetInstance().MSetVCRootLocation("");
-            var builder = new RobotControllerBuilder();
-            Assert.True(builder.BuildRobotControllerNode(new WorkstationNodeData { PathCode = Command.CreateSubItem(null, null), SelfId = Guid.NewGuid() }));
-            Command.SendCommand(builder.Controller.PathCode, (uint)CommandType.ACTIVE_CONTROLLER, true);
-            Assert.True(Wait(builder.Controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true)));
-            return builder.Controller;
-        }
 
         private static DocumentInfo Doc(string name, Controller controller)
         {

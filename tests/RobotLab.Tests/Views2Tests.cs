@@ -38,17 +38,6 @@ namespace RobotLab.Tests
         }
 
         /// <summary>A connected controller of the workstation, built and activated as the workstation does.</summary>
-        private static Controller ConnectedController()
-        {
-            MController.GetInstance().GetConnection().Disconnect();
-            MController.GetInstance().MSetControllerType(0);
-            MController.GetInstance().MSetVCRootLocation("");
-            var builder = new RobotControllerBuilder();
-            Assert.True(builder.BuildRobotControllerNode(new WorkstationNodeData { PathCode = Command.CreateSubItem(null, null), SelfId = Guid.NewGuid() }));
-            Command.SendCommand(builder.Controller.PathCode, (uint)Braneza.DralaRaLab.BLL.Core.CommandType.ACTIVE_CONTROLLER, true);
-            Assert.True(Wait(builder.Controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true)));
-            return builder.Controller;
-        }
 
         /// <summary>J24 working condition (Monitor -> 工况监控): the page shows, per axis, the load ratio and the present
         /// and highest currents the controller reports; a refresh after the link is lost shows none.</summary>
