@@ -262,13 +262,18 @@ namespace RobotLab.Tests
             Environment.SetEnvironmentVariable("RobotControllerRoot", root);
             RcProject project = Start();
             Controller controller = ControllerManager.GetActiveController();
-            // This software holds control, as at the controller's start (an earlier test may have handed it on).
-            FennoRex.VirtualController.Instance.ControlAuthority = (int)MelraLia.M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
+            // The controller as it starts: this software holds control, the emergency stop released and the servo off
+            // (an earlier test may have changed them).
+            var start = FennoRex.VirtualController.Instance;
+            start.ControlAuthority = (int)MelraLia.M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
+            start.EmergencyStop = false;
+            start.ServoEnabled = false;
             Assert.True(Wait(controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true)));
             try
             {
                 MelraLia.DataSerManage.Inst().MChangeMode((int)MelraLia.M_RunMode.RUN_MODE_TEACH);
-                if (!controller.IsEnabled()) controller.SetEnable();
+                controller.SetEnable();
+                for (int i = 0; i < 100 && !controller.IsEnabled(); i++) Pump(100);
                 Field<BarItem>(_main, "barButtonBuild").PerformClick();
                 // What the sync dialog (同步到控制器, J10) hands on: the project file, programs and points.
                 var parsed = MelraLia.M_RcProjectParseState.Err;
@@ -282,6 +287,7 @@ namespace RobotLab.Tests
 
                 Ribbon("barButtonStart_ItemPress");
                 MelraLia.MTaskRunInfoItem task = MainTask(controller, t => t.BreakpointFlag != 0);
+                Assert.True(task.BreakpointFlag != 0, Output());
                 Assert.Equal(new object[] { (byte)0, (ushort)6, "main.pro" }, new object[] { task.State, task.StartLineNum, task.StartLineProgram });
                 Pump(500);
                 Assert.True(controller.Debugger.IsAtBreakpoint);
