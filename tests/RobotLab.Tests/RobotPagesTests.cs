@@ -160,8 +160,8 @@ namespace RobotLab.Tests
                 {
                     next.PerformClick();
                     next.PerformClick(); // the current position recorded
-                    TestUi.Find<CheckEdit>(wizard, "checkAxis2").Checked = true;
-                    TestUi.Find<CheckEdit>(wizard, "checkAxis3").Checked = true;
+                    for (int axis = 1; axis <= 6; axis++) // the axes chosen before stay chosen
+                        TestUi.Find<CheckEdit>(wizard, "checkAxis" + axis).Checked = axis == 2 || axis == 3;
                     Field<ToggleSwitch>(wizard, "switchHomingMode").IsOn = true;
                     foreach (int axis in new[] { 2, 3 })
                     {
