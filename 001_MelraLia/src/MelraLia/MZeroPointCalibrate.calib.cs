@@ -86,7 +86,7 @@ namespace MelraLia
         public unsafe void SetCalibrateIsSuccess(int axisNo, bool success) { _zeroPoint->SetCalibrateIsSuccess(axisNo, success); }
 
         /// <summary>
-        /// 逐轴向导所选的轴已校准（向导在每个运动步骤后清除其成功标志）
+        /// 零点模式下（逐轴向导）最近一次运行已校准的轴（向导在每个运动步骤后清除其成功标志）
         /// </summary>
         public unsafe bool GetIsCalibrated(int axisNo) { return _zeroPoint->GetIsCalibrated(axisNo); }
 

@@ -38,7 +38,8 @@ namespace Braneza.DralaRaLab.UI.View
             for (int i = 0; i < ZeroPointCalibrateModel.AXIS_NUM_SIX; i++)
             {
                 text += string.Format(DTOTools.GTR("轴{0}"), i + 1) + ": " + (_zeroPointCalibrate.GetCalibrateIsSuccess(i)
-                    || _zeroPointCalibrate.GetIsCalibrated(i) ? _zeroPointCalibrate.GetCalibrateValue(i).ToString() : ZeroPointCalibrateModel.DEFAULT_STATUS) + "\n";
+                    || _zeroPointCalibrate.GetIsCalibrated(i)
+                    ? _zeroPointCalibrate.GetCalibrateValue(i).ToString() : ZeroPointCalibrateModel.DEFAULT_STATUS) + "\n";
             }
             labelStatus.Text = text;
         }
