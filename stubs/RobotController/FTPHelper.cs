@@ -138,8 +138,9 @@ namespace FennoRex
         {
             if (!Check()) return false;
             string local = Str(localPath);
-            if (!File.Exists(local)) return Done(false, ErrNotFound);
-            File.Copy(local, Full(Str(remoteName)), true);
+            string remote = Full(Str(remoteName));
+            if (!File.Exists(local) || !Directory.Exists(Path.GetDirectoryName(remote))) return Done(false, ErrNotFound);
+            File.Copy(local, remote, true);
             return Done(true, 0);
         }
 

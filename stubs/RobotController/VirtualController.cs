@@ -145,6 +145,9 @@ namespace FennoRex
                 if (string.IsNullOrEmpty(root))
                     root = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RobotController");
                 Directory.CreateDirectory(root);
+                // The controller's craft-parameter folder is part of its file system (the code reads craft files from it
+                // and takes the folder missing as a fault).
+                Directory.CreateDirectory(Path.Combine(root, "TecParameter"));
                 return root;
             }
         }

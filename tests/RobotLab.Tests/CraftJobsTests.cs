@@ -9,8 +9,12 @@ using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.BLL.EventArgs;
 using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.UI.Presenter;
+using Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters;
 using Braneza.DralaRaLab.UI.View;
+using Braneza.DralaRaLab.UI.View.CraftFollowSubViews;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using MelraLia;
 using Xunit;
 using static RobotLab.Tests.StartWindowTests;
 
@@ -39,13 +43,19 @@ namespace RobotLab.Tests
         }
 
         /// <summary>The IDE started and connected, then a double click on the tree's node of that type.</summary>
-        private FrameMain OpenNode(NodeItemType type)
+        private FrameMain OpenNode(NodeItemType type, M_EUSER_MODE? user = null)
         {
             FrameMain main = _ide.Start();
             _controller = ControllerManager.GetActiveController();
             Task<bool> connect = _controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false, true);
             while (!connect.IsCompleted) Pump(50);
             Assert.True(connect.Result);
+            if (user != null)
+            {
+                // As manager, with the control the controller reports (this software's, at its start).
+                _controller.UserAuthority.Authority = user.Value;
+                _controller.CtrlAuthority.GetAuthority();
+            }
             var tree = (WorkstationViewPresenter)All(main).OfType<WorkstationView>().Single().Presenter;
             DataRow node = tree.WorkstationNodes.Select("NodeType=" + (uint)type)[0];
             tree.OnWorkStationItemDoubleClick(null, new WorkstationNodeEventArgs(tree.WorkstationNodes.Rows.IndexOf(node)));
@@ -73,6 +83,40 @@ namespace RobotLab.Tests
             string text = File.ReadAllText(file);
             Assert.Contains("\"Ip\": \"192.0.2.20\"", text);
             Assert.Contains("\"Name\": \"cam1\"", text);
+            File.Delete(file);
+        }
+
+        /// <summary>J29 craft follow, as manager: belt 0 enabled, then belt 1 made the edited belt and enabled, and saved,
+        /// is what the follow-craft file on the controller holds; a third belt is refused (two at most).</summary>
+        [Fact]
+        public void J29_FollowBeltsEnabledReachTheController()
+        {
+            string file = Path.Combine(FennoRex.VirtualController.Instance.MapPath(FollowCraftResource.RemoteCfgPath), FollowCraftResource.FileName);
+            File.Delete(file);
+            File.Delete(Path.Combine(FollowCraftResource.LocalCfgPath, FollowCraftResource.FileName));
+            OpenNode(NodeItemType.CraftFollow, M_EUSER_MODE.USER_MANAGE);
+            CraftFollowView view = Application.OpenForms.Cast<Form>().SelectMany(All).OfType<CraftFollowView>().Single();
+            DataGridView grid = Field<GridControl>(All(view).OfType<MainPage>().Single(), "gridControl").Grid;
+            void Tick(int row, string column)
+            {
+                grid.CurrentCell = grid.Rows[row].Cells[column];
+                grid.BeginEdit(false);
+                ((DataGridViewCheckBoxCell)grid.CurrentCell).EditingCellFormattedValue = !Equals(grid.CurrentCell.Value, true);
+                grid.EndEdit();
+                Pump(50);
+            }
+            Tick(0, MainPagePresenter.EnableName);
+            Tick(1, MainPagePresenter.EditName);
+            Tick(1, MainPagePresenter.EnableName);
+            Tick(2, MainPagePresenter.EditName);
+            Tick(2, MainPagePresenter.EnableName);
+            Assert.False(Equals(grid.Rows[2].Cells[MainPagePresenter.EnableName].Value, true));
+            CalibTests.WhileModal(() => Field<SimpleButton>(view, "btnSave").PerformClick(), f => { });
+
+            var read = new M_FollowCraftCfgIo();
+            var info = new MFileInfo();
+            Assert.Equal(0, MFollowCraftFile.FromFile(file, ref read, ref info));
+            Assert.Equal(new[] { true, true, false, false }, read.CoorCfgList.Take(4).Select(c => c.IsEnable).ToArray());
             File.Delete(file);
         }
     }

@@ -147,6 +147,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             dgv.CellValidating += Dgv_CellValidating;
             dgv.CellValueChanged += Dgv_CellValueChanged;
             dgv.CurrentCellDirtyStateChanged += Dgv_CurrentCellDirtyStateChanged;
+            dgv.CellContentClick += Dgv_CellContentClick;
             dgv.CurrentCellChanged += Dgv_CurrentCellChanged;
             dgv.CellMouseClick += Dgv_CellMouseClick;
             dgv.CellMouseDoubleClick += Dgv_CellMouseDoubleClick;
@@ -180,6 +181,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             dgv.CellValidating -= Dgv_CellValidating;
             dgv.CellValueChanged -= Dgv_CellValueChanged;
             dgv.CurrentCellDirtyStateChanged -= Dgv_CurrentCellDirtyStateChanged;
+            dgv.CellContentClick -= Dgv_CellContentClick;
             dgv.CurrentCellChanged -= Dgv_CurrentCellChanged;
             dgv.CellMouseClick -= Dgv_CellMouseClick;
             dgv.CellMouseDoubleClick -= Dgv_CellMouseDoubleClick;
@@ -1087,6 +1089,16 @@ namespace DevExpress.XtraGrid.Views.Grid
             // Check boxes post at once, as the vendor's check editor does.
             if (dgv.IsCurrentCellDirty && dgv.CurrentCell is DataGridViewCheckBoxCell)
                 dgv.CommitEdit(DataGridViewDataErrorContexts.Commit);
+        }
+
+        // Mono's check-box cell toggles its editing value on a click without raising CurrentCellDirtyStateChanged, and a
+        // value left in the edit would be posted again when the cell is left: the click posts it at once, out of the edit.
+        private void Dgv_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (!(dgv.CurrentCell is DataGridViewCheckBoxCell cell) || !dgv.IsCurrentCellInEditMode) return;
+            object value = cell.EditingCellFormattedValue;
+            dgv.CancelEdit();
+            cell.Value = value;
         }
 
         private void Dgv_CellValueChanged(object sender, DataGridViewCellEventArgs e)
