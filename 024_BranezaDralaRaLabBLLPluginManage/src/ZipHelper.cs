@@ -157,8 +157,12 @@ namespace Braneza.DralaRaLab.BLL.PluginManager
         /// </summary>
         private static bool IsWithinDirectory(string rootDirectory, string path)
         {
-            string root = rootDirectory.EndsWith("\\") ? rootDirectory : rootDirectory + "\\";
-            string candidate = path.EndsWith("\\") ? path : path + "\\";
+            // Compared with the platform's separator, which Path.GetFullPath gives back (not always "\\").
+            string sep = Path.DirectorySeparatorChar.ToString();
+            rootDirectory = rootDirectory.Replace('\\', Path.DirectorySeparatorChar);
+            path = path.Replace('\\', Path.DirectorySeparatorChar);
+            string root = rootDirectory.EndsWith(sep) ? rootDirectory : rootDirectory + sep;
+            string candidate = path.EndsWith(sep) ? path : path + sep;
             return candidate.StartsWith(root, StringComparison.OrdinalIgnoreCase);
         }
 

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.BLL.EventArgs;
+using Braneza.DralaRaLab.BLL.PluginManager;
 using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.UI.Presenter;
 using Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters;
@@ -20,7 +21,8 @@ using static RobotLab.Tests.StartWindowTests;
 
 namespace RobotLab.Tests
 {
-    /// <summary>The craft pages of the workstation tree (J29), connected to the stand-in controller.</summary>
+    /// <summary>The craft pages of the workstation tree (J29) and the plug-in manager (J38), connected to the stand-in
+    /// controller.</summary>
     public class CraftJobsTests : IDisposable
     {
         private readonly StartWindowTests _ide = new StartWindowTests();
@@ -45,6 +47,17 @@ namespace RobotLab.Tests
         /// <summary>The IDE started and connected, then a double click on the tree's node of that type.</summary>
         private FrameMain OpenNode(NodeItemType type, M_EUSER_MODE? user = null)
         {
+            FrameMain main = Connected(user);
+            var tree = (WorkstationViewPresenter)All(main).OfType<WorkstationView>().Single().Presenter;
+            DataRow node = tree.WorkstationNodes.Select("NodeType=" + (uint)type)[0];
+            tree.OnWorkStationItemDoubleClick(null, new WorkstationNodeEventArgs(tree.WorkstationNodes.Rows.IndexOf(node)));
+            Pump();
+            return main;
+        }
+
+        /// <summary>The IDE started and connected, with that user's rights.</summary>
+        private FrameMain Connected(M_EUSER_MODE? user)
+        {
             FrameMain main = _ide.Start();
             _controller = ControllerManager.GetActiveController();
             Task<bool> connect = _controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false, true);
@@ -56,10 +69,6 @@ namespace RobotLab.Tests
                 _controller.UserAuthority.Authority = user.Value;
                 _controller.CtrlAuthority.GetAuthority();
             }
-            var tree = (WorkstationViewPresenter)All(main).OfType<WorkstationView>().Single().Presenter;
-            DataRow node = tree.WorkstationNodes.Select("NodeType=" + (uint)type)[0];
-            tree.OnWorkStationItemDoubleClick(null, new WorkstationNodeEventArgs(tree.WorkstationNodes.Rows.IndexOf(node)));
-            Pump();
             return main;
         }
 
@@ -118,6 +127,50 @@ namespace RobotLab.Tests
             Assert.Equal(0, MFollowCraftFile.FromFile(file, ref read, ref info));
             Assert.Equal(new[] { true, true, false, false }, read.CoorCfgList.Take(4).Select(c => c.IsEnable).ToArray());
             File.Delete(file);
+        }
+
+        /// <summary>J38, as manager: Add-Ins -> 插件管理 -> 安装 with a package made as the code reads one (a zip holding
+        /// <name>.plugin, itself a zip of DralaRaLab/InstallConfig.json and the platform folder) whose platform signature is
+        /// not this installation's: it is unpacked, refused by the signature check and removed; nothing is listed.</summary>
+        [Fact]
+        public void J38_PluginPackageWithoutThisInstallationsSignatureIsRefused()
+        {
+            string id = "Weld" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string work = Path.Combine(Path.GetTempPath(), id);
+            string content = Path.Combine(work, "content", "DralaRaLab");
+            Directory.CreateDirectory(Path.Combine(content, "Platform", "64bit"));
+            Directory.CreateDirectory(Path.Combine(content, "Platform", "32bit"));
+            File.WriteAllText(Path.Combine(content, "InstallConfig.json"), "{\"Id\":\"" + id + "\",\"Name\":\"" + id + "\",\"ViewName\":\"WeldView\","
+                + "\"PluginRole\":\"PC\",\"FullName\":\"Weld.Plugin.WeldModule\",\"EntranceLibName\":\"Weld.Plugin\",\"Version\":\"V4R24C3\",\"Status\":1}");
+            foreach (string bits in new[] { "64bit", "32bit" })
+                File.WriteAllText(Path.Combine(content, "Platform", bits, "PluginCheck.txt"), "InoRobPCPluginProxy:0123\r\n");
+            Directory.CreateDirectory(Path.Combine(work, "outer"));
+            var zip = new ICSharpCode.SharpZipLib.Zip.FastZip();
+            zip.CreateZip(Path.Combine(work, "outer", id + ".plugin"), Path.Combine(work, "content"), true, null);
+            string package = Path.Combine(work, id + ".plugin");
+            zip.CreateZip(package, Path.Combine(work, "outer"), false, null);
+            try
+            {
+                FrameMain main = Connected(M_EUSER_MODE.USER_MANAGE);
+                ((MainViewPresenter)main.Presenter).OnOpenPluginManager(null, EventArgs.Empty);
+                Pump();
+                PluginManagerView view = All(main).OfType<PluginManagerView>().Single();
+                var presenter = (PluginManagerViewPresenter)view.Presenter;
+                CalibTests.WhileModal(() => presenter.OnPluginInstallAsync(null, EventArgs.Empty), dialog =>
+                {
+                    All(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = package;
+                    All(dialog).OfType<Button>().OrderBy(b => b.Top).First().PerformClick();
+                });
+                string refused = "安装" + id + "插件失败";
+                for (int i = 0; i < 200 && !All(main).OfType<TextBoxBase>().Any(t => t.Text.Contains(refused)); i++) Pump(100);
+                Assert.Contains(All(main).OfType<TextBoxBase>(), t => t.Text.Contains(refused));
+                Assert.False(Directory.Exists(Path.Combine(PluginManager.GetInstance().GetPluginFilePath(), id)));
+                Assert.DoesNotContain(PluginManager.GetInstance().GetPluginCount(), p => p.Id == id);
+            }
+            finally
+            {
+                Directory.Delete(work, true);
+            }
         }
     }
 }
