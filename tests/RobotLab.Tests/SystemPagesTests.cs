@@ -165,6 +165,17 @@ namespace RobotLab.Tests
             StartWindowTests.Pump();
         }
 
+        /// <summary>The page's posts to its view, counted once they have run.</summary>
+        private sealed class CountedPosts : System.Threading.SynchronizationContext
+        {
+            private readonly System.Threading.SynchronizationContext _inner;
+            public int Run;
+            public CountedPosts(System.Threading.SynchronizationContext inner) { _inner = inner; }
+            public override void Post(System.Threading.SendOrPostCallback d, object state) =>
+                _inner.Post(s => { try { d(s); } finally { System.Threading.Interlocked.Increment(ref Run); } }, state);
+            public override void Send(System.Threading.SendOrPostCallback d, object state) => _inner.Send(d, state);
+        }
+
         /// <summary>J25: the controller as a field-bus slave (开关设置): Modbus TCP on port 1502, then EtherNet/IP, then
         /// the EtherCAT slave with site alias 2 are switched on (only one bus at a time: the page offers to close
         /// the others) and saved; each is on the controller when read back. An operator's switching is put back.</summary>
@@ -173,6 +184,17 @@ namespace RobotLab.Tests
         {
             ParameterSettingsView window = await OpenWindow();
             Control page = Page(window, "开关设置");
+            var sv = (Braneza.DralaRaLab.UI.Presenter.IFieldBusSwitchCfgView)page;
+            // After a save the page reads the controller again, half a second later and off the window's thread,
+            // and posts what it read to the view: a switch turned before that lands is turned back. So each save
+            // waits (as a user sees the page refreshed) for that read-back, and answers what it shows.
+            var posts = new CountedPosts(sv.SyncContext);
+            sv.SyncContext = posts;
+            void SaveAndReadBack()
+            {
+                int before = posts.Run;
+                CalibTests.WhileModal(() => { Save(window); Assert.True(StandInReadsTests.Until(() => posts.Run > before)); }, dialog => { });
+            }
             var manager = _controller.RobotCollect.CurrentRobot.GetFieldBusSwitchManager();
             FieldBusSwitchCfgIo Read()
             {
@@ -191,22 +213,176 @@ namespace RobotLab.Tests
             Tab(page, "ModbusTab");
             CalibTests.WhileModal(() => Find<ToggleSwitch>(page, "tsModbusTcp").IsOn = true, dialog => { });
             Find<NumericUpDown>(page, "nudTcpPort").Value = 1502;
-            CalibTests.WhileModal(() => Save(window), dialog => { });
+            SaveAndReadBack();
             Assert.Equal(1502, Read().ModbusParaConfig.ModbusTcpPara.port);
 
             Tab(page, "EthernetIpTab");
             CalibTests.WhileModal(() => Find<ToggleSwitch>(page, "eipSwitch").IsOn = true, dialog => { });
-            CalibTests.WhileModal(() => Save(window), dialog => { });
+            SaveAndReadBack();
             Assert.Equal(1, (int)Read().EthernetIPPara.ActiveCmd);
 
             Tab(page, "EtherCATSlaveTab");
             CalibTests.WhileModal(() => Find<ToggleSwitch>(page, "etherCATSlaveSwitch").IsOn = true, dialog => { });
             Find<NumericUpDown>(page, "siteAliasNud").Value = 2;
-            CalibTests.WhileModal(() => Save(window), dialog => { });
+            SaveAndReadBack();
             FieldBusSwitchCfgIo slave = Read();
             Assert.Equal(1, (int)slave.EthCATPara.ActiveCmd);
             Assert.Equal(2, (int)slave.EthCATPara.SiteAlias);
             Assert.Equal(0, (int)slave.EthernetIPPara.ActiveCmd);
+        }
+
+        /// <summary>J26 主站总线配置: the page shows the controller the program's device tree names (Data/
+        /// DeviceTreeDescription.xml beside the program); the controller chosen on the network drawing offers its
+        /// masters, the CANopen master ticked joins the network tree and is saved by 同步到控制器 (in emergency
+        /// stop, as the page asks) to the local canopen.json; the DeviceNet master beside it is refused.</summary>
+        [Fact]
+        public async Task J26_CanopenMasterTickedOnTheControllerIsSavedAndASecondCanMasterRefused()
+        {
+            // The device tree is read once per process, from the program's folder, when the page first asks for it.
+            var instance = typeof(SyvaTia.Business.ConfigDevTreeFileParser).GetField("_instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            var document = typeof(SyvaTia.Business.ConfigDevTreeFileParser).GetField("_deviceTreeDescriptioinXml", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            object parser = instance.GetValue(null), xml = document.GetValue(null);
+            var vc = FennoRex.VirtualController.Instance;
+            bool stop = vc.EmergencyStop;
+            string canopen = System.IO.Path.Combine(Application.StartupPath, SyvaTia.Model.ComDataPath.CANopenJsonFilePath);
+            try
+            {
+                instance.SetValue(null, null);
+                System.IO.File.Delete(canopen);
+                ParameterSettingsView window = await OpenWindow();
+                Control page = Page(window, "主站总线配置");
+                NwCfgView view = All(page).OfType<NwCfgView>().Single();
+                TreeList nodes = view.treeList;
+                Assert.Contains("控制器(RC)", nodes.GetNodeList().Select(n => (string)n.GetValue("Name")));
+
+                // The controller is drawn at the network's top left (150, 30), 280 x 126.
+                NetworkConfigForm network = All(view).OfType<NetworkConfigForm>().Single();
+                typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(network.NwDrawPanel, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 290, 90, 0) });
+                StartWindowTests.Pump();
+                CPUConfigurationForm cpu = network.cpuConfigurationForm;
+                Assert.True(cpu.Visible);
+                Tick(cpu.CANOPEN_MASTER_CHECK);
+                Assert.Contains("CANopen(CAN Master)", nodes.GetNodeList().Select(n => (string)n.GetValue("Name")));
+                CalibTests.WhileModal(() => Tick(cpu.DEVICENET_MASTER_CHECK), dialog => { });
+                Assert.False(cpu.IsDeviceNetChecked());
+
+                vc.EmergencyStop = true;
+                CalibTests.WhileModal(() => StartWindowTests.Field<SimpleButton>(window, "simpleBtnDownload").PerformClick(), dialog => { });
+                var saved = Newtonsoft.Json.JsonConvert.DeserializeObject<DralaRa.CANopen.CANopenDoc>(System.IO.File.ReadAllText(canopen));
+                Assert.True(saved.IsValid);
+            }
+            finally
+            {
+                vc.EmergencyStop = stop;
+                instance.SetValue(null, parser);
+                document.SetValue(null, xml);
+            }
+        }
+
+        /// <summary>J30 系统备份与加载: 配置文件备份 saves the controller's configuration on the PC under the name typed; a
+        /// setting changed afterwards is put back by 配置文件加载 of that file, behind the functional-safety password
+        /// (a wrong one is refused first); 恢复出厂设置 runs the reset on the controller and its progress reaches 100.</summary>
+        [Fact]
+        public async Task J30_ConfigurationBackedUpIsLoadedBackAndTheFactoryResetFinishes()
+        {
+            string root = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "rc-" + System.IO.Path.GetRandomFileName());
+            string pc = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "pc-" + System.IO.Path.GetRandomFileName());
+            System.IO.Directory.CreateDirectory(root);
+            System.IO.Directory.CreateDirectory(pc);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(root, ".ftpusers"), "robot:<ftp-password>\n");
+            System.IO.File.WriteAllText(System.IO.Path.Combine(root, ".passwords"), "safety:2468\n");
+            string oldRoot = Environment.GetEnvironmentVariable("RobotControllerRoot");
+            Environment.SetEnvironmentVariable("RobotControllerRoot", root);
+            var vc = FennoRex.VirtualController.Instance;
+            void Answer(Form dialog)
+            {
+                if (All(dialog).OfType<FileManagerView>().Any())
+                {
+                    Find<FileManagerView>(dialog).ShowFilesList(pc, false);
+                    Find<TextEdit>(dialog, "textEdit").Text = dialog is InoSaveFileDlg ? "cfgA" : "cfgA.cfg.bk";
+                    Find<SimpleButton>(dialog, "btnOpen").PerformClick();
+                }
+                else if (dialog is InputCheck)
+                {
+                    var password = StartWindowTests.Field<TextEdit>(dialog, "txtInput");
+                    var ok = StartWindowTests.Field<SimpleButton>(dialog, "btnOk");
+                    password.Text = "1111";
+                    ok.PerformClick();
+                    Assert.NotEqual(DialogResult.OK, dialog.DialogResult);
+                    password.Text = "2468";
+                    ok.PerformClick();
+                }
+                else if (dialog is SystemBackupLoadDlg)
+                    StartWindowTests.Field<SimpleButton>(dialog, "btnOK").PerformClick();
+            }
+            try
+            {
+                ParameterSettingsView window = await OpenWindow();
+                Control page = Page(window, "系统备份与加载");
+                vc.Write("StartMode", 1, 1);
+                string backup = System.IO.Path.Combine(pc, "cfgA.cfg.bk");
+                CalibTests.WhileModal(() =>
+                {
+                    Button(page, "配置文件备份").PerformClick();
+                    Assert.True(StandInReadsTests.Until(() => System.IO.File.Exists(backup)));
+                }, Answer);
+                Assert.Contains("StartMode=1;1", System.IO.File.ReadAllLines(backup));
+
+                vc.Write("StartMode", 0, 0);
+                CalibTests.WhileModal(() =>
+                {
+                    Button(page, "配置文件加载").PerformClick();
+                    Assert.True(StandInReadsTests.Until(() => vc.Read<int>("StartMode") == 1));
+                }, Answer);
+
+                var progress = StartWindowTests.Field<ProgressView>(page, "_progressView");
+                CalibTests.WhileModal(() =>
+                {
+                    Button(page, "恢复出厂设置").PerformClick();
+                    progress = StartWindowTests.Field<ProgressView>(page, "_progressView");
+                    Assert.True(StandInReadsTests.Until(() => progress != null && progress.CurrentPosition == 100));
+                    Assert.True(StandInReadsTests.Until(() => progress.MsgInfo == "系统恢复出厂设置完成,请将控制器重上电"), progress.MsgInfo);
+                }, Answer);
+                Assert.Empty(_thrown);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("RobotControllerRoot", oldRoot);
+                System.IO.Directory.Delete(root, true);
+                System.IO.Directory.Delete(pc, true);
+            }
+        }
+
+        /// <summary>J33 系统诊断: starting with no diagnosis object chosen is refused; with I/O and the logic data chosen
+        /// the start reaches the controller as its diagnosis configuration (enabled, those two channels on).</summary>
+        [Fact]
+        public async Task J33_SystemDiagnosisStartsWithTheObjectsChosenAndNotWithout()
+        {
+            ParameterSettingsView window = await OpenWindow();
+            Control page = Page(window, "系统诊断");
+            OutputViewV2 output = Application.OpenForms.OfType<FrameMain>().SelectMany(All).OfType<OutputViewV2>().Single();
+            Button(page, "启动诊断").PerformClick();
+            StartWindowTests.Pump();
+            Assert.Contains("未选择诊断对象", output.Content);
+            Assert.DoesNotContain("正在启动系统诊断", output.Content);
+
+            All(page).OfType<CheckEdit>().Single(c => c.Text == "IO").Checked = true;
+            All(page).OfType<CheckEdit>().Single(c => c.Text == "逻辑数据").Checked = true;
+            Button(page, "启动诊断").PerformClick();
+            Assert.True(StandInReadsTests.Until(() => output.Content.Contains("正在启动系统诊断")), output.Content);
+            var config = FennoRex.VirtualController.Instance.Read<M_DiagnoseConfig>("SystemDiagnoseConfig");
+            Assert.Equal(1, config.nEnable);
+            Assert.Equal(new[] { 1, 1, 0 }, config.uChannelSelc);
+        }
+
+        private static SimpleButton Button(Control page, string caption) => All(page).OfType<SimpleButton>().First(b => b.Text == caption);
+
+        /// <summary>A mouse click on a check box: it toggles and raises Click.</summary>
+        private static void Tick(CheckBox box)
+        {
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
+            StartWindowTests.Pump();
         }
 
         /// <summary>J27: an IR-Link station with two modules added and saved is on the controller when the page is read
