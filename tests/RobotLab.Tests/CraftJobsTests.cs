@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Core;
@@ -18,6 +17,7 @@ using DevExpress.XtraGrid;
 using MelraLia;
 using Xunit;
 using static RobotLab.Tests.StartWindowTests;
+using static RobotLab.Tests.TestUi;
 
 namespace RobotLab.Tests
 {
@@ -60,9 +60,7 @@ namespace RobotLab.Tests
         {
             FrameMain main = _ide.Start();
             _controller = ControllerManager.GetActiveController();
-            Task<bool> connect = _controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false, true);
-            while (!connect.IsCompleted) Pump(50);
-            Assert.True(connect.Result);
+            Assert.True(Wait(_controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false, true)));
             if (user != null)
             {
                 // As manager, with the control the controller reports (this software's, at its start).
@@ -127,6 +125,20 @@ namespace RobotLab.Tests
             Assert.Equal(0, MFollowCraftFile.FromFile(file, ref read, ref info));
             Assert.Equal(new[] { true, true, false, false }, read.CoorCfgList.Take(4).Select(c => c.IsEnable).ToArray());
             File.Delete(file);
+        }
+
+        /// <summary>J32, as manager: 工具 -> 机型数据管理 -> 机型参数导入 is refused, as the build has it: its model
+        /// parameters are the old scheme (RobotController.IsRobotParamPFfile), so no import page opens.</summary>
+        [Fact]
+        public void J32_ModelParameterImportIsRefusedForTheOldScheme()
+        {
+            FrameMain main = Connected(M_EUSER_MODE.USER_MANAGE);
+            Field<DevExpress.XtraBars.BarItem>(main, "barBtnItemRobotParam").PerformClick();
+            Pump();
+            All(main).OfType<RobotParamView>().Single().btnRobotParamDownload.PerformClick();
+            Pump();
+            Assert.Contains(All(main).OfType<TextBoxBase>(), t => t.Text.Contains("当前机型参数为旧方案，无法进行机型参数导入到控制器"));
+            Assert.Empty(Application.OpenForms.Cast<Form>().SelectMany(All).OfType<RobotParamDownloadView>());
         }
 
         /// <summary>J38, as manager: Add-Ins -> 插件管理 -> 安装 with a package made as the code reads one (a zip holding
