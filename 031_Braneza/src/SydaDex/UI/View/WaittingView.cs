@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Braneza.DralaRaLab.BLL.Core;
@@ -10,15 +9,14 @@ namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// The workstation's waiting window: a caption, a description and, when the model asks for
-    /// it, a cancel button that runs the model's disconnect action. Callers show and close it from
-    /// any thread, so with ownThread the window runs its own message loop on a thread of its own.
+    /// it, a cancel button that runs the model's disconnect action. Callers update and close it from
+    /// any thread; it is shown on the thread that makes it (the workstation posts it to its window's thread).
     /// </summary>
     public class WaittingView : XtraForm
     {
         private readonly InoLabelControl labelCaption = new InoLabelControl();
         private readonly InoLabelControl labelDescription = new InoLabelControl();
         private readonly InoSimpleButton btnCancel = new InoSimpleButton();
-        private readonly ManualResetEvent _shown = new ManualResetEvent(false);
         private Action _disConnectAction;
 
         /// <summary>
@@ -46,19 +44,10 @@ namespace Braneza.DralaRaLab.UI.View
             Controls.Add(labelDescription);
             Controls.Add(btnCancel);
             SetViewInfo(model);
-            Shown += (sender, e) => _shown.Set();
 
-            if (ownThread)
-            {
-                var thread = new Thread(() => Application.Run(this)) { IsBackground = true };
-                thread.SetApartmentState(ApartmentState.STA);
-                thread.Start();
-                _shown.WaitOne(5000);
-            }
-            else
-            {
-                Show();
-            }
+            // Whatever the caller's flag (the workstation passes true): a message loop on a thread of its own made
+            // X calls from a second thread, which hang or crash Mono's X11 driver (XIfEvent, XFilterEvent).
+            Show();
         }
 
         public void SetViewInfo(ShowWaittingModel model)
