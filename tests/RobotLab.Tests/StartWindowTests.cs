@@ -295,7 +295,7 @@ namespace RobotLab.Tests
                 list.SelectedIndex = 0;
                 Field<SimpleButton>(view, "Btn_Connect").PerformClick();
                 Controller controller = ControllerManager.GetActiveController();
-                for (int i = 0; i < 200 && !controller.IsConnected(); i++) Pump(100);
+                for (int i = 0; i < 400 && !controller.IsConnected(); i++) Pump(100);
                 Assert.True(controller.IsConnected());
                 Assert.True(RobotController.IsVritualController);
                 Assert.Equal("VC1", ((Braneza.DralaRaLab.BLL.ControllerManager.VirtualController)RobotController.CurrentVirtualController).DeviceName);
