@@ -299,6 +299,7 @@ namespace FennoRex
                 // A factory reset (the default-value mark 1 while restoring) is done at once: the mark reads 0 again.
                 case "DefValueMark": lock (_values) { _values["DefValueMark"] = new object[] { 0 }; } return true;
                 case "SampleDuty": StartSampling(); return false;
+                case "HomingOpt": Home(value); return false;
                 case "NetworkFieldBusDownload": KeepNetworkFieldBus(Convert.ToString(value)); return true;
                 case "CanOpenMasterStop": SetCanOpenMaster(false); return true;
                 // A system diagnosis started (nEnable 1) runs until it is stopped (0): its progress is that state
@@ -308,6 +309,30 @@ namespace FennoRex
                     return true;
                 default: return false;
             }
+        }
+
+        /// <summary>
+        /// A homing started (HomingOpt, cmd 1) in the homing mode (run mode 6) is done at once: the axis homed (0 J1,
+        /// 1 J2, 2 J3 and J4) stands at its home position, joint 0, and the result (HomingSts, the record the IDE reads:
+        /// axis, status 2 success, the zero pulses found) holds for each the zero the controller holds under
+        /// ZeroPointCalibrateValue (index = axis, 0 when none), as a zero-point calibration finds it.
+        /// </summary>
+        private void Home(object opt)
+        {
+            Func<object, string, object> field = (o, name) => o.GetType().GetField(name).GetValue(o);
+            if (Convert.ToInt32(field(opt, "cmd")) != 1 || RunMode != 6) return;
+            short axis = Convert.ToInt16(field(opt, "axis"));
+            object result = Activator.CreateInstance(opt.GetType().Assembly.GetType("MelraLia.M_ST_HOMING_RES"));
+            var zero = (int[])field(result, "zeroAbsPos");
+            for (int i = 0; i < (axis == 2 ? 2 : 1); i++)
+            {
+                JointPos[axis + i] = 0;
+                zero[i] = Read<int>("ZeroPointCalibrateValue", axis + i);
+            }
+            result.GetType().GetField("axis").SetValue(result, axis);
+            result.GetType().GetField("status").SetValue(result, (short)2);
+            lock (_values) { _values["HomingSts"] = new object[] { result }; }
+            Raise("Position", null);
         }
 
         /// <summary>Where the controller keeps the configuration file of a master bus (by its type: CANopen 0, DeviceNet 1,

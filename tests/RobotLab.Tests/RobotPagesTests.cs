@@ -195,7 +195,8 @@ namespace RobotLab.Tests
 
         /// <summary>J17 (零点设置 -> 零点校准 on a model without zero-point calibration: automatic homing, a manufacturer):
         /// J1 chosen, step 2's 下一步 enters the homing mode and opens the homing form; its start sends J1's homing
-        /// start, its stop the stop and leaves the homing mode for teach.</summary>
+        /// start, the form shows it done with the zero found (J1 at its home position), its stop sends the stop and
+        /// leaves the homing mode for teach.</summary>
         [Fact]
         public void J17_HomingOfJ1EntersTheHomingModeAndLeavesItOnStop()
         {
@@ -217,9 +218,16 @@ namespace RobotLab.Tests
                 Form homing = Application.OpenForms.OfType<Braneza.DralaRaLab.UI.View.AutoSetHoming.HomingForm>().Single(f => f.Visible);
                 try
                 {
+                    _vc.Write("ZeroPointCalibrateValue", 4321);
+                    _vc.JointPos[0] = 12;
                     TestUi.Find<SimpleButton>(homing, "btnStartHoming").PerformClick();
                     Assert.Equal(1, _vc.Read<M_ST_HOMING_OPT>("HomingOpt").cmd);
                     Assert.Equal(0, _vc.Read<M_ST_HOMING_OPT>("HomingOpt").axis);
+                    Control state = TestUi.Find<Control>(homing, "labelState");
+                    for (int i = 0; i < 100 && state.Text != "回零成功"; i++) Pump(100);
+                    Assert.Equal("回零成功", state.Text);
+                    Assert.Equal("修改后零点: 4321, 0", TestUi.Find<Control>(homing, "labelModifyZero").Text);
+                    Assert.Equal(0, _vc.JointPos[0]);
                     TestUi.Find<SimpleButton>(homing, "btnStopHoming").PerformClick();
                     Assert.Equal(0, _vc.Read<M_ST_HOMING_OPT>("HomingOpt").cmd);
                     Assert.Equal((int)M_RunMode.RUN_MODE_TEACH, _vc.RunMode);
@@ -229,6 +237,8 @@ namespace RobotLab.Tests
             finally
             {
                 _vc.RobotType = robotType;
+                _vc.Remove("HomingSts");
+                _vc.Remove("ZeroPointCalibrateValue");
                 _vc.Write("ElecMachiEnable", 0);
                 _vc.Write("Mode", (int)M_RunMode.RUN_MODE_TEACH);
             }
