@@ -74,8 +74,9 @@ namespace MelraLia
             if (controller.GetConnection().GetConnectionStatus() != MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED)
                 return false;
             var read = new M_RobPos();
-            double[] cur = controller.GetPosition().GetCurrentPosition();
-            Array.Copy(cur, read.RPosData, Math.Min(cur.Length, read.RPosData.Length));
+            var state = M_ReadCurPosState.READ_POS_OK;
+            if (!controller.GetPosition().GetCurPos(0, M_ReferObj.ReferBase, ref state, ref read))
+                return false;
             pos = read;
             return true;
         }

@@ -155,7 +155,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.groupCalibResult.AppearanceCaption.Options.UseFont = true;
             this.groupCalibResult.AutoSize = true;
             this.groupCalibResult.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.panelCalib.SetColumnSpan(this.groupCalibResult, 8);
+            this.panelCalib.SetColumnSpan(this.groupCalibResult, 4);
             this.groupCalibResult.Controls.Add(this.inoTableLayoutPanel1);
             this.groupCalibResult.Dock = System.Windows.Forms.DockStyle.Fill;
             this.groupCalibResult.Location = new System.Drawing.Point(5, 345);
@@ -262,7 +262,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.groupCalibPoints.AppearanceCaption.Options.UseFont = true;
             this.groupCalibPoints.AutoSize = true;
             this.groupCalibPoints.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.panelCalib.SetColumnSpan(this.groupCalibPoints, 8);
+            this.panelCalib.SetColumnSpan(this.groupCalibPoints, 4);
             this.groupCalibPoints.Controls.Add(this.inoTableLayoutPanel8);
             this.groupCalibPoints.Dock = System.Windows.Forms.DockStyle.Fill;
             this.groupCalibPoints.Location = new System.Drawing.Point(5, 94);
@@ -356,7 +356,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.gridPoints.MainView = this.gridViewPoints;
             this.gridPoints.Margin = new System.Windows.Forms.Padding(5);
             this.gridPoints.Name = "gridPoints";
-            this.inoTableLayoutPanel8.SetRowSpan(this.gridPoints, 5);
+            this.inoTableLayoutPanel8.SetRowSpan(this.gridPoints, 3);
             this.gridPoints.Size = new System.Drawing.Size(165, 160);
             this.gridPoints.TabIndex = 94;
             this.gridPoints.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
