@@ -438,5 +438,68 @@ namespace RobotLab.Tests
             Assert.False(saved.RobHold);
             Assert.Equal(100, saved.UFrame.Data[0]);
         }
+
+        /// <summary>J18 (安装参数 -> 工件 -> 标定, 目标标定 三点法): with a robot-held tool active, wobj1's object frame taught
+        /// by three points where the robot stands (origin, a point on +X, one in the XY plane) is calculated and applied to
+        /// the controller; the list, 修改位置 and 应用 lie within their groups (the page's layout under Mono).</summary>
+        [Fact]
+        public void J18_WorkObjectFrameByThreePointsIsCalibratedAndApplied()
+        {
+            MTool tools = MController.GetInstance().GetTool();
+            MWobj wobjs = MController.GetInstance().GetWobj();
+            ParameterSettingsView window = OpenWindow();
+            ushort toolId = tools.GetCurrentId();
+            var tool1 = new M_ToolData();
+            var wobj1 = new M_WobjData();
+            Assert.True(tools.GetToolParam(1, ref tool1));
+            Assert.True(wobjs.GetWobjParam(1, ref wobj1));
+            double[] cart = (double[])_vc.CartPos.Clone();
+            try
+            {
+                _controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
+                Assert.True(tools.SetToolParam(1, new M_ToolData { RobHold = true }));
+                Assert.True(tools.SetCurrentId(1));
+                Environment.CurrentDirectory = AppContext.BaseDirectory; // the page's pictures (skin2)
+                var page = Page<WobjSettingsView>(window, ParameterNodeType.WorkpieceSettings);
+                TestUi.Find<ComboBoxEdit>(page, "combWobj").Text = "wobj1";
+                Pump();
+                TestUi.Find<SimpleButton>(page, "btnCalibrate").PerformClick();
+                Pump();
+                WhileModal(() => TestUi.Find<ComboBoxEdit>(page, "combTargetCalib").SelectedIndex = 1, dialog => dialog.DialogResult = DialogResult.Yes);
+                Pump();
+                foreach (var (group, name) in new[] { ("groupCalibPoints", "gridPoints"), ("groupCalibPoints", "btnCalibPoint"), ("groupCalibResult", "btnCalibApply") })
+                {
+                    Control outer = TestUi.Find<Control>(page, group), inner = TestUi.Find<Control>(page, name);
+                    Assert.True(outer.ClientRectangle.Contains(outer.RectangleToClient(inner.RectangleToScreen(inner.ClientRectangle))), name);
+                }
+                var points = (GridView)TestUi.Find<GridControl>(page, "gridPoints").MainView;
+                Assert.Equal(3, points.RowCount);
+                double[][] taught = { new double[] { 100, 50, 20, 0, 0, 0 }, new double[] { 160, 50, 20, 0, 0, 0 }, new double[] { 130, 90, 20, 0, 0, 0 } };
+                // A refusal's message box is closed, so a failure ends the test instead of waiting on it.
+                WhileModal(() =>
+                {
+                    for (int i = 0; i < 3; i++)
+                    {
+                        _vc.CartPos = taught[i];
+                        points.FocusedRowHandle = i;
+                        TestUi.Find<SimpleButton>(page, "btnCalibPoint").PerformClick();
+                    }
+                    TestUi.Find<SimpleButton>(page, "btnCalibResultCount").PerformClick();
+                    TestUi.Find<SimpleButton>(page, "btnCalibApply").PerformClick();
+                }, dialog => dialog.DialogResult = DialogResult.OK);
+                var saved = new M_WobjData();
+                Assert.True(wobjs.GetWobjParam(1, ref saved));
+                Assert.Equal(new double[] { 100, 50, 20, 0, 0, 0 }, saved.OFrame.Data.Select(v => Math.Round(v, 6)).ToArray());
+                Pump(1200); // the list moves on to the next point a second after each one is taught
+            }
+            finally
+            {
+                tools.SetToolParam(1, tool1);
+                tools.SetCurrentId(toolId);
+                wobjs.SetWobjParam(1, wobj1);
+                _vc.Remove("WobjOCalibPoints");
+                _vc.CartPos = cart;
+            }
+        }
     }
 }
