@@ -20,18 +20,6 @@ namespace RobotLab.Tests
     /// </summary>
     public class CtrlTests
     {
-        /// <summary>The controller node and its Controller, built and activated as the workstation does.</summary>
-        private static Controller NewController()
-        {
-            MController.GetInstance().GetConnection().Disconnect();
-            MController.GetInstance().MSetControllerType(0);
-            MController.GetInstance().MSetVCRootLocation("");
-            var builder = new RobotControllerBuilder();
-            Assert.True(builder.BuildRobotControllerNode(new WorkstationNodeData { PathCode = Command.CreateSubItem(null, null), SelfId = Guid.NewGuid() }));
-            Command.SendCommand(builder.Controller.PathCode, (uint)CommandType.ACTIVE_CONTROLLER, true);
-            return builder.Controller;
-        }
-
         private static List<uint> WatchConnectStatus(Controller controller)
         {
             var seen = new List<uint>();

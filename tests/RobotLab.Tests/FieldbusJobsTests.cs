@@ -31,20 +31,6 @@ namespace RobotLab.Tests
             return dir;
         }
 
-        /// <summary>The controller node and its Controller, built and activated as the workstation does; the
-        /// plug-in manager is told about it as the workstation tells it.</summary>
-        private static Controller NewController()
-        {
-            MController.GetInstance().GetConnection().Disconnect();
-            MController.GetInstance().MSetControllerType(0);
-            MController.GetInstance().MSetVCRootLocation("");
-            var builder = new RobotControllerBuilder();
-            Assert.True(builder.BuildRobotControllerNode(new WorkstationNodeData { PathCode = Command.CreateSubItem(null, null), SelfId = Guid.NewGuid() }));
-            Command.SendCommand(builder.Controller.PathCode, (uint)CommandType.ACTIVE_CONTROLLER, true);
-            ControllerFactory.GetInstance().GetControllerInfo().SetController(builder.Controller);
-            return builder.Controller;
-        }
-
         /// <summary>A controller folder whose FTP accounts are the ones the field-bus transfers log on with,
         /// and a controller of the workstation connected to it as the attribute page connects.</summary>
         private static Controller ConnectedController(string root)

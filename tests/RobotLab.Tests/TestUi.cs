@@ -51,9 +51,9 @@ namespace RobotLab.Tests
             return null;
         }
 
-        /// <summary>A controller node built as the workstation builds one, made the active controller and connected to
-        /// the stand-in controller.</summary>
-        public static Controller ConnectedController()
+        /// <summary>A controller node built and activated as the workstation builds one, and made the controller the
+        /// plug-in manager is told about.</summary>
+        public static Controller NewController()
         {
             MController.GetInstance().GetConnection().Disconnect();
             MController.GetInstance().MSetControllerType(0);
@@ -62,8 +62,15 @@ namespace RobotLab.Tests
             Assert.True(builder.BuildRobotControllerNode(new WorkstationNodeData { PathCode = Command.CreateSubItem(null, null), SelfId = Guid.NewGuid() }));
             Command.SendCommand(builder.Controller.PathCode, (uint)CommandType.ACTIVE_CONTROLLER, true);
             ControllerFactory.GetInstance().GetControllerInfo().SetController(builder.Controller);
-            Assert.True(Wait(builder.Controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true)));
             return builder.Controller;
+        }
+
+        /// <summary>That controller, connected to the stand-in controller.</summary>
+        public static Controller ConnectedController()
+        {
+            Controller controller = NewController();
+            Assert.True(Wait(controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true)));
+            return controller;
         }
 
         public static Form Host(Control view)
