@@ -218,28 +218,25 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
         /// <summary>
         /// Starts the runtime executable exeName of the folder path; once the controller runs,
-        /// this is the current virtual controller. autoReset is set when done (also on failure,
-        /// which is logged).
+        /// this is the current virtual controller (marked on the caller's thread, as the main
+        /// window's ribbon follows it). autoReset is set when done (also on failure, which is logged).
         /// </summary>
-        public Task OpenVritualControllerExeAsync(string path, string exeName, AutoResetEvent autoReset, int resetCount)
+        public async Task OpenVritualControllerExeAsync(string path, string exeName, AutoResetEvent autoReset, int resetCount)
         {
-            return Task.Run(() =>
+            try
             {
-                try
+                if (!await Task.Run(() => FennoRex.VirtualControllerRuntime.Start(Path.Combine(path, exeName ?? ""))))
                 {
-                    if (!FennoRex.VirtualControllerRuntime.Start(Path.Combine(path, exeName ?? "")))
-                    {
-                        Logger.PrintMessage(DTOTools.GTR("{0}启动失败").Replace("{0}", exeName));
-                        return;
-                    }
-                    if (string.Equals(exeName, ControllerExeName, StringComparison.OrdinalIgnoreCase))
-                        MarkVirtual(this);
+                    Logger.PrintMessage(DTOTools.GTR("{0}启动失败").Replace("{0}", exeName));
+                    return;
                 }
-                finally
-                {
-                    autoReset.Set();
-                }
-            });
+                if (string.Equals(exeName, ControllerExeName, StringComparison.OrdinalIgnoreCase))
+                    MarkVirtual(this);
+            }
+            finally
+            {
+                autoReset.Set();
+            }
         }
 
         /// <summary>Stops the executables of virtualController; it is no longer the current virtual controller.</summary>
