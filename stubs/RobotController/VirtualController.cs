@@ -320,7 +320,8 @@ namespace FennoRex
         /// <summary>
         /// The master buses downloaded last (a JSON list of Type, IsActivated, IsChanged, Path) are what an upload
         /// reports (NetworkFieldBusUpload: Type, ActiveCmd, Path), each with the file the controller keeps for it; the
-        /// CANopen master runs when CANopen is activated, else it is stopped.
+        /// CANopen master runs when CANopen is activated, else it is stopped. The EtherCAT bus's entry (Type 2) is the
+        /// controller's EtherCAT management file, robotConfParameter/FBusMEcatManageCfg.jsn, which an EtherCAT upload fetches.
         /// </summary>
         private void KeepNetworkFieldBus(string download)
         {
@@ -331,6 +332,11 @@ namespace FennoRex
                 {
                     upload.Add(new Dictionary<string, object> { { "Type", bus["Type"] }, { "ActiveCmd", bus["IsActivated"] }, { "Path", file } });
                     if (Convert.ToInt32(bus["Type"]) == 0) SetCanOpenMaster(Convert.ToInt32(bus["IsActivated"]) == 1);
+                }
+                else if (Convert.ToInt32(bus["Type"]) == 2)
+                {
+                    Directory.CreateDirectory(MapPath("robotConfParameter"));
+                    File.WriteAllText(MapPath("robotConfParameter/FBusMEcatManageCfg.jsn"), json.Serialize(bus));
                 }
             lock (_values) { _values["NetworkFieldBusUpload"] = new object[] { System.Text.Encoding.UTF8.GetBytes(json.Serialize(upload)) }; }
         }
