@@ -246,7 +246,7 @@ namespace RobotLab.Tests
         /// which 导入EDS puts in Data/EDS/CANopen); two devices double-clicked there join a CANopen network, whose master
         /// is made for them (ticked on the controller's form); the DeviceNet master beside it is refused; 同步到控制器 (in emergency stop, as the page
         /// asks) puts the network on the controller; the master removed on the page comes back with both devices by
-        /// 同步到本地.</summary>
+        /// 同步到本地, and so does the EtherCAT configuration sent with it.</summary>
         [Fact]
         public void J26_TwoCanopenDevicesAreSavedToTheControllerAndReadBackAndASecondCanMasterRefused()
         {
@@ -345,6 +345,8 @@ namespace RobotLab.Tests
                 Assert.Contains("IoNode1_1", Network());
                 Assert.Contains("IoNode2_2", Network());
                 Assert.True(cpu.IsCanopenChecked());
+                // The EtherCAT configuration the download sent with the network comes back too.
+                Assert.Contains("EtherCAT组态获取成功", StartWindowTests.Field<System.Windows.Forms.RichTextBox>(view, "textMessage").Text);
             }
             finally
             {
