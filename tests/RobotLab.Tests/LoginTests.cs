@@ -80,7 +80,7 @@ namespace RobotLab.Tests
         {
             _main = _window.Start();
             _controller = ControllerManager.GetActiveController();
-            Assert.True(_controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false).Result);
+            Assert.True(TestUi.Wait(_controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false)));
             StartWindowTests.Pump();
             Assert.True(_controller.IsConnected());
         }

@@ -138,7 +138,7 @@ namespace RobotLab.Tests
                 // The controller comes with its emergency stop released and its servo off.
                 _vc.EmergencyStop = false;
                 _vc.ServoEnabled = false;
-                Assert.True(controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false, true).Result);
+                Assert.True(TestUi.Wait(controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false, true)));
                 // The panel is for an expert or above (as the log-in leaves it) while this program holds the control.
                 _vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
                 controller.CtrlAuthority.GetAuthority();

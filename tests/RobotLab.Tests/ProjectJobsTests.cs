@@ -146,9 +146,7 @@ namespace RobotLab.Tests
         private void Connect()
         {
             _controller = ControllerManager.GetActiveController();
-            Task<bool> connect = _controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false, true);
-            while (!connect.IsCompleted) Pump(50);
-            Assert.True(connect.Result);
+            Assert.True(TestUi.Wait(_controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false, true)));
         }
 
         [Fact]

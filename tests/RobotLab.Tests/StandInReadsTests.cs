@@ -51,7 +51,7 @@ namespace RobotLab.Tests
             ServiceLocator.Instance().RemoveService<IOperationLogService>();
             _main = _window.Start();
             _controller = ControllerManager.GetActiveController();
-            _controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false).GetAwaiter().GetResult();
+            TestUi.Wait(_controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false));
             Assert.True(Until(() => _controller.IsConnected()));
         }
 
