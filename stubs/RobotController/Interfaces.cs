@@ -54,8 +54,8 @@ namespace FennoRex
         }
         public ushort GetCount() { return (ushort)Native.Vc.ToolCount; }
 
-        /// <summary>Non-zero while a tool calibration runs on the controller.</summary>
-        public int GetRunningFlag() { return Native.Vc.ToolCalibRunning; }
+        /// <summary>The run the tool page started last (0 no-load calibration, 1 identification), as it set it.</summary>
+        public int GetRunningFlag() { return Native.Vc.Read<int>("ToolIdentifyRunningFlag"); }
 
         /// <summary>Reads the tools again from the controller: reports the current id once more.</summary>
         public void Refresh()
@@ -157,8 +157,8 @@ namespace FennoRex
         public ushort GetCurrentId() { return (ushort)Native.Vc.CurrentLoad; }
         public ushort GetCount() { return (ushort)Native.Vc.LoadCount; }
 
-        /// <summary>Non-zero while a load identification runs on the controller.</summary>
-        public int GetRunningFlag() { return Native.Vc.LoadIdentifyRunning; }
+        /// <summary>The run the load page started last (0 no-load calibration, 1 identification), as it set it.</summary>
+        public int GetRunningFlag() { return Native.Vc.Read<int>("LoadIdentifyRunningFlag"); }
 
         public void Refresh()
         {

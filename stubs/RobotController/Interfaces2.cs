@@ -484,6 +484,8 @@ namespace FennoRex
         public static IRobotControllerEvents* Create()
         {
             var p = NativeHeap.New<IRobotControllerEvents>();
+            Native.Bind(p, (int)Marshal.OffsetOf(typeof(IRobotControllerEvents), nameof(OnIdentifyStatusChange)),
+                "IdentifyStatus", "IdentifyStatusChanged");
             Native.Bind(p, (int)Marshal.OffsetOf(typeof(IRobotControllerEvents), nameof(OnSignalReducerDataReadyStateChanged)),
                 "SignalReducerDataReady", "SignalReducerDataReadyChanged");
             return p;

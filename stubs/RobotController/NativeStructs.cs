@@ -303,7 +303,7 @@ public unsafe struct _LoadUserData_
 [StructLayout(LayoutKind.Sequential, Pack = 1, Size = 80)]
 public unsafe struct _Load_Para
 {
-    public fixed double barycentre[3];
+    public fixed double barycentre[4]; // mass, then the centre of mass x, y, z
     public fixed double Ang[3];
     public fixed double InertiaTensor[3];
 }

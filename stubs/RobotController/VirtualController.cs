@@ -113,8 +113,6 @@ namespace FennoRex
         public string CooperateMechUnitName = "";
         public ushort ElectricBoxType;
         public bool VisionCalibrating;
-        public int ToolCalibRunning;
-        public int LoadIdentifyRunning;
         /// <summary>Jog step sizes: joint (degrees), position (mm), pose (degrees).</summary>
         public double[] MoveStepSize = { 1.0, 1.0, 1.0 };
         /// <summary>Load limits of the robot: mass (kg), centroid (mm), inertia (kg*m^2), each min and max.</summary>
@@ -300,6 +298,8 @@ namespace FennoRex
                 case "DefValueMark": lock (_values) { _values["DefValueMark"] = new object[] { 0 }; } return true;
                 case "SampleDuty": StartSampling(); return false;
                 case "HomingOpt": Home(value); return false;
+                case "ToolNoLoadCalib": case "ToolLoadIdentify": case "LoadNoLoadCalib": case "LoadLoadIdentify": Identify(key); return false;
+                case "ToolIdentifyStop": case "LoadIdentifyStop": Identify(null); return false;
                 case "NetworkFieldBusDownload": KeepNetworkFieldBus(Convert.ToString(value)); return true;
                 case "CanOpenMasterStop": SetCanOpenMaster(false); return true;
                 // A system diagnosis started (nEnable 1) runs until it is stopped (0): its progress is that state
@@ -308,6 +308,29 @@ namespace FennoRex
                     lock (_values) { _values["SystemDiagnoseProgress"] = new object[] { Convert.ToInt32(value.GetType().GetField("nEnable").GetValue(value)) == 1 ? 1 : 3, 0 }; }
                     return true;
                 default: return false;
+            }
+        }
+
+        /// <summary>Milliseconds a no-load calibration or load identification runs.</summary>
+        public const int IdentifyRunTime = 1000;
+        private System.Threading.Timer _identify;
+
+        /// <summary>
+        /// A no-load calibration or load identification (command &lt;Tool|Load&gt;NoLoadCalib or ...LoadIdentify) runs
+        /// IdentifyRunTime ms and ends finished: a calibration marks its trajectory calibrated (&lt;Tool|Load&gt;NoLoadCalibrated
+        /// 1), then the identify status 1 (finished) is reported. A stop (command null here) ends the run unreported.
+        /// </summary>
+        private void Identify(string command)
+        {
+            lock (_jogSync)
+            {
+                if (_identify != null) _identify.Dispose();
+                _identify = command == null ? null : new System.Threading.Timer(_ =>
+                {
+                    if (command.EndsWith("NoLoadCalib", StringComparison.Ordinal))
+                        lock (_values) { _values[command.Substring(0, 4) + "NoLoadCalibrated"] = new object[] { 1 }; }
+                    Raise("IdentifyStatus", 1);
+                }, null, IdentifyRunTime, System.Threading.Timeout.Infinite);
             }
         }
 

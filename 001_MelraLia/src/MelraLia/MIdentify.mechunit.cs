@@ -1,3 +1,5 @@
+using System;
+
 namespace MelraLia
 {
     public unsafe partial class MController
@@ -46,16 +48,28 @@ namespace MelraLia
             M_LoadIdentifyData stored = null;
             if (DataSerManage.Load(owner + "IdentifyTrajectory", 0, ref stored) != 0 || stored == null)
                 return false;
+            // 控制器完成空载标定后标记轨迹已标定
+            DataSerManage.Load(owner + "NoLoadCalibrated", 0, ref stored.calibrateFlag);
             data = stored;
             return true;
         }
 
+        /// <summary>辨识结果：控制器的质量、质心(x,y,z)、姿态(a,b,c)、惯量(x,y,z)十个数；没有时失败</summary>
         public static bool GetResult(string owner, ref M_LoadIdentifyResult result)
         {
-            M_LoadIdentifyResult stored = null;
-            if (DataSerManage.Load(owner + "IdentifyResult", 0, ref stored) != 0 || stored == null)
+            var read = new M_LoadIdentifyResult();
+            M_LoadData d = read.resultData;
+            double[] values = new double[10];
+            for (int i = 0; i < values.Length; i++)
+                if (DataSerManage.Load(owner + "IdentifyResult", i, ref values[i]) != 0)
+                    return false;
+            if (Array.TrueForAll(values, v => v == 0.0))
                 return false;
-            result = stored;
+            d.mass = values[0];
+            Array.Copy(values, 1, d.cog, 0, 3);
+            Array.Copy(values, 4, d.orient, 0, 3);
+            Array.Copy(values, 7, d.inertia, 0, 3);
+            result = read;
             return true;
         }
 

@@ -32,8 +32,8 @@ namespace DevExpress.XtraEditors
         public void EndInit() { }
 
         /// <summary>
-        /// An auto-sized group takes its content's own size: Mono's group box measured a docked child by the size
-        /// the docking had just given it, so the group grew with every layout.
+        /// An auto-sized group takes its content's own size, at least its minimum size: Mono's group box measured a
+        /// docked child by the size the docking had just given it, so the group grew with every layout.
         /// </summary>
         public override Size GetPreferredSize(Size proposedSize)
         {
@@ -46,7 +46,8 @@ namespace DevExpress.XtraEditors
                 Size size = c.Dock == DockStyle.None ? new Size(c.Right - inner.Left, c.Bottom - inner.Top) : c.GetPreferredSize(Size.Empty) + c.Margin.Size;
                 content = new Size(Math.Max(content.Width, size.Width), Math.Max(content.Height, size.Height));
             }
-            return content + (Size - inner.Size);
+            Size preferred = content + (Size - inner.Size);
+            return new Size(Math.Max(preferred.Width, MinimumSize.Width), Math.Max(preferred.Height, MinimumSize.Height));
         }
 
         protected override void OnPaint(PaintEventArgs e)
