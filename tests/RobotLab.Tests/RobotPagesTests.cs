@@ -501,5 +501,160 @@ namespace RobotLab.Tests
                 _vc.CartPos = cart;
             }
         }
+
+        /// <summary>J18 (安装参数 -> 工具 -> 标定, 手持工具 ROB_HOLD_TOOL_3TCP): for tool1 held by the robot, 应用 before any
+        /// point is taught is refused (the calculation found nothing); three flange poses pointing at one fixed point,
+        /// taught where the robot stands, give the TCP (0, 0, 50), 应用 writes it to the controller, and 标定 again lists
+        /// the taught points the controller keeps.</summary>
+        [Fact]
+        public void J18_ToolTcpByThreePointsIsCalibratedAndApplied()
+        {
+            MTool tools = MController.GetInstance().GetTool();
+            ParameterSettingsView window = OpenWindow();
+            var tool1 = new M_ToolData();
+            Assert.True(tools.GetToolParam(1, ref tool1));
+            double[] cart = (double[])_vc.CartPos.Clone();
+            try
+            {
+                _controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
+                Environment.CurrentDirectory = AppContext.BaseDirectory; // the page's pictures (skin2)
+                var page = Page<ToolSettingsView>(window, ParameterNodeType.ToolSettings);
+                TestUi.Find<ComboBoxEdit>(page, "combTool").Text = "tool1";
+                Pump();
+                TestUi.Find<ToggleSwitch>(page, "switchRobHold").IsOn = true;
+                TestUi.Find<SimpleButton>(page, "btnCalibrate").PerformClick();
+                Pump();
+                var points = (GridView)TestUi.Find<GridControl>(page, "gridPoints").MainView;
+                Assert.Equal(3, points.RowCount);
+                // The fixed point (100, 0, 100) reached with no turn, turned 90° about X, and turned 90° about Y.
+                double[][] taught = { new double[] { 100, 0, 50, 0, 0, 0 }, new double[] { 100, 50, 100, 0, 0, 90 }, new double[] { 50, 0, 100, 0, 90, 0 } };
+                int refusals = 0;
+                WhileModal(() =>
+                {
+                    TestUi.Find<SimpleButton>(page, "btnCalibResultCount").PerformClick();
+                    TestUi.Find<SimpleButton>(page, "btnCalibApply").PerformClick();
+                    for (int i = 0; i < 3; i++)
+                    {
+                        _vc.CartPos = taught[i];
+                        TestUi.Find<SimpleButton>(page, "btnCalibPoint").PerformClick();
+                        // The list moves on to the next point a second after one is taught.
+                        for (int wait = 0; wait < 100 && i < 2 && points.FocusedRowHandle != i + 1; wait++) Pump(100);
+                    }
+                    TestUi.Find<SimpleButton>(page, "btnCalibResultCount").PerformClick();
+                    TestUi.Find<SimpleButton>(page, "btnCalibApply").PerformClick();
+                }, dialog => { refusals++; dialog.DialogResult = DialogResult.OK; });
+                Assert.Equal(1, refusals);
+                var saved = new M_ToolData();
+                Assert.True(tools.GetToolParam(1, ref saved));
+                Assert.Equal(new double[] { 0, 0, 50, 0, 0, 0 }, saved.TFrame.Data.Select(v => Math.Round(v, 6)).ToArray());
+                Assert.True(saved.RobHold);
+
+                TestUi.Find<SimpleButton>(page, "btnCalibCancel").PerformClick();
+                Pump();
+                Assert.Equal(50, TestUi.Find<XYZABCEdit>(page, "txtTFrame").EditValue[2], 6);
+                TestUi.Find<SimpleButton>(page, "btnCalibrate").PerformClick();
+                Pump();
+                Assert.Equal(taught.Select(p => p[0]), Enumerable.Range(0, 3).Select(r => ((M_RobPos)points.GetDataRow(r)["Tag"]).RPosData[0]));
+            }
+            finally
+            {
+                tools.SetToolParam(1, tool1);
+                _vc.Remove("ToolCalibPoints");
+                _vc.CartPos = cart;
+            }
+        }
+
+        /// <summary>J18 (安装参数 -> 负载): load1's mass, centre and inertia typed and saved reach the controller and show
+        /// again when chosen; a mass beyond the robot's 20 kg is refused. 负载辨识 for load2 (axis limits ±170, tool1 held
+        /// by the robot): the no-load calibration runs and ends (确认 shows the trajectory calibrated), the identification
+        /// ends with the result the controller holds, and 应用此结果 writes it to load2.</summary>
+        [Fact]
+        public void J18_LoadTypedIsSavedAndAnIdentifiedLoadApplied()
+        {
+            MLoad loads = MController.GetInstance().GetLoad();
+            MTool tools = MController.GetInstance().GetTool();
+            ParameterSettingsView window = OpenWindow();
+            var before = new[] { new M_LoadData(), new M_LoadData() };
+            var tool1 = new M_ToolData();
+            var positive = new M_AXIS_DBPARAM();
+            var negative = new M_AXIS_DBPARAM();
+            Assert.True(loads.Refresh(1, ref before[0]) && loads.Refresh(2, ref before[1]) && tools.GetToolParam(1, ref tool1));
+            DataSerManage.Inst().MReadPosLimt(ref positive);
+            DataSerManage.Inst().MReadNegLimt(ref negative);
+            try
+            {
+                _controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
+                _vc.Write("LoadIdentifyResult", 6.5, 12.0, -3.0, 45.0, 0.0, 0.0, 0.0, 0.02, 0.02, 0.01);
+                DataSerManage.Inst().MWritePosLimt(new M_AXIS_DBPARAM { dbValue = Enumerable.Repeat(170.0, positive.dbValue.Length).ToArray() });
+                DataSerManage.Inst().MWriteNegLimt(new M_AXIS_DBPARAM { dbValue = Enumerable.Repeat(-170.0, negative.dbValue.Length).ToArray() });
+                Assert.True(tools.SetToolParam(1, new M_ToolData { RobHold = true }));
+                Environment.CurrentDirectory = AppContext.BaseDirectory; // the page's pictures (skin2)
+                var page = Page<LoadSettingsView>(window, ParameterNodeType.LoadSettings);
+                var load = TestUi.Find<ComboBoxEdit>(page, "combLoad");
+                var mass = TestUi.Find<TextEdit>(page, "txtTLoadMass");
+                var box = TestUi.Find<LoadEdit>(page, "loadEdit");
+                load.Text = "load1";
+                Pump();
+                Assert.All(box.Controls.Cast<Control>(), c => Assert.True(box.ClientRectangle.Contains(c.Bounds), c.Name)); // no box cut off
+                mass.Text = "5";
+                box.EditValue = new double[] { 30, -10, 80, 0, 0, 0, 0, 0, 0.05 };
+                Save(window);
+                var saved = new M_LoadData();
+                Assert.True(loads.Refresh(1, ref saved));
+                Assert.Equal(5, saved.mass);
+                Assert.Equal(new double[] { 30, -10, 80 }, saved.cog);
+                Assert.Equal(0.05, saved.inertia[2]);
+                // Leaving the mass with 99 kg is refused (the focus stays in it).
+                mass.Text = "99";
+                var leaving = new System.ComponentModel.CancelEventArgs();
+                WhileModal(() => typeof(Control).GetMethod("OnValidating", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mass, new object[] { leaving }),
+                    dialog => dialog.DialogResult = DialogResult.OK);
+                Assert.True(leaving.Cancel);
+                mass.Text = "5";
+                load.Text = "load2"; // the edit undone: load2's own values show
+                Pump();
+                Assert.Equal(before[1].mass, Convert.ToDouble(mass.Text));
+                load.Text = "load1";
+                Pump();
+                Assert.Equal(80, box.EditValue[2]);
+
+                load.Text = "load2";
+                Pump();
+                Control Find(string name) => TestUi.Find<Control>(page, name);
+                void Click(string name) => TestUi.Find<SimpleButton>(page, name).PerformClick();
+                void WaitFor(string name) { for (int i = 0; i < 100 && !Find(name).Visible; i++) Pump(100); Assert.True(Find(name).Visible, name); }
+                Click("btnIdentifyFuntion");
+                Click("btnIDReCalibrate");
+                WhileModal(() => Click("btnIDCalibStart"), dialog => dialog.DialogResult = DialogResult.OK);
+                WaitFor("btnIDCalibOK");
+                Click("btnIDCalibOK");
+                Assert.Equal(DTOTools.GTR("是"), Find("labelCalibYOrN").Text);
+                Click("btnNextStep");
+                TestUi.Find<ComboBoxEdit>(page, "combIDToolNum").SelectedIndex = 1;
+                Click("btnNextStep");
+                WhileModal(() => Click("btnIDidentifyStart"), dialog => dialog.DialogResult = DialogResult.Yes);
+                WaitFor("btnIDidentifyApply");
+                Assert.Equal("6.500", Find("txtIDResultMass").Text);
+                Click("btnIDidentifyApply");
+                Click("btnIDExit");
+                Assert.True(loads.Refresh(2, ref saved));
+                Assert.Equal(6.5, saved.mass);
+                Assert.Equal(new double[] { 12, -3, 45 }, saved.cog);
+                Assert.Equal(new double[] { 0.02, 0.02, 0.01 }, saved.inertia);
+            }
+            finally
+            {
+                _vc.Command("LoadIdentifyStop");
+                _vc.IdentifyFunctionType = 0;
+                _vc.IdentifyState = false;
+                _vc.Remove("LoadIdentify");
+                _vc.Remove("LoadNoLoadCalibrated");
+                loads.Save(1, before[0]);
+                loads.Save(2, before[1]);
+                tools.SetToolParam(1, tool1);
+                DataSerManage.Inst().MWritePosLimt(positive);
+                DataSerManage.Inst().MWriteNegLimt(negative);
+            }
+        }
     }
 }

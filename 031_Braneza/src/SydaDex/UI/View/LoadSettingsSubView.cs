@@ -950,11 +950,11 @@ namespace Braneza.DralaRaLab.UI.View
                 if (!this.Presenter.MLoad.Refresh(_lastLoadID, ref tempData))
                     return;
 
-                // Unsaved edits that match the stored data need no prompt.
+                // Unsaved edits that match the stored data need no prompt: the chosen load is shown as after a save.
                 if (tempData.Compare(this.LoadData))
                 {
-                    _lastLoadID = this.LoadId;
                     _isSaved = true;
+                    combLoad_SelectedValueChanged(sender, e);
                     return;
                 }
                 DialogResult flag = XtraMessageBox.Show(UITools.GTR("负载{0}的数据被修改，是否保存？").Replace("{0}", Presenter.MLoad.LoadIDNameSearch((MLoadID)_lastLoadID)), UITools.GTR("提示"), MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
