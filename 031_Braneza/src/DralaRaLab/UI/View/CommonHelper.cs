@@ -64,7 +64,7 @@ namespace Braneza.DralaRaLab.UI.View
             // manager.
             RobotParamCfg robotParamCfg = controller.RobotCollect.CurrentRobot.GetRobotParamManager();
             if (robotParamCfg != null)
-                return robotParamCfg.SendData(string.Empty, RobotParamCommandType.SyncRobotParamFileToLocal);
+                return robotParamCfg.SendData(string.Empty, RobotParamCommandType.SyncRobotParamFileToController);
             return false; ;
         }
 

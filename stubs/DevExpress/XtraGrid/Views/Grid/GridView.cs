@@ -1067,7 +1067,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         private void Dgv_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e) =>
             ShownEditor?.Invoke(this, EventArgs.Empty);
 
-        private void Dgv_CellEndEdit(object sender, DataGridViewCellEventArgs e) => HiddenEditor?.Invoke(this, EventArgs.Empty);
+        private void Dgv_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            reportedInvalid = null;
+            HiddenEditor?.Invoke(this, EventArgs.Empty);
+        }
 
         private void Dgv_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
@@ -1078,9 +1082,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (!a.Valid)
             {
                 e.Cancel = true;
-                ReportInvalidValue(a.ErrorText, a.Value);
+                // Reported once for the value typed, as for a repository editor: focus coming back from the error box
+                // validates the cell again.
+                if (!Equals(reportedInvalid, a.Value)) ReportInvalidValue(a.ErrorText, a.Value);
+                reportedInvalid = a.Value;
                 return;
             }
+            reportedInvalid = null;
             if (!Equals(a.Value, value) && dgv.EditingControl != null) dgv.EditingControl.Text = Convert.ToString(a.Value);
         }
 
