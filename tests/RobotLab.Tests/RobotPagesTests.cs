@@ -526,6 +526,11 @@ namespace RobotLab.Tests
                 Pump();
                 var points = (GridView)TestUi.Find<GridControl>(page, "gridPoints").MainView;
                 Assert.Equal(3, points.RowCount);
+                foreach (string name in new[] { "RPosLabel", "btnCalibPointMove", "RPosBodyLabel", "groupCalibPoints" }) // none cut off
+                {
+                    Control c = TestUi.Find<Control>(page, name);
+                    Assert.True(c.Parent.ClientRectangle.Contains(c.Bounds), name);
+                }
                 // The fixed point (100, 0, 100) reached with no turn, turned 90° about X, and turned 90° about Y.
                 double[][] taught = { new double[] { 100, 0, 50, 0, 0, 0 }, new double[] { 100, 50, 100, 0, 0, 90 }, new double[] { 50, 0, 100, 0, 90, 0 } };
                 int refusals = 0;

@@ -89,7 +89,9 @@ namespace Braneza.DralaRaLab.UI.View
             panelCalib.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             panelCalib.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             panelCalib.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            panelCalib.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            // Columns widened for what spans them (the groups, the point and result labels, 执行运动): Mono's table layout
+            // widens no column for a spanning control, so the groups were cut to the narrow columns.
+            panelCalib.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 470F));
             panelCalib.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             panelCalib.Controls.Add(groupCalibResult, 0, 6);
             panelCalib.Controls.Add(groupCalibPoints, 0, 5);
@@ -138,7 +140,7 @@ namespace Braneza.DralaRaLab.UI.View
             inoTableLayoutPanel8.AutoSize = true;
             inoTableLayoutPanel8.ColumnCount = 3;
             inoTableLayoutPanel8.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            inoTableLayoutPanel8.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            inoTableLayoutPanel8.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 400F));
             inoTableLayoutPanel8.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             inoTableLayoutPanel8.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 20F));
             inoTableLayoutPanel8.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 20F));
@@ -218,7 +220,7 @@ namespace Braneza.DralaRaLab.UI.View
             inoTableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             inoTableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             inoTableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            inoTableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            inoTableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 383F));
             inoTableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             inoTableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 20F));
             inoTableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 20F));
