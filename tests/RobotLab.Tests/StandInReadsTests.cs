@@ -206,13 +206,10 @@ namespace RobotLab.Tests
         [Fact]
         public void J4_TheVersionWindowShowsTheControllersVersion()
         {
-            // The window reads Config/TeachPadVersion.ini and VerInfo.ini beside Application.ExecutablePath: the test
-            // runner's folder here. The IDE's version file is the program's (bin/Config); the controller writes the other.
-            string folder = Path.GetDirectoryName(Application.ExecutablePath);
-            string teachPad = Path.Combine(folder, "Config", "TeachPadVersion.ini"), verInfo = Path.Combine(folder, "VerInfo.ini");
-            bool ownTeachPad = !File.Exists(teachPad), ownVerInfo = !File.Exists(verInfo);
-            Directory.CreateDirectory(Path.GetDirectoryName(teachPad));
-            if (ownTeachPad) File.Copy(Path.Combine(Path.GetDirectoryName(typeof(FrameMain).Assembly.Location), "Config", "TeachPadVersion.ini"), teachPad);
+            // The window reads the IDE's version (Config/TeachPadVersion.ini) and the controller's (VerInfo.ini, which
+            // the controller writes) beside Application.ExecutablePath, the program's folder.
+            string verInfo = Path.Combine(Application.StartupPath, "VerInfo.ini");
+            bool ownVerInfo = !File.Exists(verInfo);
             try
             {
                 File.WriteAllText(verInfo, "");
@@ -222,7 +219,6 @@ namespace RobotLab.Tests
             }
             finally
             {
-                if (ownTeachPad) File.Delete(teachPad);
                 if (ownVerInfo) File.Delete(verInfo);
             }
         }
@@ -234,9 +230,13 @@ namespace RobotLab.Tests
             LanguageView view = Application.OpenForms.Cast<Form>().SelectMany(All).OfType<LanguageView>().Distinct().Single();
             var combo = All(view).OfType<ComboBoxEdit>().Single();
             combo.SelectedItem = combo.Properties.Items.Cast<MLanguageItem>().Single(i => i.Code == "EN");
+            // The restart helper beside the program is held aside: this process is not restarted (RestartJobsTests
+            // restarts a copy of the program).
+            string helper = Path.Combine(Application.StartupPath, "Braneza.DralaRaLab.UI.Restart.exe");
+            File.Move(helper, helper + ".aside");
             try
             {
-                // The language changes, then the IDE starts its restart helper, which is not beside the test runner.
+                // The language changes, then the IDE starts its restart helper, which is not there.
                 var apply = All(view).OfType<SimpleButton>().Single(b => b.Name == "btnApply");
                 Assert.ThrowsAny<Exception>(() => apply.PerformClick());
                 // The controller after the restart: a new one, reading what this one kept.
@@ -245,6 +245,7 @@ namespace RobotLab.Tests
             }
             finally
             {
+                File.Move(helper + ".aside", helper);
                 Assert.True(MController.GetInstance().GetLanguage().ChangeCurrentLanguage("ZH-CN"));
             }
         }

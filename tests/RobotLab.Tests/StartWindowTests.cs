@@ -222,9 +222,9 @@ namespace RobotLab.Tests
             Start();
             Click("barButtonVersion");
             VersionInfoView view = Application.OpenForms.Cast<Form>().SelectMany(All).OfType<VersionInfoView>().Distinct().Single(v => v.FindForm() != _main);
-            // (The IDE version comes from Config/TeachPadVersion.ini beside Application.ExecutablePath: the test
-            // runner's folder here, so it is not read back.)
             Assert.Equal("版本信息", view.FindForm().Text);
+            // The IDE's version, from Config/TeachPadVersion.ini beside the program (its CRLF lines split at LF here).
+            Assert.Equal("V4R24", Field<Control>(view, "label_DralaRaLabVer").Text.TrimEnd());
 
             Click("barBtnOpenUserManual");
             // No manual is installed (Manuals/ZH-CN/用户手册.chm): the viewer process is never started.
@@ -250,11 +250,9 @@ namespace RobotLab.Tests
                 Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(version, file)));
                 File.WriteAllText(Path.Combine(version, file), text);
             }
-            string cwd = Environment.CurrentDirectory;
             try
             {
                 Start();
-                Environment.CurrentDirectory = Application.StartupPath;
                 // The controller node's context entry, as the tree runs it on the node.
                 var tree = (Braneza.DralaRaLab.UI.Presenter.WorkstationViewPresenter)All(_main).OfType<WorkstationView>().Single().Presenter;
                 DataRow node = tree.WorkstationNodes.Select("NodeType=" + (uint)NodeItemType.ROBOT_CONTROLLER)[0];
@@ -310,7 +308,6 @@ namespace RobotLab.Tests
             }
             finally
             {
-                Environment.CurrentDirectory = cwd;
                 FennoRex.VirtualControllerRuntime.Stop("controller");
                 FennoRex.VirtualControllerRuntime.Stop("dsp_Six");
                 MController.GetInstance().MSetControllerType(0);

@@ -265,19 +265,6 @@ namespace RobotLab.Tests
             System.IO.File.WriteAllText(System.IO.Path.Combine(root, ".ftpusers"), "robot:<ftp-password>\nrobot:<FTP_PASSWORD>\n");
             string oldRoot = Environment.GetEnvironmentVariable("RobotControllerRoot");
             Environment.SetEnvironmentVariable("RobotControllerRoot", root);
-            // The program takes the folder of its exe (Application.StartupPath) for its working folder; under the test
-            // runner they differ, so the runner's Config and Data folders stand for the working folder's while it runs.
-            var aliased = new List<(string link, string aside)>();
-            foreach (string name in new[] { "Config", "Data" })
-            {
-                string link = System.IO.Path.Combine(Application.StartupPath, name), target = System.IO.Path.Combine(Environment.CurrentDirectory, name);
-                if (System.IO.Path.GetFullPath(link) == System.IO.Path.GetFullPath(target)) continue;
-                string aside = System.IO.Directory.Exists(link) ? link + "-" + System.IO.Path.GetRandomFileName() : null;
-                if (aside != null) System.IO.Directory.Move(link, aside);
-                System.IO.Directory.CreateDirectory(target);
-                System.Diagnostics.Process.Start("ln", "-s \"" + target + "\" \"" + link + "\"").WaitForExit();
-                aliased.Add((link, aside));
-            }
             void Invoke(Control control, string method, EventArgs args) =>
                 control.GetType().GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new[] { args.GetType() }, null).Invoke(control, new object[] { args });
             try
@@ -357,11 +344,6 @@ namespace RobotLab.Tests
                 vc.Write("NetworkFieldBusDownload", "[]");
                 Environment.SetEnvironmentVariable("RobotControllerRoot", oldRoot);
                 System.IO.Directory.Delete(root, true);
-                foreach (var (link, aside) in aliased)
-                {
-                    System.Diagnostics.Process.Start("rm", "\"" + link + "\"").WaitForExit();
-                    if (aside != null) System.IO.Directory.Move(aside, link);
-                }
                 foreach (string device in devices) System.IO.File.Delete(System.IO.Path.Combine(eds, device + ".eds"));
                 SyvaTia.Business.GlobalData.SlaveDeviceCustomInfos.RemoveAll(d => devices.Contains(d.DeviceName));
                 instance.SetValue(null, parser);
