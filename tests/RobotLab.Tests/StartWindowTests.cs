@@ -193,7 +193,7 @@ namespace RobotLab.Tests
             LocalSettingView view = All(_main).OfType<LocalSettingView>().Single();
             // A manager or the factory saves without the password; an operator is asked for it.
             ControllerManager.GetActiveController().UserAuthority.Authority = M_EUSER_MODE.USER_CUSTOMER;
-            string config = typeof(LocalSettingView).Assembly.Location + ".config";
+            string config = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
             string saved = File.ReadAllText(config);
             bool refused = false;
             // The save asks for a manager password in a modal dialog: a wrong one is refused, then it is cancelled.
@@ -323,6 +323,8 @@ namespace RobotLab.Tests
             var vc = FennoRex.VirtualController.Instance;
             string users = Path.Combine(vc.Root, ".ftpusers"), saved = File.Exists(users) ? File.ReadAllText(users) : null;
             File.WriteAllText(users, "robot:<ftp-password>\n");
+            // Listening keeps its folder in the program's settings (DataCollectionPath, AttachFile): put back after.
+            string config = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile, settings = File.ReadAllText(config);
             Start();
             Controller controller = ControllerManager.GetActiveController();
             Assert.True(Wait(controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false, true)));
@@ -355,6 +357,8 @@ namespace RobotLab.Tests
                     Directory.Delete(FileMonitor.Inst().LocalDest, true);
                 }
                 if (saved == null) File.Delete(users); else File.WriteAllText(users, saved);
+                File.WriteAllText(config, settings);
+                System.Configuration.ConfigurationManager.RefreshSection("appSettings");
                 controller.Disconnect();
             }
         }
