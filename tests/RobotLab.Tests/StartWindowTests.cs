@@ -193,7 +193,7 @@ namespace RobotLab.Tests
             LocalSettingView view = All(_main).OfType<LocalSettingView>().Single();
             // A manager or the factory saves without the password; an operator is asked for it.
             ControllerManager.GetActiveController().UserAuthority.Authority = M_EUSER_MODE.USER_CUSTOMER;
-            string config = typeof(LocalSettingView).Assembly.Location + ".config";
+            string config = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
             string saved = File.ReadAllText(config);
             bool refused = false;
             // The save asks for a manager password in a modal dialog: a wrong one is refused, then it is cancelled.
@@ -222,9 +222,9 @@ namespace RobotLab.Tests
             Start();
             Click("barButtonVersion");
             VersionInfoView view = Application.OpenForms.Cast<Form>().SelectMany(All).OfType<VersionInfoView>().Distinct().Single(v => v.FindForm() != _main);
-            // (The IDE version comes from Config/TeachPadVersion.ini beside Application.ExecutablePath: the test
-            // runner's folder here, so it is not read back.)
             Assert.Equal("版本信息", view.FindForm().Text);
+            // The IDE's version, from Config/TeachPadVersion.ini beside the program (its CRLF lines split at LF here).
+            Assert.Equal("V4R24", Field<Control>(view, "label_DralaRaLabVer").Text.TrimEnd());
 
             Click("barBtnOpenUserManual");
             // No manual is installed (Manuals/ZH-CN/用户手册.chm): the viewer process is never started.
@@ -250,11 +250,9 @@ namespace RobotLab.Tests
                 Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(version, file)));
                 File.WriteAllText(Path.Combine(version, file), text);
             }
-            string cwd = Environment.CurrentDirectory;
             try
             {
                 Start();
-                Environment.CurrentDirectory = Application.StartupPath;
                 // The controller node's context entry, as the tree runs it on the node.
                 var tree = (Braneza.DralaRaLab.UI.Presenter.WorkstationViewPresenter)All(_main).OfType<WorkstationView>().Single().Presenter;
                 DataRow node = tree.WorkstationNodes.Select("NodeType=" + (uint)NodeItemType.ROBOT_CONTROLLER)[0];
@@ -310,7 +308,6 @@ namespace RobotLab.Tests
             }
             finally
             {
-                Environment.CurrentDirectory = cwd;
                 FennoRex.VirtualControllerRuntime.Stop("controller");
                 FennoRex.VirtualControllerRuntime.Stop("dsp_Six");
                 MController.GetInstance().MSetControllerType(0);
@@ -326,6 +323,8 @@ namespace RobotLab.Tests
             var vc = FennoRex.VirtualController.Instance;
             string users = Path.Combine(vc.Root, ".ftpusers"), saved = File.Exists(users) ? File.ReadAllText(users) : null;
             File.WriteAllText(users, "robot:<ftp-password>\n");
+            // Listening keeps its folder in the program's settings (DataCollectionPath, AttachFile): put back after.
+            string config = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile, settings = File.ReadAllText(config);
             Start();
             Controller controller = ControllerManager.GetActiveController();
             Assert.True(Wait(controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false, true)));
@@ -358,6 +357,8 @@ namespace RobotLab.Tests
                     Directory.Delete(FileMonitor.Inst().LocalDest, true);
                 }
                 if (saved == null) File.Delete(users); else File.WriteAllText(users, saved);
+                File.WriteAllText(config, settings);
+                System.Configuration.ConfigurationManager.RefreshSection("appSettings");
                 controller.Disconnect();
             }
         }
