@@ -72,10 +72,10 @@ namespace RobotLab.Tests
         private static GridView Grid(Control page) => (GridView)TestUi.Find<GridControl>(page).MainView;
 
         /// <summary>Types into a value cell through the grid's in-place editor and leaves it with Enter.</summary>
-        private static void Type(GridView grid, int row, string text)
+        private static void Type(GridView grid, int row, string text, string column = "Value1")
         {
             grid.FocusedRowHandle = row;
-            grid.FocusedColumn = grid.Columns["Value1"];
+            grid.FocusedColumn = grid.Columns[column];
             grid.ShowEditor();
             grid.ActiveEditor.Text = text;
             grid.CloseEditor();
@@ -374,6 +374,32 @@ namespace RobotLab.Tests
             Pump();
             Field<SimpleButton>(window, "buttonRefresh").PerformClick();
             Assert.Equal(120.5, Convert.ToDouble(grid.GetRowCellValue(2, "Value1")));
+        }
+
+        /// <summary>J19 (运动参数 -> 高级功能 -> 力矩模型校正): a manager holding control types the J1 and J2 coefficients; a
+        /// third beyond the rule's 0.5-1.5 is not taken (1.5 stays); saved, the controller holds them and 刷新 shows them.</summary>
+        [Fact]
+        public void J19_TorqueModelCoefficientsTypedAreSavedAndOneBeyondTheRangeNotTaken()
+        {
+            ParameterSettingsView window = OpenWindow();
+            _controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
+            var page = Page<TorqueModelRectifyView>(window, ParameterNodeType.TorqueModelRectify);
+            GridView grid = Grid(page);
+            string coefficient = TorqueModelRectifyDataStr.RectifyPara;
+            Assert.Equal("J1", grid.GetRowCellValue(0, TorqueModelRectifyDataStr.ParaName));
+            Type(grid, 0, "1.2", coefficient);
+            Type(grid, 1, "0.8", coefficient);
+            Type(grid, 2, "2", coefficient);
+            Assert.Equal(1.5, Convert.ToDouble(grid.GetRowCellValue(2, coefficient)));
+            Save(window);
+
+            double[] held = new double[8];
+            Assert.Equal(0, DataSerManage.Inst().MReadTorqueModelRectifyPara(ref held));
+            Assert.Equal(new[] { 1.2, 0.8, 1.5 }, held.Take(3).ToArray());
+            Type(grid, 0, "1", coefficient);
+            Pump();
+            Field<SimpleButton>(window, "buttonRefresh").PerformClick();
+            Assert.Equal(1.2, Convert.ToDouble(grid.GetRowCellValue(0, coefficient)));
         }
 
         /// <summary>J18 (安装参数 -> 工具): tools 1 and 2 typed (the frame, the load's mass, tool 1 held by the robot) and

@@ -91,6 +91,7 @@ namespace MelraLia
         {
             switch (name)
             {
+                case "InitDataRefreshed": OnInitDataRefresh((bool)value); break;
                 case "RunStatusChanged": OnRunStatusChange((MControllerRunStatus)(int)value); break;
                 case "WarningIdChanged": OnWarningIdChange((int)value); break;
                 case "ErrorIdChanged": OnErrorIdChange((int)value); break;

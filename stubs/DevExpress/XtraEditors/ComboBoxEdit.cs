@@ -41,10 +41,16 @@ namespace DevExpress.XtraEditors
             }
         }
 
+        /// <summary>The chosen item; a value not in the list is the editor's value all the same (as DevExpress keeps it).</summary>
         public object SelectedItem
         {
-            get => Combo.SelectedItem;
-            set => SelectedIndex = Properties.Items.IndexOf(value);
+            get => Combo.SelectedIndex >= 0 ? Combo.SelectedItem : EditValue;
+            set
+            {
+                int index = Properties.Items.IndexOf(value);
+                if (index >= 0 || value == null) SelectedIndex = index;
+                else EditValue = value;
+            }
         }
 
         public bool IsPopupOpen => Combo.DroppedDown;

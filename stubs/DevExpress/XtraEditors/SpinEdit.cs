@@ -34,8 +34,15 @@ namespace DevExpress.XtraEditors
 
         public override object EditValue
         {
-            get => base.EditValue;
+            get { TakeTypedText(); return base.EditValue; }
             set => base.EditValue = value == null || value is DBNull ? value : (object)ToDecimal(value);
+        }
+
+        /// <summary>Text set is taken as typed.</summary>
+        public override string Text
+        {
+            get => base.Text;
+            set { UpdateInner(() => InnerControl.Text = value ?? ""); TakeTypedText(); }
         }
 
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemSpinEdit();
@@ -65,10 +72,23 @@ namespace DevExpress.XtraEditors
 
         protected override void ShowValue(object value)
         {
-            decimal v = ToDecimal(value);
+            decimal v = Math.Min(Spin.Maximum, Math.Max(Spin.Minimum, ToDecimal(value)));
             if (string.IsNullOrEmpty(Properties.Mask.EditMask))
                 Spin.DecimalPlaces = Properties.IsFloatValue ? Math.Min(6, (decimal.GetBits(v)[3] >> 16) & 0xFF) : 0;
-            Spin.Value = Math.Min(Spin.Maximum, Math.Max(Spin.Minimum, v));
+            Spin.Value = v;
+            shownText = Spin.Text;
+        }
+
+        private string shownText;
+
+        /// <summary>A number typed over the value shown becomes the value, kept within MinValue..MaxValue (as the spin
+        /// editor corrects a typed number).</summary>
+        private void TakeTypedText()
+        {
+            if (!(InnerControl is NumericUpDown spin) || IsUpdatingInner || spin.Text == shownText) return;
+            if (!decimal.TryParse(spin.Text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture, out decimal v)) return;
+            v = Math.Min(spin.Maximum, Math.Max(spin.Minimum, v));
+            if (!Equals(base.EditValue, v)) SetEditValue(v, true);
         }
 
         private int DecimalPlaces()

@@ -30,18 +30,19 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
 namespace Braneza.DralaRaLab.BLL.ControllerManager
 {
-    /// <summary>Child nodes on the data-item bus below the controller: its model, the model's motion parameters and their torque-rectify node.</summary>
+    /// <summary>Child nodes on the data-item bus below the controller: its model, the model's motion parameters and their torque-rectify node
+    /// (the item tree's system-configuration, robot-configuration and motion nodes, NodeItemType).</summary>
     public enum DataItem : uint
     {
-        机器人控制器模型 = 1,
-        Robot_Motion_Para = 2,
-        Robot_Motion_Para_TorqueRectify = 3
+        机器人控制器模型 = 0x12000000,
+        Robot_Motion_Para = 0x12010000,
+        Robot_Motion_Para_TorqueRectify = 0x12010300
     }
 
-    /// <summary>Data items of the torque-rectify node: the coefficients and the auto-learn record.</summary>
+    /// <summary>Data items of the torque-rectify node: the coefficients and the auto-learn record (MotionParametersParaType).</summary>
     public enum MDataItemMapping : uint
     {
-        para_TorqueRectify = 1,
-        para_TorqueRectifyAutoLearn = 2
+        para_TorqueRectify = 0xD3,
+        para_TorqueRectifyAutoLearn = 0xD2
     }
 }

@@ -76,6 +76,9 @@ namespace Braneza.DralaRaLab.UI.View
             _presenter = _mvvmContext.GetViewModel<SelfLearningVibrationControlPresenter>();
             Presenter = _presenter;
             _presenter.Controller = Controller;
+            Load += _presenter.OnViewLoad;
+            Load += OnViewLoaded;
+            HandleDestroyed += _presenter.OnViewDestroyed;
         }
         #endregion
 
