@@ -15,17 +15,17 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         public const uint CONTROLLER = (uint)NodeItemType.SYS_CONFIG;
         public const uint SYSPARAM = (uint)NodeItemType.ROBOT_CONFIG;
         public const uint ROBOTPARAM = (uint)NodeItemType.MACHINE_PARAMETER;
-        public const uint SELFLEARNING = 1;
+        public const uint SELFLEARNING = (uint)NodeItemType.MOTION;
     }
 
     /// <summary>Data of the structure and self-learning parameter nodes.</summary>
     public static class CmdID
     {
         public const uint ROBOT_STRUCT_PARAM = (uint)MachineParametersParaType.STRUCT_PARAMETERS;
-        public const uint BACKUP_SELFLEARNING_DATAFILE = 1;
-        public const uint UPLOAD_SELFLEARNING_DATAFILE = 2;
-        public const uint RESTORE_DEFAULT_SETTINGS = 3;
-        public const uint CLEAR_DATA_CURRENT_POSITION = 4;
+        public const uint BACKUP_SELFLEARNING_DATAFILE = (uint)MotionParametersParaType.SLV_DOWNLODALOAD;
+        public const uint UPLOAD_SELFLEARNING_DATAFILE = (uint)MotionParametersParaType.SLV_UPLOAD;
+        public const uint RESTORE_DEFAULT_SETTINGS = (uint)MotionParametersParaType.SLV_RESTORE_DEFAULT;
+        public const uint CLEAR_DATA_CURRENT_POSITION = (uint)MotionParametersParaType.SLV_RESET_CURPOS;
     }
 
     /// <summary>Teach speed and acceleration limits (the motion parameter node).</summary>
