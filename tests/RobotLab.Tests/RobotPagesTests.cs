@@ -402,6 +402,45 @@ namespace RobotLab.Tests
             Assert.Equal(1.2, Convert.ToDouble(grid.GetRowCellValue(0, coefficient)));
         }
 
+        /// <summary>J19 (运动参数 -> 碰撞检测): on a controller whose collision records are new (trigger action 0, which the
+        /// page does not list), J1's switch and J2's sensitivity are saved; with 立即回退 a retreat of 150 mm is refused
+        /// (5-100 mm) and 20 mm saved; 刷新 shows what the controller holds.</summary>
+        [Fact]
+        public void J19_CollisionSwitchAndSensitivitySavedAndARetreatBeyondTheRangeRefused()
+        {
+            DataSerManage.Inst().MWriteColDetectPara_Teach(new M_COLDETECTPARA());
+            DataSerManage.Inst().MWriteColDetectPara_PlayBack(new M_COLDETECTPARA());
+            ParameterSettingsView window = OpenWindow();
+            _controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
+            var page = Page<CrashDetectionSettingView>(window, ParameterNodeType.CrashDetection);
+            var sub = All(page).OfType<CrashDetectionSettingSubview>().Single();
+            GridView grid = Field<GridView>(sub, "teachGridView");
+            grid.SetRowCellValue(0, CrashDetectionDataStr.SwitchSts, true);
+            Type(grid, 1, "150.5", CrashDetectionDataStr.Sensitivity);
+            Save(window);
+            var teach = new M_COLDETECTPARA();
+            Assert.Equal(0, DataSerManage.Inst().MReadColDetectPara_Teach(ref teach));
+            Assert.Equal(new byte[] { 1, 0 }, teach.iActive.Take(2).ToArray());
+            Assert.Equal(150.5, teach.dDegree[1]);
+            int retreat = teach.i32CollDict;
+
+            Field<ComboBoxEdit>(sub, "cbeTrigActTeach").SelectedItem = CrashDetectionTrigActStr.GobackWarning;
+            Field<TextEdit>(sub, "editRebackDist").Text = "150";
+            string refused = null;
+            WhileModal(() => Save(window), dialog => { refused = dialog.Text; dialog.Close(); });
+            Assert.Equal("提示", refused);
+            Assert.Equal(0, DataSerManage.Inst().MReadColDetectPara_Teach(ref teach));
+            Assert.Equal(retreat, teach.i32CollDict);
+            Field<TextEdit>(sub, "editRebackDist").Text = "20";
+            Save(window);
+            Assert.Equal(0, DataSerManage.Inst().MReadColDetectPara_Teach(ref teach));
+            Assert.Equal((byte)CrashDetectionTrigActStr.CrashDetectTrigActVal.CRASH_DETECTTRIG_GOBACKWARING, teach.iTrigEvent);
+            Assert.Equal(20, teach.i32CollDict);
+            grid.SetRowCellValue(1, CrashDetectionDataStr.Sensitivity, 100d);
+            Field<SimpleButton>(window, "buttonRefresh").PerformClick();
+            Assert.Equal(150.5, Convert.ToDouble(grid.GetRowCellValue(1, CrashDetectionDataStr.Sensitivity)));
+        }
+
         /// <summary>J18 (安装参数 -> 工具): tools 1 and 2 typed (the frame, the load's mass, tool 1 held by the robot) and
         /// saved reach the controller; chosen again, tool 1 shows what the controller holds. The page opens at all: its
         /// load box once painted and laid out without end.</summary>
