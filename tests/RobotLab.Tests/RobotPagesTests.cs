@@ -72,10 +72,10 @@ namespace RobotLab.Tests
         private static GridView Grid(Control page) => (GridView)TestUi.Find<GridControl>(page).MainView;
 
         /// <summary>Types into a value cell through the grid's in-place editor and leaves it with Enter.</summary>
-        private static void Type(GridView grid, int row, string text)
+        private static void Type(GridView grid, int row, string text, string column = "Value1")
         {
             grid.FocusedRowHandle = row;
-            grid.FocusedColumn = grid.Columns["Value1"];
+            grid.FocusedColumn = grid.Columns[column];
             grid.ShowEditor();
             grid.ActiveEditor.Text = text;
             grid.CloseEditor();
@@ -374,6 +374,71 @@ namespace RobotLab.Tests
             Pump();
             Field<SimpleButton>(window, "buttonRefresh").PerformClick();
             Assert.Equal(120.5, Convert.ToDouble(grid.GetRowCellValue(2, "Value1")));
+        }
+
+        /// <summary>J19 (运动参数 -> 高级功能 -> 力矩模型校正): a manager holding control types the J1 and J2 coefficients; a
+        /// third beyond the rule's 0.5-1.5 is not taken (1.5 stays); saved, the controller holds them and 刷新 shows them.</summary>
+        [Fact]
+        public void J19_TorqueModelCoefficientsTypedAreSavedAndOneBeyondTheRangeNotTaken()
+        {
+            ParameterSettingsView window = OpenWindow();
+            _controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
+            var page = Page<TorqueModelRectifyView>(window, ParameterNodeType.TorqueModelRectify);
+            GridView grid = Grid(page);
+            string coefficient = TorqueModelRectifyDataStr.RectifyPara;
+            Assert.Equal("J1", grid.GetRowCellValue(0, TorqueModelRectifyDataStr.ParaName));
+            Type(grid, 0, "1.2", coefficient);
+            Type(grid, 1, "0.8", coefficient);
+            Type(grid, 2, "2", coefficient);
+            Assert.Equal(1.5, Convert.ToDouble(grid.GetRowCellValue(2, coefficient)));
+            Save(window);
+
+            double[] held = new double[8];
+            Assert.Equal(0, DataSerManage.Inst().MReadTorqueModelRectifyPara(ref held));
+            Assert.Equal(new[] { 1.2, 0.8, 1.5 }, held.Take(3).ToArray());
+            Type(grid, 0, "1", coefficient);
+            Pump();
+            Field<SimpleButton>(window, "buttonRefresh").PerformClick();
+            Assert.Equal(1.2, Convert.ToDouble(grid.GetRowCellValue(0, coefficient)));
+        }
+
+        /// <summary>J19 (运动参数 -> 碰撞检测): on a controller whose collision records are new (trigger action 0, which the
+        /// page does not list), J1's switch and J2's sensitivity are saved; with 立即回退 a retreat of 150 mm is refused
+        /// (5-100 mm) and 20 mm saved; 刷新 shows what the controller holds.</summary>
+        [Fact]
+        public void J19_CollisionSwitchAndSensitivitySavedAndARetreatBeyondTheRangeRefused()
+        {
+            DataSerManage.Inst().MWriteColDetectPara_Teach(new M_COLDETECTPARA());
+            DataSerManage.Inst().MWriteColDetectPara_PlayBack(new M_COLDETECTPARA());
+            ParameterSettingsView window = OpenWindow();
+            _controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
+            var page = Page<CrashDetectionSettingView>(window, ParameterNodeType.CrashDetection);
+            var sub = All(page).OfType<CrashDetectionSettingSubview>().Single();
+            GridView grid = Field<GridView>(sub, "teachGridView");
+            grid.SetRowCellValue(0, CrashDetectionDataStr.SwitchSts, true);
+            Type(grid, 1, "150.5", CrashDetectionDataStr.Sensitivity);
+            Save(window);
+            var teach = new M_COLDETECTPARA();
+            Assert.Equal(0, DataSerManage.Inst().MReadColDetectPara_Teach(ref teach));
+            Assert.Equal(new byte[] { 1, 0 }, teach.iActive.Take(2).ToArray());
+            Assert.Equal(150.5, teach.dDegree[1]);
+            int retreat = teach.i32CollDict;
+
+            Field<ComboBoxEdit>(sub, "cbeTrigActTeach").SelectedItem = CrashDetectionTrigActStr.GobackWarning;
+            Field<TextEdit>(sub, "editRebackDist").Text = "150";
+            string refused = null;
+            WhileModal(() => Save(window), dialog => { refused = dialog.Text; dialog.Close(); });
+            Assert.Equal("提示", refused);
+            Assert.Equal(0, DataSerManage.Inst().MReadColDetectPara_Teach(ref teach));
+            Assert.Equal(retreat, teach.i32CollDict);
+            Field<TextEdit>(sub, "editRebackDist").Text = "20";
+            Save(window);
+            Assert.Equal(0, DataSerManage.Inst().MReadColDetectPara_Teach(ref teach));
+            Assert.Equal((byte)CrashDetectionTrigActStr.CrashDetectTrigActVal.CRASH_DETECTTRIG_GOBACKWARING, teach.iTrigEvent);
+            Assert.Equal(20, teach.i32CollDict);
+            grid.SetRowCellValue(1, CrashDetectionDataStr.Sensitivity, 100d);
+            Field<SimpleButton>(window, "buttonRefresh").PerformClick();
+            Assert.Equal(150.5, Convert.ToDouble(grid.GetRowCellValue(1, CrashDetectionDataStr.Sensitivity)));
         }
 
         /// <summary>J18 (安装参数 -> 工具): tools 1 and 2 typed (the frame, the load's mass, tool 1 held by the robot) and
