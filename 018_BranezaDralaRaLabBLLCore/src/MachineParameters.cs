@@ -372,11 +372,11 @@ namespace Braneza.DralaRaLab.BLL.Core
                 case MachineParametersParaType.AMBIENT_TEMPERATURE_PARAMETER:
                     {
                         // Anonymous type, so callers can read it only through reflection or
-                        // dynamic. calibData is the live internal array, not a copy.
+                        // dynamic. CalibData is the live internal array, not a copy.
                         objData = new { 
-                            temperature = _ambientTemperature,
-                            calibFlag = _temperatureCalibFlag,
-                            calibData = _temperatureCalibData
+                            Temperature = _ambientTemperature,
+                            CalibFlag = _temperatureCalibFlag,
+                            CalibData = _temperatureCalibData
                         };
                     }                    
                     break;

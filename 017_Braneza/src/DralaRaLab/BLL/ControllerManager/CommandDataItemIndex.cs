@@ -1,30 +1,35 @@
+using Braneza.DralaRaLab.BLL.Core;
+
 namespace Braneza.DralaRaLab.BLL.ControllerManager
 {
-    /// <summary>Child nodes of the controller on the data-item bus (Command.GetItemPathCode).</summary>
+    /// <summary>Child nodes of the controller on the data-item bus (Command.GetItemPathCode): the item tree's
+    /// system-configuration and robot-configuration nodes.</summary>
     public enum CommandControllerDataItemIndex : uint
     {
-        ControllerInstallParam = 1,
-        MechUnits = 2
+        ControllerInstallParam = NodeItemType.SYS_CONFIG,
+        MechUnits = NodeItemType.ROBOT_CONFIG
     }
 
-    /// <summary>Child nodes of a mechanical unit on the data-item bus.</summary>
+    /// <summary>Child nodes of a mechanical unit on the data-item bus: the motion node (overheat data) and the
+    /// machine-parameter node (ambient temperature and its calibration, the 环境参数 page's).</summary>
     public enum CommandMechUnitDataItemIndex : uint
     {
-        AutoWarmUpMachine = 1,
-        TemperatrueCalib = 2
+        AutoWarmUpMachine = NodeItemType.MOTION,
+        TemperatrueCalib = NodeItemType.MACHINE_PARAMETER
     }
 
-    /// <summary>Data items of a mechanical unit's automatic warm-up node.</summary>
+    /// <summary>Data items of a mechanical unit's automatic warm-up node: each axis's motor overheat ratio and the
+    /// overheat support flag (which also decides whether the 环境参数 page is offered).</summary>
     public enum CommandMechUnitWarmUpMachineDataIndex : uint
     {
-        IsOpen = 1,
-        WarmUpMachineSupport = 2
+        IsOpen = MotionParametersParaType.ActualOverHeatRate,
+        WarmUpMachineSupport = MotionParametersParaType.OVERHEAT_SUPPORT_FLAG
     }
 
     /// <summary>Data items of a mechanical unit's temperature-calibration node.</summary>
     public enum CommandMechUnitTemperatrueCalibIndex : uint
     {
-        TemperatrueCalibFlag = 1
+        TemperatrueCalibFlag = MachineParametersParaType.AMBIENT_TEMPERATURE_PARAMETER
     }
 }
 
