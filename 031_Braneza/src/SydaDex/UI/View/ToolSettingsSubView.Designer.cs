@@ -1916,10 +1916,10 @@ namespace Braneza.DralaRaLab.UI.View
                     return;
                 }
 
-                if (rtToolData.Compare(this.ToolData)) //数据没变化
+                if (rtToolData.Compare(this.ToolData)) //数据没变化: the chosen tool is shown as after a save
                 {
-                    _lastToolID = ToolId;
                     _isSaved = true;
+                    combTool_SelectedValueChanged(sender, e);
                     return;
                 }
 
