@@ -476,6 +476,45 @@ namespace RobotLab.Tests
             Pump();
             Assert.Equal(150, frame.EditValue[2]);
             Assert.Equal(2.5, Convert.ToDouble(mass.Text));
+            mass.Text = "3";
+            mass.Text = "2.5";
+            tool.Text = "tool2"; // the edit undone: tool2's own values show
+            Pump();
+            Assert.Equal(8, Convert.ToDouble(mass.Text));
+        }
+
+        /// <summary>J19 (安装参数 -> 自动热机参数): a controller supporting overheat protection is offered the strategy
+        /// 考虑轴温度与热机时间 (not yet temperature-calibrated, the page says so once); it and the time saved reach the
+        /// controller.</summary>
+        [Fact]
+        public void J19_WarmUpTemperatureStrategyOfferedAndSaved()
+        {
+            ParameterSettingsView window = OpenWindow(("OverHeatSupportFlag", 1));
+            MWarmUpMachine warmUp = MController.GetInstance().GetWarmUpMachine();
+            var before = new M_WarmUpMachineParam();
+            Assert.Equal(0, warmUp.ReadWarmUpMachineParam(before));
+            try
+            {
+                _controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
+                var page = Page<WarmUpMachineView>(window, ParameterNodeType.WarmUpMachine);
+                var mode = TestUi.Find<ComboBoxEdit>(page, "cmbMode");
+                Assert.Equal(3, mode.Properties.Items.Count);
+                int notices = 0;
+                WhileModal(() => mode.SelectedIndex = 2, dialog => { notices++; dialog.DialogResult = DialogResult.OK; });
+                Assert.Equal(1, notices);
+                TestUi.Find<SpinEdit>(page, "spinEditTime").Value = 15;
+                Save(window);
+                var read = new M_WarmUpMachineParam();
+                Assert.Equal(0, warmUp.ReadWarmUpMachineParam(read));
+                Assert.Equal(2, read.mode);
+                Assert.Equal(15, read.time);
+            }
+            finally
+            {
+                warmUp.WriteWarmUpMachineParam(before);
+                _vc.Remove("OverHeatSupportFlag");
+                _vc.Remove("WarmUpActive");
+            }
         }
 
         /// <summary>J18 (安装参数 -> 工件): a user frame typed for wobj1 and saved reaches the controller; a robot-held work
