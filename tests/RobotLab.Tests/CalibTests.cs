@@ -88,27 +88,6 @@ namespace RobotLab.Tests
             vc.CabinetType = 1;
         }
 
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            foreach (Control c in parent.Controls)
-            {
-                if (c.Name == name && c is T found) return found;
-                var inner = Find<T>(c, name);
-                if (inner != null) return inner;
-            }
-            return null;
-        }
-
-        private static Form Host(Control view)
-        {
-            var form = new Form { Width = 900, Height = 700 };
-            view.Dock = DockStyle.Fill;
-            form.Controls.Add(view);
-            form.Show();
-            Application.DoEvents();
-            return form;
-        }
-
         private static void Click(Control control)
         {
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });

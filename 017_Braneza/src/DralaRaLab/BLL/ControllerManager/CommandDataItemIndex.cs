@@ -39,15 +39,15 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
     /// (the item tree's system-configuration, robot-configuration and motion nodes, NodeItemType).</summary>
     public enum DataItem : uint
     {
-        机器人控制器模型 = 0x12000000,
-        Robot_Motion_Para = 0x12010000,
-        Robot_Motion_Para_TorqueRectify = 0x12010300
+        机器人控制器模型 = NodeItemType.SYS_CONFIG,
+        Robot_Motion_Para = NodeItemType.ROBOT_CONFIG,
+        Robot_Motion_Para_TorqueRectify = NodeItemType.MOTION
     }
 
     /// <summary>Data items of the torque-rectify node: the coefficients and the auto-learn record (MotionParametersParaType).</summary>
     public enum MDataItemMapping : uint
     {
-        para_TorqueRectify = 0xD3,
-        para_TorqueRectifyAutoLearn = 0xD2
+        para_TorqueRectify = MotionParametersParaType.TORQUE_MODEL_RECTIFY_PARA,
+        para_TorqueRectifyAutoLearn = MotionParametersParaType.TORQUE_MODEL_RECTIFY_AUTO_LEARN
     }
 }
