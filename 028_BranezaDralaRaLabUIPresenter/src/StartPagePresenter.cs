@@ -39,6 +39,15 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
             /** 添加刷新控制器 */
             AddShowRefresh(this);            
+            IdeConfig.SolutionChanged += OnSolutionChanged;
+        }
+
+        /// <summary>
+        /// 工程打开/新建/关闭后刷新最近工程
+        /// </summary>
+        private void OnSolutionChanged(object sender, EventArgs e)
+        {
+            RefreshSolutionItem();
         }
 
         /// <summary>
@@ -307,6 +316,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             /** 销毁与当前控制器关联的刷新资源 */
             RemoveShowRefresh(this);
+            IdeConfig.SolutionChanged -= OnSolutionChanged;
         }
         #endregion
 

@@ -231,6 +231,38 @@ namespace RobotLab.Tests
         }
 
         [Fact]
+        public void J9_BothRecentListsShowTheProjectsOpenedInThisRunAndASelectedBackstageItemLetsTheNextOpen()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "MainWindowStateTests", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string first = Path.Combine(dir, "first.prj"), second = Path.Combine(dir, "second.prj");
+            File.WriteAllText(first, JsonConvert.SerializeObject(new RcProjectData()));
+            File.WriteAllText(second, JsonConvert.SerializeObject(new RcProjectData()));
+            string config = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, IdeConfig.FileName);
+            string saved = File.Exists(config) ? File.ReadAllText(config) : null;
+            try
+            {
+                FrameMain main = Start();
+                StartPageView page = All(main).OfType<StartPageView>().Single();
+                var start = (StartPagePresenter)page.Presenter;
+                var backstage = Field<ImageListBoxControl>(Field<RecentSolutionsView>(main, "recentSolutionsView1"), "imageListBoxControl");
+                start.OnRecentRcSolutionSelected(first, EventArgs.Empty);
+                backstage.SelectedIndex = 0;
+                start.OnRecentRcSolutionSelected(second, EventArgs.Empty);
+                Assert.Equal(second + " - SydaDex", main.Text);
+                // The backstage item reads its template's fields, newest first.
+                Assert.Equal("1 second " + second, backstage.GetItemText(backstage.Items[0]));
+                Assert.Equal(new[] { second, first }, All(page).OfType<RecentSolutionItemView>().Take(2).Select(i => i.SolutionPath));
+            }
+            finally
+            {
+                if (saved == null) File.Delete(config); else File.WriteAllText(config, saved);
+                IdeConfig.Refresh();
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
         public void TheRibbonShowsTheCaptionOfEveryButtonOfItsPages()
         {
             FrameMain main = Start();

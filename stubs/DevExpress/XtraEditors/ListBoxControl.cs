@@ -46,7 +46,7 @@ namespace DevExpress.XtraEditors
 
         public void BeginInit() { }
 
-        public void EndInit() { }
+        public virtual void EndInit() { }
 
         protected override void OnDrawItem(DrawItemEventArgs e)
         {

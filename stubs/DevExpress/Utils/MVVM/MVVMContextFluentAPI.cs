@@ -3,6 +3,7 @@
 // PropertyChanged for it, and again when the value (a collection) raises CollectionChanged; a control property with
 // an XxxChanged event writes back to the view model.
 using System;
+using System.Collections;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Linq.Expressions;
@@ -66,13 +67,14 @@ namespace DevExpress.Utils.MVVM
 
             private void OnCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
             {
-                // A list control shows a copy of the list it was given: hand it the list again.
+                // A list control shows a copy of the list it was given, and keeps its position in that list, which a plain
+                // collection's change never reaches (a position past the end of a cleared list selects no item but
+                // throws): hand it a copy of the list as it is now.
                 if (updating) return;
                 updating = true;
                 try
                 {
-                    targetProp.SetValue(target, null);
-                    targetProp.SetValue(target, sender);
+                    targetProp.SetValue(target, sender is ICollection c ? new ArrayList(c) : sender);
                 }
                 finally { updating = false; }
             }

@@ -246,6 +246,9 @@ namespace Braneza.DralaRaLab.UI.View
             // because it is reused by the next AddRecentSolutionItem.
             this.tableLayout.RowCount = 7; //只剩下自己，把初始化的行数加上
             this.firestSolutionItem.Visible = false;
+            // The next first add subscribes the reused item again.
+            this.firestSolutionItem.ItemDoubleClicked -= RecentRcSolutionItemDoubleClicked;
+            this.firestSolutionItem.ClearThisPrjClicked -= ClearThisPrjEvent;
             this.labelRecent.Visible = false;
             this.btnClearRecentPrj.Visible = false;
             // The count resets to 0, so the next add goes back through the first-item branch.

@@ -236,11 +236,13 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void RebuildColumnsIfReady()
         {
-            if (!building && initCount == 0 && !IsUpdateLocked && IsMain) Rebuild();
+            if (!building && initCount == 0 && !IsUpdateLocked && IsMain) Rebuild(false);
         }
 
-        /// <summary>Builds the DataGridView columns from the GridColumns and binds the data source.</summary>
-        private void Rebuild()
+        /// <summary>Builds the DataGridView columns from the GridColumns and binds the data source; a view with no
+        /// columns takes the data source's fields, except when its columns were just cleared (the fields of the data
+        /// source that is about to be replaced).</summary>
+        private void Rebuild(bool populate = true)
         {
             if (!IsMain || building) return;
             building = true;
@@ -257,7 +259,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     try { fields = ListBindingHelper.GetListItemProperties(ListBindingHelper.GetList(ds, member ?? "")); }
                     catch (ArgumentException) { fields = null; }
                 }
-                if (Columns.Count == 0 && fields != null) PopulateColumns(fields);
+                if (populate && Columns.Count == 0 && fields != null) PopulateColumns(fields);
 
                 if (!ReferenceEquals(dgv.DataSource, ds) || dgv.DataMember != member)
                 {
@@ -292,9 +294,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
+        /// <summary>The grouped columns, outermost first: the stand-in draws no group rows, so they lead the row.</summary>
+        private GridColumn[] GroupedColumns => Columns.Where(c => c.GroupIndex >= 0).OrderBy(c => c.GroupIndex).ToArray();
+
         private void BuildColumns(PropertyDescriptorCollection fields)
         {
-            foreach (GridColumn col in VisibleColumns)
+            foreach (GridColumn col in GroupedColumns.Concat(VisibleColumns.Where(c => c.GroupIndex < 0)))
             {
                 PropertyDescriptor field = fields?.Find(col.FieldName, true);
                 Type type = field?.PropertyType;
@@ -327,7 +332,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void ApplySort()
         {
-            GridColumn sortCol = Columns.Where(c => c.GroupIndex >= 0).OrderBy(c => c.GroupIndex).FirstOrDefault()
+            GridColumn sortCol = GroupedColumns.FirstOrDefault()
                 ?? Columns.FirstOrDefault(c => c.SortOrder != DevExpress.Data.ColumnSortOrder.None);
             DataGridViewColumn dc = DgvColumn(sortCol);
             if (dc == null || dc.IsDataBound == false || dgv.DataSource == null) return;
@@ -760,7 +765,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             DataGridViewColumn c = DgvColumn(column);
             if (c == null) return column.Width;
-            int w = c.GetPreferredWidth(DataGridViewAutoSizeColumnMode.AllCells, true);
+            int w = PreferredWidth(c, true);
             if (column.MaxWidth > 0) w = Math.Min(w, column.MaxWidth);
             return Math.Max(w, column.MinWidth);
         }
@@ -768,7 +773,19 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int GetColumnHeaderBestWidth(GridColumn column)
         {
             DataGridViewColumn c = DgvColumn(column);
-            return c == null ? column.Width : c.GetPreferredWidth(DataGridViewAutoSizeColumnMode.ColumnHeader, true);
+            return c == null ? column.Width : PreferredWidth(c, false);
+        }
+
+        /// <summary>The width that shows the header's text (and the cells' shown texts) whole: Mono's DataGridView
+        /// measures no text for a column's preferred width (it answers 5).</summary>
+        private int PreferredWidth(DataGridViewColumn c, bool cells)
+        {
+            int w = TextRenderer.MeasureText(c.HeaderText ?? "", dgv.ColumnHeadersDefaultCellStyle.Font ?? dgv.Font).Width + 20;
+            if (!cells || c is DataGridViewCheckBoxColumn) return w;
+            Font font = dgv.DefaultCellStyle.Font ?? dgv.Font;
+            foreach (DataGridViewRow r in dgv.Rows)
+                if (!r.IsNewRow) w = Math.Max(w, TextRenderer.MeasureText(Convert.ToString(r.Cells[c.Index].FormattedValue), font).Width + 8);
+            return w;
         }
 
         private void Dgv_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
@@ -810,6 +827,14 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (col == null) return;
             int handle = e.RowIndex;
             object value = e.Value;
+            // A group's value is shown on its first row only, as its group row would show it.
+            if (col.GroupIndex >= 0 && handle > 0 && GroupedColumns.TakeWhile(g => g != col).Append(col)
+                .All(g => Equals(GetRowCellValue(handle, g), GetRowCellValue(handle - 1, g))))
+            {
+                e.Value = "";
+                e.FormattingApplied = true;
+                return;
+            }
             bool checkCell = dgv.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn;
             string text = null;
             if (!checkCell)
