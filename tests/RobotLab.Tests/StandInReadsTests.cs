@@ -122,6 +122,28 @@ namespace RobotLab.Tests
         }
 
         [Fact]
+        public void J24_OutputBytesAndDaChannelsShowTheColumnsOfTheirOwnTables()
+        {
+            // Each monitor clears its columns and binds the node's table: the columns are that table's, not the last one's.
+            string[] Columns(GridControl grid) => ((DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView).Columns.Select(c => c.FieldName).ToArray();
+            string[] Fields(GridControl grid) => ((DataTable)grid.DataSource).Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToArray();
+            DoubleClickNode(NodeItemType.MONITOR_IO);
+            MonitorIoView io = All(_main).OfType<MonitorIoView>().Single();
+            var tree = TestUi.Find<DevExpress.XtraTreeList.TreeList>(io);
+            tree.SetFocusedNode(tree.FindNodeByKeyID((uint)IoTypesNodeType.StdOutBit));
+            Assert.True(Until(() => io.CurrentNodeType == IoTypesNodeType.StdOutBit && Columns(io.GridControl).SequenceEqual(Fields(io.GridControl))));
+            tree.SetFocusedNode(tree.FindNodeByKeyID((uint)IoTypesNodeType.StdOutByte));
+            Assert.True(Until(() => io.CurrentNodeType == IoTypesNodeType.StdOutByte && Columns(io.GridControl).SequenceEqual(Fields(io.GridControl))));
+
+            DoubleClickNode(NodeItemType.MONITOR_AD);
+            MonitorAdView ad = All(_main).OfType<MonitorAdView>().Single();
+            GridControl grid = TestUi.Find<GridControl>(ad);
+            ad.CurrentNodeId = (uint)ad_da_type_def.AD_DA_TYPE_DA_DATA;
+            Pump(500);
+            Assert.Equal(Fields(grid), Columns(grid));
+        }
+
+        [Fact]
         public void J36_AnEmergencyStopShowsInTheAlarmHistoryAndClearingEmptiesIt()
         {
             // No emergency stop and no alarm history before (another test may leave them).
@@ -199,6 +221,8 @@ namespace RobotLab.Tests
                 string[] Rows() => ((DataTable)TestUi.Find<GridControl>(client).DataSource).Rows.Cast<DataRow>().Select(r => (string)r[3] + " " + (string)r[4]).ToArray();
                 Assert.True(Until(() => Rows().Length == 2));
                 Assert.Equal(new[] { "192.0.2.20:6000 连接", "192.0.2.21:6001 连接" }, Rows());
+                // The list sizes itself to its texts: no column shows "…".
+                Assert.True(Until(() => TestUi.Readable(TestUi.Find<GridControl>(client))));
             }
             finally { vc.Write("CommonNetStatusInfo", before); }
         }

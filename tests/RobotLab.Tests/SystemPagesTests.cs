@@ -136,6 +136,11 @@ namespace RobotLab.Tests
             Control maint = Page(window, "机器人维保");
             StartWindowTests.Pump(1500);
             GridView grid = (GridView)Find<GridControl>(maint, "gridMaintenance").MainView;
+            // The part and the axis (grouped columns) lead each row, shown on the first row of their group.
+            DataGridView shown = grid.GridControl.Grid;
+            Assert.Equal(new[] { "CompName1", "CompName2" }, shown.Columns.Cast<DataGridViewColumn>().Take(2).Select(c => c.DataPropertyName));
+            Assert.Equal(new object[] { (string)grid.GetRowCellValue(0, "CompName1"), "J1", "", "J2" },
+                new[] { shown.Rows[0].Cells[0], shown.Rows[0].Cells[1], shown.Rows[1].Cells[0], shown.Rows[1].Cells[1] }.Select(c => c.FormattedValue));
             foreach (string typed in new[] { "20000", "800" })
             {
                 // The J1 sync belt's row (the table is bound again after each change).
@@ -513,6 +518,8 @@ namespace RobotLab.Tests
                         Find<SimpleButton>(dialog, "btn_OK").PerformClick();
                     });
                 Assert.Equal(new[] { "ROB_1", "TRACK_A", "TRACK_B" }, MController.GetInstance().GetMechUnitList().Select(u => u.Name).ToArray());
+                // The unit list sizes itself to its texts: no column shows "…".
+                Assert.True(TestUi.Readable(Find<GridControl>(units, "gridControl_MechUnitList")));
                 // The last one made is the unit shown; renaming it to the other's name is refused.
                 var shown = Find<Control>(units, "text_MechanicalUnitName");
                 Assert.Equal("TRACK_B", shown.Text);

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Core;
@@ -71,6 +72,16 @@ namespace RobotLab.Tests
             Controller controller = NewController();
             Assert.True(Wait(controller.Connect(new ConnectParameters { Ip = "127.0.0.1", Port = 3333 }, false, true)));
             return controller;
+        }
+
+        /// <summary>Whether every shown column of the grid is as wide as its header's and its cells' texts (a narrower
+        /// one shows "…").</summary>
+        public static bool Readable(DevExpress.XtraGrid.GridControl grid)
+        {
+            DataGridView dgv = grid.Grid;
+            return dgv.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).All(c =>
+                c.Width >= TextRenderer.MeasureText(c.HeaderText, dgv.ColumnHeadersDefaultCellStyle.Font ?? dgv.Font).Width
+                && dgv.Rows.Cast<DataGridViewRow>().All(r => c.Width >= TextRenderer.MeasureText(Convert.ToString(r.Cells[c.Index].FormattedValue), dgv.Font).Width));
         }
 
         public static Form Host(Control view)
