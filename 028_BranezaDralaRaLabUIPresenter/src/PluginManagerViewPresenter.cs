@@ -253,6 +253,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         }
                         catch (Exception ex)
                         {
+                            // A step that throws leaves no unpacked folder behind either, as the failures above.
+                            PluginManager.GetInstance().DeleteUnPackPluginPackageDirectoryBy(storePath);
                             throw new Exception(ex.Message);
                         }
                         finally
