@@ -141,26 +141,42 @@ namespace RobotLab.Tests
             Assert.Empty(Application.OpenForms.Cast<Form>().SelectMany(All).OfType<RobotParamDownloadView>());
         }
 
-        /// <summary>J38, as manager: Add-Ins -> 插件管理 -> 安装 with a package made as the code reads one (a zip holding
-        /// <name>.plugin, itself a zip of DralaRaLab/InstallConfig.json and the platform folder) whose platform signature is
-        /// not this installation's: it is unpacked, refused by the signature check and removed; nothing is listed.</summary>
+        /// <summary>J38, as manager: Add-Ins -> 插件管理 with a plug-in of one's own (Data/WeldPlugin.cs, compiled here
+        /// against the IDE), packed as the code reads a package (a zip holding <name>.plugin, itself a zip of
+        /// DralaRaLab/InstallConfig.json and the platform folders). One whose PluginCheck.txt is not this installation's
+        /// is refused and removed; one carrying the installation's own (the file the check writes beside the program) but
+        /// not its library fails and leaves nothing behind; with it, it is installed, loaded and listed, upgraded to its
+        /// next version, and uninstalled.</summary>
         [Fact]
-        public void J38_PluginPackageWithoutThisInstallationsSignatureIsRefused()
+        public void J38_OwnPluginIsInstalledUpgradedAndUninstalledAndAForeignSignatureRefused()
         {
             string id = "Weld" + Guid.NewGuid().ToString("N").Substring(0, 6);
             string work = Path.Combine(Path.GetTempPath(), id);
-            string content = Path.Combine(work, "content", "DralaRaLab");
-            Directory.CreateDirectory(Path.Combine(content, "Platform", "64bit"));
-            Directory.CreateDirectory(Path.Combine(content, "Platform", "32bit"));
-            File.WriteAllText(Path.Combine(content, "InstallConfig.json"), "{\"Id\":\"" + id + "\",\"Name\":\"" + id + "\",\"ViewName\":\"WeldView\","
-                + "\"PluginRole\":\"PC\",\"FullName\":\"Weld.Plugin.WeldModule\",\"EntranceLibName\":\"Weld.Plugin\",\"Version\":\"V4R24C3\",\"Status\":1}");
-            foreach (string bits in new[] { "64bit", "32bit" })
-                File.WriteAllText(Path.Combine(content, "Platform", bits, "PluginCheck.txt"), "InoRobPCPluginProxy:0123\r\n");
-            Directory.CreateDirectory(Path.Combine(work, "outer"));
-            var zip = new ICSharpCode.SharpZipLib.Zip.FastZip();
-            zip.CreateZip(Path.Combine(work, "outer", id + ".plugin"), Path.Combine(work, "content"), true, null);
-            string package = Path.Combine(work, id + ".plugin");
-            zip.CreateZip(package, Path.Combine(work, "outer"), false, null);
+            string dll = Path.Combine(work, "Weld.dll");
+            Directory.CreateDirectory(work);
+            var options = new System.CodeDom.Compiler.CompilerParameters(new[] { "System.dll", "System.Drawing.dll", "System.Windows.Forms.dll",
+                Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RobotLab.exe") }, dll);
+            var built = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromFile(options,
+                Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "WeldPlugin.cs"));
+            Assert.Empty(built.Errors);
+            string Package(string folder, string version, string check, bool library = true)
+            {
+                string content = Path.Combine(work, folder, "content", "DralaRaLab");
+                File.WriteAllText(Directory.CreateDirectory(content).FullName + "/InstallConfig.json", "{\"Id\":\"" + id + "\",\"Name\":\"" + id
+                    + "\",\"ViewName\":\"WeldView\",\"PluginRole\":\"PC\",\"FullName\":\"Weld.WeldModule\",\"EntranceLibName\":\"Weld\",\"Version\":\""
+                    + version + "\",\"Status\":1,\"Activitybar\":[]}");
+                foreach (string bits in new[] { "64bit", "32bit" })
+                {
+                    string platform = Directory.CreateDirectory(Path.Combine(content, "Platform", bits)).FullName;
+                    File.WriteAllText(Path.Combine(platform, "PluginCheck.txt"), check);
+                    if (library) File.Copy(dll, Path.Combine(platform, "Weld.dll"));
+                }
+                Directory.CreateDirectory(Path.Combine(work, folder, "outer"));
+                var zip = new ICSharpCode.SharpZipLib.Zip.FastZip();
+                zip.CreateZip(Path.Combine(work, folder, "outer", id + ".plugin"), Path.Combine(work, folder, "content"), true, null);
+                zip.CreateZip(Path.Combine(work, folder, id + ".plugin"), Path.Combine(work, folder, "outer"), false, null);
+                return Path.Combine(work, folder, id + ".plugin");
+            }
             try
             {
                 FrameMain main = Connected(M_EUSER_MODE.USER_MANAGE);
@@ -168,16 +184,42 @@ namespace RobotLab.Tests
                 Pump();
                 PluginManagerView view = All(main).OfType<PluginManagerView>().Single();
                 var presenter = (PluginManagerViewPresenter)view.Presenter;
-                CalibTests.WhileModal(() => presenter.OnPluginInstallAsync(null, EventArgs.Empty), dialog =>
+                string[] Listed() => All(view).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>()
+                    .Select(r => (PluginParamsItem)r.DataBoundItem).Where(p => p.Id == id).Select(p => p.Version).ToArray();
+                void Choose(Action<object, EventArgs> handler, string package, string until)
                 {
-                    All(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = package;
-                    All(dialog).OfType<Button>().OrderBy(b => b.Top).First().PerformClick();
-                });
-                string refused = "安装" + id + "插件失败";
-                for (int i = 0; i < 200 && !All(main).OfType<TextBoxBase>().Any(t => t.Text.Contains(refused)); i++) Pump(100);
-                Assert.Contains(All(main).OfType<TextBoxBase>(), t => t.Text.Contains(refused));
-                Assert.False(Directory.Exists(Path.Combine(PluginManager.GetInstance().GetPluginFilePath(), id)));
-                Assert.DoesNotContain(PluginManager.GetInstance().GetPluginCount(), p => p.Id == id);
+                    CalibTests.WhileModal(() => handler(null, EventArgs.Empty), dialog =>
+                    {
+                        All(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = package;
+                        All(dialog).OfType<Button>().OrderBy(b => b.Top).First().PerformClick();
+                    });
+                    for (int i = 0; i < 300 && !All(main).OfType<TextBoxBase>().Any(t => t.Text.Contains(until)); i++) Pump(100);
+                    Assert.Contains(All(main).OfType<TextBoxBase>(), t => t.Text.Contains(until));
+                }
+                string installed = Path.Combine(PluginManager.GetInstance().GetPluginFilePath(), id);
+
+                Choose(presenter.OnPluginInstallAsync, Package("foreign", "V4R24C3", "InoRobPCPluginProxy:0123\r\n"), "安装" + id + "插件失败");
+                Assert.False(Directory.Exists(installed));
+                Assert.Empty(Listed());
+
+                string own = File.ReadAllText(Path.Combine(Environment.CurrentDirectory, "PluginCheck.txt"));
+                Choose(presenter.OnPluginInstallAsync, Package("nolibrary", "V4R24C3", own, false), "Weld.dll");
+                Assert.False(Directory.Exists(installed));
+                Choose(presenter.OnPluginInstallAsync, Package("v3", "V4R24C3", own), id + " V4R24C3 loaded");
+                for (int i = 0; i < 100 && Listed().Length == 0; i++) Pump(100);
+                Assert.Equal(new[] { "V4R24C3" }, Listed());
+
+                view.SelectePlugins.Add(PluginManager.GetInstance().GetPluginItemBy(id));
+                Choose(presenter.OnPluginUpdate, Package("v4", "V4R24C4", own), "插件升级完成");
+                Assert.Equal(new[] { "V4R24C4" }, Listed());
+                Assert.Contains("V4R24C4", File.ReadAllText(Path.Combine(installed, "DralaRaLab", "InstallConfig.json")));
+
+                view.SelectePlugins.Add(PluginManager.GetInstance().GetPluginItemBy(id));
+                CalibTests.WhileModal(() => presenter.OnPluginUnInstall(null, EventArgs.Empty), dialog => { });
+                for (int i = 0; i < 100 && Listed().Length > 0; i++) Pump(100);
+                Assert.Contains(All(main).OfType<TextBoxBase>(), t => t.Text.Contains(id + " V4R24C4 unloaded"));
+                Assert.False(Directory.Exists(installed));
+                Assert.Empty(Listed());
             }
             finally
             {
