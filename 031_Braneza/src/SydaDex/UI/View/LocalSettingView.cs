@@ -48,9 +48,11 @@ namespace Braneza.DralaRaLab.UI.View
         {
             // Convert.ToBoolean returns false for a missing key (null), so an absent setting shows
             // as unchecked. A value other than "True" or "False" throws a FormatException while
-            // the view is loading.
-            bool bExit = System.Convert.ToBoolean(ConfigurationManager.AppSettings["ExitPallet"]);
-            bool bExitAsk = System.Convert.ToBoolean(ConfigurationManager.AppSettings["ExitAuthorityAsk"]);
+            // the view is loading. Read from the configuration file itself: Mono's RefreshSection keeps
+            // the appSettings it cached, so a save just made would show as the old value.
+            var settings = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings;
+            bool bExit = System.Convert.ToBoolean(settings["ExitPallet"]?.Value);
+            bool bExitAsk = System.Convert.ToBoolean(settings["ExitAuthorityAsk"]?.Value);
 
             this.checkEdit_Pallet.Checked = bExit;
             this.checkEdit_AskAuthority.Checked = bExitAsk;
@@ -58,7 +60,7 @@ namespace Braneza.DralaRaLab.UI.View
 
         private void ReadConnectionLockConfig()
         {
-            bool bConnectionLock = System.Convert.ToBoolean(ConfigurationManager.AppSettings["ConnectionLock"]);
+            bool bConnectionLock = System.Convert.ToBoolean(ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings["ConnectionLock"]?.Value);
 
             // Assigning Checked raises CheckedChanged. Detaching the handler first keeps this
             // load-time or rollback assignment from re-entering the password check and writing the
@@ -84,9 +86,7 @@ namespace Braneza.DralaRaLab.UI.View
                 config.AppSettings.Settings["ExitAuthorityAsk"].Value = bExitAsk.ToString();
             else
                 config.AppSettings.Settings.Add("ExitAuthorityAsk", bExitAsk.ToString());
-            // Saving only rewrites the file. The RefreshSection call that follows is needed for
-            // AppSettings in this process to return the new values; without it the read-back would
-            // show stale ones.
+            // Saving only rewrites the file; the read-back reads the file itself (see ReadExitConfig).
             config.Save(ConfigurationSaveMode.Modified);
             ConfigurationManager.RefreshSection("appSettings");
 
