@@ -280,12 +280,13 @@ namespace Braneza.DralaRaLab.UI.View
                         }
                         else
                         {
-                            var processName = Process.GetCurrentProcess();
-                            var processes = Process.GetProcessesByName(processName.ProcessName);
+                            // Every live process: under Mono another copy's process is named after
+                            // the runtime (mono-sgen), not after this executable.
+                            var processes = Process.GetProcesses();
                             List<string> prcesssIds = processes.ToList().Select(p => p.Id.ToString()).ToList();
                             // Walks flag files newest-index first: a file named after a live
-                            // process with this executable's name means another copy owns this
-                            // folder, and any stale file from a dead process is deleted.
+                            // process means another copy owns this folder, and any stale file
+                            // from a dead process is deleted.
                             for (int i = fileNames.Count - 1; i >= 0; i--)
                             {
                                 if (prcesssIds.Exists(p => p == fileNames[i]))
