@@ -647,6 +647,10 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         {
             if (!fullName.EndsWith(ProjectExtension, StringComparison.OrdinalIgnoreCase))
                 fullName += ProjectExtension;
+            // The project gets a folder of its own name (a build names the project after its folder).
+            string name = Path.GetFileNameWithoutExtension(fullName);
+            if (Path.GetFileName(Path.GetDirectoryName(fullName)) != name)
+                fullName = Path.Combine(Path.GetDirectoryName(fullName), name, Path.GetFileName(fullName));
             if (File.Exists(fullName))
             {
                 Logger.PrintTranslatedError("工程已存在");
@@ -781,6 +785,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         {
             if (IsProjectEmpty()) return true;
             if (save && Modified && !SaveData()) return false;
+            if (ServiceLocator.Instance().ContainsService<ITabbedControlViewPresenterService>())
+                ServiceLocator.Instance().GetService<ITabbedControlViewPresenterService>().CloseAllDocumnets();
             FullName = string.Empty;
             Data = new RcProjectData();
             Modified = false;
