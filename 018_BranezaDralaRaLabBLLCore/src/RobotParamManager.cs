@@ -55,6 +55,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                     break;
                 case (int)RobotParamCommandType.SyncRobotParamFileToLocal:
                     FTPResponseType responseType = RobotParamFileHelper.SyncRobotParamFileToLocal(GetPathCode());
+                    RobotController.FinWriteFlag = responseType == FTPResponseType.OK;
                     finalRet = (int)responseType;
                     break;
                 case (int)RobotParamCommandType.ServoMonitorStart:
