@@ -122,12 +122,13 @@ namespace RobotLab.Tests
             Pump();
         }
 
-        /// <summary>The IDE started; 起始页 -> 新建工程 makes the project in its own folder below the test's.</summary>
-        private RcProject NewProject(string name)
+        /// <summary>The IDE started (once); 起始页 -> 新建工程 chooses the project's own folder below the test's, or the
+        /// folder given, and makes the project in a folder of its name there.</summary>
+        private RcProject NewProject(string name, string inFolder = null)
         {
-            _main = _ide.Start();
+            if (_main == null) _main = _ide.Start();
             _tree = All(_main).OfType<WorkstationView>().Single();
-            string folder = Path.Combine(_dir, name);
+            string folder = inFolder ?? Path.Combine(_dir, name);
             Directory.CreateDirectory(folder);
             Answer<InoSaveFileDlg>(dlg =>
             {
@@ -135,11 +136,12 @@ namespace RobotLab.Tests
                 TestUi.Find<TextEdit>(dlg, "textEdit").Text = name;
                 TestUi.Find<SimpleButton>(dlg, "btnOpen").PerformClick();
             });
+            ServiceLocator.Instance().GetService<ITabbedControlViewPresenterService>().SetDocumentActivate("StartPageView"); // its tab
             All(_main).OfType<StartPageView>().Single().Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)))
                 .OfType<SimpleButton>().Single(b => b.Name == "btnNewSolution").PerformClick();
             Pump();
             RcProject project = ControllerManager.GetActiveController().GetDefaultRcProject();
-            Assert.Equal(Path.Combine(folder, name + ".prj"), project.FullName);
+            Assert.Equal(Path.Combine(inFolder ?? _dir, name, name + ".prj"), project.FullName);
             return project;
         }
 
@@ -193,6 +195,25 @@ namespace RobotLab.Tests
             Assert.Equal(new[] { "main.pro", "motion.pro" }, project.Data.ProgramFiles.ToArray());
             Assert.True(File.Exists(Path.Combine(dir, "motion.pro")));
             Assert.False(File.Exists(Path.Combine(dir, "prog1.pro")));
+        }
+
+        /// <summary>J9: two projects made in one folder get a folder each, which a build keeps (it names the project
+        /// after its folder); making the second closes the first one's editor.</summary>
+        [Fact]
+        public void J9_TwoProjectsMadeInOneFolderKeepTheirNamesAndFiles()
+        {
+            string folder = Path.Combine(_dir, "projects");
+            foreach (string name in new[] { "alpha", "beta" })
+            {
+                RcProject project = NewProject(name, folder);
+                var tabs = ServiceLocator.Instance().GetService<ITabbedControlViewPresenterService>();
+                Assert.False(tabs.HasName(Path.Combine(folder, "alpha", "main.pro")));
+                Presenter.OnWorkStationItemDoubleClick(null, new WorkstationNodeEventArgs(Row(NodeItemType.PROGRAM_FILE, "main.pro")));
+                _ide.Click("barButtonBuild");
+                Assert.Equal(Path.Combine(folder, name, name + ".prj"), project.FullName);
+                Assert.True(File.Exists(project.FullName) && File.Exists(Path.Combine(folder, name, "main.pro")));
+                Assert.True(tabs.HasName(Path.Combine(folder, name, "main.pro")));
+            }
         }
 
         [Fact]

@@ -57,8 +57,9 @@ namespace RobotLab.Tests
             return up;
         }
 
-        /// <summary>J3 (关于 -> 设置): a manager saves the exit settings, which rewrites the program's configuration
-        /// (Configuration.Save keeps only the sections it knows); the program starts again on that configuration.</summary>
+        /// <summary>J3 (关于 -> 设置): a manager saves the exit settings and the connection lock, which rewrites the
+        /// program's configuration (Configuration.Save keeps only the sections it knows) and shows them saved; the
+        /// program starts again on that configuration.</summary>
         [Fact]
         public void TheIdeStartsAgainAfterTheLocalSettingsAreSaved()
         {
@@ -76,7 +77,10 @@ namespace RobotLab.Tests
                 {
                     Find<CheckEdit>(view, "checkEdit_Pallet").Checked = true;
                     Find<SimpleButton>(view, "simpleButton_ExitConfig_Save").PerformClick();
+                    Find<CheckEdit>(view, "checkEdit_ConnectionLock").Checked = true;
                     Assert.NotEqual(saved, File.ReadAllText(config));
+                    // Both boxes show what was saved.
+                    Assert.True(Find<CheckEdit>(view, "checkEdit_Pallet").Checked && Find<CheckEdit>(view, "checkEdit_ConnectionLock").Checked);
 
                     string dir = ProgramFolder();
                     File.Copy(config, Path.Combine(dir, "RobotLab.exe.config"), true);

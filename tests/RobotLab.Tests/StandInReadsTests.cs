@@ -156,7 +156,10 @@ namespace RobotLab.Tests
                 Assert.True(Until(() => List()?.Count == (answer == "No" ? 2 : 0)));
             }
 
-            // The operation log's calendar opens with its days inside the flyout.
+            // The operation log's calendar opens with its days inside the flyout (the program runs in its own folder,
+            // whose Log/ the calendar reads); an operation done before is logged.
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            _window.Click("barButtonLocalSetting");
             var operationLog = Field<DockPanel>("dockPanelOperationLog");
             Invoke(_main, "dockPanelOperationLog_CustomButtonClick", operationLog, new DevExpress.XtraBars.Docking2010.ButtonEventArgs(operationLog.CustomHeaderButtons[0]));
             OperationLogView log = All(_main).OfType<OperationLogView>().Single();
@@ -165,6 +168,12 @@ namespace RobotLab.Tests
             Control popup = flyout.Parent;
             Assert.True(popup.Visible);
             Assert.True(popup.RectangleToScreen(popup.ClientRectangle).Contains(calendar.RectangleToScreen(calendar.ClientRectangle)));
+            // Its Today loads today's operations from the day's file, that one among them.
+            var days = TestUi.Find<DevExpress.XtraEditors.Controls.CalendarControl>(calendar);
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(days, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, days.Height - 2, 0) });
+            var operations = (BindingList<OperationLogData>)TestUi.Find<GridControl>(log).DataSource;
+            Assert.Contains(operations, o => o.Description.EndsWith("点击 功能区->设置"));
             popup.Dispose();
             flyout.Dispose();
             // The emergency stop is released again.

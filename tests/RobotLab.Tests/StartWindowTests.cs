@@ -163,6 +163,39 @@ namespace RobotLab.Tests
             Assert.True(main.IsDisposed);
         }
 
+        /// <summary>J1: a start in the folder that a live IDE holds (its process id names its flag in StartFlag/; under
+        /// Mono that process is named after the runtime) is refused with a message, and that flag stays.</summary>
+        [Fact]
+        public void J1_AStartInTheFolderOfALiveIdeIsRefusedAndItsFlagKept()
+        {
+            string flag = null;
+            using (var other = System.Diagnostics.Process.Start("sleep", "60"))
+                try
+                {
+                    flag = Path.Combine(Application.StartupPath, "StartFlag", other.Id.ToString());
+                    Directory.CreateDirectory(Path.GetDirectoryName(flag));
+                    File.WriteAllText(flag, "");
+                    var timer = new Timer { Interval = 200 };
+                    timer.Tick += (s, e) =>
+                    {
+                        Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
+                        if (box == null) return;
+                        timer.Stop();
+                        All(box).OfType<Button>().First().PerformClick();
+                    };
+                    timer.Start();
+                    object refused = typeof(FrameMain).Assembly.GetType("Braneza.DralaRaLab.UI.View.Program").GetMethod("GetRunningProcess").Invoke(null, null);
+                    timer.Dispose();
+                    Assert.NotNull(refused);
+                    Assert.True(File.Exists(flag));
+                }
+                finally
+                {
+                    other.Kill();
+                    File.Delete(flag);
+                }
+        }
+
         [Fact]
         public void J2_TheLanguageViewListsTheControllersLanguagesAndRefusesAChangeWhileDisconnected()
         {
