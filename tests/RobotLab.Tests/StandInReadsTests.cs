@@ -159,6 +159,7 @@ namespace RobotLab.Tests
             // The operation log's calendar opens with its days inside the flyout (the program runs in its own folder,
             // whose Log/ the calendar reads); an operation done before is logged.
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            string since = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff");
             _window.Click("barButtonLocalSetting");
             var operationLog = Field<DockPanel>("dockPanelOperationLog");
             Invoke(_main, "dockPanelOperationLog_CustomButtonClick", operationLog, new DevExpress.XtraBars.Docking2010.ButtonEventArgs(operationLog.CustomHeaderButtons[0]));
@@ -173,7 +174,7 @@ namespace RobotLab.Tests
             typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(days, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, days.Height - 2, 0) });
             var operations = (BindingList<OperationLogData>)TestUi.Find<GridControl>(log).DataSource;
-            Assert.Contains(operations, o => o.Description.EndsWith("点击 功能区->设置"));
+            Assert.Contains(operations, o => o.Description.EndsWith("点击 功能区->设置") && string.CompareOrdinal(o.Time, since) >= 0);
             popup.Dispose();
             flyout.Dispose();
             // The emergency stop is released again.
