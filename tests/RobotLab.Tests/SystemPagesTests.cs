@@ -29,6 +29,7 @@ namespace RobotLab.Tests
         private readonly StartWindowTests _start = new StartWindowTests();
         private readonly int _authority = FennoRex.VirtualController.Instance.ControlAuthority;
         private Controller _controller;
+        private FrameMain _main;
         private M_EUSER_MODE _user;
         /// <summary>What the program's own handler (Program.Main sets one) would log; without a handler Mono
         /// ends the application on the first exception of a window message.</summary>
@@ -55,11 +56,22 @@ namespace RobotLab.Tests
 
         private static IEnumerable<Control> All(Control parent) => StartWindowTests.All(parent);
 
-        /// <summary>The main window started, the controller connected as its attribute page connects it, the
+        /// <summary>The main window started, the controller connected as its attribute page connects it (once), the
         /// parameter window opened by double-clicking its node in the workstation tree.</summary>
         private ParameterSettingsView OpenWindow()
         {
-            FrameMain main = _start.Start();
+            if (_main == null) Connect();
+            WorkstationView workstation = All(_main).OfType<WorkstationView>().Single();
+            TreeListNode node = workstation.treeList.GetNodeList().Single(n => (uint)n.GetValue("NodeType") == (uint)NodeItemType.SYS_CONFIG);
+            var events = typeof(WorkstationView).GetField("TreeListItemDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            ((EventHandler<WorkstationNodeEventArgs>)events.GetValue(workstation))(workstation.treeList, new WorkstationNodeEventArgs(node.Id));
+            StartWindowTests.Pump(1000);
+            return Application.OpenForms.Cast<Form>().SelectMany(All).OfType<ParameterSettingsView>().Single();
+        }
+
+        private void Connect()
+        {
+            _main = _start.Start();
             _controller = ControllerManager.GetActiveController();
             _user = _controller.UserAuthority.Authority;
             // A manager holding control at this software (the log-in and the hand-over of control are J7's).
@@ -67,12 +79,6 @@ namespace RobotLab.Tests
             FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
             Assert.True(Wait(_controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false, true)));
             StartWindowTests.Pump();
-            WorkstationView workstation = All(main).OfType<WorkstationView>().Single();
-            TreeListNode node = workstation.treeList.GetNodeList().Single(n => (uint)n.GetValue("NodeType") == (uint)NodeItemType.SYS_CONFIG);
-            var events = typeof(WorkstationView).GetField("TreeListItemDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-            ((EventHandler<WorkstationNodeEventArgs>)events.GetValue(workstation))(workstation.treeList, new WorkstationNodeEventArgs(node.Id));
-            StartWindowTests.Pump(1000);
-            return Application.OpenForms.Cast<Form>().SelectMany(All).OfType<ParameterSettingsView>().Single();
         }
 
         /// <summary>The page under the window's tree node of this caption, chosen as a click chooses it.</summary>
@@ -98,6 +104,61 @@ namespace RobotLab.Tests
         {
             Find<SimpleButton>(window, "buttonSave").PerformClick();
             StartWindowTests.Pump();
+        }
+
+        /// <summary>J22: the parameter window warns that the parameter ranges are not read until the robot parameters
+        /// are read back; 伺服参数设置 reads them back (from a virtual controller: its own copy, then FTP), and the
+        /// window opens again without the warning.</summary>
+        [Fact]
+        public void J22_TheParameterWindowWarnsOfUnreadRangesUntilTheRobotParametersAreReadBack()
+        {
+            string system = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "vc-" + Guid.NewGuid().ToString("N"));
+            string root = System.IO.Path.Combine(system, "media", "sdcard1"), copy = System.IO.Path.Combine(system, "RobotParams");
+            System.IO.Directory.CreateDirectory(root);
+            System.IO.Directory.CreateDirectory(copy);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(root, ".ftpusers"), RobotController.FtpUser + ":" + RobotController.FtpPwd + "\n");
+            foreach (string name in new[] { "MachineParams.json", "MachineParamsUI.json" })
+            {
+                string content = "[]";
+                Braneza.DralaRaLab.BLL.Helper.XORHelper.EncryptContent(ref content); // as the controller keeps them
+                System.IO.File.WriteAllText(System.IO.Path.Combine(copy, name), content);
+            }
+            Environment.SetEnvironmentVariable("RobotControllerRoot", root);
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory; // the program runs in its folder
+            RobotController.FinWriteFlag = false;
+            const string warning = "参数范围还未获取到";
+            string Output() => All(_main).OfType<OutputViewV2>().Single().Content;
+            try
+            {
+                ParameterSettingsView window = OpenWindow();
+                Assert.Contains(warning, Output());
+                // Connected to a virtual controller, whose system folder holds its parameters' copy.
+                RobotController.IsVritualController = true;
+                RobotController.VCSelfFtpPath = system;
+                RobotController.VCRobotParamesPath = copy;
+                // The page's own message on the parameters it then parses is answered.
+                var timer = new Timer { Interval = 200 };
+                timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList()
+                    .ForEach(f => All(f).OfType<Button>().FirstOrDefault()?.PerformClick());
+                timer.Start();
+                Page(window, "伺服参数设置");
+                var until = DateTime.Now.AddSeconds(20);
+                while (!RobotController.FinWriteFlag && DateTime.Now < until) StartWindowTests.Pump(100);
+                StartWindowTests.Pump(2000);
+                timer.Dispose();
+                window.FindForm().Close();
+                StartWindowTests.Pump();
+                int warned = Output().Split('\n').Count(l => l.Contains(warning));
+                Assert.NotSame(window, OpenWindow());
+                Assert.Equal(warned, Output().Split('\n').Count(l => l.Contains(warning)));
+            }
+            finally
+            {
+                RobotController.IsVritualController = false;
+                Environment.SetEnvironmentVariable("RobotControllerRoot", null);
+                System.IO.Directory.Delete(system, true);
+                System.IO.Directory.Delete(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RobotLibrary"), true); // what was read back
+            }
         }
 
         /// <summary>J22: the controller's clock set to the PC's time is read back on the time page; a static address
