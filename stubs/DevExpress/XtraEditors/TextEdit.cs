@@ -1,6 +1,7 @@
 // Stand-in for DevExpress.XtraEditors.TextEdit (DevExpress WinForms): a one-line text editor over a TextBox.
-// EditValue follows what is typed; the mask of Properties filters keys and is checked when the editor is left
-// (InvalidValue is raised for text that does not fit).
+// EditValue follows what is typed; the mask of Properties filters keys (a RegEx mask refuses a character after which
+// the text can no longer match) and is checked when the editor is left (InvalidValue is raised for text that does
+// not fit).
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -107,6 +108,9 @@ namespace DevExpress.XtraEditors
                 e.Handled = true;
                 if (Properties.Mask.BeepOnError) System.Media.SystemSounds.Beep.Play();
             }
+            else if (!char.IsControl(e.KeyChar) && TextBox != null && Properties.Mask.CanGrowToMatch(Text)
+                     && !Properties.Mask.CanGrowToMatch(Text.Remove(SelectionStart, SelectionLength).Insert(SelectionStart, e.KeyChar.ToString())))
+                e.Handled = true;
         }
 
         protected override void OnValidating(CancelEventArgs e)
@@ -119,6 +123,7 @@ namespace DevExpress.XtraEditors
                 {
                     // DisplayError / NoAction keep the focus in the editor until the text fits.
                     e.Cancel = true;
+                    NoteValidation(true);
                     return;
                 }
                 SetEditValue(valueOnEnter, false);

@@ -1,8 +1,10 @@
 // Stand-in for DevExpress.XtraEditors.Mask.MaskProperties (DevExpress WinForms): the input mask of a text editor.
 // Numeric masks ("f3", "d", "n0", ...) accept a number; RegEx masks accept text that the whole expression matches,
-// except that a numeric format given as the expression ("d", "########0.000") is taken as that numeric mask.
+// except that a numeric format given as the expression ("d", "########0.000") is taken as that numeric mask; a text
+// typed into a RegEx mask must still be able to grow into a match (CanGrowToMatch).
 using System;
 using System.Globalization;
+using System.Linq;
 using System.Text.RegularExpressions;
 
 namespace DevExpress.XtraEditors.Mask
@@ -44,6 +46,15 @@ namespace DevExpress.XtraEditors.Mask
                 catch (ArgumentException) { return true; }
             }
             return true;
+        }
+
+        /// <summary>Whether the text typed so far can still become a match of a RegEx mask (a numeric format given as the
+        /// expression takes the characters of a number).</summary>
+        public bool CanGrowToMatch(string text)
+        {
+            if (MaskType != MaskType.RegEx || string.IsNullOrEmpty(EditMask)) return true;
+            if (Regex.IsMatch(EditMask, @"^(d|#*0*(\.0+)?)$")) return (text ?? "").All(AcceptsNumericChar);
+            return RegexPrefix.CanGrowToMatch(EditMask, text);
         }
 
         /// <summary>Whether a typed character may go into a numeric field (digits, sign, separators).</summary>
