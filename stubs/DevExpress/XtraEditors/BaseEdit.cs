@@ -161,6 +161,7 @@ namespace DevExpress.XtraEditors
             oldEditValue = editValue;
             editValue = changing.NewValue;
             isModified = byUser;
+            if (byUser) typed = this;
             if (!byUser) UpdateInner(() => ShowValue(editValue));
             OnEditValueChanged(EventArgs.Empty);
             return true;
@@ -184,16 +185,50 @@ namespace DevExpress.XtraEditors
             var e = new InvalidValueExceptionEventArgs(errorText, value);
             InvalidValue?.Invoke(this, e);
             // An editor already taken off its form (a grid's closed cell editor, a view being swapped out) shows nothing.
-            if (e.ExceptionMode == ExceptionMode.DisplayError && !string.IsNullOrEmpty(e.ErrorText) && FindForm() != null && !IsDisposed)
-            {
-                if (toolTipComponent == null) toolTipComponent = new ToolTip();
-                toolTipComponent.Show(e.ErrorText, this, 0, Height, 3000);
-            }
+            if (e.ExceptionMode == ExceptionMode.DisplayError) ShowError(e.ErrorText);
             return e.ExceptionMode;
+        }
+
+        /// <summary>Shows an error text under the editor for a while.</summary>
+        private void ShowError(string text)
+        {
+            if (string.IsNullOrEmpty(text) || FindForm() == null || IsDisposed) return;
+            if (toolTipComponent == null) toolTipComponent = new ToolTip();
+            toolTipComponent.Show(text, this, 0, Height, 3000);
         }
 
         /// <summary>The text the Validating handlers refused last (null once one passed).</summary>
         private string refusedText;
+
+        /// <summary>The editor typed into last, until it is validated, and the one whose text was refused last.</summary>
+        private static BaseEdit typed, refused;
+
+        /// <summary>Before a button of this form acts: validates the editor typed into (as the focus leaving it for the
+        /// button would; Mono does not always do it within one container); false, with the focus back in the editor,
+        /// while an editor's text stands refused.</summary>
+        internal static bool ValidateForClick(Form form)
+        {
+            if (Shown(typed, form))
+            {
+                var e = new CancelEventArgs();
+                typed.OnValidating(e);
+                if (!e.Cancel) typed.OnValidated(EventArgs.Empty);
+            }
+            if (!Shown(refused, form) || refused.refusedText != refused.Text) return true;
+            refused.Focus();
+            return false;
+        }
+
+        private static bool Shown(BaseEdit edit, Form form) => edit != null && !edit.IsDisposed && edit.Visible && edit.FindForm() == form;
+
+        /// <summary>Notes the outcome of a validation.</summary>
+        protected void NoteValidation(bool refuse)
+        {
+            refusedText = refuse ? Text : null;
+            if (typed == this) typed = null;
+            if (refuse) refused = this;
+            else if (refused == this) refused = null;
+        }
 
         protected override void OnValidating(CancelEventArgs e)
         {
@@ -203,7 +238,8 @@ namespace DevExpress.XtraEditors
             if (refusedText != null && !ContainsFocus && Text == refusedText) { e.Cancel = true; return; }
             base.OnValidating(e);
             if (!e.Cancel) properties.RaiseValidating(this, e);
-            refusedText = e.Cancel ? Text : null;
+            NoteValidation(e.Cancel);
+            if (e.Cancel) ShowError(ErrorText);
         }
 
         protected override void OnGotFocus(EventArgs e)

@@ -1,6 +1,7 @@
 // Stand-in for DevExpress.XtraEditors.SimpleButton (DevExpress WinForms): a push button over a WinForms Button.
 // Appearance applies colours and font; AppearanceHovered / AppearancePressed apply while the mouse is over / down;
-// ImageOptions places the image; ButtonStyle NoBorder gives a flat borderless button.
+// ImageOptions places the image; ButtonStyle NoBorder gives a flat borderless button. A click that validates (as
+// the focus taken from an editor does) does nothing while an editor's text stands refused.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -70,6 +71,12 @@ namespace DevExpress.XtraEditors
         public new void PerformClick()
         {
             if (Enabled && Visible) OnClick(EventArgs.Empty);
+        }
+
+        protected override void OnClick(EventArgs e)
+        {
+            if (CausesValidation && allowFocus && !BaseEdit.ValidateForClick(FindForm())) return;
+            base.OnClick(e);
         }
 
         public string ToolTip
