@@ -192,8 +192,16 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
         internal void Float(BaseDocument doc)
         {
             if (doc.FloatForm != null) return;
-            // An auto-sized control floats at the size its content asks for.
+            // An auto-sized control floats at the size its content asks for, a child filling it included (Mono's
+            // measure leaves a docked child out, so a page inside a scrolling panel floated at the panel's size).
             Size size = doc.Control.AutoSize ? doc.Control.GetPreferredSize(Size.Empty) : doc.Control.Size;
+            if (doc.Control.AutoSize)
+                foreach (Control child in doc.Control.Controls)
+                    if (child.Dock == DockStyle.Fill)
+                    {
+                        Size wish = child.GetPreferredSize(Size.Empty) + doc.Control.Padding.Size;
+                        size = new Size(Math.Max(size.Width, wish.Width), Math.Max(size.Height, wish.Height));
+                    }
             Detach(doc);
             var form = new FloatDocumentForm(doc) { Text = doc.Caption, ClientSize = size.Width > 0 && size.Height > 0 ? size : new Size(400, 300) };
             doc.Control.Dock = DockStyle.Fill;
