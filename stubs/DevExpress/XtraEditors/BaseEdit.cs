@@ -208,11 +208,12 @@ namespace DevExpress.XtraEditors
         /// while an editor's text stands refused.</summary>
         internal static bool ValidateForClick(Form form)
         {
-            if (Shown(typed, form))
+            BaseEdit edit = typed;
+            if (Shown(edit, form))
             {
                 var e = new CancelEventArgs();
-                typed.OnValidating(e);
-                if (!e.Cancel) typed.OnValidated(EventArgs.Empty);
+                edit.OnValidating(e);
+                if (!e.Cancel) edit.OnValidated(EventArgs.Empty);
             }
             if (!Shown(refused, form) || refused.refusedText != refused.Text) return true;
             refused.Focus();
