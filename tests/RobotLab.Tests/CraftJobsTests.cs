@@ -93,7 +93,7 @@ namespace RobotLab.Tests
             File.Delete(file);
         }
 
-        /// <summary>J29 craft follow, as manager: belt 0 enabled, then belt 1 made the edited belt and enabled, and saved,
+        /// <summary>J29 craft follow, as manager: the page floats at a size that shows its belts; belt 0 enabled, then belt 1 made the edited belt and enabled, and saved,
         /// is what the follow-craft file on the controller holds; a third belt is refused (two at most).</summary>
         [Fact]
         public void J29_FollowBeltsEnabledReachTheController()
@@ -104,6 +104,9 @@ namespace RobotLab.Tests
             OpenNode(NodeItemType.CraftFollow, M_EUSER_MODE.USER_MANAGE);
             CraftFollowView view = Application.OpenForms.Cast<Form>().SelectMany(All).OfType<CraftFollowView>().Single();
             DataGridView grid = Field<GridControl>(All(view).OfType<MainPage>().Single(), "gridControl").Grid;
+            // It floats in a window that shows the belt list whole (not at the scrolling panel's 160x160).
+            Form floating = view.FindForm();
+            Assert.True(floating.ClientRectangle.Contains(floating.RectangleToClient(grid.RectangleToScreen(grid.ClientRectangle))), floating.ClientSize.ToString());
             void Tick(int row, string column)
             {
                 grid.CurrentCell = grid.Rows[row].Cells[column];

@@ -119,7 +119,10 @@ namespace RobotLab.Tests
                 Find<SimpleButton>(view, "btnLogin").PerformClick();
                 Assert.Equal(M_EUSER_MODE.USER_CUSTOMER, _controller.UserAuthority.Authority);
                 Assert.True(view.FindForm().Visible);
-                Find<TextEdit>(view, "editPassword").Text = "135790";
+                // The password box takes digits only: the letters typed among them are refused.
+                TextEdit password = Find<TextEdit>(view, "editPassword");
+                password.SelectAll();
+                TypeKeys(password, "13ab5790");
                 Find<SimpleButton>(view, "btnLogin").PerformClick();
             });
             Assert.Equal(M_EUSER_MODE.USER_MANAGE, _controller.UserAuthority.Authority);

@@ -182,6 +182,13 @@ namespace RobotLab.Tests
                 typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                     .Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
                 Until(() => _vc.Speed == 37 && Convert.ToInt32(Field<BarEditItem>(main, "barMainSpeedTrack").EditValue) == 37, state);
+                // 150 is beyond the mask (1-100): its last 0 is refused, so Enter takes 15.
+                box.SelectAll();
+                TestUi.TypeKeys(field, "150");
+                Assert.Equal("15", box.Text);
+                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
+                Until(() => _vc.Speed == 15 && Convert.ToInt32(Field<BarEditItem>(main, "barMainSpeedTrack").EditValue) == 15, state);
             }
             finally
             {

@@ -403,7 +403,7 @@ namespace RobotLab.Tests
         }
 
         /// <summary>J19 (运动参数 -> 碰撞检测): on a controller whose collision records are new (trigger action 0, which the
-        /// page does not list), J1's switch and J2's sensitivity are saved; with 立即回退 a retreat of 150 mm is refused
+        /// page does not list), J1's switch and J2's sensitivity are saved, J3's typed 500 is taken as 50; with 立即回退 a retreat of 150 mm is refused
         /// (5-100 mm) and 20 mm saved; 刷新 shows what the controller holds.</summary>
         [Fact]
         public void J19_CollisionSwitchAndSensitivitySavedAndARetreatBeyondTheRangeRefused()
@@ -417,11 +417,18 @@ namespace RobotLab.Tests
             GridView grid = Field<GridView>(sub, "teachGridView");
             grid.SetRowCellValue(0, CrashDetectionDataStr.SwitchSts, true);
             Type(grid, 1, "150.5", CrashDetectionDataStr.Sensitivity);
+            // J3's 500 typed key by key: the mask (25-300) refuses the last 0.
+            grid.FocusedRowHandle = 2;
+            grid.ShowEditor();
+            ((TextEdit)grid.ActiveEditor).SelectAll();
+            TestUi.TypeKeys((TextEdit)grid.ActiveEditor, "500");
+            grid.CloseEditor();
             Save(window);
             var teach = new M_COLDETECTPARA();
             Assert.Equal(0, DataSerManage.Inst().MReadColDetectPara_Teach(ref teach));
             Assert.Equal(new byte[] { 1, 0 }, teach.iActive.Take(2).ToArray());
             Assert.Equal(150.5, teach.dDegree[1]);
+            Assert.Equal(50, teach.dDegree[2]);
             int retreat = teach.i32CollDict;
 
             Field<ComboBoxEdit>(sub, "cbeTrigActTeach").SelectedItem = CrashDetectionTrigActStr.GobackWarning;

@@ -351,7 +351,8 @@ namespace RobotLab.Tests
             }
         }
 
-        /// <summary>J30 系统备份与加载: 配置文件备份 saves the controller's configuration on the PC under the name typed; a
+        /// <summary>J30 系统备份与加载: 配置文件备份 saves the controller's configuration on the PC under the name typed (its
+        /// ':' refused); a
         /// setting changed afterwards is put back by 配置文件加载 of that file, behind the functional-safety password
         /// (a wrong one is refused first); 恢复出厂设置 runs the reset on the controller and its progress reaches 100.</summary>
         [Fact]
@@ -371,7 +372,10 @@ namespace RobotLab.Tests
                 if (All(dialog).OfType<FileManagerView>().Any())
                 {
                     Find<FileManagerView>(dialog).ShowFilesList(pc, false);
-                    Find<TextEdit>(dialog, "textEdit").Text = dialog is InoSaveFileDlg ? "cfgA" : "cfgA.cfg.bk";
+                    var name = Find<TextEdit>(dialog, "textEdit");
+                    name.SelectAll();
+                    // A name may not hold ':': the key is refused.
+                    TypeKeys(name, dialog is InoSaveFileDlg ? "cfg:A" : "cfgA.cfg.bk");
                     Find<SimpleButton>(dialog, "btnOpen").PerformClick();
                 }
                 else if (dialog is InputCheck)
@@ -524,6 +528,32 @@ namespace RobotLab.Tests
             finally
             {
                 vc.MechUnits.RemoveAll(u => u.Item1 != "ROB_1");
+            }
+        }
+
+        /// <summary>J22 安全I/O动作's 到位判断超时 (21-10000 ms): 5 typed is refused by the field and not saved by its
+        /// button; corrected to 250, it is saved.</summary>
+        [Fact]
+        public void J22_SafetyIoTimeoutOutOfRangeIsNotSavedAndACorrectedOneIs()
+        {
+            ParameterSettingsView window = OpenWindow();
+            Control page = Page(window, "安全I/O动作");
+            var actions = MController.GetInstance().GetCustomAction();
+            int held = actions.GetCustomAction().ExecTimeout;
+            var timeout = Find<TextEdit>(page, "textEdit_TimeOut");
+            try
+            {
+                foreach (string typed in new[] { "5", "250" })
+                {
+                    timeout.SelectAll();
+                    TypeKeys(timeout, typed);
+                    Find<SimpleButton>(page, "simpleButton_Time").PerformClick();
+                    Assert.Equal(typed == "5" ? held : 250, actions.GetCustomAction().ExecTimeout);
+                }
+            }
+            finally
+            {
+                actions.CustomActionExecTimeout(held);
             }
         }
 

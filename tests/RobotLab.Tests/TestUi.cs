@@ -27,6 +27,20 @@ namespace RobotLab.Tests
             task.GetAwaiter().GetResult();
         }
 
+        /// <summary>Types the keys into an editor as a person does: each one offered to the inner text box's KeyPress
+        /// (where a mask may refuse it), then put in place of the selection.</summary>
+        public static void TypeKeys(DevExpress.XtraEditors.TextEdit edit, string keys)
+        {
+            TextBox box = Find<TextBox>(edit);
+            var press = typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            foreach (char c in keys)
+            {
+                var e = new KeyPressEventArgs(c);
+                press.Invoke(box, new object[] { e });
+                if (!e.Handled) box.SelectedText = c.ToString();
+            }
+        }
+
         /// <summary>The first control below the parent with this name and type; null when there is none.</summary>
         public static T Find<T>(Control parent, string name) where T : Control
         {
