@@ -86,9 +86,10 @@ public static unsafe class TConvertFunc
             return VirtualController.Instance.Write("CoordType", (object)type);
         }
 
-        /// <summary>SpeedGrade (called by DataSerManage.MSetSpeedGrade).</summary>
+        /// <summary>SpeedGrade (called by DataSerManage.MSetSpeedGrade): the speed, 0..100 as ISpeed takes it.</summary>
         public static int ToCSharpFunc_iav(CDataSrvBase* self, int nGrade)
         {
+            if (nGrade < 0 || nGrade > 100) return VirtualController.ErrBadIndex;
             return VirtualController.Instance.Write("SpeedGrade", (object)nGrade);
         }
 
