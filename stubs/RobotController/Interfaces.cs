@@ -452,8 +452,7 @@ namespace FennoRex
         {
             var vc = Native.Vc;
             if (!vc.Connected) return false;
-            vc.CoordType = type;
-            vc.Raise("CoordType", type);
+            vc.SetCoordType(type);
             return true;
         }
     }

@@ -202,8 +202,8 @@ namespace FennoRex
             Ip = ip ?? "";
             ConnectionNumber++;
             Connected = true;
-            Raise("Connection", true);
             LoadSettings();
+            Raise("Connection", true);
             return 0;
         }
 
@@ -244,6 +244,17 @@ namespace FennoRex
             }
         }
 
+        /// <summary>A change of the coordinate system also changes the position format to the one of the same number
+        /// (joint 1, base 2, tool 3 shown at the flange, work object 4, world 5), so a Cartesian jog shows its position.</summary>
+        public void SetCoordType(int type)
+        {
+            CoordType = type;
+            Raise("CoordType", type);
+            if (type < 1 || type > 5) return;
+            PosFormat = type;
+            Raise("PosFormat", type);
+        }
+
         /// <summary>Stores a written value set; returns 0 or ErrNotConnected.</summary>
         public int Write(string key, params object[] values)
         {
@@ -271,7 +282,9 @@ namespace FennoRex
                 case "Mode": RunMode = Convert.ToInt32(value); Raise("RunMode", RunMode); return true;
                 // The mode switch's codes are 1 teach and 3 play-back; the run mode reads play-back as 2.
                 case "ChangeMode": RunMode = Convert.ToInt32(value) == 3 ? 2 : Convert.ToInt32(value); Raise("RunMode", RunMode); return true;
-                case "CoordType": CoordType = Convert.ToInt32(value); Raise("CoordType", CoordType); return true;
+                case "CoordType": SetCoordType(Convert.ToInt32(value)); return true;
+                case "DevSysTime": SetClock(value); return true;
+                case "SpeedGrade": Speed = Convert.ToInt32(value); Raise("Speed", (ushort)Speed); return true;
                 case "ElecMachiEnable": ServoEnabled = Convert.ToInt64(value) != 0; Raise("ServoEnabled", ServoEnabled); return true;
                 case "MechaLock": MechLock = Convert.ToInt64(value) != 0; Raise("MechLock", MechLock); return true;
                 case "CtlAuthority": ControlAuthority = Convert.ToInt32(value); return true;
@@ -505,6 +518,8 @@ namespace FennoRex
                 case "RmtIoStopEnableState": state = RmtIoStopEnableState; break;
                 case "SubscribeData": state = NextSubscribeFrame(); break;
                 case "CtlAuthority": state = ControlAuthority; break;
+                case "DevSysTime": state = Clock(typeof(T)); break;
+                case "MemoryAssignConfig": lock (_values) { if (!_values.ContainsKey(key)) state = FactoryMemoryAssign(typeof(T)); } break;
                 default: if (PasswordName(key) != null) state = ReadPassword(PasswordName(key)); break;
             }
             if (state != null) return (T)Convert.ChangeType(state, typeof(T));
@@ -522,6 +537,7 @@ namespace FennoRex
         public bool Has(string key)
         {
             if (key == "SubscribeData") return HasSubscriptions;
+            if (key == "DevSysTime" || key == "MemoryAssignConfig") return true;
             if (PasswordName(key) != null) return ReadPassword(PasswordName(key)) != null;
             lock (_values) { return _values.ContainsKey(key); }
         }

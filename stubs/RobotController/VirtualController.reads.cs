@@ -74,9 +74,39 @@ namespace FennoRex
             File.WriteAllLines(Path.Combine(dir, "VerInfo.ini"), lines);
         }
 
+        /// <summary>The controller's clock: this machine's until it is set (DevSysTime, a SYSTEMTIME record), from then on
+        /// it runs on from the time it was given.</summary>
+        private TimeSpan _clockOffset;
+
+        private void SetClock(object time)
+        {
+            Func<string, int> field = name => Convert.ToInt32(time.GetType().GetField(name).GetValue(time));
+            _clockOffset = new DateTime(field("wYear"), field("wMonth"), field("wDay"), field("wHour"), field("wMinute"), field("wSecond")) - DateTime.Now;
+        }
+
+        private object Clock(Type type)
+        {
+            DateTime now = DateTime.Now + _clockOffset;
+            object time = Activator.CreateInstance(type);
+            var fields = new Dictionary<string, int> { { "wYear", now.Year }, { "wMonth", now.Month }, { "wDayOfWeek", (int)now.DayOfWeek },
+                { "wDay", now.Day }, { "wHour", now.Hour }, { "wMinute", now.Minute }, { "wSecond", now.Second }, { "wMilliseconds", now.Millisecond } };
+            foreach (var f in fields) type.GetField(f.Key).SetValue(time, (ushort)f.Value);
+            return time;
+        }
+
+        /// <summary>The field-bus memory assignment before one is written: the record's own sizes, each MC device's D
+        /// registers 128 in and out (the IDE's defaults; the record's own, 2025, is odd, which no save takes).</summary>
+        private static object FactoryMemoryAssign(Type type)
+        {
+            object config = Activator.CreateInstance(type);
+            foreach (object mc in (Array)type.GetField("mcConfig").GetValue(config))
+                foreach (string name in new[] { "mcInputRegSize", "mcOutputRegSize" }) mc.GetType().GetField(name).SetValue(mc, (ushort)128);
+            return config;
+        }
+
         /// <summary>
         /// A connection operation of the communication services (local type 0 client / 1 server, status, local
-        /// IP and port, peer IP and port). A client connects (status 1: a new row, at most 4, or the same row
+        /// IP and port, peer IP and port; the local IP is the controller's own address). A client connects (status 1: a new row, at most 4, or the same row
         /// again) or is disconnected (status 0); a server opens (status 1) or closes (status 2: its rows go). The
         /// rows and the server's status (0 open, 1 closed) are what CommonNetStatusInfo reads.
         /// </summary>
@@ -95,7 +125,7 @@ namespace FennoRex
                     if (status == 2) rows.RemoveAll(r => Convert.ToInt32(r[0]) == 1);
                 }
                 else if (row != null) row[1] = status;
-                else if (status == 1 && rows.Count < 4) rows.Add((object[])op.Clone());
+                else if (status == 1 && rows.Count < 4) { rows.Add((object[])op.Clone()); rows[rows.Count - 1][2] = Ip; }
                 else return ErrBadIndex;
                 _values["CommonNetStatusInfo"] = new object[] { rows.ToArray(), server };
             }

@@ -213,6 +213,16 @@ namespace MelraLia
         {
             int nErr = 0;
             if (nErr == 0) nErr = Load("CurFieldBusType", 0, ref fieldBusType);
+            // The slave bus switched on (one at a time) is the current one: Modbus 1, EtherNet/IP 2, EtherCAT 3, MC 5, PROFINET 6.
+            M_MODBUS_CONNECT_STS modbus = new M_MODBUS_CONNECT_STS();
+            M_ETHERNET_IP_STS eip = new M_ETHERNET_IP_STS();
+            M_ETHCAT_STS ecat = new M_ETHCAT_STS();
+            M_MC_ACTIVE_PARA mc = null;
+            M_PN_ACTIVE_CFG pn = null;
+            if (nErr == 0 && MReadModbusConnStatus(ref modbus) == 0 && MReadEthernetIpConnStatus(ref eip) == 0 && MReadEtherCATConnStatus(ref ecat) == 0
+                && Load("McActivePara", 0, ref mc) == 0 && Load("ProfinetConfig", 0, ref pn) == 0)
+                fieldBusType = modbus.stModbusTcpPara.sts == 1 || modbus.stModbusRtuPara.sts == 1 ? 1 : eip.activeSts == 1 ? 2 : ecat.activeSts == 1 ? 3
+                    : mc != null && mc.activeCmd == 1 ? 5 : pn != null && pn.ActiveCmd == 1 ? 6 : fieldBusType;
             return nErr;
         }
 
@@ -1059,6 +1069,9 @@ namespace MelraLia
                 modbusConnPara.ModbusAddrType = config.ModbusAddrType;
                 modbusConnPara.stModbusTcpPara = config.ModbusTcpPara;
                 modbusConnPara.stModbusRtuPara = config.ModbusRtuPara;
+                // A Modbus slave switched on (owner 2) runs: its status is 1, slave on.
+                modbusConnPara.stModbusTcpPara.sts = (byte)(config.ModbusTcpPara.owner == 2 ? 1 : 0);
+                modbusConnPara.stModbusRtuPara.sts = (byte)(config.ModbusRtuPara.owner == 2 ? 1 : 0);
             }
             return nErr;
         }
