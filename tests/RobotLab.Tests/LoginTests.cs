@@ -183,7 +183,7 @@ namespace RobotLab.Tests
         }
 
         [Fact]
-        public void J15_HoldingJ1PlusTurnsJointOneUntilReleasedAndJ2MinusTurnsJointTwoBack()
+        public void J15_HoldingJ1PlusTurnsJointOneUntilReleasedJ2MinusTurnsJointTwoBackAndXPlusInBaseMovesTheShownX()
         {
             Connected();
             // The servo is on (the enable switch held).
@@ -204,6 +204,23 @@ namespace RobotLab.Tests
             Hold(StartWindowTests.All(view).OfType<SimpleButton>().Single(b => b.Text == "J2-" && b.Visible), 600);
             Assert.True(joints[1] < 0);
             Assert.Equal(j1, joints[0]);
+
+            // 基坐标 chosen: X+ moves the Cartesian position, which is the position shown.
+            var coord = Find<ComboBoxEdit>(view, "combRobotCoord");
+            try
+            {
+                coord.SelectedItem = coord.Properties.Items.Cast<object>().Single(i => i.ToString() == "基坐标");
+                StartWindowTests.Pump();
+                Hold(StartWindowTests.All(view).OfType<SimpleButton>().Single(b => b.Text == "X+" && b.Visible), 600);
+                double x = VirtualController.Instance.CartPos[0];
+                Assert.True(x > 0);
+                Assert.Contains("X:" + x.ToString("0.000", CultureInfo.InvariantCulture), StartWindowTests.Field<BarButtonItem>(_main, "barBtnStatusCoordInfo").Caption);
+            }
+            finally
+            {
+                coord.SelectedItem = coord.Properties.Items.Cast<object>().Single(i => i.ToString() == "关节坐标");
+                StartWindowTests.Pump();
+            }
         }
     }
 }

@@ -196,29 +196,39 @@ namespace RobotLab.Tests
                     TestUi.Find<TextEdit>(client, "editClientPort").Text = local;
                     TestUi.Find<SimpleButton>(client, "btnNewConn").PerformClick();
                 }
-                string[] Rows() => ((DataTable)TestUi.Find<GridControl>(client).DataSource).Rows.Cast<DataRow>().Select(r => (string)r[3] + " " + (string)r[4]).ToArray();
+                string[] Rows() => ((DataTable)TestUi.Find<GridControl>(client).DataSource).Rows.Cast<DataRow>().Select(r => (string)r[2] + " " + (string)r[3] + " " + (string)r[4]).ToArray();
                 Assert.True(Until(() => Rows().Length == 2));
-                Assert.Equal(new[] { "192.0.2.20:6000 连接", "192.0.2.21:6001 连接" }, Rows());
+                // The local end is the controller's own address.
+                Assert.Equal(new[] { "客户端:192.0.2.10:5001 192.0.2.20:6000 连接", "客户端:192.0.2.10:5002 192.0.2.21:6001 连接" }, Rows());
             }
             finally { vc.Write("CommonNetStatusInfo", before); }
         }
 
         [Fact]
-        public void J4_TheVersionWindowShowsTheControllersVersion()
+        public void J4_TheVersionWindowShowsTheVersionOfTheControllersSettingsFromTheFirstConnection()
         {
             // The window reads the IDE's version (Config/TeachPadVersion.ini) and the controller's (VerInfo.ini, which
-            // the controller writes) beside Application.ExecutablePath, the program's folder.
+            // the controller writes on connecting) beside Application.ExecutablePath, the program's folder.
+            var vc = FennoRex.VirtualController.Instance;
             string verInfo = Path.Combine(Application.StartupPath, "VerInfo.ini");
+            string settings = Path.Combine(vc.Root, FennoRex.VirtualController.SettingsFile);
             bool ownVerInfo = !File.Exists(verInfo);
+            string before = File.Exists(settings) ? File.ReadAllText(settings) : null, version = vc.ControllerVersion;
             try
             {
-                File.WriteAllText(verInfo, "");
+                // A version line added to the controller's settings holds from the next connection on.
+                File.WriteAllText(settings, "ControllerVersion=V4R24C07\n");
+                _controller.Disconnect(false);
+                TestUi.Wait(_controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false));
+                Assert.True(Until(() => _controller.IsConnected()));
                 _window.Click("barButtonVersion");
                 VersionInfoView view = Application.OpenForms.Cast<Form>().SelectMany(All).OfType<VersionInfoView>().Distinct().Single(v => v.FindForm() != _main);
-                Assert.True(Until(() => view.ControllerVer == FennoRex.VirtualController.Instance.ControllerVersion));
+                Assert.True(Until(() => view.ControllerVer == "V4R24C07"));
             }
             finally
             {
+                if (before == null) File.Delete(settings); else File.WriteAllText(settings, before);
+                vc.ControllerVersion = version;
                 if (ownVerInfo) File.Delete(verInfo);
             }
         }
@@ -251,7 +261,7 @@ namespace RobotLab.Tests
         }
 
         [Fact]
-        public void J39_TheMessageServerAnswersTwoCommandsOnItsConnectionAndRefusesAMalformedOne()
+        public void J39_TheMessageServerAnswersTwoCommandsOnItsConnectionSetsTheSpeedShownAndRefusesAMalformedOne()
         {
             var free = new TcpListener(IPAddress.Loopback, 0);
             free.Start();
@@ -263,7 +273,7 @@ namespace RobotLab.Tests
             DralaRaLabBllCore.MsgServerAcitve = true;
             var vc = FennoRex.VirtualController.Instance;
             int authority = vc.ControlAuthority;
-            object[] grade = vc.Has("SpeedGrade") ? new object[] { vc.Read<int>("SpeedGrade") } : null;
+            int speed = vc.Speed;
             vc.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
             try
             {
@@ -282,18 +292,19 @@ namespace RobotLab.Tests
                         return answer.ToString();
                     }
                     Assert.Equal("=>Controller.SetSpeed\r\n", Ask("Start\nController.SetSpeed\n50\nEnd\n", "\r\n"));
-                    Assert.Equal(50, vc.Read<int>("SpeedGrade"));
+                    // The speed box of the quick bar shows the speed set.
+                    Assert.True(Until(() => Equals(50, Field<DevExpress.XtraBars.BarEditItem>("barMainSpeed").EditValue)));
                     // A line outside a Start/End frame is no command: it gets no answer; the next command is answered.
                     string answer2 = Ask("Controller.SetSpeed 30\nStart\nController.ConnectState\nEnd\n", "SEnd");
                     Assert.Equal("SStart\nController.ConnectState\ntrue\nSEnd", answer2.Replace("\r", "").Trim());
-                    Assert.Equal(50, vc.Read<int>("SpeedGrade"));
+                    Assert.Equal(50, vc.Speed);
                 }
             }
             finally
             {
                 DralaRaLabBllCore.MsgServerAcitve = false;
                 Environment.SetEnvironmentVariable("MsgServerPort", previousPort);
-                if (grade == null) vc.Remove("SpeedGrade"); else vc.Write("SpeedGrade", grade);
+                vc.Speed = speed;
                 vc.ControlAuthority = authority;
             }
         }

@@ -100,7 +100,7 @@ namespace RobotLab.Tests
             StartWindowTests.Pump();
         }
 
-        /// <summary>J22: the controller's clock set to the PC's time is read back on the time page; a static address
+        /// <summary>J22: the controller's clock set to the PC's time is read back on the time page and runs on; a static address
         /// saved on the network page is the controller's, and an address out of range is refused by the field;
         /// a maintenance threshold (J1 sync belt) confirmed in its dialog reaches the controller, one past its
         /// range is refused and leaves it.</summary>
@@ -113,7 +113,10 @@ namespace RobotLab.Tests
             var clock = new M_SYSTEMTIME();
             DataSerManage.Inst().MReadDevSysTime(ref clock);
             Assert.Equal(DateTime.Now.Date, new DateTime(clock.wYear, clock.wMonth, clock.wDay));
-            Assert.Equal(DateTime.Now.Date, ((DateTime)Find<DateEdit>(time, "dateEditController").EditValue).Date);
+            DateTime shown = (DateTime)Find<DateEdit>(time, "dateEditController").EditValue;
+            Assert.Equal(DateTime.Now.Date, shown.Date);
+            // The controller's clock runs on from the time it was given, as the page reads it each second.
+            Assert.True(StandInReadsTests.Until(() => (DateTime)Find<DateEdit>(time, "dateEditController").EditValue > shown));
 
             Control net = Page(window, "网络配置");
             Find<RadioButton>(net, "radioBtnGetUnderIp").Checked = true;
@@ -178,7 +181,8 @@ namespace RobotLab.Tests
 
         /// <summary>J25: the controller as a field-bus slave (开关设置): Modbus TCP on port 1502, then EtherNet/IP, then
         /// the EtherCAT slave with site alias 2 are switched on (only one bus at a time: the page offers to close
-        /// the others) and saved; each is on the controller when read back. An operator's switching is put back.</summary>
+        /// the others) and saved; each is on the controller when read back, and 地址分配设置 assigns the one on. An
+        /// operator's switching is put back.</summary>
         [Fact]
         public void J25_SlaveBusesSwitchedOnAreOnTheController()
         {
@@ -215,11 +219,23 @@ namespace RobotLab.Tests
             Find<NumericUpDown>(page, "nudTcpPort").Value = 1502;
             SaveAndReadBack();
             Assert.Equal(1502, Read().ModbusParaConfig.ModbusTcpPara.port);
+            Assert.Equal("从站开启", Find<Control>(page, "tcpCtrlModeLabel").Text);
+            // 地址分配设置 assigns the bus switched on: a coil size set there is saved.
+            Control assign = Page(window, "地址分配设置");
+            Assert.True(StandInReadsTests.Until(() => Find<Control>(assign, "CurFieldBusName").Text == "Modbus"));
+            Find<NumericUpDown>(assign, "InputCoilNud").Value = 40;
+            CalibTests.WhileModal(() => Save(window), dialog => { });
+            var memory = new M_FIELDBUS_MEM_ASSIGN_CONFIG();
+            DataSerManage.Inst().MReadMemoryAssignConfig(ref memory);
+            Assert.Equal(40, memory.modbusConfig.modbusInputCoilSize);
+            Assert.Same(page, Page(window, "开关设置"));
 
             Tab(page, "EthernetIpTab");
             CalibTests.WhileModal(() => Find<ToggleSwitch>(page, "eipSwitch").IsOn = true, dialog => { });
             SaveAndReadBack();
             Assert.Equal(1, (int)Read().EthernetIPPara.ActiveCmd);
+            Assert.True(StandInReadsTests.Until(() => Find<Control>(Page(window, "地址分配设置"), "CurFieldBusName").Text == "Ethernet/IP"));
+            Page(window, "开关设置");
 
             Tab(page, "EtherCATSlaveTab");
             CalibTests.WhileModal(() => Find<ToggleSwitch>(page, "etherCATSlaveSwitch").IsOn = true, dialog => { });
