@@ -25,7 +25,8 @@ namespace FennoRex
 
         /// <summary>
         /// The result of the last calculation, as the controller holds it ("ZeroPointRepairCalibResult":
-        /// success flag, zero pulses, zero changes, tool parameters, point errors, mean and max error).
+        /// success flag, zero pulses, zero changes, tool parameters, point errors, mean and max error); a list
+        /// held as text (a .controller value) is its numbers separated by ';'.
         /// Without a connection or a result it answers false and flag 0 (not finished).
         /// </summary>
         public bool ReadResult(out object[] result, out byte finished)
@@ -35,7 +36,12 @@ namespace FennoRex
             var vc = VirtualController.Instance;
             if (!vc.Connected || !vc.Has("ZeroPointRepairCalibResult")) return false;
             result = new object[7];
-            for (int i = 0; i < 7; i++) result[i] = vc.Read<object>("ZeroPointRepairCalibResult", i);
+            for (int i = 0; i < 7; i++)
+            {
+                object value = vc.Read<object>("ZeroPointRepairCalibResult", i);
+                result[i] = i >= 1 && i <= 4 && value is string list
+                    ? Array.ConvertAll(list.Split(';'), v => double.Parse(v, System.Globalization.CultureInfo.InvariantCulture)) : value;
+            }
             finished = 1;
             return true;
         }

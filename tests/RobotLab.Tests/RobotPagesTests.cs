@@ -244,6 +244,56 @@ namespace RobotLab.Tests
             }
         }
 
+        /// <summary>J17 (零点设置 -> 零点修复, a manager, repair offered to managers): 标定计算 before every point is taught
+        /// is refused; the eight points taught, the calculation shows the controller's result per axis, and 零点写入控制器
+        /// in emergency stop writes its zero pulses into the absolute zero. The page is usable at its normal size.</summary>
+        [Fact]
+        public void J17_ZeroPointRepairWritesTheCalculatedZeroIntoTheController()
+        {
+            int robotType = _vc.RobotType;
+            string version = _vc.ControllerVersion;
+            var before = new M_AXIS_DBPARAM();
+            _vc.RobotType = (int)M_RBTTYPE_E.RBTYPE_SIXR_C;
+            _vc.ControllerVersion = "V4R24C06";
+            try
+            {
+                ParameterSettingsView window = OpenWindow(("ZeroPointRepairVisible", 1));
+                _vc.Remove("ZeroPointRepairCalib");
+                _vc.Write("ZeroPointRepairCalibResult", "0", "1000;-2000;3000;-4000;5000;-6000", "0.1;-0.2;0.3;-0.4;0.5;-0.6", "12.5;-3;150;0;0;90", "0.01", "0.04", "0.07");
+                DataSerManage.Inst().MReadAbsZero(ref before);
+                _controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
+                var page = Page<ZeroPointRepairView>(window, ParameterNodeType.ZeroPointRepair);
+                TestUi.Find<SimpleButton>(page, "btnCalib").PerformClick();
+                Pump();
+                var calib = TestUi.Find<ZeroPointRepairCalibrationView>(page);
+                WhileModal(() => TestUi.Find<SimpleButton>(calib, "btnCalibResultCount").PerformClick(), d => d.Close());
+                Assert.False(_vc.Has("ZeroPointRepairCalib")); // refused: the points are not all taught
+                for (int i = 0; i < 8; i++) { TestUi.Find<SimpleButton>(calib, "btnCalibPoint").PerformClick(); Pump(1200); }
+                WhileModal(() => TestUi.Find<SimpleButton>(calib, "btnCalibResultCount").PerformClick(), d => d.Close());
+                Assert.Equal(-2000, Convert.ToDouble(((GridView)TestUi.Find<GridControl>(calib, "gridAbsZero").MainView).GetRowCellValue(1, ZeroPointRepairPresenter.AfterCalib)));
+                Assert.Equal(150, Convert.ToDouble(((GridView)TestUi.Find<GridControl>(calib, "gridToolPara").MainView).GetRowCellValue(2, ZeroPointRepairPresenter.ValueName)));
+                Pump();
+                SimpleButton apply = TestUi.Find<SimpleButton>(calib, "btnCalibApply");
+                System.Drawing.Rectangle shown = page.RectangleToScreen(page.ClientRectangle);
+                Assert.True(shown.Contains(apply.RectangleToScreen(apply.ClientRectangle)));
+                Assert.True(TestUi.Find<GridControl>(calib, "gridPoints").Width > 100);
+
+                _vc.Command("EmgeStopOn");
+                for (int i = 0; i < 100 && _controller.GetEmergenceState() != 1; i++) Pump(20);
+                WhileModal(() => apply.PerformClick(), d => d.DialogResult = DialogResult.OK);
+                var absZero = new M_AXIS_DBPARAM();
+                Assert.Equal(0, DataSerManage.Inst().MReadAbsZero(ref absZero));
+                Assert.Equal(new double[] { 1000, -2000, 3000, -4000, 5000, -6000 }, absZero.dbValue.Take(6).ToArray());
+            }
+            finally
+            {
+                DataSerManage.Inst().MWriteAbsZero(before);
+                _vc.RobotType = robotType;
+                _vc.ControllerVersion = version;
+                _vc.Remove("ZeroPointRepair"); // visible, the request and the result
+            }
+        }
+
         /// <summary>J21 (工作空间, the controller's safety module in its cabinet): on 干涉区设置 zones 2 and 4 switched on in
         /// the overview; an operator's save is refused, a manager holding control saves them and 刷新 shows them; on
         /// 轴极限设置 J1's forward and backward soft limits saved reach the controller.</summary>

@@ -145,6 +145,16 @@ namespace DevExpress.XtraEditors
             base.OnMouseUp(e);
         }
 
+        /// <summary>Mono's button draws no caption whose line is taller than its inner area (the button less 10 px: an
+        /// 11 pt caption on a 23 px button stayed blank); such a caption is drawn centred over the whole button.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (Text.Length > 0 && Font.Height > ClientSize.Height - 10)
+                TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText,
+                    TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing) toolTipComponent?.Dispose();

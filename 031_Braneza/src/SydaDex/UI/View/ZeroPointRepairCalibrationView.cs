@@ -896,11 +896,13 @@ namespace Braneza.DralaRaLab.UI.View
             // 
             this.inoTableLayoutPanel2.AutoSize = true;
             this.inoTableLayoutPanel2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.inoTableLayoutPanel2.ColumnCount = 6;
+            this.inoTableLayoutPanel2.ColumnCount = 8;
             this.inoTableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             this.inoTableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 20F));
             this.inoTableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             this.inoTableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 20F));
+            this.inoTableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            this.inoTableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             this.inoTableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             this.inoTableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             this.inoTableLayoutPanel2.Controls.Add(this.gridPoints, 0, 0);
@@ -912,7 +914,9 @@ namespace Braneza.DralaRaLab.UI.View
             this.inoTableLayoutPanel2.Location = new System.Drawing.Point(7, 28);
             this.inoTableLayoutPanel2.Margin = new System.Windows.Forms.Padding(0);
             this.inoTableLayoutPanel2.Name = "inoTableLayoutPanel2";
-            this.inoTableLayoutPanel2.RowCount = 5;
+            this.inoTableLayoutPanel2.RowCount = 7;
+            this.inoTableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.inoTableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle());
             this.inoTableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle());
             this.inoTableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle());
             this.inoTableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle());

@@ -42,7 +42,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public GridView()
         {
-            OptionsView = new GridOptionsView();
+            OptionsView = new GridOptionsView { Changed = ApplyOptions };
             OptionsBehavior = new GridOptionsBehavior();
             OptionsCustomization = new GridOptionsCustomization();
             OptionsMenu = new GridOptionsMenu();
@@ -760,7 +760,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             DataGridViewColumn c = DgvColumn(column);
             if (c == null) return column.Width;
-            int w = c.GetPreferredWidth(DataGridViewAutoSizeColumnMode.AllCells, true);
+            int w = PreferredWidth(c, true);
             if (column.MaxWidth > 0) w = Math.Min(w, column.MaxWidth);
             return Math.Max(w, column.MinWidth);
         }
@@ -768,7 +768,17 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int GetColumnHeaderBestWidth(GridColumn column)
         {
             DataGridViewColumn c = DgvColumn(column);
-            return c == null ? column.Width : c.GetPreferredWidth(DataGridViewAutoSizeColumnMode.ColumnHeader, true);
+            return c == null ? column.Width : PreferredWidth(c, false);
+        }
+
+        /// <summary>The width the column's header (and its cells) need. Mono's DataGridViewColumn.GetPreferredWidth
+        /// answers 5 whatever they hold, so the cells are measured one by one.</summary>
+        private static int PreferredWidth(DataGridViewColumn c, bool cells)
+        {
+            int w = Math.Max(c.GetPreferredWidth(DataGridViewAutoSizeColumnMode.ColumnHeader, true), c.HeaderCell.PreferredSize.Width);
+            if (cells && c.DataGridView != null)
+                foreach (DataGridViewRow row in c.DataGridView.Rows) w = Math.Max(w, row.Cells[c.Index].PreferredSize.Width);
+            return w;
         }
 
         private void Dgv_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
