@@ -45,11 +45,16 @@ EOE_EXPORT void SetLocalIP(const char *ip) { (void)ip; }
 EOE_EXPORT void SetRunAfterFinish(int run) { (void)run; }
 EOE_EXPORT int SetLogFilePath(const char *path) { (void)path; return 1; }
 
-/* Reads the servo software file's chips; FALSE when it holds none or a line that is no chip. */
+/* Reads the servo software file's chips; FALSE when it holds none or a line that is no chip. The path is a Windows
+ * one (the program joins its folders with backslashes), read with '/'. */
 EOE_EXPORT int SetBurnFilePath(const char *path)
 {
-    FILE *f = path ? fopen(path, "r") : NULL;
-    char line[256];
+    char name[1024], line[256];
+    FILE *f;
+    snprintf(name, sizeof name, "%s", path ? path : "");
+    for (char *c = name; *c; c++)
+        if (*c == '\\') *c = '/';
+    f = fopen(name, "r");
     chip_count = chosen_count = 0;
     if (!f) return 0;
     while (fgets(line, sizeof line, f)) {
