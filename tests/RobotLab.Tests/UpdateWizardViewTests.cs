@@ -39,7 +39,9 @@ namespace RobotLab.Tests
             string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "servo-" + System.IO.Path.GetRandomFileName());
             System.IO.Directory.CreateDirectory(dir);
             string file = System.IO.Path.Combine(dir, "ServoSoft.bin");
-            string drive = System.IO.Path.Combine(System.AppContext.BaseDirectory, "RobotController", "ServoDrives", "127.0.0.2.txt");
+            string root = System.Environment.GetEnvironmentVariable("RobotControllerRoot");
+            System.Environment.SetEnvironmentVariable("RobotControllerRoot", dir); // the controller's folder: its drives
+            string drive = System.IO.Path.Combine(dir, "ServoDrives", "127.0.0.2.txt");
             var messages = new List<string>();
             var manager = new ServoParallelBurnManager();
             manager.MessageEvent += messages.Add;
@@ -76,8 +78,8 @@ namespace RobotLab.Tests
             finally
             {
                 manager.StopAllWorker();
+                System.Environment.SetEnvironmentVariable("RobotControllerRoot", root);
                 System.IO.Directory.Delete(dir, true);
-                System.IO.File.Delete(drive);
             }
         }
     }
