@@ -42,7 +42,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public GridView()
         {
-            OptionsView = new GridOptionsView();
+            OptionsView = new GridOptionsView { Changed = ApplyOptions };
             OptionsBehavior = new GridOptionsBehavior();
             OptionsCustomization = new GridOptionsCustomization();
             OptionsMenu = new GridOptionsMenu();
