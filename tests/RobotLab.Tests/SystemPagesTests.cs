@@ -174,10 +174,10 @@ namespace RobotLab.Tests
             var clock = new M_SYSTEMTIME();
             DataSerManage.Inst().MReadDevSysTime(ref clock);
             Assert.Equal(DateTime.Now.Date, new DateTime(clock.wYear, clock.wMonth, clock.wDay));
-            DateTime shown = (DateTime)Find<DateEdit>(time, "dateEditController").EditValue;
-            Assert.Equal(DateTime.Now.Date, shown.Date);
+            DateTime given = (DateTime)Find<DateEdit>(time, "dateEditController").EditValue;
+            Assert.Equal(DateTime.Now.Date, given.Date);
             // The controller's clock runs on from the time it was given, as the page reads it each second.
-            Assert.True(StandInReadsTests.Until(() => (DateTime)Find<DateEdit>(time, "dateEditController").EditValue > shown));
+            Assert.True(StandInReadsTests.Until(() => (DateTime)Find<DateEdit>(time, "dateEditController").EditValue > given));
 
             Control net = Page(window, "网络配置");
             Find<RadioButton>(net, "radioBtnGetUnderIp").Checked = true;
