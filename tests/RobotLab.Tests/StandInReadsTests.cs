@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.IO;
@@ -108,6 +109,55 @@ namespace RobotLab.Tests
                 Assert.Equal(new[] { "OFF", "OFF", "OFF", "ON" }, Enumerable.Range(0, 4).Select(State).ToArray());
             }
             finally { FennoRex.VirtualController.Instance.Remove("FieldBusOutputStatus/"); }
+        }
+
+        /// <summary>J24: a double click on a memory output byte's value opens the write dialog: 300 is refused there (the
+        /// click on 确定 held, the dialog open, nothing written), 5 is written, and the main window is usable again.</summary>
+        [Fact]
+        public void J24_AByteWrittenFromTheIoMonitorsDialogLeavesTheWindowUsableAndTooLargeARefused()
+        {
+            var vc = FennoRex.VirtualController.Instance;
+            vc.Remove("FieldBusOutputStatus/");
+            var clicks = new Queue<string>(new[] { "300", "5" });
+            bool openAfter300 = false;
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                MonitorOutByteWordWrite dialog = Application.OpenForms.OfType<MonitorOutByteWordWrite>().FirstOrDefault(f => f.Visible);
+                if (dialog == null) return;
+                if (clicks.Count == 1) openAfter300 = vc.Read<byte>("FieldBusOutputStatus/1601") == 0;
+                if (clicks.Count == 0) { timer.Stop(); dialog.Close(); return; }
+                var editor = TestUi.Find<TextEdit>(dialog, "textEditDecimalValue");
+                editor.Text = clicks.Dequeue();
+                editor.Focus();
+                // The mouse's press and release on 确定, as the window gets them (a press first takes the focus).
+                var ok = TestUi.Find<SimpleButton>(dialog, "simpleButtonOK");
+                var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+                foreach (int msg in new[] { 0x201, 0x202 })
+                    wndProc.Invoke(ok, new object[] { Message.Create(ok.Handle, msg, (IntPtr)(msg == 0x201 ? 1 : 0), (IntPtr)((5 << 16) | 5)) });
+            };
+            try
+            {
+                DoubleClickNode(NodeItemType.MONITOR_IO);
+                MonitorIoView view = All(_main).OfType<MonitorIoView>().Single();
+                var tree = TestUi.Find<DevExpress.XtraTreeList.TreeList>(view);
+                // From another byte node, as the value column shows after one (see the stand-in grid's columns).
+                foreach (var node in new[] { IoTypesNodeType.SlaveOutByte, IoTypesNodeType.MemoryOutByte })
+                {
+                    tree.SetFocusedNode(tree.FindNodeByKeyID((uint)node));
+                    Assert.True(Until(() => view.CurrentNodeType == node));
+                    Pump(500);
+                }
+                Assert.True(Until(() => view.CurrentNodeType == IoTypesNodeType.MemoryOutByte
+                    && view.GridControl.Grid.Columns.Contains(MonitorIoColumnHeaderStr.ValueShowName)));
+                view.MainGridView.FocusedRowHandle = 1;
+                timer.Start();
+                SystemTests.DoubleClickCell(view.GridControl, MonitorIoColumnHeaderStr.ValueShowName, 1);
+                Assert.True(openAfter300);
+                Assert.Equal(5, vc.Read<byte>("FieldBusOutputStatus/1601"));
+                Assert.True(_main.Enabled);
+            }
+            finally { timer.Dispose(); vc.Remove("FieldBusOutputStatus/"); }
         }
 
         [Fact]

@@ -34,8 +34,11 @@ namespace DevExpress.XtraEditors
             HookInner(InnerControl);
             Controls.Add(InnerControl);
             Size = new Size(100, 20);
-            // The inner control takes the focus and the tab stop; the editor itself is not selectable.
+            // The inner control takes the focus and the tab stop; the editor itself is not selectable. It is validated
+            // as the editor (HookInner): a refusal then keeps the focus there and holds the click that would leave it,
+            // which Mono forgets when the refused control is the editor, whose focus goes on to the inner control.
             SetStyle(ControlStyles.Selectable, false);
+            CausesValidation = false;
         }
 
         public event EventHandler EditValueChanged;
@@ -203,6 +206,8 @@ namespace DevExpress.XtraEditors
             if (refusedText != null && !ContainsFocus && Text == refusedText) { e.Cancel = true; return; }
             base.OnValidating(e);
             if (!e.Cancel) properties.RaiseValidating(this, e);
+            // A value the handlers refused raises InvalidValue, whose error text shows at the editor.
+            if (e.Cancel) OnInvalidValue(string.IsNullOrEmpty(ErrorText) ? "Invalid value" : ErrorText, EditValue);
             refusedText = e.Cancel ? Text : null;
         }
 
@@ -301,6 +306,8 @@ namespace DevExpress.XtraEditors
             c.DragEnter += (s, e) => OnDragEnter(e);
             c.DragOver += (s, e) => OnDragOver(e);
             c.DragDrop += (s, e) => OnDragDrop(e);
+            c.Validating += (s, e) => OnValidating(e);
+            c.Validated += (s, e) => OnValidated(e);
         }
 
         private MouseEventArgs TranslateMouse(Control c, MouseEventArgs e) =>

@@ -207,14 +207,14 @@ public class MonitorOutByteWordWrite : XtraDialogForm
         
         // 关闭窗口
         // close
-        this.Dispose(true);
+        this.Close();
     }
 
     private void simpleButtonCancel_Click(object sender, EventArgs e)
     {
         // 关闭窗口
         // close
-        this.Dispose(true);
+        this.Close();
     }
 
     private void comboBoxValueType_SelectedIndexChanged(object sender, EventArgs e)
