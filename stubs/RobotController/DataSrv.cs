@@ -31,7 +31,14 @@ public unsafe struct CDataSrvBase
     /// <summary>Stores a named setting of the data service (the same store the TConvertFunc setters write).</summary>
     public int WriteValues(string name, params object[] values)
     {
-        return FennoRex.VirtualController.Instance.Write(name, values);
+        return FennoRex.VirtualController.Instance.Write(Local(name), values);
+    }
+
+    /// <summary>The network configuration written while the client is a virtual controller's (controller type 1)
+    /// is that virtual controller's own: the real controller's stays as it was.</summary>
+    private static string Local(string name)
+    {
+        return name == "NetworkConfig" && FennoRex.VirtualController.Instance.ControllerType == 1 ? name + "[VC]" : name;
     }
 
     /// <summary>Reads part index of a named setting; ErrNotConnected when not connected.</summary>
@@ -48,7 +55,7 @@ public unsafe struct CDataSrvBase
     /// not connected.</summary>
     public int ReadLocalValue<T>(string name, int index, out T value)
     {
-        value = FennoRex.VirtualController.Instance.Read<T>(name, index);
+        value = FennoRex.VirtualController.Instance.Read<T>(Local(name), index);
         return 0;
     }
 

@@ -612,6 +612,36 @@ namespace ScintillaNET
                 _lineMarkers.Remove(line);
             else
                 _lineMarkers[line] = mask;
+            Invalidate();
+        }
+
+        /// <summary>Tints of the marked lines, by marker number (0 red, 1 yellow, 2 green, 3 blue, then again).</summary>
+        private static readonly Color[] MarkerTints = { Color.Red, Color.Yellow, Color.LimeGreen, Color.DodgerBlue };
+
+        protected override void WndProc(ref Message m)
+        {
+            base.WndProc(ref m);
+            if (m.Msg == 0x000F && _lineMarkers.Count > 0) // WM_PAINT
+                DrawMarkedLines();
+        }
+
+        /// <summary>No margin is drawn: a line that carries a marker other than the fold markers shows with its
+        /// background tinted in the colour of its lowest marker number.</summary>
+        private void DrawMarkedLines()
+        {
+            using (Graphics g = CreateGraphics())
+                foreach (var pair in _lineMarkers)
+                {
+                    uint mask = pair.Value & ~Marker.MaskFolders;
+                    if (mask == 0 || pair.Key >= LineCount)
+                        continue;
+                    int marker = 0;
+                    while ((mask & (1u << marker)) == 0)
+                        marker++;
+                    Point at = GetPositionFromCharIndex(LineStart(pair.Key));
+                    using (var brush = new SolidBrush(Color.FromArgb(96, MarkerTints[marker % MarkerTints.Length])))
+                        g.FillRectangle(brush, 0, at.Y, ClientSize.Width, Font.Height);
+                }
         }
 
         /// <summary>Takes marker <paramref name="marker"/> (-1: every marker) off every line.</summary>

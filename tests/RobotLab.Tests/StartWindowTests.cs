@@ -234,7 +234,8 @@ namespace RobotLab.Tests
         }
         /// <summary>J6 from the controller node's 虚拟控制器 entry: the wizard refuses a name with other than letters and
         /// digits and creates VC1 from the installed version; the page lists it, connecting it starts its runtime and
-        /// connects to it as the virtual controller, disconnecting closes and stops it.</summary>
+        /// connects to it as the virtual controller (the tree names it, the real controller's page closes),
+        /// disconnecting closes and stops it, and the real controller's address is its own again.</summary>
         [Fact]
         public void J6_AVirtualControllerIsCreatedWithTheWizardStartedConnectedAndStopped()
         {
@@ -245,14 +246,22 @@ namespace RobotLab.Tests
                 ("rootfs/mnt/robotcfg/InoControlConf/robotConf/initConf/motioncfg.ini", "Cycle=4"),
                 ("params/Standard/Body/ArticulatedArm_A/IR-R7-70.json", "{}"), ("params/Standard/Cabinet/CAB1.json", "{}"),
                 ("params/Standard/dspfw_mapping.list", "IR-R7-70:ArticulatedArm_A"), ("params/Standard/dsp_pf.list", "CAB1:IR-R7-70"),
-                ("params/Standard/version", "V1"), ("rootfs/robot/SystemInfo/CreateSoftLink.bat", "") })
+                ("params/Standard/version", "V1"), ("rootfs/robot/SystemInfo/CreateSoftLink.bat", "#!/bin/sh\n") })
             {
                 Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(version, file)));
                 File.WriteAllText(Path.Combine(version, file), text);
             }
+            // The script the wizard runs, as the README lays it out: executable.
+            System.Diagnostics.Process.Start("chmod", "755 " + Path.Combine(version, "rootfs/robot/SystemInfo/CreateSoftLink.bat")).WaitForExit();
             try
             {
                 Start();
+                // The real controller connected and disconnected first, its 属性 page open.
+                Controller real = ControllerManager.GetActiveController();
+                Assert.True(Wait(real.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false, true)));
+                real.DisConnectByUser();
+                real.OpenOnlyOneDocumentInTabView("RobotControllerAttrView", "控制器属性页", false);
+                Pump();
                 // The controller node's context entry, as the tree runs it on the node.
                 var tree = (Braneza.DralaRaLab.UI.Presenter.WorkstationViewPresenter)All(_main).OfType<WorkstationView>().Single().Presenter;
                 DataRow node = tree.WorkstationNodes.Select("NodeType=" + (uint)NodeItemType.ROBOT_CONTROLLER)[0];
@@ -282,8 +291,10 @@ namespace RobotLab.Tests
                 Field<SimpleButton>(view, "Btn_New").PerformClick();
                 timer.Dispose();
                 Assert.True(refused);
+                string Output() => string.Join("\n", All(_main).OfType<OutputViewV2>().SelectMany(v => All(v)).OfType<TextBoxBase>().Select(t => t.Text));
                 string store = Path.Combine(vcRoot, "Historys", "VirtualControllers.vc");
-                for (int i = 0; i < 50 && !(File.Exists(store) && File.ReadAllText(store).Contains("VC1")); i++) Pump(100);
+                for (int i = 0; i < 50 && !Output().Contains("创建虚拟控制器"); i++) Pump(100);
+                Assert.Contains("创建虚拟控制器成功", Output());
 
                 var list = Field<ComboBoxEdit>(view, "comboBox_List");
                 list.ShowPopup();
@@ -298,9 +309,17 @@ namespace RobotLab.Tests
                 Assert.True(RobotController.IsVritualController);
                 Assert.Equal("VC1", ((Braneza.DralaRaLab.BLL.ControllerManager.VirtualController)RobotController.CurrentVirtualController).DeviceName);
                 Assert.True(Field<SimpleButton>(view, "Btn_Disconnect").Enabled);
+                Pump();
+                Assert.Equal("虚拟控制器[VC1;已连接]", node["Name"]);
+                // The real controller's page closed itself: no tab holds it.
+                Assert.Empty(All(_main).OfType<RobotControllerAttrView>());
 
                 Field<SimpleButton>(view, "Btn_Disconnect").PerformClick();
                 Pump();
+                Assert.Equal("控制器[192.0.2.10;未连接]", node["Name"]);
+                real.OpenOnlyOneDocumentInTabView("RobotControllerAttrView", "控制器属性页", false);
+                Pump();
+                Assert.Equal("192.0.2.10", All(_main).OfType<RobotControllerAttrView>().Single().Ip);
                 Assert.False(controller.IsConnected());
                 Assert.False(FennoRex.VirtualControllerRuntime.ControllerRunning);
                 Assert.Null(RobotController.CurrentVirtualController);

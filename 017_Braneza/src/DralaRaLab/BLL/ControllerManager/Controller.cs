@@ -55,8 +55,16 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         public bool IsDebugging
         {
             get => _isDebugging;
-            // Turning on starts the debugger's poll of the tasks (OnDebugging), which ends when it turns off.
-            set { bool start = value && !_isDebugging; _isDebugging = value; if (start) Debugger.OnDebugging(); }
+            // Turning on starts the debugger's poll of the tasks (OnDebugging), which ends when it turns off; a change
+            // has the main window refresh its views (a point file is read-only while debugging).
+            set
+            {
+                bool changed = value != _isDebugging, start = value && !_isDebugging;
+                _isDebugging = value;
+                if (start) Debugger.OnDebugging();
+                if (changed && ServiceLocator.Instance().ContainsService<IMainViewPresenterService>())
+                    ServiceLocator.Instance().GetService<IMainViewPresenterService>().ViewShowRefresh(this, (uint)ViewShowRefreshType.Types.DebuggingStatus);
+            }
         }
         private bool _isDebugging;
 

@@ -284,7 +284,20 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         private static void MarkVirtual(VirtualController current)
         {
             RobotController.CurrentVirtualController = current;
+            RobotController.VCProjetName = current?.DeviceName;
             RobotController.IsVritualController = current != null;
+            Controller controller = ControllerManager.GetActiveController();
+            if (current == null && controller != null)
+            {
+                // The client is a real controller's again, whose address is the stored one (the virtual controller's
+                // loopback address was its own).
+                MController.GetInstance().MSetControllerType(0);
+                MController.GetInstance().MSetVCRootLocation("");
+                string ip = string.Empty;
+                ushort port = 0;
+                if (DataSerManage.Inst().MReadNetworkConfig(ref ip, ref port) == 0 && !string.IsNullOrEmpty(ip))
+                    Command.SetData(controller.PathCode, (uint)RobotControllerParaType.IP_ADDR, ip, null);
+            }
             RobotController.IsVirtualControllerDelegate?.Invoke(current != null);
         }
     }

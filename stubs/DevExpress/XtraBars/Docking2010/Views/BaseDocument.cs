@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.XtraBars.Docking2010.Views.BaseDocument (DevExpress WinForms): a document of a document
-// manager view: the hosted control, its caption, and the float window when it floats.
+// manager view: the hosted control, its caption (its Text), and the float window when it floats.
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -10,7 +10,18 @@ namespace DevExpress.XtraBars.Docking2010.Views
     {
         private string caption = "";
 
-        public Control Control { get; internal set; }
+        private Control control;
+
+        /// <summary>The hosted control; the caption follows its Text as it changes.</summary>
+        public Control Control
+        {
+            get => control;
+            internal set
+            {
+                control = value;
+                if (value != null) value.TextChanged += (s, e) => Caption = value.Text;
+            }
+        }
         internal BaseView OwnerView { get; set; }
 
         public string Caption

@@ -74,6 +74,7 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
             if (doc != null) return doc;
             doc = new Document { Control = control, OwnerView = this };
             doc.Caption = caption ?? control.Text;
+            CloseWhenDisposed(doc);
             Dock(doc);
             DocumentAdded?.Invoke(this, new DocumentEventArgs(doc));
             return doc;
@@ -88,6 +89,7 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
             {
                 doc = new Document { Control = control, OwnerView = this };
                 doc.Caption = control.Text;
+                CloseWhenDisposed(doc);
                 DocumentAdded?.Invoke(this, new DocumentEventArgs(doc));
             }
             Float(doc);
@@ -110,6 +112,10 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
             if (!control.IsDisposed) control.Dispose();
             DocumentClosed?.Invoke(this, new DocumentEventArgs(doc));
         }
+
+        /// <summary>A control that disposes itself takes its document (its tab or window) away.</summary>
+        private void CloseWhenDisposed(BaseDocument doc) =>
+            doc.Control.Disposed += (s, e) => { if (FindDocument(doc.Control) == doc) RemoveDocument(doc.Control); };
 
         /// <summary>Closes a document as its Close command does: DocumentClosing may cancel it.</summary>
         public bool CloseDocument(BaseDocument doc)
