@@ -3,7 +3,8 @@
 // CodeEditorPresenter through the view) uses it. It is a multi-line WinForms TextBox: the text,
 // positions, lines, selection, targets and search, undo/redo (with undo groups and a save point),
 // zoom and the typing events are real; markers, indicators, margins, styles, keywords, lexer and
-// fold settings are kept as state (the default style's font and colours are applied to the box).
+// fold settings are kept as state (the default style's font and colours are applied to the box; a
+// line that carries a marker is drawn tinted).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -625,22 +626,20 @@ namespace ScintillaNET
                 DrawMarkedLines();
         }
 
-        /// <summary>No margin is drawn: a line that carries a marker other than the fold markers shows with its
-        /// background tinted in the colour of its lowest marker number.</summary>
+        /// <summary>No margin is drawn: a line that carries markers other than the fold markers shows with its
+        /// background tinted in the colour of each (a breakpoint and the run line together: orange).</summary>
         private void DrawMarkedLines()
         {
             using (Graphics g = CreateGraphics())
                 foreach (var pair in _lineMarkers)
                 {
-                    uint mask = pair.Value & ~Marker.MaskFolders;
-                    if (mask == 0 || pair.Key >= LineCount)
+                    if (pair.Key >= LineCount)
                         continue;
-                    int marker = 0;
-                    while ((mask & (1u << marker)) == 0)
-                        marker++;
                     Point at = GetPositionFromCharIndex(LineStart(pair.Key));
-                    using (var brush = new SolidBrush(Color.FromArgb(96, MarkerTints[marker % MarkerTints.Length])))
-                        g.FillRectangle(brush, 0, at.Y, ClientSize.Width, Font.Height);
+                    for (int marker = 0; marker < Marker.FolderEnd; marker++)
+                        if ((pair.Value & (1u << marker)) != 0)
+                            using (var brush = new SolidBrush(Color.FromArgb(96, MarkerTints[marker % MarkerTints.Length])))
+                                g.FillRectangle(brush, 0, at.Y, ClientSize.Width, Font.Height);
                 }
         }
 

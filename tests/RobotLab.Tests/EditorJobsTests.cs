@@ -250,8 +250,9 @@ namespace RobotLab.Tests
         }
 
         /// <summary>J13: the built project synced to the controller (in teach mode, enabled); main.pro opened from
-        /// the tree, F9 on line 6; 启动 runs the main task until it stops before line 6 at the breakpoint, 逐语句
-        /// twice goes on to lines 7 and 8, 停止 holds it there and 返回起始行 brings it back to line 4.</summary>
+        /// the tree, F9 on line 6; 启动 runs the main task until it stops before line 6 at the breakpoint (the tab
+        /// is the task's), 逐语句 twice goes on to lines 7 and 8, 停止 holds it there and 返回起始行 brings it back to
+        /// line 4; P.pts opened then is read-only until 退出 (J14).</summary>
         [Fact]
         public void J13_ASyncedProgramRunsStopsAtABreakpointStepsAndStops()
         {
@@ -291,6 +292,7 @@ namespace RobotLab.Tests
                 Assert.Equal(new object[] { (byte)0, (ushort)6, "main.pro" }, new object[] { task.State, task.StartLineNum, task.StartLineProgram });
                 Pump(500);
                 Assert.True(controller.Debugger.IsAtBreakpoint);
+                Assert.Equal("main.pro[TaskID=0]", All(_main).OfType<CodeEditorView>().Single().Parent.Text);
 
                 Ribbon("barButtonStepInto_ItemPress");
                 Assert.Equal(7, MainTask(controller, t => t.StartLineNum == 7).StartLineNum);
@@ -301,6 +303,13 @@ namespace RobotLab.Tests
                 Assert.Equal(new object[] { (byte)0, (ushort)8 }, new object[] { task.State, task.StartLineNum });
                 Ribbon("barButtonTasksBackToStart_ItemClick");
                 Assert.Equal(4, MainTask(controller, t => t.StartLineNum == 4).StartLineNum);
+                // Still debugging: a point file opened now is read-only until 退出.
+                DoubleClick("P.pts");
+                GlobalRobPosVarView points = All(_main).OfType<GlobalRobPosVarView>().Single();
+                Assert.True(points.ReadOnly, "debugging");
+                Ribbon("barButtonExit_ItemClick");
+                Pump(500);
+                Assert.False(points.ReadOnly, "after 退出");
             }
             finally
             {
