@@ -306,7 +306,9 @@ namespace DevExpress.XtraEditors
             c.DragEnter += (s, e) => OnDragEnter(e);
             c.DragOver += (s, e) => OnDragOver(e);
             c.DragDrop += (s, e) => OnDragDrop(e);
-            c.Validating += (s, e) => OnValidating(e);
+            // Only while it has the focus: Mono's form close validates every child, where the product's editors
+            // that are not being left are not asked.
+            c.Validating += (s, e) => { if (c.Focused) OnValidating(e); };
             c.Validated += (s, e) => OnValidated(e);
         }
 
