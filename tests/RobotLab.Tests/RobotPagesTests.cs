@@ -223,10 +223,11 @@ namespace RobotLab.Tests
                     TestUi.Find<SimpleButton>(homing, "btnStartHoming").PerformClick();
                     Assert.Equal(1, _vc.Read<M_ST_HOMING_OPT>("HomingOpt").cmd);
                     Assert.Equal(0, _vc.Read<M_ST_HOMING_OPT>("HomingOpt").axis);
-                    Control state = TestUi.Find<Control>(homing, "labelState");
-                    for (int i = 0; i < 100 && state.Text != "回零成功"; i++) Pump(100);
+                    Control state = TestUi.Find<Control>(homing, "labelState"), zero = TestUi.Find<Control>(homing, "labelModifyZero");
+                    // The state shows before the zero it found.
+                    for (int i = 0; i < 100 && (state.Text != "回零成功" || zero.Text == ""); i++) Pump(100);
                     Assert.Equal("回零成功", state.Text);
-                    Assert.Equal("修改后零点: 4321, 0", TestUi.Find<Control>(homing, "labelModifyZero").Text);
+                    Assert.Equal("修改后零点: 4321, 0", zero.Text);
                     Assert.Equal(0, _vc.JointPos[0]);
                     TestUi.Find<SimpleButton>(homing, "btnStopHoming").PerformClick();
                     Assert.Equal(0, _vc.Read<M_ST_HOMING_OPT>("HomingOpt").cmd);
