@@ -3,7 +3,8 @@
 // CodeEditorPresenter through the view) uses it. It is a multi-line WinForms TextBox: the text,
 // positions, lines, selection, targets and search, undo/redo (with undo groups and a save point),
 // zoom and the typing events are real; markers, indicators, margins, styles, keywords, lexer and
-// fold settings are kept as state (the default style's font and colours are applied to the box).
+// fold settings are kept as state (the default style's font and colours are applied to the box; a
+// line that carries a marker is drawn tinted).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -612,6 +613,34 @@ namespace ScintillaNET
                 _lineMarkers.Remove(line);
             else
                 _lineMarkers[line] = mask;
+            Invalidate();
+        }
+
+        /// <summary>Tints of the marked lines, by marker number (0 red, 1 yellow, 2 green, 3 blue, then again).</summary>
+        private static readonly Color[] MarkerTints = { Color.Red, Color.Yellow, Color.LimeGreen, Color.DodgerBlue };
+
+        protected override void WndProc(ref Message m)
+        {
+            base.WndProc(ref m);
+            if (m.Msg == 0x000F && _lineMarkers.Count > 0) // WM_PAINT
+                DrawMarkedLines();
+        }
+
+        /// <summary>No margin is drawn: a line that carries markers other than the fold markers shows with its
+        /// background tinted in the colour of each (a breakpoint and the run line together: orange).</summary>
+        private void DrawMarkedLines()
+        {
+            using (Graphics g = CreateGraphics())
+                foreach (var pair in _lineMarkers)
+                {
+                    if (pair.Key >= LineCount)
+                        continue;
+                    Point at = GetPositionFromCharIndex(LineStart(pair.Key));
+                    for (int marker = 0; marker < Marker.FolderEnd; marker++)
+                        if ((pair.Value & (1u << marker)) != 0)
+                            using (var brush = new SolidBrush(Color.FromArgb(96, MarkerTints[marker % MarkerTints.Length])))
+                                g.FillRectangle(brush, 0, at.Y, ClientSize.Width, Font.Height);
+                }
         }
 
         /// <summary>Takes marker <paramref name="marker"/> (-1: every marker) off every line.</summary>

@@ -34,8 +34,11 @@ namespace DevExpress.XtraEditors
             HookInner(InnerControl);
             Controls.Add(InnerControl);
             Size = new Size(100, 20);
-            // The inner control takes the focus and the tab stop; the editor itself is not selectable.
+            // The inner control takes the focus and the tab stop; the editor itself is not selectable. It is validated
+            // as the editor (HookInner): a refusal then keeps the focus there and holds the click that would leave it,
+            // which Mono forgets when the refused control is the editor, whose focus goes on to the inner control.
             SetStyle(ControlStyles.Selectable, false);
+            CausesValidation = false;
         }
 
         public event EventHandler EditValueChanged;
@@ -240,7 +243,8 @@ namespace DevExpress.XtraEditors
             base.OnValidating(e);
             if (!e.Cancel) properties.RaiseValidating(this, e);
             NoteValidation(e.Cancel);
-            if (e.Cancel) ShowError(ErrorText);
+            // A value the handlers refused raises InvalidValue, whose error text shows at the editor.
+            if (e.Cancel) OnInvalidValue(string.IsNullOrEmpty(ErrorText) ? "Invalid value" : ErrorText, EditValue);
         }
 
         protected override void OnGotFocus(EventArgs e)
@@ -338,6 +342,10 @@ namespace DevExpress.XtraEditors
             c.DragEnter += (s, e) => OnDragEnter(e);
             c.DragOver += (s, e) => OnDragOver(e);
             c.DragDrop += (s, e) => OnDragDrop(e);
+            // Only while it has the focus: Mono's form close validates every child, where the product's editors
+            // that are not being left are not asked.
+            c.Validating += (s, e) => { if (c.Focused) OnValidating(e); };
+            c.Validated += (s, e) => OnValidated(e);
         }
 
         private MouseEventArgs TranslateMouse(Control c, MouseEventArgs e) =>
