@@ -785,8 +785,11 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         {
             if (IsProjectEmpty()) return true;
             if (save && Modified && !SaveData()) return false;
-            if (ServiceLocator.Instance().ContainsService<ITabbedControlViewPresenterService>())
-                ServiceLocator.Instance().GetService<ITabbedControlViewPresenterService>().CloseAllDocumnets();
+            // The project's own files' tabs close (those in its folder and below); the start page and settings stay.
+            string folder = Path.GetDirectoryName(FullName);
+            if (ServiceLocator.Instance().ContainsService<ITabbedControlViewPresenterService>() && Directory.Exists(folder))
+                foreach (string dir in Directory.GetDirectories(folder, "*", SearchOption.AllDirectories).Prepend(folder))
+                    ServiceLocator.Instance().GetService<ITabbedControlViewPresenterService>().CloseDocumentsThatMatch(dir);
             FullName = string.Empty;
             Data = new RcProjectData();
             Modified = false;
