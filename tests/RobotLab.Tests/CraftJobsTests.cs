@@ -93,7 +93,7 @@ namespace RobotLab.Tests
             File.Delete(file);
         }
 
-        /// <summary>J29 craft follow, as manager: the page floats at a size that shows its belts; belt 0 enabled, then belt 1 made the edited belt and enabled, and saved,
+        /// <summary>J29 craft follow, as manager: the page floats at a size that shows it whole; belt 0 enabled, then belt 1 made the edited belt and enabled, and saved,
         /// is what the follow-craft file on the controller holds; a third belt is refused (two at most).</summary>
         [Fact]
         public void J29_FollowBeltsEnabledReachTheController()
@@ -103,10 +103,13 @@ namespace RobotLab.Tests
             File.Delete(Path.Combine(FollowCraftResource.LocalCfgPath, FollowCraftResource.FileName));
             OpenNode(NodeItemType.CraftFollow, M_EUSER_MODE.USER_MANAGE);
             CraftFollowView view = Application.OpenForms.Cast<Form>().SelectMany(All).OfType<CraftFollowView>().Single();
-            DataGridView grid = Field<GridControl>(All(view).OfType<MainPage>().Single(), "gridControl").Grid;
-            // It floats in a window that shows the belt list whole (not at the scrolling panel's 160x160).
-            Form floating = view.FindForm();
-            Assert.True(floating.ClientRectangle.Contains(floating.RectangleToClient(grid.RectangleToScreen(grid.ClientRectangle))), floating.ClientSize.ToString());
+            MainPage page = All(view).OfType<MainPage>().Single();
+            DataGridView grid = Field<GridControl>(page, "gridControl").Grid;
+            // It floats in a window that shows the page whole (not at the scrolling panel's 160x160): the belt list
+            // and each field of the belt's groups lie within every panel around them, up to the window.
+            foreach (Control c in All(page).Where(c => c.Visible && (c is GridControl || c is TextEdit || c is LabelControl)))
+                for (Control p = c.Parent; p != null; p = p.Parent)
+                    Assert.True(p.RectangleToScreen(p.ClientRectangle).Contains(c.RectangleToScreen(c.ClientRectangle)), c.Name + " cut by " + p.Name);
             void Tick(int row, string column)
             {
                 grid.CurrentCell = grid.Rows[row].Cells[column];

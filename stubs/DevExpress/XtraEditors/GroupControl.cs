@@ -50,6 +50,17 @@ namespace DevExpress.XtraEditors
             return new Size(Math.Max(preferred.Width, MinimumSize.Width), Math.Max(preferred.Height, MinimumSize.Height));
         }
 
+        /// <summary>
+        /// A group spanning columns of a table is laid out no narrower than its content: Mono's table sizes its
+        /// columns without a control that spans them (unless it starts in the first), so the group was cut.
+        /// </summary>
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            if (AutoSize && Parent is TableLayoutPanel table && table.GetColumnSpan(this) > 1)
+                width = Math.Max(width, GetPreferredSize(Size.Empty).Width);
+            base.SetBoundsCore(x, y, width, height, specified);
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             // The caption is drawn here (in the caption font, after the image) instead of by the GroupBox.

@@ -1,5 +1,7 @@
 // Stand-in for DevExpress.XtraEditors.XtraUserControl (DevExpress WinForms): a user control over a WinForms
 // UserControl; Appearance gives its colours and font.
+using System;
+using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
@@ -16,5 +18,18 @@ namespace DevExpress.XtraEditors
 
         public AppearanceObject Appearance { get; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+
+        /// <summary>An auto-sized user control also takes in the controls of a table filling it that reach beyond
+        /// the table's measure (a group spanning its columns, see GroupControl).</summary>
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            Size size = base.GetPreferredSize(proposedSize);
+            if (AutoSize)
+                foreach (Control table in Controls)
+                    if (table is TableLayoutPanel && table.Dock == DockStyle.Fill)
+                        foreach (Control c in table.Controls)
+                            if (c.Visible) size.Width = Math.Max(size.Width, table.Left + c.Right + c.Margin.Right + Padding.Right);
+            return size;
+        }
     }
 }
