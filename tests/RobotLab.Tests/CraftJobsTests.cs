@@ -196,10 +196,15 @@ namespace RobotLab.Tests
                 {
                     CalibTests.WhileModal(() => handler(null, EventArgs.Empty), dialog =>
                     {
-                        All(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = package;
-                        All(dialog).OfType<Button>().OrderBy(b => b.Top).First().PerformClick();
+                        // The package's folder first, then its name, as the dialog may open in a virtual folder.
+                        foreach (string typed in new[] { Path.GetDirectoryName(package), Path.GetFileName(package) })
+                        {
+                            All(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = typed;
+                            All(dialog).OfType<Button>().OrderBy(b => b.Top).First().PerformClick();
+                        }
                     });
-                    for (int i = 0; i < 300 && !All(main).OfType<TextBoxBase>().Any(t => t.Text.Contains(until)); i++) Pump(100);
+                    // A package without its library waits out the loader's 19 s for the file to unlock.
+                    for (int i = 0; i < 600 && !All(main).OfType<TextBoxBase>().Any(t => t.Text.Contains(until)); i++) Pump(100);
                     Assert.Contains(All(main).OfType<TextBoxBase>(), t => t.Text.Contains(until));
                 }
                 string installed = Path.Combine(PluginManager.GetInstance().GetPluginFilePath(), id);

@@ -479,10 +479,14 @@ namespace RobotLab.Tests
                 Control page = Page(window, "系统备份与加载");
                 vc.Write("StartMode", 1, 1);
                 string backup = System.IO.Path.Combine(pc, "cfgA.cfg.bk");
+                // Each step is over when its progress shows the end, and its window (opened on its first tick, if the step
+                // took that long) was closed.
+                bool Ended(string end) => StartWindowTests.Field<ProgressView>(page, "_progressView") is ProgressView p
+                    && p.MsgInfo.StartsWith(end) && p.ParentForm?.Visible != true;
                 CalibTests.WhileModal(() =>
                 {
                     Button(page, "配置文件备份").PerformClick();
-                    Assert.True(StandInReadsTests.Until(() => System.IO.File.Exists(backup)));
+                    Assert.True(StandInReadsTests.Until(() => Ended("备份配置文件完成")));
                 }, Answer);
                 Assert.Contains("StartMode=1;1", System.IO.File.ReadAllLines(backup));
 
@@ -490,7 +494,7 @@ namespace RobotLab.Tests
                 CalibTests.WhileModal(() =>
                 {
                     Button(page, "配置文件加载").PerformClick();
-                    Assert.True(StandInReadsTests.Until(() => vc.Read<int>("StartMode") == 1));
+                    Assert.True(StandInReadsTests.Until(() => vc.Read<int>("StartMode") == 1 && Ended("加载配置文件完成")));
                 }, Answer);
 
                 var progress = StartWindowTests.Field<ProgressView>(page, "_progressView");
@@ -499,7 +503,7 @@ namespace RobotLab.Tests
                     Button(page, "恢复出厂设置").PerformClick();
                     progress = StartWindowTests.Field<ProgressView>(page, "_progressView");
                     Assert.True(StandInReadsTests.Until(() => progress != null && progress.CurrentPosition == 100));
-                    Assert.True(StandInReadsTests.Until(() => progress.MsgInfo == "系统恢复出厂设置完成,请将控制器重上电"), progress.MsgInfo);
+                    Assert.True(StandInReadsTests.Until(() => Ended("系统恢复出厂设置完成,请将控制器重上电")), progress.MsgInfo);
                 }, Answer);
                 Assert.Empty(_thrown);
             }
