@@ -188,16 +188,12 @@ namespace DevExpress.XtraEditors
             var e = new InvalidValueExceptionEventArgs(errorText, value);
             InvalidValue?.Invoke(this, e);
             // An editor already taken off its form (a grid's closed cell editor, a view being swapped out) shows nothing.
-            if (e.ExceptionMode == ExceptionMode.DisplayError) ShowError(e.ErrorText);
+            if (e.ExceptionMode == ExceptionMode.DisplayError && !string.IsNullOrEmpty(e.ErrorText) && FindForm() != null && !IsDisposed)
+            {
+                if (toolTipComponent == null) toolTipComponent = new ToolTip();
+                toolTipComponent.Show(e.ErrorText, this, 0, Height, 3000);
+            }
             return e.ExceptionMode;
-        }
-
-        /// <summary>Shows an error text under the editor for a while.</summary>
-        private void ShowError(string text)
-        {
-            if (string.IsNullOrEmpty(text) || FindForm() == null || IsDisposed) return;
-            if (toolTipComponent == null) toolTipComponent = new ToolTip();
-            toolTipComponent.Show(text, this, 0, Height, 3000);
         }
 
         /// <summary>The text the Validating handlers refused last (null once one passed).</summary>
