@@ -77,8 +77,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         private void OnConnectedChanged(object sender, System.EventArgs e)
         {
-            // Expects sender to be a boxed bool; any other sender makes the cast to bool throw.
-            var res = (bool)(sender as bool?);
+            // Expects sender to be a boxed bool; any other sender makes the cast to bool throw. The page is
+            // connected only while a virtual controller is, not the real one.
+            var res = (bool)(sender as bool?) && RobotController.IsVritualController;
             base.View.IsConnected = res;
             if (CurrentVirtualController != null)
                 CurrentVirtualController.IsConnected = res;

@@ -268,7 +268,8 @@ namespace RobotLab.Tests
         /// <summary>J6 from the controller node's 虚拟控制器 entry: the wizard refuses a name with other than letters and
         /// digits and creates VC1 from the installed version; the page lists it, connecting it starts its runtime and
         /// connects to it as the virtual controller (the tree names it, the real controller's page closes),
-        /// disconnecting closes and stops it, and the real controller's address is its own again.</summary>
+        /// disconnecting closes and stops it, and the real controller's address is its own again; the page does not show
+        /// the real controller's connection as its own.</summary>
         [Fact]
         public void J6_AVirtualControllerIsCreatedWithTheWizardStartedConnectedAndStopped()
         {
@@ -357,6 +358,11 @@ namespace RobotLab.Tests
                 Assert.False(FennoRex.VirtualControllerRuntime.ControllerRunning);
                 Assert.Null(RobotController.CurrentVirtualController);
                 Assert.True(Field<SimpleButton>(view, "Btn_Connect").Enabled);
+                // The real controller connected with the page open: the page is not connected (its 断开 is off).
+                Assert.True(Wait(real.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false, true)));
+                Pump();
+                Assert.False(Field<SimpleButton>(view, "Btn_Disconnect").Enabled);
+                real.DisConnectByUser();
             }
             finally
             {

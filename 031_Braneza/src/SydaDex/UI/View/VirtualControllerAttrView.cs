@@ -40,7 +40,7 @@ namespace Braneza.DralaRaLab.UI.View
                 Ip = vc.Ip;
                 Port = vc.Port;
             }
-            IsConnected = Controller != null && Controller.IsConnected();
+            IsConnected = Controller != null && Controller.IsConnected() && RobotController.IsVritualController;
             DoAfterDisposed();
         }
 
@@ -141,7 +141,7 @@ namespace Braneza.DralaRaLab.UI.View
 
         public void ViewShowRefresh(object controller, uint refreshType)
         {
-            IsConnected = Controller != null && Controller.IsConnected();
+            IsConnected = Controller != null && Controller.IsConnected() && RobotController.IsVritualController;
         }
 
         public void DoAfterDisposed()
