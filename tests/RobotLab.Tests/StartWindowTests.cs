@@ -164,35 +164,61 @@ namespace RobotLab.Tests
         }
 
         /// <summary>J1: a start in the folder that a live IDE holds (its process id names its flag in StartFlag/; under
-        /// Mono that process is named after the runtime) is refused with a message, and that flag stays.</summary>
+        /// Mono that process is the runtime with RobotLab.exe on its command line) is refused with a message, and that
+        /// flag stays; a flag named after a live process of another program (as after a reboot) is stale: it is deleted
+        /// and the start goes on.</summary>
         [Fact]
         public void J1_AStartInTheFolderOfALiveIdeIsRefusedAndItsFlagKept()
         {
-            string flag = null;
+            object Check()
+            {
+                // The refusal's message box is answered.
+                var timer = new Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
+                    if (box == null) return;
+                    timer.Stop();
+                    All(box).OfType<Button>().First().PerformClick();
+                };
+                timer.Start();
+                object refused = typeof(FrameMain).Assembly.GetType("Braneza.DralaRaLab.UI.View.Program").GetMethod("GetRunningProcess").Invoke(null, null);
+                timer.Dispose();
+                return refused;
+            }
+            string flags = Path.Combine(Application.StartupPath, "StartFlag");
+            Directory.CreateDirectory(flags);
             using (var other = System.Diagnostics.Process.Start("sleep", "60"))
                 try
                 {
-                    flag = Path.Combine(Application.StartupPath, "StartFlag", other.Id.ToString());
-                    Directory.CreateDirectory(Path.GetDirectoryName(flag));
+                    File.WriteAllText(Path.Combine(flags, other.Id.ToString()), "");
+                    Assert.Null(Check());
+                    Assert.Equal(new[] { System.Diagnostics.Process.GetCurrentProcess().Id.ToString() }, Directory.GetFiles(flags).Select(Path.GetFileName));
+                }
+                finally
+                {
+                    other.Kill();
+                    foreach (string file in Directory.GetFiles(flags)) File.Delete(file);
+                }
+            // Another IDE: a program named RobotLab.exe run by Mono (it waits a minute).
+            string ide = Path.Combine(Path.GetTempPath(), "ide" + Guid.NewGuid().ToString("N").Substring(0, 6), "RobotLab.exe");
+            Directory.CreateDirectory(Path.GetDirectoryName(ide));
+            Assert.Empty(new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(new System.CodeDom.Compiler.CompilerParameters { OutputAssembly = ide, GenerateExecutable = true },
+                "class P { static void Main() { System.Threading.Thread.Sleep(60000); } }").Errors);
+            string flag = null;
+            using (var other = System.Diagnostics.Process.Start("mono", ide))
+                try
+                {
+                    flag = Path.Combine(flags, other.Id.ToString());
                     File.WriteAllText(flag, "");
-                    var timer = new Timer { Interval = 200 };
-                    timer.Tick += (s, e) =>
-                    {
-                        Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
-                        if (box == null) return;
-                        timer.Stop();
-                        All(box).OfType<Button>().First().PerformClick();
-                    };
-                    timer.Start();
-                    object refused = typeof(FrameMain).Assembly.GetType("Braneza.DralaRaLab.UI.View.Program").GetMethod("GetRunningProcess").Invoke(null, null);
-                    timer.Dispose();
-                    Assert.NotNull(refused);
+                    Assert.NotNull(Check());
                     Assert.True(File.Exists(flag));
                 }
                 finally
                 {
                     other.Kill();
                     File.Delete(flag);
+                    Directory.Delete(Path.GetDirectoryName(ide), true);
                 }
         }
 

@@ -246,6 +246,23 @@ namespace Braneza.DralaRaLab.UI.View
         }
 
         /// <summary>
+        /// Whether the process has this program's file on its command line (/proc), as a copy of it run by Mono has.
+        /// </summary>
+        private static bool RunsThisProgram(Process process)
+        {
+            string exe = Path.GetFileName(typeof(Program).Assembly.Location);
+            try
+            {
+                return File.ReadAllText("/proc/" + process.Id + "/cmdline").Split('\0')
+                    .Any(arg => string.Equals(Path.GetFileName(arg), exe, StringComparison.OrdinalIgnoreCase));
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
         /// 获取已运行的实例个数
         /// </summary>
         /// <returns></returns>
@@ -280,13 +297,14 @@ namespace Braneza.DralaRaLab.UI.View
                         }
                         else
                         {
-                            // Every live process: under Mono another copy's process is named after
-                            // the runtime (mono-sgen), not after this executable.
-                            var processes = Process.GetProcesses();
+                            // This program's processes: by its name, or under Mono the runtime
+                            // (mono-sgen) with this executable on its command line.
+                            var processName = Process.GetCurrentProcess();
+                            var processes = Process.GetProcesses().Where(p => p.ProcessName == processName.ProcessName || RunsThisProgram(p));
                             List<string> prcesssIds = processes.ToList().Select(p => p.Id.ToString()).ToList();
                             // Walks flag files newest-index first: a file named after a live
-                            // process means another copy owns this folder, and any stale file
-                            // from a dead process is deleted.
+                            // process of this program means another copy owns this folder, and
+                            // any stale file from a dead process is deleted.
                             for (int i = fileNames.Count - 1; i >= 0; i--)
                             {
                                 if (prcesssIds.Exists(p => p == fileNames[i]))
