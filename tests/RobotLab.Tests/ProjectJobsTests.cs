@@ -197,8 +197,8 @@ namespace RobotLab.Tests
             Assert.False(File.Exists(Path.Combine(dir, "prog1.pro")));
         }
 
-        /// <summary>J9: two projects made in one folder get a folder each, which a build keeps (it names the project
-        /// after its folder); making the second closes the first one's editor.</summary>
+        /// <summary>J9: two projects made in one folder get a folder each, which a build keeps; making the second closes
+        /// the first one's editor.</summary>
         [Fact]
         public void J9_TwoProjectsMadeInOneFolderKeepTheirNamesAndFiles()
         {
@@ -214,6 +214,22 @@ namespace RobotLab.Tests
                 Assert.True(File.Exists(project.FullName) && File.Exists(Path.Combine(folder, name, "main.pro")));
                 Assert.True(tabs.HasName(Path.Combine(folder, name, "main.pro")));
             }
+        }
+
+        /// <summary>J9: the project renamed in the tree keeps its name through a build, and the title and the recent
+        /// list name its file as it now is.</summary>
+        [Fact]
+        public void J9_ARenamedProjectKeepsItsNameThroughABuild()
+        {
+            RcProject project = NewProject("beta");
+            string renamed = Path.Combine(project.Dir, "beta2.prj");
+            Presenter.OnWorkStationItemRename(null, new WorkstationNodeRenameEventArgs(Row(NodeItemType.PROJECT, "beta[工程]"), "beta2[工程]"));
+            _ide.Click("barButtonBuild");
+            Assert.Equal(renamed, project.FullName);
+            Assert.True(File.Exists(renamed) && HasNode(NodeItemType.PROJECT, "beta2[工程]"));
+            Assert.Equal(renamed + " - SydaDex", _main.Text);
+            Assert.Equal(renamed, IdeConfig.Data.RecentRcSolutionFullNames.Last());
+            Assert.DoesNotContain(Path.Combine(project.Dir, "beta.prj"), IdeConfig.Data.RecentRcSolutionFullNames);
         }
 
         [Fact]

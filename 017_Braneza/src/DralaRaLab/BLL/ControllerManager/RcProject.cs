@@ -647,7 +647,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         {
             if (!fullName.EndsWith(ProjectExtension, StringComparison.OrdinalIgnoreCase))
                 fullName += ProjectExtension;
-            // The project gets a folder of its own name (a build names the project after its folder).
+            // The project gets a folder of its own name.
             string name = Path.GetFileNameWithoutExtension(fullName);
             if (Path.GetFileName(Path.GetDirectoryName(fullName)) != name)
                 fullName = Path.Combine(Path.GetDirectoryName(fullName), name, Path.GetFileName(fullName));

@@ -55,18 +55,14 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         }
 
         /// <summary>
-        /// The project takes the name of its folder: a project file whose folder was renamed is
-        /// renamed after it.
+        /// The project is named after its file as it now is (a rename's): the tree, the title and
+        /// the recent lists follow it.
         /// </summary>
         public void AutoUpdateProjectName()
         {
             if (IsProjectEmpty()) return;
-            string folderName = Path.GetFileName(Dir.TrimEnd(Path.DirectorySeparatorChar));
-            if (string.IsNullOrEmpty(folderName) || folderName == ProjectName) return;
-            string fullName = Path.Combine(Dir, folderName + ProjectExtension);
-            if (File.Exists(fullName)) return;
-            File.Move(FullName, fullName);
-            FullName = fullName;
+            RefreshProramFileNodes();
+            Config.IdeConfig.ChangeSolution(FullName);
         }
 
         /// <summary>Renames the project file; throws when the name is taken.</summary>
@@ -79,8 +75,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             if (File.Exists(fullName))
                 throw new Exception(string.Format(DTOTools.GTR("工程{0}已存在"), name));
             File.Move(FullName, fullName);
+            Config.IdeConfig.ClearThisItem(FullName);
             FullName = fullName;
-            RefreshProramFileNodes();
+            AutoUpdateProjectName();
         }
 
         /// <summary>Renames a program file of the project; throws when the name is taken.</summary>
