@@ -151,8 +151,8 @@ namespace RobotLab.Tests
         /// against the IDE), packed as the code reads a package (a zip holding <name>.plugin, itself a zip of
         /// DralaRaLab/InstallConfig.json and the platform folders). One whose PluginCheck.txt is not this installation's
         /// is refused and removed; one carrying the installation's own (the file the check writes beside the program) but
-        /// not its library fails and leaves nothing behind; with it, it is installed, loaded and listed, upgraded to its
-        /// next version, and uninstalled.</summary>
+        /// not its library fails and leaves nothing behind; with it, it is installed, loaded and listed (its button opens
+        /// one captioned tab), upgraded to its next version, and uninstalled (each closes the tab).</summary>
         [Fact]
         public void J38_OwnPluginIsInstalledUpgradedAndUninstalledAndAForeignSignatureRefused()
         {
@@ -219,10 +219,23 @@ namespace RobotLab.Tests
                 Choose(presenter.OnPluginInstallAsync, Package("v3", "V4R24C3", own), id + " V4R24C3 loaded");
                 for (int i = 0; i < 100 && Listed().Length == 0; i++) Pump(100);
                 Assert.Equal(new[] { "V4R24C3" }, Listed());
+                // Its Add-Ins button, clicked twice: one tab, captioned with its name; upgrade and uninstall close it.
+                TabPage[] Tabs() => All(main).OfType<TabPage>().Where(p => All(p).Any(c => c.GetType().FullName == "Weld.WeldModule")).ToArray();
+                void Open()
+                {
+                    for (int i = 0; i < 2; i++)
+                        Field<DevExpress.XtraBars.Ribbon.RibbonPage>(main, "ribbonPagePlugin").Groups.SelectMany(g => g.ItemLinks)
+                            .Select(l => l.Item).Single(b => b.Name == id).PerformClick();
+                    Pump();
+                    Assert.Equal(id, Tabs().Single().Text);
+                }
+                Open();
 
                 view.SelectePlugins.Add(PluginManager.GetInstance().GetPluginItemBy(id));
                 Choose(presenter.OnPluginUpdate, Package("v4", "V4R24C4", own), "插件升级完成");
                 Assert.Equal(new[] { "V4R24C4" }, Listed());
+                Assert.Empty(Tabs());
+                Open();
                 Assert.Contains("V4R24C4", File.ReadAllText(Path.Combine(installed, "DralaRaLab", "InstallConfig.json")));
 
                 view.SelectePlugins.Add(PluginManager.GetInstance().GetPluginItemBy(id));
@@ -231,6 +244,7 @@ namespace RobotLab.Tests
                 Assert.Contains(All(main).OfType<TextBoxBase>(), t => t.Text.Contains(id + " V4R24C4 unloaded"));
                 Assert.False(Directory.Exists(installed));
                 Assert.Empty(Listed());
+                Assert.Empty(Tabs());
             }
             finally
             {

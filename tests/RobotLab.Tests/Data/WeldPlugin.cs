@@ -1,7 +1,8 @@
 // Test data (J38): the smallest plug-in the plug-in manager loads, compiled against the IDE. Its InstallConfig.json
 // names this class by FullName (the library is that name up to its last dot, plus "dll"). The loader builds it with
 // the Plugin and calls LoadPluginModule, which adds the plug-in to the IDE (its ribbon button and list entry), and
-// UnLoadPluginModule on uninstall and upgrade; its button opens it as a document.
+// UnLoadPluginModule on uninstall and upgrade; its button opens it as a document, built with a Plugin whose PluginName
+// and PluginText are its tab's name (by which the tab is found and closed) and caption.
 using System.Windows.Forms;
 using Braneza.DralaRaLab.BLL.PluginManager;
 
@@ -11,6 +12,8 @@ namespace Weld
     {
         public WeldModule(Plugin plugin)
         {
+            Name = plugin.PluginName;
+            Text = plugin.PluginText;
             Controls.Add(new Label { Text = plugin.PluginText, AutoSize = true });
         }
 
