@@ -300,7 +300,7 @@ namespace Braneza.DralaRaLab.UI.View
                             // This program's processes: by its name, or under Mono the runtime
                             // (mono-sgen) with this executable on its command line.
                             var processName = Process.GetCurrentProcess();
-                            var processes = Process.GetProcesses().Where(p => p.ProcessName == processName.ProcessName || RunsThisProgram(p));
+                            var processes = Process.GetProcessesByName(processName.ProcessName).Concat(Process.GetProcesses().Where(RunsThisProgram));
                             List<string> prcesssIds = processes.ToList().Select(p => p.Id.ToString()).ToList();
                             // Walks flag files newest-index first: a file named after a live
                             // process of this program means another copy owns this folder, and
