@@ -414,6 +414,7 @@ namespace FennoRex
             if (!vc.Connected) return false;
             vc.PosFormat = format;
             vc.Raise("PosFormat", format);
+            vc.Raise("Position", null);
             return true;
         }
 

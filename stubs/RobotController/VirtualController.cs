@@ -245,7 +245,8 @@ namespace FennoRex
         }
 
         /// <summary>A change of the coordinate system also changes the position format to the one of the same number
-        /// (joint 1, base 2, tool 3 shown at the flange, work object 4, world 5), so a Cartesian jog shows its position.</summary>
+        /// (joint 1, base 2, tool 3 shown at the flange, work object 4, world 5), so a Cartesian jog shows its position;
+        /// the position is reported at once in the new format.</summary>
         public void SetCoordType(int type)
         {
             CoordType = type;
@@ -253,6 +254,7 @@ namespace FennoRex
             if (type < 1 || type > 5) return;
             PosFormat = type;
             Raise("PosFormat", type);
+            Raise("Position", null);
         }
 
         /// <summary>Stores a written value set; returns 0 or ErrNotConnected.</summary>
@@ -290,9 +292,11 @@ namespace FennoRex
                 case "CtlAuthority": ControlAuthority = Convert.ToInt32(value); return true;
                 // A save of the parameters (the flag 1..10 while saving) is done at once: the flag reads 0 again.
                 case "FileSaveFlag": lock (_values) { _values["FileSaveFlag"] = new object[] { 0 }; } return true;
+                case "VisionMode": if (Convert.ToInt32(value) != 0) CutClients(); return false;
                 case "RmtIoSubMode": RmtIoSubMode = Convert.ToInt32(value); return true;
                 case "RmtIoStopEnableState": RmtIoStopEnableState = Convert.ToInt32(value); return true;
-                case "EmgeStopOn": EmergencyStop = true; Raise("EmergencyStop", true); SetErrorId(EmergencyStopAlarm); return true;
+                // An emergency stop drops the drives' enable.
+                case "EmgeStopOn": EmergencyStop = true; Raise("EmergencyStop", true); ServoEnabled = false; Raise("ServoEnabled", false); SetErrorId(EmergencyStopAlarm); return true;
                 case "EmgeStopOff": EmergencyStop = false; Raise("EmergencyStop", false); SetErrorId(0); return true;
                 case "ErrorRecordFile": WriteErrorRecord(Convert.ToString(value)); return true;
                 case "HisWarning": ClearErrorRecord(); return true;

@@ -132,6 +132,18 @@ namespace FennoRex
             return 0;
         }
 
+        /// <summary>Opening the server (VisionMode a port; 0 is client mode) cuts the client connections: their rows go.</summary>
+        private void CutClients()
+        {
+            lock (_values)
+            {
+                object[] info = _values["CommonNetStatusInfo"];
+                var rows = new List<object[]>((object[][])info[0]);
+                rows.RemoveAll(r => Convert.ToInt32(r[0]) == 0);
+                _values["CommonNetStatusInfo"] = new object[] { rows.ToArray(), info[1] };
+            }
+        }
+
         private readonly object _msgSync = new object();
         private TcpListener _msgListener;
         private Action<string> _msgReceive;
