@@ -214,6 +214,9 @@ namespace RobotLab.Tests
             {
                 coord.SelectedItem = coord.Properties.Items.Cast<object>().Single(i => i.ToString() == "基坐标");
                 StartWindowTests.Pump();
+                // The panel shows the position in the new format at once, before any jog.
+                Assert.Contains("X:" + VirtualController.Instance.CartPos[0].ToString("0.000", CultureInfo.InvariantCulture), Find<Control>(view, "labPosition").Text);
+                Assert.DoesNotContain("J1:", Find<Control>(view, "labPosition").Text);
                 Hold(StartWindowTests.All(view).OfType<SimpleButton>().Single(b => b.Text == "X+" && b.Visible), 600);
                 double x = VirtualController.Instance.CartPos[0];
                 Assert.True(x > 0);

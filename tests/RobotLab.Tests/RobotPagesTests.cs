@@ -196,11 +196,13 @@ namespace RobotLab.Tests
         /// <summary>J17 (零点设置 -> 零点校准 on a model without zero-point calibration: automatic homing, a manufacturer):
         /// J1 chosen, step 2's 下一步 enters the homing mode and opens the homing form; its start sends J1's homing
         /// start, the form shows it done with the zero found (J1 at its home position), its stop sends the stop and
-        /// leaves the homing mode for teach.</summary>
+        /// leaves the homing mode for teach; 应用 presses the emergency stop, which drops the servo enable, and writes
+        /// the zero found into the absolute zero.</summary>
         [Fact]
         public void J17_HomingOfJ1EntersTheHomingModeAndLeavesItOnStop()
         {
             int robotType = _vc.RobotType;
+            M_AXIS_DBPARAM before = null;
             _vc.RobotType = (int)M_RBTTYPE_E.RBTYPE_SIXR_B;
             try
             {
@@ -232,11 +234,21 @@ namespace RobotLab.Tests
                     TestUi.Find<SimpleButton>(homing, "btnStopHoming").PerformClick();
                     Assert.Equal(0, _vc.Read<M_ST_HOMING_OPT>("HomingOpt").cmd);
                     Assert.Equal((int)M_RunMode.RUN_MODE_TEACH, _vc.RunMode);
+                    // 应用 presses the emergency stop, which drops the drives' enable, and writes the zero found.
+                    Assert.True(_vc.ServoEnabled);
+                    before = new M_AXIS_DBPARAM();
+                    DataSerManage.Inst().MReadAbsZero(ref before);
+                    WhileModal(() => TestUi.Find<SimpleButton>(homing, "btnApply").PerformClick(), d => d.DialogResult = DialogResult.Yes);
+                    Assert.False(_vc.ServoEnabled);
+                    var absZero = new M_AXIS_DBPARAM();
+                    Assert.Equal(0, DataSerManage.Inst().MReadAbsZero(ref absZero));
+                    Assert.Equal(4321, absZero.dbValue[0]);
                 }
                 finally { homing.Close(); }
             }
             finally
             {
+                if (before != null) DataSerManage.Inst().MWriteAbsZero(before);
                 _vc.RobotType = robotType;
                 _vc.Remove("HomingSts");
                 _vc.Remove("ZeroPointCalibrateValue");

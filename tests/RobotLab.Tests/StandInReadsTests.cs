@@ -259,11 +259,13 @@ namespace RobotLab.Tests
             return (T)typeof(FrameMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_main);
         }
 
+        /// <summary>J28: two client connections made show in the list; 服务器模式 then cuts them.</summary>
         [Fact]
         public void J28_TwoClientConnectionsMadeInTheCommunicationServicesShowInItsList()
         {
             var vc = FennoRex.VirtualController.Instance;
             object[] before = { vc.Read<object[][]>("CommonNetStatusInfo"), vc.Read<ushort>("CommonNetStatusInfo", 1) };
+            bool mode = vc.Has("VisionMode");
             _controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
             vc.Write("CommonNetStatusInfo", new object[0][], (ushort)1);
             try
@@ -284,8 +286,19 @@ namespace RobotLab.Tests
                 Assert.Equal(new[] { "客户端:192.0.2.10:5001 192.0.2.20:6000 连接", "客户端:192.0.2.10:5002 192.0.2.21:6001 连接" }, Rows());
                 // The list sizes itself to its texts: no column shows "…".
                 Assert.True(Until(() => TestUi.Readable(TestUi.Find<GridControl>(client))));
+
+                // 服务器模式 chosen and confirmed: the server opens and the client connections are cut, as the IDE warns.
+                var server = TestUi.Find<RadioButton>(view, "radioServer");
+                server.Focus();
+                CalibTests.WhileModal(() => { server.PerformClick(); Pump(500); server.PerformClick(); }, d => { });
+                Assert.True(server.Checked);
+                Assert.True(Until(() => Rows().Length == 0));
             }
-            finally { vc.Write("CommonNetStatusInfo", before); }
+            finally
+            {
+                vc.Write("CommonNetStatusInfo", before);
+                if (!mode) vc.Remove("VisionMode");
+            }
         }
 
         [Fact]
