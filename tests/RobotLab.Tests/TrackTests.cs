@@ -207,6 +207,96 @@ namespace RobotLab.Tests
             }
         }
         /// <summary>
+        /// J31: the update wizard (Tool → 机器人软件更新) with a package whose servo software holds three chips, on to
+        /// 伺服模块; the controller's cabinet is read from its config file over FTP, then the page probes its default
+        /// drive addresses (none answers). The drives typed are this machine's addresses: with 127.0.0.2, 127.0.0.3 and
+        /// 127.255.255.255 (nothing answers it) ticked, 启动 burns nothing; without the last one the three chips are
+        /// burned into the two drives.
+        /// </summary>
+        [Fact]
+        public void ServoModuleBurnsTheChipsIntoTheTwoDrivesTypedThatAnswer()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "servo-" + Path.GetRandomFileName());
+            string ver = Path.Combine(dir, "pkg", "V4R24.001"), rc = Path.Combine(dir, "rc"), zip = Path.Combine(dir, "V4R24.001.zip");
+            Directory.CreateDirectory(Path.Combine(ver, "ServoDriver"));
+            Directory.CreateDirectory(rc);
+            foreach (string file in RcVerFileIntegrity.Instance.CheckList) File.WriteAllText(Path.Combine(ver, file), file);
+            File.WriteAllText(Path.Combine(ver, "version"), "sys_ver:V4R24.001;");
+            File.WriteAllText(Path.Combine(ver, "ServoDriver", "ServoSoft.bin"), "IRCB500-6LDM1,DSP,1\nIRCB500-6LDM1,FPGA,2\nIRCB500-6LDM1,ARM,3\n");
+            Assert.True(ZipHelper.Compress(Path.Combine(dir, "pkg"), zip));
+            File.WriteAllText(Path.Combine(rc, ".ftpusers"), "robot:<ftp-password>\n");
+            File.WriteAllText(Path.Combine(rc, "config"), "CH1FW:IR-R7-70.FW;\nIRCB:IRCB500-6LDM1;\n");
+            string root = Environment.GetEnvironmentVariable("RobotControllerRoot"), cwd = Environment.CurrentDirectory;
+            Environment.SetEnvironmentVariable("RobotControllerRoot", rc);
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory; // the program's folder: cmd.exe, Config/
+            WizardManager.Instance.ClearData();
+            var wizard = new MainForm(null);
+            Func<string, string[]> drive = ip => File.Exists(Path.Combine(rc, "ServoDrives", ip + ".txt")) ? File.ReadAllLines(Path.Combine(rc, "ServoDrives", ip + ".txt")) : null;
+            bool Until(Func<bool> done) { for (int i = 0; i < 600 && !done(); i++) StartWindowTests.Pump(100); return done(); }
+            try
+            {
+                wizard.Show();
+                Application.DoEvents();
+                Control pagePanel = All(wizard).First(c => c.Name == "pagePanel");
+                Find<SimpleButton>(wizard, "下一步").PerformClick();
+                Application.DoEvents();
+                ServoPageView page = null;
+                CalibTests.WhileModal(() =>
+                {
+                    // The package chosen (the package holds no robot parameters: go on), then 伺服模块.
+                    TestUi.Find<TextEdit>(pagePanel.Controls.OfType<VersionSelectPageView>().Single(), "textEditSoft").EditValue = zip;
+                    Assert.True(Until(() => pagePanel.Controls.OfType<RangeSelectPageView>().Any()));
+                    Control servo = All(pagePanel).First(c => c.Text == "伺服模块");
+                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(servo, new object[] { EventArgs.Empty });
+                    Assert.True(Until(() => (page = pagePanel.Controls.OfType<ServoPageView>().SingleOrDefault()) != null));
+                    // The default drives probed: none answers.
+                    Assert.True(Until(() => All(page).OfType<ListBox>().Single().Items.Contains("烧录文件解析完成") && !page.Sv0Enable && !page.Sv1Enable));
+                    StartWindowTests.Pump(1000);
+                }, dialog =>
+                {
+                    // The controller whose cabinet is read: the stand-in's address.
+                    if (!(dialog is GetRobotTypeFromRcForm)) return;
+                    TestUi.Find<TextEdit>(dialog).Text = "192.0.2.10";
+                    All(dialog).OfType<SimpleButton>().Single(b => b.Text == "读取").PerformClick();
+                });
+
+                foreach (var (i, ip) in new[] { (0, "127.0.0.2"), (1, "127.0.0.3"), (2, "127.255.255.255") })
+                {
+                    TestUi.Find<TextEdit>(page, "_targetIp" + i + "_textEdit").Text = ip;
+                    TestUi.Find<CheckEdit>(page, "_targetIp" + i + "_checkBox").Checked = true;
+                }
+                SimpleButton start = TestUi.Find<SimpleButton>(page, "BurnStart_button");
+                CalibTests.WhileModal(() => start.PerformClick(), dialog => { });
+                Assert.Null(drive("127.0.0.2"));
+
+                page.Sv2Enable = false;
+                CalibTests.WhileModal(() =>
+                {
+                    start.PerformClick();
+                    Assert.True(Until(() => drive("127.0.0.3")?.Length == 3));
+                }, dialog =>
+                {
+                    // The local address the burn goes out from.
+                    if (TestUi.Find<ListBox>(dialog) == null) return;
+                    TestUi.Find<ListBox>(dialog).SelectedIndex = 0;
+                    dialog.DialogResult = DialogResult.OK;
+                });
+                var chips = new[] { "1,DSP,IRCB500-6LDM1", "2,FPGA,IRCB500-6LDM1", "3,ARM,IRCB500-6LDM1" };
+                Assert.Equal(chips, drive("127.0.0.2"));
+                Assert.Equal(chips, drive("127.0.0.3"));
+            }
+            finally
+            {
+                wizard.Close();
+                wizard.Dispose();
+                WizardManager.Instance.ClearData();
+                Environment.SetEnvironmentVariable("RobotControllerRoot", root);
+                Environment.CurrentDirectory = cwd;
+                Directory.Delete(dir, true);
+            }
+        }
+
+        /// <summary>
         /// J31: the update wizard (Tool → 机器人软件更新) opens on its start page with no way back; 下一步 goes on
         /// to the version selection, and 上一步 from there back to the start.
         /// </summary>
