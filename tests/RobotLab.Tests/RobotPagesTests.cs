@@ -117,6 +117,9 @@ namespace RobotLab.Tests
             grid.InvalidValueException += (s, e) => { refused = e.ErrorText; e.ExceptionMode = DevExpress.XtraEditors.Controls.ExceptionMode.NoAction; };
             Type(grid, 2, "3000000000");
             Assert.Equal("[-2147483648, 2147483647]", refused);
+            // The refused editor keeps its row until it is cancelled.
+            grid.FocusedRowHandle = 3;
+            Assert.Equal(2, grid.FocusedRowHandle);
             grid.HideEditor();
 
             // Outside emergency stop the page aborts the save.
@@ -454,7 +457,7 @@ namespace RobotLab.Tests
         }
 
         /// <summary>J19 (运动参数 -> 碰撞检测): on a controller whose collision records are new (trigger action 0, which the
-        /// page does not list), J1's switch and J2's sensitivity are saved, J3's typed 500 is taken as 50; with 立即回退 a retreat of 150 mm is refused
+        /// page does not list), J1's switch and J2's sensitivity are saved, J1's 20 (below 25) refused, J3's typed 500 is taken as 50; with 立即回退 a retreat of 150 mm is refused
         /// (5-100 mm) and 20 mm saved; 刷新 shows what the controller holds.</summary>
         [Fact]
         public void J19_CollisionSwitchAndSensitivitySavedAndARetreatBeyondTheRangeRefused()
@@ -468,7 +471,17 @@ namespace RobotLab.Tests
             GridView grid = Field<GridView>(sub, "teachGridView");
             grid.SetRowCellValue(0, CrashDetectionDataStr.SwitchSts, true);
             Type(grid, 1, "150.5", CrashDetectionDataStr.Sensitivity);
-            // J3's 500 typed key by key: the mask (25-300) refuses the last 0.
+            // J1's 20 (which could still grow into 200) is refused when its cell closes: the mask does not match it whole.
+            bool below = false;
+            grid.InvalidValueException += (s, e) => { below = true; e.ExceptionMode = DevExpress.XtraEditors.Controls.ExceptionMode.NoAction; };
+            grid.FocusedRowHandle = 0;
+            grid.ShowEditor();
+            ((TextEdit)grid.ActiveEditor).SelectAll();
+            TestUi.TypeKeys((TextEdit)grid.ActiveEditor, "20");
+            grid.CloseEditor();
+            Assert.True(below);
+            grid.HideEditor();
+            // J3's 500 typed key by key: the mask (25-300) refuses the last 0, and 50 passes (its "." forced).
             grid.FocusedRowHandle = 2;
             grid.ShowEditor();
             ((TextEdit)grid.ActiveEditor).SelectAll();
@@ -479,6 +492,7 @@ namespace RobotLab.Tests
             Assert.Equal(0, DataSerManage.Inst().MReadColDetectPara_Teach(ref teach));
             Assert.Equal(new byte[] { 1, 0 }, teach.iActive.Take(2).ToArray());
             Assert.Equal(150.5, teach.dDegree[1]);
+            Assert.NotEqual(20, teach.dDegree[0]);
             Assert.Equal(50, teach.dDegree[2]);
             int retreat = teach.i32CollDict;
 

@@ -1,7 +1,8 @@
 // Stand-in for DevExpress.XtraEditors.Mask.MaskProperties (DevExpress WinForms): the input mask of a text editor.
-// Numeric masks ("f3", "d", "n0", ...) accept a number; RegEx masks accept text that the whole expression matches,
-// except that a numeric format given as the expression ("d", "########0.000") is taken as that numeric mask; a text
-// typed into a RegEx mask must still be able to grow into a match (CanGrowToMatch).
+// Numeric masks ("f3", "d", "n0", ...) accept a number; RegEx masks accept text that the whole expression matches
+// once the characters it forces next are added, except that a numeric format given as the expression ("d",
+// "########0.000") is taken as that numeric mask; a text typed into a RegEx mask must still be able to grow into a
+// match (CanGrowToMatch).
 using System;
 using System.Globalization;
 using System.Linq;
@@ -42,7 +43,18 @@ namespace DevExpress.XtraEditors.Mask
                 if (string.IsNullOrEmpty(EditMask)) return true;
                 if (Regex.IsMatch(EditMask, @"^(d|#*0*(\.0+)?)$"))
                     return new MaskProperties { MaskType = MaskType.Numeric, EditMask = EditMask }.IsMatch(text);
-                try { return Regex.IsMatch(text, "^(?:" + EditMask + ")$"); }
+                try
+                {
+                    // The characters the mask forces next are completed first ("120" of "\d{3}\.\d*" is "120.").
+                    for (int n = 0; n < 16; n++)
+                    {
+                        if (Regex.IsMatch(text, "^(?:" + EditMask + ")$")) return true;
+                        var forced = Enumerable.Range(32, 95).Select(c => text + (char)c).Where(t => RegexPrefix.CanGrowToMatch(EditMask, t)).Take(2).ToList();
+                        if (AutoComplete == AutoCompleteType.None || forced.Count != 1) return false;
+                        text = forced[0];
+                    }
+                    return false;
+                }
                 catch (ArgumentException) { return true; }
             }
             return true;

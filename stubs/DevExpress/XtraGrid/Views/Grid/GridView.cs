@@ -142,6 +142,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             dgv = grid.Grid;
             dgv.CellFormatting += Dgv_CellFormatting;
             dgv.CellBeginEdit += Dgv_CellBeginEdit;
+            dgv.GotFocus += Dgv_GotFocus;
             dgv.EditingControlShowing += Dgv_EditingControlShowing;
             dgv.CellEndEdit += Dgv_CellEndEdit;
             dgv.CellValidating += Dgv_CellValidating;
@@ -176,6 +177,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             HideEditor();
             dgv.CellFormatting -= Dgv_CellFormatting;
             dgv.CellBeginEdit -= Dgv_CellBeginEdit;
+            dgv.GotFocus -= Dgv_GotFocus;
             dgv.EditingControlShowing -= Dgv_EditingControlShowing;
             dgv.CellEndEdit -= Dgv_CellEndEdit;
             dgv.CellValidating -= Dgv_CellValidating;
@@ -615,8 +617,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             set
             {
-                if (dgv == null || !IsValidRowHandle(value)) return;
-                FocusRow(value);
+                if (dgv == null || !IsValidRowHandle(value) || !FocusRow(value)) return;
                 if (!OptionsSelection.MultiSelect)
                 {
                     dgv.ClearSelection();
@@ -626,14 +627,17 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
-        private void FocusRow(int rowHandle)
+        /// <summary>Moves the focus to the row; false while a refused value keeps its editor open on another row.</summary>
+        private bool FocusRow(int rowHandle)
         {
             if (activeEditor != null && editorRow != rowHandle) CloseEditor();
+            if (activeEditor != null && editorRow != rowHandle) return false;
             DataGridViewColumn c = DgvColumn(FocusedColumnCore()) ?? dgv.Columns.Cast<DataGridViewColumn>().FirstOrDefault(x => x.Visible);
-            if (c == null) { lastFocusedRow = rowHandle; return; }
+            if (c == null) { lastFocusedRow = rowHandle; return true; }
             try { dgv.CurrentCell = dgv.Rows[rowHandle].Cells[c.Index]; }
             catch (Exception ex) when (ex is InvalidOperationException || ex is ArgumentException) { }
             lastFocusedRow = rowHandle;
+            return true;
         }
 
         private GridColumn FocusedColumnCore()
@@ -680,7 +684,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
-        private void Dgv_CurrentCellChanged(object sender, EventArgs e) => CheckFocusChange();
+        private void Dgv_CurrentCellChanged(object sender, EventArgs e)
+        {
+            // Mono's grid moves on a click without validating: the row of a refused value is not left.
+            if (activeEditor != null && reportedInvalid != null && dgv.CurrentCell != null && dgv.CurrentCell.RowIndex != editorRow)
+                dgv.CurrentCell = dgv.Rows[editorRow].Cells[DgvColumn(editorColumn).Index];
+            CheckFocusChange();
+        }
 
 
         public RowVisibleState IsRowVisible(int rowHandle)
@@ -983,6 +993,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         private void Dgv_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
             GridColumn col = ColumnOf(e.ColumnIndex);
+            // A refused value keeps its editor open (and the focus) until it is fixed or cancelled.
+            if (activeEditor != null) CloseEditor();
+            if (activeEditor != null) { e.Cancel = true; activeEditor.Focus(); return; }
             if (!CanEdit(col) || !IsValidRowHandle(e.RowIndex)) { e.Cancel = true; return; }
             var showing = new CancelEventArgs();
             ShowingEditor?.Invoke(this, showing);
@@ -1022,7 +1035,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void ActiveEditor_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Enter) { CloseEditor(); dgv?.Focus(); e.Handled = true; }
+            if (e.KeyCode == Keys.Enter) { CloseEditor(); if (activeEditor == null) dgv?.Focus(); e.Handled = true; }
             else if (e.KeyCode == Keys.Escape) { HideEditor(); dgv?.Focus(); e.Handled = true; }
             else KeyDown?.Invoke(this, e);
         }
@@ -1041,13 +1054,16 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (activeEditor == null) return true;
             var a = new BaseContainerValidateEditorEventArgs(activeEditor.EditValue);
-            ValidatingEditor?.Invoke(this, a);
+            // Text typed that the editor's mask does not match whole is refused, as when a text editor is left.
+            if (activeEditor is TextEdit text && text.IsModified && !text.Properties.Mask.IsMatch(text.Text)) a.Valid = false;
+            else ValidatingEditor?.Invoke(this, a);
             if (!a.Valid)
             {
                 // Reported once for the value typed: the editor stays open on it, and focus coming back from the
-                // error box leaves it again without a second report.
-                if (!Equals(reportedInvalid, a.Value)) ReportInvalidValue(a.ErrorText, a.Value);
+                // error box (or a layout while it shows, which closes the editor again) leaves it without a second report.
+                bool report = !Equals(reportedInvalid, a.Value);
                 reportedInvalid = a.Value;
+                if (report) ReportInvalidValue(a.ErrorText, a.Value);
                 return false;
             }
             reportedInvalid = null;
@@ -1084,9 +1100,19 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (a.ExceptionMode == ExceptionMode.DisplayError)
             {
                 reportingInvalid = true;
-                try { MessageBox.Show(GridControl?.FindForm(), a.ErrorText, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); }
+                Form form = GridControl?.FindForm();
+                try { MessageBox.Show(form, a.ErrorText, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); }
                 finally { reportingInvalid = false; }
+                // The editor gets the focus back (the form's activation gives it to the grid, see Dgv_GotFocus).
+                if (form != null && form.IsHandleCreated) form.BeginInvoke((Action)(() => activeEditor?.Focus()));
             }
+        }
+
+        /// <summary>The editor of a refused value keeps the focus (a click, or the form's activation after the box, gives
+        /// it to the grid), so that Escape cancels it.</summary>
+        private void Dgv_GotFocus(object sender, EventArgs e)
+        {
+            if (activeEditor != null && reportedInvalid != null) activeEditor.Focus();
         }
 
         private void Dgv_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e) =>
