@@ -107,9 +107,13 @@ namespace RobotLab.Tests
             DataGridView grid = Field<GridControl>(page, "gridControl").Grid;
             // It floats in a window that shows the page whole (not at the scrolling panel's 160x160): the belt list
             // and each field of the belt's groups lie within every panel around them, up to the window.
-            foreach (Control c in All(page).Where(c => c.Visible && (c is GridControl || c is TextEdit || c is LabelControl)))
-                for (Control p = c.Parent; p != null; p = p.Parent)
-                    Assert.True(p.RectangleToScreen(p.ClientRectangle).Contains(c.RectangleToScreen(c.ClientRectangle)), c.Name + " cut by " + p.Name);
+            void Whole(Control shown)
+            {
+                foreach (Control c in All(shown).Where(c => c.Visible && (c is GridControl || c is TextEdit || c is LabelControl || c is SimpleButton)))
+                    for (Control p = c.Parent; p != null; p = p.Parent)
+                        Assert.True(p.RectangleToScreen(p.ClientRectangle).Contains(c.RectangleToScreen(c.ClientRectangle)), c.Name + " cut by " + p.Name);
+            }
+            Whole(page);
             void Tick(int row, string column)
             {
                 grid.CurrentCell = grid.Rows[row].Cells[column];
@@ -131,6 +135,9 @@ namespace RobotLab.Tests
             Assert.Equal(0, MFollowCraftFile.FromFile(file, ref read, ref info));
             Assert.Equal(new[] { true, true, false, false }, read.CoorCfgList.Take(4).Select(c => c.IsEnable).ToArray());
             File.Delete(file);
+            // 参数设置: step 1 (基本参数设置) shows whole, its step list and 下一步 too.
+            CalibTests.WhileModal(() => Field<SimpleButton>(page, "btnSetParam").PerformClick(), f => { });
+            Whole(All(view).OfType<SubPageMgr>().Single(s => s.Visible));
         }
 
         /// <summary>J32, as manager: 工具 -> 机型数据管理 -> 机型参数导入 is refused, as the build has it: its model
