@@ -193,6 +193,37 @@ namespace RobotLab.Tests
             Assert.Equal(Fields(grid), Columns(grid));
         }
 
+        /// <summary>J24: DA[02] typed 25 (beyond 0-20 mA) is refused and nothing written; its editor stays on its row,
+        /// keeping the focus, while another row or cell is chosen, and Escape leaves no trace of it.</summary>
+        [Fact]
+        public void J24_ADaValueBeyondItsRangeKeepsItsEditorUntilEscape()
+        {
+            DoubleClickNode(NodeItemType.MONITOR_AD);
+            MonitorAdView ad = All(_main).OfType<MonitorAdView>().Single();
+            ad.CurrentNodeId = (uint)ad_da_type_def.AD_DA_TYPE_DA_DATA;
+            Pump(500);
+            GridControl grid = TestUi.Find<GridControl>(ad);
+            var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+            string refused = null;
+            view.InvalidValueException += (s, e) => { refused = e.ErrorText; e.ExceptionMode = DevExpress.XtraEditors.Controls.ExceptionMode.NoAction; };
+            view.FocusedRowHandle = 2;
+            view.FocusedColumn = view.Columns[MonitorAdPresenter.ValueName];
+            view.ShowEditor();
+            BaseEdit editor = view.ActiveEditor;
+            editor.Text = "25";
+            view.CloseEditor();
+            Assert.Equal("请输入范围内的值", refused);
+            view.FocusedRowHandle = 0;
+            grid.Grid.CurrentCell = grid.Grid.Rows[1].Cells[MonitorAdPresenter.ValueName];
+            view.ShowEditor();
+            Assert.Equal(2, view.FocusedRowHandle);
+            Assert.Same(editor, view.ActiveEditor);
+            editor.GetType().GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { new KeyEventArgs(Keys.Escape) });
+            Assert.Null(view.ActiveEditor);
+            Assert.Empty(grid.Grid.Controls.OfType<BaseEdit>());
+            Assert.Equal("0.000", view.GetRowCellValue(2, MonitorAdPresenter.ValueName));
+        }
+
         [Fact]
         public void J36_AnEmergencyStopShowsInTheAlarmHistoryAndClearingEmptiesIt()
         {
@@ -210,6 +241,14 @@ namespace RobotLab.Tests
             BindingList<WarnLogData> List() => (BindingList<WarnLogData>)grid.DataSource;
             Assert.True(Until(() => List()?.Count == 2));
             Assert.Equal(new[] { "0x0001", "0x0001" }, List().Select(d => d.ID).ToArray());
+            // A row double-clicked shows its detail: the markup's line breaks, no tags.
+            typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grid.Grid, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 5, 30, 0) });
+            var detail = (Control)typeof(WarnLogView).GetProperty("FlyoutPanel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(All(_main).OfType<WarnLogView>().Single());
+            string shown = TestUi.Find<LabelControl>(detail).Text;
+            Assert.StartsWith("错误码：\n0x0001\n描述：\n", shown);
+            Assert.DoesNotContain("<", shown);
+            ((DevExpress.Utils.FlyoutPanel)detail).HidePopup();
 
             // Clearing asks first: "No" keeps the history, "Yes" clears it at the controller.
             foreach (string answer in new[] { "No", "Yes" })
@@ -238,7 +277,7 @@ namespace RobotLab.Tests
             OperationLogView log = All(_main).OfType<OperationLogView>().Single();
             var flyout = (Control)typeof(OperationLogView).GetProperty("FlyoutPanel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(log);
             CalendarView calendar = flyout.Controls.OfType<CalendarView>().Last();
-            Control popup = flyout.Parent;
+            Control popup = flyout.Parent.Parent;
             Assert.True(popup.Visible);
             Assert.True(popup.RectangleToScreen(popup.ClientRectangle).Contains(calendar.RectangleToScreen(calendar.ClientRectangle)));
             // Its Today loads today's operations from the day's file, that one among them.
@@ -247,8 +286,11 @@ namespace RobotLab.Tests
                 .Invoke(days, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, days.Height - 2, 0) });
             var operations = (BindingList<OperationLogData>)TestUi.Find<GridControl>(log).DataSource;
             Assert.Contains(operations, o => o.Description.EndsWith("点击 功能区->设置") && string.CompareOrdinal(o.Time, since) >= 0);
-            popup.Dispose();
-            flyout.Dispose();
+            // Closed, its drop-down and host are disposed here (finalized, the host disposed the calendar off the UI
+            // thread, which threw), the panel kept for the next date.
+            ((DevExpress.Utils.FlyoutPanel)flyout).HidePopup();
+            Assert.True(popup.IsDisposed);
+            Assert.False(flyout.IsDisposed);
             // The emergency stop is released again.
             Invoke(panel, "emergencyStopState_Click", null, EventArgs.Empty);
             Assert.Equal(0, vc.ErrorId);

@@ -1,5 +1,6 @@
 // Stand-in for DevExpress.Utils.FlyoutPanel (DevExpress WinForms): a panel that pops up next to its owner control
-// (ShowPopup/HidePopup). Shown in a ToolStripDropDown, which closes on an outer click when Options say so.
+// (ShowPopup/HidePopup). Shown in a ToolStripDropDown, which closes on an outer click when Options say so, and is
+// disposed with its host once closed.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -38,13 +39,20 @@ namespace DevExpress.Utils
             // In the popup the panel fills its host; where it stood before does not move it inside.
             Location = Point.Empty;
             Visible = true;
-            var host = new ToolStripControlHost(this) { AutoSize = false, Size = Size, Margin = Padding.Empty, Padding = Padding.Empty };
+            // The host holds the panel in a holder of its own: disposing the host disposes what it holds.
+            var holder = new Panel { Size = Size };
+            holder.Controls.Add(this);
+            var host = new ToolStripControlHost(holder) { AutoSize = false, Size = Size, Margin = Padding.Empty, Padding = Padding.Empty };
             dropDown = new ToolStripDropDown { AutoClose = Options.CloseOnOuterClick, Padding = Padding.Empty, DropShadowEnabled = false };
             dropDown.Items.Add(host);
             ToolStripDropDown shown = dropDown;
             shown.Closed += (s, e) =>
             {
                 shown.Items.Clear();
+                // Host and drop-down are disposed here, on the UI thread (finalized, the host disposed the panel).
+                holder.Controls.Remove(this);
+                host.Dispose();
+                shown.Dispose();
                 if (dropDown == shown) dropDown = null;
                 Hidden?.Invoke(this, EventArgs.Empty);
             };

@@ -1,8 +1,9 @@
 // Stand-in for DevExpress.XtraEditors.LabelControl (DevExpress WinForms): a label over a WinForms Label. Appearance
 // (colours, font, alignment, wrapping) is applied to the label; AutoSizeMode sizes it horizontally (default),
-// vertically (wrapping at the current width) or not at all.
+// vertically (wrapping at the current width) or not at all. With AllowHtmlString the text shows without its tags.
 using System;
 using System.Drawing;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
@@ -16,6 +17,8 @@ namespace DevExpress.XtraEditors
         private bool lineVisible;
         private string toolTip;
         private ToolTip toolTipComponent;
+        private bool allowHtmlString;
+        private string markup;
 
         public LabelControl()
         {
@@ -28,7 +31,23 @@ namespace DevExpress.XtraEditors
 
         public AppearanceObject Appearance { get; }
         public AppearanceObject AppearanceDisabled { get; }
-        public bool AllowHtmlString { get; set; }
+
+        /// <summary>With it the label shows its text without the markup's tags, each &lt;br&gt; as a line break.</summary>
+        public bool AllowHtmlString
+        {
+            get => allowHtmlString;
+            set { allowHtmlString = value; if (markup != null) Text = markup; }
+        }
+
+        /// <summary>Reads back the text shown.</summary>
+        public override string Text
+        {
+            set
+            {
+                markup = value;
+                base.Text = allowHtmlString && value != null ? Regex.Replace(Regex.Replace(value, @"<br\s*/?>", "\n", RegexOptions.IgnoreCase), "<[^>]*>", "") : value;
+            }
+        }
 
         public LabelAutoSizeMode AutoSizeMode
         {
