@@ -206,6 +206,7 @@ namespace RobotLab.Tests
                 Directory.Delete(dir, true);
             }
         }
+
         /// <summary>
         /// J31: the update wizard (Tool → 机器人软件更新) with a package whose servo software holds three chips, on to
         /// 伺服模块; the controller's cabinet is read from its config file over FTP, then the page probes its default
