@@ -39,7 +39,8 @@ namespace DevExpress.XtraEditors
             set { allowHtmlString = value; if (markup != null) Text = markup; }
         }
 
-        /// <summary>Reads back the text shown.</summary>
+        /// <summary>Keeps the text given, to show again when AllowHtmlString changes; shows it (and reads it back)
+        /// without the tags when AllowHtmlString is set.</summary>
         public override string Text
         {
             set
