@@ -72,6 +72,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // Lets RobotController call back here to reset the connection state when the
             // controller service is closed or fails to reconnect.
             RobotController.VirtualControllerReConnectDelegate = new Action<object, bool>(OnNotitfyCloseVirtualControllerServiceAsync);
+            // The tree's 断开 hands the current virtual controller here, to be closed as this page's 断开 closes it.
+            RobotController.NotifyDeviceUpdateState = new Action<object>(DisconncteController);
             if (base.View.Controller != null) base.View.Controller.ConnectedStatusChanged += OnConnectedChanged;
         }
 

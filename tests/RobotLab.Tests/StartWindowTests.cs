@@ -295,7 +295,8 @@ namespace RobotLab.Tests
         /// digits and creates VC1 from the installed version; the page lists it, connecting it starts its runtime and
         /// connects to it as the virtual controller (the tree names it, the real controller's page closes),
         /// disconnecting closes and stops it, and the real controller's address is its own again; the page does not show
-        /// the real controller's connection as its own.</summary>
+        /// the real controller's connection as its own. The tree's 断开 stops it as well, and the real controller's items and
+        /// address are back.</summary>
         [Fact]
         public void J6_AVirtualControllerIsCreatedWithTheWizardStartedConnectedAndStopped()
         {
@@ -325,9 +326,13 @@ namespace RobotLab.Tests
                 // The controller node's context entry, as the tree runs it on the node.
                 var tree = (Braneza.DralaRaLab.UI.Presenter.WorkstationViewPresenter)All(_main).OfType<WorkstationView>().Single().Presenter;
                 DataRow node = tree.WorkstationNodes.Select("NodeType=" + (uint)NodeItemType.ROBOT_CONTROLLER)[0];
-                var entry = new ControllerContextManager(ControllerManager.GetActiveController()).GetOperation()["虚拟控制器"];
-                tree.OnExecuteWorkstationContext(null, new Braneza.DralaRaLab.BLL.EventArgs.WorkstationContextEventArgs(entry, tree.WorkstationNodes.Rows.IndexOf(node)));
-                Pump();
+                void Menu(string entry)
+                {
+                    var context = new ControllerContextManager(ControllerManager.GetActiveController()).GetOperation()[entry];
+                    tree.OnExecuteWorkstationContext(null, new Braneza.DralaRaLab.BLL.EventArgs.WorkstationContextEventArgs(context, tree.WorkstationNodes.Rows.IndexOf(node)));
+                    Pump();
+                }
+                Menu("虚拟控制器");
                 VirtualControllerAttrView view = All(_main).OfType<VirtualControllerAttrView>().Single();
                 Field<SimpleButton>(view, "Btn_Connect").PerformClick();
                 Assert.Equal("请选择虚拟控制器", Field<LabelControl>(view, "label_Msg").Text);
@@ -388,6 +393,22 @@ namespace RobotLab.Tests
                 Assert.True(Wait(real.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false, true)));
                 Pump();
                 Assert.False(Field<SimpleButton>(view, "Btn_Disconnect").Enabled);
+                real.DisConnectByUser();
+
+                // Started again from the page and stopped with the tree's 断开: the runtime stops, the real controller's
+                // items show again, and the tree's 连接 reaches the real controller.
+                ServiceLocator.Instance().GetService<ITabbedControlViewPresenterService>().SetDocumentActivate(view.Name);
+                Field<SimpleButton>(view, "Btn_Connect").PerformClick();
+                for (int i = 0; i < 400 && !(controller.IsConnected() && RobotController.IsVritualController); i++) Pump(100);
+                Assert.True(RobotController.IsVritualController);
+                Menu("断开");
+                Assert.False(FennoRex.VirtualControllerRuntime.ControllerRunning || RobotController.IsVritualController);
+                Assert.True(Field<DevExpress.XtraBars.Ribbon.RibbonPage>(_main, "ribbonPagePHM").Visible);
+                Assert.Single(tree.WorkstationNodes.Select("NodeType=" + (uint)NodeItemType.SYS_RESOURCE));
+                Assert.Equal("控制器[192.0.2.10;未连接]", node["Name"]);
+                Menu("连接");
+                for (int i = 0; i < 50 && !controller.IsConnected(); i++) Pump(100);
+                Assert.Equal("控制器[192.0.2.10;已连接]", node["Name"]);
                 real.DisConnectByUser();
             }
             finally
