@@ -296,7 +296,7 @@ namespace RobotLab.Tests
         /// connects to it as the virtual controller (the tree names it, the real controller's page closes),
         /// disconnecting closes and stops it, and the real controller's address is its own again; the page does not show
         /// the real controller's connection as its own. The tree's 断开 stops it as well, and the real controller's items and
-        /// address are back.</summary>
+        /// address are back. A runtime left running is asked about above the waiting window.</summary>
         [Fact]
         public void J6_AVirtualControllerIsCreatedWithTheWizardStartedConnectedAndStopped()
         {
@@ -410,6 +410,29 @@ namespace RobotLab.Tests
                 for (int i = 0; i < 50 && !controller.IsConnected(); i++) Pump(100);
                 Assert.Equal("控制器[192.0.2.10;已连接]", node["Name"]);
                 real.DisConnectByUser();
+
+                // A runtime left running: 连接 asks whether to close it while the waiting window shows, and the question
+                // is above it (no other window shown stays on top); Cancel leaves it alone.
+                var vc1 = ((Braneza.DralaRaLab.UI.Presenter.RobotVirtualControllerAttrPresenter)view.Presenter).CurrentVirtualController;
+                Assert.True(FennoRex.VirtualControllerRuntime.Start(vc1.SystemPath + "\\usr\\lib\\" + vc1.ControllerExeName));
+                bool above = false;
+                var question = new Timer { Interval = 300 };
+                question.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().ToList().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
+                    if (box == null) return;
+                    question.Stop();
+                    above = Application.OpenForms.OfType<WaittingView>().Any(f => f.Visible)
+                        && !Application.OpenForms.Cast<Form>().Any(f => f != box && f.Visible && f.TopMost);
+                    All(box).OfType<Button>().First(b => b.DialogResult == DialogResult.Cancel).PerformClick();
+                };
+                question.Start();
+                Field<SimpleButton>(view, "Btn_Connect").PerformClick();
+                for (int i = 0; i < 100 && !Output().Contains("已停止虚拟控制器连接"); i++) Pump(100);
+                question.Dispose();
+                Assert.True(above);
+                Assert.Contains("已停止虚拟控制器连接", Output());
+                Assert.True(FennoRex.VirtualControllerRuntime.ControllerRunning);
             }
             finally
             {

@@ -30,7 +30,6 @@ namespace Braneza.DralaRaLab.UI.View
             StartPosition = FormStartPosition.CenterScreen;
             ControlBox = false;
             ShowInTaskbar = false;
-            TopMost = true;
             Size = new Size(360, 150);
             labelCaption.Location = new Point(20, 15);
             labelCaption.AutoSize = true;
