@@ -123,7 +123,7 @@ namespace RobotLab.Tests
         }
 
         /// <summary>The IDE started (once); 起始页 -> 新建工程 chooses the project's own folder below the test's, or the
-        /// folder given, and makes the project in a folder of its name there.</summary>
+        /// folder given, and makes the project in a folder of its name there (with no name, nothing).</summary>
         private RcProject NewProject(string name, string inFolder = null)
         {
             if (_main == null) _main = _ide.Start();
@@ -141,7 +141,7 @@ namespace RobotLab.Tests
                 .OfType<SimpleButton>().Single(b => b.Name == "btnNewSolution").PerformClick();
             Pump();
             RcProject project = ControllerManager.GetActiveController().GetDefaultRcProject();
-            Assert.Equal(Path.Combine(inFolder ?? _dir, name, name + ".prj"), project.FullName);
+            if (name != "") Assert.Equal(Path.Combine(inFolder ?? _dir, name, name + ".prj"), project.FullName);
             return project;
         }
 
@@ -195,14 +195,34 @@ namespace RobotLab.Tests
             Assert.Equal(new[] { "main.pro", "motion.pro" }, project.Data.ProgramFiles.ToArray());
             Assert.True(File.Exists(Path.Combine(dir, "motion.pro")));
             Assert.False(File.Exists(Path.Combine(dir, "prog1.pro")));
+
+            // 添加本地文件 -> 添加本地程序文件: 打开 with nothing chosen adds nothing; two files chosen are copied in.
+            string lib = Path.Combine(_dir, "lib");
+            Directory.CreateDirectory(lib);
+            File.WriteAllText(Path.Combine(lib, "weld.pro"), "");
+            File.WriteAllText(Path.Combine(lib, "arc.pro"), "");
+            foreach (string chosen in new[] { "", "weld.pro;arc.pro;" })
+            {
+                Answer<InoOpenFileDlg>(dlg =>
+                {
+                    if (chosen != "") TestUi.Find<FileManagerView>(dlg).ShowFilesList(lib, false);
+                    TestUi.Find<TextEdit>(dlg, "textEdit").Text = chosen;
+                    TestUi.Find<SimpleButton>(dlg, "btnOpen").PerformClick();
+                });
+                Menu(Row(NodeItemType.PROJECT, "demo[工程]"), "添加本地文件", "添加本地程序文件");
+            }
+            Assert.Equal(new[] { "main.pro", "motion.pro", "weld.pro", "arc.pro" }, project.Data.ProgramFiles.ToArray());
+            Assert.True(File.Exists(Path.Combine(dir, "arc.pro")) && HasNode(NodeItemType.PROGRAM_FILE, "weld.pro"));
         }
 
         /// <summary>J9: two projects made in one folder get a folder each, which a build keeps; making the second closes
-        /// the first one's editor.</summary>
+        /// the first one's editor. With no name chosen nothing is made there.</summary>
         [Fact]
         public void J9_TwoProjectsMadeInOneFolderKeepTheirNamesAndFiles()
         {
             string folder = Path.Combine(_dir, "projects");
+            NewProject("", folder);
+            Assert.Empty(Directory.GetFileSystemEntries(folder));
             foreach (string name in new[] { "alpha", "beta" })
             {
                 RcProject project = NewProject(name, folder);

@@ -1019,15 +1019,17 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 dlg.Caption = caption;
                 dlg.FileFilters = new List<string> { DTOTools.GTR("文件") + "(" + extension + ")" };
                 if (dlg.ShowDialog() != DialogResult.OK) return null;
-                return ChosenFiles(dlg)[0];
+                return ChosenFiles(dlg).FirstOrDefault();
             }
         }
 
-        /// <summary>The files chosen in a file dialog, with its folder (the dialog gives the bare names).</summary>
+        /// <summary>The files chosen in a file dialog, with its folder (the dialog gives the bare names); none when no
+        /// name is chosen.</summary>
         private static List<string> ChosenFiles(IInoFileDlg dlg)
         {
             List<string> names = dlg.FileNameList?.Count > 0 ? dlg.FileNameList : new List<string> { dlg.FileName };
-            return names.Select(n => Path.Combine(dlg.CurDiertory, n.Trim('"'))).ToList();
+            return names.Where(n => !string.IsNullOrWhiteSpace(n?.Trim('"')))
+                .Select(n => Path.Combine(dlg.CurDiertory, n.Trim('"'))).ToList();
         }
 
         private static void CopyDirectory(string src, string dest)
