@@ -295,7 +295,8 @@ namespace RobotLab.Tests
         /// digits and creates VC1 from the installed version; the page lists it, connecting it starts its runtime and
         /// connects to it as the virtual controller (the tree names it, the real controller's page closes),
         /// disconnecting closes and stops it, and the real controller's address is its own again; the page does not show
-        /// the real controller's connection as its own.</summary>
+        /// the real controller's connection as its own. The tree's 断开 stops it as well, and the real controller's items and
+        /// address are back. A runtime left running is asked about above the waiting window.</summary>
         [Fact]
         public void J6_AVirtualControllerIsCreatedWithTheWizardStartedConnectedAndStopped()
         {
@@ -325,9 +326,13 @@ namespace RobotLab.Tests
                 // The controller node's context entry, as the tree runs it on the node.
                 var tree = (Braneza.DralaRaLab.UI.Presenter.WorkstationViewPresenter)All(_main).OfType<WorkstationView>().Single().Presenter;
                 DataRow node = tree.WorkstationNodes.Select("NodeType=" + (uint)NodeItemType.ROBOT_CONTROLLER)[0];
-                var entry = new ControllerContextManager(ControllerManager.GetActiveController()).GetOperation()["虚拟控制器"];
-                tree.OnExecuteWorkstationContext(null, new Braneza.DralaRaLab.BLL.EventArgs.WorkstationContextEventArgs(entry, tree.WorkstationNodes.Rows.IndexOf(node)));
-                Pump();
+                void Menu(string entry)
+                {
+                    var context = new ControllerContextManager(ControllerManager.GetActiveController()).GetOperation()[entry];
+                    tree.OnExecuteWorkstationContext(null, new Braneza.DralaRaLab.BLL.EventArgs.WorkstationContextEventArgs(context, tree.WorkstationNodes.Rows.IndexOf(node)));
+                    Pump();
+                }
+                Menu("虚拟控制器");
                 VirtualControllerAttrView view = All(_main).OfType<VirtualControllerAttrView>().Single();
                 Field<SimpleButton>(view, "Btn_Connect").PerformClick();
                 Assert.Equal("请选择虚拟控制器", Field<LabelControl>(view, "label_Msg").Text);
@@ -389,6 +394,45 @@ namespace RobotLab.Tests
                 Pump();
                 Assert.False(Field<SimpleButton>(view, "Btn_Disconnect").Enabled);
                 real.DisConnectByUser();
+
+                // Started again from the page and stopped with the tree's 断开: the runtime stops, the real controller's
+                // items show again, and the tree's 连接 reaches the real controller.
+                ServiceLocator.Instance().GetService<ITabbedControlViewPresenterService>().SetDocumentActivate(view.Name);
+                Field<SimpleButton>(view, "Btn_Connect").PerformClick();
+                for (int i = 0; i < 400 && !(controller.IsConnected() && RobotController.IsVritualController); i++) Pump(100);
+                Assert.True(RobotController.IsVritualController);
+                Menu("断开");
+                Assert.False(FennoRex.VirtualControllerRuntime.ControllerRunning || RobotController.IsVritualController);
+                Assert.True(Field<DevExpress.XtraBars.Ribbon.RibbonPage>(_main, "ribbonPagePHM").Visible);
+                Assert.Single(tree.WorkstationNodes.Select("NodeType=" + (uint)NodeItemType.SYS_RESOURCE));
+                Assert.Equal("控制器[192.0.2.10;未连接]", node["Name"]);
+                Menu("连接");
+                for (int i = 0; i < 50 && !controller.IsConnected(); i++) Pump(100);
+                Assert.Equal("控制器[192.0.2.10;已连接]", node["Name"]);
+                real.DisConnectByUser();
+
+                // A runtime left running: 连接 asks whether to close it while the waiting window shows, and the question
+                // is above it (no other window shown stays on top); Cancel leaves it alone.
+                var vc1 = ((Braneza.DralaRaLab.UI.Presenter.RobotVirtualControllerAttrPresenter)view.Presenter).CurrentVirtualController;
+                Assert.True(FennoRex.VirtualControllerRuntime.Start(vc1.SystemPath + "\\usr\\lib\\" + vc1.ControllerExeName));
+                bool above = false;
+                var question = new Timer { Interval = 300 };
+                question.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().ToList().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
+                    if (box == null) return;
+                    question.Stop();
+                    above = Application.OpenForms.OfType<WaittingView>().Any(f => f.Visible)
+                        && !Application.OpenForms.Cast<Form>().Any(f => f != box && f.Visible && f.TopMost);
+                    All(box).OfType<Button>().First(b => b.DialogResult == DialogResult.Cancel).PerformClick();
+                };
+                question.Start();
+                Field<SimpleButton>(view, "Btn_Connect").PerformClick();
+                for (int i = 0; i < 100 && !Output().Contains("已停止虚拟控制器连接"); i++) Pump(100);
+                question.Dispose();
+                Assert.True(above);
+                Assert.Contains("已停止虚拟控制器连接", Output());
+                Assert.True(FennoRex.VirtualControllerRuntime.ControllerRunning);
             }
             finally
             {
