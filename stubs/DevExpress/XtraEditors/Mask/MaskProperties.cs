@@ -23,41 +23,45 @@ namespace DevExpress.XtraEditors.Mask
         public bool UseMaskAsDisplayFormat { get; set; }
 
         /// <summary>Whether the text fits the mask (blank text fits when IgnoreMaskBlank is set).</summary>
-        public bool IsMatch(string text)
+        public bool IsMatch(string text) => Complete(text) != null;
+
+        /// <summary>The text as the mask takes it, a RegEx mask's forced characters completed as its auto-complete shows
+        /// them ("120" of "\d{3}\.\d*" is "120."); null when it does not fit.</summary>
+        public string Complete(string text)
         {
             text = text ?? "";
-            if (MaskType == MaskType.None) return true;
-            if (text.Length == 0) return IgnoreMaskBlank;
+            if (MaskType == MaskType.None) return text;
+            if (text.Length == 0) return IgnoreMaskBlank ? text : null;
             if (MaskType == MaskType.Numeric)
             {
                 if (!decimal.TryParse(text, NumberStyles.Number, CultureInfo.CurrentCulture, out _)
                     && !decimal.TryParse(text, NumberStyles.Number, CultureInfo.InvariantCulture, out _))
-                    return false;
+                    return null;
                 // Integer formats ("d", "n0", "f0") take no fraction.
                 string m = (EditMask ?? "").Trim().ToLowerInvariant();
                 bool integer = m.StartsWith("d") || m == "n0" || m == "f0" || m == "0" || m.StartsWith("#") && !m.Contains(".");
-                return !integer || text.IndexOfAny(new[] { '.', ',' }) < 0;
+                return !integer || text.IndexOfAny(new[] { '.', ',' }) < 0 ? text : null;
             }
             if (MaskType == MaskType.RegEx)
             {
-                if (string.IsNullOrEmpty(EditMask)) return true;
+                if (string.IsNullOrEmpty(EditMask)) return text;
                 if (Regex.IsMatch(EditMask, @"^(d|#*0*(\.0+)?)$"))
-                    return new MaskProperties { MaskType = MaskType.Numeric, EditMask = EditMask }.IsMatch(text);
+                    return new MaskProperties { MaskType = MaskType.Numeric, EditMask = EditMask }.Complete(text);
                 try
                 {
-                    // The characters the mask forces next are completed first ("120" of "\d{3}\.\d*" is "120.").
+                    // The characters the mask forces next are completed first.
                     for (int n = 0; n < 16; n++)
                     {
-                        if (Regex.IsMatch(text, "^(?:" + EditMask + ")$")) return true;
+                        if (Regex.IsMatch(text, "^(?:" + EditMask + ")$")) return text;
                         var forced = Enumerable.Range(32, 95).Select(c => text + (char)c).Where(t => RegexPrefix.CanGrowToMatch(EditMask, t)).Take(2).ToList();
-                        if (AutoComplete == AutoCompleteType.None || forced.Count != 1) return false;
+                        if (AutoComplete == AutoCompleteType.None || forced.Count != 1) return null;
                         text = forced[0];
                     }
-                    return false;
+                    return null;
                 }
-                catch (ArgumentException) { return true; }
+                catch (ArgumentException) { return text; }
             }
-            return true;
+            return text;
         }
 
         /// <summary>Whether the text typed so far can still become a match of a RegEx mask (a numeric format given as the

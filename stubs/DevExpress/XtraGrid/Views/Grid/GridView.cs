@@ -1053,9 +1053,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         private bool PostActiveEditor()
         {
             if (activeEditor == null) return true;
+            // Text typed is taken as its editor's mask completes it, and refused when the mask does not match it whole,
+            // as when a text editor is left.
+            TextEdit text = activeEditor as TextEdit;
+            string taken = text != null && text.IsModified ? text.Properties.Mask.Complete(text.Text) : null;
+            if (taken != null && taken != text.Text) text.Text = taken;
             var a = new BaseContainerValidateEditorEventArgs(activeEditor.EditValue);
-            // Text typed that the editor's mask does not match whole is refused, as when a text editor is left.
-            if (activeEditor is TextEdit text && text.IsModified && !text.Properties.Mask.IsMatch(text.Text)) a.Valid = false;
+            if (text != null && text.IsModified && taken == null) a.Valid = false;
             else ValidatingEditor?.Invoke(this, a);
             if (!a.Valid)
             {
