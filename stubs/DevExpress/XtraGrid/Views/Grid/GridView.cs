@@ -717,7 +717,11 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void Dgv_Scroll(object sender, ScrollEventArgs e)
         {
-            if (activeEditor != null) CloseEditor();
+            // The open editor goes with its cell (Mono's grid raises Scroll on each resize too, and a click scrolls the
+            // cell it opens into view); it closes when its cell has left the view.
+            Rectangle cell = activeEditor != null && IsValidRowHandle(editorRow) ? dgv.GetCellDisplayRectangle(DgvColumn(editorColumn).Index, editorRow, false) : Rectangle.Empty;
+            if (!cell.IsEmpty) activeEditor.Bounds = cell;
+            else if (activeEditor != null) CloseEditor();
             if (e.ScrollOrientation == ScrollOrientation.VerticalScroll) TopRowChanged?.Invoke(this, EventArgs.Empty);
         }
 
