@@ -1046,8 +1046,11 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void ActiveEditor_Leave(object sender, EventArgs e)
         {
-            // Focus going to the error box of this editor's own value is no leaving.
-            if (!closingEditor && !reportingInvalid) CloseEditor();
+            // Focus going to the error box of this editor's own value is no leaving. A refused value's editor takes the
+            // focus back (the activation of a floating window after the box gives it to the window's first control).
+            if (closingEditor || reportingInvalid) return;
+            CloseEditor();
+            if (activeEditor != null && dgv.IsHandleCreated) dgv.BeginInvoke((Action)(() => activeEditor?.Focus()));
         }
 
         private bool reportingInvalid;
@@ -1111,7 +1114,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 Form form = GridControl?.FindForm();
                 try { MessageBox.Show(form, a.ErrorText, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); }
                 finally { reportingInvalid = false; }
-                // The editor gets the focus back (the form's activation gives it to the grid, see Dgv_GotFocus).
+                // The editor gets the focus back (and again after a later activation of its form, see ActiveEditor_Leave).
                 if (form != null && form.IsHandleCreated) form.BeginInvoke((Action)(() => activeEditor?.Focus()));
             }
         }
