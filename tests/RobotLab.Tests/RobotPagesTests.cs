@@ -102,8 +102,9 @@ namespace RobotLab.Tests
             Field<SimpleButton>(window, "buttonSave").PerformClick();
         }
 
-        /// <summary>J17 (零点设置 -> 绝对零点): J1 and J2 typed, a value beyond the pulse range refused; saving outside
-        /// emergency stop is refused, in emergency stop the controller holds the two values and 刷新 shows them.</summary>
+        /// <summary>J17 (零点设置 -> 绝对零点): J1 and J2 typed, a value beyond the pulse range refused (its editor keeps the
+        /// focus after the box); saving outside emergency stop is refused, in emergency stop the controller holds the two
+        /// values and 刷新 shows them.</summary>
         [Fact]
         public void J17_AbsoluteZeroTypedIsSavedInEmergencyStopAndReadBack()
         {
@@ -114,10 +115,16 @@ namespace RobotLab.Tests
             Type(grid, 0, "1234");
             Type(grid, 1, "-56");
             string refused = null;
-            grid.InvalidValueException += (s, e) => { refused = e.ErrorText; e.ExceptionMode = DevExpress.XtraEditors.Controls.ExceptionMode.NoAction; };
-            Type(grid, 2, "3000000000");
+            grid.InvalidValueException += (s, e) => refused = e.ErrorText;
+            WhileModal(() => Type(grid, 2, "3000000000"), box => box.Close());
+            Pump();
             Assert.Equal("[-2147483648, 2147483647]", refused);
-            // The refused editor keeps its row until it is cancelled.
+            // Its box closed and the floating window activated again, the refused editor has the keyboard focus and keeps
+            // its row until it is cancelled.
+            Form form = grid.GridControl.FindForm();
+            typeof(Form).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { Message.Create(form.Handle, 0x0006, (IntPtr)1, IntPtr.Zero) });
+            Pump();
+            Assert.True(grid.ActiveEditor.ContainsFocus);
             grid.FocusedRowHandle = 3;
             Assert.Equal(2, grid.FocusedRowHandle);
             grid.HideEditor();
@@ -523,6 +530,45 @@ namespace RobotLab.Tests
             grid.SetRowCellValue(1, CrashDetectionDataStr.Sensitivity, 100d);
             Field<SimpleButton>(window, "buttonRefresh").PerformClick();
             Assert.Equal(150.5, Convert.ToDouble(grid.GetRowCellValue(1, CrashDetectionDataStr.Sensitivity)));
+        }
+
+        /// <summary>J19 (运动参数 -> 碰撞检测 on a V4R24C06 controller, 25-200%): J1's 20 is saved as the mask completes it,
+        /// 200; J2's 2 stays in its open editor while the recommended values refresh (the grid resized, which Mono's grid
+        /// reports as a scroll).</summary>
+        [Fact]
+        public void J19_CollisionSensitivityOfANewerControllerTakenAsItsMaskCompletesIt()
+        {
+            string version = _vc.ControllerVersion;
+            _vc.ControllerVersion = "V4R24C06";
+            try
+            {
+                DataSerManage.Inst().MWriteColDetectPara_Teach(new M_COLDETECTPARA());
+                ParameterSettingsView window = OpenWindow();
+                _controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
+                var sub = All(Page<CrashDetectionSettingView>(window, ParameterNodeType.CrashDetection)).OfType<CrashDetectionSettingSubview>().Single();
+                GridView grid = Field<GridView>(sub, "teachGridView");
+                bool refused = false;
+                grid.InvalidValueException += (s, e) => { refused = true; e.ExceptionMode = DevExpress.XtraEditors.Controls.ExceptionMode.NoAction; };
+                foreach (var (row, keys) in new[] { (0, "20"), (1, "2") })
+                {
+                    grid.CloseEditor();
+                    grid.FocusedRowHandle = row;
+                    grid.FocusedColumn = grid.Columns[CrashDetectionDataStr.Sensitivity];
+                    grid.ShowEditor();
+                    ((TextEdit)grid.ActiveEditor).SelectAll();
+                    TestUi.TypeKeys((TextEdit)grid.ActiveEditor, keys);
+                }
+                sub.RefreshView();
+                Pump();
+                Assert.False(refused);
+                Assert.Equal("2", grid.ActiveEditor.Text);
+                grid.HideEditor();
+                Save(window);
+                var teach = new M_COLDETECTPARA();
+                Assert.Equal(0, DataSerManage.Inst().MReadColDetectPara_Teach(ref teach));
+                Assert.Equal(200, teach.dDegree[0]);
+            }
+            finally { _vc.ControllerVersion = version; }
         }
 
         /// <summary>J18 (安装参数 -> 工具): tools 1 and 2 typed (the frame, the load's mass, tool 1 held by the robot) and
