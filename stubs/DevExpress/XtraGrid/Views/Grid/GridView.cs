@@ -1212,8 +1212,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             GridColumn col = ColumnOf(e.ColumnIndex);
             if (col != null) RowCellClick?.Invoke(this, new RowCellClickEventArgs(mouse, e.RowIndex, col, GetRowCellValue(e.RowIndex, col)));
             RowClick?.Invoke(this, new RowClickEventArgs(mouse, e.RowIndex));
-            if (e.Button == MouseButtons.Left && col != null && e.ColumnIndex >= 0 && CanEdit(col)
-                && dgv.CurrentCell != null && dgv.CurrentCell.RowIndex == e.RowIndex && dgv.CurrentCell.ColumnIndex == e.ColumnIndex
+            if (e.Button == MouseButtons.Left) EditClickedCell(e.RowIndex, e.ColumnIndex);
+        }
+
+        /// <summary>A left click on the current cell opens its editor.</summary>
+        private void EditClickedCell(int row, int column)
+        {
+            if (CanEdit(ColumnOf(column)) && dgv.CurrentCell != null && dgv.CurrentCell.RowIndex == row && dgv.CurrentCell.ColumnIndex == column
                 && !(dgv.CurrentCell is DataGridViewCheckBoxCell) && !dgv.IsCurrentCellInEditMode && activeEditor == null)
                 dgv.BeginEdit(true);
         }
@@ -1229,9 +1234,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void Dgv_MouseClick(object sender, MouseEventArgs e) => Click?.Invoke(this, e);
         private void Dgv_MouseDoubleClick(object sender, MouseEventArgs e) => DoubleClick?.Invoke(this, e);
+        private DataGridView.HitTestInfo pressed;
+
         private void Dgv_MouseDown(object sender, MouseEventArgs e)
         {
             SyncMultiSelect();
+            pressed = e.Button == MouseButtons.Left ? dgv.HitTest(e.X, e.Y) : null;
             // A right press focuses the row under the mouse, before the control's own mouse events are raised.
             GridHitInfo hit = e.Button == MouseButtons.Right ? CalcHitInfo(e.Location) : null;
             if (hit != null && hit.InRow && IsValidRowHandle(hit.RowHandle) && !IsRowSelected(hit.RowHandle)) FocusedRowHandle = hit.RowHandle;
@@ -1244,6 +1252,9 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void Dgv_MouseUp(object sender, MouseEventArgs e)
         {
+            // A press that scrolls its cell into view opens it too: Mono's grid scrolls past the cell, and raises no cell
+            // click when the release is over no cell.
+            if (e.Button == MouseButtons.Left && pressed != null) EditClickedCell(pressed.RowIndex, pressed.ColumnIndex);
             MouseUp?.Invoke(this, e);
             if (e.Button != MouseButtons.Right) return;
             GridHitInfo hit = CalcHitInfo(e.Location);
