@@ -476,7 +476,8 @@ namespace RobotLab.Tests
         }
 
         /// <summary>J19 (运动参数 -> 碰撞检测): on a controller whose collision records are new (trigger action 0, which the
-        /// page does not list), J1's switch and J2's sensitivity are saved, J1's 20 (below 25) refused, J3's typed 500 is taken as 50; with 立即回退 a retreat of 150 mm is refused
+        /// page does not list), J1's switch and J2's sensitivity are saved, J1's 20 (below 25) refused, J3's cell clicked (the
+        /// narrow grid scrolls it into view) takes 500 typed as 50; with 立即回退 a retreat of 150 mm is refused
         /// (5-100 mm) and 20 mm saved; 刷新 shows what the controller holds.</summary>
         [Fact]
         public void J19_CollisionSwitchAndSensitivitySavedAndARetreatBeyondTheRangeRefused()
@@ -500,9 +501,16 @@ namespace RobotLab.Tests
             grid.CloseEditor();
             Assert.True(below);
             grid.HideEditor();
-            // J3's 500 typed key by key: the mask (25-300) refuses the last 0, and 50 passes (its "." forced).
-            grid.FocusedRowHandle = 2;
-            grid.ShowEditor();
+            // J3's cell clicked in the middle of its shown part, which the narrow grid scrolls into view (the mouse's press
+            // and release as the grid gets them), and 500 typed key by key: the mask (25-300) refuses the last 0, and 50
+            // passes (its "." forced).
+            Pump();
+            DataGridView dgv = grid.GridControl.Grid;
+            System.Drawing.Rectangle cell = dgv.GetCellDisplayRectangle(dgv.Columns[CrashDetectionDataStr.Sensitivity].Index, 2, false);
+            int x = (cell.X + Math.Min(cell.Right, dgv.ClientSize.Width)) / 2;
+            var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (int msg in new[] { 0x201, 0x202 })
+                wndProc.Invoke(dgv, new object[] { Message.Create(dgv.Handle, msg, (IntPtr)(msg == 0x201 ? 1 : 0), (IntPtr)(((cell.Y + 5) << 16) | x)) });
             ((TextEdit)grid.ActiveEditor).SelectAll();
             TestUi.TypeKeys((TextEdit)grid.ActiveEditor, "500");
             grid.CloseEditor();
