@@ -717,7 +717,11 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void Dgv_Scroll(object sender, ScrollEventArgs e)
         {
-            if (activeEditor != null) CloseEditor();
+            // The open editor goes with its cell (Mono's grid raises Scroll on each resize too, and a click scrolls the
+            // cell it opens into view); it closes when its cell has left the view.
+            Rectangle cell = activeEditor != null && IsValidRowHandle(editorRow) ? dgv.GetCellDisplayRectangle(DgvColumn(editorColumn).Index, editorRow, false) : Rectangle.Empty;
+            if (!cell.IsEmpty) activeEditor.Bounds = cell;
+            else if (activeEditor != null) CloseEditor();
             if (e.ScrollOrientation == ScrollOrientation.VerticalScroll) TopRowChanged?.Invoke(this, EventArgs.Empty);
         }
 
@@ -1042,8 +1046,11 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void ActiveEditor_Leave(object sender, EventArgs e)
         {
-            // Focus going to the error box of this editor's own value is no leaving.
-            if (!closingEditor && !reportingInvalid) CloseEditor();
+            // Focus going to the error box of this editor's own value is no leaving. A refused value's editor takes the
+            // focus back (the activation of a floating window after the box gives it to the window's first control).
+            if (closingEditor || reportingInvalid) return;
+            CloseEditor();
+            if (activeEditor != null && dgv.IsHandleCreated) dgv.BeginInvoke((Action)(() => activeEditor?.Focus()));
         }
 
         private bool reportingInvalid;
@@ -1053,9 +1060,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         private bool PostActiveEditor()
         {
             if (activeEditor == null) return true;
+            // Text typed is taken as its editor's mask completes it, and refused when the mask does not match it whole,
+            // as when a text editor is left.
+            TextEdit text = activeEditor as TextEdit;
+            string taken = text != null && text.IsModified ? text.Properties.Mask.Complete(text.Text) : null;
+            if (taken != null && taken != text.Text) text.Text = taken;
             var a = new BaseContainerValidateEditorEventArgs(activeEditor.EditValue);
-            // Text typed that the editor's mask does not match whole is refused, as when a text editor is left.
-            if (activeEditor is TextEdit text && text.IsModified && !text.Properties.Mask.IsMatch(text.Text)) a.Valid = false;
+            if (text != null && text.IsModified && taken == null) a.Valid = false;
             else ValidatingEditor?.Invoke(this, a);
             if (!a.Valid)
             {
@@ -1103,7 +1114,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 Form form = GridControl?.FindForm();
                 try { MessageBox.Show(form, a.ErrorText, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); }
                 finally { reportingInvalid = false; }
-                // The editor gets the focus back (the form's activation gives it to the grid, see Dgv_GotFocus).
+                // The editor gets the focus back (and again after a later activation of its form, see ActiveEditor_Leave).
                 if (form != null && form.IsHandleCreated) form.BeginInvoke((Action)(() => activeEditor?.Focus()));
             }
         }
@@ -1201,8 +1212,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             GridColumn col = ColumnOf(e.ColumnIndex);
             if (col != null) RowCellClick?.Invoke(this, new RowCellClickEventArgs(mouse, e.RowIndex, col, GetRowCellValue(e.RowIndex, col)));
             RowClick?.Invoke(this, new RowClickEventArgs(mouse, e.RowIndex));
-            if (e.Button == MouseButtons.Left && col != null && e.ColumnIndex >= 0 && CanEdit(col)
-                && dgv.CurrentCell != null && dgv.CurrentCell.RowIndex == e.RowIndex && dgv.CurrentCell.ColumnIndex == e.ColumnIndex
+            if (e.Button == MouseButtons.Left) EditClickedCell(e.RowIndex, e.ColumnIndex);
+        }
+
+        /// <summary>A left click on the current cell opens its editor.</summary>
+        private void EditClickedCell(int row, int column)
+        {
+            if (CanEdit(ColumnOf(column)) && dgv.CurrentCell != null && dgv.CurrentCell.RowIndex == row && dgv.CurrentCell.ColumnIndex == column
                 && !(dgv.CurrentCell is DataGridViewCheckBoxCell) && !dgv.IsCurrentCellInEditMode && activeEditor == null)
                 dgv.BeginEdit(true);
         }
@@ -1218,9 +1234,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void Dgv_MouseClick(object sender, MouseEventArgs e) => Click?.Invoke(this, e);
         private void Dgv_MouseDoubleClick(object sender, MouseEventArgs e) => DoubleClick?.Invoke(this, e);
+        private DataGridView.HitTestInfo pressed;
+
         private void Dgv_MouseDown(object sender, MouseEventArgs e)
         {
             SyncMultiSelect();
+            pressed = e.Button == MouseButtons.Left ? dgv.HitTest(e.X, e.Y) : null;
             // A right press focuses the row under the mouse, before the control's own mouse events are raised.
             GridHitInfo hit = e.Button == MouseButtons.Right ? CalcHitInfo(e.Location) : null;
             if (hit != null && hit.InRow && IsValidRowHandle(hit.RowHandle) && !IsRowSelected(hit.RowHandle)) FocusedRowHandle = hit.RowHandle;
@@ -1233,6 +1252,9 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void Dgv_MouseUp(object sender, MouseEventArgs e)
         {
+            // A press that scrolls its cell into view opens it too: Mono's grid scrolls past the cell, and raises no cell
+            // click when the release is over no cell.
+            if (e.Button == MouseButtons.Left && pressed != null) EditClickedCell(pressed.RowIndex, pressed.ColumnIndex);
             MouseUp?.Invoke(this, e);
             if (e.Button != MouseButtons.Right) return;
             GridHitInfo hit = CalcHitInfo(e.Location);
