@@ -122,7 +122,7 @@ namespace RobotLab.Tests
             // Its box closed and the floating window activated again, the refused editor has the keyboard focus and keeps
             // its row until it is cancelled.
             Form form = grid.GridControl.FindForm();
-            typeof(Form).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { Message.Create(form.Handle, 0x0006, (IntPtr)1, IntPtr.Zero) });
+            TestUi.Send(form, 0x0006, (IntPtr)1, IntPtr.Zero);
             Pump();
             Assert.True(grid.ActiveEditor.ContainsFocus);
             grid.FocusedRowHandle = 3;
@@ -508,9 +508,7 @@ namespace RobotLab.Tests
             DataGridView dgv = grid.GridControl.Grid;
             System.Drawing.Rectangle cell = dgv.GetCellDisplayRectangle(dgv.Columns[CrashDetectionDataStr.Sensitivity].Index, 2, false);
             int x = (cell.X + Math.Min(cell.Right, dgv.ClientSize.Width)) / 2;
-            var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
-            foreach (int msg in new[] { 0x201, 0x202 })
-                wndProc.Invoke(dgv, new object[] { Message.Create(dgv.Handle, msg, (IntPtr)(msg == 0x201 ? 1 : 0), (IntPtr)(((cell.Y + 5) << 16) | x)) });
+            TestUi.Click(dgv, x, cell.Y + 5);
             ((TextEdit)grid.ActiveEditor).SelectAll();
             TestUi.TypeKeys((TextEdit)grid.ActiveEditor, "500");
             grid.CloseEditor();

@@ -132,9 +132,7 @@ namespace RobotLab.Tests
                 editor.Focus();
                 // The mouse's press and release on 确定, as the window gets them (a press first takes the focus).
                 var ok = TestUi.Find<SimpleButton>(dialog, "simpleButtonOK");
-                var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
-                foreach (int msg in new[] { 0x201, 0x202 })
-                    wndProc.Invoke(ok, new object[] { Message.Create(ok.Handle, msg, (IntPtr)(msg == 0x201 ? 1 : 0), (IntPtr)((5 << 16) | 5)) });
+                TestUi.Click(ok, 5, 5);
             };
             try
             {

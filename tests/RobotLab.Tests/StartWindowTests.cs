@@ -134,6 +134,21 @@ namespace RobotLab.Tests
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
+        /// <summary>Hands the next message box shown to its answer, once; the caller disposes the timer returned.</summary>
+        private static Timer OnMessageBox(Action<Form> answer)
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().ToList().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
+                if (box == null) return;
+                timer.Stop();
+                answer(box);
+            };
+            timer.Start();
+            return timer;
+        }
+
         internal static IEnumerable<Control> All(Control parent)
         {
             foreach (Control c in parent.Controls)
@@ -173,15 +188,7 @@ namespace RobotLab.Tests
             object Check()
             {
                 // The refusal's message box is answered.
-                var timer = new Timer { Interval = 200 };
-                timer.Tick += (s, e) =>
-                {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
-                    if (box == null) return;
-                    timer.Stop();
-                    All(box).OfType<Button>().First().PerformClick();
-                };
-                timer.Start();
+                Timer timer = OnMessageBox(box => All(box).OfType<Button>().First().PerformClick());
                 object refused = typeof(FrameMain).Assembly.GetType("Braneza.DralaRaLab.UI.View.Program").GetMethod("GetRunningProcess").Invoke(null, null);
                 timer.Dispose();
                 return refused;
@@ -416,17 +423,12 @@ namespace RobotLab.Tests
                 var vc1 = ((Braneza.DralaRaLab.UI.Presenter.RobotVirtualControllerAttrPresenter)view.Presenter).CurrentVirtualController;
                 Assert.True(FennoRex.VirtualControllerRuntime.Start(vc1.SystemPath + "\\usr\\lib\\" + vc1.ControllerExeName));
                 bool above = false;
-                var question = new Timer { Interval = 300 };
-                question.Tick += (s, e) =>
+                Timer question = OnMessageBox(box =>
                 {
-                    Form box = Application.OpenForms.Cast<Form>().ToList().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
-                    if (box == null) return;
-                    question.Stop();
                     above = Application.OpenForms.OfType<WaittingView>().Any(f => f.Visible)
                         && !Application.OpenForms.Cast<Form>().Any(f => f != box && f.Visible && f.TopMost);
                     All(box).OfType<Button>().First(b => b.DialogResult == DialogResult.Cancel).PerformClick();
-                };
-                question.Start();
+                });
                 Field<SimpleButton>(view, "Btn_Connect").PerformClick();
                 for (int i = 0; i < 100 && !Output().Contains("已停止虚拟控制器连接"); i++) Pump(100);
                 question.Dispose();

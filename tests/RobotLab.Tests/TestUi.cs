@@ -98,6 +98,18 @@ namespace RobotLab.Tests
                 && dgv.Rows.Cast<DataGridViewRow>().All(r => c.Width >= TextRenderer.MeasureText(Convert.ToString(r.Cells[c.Index].FormattedValue), dgv.Font).Width));
         }
 
+        /// <summary>A window message, as the control gets it from the system.</summary>
+        public static void Send(Control control, int msg, IntPtr wParam, IntPtr lParam) =>
+            typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(control, new object[] { Message.Create(control.Handle, msg, wParam, lParam) });
+
+        /// <summary>The mouse's left press and release at a point of the control, as the control gets them.</summary>
+        public static void Click(Control control, int x, int y)
+        {
+            Send(control, 0x201, (IntPtr)1, (IntPtr)((y << 16) | x));
+            Send(control, 0x202, IntPtr.Zero, (IntPtr)((y << 16) | x));
+        }
+
         public static Form Host(Control view)
         {
             var form = new Form { Width = 900, Height = 700 };
