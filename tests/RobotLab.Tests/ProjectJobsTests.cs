@@ -237,7 +237,8 @@ namespace RobotLab.Tests
         }
 
         /// <summary>J9: the project renamed in the tree keeps its name through a build, and the title and the recent
-        /// list name its file as it now is.</summary>
+        /// list name its file as it now is. Saved as another, the copy gets a folder of its name, which the title and
+        /// the recent list name.</summary>
         [Fact]
         public void J9_ARenamedProjectKeepsItsNameThroughABuild()
         {
@@ -250,6 +251,20 @@ namespace RobotLab.Tests
             Assert.Equal(renamed + " - SydaDex", _main.Text);
             Assert.Equal(renamed, IdeConfig.Data.RecentRcSolutionFullNames.Last());
             Assert.DoesNotContain(Path.Combine(project.Dir, "beta.prj"), IdeConfig.Data.RecentRcSolutionFullNames);
+
+            // 另存为 into the test's folder as gamma.
+            string copy = Path.Combine(_dir, "gamma", "gamma.prj");
+            Answer<InoSaveFileDlg>(dlg =>
+            {
+                TestUi.Find<FileManagerView>(dlg).ShowFilesList(_dir, false);
+                TestUi.Find<TextEdit>(dlg, "textEdit").Text = "gamma";
+                TestUi.Find<SimpleButton>(dlg, "btnOpen").PerformClick();
+            });
+            Menu(Row(NodeItemType.PROJECT, "beta2[工程]"), "另存为");
+            Assert.Equal(copy, project.FullName);
+            Assert.True(File.Exists(Path.Combine(_dir, "gamma", "main.pro")) && HasNode(NodeItemType.PROJECT, "gamma[工程]"));
+            Assert.Equal(copy + " - SydaDex", _main.Text);
+            Assert.Equal(copy, IdeConfig.Data.RecentRcSolutionFullNames.Last());
         }
 
         [Fact]

@@ -643,14 +643,20 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             return Create(fullName);
         }
 
-        private bool Create(string fullName)
+        /// <summary>The ".prj" file of that name in a folder of its own name, as a new or saved-as project gets.</summary>
+        private static string InOwnFolder(string fullName)
         {
             if (!fullName.EndsWith(ProjectExtension, StringComparison.OrdinalIgnoreCase))
                 fullName += ProjectExtension;
-            // The project gets a folder of its own name.
             string name = Path.GetFileNameWithoutExtension(fullName);
             if (Path.GetFileName(Path.GetDirectoryName(fullName)) != name)
                 fullName = Path.Combine(Path.GetDirectoryName(fullName), name, Path.GetFileName(fullName));
+            return fullName;
+        }
+
+        private bool Create(string fullName)
+        {
+            fullName = InOwnFolder(fullName);
             if (File.Exists(fullName))
             {
                 Logger.PrintTranslatedError("工程已存在");
@@ -756,16 +762,15 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         }
 
         /// <summary>
-        /// Copies the project folder to the folder of a newly chosen ".prj" file and goes on with
-        /// the copy.
+        /// Copies the project folder to a folder of the newly chosen ".prj" file's name and goes on
+        /// with the copy, which the title and the recent lists name.
         /// </summary>
         public bool SaveAs(bool showTips = true)
         {
             if (IsProjectEmpty()) return false;
             string fullName = AskFileName(true, DTOTools.GTR("另存为"));
             if (string.IsNullOrEmpty(fullName)) return false;
-            if (!fullName.EndsWith(ProjectExtension, StringComparison.OrdinalIgnoreCase))
-                fullName += ProjectExtension;
+            fullName = InOwnFolder(fullName);
             if (!Save(false)) return false;
             string newDir = Path.GetDirectoryName(fullName);
             CopyDirectory(Dir, newDir);
@@ -774,6 +779,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 File.Move(copied, fullName);
             FullName = fullName;
             bool ok = SaveData();
+            Config.IdeConfig.ChangeSolution(FullName);
             if (showTips && ok) Logger.PrintTranslatedMessage("工程另存成功");
             return ok;
         }
