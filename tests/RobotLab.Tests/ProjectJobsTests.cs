@@ -237,8 +237,8 @@ namespace RobotLab.Tests
         }
 
         /// <summary>J9: the project renamed in the tree keeps its name through a build, and the title and the recent
-        /// list name its file as it now is. Saved as another, the copy gets a folder of its name, which the title and
-        /// the recent list name.</summary>
+        /// list name its file as it now is; a name cleared is refused and the node shows its name again. Saved as
+        /// another, the copy gets a folder of its name, which the title and the recent list name.</summary>
         [Fact]
         public void J9_ARenamedProjectKeepsItsNameThroughABuild()
         {
@@ -251,6 +251,14 @@ namespace RobotLab.Tests
             Assert.Equal(renamed + " - SydaDex", _main.Text);
             Assert.Equal(renamed, IdeConfig.Data.RecentRcSolutionFullNames.Last());
             Assert.DoesNotContain(Path.Combine(project.Dir, "beta.prj"), IdeConfig.Data.RecentRcSolutionFullNames);
+
+            // 重命名, the name cleared and the edit closed.
+            Menu(Row(NodeItemType.PROJECT, "beta2[工程]"), "重命名");
+            _tree.treeList.ActiveEditor.Text = "";
+            _tree.treeList.CloseEditor();
+            Pump();
+            Assert.True(HasNode(NodeItemType.PROJECT, "beta2[工程]") && File.Exists(renamed));
+            Assert.Contains("名称不能为空", string.Join("\n", All(_main).OfType<OutputViewV2>().SelectMany(All).OfType<TextBoxBase>().Select(t => t.Text)));
 
             // 另存为 into the test's folder as gamma.
             string copy = Path.Combine(_dir, "gamma", "gamma.prj");

@@ -65,10 +65,11 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             Config.IdeConfig.ChangeSolution(FullName);
         }
 
-        /// <summary>Renames the project file; throws when the name is taken.</summary>
+        /// <summary>Renames the project file; throws when the name is blank or taken.</summary>
         public void Rename(string name)
         {
-            if (IsProjectEmpty() || string.IsNullOrWhiteSpace(name)) return;
+            if (IsProjectEmpty()) return;
+            if (string.IsNullOrWhiteSpace(name)) throw new Exception(DTOTools.GTR("名称不能为空"));
             name = name.Trim();
             if (name == ProjectName) return;
             string fullName = Path.Combine(Dir, name + ProjectExtension);
