@@ -535,6 +535,14 @@ namespace FennoRex
             object o = v[index];
             if (o is T) return (T)o;
             if (typeof(T).IsEnum) return (T)Enum.ToObject(typeof(T), Convert.ToInt64(o));
+            if (typeof(T).IsArray && !(o is Array))
+            {
+                // A list (a settings line's "value,value..."): its parts from index on, as the array asked for.
+                Array parts = Array.CreateInstance(typeof(T).GetElementType(), v.Length - index);
+                for (int i = 0; i < parts.Length; i++)
+                    parts.SetValue(Convert.ChangeType(v[index + i], parts.GetType().GetElementType(), System.Globalization.CultureInfo.InvariantCulture), i);
+                return (T)(object)parts;
+            }
             return (T)Convert.ChangeType(o, typeof(T));
         }
 

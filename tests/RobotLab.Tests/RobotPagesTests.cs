@@ -540,12 +540,13 @@ namespace RobotLab.Tests
 
         /// <summary>J19 (运动参数 -> 碰撞检测 on a V4R24C06 controller, 25-200%): J1's 20 is saved as the mask completes it,
         /// 200; J2's 2 stays in its open editor while the recommended values refresh (the grid resized, which Mono's grid
-        /// reports as a scroll).</summary>
+        /// reports as a scroll), and they show the list the controller's settings give.</summary>
         [Fact]
         public void J19_CollisionSensitivityOfANewerControllerTakenAsItsMaskCompletesIt()
         {
-            string version = _vc.ControllerVersion;
-            _vc.ControllerVersion = "V4R24C06";
+            string version = _vc.ControllerVersion, settings = System.IO.Path.Combine(_vc.Root, FennoRex.VirtualController.SettingsFile);
+            string before = System.IO.File.Exists(settings) ? System.IO.File.ReadAllText(settings) : null;
+            System.IO.File.WriteAllText(settings, "ControllerVersion=V4R24C06\nRecommedColDetectDegree_Teach=81,92,73,64,55,46\n");
             try
             {
                 DataSerManage.Inst().MWriteColDetectPara_Teach(new M_COLDETECTPARA());
@@ -568,13 +569,19 @@ namespace RobotLab.Tests
                 Pump();
                 Assert.False(refused);
                 Assert.Equal("2", grid.ActiveEditor.Text);
+                Assert.Equal(new[] { 81, 92 }, new[] { 0, 1 }.Select(r => Convert.ToInt32(grid.GetRowCellValue(r, CrashDetectionDataStr.Recommend))));
                 grid.HideEditor();
                 Save(window);
                 var teach = new M_COLDETECTPARA();
                 Assert.Equal(0, DataSerManage.Inst().MReadColDetectPara_Teach(ref teach));
                 Assert.Equal(200, teach.dDegree[0]);
             }
-            finally { _vc.ControllerVersion = version; }
+            finally
+            {
+                if (before == null) System.IO.File.Delete(settings); else System.IO.File.WriteAllText(settings, before);
+                _vc.ControllerVersion = version;
+                _vc.Remove("RecommedColDetectDegree_Teach");
+            }
         }
 
         /// <summary>J18 (安装参数 -> 工具): tools 1 and 2 typed (the frame, the load's mass, tool 1 held by the robot) and
