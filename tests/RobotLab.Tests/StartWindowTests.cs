@@ -303,7 +303,8 @@ namespace RobotLab.Tests
         /// connects to it as the virtual controller (the tree names it, the real controller's page closes),
         /// disconnecting closes and stops it, and the real controller's address is its own again; the page does not show
         /// the real controller's connection as its own. The tree's 断开 stops it as well, and the real controller's items and
-        /// address are back. A runtime left running is asked about above the waiting window.</summary>
+        /// address are back. A runtime left running is asked about above the waiting window, which the main window owns (so
+        /// it stays above it).</summary>
         [Fact]
         public void J6_AVirtualControllerIsCreatedWithTheWizardStartedConnectedAndStopped()
         {
@@ -425,7 +426,7 @@ namespace RobotLab.Tests
                 bool above = false;
                 Timer question = OnMessageBox(box =>
                 {
-                    above = Application.OpenForms.OfType<WaittingView>().Any(f => f.Visible)
+                    above = Application.OpenForms.OfType<WaittingView>().Any(f => f.Visible && f.Owner == _main)
                         && !Application.OpenForms.Cast<Form>().Any(f => f != box && f.Visible && f.TopMost);
                     All(box).OfType<Button>().First(b => b.DialogResult == DialogResult.Cancel).PerformClick();
                 });

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Braneza.DralaRaLab.BLL.Core;
@@ -45,8 +46,9 @@ namespace Braneza.DralaRaLab.UI.View
             SetViewInfo(model);
 
             // Whatever the caller's flag (the workstation passes true): a message loop on a thread of its own made
-            // X calls from a second thread, which hang or crash Mono's X11 driver (XIfEvent, XFilterEvent).
-            Show();
+            // X calls from a second thread, which hang or crash Mono's X11 driver (XIfEvent, XFilterEvent). Owned by the
+            // main window, it stays above it, and a question asked meanwhile opens above both.
+            Show(Application.OpenForms.OfType<FrameMain>().FirstOrDefault());
         }
 
         public void SetViewInfo(ShowWaittingModel model)
