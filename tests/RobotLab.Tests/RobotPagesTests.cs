@@ -81,6 +81,24 @@ namespace RobotLab.Tests
             grid.CloseEditor();
         }
 
+        /// <summary>Types into the editor and leaves it by Tab; the boxes shown are closed and counted, and the floating
+        /// window is activated again after them, as their closing does.</summary>
+        private static int TypeAndTab(TextEdit edit, string text)
+        {
+            edit.Focus();
+            edit.SelectAll();
+            TestUi.TypeKeys(edit, text);
+            int boxes = 0;
+            WhileModal(() =>
+            {
+                typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(TestUi.Find<TextBox>(edit), new object[] { Keys.Tab });
+                Pump();
+                TestUi.Send(edit.FindForm(), 0x0006, (IntPtr)1, IntPtr.Zero);
+                Pump();
+            }, box => { boxes++; box.Close(); });
+            return boxes;
+        }
+
         /// <summary>Runs click; each modal dialog that opens meanwhile is handed to answer (on the dialog's own loop).</summary>
         private static void WhileModal(Action click, Action<Form> answer)
         {
@@ -578,8 +596,9 @@ namespace RobotLab.Tests
         }
 
         /// <summary>J18 (安装参数 -> 工具): tools 1 and 2 typed (the frame, the load's mass, tool 1 held by the robot) and
-        /// saved reach the controller; chosen again, tool 1 shows what the controller holds. The page opens at all: its
-        /// load box once painted and laid out without end.</summary>
+        /// saved reach the controller; chosen again, tool 1 shows what the controller holds. Tool 2's mass of 25 kg, left
+        /// by Tab, is refused with one box and keeps the keyboard focus. The page opens at all: its load box once painted
+        /// and laid out without end.</summary>
         [Fact]
         public void J18_TwoToolsTypedAreSavedAndReadBack()
         {
@@ -595,6 +614,11 @@ namespace RobotLab.Tests
                 tool.Text = name;
                 Pump();
                 frame.EditValue = new double[] { 10, 20, z, 0, 0, 0 };
+                if (!held)
+                {
+                    Assert.Equal(1, TypeAndTab(mass, "25"));
+                    Assert.True(mass.ContainsFocus);
+                }
                 mass.Text = kg;
                 TestUi.Find<ToggleSwitch>(page, "switchRobHold").IsOn = held;
                 Save(window);
@@ -810,7 +834,8 @@ namespace RobotLab.Tests
         }
 
         /// <summary>J18 (安装参数 -> 负载): load1's mass, centre and inertia typed and saved reach the controller and show
-        /// again when chosen; a mass beyond the robot's 20 kg is refused. 负载辨识 for load2 (axis limits ±170, tool1 held
+        /// again when chosen; a mass of 21 kg, beyond the robot's 20 kg, left by Tab is refused with one box and keeps the
+        /// keyboard focus, where 6.5 typed is saved. 负载辨识 for load2 (axis limits ±170, tool1 held
         /// by the robot): the no-load calibration runs and ends (确认 shows the trajectory calibrated), the identification
         /// ends with the result the controller holds, and 应用此结果 writes it to load2.</summary>
         [Fact]
@@ -849,14 +874,14 @@ namespace RobotLab.Tests
                 Assert.Equal(5, saved.mass);
                 Assert.Equal(new double[] { 30, -10, 80 }, saved.cog);
                 Assert.Equal(0.05, saved.inertia[2]);
-                // Leaving the mass with 99 kg is refused (the focus stays in it).
-                mass.Text = "99";
-                var leaving = new System.ComponentModel.CancelEventArgs();
-                WhileModal(() => typeof(Control).GetMethod("OnValidating", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mass, new object[] { leaving }),
-                    dialog => dialog.DialogResult = DialogResult.OK);
-                Assert.True(leaving.Cancel);
-                mass.Text = "5";
-                load.Text = "load2"; // the edit undone: load2's own values show
+                Assert.Equal(1, TypeAndTab(mass, "21"));
+                Assert.True(mass.ContainsFocus);
+                mass.SelectAll();
+                TestUi.TypeKeys(mass, "6.5");
+                Save(window);
+                Assert.True(loads.Refresh(1, ref saved));
+                Assert.Equal(6.5, saved.mass);
+                load.Text = "load2"; // load2's own values show
                 Pump();
                 Assert.Equal(before[1].mass, Convert.ToDouble(mass.Text));
                 load.Text = "load1";

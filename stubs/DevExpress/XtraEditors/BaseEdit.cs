@@ -233,14 +233,16 @@ namespace DevExpress.XtraEditors
         protected override void OnValidating(CancelEventArgs e)
         {
             // Mono validates the editor again when its form comes back after the message box a handler showed for the
-            // refusal (the editor, no longer focused, is "left" once more), and the box shows again without end: the
-            // text refused stays refused there without asking the handlers again.
-            if (refusedText != null && !ContainsFocus && Text == refusedText) { e.Cancel = true; return; }
+            // refusal (its activation selects the first controls, and the editor is "left" once more), and the box showed
+            // again without end: the text refused stays refused without asking the handlers again.
+            if (refusedText != null && Text == refusedText) { e.Cancel = true; return; }
             base.OnValidating(e);
             if (!e.Cancel) properties.RaiseValidating(this, e);
             NoteValidation(e.Cancel);
             // A value the handlers refused raises InvalidValue, whose error text shows at the editor.
             if (e.Cancel) OnInvalidValue(string.IsNullOrEmpty(ErrorText) ? "Invalid value" : ErrorText, EditValue);
+            // A refused editor takes the focus back (the activation after the box gives it to the form's first control).
+            if (e.Cancel && IsHandleCreated) BeginInvoke((Action)(() => Focus()));
         }
 
         protected override void OnGotFocus(EventArgs e)
