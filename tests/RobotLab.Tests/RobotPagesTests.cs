@@ -496,7 +496,8 @@ namespace RobotLab.Tests
         /// <summary>J19 (运动参数 -> 碰撞检测): on a controller whose collision records are new (trigger action 0, which the
         /// page does not list), J1's switch and J2's sensitivity are saved, J1's 20 (below 25) refused, J3's cell clicked (the
         /// narrow grid scrolls it into view) takes 500 typed as 50; with 立即回退 a retreat of 150 mm is refused
-        /// (5-100 mm) and 20 mm saved; 刷新 shows what the controller holds.</summary>
+        /// (5-100 mm) and 100 mm typed saved (its mask forces a line break after it); 刷新 shows what the controller
+        /// holds.</summary>
         [Fact]
         public void J19_CollisionSwitchAndSensitivitySavedAndARetreatBeyondTheRangeRefused()
         {
@@ -546,11 +547,12 @@ namespace RobotLab.Tests
             Assert.Equal("提示", refused);
             Assert.Equal(0, DataSerManage.Inst().MReadColDetectPara_Teach(ref teach));
             Assert.Equal(retreat, teach.i32CollDict);
-            Field<TextEdit>(sub, "editRebackDist").Text = "20";
+            Field<TextEdit>(sub, "editRebackDist").SelectAll();
+            TestUi.TypeKeys(Field<TextEdit>(sub, "editRebackDist"), "100");
             Save(window);
             Assert.Equal(0, DataSerManage.Inst().MReadColDetectPara_Teach(ref teach));
             Assert.Equal((byte)CrashDetectionTrigActStr.CrashDetectTrigActVal.CRASH_DETECTTRIG_GOBACKWARING, teach.iTrigEvent);
-            Assert.Equal(20, teach.i32CollDict);
+            Assert.Equal(100, teach.i32CollDict);
             grid.SetRowCellValue(1, CrashDetectionDataStr.Sensitivity, 100d);
             Field<SimpleButton>(window, "buttonRefresh").PerformClick();
             Assert.Equal(150.5, Convert.ToDouble(grid.GetRowCellValue(1, CrashDetectionDataStr.Sensitivity)));

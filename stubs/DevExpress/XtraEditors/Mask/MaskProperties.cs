@@ -49,11 +49,11 @@ namespace DevExpress.XtraEditors.Mask
                     return new MaskProperties { MaskType = MaskType.Numeric, EditMask = EditMask }.Complete(text);
                 try
                 {
-                    // The characters the mask forces next are completed first.
+                    // The characters the mask forces next (a line break among them) are completed first.
                     for (int n = 0; n < 16; n++)
                     {
                         if (Regex.IsMatch(text, "^(?:" + EditMask + ")$")) return text;
-                        var forced = Enumerable.Range(32, 95).Select(c => text + (char)c).Where(t => RegexPrefix.CanGrowToMatch(EditMask, t)).Take(2).ToList();
+                        var forced = Enumerable.Range(32, 95).Prepend('\n').Select(c => text + (char)c).Where(t => RegexPrefix.CanGrowToMatch(EditMask, t)).Take(2).ToList();
                         if (AutoComplete == AutoCompleteType.None || forced.Count != 1) return null;
                         text = forced[0];
                     }
