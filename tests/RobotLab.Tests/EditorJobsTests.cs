@@ -116,8 +116,9 @@ namespace RobotLab.Tests
         }
 
         /// <summary>J14: P.pts opened from the tree, connected; a right click in its grid shows the context menu:
-        /// two points added (新增), the second taught at the position the robot was jogged to (取当前点), the
-        /// first deleted; saved (保存到文件), the file holds the taught point only.</summary>
+        /// two points added (新增); the grid scrolled sideways, 重命名 point 1 to 0 is refused and the grid still paints;
+        /// the second taught at the position the robot was jogged to (取当前点), the first deleted; saved (保存到文件),
+        /// the file holds the taught point only.</summary>
         [Fact]
         public void J14_PointsAreAddedTaughtAndDeletedFromTheGridsMenu()
         {
@@ -140,6 +141,17 @@ namespace RobotLab.Tests
                 Menu(view, "新增");
                 var presenter = Field<GlobalRobPosVarPresenter>(view, "_presenter");
                 Assert.Equal(2, presenter.PositionDataTable.Rows.Count);
+
+                // Point 1 chosen, the grid scrolled sideways by five clicks on its scroll bar's arrow.
+                RightClick(grid, grid.Grid.GetCellDisplayRectangle(1, 1, false).Location + new System.Drawing.Size(3, 3));
+                var bar = (ScrollBar)typeof(DataGridView).GetProperty("HorizontalScrollBar", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid.Grid);
+                for (int i = 0; i < 5; i++) Click(bar, bar.Width - 5, bar.Height / 2);
+                RightClick(grid, new System.Drawing.Point(grid.Width / 2, grid.Grid.GetRowDisplayRectangle(1, false).Y + 3));
+                AnswerNextInput("0");
+                bool refused = false;
+                using (OnMessageBox(box => { refused = true; box.Close(); })) Menu(view, "重命名");
+                Assert.True(refused);
+                using (var shot = new System.Drawing.Bitmap(grid.Width, grid.Height)) grid.Grid.DrawToBitmap(shot, grid.Grid.ClientRectangle);
 
                 vc.CartPos = new[] { 400.0, 15.0, 300.0, 180.0, 0.0, 90.0 };
                 RightClick(grid, grid.Grid.GetCellDisplayRectangle(1, 1, false).Location + new System.Drawing.Size(3, 3));

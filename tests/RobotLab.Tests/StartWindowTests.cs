@@ -135,7 +135,7 @@ namespace RobotLab.Tests
         }
 
         /// <summary>Hands the next message box shown to its answer, once; the caller disposes the timer returned.</summary>
-        private static Timer OnMessageBox(Action<Form> answer)
+        internal static Timer OnMessageBox(Action<Form> answer)
         {
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>

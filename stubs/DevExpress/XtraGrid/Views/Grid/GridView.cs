@@ -228,7 +228,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal protected override void OnColumnsChanged() => RebuildColumnsIfReady();
         internal protected override void OnColumnChanged(GridColumn column) => RebuildColumnsIfReady();
-        internal protected override void OnColumnSortChanged(GridColumn column) => RebuildColumnsIfReady();
+        // A sort changes no column: the rows are sorted again, the columns kept (cleared, they left Mono's grid scrolled
+        // sideways to a first shown column no longer there, which it failed to paint).
+        internal protected override void OnColumnSortChanged(GridColumn column)
+        {
+            if (!building && initCount == 0 && !IsUpdateLocked && IsMain) ApplySort();
+        }
 
         internal protected override void OnColumnWidthSet(GridColumn column)
         {
