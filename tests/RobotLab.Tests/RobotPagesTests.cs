@@ -606,7 +606,8 @@ namespace RobotLab.Tests
 
         /// <summary>J18 (安装参数 -> 工具): tools 1 and 2 typed (the frame, the load's mass, tool 1 held by the robot) and
         /// saved reach the controller; chosen again, tool 1 shows what the controller holds. Tool 2's mass of 25 kg, left
-        /// by Tab, is refused with one box and keeps the keyboard focus. The page opens at all: its load box once painted
+        /// by Tab, is refused with one box and keeps the keyboard focus; 30 left by a press on another box is refused
+        /// with one box, and that box lets the mouse go. The page opens at all: its load box once painted
         /// and laid out without end.</summary>
         [Fact]
         public void J18_TwoToolsTypedAreSavedAndReadBack()
@@ -626,6 +627,16 @@ namespace RobotLab.Tests
                 if (!held)
                 {
                     Assert.Equal(1, TypeAndTab(mass, "25"));
+                    Assert.True(mass.ContainsFocus);
+                    // Left by a press on another box: one box, and that box lets the mouse go (it took the next click).
+                    mass.SelectAll();
+                    TestUi.TypeKeys(mass, "30");
+                    TextBox other = TestUi.Find<TextBox>(frame);
+                    int boxes = 0;
+                    WhileModal(() => { TestUi.Send(other, 0x201, (IntPtr)1, IntPtr.Zero); Pump(); }, box => { boxes++; box.Close(); });
+                    Pump();
+                    Assert.Equal(1, boxes);
+                    Assert.False(other.Capture);
                     Assert.True(mass.ContainsFocus);
                 }
                 mass.Text = kg;

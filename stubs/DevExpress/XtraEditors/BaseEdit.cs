@@ -241,8 +241,17 @@ namespace DevExpress.XtraEditors
             NoteValidation(e.Cancel);
             // A value the handlers refused raises InvalidValue, whose error text shows at the editor.
             if (e.Cancel) OnInvalidValue(string.IsNullOrEmpty(ErrorText) ? "Invalid value" : ErrorText, EditValue);
-            // A refused editor takes the focus back (the activation after the box gives it to the form's first control).
-            if (e.Cancel && IsHandleCreated) BeginInvoke((Action)(() => Focus()));
+            // A refused editor takes the focus back (the activation after the box gives it to the form's first control),
+            // and a control whose press left it lets the mouse go (the box took the release, and the next click anywhere
+            // in the window went to that control).
+            if (e.Cancel && IsHandleCreated) BeginInvoke((Action)(() => { ReleaseMouse(FindForm()); Focus(); }));
+        }
+
+        private static void ReleaseMouse(Control control)
+        {
+            if (control == null) return;
+            if (control.Capture) control.Capture = false;
+            foreach (Control child in control.Controls) ReleaseMouse(child);
         }
 
         protected override void OnGotFocus(EventArgs e)
