@@ -538,9 +538,10 @@ namespace FennoRex
             if (typeof(T).IsArray && !(o is Array))
             {
                 // A list (a settings line's "value,value..."): its parts from index on, as the array asked for.
-                Array parts = Array.CreateInstance(typeof(T).GetElementType(), v.Length - index);
+                Type element = typeof(T).GetElementType();
+                Array parts = Array.CreateInstance(element, v.Length - index);
                 for (int i = 0; i < parts.Length; i++)
-                    parts.SetValue(Convert.ChangeType(v[index + i], parts.GetType().GetElementType(), System.Globalization.CultureInfo.InvariantCulture), i);
+                    parts.SetValue(Convert.ChangeType(v[index + i], element, System.Globalization.CultureInfo.InvariantCulture), i);
                 return (T)(object)parts;
             }
             return (T)Convert.ChangeType(o, typeof(T));

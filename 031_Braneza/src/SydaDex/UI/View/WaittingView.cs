@@ -1,9 +1,9 @@
 using System;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Braneza.DralaRaLab.BLL.Core;
+using Braneza.DralaRaLab.BLL.Framework;
 using SyvaTia.Business;
 
 namespace Braneza.DralaRaLab.UI.View
@@ -48,7 +48,7 @@ namespace Braneza.DralaRaLab.UI.View
             // Whatever the caller's flag (the workstation passes true): a message loop on a thread of its own made
             // X calls from a second thread, which hang or crash Mono's X11 driver (XIfEvent, XFilterEvent). Owned by the
             // main window, it stays above it, and a question asked meanwhile opens above both.
-            Show(Application.OpenForms.OfType<FrameMain>().FirstOrDefault());
+            Show(ServiceLocator.Instance().GetService<IMainViewPresenterService>().GetMainForm() as Form);
         }
 
         public void SetViewInfo(ShowWaittingModel model)

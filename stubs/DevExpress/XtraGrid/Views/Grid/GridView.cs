@@ -232,7 +232,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         // sideways to a first shown column no longer there, which it failed to paint).
         internal protected override void OnColumnSortChanged(GridColumn column)
         {
-            if (!building && initCount == 0 && !IsUpdateLocked && IsMain) ApplySort();
+            if (Ready) ApplySort();
         }
 
         internal protected override void OnColumnWidthSet(GridColumn column)
@@ -241,9 +241,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (c != null && !building) c.Width = Math.Max(column.Width, c.MinimumWidth);
         }
 
+        /// <summary>Whether the grid's columns and rows may be built now (not while building, initializing or locked).</summary>
+        private bool Ready => !building && initCount == 0 && !IsUpdateLocked && IsMain;
+
         private void RebuildColumnsIfReady()
         {
-            if (!building && initCount == 0 && !IsUpdateLocked && IsMain) Rebuild(false);
+            if (Ready) Rebuild(false);
         }
 
         /// <summary>Builds the DataGridView columns from the GridColumns and binds the data source; a view with no
