@@ -260,15 +260,22 @@ namespace RobotLab.Tests
             Assert.True(HasNode(NodeItemType.PROJECT, "beta2[工程]") && File.Exists(renamed));
             Assert.Contains("名称不能为空", string.Join("\n", All(_main).OfType<OutputViewV2>().SelectMany(All).OfType<TextBoxBase>().Select(t => t.Text)));
 
-            // 另存为 into the test's folder as gamma.
-            string copy = Path.Combine(_dir, "gamma", "gamma.prj");
-            Answer<InoSaveFileDlg>(dlg =>
+            // 另存为 into the test's folder as spot, a project there (refused, nothing copied), then as gamma.
+            string copy = Path.Combine(_dir, "gamma", "gamma.prj"), spot = Path.Combine(_dir, "spot", "spot.prj");
+            Directory.CreateDirectory(Path.GetDirectoryName(spot));
+            File.WriteAllText(spot, "");
+            foreach (string name in new[] { "spot", "gamma" })
             {
-                TestUi.Find<FileManagerView>(dlg).ShowFilesList(_dir, false);
-                TestUi.Find<TextEdit>(dlg, "textEdit").Text = "gamma";
-                TestUi.Find<SimpleButton>(dlg, "btnOpen").PerformClick();
-            });
-            Menu(Row(NodeItemType.PROJECT, "beta2[工程]"), "另存为");
+                Answer<InoSaveFileDlg>(dlg =>
+                {
+                    TestUi.Find<FileManagerView>(dlg).ShowFilesList(_dir, false);
+                    TestUi.Find<TextEdit>(dlg, "textEdit").Text = name;
+                    TestUi.Find<SimpleButton>(dlg, "btnOpen").PerformClick();
+                });
+                Menu(Row(NodeItemType.PROJECT, "beta2[工程]"), "另存为");
+            }
+            Assert.Equal(new[] { spot }, Directory.GetFileSystemEntries(Path.GetDirectoryName(spot)));
+            Assert.Contains("工程已存在", string.Join("\n", All(_main).OfType<OutputViewV2>().SelectMany(All).OfType<TextBoxBase>().Select(t => t.Text)));
             Assert.Equal(copy, project.FullName);
             Assert.True(File.Exists(Path.Combine(_dir, "gamma", "main.pro")) && HasNode(NodeItemType.PROJECT, "gamma[工程]"));
             Assert.Equal(copy + " - SydaDex", _main.Text);

@@ -643,7 +643,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             return Create(fullName);
         }
 
-        /// <summary>The ".prj" file of that name in a folder of its own name, as a new or saved-as project gets.</summary>
+        /// <summary>The ".prj" file of that name in a folder of its own name, as a new or saved-as project gets;
+        /// null when a project is there already (工程已存在).</summary>
         private static string InOwnFolder(string fullName)
         {
             if (!fullName.EndsWith(ProjectExtension, StringComparison.OrdinalIgnoreCase))
@@ -651,17 +652,15 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             string name = Path.GetFileNameWithoutExtension(fullName);
             if (Path.GetFileName(Path.GetDirectoryName(fullName)) != name)
                 fullName = Path.Combine(Path.GetDirectoryName(fullName), name, Path.GetFileName(fullName));
-            return fullName;
+            if (!File.Exists(fullName)) return fullName;
+            Logger.PrintTranslatedError("工程已存在");
+            return null;
         }
 
         private bool Create(string fullName)
         {
             fullName = InOwnFolder(fullName);
-            if (File.Exists(fullName))
-            {
-                Logger.PrintTranslatedError("工程已存在");
-                return false;
-            }
+            if (fullName == null) return false;
             if (!IsProjectEmpty() && !Close(true)) return false;
             try
             {
@@ -771,7 +770,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             string fullName = AskFileName(true, DTOTools.GTR("另存为"));
             if (string.IsNullOrEmpty(fullName)) return false;
             fullName = InOwnFolder(fullName);
-            if (!Save(false)) return false;
+            if (fullName == null || !Save(false)) return false;
             string newDir = Path.GetDirectoryName(fullName);
             CopyDirectory(Dir, newDir);
             string copied = Path.Combine(newDir, Path.GetFileName(FullName));
