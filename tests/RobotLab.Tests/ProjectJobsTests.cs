@@ -136,13 +136,19 @@ namespace RobotLab.Tests
                 TestUi.Find<TextEdit>(dlg, "textEdit").Text = name;
                 TestUi.Find<SimpleButton>(dlg, "btnOpen").PerformClick();
             });
-            ServiceLocator.Instance().GetService<ITabbedControlViewPresenterService>().SetDocumentActivate("StartPageView"); // its tab
-            All(_main).OfType<StartPageView>().Single().Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)))
-                .OfType<SimpleButton>().Single(b => b.Name == "btnNewSolution").PerformClick();
-            Pump();
+            StartPage("btnNewSolution");
             RcProject project = ControllerManager.GetActiveController().GetDefaultRcProject();
             if (name != "") Assert.Equal(Path.Combine(inFolder ?? _dir, name, name + ".prj"), project.FullName);
             return project;
+        }
+
+        /// <summary>A click on the start page's button of that name, its tab brought forward.</summary>
+        private void StartPage(string button)
+        {
+            ServiceLocator.Instance().GetService<ITabbedControlViewPresenterService>().SetDocumentActivate("StartPageView");
+            All(_main).OfType<StartPageView>().Single().Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)))
+                .OfType<SimpleButton>().Single(b => b.Name == button).PerformClick();
+            Pump();
         }
 
         private void Connect()
@@ -234,6 +240,22 @@ namespace RobotLab.Tests
                 Assert.True(File.Exists(project.FullName) && File.Exists(Path.Combine(folder, name, "main.pro")));
                 Assert.True(tabs.HasName(Path.Combine(folder, name, "main.pro")));
             }
+
+            // 起始页 -> 打开工程: alpha.prj renamed delta.prj in the list, the edit ended by a click on blank space; opened.
+            Answer<InoOpenFileDlg>(dlg =>
+            {
+                TestUi.Find<FileManagerView>(dlg).ShowFilesList(Path.Combine(folder, "alpha"), false);
+                ListView list = TestUi.Find<ListView>(dlg, "listViewFiles");
+                list.Items.Cast<ListViewItem>().Single(i => i.Text == "alpha.prj").BeginEdit();
+                Pump();
+                Field<TextBox>(Field<Control>(list, "item_control"), "edit_text_box").Text = "delta.prj"; // Mono's edit box
+                list.SelectedItems.Clear();
+                list.Focus();
+                TestUi.Find<TextEdit>(dlg, "textEdit").Text = "delta.prj";
+                TestUi.Find<SimpleButton>(dlg, "btnOpen").PerformClick();
+            });
+            StartPage("btnOpenSolution");
+            Assert.Equal(Path.Combine(folder, "alpha", "delta.prj"), ControllerManager.GetActiveController().GetDefaultRcProject().FullName);
         }
 
         /// <summary>J9: the project renamed in the tree keeps its name through a build, and the title and the recent
@@ -312,9 +334,7 @@ namespace RobotLab.Tests
                 v.LocalFullName = fetched;
                 TestUi.Find<SimpleButton>(v, "btn_Ok").PerformClick();
             });
-            All(_main).OfType<StartPageView>().Single().Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)))
-                .OfType<SimpleButton>().Single(b => b.Name == "btnLoadSolutionFromController").PerformClick();
-            Pump();
+            StartPage("btnLoadSolutionFromController");
             Assert.Equal(fetched, project.FullName);
             Assert.Equal("FUNCTION main\nEND\n", File.ReadAllText(Path.Combine(project.Dir, "main.pro")));
             Assert.True(HasNode(NodeItemType.PROGRAM_FILE, "main.pro"));

@@ -1186,8 +1186,7 @@ namespace Braneza.DralaRaLab.UI.View
         private void listViewFiles_AfterLabelEdit(object sender, LabelEditEventArgs e)
         {
             string label = e.Label;
-            // Assumes the item being edited is the first selected one.
-            ListViewItem item = listViewFiles.SelectedItems[0];
+            ListViewItem item = listViewFiles.Items[e.Item];
             // A null Label means the edit was cancelled. Blank and unchanged names are rejected or
             // ignored before any disk access.
             if (string.IsNullOrEmpty(label))
