@@ -2331,7 +2331,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                     SetBasePopupMsgDlg((IPopupMsgDlg)objData);
                     return 0;
                 case (uint)RobotControllerParaType.IP_ADDR:
-                    _strIP = objData.ToString();
+                    _strIP = objData?.ToString();
                     //当当前机器人未链接状态下才能删除IP地址
                     if (!IsConnected())
                     {

@@ -301,7 +301,8 @@ namespace RobotLab.Tests
         /// <summary>J6 from the controller node's 虚拟控制器 entry: the wizard refuses a name with other than letters and
         /// digits and creates VC1 from the installed version; the page lists it, connecting it starts its runtime and
         /// connects to it as the virtual controller (the tree names it, the real controller's page closes),
-        /// disconnecting closes and stops it, and the real controller's address is its own again; the page does not show
+        /// disconnecting closes and stops it, and the real controller's node and page show what they did before (no
+        /// address stored); the page does not show
         /// the real controller's connection as its own. The tree's 断开 stops it as well, and the real controller's items and
         /// address are back. A runtime left running is asked about above the waiting window, which the main window owns (so
         /// it stays above it).</summary>
@@ -324,16 +325,17 @@ namespace RobotLab.Tests
             System.Diagnostics.Process.Start("chmod", "755 " + Path.Combine(version, "rootfs/robot/SystemInfo/CreateSoftLink.bat")).WaitForExit();
             try
             {
+                // No real controller's address stored yet (a fresh bin/), its 属性 page open.
+                FennoRex.VirtualController.Instance.Remove("NetworkConfig");
                 Start();
-                // The real controller connected and disconnected first, its 属性 page open.
                 Controller real = ControllerManager.GetActiveController();
-                Assert.True(Wait(real.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false, true)));
-                real.DisConnectByUser();
                 real.OpenOnlyOneDocumentInTabView("RobotControllerAttrView", "控制器属性页", false);
                 Pump();
+                string ip = All(_main).OfType<RobotControllerAttrView>().Single().Ip;
                 // The controller node's context entry, as the tree runs it on the node.
                 var tree = (Braneza.DralaRaLab.UI.Presenter.WorkstationViewPresenter)All(_main).OfType<WorkstationView>().Single().Presenter;
                 DataRow node = tree.WorkstationNodes.Select("NodeType=" + (uint)NodeItemType.ROBOT_CONTROLLER)[0];
+                object name = node["Name"];
                 void Menu(string entry)
                 {
                     var context = new ControllerContextManager(ControllerManager.GetActiveController()).GetOperation()[entry];
@@ -389,10 +391,10 @@ namespace RobotLab.Tests
 
                 Field<SimpleButton>(view, "Btn_Disconnect").PerformClick();
                 Pump();
-                Assert.Equal("控制器[192.0.2.10;未连接]", node["Name"]);
+                Assert.Equal(name, node["Name"]);
                 real.OpenOnlyOneDocumentInTabView("RobotControllerAttrView", "控制器属性页", false);
                 Pump();
-                Assert.Equal("192.0.2.10", All(_main).OfType<RobotControllerAttrView>().Single().Ip);
+                Assert.Equal(ip, All(_main).OfType<RobotControllerAttrView>().Single().Ip);
                 Assert.False(controller.IsConnected());
                 Assert.False(FennoRex.VirtualControllerRuntime.ControllerRunning);
                 Assert.Null(RobotController.CurrentVirtualController);

@@ -281,22 +281,24 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             callback?.Invoke(ok);
         }
 
+        /// <summary>The real controller's address when a virtual controller took over (none when none was set).</summary>
+        private static object _realIp;
+
         private static void MarkVirtual(VirtualController current)
         {
+            Controller controller = ControllerManager.GetActiveController();
+            if (current != null && RobotController.CurrentVirtualController == null && controller != null)
+                Command.GetData(controller.PathCode, (uint)RobotControllerParaType.IP_ADDR, ref _realIp, null);
             RobotController.CurrentVirtualController = current;
             RobotController.VCProjetName = current?.DeviceName;
             RobotController.IsVritualController = current != null;
-            Controller controller = ControllerManager.GetActiveController();
             if (current == null && controller != null)
             {
-                // The client is a real controller's again, whose address is the stored one (the virtual controller's
+                // The client is a real controller's again, with the address it had before (the virtual controller's
                 // loopback address was its own).
                 MController.GetInstance().MSetControllerType(0);
                 MController.GetInstance().MSetVCRootLocation("");
-                string ip = string.Empty;
-                ushort port = 0;
-                if (DataSerManage.Inst().MReadNetworkConfig(ref ip, ref port) == 0 && !string.IsNullOrEmpty(ip))
-                    Command.SetData(controller.PathCode, (uint)RobotControllerParaType.IP_ADDR, ip, null);
+                Command.SetData(controller.PathCode, (uint)RobotControllerParaType.IP_ADDR, _realIp, null);
             }
             RobotController.IsVirtualControllerDelegate?.Invoke(current != null);
         }
