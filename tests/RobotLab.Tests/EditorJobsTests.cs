@@ -116,7 +116,8 @@ namespace RobotLab.Tests
         }
 
         /// <summary>J14: P.pts opened from the tree, connected; a right click in its grid shows the context menu:
-        /// two points added (新增); the grid scrolled sideways, 重命名 point 1 to 0 is refused and the grid still paints;
+        /// two points added (新增); 重命名 point 0 to 5 with a value typed into it keeps the focus and the value on it;
+        /// the grid scrolled sideways, 重命名 point 5 to 1 is refused and the grid still paints;
         /// the second taught at the position the robot was jogged to (取当前点), the first deleted; saved (保存到文件),
         /// the file holds the taught point only.</summary>
         [Fact]
@@ -142,28 +143,43 @@ namespace RobotLab.Tests
                 var presenter = Field<GlobalRobPosVarPresenter>(view, "_presenter");
                 Assert.Equal(2, presenter.PositionDataTable.Rows.Count);
 
-                // Point 1 chosen, the grid scrolled sideways by five clicks on its scroll bar's arrow.
+                // Point 0's X opened by a click, 77 typed and not entered, 重命名 point 0 to 5: the rows sort again to 1, 5,
+                // and the focus, the choice and the editor stay on point 5, which the 77 goes to.
+                var gridView = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+                var x = grid.Grid.GetCellDisplayRectangle(grid.Grid.Columns["X"].Index, 0, false);
+                Click(grid.Grid, x.X + x.Width / 2, x.Y + x.Height / 2);
+                TypeKeys((DevExpress.XtraEditors.TextEdit)gridView.ActiveEditor, "77");
+                RightClick(grid, new System.Drawing.Point(x.X + 3, x.Y + 3));
+                AnswerNextInput("5");
+                Menu(view, "重命名");
+                Assert.Equal(5, view.FocusPointNo);
+                Assert.Equal(new[] { 1 }, gridView.GetSelectedRows());
+                Enter(gridView.ActiveEditor);
+                Assert.Equal(new[] { "1:0", "5:77" }, presenter.PositionDataTable.Rows.Cast<System.Data.DataRow>()
+                    .Select(r => r[GlobalRobPosVarPresenter.IndexName] + ":" + r["X"]).OrderBy(t => t).ToArray());
+
+                // Point 5 chosen, the grid scrolled sideways by five clicks on its scroll bar's arrow.
                 RightClick(grid, grid.Grid.GetCellDisplayRectangle(1, 1, false).Location + new System.Drawing.Size(3, 3));
                 var bar = (ScrollBar)typeof(DataGridView).GetProperty("HorizontalScrollBar", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid.Grid);
                 for (int i = 0; i < 5; i++) Click(bar, bar.Width - 5, bar.Height / 2);
                 RightClick(grid, new System.Drawing.Point(grid.Width / 2, grid.Grid.GetRowDisplayRectangle(1, false).Y + 3));
-                AnswerNextInput("0");
+                AnswerNextInput("1");
                 bool refused = false;
                 using (OnMessageBox(box => { refused = true; box.Close(); })) Menu(view, "重命名");
                 Assert.True(refused);
                 using (var shot = new System.Drawing.Bitmap(grid.Width, grid.Height)) grid.Grid.DrawToBitmap(shot, grid.Grid.ClientRectangle);
 
                 vc.CartPos = new[] { 400.0, 15.0, 300.0, 180.0, 0.0, 90.0 };
-                RightClick(grid, grid.Grid.GetCellDisplayRectangle(1, 1, false).Location + new System.Drawing.Size(3, 3));
+                RightClick(grid, new System.Drawing.Point(grid.Width / 2, grid.Grid.GetRowDisplayRectangle(1, false).Y + 3));
                 Menu(view, "取当前点");
-                RightClick(grid, grid.Grid.GetCellDisplayRectangle(1, 0, false).Location + new System.Drawing.Size(3, 3));
+                RightClick(grid, new System.Drawing.Point(grid.Width / 2, grid.Grid.GetRowDisplayRectangle(0, false).Y + 3));
                 Menu(view, "删除");
                 Assert.Equal(1, presenter.PositionDataTable.Rows.Count);
                 Assert.Equal(400.0, Convert.ToDouble(presenter.PositionDataTable.Rows[0]["X"]));
                 RightClick(grid, empty);
                 Menu(view, "保存到文件");
                 string[] saved = File.ReadAllLines(Path.Combine(_dir, "Data", "P.pts")).Where(l => l.StartsWith("P[")).ToArray();
-                Assert.StartsWith("P[1] = 400.000000, 15.000000, 300.000000, 180.000000, 0.000000, 90.000000;", Assert.Single(saved));
+                Assert.StartsWith("P[5] = 400.000000, 15.000000, 300.000000, 180.000000, 0.000000, 90.000000;", Assert.Single(saved));
             }
             finally
             {

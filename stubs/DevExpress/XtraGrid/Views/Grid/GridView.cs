@@ -35,7 +35,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         private int columnPanelRowHeight = -1;
         private int indicatorWidth = -1;
         private BaseEdit activeEditor;
-        private int editorRow = GridControl.InvalidRowHandle;
+        private object editorRecord;
+        private int editorRow => HandleOf(editorRecord);
         private GridColumn editorColumn;
         private bool closingEditor;
         private readonly Dictionary<FontStyle, Font> styleFonts = new Dictionary<FontStyle, Font>();
@@ -466,6 +467,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
 
+        /// <summary>The record a row shows (its DataRow for tables), which stays the same when the rows move; and the row
+        /// that shows it.</summary>
+        private object RecordOf(int rowHandle) => (object)GetDataRow(rowHandle) ?? GetRow(rowHandle);
+        private int HandleOf(object record) => record == null ? GridControl.InvalidRowHandle
+            : Enumerable.Range(0, RowCount).Where(h => RecordOf(h) == record).DefaultIfEmpty(GridControl.InvalidRowHandle).First();
+
         /// <summary>The index in the data source of the row shown at the handle.</summary>
         private int GetDataSourceRowIndex(int rowHandle)
         {
@@ -692,8 +699,25 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
+        private object focusedRecord;
+        private bool rebinding;
+
         private void Dgv_CurrentCellChanged(object sender, EventArgs e)
         {
+            // Mono's grid binds its rows again when they are sorted or one moves by its changed sort key: its current cell
+            // goes, then comes back on the list's position. It goes back to the record it was on instead, as the vendor's
+            // grid keeps its focused row (KeepFocusedRowOnUpdate); the open editor stays on its record too.
+            int kept = rebinding && dgv.CurrentCell != null ? HandleOf(focusedRecord) : GridControl.InvalidRowHandle;
+            rebinding = dgv.CurrentCell == null;
+            DataGridViewCell cell = IsValidRowHandle(kept) ? dgv.Rows[kept].Cells[DgvColumn(lastFocusedColumn)?.Index ?? dgv.CurrentCell.ColumnIndex] : null;
+            if (cell != null && cell != dgv.CurrentCell)
+            {
+                dgv.CurrentCell = cell;
+                // Mono's grid then chooses the row of the list's position: the focused row is chosen instead.
+                if (dgv.IsHandleCreated) dgv.BeginInvoke((Action)(() => { dgv?.ClearSelection(); SelectRow(FocusedRowHandle); PlaceEditor(); }));
+                return;
+            }
+            if (!rebinding) focusedRecord = RecordOf(dgv.CurrentCell.RowIndex);
             // Mono's grid moves on a click without validating: the row of a refused value is not left.
             if (activeEditor != null && reportedInvalid != null && dgv.CurrentCell != null && dgv.CurrentCell.RowIndex != editorRow)
                 dgv.CurrentCell = dgv.Rows[editorRow].Cells[DgvColumn(editorColumn).Index];
@@ -726,11 +750,17 @@ namespace DevExpress.XtraGrid.Views.Grid
         private void Dgv_Scroll(object sender, ScrollEventArgs e)
         {
             // The open editor goes with its cell (Mono's grid raises Scroll on each resize too, and a click scrolls the
-            // cell it opens into view); it closes when its cell has left the view.
+            // cell it opens into view).
+            PlaceEditor();
+            if (e.ScrollOrientation == ScrollOrientation.VerticalScroll) TopRowChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>Puts the open editor over its cell; it closes when its cell has left the view.</summary>
+        private void PlaceEditor()
+        {
             Rectangle cell = activeEditor != null && IsValidRowHandle(editorRow) ? dgv.GetCellDisplayRectangle(DgvColumn(editorColumn).Index, editorRow, false) : Rectangle.Empty;
             if (!cell.IsEmpty) activeEditor.Bounds = cell;
             else if (activeEditor != null) CloseEditor();
-            if (e.ScrollOrientation == ScrollOrientation.VerticalScroll) TopRowChanged?.Invoke(this, EventArgs.Empty);
         }
 
         // ---- selection ----
@@ -1024,7 +1054,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             DataGridViewColumn dc = DgvColumn(col);
             if (dc == null) return;
             BaseEdit editor = item.CreateEditor();
-            editorRow = rowHandle;
+            editorRecord = RecordOf(rowHandle);
             editorColumn = col;
             activeEditor = editor;
             object value = GetRowCellValue(rowHandle, col);
@@ -1101,7 +1131,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 activeEditor = null;
                 editorColumn = null;
-                editorRow = GridControl.InvalidRowHandle;
+                editorRecord = null;
                 editor.PreviewKeyDown -= ActiveEditor_PreviewKeyDown;
                 editor.KeyDown -= ActiveEditor_KeyDown;
                 editor.Leave -= ActiveEditor_Leave;
