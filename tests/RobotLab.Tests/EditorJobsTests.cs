@@ -143,13 +143,16 @@ namespace RobotLab.Tests
                 var presenter = Field<GlobalRobPosVarPresenter>(view, "_presenter");
                 Assert.Equal(2, presenter.PositionDataTable.Rows.Count);
 
-                // Point 0's X opened by a click, 77 typed and not entered, 重命名 point 0 to 5: the rows sort again to 1, 5,
-                // and the focus, the choice and the editor stay on point 5, which the 77 goes to.
+                // Point 0's X opened by a click, 77 typed and not entered, 重命名 point 0 to 5 from a right click on its label:
+                // the rows sort again to 1, 5, and the focus (still on X), the choice and the editor stay on point 5, which the
+                // 77 goes to.
                 var gridView = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
                 var x = grid.Grid.GetCellDisplayRectangle(grid.Grid.Columns["X"].Index, 0, false);
                 Click(grid.Grid, x.X + x.Width / 2, x.Y + x.Height / 2);
                 TypeKeys((DevExpress.XtraEditors.TextEdit)gridView.ActiveEditor, "77");
-                RightClick(grid, new System.Drawing.Point(x.X + 3, x.Y + 3));
+                var label = grid.Grid.GetCellDisplayRectangle(grid.Grid.Columns[GlobalRobPosVarPresenter.LabelName].Index, 0, false);
+                RightClick(grid, new System.Drawing.Point(label.X + 3, label.Y + 3));
+                Assert.Equal("X", gridView.FocusedColumn.FieldName); // the open editor's cell stays focused
                 AnswerNextInput("5");
                 Menu(view, "重命名");
                 Assert.Equal(5, view.FocusPointNo);

@@ -718,9 +718,10 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return;
             }
             if (!rebinding) focusedRecord = RecordOf(dgv.CurrentCell.RowIndex);
-            // Mono's grid moves on a click without validating: the row of a refused value is not left.
-            if (activeEditor != null && reportedInvalid != null && dgv.CurrentCell != null && dgv.CurrentCell.RowIndex != editorRow)
-                dgv.CurrentCell = dgv.Rows[editorRow].Cells[DgvColumn(editorColumn).Index];
+            // Mono's grid moves on a click without validating, and on a right press without taking the focus: the cell of
+            // an open editor (a refused value's, or one the press did not close) is not left.
+            DataGridViewCell editorCell = activeEditor != null && IsValidRowHandle(editorRow) ? dgv.Rows[editorRow].Cells[DgvColumn(editorColumn).Index] : null;
+            if (editorCell != null && dgv.CurrentCell != null && dgv.CurrentCell != editorCell) dgv.CurrentCell = editorCell;
             CheckFocusChange();
         }
 
