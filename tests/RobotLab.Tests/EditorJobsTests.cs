@@ -147,6 +147,7 @@ namespace RobotLab.Tests
                 // the rows sort again to 1, 5, and the focus (still on X), the choice and the editor stay on point 5, which the
                 // 77 goes to.
                 var gridView = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+                object kept = presenter.PositionDataTable.Rows[1]["X"]; // point 1's X, added where the robot stands
                 var x = grid.Grid.GetCellDisplayRectangle(grid.Grid.Columns["X"].Index, 0, false);
                 Click(grid.Grid, x.X + x.Width / 2, x.Y + x.Height / 2);
                 TypeKeys((DevExpress.XtraEditors.TextEdit)gridView.ActiveEditor, "77");
@@ -158,7 +159,7 @@ namespace RobotLab.Tests
                 Assert.Equal(5, view.FocusPointNo);
                 Assert.Equal(new[] { 1 }, gridView.GetSelectedRows());
                 Enter(gridView.ActiveEditor);
-                Assert.Equal(new[] { "1:0", "5:77" }, presenter.PositionDataTable.Rows.Cast<System.Data.DataRow>()
+                Assert.Equal(new[] { "1:" + kept, "5:77" }, presenter.PositionDataTable.Rows.Cast<System.Data.DataRow>()
                     .Select(r => r[GlobalRobPosVarPresenter.IndexName] + ":" + r["X"]).OrderBy(t => t).ToArray());
 
                 // Point 5 chosen, the grid scrolled sideways by five clicks on its scroll bar's arrow.
