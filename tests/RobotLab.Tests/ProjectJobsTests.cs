@@ -260,7 +260,8 @@ namespace RobotLab.Tests
 
         /// <summary>J9: the project renamed in the tree keeps its name through a build, and the title and the recent
         /// list name its file as it now is; a name cleared is refused and the node shows its name again. Saved as
-        /// another, the copy gets a folder of its name, which the title and the recent list name.</summary>
+        /// another, the copy gets a folder of its name, which the title and the recent list name, and the program
+        /// typed and not saved; no tab edits the old project's program.</summary>
         [Fact]
         public void J9_ARenamedProjectKeepsItsNameThroughABuild()
         {
@@ -282,7 +283,11 @@ namespace RobotLab.Tests
             Assert.True(HasNode(NodeItemType.PROJECT, "beta2[工程]") && File.Exists(renamed));
             Assert.Contains("名称不能为空", string.Join("\n", All(_main).OfType<OutputViewV2>().SelectMany(All).OfType<TextBoxBase>().Select(t => t.Text)));
 
-            // 另存为 into the test's folder as spot, a project there (refused, nothing copied), then as gamma.
+            // main.pro opened from the tree and typed in, not saved; 另存为 into the test's folder as spot, a project
+            // there (refused, nothing copied), then as gamma: the copy holds what was typed, the old file's tab is closed.
+            string dir = project.Dir;
+            Presenter.OnWorkStationItemDoubleClick(null, new WorkstationNodeEventArgs(Row(NodeItemType.PROGRAM_FILE, "main.pro")));
+            All(_main).OfType<CodeEditorView>().SelectMany(All).OfType<ScintillaNET.Scintilla>().Single().ReplaceSelection("GLOBAL INT weld = 1;\r\nStart;\r\nEnd;\r\n");
             string copy = Path.Combine(_dir, "gamma", "gamma.prj"), spot = Path.Combine(_dir, "spot", "spot.prj");
             Directory.CreateDirectory(Path.GetDirectoryName(spot));
             File.WriteAllText(spot, "");
@@ -299,7 +304,9 @@ namespace RobotLab.Tests
             Assert.Equal(new[] { spot }, Directory.GetFileSystemEntries(Path.GetDirectoryName(spot)));
             Assert.Contains("工程已存在", string.Join("\n", All(_main).OfType<OutputViewV2>().SelectMany(All).OfType<TextBoxBase>().Select(t => t.Text)));
             Assert.Equal(copy, project.FullName);
-            Assert.True(File.Exists(Path.Combine(_dir, "gamma", "main.pro")) && HasNode(NodeItemType.PROJECT, "gamma[工程]"));
+            Assert.Contains("GLOBAL INT weld = 1;", File.ReadAllText(Path.Combine(_dir, "gamma", "main.pro")));
+            Assert.False(ServiceLocator.Instance().GetService<ITabbedControlViewPresenterService>().HasName(Path.Combine(dir, "main.pro")));
+            Assert.True(HasNode(NodeItemType.PROJECT, "gamma[工程]"));
             Assert.Equal(copy + " - SydaDex", _main.Text);
             Assert.Equal(copy, IdeConfig.Data.RecentRcSolutionFullNames.Last());
         }

@@ -761,8 +761,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         }
 
         /// <summary>
-        /// Copies the project folder to a folder of the newly chosen ".prj" file's name and goes on
-        /// with the copy, which the title and the recent lists name.
+        /// Saves the open documents, as 保存全部 does, copies the project folder to a folder of the newly chosen
+        /// ".prj" file's name and goes on with the copy as 打开 opens it: the old folder's tabs close, and the
+        /// title and the recent lists name the copy.
         /// </summary>
         public bool SaveAs(bool showTips = true)
         {
@@ -770,15 +771,16 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             string fullName = AskFileName(true, DTOTools.GTR("另存为"));
             if (string.IsNullOrEmpty(fullName)) return false;
             fullName = InOwnFolder(fullName);
-            if (fullName == null || !Save(false)) return false;
+            if (fullName == null) return false;
+            foreach (IDocument document in ServiceLocator.Instance().GetService<ITabbedControlViewPresenterService>().GetAllDocumentPresenters().OfType<IDocument>())
+                document.Save();
+            if (!Save(false)) return false;
             string newDir = Path.GetDirectoryName(fullName);
             CopyDirectory(Dir, newDir);
             string copied = Path.Combine(newDir, Path.GetFileName(FullName));
             if (File.Exists(copied) && !string.Equals(copied, fullName, StringComparison.OrdinalIgnoreCase))
                 File.Move(copied, fullName);
-            FullName = fullName;
-            bool ok = SaveData();
-            Config.IdeConfig.ChangeSolution(FullName);
+            bool ok = Open(fullName);
             if (showTips && ok) Logger.PrintTranslatedMessage("工程另存成功");
             return ok;
         }
