@@ -142,10 +142,11 @@ namespace RobotLab.Tests
 
         /// <summary>
         /// J23: a label typed for a standard output in the project's I/O labels (标签 → I/O标签) is saved at once
-        /// to the project's Data\Labels.jsn.
+        /// to the project's Data\Labels.jsn; so is one typed into BRD标签's B table as it opens (its cells edited in the
+        /// grid's own text box).
         /// </summary>
         [Fact]
-        public void IoLabelTypedForAnOutputIsSavedToTheProject()
+        public void IoAndBrdLabelsTypedAreSavedToTheProject()
         {
             string dir = Path.Combine(Path.GetTempPath(), "labels-" + Path.GetRandomFileName());
             Directory.CreateDirectory(dir);
@@ -175,6 +176,15 @@ namespace RobotLab.Tests
 
                     string saved = File.ReadAllText(Path.Combine(dir, "Data", "Labels.jsn"));
                     Assert.Contains("DoorLamp", saved);
+                }
+                using (Form form = Host(new BRDLabelView(new DocumentInfo { Name = "BRDLabelView", Text = "BRD标签", Tag = project })))
+                {
+                    var grid = (DevExpress.XtraGrid.Views.Grid.GridView)FindType<DevExpress.XtraGrid.GridControl>(form).MainView;
+                    grid.FocusedColumn = grid.Columns[BRDLabelPresenter.LabelName];
+                    grid.ShowEditor();
+                    grid.GridControl.Grid.EditingControl.Text = "brA";
+                    grid.CloseEditor();
+                    Assert.Contains("brA", File.ReadAllText(Path.Combine(dir, "Data", "Labels.jsn")));
                 }
             }
             finally

@@ -39,6 +39,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private int editorRow => HandleOf(editorRecord);
         private GridColumn editorColumn;
         private bool closingEditor;
+        private bool postingCell;
         private readonly Dictionary<FontStyle, Font> styleFonts = new Dictionary<FontStyle, Font>();
 
         public GridView()
@@ -985,7 +986,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (PostActiveEditor()) RemoveActiveEditor();
                 return;
             }
-            if (dgv != null && dgv.IsCurrentCellInEditMode) dgv.EndEdit();
+            if (dgv != null && dgv.IsCurrentCellInEditMode && !postingCell) dgv.EndEdit();
         }
 
         public void HideEditor()
@@ -1215,7 +1216,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (building || e.RowIndex < 0 || !IsValidRowHandle(e.RowIndex)) return;
             GridColumn col = ColumnOf(e.ColumnIndex);
             if (col == null) return;
-            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, col, GetRowCellValue(e.RowIndex, col)));
+            // Mono's grid raises it within the commit of its own text box, still in edit mode: a handler that closes the
+            // editor (a save that first closes the editors) is not to commit it again, which raised it again without end.
+            postingCell = dgv.IsCurrentCellInEditMode;
+            try { CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, col, GetRowCellValue(e.RowIndex, col))); }
+            finally { postingCell = false; }
             // A check cell the user clicked: the vendor's in-place check editor raises its column editor's Click while it
             // still holds the state before the click, then toggles from what the handler left (a handler may set it)
             // and raises CheckedChanged.
