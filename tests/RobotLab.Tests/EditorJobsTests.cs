@@ -116,7 +116,8 @@ namespace RobotLab.Tests
         }
 
         /// <summary>J14: P.pts opened from the tree, connected; a right click in its grid shows the context menu:
-        /// two points added (新增); 重命名 point 0 to 5 with a value typed into it keeps the focus and the value on it;
+        /// two points added (新增); 重命名 point 0 to 5 with a value typed into it keeps the focus and the value on it (Delete
+        /// in its editor deletes no point); a click on point 1's row indicator focuses it;
         /// the grid scrolled sideways, 重命名 point 5 to 1 is refused and the grid still paints;
         /// the second taught at the position the robot was jogged to (取当前点), the first deleted; saved (保存到文件),
         /// the file holds the taught point only.</summary>
@@ -151,6 +152,8 @@ namespace RobotLab.Tests
                 var x = grid.Grid.GetCellDisplayRectangle(grid.Grid.Columns["X"].Index, 0, false);
                 Click(grid.Grid, x.X + x.Width / 2, x.Y + x.Height / 2);
                 TypeKeys((DevExpress.XtraEditors.TextEdit)gridView.ActiveEditor, "77");
+                Raise(gridView.ActiveEditor, "OnKeyDown", new KeyEventArgs(Keys.Delete)); // the editor's key: no point deleted
+                Assert.Equal(2, presenter.PositionDataTable.Rows.Count);
                 var label = grid.Grid.GetCellDisplayRectangle(grid.Grid.Columns[GlobalRobPosVarPresenter.LabelName].Index, 0, false);
                 RightClick(grid, new System.Drawing.Point(label.X + 3, label.Y + 3));
                 Assert.Equal("X", gridView.FocusedColumn.FieldName); // the open editor's cell stays focused
@@ -161,6 +164,11 @@ namespace RobotLab.Tests
                 Enter(gridView.ActiveEditor);
                 Assert.Equal(new[] { "1:" + kept, "5:77" }, presenter.PositionDataTable.Rows.Cast<System.Data.DataRow>()
                     .Select(r => r[GlobalRobPosVarPresenter.IndexName] + ":" + r["X"]).OrderBy(t => t).ToArray());
+
+                // A click on point 1's row indicator focuses and chooses it: the move goes to it.
+                Click(grid.Grid, 3, grid.Grid.GetRowDisplayRectangle(0, false).Y + 3);
+                Assert.Equal(new[] { 0 }, gridView.GetSelectedRows());
+                Assert.Equal(1, view.PointOperateView.FocusPointNo);
 
                 // Point 5 chosen, the grid scrolled sideways by five clicks on its scroll bar's arrow.
                 RightClick(grid, grid.Grid.GetCellDisplayRectangle(1, 1, false).Location + new System.Drawing.Size(3, 3));

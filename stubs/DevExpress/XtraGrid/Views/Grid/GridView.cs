@@ -1081,7 +1081,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (e.KeyCode == Keys.Enter) { CloseEditor(); if (activeEditor == null) dgv?.Focus(); e.Handled = true; }
             else if (e.KeyCode == Keys.Escape) { HideEditor(); dgv?.Focus(); e.Handled = true; }
-            else KeyDown?.Invoke(this, e);
         }
 
         private void ActiveEditor_Leave(object sender, EventArgs e)
@@ -1284,9 +1283,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             SyncMultiSelect();
             pressed = e.Button == MouseButtons.Left ? dgv.HitTest(e.X, e.Y) : null;
-            // A right press focuses the row under the mouse, before the control's own mouse events are raised.
-            GridHitInfo hit = e.Button == MouseButtons.Right ? CalcHitInfo(e.Location) : null;
-            if (hit != null && hit.InRow && IsValidRowHandle(hit.RowHandle) && !IsRowSelected(hit.RowHandle)) FocusedRowHandle = hit.RowHandle;
+            // A right press focuses the row under the mouse, and a left press on a row's indicator that row (Mono's grid
+            // moves its current cell only for a pressed cell), before the control's own mouse events are raised.
+            GridHitInfo hit = CalcHitInfo(e.Location);
+            if (hit.InRow && IsValidRowHandle(hit.RowHandle) && (e.Button == MouseButtons.Right ? !IsRowSelected(hit.RowHandle)
+                : e.Button == MouseButtons.Left && hit.HitTest == GridHitTest.RowIndicator)) FocusedRowHandle = hit.RowHandle;
             MouseDown?.Invoke(this, e);
         }
         private void Dgv_MouseMove(object sender, MouseEventArgs e) => MouseMove?.Invoke(this, e);
