@@ -134,9 +134,18 @@ namespace RobotLab.Tests
             Type(grid, 1, "-56");
             string refused = null;
             grid.InvalidValueException += (s, e) => refused = e.ErrorText;
-            WhileModal(() => Type(grid, 2, "3000000000"), box => box.Close());
+            // Refused as point 3's cell is pressed (the box takes the release): only its row stays chosen, and the grid lets
+            // the mouse go.
+            grid.FocusedRowHandle = 2;
+            grid.ShowEditor();
+            grid.ActiveEditor.Text = "3000000000";
+            DataGridView dgv = grid.GridControl.Grid;
+            var cell = dgv.GetCellDisplayRectangle(dgv.Columns["Value1"].Index, 3, false);
+            WhileModal(() => TestUi.Send(dgv, 0x201, (IntPtr)1, (IntPtr)((cell.Y + 5 << 16) | cell.X + 5)), box => box.Close());
             Pump();
             Assert.Equal("[-2147483648, 2147483647]", refused);
+            Assert.False(dgv.Capture);
+            Assert.Equal(new[] { 2 }, grid.GetSelectedRows());
             // Its box closed and the floating window activated again, the refused editor has the keyboard focus and keeps
             // its row until it is cancelled.
             Form form = grid.GridControl.FindForm();

@@ -722,7 +722,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             // Mono's grid moves on a click without validating, and on a right press without taking the focus: the cell of
             // an open editor (a refused value's, or one the press did not close) is not left.
             DataGridViewCell editorCell = activeEditor != null && IsValidRowHandle(editorRow) ? dgv.Rows[editorRow].Cells[DgvColumn(editorColumn).Index] : null;
-            if (editorCell != null && dgv.CurrentCell != null && dgv.CurrentCell != editorCell) dgv.CurrentCell = editorCell;
+            if (editorCell != null && dgv.CurrentCell != null && dgv.CurrentCell != editorCell)
+            {
+                dgv.CurrentCell = editorCell;
+                // Mono's grid then chooses the row pressed: the editor's row is chosen instead.
+                if (dgv.IsHandleCreated) dgv.BeginInvoke((Action)(() => { dgv?.ClearSelection(); SelectRow(FocusedRowHandle); }));
+            }
             CheckFocusChange();
         }
 
@@ -1153,8 +1158,9 @@ namespace DevExpress.XtraGrid.Views.Grid
                 Form form = GridControl?.FindForm();
                 try { MessageBox.Show(form, a.ErrorText, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); }
                 finally { reportingInvalid = false; }
-                // The editor gets the focus back (and again after a later activation of its form, see ActiveEditor_Leave).
-                if (form != null && form.IsHandleCreated) form.BeginInvoke((Action)(() => activeEditor?.Focus()));
+                // The editor gets the focus back (and again after a later activation of its form, see ActiveEditor_Leave),
+                // and the grid whose press left it lets the mouse go (the box took the release: the next click went to it).
+                if (form != null && form.IsHandleCreated) form.BeginInvoke((Action)(() => { if (dgv != null) dgv.Capture = false; activeEditor?.Focus(); }));
             }
         }
 
