@@ -1292,8 +1292,14 @@ namespace DevExpress.XtraGrid.Views.Grid
             // A right press focuses the row under the mouse, and a left press on a row's indicator that row (Mono's grid
             // moves its current cell only for a pressed cell), before the control's own mouse events are raised.
             GridHitInfo hit = CalcHitInfo(e.Location);
-            if (hit.InRow && IsValidRowHandle(hit.RowHandle) && (e.Button == MouseButtons.Right ? !IsRowSelected(hit.RowHandle)
-                : e.Button == MouseButtons.Left && hit.HitTest == GridHitTest.RowIndicator)) FocusedRowHandle = hit.RowHandle;
+            bool indicator = e.Button == MouseButtons.Left && hit.HitTest == GridHitTest.RowIndicator;
+            if (hit.InRow && IsValidRowHandle(hit.RowHandle) && (e.Button == MouseButtons.Right ? !IsRowSelected(hit.RowHandle) : indicator))
+            {
+                // Its current cell chooses its row alone: with ctrl or shift, the rows chosen stay for the grid to add to.
+                int[] chosen = GetSelectedRows();
+                FocusedRowHandle = hit.RowHandle;
+                if (indicator && Control.ModifierKeys != Keys.None) { dgv.ClearSelection(); foreach (int h in chosen) dgv.Rows[h].Selected = true; }
+            }
             MouseDown?.Invoke(this, e);
         }
         private void Dgv_MouseMove(object sender, MouseEventArgs e) => MouseMove?.Invoke(this, e);
