@@ -120,8 +120,8 @@ namespace RobotLab.Tests
             Field<SimpleButton>(window, "buttonSave").PerformClick();
         }
 
-        /// <summary>J17 (零点设置 -> 绝对零点): J1 and J2 typed, a value beyond the pulse range refused (its editor keeps the
-        /// focus after the box); saving outside emergency stop is refused, in emergency stop the controller holds the two
+        /// <summary>J17 (零点设置 -> 绝对零点): J1 and J2 typed, a value beyond the pulse range refused as another row is
+        /// pressed (its row alone chosen, the mouse let go, its editor keeps the focus after the box); saving outside emergency stop is refused, in emergency stop the controller holds the two
         /// values and 刷新 shows them.</summary>
         [Fact]
         public void J17_AbsoluteZeroTypedIsSavedInEmergencyStopAndReadBack()
@@ -134,7 +134,7 @@ namespace RobotLab.Tests
             Type(grid, 1, "-56");
             string refused = null;
             grid.InvalidValueException += (s, e) => refused = e.ErrorText;
-            // Refused as point 3's cell is pressed (the box takes the release): only its row stays chosen, and the grid lets
+            // Refused as J4's cell is pressed (the box takes the release): only J3's row stays chosen, and the grid lets
             // the mouse go.
             grid.FocusedRowHandle = 2;
             grid.ShowEditor();
