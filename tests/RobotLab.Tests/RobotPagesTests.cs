@@ -120,8 +120,8 @@ namespace RobotLab.Tests
             Field<SimpleButton>(window, "buttonSave").PerformClick();
         }
 
-        /// <summary>J17 (零点设置 -> 绝对零点): J1 and J2 typed, a value beyond the pulse range refused (its editor keeps the
-        /// focus after the box); saving outside emergency stop is refused, in emergency stop the controller holds the two
+        /// <summary>J17 (零点设置 -> 绝对零点): J1 and J2 typed, a value beyond the pulse range refused as another row is
+        /// pressed (its row alone chosen, the mouse let go, its editor keeps the focus after the box); saving outside emergency stop is refused, in emergency stop the controller holds the two
         /// values and 刷新 shows them.</summary>
         [Fact]
         public void J17_AbsoluteZeroTypedIsSavedInEmergencyStopAndReadBack()
@@ -134,9 +134,18 @@ namespace RobotLab.Tests
             Type(grid, 1, "-56");
             string refused = null;
             grid.InvalidValueException += (s, e) => refused = e.ErrorText;
-            WhileModal(() => Type(grid, 2, "3000000000"), box => box.Close());
+            // Refused as J4's cell is pressed (the box takes the release): only J3's row stays chosen, and the grid lets
+            // the mouse go.
+            grid.FocusedRowHandle = 2;
+            grid.ShowEditor();
+            grid.ActiveEditor.Text = "3000000000";
+            DataGridView dgv = grid.GridControl.Grid;
+            var cell = dgv.GetCellDisplayRectangle(dgv.Columns["Value1"].Index, 3, false);
+            WhileModal(() => TestUi.Send(dgv, 0x201, (IntPtr)1, (IntPtr)((cell.Y + 5 << 16) | cell.X + 5)), box => box.Close());
             Pump();
             Assert.Equal("[-2147483648, 2147483647]", refused);
+            Assert.False(dgv.Capture);
+            Assert.Equal(new[] { 2 }, grid.GetSelectedRows());
             // Its box closed and the floating window activated again, the refused editor has the keyboard focus and keeps
             // its row until it is cancelled.
             Form form = grid.GridControl.FindForm();

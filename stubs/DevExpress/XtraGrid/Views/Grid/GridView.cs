@@ -39,6 +39,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private int editorRow => HandleOf(editorRecord);
         private GridColumn editorColumn;
         private bool closingEditor;
+        private bool postingCell;
         private readonly Dictionary<FontStyle, Font> styleFonts = new Dictionary<FontStyle, Font>();
 
         public GridView()
@@ -721,7 +722,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             // Mono's grid moves on a click without validating, and on a right press without taking the focus: the cell of
             // an open editor (a refused value's, or one the press did not close) is not left.
             DataGridViewCell editorCell = activeEditor != null && IsValidRowHandle(editorRow) ? dgv.Rows[editorRow].Cells[DgvColumn(editorColumn).Index] : null;
-            if (editorCell != null && dgv.CurrentCell != null && dgv.CurrentCell != editorCell) dgv.CurrentCell = editorCell;
+            if (editorCell != null && dgv.CurrentCell != null && dgv.CurrentCell != editorCell)
+            {
+                dgv.CurrentCell = editorCell;
+                // Mono's grid then chooses the row pressed: the editor's row is chosen instead.
+                if (dgv.IsHandleCreated) dgv.BeginInvoke((Action)(() => { dgv?.ClearSelection(); SelectRow(FocusedRowHandle); }));
+            }
             CheckFocusChange();
         }
 
@@ -985,7 +991,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (PostActiveEditor()) RemoveActiveEditor();
                 return;
             }
-            if (dgv != null && dgv.IsCurrentCellInEditMode) dgv.EndEdit();
+            if (dgv != null && dgv.IsCurrentCellInEditMode && !postingCell) dgv.EndEdit();
         }
 
         public void HideEditor()
@@ -1080,7 +1086,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (e.KeyCode == Keys.Enter) { CloseEditor(); if (activeEditor == null) dgv?.Focus(); e.Handled = true; }
             else if (e.KeyCode == Keys.Escape) { HideEditor(); dgv?.Focus(); e.Handled = true; }
-            else KeyDown?.Invoke(this, e);
         }
 
         private void ActiveEditor_Leave(object sender, EventArgs e)
@@ -1153,8 +1158,9 @@ namespace DevExpress.XtraGrid.Views.Grid
                 Form form = GridControl?.FindForm();
                 try { MessageBox.Show(form, a.ErrorText, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); }
                 finally { reportingInvalid = false; }
-                // The editor gets the focus back (and again after a later activation of its form, see ActiveEditor_Leave).
-                if (form != null && form.IsHandleCreated) form.BeginInvoke((Action)(() => activeEditor?.Focus()));
+                // The editor gets the focus back (and again after a later activation of its form, see ActiveEditor_Leave),
+                // and the grid whose press left it lets the mouse go (the box took the release: the next click went to it).
+                if (form != null && form.IsHandleCreated) form.BeginInvoke((Action)(() => { if (dgv != null) dgv.Capture = false; activeEditor?.Focus(); }));
             }
         }
 
@@ -1215,7 +1221,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (building || e.RowIndex < 0 || !IsValidRowHandle(e.RowIndex)) return;
             GridColumn col = ColumnOf(e.ColumnIndex);
             if (col == null) return;
-            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, col, GetRowCellValue(e.RowIndex, col)));
+            // Mono's grid raises it within the commit of its own text box, still in edit mode: a handler that closes the
+            // editor (a save that first closes the editors) is not to commit it again, which raised it again without end.
+            postingCell = dgv.IsCurrentCellInEditMode;
+            try { CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, col, GetRowCellValue(e.RowIndex, col))); }
+            finally { postingCell = false; }
             // A check cell the user clicked: the vendor's in-place check editor raises its column editor's Click while it
             // still holds the state before the click, then toggles from what the handler left (a handler may set it)
             // and raises CheckedChanged.
@@ -1279,9 +1289,17 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             SyncMultiSelect();
             pressed = e.Button == MouseButtons.Left ? dgv.HitTest(e.X, e.Y) : null;
-            // A right press focuses the row under the mouse, before the control's own mouse events are raised.
-            GridHitInfo hit = e.Button == MouseButtons.Right ? CalcHitInfo(e.Location) : null;
-            if (hit != null && hit.InRow && IsValidRowHandle(hit.RowHandle) && !IsRowSelected(hit.RowHandle)) FocusedRowHandle = hit.RowHandle;
+            // A right press focuses the row under the mouse, and a left press on a row's indicator that row (Mono's grid
+            // moves its current cell only for a pressed cell), before the control's own mouse events are raised.
+            GridHitInfo hit = CalcHitInfo(e.Location);
+            bool indicator = e.Button == MouseButtons.Left && hit.HitTest == GridHitTest.RowIndicator;
+            if (hit.InRow && IsValidRowHandle(hit.RowHandle) && (e.Button == MouseButtons.Right ? !IsRowSelected(hit.RowHandle) : indicator))
+            {
+                // Its current cell chooses its row alone: with ctrl or shift, the rows chosen stay for the grid to add to.
+                int[] chosen = GetSelectedRows();
+                FocusedRowHandle = hit.RowHandle;
+                if (indicator && Control.ModifierKeys != Keys.None) { dgv.ClearSelection(); foreach (int h in chosen) dgv.Rows[h].Selected = true; }
+            }
             MouseDown?.Invoke(this, e);
         }
         private void Dgv_MouseMove(object sender, MouseEventArgs e) => MouseMove?.Invoke(this, e);
