@@ -73,6 +73,7 @@ namespace FennoRex
         public int RobotType;
         public string RobotName = "ROBOT";
         public int CabinetType = 1;
+        private DateTime _restoreEnds;
         public int ToolWobjMatchStatus;
         public bool IdentifyState;
         public int RmtIoStopEnableState;
@@ -311,8 +312,9 @@ namespace FennoRex
                 case "MaintenanceDataClear": ClearValues("MaintenanceUsage/"); return true;
                 case "StartupBackupConfigure": BackupConfigure(); return true;
                 case "StartupLoadConfigure": LoadConfigure(); return true;
-                // A factory reset (the default-value mark 1 while restoring) is done at once: the mark reads 0 again.
-                case "DefValueMark": lock (_values) { _values["DefValueMark"] = new object[] { 0 }; } return true;
+                // A factory reset (the default-value mark 1 while restoring) takes a second, as a controller's is not
+                // over at once: the IDE hears of its end only after it has sent the command and registered for that end.
+                case "DefValueMark": _restoreEnds = DateTime.Now.AddSeconds(1); return true;
                 case "SampleDuty": StartSampling(); return false;
                 case "HomingOpt": Home(value); return false;
                 case "ToolNoLoadCalib": case "ToolLoadIdentify": case "LoadNoLoadCalib": case "LoadLoadIdentify": Identify(key); return false;
@@ -523,6 +525,7 @@ namespace FennoRex
                 case "SubscribeData": state = NextSubscribeFrame(); break;
                 case "CtlAuthority": state = ControlAuthority; break;
                 case "DevSysTime": state = Clock(typeof(T)); break;
+                case "DefValueMark": state = DateTime.Now < _restoreEnds ? 1 : 0; break;
                 case "MemoryAssignConfig": lock (_values) { if (!_values.ContainsKey(key)) state = FactoryMemoryAssign(typeof(T)); } break;
                 default: if (PasswordName(key) != null) state = ReadPassword(PasswordName(key)); break;
             }

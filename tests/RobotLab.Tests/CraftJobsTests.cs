@@ -103,6 +103,10 @@ namespace RobotLab.Tests
             File.Delete(Path.Combine(FollowCraftResource.LocalCfgPath, FollowCraftResource.FileName));
             OpenNode(NodeItemType.CraftFollow, M_EUSER_MODE.USER_MANAGE);
             CraftFollowView view = Application.OpenForms.Cast<Form>().SelectMany(All).OfType<CraftFollowView>().Single();
+            // The page settles as a user sees it: the refresh on the connection reads the file in the background, then
+            // shows the main page again; a tick made while that read runs is overwritten by it.
+            Assert.True(StandInReadsTests.Until(() => Field<bool>(view.Presenter, "_isConnectLast")));
+            Pump();
             MainPage page = All(view).OfType<MainPage>().Single();
             DataGridView grid = Field<GridControl>(page, "gridControl").Grid;
             // It floats in a window that shows the page whole (not at the scrolling panel's 160x160): the belt list
