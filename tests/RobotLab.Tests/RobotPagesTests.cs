@@ -121,8 +121,8 @@ namespace RobotLab.Tests
         }
 
         /// <summary>J17 (零点设置 -> 绝对零点): J1 and J2 typed, a value beyond the pulse range refused as another row is
-        /// pressed (its row alone chosen, the mouse let go, its editor keeps the focus after the box); saving outside emergency stop is refused, in emergency stop the controller holds the two
-        /// values and 刷新 shows them.</summary>
+        /// pressed (its row alone chosen, the mouse let go, its editor keeps the focus after the box); saving outside
+        /// emergency stop is refused, in emergency stop the controller holds the two values and 刷新 shows them.</summary>
         [Fact]
         public void J17_AbsoluteZeroTypedIsSavedInEmergencyStopAndReadBack()
         {
