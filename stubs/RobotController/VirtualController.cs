@@ -73,12 +73,13 @@ namespace FennoRex
         public int RobotType;
         public string RobotName = "ROBOT";
         public int CabinetType = 1;
-        private DateTime _restoreEnds;
+        private DateTime _restoreEnds, _sdFormatEnds;
         public int ToolWobjMatchStatus;
         public bool IdentifyState;
         public int RmtIoStopEnableState;
         public int RmtIoSubMode;
-        public ushort[] ModuleCommState = new ushort[8];
+        /// <summary>The modules' communication states; the storage card (3, RC_COMM_SD_STATUS) is in and mounted (1).</summary>
+        public ushort[] ModuleCommState = { 0, 0, 0, 1, 0, 0, 0, 0 };
         /// <summary>The mechanical units (name, type, axis count); the first is the active one.</summary>
         public readonly List<Tuple<string, int, int>> MechUnits = new List<Tuple<string, int, int>> { Tuple.Create("ROB_1", 0, 6) };
         public int ActiveMechUnit;
@@ -315,6 +316,8 @@ namespace FennoRex
                 // A factory reset (the default-value mark 1 while restoring) takes a second, as a controller's is not
                 // over at once: the IDE hears of its end only after it has sent the command and registered for that end.
                 case "DefValueMark": _restoreEnds = DateTime.Now.AddSeconds(1); return true;
+                // Nor is a storage-card format (SDFormatCmd 1): its status reads 1 (formatting) for three seconds, then 11 (done).
+                case "SDFormatCmd": if (Convert.ToInt32(value) == 1) _sdFormatEnds = DateTime.Now.AddSeconds(3); return true;
                 case "SampleDuty": StartSampling(); return false;
                 case "HomingOpt": Home(value); return false;
                 case "ToolNoLoadCalib": case "ToolLoadIdentify": case "LoadNoLoadCalib": case "LoadLoadIdentify": Identify(key); return false;
@@ -526,6 +529,7 @@ namespace FennoRex
                 case "CtlAuthority": state = ControlAuthority; break;
                 case "DevSysTime": state = Clock(typeof(T)); break;
                 case "DefValueMark": state = DateTime.Now < _restoreEnds ? 1 : 0; break;
+                case "SDFormatStatus": state = DateTime.Now < _sdFormatEnds ? 1 : 11; break;
                 case "MemoryAssignConfig": lock (_values) { if (!_values.ContainsKey(key)) state = FactoryMemoryAssign(typeof(T)); } break;
                 default: if (PasswordName(key) != null) state = ReadPassword(PasswordName(key)); break;
             }
@@ -553,7 +557,7 @@ namespace FennoRex
         public bool Has(string key)
         {
             if (key == "SubscribeData") return HasSubscriptions;
-            if (key == "DevSysTime" || key == "MemoryAssignConfig") return true;
+            if (key == "DevSysTime" || key == "MemoryAssignConfig" || key == "SDFormatStatus") return true;
             if (PasswordName(key) != null) return ReadPassword(PasswordName(key)) != null;
             lock (_values) { return _values.ContainsKey(key); }
         }

@@ -436,7 +436,8 @@ namespace RobotLab.Tests
         /// <summary>J30 系统备份与加载: 配置文件备份 saves the controller's configuration on the PC under the name typed (its
         /// ':' refused); a
         /// setting changed afterwards is put back by 配置文件加载 of that file, behind the functional-safety password
-        /// (a wrong one is refused first); 恢复出厂设置 runs the reset on the controller and its progress reaches 100.</summary>
+        /// (a wrong one is refused first); 恢复出厂设置 runs the reset on the controller and its progress reaches 100, and
+        /// so does 存储卡格式化, formatting the controller's storage card.</summary>
         [Fact]
         public void J30_ConfigurationBackedUpIsLoadedBackAndTheFactoryResetFinishes()
         {
@@ -504,6 +505,12 @@ namespace RobotLab.Tests
                     progress = StartWindowTests.Field<ProgressView>(page, "_progressView");
                     Assert.True(StandInReadsTests.Until(() => progress != null && progress.CurrentPosition == 100));
                     Assert.True(StandInReadsTests.Until(() => Ended("系统恢复出厂设置完成,请将控制器重上电")), progress.MsgInfo);
+                }, Answer);
+                // The controller's storage card is formatted (its warning answered OK), its progress shown to the end.
+                CalibTests.WhileModal(() =>
+                {
+                    Button(page, "存储卡格式化").PerformClick();
+                    Assert.True(StandInReadsTests.Until(() => Ended("存储卡格式化完成，请将控制器重上电")), StartWindowTests.Field<ProgressView>(page, "_progressView").MsgInfo);
                 }, Answer);
                 Assert.Empty(_thrown);
             }
