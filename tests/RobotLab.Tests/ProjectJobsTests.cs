@@ -123,8 +123,8 @@ namespace RobotLab.Tests
         }
 
         /// <summary>The IDE started (once); 起始页 -> 新建工程 chooses the project's own folder below the test's, or the
-        /// folder given, and makes the project in a folder of its name there (with no name, nothing).</summary>
-        private RcProject NewProject(string name, string inFolder = null)
+        /// folder given, and makes the project in a folder of its name there (with no name, nothing; refused, none).</summary>
+        private RcProject NewProject(string name, string inFolder = null, bool refused = false)
         {
             if (_main == null) _main = _ide.Start();
             _tree = All(_main).OfType<WorkstationView>().Single();
@@ -138,7 +138,7 @@ namespace RobotLab.Tests
             });
             StartPage("btnNewSolution");
             RcProject project = ControllerManager.GetActiveController().GetDefaultRcProject();
-            if (name != "") Assert.Equal(Path.Combine(inFolder ?? _dir, name, name + ".prj"), project.FullName);
+            if (name != "" && !refused) Assert.Equal(Path.Combine(inFolder ?? _dir, name, name + ".prj"), project.FullName);
             return project;
         }
 
@@ -259,9 +259,10 @@ namespace RobotLab.Tests
         }
 
         /// <summary>J9: the project renamed in the tree keeps its name through a build, and the title and the recent
-        /// list name its file as it now is; a name cleared is refused and the node shows its name again. Saved as
-        /// another, the copy gets a folder of its name, which the title and the recent list name, and the program
-        /// typed and not saved; no tab edits the old project's program.</summary>
+        /// list name its file as it now is; a name cleared is refused and the node shows its name again; a new project
+        /// of its old name, in its folder, is refused. Saved as another, the copy gets a folder of its name, which the
+        /// title and the recent list name, and the program typed and not saved; no tab edits the old project's program.
+        /// Saved onto a folder that holds another project, it is refused.</summary>
         [Fact]
         public void J9_ARenamedProjectKeepsItsNameThroughABuild()
         {
@@ -283,12 +284,21 @@ namespace RobotLab.Tests
             Assert.True(HasNode(NodeItemType.PROJECT, "beta2[工程]") && File.Exists(renamed));
             Assert.Contains("名称不能为空", string.Join("\n", All(_main).OfType<OutputViewV2>().SelectMany(All).OfType<TextBoxBase>().Select(t => t.Text)));
 
-            // main.pro opened from the tree and typed in, not saved; 另存为 into the test's folder as spot, a project
-            // there (refused, nothing copied), then as gamma: the copy holds what was typed, the old file's tab is closed.
+            // 新建工程 beta: its folder holds beta2.prj, so it is refused (工程已存在), nothing there changes and beta2
+            // stays open.
+            Func<string[]> files = () => Directory.GetFiles(project.Dir, "*", SearchOption.AllDirectories).Select(f => f + File.ReadAllText(f)).ToArray();
+            string[] before = files();
+            NewProject("beta", refused: true);
+            Assert.Equal(before, files());
+            Assert.Equal(renamed, project.FullName);
+
+            // main.pro opened from the tree and typed in, not saved; 另存为 into the test's folder as spot, whose folder
+            // holds a project renamed spotweld (refused, nothing copied), then as gamma: the copy holds what was typed,
+            // the old file's tab is closed.
             string dir = project.Dir;
             Presenter.OnWorkStationItemDoubleClick(null, new WorkstationNodeEventArgs(Row(NodeItemType.PROGRAM_FILE, "main.pro")));
             All(_main).OfType<CodeEditorView>().SelectMany(All).OfType<ScintillaNET.Scintilla>().Single().ReplaceSelection("GLOBAL INT weld = 1;\r\nStart;\r\nEnd;\r\n");
-            string copy = Path.Combine(_dir, "gamma", "gamma.prj"), spot = Path.Combine(_dir, "spot", "spot.prj");
+            string copy = Path.Combine(_dir, "gamma", "gamma.prj"), spot = Path.Combine(_dir, "spot", "spotweld.prj");
             Directory.CreateDirectory(Path.GetDirectoryName(spot));
             File.WriteAllText(spot, "");
             foreach (string name in new[] { "spot", "gamma" })

@@ -644,7 +644,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         }
 
         /// <summary>The ".prj" file of that name in a folder of its own name, as a new or saved-as project gets;
-        /// null when a project is there already (工程已存在).</summary>
+        /// null when that folder holds a project already, under any name (工程已存在).</summary>
         private static string InOwnFolder(string fullName)
         {
             if (!fullName.EndsWith(ProjectExtension, StringComparison.OrdinalIgnoreCase))
@@ -652,7 +652,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             string name = Path.GetFileNameWithoutExtension(fullName);
             if (Path.GetFileName(Path.GetDirectoryName(fullName)) != name)
                 fullName = Path.Combine(Path.GetDirectoryName(fullName), name, Path.GetFileName(fullName));
-            if (!File.Exists(fullName)) return fullName;
+            string dir = Path.GetDirectoryName(fullName);
+            if (!Directory.Exists(dir) || !Directory.EnumerateFiles(dir, "*" + ProjectExtension).Any()) return fullName;
             Logger.PrintTranslatedError("工程已存在");
             return null;
         }
