@@ -123,16 +123,20 @@ namespace RobotLab.Tests
         }
 
         /// <summary>The IDE started (once); 起始页 -> 新建工程 chooses the project's own folder below the test's, or the
-        /// folder given, and makes the project in a folder of its name there (with no name, nothing; refused, none).</summary>
-        private RcProject NewProject(string name, string inFolder = null, bool refused = false)
+        /// folder given, and makes the project in a folder of its name there (with no name, nothing; refused, none).
+        /// With folderGone the folder is deleted before 打开, so the dialog gives none (as when its desktop folder is
+        /// missing) and the project is made below the working folder, here the test's.</summary>
+        private RcProject NewProject(string name, string inFolder = null, bool folderGone = false, bool refused = false)
         {
             if (_main == null) _main = _ide.Start();
+            if (folderGone) Environment.CurrentDirectory = _dir;
             _tree = All(_main).OfType<WorkstationView>().Single();
             string folder = inFolder ?? Path.Combine(_dir, name);
             Directory.CreateDirectory(folder);
             Answer<InoSaveFileDlg>(dlg =>
             {
                 TestUi.Find<FileManagerView>(dlg).ShowFilesList(folder, false);
+                if (folderGone) Directory.Delete(folder);
                 TestUi.Find<TextEdit>(dlg, "textEdit").Text = name;
                 TestUi.Find<SimpleButton>(dlg, "btnOpen").PerformClick();
             });
@@ -157,11 +161,16 @@ namespace RobotLab.Tests
             Assert.True(TestUi.Wait(_controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false, true)));
         }
 
+        /// <summary>J9: a project made with a name typed and no folder given by the dialog has its full path, which the
+        /// title and the recent list name once; its files are made, opened, renamed and deleted from the tree. J23: its
+        /// alarms read back when their page opens again and are kept by the next edit; 导出标签 writes its labels.</summary>
         [Fact]
         public void J9_ANewProjectsFilesAreMadeOpenedRenamedAndDeletedFromTheTree()
         {
-            RcProject project = NewProject("demo");
-            string dir = project.Dir;
+            RcProject project = NewProject("demo", folderGone: true);
+            string dir = project.Dir, prj = Path.Combine(_dir, "demo", "demo.prj");
+            Assert.Equal(prj + " - SydaDex", _main.Text);
+            Assert.Single(IdeConfig.Data.RecentRcSolutionFullNames, prj);
             Assert.True(HasNode(NodeItemType.PROJECT, "demo[工程]"));
             Assert.True(HasNode(NodeItemType.GLOBAL_ROBOT_POINTS_FILE, "P.pts"));
             Assert.True(HasNode(NodeItemType.PROGRAM_FILE, "main.pro"));
@@ -219,6 +228,37 @@ namespace RobotLab.Tests
             }
             Assert.Equal(new[] { "main.pro", "motion.pro", "weld.pro", "arc.pro" }, project.Data.ProgramFiles.ToArray());
             Assert.True(File.Exists(Path.Combine(dir, "arc.pro")) && HasNode(NodeItemType.PROGRAM_FILE, "weld.pro"));
+
+            // J23: 用户自定义报警 opened from the tree, an alarm typed into row 0 and the page closed; opened again it shows
+            // that alarm, and one typed into row 1 is saved beside it.
+            string[] alarms = { "Gripper open", "Fence breach" };
+            for (int i = 0; i < 2; i++)
+            {
+                Presenter.OnWorkStationItemDoubleClick(null, new WorkstationNodeEventArgs(Row(NodeItemType.LABEL_WARNING_USER_DEFINE, "用户自定义报警")));
+                Pump();
+                UserDefineWarningView page = All(_main).OfType<UserDefineWarningView>().Single();
+                var grid = (DevExpress.XtraGrid.Views.Grid.GridView)TestUi.Find<DevExpress.XtraGrid.GridControl>(page).MainView;
+                Assert.Equal(i == 0 ? "" : alarms[0], grid.GetRowCellValue(0, UserDefineWarningPresenter.InfoName));
+                grid.FocusedRowHandle = i;
+                grid.FocusedColumn = grid.Columns[UserDefineWarningPresenter.InfoName];
+                grid.ShowEditor();
+                grid.ActiveEditor.EditValue = alarms[i];
+                grid.CloseEditor();
+                tabs.CloseDocument(page.Name);
+                Pump();
+            }
+            string saved = File.ReadAllText(Path.Combine(dir, "Data", "UserDefineWarning.jsn"));
+            Assert.Equal(alarms, Newtonsoft.Json.JsonConvert.DeserializeObject<UserDefineWaringsData>(saved).Warings.Take(2));
+
+            // 导出标签 into the test's folder as labels.jsn: the project's labels are written there.
+            Answer<InoSaveFileDlg>(dlg =>
+            {
+                TestUi.Find<FileManagerView>(dlg).ShowFilesList(_dir, false);
+                TestUi.Find<TextEdit>(dlg, "textEdit").Text = "labels.jsn";
+                TestUi.Find<SimpleButton>(dlg, "btnOpen").PerformClick();
+            });
+            Menu(Row(NodeItemType.PROJECT, "demo[工程]"), "导出标签");
+            Assert.Equal(File.ReadAllText(Path.Combine(dir, "Data", "Labels.jsn")), File.ReadAllText(Path.Combine(_dir, "labels.jsn")));
         }
 
         /// <summary>J9: two projects made in one folder get a folder each, which a build keeps; making the second closes

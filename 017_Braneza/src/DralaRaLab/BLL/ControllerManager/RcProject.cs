@@ -1031,13 +1031,13 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             }
         }
 
-        /// <summary>The files chosen in a file dialog, with its folder (the dialog gives the bare names); none when no
-        /// name is chosen.</summary>
+        /// <summary>The files chosen in a file dialog, full paths with its folder (the dialog gives the bare names, and
+        /// no folder when its own is missing); none when no name is chosen.</summary>
         private static List<string> ChosenFiles(IInoFileDlg dlg)
         {
             List<string> names = dlg.FileNameList?.Count > 0 ? dlg.FileNameList : new List<string> { dlg.FileName };
             return names.Where(n => !string.IsNullOrWhiteSpace(n?.Trim('"')))
-                .Select(n => Path.Combine(dlg.CurDiertory, n.Trim('"'))).ToList();
+                .Select(n => Path.GetFullPath(Path.Combine(dlg.CurDiertory, n.Trim('"')))).ToList();
         }
 
         private static void CopyDirectory(string src, string dest)
