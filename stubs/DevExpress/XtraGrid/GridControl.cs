@@ -22,7 +22,7 @@ namespace DevExpress.XtraGrid
 
         public GridControl()
         {
-            Grid = new DataGridView
+            Grid = new KeyGrid
             {
                 Dock = DockStyle.Fill,
                 AllowUserToAddRows = false,
@@ -123,6 +123,23 @@ namespace DevExpress.XtraGrid
             if (disposing) MainView = null;
             base.Dispose(disposing);
         }
+    }
+
+    /// <summary>The grid a GridControl hosts. Mono's grid begins an edit for a key from 0 to Z before it raises the key's
+    /// events, also with ctrl or alt held and on the key's release (a ctrl shortcut's letter is often released after ctrl);
+    /// the vendor's grid opens an editor for a key typed alone.</summary>
+    internal sealed class KeyGrid : DataGridView
+    {
+        private bool keyOpensNoEditor;
+
+        protected override bool ProcessKeyEventArgs(ref Message m)
+        {
+            keyOpensNoEditor = m.Msg == 0x101 || m.Msg == 0x105 || (ModifierKeys & (Keys.Control | Keys.Alt)) != 0;
+            try { return base.ProcessKeyEventArgs(ref m); }
+            finally { keyOpensNoEditor = false; }
+        }
+
+        public override bool BeginEdit(bool selectAll) => !keyOpensNoEditor && base.BeginEdit(selectAll);
     }
 
     /// <summary>The views a grid owns (ViewCollection.AddRange in designers).</summary>

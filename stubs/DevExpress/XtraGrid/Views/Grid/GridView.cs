@@ -1131,6 +1131,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             BaseEdit editor = activeEditor;
             if (editor == null) return;
+            // An editor that held the focus gives it back to its grid (else no control has the keyboard).
+            bool focused = editor.ContainsFocus;
             closingEditor = true;
             reportedInvalid = null;
             try
@@ -1145,6 +1147,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 editor.Dispose();
             }
             finally { closingEditor = false; }
+            if (focused) dgv?.Focus();
             HiddenEditor?.Invoke(this, EventArgs.Empty);
         }
 
