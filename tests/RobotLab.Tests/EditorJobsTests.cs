@@ -115,9 +115,32 @@ namespace RobotLab.Tests
             Pump(200);
         }
 
+        /// <summary>Mono's keyboard state: ctrl held or not.</summary>
+        private static void Ctrl(bool held)
+        {
+            object keyboard = Type.GetType("System.Windows.Forms.XplatUIX11, System.Windows.Forms").GetField("Keyboard", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            ((byte[])keyboard.GetType().GetField("key_state_table", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(keyboard))[(int)Keys.ControlKey] = (byte)(held ? 0x80 : 0);
+        }
+
+        /// <summary>A key pressed and let go, each as the keyboard gives it to the control that has the focus (with none, it
+        /// is lost); a shortcut's ctrl is let go before its key, as a quick press often does.</summary>
+        private void Key(Keys keys)
+        {
+            Ctrl((keys & Keys.Control) != 0);
+            foreach (int message in new[] { 0x100, 0x101 })
+            {
+                Control focused = All(_main).FirstOrDefault(c => c.Focused);
+                if (focused != null) Send(focused, message, (IntPtr)(int)(keys & Keys.KeyCode), IntPtr.Zero);
+                Ctrl(false);
+            }
+            Pump(200);
+        }
+
         /// <summary>J14: P.pts opened from the tree, connected; a right click in its grid shows the context menu:
         /// two points added (新增); 重命名 point 0 to 5 with a value typed into it keeps the focus and the value on it (Delete
-        /// in its editor deletes no point); a click on point 1's row indicator focuses it;
+        /// in its editor deletes no point); a click on point 1's row indicator focuses it; its X's editor opened and closed by
+        /// 复制; with point 5 chosen too (ctrl on its indicator), ctrl+c then ctrl+v, keys to the control that has the focus,
+        /// pastes two new points, the two chosen then, ctrl+c then Delete deletes them, and ctrl+s leaves no cell editor open;
         /// the grid scrolled sideways, 重命名 point 5 to 1 is refused and the grid still paints;
         /// the second taught at the position the robot was jogged to (取当前点), the first deleted; saved (保存到文件),
         /// the file holds the taught point only.</summary>
@@ -166,9 +189,23 @@ namespace RobotLab.Tests
                     .Select(r => r[GlobalRobPosVarPresenter.IndexName] + ":" + r["X"]).OrderBy(t => t).ToArray());
 
                 // A click on point 1's row indicator focuses and chooses it: the move goes to it.
-                Click(grid.Grid, 3, grid.Grid.GetRowDisplayRectangle(0, false).Y + 3);
+                void Choose(int row, bool add) { Ctrl(add); Click(grid.Grid, 3, grid.Grid.GetRowDisplayRectangle(row, false).Y + 3); Ctrl(false); }
+                Choose(0, false);
                 Assert.Equal(new[] { 0 }, gridView.GetSelectedRows());
                 Assert.Equal(1, view.PointOperateView.FocusPointNo);
+                Click(grid.Grid, x.X + x.Width / 2, x.Y + x.Height / 2); // its X's editor opened, closed by 复制: the grid has the keys
+                Menu(view, "复制");
+                Choose(1, true);
+                Key(Keys.Control | Keys.C);
+                Key(Keys.Control | Keys.V);
+                Assert.Equal(4, presenter.PositionDataTable.Rows.Count);
+                Choose(2, false);
+                Choose(3, true);
+                Key(Keys.Control | Keys.C);
+                Key(Keys.Delete);
+                Assert.Equal(new[] { "1", "5" }, presenter.PositionDataTable.Rows.Cast<System.Data.DataRow>().Select(r => r[GlobalRobPosVarPresenter.IndexName].ToString()).OrderBy(t => t).ToArray());
+                Key(Keys.Control | Keys.S);
+                Assert.False(gridView.IsEditing);
 
                 // Point 5 chosen, the grid scrolled sideways by five clicks on its scroll bar's arrow.
                 RightClick(grid, grid.Grid.GetCellDisplayRectangle(1, 1, false).Location + new System.Drawing.Size(3, 3));
