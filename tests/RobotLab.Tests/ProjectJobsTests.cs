@@ -31,6 +31,7 @@ namespace RobotLab.Tests
         private readonly StartWindowTests _ide = new StartWindowTests();
         private readonly FennoRex.VirtualController _vc = FennoRex.VirtualController.Instance;
         private readonly string _dir = Path.Combine(Path.GetTempPath(), "ProjectJobs_" + Guid.NewGuid().ToString("N"));
+        private readonly string _cwd = Environment.CurrentDirectory;
         private readonly List<string> _recent = new List<string>(IdeConfig.Data.RecentRcSolutionFullNames);
         private FrameMain _main;
         private WorkstationView _tree;
@@ -50,6 +51,7 @@ namespace RobotLab.Tests
             _ide.Dispose();
             IdeConfig.Data.RecentRcSolutionFullNames = _recent;
             IdeConfig.Save();
+            Environment.CurrentDirectory = _cwd;
             Directory.Delete(_dir, true);
         }
 
