@@ -533,6 +533,14 @@ namespace FennoRex
                 case "MemoryAssignConfig": lock (_values) { if (!_values.ContainsKey(key)) state = FactoryMemoryAssign(typeof(T)); } break;
                 default: if (PasswordName(key) != null) state = ReadPassword(PasswordName(key)); break;
             }
+            // An input reads at its forced level: its own state (as written) with the force-low bits cleared, the force-high bits set.
+            if (key.StartsWith("FieldBusInputStatus/", StringComparison.Ordinal))
+            {
+                string addr = key.Substring("FieldBusInputStatus/".Length);
+                object[] own;
+                lock (_values) { _values.TryGetValue(key, out own); }
+                state = ((own == null ? 0 : Convert.ToInt32(own[0])) & ~Read<int>("FieldBusInputForceLowStatus/" + addr) | Read<int>("FieldBusInputForceHighStatus/" + addr)) & 0xFF;
+            }
             if (state != null) return (T)Convert.ChangeType(state, typeof(T));
             object[] v;
             lock (_values)
