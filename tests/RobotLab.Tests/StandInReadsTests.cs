@@ -87,10 +87,15 @@ namespace RobotLab.Tests
             Pump(1000);
         }
 
+        /// <summary>J24: two standard outputs switched on by a double click on their state show ON, one switched back OFF;
+        /// two inputs forced (强制开关) and forced ON by a double click on their state show ON, and InB[000] reads them at
+        /// that level (2 + 8); one forced OFF again shows OFF, and the other's forcing cancelled gives its own state back.</summary>
         [Fact]
-        public void J24_TwoOutputsSwitchedInTheIoMonitorShowOnAndOneSwitchedBackShowsOff()
+        public void J24_TwoOutputsSwitchedAndTwoInputsForcedInTheIoMonitorShowOnAndOneSwitchedBackShowsOff()
         {
-            FennoRex.VirtualController.Instance.Remove("FieldBusOutputStatus/");
+            var vc = FennoRex.VirtualController.Instance;
+            foreach (string kept in new[] { "FieldBusOutputStatus/", "FieldBusInputStatus/", "FieldBusInputForceHighStatus/", "FieldBusInputForceLowStatus/" })
+                vc.Remove(kept);
             try
             {
                 DoubleClickNode(NodeItemType.MONITOR_IO);
@@ -98,7 +103,10 @@ namespace RobotLab.Tests
                 var tree = TestUi.Find<DevExpress.XtraTreeList.TreeList>(view);
                 tree.SetFocusedNode(tree.FindNodeByKeyID((uint)IoTypesNodeType.StdOutBit));
                 Pump(1000);
-                string State(int row) => (string)view.MainGridView.GetDataRow(row)?[MonitorIoColumnHeaderStr.StatusName];
+                // The cell of the table shown (the node is chosen before its table comes).
+                string Cell(int row, string column) => view.MainGridView.GetDataRow(row)?.Table.Columns.Contains(column) == true
+                    ? (string)view.MainGridView.GetDataRow(row)[column] : null;
+                string State(int row) => Cell(row, MonitorIoColumnHeaderStr.StatusName);
                 Assert.True(Until(() => view.CurrentNodeType == IoTypesNodeType.StdOutBit && State(3) == "OFF"));
                 foreach (var (row, now) in new[] { (0, "ON"), (3, "ON"), (0, "OFF") })
                 {
@@ -107,8 +115,42 @@ namespace RobotLab.Tests
                     Assert.True(Until(() => State(row) == now));
                 }
                 Assert.Equal(new[] { "OFF", "OFF", "OFF", "ON" }, Enumerable.Range(0, 4).Select(State).ToArray());
+
+                tree.SetFocusedNode(tree.FindNodeByKeyID((uint)IoTypesNodeType.StdInBit));
+                Assert.True(Until(() => view.CurrentNodeType == IoTypesNodeType.StdInBit && State(3) == "OFF"));
+                void Force(int row)
+                {
+                    view.MainGridView.FocusedRowHandle = row;
+                    SystemTests.ClickCell(view.GridControl, MonitorIoColumnHeaderStr.ForceName, row);
+                    Pump(1000);
+                }
+                void Switch(int row, string now)
+                {
+                    view.MainGridView.FocusedRowHandle = row;
+                    SystemTests.DoubleClickCell(view.GridControl, MonitorIoColumnHeaderStr.StatusName, row);
+                    Assert.True(Until(() => State(row) == now));
+                }
+                foreach (int row in new[] { 1, 3 })
+                {
+                    Force(row);
+                    Assert.True(Until(() => Cell(row, MonitorIoColumnHeaderStr.ForceName) == IoForcedStatusStr.Forced));
+                    Switch(row, "ON");
+                }
+                tree.SetFocusedNode(tree.FindNodeByKeyID((uint)IoTypesNodeType.StdInByte));
+                Assert.True(Until(() => view.CurrentNodeType == IoTypesNodeType.StdInByte && Cell(0, MonitorIoColumnHeaderStr.ValueShowName) == "10"));
+
+                tree.SetFocusedNode(tree.FindNodeByKeyID((uint)IoTypesNodeType.StdInBit));
+                Assert.True(Until(() => view.CurrentNodeType == IoTypesNodeType.StdInBit && State(3) == "ON"));
+                Switch(3, "OFF");
+                Force(1);
+                Assert.True(Until(() => Cell(1, MonitorIoColumnHeaderStr.ForceName) == IoForcedStatusStr.Unforced && State(1) == "OFF"));
+                Assert.Equal(new[] { "OFF", "OFF", "OFF", "OFF" }, Enumerable.Range(0, 4).Select(State).ToArray());
             }
-            finally { FennoRex.VirtualController.Instance.Remove("FieldBusOutputStatus/"); }
+            finally
+            {
+                foreach (string kept in new[] { "FieldBusOutputStatus/", "FieldBusInputStatus/", "FieldBusInputForceHighStatus/", "FieldBusInputForceLowStatus/" })
+                    vc.Remove(kept);
+            }
         }
 
         /// <summary>J24: a double click on a memory output byte's value opens the write dialog: 300 is refused there (the

@@ -226,6 +226,14 @@ namespace RobotLab.Tests
             }
         }
 
+        /// <summary>Clicks a cell of a grid once as the mouse does.</summary>
+        internal static void ClickCell(DevExpress.XtraGrid.GridControl grid, string column, int row)
+        {
+            DataGridView dgv = grid.Grid;
+            var args = new DataGridViewCellMouseEventArgs(dgv.Columns[column].Index, row, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+            typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dgv, new object[] { args });
+        }
+
         /// <summary>Double-clicks a cell of a grid as the mouse does.</summary>
         internal static void DoubleClickCell(DevExpress.XtraGrid.GridControl grid, string column, int row)
         {
