@@ -327,7 +327,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     OpenPointDocumentView(nodeData);
                     Logger.LogOperation(DTOTools.GTR("双击工作站->{0}").Replace("{0}", nodeData.Name ?? ""));
                     break;
-                case (uint)NodeItemType.GLOBAL_JOINT_POINTS:
+                case (uint)NodeItemType.GLOBAL_JOINT_POINTS_FILE:
                     GetControllerBy(nodeData).GetDefaultRcProject()
                         .OpenOnlyOneDocumentInTabView("GlobalJPosVarView", "JP.pts");
                     Logger.LogTranslatedOperation("双击 工作站->JP.pts");

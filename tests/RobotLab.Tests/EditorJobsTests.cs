@@ -136,7 +136,7 @@ namespace RobotLab.Tests
             Pump(200);
         }
 
-        /// <summary>J14: P.pts opened from the tree, connected; a right click in its grid shows the context menu:
+        /// <summary>J14: JP.pts opened from its tree node shows the joint points; P.pts opened from the tree, connected; a right click in its grid shows the context menu:
         /// two points added (新增); 重命名 point 0 to 5 with a value typed into it keeps the focus and the value on it (Delete
         /// in its editor deletes no point); a click on point 1's row indicator focuses it; its X's editor opened and closed by
         /// 复制; with point 5 chosen too (ctrl on its indicator), ctrl+c then ctrl+v, keys to the control that has the focus,
@@ -156,6 +156,8 @@ namespace RobotLab.Tests
             double[] cart = (double[])vc.CartPos.Clone();
             try
             {
+                DoubleClick("JP.pts");
+                Assert.Single(All(_main).OfType<GlobalJPosVarView>());
                 DoubleClick("P.pts");
                 GlobalRobPosVarView view = All(_main).OfType<GlobalRobPosVarView>().Single();
                 GridControl grid = All(view).OfType<GridControl>().First();
