@@ -264,7 +264,8 @@ namespace RobotLab.Tests
         }
 
         /// <summary>J9: two projects made in one folder get a folder each, which a build keeps; making the second closes
-        /// the first one's editor. With no name chosen nothing is made there.</summary>
+        /// the first one's editor, and (J23) its alarm, I/O label and BRD label pages, as opening another closes the
+        /// second's. With no name chosen nothing is made there.</summary>
         [Fact]
         public void J9_TwoProjectsMadeInOneFolderKeepTheirNamesAndFiles()
         {
@@ -276,6 +277,10 @@ namespace RobotLab.Tests
                 RcProject project = NewProject(name, folder);
                 var tabs = ServiceLocator.Instance().GetService<ITabbedControlViewPresenterService>();
                 Assert.False(tabs.HasName(Path.Combine(folder, "alpha", "main.pro")));
+                Assert.Empty(LabelPages());
+                foreach (NodeItemType page in new[] { NodeItemType.LABEL_WARNING_USER_DEFINE, NodeItemType.LABEL_IO, NodeItemType.LABEL_BRD })
+                    Presenter.OnWorkStationItemDoubleClick(null, new WorkstationNodeEventArgs(Presenter.WorkstationNodes.Rows.IndexOf(Presenter.WorkstationNodes.Select("NodeType=" + (uint)page)[0])));
+                Assert.Equal(3, LabelPages().Count());
                 Presenter.OnWorkStationItemDoubleClick(null, new WorkstationNodeEventArgs(Row(NodeItemType.PROGRAM_FILE, "main.pro")));
                 _ide.Click("barButtonBuild");
                 Assert.Equal(Path.Combine(folder, name, name + ".prj"), project.FullName);
@@ -298,7 +303,11 @@ namespace RobotLab.Tests
             });
             StartPage("btnOpenSolution");
             Assert.Equal(Path.Combine(folder, "alpha", "delta.prj"), ControllerManager.GetActiveController().GetDefaultRcProject().FullName);
+            Assert.Empty(LabelPages());
         }
+
+        /// <summary>The alarm and label pages open in the main window.</summary>
+        private IEnumerable<Control> LabelPages() => All(_main).Where(c => c is UserDefineWarningView || c is TreeSwitchGridView);
 
         /// <summary>J9: the project renamed in the tree keeps its name through a build, and the title and the recent
         /// list name its file as it now is; a name cleared is refused and the node shows its name again; a new project

@@ -463,6 +463,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             return true;
         }
 
+        /// <summary>The names of the tabs OpenOnlyOneDocumentInTabView opened, which Close closes.</summary>
+        private readonly HashSet<string> _openedViews = new HashSet<string>();
+
         /// <summary>
         /// Opens a view of this project as a tab named PathCode\viewName (the name its callers look it up by), or
         /// activates it; the view gets the project as its DocumentInfo.Tag.
@@ -480,6 +483,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             }
             object view = documents.CreateDocumentBy(viewName, new DocumentInfo { Name = name, Text = caption, Tag = this });
             tabs.AddDocument(view, isFloat, true);
+            _openedViews.Add(name);
         }
 
         /// <summary>The breakpoints the program's open editor shows.</summary>
@@ -793,11 +797,16 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         {
             if (IsProjectEmpty()) return true;
             if (save && Modified && !SaveData()) return false;
-            // The project's own files' tabs close (those in its folder and below); the start page and settings stay.
+            // The project's own files' tabs close (those in its folder and below), and the pages it opened (its labels,
+            // alarms, points, ...), which hold the project; the start page and settings stay.
             string folder = Path.GetDirectoryName(FullName);
             if (ServiceLocator.Instance().ContainsService<ITabbedControlViewPresenterService>() && Directory.Exists(folder))
                 foreach (string dir in Directory.GetDirectories(folder, "*", SearchOption.AllDirectories).Prepend(folder))
                     ServiceLocator.Instance().GetService<ITabbedControlViewPresenterService>().CloseDocumentsThatMatch(dir);
+            if (ServiceLocator.Instance().ContainsService<ITabbedControlViewPresenterService>())
+                foreach (string name in _openedViews.Where(ServiceLocator.Instance().GetService<ITabbedControlViewPresenterService>().HasName))
+                    ServiceLocator.Instance().GetService<ITabbedControlViewPresenterService>().CloseDocument(name);
+            _openedViews.Clear();
             FullName = string.Empty;
             Data = new RcProjectData();
             Modified = false;
