@@ -15,6 +15,7 @@ using Braneza.DralaRaLab.UI.View.CraftFollowSubViews;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using MelraLia;
+using SyvaTia.Business;
 using Xunit;
 using static RobotLab.Tests.StartWindowTests;
 using static RobotLab.Tests.TestUi;
@@ -70,14 +71,26 @@ namespace RobotLab.Tests
             return main;
         }
 
-        /// <summary>J29 vision calibration: the camera typed on the basic-parameter page and finished is in the
-        /// vision calibration file on the controller.</summary>
+        /// <summary>J29 vision calibration: a click on coordinate 1's 编辑 box ticks that row alone and makes it current,
+        /// then one on coordinate 0's; the camera typed on the basic-parameter page and finished is in the vision
+        /// calibration file on the controller.</summary>
         [Fact]
         public void J29_VisionCameraParametersReachTheController()
         {
             OpenNode(NodeItemType.CRAFT_VISION_CALIB);
             VisionCalibrationView view = Application.OpenForms.Cast<Form>().SelectMany(All).OfType<VisionCalibrationView>().Single();
-            Field<SimpleButton>(All(view).OfType<MainViewPage>().Single(), "btnBasicParam").PerformClick();
+            MainViewPage main = All(view).OfType<MainViewPage>().Single();
+            DataGridView grid = Field<GridControl>(main, "gridControl").Grid;
+            foreach (int row in new[] { 1, 0 })
+            {
+                var box = grid.GetCellDisplayRectangle(grid.Columns[MainViewPagePresenter.EditName].Index, row, false);
+                Click(grid, box.X + box.Width / 2, box.Y + box.Height / 2);
+                Pump();
+                Assert.Equal(new[] { row }, Enumerable.Range(0, grid.RowCount).Where(r => Equals(grid.Rows[r].Cells[MainViewPagePresenter.EditName].Value, true)));
+                Assert.Equal(row, _controller.VisionCaliManager.CurVisionParaIndex);
+                Assert.Equal("视觉坐标系 " + row, Field<InoLabelControl>(main, "labelCoord").Text);
+            }
+            Field<SimpleButton>(main, "btnBasicParam").PerformClick();
             Pump();
             BasicParaMeterPage page = All(view).OfType<BasicParaMeterPage>().Single();
             Field<TextEdit>(page, "txtIP").Text = "192.0.2.20";

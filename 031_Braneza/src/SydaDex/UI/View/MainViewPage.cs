@@ -6,6 +6,7 @@ using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.UI.Presenter;
 using DevExpress.Utils.MVVM;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using SyvaTia.Business;
@@ -80,6 +81,10 @@ namespace Braneza.DralaRaLab.UI.View
         {
             gridControl.DataSource = _presenter.DataTable;
             gridView.FocusedRowHandle = Controller.VisionCaliManager.CurVisionParaIndex;
+            // The 编辑 column's check editor hands its clicks to the presenter, which ticks the clicked row alone.
+            var checkEdit = new RepositoryItemCheckEdit();
+            gridView.Columns[MainViewPagePresenter.EditName].ColumnEdit = checkEdit;
+            checkEdit.Click += (s, e) => _presenter.OnRadioBtnClick(s);
         }
 
         public int FocusedRow => gridView.FocusedRowHandle;
@@ -97,15 +102,6 @@ namespace Braneza.DralaRaLab.UI.View
                 _errorParameters = value;
                 labelError.Text = value == null ? "" : string.Join(", ", value);
             }
-        }
-
-        private void gridView_RowCellClick(object sender, RowCellClickEventArgs e)
-        {
-            if (e.Column == null || e.Column.FieldName != MainViewPagePresenter.EditName || e.RowHandle < 0)
-                return;
-            // The presenter reads the state from before the click.
-            using (var checkEdit = new CheckEdit { Checked = e.CellValue is bool b && b })
-                _presenter.OnRadioBtnClick(checkEdit);
         }
 
         private void InitializeComponent()
@@ -129,7 +125,6 @@ namespace Braneza.DralaRaLab.UI.View
             gridControl.ViewCollection.Add(gridView);
             gridView.GridControl = gridControl;
             gridView.Name = "gridView";
-            gridView.RowCellClick += gridView_RowCellClick;
             labelCoord.Name = "labelCoord";
             labelBasicParameter.Name = "labelBasicParameter";
             labelCameraName.Name = "labelCameraName";
