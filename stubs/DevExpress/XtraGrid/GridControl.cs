@@ -4,6 +4,7 @@
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Base;
@@ -127,19 +128,34 @@ namespace DevExpress.XtraGrid
 
     /// <summary>The grid a GridControl hosts. Mono's grid begins an edit for a key from 0 to Z before it raises the key's
     /// events, also with ctrl or alt held and on the key's release (a ctrl shortcut's letter is often released after ctrl);
-    /// the vendor's grid opens an editor for a key typed alone.</summary>
+    /// the vendor's grid opens an editor for a key typed alone, and that key's character is the editor's first. Mono's grid
+    /// hands the character on to its own editing control only (a repository editor opened over the cell has the focus), and
+    /// its Escape cancels an edit without giving the focus back from its editing control (its EndEdit gives it back).</summary>
     internal sealed class KeyGrid : DataGridView
     {
         private bool keyOpensNoEditor;
 
         protected override bool ProcessKeyEventArgs(ref Message m)
         {
+            // A character goes to the control in the grid that has the focus (Mono's ReflectMessage calls its WndProc).
+            Control editor = this;
+            while (m.Msg == 0x102 && EditingControl == null
+                && editor.Controls.Cast<Control>().FirstOrDefault(c => c.ContainsFocus) is Control inner) editor = inner;
+            if (editor != this) return ReflectMessage(editor.Handle, ref m);
             keyOpensNoEditor = m.Msg == 0x101 || m.Msg == 0x105 || (ModifierKeys & (Keys.Control | Keys.Alt)) != 0;
             try { return base.ProcessKeyEventArgs(ref m); }
             finally { keyOpensNoEditor = false; }
         }
 
         public override bool BeginEdit(bool selectAll) => !keyOpensNoEditor && base.BeginEdit(selectAll);
+
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+        {
+            bool cancelling = e.KeyCode == Keys.Escape && IsCurrentCellInEditMode;
+            bool processed = base.ProcessDataGridViewKey(e);
+            if (cancelling) Focus();
+            return processed;
+        }
     }
 
     /// <summary>The views a grid owns (ViewCollection.AddRange in designers).</summary>
