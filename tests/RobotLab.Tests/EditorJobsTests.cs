@@ -136,11 +136,29 @@ namespace RobotLab.Tests
             Pump(200);
         }
 
+        /// <summary>Text typed: each key's press and character to the control that has the focus (the character, as Mono
+        /// posts it, to the control the press went to), its release to the control that has the focus then (with none, lost).</summary>
+        private void TypeText(string text)
+        {
+            foreach (char c in text)
+            {
+                Keys key = c == '-' ? Keys.OemMinus : c == '.' ? Keys.OemPeriod : (Keys)char.ToUpperInvariant(c);
+                Control focused = All(_main).FirstOrDefault(k => k.Focused);
+                if (focused == null) continue;
+                Send(focused, 0x100, (IntPtr)(int)key, IntPtr.Zero);
+                Send(focused, 0x102, (IntPtr)c, IntPtr.Zero);
+                focused = All(_main).FirstOrDefault(k => k.Focused);
+                if (focused != null) Send(focused, 0x101, (IntPtr)(int)key, IntPtr.Zero);
+            }
+            Pump(100);
+        }
+
         /// <summary>J14: P.pts opened from the tree, connected; a right click in its grid shows the context menu:
         /// two points added (新增); 重命名 point 0 to 5 with a value typed into it keeps the focus and the value on it (Delete
         /// in its editor deletes no point); a click on point 1's row indicator focuses it; its X's editor opened and closed by
         /// 复制; with point 5 chosen too (ctrl on its indicator), ctrl+c then ctrl+v, keys to the control that has the focus,
-        /// pastes two new points, the two chosen then, ctrl+c then Delete deletes them, and ctrl+s leaves no cell editor open;
+        /// pastes two new points, the two chosen then, ctrl+c then Delete deletes them; a label and an X typed into cells reached
+        /// by the arrow keys keep their first characters, a letter in X is refused; ctrl+s leaves no cell editor open;
         /// the grid scrolled sideways, 重命名 point 5 to 1 is refused and the grid still paints;
         /// the second taught at the position the robot was jogged to (取当前点), the first deleted; saved (保存到文件),
         /// the file holds the taught point only.</summary>
@@ -204,6 +222,18 @@ namespace RobotLab.Tests
                 Key(Keys.Control | Keys.C);
                 Key(Keys.Delete);
                 Assert.Equal(new[] { "1", "5" }, presenter.PositionDataTable.Rows.Cast<System.Data.DataRow>().Select(r => r[GlobalRobPosVarPresenter.IndexName].ToString()).OrderBy(t => t).ToArray());
+                // Typed into the focused point's label and X reached by the arrow keys, their editors not open: every
+                // character kept, a letter in X refused.
+                Key(Keys.Home);
+                Key(Keys.Right);
+                TypeText("slotC");
+                Key(Keys.Return);
+                Key(Keys.Right);
+                TypeText("-8.25");
+                Key(Keys.Return);
+                TypeText("a");
+                Key(Keys.Return);
+                Assert.Equal("slotC:-8.25", gridView.GetFocusedRowCellValue(GlobalRobPosVarPresenter.LabelName) + ":" + gridView.GetFocusedRowCellValue("X"));
                 Key(Keys.Control | Keys.S);
                 Assert.False(gridView.IsEditing);
 

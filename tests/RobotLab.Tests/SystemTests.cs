@@ -143,7 +143,7 @@ namespace RobotLab.Tests
         /// <summary>
         /// J23: a label typed for a standard output in the project's I/O labels (标签 → I/O标签) is saved at once
         /// to the project's Data\Labels.jsn; so is one typed into BRD标签's B table as it opens (its cells edited in the
-        /// grid's own text box).
+        /// grid's own text box), whose grid keeps the keyboard after Escape in a cell's editor.
         /// </summary>
         [Fact]
         public void IoAndBrdLabelsTypedAreSavedToTheProject()
@@ -185,6 +185,16 @@ namespace RobotLab.Tests
                     grid.GridControl.Grid.EditingControl.Text = "brA";
                     grid.CloseEditor();
                     Assert.Contains("brA", File.ReadAllText(Path.Combine(dir, "Data", "Labels.jsn")));
+
+                    // Escape in its editor, as the keyboard gives it (the window's dialog keys first), leaves the keyboard
+                    // with the grid: Down, to the control that has the focus, moves to the next row.
+                    grid.ShowEditor();
+                    Control editor = grid.GridControl.Grid.EditingControl;
+                    Message escape = Message.Create(editor.Handle, 0x100, (IntPtr)Keys.Escape, IntPtr.Zero);
+                    if (!editor.PreProcessMessage(ref escape)) Send(editor, 0x100, (IntPtr)Keys.Escape, IntPtr.Zero);
+                    Control focused = StartWindowTests.All(form).FirstOrDefault(c => c.Focused);
+                    if (focused != null) Send(focused, 0x100, (IntPtr)Keys.Down, IntPtr.Zero);
+                    Assert.Equal(1, grid.FocusedRowHandle);
                 }
             }
             finally
