@@ -94,7 +94,8 @@ namespace RobotLab.Tests
         public void J24_TwoOutputsSwitchedAndTwoInputsForcedInTheIoMonitorShowOnAndOneSwitchedBackShowsOff()
         {
             var vc = FennoRex.VirtualController.Instance;
-            foreach (string kept in new[] { "FieldBusOutputStatus/", "FieldBusInputStatus/", "FieldBusInputForceHighStatus/", "FieldBusInputForceLowStatus/" })
+            string[] keptStates = new[] { "FieldBusOutputStatus/", "FieldBusInputStatus/", "FieldBusInputForceHighStatus/", "FieldBusInputForceLowStatus/" };
+            foreach (string kept in keptStates)
                 vc.Remove(kept);
             try
             {
@@ -148,7 +149,7 @@ namespace RobotLab.Tests
             }
             finally
             {
-                foreach (string kept in new[] { "FieldBusOutputStatus/", "FieldBusInputStatus/", "FieldBusInputForceHighStatus/", "FieldBusInputForceLowStatus/" })
+                foreach (string kept in keptStates)
                     vc.Remove(kept);
             }
         }

@@ -800,12 +800,15 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             // The project's own files' tabs close (those in its folder and below), and the pages it opened (its labels,
             // alarms, points, ...), which hold the project; the start page and settings stay.
             string folder = Path.GetDirectoryName(FullName);
-            if (ServiceLocator.Instance().ContainsService<ITabbedControlViewPresenterService>() && Directory.Exists(folder))
-                foreach (string dir in Directory.GetDirectories(folder, "*", SearchOption.AllDirectories).Prepend(folder))
-                    ServiceLocator.Instance().GetService<ITabbedControlViewPresenterService>().CloseDocumentsThatMatch(dir);
             if (ServiceLocator.Instance().ContainsService<ITabbedControlViewPresenterService>())
-                foreach (string name in _openedViews.Where(ServiceLocator.Instance().GetService<ITabbedControlViewPresenterService>().HasName))
-                    ServiceLocator.Instance().GetService<ITabbedControlViewPresenterService>().CloseDocument(name);
+            {
+                var tabs = ServiceLocator.Instance().GetService<ITabbedControlViewPresenterService>();
+                if (Directory.Exists(folder))
+                    foreach (string dir in Directory.GetDirectories(folder, "*", SearchOption.AllDirectories).Prepend(folder))
+                        tabs.CloseDocumentsThatMatch(dir);
+                foreach (string name in _openedViews.Where(tabs.HasName))
+                    tabs.CloseDocument(name);
+            }
             _openedViews.Clear();
             FullName = string.Empty;
             Data = new RcProjectData();
