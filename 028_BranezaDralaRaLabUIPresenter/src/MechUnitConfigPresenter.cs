@@ -279,43 +279,84 @@ namespace Braneza.DralaRaLab.UI.Presenter
             get { return new[] { OneAxisAttribute, TwoAxisAttribute, ThreeAxisAttribute, FourAxisAttribute, FiveAxisAttribute, SixAxisAttribute }; }
         }
 
-        private string ParamKey(int axis) { return "MechUnitAxis[" + CurMechUnit[Name] + "," + axis + "]"; }
+        /// <summary>当前机械单元一轴(从0起)的外部轴参数记录：单元名称与轴号(从1起)</summary>
+        private M_ExtAxisParamItem NewExtAxisParamItem(int axis)
+        {
+            var item = new M_ExtAxisParamItem { ExtAxisID = (byte)(axis + 1) };
+            if (CurMechUnit != null) Array.Copy(CurUnitParam.Name, item.MechUnitName, item.MechUnitName.Length);
+            return item;
+        }
 
-        /// <summary>当前机械单元各轴的外部轴参数表</summary>
+        /// <summary>当前机械单元各轴的外部轴参数表，由控制器中的记录(M_ExtAxisParamItem)读出；按ExternalAxisParameterNameDict的行序</summary>
         public void UpdateAxisAttributeDt()
         {
             DataTable[] tables = AxisAttributes;
             for (int axis = 0; axis < tables.Length; axis++)
             {
-                object[] values;
-                if (CurMechUnit == null || !_axisValues.TryGetValue(ParamKey(axis), out values)) values = new object[ExternalAxisParameterNameDict.Count];
+                M_ExtAxisParamItem item = NewExtAxisParamItem(axis);
+                if (CurMechUnit != null) MMechUnitManage.ReadExtAxisParam(item);
+                M_ExtAxisParam p = item.Param;
+                object[] values =
+                {
+                    MMechUnitManage.ExternalAxisDeviceTypeNameSearch((MExternalAxisDeviceType)p.SvType),
+                    MMechUnitManage.ExternalAxisServoControlTypeNameSearch((MExternalAxisServoControlType)p.OpMode),
+                    MMechUnitManage.ExternalAxisTypeNameSearch((MExternalAxisType)p.AxisType),
+                    MMechUnitManage.ExternalAxisMoveTypeNameSearch((MExternalAxisMoveType)p.MoveType),
+                    p.PhyTransRatio, p.AbsZero, p.PosLimit, p.NegLimit, p.TeachVel, p.TeachAcc, p.MaxVel, p.MaxAcc, p.StopDec,
+                    p.FollowErr, p.InposErr, p.InposTime, p.CurrentLimit, p.AverageLoadRateLimit, item.ExtAxisID
+                };
                 for (int i = 0; i < ExternalAxisParameterNameDict.Count; i++)
                 {
                     if (tables[axis].Rows.Count <= i) tables[axis].Rows.Add(ExternalAxisParameterNameDict[i], null, "", false, true);
                     DataRow row = tables[axis].Rows[i];
-                    row["Value"] = values[i] ?? "";
+                    row["Value"] = values[i];
                     row[ParamModified] = false;
                     row[ParamSaved] = true;
                 }
             }
         }
 
-        private readonly Dictionary<string, object[]> _axisValues = new Dictionary<string, object[]>();
+        /// <summary>选项行显示的名称对应的枚举值</summary>
+        private static short Code<T>(object value, Func<T, string> name)
+        {
+            foreach (T v in Enum.GetValues(typeof(T)))
+                if (name(v) == Convert.ToString(value)) return Convert.ToInt16(v);
+            return 0;
+        }
 
+        /// <summary>当前机械单元各轴的参数表作为外部轴参数记录写入控制器</summary>
         public void SaveAxisAttributeDtData()
         {
             DataTable[] tables = AxisAttributes;
-            for (int axis = 0; CurMechUnit != null && axis < tables.Length; axis++)
+            for (int axis = 0; CurMechUnit != null && axis < CurUnitParam.AxisCount && axis < tables.Length; axis++)
             {
-                if (tables[axis].Rows.Count == 0) continue;
-                var values = new object[tables[axis].Rows.Count];
-                for (int i = 0; i < values.Length; i++)
+                DataRowCollection rows = tables[axis].Rows;
+                M_ExtAxisParamItem item = NewExtAxisParamItem(axis);
+                M_ExtAxisParam p = item.Param;
+                p.SvType = Code<MExternalAxisDeviceType>(rows[0]["Value"], MMechUnitManage.ExternalAxisDeviceTypeNameSearch);
+                p.OpMode = Code<MExternalAxisServoControlType>(rows[1]["Value"], MMechUnitManage.ExternalAxisServoControlTypeNameSearch);
+                p.AxisType = Code<MExternalAxisType>(rows[2]["Value"], MMechUnitManage.ExternalAxisTypeNameSearch);
+                p.MoveType = Code<MExternalAxisMoveType>(rows[3]["Value"], MMechUnitManage.ExternalAxisMoveTypeNameSearch);
+                p.PhyTransRatio = Convert.ToSingle(rows[4]["Value"]);
+                p.AbsZero = Convert.ToInt32(rows[5]["Value"]);
+                p.PosLimit = Convert.ToSingle(rows[6]["Value"]);
+                p.NegLimit = Convert.ToSingle(rows[7]["Value"]);
+                p.TeachVel = Convert.ToSingle(rows[8]["Value"]);
+                p.TeachAcc = Convert.ToSingle(rows[9]["Value"]);
+                p.MaxVel = Convert.ToSingle(rows[10]["Value"]);
+                p.MaxAcc = Convert.ToSingle(rows[11]["Value"]);
+                p.StopDec = Convert.ToSingle(rows[12]["Value"]);
+                p.FollowErr = Convert.ToInt32(rows[13]["Value"]);
+                p.InposErr = Convert.ToInt32(rows[14]["Value"]);
+                p.InposTime = Convert.ToInt16(rows[15]["Value"]);
+                p.CurrentLimit = Convert.ToInt16(rows[16]["Value"]);
+                p.AverageLoadRateLimit = Convert.ToInt16(rows[17]["Value"]);
+                if (!MMechUnitManage.WriteExtAxisParam(item)) continue;
+                foreach (DataRow row in rows)
                 {
-                    values[i] = tables[axis].Rows[i]["Value"];
-                    tables[axis].Rows[i][ParamModified] = false;
-                    tables[axis].Rows[i][ParamSaved] = true;
+                    row[ParamModified] = false;
+                    row[ParamSaved] = true;
                 }
-                _axisValues[ParamKey(axis)] = values;
             }
         }
 

@@ -544,6 +544,28 @@ namespace FennoRex
             units[index] = Tuple.Create(newName, units[index].Item2, units[index].Item3);
             return true;
         }
+
+        /// <summary>Keeps an external axis's parameter record under ExtAxisParam[&lt;unit name&gt;,&lt;axis id&gt;], its
+        /// name and axis id; false when not connected.</summary>
+        public bool WriteExtAxisParamItem(TalreTorRunTime._EXT_AXIS_PARAM_ITEM_* item)
+        {
+            return VirtualController.Instance.Write(ExtAxisParamKey(item), *item) == 0;
+        }
+
+        /// <summary>Reads the parameters kept for the record's unit name and axis id into it (all 0 when none were
+        /// written); false when not connected.</summary>
+        public bool ReadExtAxisParamItem(TalreTorRunTime._EXT_AXIS_PARAM_ITEM_* item)
+        {
+            var vc = VirtualController.Instance;
+            if (!vc.Connected) return false;
+            item->extAxisParam = vc.Read<TalreTorRunTime._EXT_AXIS_PARAM_ITEM_>(ExtAxisParamKey(item)).extAxisParam;
+            return true;
+        }
+
+        private static string ExtAxisParamKey(TalreTorRunTime._EXT_AXIS_PARAM_ITEM_* item)
+        {
+            return "ExtAxisParam[" + new string(item->Name, 0, 18).TrimEnd('\0') + "," + item->ExtAxisID + "]";
+        }
     }
 
     [StructLayout(LayoutKind.Sequential)]

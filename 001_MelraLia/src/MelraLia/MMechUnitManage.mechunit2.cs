@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using FennoRex;
+using TalreTorRunTime;
 
 namespace MelraLia
 {
@@ -77,6 +78,29 @@ namespace MelraLia
         {
             DataSerManage.Load(DataSerManage.Key("MechUnit", name), 0, ref unit);
             DataSerManage.Load(DataSerManage.Key("MechUnit", name), 1, ref calib);
+        }
+
+        /// <summary>
+        /// 写入机械单元一轴的外部轴参数(记录中的单元名称、轴号指定哪一轴)
+        /// </summary>
+        public bool WriteExtAxisParam(M_ExtAxisParamItem item)
+        {
+            _EXT_AXIS_PARAM_ITEM_ um;
+            item.ToUm(&um);
+            return Native->WriteExtAxisParamItem(&um);
+        }
+
+        /// <summary>
+        /// 读回记录中的单元名称、轴号所指一轴的外部轴参数；控制器中没有时各参数为0
+        /// </summary>
+        public bool ReadExtAxisParam(M_ExtAxisParamItem item)
+        {
+            _EXT_AXIS_PARAM_ITEM_ um;
+            item.ToUm(&um);
+            if (!Native->ReadExtAxisParamItem(&um))
+                return false;
+            item.FromUm(&um);
+            return true;
         }
 
         /// <summary>
