@@ -626,6 +626,79 @@ namespace RobotLab.Tests
             }
         }
 
+        /// <summary>J27 机械单元配置: on both axes of a new 双轴旋转变位机, 停机减速度 800 then 最大加速度 500 are taken and 900
+        /// refused (above 停机减速度), 正限位 180, 负限位 -180, 示教速度 250 and 示教加速度 1500 taken; saved, the page reads
+        /// them back from the controller when the window is opened again and after a new connection.</summary>
+        [Fact]
+        public void J27_ExternalAxisParametersAreCheckedAndKeptByTheController()
+        {
+            var typed = new[] { (12, "800"), (11, "500"), (11, "900"), (6, "180"), (7, "-180"), (8, "250"), (9, "1500") };
+            var refused = new List<string>();
+            var warned = new List<string>();
+            ParameterSettingsView window = OpenWindow();
+            Control units = Page(window, "机械单元配置");
+            // The axis's page chosen as a click on its tab chooses it.
+            GridView Axis(int axis)
+            {
+                GridControl grid = Find<GridControl>(units, "gridControl_" + axis + "Axis");
+                Find<DevExpress.XtraTab.XtraTabControl>(units, "xtraTabControl_MechanicalUnitConfig").SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)grid.Parent;
+                StartWindowTests.Pump();
+                return (GridView)grid.MainView;
+            }
+            try
+            {
+                CalibTests.WhileModal(() => Find<Button>(units, "btn_New").PerformClick(), dialog =>
+                {
+                    Find<ComboBoxEdit>(dialog, "cmb_MechanicalUnitType").SelectedItem = "双轴旋转变位机";
+                    Find<TextEdit>(dialog, "textEdit_MechUnitName").Text = "STN_A";
+                    Find<SimpleButton>(dialog, "btn_OK").PerformClick();
+                });
+                foreach (int axis in new[] { 1, 2 })
+                {
+                    GridView grid = Axis(axis);
+                    grid.InvalidValueException += (s, e) => { refused.Add(axis + ":" + e.Value); e.ExceptionMode = DevExpress.XtraEditors.Controls.ExceptionMode.NoAction; };
+                    foreach (var (row, text) in typed)
+                        using (StartWindowTests.OnMessageBox(box => { warned.Add(StartWindowTests.Field<string>(box, "msgbox_text")); box.Close(); }))
+                        {
+                            grid.FocusedRowHandle = row;
+                            grid.FocusedColumn = grid.Columns["Value"];
+                            grid.ShowEditor();
+                            TypeKeys((TextEdit)grid.ActiveEditor, text);
+                            grid.CloseEditor();
+                            grid.HideEditor(); // a refused value's editor stays open on it: dropped, as Escape drops it
+                        }
+                }
+                Assert.Equal(new[] { "1:900", "2:900" }, refused);
+                Assert.Equal(2, warned.Count(w => w.StartsWith("最大加速度应不大于停机减速度")));
+                Save(window);
+                foreach (bool reconnect in new[] { false, true })
+                {
+                    window.FindForm().Close();
+                    StartWindowTests.Pump();
+                    if (reconnect)
+                    {
+                        _controller.Disconnect(false);
+                        StartWindowTests.Pump();
+                        Assert.True(Wait(_controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false, true)));
+                        StartWindowTests.Pump();
+                    }
+                    window = OpenWindow();
+                    units = Page(window, "机械单元配置");
+                    DataGridView list = Find<GridControl>(units, "gridControl_MechUnitList").Grid;
+                    System.Drawing.Rectangle unit = list.GetRowDisplayRectangle(1, false);
+                    TestUi.Click(list, unit.X + unit.Width / 2, unit.Y + unit.Height / 2);
+                    StartWindowTests.Pump();
+                    Assert.Equal("STN_A", Find<Control>(units, "text_MechanicalUnitName").Text);
+                    foreach (int axis in new[] { 1, 2 })
+                        Assert.Equal(new[] { 800.0, 500, 180, -180, 250, 1500 }, new[] { 12, 11, 6, 7, 8, 9 }.Select(r => Convert.ToDouble(Axis(axis).GetRowCellValue(r, "Value"))));
+                }
+            }
+            finally
+            {
+                FennoRex.VirtualController.Instance.MechUnits.RemoveAll(u => u.Item1 != "ROB_1");
+            }
+        }
+
         /// <summary>J22 安全I/O动作's 到位判断超时 (21-10000 ms): 5 typed is refused by the field and not saved by its
         /// button; corrected to 250, it is saved.</summary>
         [Fact]
