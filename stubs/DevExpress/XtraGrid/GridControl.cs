@@ -130,10 +130,13 @@ namespace DevExpress.XtraGrid
     /// events, also with ctrl or alt held and on the key's release (a ctrl shortcut's letter is often released after ctrl);
     /// the vendor's grid opens an editor for a key typed alone, and that key's character is the editor's first. Mono's grid
     /// hands the character on to its own editing control only (a repository editor opened over the cell has the focus), and
-    /// its Escape cancels an edit without giving the focus back from its editing control (its EndEdit gives it back).</summary>
+    /// its Escape cancels an edit without giving the focus back from its editing control (its EndEdit gives it back).
+    /// Mono's grid also begins an edit for a press of any button on the current cell (the vendor's, for the left one only),
+    /// and raises a click's content click for the cell under the release, another row once the press scrolled its cell into view.</summary>
     internal sealed class KeyGrid : DataGridView
     {
-        private bool keyOpensNoEditor;
+        private bool opensNoEditor, clicking;
+        private HitTestInfo pressed = HitTestInfo.Nowhere;
 
         protected override bool ProcessKeyEventArgs(ref Message m)
         {
@@ -142,12 +145,31 @@ namespace DevExpress.XtraGrid
             while (m.Msg == 0x102 && EditingControl == null
                 && editor.Controls.Cast<Control>().FirstOrDefault(c => c.ContainsFocus) is Control inner) editor = inner;
             if (editor != this) return ReflectMessage(editor.Handle, ref m);
-            keyOpensNoEditor = m.Msg == 0x101 || m.Msg == 0x105 || (ModifierKeys & (Keys.Control | Keys.Alt)) != 0;
+            opensNoEditor = m.Msg == 0x101 || m.Msg == 0x105 || (ModifierKeys & (Keys.Control | Keys.Alt)) != 0;
             try { return base.ProcessKeyEventArgs(ref m); }
-            finally { keyOpensNoEditor = false; }
+            finally { opensNoEditor = false; }
         }
 
-        public override bool BeginEdit(bool selectAll) => !keyOpensNoEditor && base.BeginEdit(selectAll);
+        public override bool BeginEdit(bool selectAll) => !opensNoEditor && base.BeginEdit(selectAll);
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            pressed = HitTest(e.X, e.Y);
+            opensNoEditor = e.Button != MouseButtons.Left;
+            try { base.OnMouseDown(e); }
+            finally { opensNoEditor = false; }
+        }
+
+        // A click's content click is the pressed cell's (a check box toggles the row pressed).
+        protected override void OnMouseClick(MouseEventArgs e)
+        {
+            clicking = pressed.Type == DataGridViewHitTestType.Cell;
+            try { base.OnMouseClick(e); }
+            finally { clicking = false; }
+        }
+
+        protected override void OnCellContentClick(DataGridViewCellEventArgs e) =>
+            base.OnCellContentClick(clicking ? new DataGridViewCellEventArgs(pressed.ColumnIndex, pressed.RowIndex) : e);
 
         protected override bool ProcessDataGridViewKey(KeyEventArgs e)
         {
