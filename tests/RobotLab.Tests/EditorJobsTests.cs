@@ -160,8 +160,9 @@ namespace RobotLab.Tests
         /// pastes two new points, the two chosen then, ctrl+c then Delete deletes them; a label and an X typed into cells reached
         /// by the arrow keys keep their first characters, a letter in X is refused; ctrl+s leaves no cell editor open;
         /// the grid scrolled sideways, 重命名 point 5 to 1 is refused and the grid still paints;
-        /// the second taught at the position the robot was jogged to (取当前点), the first deleted; saved (保存到文件),
-        /// the file holds the taught point only.</summary>
+        /// the second taught at the position the robot was jogged to (取当前点), the first deleted; a right press on the focused
+        /// number cell then 重命名 renames it, one on the focused X then 取当前点 takes the robot's X; saved (保存到文件), the file
+        /// holds the taught point only.</summary>
         [Fact]
         public void J14_PointsAreAddedTaughtAndDeletedFromTheGridsMenu()
         {
@@ -257,10 +258,24 @@ namespace RobotLab.Tests
                 Menu(view, "删除");
                 Assert.Equal(1, presenter.PositionDataTable.Rows.Count);
                 Assert.Equal(400.0, Convert.ToDouble(presenter.PositionDataTable.Rows[0]["X"]));
+                // A right press on the focused cell opens no editor: on the number (reached by Home), 重命名 renames the point
+                // to 6; on X (its editor opened by a click and closed by Enter), 取当前点 takes the robot's position, its X too.
+                void PressFocused() => RightClick(grid, grid.Grid.GetCellDisplayRectangle(grid.Grid.CurrentCell.ColumnIndex, 0, false).Location + new System.Drawing.Size(3, 3));
+                Key(Keys.Home);
+                Assert.Equal(GlobalRobPosVarPresenter.IndexName, gridView.FocusedColumn.FieldName);
+                PressFocused();
+                AnswerNextInput("6");
+                Menu(view, "重命名");
+                x = grid.Grid.GetCellDisplayRectangle(grid.Grid.Columns["X"].Index, 0, false);
+                Click(grid.Grid, x.X + x.Width / 2, x.Y + x.Height / 2);
+                Enter(gridView.ActiveEditor);
+                vc.CartPos = new[] { 410.0, 25.0, 300.0, 180.0, 0.0, 90.0 };
+                PressFocused();
+                Menu(view, "取当前点");
                 RightClick(grid, empty);
                 Menu(view, "保存到文件");
                 string[] saved = File.ReadAllLines(Path.Combine(_dir, "Data", "P.pts")).Where(l => l.StartsWith("P[")).ToArray();
-                Assert.StartsWith("P[5] = 400.000000, 15.000000, 300.000000, 180.000000, 0.000000, 90.000000;", Assert.Single(saved));
+                Assert.StartsWith("P[6] = 410.000000, 25.000000, 300.000000, 180.000000, 0.000000, 90.000000;", Assert.Single(saved));
             }
             finally
             {
