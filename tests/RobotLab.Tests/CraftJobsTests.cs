@@ -106,6 +106,27 @@ namespace RobotLab.Tests
             File.Delete(file);
         }
 
+        /// <summary>J29 vision calibration: with coordinate 2 current, a click on the 编辑 box of the half-shown bottom row, which
+        /// the grid scrolls into view under the mouse, ticks that row alone and makes it current.</summary>
+        [Fact]
+        public void J29_AClickOnAHalfShownRowsBoxTicksThatRow()
+        {
+            OpenNode(NodeItemType.CRAFT_VISION_CALIB);
+            MainViewPage main = Application.OpenForms.Cast<Form>().SelectMany(All).OfType<MainViewPage>().Single();
+            DataGridView grid = Field<GridControl>(main, "gridControl").Grid;
+            int edit = grid.Columns[MainViewPagePresenter.EditName].Index, half = grid.DisplayedRowCount(false);
+            Assert.Equal(half + 1, grid.DisplayedRowCount(true));
+            foreach (int row in new[] { 2, half })
+            {
+                var box = grid.GetCellDisplayRectangle(edit, row, true);
+                Click(grid, box.X + box.Width / 2, box.Y + box.Height / 2);
+                Pump();
+            }
+            Assert.Equal(new[] { half }, Enumerable.Range(0, grid.RowCount).Where(r => Equals(grid.Rows[r].Cells[edit].Value, true)));
+            Assert.Equal(half, _controller.VisionCaliManager.CurVisionParaIndex);
+            Assert.Equal("视觉坐标系 " + half, Field<InoLabelControl>(main, "labelCoord").Text);
+        }
+
         /// <summary>J29 craft follow, as manager: the page floats at a size that shows it whole; belt 0 enabled, then belt 1 made the edited belt and enabled, and saved,
         /// is what the follow-craft file on the controller holds; a third belt is refused (two at most).</summary>
         [Fact]
