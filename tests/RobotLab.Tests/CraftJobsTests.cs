@@ -157,6 +157,40 @@ namespace RobotLab.Tests
             Whole(All(view).OfType<SubPageMgr>().Single(s => s.Visible));
         }
 
+        /// <summary>J29 craft follow, as manager: belt 0's 参数设置, 工件高度校准 chosen by its step label, 35.5 typed and saved
+        /// (保存) is the height in the follow-craft file on the controller; 下一步 leads through the boundary page to the
+        /// camera detection page, where trigger DO 5 typed and 下一步 is the belt's and shows the vision points.</summary>
+        [Fact]
+        public void J29_FollowWizardPassesTheHeightAndCameraPagesToTheVisionPoints()
+        {
+            string file = Path.Combine(FennoRex.VirtualController.Instance.MapPath(FollowCraftResource.RemoteCfgPath), FollowCraftResource.FileName);
+            File.Delete(file);
+            File.Delete(Path.Combine(FollowCraftResource.LocalCfgPath, FollowCraftResource.FileName));
+            OpenNode(NodeItemType.CraftFollow, M_EUSER_MODE.USER_MANAGE);
+            CraftFollowView view = Application.OpenForms.Cast<Form>().SelectMany(All).OfType<CraftFollowView>().Single();
+            Assert.True(StandInReadsTests.Until(() => Field<bool>(view.Presenter, "_isConnectLast")));
+            Pump();
+            CalibTests.WhileModal(() => Field<SimpleButton>(All(view).OfType<MainPage>().Single(), "btnSetParam").PerformClick(), f => { });
+            SubPageMgr steps = All(view).OfType<SubPageMgr>().Single(s => s.Visible);
+            void Next() => CalibTests.WhileModal(() => Field<SimpleButton>(steps, "btnStepNext").PerformClick(), f => { });
+            CalibTests.WhileModal(() => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(Field<Control>(steps, "labelStepObj"), new object[] { EventArgs.Empty }), f => { });
+            Field<TextEdit>(All(view).OfType<ObjHeightCalibPage>().Single(), "editHeight").Text = "35.5";
+            CalibTests.WhileModal(() => Field<SimpleButton>(view, "btnSave").PerformClick(), f => { });
+            var read = new M_FollowCraftCfgIo();
+            var info = new MFileInfo();
+            Assert.Equal(0, MFollowCraftFile.FromFile(file, ref read, ref info));
+            Assert.Equal(35.5, read.CoorCfgList[0].ObjCaliPara.HightList[0]);
+            Next();
+            Next();
+            Field<TextEdit>(All(view).OfType<DetectSettingCameraBaseSettingPage>().Single(), "editTrigerDo").Text = "5";
+            Next();
+            Assert.Equal(StepPages.DetectSettingGetVisionPoints, _controller.CraftManager.CraftFollow.CurStepPage);
+            Assert.True(All(view).OfType<DetectSettingVisionPointPage>().Single().Visible);
+            Assert.Equal(5, _controller.CraftManager.CraftFollow.CameraTriggerDoNum);
+            File.Delete(file);
+        }
+
         /// <summary>J32, as manager: 工具 -> 机型数据管理 -> 机型参数导入 is refused, as the build has it: its model
         /// parameters are the old scheme (RobotController.IsRobotParamPFfile), so no import page opens.</summary>
         [Fact]

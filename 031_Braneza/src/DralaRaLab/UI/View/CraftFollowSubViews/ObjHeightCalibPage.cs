@@ -11,7 +11,7 @@ using Braneza.DralaRaLab.BLL.ControllerManager;
 
 namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
 {
-    public partial class ObjHeightCalibPage : XtraUserControl, IObjHeightCalibPage
+    public partial class ObjHeightCalibPage : XtraUserControl, IObjHeightCalibPage, IStepPage
     {
         private event EventHandler ViewLoadEvent;
         private event EventHandler RefreshDataEvent;

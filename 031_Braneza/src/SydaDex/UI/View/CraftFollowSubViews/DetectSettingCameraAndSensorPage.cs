@@ -12,7 +12,7 @@ using System.Windows.Forms;
 
 namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
 {
-    public partial class DetectSettingCameraAndSensorPage : DevExpress.XtraEditors.XtraUserControl, IDetectSettingCameraAndSensorPage
+    public partial class DetectSettingCameraAndSensorPage : DevExpress.XtraEditors.XtraUserControl, IDetectSettingCameraAndSensorPage, IStepPage
     {
         /// <summary>
         /// Created in InitMvvmContext and disposed and set to null in the Disposed handler, so any

@@ -10,7 +10,7 @@ using Braneza.DralaRaLab.BLL.ControllerManager;
 
 namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
 {
-    public partial class DetectSettingCameraBaseSettingPage : XtraUserControl, IDetectSettingCameraBaseSettingPage
+    public partial class DetectSettingCameraBaseSettingPage : XtraUserControl, IDetectSettingCameraBaseSettingPage, IStepPage
     {
         #region 新增代码
 

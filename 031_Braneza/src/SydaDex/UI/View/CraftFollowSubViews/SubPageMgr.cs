@@ -535,8 +535,6 @@ namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
                 EventTrigger.TriggerEvent(SaveDataEvent, false, EventArgs.Empty);
             }
             var page = _subPages[_curStepPage] as IStepPage;
-            // Every registered page is expected to implement IStepPage; a page that does not would
-            // throw a NullReferenceException here.
             page.PageDataSave(isForce, isInquireSave);
         }
 

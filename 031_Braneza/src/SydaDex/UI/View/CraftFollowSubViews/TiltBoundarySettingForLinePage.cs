@@ -12,7 +12,7 @@ using System.Windows.Forms;
 
 namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
 {
-    public partial class TiltBoundarySettingForLinePage : DevExpress.XtraEditors.XtraUserControl, ITiltBoundarySettingForLinePage
+    public partial class TiltBoundarySettingForLinePage : DevExpress.XtraEditors.XtraUserControl, ITiltBoundarySettingForLinePage, IStepPage
     {
         TiltBoundarySettingForLinePresenter _presenter;
 
