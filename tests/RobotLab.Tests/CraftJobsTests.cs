@@ -191,6 +191,38 @@ namespace RobotLab.Tests
             File.Delete(file);
         }
 
+        /// <summary>J29 vision calibration: coordinate 3 made current by its 编辑 box, the page closed and opened again from
+        /// the tree shows coordinate 3 current and ticked.</summary>
+        [Fact]
+        public void J29_VisionPageOpenedAgainKeepsTheCoordinateMadeCurrent()
+        {
+            FrameMain ide = OpenNode(NodeItemType.CRAFT_VISION_CALIB);
+            VisionCalibrationView first = null;
+            for (int open = 0; ; open++)
+            {
+                VisionCalibrationView view = Application.OpenForms.Cast<Form>().SelectMany(All).OfType<VisionCalibrationView>().Single();
+                Assert.NotSame(first, view);
+                first = view;
+                MainViewPage main = All(view).OfType<MainViewPage>().Single();
+                DataGridView grid = Field<GridControl>(main, "gridControl").Grid;
+                if (open == 0)
+                {
+                    var box = grid.GetCellDisplayRectangle(grid.Columns[MainViewPagePresenter.EditName].Index, 3, false);
+                    Click(grid, box.X + box.Width / 2, box.Y + box.Height / 2);
+                    Pump();
+                }
+                Assert.Equal(new[] { 3 }, Enumerable.Range(0, grid.RowCount).Where(r => Equals(grid.Rows[r].Cells[MainViewPagePresenter.EditName].Value, true)));
+                Assert.Equal("视觉坐标系 3", Field<InoLabelControl>(main, "labelCoord").Text);
+                if (open == 1) return;
+                Braneza.DralaRaLab.BLL.Framework.ServiceLocator.Instance().GetService<Braneza.DralaRaLab.BLL.Framework.ITabbedControlViewPresenterService>().CloseDocument(view.Name);
+                Pump();
+                var tree = (WorkstationViewPresenter)All(ide).OfType<WorkstationView>().Single().Presenter;
+                DataRow node = tree.WorkstationNodes.Select("NodeType=" + (uint)NodeItemType.CRAFT_VISION_CALIB)[0];
+                tree.OnWorkStationItemDoubleClick(null, new WorkstationNodeEventArgs(tree.WorkstationNodes.Rows.IndexOf(node)));
+                Pump();
+            }
+        }
+
         /// <summary>J32, as manager: 工具 -> 机型数据管理 -> 机型参数导入 is refused, as the build has it: its model
         /// parameters are the old scheme (RobotController.IsRobotParamPFfile), so no import page opens.</summary>
         [Fact]

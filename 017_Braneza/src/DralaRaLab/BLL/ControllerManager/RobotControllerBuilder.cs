@@ -68,6 +68,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             // Controller is created only after the node succeeds, so it stays null if the parent
             // check fails.
             this.Controller = new Controller(pathCode);
+            // The vision manager is set up once for it; its pages keep the coordinate made current.
+            this.Controller.VisionCaliManager.Initial(this.Controller);
             return true;
         }
 

@@ -88,8 +88,6 @@ namespace Braneza.DralaRaLab.UI.View
             // Controller comes from the document's Tag; AddControl and ViewShowRefresh dereference
             // it without a check, so a Tag that is not a Controller fails here at construction.
             Controller = param.Tag as Controller;
-            // The vision manager is set up for this controller before the pages read it.
-            Controller.VisionCaliManager.Initial(Controller);
         }
 
 
