@@ -28,6 +28,15 @@ namespace Braneza.DralaRaLab.DTO.Core
             set { base.Value = value; }
         }
 
+        /// <summary>
+        /// An option, given as value or as its text, is held as its value's int.
+        /// </summary>
+        protected override object Accepted(object value)
+        {
+            int index = IndexOf(value);
+            return index >= 0 ? Convert.ToInt32(OptionalValue[index]) : value;
+        }
+
         public override string GetRange()
         {
             if (IsCustomRange)

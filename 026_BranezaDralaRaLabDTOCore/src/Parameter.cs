@@ -57,6 +57,7 @@ namespace Braneza.DralaRaLab.DTO.Core
             get { return _value; }
             set
             {
+                value = Accepted(value);
                 if (Equals(_value, value))
                 {
                     return;
@@ -65,6 +66,14 @@ namespace Braneza.DralaRaLab.DTO.Core
                 Modified = true;
                 Saved = false;
             }
+        }
+
+        /// <summary>
+        /// The value as this parameter holds it; the value given by default.
+        /// </summary>
+        protected virtual object Accepted(object value)
+        {
+            return value;
         }
 
         /// <summary>

@@ -652,6 +652,30 @@ namespace RobotLab.Tests
             }
         }
 
+        /// <summary>J25 I/O映射关系设置: 程序停止 typed as 12 and 使能 picked from its list as In[3] (each cell's editor
+        /// opening after the other's value) are saved, and read back when the window is opened again.</summary>
+        [Fact]
+        public void J25_TwoIoMappingsAreSavedAndReadBack()
+        {
+            ParameterSettingsView window = OpenWindow();
+            var view = (GridView)Find<GridControl>(Page(window, "I/O映射关系设置")).MainView;
+            foreach (int row in new[] { 1, 3 })
+            {
+                view.FocusedRowHandle = row;
+                view.FocusedColumn = view.Columns["Value1"];
+                view.ShowEditor();
+                var list = Assert.IsType<ComboBoxEdit>(view.ActiveEditor);
+                if (row == 1) list.Text = "12";
+                else list.SelectedIndex = list.Properties.Items.IndexOf("In[3]");
+                view.CloseEditor();
+            }
+            CalibTests.WhileModal(() => Save(window), dialog => { });
+            window.FindForm().Close();
+            StartWindowTests.Pump();
+            view = (GridView)Find<GridControl>(Page(OpenWindow(), "I/O映射关系设置")).MainView;
+            Assert.Equal(new[] { "In[12]", "In[3]" }, new[] { 1, 3 }.Select(r => Convert.ToString(view.GridControl.Grid.Rows[r].Cells[3].FormattedValue)));
+        }
+
         /// <summary>J29 safety-I/O actions (安全I/O动作): two actions made on the page (新增, note and instruction, 保存)
         /// are the controller's and listed again; one whose safe-area size is not a number is refused.</summary>
         [Fact]

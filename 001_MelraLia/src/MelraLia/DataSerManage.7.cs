@@ -226,11 +226,12 @@ namespace MelraLia
             return nErr;
         }
 
-        /// <summary>读 CurIOMapCount (由对应的写入存入控制器)</summary>
+        /// <summary>读 CurIOMapCount: 控制器所存I/O映射(IoFuncMappingConfig)的功能数, 未写入过时为0</summary>
         public int MGetCurIOMapCount(ref int busIoMapCount)
         {
-            int nErr = 0;
-            if (nErr == 0) nErr = Load("CurIOMapCount", 0, ref busIoMapCount);
+            var map = new M_BUS_IO_FUNC_MAP_INFO(0);
+            int nErr = Load("IoFuncMappingConfig", 0, ref map);
+            if (nErr == 0) busIoMapCount = (int)map.FuncNum;
             return nErr;
         }
 
