@@ -372,6 +372,97 @@ namespace RobotLab.Tests
             Assert.Equal(copy, IdeConfig.Data.RecentRcSolutionFullNames.Last());
         }
 
+        /// <summary>J9: main.pro typed in and a JP.pts point added (新增), neither saved: 新建工程 asks for each (已修改,是否保存？)
+        /// and Yes saves both into the old project; 打开 with nothing modified asks nothing; the tree's 关闭 asks again and
+        /// No drops both edits. The tree's 删除 (Yes) takes the project out of the recent list, the start page's and the
+        /// backstage's.</summary>
+        [Fact]
+        public void J9_ClosingAProjectAsksToSaveItsModifiedProgramAndPointsAndADeletedOneLeavesTheRecentLists()
+        {
+            var asked = new List<string>();
+            var answers = new Queue<DialogResult>();
+            Form answered = null;
+            // Each message box answered with the next answer, its text kept.
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().ToList().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
+                if (box == null || box == answered || answers.Count == 0) return;
+                answered = box;
+                asked.Add(Field<string>(box, "msgbox_text"));
+                DialogResult answer = answers.Dequeue();
+                All(box).OfType<Button>().First(b => b.Text == answer.ToString() || b.DialogResult == answer).PerformClick();
+            };
+            timer.Start();
+            void Edit(string line)
+            {
+                Presenter.OnWorkStationItemDoubleClick(null, new WorkstationNodeEventArgs(Row(NodeItemType.PROGRAM_FILE, "main.pro")));
+                All(_main).OfType<CodeEditorView>().SelectMany(All).OfType<ScintillaNET.Scintilla>().Single().ReplaceSelection(line);
+                Presenter.OnWorkStationItemDoubleClick(null, new WorkstationNodeEventArgs(Row(NodeItemType.GLOBAL_JOINT_POINTS_FILE, "JP.pts")));
+                Pump();
+                // A right click on the grid's blank part, then 新增.
+                GlobalJPosVarView view = All(_main).OfType<GlobalJPosVarView>().Single();
+                DataGridView grid = All(view).OfType<DevExpress.XtraGrid.GridControl>().First().Grid;
+                foreach (int message in new[] { 0x204, 0x205 })
+                    TestUi.Send(grid, message, (IntPtr)2, (IntPtr)(((grid.Height - 5) << 16) | (grid.Width / 2)));
+                Field<BarManager>(view, "barManager").Items.Cast<BarItem>().Single(i => i.Caption == "新增").PerformClick();
+                Pump();
+            }
+            try
+            {
+                RcProject project = NewProject("forgeA");
+                string dir = project.Dir, prj = project.FullName, jp = Path.Combine(dir, "Data", "JP.pts");
+                Func<string> points = () => File.Exists(jp) ? File.ReadAllText(jp) : "";
+                string saved = points();
+                Edit("GLOBAL INT dirtyA = 1;\r\n");
+                answers.Enqueue(DialogResult.Yes);
+                answers.Enqueue(DialogResult.Yes);
+                NewProject("forgeB");
+                Assert.Equal(new[] { "JP.pts*", "main.pro*" }, asked.Select(t => t.Split(' ')[0]).OrderBy(t => t));
+                Assert.All(asked, t => Assert.EndsWith("已修改,是否保存？", t));
+                Assert.Contains("GLOBAL INT dirtyA = 1;", File.ReadAllText(Path.Combine(dir, "main.pro")));
+                Assert.NotEqual(saved, saved = points());
+
+                // 打开 forgeA with forgeB's main.pro open and not modified: nothing is asked.
+                asked.Clear();
+                Presenter.OnWorkStationItemDoubleClick(null, new WorkstationNodeEventArgs(Row(NodeItemType.PROGRAM_FILE, "main.pro")));
+                Answer<InoOpenFileDlg>(dlg =>
+                {
+                    TestUi.Find<FileManagerView>(dlg).ShowFilesList(dir, false);
+                    TestUi.Find<TextEdit>(dlg, "textEdit").Text = "forgeA.prj";
+                    TestUi.Find<SimpleButton>(dlg, "btnOpen").PerformClick();
+                });
+                StartPage("btnOpenSolution");
+                Assert.Equal(prj, project.FullName);
+                Assert.Empty(asked);
+
+                // Edited again, the tree's 关闭 asks for both, and No drops them.
+                Edit("GLOBAL INT dirtyB = 2;\r\n");
+                answers.Enqueue(DialogResult.No);
+                answers.Enqueue(DialogResult.No);
+                Menu(Row(NodeItemType.PROJECT, "forgeA[工程]"), "关闭");
+                Assert.Equal(2, asked.Count);
+                Assert.True(project.IsProjectEmpty());
+                Assert.DoesNotContain("dirtyB", File.ReadAllText(Path.Combine(dir, "main.pro")));
+                Assert.Equal(saved, points());
+
+                // forgeA opened from the start page's recent list and deleted from the tree.
+                StartPageView page = All(_main).OfType<StartPageView>().Single();
+                ((StartPagePresenter)page.Presenter).OnRecentRcSolutionSelected(prj, EventArgs.Empty);
+                answers.Enqueue(DialogResult.Yes);
+                Menu(Row(NodeItemType.PROJECT, "forgeA[工程]"), "删除");
+                Assert.False(Directory.Exists(dir));
+                Assert.DoesNotContain(prj, IdeConfig.Data.RecentRcSolutionFullNames);
+                Assert.DoesNotContain(prj, All(page).OfType<RecentSolutionItemView>().Where(i => i.Visible).Select(i => i.SolutionPath));
+                var backstage = Field<ImageListBoxControl>(Field<RecentSolutionsView>(_main, "recentSolutionsView1"), "imageListBoxControl");
+                Assert.DoesNotContain(backstage.Items.Cast<object>(), i => backstage.GetItemText(i).EndsWith(prj));
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+        }
+
         [Fact]
         public void J10_TheProjectGoesToTheControllerComesBackWithItsOpenEntryAndIsSyncedToLocal()
         {

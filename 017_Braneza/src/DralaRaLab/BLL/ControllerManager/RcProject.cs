@@ -458,6 +458,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         {
             if (IsProjectEmpty()) return false;
             string dir = Dir;
+            Config.IdeConfig.ClearThisItem(FullName);
             if (!Close(false)) return false;
             Directory.Delete(dir, true);
             return true;
@@ -791,7 +792,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         }
 
         /// <summary>
-        /// Closes the project; with save set, a modified project is saved first.
+        /// Closes the project; with save set, a modified project is saved first, and each modified document of it is
+        /// asked to be saved.
         /// </summary>
         public bool Close(bool save = true)
         {
@@ -803,9 +805,14 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             if (ServiceLocator.Instance().ContainsService<ITabbedControlViewPresenterService>())
             {
                 var tabs = ServiceLocator.Instance().GetService<ITabbedControlViewPresenterService>();
-                if (Directory.Exists(folder))
-                    foreach (string dir in Directory.GetDirectories(folder, "*", SearchOption.AllDirectories).Prepend(folder))
-                        tabs.CloseDocumentsThatMatch(dir);
+                List<string> dirs = Directory.Exists(folder) ? Directory.GetDirectories(folder, "*", SearchOption.AllDirectories).Prepend(folder).ToList() : new List<string>();
+                // With save set, each of those asks first, as closing its tab does: a modified one is saved or dropped.
+                if (save)
+                    foreach (IDocument document in tabs.GetAllDocumentPresenters().OfType<IDocument>()
+                        .Where(d => dirs.Contains(Path.GetDirectoryName(d.Name)) || _openedViews.Contains(d.Name)))
+                        document.AboutToClose();
+                foreach (string dir in dirs)
+                    tabs.CloseDocumentsThatMatch(dir);
                 foreach (string name in _openedViews.Where(tabs.HasName))
                     tabs.CloseDocument(name);
             }
