@@ -344,6 +344,55 @@ namespace RobotLab.Tests
             }
         }
 
+        /// <summary>J16: 全局变量监控 and I/O监控 opened from the tree, count and speed added to the first; lab12b opened from
+        /// the start page's recent list: the variable monitor shows lab12b's list and the I/O monitor its input label, and a
+        /// variable added then goes to lab12b's list alone.</summary>
+        [Fact]
+        public void J16_TheOpenMonitorsShowTheItemsOfTheProjectOpenedNext()
+        {
+            string other = _dir + "-lab12b", list = Path.Combine(other, "Data", "MonitorGlobalVars.jsn");
+            Directory.CreateDirectory(Path.Combine(other, "Data"));
+            try
+            {
+                File.Copy(Path.Combine(_dir, "demo.prj"), Path.Combine(other, "lab12b.prj"));
+                File.Copy(Path.Combine(_dir, "main.pro"), Path.Combine(other, "main.pro"));
+                File.WriteAllText(list, "[\"speed\"]");
+                File.WriteAllText(Path.Combine(other, "Data", "Labels.jsn"), "{ \"InputBitLabels\": { \"nNumberOfLabels\": 1, \"LabelsArray\": [ { \"nIndex\": 0, \"sLabel\": \"clampB\" } ] } }");
+                Start();
+                Field<BarItem>(_main, "barButtonBuild").PerformClick();
+                DoubleClick("全局变量监控");
+                DoubleClick("I/O监控");
+                MonitorGlobalVarView view = All(_main).OfType<MonitorGlobalVarView>().Single();
+                void Add(string name)
+                {
+                    AnswerNextInput(name);
+                    view.GetType().GetMethod("OnAddItem", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { null, EventArgs.Empty });
+                    Pump(200);
+                }
+                Add("count");
+                Add("speed");
+                MonitorGlobalVarData data = Field<MonitroGlobalVarPresenter>(view, "_presenter").Data;
+                Func<string[]> names = () => data.Rows.Cast<System.Data.DataRow>().Select(r => (string)r[MonitorGlobalVarData.Name]).ToArray();
+                Assert.Equal(new[] { "count", "speed" }, names());
+
+                StartPageView page = All(_main).OfType<StartPageView>().Single();
+                ((StartPagePresenter)page.Presenter).OnRecentRcSolutionSelected(Path.Combine(other, "lab12b.prj"), EventArgs.Empty);
+                Pump(300);
+                Assert.Equal(new[] { "speed" }, names());
+                Add("count");
+                Assert.Equal(new[] { "speed", "count" }, Newtonsoft.Json.JsonConvert.DeserializeObject<string[]>(File.ReadAllText(list)));
+                MonitorIoView io = All(_main).OfType<MonitorIoView>().Single();
+                var tree = Find<DevExpress.XtraTreeList.TreeList>(io);
+                tree.SetFocusedNode(tree.FindNodeByKeyID((uint)IoTypesNodeType.StdInBit));
+                Pump(500);
+                Assert.Equal("clampB", io.MainGridView.GetDataRow(0)[MonitorIoColumnHeaderStr.LabelName]);
+            }
+            finally
+            {
+                Directory.Delete(other, true);
+            }
+        }
+
         /// <summary>The handler of the main window's ribbon item, as its click or press runs it.</summary>
         private void Ribbon(string handler)
         {

@@ -406,19 +406,21 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         }
 
         /// <summary>
-        /// Opens the view as a tab, or activates the tab when it is open already.
+        /// Opens the view as a tab named PathCode\viewName (the name its callers look it up by), or activates the tab
+        /// when it is open already.
         /// </summary>
         public void OpenOnlyOneDocumentInTabView(string viewName, string caption, bool isFloat)
         {
             var tabs = ServiceLocator.Instance().GetService<ITabbedControlViewPresenterService>();
             var documents = ServiceLocator.Instance().GetService<IDocumentService>();
             if (tabs == null || documents == null) return;
-            if (tabs.HasName(viewName))
+            string name = PathCode + "\\" + viewName;
+            if (tabs.HasName(name))
             {
-                tabs.SetDocumentActivate(viewName);
+                tabs.SetDocumentActivate(name);
                 return;
             }
-            object view = documents.CreateDocumentBy(viewName, new DocumentInfo { Name = viewName, Text = caption, Tag = this });
+            object view = documents.CreateDocumentBy(viewName, new DocumentInfo { Name = name, Text = caption, Tag = this });
             tabs.AddDocument(view, isFloat, true);
         }
 

@@ -689,6 +689,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 }
                 Config.IdeConfig.ChangeSolution(FullName);
                 ProjectOpenedEvent(this);
+                UpdateMonitorPages();
                 return true;
             }
             catch (Exception ex)
@@ -748,6 +749,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             RefreshProramFileNodes();
             Config.IdeConfig.ChangeSolution(FullName);
             ProjectOpenedEvent(this);
+            UpdateMonitorPages();
             return true;
         }
 
@@ -822,7 +824,17 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             Modified = false;
             Config.IdeConfig.ChangeSolution(string.Empty);
             ProjectClosedEvent(this);
+            UpdateMonitorPages();
             return true;
+        }
+
+        /// <summary>The controller's open global variable, I/O and AD monitor pages reload the items of the project now open.</summary>
+        private void UpdateMonitorPages()
+        {
+            var tabs = ServiceLocator.Instance().GetService<ITabbedControlViewPresenterService>();
+            foreach (string view in new[] { "MonitorGlobalVarView", "MonitorIoView", "MonitorAdView" })
+                if (tabs != null && tabs.HasName(Controller.PathCode + "\\" + view))
+                    (tabs.GetPresenterOf(Controller.PathCode + "\\" + view) as IDocument)?.SetValue("UpdateProjectItems", null);
         }
 
         /// <summary>
