@@ -831,9 +831,10 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// <summary>The controller's open global variable, I/O and AD monitor pages reload the items of the project now open.</summary>
         private void UpdateMonitorPages()
         {
+            if (!ServiceLocator.Instance().ContainsService<ITabbedControlViewPresenterService>()) return;
             var tabs = ServiceLocator.Instance().GetService<ITabbedControlViewPresenterService>();
             foreach (string view in new[] { "MonitorGlobalVarView", "MonitorIoView", "MonitorAdView" })
-                if (tabs != null && tabs.HasName(Controller.PathCode + "\\" + view))
+                if (tabs.HasName(Controller.PathCode + "\\" + view))
                     (tabs.GetPresenterOf(Controller.PathCode + "\\" + view) as IDocument)?.SetValue("UpdateProjectItems", null);
         }
 
