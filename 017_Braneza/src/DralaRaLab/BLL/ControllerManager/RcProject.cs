@@ -458,6 +458,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         {
             if (IsProjectEmpty()) return false;
             string dir = Dir;
+            Config.IdeConfig.ClearThisItem(FullName);
             if (!Close(false)) return false;
             Directory.Delete(dir, true);
             return true;
@@ -688,6 +689,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 }
                 Config.IdeConfig.ChangeSolution(FullName);
                 ProjectOpenedEvent(this);
+                UpdateMonitorPages();
                 return true;
             }
             catch (Exception ex)
@@ -747,6 +749,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             RefreshProramFileNodes();
             Config.IdeConfig.ChangeSolution(FullName);
             ProjectOpenedEvent(this);
+            UpdateMonitorPages();
             return true;
         }
 
@@ -791,7 +794,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         }
 
         /// <summary>
-        /// Closes the project; with save set, a modified project is saved first.
+        /// Closes the project; with save set, a modified project is saved first, and each modified document of it is
+        /// asked to be saved.
         /// </summary>
         public bool Close(bool save = true)
         {
@@ -803,9 +807,14 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             if (ServiceLocator.Instance().ContainsService<ITabbedControlViewPresenterService>())
             {
                 var tabs = ServiceLocator.Instance().GetService<ITabbedControlViewPresenterService>();
-                if (Directory.Exists(folder))
-                    foreach (string dir in Directory.GetDirectories(folder, "*", SearchOption.AllDirectories).Prepend(folder))
-                        tabs.CloseDocumentsThatMatch(dir);
+                List<string> dirs = Directory.Exists(folder) ? Directory.GetDirectories(folder, "*", SearchOption.AllDirectories).Prepend(folder).ToList() : new List<string>();
+                // With save set, each of those asks first, as closing its tab does: a modified one is saved or dropped.
+                if (save)
+                    foreach (IDocument document in tabs.GetAllDocumentPresenters().OfType<IDocument>()
+                        .Where(d => dirs.Contains(Path.GetDirectoryName(d.Name)) || _openedViews.Contains(d.Name)))
+                        document.AboutToClose();
+                foreach (string dir in dirs)
+                    tabs.CloseDocumentsThatMatch(dir);
                 foreach (string name in _openedViews.Where(tabs.HasName))
                     tabs.CloseDocument(name);
             }
@@ -815,7 +824,18 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             Modified = false;
             Config.IdeConfig.ChangeSolution(string.Empty);
             ProjectClosedEvent(this);
+            UpdateMonitorPages();
             return true;
+        }
+
+        /// <summary>The controller's open global variable, I/O and AD monitor pages reload the items of the project now open.</summary>
+        private void UpdateMonitorPages()
+        {
+            if (!ServiceLocator.Instance().ContainsService<ITabbedControlViewPresenterService>()) return;
+            var tabs = ServiceLocator.Instance().GetService<ITabbedControlViewPresenterService>();
+            foreach (string view in new[] { "MonitorGlobalVarView", "MonitorIoView", "MonitorAdView" })
+                if (tabs.HasName(Controller.PathCode + "\\" + view))
+                    (tabs.GetPresenterOf(Controller.PathCode + "\\" + view) as IDocument)?.SetValue("UpdateProjectItems", null);
         }
 
         /// <summary>
