@@ -361,7 +361,7 @@ namespace RobotLab.Tests
 
         /// <summary>J16: 全局变量监控 and I/O监控 opened from the tree, count and speed added to the first; lab12b opened from
         /// the start page's recent list: the variable monitor shows lab12b's list and the I/O monitor its input label, and a
-        /// variable added then goes to lab12b's list alone.</summary>
+        /// variable added then goes to lab12b's list alone; lab12b closed from the tree, the I/O monitor shows no label.</summary>
         [Fact]
         public void J16_TheOpenMonitorsShowTheItemsOfTheProjectOpenedNext()
         {
@@ -401,6 +401,14 @@ namespace RobotLab.Tests
                 tree.SetFocusedNode(tree.FindNodeByKeyID((uint)IoTypesNodeType.StdInBit));
                 Pump(500);
                 Assert.Equal("clampB", io.MainGridView.GetDataRow(0)[MonitorIoColumnHeaderStr.LabelName]);
+
+                // The tree's 关闭 on lab12b: no project is open, so the I/O monitor shows no label.
+                WorkstationView workstation = All(_main).OfType<WorkstationView>().Single();
+                int row = workstation.treeList.GetNodeList().First(n => (string)n.GetValue("Name") == "lab12b[工程]").Id;
+                Field<WorkstationViewPresenter>(workstation, "_presenter").OnWorkstationItemRequireContext(null, new WorkstationNodeEventArgs(row));
+                Field<PopupMenu>(workstation, "popupMenu").LinksPersistInfo.Cast<LinkPersistInfo>().Select(l => l.Item).Single(i => i.Caption == "关闭").PerformClick();
+                Pump(500);
+                Assert.Equal("", Convert.ToString(io.MainGridView.GetDataRow(0)[MonitorIoColumnHeaderStr.LabelName]));
             }
             finally
             {

@@ -821,6 +821,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             _openedViews.Clear();
             FullName = string.Empty;
             Data = new RcProjectData();
+            // Its labels leave memory too (with no project open, nothing is written).
+            LabelSettings.New();
             Modified = false;
             Config.IdeConfig.ChangeSolution(string.Empty);
             ProjectClosedEvent(this);
