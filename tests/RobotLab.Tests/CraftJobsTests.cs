@@ -127,20 +127,27 @@ namespace RobotLab.Tests
             Assert.Equal("视觉坐标系 " + half, Field<InoLabelControl>(main, "labelCoord").Text);
         }
 
+        /// <summary>跟随工艺 opened as manager with no follow-craft file on the controller or here; the page settles as a user
+        /// sees it: the refresh on the connection reads the file in the background, then shows the main page again (a tick
+        /// made while that read runs is overwritten by it).</summary>
+        private CraftFollowView OpenFollow(string file)
+        {
+            File.Delete(file);
+            File.Delete(Path.Combine(FollowCraftResource.LocalCfgPath, FollowCraftResource.FileName));
+            OpenNode(NodeItemType.CraftFollow, M_EUSER_MODE.USER_MANAGE);
+            CraftFollowView view = Application.OpenForms.Cast<Form>().SelectMany(All).OfType<CraftFollowView>().Single();
+            Assert.True(StandInReadsTests.Until(() => Field<bool>(view.Presenter, "_isConnectLast")));
+            Pump();
+            return view;
+        }
+
         /// <summary>J29 craft follow, as manager: the page floats at a size that shows it whole; belt 0 enabled, then belt 1 made the edited belt and enabled, and saved,
         /// is what the follow-craft file on the controller holds; a third belt is refused (two at most).</summary>
         [Fact]
         public void J29_FollowBeltsEnabledReachTheController()
         {
             string file = Path.Combine(FennoRex.VirtualController.Instance.MapPath(FollowCraftResource.RemoteCfgPath), FollowCraftResource.FileName);
-            File.Delete(file);
-            File.Delete(Path.Combine(FollowCraftResource.LocalCfgPath, FollowCraftResource.FileName));
-            OpenNode(NodeItemType.CraftFollow, M_EUSER_MODE.USER_MANAGE);
-            CraftFollowView view = Application.OpenForms.Cast<Form>().SelectMany(All).OfType<CraftFollowView>().Single();
-            // The page settles as a user sees it: the refresh on the connection reads the file in the background, then
-            // shows the main page again; a tick made while that read runs is overwritten by it.
-            Assert.True(StandInReadsTests.Until(() => Field<bool>(view.Presenter, "_isConnectLast")));
-            Pump();
+            CraftFollowView view = OpenFollow(file);
             MainPage page = All(view).OfType<MainPage>().Single();
             DataGridView grid = Field<GridControl>(page, "gridControl").Grid;
             // It floats in a window that shows the page whole (not at the scrolling panel's 160x160): the belt list
@@ -185,12 +192,7 @@ namespace RobotLab.Tests
         public void J29_FollowWizardPassesTheHeightAndCameraPagesToTheVisionPoints()
         {
             string file = Path.Combine(FennoRex.VirtualController.Instance.MapPath(FollowCraftResource.RemoteCfgPath), FollowCraftResource.FileName);
-            File.Delete(file);
-            File.Delete(Path.Combine(FollowCraftResource.LocalCfgPath, FollowCraftResource.FileName));
-            OpenNode(NodeItemType.CraftFollow, M_EUSER_MODE.USER_MANAGE);
-            CraftFollowView view = Application.OpenForms.Cast<Form>().SelectMany(All).OfType<CraftFollowView>().Single();
-            Assert.True(StandInReadsTests.Until(() => Field<bool>(view.Presenter, "_isConnectLast")));
-            Pump();
+            CraftFollowView view = OpenFollow(file);
             CalibTests.WhileModal(() => Field<SimpleButton>(All(view).OfType<MainPage>().Single(), "btnSetParam").PerformClick(), f => { });
             SubPageMgr steps = All(view).OfType<SubPageMgr>().Single(s => s.Visible);
             void Next() => CalibTests.WhileModal(() => Field<SimpleButton>(steps, "btnStepNext").PerformClick(), f => { });
