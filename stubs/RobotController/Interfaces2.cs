@@ -529,10 +529,12 @@ namespace FennoRex
             return true;
         }
 
-        /// <summary>Removes the mechanical unit of that name; false when there is none.</summary>
+        /// <summary>Removes the mechanical unit of that name, and its axes' parameter records; false when there is none.</summary>
         public bool DeleteMechUnit(string name)
         {
-            return VirtualController.Instance.MechUnits.RemoveAll(u => u.Item1 == name) > 0;
+            if (VirtualController.Instance.MechUnits.RemoveAll(u => u.Item1 == name) == 0) return false;
+            VirtualController.Instance.Remove("ExtAxisParam[" + name + ",");
+            return true;
         }
 
         /// <summary>Renames a mechanical unit; false when it is missing or the new name is empty or used.</summary>
@@ -542,6 +544,13 @@ namespace FennoRex
             int index = units.FindIndex(u => u.Item1 == oldName);
             if (index < 0 || string.IsNullOrEmpty(newName) || units.Exists(u => u.Item1 == newName)) return false;
             units[index] = Tuple.Create(newName, units[index].Item2, units[index].Item3);
+            // Its axes' parameter records go with it.
+            var vc = VirtualController.Instance;
+            foreach (string key in vc.Keys("ExtAxisParam[" + oldName + ","))
+            {
+                vc.Write("ExtAxisParam[" + newName + key.Substring(("ExtAxisParam[" + oldName).Length), vc.Read<TalreTorRunTime._EXT_AXIS_PARAM_ITEM_>(key));
+                vc.Remove(key);
+            }
             return true;
         }
 

@@ -628,7 +628,8 @@ namespace RobotLab.Tests
 
         /// <summary>J27 机械单元配置: on both axes of a new 双轴旋转变位机, 停机减速度 800 then 最大加速度 500 are taken and 900
         /// refused (above 停机减速度), 正限位 180, 负限位 -180, 示教速度 250 and 示教加速度 1500 taken; saved, the page reads
-        /// them back from the controller when the window is opened again and after a new connection.</summary>
+        /// them back from the controller when the window is opened again and after a new connection; a unit of its name
+        /// made after it is deleted starts from 0.</summary>
         [Fact]
         public void J27_ExternalAxisParametersAreCheckedAndKeptByTheController()
         {
@@ -645,14 +646,15 @@ namespace RobotLab.Tests
                 StartWindowTests.Pump();
                 return (GridView)grid.MainView;
             }
+            void NewUnit() => CalibTests.WhileModal(() => Find<Button>(units, "btn_New").PerformClick(), dialog =>
+            {
+                Find<ComboBoxEdit>(dialog, "cmb_MechanicalUnitType").SelectedItem = "双轴旋转变位机";
+                Find<TextEdit>(dialog, "textEdit_MechUnitName").Text = "STN_A";
+                Find<SimpleButton>(dialog, "btn_OK").PerformClick();
+            });
             try
             {
-                CalibTests.WhileModal(() => Find<Button>(units, "btn_New").PerformClick(), dialog =>
-                {
-                    Find<ComboBoxEdit>(dialog, "cmb_MechanicalUnitType").SelectedItem = "双轴旋转变位机";
-                    Find<TextEdit>(dialog, "textEdit_MechUnitName").Text = "STN_A";
-                    Find<SimpleButton>(dialog, "btn_OK").PerformClick();
-                });
+                NewUnit();
                 foreach (int axis in new[] { 1, 2 })
                 {
                     GridView grid = Axis(axis);
@@ -692,6 +694,12 @@ namespace RobotLab.Tests
                     foreach (int axis in new[] { 1, 2 })
                         Assert.Equal(new[] { 800.0, 500, 180, -180, 250, 1500 }, new[] { 12, 11, 6, 7, 8, 9 }.Select(r => Convert.ToDouble(Axis(axis).GetRowCellValue(r, "Value"))));
                 }
+                // STN_A deleted (OK) and made again: its axes' values went with the deleted unit.
+                using (StartWindowTests.OnMessageBox(box => All(box).OfType<Button>().First().PerformClick()))
+                    Find<Button>(units, "btn_Delete").PerformClick();
+                StartWindowTests.Pump();
+                NewUnit();
+                Assert.Equal(0.0, Convert.ToDouble(Axis(1).GetRowCellValue(12, "Value")));
             }
             finally
             {
