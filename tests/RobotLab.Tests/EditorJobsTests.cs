@@ -359,9 +359,9 @@ namespace RobotLab.Tests
             }
         }
 
-        /// <summary>J16: 全局变量监控 and I/O监控 opened from the tree, count and speed added to the first; lab12b opened from
-        /// the start page's recent list: the variable monitor shows lab12b's list and the I/O monitor its input label, and a
-        /// variable added then goes to lab12b's list alone; lab12b closed from the tree, the I/O monitor shows no label.</summary>
+        /// <summary>J16: 全局变量监控 and I/O监控 opened from the tree, count and speed added to the first; lab12b (its own
+        /// globals) opened from the start page's recent list and built: the variable monitor shows lab12b's list and the I/O
+        /// monitor its input label, and a variable added then goes to lab12b's list alone; lab12b closed from the tree, the I/O monitor shows no label.</summary>
         [Fact]
         public void J16_TheOpenMonitorsShowTheItemsOfTheProjectOpenedNext()
         {
@@ -370,8 +370,8 @@ namespace RobotLab.Tests
             try
             {
                 File.Copy(Path.Combine(_dir, "demo.prj"), Path.Combine(other, "lab12b.prj"));
-                File.Copy(Path.Combine(_dir, "main.pro"), Path.Combine(other, "main.pro"));
-                File.WriteAllText(list, "[\"speed\"]");
+                File.WriteAllText(Path.Combine(other, "main.pro"), Header + "GLOBAL INT len = 40;\r\nGLOBAL FLOAT rate = 1.5;\r\nStart;\r\nEnd;\r\n");
+                File.WriteAllText(list, "[\"rate\"]");
                 File.WriteAllText(Path.Combine(other, "Data", "Labels.jsn"), "{ \"InputBitLabels\": { \"nNumberOfLabels\": 1, \"LabelsArray\": [ { \"nIndex\": 0, \"sLabel\": \"clampB\" } ] } }");
                 Start();
                 Field<BarItem>(_main, "barButtonBuild").PerformClick();
@@ -393,9 +393,10 @@ namespace RobotLab.Tests
                 StartPageView page = All(_main).OfType<StartPageView>().Single();
                 ((StartPagePresenter)page.Presenter).OnRecentRcSolutionSelected(Path.Combine(other, "lab12b.prj"), EventArgs.Empty);
                 Pump(300);
-                Assert.Equal(new[] { "speed" }, names());
-                Add("count");
-                Assert.Equal(new[] { "speed", "count" }, Newtonsoft.Json.JsonConvert.DeserializeObject<string[]>(File.ReadAllText(list)));
+                Field<BarItem>(_main, "barButtonBuild").PerformClick();
+                Assert.Equal(new[] { "rate" }, names());
+                Add("len");
+                Assert.Equal(new[] { "rate", "len" }, Newtonsoft.Json.JsonConvert.DeserializeObject<string[]>(File.ReadAllText(list)));
                 MonitorIoView io = All(_main).OfType<MonitorIoView>().Single();
                 var tree = Find<DevExpress.XtraTreeList.TreeList>(io);
                 tree.SetFocusedNode(tree.FindNodeByKeyID((uint)IoTypesNodeType.StdInBit));

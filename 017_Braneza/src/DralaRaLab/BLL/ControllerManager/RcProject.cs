@@ -841,7 +841,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         }
 
         /// <summary>
-        /// Parses the project's tasks with the interpreter; true when it found no error.
+        /// Parses the project's tasks with the interpreter; true when it found no error. The open monitor pages then reload
+        /// their items, which the variable monitor takes only when the interpreter knows them.
         /// </summary>
         public bool Build()
         {
@@ -851,6 +852,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 enterPrograms.Add(Path.Combine(Dir, program));
             TelveRia.M_ProjectInfo info = new TelveRia.M_ProjectInfo();
             bool ok = RcInterpreter.PraseProject(enterPrograms, ref info);
+            UpdateMonitorPages();
             if (ok) Logger.PrintTranslatedMessage("编译成功");
             else Logger.PrintTranslatedError("编译失败");
             return ok;
