@@ -23,8 +23,8 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        /// <summary>The data the view shows: the grid's data source.</summary>
-        public object DataSource => gridControl?.DataSource;
+        /// <summary>The data the view shows: the grid's data source's list (a table's default DataView, as DevExpress gives it).</summary>
+        public object DataSource => gridControl?.DataSource == null ? null : System.Windows.Forms.ListBindingHelper.GetList(gridControl.DataSource, gridControl.DataMember ?? "");
 
         internal bool IsUpdateLocked => updateCount > 0;
 

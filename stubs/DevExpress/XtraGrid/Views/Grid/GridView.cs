@@ -1244,6 +1244,10 @@ namespace DevExpress.XtraGrid.Views.Grid
                 finally { checkReverting = false; }
                 check.RaiseCheckedChanged(editor, EventArgs.Empty);
             }
+            // A toggle cell the user clicked: the vendor's in-place switch raises its column editor's Toggled, holding the new state.
+            else if (col.ColumnEdit is RepositoryItemToggleSwitch toggle && dgv.CurrentCell != null
+                && dgv.CurrentCell.RowIndex == e.RowIndex && dgv.CurrentCell.ColumnIndex == e.ColumnIndex)
+                toggle.RaiseToggled(new ToggleSwitch { IsOn = Equals(dgv.CurrentCell.Value, true) }, EventArgs.Empty);
         }
 
         private void Dgv_DataError(object sender, DataGridViewDataErrorEventArgs e)
