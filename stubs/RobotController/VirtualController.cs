@@ -528,6 +528,7 @@ namespace FennoRex
                 case "SubscribeData": state = NextSubscribeFrame(); break;
                 case "CtlAuthority": state = ControlAuthority; break;
                 case "DevSysTime": state = Clock(typeof(T)); break;
+                case "VisionMode": if (index == 1) state = _serverPort; break;
                 case "DefValueMark": state = DateTime.Now < _restoreEnds ? 1 : 0; break;
                 case "SDFormatStatus": state = DateTime.Now < _sdFormatEnds ? 1 : 11; break;
                 case "MemoryAssignConfig": lock (_values) { if (!_values.ContainsKey(key)) state = FactoryMemoryAssign(typeof(T)); } break;

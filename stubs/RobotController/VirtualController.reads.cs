@@ -108,7 +108,8 @@ namespace FennoRex
         /// A connection operation of the communication services (local type 0 client / 1 server, status, local
         /// IP and port, peer IP and port; the local IP is the controller's own address). A client connects (status 1: a new row, at most 4, or the same row
         /// again) or is disconnected (status 0); a server opens (status 1) or closes (status 2: its rows go). The
-        /// rows and the server's status (0 open, 1 closed) are what CommonNetStatusInfo reads.
+        /// rows and the server's status (0 open, 1 closed) are what CommonNetStatusInfo reads; the port of the server
+        /// opened (0 once closed) is the server port VisionMode reads (its second value).
         /// </summary>
         private int EthCommonOperation(object[] op)
         {
@@ -122,6 +123,7 @@ namespace FennoRex
                 if (type == 1 && status != 0)
                 {
                     server = (ushort)(status == 1 ? 0 : 1);
+                    _serverPort = (ushort)(status == 1 ? Convert.ToUInt16(op[3]) : 0);
                     if (status == 2) rows.RemoveAll(r => Convert.ToInt32(r[0]) == 1);
                 }
                 else if (row != null) row[1] = status;
@@ -131,6 +133,9 @@ namespace FennoRex
             }
             return 0;
         }
+
+        /// <summary>The port of the server opened; 0 when none is open.</summary>
+        private ushort _serverPort;
 
         /// <summary>Opening the server (VisionMode a port; 0 is client mode) cuts the client connections: their rows go.</summary>
         private void CutClients()

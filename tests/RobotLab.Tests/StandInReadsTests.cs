@@ -342,7 +342,8 @@ namespace RobotLab.Tests
             return (T)typeof(FrameMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_main);
         }
 
-        /// <summary>J28: two client connections made show in the list; 服务器模式 then cuts them.</summary>
+        /// <summary>J28: two client connections made show in the list; 服务器模式 then cuts them; a server opened on port 8500
+        /// shows that port.</summary>
         [Fact]
         public void J28_TwoClientConnectionsMadeInTheCommunicationServicesShowInItsList()
         {
@@ -376,6 +377,11 @@ namespace RobotLab.Tests
                 CalibTests.WhileModal(() => { server.PerformClick(); Pump(500); server.PerformClick(); }, d => { });
                 Assert.True(server.Checked);
                 Assert.True(Until(() => Rows().Length == 0));
+                TextEdit serverPort = view.Controls.Find("editPort", true).OfType<TextEdit>().First();
+                serverPort.Text = "8500";
+                TestUi.Find<SimpleButton>(serverPort.Parent, "btnOpenServer").PerformClick();
+                Pump(500);
+                Assert.Equal("8500", serverPort.Text);
             }
             finally
             {

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.DTO.Core;
+using Braneza.DralaRaLab.UI.Presenter;
 using Braneza.DralaRaLab.UI.View;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
@@ -248,11 +249,14 @@ namespace RobotLab.Tests
         /// <summary>J25: the controller as a field-bus slave (开关设置): Modbus TCP on port 1502, then EtherNet/IP, then
         /// the EtherCAT slave with site alias 2 are switched on (only one bus at a time: the page offers to close
         /// the others) and saved; each is on the controller when read back, and 地址分配设置 assigns the one on. An
-        /// operator's switching is put back.</summary>
+        /// operator's switching is put back. The EtherCAT slave's link enhancement switch (J26, offered by a controller
+        /// of the new properties layout), PROFINET with 25 frame drops and two MC server rows read back as set.</summary>
         [Fact]
         public void J25_SlaveBusesSwitchedOnAreOnTheController()
         {
             ParameterSettingsView window = OpenWindow();
+            var vc = FennoRex.VirtualController.Instance;
+            vc.Write("EtherCATPropertiesShowStrategy", 1);
             Control page = Page(window, "开关设置");
             var sv = (Braneza.DralaRaLab.UI.Presenter.IFieldBusSwitchCfgView)page;
             // After a save the page reads the controller again, half a second later and off the window's thread,
@@ -306,11 +310,52 @@ namespace RobotLab.Tests
             Tab(page, "EtherCATSlaveTab");
             CalibTests.WhileModal(() => Find<ToggleSwitch>(page, "etherCATSlaveSwitch").IsOn = true, dialog => { });
             Find<NumericUpDown>(page, "siteAliasNud").Value = 2;
+            Find<ToggleSwitch>(page, "toggleSwitch_ARMSetLinkEnhanSwitch").IsOn = true;
             SaveAndReadBack();
             FieldBusSwitchCfgIo slave = Read();
             Assert.Equal(1, (int)slave.EthCATPara.ActiveCmd);
             Assert.Equal(2, (int)slave.EthCATPara.SiteAlias);
             Assert.Equal(0, (int)slave.EthernetIPPara.ActiveCmd);
+            Find<SimpleButton>(window, "buttonRefresh").PerformClick();
+            Assert.True(Find<ToggleSwitch>(page, "toggleSwitch_ARMSetLinkEnhanSwitch").IsOn);
+            vc.Remove("EtherCATPropertiesShowStrategy");
+
+            Tab(page, "ProfinetTab");
+            CalibTests.WhileModal(() => Find<ToggleSwitch>(page, "pnSwitch").IsOn = true, dialog => { });
+            Find<NumericUpDown>(page, "pnMaxFrameDropNum").Value = 25;
+            SaveAndReadBack();
+            Assert.True(Find<ToggleSwitch>(page, "pnSwitch").IsOn);
+            Assert.Equal(25, Find<NumericUpDown>(page, "pnMaxFrameDropNum").Value);
+
+            // MC: a server row connected, then switched off for the next one (one connection at a time).
+            Tab(page, "MCProtocolTab");
+            CalibTests.WhileModal(() => Find<ToggleSwitch>(page, "MCSwitch").IsOn = true, dialog => { });
+            StartWindowTests.Pump(1500); // the page's read-back after the switch
+            GridControl mc = Find<GridControl>(page, "MC_gridControl");
+            var rows = (GridView)mc.MainView;
+            string[] columns = { FieldBusSwitchCfgPresenter.IpName, FieldBusSwitchCfgPresenter.PortName, FieldBusSwitchCfgPresenter.ConnSwitchName };
+            void Edit(int row, string column, Action<DevExpress.XtraEditors.BaseEdit> edit)
+            {
+                rows.FocusedRowHandle = row;
+                rows.FocusedColumn = rows.Columns[column];
+                rows.ShowEditor();
+                edit(rows.ActiveEditor);
+                rows.CloseEditor();
+                StartWindowTests.Pump(1500);
+            }
+            foreach (var (row, ip) in new[] { (1, "192.0.2.30"), (2, "192.0.2.31") })
+            {
+                Edit(row, columns[0], e => e.Text = ip);
+                Edit(row, columns[1], e => e.Text = "502" + row);
+                foreach (bool on in row == 1 ? new[] { true, false } : new[] { true })
+                {
+                    rows.FocusedColumn = rows.Columns[columns[2]];
+                    mc.Grid.CurrentCell.Value = on;
+                    StartWindowTests.Pump(1500);
+                }
+            }
+            string Row(int row) => string.Join(" ", columns.Select(c => rows.GetRowCellValue(row, c).ToString().TrimEnd('\0')));
+            Assert.Equal(new[] { "192.0.2.30 5021 False", "192.0.2.31 5022 True" }, new[] { Row(1), Row(2) });
         }
 
         /// <summary>A CANopen device description as a vendor gives it (the plainest: identity objects only).</summary>
@@ -570,8 +615,8 @@ namespace RobotLab.Tests
             StartWindowTests.Pump();
         }
 
-        /// <summary>J27: an IR-Link station with two modules added and saved is on the controller when the page is read
-        /// again; two new mechanical units reach the controller's unit list, renaming one to the other's name is
+        /// <summary>J27: an IR-Link station with three modules (0808, 4AD, 1616) added and saved is on the controller, each
+        /// module of its kind, when the page is read again (also after a second save); two new mechanical units reach the controller's unit list, renaming one to the other's name is
         /// refused.</summary>
         [Fact]
         public void J27_IrLinkModulesAndTwoMechanicalUnitsReachTheController()
@@ -580,7 +625,7 @@ namespace RobotLab.Tests
             Control irlink = Page(window, "IR-Link设置");
             GridView available = (GridView)Find<GridControl>(irlink, "gridControlAvailableSlave").MainView;
             Find<SimpleButton>(irlink, "btnAddStation").PerformClick();
-            foreach (int module in new[] { 0, 1 })
+            foreach (int module in new[] { 0, 5, 3 })
             {
                 available.FocusedRowHandle = module;
                 Find<SimpleButton>(irlink, "btnAddSlave").PerformClick();
@@ -597,7 +642,16 @@ namespace RobotLab.Tests
             Find<SimpleButton>(window, "buttonRefresh").PerformClick();
             Assert.Equal(1, stations.RowCount);
             stations.FocusedRowHandle = 0;
-            Assert.Equal(2, modules.RowCount);
+            // The window opened again shows each module of its kind, also after a second save.
+            for (int i = 0; i < 2; i++)
+            {
+                CalibTests.WhileModal(() => Save(window), dialog => { });
+                window.FindForm().Close();
+                StartWindowTests.Pump();
+                window = OpenWindow();
+                GridView shown = (GridView)Find<GridControl>(Page(window, "IR-Link设置"), "gridControlSlave").MainView;
+                Assert.Equal(new[] { "0808", "4AD", "1616" }, Enumerable.Range(0, shown.RowCount).Select(r => (string)shown.GetRowCellValue(r, "已选模块")));
+            }
 
             var vc = FennoRex.VirtualController.Instance;
             try

@@ -430,19 +430,35 @@ namespace MelraLia
             return nErr;
         }
 
-        /// <summary>读 AllIRIoType (由对应的写入存入控制器)</summary>
+        /// <summary>读 AllIRIoType: 写入的从站总数(IRSubStationNumb), 及各从站最后写入的模块数与各模块类型(IRIoParam)</summary>
         public int MReadAllIRIoType(ref M_IR_DEV_CFG slaveTypeInfo)
         {
-            int nErr = 0;
-            if (nErr == 0) nErr = Load("AllIRIoType", 0, ref slaveTypeInfo);
+            short slaveNumb = 0;
+            int nErr = MReadIRSubStationNumb(ref slaveNumb);
+            if (nErr == 0) slaveTypeInfo.uSlaveNumb = (byte)slaveNumb;
+            for (int i = 0; nErr == 0 && i < slaveNumb && i < slaveTypeInfo.IRIoArr.Length; i++)
+            {
+                var slave = new M_SLAVE_IO_CFG();
+                int modNumb = 0;
+                nErr = Load(Key("IRIoModNumb", i), 0, ref modNumb);
+                slave.uIoModNumb = (byte)modNumb;
+                for (int k = 0; nErr == 0 && k < modNumb && k < slave.eIoTypeArr.Length; k++)
+                {
+                    var mod = new M_IR_MOD_PARAM();
+                    nErr = MReadIRIoParam(i, modNumb, k, ref mod);
+                    slave.eIoTypeArr[k] = mod.eType;
+                }
+                slaveTypeInfo.IRIoArr[i] = slave;
+            }
             return nErr;
         }
 
-        /// <summary>读 AllMcConnectSts (由对应的写入存入控制器)</summary>
+        /// <summary>读 AllMcConnectSts: 每个连接(下标 = ConnectIndex)为其最后写入的 SingleMcConnectSts, 未写入的保持调用者的值</summary>
         public int MReadAllMcConnectSts(ref M_MC_CONNECT_PARA[] mcConnPara)
         {
             int nErr = 0;
-            if (nErr == 0) nErr = Load("AllMcConnectSts", 0, ref mcConnPara);
+            for (int i = 0; nErr == 0 && i < mcConnPara.Length; i++)
+                nErr = Load(Key("SingleMcConnectSts", i), 0, ref mcConnPara[i]);
             return nErr;
         }
 
@@ -814,6 +830,9 @@ namespace MelraLia
         {
             int nErr = 0;
             if (nErr == 0) nErr = Load("EtherCATProperties", 0, ref propertieMsg);
+            // The enhancement switches written last (MWriteEtherCATEnhan) are the ones the controller reports.
+            if (nErr == 0) nErr = Load("EtherCATEnhan", 0, ref propertieMsg.u16ARMSetLinkEnhanSwitch);
+            if (nErr == 0) nErr = Load("EtherCATEnhan", 1, ref propertieMsg.u16EtherCATXMLReset);
             return nErr;
         }
 
@@ -956,7 +975,10 @@ namespace MelraLia
         public int MReadIRIoParam(int slaveId, int modNumb, int modId, ref M_IR_MOD_PARAM modParam)
         {
             int nErr = 0;
-            if (nErr == 0) nErr = Load(Key("IRIoParam", slaveId, modNumb, modId), 0, ref modParam);
+            M_IR_MOD_PARAM kept = null;
+            if (nErr == 0) nErr = Load(Key("IRIoParam", slaveId, modNumb, modId), 0, ref kept);
+            // The controller's record is copied out, as the native record is: the caller's changes stay the caller's.
+            if (kept != null) modParam = Newtonsoft.Json.JsonConvert.DeserializeObject<M_IR_MOD_PARAM>(Newtonsoft.Json.JsonConvert.SerializeObject(kept));
             return nErr;
         }
 
@@ -1210,6 +1232,13 @@ namespace MelraLia
         {
             int nErr = 0;
             if (nErr == 0) nErr = Load("ProfinetConnSts", 0, ref pnConnPara);
+            // The activation and frame-drop count written last (MWriteProfinetConfig) are the ones the controller reports.
+            M_PN_ACTIVE_CFG config = null;
+            if (nErr == 0 && Load("ProfinetConfig", 0, ref config) == 0 && config != null)
+            {
+                pnConnPara.ActiveSts = (byte)(config.ActiveCmd == 1 ? 1 : 0);
+                pnConnPara.MaxFrameDropNumber = config.MaxFrameDropNumber;
+            }
             return nErr;
         }
 
@@ -1569,7 +1598,7 @@ namespace MelraLia
             return nErr;
         }
 
-        /// <summary>读 VisionMode (由对应的写入存入控制器)</summary>
+        /// <summary>读 VisionMode: 写入的通讯模式(视觉端口), 及控制器打开的服务器端口</summary>
         public int MReadVisionMode(ref ushort i16VisionPort, ref ushort i16ServerPort)
         {
             int nErr = 0;
@@ -1902,7 +1931,9 @@ namespace MelraLia
         /// <summary>写 IRIoParam</summary>
         public int MWriteIRIoParam(int slaveId, int modNumb, int modId, M_IR_MOD_PARAM modParam)
         {
-            int nErr = Store(Key("IRIoParam", slaveId, modNumb, modId), modParam);
+            int nErr = Store(Key("IRIoParam", slaveId, modNumb, modId), Newtonsoft.Json.JsonConvert.DeserializeObject<M_IR_MOD_PARAM>(Newtonsoft.Json.JsonConvert.SerializeObject(modParam)));
+            // The slave's module count written last is the one the module table (MReadAllIRIoType) reports.
+            if (nErr == 0) nErr = Store(Key("IRIoModNumb", slaveId), modNumb);
             return nErr;
         }
 
@@ -2039,10 +2070,10 @@ namespace MelraLia
             return nErr;
         }
 
-        /// <summary>写 SingleMcConnectSts</summary>
+        /// <summary>写 SingleMcConnectSts (按 ConnectIndex 分开保存)</summary>
         public int MWriteSingleMcConnectSts(M_MC_CONNECT_PARA objData)
         {
-            int nErr = Store("SingleMcConnectSts", objData);
+            int nErr = Store(Key("SingleMcConnectSts", objData.ConnectIndex), objData);
             return nErr;
         }
 
