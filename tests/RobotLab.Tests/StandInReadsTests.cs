@@ -343,14 +343,14 @@ namespace RobotLab.Tests
         }
 
         /// <summary>J28: two client connections made show in the list; 服务器模式 then cuts them; a server opened on port 8500
-        /// shows that port.</summary>
+        /// shows that port, also in the tab opened again, and a second open on it asks nothing.</summary>
         [Fact]
         public void J28_TwoClientConnectionsMadeInTheCommunicationServicesShowInItsList()
         {
             var vc = FennoRex.VirtualController.Instance;
             object[] before = { vc.Read<object[][]>("CommonNetStatusInfo"), vc.Read<ushort>("CommonNetStatusInfo", 1) };
             bool mode = vc.Has("VisionMode");
-            _controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
+            _controller.UserAuthority.Authority = M_EUSER_MODE.USER_FACTORY;
             vc.Write("CommonNetStatusInfo", new object[0][], (ushort)1);
             try
             {
@@ -377,11 +377,24 @@ namespace RobotLab.Tests
                 CalibTests.WhileModal(() => { server.PerformClick(); Pump(500); server.PerformClick(); }, d => { });
                 Assert.True(server.Checked);
                 Assert.True(Until(() => Rows().Length == 0));
-                TextEdit serverPort = view.Controls.Find("editPort", true).OfType<TextEdit>().First();
-                serverPort.Text = "8500";
-                TestUi.Find<SimpleButton>(serverPort.Parent, "btnOpenServer").PerformClick();
-                Pump(500);
-                Assert.Equal("8500", serverPort.Text);
+                // A server opened shows its port; a second open on it asks nothing, one on another port asks (yes: it moves).
+                TextEdit ServerPort() => view.Controls.Find("editPort", true).OfType<TextEdit>().First();
+                var asked = new List<string>();
+                foreach (string port in new[] { "8500", "8500", "8600" })
+                    using (OnMessageBox(box => { asked.Add(StartWindowTests.Field<string>(box, "msgbox_text")); All(box).OfType<Button>().OrderBy(b => b.Left).First().PerformClick(); }))
+                    {
+                        ServerPort().Text = port;
+                        TestUi.Find<SimpleButton>(ServerPort().Parent, "btnOpenServer").PerformClick();
+                        Pump(500);
+                        Assert.Equal(port, ServerPort().Text);
+                    }
+                Assert.StartsWith("当前已打开服务器端口与即将新建服务器端口不一致", Assert.Single(asked));
+                // The tab opened again shows the port open.
+                ServiceLocator.Instance().GetService<ITabbedControlViewPresenterService>().CloseDocument(view.Name);
+                Pump();
+                _window.Click("barBtnItemCommManage");
+                view = All(_main).OfType<CommunicationManagerView>().Single();
+                Assert.Equal("8600", ServerPort().Text);
             }
             finally
             {
