@@ -354,6 +354,11 @@ namespace RobotLab.Tests
                     StartWindowTests.Pump(1500);
                 }
             }
+            // Row 1 connected again while row 2 is: refused (one at a time), its switch goes back.
+            rows.FocusedRowHandle = 1;
+            rows.FocusedColumn = rows.Columns[columns[2]];
+            mc.Grid.CurrentCell.Value = true;
+            StartWindowTests.Pump(1500);
             string Row(int row) => string.Join(" ", columns.Select(c => rows.GetRowCellValue(row, c).ToString().TrimEnd('\0')));
             Assert.Equal(new[] { "192.0.2.30 5021 False", "192.0.2.31 5022 True" }, new[] { Row(1), Row(2) });
         }

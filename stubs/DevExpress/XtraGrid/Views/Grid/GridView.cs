@@ -1244,10 +1244,17 @@ namespace DevExpress.XtraGrid.Views.Grid
                 finally { checkReverting = false; }
                 check.RaiseCheckedChanged(editor, EventArgs.Empty);
             }
-            // A toggle cell the user clicked: the vendor's in-place switch raises its column editor's Toggled, holding the new state.
-            else if (col.ColumnEdit is RepositoryItemToggleSwitch toggle && dgv.CurrentCell != null
+            // A toggle cell the user clicked: the vendor's in-place switch raises its column editor's Toggled, holding the new
+            // state; a handler that puts the switch back (a refused connection) puts the cell back.
+            else if (col.ColumnEdit is RepositoryItemToggleSwitch toggle && !checkReverting && dgv.CurrentCell != null
                 && dgv.CurrentCell.RowIndex == e.RowIndex && dgv.CurrentCell.ColumnIndex == e.ColumnIndex)
-                toggle.RaiseToggled(new ToggleSwitch { IsOn = Equals(dgv.CurrentCell.Value, true) }, EventArgs.Empty);
+            {
+                var editor = new ToggleSwitch { IsOn = Equals(dgv.CurrentCell.Value, true) };
+                toggle.RaiseToggled(editor, EventArgs.Empty);
+                checkReverting = editor.IsOn != Equals(dgv.CurrentCell.Value, true);
+                try { if (checkReverting) dgv.CurrentCell.Value = editor.IsOn; }
+                finally { checkReverting = false; }
+            }
         }
 
         private void Dgv_DataError(object sender, DataGridViewDataErrorEventArgs e)
