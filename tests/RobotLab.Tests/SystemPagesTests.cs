@@ -647,12 +647,18 @@ namespace RobotLab.Tests
             Find<SimpleButton>(window, "buttonRefresh").PerformClick();
             Assert.Equal(1, stations.RowCount);
             stations.FocusedRowHandle = 0;
-            // The window opened again shows each module of its kind, also after a second save.
+            // The window opened again shows each module of its kind, also after a second save and 断开/连接.
             for (int i = 0; i < 2; i++)
             {
                 CalibTests.WhileModal(() => Save(window), dialog => { });
                 window.FindForm().Close();
                 StartWindowTests.Pump();
+                if (i == 1)
+                {
+                    _controller.Disconnect(false);
+                    StartWindowTests.Pump();
+                    Assert.True(Wait(_controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false, true)));
+                }
                 window = OpenWindow();
                 GridView shown = (GridView)Find<GridControl>(Page(window, "IR-Link设置"), "gridControlSlave").MainView;
                 Assert.Equal(new[] { "0808", "4AD", "1616" }, Enumerable.Range(0, shown.RowCount).Select(r => (string)shown.GetRowCellValue(r, "已选模块")));
