@@ -7,18 +7,26 @@ namespace MelraLia
         private M_MechUnitsCalibData _unitsCalib = new M_MechUnitsCalibData();
 
         /// <summary>
-        /// 读入控制器中的机械单元配置与标定数据(MechUnits.dat、MechUnitsCalib.dat)；控制器没有配置时为false
+        /// 读入控制器中的机械单元配置与标定数据：控制器中的各单元(名称、类型、轴数)及其保存的单元数据与标定数据；控制器没有单元时为false
         /// </summary>
         public bool ReadMechUnitCfgAndCalibDataFromFile()
         {
-            M_MechUnitsCfgData cfg = null;
-            M_MechUnitsCalibData calib = null;
-            if (DataSerManage.Load("MechUnitsCfgData", 0, ref cfg) != 0 || cfg == null)
-                return false;
-            DataSerManage.Load("MechUnitsCalibData", 0, ref calib);
+            var cfg = new M_MechUnitsCfgData();
+            var calib = new M_MechUnitsCalibData();
+            System.Collections.Generic.List<MMechUnit> units = GetMechUnitList();
+            for (int i = 0; i < units.Count && i < calib.Item.Length; i++, cfg.MechUnitCount++)
+            {
+                cfg.Units[i].Type = calib.Item[i].Type = (ushort)units[i].Type;
+                cfg.Units[i].AxisCount = units[i].AxisNum;
+                byte[] name = System.Text.Encoding.ASCII.GetBytes(units[i].Name);
+                for (int j = 0; j < name.Length && j < 17; j++) cfg.Units[i].Name[j] = calib.Item[i].MechName[j] = (sbyte)name[j];
+                M_MechUnitsCalibDataItem item = calib.Item[i];
+                ReadMechUnit(units[i].Name, ref cfg.Units[i], ref item);
+                calib.Item[i] = item ?? calib.Item[i]; // 新建时未写标定数据
+            }
             _unitsCfg = cfg;
-            _unitsCalib = calib ?? new M_MechUnitsCalibData();
-            return true;
+            _unitsCalib = calib;
+            return units.Count > 0;
         }
 
         /// <summary>
