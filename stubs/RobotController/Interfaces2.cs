@@ -197,7 +197,16 @@ namespace FennoRex
 
         public int WriteZone(INTERFER_ZONE* zone) { return Write("InterferZone/" + zone->u16Index, zone->u16Index, zone, sizeof(INTERFER_ZONE)); }
 
-        public int ReadZoneWobjParam(byte index, INTERFER_ZONE_WOBJPARAM* param) { return Read("InterferZoneWobj/" + index, index, param, sizeof(INTERFER_ZONE_WOBJPARAM)); }
+        /// <summary>The frames of the zone's work object as the controller holds them: its object frame, then its user frame.</summary>
+        public int ReadZoneWobjParam(byte index, INTERFER_ZONE_WOBJPARAM* param)
+        {
+            INTERFER_ZONE zone;
+            int nErr = ReadZone(index, &zone);
+            byte* wobj = stackalloc byte[116]; // _WobjData_: user frame at byte 20, object frame at 68
+            VirtualController.Instance.ReadBlob("Wobj/" + zone.u16WobjNum, wobj, 116);
+            for (int i = 0; i < 6; i++) { param->InterWobjParams[i] = ((double*)(wobj + 68))[i]; param->InterWobjParams[i + 6] = ((double*)(wobj + 20))[i]; }
+            return nErr;
+        }
 
         /// <summary>Monitoring object index (one never written is zeroes but for its index).</summary>
         public int ReadTool(ushort index, INTERFER_TOOL* tool)
@@ -209,7 +218,19 @@ namespace FennoRex
 
         public int WriteTool(INTERFER_TOOL* tool) { return Write("InterferTool/" + tool->u16Index, tool->u16Index, tool, sizeof(INTERFER_TOOL)); }
 
-        public int ReadToolMTCPParam(byte index, INTERFER_ZONE_MTCPTOOLPARAM* param) { return Read("InterferToolMTCP/" + index, index, param, sizeof(INTERFER_ZONE_MTCPTOOLPARAM)); }
+        /// <summary>The tool frames of the object's four reference points' tools as the controller holds them.</summary>
+        public int ReadToolMTCPParam(byte index, INTERFER_ZONE_MTCPTOOLPARAM* param)
+        {
+            INTERFER_TOOL tool;
+            int nErr = ReadTool(index, &tool);
+            byte* data = stackalloc byte[129]; // _ToolData_: tool frame at byte 1
+            for (int i = 0; i < 4; i++)
+            {
+                VirtualController.Instance.ReadBlob("Tool/" + tool.stMTcpBox.u16ToolNum[i], data, 129);
+                for (int j = 0; j < 6; j++) param->InterTFramePos[j + i * 6] = ((double*)(data + 1))[j];
+            }
+            return nErr;
+        }
 
         public static IInterferenceZonesAndTools* Create()
         {

@@ -378,6 +378,30 @@ namespace RobotLab.Tests
             Field<SimpleButton>(window, "buttonRefresh").PerformClick();
             Assert.True(Equals(zones.Rows[1].Cells[InterferenceAreaSettingsV25Presenter.ColumnCaption_IsUsed].Value, true));
 
+            // Zone 1, saved in wobj1 (its frames not zero), opened by a double click and 下一步: the frame boxes show
+            // wobj1's frames, and 完成并保存 of it unchanged saves at the first press, back on the overview.
+            // The page is editable with a robot-held tool and a fixed work object current.
+            var wobj = new M_WobjData { UFFix = true };
+            wobj.OFrame.Data[0] = 250; wobj.UFrame.Data[1] = -40;
+            Assert.True(MController.GetInstance().GetWobj().SetWobjParam(1, wobj) && MController.GetInstance().GetWobj().SetCurrentId(1));
+            Assert.True(MController.GetInstance().GetTool().SetToolParam(MController.GetInstance().GetTool().GetCurrentId(), new M_ToolData { RobHold = true }));
+            var zone0 = new M_INTERFER_ZONE { u16Index = 0, u16WobjNum = 1 };
+            Assert.Equal(0, zonesAndTools.MWriteInterferenceZoneSingle(ref zone0));
+            zones.CurrentCell = zones.Rows[0].Cells[1];
+            System.Drawing.Rectangle cell = zones.GetCellDisplayRectangle(1, 0, false);
+            typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(zones, new object[] { new MouseEventArgs(MouseButtons.Left, 2, cell.X + 2, cell.Y + 2, 0) });
+            Pump();
+            TestUi.Find<SimpleButton>(All(page).OfType<InterferenceAreaSetView_Page1>().Single(v => v.Visible), "nexPageButton").PerformClick(); // 下一步
+            Pump();
+            var edit = All(page).OfType<InterferenceAreaSetView_Page2>().Single(v => v.Visible);
+            Assert.Equal("250.000", TestUi.Find<TextEdit>(edit, "textEdit_OX").Text);
+            Assert.Equal("-40.000", TestUi.Find<TextEdit>(edit, "textEdit_UY").Text);
+            WhileModal(() => TestUi.Find<SimpleButton>(edit, "nexPageButton").PerformClick(), dialog => { });
+            Assert.Null(edit.Parent); // the overview shown again
+            MController.GetInstance().GetWobj().SetCurrentId(0);
+            MController.GetInstance().GetTool().SetToolParam(MController.GetInstance().GetTool().GetCurrentId(), new M_ToolData());
+
             // 轴极限设置: J1's forward and backward soft limits.
             GridView limits = Grid(Page<AxisLimitSettingsView>(window, ParameterNodeType.AxisLimitSettings));
             Type(limits, 0, "170");
