@@ -54,11 +54,12 @@ namespace MelraLia
         /// </summary>
         public bool GetIdentifyTrajectoryFromRc(float[][] points)
         {
-            float[][] stored = null;
+            M_LoadIdentifyData stored = null;
             if (DataSerManage.Load("LoadIdentifyTrajectory", 0, ref stored) != 0 || stored == null)
                 return false;
-            for (int i = 0; i < points.Length && i < stored.Length; i++)
-                System.Array.Copy(stored[i], points[i], System.Math.Min(stored[i].Length, points[i].Length));
+            for (int i = 0; i < points.Length && i < stored.jPos.Length; i++)
+                for (int j = 0; j < points[i].Length && j < 6; j++)
+                    points[i][j] = (float)stored.jPos[i].JointData[j];
             return true;
         }
 
