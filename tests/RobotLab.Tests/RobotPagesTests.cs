@@ -890,13 +890,16 @@ namespace RobotLab.Tests
         /// again when chosen; a mass of 21 kg, beyond the robot's 20 kg, left by Tab is refused with one box and keeps the
         /// keyboard focus, where 6.5 typed is saved. 负载辨识 for load2 (axis limits ±170, tool1 held
         /// by the robot): the no-load calibration runs and ends (确认 shows the trajectory calibrated), the identification
-        /// ends with the result the controller holds, and 应用此结果 writes it to load2.</summary>
+        /// ends with the result the controller holds, and 应用此结果 writes it to load2. Then, on a V4R24C03 controller, 负载辨识
+        /// entered again and 所有轨迹使用上次值 show the trajectory run.</summary>
         [Fact]
         public void J18_LoadTypedIsSavedAndAnIdentifiedLoadApplied()
         {
             MLoad loads = MController.GetInstance().GetLoad();
             MTool tools = MController.GetInstance().GetTool();
             ParameterSettingsView window = OpenWindow();
+            string version = _vc.ControllerVersion, passwords = System.IO.Path.Combine(_vc.Root, FennoRex.VirtualController.PasswordFile);
+            int robotType = _vc.RobotType;
             var before = new[] { new M_LoadData(), new M_LoadData() };
             var tool1 = new M_ToolData();
             var positive = new M_AXIS_DBPARAM();
@@ -964,9 +967,32 @@ namespace RobotLab.Tests
                 Assert.Equal(6.5, saved.mass);
                 Assert.Equal(new double[] { 12, -3, 45 }, saved.cog);
                 Assert.Equal(new double[] { 0.02, 0.02, 0.01 }, saved.inertia);
+
+                // A six-axis V4R24C03 controller connected, 负载 opened again and a manager logging in (the page refreshes):
+                // 负载辨识 entered again shows the trajectory run (P1 0,0,0,0,-90,-90) on the newer trajectory page, and
+                // 所有轨迹使用上次值 reads it again.
+                _vc.ControllerVersion = "V4R24C03";
+                _vc.RobotType = (int)M_RBTTYPE_E.RBTYPE_SIXR_A;
+                window.FindForm().Close();
+                page = Page<LoadSettingsView>(OpenWindow(), ParameterNodeType.LoadSettings);
+                System.IO.File.WriteAllText(passwords, "3:135790\n");
+                Assert.True(_controller.UserAuthority.Login(M_EUSER_MODE.USER_MANAGE, "135790"));
+                TestUi.Find<ComboBoxEdit>(page, "combLoad").Text = "load2";
+                Pump();
+                Click("btnIdentifyFuntion");
+                TestUi.Find<ComboBoxEdit>(page, "combIDToolNum").SelectedIndex = 1;
+                Click("btnNextStep");
+                var start = TestUi.Find<J1J6Edit>(page, "j1J6EditStartC3");
+                Assert.Equal(new double[] { 0, 0, 0, 0, -90, -90 }, start.EditValue.Take(6));
+                start.EditValue = new double[6];
+                WhileModal(() => Click("inoBtnUseLastValue"), dialog => dialog.DialogResult = DialogResult.Yes);
+                Assert.Equal(-90, start.EditValue[5]);
             }
             finally
             {
+                _vc.ControllerVersion = version;
+                _vc.RobotType = robotType;
+                System.IO.File.Delete(passwords);
                 _vc.Command("LoadIdentifyStop");
                 _vc.IdentifyFunctionType = 0;
                 _vc.IdentifyState = false;
