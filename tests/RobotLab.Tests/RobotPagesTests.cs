@@ -397,7 +397,7 @@ namespace RobotLab.Tests
             var edit = All(page).OfType<InterferenceAreaSetView_Page2>().Single(v => v.Visible);
             Assert.Equal("250.000", TestUi.Find<TextEdit>(edit, "textEdit_OX").Text);
             Assert.Equal("-40.000", TestUi.Find<TextEdit>(edit, "textEdit_UY").Text);
-            WhileModal(() => TestUi.Find<SimpleButton>(edit, "nexPageButton").PerformClick(), dialog => { });
+            WhileModal(() => TestUi.Find<SimpleButton>(edit, "nexPageButton").PerformClick(), dialog => dialog.DialogResult = DialogResult.OK);
             Assert.Null(edit.Parent); // the overview shown again
             MController.GetInstance().GetWobj().SetCurrentId(0);
             MController.GetInstance().GetTool().SetToolParam(MController.GetInstance().GetTool().GetCurrentId(), new M_ToolData());
