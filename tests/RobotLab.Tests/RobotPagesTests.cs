@@ -378,6 +378,30 @@ namespace RobotLab.Tests
             Field<SimpleButton>(window, "buttonRefresh").PerformClick();
             Assert.True(Equals(zones.Rows[1].Cells[InterferenceAreaSettingsV25Presenter.ColumnCaption_IsUsed].Value, true));
 
+            // Zone 1, saved in wobj1 (its frames not zero), opened by a double click and 下一步: the frame boxes show
+            // wobj1's frames, and 完成并保存 of it unchanged saves at the first press, back on the overview.
+            // The page is editable with a robot-held tool and a fixed work object current.
+            var wobj = new M_WobjData { UFFix = true };
+            wobj.OFrame.Data[0] = 250; wobj.UFrame.Data[1] = -40;
+            Assert.True(MController.GetInstance().GetWobj().SetWobjParam(1, wobj) && MController.GetInstance().GetWobj().SetCurrentId(1));
+            Assert.True(MController.GetInstance().GetTool().SetToolParam(MController.GetInstance().GetTool().GetCurrentId(), new M_ToolData { RobHold = true }));
+            var zone0 = new M_INTERFER_ZONE { u16Index = 0, u16WobjNum = 1 };
+            Assert.Equal(0, zonesAndTools.MWriteInterferenceZoneSingle(ref zone0));
+            zones.CurrentCell = zones.Rows[0].Cells[1];
+            System.Drawing.Rectangle cell = zones.GetCellDisplayRectangle(1, 0, false);
+            typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(zones, new object[] { new MouseEventArgs(MouseButtons.Left, 2, cell.X + 2, cell.Y + 2, 0) });
+            Pump();
+            TestUi.Find<SimpleButton>(All(page).OfType<InterferenceAreaSetView_Page1>().Single(v => v.Visible), "nexPageButton").PerformClick(); // 下一步
+            Pump();
+            var edit = All(page).OfType<InterferenceAreaSetView_Page2>().Single(v => v.Visible);
+            Assert.Equal("250.000", TestUi.Find<TextEdit>(edit, "textEdit_OX").Text);
+            Assert.Equal("-40.000", TestUi.Find<TextEdit>(edit, "textEdit_UY").Text);
+            WhileModal(() => TestUi.Find<SimpleButton>(edit, "nexPageButton").PerformClick(), dialog => dialog.DialogResult = DialogResult.OK);
+            Assert.Null(edit.Parent); // the overview shown again
+            MController.GetInstance().GetWobj().SetCurrentId(0);
+            MController.GetInstance().GetTool().SetToolParam(MController.GetInstance().GetTool().GetCurrentId(), new M_ToolData());
+
             // 轴极限设置: J1's forward and backward soft limits.
             GridView limits = Grid(Page<AxisLimitSettingsView>(window, ParameterNodeType.AxisLimitSettings));
             Type(limits, 0, "170");
@@ -866,13 +890,16 @@ namespace RobotLab.Tests
         /// again when chosen; a mass of 21 kg, beyond the robot's 20 kg, left by Tab is refused with one box and keeps the
         /// keyboard focus, where 6.5 typed is saved. 负载辨识 for load2 (axis limits ±170, tool1 held
         /// by the robot): the no-load calibration runs and ends (确认 shows the trajectory calibrated), the identification
-        /// ends with the result the controller holds, and 应用此结果 writes it to load2.</summary>
+        /// ends with the result the controller holds, and 应用此结果 writes it to load2. Then, on a V4R24C03 controller, 负载辨识
+        /// entered again and 所有轨迹使用上次值 show the trajectory run.</summary>
         [Fact]
         public void J18_LoadTypedIsSavedAndAnIdentifiedLoadApplied()
         {
             MLoad loads = MController.GetInstance().GetLoad();
             MTool tools = MController.GetInstance().GetTool();
             ParameterSettingsView window = OpenWindow();
+            string version = _vc.ControllerVersion, passwords = System.IO.Path.Combine(_vc.Root, FennoRex.VirtualController.PasswordFile);
+            int robotType = _vc.RobotType;
             var before = new[] { new M_LoadData(), new M_LoadData() };
             var tool1 = new M_ToolData();
             var positive = new M_AXIS_DBPARAM();
@@ -940,9 +967,32 @@ namespace RobotLab.Tests
                 Assert.Equal(6.5, saved.mass);
                 Assert.Equal(new double[] { 12, -3, 45 }, saved.cog);
                 Assert.Equal(new double[] { 0.02, 0.02, 0.01 }, saved.inertia);
+
+                // A six-axis V4R24C03 controller connected, 负载 opened again and a manager logging in (the page refreshes):
+                // 负载辨识 entered again shows the trajectory run (P1 0,0,0,0,-90,-90) on the newer trajectory page, and
+                // 所有轨迹使用上次值 reads it again.
+                _vc.ControllerVersion = "V4R24C03";
+                _vc.RobotType = (int)M_RBTTYPE_E.RBTYPE_SIXR_A;
+                window.FindForm().Close();
+                page = Page<LoadSettingsView>(OpenWindow(), ParameterNodeType.LoadSettings);
+                System.IO.File.WriteAllText(passwords, "3:135790\n");
+                Assert.True(_controller.UserAuthority.Login(M_EUSER_MODE.USER_MANAGE, "135790"));
+                TestUi.Find<ComboBoxEdit>(page, "combLoad").Text = "load2";
+                Pump();
+                Click("btnIdentifyFuntion");
+                TestUi.Find<ComboBoxEdit>(page, "combIDToolNum").SelectedIndex = 1;
+                Click("btnNextStep");
+                var start = TestUi.Find<J1J6Edit>(page, "j1J6EditStartC3");
+                Assert.Equal(new double[] { 0, 0, 0, 0, -90, -90 }, start.EditValue.Take(6));
+                start.EditValue = new double[6];
+                WhileModal(() => Click("inoBtnUseLastValue"), dialog => dialog.DialogResult = DialogResult.Yes);
+                Assert.Equal(-90, start.EditValue[5]);
             }
             finally
             {
+                _vc.ControllerVersion = version;
+                _vc.RobotType = robotType;
+                System.IO.File.Delete(passwords);
                 _vc.Command("LoadIdentifyStop");
                 _vc.IdentifyFunctionType = 0;
                 _vc.IdentifyState = false;
