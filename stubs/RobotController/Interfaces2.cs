@@ -202,8 +202,9 @@ namespace FennoRex
         {
             INTERFER_ZONE zone;
             int nErr = ReadZone(index, &zone);
-            byte* wobj = stackalloc byte[116]; // _WobjData_: user frame at byte 20, object frame at 68
-            VirtualController.Instance.ReadBlob("Wobj/" + zone.u16WobjNum, wobj, 116);
+            _WobjData_ record; // user frame at byte 20, object frame at 68
+            byte* wobj = (byte*)&record;
+            VirtualController.Instance.ReadBlob("Wobj/" + zone.u16WobjNum, wobj, sizeof(_WobjData_));
             for (int i = 0; i < 6; i++) { param->InterWobjParams[i] = ((double*)(wobj + 68))[i]; param->InterWobjParams[i + 6] = ((double*)(wobj + 20))[i]; }
             return nErr;
         }
@@ -223,10 +224,11 @@ namespace FennoRex
         {
             INTERFER_TOOL tool;
             int nErr = ReadTool(index, &tool);
-            byte* data = stackalloc byte[129]; // _ToolData_: tool frame at byte 1
+            _ToolData_ record; // tool frame at byte 1
+            byte* data = (byte*)&record;
             for (int i = 0; i < 4; i++)
             {
-                VirtualController.Instance.ReadBlob("Tool/" + tool.stMTcpBox.u16ToolNum[i], data, 129);
+                VirtualController.Instance.ReadBlob("Tool/" + tool.stMTcpBox.u16ToolNum[i], data, sizeof(_ToolData_));
                 for (int j = 0; j < 6; j++) param->InterTFramePos[j + i * 6] = ((double*)(data + 1))[j];
             }
             return nErr;
