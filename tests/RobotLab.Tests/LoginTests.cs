@@ -227,6 +227,15 @@ namespace RobotLab.Tests
                 coord.SelectedItem = coord.Properties.Items.Cast<object>().Single(i => i.ToString() == "关节坐标");
                 StartWindowTests.Pump();
             }
+
+            // 独立轴复位, the controller's independent axes reset once: the dialog reads the mechanical unit configuration
+            // and shows its table.
+            VirtualController.Instance.Write("SystemStatusIndRes", 1);
+            CalibTests.WhileModal(() => Find<SimpleButton>(view, "btnIndAxisReset").PerformClick(), dialog => { });
+            // The panel posts its refresh when the dialog closes; it runs before the test ends, which waits for it.
+            StartWindowTests.Pump();
+            VirtualController.Instance.Remove("SystemStatusIndRes");
+            Assert.NotNull(Find<DevExpress.XtraGrid.GridControl>(view._indAxisResetView, "gridControlIndAxisReset").DataSource);
         }
     }
 }
