@@ -410,11 +410,17 @@ namespace RobotLab.Tests
                 System.IO.Directory.CreateDirectory(eds);
                 for (int i = 0; i < devices.Length; i++)
                     System.IO.File.WriteAllText(System.IO.Path.Combine(eds, devices[i] + ".eds"), Eds(devices[i], i + 1));
-                // A controller new enough for the EtherCAT configuration the download sends with the network.
+                // A controller new enough for the EtherCAT configuration the download sends with the network, with a
+                // one-axis track and a two-axis positioner beside its robot.
                 vc.ControllerVersion = "4.24.3";
+                vc.MechUnits.Add(Tuple.Create("trk", 1, 1));
+                vc.MechUnits.Add(Tuple.Create("pos2", 3, 2));
                 ParameterSettingsView window = OpenWindow();
                 Control page = Page(window, "主站总线配置");
                 NwCfgView view = All(page).OfType<NwCfgView>().Single();
+                // A download asks unless the EtherCAT network holds a servo drive for each axis of those units (the
+                // robot's drives are the bus's first, written by the download itself).
+                Assert.Equal(3, DralaRa.EtherCAT.GlobalEtherCAT.MechUnitsNum);
                 TreeList nodes = view.treeList;
                 IEnumerable<string> Network() => nodes.GetNodeList().Select(n => (string)n.GetValue("Name")).ToList();
                 Assert.Contains("控制器(RC)", Network());
@@ -423,6 +429,8 @@ namespace RobotLab.Tests
                 NetWorkDeviceTreeWnd list = All(view).OfType<NetWorkDeviceTreeWnd>().Single();
                 Assert.True(list.Width > 100, "device list " + list.Width + " px wide");
                 TreeView catalog = StartWindowTests.Field<TreeView>(list, "nwDevTreeView");
+                // The EtherCAT servo drive the program's slave library (Data/XmlFile/SlaveDevice) offers for those axes.
+                Assert.Single(catalog.Nodes.Find("SV660N_1Axis", true));
                 foreach (string device in devices)
                 {
                     TreeNode node = catalog.Nodes.Find(device, true).Single(n => n.Tag != null);
@@ -471,6 +479,7 @@ namespace RobotLab.Tests
             {
                 vc.EmergencyStop = stop;
                 vc.ControllerVersion = version;
+                vc.MechUnits.RemoveAll(u => u.Item1 != "ROB_1");
                 // The controller holds no network again, its CANopen master stopped.
                 vc.Write("CanOpenMasterStop");
                 vc.Write("NetworkFieldBusDownload", "[]");

@@ -7,13 +7,15 @@ namespace MelraLia
         private M_MechUnitsCalibData _unitsCalib = new M_MechUnitsCalibData();
 
         /// <summary>
-        /// 读入控制器中的机械单元配置与标定数据：控制器中的各单元(名称、类型、轴数)及其保存的单元数据与标定数据；控制器没有单元时为false
+        /// 读入控制器中的机械单元配置与标定数据：机器人本体以外的各单元(名称、类型、轴数)及其保存的单元数据与标定数据
+        /// (本体的伺服驱动器由组态下载自行排在总线最前)；控制器没有单元时为false
         /// </summary>
         public bool ReadMechUnitCfgAndCalibDataFromFile()
         {
             var cfg = new M_MechUnitsCfgData();
             var calib = new M_MechUnitsCalibData();
-            System.Collections.Generic.List<MMechUnit> units = GetMechUnitList();
+            System.Collections.Generic.List<MMechUnit> all = GetMechUnitList();
+            System.Collections.Generic.List<MMechUnit> units = all.FindAll(u => u.Type != MMechUnitType.MECH_UNIT_ROBOT);
             for (int i = 0; i < units.Count && i < calib.Item.Length; i++, cfg.MechUnitCount++)
             {
                 cfg.Units[i].Type = calib.Item[i].Type = (ushort)units[i].Type;
@@ -26,7 +28,7 @@ namespace MelraLia
             }
             _unitsCfg = cfg;
             _unitsCalib = calib;
-            return units.Count > 0;
+            return all.Count > 0;
         }
 
         /// <summary>
