@@ -978,7 +978,7 @@ namespace MelraLia
             M_IR_MOD_PARAM kept = null;
             if (nErr == 0) nErr = Load(Key("IRIoParam", slaveId, modNumb, modId), 0, ref kept);
             // The controller's record is copied out, as the native record is: the caller's changes stay the caller's.
-            if (kept != null) modParam = Newtonsoft.Json.JsonConvert.DeserializeObject<M_IR_MOD_PARAM>(Newtonsoft.Json.JsonConvert.SerializeObject(kept));
+            if (kept != null) modParam = CopyOf(kept);
             return nErr;
         }
 
@@ -1928,10 +1928,16 @@ namespace MelraLia
             return nErr;
         }
 
+        /// <summary>A copy of an IR-Link module record, as the native record is copied in and out (Store and Load copy arrays only).</summary>
+        private static M_IR_MOD_PARAM CopyOf(M_IR_MOD_PARAM record)
+        {
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<M_IR_MOD_PARAM>(Newtonsoft.Json.JsonConvert.SerializeObject(record));
+        }
+
         /// <summary>写 IRIoParam</summary>
         public int MWriteIRIoParam(int slaveId, int modNumb, int modId, M_IR_MOD_PARAM modParam)
         {
-            int nErr = Store(Key("IRIoParam", slaveId, modNumb, modId), Newtonsoft.Json.JsonConvert.DeserializeObject<M_IR_MOD_PARAM>(Newtonsoft.Json.JsonConvert.SerializeObject(modParam)));
+            int nErr = Store(Key("IRIoParam", slaveId, modNumb, modId), CopyOf(modParam));
             // The slave's module count written last is the one the module table (MReadAllIRIoType) reports.
             if (nErr == 0) nErr = Store(Key("IRIoModNumb", slaveId), modNumb);
             return nErr;
