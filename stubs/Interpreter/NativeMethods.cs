@@ -301,8 +301,6 @@ namespace TelveRia
                 if (_outPutError != null) _outPutError(entry.Name, 0, Tr("缺少Start主程序"), InfoBuildResult);
             }
             _entryModule = entry == null ? "" : entry.Name;
-            if (_outPutError != null)
-                _outPutError("", 0, Tr(total == 0 ? "编译成功" : "编译失败"), InfoMessage);
             errorNum = (uint)total;
             return total == 0;
         }

@@ -393,6 +393,7 @@ namespace RobotLab.Tests
                 StartPageView page = All(_main).OfType<StartPageView>().Single();
                 ((StartPagePresenter)page.Presenter).OnRecentRcSolutionSelected(Path.Combine(other, "lab12b.prj"), EventArgs.Empty);
                 Pump(300);
+                Assert.Equal(new[] { "rate" }, names()); // at once, before 编译
                 Field<BarItem>(_main, "barButtonBuild").PerformClick();
                 Assert.Equal(new[] { "rate" }, names());
                 Add("len");

@@ -689,7 +689,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 }
                 Config.IdeConfig.ChangeSolution(FullName);
                 ProjectOpenedEvent(this);
-                UpdateMonitorPages();
+                Parse();
                 return true;
             }
             catch (Exception ex)
@@ -749,7 +749,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             RefreshProramFileNodes();
             Config.IdeConfig.ChangeSolution(FullName);
             ProjectOpenedEvent(this);
-            UpdateMonitorPages();
+            Parse();
             return true;
         }
 
@@ -842,17 +842,25 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
         /// <summary>
         /// Parses the project's tasks with the interpreter; true when it found no error. The open monitor pages then reload
-        /// their items, which the variable monitor takes only when the interpreter knows them.
+        /// their items, which the variable monitor takes only when the interpreter knows them: so a project opened or made
+        /// is parsed too.
         /// </summary>
-        public bool Build()
+        private bool Parse()
         {
-            if (IsProjectEmpty()) return false;
             var enterPrograms = new List<string>();
             foreach (string program in Data.ProgramFiles)
                 enterPrograms.Add(Path.Combine(Dir, program));
             TelveRia.M_ProjectInfo info = new TelveRia.M_ProjectInfo();
             bool ok = RcInterpreter.PraseProject(enterPrograms, ref info);
             UpdateMonitorPages();
+            return ok;
+        }
+
+        /// <summary>Parses the project (Parse) and says whether it built.</summary>
+        public bool Build()
+        {
+            if (IsProjectEmpty()) return false;
+            bool ok = Parse();
             if (ok) Logger.PrintTranslatedMessage("编译成功");
             else Logger.PrintTranslatedError("编译失败");
             return ok;
