@@ -197,7 +197,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         /// <summary>
         /// Maps an RcProjectSynType value to whether that part differs from the controller. Project
-        /// is always true, ByModify follows RcProject.Modified, and unlisted values return false.
+        /// is always true, program files follow RcProject.ProgramFilesSynchronized (cleared by a program file's save, rename or
+        /// points), and unlisted values return false.
         /// </summary>
         public bool IsItemNeedSyn(uint tiemType)
         {
@@ -214,7 +215,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 case (uint)NodeType.UserDefineWarning:
                     return !RcProject.UserDefineWarings.Synchronized;
                 case (uint)NodeType.ProgramFils:
-                    return RcProject.Modified;
+                    return !RcProject.ProgramFilesSynchronized;
                 default:
                     return false;
             }

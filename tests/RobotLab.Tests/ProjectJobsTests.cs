@@ -483,6 +483,21 @@ namespace RobotLab.Tests
             Assert.True(File.Exists(Path.Combine(remote, "Data", "P.pts")));
             Assert.True(File.Exists(Path.Combine(remote, "cell.prj")));
 
+            // main.pro opened from the tree, a line typed and saved (its menu's 保存): 同步到控制器 ticks 程序文件 and sends it.
+            Presenter.OnWorkStationItemDoubleClick(null, new WorkstationNodeEventArgs(Row(NodeItemType.PROGRAM_FILE, "main.pro")));
+            All(_main).OfType<CodeEditorView>().SelectMany(All).OfType<ScintillaNET.Scintilla>().Single().ReplaceSelection("GLOBAL INT cellB = 2;\n");
+            Menu(Row(NodeItemType.PROGRAM_FILE, "main.pro"), "保存");
+            CheckState programs = CheckState.Indeterminate;
+            Answer<SynchronizeToRcView>(v =>
+            {
+                programs = TestUi.Find<TreeList>(v).GetNodeList().Single(n => (string)n[SynchronizeToRcPresenter.SelfName] == "程序文件").CheckState;
+                TestUi.Find<SimpleButton>(v, "btnOk").PerformClick();
+            });
+            Menu(Row(NodeItemType.PROJECT, "cell[工程]"), "同步到控制器");
+            Assert.Equal(CheckState.Checked, programs);
+            string sent = File.ReadAllText(Path.Combine(remote, "main.pro"));
+            Assert.Contains("GLOBAL INT cellB = 2;", sent);
+
             // 起始页 -> 打开控制器工程: the controller's project chosen, fetched into a new folder and opened.
             string fetched = Path.Combine(_dir, "fetched", "cell.prj");
             Answer<GetProjectFromControllerView>(v =>
@@ -495,7 +510,7 @@ namespace RobotLab.Tests
             });
             StartPage("btnLoadSolutionFromController");
             Assert.Equal(fetched, project.FullName);
-            Assert.Equal("FUNCTION main\nEND\n", File.ReadAllText(Path.Combine(project.Dir, "main.pro")));
+            Assert.Equal(sent, File.ReadAllText(Path.Combine(project.Dir, "main.pro")));
             Assert.True(HasNode(NodeItemType.PROGRAM_FILE, "main.pro"));
 
             // 调试 -> 同步到本地 takes the controller's copy back over a local change.
@@ -503,7 +518,7 @@ namespace RobotLab.Tests
             Field<BarItem>(_main, "barBtnItemUpload").PerformClick();
             Pump();
             Assert.Equal(fetched, project.FullName);
-            Assert.Equal("FUNCTION main\nEND\n", File.ReadAllText(Path.Combine(project.Dir, "main.pro")));
+            Assert.Equal(sent, File.ReadAllText(Path.Combine(project.Dir, "main.pro")));
         }
 
         [Fact]

@@ -116,7 +116,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         }
 
         /// <summary>
-        /// Cleared when a program file changed after the last sync to the controller.
+        /// Cleared when a program file changed after the last sync to the controller, set by a sync that sends them:
+        /// the sync dialog ticks 程序文件 while it is clear.
         /// </summary>
         public bool ProgramFilesSynchronized { get; set; }
 
@@ -541,6 +542,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 return false;
             }
             state = (M_RcProjectParseState)Controller.GetProjectParserInfo();
+            if (flags[1] != 0) ProgramFilesSynchronized = true;
             Command.SetData(Controller.PathCode, (uint)RobotControllerParaType.NEED_SYNC, 0);
             return true;
         }
