@@ -375,7 +375,7 @@ namespace RobotLab.Tests
         /// <summary>J9: main.pro typed in and a JP.pts point added (新增), neither saved: 新建工程 asks for each (已修改,是否保存？)
         /// and Yes saves both into the old project; 打开 with nothing modified asks nothing; the tree's 关闭 asks again and
         /// No drops both edits. The tree's 删除 (Yes) takes the project out of the recent list, the start page's and the
-        /// backstage's.</summary>
+        /// backstage's; so does the start page's 删除 on another, which stays open.</summary>
         [Fact]
         public void J9_ClosingAProjectAsksToSaveItsModifiedProgramAndPointsAndADeletedOneLeavesTheRecentLists()
         {
@@ -456,6 +456,16 @@ namespace RobotLab.Tests
                 Assert.DoesNotContain(prj, All(page).OfType<RecentSolutionItemView>().Where(i => i.Visible).Select(i => i.SolutionPath));
                 var backstage = Field<ImageListBoxControl>(Field<RecentSolutionsView>(_main, "recentSolutionsView1"), "imageListBoxControl");
                 Assert.DoesNotContain(backstage.Items.Cast<object>(), i => backstage.GetItemText(i).EndsWith(prj));
+
+                // forgeB opened from the start page's list, then taken off it (its item's 删除): gone from the backstage's
+                // list too, and still open.
+                string forgeB = Path.Combine(_dir, "forgeB", "forgeB.prj");
+                ((StartPagePresenter)page.Presenter).OnRecentRcSolutionSelected(forgeB, EventArgs.Empty);
+                Field<SimpleButton>(All(page).OfType<RecentSolutionItemView>().First(i => i.Visible && i.SolutionPath == forgeB), "btnClearthisPrj").PerformClick();
+                Pump();
+                Assert.DoesNotContain(forgeB, IdeConfig.Data.RecentRcSolutionFullNames);
+                Assert.DoesNotContain(backstage.Items.Cast<object>(), i => backstage.GetItemText(i).EndsWith(forgeB));
+                Assert.Equal(forgeB, project.FullName);
             }
             finally
             {

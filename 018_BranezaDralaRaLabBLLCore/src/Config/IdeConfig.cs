@@ -45,8 +45,11 @@ namespace Braneza.DralaRaLab.BLL.Config
         /// <summary>当前的配置数据</summary>
         public static IdeConfigData Data { get; private set; } = new IdeConfigData();
 
-        /// <summary>解决方案变化(sender为解决方案全名)</summary>
+        /// <summary>解决方案变化(sender为解决方案全名)；最近列表变化时也通知，sender为打开的解决方案</summary>
         public static event EventHandler SolutionChanged;
+
+        /// <summary>打开的解决方案全名(无则为空)</summary>
+        private static string _solution = "";
 
         private static string FilePath
         {
@@ -100,31 +103,34 @@ namespace Braneza.DralaRaLab.BLL.Config
         /// </summary>
         public static void ChangeSolution(string fullName)
         {
+            _solution = fullName ?? "";
             if (!string.IsNullOrWhiteSpace(fullName))
             {
                 Data.RecentRcSolutionFullNames.RemoveAll(name => string.Equals(name, fullName, StringComparison.OrdinalIgnoreCase));
                 Data.RecentRcSolutionFullNames.Add(fullName);
                 Save();
             }
-            SolutionChanged?.Invoke(fullName ?? "", System.EventArgs.Empty);
+            SolutionChanged?.Invoke(_solution, System.EventArgs.Empty);
         }
 
         /// <summary>
-        /// 清除所有最近的解决方案并保存
+        /// 清除所有最近的解决方案并保存，通知显示最近列表者(打开的解决方案不变)
         /// </summary>
         public static void ClearRecentItems()
         {
             Data.RecentRcSolutionFullNames.Clear();
             Save();
+            SolutionChanged?.Invoke(_solution, System.EventArgs.Empty);
         }
 
         /// <summary>
-        /// 从最近的解决方案中清除一项并保存
+        /// 从最近的解决方案中清除一项并保存，通知显示最近列表者(打开的解决方案不变)
         /// </summary>
         public static void ClearThisItem(string fullName)
         {
             Data.RecentRcSolutionFullNames.RemoveAll(name => string.Equals(name, fullName, StringComparison.OrdinalIgnoreCase));
             Save();
+            SolutionChanged?.Invoke(_solution, System.EventArgs.Empty);
         }
     }
 }
