@@ -375,7 +375,7 @@ namespace RobotLab.Tests
         /// <summary>J9: main.pro typed in and a JP.pts point added (新增), neither saved: 新建工程 asks for each (已修改,是否保存？)
         /// and Yes saves both into the old project; 打开 with nothing modified asks nothing; the tree's 关闭 asks again and
         /// No drops both edits. The tree's 删除 (Yes) takes the project out of the recent list, the start page's and the
-        /// backstage's.</summary>
+        /// backstage's; so does the start page's 删除 on another, which stays open.</summary>
         [Fact]
         public void J9_ClosingAProjectAsksToSaveItsModifiedProgramAndPointsAndADeletedOneLeavesTheRecentLists()
         {
@@ -456,6 +456,16 @@ namespace RobotLab.Tests
                 Assert.DoesNotContain(prj, All(page).OfType<RecentSolutionItemView>().Where(i => i.Visible).Select(i => i.SolutionPath));
                 var backstage = Field<ImageListBoxControl>(Field<RecentSolutionsView>(_main, "recentSolutionsView1"), "imageListBoxControl");
                 Assert.DoesNotContain(backstage.Items.Cast<object>(), i => backstage.GetItemText(i).EndsWith(prj));
+
+                // forgeB opened from the start page's list, then taken off it (its item's 删除): gone from the backstage's
+                // list too, and still open.
+                string forgeB = Path.Combine(_dir, "forgeB", "forgeB.prj");
+                ((StartPagePresenter)page.Presenter).OnRecentRcSolutionSelected(forgeB, EventArgs.Empty);
+                Field<SimpleButton>(All(page).OfType<RecentSolutionItemView>().First(i => i.Visible && i.SolutionPath == forgeB), "btnClearthisPrj").PerformClick();
+                Pump();
+                Assert.DoesNotContain(forgeB, IdeConfig.Data.RecentRcSolutionFullNames);
+                Assert.DoesNotContain(backstage.Items.Cast<object>(), i => backstage.GetItemText(i).EndsWith(forgeB));
+                Assert.Equal(forgeB, project.FullName);
             }
             finally
             {
@@ -483,6 +493,21 @@ namespace RobotLab.Tests
             Assert.True(File.Exists(Path.Combine(remote, "Data", "P.pts")));
             Assert.True(File.Exists(Path.Combine(remote, "cell.prj")));
 
+            // main.pro opened from the tree, a line typed and saved (its menu's 保存): 同步到控制器 ticks 程序文件 and sends it.
+            Presenter.OnWorkStationItemDoubleClick(null, new WorkstationNodeEventArgs(Row(NodeItemType.PROGRAM_FILE, "main.pro")));
+            All(_main).OfType<CodeEditorView>().SelectMany(All).OfType<ScintillaNET.Scintilla>().Single().ReplaceSelection("GLOBAL INT cellB = 2;\n");
+            Menu(Row(NodeItemType.PROGRAM_FILE, "main.pro"), "保存");
+            CheckState programs = CheckState.Indeterminate;
+            Answer<SynchronizeToRcView>(v =>
+            {
+                programs = TestUi.Find<TreeList>(v).GetNodeList().Single(n => (string)n[SynchronizeToRcPresenter.SelfName] == "程序文件").CheckState;
+                TestUi.Find<SimpleButton>(v, "btnOk").PerformClick();
+            });
+            Menu(Row(NodeItemType.PROJECT, "cell[工程]"), "同步到控制器");
+            Assert.Equal(CheckState.Checked, programs);
+            string sent = File.ReadAllText(Path.Combine(remote, "main.pro"));
+            Assert.Contains("GLOBAL INT cellB = 2;", sent);
+
             // 起始页 -> 打开控制器工程: the controller's project chosen, fetched into a new folder and opened.
             string fetched = Path.Combine(_dir, "fetched", "cell.prj");
             Answer<GetProjectFromControllerView>(v =>
@@ -495,7 +520,7 @@ namespace RobotLab.Tests
             });
             StartPage("btnLoadSolutionFromController");
             Assert.Equal(fetched, project.FullName);
-            Assert.Equal("FUNCTION main\nEND\n", File.ReadAllText(Path.Combine(project.Dir, "main.pro")));
+            Assert.Equal(sent, File.ReadAllText(Path.Combine(project.Dir, "main.pro")));
             Assert.True(HasNode(NodeItemType.PROGRAM_FILE, "main.pro"));
 
             // 调试 -> 同步到本地 takes the controller's copy back over a local change.
@@ -503,7 +528,7 @@ namespace RobotLab.Tests
             Field<BarItem>(_main, "barBtnItemUpload").PerformClick();
             Pump();
             Assert.Equal(fetched, project.FullName);
-            Assert.Equal("FUNCTION main\nEND\n", File.ReadAllText(Path.Combine(project.Dir, "main.pro")));
+            Assert.Equal(sent, File.ReadAllText(Path.Combine(project.Dir, "main.pro")));
         }
 
         [Fact]
