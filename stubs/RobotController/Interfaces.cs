@@ -418,11 +418,12 @@ namespace FennoRex
             return true;
         }
 
-        /// <summary>Copies the joint position (count values) out.</summary>
+        /// <summary>Copies the active mechanical unit's joint position (count values) out.</summary>
         public bool GetCurJPos(double* pos, int count)
         {
             var vc = Native.Vc;
-            for (int i = 0; i < count; i++) pos[i] = i < vc.JointPos.Length ? vc.JointPos[i] : 0;
+            double[] joints = vc.ActiveJoints;
+            for (int i = 0; i < count; i++) pos[i] = i < joints.Length ? joints[i] : 0;
             return vc.Connected;
         }
 

@@ -121,6 +121,20 @@ namespace FennoRex
         public double MinMass = 0, MaxMass = 20, MinCentroid = -500, MaxCentroid = 500, MinInertia = 0, MaxInertia = 10;
         public double[] JointPos = new double[6];
         public double[] CartPos = new double[6];
+        /// <summary>The joints of each mechanical unit other than the robot, by name.</summary>
+        private readonly Dictionary<string, double[]> _unitJoints = new Dictionary<string, double[]>();
+
+        /// <summary>The joints of the active mechanical unit: the robot's (JointPos), else the unit's own, as many as it
+        /// has axes (zero at first).</summary>
+        public double[] ActiveJoints
+        {
+            get
+            {
+                var unit = MechUnits[Math.Min(ActiveMechUnit, MechUnits.Count - 1)];
+                lock (_unitJoints)
+                    return unit.Item2 == 0 ? JointPos : _unitJoints.TryGetValue(unit.Item1, out double[] joints) ? joints : _unitJoints[unit.Item1] = new double[unit.Item3];
+            }
+        }
         public readonly Dictionary<int, int> TaskStatus = new Dictionary<int, int>();
         public readonly Dictionary<int, bool> DigitalOut = new Dictionary<int, bool>();
         public readonly Dictionary<int, bool> DigitalIn = new Dictionary<int, bool>();
@@ -224,8 +238,9 @@ namespace FennoRex
 
         /// <summary>
         /// Jogging: while a jog key is held (pressed) the axis (counted from 1) moves every JogTick ms by Speed/100,
-        /// forward for direction 0 and back for 1, while the servo is on: in the joint coordinate system (CoordType 1)
-        /// its joint (degrees), otherwise that Cartesian coordinate; each step is reported as a position change.
+        /// forward for direction 0 and back for 1, while the servo is on: the active unit's joint (an external unit's
+        /// always, the robot's in the joint coordinate system, CoordType 1), otherwise the robot's Cartesian coordinate;
+        /// each step is reported as a position change.
         /// A release, another key or the end of the connection stops it.
         /// </summary>
         public void Jog(int axis, int direction, bool pressed)
@@ -234,7 +249,7 @@ namespace FennoRex
             {
                 if (_jog != null) _jog.Dispose();
                 _jog = null;
-                double[] pos = CoordType == 1 ? JointPos : CartPos;
+                double[] pos = CoordType == 1 || ActiveJoints != JointPos ? ActiveJoints : CartPos;
                 if (!pressed || axis < 1 || axis > pos.Length) return;
                 double step = (direction == 0 ? 1 : -1) * Speed / 100.0;
                 _jog = new System.Threading.Timer(_ =>

@@ -63,6 +63,8 @@ namespace RobotLab.Tests
             vc.Jog(0, 0, false);
             vc.ServoEnabled = false;
             Array.Clear(vc.JointPos, 0, vc.JointPos.Length);
+            vc.MechUnits.RemoveAll(u => u.Item2 != 0);
+            vc.ActiveMechUnit = 0;
             vc.ControlAuthority = _oldAuthority;
             vc.Remove("ActiveProjectDir");
             vc.Remove("ProjectParserFlag");
@@ -188,6 +190,9 @@ namespace RobotLab.Tests
         [Fact]
         public void J15_HoldingJ1PlusTurnsJointOneUntilReleasedJ2MinusTurnsJointTwoBackAndXPlusInBaseMovesTheShownX()
         {
+            // The controller's units: the robot, a track (X轴滑动变位机, one axis) and a two-axis positioner.
+            VirtualController.Instance.MechUnits.Add(Tuple.Create("TRK14", (int)MMechUnitType.MECH_UNIT_X_AXIS_TRACK, 1));
+            VirtualController.Instance.MechUnits.Add(Tuple.Create("POS14", (int)MMechUnitType.MECH_UNIT_ROT_DEVICE_2_AXIS, 2));
             Connected();
             // The servo is on (the enable switch held).
             VirtualController.Instance.ServoEnabled = true;
@@ -236,6 +241,32 @@ namespace RobotLab.Tests
             StartWindowTests.Pump();
             VirtualController.Instance.Remove("SystemStatusIndRes");
             Assert.NotNull(Find<DevExpress.XtraGrid.GridControl>(view._indAxisResetView, "gridControlIndAxisReset").DataSource);
+
+            // The track, then the positioner chosen on the panel: J1+ and J2- jog each unit's own axes, which the panel
+            // shows while it is active; the robot's joints stay as they were, and show again when it is chosen.
+            double[] robot = (double[])joints.Clone();
+            double[] Shown() => Find<Control>(view, "labPosition").Text.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries)
+                .Select(line => double.Parse(line.Substring(line.IndexOf(':') + 1), CultureInfo.InvariantCulture)).ToArray();
+            void Choose(string label)
+            {
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Find<Control>(view, label), new object[] { EventArgs.Empty });
+                StartWindowTests.Pump();
+            }
+            Choose("labEx1Name");
+            Hold(StartWindowTests.All(view).OfType<SimpleButton>().Single(b => b.Text == "J1+" && b.Visible), 600);
+            Assert.Equal(robot, joints);
+            double track = Assert.Single(Shown());
+            Assert.True(track > 0);
+            Choose("labEx2Name");
+            Assert.Equal(new double[2], Shown());
+            Hold(StartWindowTests.All(view).OfType<SimpleButton>().Single(b => b.Text == "J2-" && b.Visible), 600);
+            Assert.Equal(robot, joints);
+            Assert.Equal(0, Shown()[0]);
+            Assert.True(Shown()[1] < 0);
+            Choose("labEx1Name");
+            Assert.Equal(new[] { track }, Shown());
+            Choose("labRobotName");
+            Assert.Equal(robot, Shown());
         }
     }
 }
