@@ -195,18 +195,24 @@ namespace FennoRex
             return nErr;
         }
 
-        public int WriteZone(INTERFER_ZONE* zone) { return Write("InterferZone/" + zone->u16Index, zone->u16Index, zone, sizeof(INTERFER_ZONE)); }
-
-        /// <summary>The frames of the zone's work object as the controller holds them: its object frame, then its user frame.</summary>
-        public int ReadZoneWobjParam(byte index, INTERFER_ZONE_WOBJPARAM* param)
+        /// <summary>Stores the zone and, under InterferZoneWobj/&lt;i&gt;, the frames of its work object as the controller holds
+        /// them now: its object frame, then its user frame.</summary>
+        public int WriteZone(INTERFER_ZONE* zone)
         {
-            INTERFER_ZONE zone;
-            int nErr = ReadZone(index, &zone);
+            INTERFER_ZONE_WOBJPARAM param;
             _WobjData_ record; // user frame at byte 20, object frame at 68
             byte* wobj = (byte*)&record;
-            VirtualController.Instance.ReadBlob("Wobj/" + zone.u16WobjNum, wobj, sizeof(_WobjData_));
-            for (int i = 0; i < 6; i++) { param->InterWobjParams[i] = ((double*)(wobj + 68))[i]; param->InterWobjParams[i + 6] = ((double*)(wobj + 20))[i]; }
+            VirtualController.Instance.ReadBlob("Wobj/" + zone->u16WobjNum, wobj, sizeof(_WobjData_));
+            for (int i = 0; i < 6; i++) { param.InterWobjParams[i] = ((double*)(wobj + 68))[i]; param.InterWobjParams[i + 6] = ((double*)(wobj + 20))[i]; }
+            int nErr = Write("InterferZone/" + zone->u16Index, zone->u16Index, zone, sizeof(INTERFER_ZONE));
+            if (nErr == 0) VirtualController.Instance.WriteBlob("InterferZoneWobj/" + zone->u16Index, &param, sizeof(INTERFER_ZONE_WOBJPARAM));
             return nErr;
+        }
+
+        /// <summary>The zone's work-object frames as they were when the zone was written (zeroes for one never written).</summary>
+        public int ReadZoneWobjParam(byte index, INTERFER_ZONE_WOBJPARAM* param)
+        {
+            return Read("InterferZoneWobj/" + index, index, param, sizeof(INTERFER_ZONE_WOBJPARAM));
         }
 
         /// <summary>Monitoring object index (one never written is zeroes but for its index).</summary>

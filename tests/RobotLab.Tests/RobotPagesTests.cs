@@ -387,18 +387,38 @@ namespace RobotLab.Tests
             Assert.True(MController.GetInstance().GetTool().SetToolParam(MController.GetInstance().GetTool().GetCurrentId(), new M_ToolData { RobHold = true }));
             var zone0 = new M_INTERFER_ZONE { u16Index = 0, u16WobjNum = 1 };
             Assert.Equal(0, zonesAndTools.MWriteInterferenceZoneSingle(ref zone0));
-            zones.CurrentCell = zones.Rows[0].Cells[1];
-            System.Drawing.Rectangle cell = zones.GetCellDisplayRectangle(1, 0, false);
-            typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(zones, new object[] { new MouseEventArgs(MouseButtons.Left, 2, cell.X + 2, cell.Y + 2, 0) });
-            Pump();
-            TestUi.Find<SimpleButton>(All(page).OfType<InterferenceAreaSetView_Page1>().Single(v => v.Visible), "nexPageButton").PerformClick(); // 下一步
-            Pump();
-            var edit = All(page).OfType<InterferenceAreaSetView_Page2>().Single(v => v.Visible);
+            InterferenceAreaSetView_Page2 OpenZone1()
+            {
+                zones.CurrentCell = zones.Rows[0].Cells[1];
+                System.Drawing.Rectangle cell = zones.GetCellDisplayRectangle(1, 0, false);
+                typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(zones, new object[] { new MouseEventArgs(MouseButtons.Left, 2, cell.X + 2, cell.Y + 2, 0) });
+                Pump();
+                TestUi.Find<SimpleButton>(All(page).OfType<InterferenceAreaSetView_Page1>().Single(v => v.Visible), "nexPageButton").PerformClick(); // 下一步
+                Pump();
+                return All(page).OfType<InterferenceAreaSetView_Page2>().Single(v => v.Visible);
+            }
+            int Finish(InterferenceAreaSetView_Page2 zonePage) // 完成并保存, its boxes answered and counted
+            {
+                int boxes = 0;
+                WhileModal(() => TestUi.Find<SimpleButton>(zonePage, "nexPageButton").PerformClick(), dialog => { boxes++; dialog.DialogResult = DialogResult.OK; });
+                return boxes;
+            }
+            var edit = OpenZone1();
             Assert.Equal("250.000", TestUi.Find<TextEdit>(edit, "textEdit_OX").Text);
             Assert.Equal("-40.000", TestUi.Find<TextEdit>(edit, "textEdit_UY").Text);
-            WhileModal(() => TestUi.Find<SimpleButton>(edit, "nexPageButton").PerformClick(), dialog => dialog.DialogResult = DialogResult.OK);
+            Finish(edit);
             Assert.Null(edit.Parent); // the overview shown again
+            // wobj1's OX changed to 260 after the zone was saved: the zone shows the frames it was saved in, 完成并保存
+            // asks once (注意: 取点工件参数已更新) and shows wobj1's new frames, and the next press saves.
+            wobj.OFrame.Data[0] = 260;
+            Assert.True(MController.GetInstance().GetWobj().SetWobjParam(1, wobj));
+            edit = OpenZone1();
+            Assert.Equal("250.000", TestUi.Find<TextEdit>(edit, "textEdit_OX").Text);
+            Assert.Equal(1, Finish(edit));
+            Assert.Equal("260.000", TestUi.Find<TextEdit>(edit, "textEdit_OX").Text);
+            Finish(edit);
+            Assert.Null(edit.Parent);
             MController.GetInstance().GetWobj().SetCurrentId(0);
             MController.GetInstance().GetTool().SetToolParam(MController.GetInstance().GetTool().GetCurrentId(), new M_ToolData());
 
