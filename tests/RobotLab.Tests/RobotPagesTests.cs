@@ -910,8 +910,8 @@ namespace RobotLab.Tests
         /// again when chosen; a mass of 21 kg, beyond the robot's 20 kg, left by Tab is refused with one box and keeps the
         /// keyboard focus, where 6.5 typed is saved. 负载辨识 for load2 (axis limits ±170, tool1 held
         /// by the robot): the no-load calibration runs and ends (确认 shows the trajectory calibrated), the identification
-        /// ends with the result the controller holds, and 应用此结果 writes it to load2. Then, on a V4R24C03 controller, 负载辨识
-        /// entered again and 所有轨迹使用上次值 show the trajectory run.</summary>
+        /// ends with the result the controller holds, and 应用此结果 writes it to load2. After that a no-load calibration on
+        /// the tool page; then, on a V4R24C03 controller, the tool page's 负载辨识 and 所有轨迹使用上次值 show the tool's run.</summary>
         [Fact]
         public void J18_LoadTypedIsSavedAndAnIdentifiedLoadApplied()
         {
@@ -935,7 +935,7 @@ namespace RobotLab.Tests
                 DataSerManage.Inst().MWriteNegLimt(new M_AXIS_DBPARAM { dbValue = Enumerable.Repeat(-170.0, negative.dbValue.Length).ToArray() });
                 Assert.True(tools.SetToolParam(1, new M_ToolData { RobHold = true }));
                 Environment.CurrentDirectory = AppContext.BaseDirectory; // the page's pictures (skin2)
-                var page = Page<LoadSettingsView>(window, ParameterNodeType.LoadSettings);
+                Control page = Page<LoadSettingsView>(window, ParameterNodeType.LoadSettings);
                 var load = TestUi.Find<ComboBoxEdit>(page, "combLoad");
                 var mass = TestUi.Find<TextEdit>(page, "txtTLoadMass");
                 var box = TestUi.Find<LoadEdit>(page, "loadEdit");
@@ -988,25 +988,38 @@ namespace RobotLab.Tests
                 Assert.Equal(new double[] { 12, -3, 45 }, saved.cog);
                 Assert.Equal(new double[] { 0.02, 0.02, 0.01 }, saved.inertia);
 
-                // A six-axis V4R24C03 controller connected, 负载 opened again and a manager logging in (the page refreshes):
-                // 负载辨识 entered again shows the trajectory run (P1 0,0,0,0,-90,-90) on the newer trajectory page, and
+                // Then a run on the tool page: tool1's no-load calibration from P1 -25,12,-30,8,-70,-45 to P2 (J5, J6 turned).
+                double[] p1 = { -25, 12, -30, 8, -70, -45 };
+                page = Page<ToolSettingsView>(window, ParameterNodeType.ToolSettings);
+                TestUi.Find<ComboBoxEdit>(page, "combTool").Text = "tool1";
+                Pump();
+                Click("btnIdentifyFuntion");
+                Click("btnIDReCalibrate");
+                TestUi.Find<J1J6Edit>(page, "txtP1").EditValue = p1;
+                TestUi.Find<J1J6Edit>(page, "txtP2").EditValue = new double[] { -25, 12, -30, 8, 70, 45 };
+                WhileModal(() => Click("btnIDCalibStart"), dialog => dialog.DialogResult = DialogResult.OK);
+                WaitFor("btnIDCalibOK");
+                Click("btnIDCalibOK");
+                WhileModal(() => Click("btnIDExit"), dialog => dialog.DialogResult = DialogResult.Yes);
+
+                // A six-axis V4R24C03 controller connected, 工具 opened again and a manager logging in (the page refreshes):
+                // 负载辨识 entered again shows the last trajectory run, the tool's, on the newer trajectory page, and
                 // 所有轨迹使用上次值 reads it again.
                 _vc.ControllerVersion = "V4R24C03";
                 _vc.RobotType = (int)M_RBTTYPE_E.RBTYPE_SIXR_A;
                 window.FindForm().Close();
-                page = Page<LoadSettingsView>(OpenWindow(), ParameterNodeType.LoadSettings);
+                page = Page<ToolSettingsView>(OpenWindow(), ParameterNodeType.ToolSettings);
                 System.IO.File.WriteAllText(passwords, "3:135790\n");
                 Assert.True(_controller.UserAuthority.Login(M_EUSER_MODE.USER_MANAGE, "135790"));
-                TestUi.Find<ComboBoxEdit>(page, "combLoad").Text = "load2";
+                TestUi.Find<ComboBoxEdit>(page, "combTool").Text = "tool1";
                 Pump();
                 Click("btnIdentifyFuntion");
-                TestUi.Find<ComboBoxEdit>(page, "combIDToolNum").SelectedIndex = 1;
                 Click("btnNextStep");
                 var start = TestUi.Find<J1J6Edit>(page, "j1J6EditStartC3");
-                Assert.Equal(new double[] { 0, 0, 0, 0, -90, -90 }, start.EditValue.Take(6));
+                Assert.Equal(p1, start.EditValue.Take(6));
                 start.EditValue = new double[6];
                 WhileModal(() => Click("inoBtnUseLastValue"), dialog => dialog.DialogResult = DialogResult.Yes);
-                Assert.Equal(-90, start.EditValue[5]);
+                Assert.Equal(p1, start.EditValue.Take(6));
             }
             finally
             {
@@ -1014,6 +1027,8 @@ namespace RobotLab.Tests
                 _vc.RobotType = robotType;
                 System.IO.File.Delete(passwords);
                 _vc.Command("LoadIdentifyStop");
+                _vc.Remove("ToolNoLoadCalibrated");
+                _vc.Remove("IdentifyTrajectory");
                 _vc.IdentifyFunctionType = 0;
                 _vc.IdentifyState = false;
                 _vc.Remove("LoadIdentify");

@@ -31,14 +31,14 @@ namespace MelraLia
 
     /// <summary>
     /// 负载辨识过程(工具、负载页面共用)：空载标定与负载辨识的轨迹下发给控制器执行，
-    /// 控制器保存轨迹(GetTrajectory读回)与辨识结果(GetIdentfyResult读回)
+    /// 控制器保存最近一次下发的轨迹(两个页面共用一条，GetTrajectory读回)与辨识结果(GetIdentfyResult读回)
     /// </summary>
     internal static class LoadIdentifyProcess
     {
         /// <summary>下发空载标定(idOrCalFlag 0)或负载辨识的轨迹并开始；未连接或未上伺服时失败</summary>
         public static bool Start(string owner, string command, M_LoadIdentifyData data)
         {
-            if (DataSerManage.Store(owner + "IdentifyTrajectory", data) != 0)
+            if (DataSerManage.Store("IdentifyTrajectory", data) != 0)
                 return false;
             return DataSerManage.Command(owner + command, data.toolNumber, data.loadNumber, data.idOrCalFlag) == 0;
         }
@@ -46,7 +46,7 @@ namespace MelraLia
         public static bool GetTrajectory(string owner, ref M_LoadIdentifyData data)
         {
             M_LoadIdentifyData stored = null;
-            if (DataSerManage.Load(owner + "IdentifyTrajectory", 0, ref stored) != 0 || stored == null)
+            if (DataSerManage.Load("IdentifyTrajectory", 0, ref stored) != 0 || stored == null)
                 return false;
             // 控制器完成空载标定后标记轨迹已标定
             DataSerManage.Load(owner + "NoLoadCalibrated", 0, ref stored.calibrateFlag);

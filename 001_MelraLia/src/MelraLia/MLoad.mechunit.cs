@@ -50,12 +50,12 @@ namespace MelraLia
         }
 
         /// <summary>
-        /// 读取控制器中的负载辨识轨迹点(6个点，每点6个关节角)，写入points
+        /// 读取控制器中最近一次的辨识轨迹点(工具或负载页面下发，6个点，每点6个关节角)，写入points
         /// </summary>
         public bool GetIdentifyTrajectoryFromRc(float[][] points)
         {
             M_LoadIdentifyData stored = null;
-            if (DataSerManage.Load("LoadIdentifyTrajectory", 0, ref stored) != 0 || stored == null)
+            if (DataSerManage.Load("IdentifyTrajectory", 0, ref stored) != 0 || stored == null)
                 return false;
             for (int i = 0; i < points.Length && i < stored.jPos.Length; i++)
                 for (int j = 0; j < points[i].Length && j < 6; j++)
