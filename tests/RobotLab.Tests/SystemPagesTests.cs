@@ -378,7 +378,8 @@ namespace RobotLab.Tests
         /// which 导入EDS puts in Data/EDS/CANopen); two devices double-clicked there join a CANopen network, whose master
         /// is made for them (ticked on the controller's form); the DeviceNet master beside it is refused; 同步到控制器 (in emergency stop, as the page
         /// asks) puts the network on the controller; the master removed on the page comes back with both devices by
-        /// 同步到本地, and so does the EtherCAT configuration sent with it.</summary>
+        /// 同步到本地, and so does the EtherCAT configuration sent with it: its three drives (one for each axis of a track and a
+        /// two-axis positioner) are found again, so a second download asks nothing.</summary>
         [Fact]
         public void J26_TwoCanopenDevicesAreSavedToTheControllerAndReadBackAndASecondCanMasterRefused()
         {
@@ -431,15 +432,19 @@ namespace RobotLab.Tests
                 TreeView catalog = StartWindowTests.Field<TreeView>(list, "nwDevTreeView");
                 // The EtherCAT servo drive the program's slave library (Data/XmlFile/SlaveDevice) offers for those axes.
                 Assert.Single(catalog.Nodes.Find("SV660N_1Axis", true));
-                foreach (string device in devices)
+                void Add(IEnumerable<string> names)
                 {
-                    TreeNode node = catalog.Nodes.Find(device, true).Single(n => n.Tag != null);
-                    catalog.SelectedNode = node;
-                    Invoke(catalog, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, node.Bounds.X + 2, node.Bounds.Y + 2, 0));
-                    Invoke(catalog, "OnNodeMouseDoubleClick", new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, node.Bounds.X + 2, node.Bounds.Y + 2));
-                    Invoke(catalog, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, node.Bounds.X + 2, node.Bounds.Y + 2, 0));
-                    StartWindowTests.Pump();
+                    foreach (string device in names)
+                    {
+                        TreeNode node = catalog.Nodes.Find(device, true).Single(n => n.Tag != null);
+                        catalog.SelectedNode = node;
+                        Invoke(catalog, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, node.Bounds.X + 2, node.Bounds.Y + 2, 0));
+                        Invoke(catalog, "OnNodeMouseDoubleClick", new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, node.Bounds.X + 2, node.Bounds.Y + 2));
+                        Invoke(catalog, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, node.Bounds.X + 2, node.Bounds.Y + 2, 0));
+                        StartWindowTests.Pump();
+                    }
                 }
+                Add(devices);
                 Assert.Contains("CANopen(CAN Master)", Network());
                 Assert.Contains("IoNode1_1", Network());
                 Assert.Contains("IoNode2_2", Network());
@@ -454,6 +459,8 @@ namespace RobotLab.Tests
                 Assert.True(cpu.IsCanopenChecked(), "CANopen master");
                 CalibTests.WhileModal(() => Tick(cpu.DEVICENET_MASTER_CHECK), dialog => { });
                 Assert.False(cpu.IsDeviceNetChecked());
+                // A drive for each of the three unit axes.
+                Add(Enumerable.Repeat("SV660N_1Axis", 3));
 
                 vc.EmergencyStop = true;
                 CalibTests.WhileModal(() => StartWindowTests.Field<SimpleButton>(window, "simpleBtnDownload").PerformClick(), dialog => { });
@@ -474,6 +481,13 @@ namespace RobotLab.Tests
                 Assert.True(cpu.IsCanopenChecked());
                 // The EtherCAT configuration the download sent with the network comes back too.
                 Assert.Contains("EtherCAT组态获取成功", StartWindowTests.Field<System.Windows.Forms.RichTextBox>(view, "textMessage").Text);
+                // With the drives as they were downloaded, each found in the device list; a second download asks nothing.
+                Assert.Equal(new[] { "SV660N_1Axis_1", "SV660N_1Axis_2", "SV660N_1Axis_3" }, Network().Where(n => n.StartsWith("SV660N")));
+                Assert.DoesNotContain("找不到", StartWindowTests.Field<System.Windows.Forms.RichTextBox>(view, "textMessage").Text);
+                var asked = new List<string>();
+                using (StartWindowTests.OnMessageBox(box => { asked.Add(StartWindowTests.Field<string>(box, "msgbox_text")); All(box).OfType<Button>().OrderBy(b => b.Left).Last().PerformClick(); }))
+                    StartWindowTests.Field<SimpleButton>(window, "simpleBtnDownload").PerformClick();
+                Assert.Empty(asked);
             }
             finally
             {

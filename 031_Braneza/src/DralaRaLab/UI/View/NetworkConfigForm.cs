@@ -1692,7 +1692,7 @@ namespace Braneza.DralaRaLab.UI.View
             ECATFunctionType eCATFunctionType = EtherCATHelper.GetFunctionType(dataInfo.productCode.ToString());
             // Single-axis special modules are listed under a name ending in "_1Axis". The suffix
             // is added once, never twice.
-            if (eCATFunctionType == ECATFunctionType.UNKNOW)
+            if (eCATFunctionType == ECATFunctionType.MECHUNIT)
                 {
                     if(!slaveName.Contains("_1Axis"))
                     {
