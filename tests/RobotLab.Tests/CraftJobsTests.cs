@@ -106,6 +106,38 @@ namespace RobotLab.Tests
             File.Delete(file);
         }
 
+        /// <summary>J29 vision calibration, as manager: coordinate 2 made current, its 视觉标定 wizard takes the camera, the mounting
+        /// pressed (1-固定仰视式), 半自动标定 and the base points, and reaches the semi-automatic
+        /// nine-point page.</summary>
+        [Fact]
+        public void J29_VisionWizardGoesThroughAMountingToTheNinePointPage()
+        {
+            OpenNode(NodeItemType.CRAFT_VISION_CALIB, M_EUSER_MODE.USER_MANAGE);
+            VisionCalibrationView view = Application.OpenForms.Cast<Form>().SelectMany(All).OfType<VisionCalibrationView>().Single();
+            MainViewPage main = All(view).OfType<MainViewPage>().Single();
+            DataGridView grid = Field<GridControl>(main, "gridControl").Grid;
+            var box = grid.GetCellDisplayRectangle(grid.Columns[MainViewPagePresenter.EditName].Index, 2, false);
+            Click(grid, box.X + box.Width / 2, box.Y + box.Height / 2);
+            Field<SimpleButton>(main, "btnVisionCalibration").PerformClick();
+            Pump();
+            ProcedurePage wizard = All(view).OfType<ProcedurePage>().Single();
+            BasicParaMeterPage camera = All(view).OfType<BasicParaMeterPage>().Single();
+            Field<TextEdit>(camera, "txtIP").Text = "192.0.2.42";
+            Field<TextEdit>(camera, "txtPort").Text = "6042";
+            Field<TextEdit>(camera, "txtCameraName").Text = "camC2";
+            void Next() { wizard.btnStepNext.PerformClick(); Pump(); }
+            Next();
+            InstallWayPage mounting = All(view).OfType<InstallWayPage>().Single();
+            Field<SimpleButton>(mounting, "btn1").PerformClick();
+            Assert.Equal((byte)CameraStyle.CamerastyleFixup, VisionCaliManager.Instance.GetVisionParameterObj().CameraStyle);
+            Next();
+            Field<RadioButton>(All(view).OfType<CalibrationWayPage>().Single(), "radioButtonSemiAuto").PerformClick();
+            Next();
+            Assert.Single(All(view).OfType<BasicPointTeachPage>());
+            Next();
+            Assert.Single(All(view).OfType<SemiAutoNinePointTeachPage>());
+        }
+
         /// <summary>J29 vision calibration: with coordinate 2 current, a click on the 编辑 box of the half-shown bottom row, which
         /// the grid scrolls into view under the mouse, ticks that row alone and makes it current.</summary>
         [Fact]

@@ -41,6 +41,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.btn5.Size = new System.Drawing.Size(165, 30);
             this.btn5.TabIndex = 64;
             this.btn5.Text = UITools.GTR("5-可移动式 J6");
+            this.btn5.Click += new System.EventHandler(this.btn_Click);
             // 
             // btn4
             // 
@@ -53,6 +54,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.btn4.Size = new System.Drawing.Size(165, 30);
             this.btn4.TabIndex = 63;
             this.btn4.Text = UITools.GTR("4-可移动式 J5");
+            this.btn4.Click += new System.EventHandler(this.btn_Click);
             // 
             // btn3
             // 
@@ -65,6 +67,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.btn3.Size = new System.Drawing.Size(165, 30);
             this.btn3.TabIndex = 62;
             this.btn3.Text = UITools.GTR("3-可移动式 J4");
+            this.btn3.Click += new System.EventHandler(this.btn_Click);
             // 
             // btn2
             // 
@@ -77,6 +80,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.btn2.Size = new System.Drawing.Size(165, 30);
             this.btn2.TabIndex = 61;
             this.btn2.Text = UITools.GTR("2-可移动式 J2");
+            this.btn2.Click += new System.EventHandler(this.btn_Click);
             // 
             // btn1
             // 
@@ -89,6 +93,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.btn1.Size = new System.Drawing.Size(165, 30);
             this.btn1.TabIndex = 63;
             this.btn1.Text = UITools.GTR("1-固定仰视式");
+            this.btn1.Click += new System.EventHandler(this.btn_Click);
             // 
             // btn0
             // 
@@ -101,6 +106,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.btn0.Size = new System.Drawing.Size(165, 30);
             this.btn0.TabIndex = 62;
             this.btn0.Text = UITools.GTR("0-固定俯视式");
+            this.btn0.Click += new System.EventHandler(this.btn_Click);
             // 
             // tableLayoutPanel1
             // 

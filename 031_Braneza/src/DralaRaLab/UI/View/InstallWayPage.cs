@@ -97,6 +97,8 @@ namespace Braneza.DralaRaLab.UI.View
         public void DoDataBind()
         {
             this.OnBtnClick = _presenter.OnBtnClick;
+            this.OnLoadData = _presenter.LoadData;
+            this.OnSaveData = _presenter.SaveData;
             this.Load += _presenter.OnViewLoad;
             this.HandleDestroyed += _presenter.OnViewDestroyed;
         }

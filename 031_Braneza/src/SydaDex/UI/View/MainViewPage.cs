@@ -150,7 +150,7 @@ namespace Braneza.DralaRaLab.UI.View
             layout.Controls.Add(btnVisionCalibration, 0, 7);
             Controls.Add(layout);
             Name = "MainViewPage";
-            MinimumSize = Size = new Size(400, 500);
+            MinimumSize = Size = new Size(620, 500);
             ((System.ComponentModel.ISupportInitialize)gridControl).EndInit();
             ((System.ComponentModel.ISupportInitialize)gridView).EndInit();
             ResumeLayout(false);

@@ -72,11 +72,13 @@ namespace Braneza.DralaRaLab.UI.View
         {
             _pageFactories.Add(VisitionPage.BasicParaMeterPage, () => new BasicParaMeterPage(Controller));
             _pageFactories.Add(VisitionPage.InstallWayPage, () => new InstallWayPage(Controller));
+            _pageFactories.Add(VisitionPage.CalibrationWayPage, () => new CalibrationWayPage(Controller));
             _pageFactories.Add(VisitionPage.BasicPointTeachPage, () => new BasicPointTeachPage(Controller));
             _pageFactories.Add(VisitionPage.ManualNinePointTeachPage, () => new ManualNinePointTeachPage(Controller));
             _pageFactories.Add(VisitionPage.SemiAutoNinePointTeachPage, () => _semiAutoNinePointTeachPage = new SemiAutoNinePointTeachPage(Controller));
             _pageFactories.Add(VisitionPage.AutoNinePointTeachPage, () => _autoNinePointTeachPage = new AutoNinePointTeachPage(Controller));
-            _pageFactories.Add(VisitionPage.ParameterBuild, () => new ParameterBuildPage(Controller));
+            _pageFactories.Add(VisitionPage.CoordinateInfo, () => new ParameterBuildPage(Controller));
+            _pageFactories.Add(VisitionPage.ParameterBuild, () => new NextParameterBuildPage(Controller));
         }
 
         public void ViewShowRefresh(object controller, uint refreshType)
@@ -125,7 +127,7 @@ namespace Braneza.DralaRaLab.UI.View
             panelPage.Controls.Add(control);
             Controller.VisionCaliManager.CurrentPage = page;
             btnStepLast.Visible = page != VisitionPage.BasicParaMeterPage;
-            btnStepNext.Text = DTOTools.GTR("下一步");
+            btnStepNext.Text = DTOTools.GTR(page == VisitionPage.ParameterBuild ? "完成" : "下一步");
             LoadData();
         }
 
@@ -179,7 +181,7 @@ namespace Braneza.DralaRaLab.UI.View
             Controls.Add(panelPage);
             Controls.Add(buttons);
             Name = "ProcedurePage";
-            MinimumSize = Size = new Size(400, 500);
+            MinimumSize = Size = new Size(620, 500);
             ResumeLayout(false);
         }
     }

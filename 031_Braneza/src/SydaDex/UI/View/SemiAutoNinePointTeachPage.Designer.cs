@@ -587,6 +587,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.Name = "SemiAutoNinePointTeachPage";
             this.Padding = new System.Windows.Forms.Padding(5);
             this.Size = new System.Drawing.Size(593, 339);
+            this.Load += new System.EventHandler(this.OnViewLoad);
             this.flowLayoutPanel1.ResumeLayout(false);
             this.flowLayoutPanel1.PerformLayout();
             this.tableLayoutPanel1.ResumeLayout(false);
