@@ -108,7 +108,7 @@ namespace RobotLab.Tests
 
         /// <summary>J29 vision calibration, as manager: coordinate 2 made current, its 视觉标定 wizard takes the camera, the mounting
         /// pressed (1-固定仰视式), 半自动标定 and the base points, and reaches the semi-automatic
-        /// nine-point page.</summary>
+        /// nine-point page; back to 手动标定, the nine points taught by hand reach the table of 标定内容.</summary>
         [Fact]
         public void J29_VisionWizardGoesThroughAMountingToTheNinePointPage()
         {
@@ -125,8 +125,14 @@ namespace RobotLab.Tests
             Field<TextEdit>(camera, "txtIP").Text = "192.0.2.42";
             Field<TextEdit>(camera, "txtPort").Text = "6042";
             Field<TextEdit>(camera, "txtCameraName").Text = "camC2";
+            Field<TextEdit>(camera, "txtHead").Text = "T";
+            Field<TextEdit>(camera, "txtSeparator").Text = ",";
+            Field<TextEdit>(camera, "txtTerminator").Text = ";";
             void Next() { wizard.btnStepNext.PerformClick(); Pump(); }
             Next();
+            // The camera's reply framing is in the vision calibration file on the controller.
+            string file = Path.Combine(FennoRex.VirtualController.Instance.MapPath(VisionCaliResource.RemoteCfgPath), VisionCaliResource.FileName);
+            Assert.Contains("\"TcpSeparator\": \",\"", File.ReadAllText(file));
             InstallWayPage mounting = All(view).OfType<InstallWayPage>().Single();
             Field<SimpleButton>(mounting, "btn1").PerformClick();
             Assert.Equal((byte)CameraStyle.CamerastyleFixup, VisionCaliManager.Instance.GetVisionParameterObj().CameraStyle);
@@ -136,6 +142,29 @@ namespace RobotLab.Tests
             Assert.Single(All(view).OfType<BasicPointTeachPage>());
             Next();
             Assert.Single(All(view).OfType<SemiAutoNinePointTeachPage>());
+
+            // Back to 手动标定: the nine points taught by hand, each with the camera's position typed, and the
+            // table of 标定内容 shows them.
+            wizard.btnStepLast.PerformClick();
+            wizard.btnStepLast.PerformClick();
+            Pump();
+            Field<RadioButton>(All(view).OfType<CalibrationWayPage>().Single(), "radioButtonManual").PerformClick();
+            Next();
+            Next();
+            ManualNinePointTeachPage teach = All(view).OfType<ManualNinePointTeachPage>().Single();
+            Field<CheckEdit>(teach, "checkEditGetCamaraCoord").Checked = false;
+            for (int i = 0; i < 9; i++)
+            {
+                Field<TextEdit>(teach, "editCoordCamaraX").Text = (100 + i % 3 * 50).ToString();
+                Field<TextEdit>(teach, "editCoordCamaraY").Text = (200 + i / 3 * 40).ToString();
+                Field<SimpleButton>(teach, "btnGetPresentPoint").PerformClick();
+            }
+            VisionParameter taught = VisionCaliManager.Instance.GetVisionParameterObj();
+            Assert.All(taught.ListIsSavePoint, Assert.True);
+            Assert.Equal(new double[] { 150, 280 }, taught.ListVisionPoint[7]);
+            Next();
+            Assert.Single(All(view).OfType<ParameterBuildPage>());
+            File.Delete(file);
         }
 
         /// <summary>J29 vision calibration: with coordinate 2 current, a click on the 编辑 box of the half-shown bottom row, which

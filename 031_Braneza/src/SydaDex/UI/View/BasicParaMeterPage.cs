@@ -14,7 +14,7 @@ namespace Braneza.DralaRaLab.UI.View
 {
     /// <summary>
     /// Vision calibration basic parameters: camera link (IP, port, name), trigger (camera trigger
-    /// way, input IO and its edge) and the send/receive test areas.
+    /// way, input IO and its edge) the send/receive test areas and the reply's framing (head, separator, terminator).
     /// </summary>
     public partial class BasicParaMeterPage : XtraUserControl, ISubPage, IBasicParaMeterPage
     {
@@ -34,7 +34,9 @@ namespace Braneza.DralaRaLab.UI.View
         private MemoEdit memoReceive;
         private InoSimpleButton btnConnect;
         private InoSimpleButton btnCameraConnectTest;
-        private List<string> _listReceiveData = new List<string>();
+        private InoTextEdit txtHead;
+        private InoTextEdit txtSeparator;
+        private InoTextEdit txtTerminator;
 
         public BasicParaMeterPage(Controller controller)
         {
@@ -115,10 +117,16 @@ namespace Braneza.DralaRaLab.UI.View
 
         public string SendStr { get => txtSendStr.Text; set => txtSendStr.Text = value; }
 
+        /// <summary>The camera reply's frame head, separator and terminator.</summary>
         public List<string> ListReceiveData
         {
-            get => _listReceiveData;
-            set => _listReceiveData = value ?? new List<string>();
+            get => new List<string> { txtHead.Text, txtSeparator.Text, txtTerminator.Text };
+            set
+            {
+                txtHead.Text = value?.Count > 2 ? value[0] : "";
+                txtSeparator.Text = value?.Count > 2 ? value[1] : "";
+                txtTerminator.Text = value?.Count > 2 ? value[2] : "";
+            }
         }
 
         public string TestReceiveStr { get => txtTestReceiveStr.Text; set => txtTestReceiveStr.Text = value; }
@@ -138,6 +146,9 @@ namespace Braneza.DralaRaLab.UI.View
             txtSendStr = new InoTextEdit { Name = "txtSendStr" };
             txtTestReceiveStr = new InoTextEdit { Name = "txtTestReceiveStr" };
             memoReceive = new MemoEdit { Name = "memoReceive" };
+            txtHead = new InoTextEdit { Name = "txtHead" };
+            txtSeparator = new InoTextEdit { Name = "txtSeparator" };
+            txtTerminator = new InoTextEdit { Name = "txtTerminator" };
             btnConnect = new InoSimpleButton { Name = "btnConnect", Text = DTOTools.GTR("连接"), MinimumSize = new Size(80, 30) };
             btnCameraConnectTest = new InoSimpleButton { Name = "btnCameraConnectTest", Text = DTOTools.GTR("测试"), MinimumSize = new Size(80, 30) };
             var layout = new InoTableLayoutPanel();
@@ -153,7 +164,8 @@ namespace Braneza.DralaRaLab.UI.View
                 ("IP", txtIP), (DTOTools.GTR("端口"), txtPort), (DTOTools.GTR("相机名称"), txtCameraName),
                 (DTOTools.GTR("相机触发方式"), cmbCameraTriggerWay), (DTOTools.GTR("输入IO"), txtInPutIO),
                 (DTOTools.GTR("触发方式"), cmbTriggerWay), (DTOTools.GTR("测试发送区"), txtSendStr),
-                (DTOTools.GTR("测试接收区"), txtTestReceiveStr), ("", memoReceive),
+                (DTOTools.GTR("测试接收区"), txtTestReceiveStr), ("", memoReceive), (DTOTools.GTR("帧头"), txtHead),
+                (DTOTools.GTR("分隔符"), txtSeparator), (DTOTools.GTR("结束符"), txtTerminator),
                 ("", btnConnect), ("", btnCameraConnectTest),
             };
             for (int i = 0; i < rows.Length; i++)

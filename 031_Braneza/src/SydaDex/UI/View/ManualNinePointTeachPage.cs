@@ -72,6 +72,7 @@ namespace Braneza.DralaRaLab.UI.View
             OnPictureEvent += _presenter.OnPictureClick;
             OnEditChangedEvent += _presenter.OnEditChangedEvent;
             OnGetPresentPointEvent += _presenter.OnGetPresentPointEvent;
+            OnLoadAct = _presenter.OnLoad;
         }
         private List<Control> PictureListControl = new List<Control>();
         private void OnLoad(object sender, EventArgs e)

@@ -161,7 +161,9 @@ namespace Braneza.DralaRaLab.UI.View
 
         private void btnStepNext_Click(object sender, EventArgs e)
         {
-            SaveData();
+            // A page refuses its save by throwing, its reason logged: the step stays.
+            try { SaveData(); }
+            catch (Exception) { return; }
             // Entered from the basic parameters alone, the button reads "finish" and returns.
             if (btnStepNext.Text == DTOTools.GTR("完成"))
                 BackToMainPage();
