@@ -108,7 +108,7 @@ namespace RobotLab.Tests
 
         /// <summary>J29 vision calibration, as manager: coordinate 2 made current, its 视觉标定 wizard takes the camera, the mounting
         /// pressed (1-固定仰视式), 半自动标定 and the base points, and reaches the semi-automatic
-        /// nine-point page; back to 手动标定, the nine points taught by hand reach the table of 标定内容.</summary>
+        /// nine-point page, and the automatic one; back to 手动标定, the nine points taught by hand reach the table of 标定内容.</summary>
         [Fact]
         public void J29_VisionWizardGoesThroughAMountingToTheNinePointPage()
         {
@@ -142,6 +142,13 @@ namespace RobotLab.Tests
             Assert.Single(All(view).OfType<BasicPointTeachPage>());
             Next();
             Assert.Single(All(view).OfType<SemiAutoNinePointTeachPage>());
+            wizard.btnStepLast.PerformClick();
+            wizard.btnStepLast.PerformClick();
+            Pump();
+            Field<RadioButton>(All(view).OfType<CalibrationWayPage>().Single(), "radioButtonAuto").PerformClick();
+            Next();
+            Next();
+            Assert.Single(All(view).OfType<AutoNinePointTeachPage>());
 
             // Back to 手动标定: the nine points taught by hand, each with the camera's position typed, and the
             // table of 标定内容 shows them.

@@ -104,6 +104,8 @@ namespace Braneza.DralaRaLab.UI.View
             OnPictureCoord_Click += _presenter.pictureCoord_Click;
             Load += _presenter.OnViewLoad;
             HandleDestroyed += _presenter.OnViewDestroyed;
+            // The presenter's nine pictures, which the page's first LoadData already marks.
+            _presenter.OnLoad();
         }
 
         public void ViewShowRefresh(object controller, uint refreshType)
