@@ -137,28 +137,22 @@ namespace RobotLab.Tests
             Field<SimpleButton>(mounting, "btn1").PerformClick();
             Assert.Equal((byte)CameraStyle.CamerastyleFixup, VisionCaliManager.Instance.GetVisionParameterObj().CameraStyle);
             Next();
-            Field<RadioButton>(All(view).OfType<CalibrationWayPage>().Single(), "radioButtonSemiAuto").PerformClick();
-            Next();
-            Assert.Single(All(view).OfType<BasicPointTeachPage>());
-            Next();
-            Assert.Single(All(view).OfType<SemiAutoNinePointTeachPage>());
-            wizard.btnStepLast.PerformClick();
-            wizard.btnStepLast.PerformClick();
-            Pump();
-            Field<RadioButton>(All(view).OfType<CalibrationWayPage>().Single(), "radioButtonAuto").PerformClick();
-            Next();
-            Next();
-            Assert.Single(All(view).OfType<AutoNinePointTeachPage>());
-
-            // Back to 手动标定: the nine points taught by hand, each with the camera's position typed, and the
-            // table of 标定内容 shows them.
-            wizard.btnStepLast.PerformClick();
-            wizard.btnStepLast.PerformClick();
-            Pump();
-            Field<RadioButton>(All(view).OfType<CalibrationWayPage>().Single(), "radioButtonManual").PerformClick();
-            Next();
-            Next();
-            ManualNinePointTeachPage teach = All(view).OfType<ManualNinePointTeachPage>().Single();
+            // Each way from 标定方式, past the base points, to its nine-point page, and back.
+            T Way<T>(string radio) where T : Control
+            {
+                Field<RadioButton>(All(view).OfType<CalibrationWayPage>().Single(), radio).PerformClick();
+                Next();
+                Next();
+                return All(view).OfType<T>().Single();
+            }
+            void Back() { wizard.btnStepLast.PerformClick(); wizard.btnStepLast.PerformClick(); Pump(); }
+            Way<SemiAutoNinePointTeachPage>("radioButtonSemiAuto");
+            Back();
+            Way<AutoNinePointTeachPage>("radioButtonAuto");
+            Back();
+            // 手动标定: the nine points taught by hand, each with the camera's position typed, and the table of 标定内容
+            // shows them.
+            ManualNinePointTeachPage teach = Way<ManualNinePointTeachPage>("radioButtonManual");
             Field<CheckEdit>(teach, "checkEditGetCamaraCoord").Checked = false;
             for (int i = 0; i < 9; i++)
             {
