@@ -317,15 +317,76 @@ namespace FennoRex
         public int Kind;
 
         /// <summary>
-        /// A vision calibration computed by the controller (kind: 0 nine points, 1 eye-hand, 2
-        /// eye-hand with a work object). The request is recorded; the controller's vision
-        /// algorithm is not part of this stand-in, so the state is -1 (no result).
+        /// A vision calibration (kind: 0 nine points, 1 eye-hand, 2 eye-hand with a work object), recorded as a command.
+        /// The vendor's vision algorithm is not rebuilt: the eye-hand calibration is the plainest one, the least-squares
+        /// 2-D affine map from the image points (u, v) to the robot points' first two values (x, y; the stand-in has no
+        /// kinematics), as a row-major 3x3 matrix {a, b, c, d, e, f, 0, 0, 1} (x = a u + b v + c, y = d u + e v + f);
+        /// errs are the fit's mean and largest residuals in x and y and the mm per pixel of u and v (tool offsets 0).
+        /// State 0 done, 1 two points coincide, 2 the points are fewer than three or on one line.
         /// </summary>
-        public int VisionCalib(int kind, int* state)
+        public int VisionCalib(int kind, double[][] robotPoints, double[][] imagePoints, int* state, double[] calMatrix, double[] errs)
         {
             int ret = VirtualController.Instance.Command("VisionCalib", kind);
-            *state = -1;
+            int n = Math.Min(robotPoints.Length, imagePoints.Length);
+            double[,] m = new double[3, 3];
+            double[] bx = new double[3], by = new double[3];
+            for (int k = 0; k < n; k++)
+            {
+                double[] q = { imagePoints[k][0], imagePoints[k][1], 1 };
+                for (int l = 0; l < k; l++)
+                    if (q[0] == imagePoints[l][0] && q[1] == imagePoints[l][1]) { *state = 1; return ret; }
+                for (int i = 0; i < 3; i++)
+                {
+                    for (int j = 0; j < 3; j++) m[i, j] += q[i] * q[j];
+                    bx[i] += q[i] * robotPoints[k][0];
+                    by[i] += q[i] * robotPoints[k][1];
+                }
+            }
+            double det = Det(m, null, 0);
+            if (n < 3 || Math.Abs(det) <= 1e-9 * m[0, 0] * m[1, 1] * m[2, 2]) { *state = 2; return ret; }
+            for (int i = 0; i < 3; i++)
+            {
+                calMatrix[i] = Det(m, bx, i) / det;
+                calMatrix[3 + i] = Det(m, by, i) / det;
+            }
+            calMatrix[6] = calMatrix[7] = 0;
+            calMatrix[8] = 1;
+            for (int k = 0; k < n; k++)
+                for (int a = 0; a < 2; a++)
+                {
+                    double r = Math.Abs(calMatrix[3 * a] * imagePoints[k][0] + calMatrix[3 * a + 1] * imagePoints[k][1] + calMatrix[3 * a + 2] - robotPoints[k][a]);
+                    errs[a] += r / n;
+                    errs[2 + a] = Math.Max(errs[2 + a], r);
+                }
+            errs[4] = Math.Sqrt(calMatrix[0] * calMatrix[0] + calMatrix[3] * calMatrix[3]);
+            errs[5] = Math.Sqrt(calMatrix[1] * calMatrix[1] + calMatrix[4] * calMatrix[4]);
+            *state = 0;
             return ret;
+        }
+
+        /// <summary>
+        /// The nine points of a vision calibration (kind 0), plainly, as a 3x3 grid read row by row: for the full-automatic
+        /// mode (2) around the first point, its first two values (x, y) spaced by distance (the centre is the fifth);
+        /// otherwise across the three taught corners, the first the grid's corner, the second the end of its first row,
+        /// the third the end of its first column. State 0.
+        /// </summary>
+        public int VisionCalib(int mode, double[][] inputPoints, double distance, int* state, double[][] outPoints)
+        {
+            int ret = VirtualController.Instance.Command("VisionCalib", 0, mode);
+            double[] p = inputPoints[0];
+            for (int k = 0; k < 9; k++)
+                for (int i = 0; i < outPoints[k].Length && i < p.Length; i++)
+                    outPoints[k][i] = mode == 2 ? p[i] + (i < 2 ? (i == 0 ? k % 3 - 1 : k / 3 - 1) * distance : 0)
+                        : p[i] + (inputPoints[1][i] - p[i]) * (k % 3) / 2 + (inputPoints[2][i] - p[i]) * (k / 3) / 2;
+            *state = 0;
+            return ret;
+        }
+
+        /// <summary>The determinant of m, with its column col replaced by b when b is given (Cramer's rule).</summary>
+        private static double Det(double[,] m, double[] b, int col)
+        {
+            Func<int, int, double> e = (i, j) => b != null && j == col ? b[i] : m[i, j];
+            return e(0, 0) * (e(1, 1) * e(2, 2) - e(1, 2) * e(2, 1)) - e(0, 1) * (e(1, 0) * e(2, 2) - e(1, 2) * e(2, 0)) + e(0, 2) * (e(1, 0) * e(2, 1) - e(1, 1) * e(2, 0));
         }
 
         public static ICalibrate* Create()

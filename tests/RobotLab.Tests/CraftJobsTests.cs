@@ -112,7 +112,7 @@ namespace RobotLab.Tests
         [Fact]
         public void J29_VisionWizardGoesThroughAMountingToTheNinePointPage()
         {
-            OpenNode(NodeItemType.CRAFT_VISION_CALIB, M_EUSER_MODE.USER_MANAGE);
+            FrameMain ide = OpenNode(NodeItemType.CRAFT_VISION_CALIB, M_EUSER_MODE.USER_MANAGE);
             VisionCalibrationView view = Application.OpenForms.Cast<Form>().SelectMany(All).OfType<VisionCalibrationView>().Single();
             MainViewPage main = All(view).OfType<MainViewPage>().Single();
             DataGridView grid = Field<GridControl>(main, "gridControl").Grid;
@@ -158,6 +158,8 @@ namespace RobotLab.Tests
             {
                 Field<TextEdit>(teach, "editCoordCamaraX").Text = (100 + i % 3 * 50).ToString();
                 Field<TextEdit>(teach, "editCoordCamaraY").Text = (200 + i / 3 * 40).ToString();
+                FennoRex.VirtualController.Instance.JointPos[0] = 300 + i % 3 * 20;
+                FennoRex.VirtualController.Instance.JointPos[1] = -50 + i / 3 * 20;
                 Field<SimpleButton>(teach, "btnGetPresentPoint").PerformClick();
             }
             VisionParameter taught = VisionCaliManager.Instance.GetVisionParameterObj();
@@ -165,6 +167,18 @@ namespace RobotLab.Tests
             Assert.Equal(new double[] { 150, 280 }, taught.ListVisionPoint[7]);
             Next();
             Assert.Single(All(view).OfType<ParameterBuildPage>());
+            // The calibration (robot x = 0.4 u + 260, y = 0.5 v - 150) shows its errors; 完成 saves it, and the page
+            // opened again reads it back from the controller's file.
+            Next();
+            NextParameterBuildPage result = All(view).OfType<NextParameterBuildPage>().Single();
+            Assert.Equal(new[] { "0.000", "0.400", "0.500" }, new[] { "editXmaxError", "editXmmPerPixel", "editYmmPerPixel" }.Select(n => Field<TextEdit>(result, n).Text));
+            Next();
+            Array.Clear(taught.VisionError, 0, 9);
+            Array.Clear(taught.CalibrateResult, 0, 9);
+            Reopen(ide, view);
+            main = Application.OpenForms.Cast<Form>().SelectMany(All).OfType<MainViewPage>().Single();
+            Assert.StartsWith("0, 0, 0, 0, 0.4, 0.5, 0, 0", Field<InoLabelControl>(main, "labelError").Text);
+            Assert.Equal(new double[] { 0.4, 0, 260, 0, 0.5, -150, 0, 0, 1 }, VisionCaliManager.Instance.GetVisionParameterObj().CalibrateResult.Select(v => Math.Round(v, 9)));
             File.Delete(file);
         }
 
@@ -299,13 +313,19 @@ namespace RobotLab.Tests
                 Assert.Equal(new[] { 3 }, Enumerable.Range(0, grid.RowCount).Where(r => Equals(grid.Rows[r].Cells[MainViewPagePresenter.EditName].Value, true)));
                 Assert.Equal("视觉坐标系 3", Field<InoLabelControl>(main, "labelCoord").Text);
                 if (open == 1) return;
-                Braneza.DralaRaLab.BLL.Framework.ServiceLocator.Instance().GetService<Braneza.DralaRaLab.BLL.Framework.ITabbedControlViewPresenterService>().CloseDocument(view.Name);
-                Pump();
-                var tree = (WorkstationViewPresenter)All(ide).OfType<WorkstationView>().Single().Presenter;
-                DataRow node = tree.WorkstationNodes.Select("NodeType=" + (uint)NodeItemType.CRAFT_VISION_CALIB)[0];
-                tree.OnWorkStationItemDoubleClick(null, new WorkstationNodeEventArgs(tree.WorkstationNodes.Rows.IndexOf(node)));
-                Pump();
+                Reopen(ide, view);
             }
+        }
+
+        /// <summary>The vision calibration page closed and opened again from the tree.</summary>
+        private static void Reopen(FrameMain ide, VisionCalibrationView view)
+        {
+            Braneza.DralaRaLab.BLL.Framework.ServiceLocator.Instance().GetService<Braneza.DralaRaLab.BLL.Framework.ITabbedControlViewPresenterService>().CloseDocument(view.Name);
+            Pump();
+            var tree = (WorkstationViewPresenter)All(ide).OfType<WorkstationView>().Single().Presenter;
+            DataRow node = tree.WorkstationNodes.Select("NodeType=" + (uint)NodeItemType.CRAFT_VISION_CALIB)[0];
+            tree.OnWorkStationItemDoubleClick(null, new WorkstationNodeEventArgs(tree.WorkstationNodes.Rows.IndexOf(node)));
+            Pump();
         }
 
         /// <summary>J32, as manager: 工具 -> 机型数据管理 -> 机型参数导入 is refused, as the build has it: its model

@@ -58,7 +58,7 @@ namespace MelraLia
 		public unsafe bool GetCalibRet_Calcu9Point(MVisionCalibMode calibMode, double[][] inputPoints, double distance, ref int state, ref double[][] outPoints)
 		{
 			int st = -1;
-			int ret = _calibrate->VisionCalib(0, &st);
+			int ret = _calibrate->VisionCalib((int)calibMode, inputPoints, distance, &st, outPoints);
 			state = st;
 			return ret == 0;
 		}
@@ -66,18 +66,24 @@ namespace MelraLia
 		/// <summary>Eye-hand calibration (4 axes) computed by the controller; state as above.</summary>
 		public unsafe bool GetCalibRet_EyeHandCalibN(byte cameraStyle, byte basePointKind, double[][] robotPoints, double[][] robotBasePoints, double[][] imagePoints, ref int state, ref double[] calMatrix, ref MVisionErrParam errParam)
 		{
-			int st = -1;
-			int ret = _calibrate->VisionCalib(1, &st);
-			state = st;
-			return ret == 0;
+			return EyeHandCalib(1, robotPoints, imagePoints, ref state, calMatrix, errParam);
 		}
 
 		/// <summary>Eye-hand calibration (6 axes, in a work object) computed by the controller; state as above.</summary>
 		public unsafe bool GetCalibRet_EyeHandCalibN2(byte cameraStyle, byte basePointKind, double[][] robotPoints, double[][] robotBasePoints, double[][] imagePoints, M_WobjData wobjData, ref int state, ref double[] calMatrix, ref MVisionErrParam errParam)
 		{
+			return EyeHandCalib(2, robotPoints, imagePoints, ref state, calMatrix, errParam);
+		}
+
+		/// <summary>The robot and image points to the controller; its matrix and errors, on state 0, into calMatrix and errParam.</summary>
+		private unsafe bool EyeHandCalib(int kind, double[][] robotPoints, double[][] imagePoints, ref int state, double[] calMatrix, MVisionErrParam errParam)
+		{
 			int st = -1;
-			int ret = _calibrate->VisionCalib(2, &st);
+			double[] errs = new double[8];
+			int ret = _calibrate->VisionCalib(kind, robotPoints, imagePoints, &st, calMatrix, errs);
 			state = st;
+			errParam.XavgError = errs[0]; errParam.YavgError = errs[1]; errParam.XmaxError = errs[2]; errParam.YmaxError = errs[3];
+			errParam.XmmPerPixel = errs[4]; errParam.YmmPerPixel = errs[5]; errParam.ToolOffsetX = errs[6]; errParam.ToolOffsetY = errs[7];
 			return ret == 0;
 		}
 
