@@ -106,6 +106,82 @@ namespace RobotLab.Tests
             File.Delete(file);
         }
 
+        /// <summary>J29 vision calibration, as manager: coordinate 2 made current, its 视觉标定 wizard takes the camera, the mounting
+        /// pressed (1-固定仰视式), 半自动标定 and the base points, and reaches the semi-automatic
+        /// nine-point page, and the automatic one; back to 手动标定, the nine points taught by hand reach the table of 标定内容.</summary>
+        [Fact]
+        public void J29_VisionWizardGoesThroughAMountingToTheNinePointPage()
+        {
+            FrameMain ide = OpenNode(NodeItemType.CRAFT_VISION_CALIB, M_EUSER_MODE.USER_MANAGE);
+            VisionCalibrationView view = Application.OpenForms.Cast<Form>().SelectMany(All).OfType<VisionCalibrationView>().Single();
+            MainViewPage main = All(view).OfType<MainViewPage>().Single();
+            DataGridView grid = Field<GridControl>(main, "gridControl").Grid;
+            var box = grid.GetCellDisplayRectangle(grid.Columns[MainViewPagePresenter.EditName].Index, 2, false);
+            Click(grid, box.X + box.Width / 2, box.Y + box.Height / 2);
+            Field<SimpleButton>(main, "btnVisionCalibration").PerformClick();
+            Pump();
+            ProcedurePage wizard = All(view).OfType<ProcedurePage>().Single();
+            BasicParaMeterPage camera = All(view).OfType<BasicParaMeterPage>().Single();
+            Field<TextEdit>(camera, "txtIP").Text = "192.0.2.42";
+            Field<TextEdit>(camera, "txtPort").Text = "6042";
+            Field<TextEdit>(camera, "txtCameraName").Text = "camC2";
+            Field<TextEdit>(camera, "txtHead").Text = "T";
+            Field<TextEdit>(camera, "txtSeparator").Text = ",";
+            Field<TextEdit>(camera, "txtTerminator").Text = ";";
+            void Next() { wizard.btnStepNext.PerformClick(); Pump(); }
+            Next();
+            // The camera's reply framing is in the vision calibration file on the controller.
+            string file = Path.Combine(FennoRex.VirtualController.Instance.MapPath(VisionCaliResource.RemoteCfgPath), VisionCaliResource.FileName);
+            Assert.Contains("\"TcpSeparator\": \",\"", File.ReadAllText(file));
+            InstallWayPage mounting = All(view).OfType<InstallWayPage>().Single();
+            Field<SimpleButton>(mounting, "btn1").PerformClick();
+            Assert.Equal((byte)CameraStyle.CamerastyleFixup, VisionCaliManager.Instance.GetVisionParameterObj().CameraStyle);
+            Next();
+            // Each way from 标定方式, past the base points, to its nine-point page, and back.
+            T Way<T>(string radio) where T : Control
+            {
+                Field<RadioButton>(All(view).OfType<CalibrationWayPage>().Single(), radio).PerformClick();
+                Next();
+                Next();
+                return All(view).OfType<T>().Single();
+            }
+            void Back() { wizard.btnStepLast.PerformClick(); wizard.btnStepLast.PerformClick(); Pump(); }
+            Way<SemiAutoNinePointTeachPage>("radioButtonSemiAuto");
+            Back();
+            Way<AutoNinePointTeachPage>("radioButtonAuto");
+            Back();
+            // 手动标定: the nine points taught by hand, each with the camera's position typed, and the table of 标定内容
+            // shows them.
+            ManualNinePointTeachPage teach = Way<ManualNinePointTeachPage>("radioButtonManual");
+            Field<CheckEdit>(teach, "checkEditGetCamaraCoord").Checked = false;
+            for (int i = 0; i < 9; i++)
+            {
+                Field<TextEdit>(teach, "editCoordCamaraX").Text = (100 + i % 3 * 50).ToString();
+                Field<TextEdit>(teach, "editCoordCamaraY").Text = (200 + i / 3 * 40).ToString();
+                FennoRex.VirtualController.Instance.JointPos[0] = 300 + i % 3 * 20;
+                FennoRex.VirtualController.Instance.JointPos[1] = -50 + i / 3 * 20;
+                Field<SimpleButton>(teach, "btnGetPresentPoint").PerformClick();
+            }
+            VisionParameter taught = VisionCaliManager.Instance.GetVisionParameterObj();
+            Assert.All(taught.ListIsSavePoint, Assert.True);
+            Assert.Equal(new double[] { 150, 280 }, taught.ListVisionPoint[7]);
+            Next();
+            Assert.Single(All(view).OfType<ParameterBuildPage>());
+            // The calibration (robot x = 0.4 u + 260, y = 0.5 v - 150) shows its errors; 完成 saves it, and the page
+            // opened again reads it back from the controller's file.
+            Next();
+            NextParameterBuildPage result = All(view).OfType<NextParameterBuildPage>().Single();
+            Assert.Equal(new[] { "0.000", "0.400", "0.500" }, new[] { "editXmaxError", "editXmmPerPixel", "editYmmPerPixel" }.Select(n => Field<TextEdit>(result, n).Text));
+            Next();
+            Array.Clear(taught.VisionError, 0, 9);
+            Array.Clear(taught.CalibrateResult, 0, 9);
+            Reopen(ide, view);
+            main = Application.OpenForms.Cast<Form>().SelectMany(All).OfType<MainViewPage>().Single();
+            Assert.StartsWith("0, 0, 0, 0, 0.4, 0.5, 0, 0", Field<InoLabelControl>(main, "labelError").Text);
+            Assert.Equal(new double[] { 0.4, 0, 260, 0, 0.5, -150, 0, 0, 1 }, VisionCaliManager.Instance.GetVisionParameterObj().CalibrateResult.Select(v => Math.Round(v, 9)));
+            File.Delete(file);
+        }
+
         /// <summary>J29 vision calibration: with coordinate 2 current, a click on the 编辑 box of the half-shown bottom row, which
         /// the grid scrolls into view under the mouse, ticks that row alone and makes it current.</summary>
         [Fact]
@@ -237,13 +313,19 @@ namespace RobotLab.Tests
                 Assert.Equal(new[] { 3 }, Enumerable.Range(0, grid.RowCount).Where(r => Equals(grid.Rows[r].Cells[MainViewPagePresenter.EditName].Value, true)));
                 Assert.Equal("视觉坐标系 3", Field<InoLabelControl>(main, "labelCoord").Text);
                 if (open == 1) return;
-                Braneza.DralaRaLab.BLL.Framework.ServiceLocator.Instance().GetService<Braneza.DralaRaLab.BLL.Framework.ITabbedControlViewPresenterService>().CloseDocument(view.Name);
-                Pump();
-                var tree = (WorkstationViewPresenter)All(ide).OfType<WorkstationView>().Single().Presenter;
-                DataRow node = tree.WorkstationNodes.Select("NodeType=" + (uint)NodeItemType.CRAFT_VISION_CALIB)[0];
-                tree.OnWorkStationItemDoubleClick(null, new WorkstationNodeEventArgs(tree.WorkstationNodes.Rows.IndexOf(node)));
-                Pump();
+                Reopen(ide, view);
             }
+        }
+
+        /// <summary>The vision calibration page closed and opened again from the tree.</summary>
+        private static void Reopen(FrameMain ide, VisionCalibrationView view)
+        {
+            Braneza.DralaRaLab.BLL.Framework.ServiceLocator.Instance().GetService<Braneza.DralaRaLab.BLL.Framework.ITabbedControlViewPresenterService>().CloseDocument(view.Name);
+            Pump();
+            var tree = (WorkstationViewPresenter)All(ide).OfType<WorkstationView>().Single().Presenter;
+            DataRow node = tree.WorkstationNodes.Select("NodeType=" + (uint)NodeItemType.CRAFT_VISION_CALIB)[0];
+            tree.OnWorkStationItemDoubleClick(null, new WorkstationNodeEventArgs(tree.WorkstationNodes.Rows.IndexOf(node)));
+            Pump();
         }
 
         /// <summary>J32, as manager: 工具 -> 机型数据管理 -> 机型参数导入 is refused, as the build has it: its model
