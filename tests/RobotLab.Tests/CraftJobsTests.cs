@@ -167,17 +167,18 @@ namespace RobotLab.Tests
             Assert.Equal(new double[] { 150, 280 }, taught.ListVisionPoint[7]);
             Next();
             Assert.Single(All(view).OfType<ParameterBuildPage>());
-            // The calibration (robot x = 0.4 u + 260, y = 0.5 v - 150) shows its errors; 完成 saves it, and the page
-            // opened again reads it back from the controller's file.
+            // The calibration (robot x = 0.4 u + 260, y = 0.5 v - 150) shows its errors; 完成 saves it and the main page
+            // shows them, and the page opened again reads them back from the controller's file.
             Next();
             NextParameterBuildPage result = All(view).OfType<NextParameterBuildPage>().Single();
             Assert.Equal(new[] { "0.000", "0.400", "0.500" }, new[] { "editXmaxError", "editXmmPerPixel", "editYmmPerPixel" }.Select(n => Field<TextEdit>(result, n).Text));
             Next();
+            void ShowsTheErrors(MainViewPage page) => Assert.StartsWith("0, 0, 0, 0, 0.4, 0.5, 0, 0", Field<InoLabelControl>(page, "labelError").Text);
+            ShowsTheErrors(main);
             Array.Clear(taught.VisionError, 0, 9);
             Array.Clear(taught.CalibrateResult, 0, 9);
             Reopen(ide, view);
-            main = Application.OpenForms.Cast<Form>().SelectMany(All).OfType<MainViewPage>().Single();
-            Assert.StartsWith("0, 0, 0, 0, 0.4, 0.5, 0, 0", Field<InoLabelControl>(main, "labelError").Text);
+            ShowsTheErrors(Application.OpenForms.Cast<Form>().SelectMany(All).OfType<MainViewPage>().Single());
             Assert.Equal(new double[] { 0.4, 0, 260, 0, 0.5, -150, 0, 0, 1 }, VisionCaliManager.Instance.GetVisionParameterObj().CalibrateResult.Select(v => Math.Round(v, 9)));
             File.Delete(file);
         }

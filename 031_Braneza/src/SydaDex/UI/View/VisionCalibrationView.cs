@@ -127,6 +127,7 @@ namespace Braneza.DralaRaLab.UI.View
             panelMain.Controls.Clear();
             panelMain.Controls.Add(_mainViewPage);
             Controller.VisionCaliManager.CurrentPage = VisitionPage.MainViewPage;
+            _mainViewPage._presenter.SetValue();
         }
 
         private void _mainViewPage_BasicParamClick(object sender, EventArgs e)
