@@ -322,7 +322,7 @@ namespace FennoRex
         /// 2-D affine map from the image points (u, v) to the robot points' first two values (x, y; the stand-in has no
         /// kinematics), as a row-major 3x3 matrix {a, b, c, d, e, f, 0, 0, 1} (x = a u + b v + c, y = d u + e v + f);
         /// errs are the fit's mean and largest residuals in x and y and the mm per pixel of u and v (tool offsets 0).
-        /// State 0 done, 1 two points coincide, 2 the points are fewer than three or on one line.
+        /// State 0 done, 1 two points coincide (in the image or at the robot), 2 the points are fewer than three or on one line.
         /// </summary>
         public int VisionCalib(int kind, double[][] robotPoints, double[][] imagePoints, int* state, double[] calMatrix, double[] errs)
         {
@@ -334,7 +334,7 @@ namespace FennoRex
             {
                 double[] q = { imagePoints[k][0], imagePoints[k][1], 1 };
                 for (int l = 0; l < k; l++)
-                    if (q[0] == imagePoints[l][0] && q[1] == imagePoints[l][1]) { *state = 1; return ret; }
+                    if (q[0] == imagePoints[l][0] && q[1] == imagePoints[l][1] || robotPoints[k][0] == robotPoints[l][0] && robotPoints[k][1] == robotPoints[l][1]) { *state = 1; return ret; }
                 for (int i = 0; i < 3; i++)
                 {
                     for (int j = 0; j < 3; j++) m[i, j] += q[i] * q[j];
