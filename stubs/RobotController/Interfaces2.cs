@@ -786,14 +786,21 @@ namespace FennoRex
     {
         public NativeEvent peRobProgInstancePart;
 
-        /// <summary>Starts a joint move to the given joint values (count of them); refused when not connected or servo off.</summary>
+        /// <summary>
+        /// A joint move to the given joint values (count of them), done at once: the robot's joints stand at the target
+        /// and the move reports finished (2); refused when not connected or servo off.
+        /// </summary>
         public bool JointMoveToPointStart(double* joints, int count)
         {
             var vc = VirtualController.Instance;
             if (!vc.Connected || !vc.ServoEnabled) return false;
             var target = new double[count];
             for (int i = 0; i < count; i++) target[i] = joints[i];
-            return vc.Command("JointMoveToPoint", target) == 0;
+            if (vc.Command("JointMoveToPoint", target) != 0) return false;
+            Array.Copy(target, vc.JointPos, Math.Min(count, vc.JointPos.Length));
+            vc.Raise("Position", null);
+            fixed (IMotion* self = &this) self->peRobProgInstancePart.Raise("MoveToPointComplete", 2);
+            return true;
         }
 
         /// <summary>Whether a vision calibration is moving the robot.</summary>

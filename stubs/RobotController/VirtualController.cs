@@ -505,9 +505,24 @@ namespace FennoRex
             if (!Connected) return ErrNotConnected;
             lock (_commands) { _commands.Add(new KeyValuePair<string, object[]>(key, args)); }
             if (key == "EthCommonOperation") return EthCommonOperation(args);
+            if (key == "VisionTestData") return VisionCamera(args);
             if (!Apply(key, args.Length > 0 ? args[0] : null))
                 Raise(key, args);
             return 0;
+        }
+
+        /// <summary>
+        /// The vision calibration's camera (a device), the plainest one: a trigger (request 1, with the reply's frame
+        /// head, separator and terminator) sees where the robot stands, its first two joint values as the image X and
+        /// Y, and keeps the reply (VisionCameraReply, e.g. "S;12.5;-40#"), saved and connected (VisionDataSavedFlag 0, 1).
+        /// </summary>
+        private int VisionCamera(object[] args)
+        {
+            if ((int)args[0] != 1) return 0;
+            string head = (string)args[1], separator = (string)args[2];
+            Write("VisionCameraReply", string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1}{2}{3}{4}",
+                head == "" ? "" : head + separator, JointPos[0], separator, JointPos[1], args[3]));
+            return Write("VisionDataSavedFlag", new[] { 0, 1 });
         }
 
         public IList<KeyValuePair<string, object[]>> Commands { get { return _commands; } }

@@ -146,7 +146,9 @@ namespace RobotLab.Tests
                 return All(view).OfType<T>().Single();
             }
             void Back() { wizard.btnStepLast.PerformClick(); wizard.btnStepLast.PerformClick(); Pump(); }
-            Way<SemiAutoNinePointTeachPage>("radioButtonSemiAuto");
+            // A corner taken with the camera (which sees where the robot stands) is kept.
+            Field<SimpleButton>(Way<SemiAutoNinePointTeachPage>("radioButtonSemiAuto"), "btnGetPresentPoint").PerformClick();
+            Assert.True(VisionCaliManager.Instance.GetVisionParameterObj().ListIsPalletPointDefined[0]);
             Back();
             Way<AutoNinePointTeachPage>("radioButtonAuto");
             Back();

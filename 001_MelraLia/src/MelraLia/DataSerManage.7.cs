@@ -1770,6 +1770,29 @@ namespace MelraLia
             return nErr;
         }
 
+        /// <summary>写 VisionTestData: 相机请求 (iVisualSendRcvFlag 1 触发, 2 取回复, 3 断开) 及回复的帧头、分隔符、结束符</summary>
+        public int MWriteVisionTestData(M_CAMERAPARA_T cam)
+        {
+            Func<sbyte[], string> text = a => new string(Array.ConvertAll(a, b => (char)b)).TrimEnd('\0');
+            return CommIo("VisionTestData", cam.iVisualSendRcvFlag, text(cam.Headtcp), text(cam.u8Separator), text(cam.u8Terminator));
+        }
+
+        /// <summary>读 VisionTestData: 相机的回复放入 u8DataBuffer</summary>
+        public int MReadVisionTestData(ref M_CAMERAPARA_T cam)
+        {
+            string reply = "";
+            int nErr = Load("VisionCameraReply", 0, ref reply);
+            for (int i = 0; i < cam.u8DataBuffer.Length; i++)
+                cam.u8DataBuffer[i] = (sbyte)(i < reply.Length ? reply[i] : 0);
+            return nErr;
+        }
+
+        /// <summary>读 VisionDataSavedFlag: 回复已存 (0) 及相机已连 (1)</summary>
+        public int MReadVisionDataSavedFlag(ref int[] flags)
+        {
+            return Load("VisionDataSavedFlag", 0, ref flags);
+        }
+
         /// <summary>写 CnvorVisionTestData</summary>
         public int MWriteCnvorVisionTestData(M_VisionConnectCfg objData)
         {

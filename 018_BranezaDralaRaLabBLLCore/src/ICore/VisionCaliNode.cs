@@ -9,7 +9,8 @@ namespace Braneza.DralaRaLab.BLL.ICore
     /// The vision calibration node under the controller's resources. Its configuration lives in
     /// files (VisionCaliResource): setting the configuration file (VisionCfgFile) sends the local
     /// file to the controller, getting it fetches the controller's copy, over FTP as the other craft
-    /// files go. The node itself holds no data.
+    /// files go. The camera's requests (VisionTestData) go to the controller, which answers the camera's reply and
+    /// whether it is saved (VisionDataSavedFlag). The node itself holds no data.
     /// </summary>
     public class VisionCaliNode : DralaRaDataItemBase
     {
@@ -36,6 +37,8 @@ namespace Braneza.DralaRaLab.BLL.ICore
         {
             if (u32ParameterId == (uint)VisionCalibrateParaType.VisionCfgFile)
                 return (int)FTPHelper.DownloadSingleFile(GetPathCode(), CfgFile());
+            if (u32ParameterId == (uint)VisionCalibrateParaType.VisionTestData)
+                return MelraLia.DataSerManage.Inst().MWriteVisionTestData((MelraLia.M_CAMERAPARA_T)objData);
             return (int)ErrorCode.NO_ERROR;
         }
 
@@ -43,7 +46,22 @@ namespace Braneza.DralaRaLab.BLL.ICore
         {
             if (u32ParameterId == (uint)VisionCalibrateParaType.VisionCfgFile)
                 return (int)FTPHelper.UploadSingleJsonFile(GetPathCode(), CfgFile());
-            // It holds no other parameter, so a read answers nothing (and leaves objData as it was).
+            // The camera's reply and its flags are the controller's; no other parameter is held, so a read answers
+            // nothing (and leaves objData as it was).
+            if (u32ParameterId == (uint)VisionCalibrateParaType.VisionTestData)
+            {
+                var camera = (MelraLia.M_CAMERAPARA_T)objData;
+                int err = MelraLia.DataSerManage.Inst().MReadVisionTestData(ref camera);
+                objData = camera;
+                return err;
+            }
+            if (u32ParameterId == (uint)VisionCalibrateParaType.VisionDataSavedFlag)
+            {
+                int[] flags = { 2, 0 };
+                int err = MelraLia.DataSerManage.Inst().MReadVisionDataSavedFlag(ref flags);
+                objData = flags;
+                return err;
+            }
             return (int)ErrorCode.GET_PARA_ID_INVALID;
         }
 
