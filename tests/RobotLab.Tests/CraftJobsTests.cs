@@ -150,7 +150,17 @@ namespace RobotLab.Tests
             Field<SimpleButton>(Way<SemiAutoNinePointTeachPage>("radioButtonSemiAuto"), "btnGetPresentPoint").PerformClick();
             Assert.True(VisionCaliManager.Instance.GetVisionParameterObj().ListIsPalletPointDefined[0]);
             Back();
-            Way<AutoNinePointTeachPage>("radioButtonAuto");
+            // 全自动标定, the servo on: the centre taken with the camera, 一键标定 moves the robot through the nine points 5
+            // apart and the camera sees each (the last at the centre plus 5, 5).
+            if (!_controller.IsEnabled()) _controller.SetEnable();
+            FennoRex.VirtualController.Instance.JointPos[0] = 10;
+            FennoRex.VirtualController.Instance.JointPos[1] = 20;
+            AutoNinePointTeachPage auto = Way<AutoNinePointTeachPage>("radioButtonAuto");
+            Field<TextEdit>(auto, "editSpacing").Text = "5";
+            Field<SimpleButton>(auto, "btnGetPresentPoint").PerformClick();
+            Field<SimpleButton>(auto, "btnOneKeyCalibration").PerformClick();
+            for (int wait = 0; wait < 40 && VisionCaliManager.Instance.GetVisionParameterObj().ListVisionPoint[8][0] != 15; wait++) Pump();
+            Assert.Equal(new double[] { 15, 25 }, VisionCaliManager.Instance.GetVisionParameterObj().ListVisionPoint[8]);
             Back();
             // 手动标定: the nine points taught by hand, each with the camera's position typed, and the table of 标定内容
             // shows them.

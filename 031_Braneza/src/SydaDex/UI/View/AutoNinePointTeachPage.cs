@@ -104,6 +104,9 @@ namespace Braneza.DralaRaLab.UI.View
             OnPictureCoord_Click += _presenter.pictureCoord_Click;
             Load += _presenter.OnViewLoad;
             HandleDestroyed += _presenter.OnViewDestroyed;
+            // The worker that runs 一键标定's nine moves lives while the page does.
+            Load += ProcessWorkStart_Click;
+            HandleDestroyed += ProcessWorkStop_Click;
             // The presenter's nine pictures, which the page's first LoadData already marks.
             _presenter.OnLoad();
         }
