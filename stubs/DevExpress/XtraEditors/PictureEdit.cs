@@ -52,6 +52,13 @@ namespace DevExpress.XtraEditors
             Box.SizeMode = SizeModeFor(image);
         }
 
+        /// <summary>A control put on the picture (a caption, a number) shows over it, as over the editor's own painting.</summary>
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            if (e.Control != InnerControl) e.Control.BringToFront();
+        }
+
         protected override void OnResize(System.EventArgs e)
         {
             base.OnResize(e);

@@ -380,7 +380,7 @@ namespace Braneza.DralaRaLab.UI.View
             // 
             // tableLayoutPanelLeft
             // 
-            this.tableLayoutPanelLeft.AutoSize = true;
+            this.tableLayoutPanelLeft.AutoSize = false;
             this.tableLayoutPanelLeft.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.tableLayoutPanelLeft.ColumnCount = 2;
             this.tableLayoutPanelLeft.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
