@@ -328,7 +328,7 @@ namespace FennoRex
         /// 2-D affine map from the image points (u, v) to the robot points' first two values (x, y; the stand-in has no
         /// kinematics), as a row-major 3x3 matrix {a, b, c, d, e, f, 0, 0, 1} (x = a u + b v + c, y = d u + e v + f);
         /// errs are the fit's mean and largest residuals in x and y and the mm per pixel of u and v (tool offsets 0).
-        /// State 0 done, 1 two points coincide, 2 the points are fewer than three or on one line.
+        /// State 0 done, 1 two points coincide (in the image or at the robot), 2 the points are fewer than three or on one line.
         /// </summary>
         public int VisionCalib(int kind, double[][] robotPoints, double[][] imagePoints, int* state, double[] calMatrix, double[] errs)
         {
@@ -340,7 +340,7 @@ namespace FennoRex
             {
                 double[] q = { imagePoints[k][0], imagePoints[k][1], 1 };
                 for (int l = 0; l < k; l++)
-                    if (q[0] == imagePoints[l][0] && q[1] == imagePoints[l][1]) { *state = 1; return ret; }
+                    if (q[0] == imagePoints[l][0] && q[1] == imagePoints[l][1] || robotPoints[k][0] == robotPoints[l][0] && robotPoints[k][1] == robotPoints[l][1]) { *state = 1; return ret; }
                 for (int i = 0; i < 3; i++)
                 {
                     for (int j = 0; j < 3; j++) m[i, j] += q[i] * q[j];
@@ -792,14 +792,21 @@ namespace FennoRex
     {
         public NativeEvent peRobProgInstancePart;
 
-        /// <summary>Starts a joint move to the given joint values (count of them); refused when not connected or servo off.</summary>
+        /// <summary>
+        /// A joint move to the given joint values (count of them), done at once: the robot's joints stand at the target
+        /// and the move reports finished (2); refused when not connected or servo off.
+        /// </summary>
         public bool JointMoveToPointStart(double* joints, int count)
         {
             var vc = VirtualController.Instance;
             if (!vc.Connected || !vc.ServoEnabled) return false;
             var target = new double[count];
             for (int i = 0; i < count; i++) target[i] = joints[i];
-            return vc.Command("JointMoveToPoint", target) == 0;
+            if (vc.Command("JointMoveToPoint", target) != 0) return false;
+            Array.Copy(target, vc.JointPos, Math.Min(count, vc.JointPos.Length));
+            vc.Raise("Position", null);
+            fixed (IMotion* self = &this) self->peRobProgInstancePart.Raise("MoveToPointComplete", 2);
+            return true;
         }
 
         /// <summary>Whether a vision calibration is moving the robot.</summary>

@@ -146,9 +146,21 @@ namespace RobotLab.Tests
                 return All(view).OfType<T>().Single();
             }
             void Back() { wizard.btnStepLast.PerformClick(); wizard.btnStepLast.PerformClick(); Pump(); }
-            Way<SemiAutoNinePointTeachPage>("radioButtonSemiAuto");
+            // A corner taken with the camera (which sees where the robot stands) is kept.
+            Field<SimpleButton>(Way<SemiAutoNinePointTeachPage>("radioButtonSemiAuto"), "btnGetPresentPoint").PerformClick();
+            Assert.True(VisionCaliManager.Instance.GetVisionParameterObj().ListIsPalletPointDefined[0]);
             Back();
-            Way<AutoNinePointTeachPage>("radioButtonAuto");
+            // 全自动标定, the servo on: the centre taken with the camera, 一键标定 moves the robot through the nine points 5
+            // apart and the camera sees each (the last at the centre plus 5, 5).
+            if (!_controller.IsEnabled()) _controller.SetEnable();
+            FennoRex.VirtualController.Instance.JointPos[0] = 10;
+            FennoRex.VirtualController.Instance.JointPos[1] = 20;
+            AutoNinePointTeachPage auto = Way<AutoNinePointTeachPage>("radioButtonAuto");
+            Field<TextEdit>(auto, "editSpacing").Text = "5";
+            Field<SimpleButton>(auto, "btnGetPresentPoint").PerformClick();
+            Field<SimpleButton>(auto, "btnOneKeyCalibration").PerformClick();
+            for (int wait = 0; wait < 40 && VisionCaliManager.Instance.GetVisionParameterObj().ListVisionPoint[8][0] != 15; wait++) Pump();
+            Assert.Equal(new double[] { 15, 25 }, VisionCaliManager.Instance.GetVisionParameterObj().ListVisionPoint[8]);
             Back();
             // 手动标定: the nine points taught by hand, each with the camera's position typed, and the table of 标定内容
             // shows them.
@@ -167,17 +179,18 @@ namespace RobotLab.Tests
             Assert.Equal(new double[] { 150, 280 }, taught.ListVisionPoint[7]);
             Next();
             Assert.Single(All(view).OfType<ParameterBuildPage>());
-            // The calibration (robot x = 0.4 u + 260, y = 0.5 v - 150) shows its errors; 完成 saves it, and the page
-            // opened again reads it back from the controller's file.
+            // The calibration (robot x = 0.4 u + 260, y = 0.5 v - 150) shows its errors; 完成 saves it and the main page
+            // shows them, and the page opened again reads them back from the controller's file.
             Next();
             NextParameterBuildPage result = All(view).OfType<NextParameterBuildPage>().Single();
             Assert.Equal(new[] { "0.000", "0.400", "0.500" }, new[] { "editXmaxError", "editXmmPerPixel", "editYmmPerPixel" }.Select(n => Field<TextEdit>(result, n).Text));
             Next();
+            void ShowsTheErrors(MainViewPage page) => Assert.StartsWith("0, 0, 0, 0, 0.4, 0.5, 0, 0", Field<InoLabelControl>(page, "labelError").Text);
+            ShowsTheErrors(main);
             Array.Clear(taught.VisionError, 0, 9);
             Array.Clear(taught.CalibrateResult, 0, 9);
             Reopen(ide, view);
-            main = Application.OpenForms.Cast<Form>().SelectMany(All).OfType<MainViewPage>().Single();
-            Assert.StartsWith("0, 0, 0, 0, 0.4, 0.5, 0, 0", Field<InoLabelControl>(main, "labelError").Text);
+            ShowsTheErrors(Application.OpenForms.Cast<Form>().SelectMany(All).OfType<MainViewPage>().Single());
             Assert.Equal(new double[] { 0.4, 0, 260, 0, 0.5, -150, 0, 0, 1 }, VisionCaliManager.Instance.GetVisionParameterObj().CalibrateResult.Select(v => Math.Round(v, 9)));
             File.Delete(file);
         }
