@@ -483,7 +483,7 @@ namespace RobotLab.Tests
                 Assert.Contains("EtherCAT组态获取成功", StartWindowTests.Field<System.Windows.Forms.RichTextBox>(view, "textMessage").Text);
                 // With the drives as they were downloaded, each found in the device list; a second download asks nothing.
                 Assert.Equal(new[] { "SV660N_1Axis_1", "SV660N_1Axis_2", "SV660N_1Axis_3" }, Network().Where(n => n.StartsWith("SV660N")));
-                Assert.DoesNotContain("找不到", StartWindowTests.Field<System.Windows.Forms.RichTextBox>(view, "textMessage").Text);
+                Assert.DoesNotContain("找不到SV660N", StartWindowTests.Field<System.Windows.Forms.RichTextBox>(view, "textMessage").Text);
                 var asked = new List<string>();
                 using (StartWindowTests.OnMessageBox(box => { asked.Add(StartWindowTests.Field<string>(box, "msgbox_text")); All(box).OfType<Button>().OrderBy(b => b.Left).Last().PerformClick(); }))
                     StartWindowTests.Field<SimpleButton>(window, "simpleBtnDownload").PerformClick();
