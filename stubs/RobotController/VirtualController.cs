@@ -579,7 +579,7 @@ namespace FennoRex
                 if (!_values.TryGetValue(key, out v) || v.Length <= index || v[index] == null) return default(T);
             }
             object o = v[index];
-            if (o is T) return (T)o;
+            if (o is T) return (T)Copy(o);
             if (typeof(T).IsEnum) return (T)Enum.ToObject(typeof(T), Convert.ToInt64(o));
             if (typeof(T).IsArray && !(o is Array))
             {
@@ -591,6 +591,25 @@ namespace FennoRex
                 return (T)(object)parts;
             }
             return (T)Convert.ChangeType(o, typeof(T));
+        }
+
+        /// <summary>A stored value as a read hands it out, as a native read fills the caller's own record: an array or a
+        /// record (a type not the runtime's own) is a copy, its arrays and records copied too, so a caller that changes
+        /// what it read leaves the controller's value as it was.</summary>
+        private static object Copy(object o)
+        {
+            if (o is Array array)
+            {
+                array = (Array)array.Clone();
+                if (array.Rank == 1 && !array.GetType().GetElementType().IsPrimitive)
+                    for (int i = 0; i < array.Length; i++) array.SetValue(Copy(array.GetValue(i)), i);
+                return array;
+            }
+            if (o == null || o.GetType().IsEnum || o.GetType().Assembly == typeof(object).Assembly) return o;
+            object copy = typeof(object).GetMethod("MemberwiseClone", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(o, null);
+            foreach (var field in o.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
+                if (!field.FieldType.IsPointer) field.SetValue(copy, Copy(field.GetValue(o)));
+            return copy;
         }
 
         public bool Has(string key)

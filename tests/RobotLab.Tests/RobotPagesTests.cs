@@ -911,7 +911,8 @@ namespace RobotLab.Tests
         /// keyboard focus, where 6.5 typed is saved. 负载辨识 for load2 (axis limits ±170, tool1 held
         /// by the robot): the no-load calibration runs and ends (确认 shows the trajectory calibrated), the identification
         /// ends with the result the controller holds, and 应用此结果 writes it to load2. After that a no-load calibration on
-        /// the tool page; then, on a V4R24C03 controller, the tool page's 负载辨识 and 所有轨迹使用上次值 show the tool's run.</summary>
+        /// the tool page; then, on a V4R24C03 controller, the tool page's 负载辨识 and 所有轨迹使用上次值 show the tool's run, and
+        /// joints typed there, each checked within the axis limits, leave the limits as saved.</summary>
         [Fact]
         public void J18_LoadTypedIsSavedAndAnIdentifiedLoadApplied()
         {
@@ -1020,6 +1021,14 @@ namespace RobotLab.Tests
                 start.EditValue = new double[6];
                 WhileModal(() => Click("inoBtnUseLastValue"), dialog => dialog.DialogResult = DialogResult.Yes);
                 Assert.Equal(p1, start.EditValue.Take(6));
+                // J1 10, J2 15, J4 5 typed, each checked within the axis limits (6° inside ±170): the limits stay as
+                // saved, and J5 160 is taken.
+                foreach (var (axis, value) in new[] { (0, "10"), (1, "15"), (3, "5"), (4, "160") })
+                    TypeAndTab(start.GetTextEditObject(axis), value);
+                var limit = new M_AXIS_DBPARAM();
+                Assert.Equal(0, DataSerManage.Inst().MReadPosLimt(ref limit));
+                Assert.Equal(170, limit.dbValue[0]);
+                Assert.False(start.GetTextEditObject(4).ContainsFocus);
             }
             finally
             {
