@@ -319,6 +319,8 @@ namespace FennoRex
                 case "HisWarning": ClearErrorRecord(); return true;
                 case "ReConectReadSysData": WriteVerInfo(); return true;
                 case "SyncProjectInfo": SyncProject(Convert.ToString(value)); return true;
+                // The project send folder emptied before a project is sent into it.
+                case "ClearProjectTempDir": if (Directory.Exists(MapPath(SentProjectFolder))) Directory.Delete(MapPath(SentProjectFolder), true); Directory.CreateDirectory(MapPath(SentProjectFolder)); return true;
                 case "UdpSendTo": Subscribe((byte[])value); return false;
                 case "StartMove": RunProgram(); return false;
                 case "StopMove": StopProgram(); return false;

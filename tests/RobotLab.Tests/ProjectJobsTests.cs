@@ -529,6 +529,17 @@ namespace RobotLab.Tests
             Pump();
             Assert.Equal(fetched, project.FullName);
             Assert.Equal(sent, File.ReadAllText(Path.Combine(project.Dir, "main.pro")));
+
+            // A new project, tide, synced after cell holds only its own files on the controller and brings back only
+            // its own with 同步到本地.
+            project = NewProject("tide");
+            Answer<SynchronizeToRcView>(v => TestUi.Find<SimpleButton>(v, "btnOk").PerformClick());
+            Menu(Row(NodeItemType.PROJECT, "tide[工程]"), "同步到控制器");
+            Assert.True(File.Exists(Path.Combine(_vc.Root, "TeachProgram", "tide", "tide.prj")));
+            Assert.False(File.Exists(Path.Combine(_vc.Root, "TeachProgram", "tide", "cell.prj")));
+            Field<BarItem>(_main, "barBtnItemUpload").PerformClick();
+            Pump();
+            Assert.False(File.Exists(Path.Combine(project.Dir, "cell.prj")));
         }
 
         [Fact]
