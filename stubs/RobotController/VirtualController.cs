@@ -532,9 +532,11 @@ namespace FennoRex
         /// The vision calibration's camera (a device), the plainest one: a trigger (request 1, with the reply's frame
         /// head, separator and terminator) sees where the robot stands, its first two joint values as the image X and
         /// Y, and keeps the reply (VisionCameraReply, e.g. "S;12.5;-40#"), saved and connected (VisionDataSavedFlag 0, 1).
+        /// A connect (request 5) sets the controller's connected flag (VisionConectFlag 1), a disconnect (3) clears it.
         /// </summary>
         private int VisionCamera(object[] args)
         {
+            if ((int)args[0] == 5 || (int)args[0] == 3) return Write("VisionConectFlag", (int)args[0] == 5 ? 1 : 0);
             if ((int)args[0] != 1) return 0;
             string head = (string)args[1], separator = (string)args[2];
             Write("VisionCameraReply", string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1}{2}{3}{4}",

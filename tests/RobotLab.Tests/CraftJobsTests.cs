@@ -72,8 +72,8 @@ namespace RobotLab.Tests
         }
 
         /// <summary>J29 vision calibration: a click on coordinate 1's 编辑 box ticks that row alone and makes it current,
-        /// then one on coordinate 0's; the camera typed on the basic-parameter page and finished is in the vision
-        /// calibration file on the controller.</summary>
+        /// then one on coordinate 0's; the camera typed on the basic-parameter page is connected and disconnected with 连接,
+        /// and, finished, is in the vision calibration file on the controller.</summary>
         [Fact]
         public void J29_VisionCameraParametersReachTheController()
         {
@@ -96,6 +96,12 @@ namespace RobotLab.Tests
             Field<TextEdit>(page, "txtIP").Text = "192.0.2.20";
             Field<TextEdit>(page, "txtPort").Text = "5000";
             Field<TextEdit>(page, "txtCameraName").Text = "cam1";
+            // 连接 answers connected (断开 offered), and a second press disconnects the camera (连接 offered again).
+            SimpleButton connect = Field<SimpleButton>(page, "btnConnect");
+            connect.PerformClick();
+            Assert.Equal("断开", connect.Text);
+            connect.PerformClick();
+            Assert.Equal("连接", connect.Text);
             All(view).OfType<ProcedurePage>().Single().btnStepNext.PerformClick();
             Pump();
 

@@ -1793,6 +1793,12 @@ namespace MelraLia
             return Load("VisionDataSavedFlag", 0, ref flags);
         }
 
+        /// <summary>读 VisionConectFlag: 相机是否已连接(1 已连接)</summary>
+        public int MReadVisionConectFlag(ref int flag)
+        {
+            return Load("VisionConectFlag", 0, ref flag);
+        }
+
         /// <summary>写 CnvorVisionTestData</summary>
         public int MWriteCnvorVisionTestData(M_VisionConnectCfg objData)
         {

@@ -9,8 +9,9 @@ namespace Braneza.DralaRaLab.BLL.ICore
     /// The vision calibration node under the controller's resources. Its configuration lives in
     /// files (VisionCaliResource): setting the configuration file (VisionCfgFile) sends the local
     /// file to the controller, getting it fetches the controller's copy, over FTP as the other craft
-    /// files go. The camera's requests (VisionTestData) go to the controller, which answers the camera's reply and
-    /// whether it is saved (VisionDataSavedFlag). The node itself holds no data.
+    /// files go. The camera's requests (VisionTestData) go to the controller, which answers the camera's reply,
+    /// whether it is saved (VisionDataSavedFlag) and whether the camera is connected (VisionConectFlag). The node itself
+    /// holds no data.
     /// </summary>
     public class VisionCaliNode : DralaRaDataItemBase
     {
@@ -53,6 +54,13 @@ namespace Braneza.DralaRaLab.BLL.ICore
                 var camera = (MelraLia.M_CAMERAPARA_T)objData;
                 int err = MelraLia.DataSerManage.Inst().MReadVisionTestData(ref camera);
                 objData = camera;
+                return err;
+            }
+            if (u32ParameterId == (uint)VisionCalibrateParaType.VisionConectFlag)
+            {
+                int connected = 0;
+                int err = MelraLia.DataSerManage.Inst().MReadVisionConectFlag(ref connected);
+                objData = connected;
                 return err;
             }
             if (u32ParameterId == (uint)VisionCalibrateParaType.VisionDataSavedFlag)
