@@ -319,6 +319,8 @@ namespace FennoRex
                 case "HisWarning": ClearErrorRecord(); return true;
                 case "ReConectReadSysData": WriteVerInfo(); return true;
                 case "SyncProjectInfo": SyncProject(Convert.ToString(value)); return true;
+                // The project send folder emptied before a project is sent into it.
+                case "ClearProjectTempDir": if (Directory.Exists(MapPath(SentProjectFolder))) Directory.Delete(MapPath(SentProjectFolder), true); Directory.CreateDirectory(MapPath(SentProjectFolder)); return true;
                 case "UdpSendTo": Subscribe((byte[])value); return false;
                 case "StartMove": RunProgram(); return false;
                 case "StopMove": StopProgram(); return false;
@@ -530,9 +532,11 @@ namespace FennoRex
         /// The vision calibration's camera (a device), the plainest one: a trigger (request 1, with the reply's frame
         /// head, separator and terminator) sees where the robot stands, its first two joint values as the image X and
         /// Y, and keeps the reply (VisionCameraReply, e.g. "S;12.5;-40#"), saved and connected (VisionDataSavedFlag 0, 1).
+        /// A connect (request 5) sets the controller's connected flag (VisionConectFlag 1), a disconnect (3) clears it.
         /// </summary>
         private int VisionCamera(object[] args)
         {
+            if ((int)args[0] == 5 || (int)args[0] == 3) return Write("VisionConectFlag", (int)args[0] == 5 ? 1 : 0);
             if ((int)args[0] != 1) return 0;
             string head = (string)args[1], separator = (string)args[2];
             Write("VisionCameraReply", string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1}{2}{3}{4}",
@@ -579,7 +583,7 @@ namespace FennoRex
                 if (!_values.TryGetValue(key, out v) || v.Length <= index || v[index] == null) return default(T);
             }
             object o = v[index];
-            if (o is T) return (T)o;
+            if (o is T) return (T)Copy(o);
             if (typeof(T).IsEnum) return (T)Enum.ToObject(typeof(T), Convert.ToInt64(o));
             if (typeof(T).IsArray && !(o is Array))
             {
@@ -591,6 +595,25 @@ namespace FennoRex
                 return (T)(object)parts;
             }
             return (T)Convert.ChangeType(o, typeof(T));
+        }
+
+        /// <summary>A stored value as a read hands it out, as a native read fills the caller's own record: an array or a
+        /// record (a type not the runtime's own) is a copy, its arrays and records copied too, so a caller that changes
+        /// what it read leaves the controller's value as it was.</summary>
+        private static object Copy(object o)
+        {
+            if (o is Array array)
+            {
+                array = (Array)array.Clone();
+                if (array.Rank == 1 && !array.GetType().GetElementType().IsPrimitive)
+                    for (int i = 0; i < array.Length; i++) array.SetValue(Copy(array.GetValue(i)), i);
+                return array;
+            }
+            if (o == null || o.GetType().IsEnum || o.GetType().Assembly == typeof(object).Assembly) return o;
+            object copy = typeof(object).GetMethod("MemberwiseClone", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(o, null);
+            foreach (var field in o.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
+                if (!field.FieldType.IsPointer) field.SetValue(copy, Copy(field.GetValue(o)));
+            return copy;
         }
 
         public bool Has(string key)
