@@ -228,16 +228,24 @@ namespace ScintillaNET
             BeginUndoAction();
             try
             {
-                base.Select(position, length);
+                SelectRange(position, length);
                 base.SelectedText = text;
             }
             finally
             {
                 EndUndoAction();
             }
-            base.Select(selStart, Math.Max(0, selEnd - selStart));
+            SelectRange(selStart, Math.Max(0, selEnd - selStart));
             // The box repaints only the lines it thinks changed; lines moved by a line break are drawn again.
             Invalidate();
+        }
+
+        /// <summary>Selects a range from a caret at its start: Mono's Select moves the start keeping the length selected
+        /// before, and after a selection that reached past a line break a range across one came out empty.</summary>
+        private void SelectRange(int start, int length)
+        {
+            base.Select(start, 0);
+            base.Select(start, length);
         }
 
         private static int MovePosition(int pos, int position, int length, int delta)
@@ -282,7 +290,7 @@ namespace ScintillaNET
                     for (int i = group.Count - 1; i >= 0; i--)
                     {
                         var c = group[i];
-                        base.Select(c.Position, c.Inserted.Length);
+                        SelectRange(c.Position, c.Inserted.Length);
                         base.SelectedText = c.Removed;
                         caret = c.Position + c.Removed.Length;
                     }
@@ -291,7 +299,7 @@ namespace ScintillaNET
                 {
                     foreach (var c in group)
                     {
-                        base.Select(c.Position, c.Removed.Length);
+                        SelectRange(c.Position, c.Removed.Length);
                         base.SelectedText = c.Inserted;
                         caret = c.Position + c.Inserted.Length;
                     }
@@ -444,7 +452,7 @@ namespace ScintillaNET
             {
                 value = Clamp(value, 0, TextLength);
                 int end = Math.Max(SelectionEnd, value);
-                base.Select(value, end - value);
+                SelectRange(value, end - value);
             }
         }
 
@@ -456,7 +464,7 @@ namespace ScintillaNET
             {
                 value = Clamp(value, 0, TextLength);
                 int start = Math.Min(base.SelectionStart, value);
-                base.Select(start, value - start);
+                SelectRange(start, value - start);
             }
         }
 
@@ -475,7 +483,7 @@ namespace ScintillaNET
         {
             int start = Clamp(Math.Min(caret, anchor), 0, TextLength);
             int end = Clamp(Math.Max(caret, anchor), 0, TextLength);
-            base.Select(start, end - start);
+            SelectRange(start, end - start);
         }
 
         /// <summary>Drops the selection, leaving the caret where it is.</summary>

@@ -97,6 +97,20 @@ namespace RobotLab.Tests
             editor.ReplaceSelection("INT b = 2;");
             Assert.Equal(new[] { "GLOBAL INT count = 3;", "GLOBAL DOUBLE speed = 2.5;", "Start;", "INT a = 1;", "INT b = 2;", "count = 4;", "count = 5;", "count = 6;", "count = 7;", "count = 8;", "End;" },
                 editor.Text.Split(new[] { "\r\n" }, StringSplitOptions.None).Select(l => l.Trim()).Where(l => l.Length > 0).ToArray());
+
+            // The ribbon's 注释, 快速对齐 (indenting the line) and 取消注释 on "count = 4;", then 撤销 and 重做.
+            editor.GotoPosition(editor.Text.IndexOf("count = 4;"));
+            string[] Ribbon(string item)
+            {
+                Field<BarItem>(_main, item).PerformClick();
+                Pump(100);
+                return editor.Text.Split(new[] { "\r\n" }, StringSplitOptions.None).Where(l => l.Contains("count = 4;")).ToArray();
+            }
+            Ribbon("barButtonComment");
+            Assert.Equal(new[] { "    #count = 4;" }, Ribbon("barButtonFormat"));
+            Assert.Equal(new[] { "    count = 4;" }, Ribbon("barButtonUnComment"));
+            Assert.Equal(new[] { "    #count = 4;" }, Ribbon("barButtonUndo"));
+            Assert.Equal(new[] { "    count = 4;" }, Ribbon("barButtonRedo"));
         }
         /// <summary>A right click in a grid, as the mouse gives it, at a point of the grid.</summary>
         private static void RightClick(GridControl grid, System.Drawing.Point at)
