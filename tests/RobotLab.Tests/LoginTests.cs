@@ -252,12 +252,17 @@ namespace RobotLab.Tests
                 typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Find<Control>(view, label), new object[] { EventArgs.Empty });
                 StartWindowTests.Pump();
             }
+            // The status bar highlights the unit chosen, only that one.
+            string[] Highlighted() => StartWindowTests.All(_main).OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>())
+                .Where(i => i.BackColor.ToArgb() == System.Drawing.Color.FromArgb(0, 114, 198).ToArgb()).Select(i => i.Text).ToArray();
             Choose("labEx1Name");
+            Assert.Equal(new[] { "TRK14" }, Highlighted());
             Hold(StartWindowTests.All(view).OfType<SimpleButton>().Single(b => b.Text == "J1+" && b.Visible), 600);
             Assert.Equal(robot, joints);
             double track = Assert.Single(Shown());
             Assert.True(track > 0);
             Choose("labEx2Name");
+            Assert.Equal(new[] { "POS14" }, Highlighted());
             Assert.Equal(new double[2], Shown());
             Hold(StartWindowTests.All(view).OfType<SimpleButton>().Single(b => b.Text == "J2-" && b.Visible), 600);
             Assert.Equal(robot, joints);
@@ -267,6 +272,7 @@ namespace RobotLab.Tests
             Assert.Equal(new[] { track }, Shown());
             Choose("labRobotName");
             Assert.Equal(robot, Shown());
+            Assert.Equal(new[] { StartWindowTests.Field<BarItem>(_main, "barMURobot").Caption }, Highlighted());
         }
     }
 }

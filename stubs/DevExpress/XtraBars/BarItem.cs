@@ -99,8 +99,9 @@ namespace DevExpress.XtraBars
             }
             t.Alignment = Alignment == BarItemLinkAlignment.Right ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
             AppearanceObject normal = ItemAppearance.Normal;
-            if (normal.Options.UseBackColor) t.BackColor = normal.BackColor;
-            if (normal.Options.UseForeColor) t.ForeColor = normal.ForeColor;
+            // A colour whose Use flag is off gives the default back (Empty: the strip's).
+            t.BackColor = normal.Options.UseBackColor ? normal.BackColor : Color.Empty;
+            t.ForeColor = normal.Options.UseForeColor ? normal.ForeColor : Color.Empty;
             if (normal.Options.UseFont && normal.Font != null) t.Font = normal.Font;
         }
 
