@@ -419,6 +419,33 @@ namespace RobotLab.Tests
             Assert.Equal("260.000", TestUi.Find<TextEdit>(edit, "textEdit_OX").Text);
             Finish(edit);
             Assert.Null(edit.Parent);
+            // 基准点 + 偏移 chosen from its list (list-only, under the page's numeric mask), 取基准点 pressed with the robot
+            // at (400, 150, 600), offsets typed, 完成并保存: the zone holds them, and shows them opened again.
+            double[] cart = (double[])_vc.CartPos.Clone();
+            new[] { 400d, 150, 600 }.CopyTo(_vc.CartPos, 0);
+            edit = OpenZone1();
+            TestUi.Find<ComboBox>(TestUi.Find<ComboBoxEdit>(edit, "comboBoxEdit_LocateMethod")).SelectedIndex = 1;
+            var here = new M_RobPos();
+            Assert.True(page._presenter.GetCurPointT2W(ref here));
+            TestUi.Click(TestUi.Find<SimpleButton>(edit, "simpleButton_CurPosition1"), 5, 5);
+            cart.CopyTo(_vc.CartPos, 0);
+            foreach (var (box, text) in new[] { ("textEdit_CP2X", "100"), ("textEdit_CP2Y", "-50"), ("textEdit_CP2Z", "30") })
+            {
+                TextEdit offset = TestUi.Find<TextEdit>(edit, box);
+                offset.Focus();
+                offset.SelectAll();
+                TestUi.TypeKeys(offset, text);
+            }
+            Assert.Equal(0, Finish(edit));
+            Assert.Null(edit.Parent);
+            var saved = new M_INTERFER_ZONE { u16Index = 0 };
+            Assert.Equal(0, zonesAndTools.MReadInterferenceZoneSingle(ref saved));
+            Assert.Equal(1, saved.u16SetType);
+            Assert.Equal(here.RPosData.Take(3).Select(v => (float)v).Concat(new[] { 100f, -50, 30 }), saved.f32PointL.Take(6));
+            edit = OpenZone1();
+            Assert.Equal(1, TestUi.Find<ComboBoxEdit>(edit, "comboBoxEdit_LocateMethod").SelectedIndex);
+            Assert.Equal("-50.000", TestUi.Find<TextEdit>(edit, "textEdit_CP2Y").Text);
+            TestUi.Find<SimpleButton>(edit, "returnButton").PerformClick();
             MController.GetInstance().GetWobj().SetCurrentId(0);
             MController.GetInstance().GetTool().SetToolParam(MController.GetInstance().GetTool().GetCurrentId(), new M_ToolData());
 

@@ -34,6 +34,8 @@ namespace DevExpress.XtraEditors
             if (button != null && button.Enabled && !Properties.ReadOnly) OnButtonClick(new ButtonPressedEventArgs(button));
         }
 
+        protected override bool TakesTypedText => Properties.TextEditStyle == TextEditStyles.Standard;
+
         protected override void OnPropertiesChanged()
         {
             base.OnPropertiesChanged();

@@ -116,7 +116,7 @@ namespace DevExpress.XtraEditors
         protected override void OnValidating(CancelEventArgs e)
         {
             string text = InnerControl.Text;
-            if (!Properties.Mask.IsMatch(text))
+            if (TakesTypedText && !Properties.Mask.IsMatch(text))
             {
                 ExceptionMode mode = OnInvalidValue(string.IsNullOrEmpty(ErrorText) ? "Invalid value" : ErrorText, text);
                 if (mode != ExceptionMode.Ignore)
@@ -130,6 +130,10 @@ namespace DevExpress.XtraEditors
             }
             base.OnValidating(e);
         }
+
+        /// <summary>Whether text is typed into the editor: the mask applies to it (a list-only combo takes its items as
+        /// they are).</summary>
+        protected virtual bool TakesTypedText => true;
 
         private object valueOnEnter;
 
