@@ -45,10 +45,12 @@ namespace RobotLab.Tests
             if (_savedUsers == null) File.Delete(_users); else File.WriteAllText(_users, _savedUsers);
         }
 
-        /// <summary>The IDE started and connected, then a double click on the tree's node of that type.</summary>
-        private FrameMain OpenNode(NodeItemType type, M_EUSER_MODE? user = null)
+        /// <summary>The IDE started and connected (then what the controller holds first), then a double click on the tree's
+        /// node of that type.</summary>
+        private FrameMain OpenNode(NodeItemType type, M_EUSER_MODE? user = null, Action holds = null)
         {
             FrameMain main = Connected(user);
+            holds?.Invoke();
             var tree = (WorkstationViewPresenter)All(main).OfType<WorkstationView>().Single().Presenter;
             DataRow node = tree.WorkstationNodes.Select("NodeType=" + (uint)type)[0];
             tree.OnWorkStationItemDoubleClick(null, new WorkstationNodeEventArgs(tree.WorkstationNodes.Rows.IndexOf(node)));
@@ -228,6 +230,41 @@ namespace RobotLab.Tests
             Assert.True(StandInReadsTests.Until(() => Field<bool>(view.Presenter, "_isConnectLast")));
             Pump();
             return view;
+        }
+
+        /// <summary>J24 传送带监控, belt 1 monitored (as 跟随工艺's 监控 box saves it): its 工况数据 tab lists belt 1 and shows
+        /// the two workpieces the controller reports for it, then the three it reports next.</summary>
+        [Fact]
+        public void J24_TheConveyorMonitorShowsTheWorkpiecesOfTheBeltChosenAndRefreshes()
+        {
+            string file = Path.Combine(FennoRex.VirtualController.Instance.MapPath(FollowCraftResource.RemoteCfgPath), FollowCraftResource.FileName);
+            M_CNVOR_MONITOR_PARA Reported(short count)
+            {
+                var para = new M_CNVOR_MONITOR_PARA { i64EncoderPos = 4096, dBeltSpeed = 120.5, i16WorkpieceNum = count };
+                for (int i = 0; i < count; i++) para.fWorkpiecePos[i] = new float[] { 10 * i, -5, 90 };
+                return para;
+            }
+            OpenNode(NodeItemType.MONITOR_CRAFTFOLLOW, M_EUSER_MODE.USER_MANAGE, () =>
+            {
+                _controller.CraftManager.CraftFollow.SetBeltMonitor(1, true);
+                _controller.CraftManager.CraftFollow.WriteFollowCraftCfgToFile(true);
+                FennoRex.VirtualController.Instance.Write("CnvorMonitorPara[1]", Reported(2));
+            });
+            try
+            {
+                MonitorCraftFollowView view = Application.OpenForms.Cast<Form>().SelectMany(All).OfType<MonitorCraftFollowView>().Single();
+                Assert.Equal("传送带1", Field<ComboBoxEdit>(view, "cmb_Belt").Text);
+                DataTable Shown() => Field<GridControl>(view, "gridControl_CraftFollow").DataSource as DataTable;
+                Assert.Equal(new[] { "(0.00,-5.00,90.00)", "(10.00,-5.00,90.00)" }, Shown()?.Rows.Cast<DataRow>().Select(r => r[MonitorCraftFollowPresenter.WorkpieceCoordinates]));
+                Assert.Equal("120.500", Field<TextEdit>(view, "txt_ConveyorSpeed").Text);
+                FennoRex.VirtualController.Instance.Write("CnvorMonitorPara[1]", Reported(3));
+                Assert.True(StandInReadsTests.Until(() => Shown().Rows.Count == 3));
+            }
+            finally
+            {
+                FennoRex.VirtualController.Instance.Remove("CnvorMonitorPara");
+                File.Delete(file);
+            }
         }
 
         /// <summary>J29 craft follow, as manager: the page floats at a size that shows it whole; belt 0 enabled, then belt 1 made the edited belt and enabled, and saved,

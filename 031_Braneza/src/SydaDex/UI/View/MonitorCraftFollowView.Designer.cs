@@ -255,6 +255,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.Name = "MonitorCraftFollowView";
             this.Padding = new System.Windows.Forms.Padding(5);
             this.Size = new System.Drawing.Size(500, 441);
+            this.Load += new System.EventHandler(this.OnViewLoad);
             ((System.ComponentModel.ISupportInitialize)(this.cmb_Belt.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridControl_CraftFollow)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView)).EndInit();
