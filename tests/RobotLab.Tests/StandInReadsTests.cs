@@ -89,7 +89,8 @@ namespace RobotLab.Tests
 
         /// <summary>J24: two standard outputs switched on by a double click on their state show ON, one switched back OFF;
         /// two inputs forced (强制开关) and forced ON by a double click on their state show ON, and InB[000] reads them at
-        /// that level (2 + 8); one forced OFF again shows OFF, and the other's forcing cancelled gives its own state back.</summary>
+        /// that level (2 + 8); one forced OFF again shows OFF, and the other's forcing cancelled gives its own state back.
+        /// The system I/O rows show the descriptions of the controller's cabinet type (1), from the program's SysIO.dat.</summary>
         [Fact]
         public void J24_TwoOutputsSwitchedAndTwoInputsForcedInTheIoMonitorShowOnAndOneSwitchedBackShowsOff()
         {
@@ -99,6 +100,8 @@ namespace RobotLab.Tests
                 vc.Remove(kept);
             try
             {
+                // The program runs in its own folder, whose Config/ControllerConfig/SysIO.dat the monitor reads.
+                Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
                 DoubleClickNode(NodeItemType.MONITOR_IO);
                 MonitorIoView view = All(_main).OfType<MonitorIoView>().Single();
                 var tree = TestUi.Find<DevExpress.XtraTreeList.TreeList>(view);
@@ -146,6 +149,14 @@ namespace RobotLab.Tests
                 Force(1);
                 Assert.True(Until(() => Cell(1, MonitorIoColumnHeaderStr.ForceName) == IoForcedStatusStr.Unforced && State(1) == "OFF"));
                 Assert.Equal(new[] { "OFF", "OFF", "OFF", "OFF" }, Enumerable.Range(0, 4).Select(State).ToArray());
+
+                foreach (var (node, name, descriptions) in new[] { (IoTypesNodeType.SysInBit, IoNameStr.SysInBit, new[] { "急停", "使能", "模式切换(示教/再现)" }),
+                    (IoTypesNodeType.SysOutBit, IoNameStr.SysOutBit, new[] { "软STO", "机器人本体使能灯", "-" }) })
+                {
+                    tree.SetFocusedNode(tree.FindNodeByKeyID((uint)node));
+                    Assert.True(Until(() => Cell(0, MonitorIoColumnHeaderStr.SelfName) == name + "[000]"));
+                    Assert.Equal(descriptions, Enumerable.Range(0, 3).Select(row => Cell(row, MonitorIoColumnHeaderStr.DescriptionName)).ToArray());
+                }
             }
             finally
             {
@@ -179,6 +190,8 @@ namespace RobotLab.Tests
             };
             try
             {
+                // The program runs in its own folder, whose Config/ControllerConfig/SysIO.dat the monitor reads.
+                Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
                 DoubleClickNode(NodeItemType.MONITOR_IO);
                 MonitorIoView view = All(_main).OfType<MonitorIoView>().Single();
                 var tree = TestUi.Find<DevExpress.XtraTreeList.TreeList>(view);
