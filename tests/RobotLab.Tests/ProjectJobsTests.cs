@@ -164,8 +164,9 @@ namespace RobotLab.Tests
         }
 
         /// <summary>J9: a project made with a name typed and no folder given by the dialog has its full path, which the
-        /// title and the recent list name once; its files are made, opened, renamed and deleted from the tree. J23: its
-        /// alarms read back when their page opens again and are kept by the next edit; 导出标签 writes its labels.</summary>
+        /// title and the recent list name once, and the output window shows no error; its files are made, opened, renamed
+        /// and deleted from the tree. J23: its alarms read back when their page opens again and are kept by the next edit;
+        /// 导出标签 writes its labels.</summary>
         [Fact]
         public void J9_ANewProjectsFilesAreMadeOpenedRenamedAndDeletedFromTheTree()
         {
@@ -173,6 +174,7 @@ namespace RobotLab.Tests
             string dir = project.Dir, prj = Path.Combine(_dir, "demo", "demo.prj");
             Assert.Equal(prj + " - SydaDex", _main.Text);
             Assert.Single(IdeConfig.Data.RecentRcSolutionFullNames, prj);
+            Assert.DoesNotContain("[Error", All(_main).OfType<OutputViewV2>().Single().Content);
             Assert.True(HasNode(NodeItemType.PROJECT, "demo[工程]"));
             Assert.True(HasNode(NodeItemType.GLOBAL_ROBOT_POINTS_FILE, "P.pts"));
             Assert.True(HasNode(NodeItemType.PROGRAM_FILE, "main.pro"));

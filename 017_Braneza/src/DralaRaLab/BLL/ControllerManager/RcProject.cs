@@ -691,7 +691,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 }
                 Config.IdeConfig.ChangeSolution(FullName);
                 ProjectOpenedEvent(this);
-                Parse();
+                UpdateMonitorPages();
                 return true;
             }
             catch (Exception ex)
@@ -844,8 +844,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
         /// <summary>
         /// Parses the project's tasks with the interpreter; true when it found no error. The open monitor pages then reload
-        /// their items, which the variable monitor takes only when the interpreter knows them: so a project opened or made
-        /// is parsed too.
+        /// their items, which the variable monitor takes only when the interpreter knows them: so a project opened is parsed
+        /// too (a project made has no variables).
         /// </summary>
         private bool Parse()
         {
