@@ -82,8 +82,11 @@ namespace RobotLab.Tests
             ServiceLocator.Instance().RemoveService<IOperationLogService>();
             ServiceLocator.Instance().RemoveService<IWorkstationViewPresenterService>();
             ControllerManager.RobotControllers.Clear();
+            // The emergency stop released and its alarm cleared, also when the test left the controller disconnected
+            // (which refuses the command EmgeStopOff).
             var vc = FennoRex.VirtualController.Instance;
-            vc.Command("EmgeStopOff");
+            vc.EmergencyStop = false;
+            vc.ErrorId = 0;
             vc.ControlAuthority = 0;
             vc.CabinetType = 1;
         }

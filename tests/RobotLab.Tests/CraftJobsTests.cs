@@ -161,7 +161,7 @@ namespace RobotLab.Tests
             Field<TextEdit>(auto, "editSpacing").Text = "5";
             Field<SimpleButton>(auto, "btnGetPresentPoint").PerformClick();
             Field<SimpleButton>(auto, "btnOneKeyCalibration").PerformClick();
-            for (int wait = 0; wait < 100 && VisionCaliManager.Instance.GetVisionParameterObj().ListVisionPoint[8][0] != 15; wait++) Pump();
+            for (int wait = 0; wait < 40 && VisionCaliManager.Instance.GetVisionParameterObj().ListVisionPoint[8][0] != 15; wait++) Pump();
             Assert.Equal(new double[] { 15, 25 }, VisionCaliManager.Instance.GetVisionParameterObj().ListVisionPoint[8]);
             Back();
             // 手动标定: the nine points taught by hand, each with the camera's position typed, and the table of 标定内容

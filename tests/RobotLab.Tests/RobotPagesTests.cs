@@ -31,7 +31,9 @@ namespace RobotLab.Tests
 
         public void Dispose()
         {
-            _vc.Command("EmgeStopOff");
+            // Released also when the test left the controller disconnected (which refuses the command EmgeStopOff).
+            _vc.EmergencyStop = false;
+            _vc.ErrorId = 0;
             _vc.ControlAuthority = 0;
             _controller?.Disconnect(false);
             CommonHelper.IsGridViewValidateError = false;
