@@ -41,6 +41,8 @@ namespace RobotLab.Tests
         public void Dispose()
         {
             _controller?.Disconnect(false);
+            // The servo off, as the controller starts (J29 switches it on for 一键标定).
+            FennoRex.VirtualController.Instance.ServoEnabled = false;
             _ide.Dispose();
             if (_savedUsers == null) File.Delete(_users); else File.WriteAllText(_users, _savedUsers);
         }
