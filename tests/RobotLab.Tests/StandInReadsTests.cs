@@ -38,6 +38,8 @@ namespace RobotLab.Tests
         private readonly Controller _controller;
 
         private readonly SynchronizationContext _context = SynchronizationContext.Current;
+        // The working folder, which the I/O monitor's tests set to the program's own: given back for the classes after.
+        private readonly string _cwd = Environment.CurrentDirectory;
 
         public StandInReadsTests()
         {
@@ -69,6 +71,7 @@ namespace RobotLab.Tests
             _controller.Disconnect(false);
             _window.Dispose();
             SynchronizationContext.SetSynchronizationContext(_context);
+            Environment.CurrentDirectory = _cwd;
         }
 
         /// <summary>Double-clicks the workstation tree's node of that type, as the mouse does.</summary>
