@@ -220,7 +220,7 @@ namespace ScintillaNET
                 return;
             }
 
-            int selStart = base.SelectionStart, selEnd = selStart + base.SelectionLength;
+            int selStart = base.SelectionStart, selEnd = selStart + base.SelectedText.Length;
             int delta = text.Length - length;
             selStart = MovePosition(selStart, position, length, delta);
             selEnd = MovePosition(selEnd, position, length, delta);
@@ -456,10 +456,11 @@ namespace ScintillaNET
             }
         }
 
-        /// <summary>End of the selection.</summary>
+        /// <summary>End of the selection: where the selected text ends (Mono's SelectionLength counts two more per line
+        /// break selected than the text holds).</summary>
         public int SelectionEnd
         {
-            get => base.SelectionStart + base.SelectionLength;
+            get => base.SelectionStart + base.SelectedText.Length;
             set
             {
                 value = Clamp(value, 0, TextLength);
@@ -471,7 +472,7 @@ namespace ScintillaNET
         /// <summary>The caret position; setting it puts the caret there with nothing selected.</summary>
         public int CurrentPosition
         {
-            get => base.SelectionStart + base.SelectionLength;
+            get => SelectionEnd;
             set => base.Select(Clamp(value, 0, TextLength), 0);
         }
 

@@ -111,6 +111,20 @@ namespace RobotLab.Tests
             Assert.Equal(new[] { "    count = 4;" }, Ribbon("barButtonUnComment"));
             Assert.Equal(new[] { "    #count = 4;" }, Ribbon("barButtonUndo"));
             Assert.Equal(new[] { "    count = 4;" }, Ribbon("barButtonRedo"));
+
+            // "count = 8;" commented; then the three lines before it selected from the start of the first to the start of
+            // "#    count = 8;" (as Home and shift+Down three times select them): 注释 and 取消注释 take those three only.
+            string[] Lines(string item)
+            {
+                Ribbon(item);
+                return editor.Text.Split(new[] { "\r\n" }, StringSplitOptions.None).Where(l => l.Contains("count = ") && !l.Contains("4")).ToArray();
+            }
+            int LineStart(string text) => editor.Lines[editor.LineFromPosition(editor.Text.IndexOf(text))].Position;
+            editor.GotoPosition(editor.Text.IndexOf("count = 8;"));
+            Lines("barButtonComment");
+            editor.SetSelection(LineStart("count = 8;"), LineStart("count = 5;"));
+            Assert.Equal(new[] { "GLOBAL INT count = 3;", "#    count = 5;", "#    count = 6;", "#    count = 7;", "#    count = 8;" }, Lines("barButtonComment"));
+            Assert.Equal(new[] { "GLOBAL INT count = 3;", "    count = 5;", "    count = 6;", "    count = 7;", "#    count = 8;" }, Lines("barButtonUnComment"));
         }
         /// <summary>A right click in a grid, as the mouse gives it, at a point of the grid.</summary>
         private static void RightClick(GridControl grid, System.Drawing.Point at)
