@@ -140,7 +140,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             var param = new M_MechUnit { Type = (ushort)type, AxisCount = (byte)axisCount };
             byte[] bytes = Encoding.ASCII.GetBytes(name ?? "");
             for (int i = 0; i < bytes.Length && i < param.Name.Length - 1; i++) param.Name[i] = (sbyte)bytes[i];
-            for (int i = 0; i < param.AxisMap.Length; i++) param.AxisMap[i] = (byte)(i < axisCount ? i : 0xFF);
+            for (int i = 0; i < param.AxisMap.Length; i++) param.AxisMap[i] = (byte)MExternalAxisNum.Null;
             return param;
         }
 

@@ -714,7 +714,8 @@ namespace RobotLab.Tests
             }
         }
 
-        /// <summary>J27 机械单元配置: on both axes of a new 双轴旋转变位机, 停机减速度 800 then 最大加速度 500 are taken and 900
+        /// <summary>J27 机械单元配置: a new track is offered every external axis in 轴逻辑 and given E2; on both axes of a new
+        /// 双轴旋转变位机, offered E1, E3-E6, given E3 and E4, 停机减速度 800 then 最大加速度 500 are taken and 900
         /// refused (above 停机减速度), 正限位 180, 负限位 -180, 示教速度 250 and 示教加速度 1500 taken; saved, the page reads
         /// them back from the controller when the window is opened again and after a new connection; a unit of its name
         /// made after it is deleted starts from 0.</summary>
@@ -734,6 +735,8 @@ namespace RobotLab.Tests
                 StartWindowTests.Pump();
                 return (GridView)grid.MainView;
             }
+            ComboBoxEdit Logic(int axis) => Find<ComboBoxEdit>(units, "cmb_AxisLogic" + axis);
+            string[] Offered() => Logic(1).Properties.Items.Cast<string>().ToArray();
             void NewUnit() => CalibTests.WhileModal(() => Find<Button>(units, "btn_New").PerformClick(), dialog =>
             {
                 Find<ComboBoxEdit>(dialog, "cmb_MechanicalUnitType").SelectedItem = "双轴旋转变位机";
@@ -742,7 +745,18 @@ namespace RobotLab.Tests
             });
             try
             {
+                CalibTests.WhileModal(() => Find<Button>(units, "btn_New").PerformClick(), dialog =>
+                {
+                    Find<ComboBoxEdit>(dialog, "cmb_MechanicalUnitType").SelectedItem = "X轴滑动变位机";
+                    Find<TextEdit>(dialog, "textEdit_MechUnitName").Text = "TRK_A";
+                    Find<SimpleButton>(dialog, "btn_OK").PerformClick();
+                });
+                Assert.Equal(new[] { "E1", "E2", "E3", "E4", "E5", "E6", "无" }, Offered());
+                Logic(1).SelectedItem = "E2";
                 NewUnit();
+                Assert.Equal(new[] { "E1", "E3", "E4", "E5", "E6", "无" }, Offered());
+                Logic(1).SelectedItem = "E3";
+                Logic(2).SelectedItem = "E4";
                 foreach (int axis in new[] { 1, 2 })
                 {
                     GridView grid = Axis(axis);
@@ -775,10 +789,12 @@ namespace RobotLab.Tests
                     window = OpenWindow();
                     units = Page(window, "机械单元配置");
                     DataGridView list = Find<GridControl>(units, "gridControl_MechUnitList").Grid;
-                    System.Drawing.Rectangle unit = list.GetRowDisplayRectangle(1, false);
+                    System.Drawing.Rectangle unit = list.GetRowDisplayRectangle(2, false);
                     TestUi.Click(list, unit.X + unit.Width / 2, unit.Y + unit.Height / 2);
                     StartWindowTests.Pump();
                     Assert.Equal("STN_A", Find<Control>(units, "text_MechanicalUnitName").Text);
+                    Assert.Equal(new[] { "E3", "E4" }, new[] { Logic(1).Text, Logic(2).Text });
+                    Assert.DoesNotContain("E2", Offered());
                     foreach (int axis in new[] { 1, 2 })
                         Assert.Equal(new[] { 800.0, 500, 180, -180, 250, 1500 }, new[] { 12, 11, 6, 7, 8, 9 }.Select(r => Convert.ToDouble(Axis(axis).GetRowCellValue(r, "Value"))));
                 }

@@ -53,6 +53,13 @@ namespace DevExpress.XtraEditors
             }
         }
 
+        /// <summary>The value's text, also of a value not in the list (which a list-only box shows empty).</summary>
+        public override string Text
+        {
+            get => Combo.SelectedIndex < 0 && Combo.DropDownStyle == ComboBoxStyle.DropDownList ? EditValue?.ToString() ?? "" : base.Text;
+            set => base.Text = value;
+        }
+
         public bool IsPopupOpen => Combo.DroppedDown;
 
         public bool ShowToolTips { get; set; } = true;
