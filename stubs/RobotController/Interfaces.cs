@@ -204,6 +204,31 @@ namespace FennoRex
             vc.Raise("LoadData", id);
             return true;
         }
+
+        /// <summary>
+        /// The identification trajectory asked for, answered into the request (six points of six joints, trajectory n
+        /// from point 2n to 2n+1). Type 1 keeps the values given: trajectory trajNo's start, and its end as given where
+        /// the page gives it (J5, J6 of a six-axis robot, J1-J4 of a four-axis one; nothing for the first trajectory),
+        /// elsewhere the start's. Type 0 is the protective trajectory the controller's settings give
+        /// (LoadIdentifyRecommendTraj, 36 values); none: refused. The install angles are not used.
+        /// </summary>
+        public bool GetRecommenPoint(TalreTorRunTime.LoadIdentifyRecommendTraj* traj)
+        {
+            var vc = Native.Vc;
+            if (!vc.Connected) return false;
+            if (traj->trajPointType == 0)
+            {
+                float[] points = vc.Read<float[]>("LoadIdentifyRecommendTraj");
+                if (points == null || points.Length < 36) return false;
+                for (int i = 0; i < 36; i++) traj->recommenPoint[i / 6][i % 6] = points[i];
+                return true;
+            }
+            int start = 2 * traj->trajNo, axes = vc.MechUnits.Find(u => u.Item2 == 0)?.Item3 ?? 6;
+            for (int j = 0; j < 6; j++)
+                if (traj->trajNo == 0 || (axes == 4 ? j >= 4 : j < 4))
+                    traj->recommenPoint[start + 1][j] = traj->recommenPoint[start][j];
+            return true;
+        }
     }
 
     /// <summary>A sub-object with one value and one changed event at offset 4 (run mode, speed, enable, ...).</summary>

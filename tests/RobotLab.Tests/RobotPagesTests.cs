@@ -941,7 +941,9 @@ namespace RobotLab.Tests
         /// by the robot): the no-load calibration runs and ends (确认 shows the trajectory calibrated), the identification
         /// ends with the result the controller holds, and 应用此结果 writes it to load2. After that a no-load calibration on
         /// the tool page; then, on a V4R24C03 controller, the tool page's 负载辨识 and 所有轨迹使用上次值 show the tool's run, and
-        /// joints typed there, each checked within the axis limits, leave the limits as saved.</summary>
+        /// joints typed there, each checked within the axis limits, leave the limits as saved; the start typed stays after
+        /// 下一轨迹/上一轨迹, 轨迹2 keeps a start and an end J6 typed, and 所有轨迹使用推荐值 keeps the points while the
+        /// controller has no trajectory to recommend and shows the one it has.</summary>
         [Fact]
         public void J18_LoadTypedIsSavedAndAnIdentifiedLoadApplied()
         {
@@ -1058,6 +1060,25 @@ namespace RobotLab.Tests
                 Assert.Equal(0, DataSerManage.Inst().MReadPosLimt(ref limit));
                 Assert.Equal(170, limit.dbValue[0]);
                 Assert.False(start.GetTextEditObject(4).ContainsFocus);
+                var end = TestUi.Find<J1J6Edit>(page, "j1J6EditEndC3");
+                double[] typed = { 10, 15, -30, 5, 160, -45 };
+                Click("inoBtnNextTraj");
+                Click("inoBtnLastTraj");
+                Assert.Equal(typed, start.EditValue.Take(6)); // the start typed stays
+                Click("inoBtnNextTraj");
+                TypeAndTab(start.GetTextEditObject(1), "20");
+                TypeAndTab(end.GetTextEditObject(5), "30");
+                Click("inoBtnLastTraj");
+                Click("inoBtnNextTraj");
+                Assert.Equal(20, start.EditValue[1]);
+                Assert.Equal(new[] { 20.0, 30.0 }, new[] { end.EditValue[1], end.EditValue[5] }); // J2 follows the start, J6 as typed
+                // 所有轨迹使用推荐值: none configured, the page keeps its points; one configured (point k's joints each 5k, k from 0), it shows.
+                WhileModal(() => Click("inoBtnUseRecommendValue"), dialog => dialog.DialogResult = DialogResult.Yes);
+                Assert.Equal(20, start.EditValue[1]);
+                _vc.Write("LoadIdentifyRecommendTraj", Enumerable.Range(0, 36).Select(i => (object)(i / 6 * 5f)).ToArray());
+                WhileModal(() => Click("inoBtnUseRecommendValue"), dialog => dialog.DialogResult = DialogResult.Yes);
+                Assert.Equal(Enumerable.Repeat(10.0, 6), start.EditValue.Take(6));
+                Assert.Equal(Enumerable.Repeat(15.0, 6), end.EditValue.Take(6));
             }
             finally
             {
@@ -1071,6 +1092,7 @@ namespace RobotLab.Tests
                 _vc.IdentifyState = false;
                 _vc.Remove("LoadIdentify");
                 _vc.Remove("LoadNoLoadCalibrated");
+                _vc.Remove("LoadIdentifyRecommendTraj");
                 loads.Save(1, before[0]);
                 loads.Save(2, before[1]);
                 tools.SetToolParam(1, tool1);

@@ -64,16 +64,15 @@ namespace MelraLia
         }
 
         /// <summary>
-        /// 读取控制器给出的负载辨识推荐轨迹点(按轨迹类型、轨迹号)，写入traj.recommenPoint
+        /// 向控制器请求负载辨识推荐轨迹(按轨迹类型、轨迹号，带上给定的点)，控制器的回答写回traj.recommenPoint
         /// </summary>
-        public bool GetRecommenPoint(ref M_LoadIdentifyRecommendTraj traj)
+        public unsafe bool GetRecommenPoint(ref M_LoadIdentifyRecommendTraj traj)
         {
-            float[][] stored = null;
-            string key = DataSerManage.Key("LoadIdentifyRecommendTraj", traj.trajPointType, traj.trajNo);
-            if (DataSerManage.Load(key, 0, ref stored) != 0 || stored == null)
+            TalreTorRunTime.LoadIdentifyRecommendTraj um;
+            traj.ToUm(&um);
+            if (!_load->GetRecommenPoint(&um))
                 return false;
-            for (int i = 0; i < traj.recommenPoint.Length && i < stored.Length; i++)
-                System.Array.Copy(stored[i], traj.recommenPoint[i], System.Math.Min(stored[i].Length, 6));
+            traj.FromUm(&um);
             return true;
         }
     }
