@@ -942,8 +942,8 @@ namespace RobotLab.Tests
         /// ends with the result the controller holds, and 应用此结果 writes it to load2. After that a no-load calibration on
         /// the tool page; then, on a V4R24C03 controller, the tool page's 负载辨识 and 所有轨迹使用上次值 show the tool's run, and
         /// joints typed there, each checked within the axis limits, leave the limits as saved; the start typed stays after
-        /// 下一轨迹/上一轨迹, 轨迹2 keeps a start and an end J6 typed, and 所有轨迹使用推荐值 keeps the points while the
-        /// controller has no trajectory to recommend and shows the one it has.</summary>
+        /// 下一轨迹/上一轨迹, 轨迹2 shows J1..J6 start and end (the load page's too) and keeps a start and an end J6 typed, and
+        /// 所有轨迹使用推荐值 keeps the points while the controller has no trajectory to recommend and shows the one it has.</summary>
         [Fact]
         public void J18_LoadTypedIsSavedAndAnIdentifiedLoadApplied()
         {
@@ -1040,7 +1040,7 @@ namespace RobotLab.Tests
                 _vc.ControllerVersion = "V4R24C03";
                 _vc.RobotType = (int)M_RBTTYPE_E.RBTYPE_SIXR_A;
                 window.FindForm().Close();
-                page = Page<ToolSettingsView>(OpenWindow(), ParameterNodeType.ToolSettings);
+                page = Page<ToolSettingsView>(window = OpenWindow(), ParameterNodeType.ToolSettings);
                 System.IO.File.WriteAllText(passwords, "3:135790\n");
                 Assert.True(_controller.UserAuthority.Login(M_EUSER_MODE.USER_MANAGE, "135790"));
                 TestUi.Find<ComboBoxEdit>(page, "combTool").Text = "tool1";
@@ -1066,6 +1066,12 @@ namespace RobotLab.Tests
                 Click("inoBtnLastTraj");
                 Assert.Equal(typed, start.EditValue.Take(6)); // the start typed stays
                 Click("inoBtnNextTraj");
+                void AllBoxesShow() // 轨迹2 shows J1..J6, start and end
+                {
+                    foreach (J1J6Edit edit in new[] { "j1J6EditStartC3", "j1J6EditEndC3" }.Select(name => TestUi.Find<J1J6Edit>(page, name)))
+                        Assert.All(Enumerable.Range(0, 6), axis => Assert.True(edit.Parent.ClientRectangle.Contains(edit.Bounds) && edit.ClientRectangle.Contains(edit.GetTextEditObject(axis).Bounds), "J" + (axis + 1)));
+                }
+                AllBoxesShow();
                 TypeAndTab(start.GetTextEditObject(1), "20");
                 TypeAndTab(end.GetTextEditObject(5), "30");
                 Click("inoBtnLastTraj");
@@ -1079,6 +1085,18 @@ namespace RobotLab.Tests
                 WhileModal(() => Click("inoBtnUseRecommendValue"), dialog => dialog.DialogResult = DialogResult.Yes);
                 Assert.Equal(Enumerable.Repeat(10.0, 6), start.EditValue.Take(6));
                 Assert.Equal(Enumerable.Repeat(15.0, 6), end.EditValue.Take(6));
+                WhileModal(() => Click("btnIDExit"), dialog => dialog.DialogResult = DialogResult.Yes);
+                // The load page's alike, 负载辨识 -> 下一步 with tool1 (a log-in refreshes the page: it takes the version then).
+                page = Page<LoadSettingsView>(window, ParameterNodeType.LoadSettings);
+                Assert.True(_controller.UserAuthority.Login(M_EUSER_MODE.USER_MANAGE, "135790"));
+                TestUi.Find<ComboBoxEdit>(page, "combLoad").Text = "load2";
+                Pump();
+                Click("btnIdentifyFuntion");
+                Click("btnNextStep");
+                TestUi.Find<ComboBoxEdit>(page, "combIDToolNum").SelectedIndex = 1;
+                Click("btnNextStep");
+                Click("inoBtnNextTraj");
+                AllBoxesShow();
             }
             finally
             {
