@@ -737,20 +737,15 @@ namespace RobotLab.Tests
             }
             ComboBoxEdit Logic(int axis) => Find<ComboBoxEdit>(units, "cmb_AxisLogic" + axis);
             string[] Offered() => Logic(1).Properties.Items.Cast<string>().ToArray();
-            void NewUnit() => CalibTests.WhileModal(() => Find<Button>(units, "btn_New").PerformClick(), dialog =>
+            void NewUnit(string type = "双轴旋转变位机", string name = "STN_A") => CalibTests.WhileModal(() => Find<Button>(units, "btn_New").PerformClick(), dialog =>
             {
-                Find<ComboBoxEdit>(dialog, "cmb_MechanicalUnitType").SelectedItem = "双轴旋转变位机";
-                Find<TextEdit>(dialog, "textEdit_MechUnitName").Text = "STN_A";
+                Find<ComboBoxEdit>(dialog, "cmb_MechanicalUnitType").SelectedItem = type;
+                Find<TextEdit>(dialog, "textEdit_MechUnitName").Text = name;
                 Find<SimpleButton>(dialog, "btn_OK").PerformClick();
             });
             try
             {
-                CalibTests.WhileModal(() => Find<Button>(units, "btn_New").PerformClick(), dialog =>
-                {
-                    Find<ComboBoxEdit>(dialog, "cmb_MechanicalUnitType").SelectedItem = "X轴滑动变位机";
-                    Find<TextEdit>(dialog, "textEdit_MechUnitName").Text = "TRK_A";
-                    Find<SimpleButton>(dialog, "btn_OK").PerformClick();
-                });
+                NewUnit("X轴滑动变位机", "TRK_A");
                 Assert.Equal(new[] { "E1", "E2", "E3", "E4", "E5", "E6", "无" }, Offered());
                 Logic(1).SelectedItem = "E2";
                 NewUnit();
