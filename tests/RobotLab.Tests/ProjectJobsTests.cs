@@ -10,6 +10,7 @@ using Braneza.DralaRaLab.BLL.ControllerManager;
 using Braneza.DralaRaLab.BLL.Core;
 using Braneza.DralaRaLab.BLL.EventArgs;
 using Braneza.DralaRaLab.BLL.Framework;
+using Braneza.DralaRaLab.DTO.Core;
 using Braneza.DralaRaLab.UI.Presenter;
 using Braneza.DralaRaLab.UI.View;
 using DevExpress.XtraBars;
@@ -263,6 +264,42 @@ namespace RobotLab.Tests
             });
             Menu(Row(NodeItemType.PROJECT, "demo[工程]"), "导出标签");
             Assert.Equal(File.ReadAllText(Path.Combine(dir, "Data", "Labels.jsn")), File.ReadAllText(Path.Combine(_dir, "labels.jsn")));
+        }
+
+        /// <summary>J11: in a project made by 新建, main.pro typed in and saved: the ribbon's 查找 -> 查找全部 over 当前文件 lists the
+        /// lines that hold "cnt", and 替换 -> 替换全部 over 所选内容 (one line chosen) replaces it on that line only; no
+        /// box but the count of replacements shows.</summary>
+        [Fact]
+        public void J11_FindAllAndReplaceInTheSelectionWorkInANewProject()
+        {
+            NewProject("finder");
+            Presenter.OnWorkStationItemDoubleClick(null, new WorkstationNodeEventArgs(Row(NodeItemType.PROGRAM_FILE, "main.pro")));
+            Pump();
+            var editor = All(_main).OfType<CodeEditorView>().SelectMany(All).OfType<ScintillaNET.Scintilla>().Single();
+            editor.ReplaceSelection("Start;\r\nINT cnt = 1;\r\ncnt = cnt + 1;\r\ncnt = 3;\r\nEnd;\r\n");
+            Field<BarItem>(_main, "barButtonItemSaveFile").PerformClick();
+            var boxes = new List<string>();
+            void Click(string item, string button, params (string Name, string Text)[] typed)
+            {
+                Field<BarItem>(_main, item).PerformClick();
+                Pump();
+                FindAndReplaceView view = Application.OpenForms.Cast<Form>().ToList().SelectMany(All).OfType<FindAndReplaceView>().Single();
+                foreach (var (name, text) in typed) TestUi.Find<Control>(view, name).Text = text;
+                using (OnMessageBox(box => { boxes.Add(Field<string>(box, "msgbox_text")); All(box).OfType<Button>().First().PerformClick(); }))
+                {
+                    TestUi.Find<SimpleButton>(view, button).PerformClick();
+                    Pump();
+                }
+            }
+            Click("barButtonCheck", "btnFindAll1", ("txtFind1", "cnt"));
+            Assert.Empty(boxes);
+            DataTable hits = (DataTable)Field<TreeList>(All(_main).OfType<FindResultsView>().Single(), "treeResult").DataSource;
+            Assert.Equal(new[] { "2", "3", "4" }, hits.Rows.Cast<DataRow>().Select(r => (string)r["LineNumber"]).Where(n => n != "").ToArray());
+            int line3 = editor.Text.IndexOf("cnt = cnt");
+            editor.SetSelection(editor.Text.IndexOf("\r\n", line3), line3);
+            Click("barButtonReplace", "btnReplaceAll2", ("txtFind2", "cnt"), ("txtReplace2", "n"));
+            Assert.Equal("Start;\r\nINT cnt = 1;\r\nn = n + 1;\r\ncnt = 3;\r\nEnd;\r\n", editor.Text);
+            Assert.Equal(new[] { string.Format(DTOTools.GTR("成功替换{0}项"), 2) }, boxes);
         }
 
         /// <summary>J9: two projects made in one folder get a folder each, which a build keeps; making the second closes

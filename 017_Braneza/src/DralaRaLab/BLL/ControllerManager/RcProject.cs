@@ -682,6 +682,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                     File.WriteAllText(mainPath, string.Empty);
                 Data.ProgramFiles.Add(mainProgram);
                 GlobalPositionVars.New(GlobalPositionVars.DefaultFileName);
+                GlobalJPosVars.New();
                 LabelSettings.New();
                 UserDefineWarings.New();
                 if (!SaveData())
