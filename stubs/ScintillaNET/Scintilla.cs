@@ -310,6 +310,8 @@ namespace ScintillaNET
             {
                 _applyingHistory = false;
             }
+            // As after a range replacement: lines moved by a line break are drawn again.
+            Invalidate();
         }
 
         /// <summary>Starts an undo group: the changes up to <see cref="EndUndoAction"/> undo as one.</summary>
