@@ -207,9 +207,9 @@ namespace FennoRex
 
         /// <summary>
         /// The identification trajectory asked for, answered into the request (six points of six joints, trajectory n
-        /// from point 2n to 2n+1). Type 1 keeps the values given: trajectory trajNo's start, and its end as given where
-        /// the page gives it (J5, J6 of a six-axis robot, J1-J4 of a four-axis one; nothing for the first trajectory),
-        /// elsewhere the start's. Type 0 is the protective trajectory the controller's settings give
+        /// from point 2n to 2n+1). Type 1 keeps the values given: trajectory trajNo's start, and of its end only the joints
+        /// the page lets the user type (trajectory 1: J6, a four-axis robot's J4; trajectory 2: J5 and J6, a four-axis
+        /// robot's J1, J2 and J4; none of the first trajectory's); the end's other joints are the start's. Type 0 is the protective trajectory the controller's settings give
         /// (LoadIdentifyRecommendTraj, 36 values); none: refused. The install angles are not used.
         /// </summary>
         public bool GetRecommenPoint(TalreTorRunTime.LoadIdentifyRecommendTraj* traj)
@@ -224,8 +224,10 @@ namespace FennoRex
                 return true;
             }
             int start = 2 * traj->trajNo, axes = vc.MechUnits.Find(u => u.Item2 == 0)?.Item3 ?? 6;
+            int[] typed = traj->trajNo == 1 ? new[] { axes == 4 ? 3 : 5 }
+                : traj->trajNo == 2 ? (axes == 4 ? new[] { 0, 1, 3 } : new[] { 4, 5 }) : new int[0];
             for (int j = 0; j < 6; j++)
-                if (traj->trajNo == 0 || (axes == 4 ? j >= 4 : j < 4))
+                if (Array.IndexOf(typed, j) < 0)
                     traj->recommenPoint[start + 1][j] = traj->recommenPoint[start][j];
             return true;
         }

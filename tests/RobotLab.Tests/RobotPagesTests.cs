@@ -942,7 +942,8 @@ namespace RobotLab.Tests
         /// ends with the result the controller holds, and 应用此结果 writes it to load2. After that a no-load calibration on
         /// the tool page; then, on a V4R24C03 controller, the tool page's 负载辨识 and 所有轨迹使用上次值 show the tool's run, and
         /// joints typed there, each checked within the axis limits, leave the limits as saved; the start typed stays after
-        /// 下一轨迹/上一轨迹, 轨迹2 shows J1..J6 start and end (the load page's too) and keeps a start and an end J6 typed, and
+        /// 下一轨迹/上一轨迹, 轨迹2 shows J1..J6 start and end (the load page's too) and keeps a start (J2, J5) and an end J6
+        /// typed, the end's other joints the start's, and
         /// 所有轨迹使用推荐值 keeps the points while the controller has no trajectory to recommend and shows the one it has.</summary>
         [Fact]
         public void J18_LoadTypedIsSavedAndAnIdentifiedLoadApplied()
@@ -1073,11 +1074,12 @@ namespace RobotLab.Tests
                 }
                 AllBoxesShow();
                 TypeAndTab(start.GetTextEditObject(1), "20");
+                TypeAndTab(start.GetTextEditObject(4), "35");
                 TypeAndTab(end.GetTextEditObject(5), "30");
                 Click("inoBtnLastTraj");
                 Click("inoBtnNextTraj");
                 Assert.Equal(20, start.EditValue[1]);
-                Assert.Equal(new[] { 20.0, 30.0 }, new[] { end.EditValue[1], end.EditValue[5] }); // J2 follows the start, J6 as typed
+                Assert.Equal(start.EditValue.Take(5).Append(30), end.EditValue.Take(6)); // J1..J5 the start's, J6 as typed
                 // 所有轨迹使用推荐值: none configured, the page keeps its points; one configured (point k's joints each 5k, k from 0), it shows.
                 WhileModal(() => Click("inoBtnUseRecommendValue"), dialog => dialog.DialogResult = DialogResult.Yes);
                 Assert.Equal(20, start.EditValue[1]);
