@@ -310,8 +310,6 @@ namespace ScintillaNET
             {
                 _applyingHistory = false;
             }
-            // As after a range replacement: lines moved by a line break are drawn again.
-            Invalidate();
         }
 
         /// <summary>Starts an undo group: the changes up to <see cref="EndUndoAction"/> undo as one.</summary>
@@ -383,6 +381,10 @@ namespace ScintillaNET
                 Inserted = after.Substring(prefix, after.Length - prefix - suffix),
             };
             MoveMarkers(before, change);
+            // The box repaints only the lines it thinks changed; lines moved by a line break (a paste, an undo) are
+            // drawn again.
+            if (change.Removed.Contains("\n") || change.Inserted.Contains("\n"))
+                Invalidate();
             if (_applyingHistory)
                 return;
 
