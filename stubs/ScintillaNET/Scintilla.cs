@@ -381,6 +381,10 @@ namespace ScintillaNET
                 Inserted = after.Substring(prefix, after.Length - prefix - suffix),
             };
             MoveMarkers(before, change);
+            // The box repaints only the lines it thinks changed; lines moved by a line break (a paste, an undo) are
+            // drawn again.
+            if (change.Removed.Contains("\n") || change.Inserted.Contains("\n"))
+                Invalidate();
             if (_applyingHistory)
                 return;
 
