@@ -209,8 +209,9 @@ namespace FennoRex
         /// The identification trajectory asked for, answered into the request (six points of six joints, trajectory n
         /// from point 2n to 2n+1). Type 1 keeps the values given: trajectory trajNo's start, and of its end only the joints
         /// the page lets the user type (trajectory 1: J6, a four-axis robot's J4; trajectory 2: J5 and J6, a four-axis
-        /// robot's J1, J2 and J4; none of the first trajectory's); the end's other joints are the start's. Type 0 is the protective trajectory the controller's settings give
-        /// (LoadIdentifyRecommendTraj, 36 values); none: refused. The install angles are not used.
+        /// robot's J1, J2 and J4; none of the first trajectory's); the end's other joints are the start's. Type 0 is the
+        /// protective trajectory the controller's settings give (LoadIdentifyRecommendTraj, 36 values); none: refused.
+        /// The install angles are not used.
         /// </summary>
         public bool GetRecommenPoint(TalreTorRunTime.LoadIdentifyRecommendTraj* traj)
         {

@@ -236,8 +236,6 @@ namespace ScintillaNET
                 EndUndoAction();
             }
             SelectRange(selStart, Math.Max(0, selEnd - selStart));
-            // The box repaints only the lines it thinks changed; lines moved by a line break are drawn again.
-            Invalidate();
         }
 
         /// <summary>Selects a range from a caret at its start: Mono's Select moves the start keeping the length selected
