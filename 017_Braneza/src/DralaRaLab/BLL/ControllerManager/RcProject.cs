@@ -190,7 +190,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         }
 
         /// <summary>
-        /// Asks for a program name and adds the new, empty program file to the project.
+        /// Asks for a program name and adds the new program file, holding only its header, to the project.
         /// </summary>
         public bool NewProgramFile()
         {
@@ -208,7 +208,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 return false;
             }
             string path = Path.Combine(Dir, name);
-            if (!File.Exists(path)) File.WriteAllText(path, string.Empty);
+            if (!File.Exists(path)) File.WriteAllText(path, FileInfoCreatorFactory.Create(), new System.Text.UTF8Encoding(false));
             Data.ProgramFiles.Add(name);
             return SaveData();
         }
@@ -679,7 +679,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 string mainProgram = Core.Project.DEFAULT_MAIN_PROGRAM_FILE_NAME;
                 string mainPath = Path.Combine(dir, mainProgram);
                 if (!File.Exists(mainPath))
-                    File.WriteAllText(mainPath, string.Empty);
+                    File.WriteAllText(mainPath, FileInfoCreatorFactory.Create(), new System.Text.UTF8Encoding(false));
                 Data.ProgramFiles.Add(mainProgram);
                 GlobalPositionVars.New(GlobalPositionVars.DefaultFileName);
                 GlobalJPosVars.New();
