@@ -266,9 +266,9 @@ namespace RobotLab.Tests
             Assert.Equal(File.ReadAllText(Path.Combine(dir, "Data", "Labels.jsn")), File.ReadAllText(Path.Combine(_dir, "labels.jsn")));
         }
 
-        /// <summary>J11: in a project made by 新建, sub1.pro added by 新建程序文件 and left untyped, main.pro typed in and saved: the ribbon's 查找 -> 查找全部 over 当前文件 lists the
-        /// lines that hold "cnt", and 替换 -> 替换全部 over 所选内容 (one line chosen) replaces it on that line only; no
-        /// box but the count of replacements shows.</summary>
+        /// <summary>J11: in a project made by 新建, sub1.pro added by 新建程序文件 and left untyped, main.pro typed in and
+        /// saved: the ribbon's 查找 -> 查找全部 over 当前文件 lists the lines that hold "cnt", and 替换 -> 替换全部 over
+        /// 所选内容 (one line chosen) replaces it on that line only; no box but the count of replacements shows.</summary>
         [Fact]
         public void J11_FindAllAndReplaceInTheSelectionWorkInANewProject()
         {
