@@ -436,10 +436,10 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private void RefrshEnableOp()
         {
             // Operations are allowed only while connected, idle (not debugging or running) and
-            // logged in as root. In any other case they are disabled.
+            // while this software holds control. In any other case they are disabled.
             if (Controller.IsConnected() && !Controller.IsDebugging && !Controller.IsRunning)
             {
-                if ((int)M_EUSER_MODE.USER_FACTORY == (int)Controller.CtrlAuthority.GetAuthority())
+                if (Controller.CtrlAuthority.GetAuthority() == M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)
                 {
                     View.EnableOp = true;
                     return;

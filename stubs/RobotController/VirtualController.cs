@@ -319,6 +319,7 @@ namespace FennoRex
                 case "HisWarning": ClearErrorRecord(); return true;
                 case "ReConectReadSysData": WriteVerInfo(); return true;
                 case "SyncProjectInfo": SyncProject(Convert.ToString(value)); return true;
+                case "DeleteProject": case "ReNameProject": case "PasteProject": ProjectOp(key); return true;
                 // The project send folder emptied before a project is sent into it.
                 case "ClearProjectTempDir": if (Directory.Exists(MapPath(SentProjectFolder))) Directory.Delete(MapPath(SentProjectFolder), true); Directory.CreateDirectory(MapPath(SentProjectFolder)); return true;
                 case "UdpSendTo": Subscribe((byte[])value); return false;
@@ -506,6 +507,22 @@ namespace FennoRex
             }
             ProjectFolder = MapPath(rel);
             LoadProgram();
+        }
+
+        /// <summary>
+        /// A project's delete, rename or paste (op 1, 2, 3 of ProjectOpState) is done at once on its folder under
+        /// TeachProgram: removed, moved to the new name, copied under the new name. Its state reads 1 (done), or -10
+        /// (failed) when the project is missing or the new name is taken.
+        /// </summary>
+        private void ProjectOp(string key)
+        {
+            string from = MapPath("TeachProgram/" + Read<string>(key)), to = MapPath("TeachProgram/" + Read<string>(key, 1));
+            int op = key == "DeleteProject" ? 1 : key == "ReNameProject" ? 2 : 3;
+            bool ok = Directory.Exists(from) && (op == 1 || !Directory.Exists(to));
+            if (ok && op == 1) Directory.Delete(from, true);
+            if (ok && op == 2) Directory.Move(from, to);
+            if (ok && op == 3) CopyTree(from, to);
+            lock (_values) { _values["ProjectOpState[" + op + "]"] = new object[] { (short)(ok ? 1 : -10) }; }
         }
 
         private static void CopyTree(string src, string dest)

@@ -581,6 +581,44 @@ namespace RobotLab.Tests
             Assert.False(File.Exists(Path.Combine(project.Dir, "cell.prj")));
         }
 
+        /// <summary>J10: 工具 -> 工程管理 pastes a copy of a controller's project under a new name, renames another and
+        /// deletes it: the controller's project folders follow; the active project is not deleted.</summary>
+        [Fact]
+        public void J10_ProjectManagementPastesRenamesAndDeletesTheControllersProjects()
+        {
+            _main = _ide.Start();
+            Environment.SetEnvironmentVariable("RobotControllerRoot", Path.Combine(_dir, "rc"));
+            File.WriteAllText(Path.Combine(_vc.Root, ".ftpusers"), "robot:<FTP_PASSWORD>\n");
+            string programs = Path.Combine(_vc.Root, "TeachProgram");
+            Directory.CreateDirectory(Path.Combine(programs, "belt"));
+            Directory.CreateDirectory(Path.Combine(programs, "arm"));
+            File.WriteAllText(Path.Combine(programs, "arm", "main.pro"), "Start;\nEnd;\n");
+            Connect();
+            _vc.Write("ActiveProjectDir", "arm");
+
+            Field<BarItem>(_main, "barBtnItemProjectsManage").PerformClick();
+            Pump(800);
+            ProjectsManagerView view = Application.OpenForms.Cast<Form>().SelectMany(All).OfType<ProjectsManagerView>().Distinct().Single();
+            void Click(string project, string button)
+            {
+                TreeList list = TestUi.Find<TreeList>(view);
+                list.SetFocusedNode(list.GetNodeList().Single(n => (string)n[ProjectManagerPresenter.ProjectName] == project));
+                TestUi.Find<SimpleButton>(view, button).PerformClick();
+                Pump();
+            }
+            Click("arm", "btnCopy");
+            AnswerName("arm2");
+            Click("arm", "btnPaste");
+            Assert.Equal("Start;\nEnd;\n", File.ReadAllText(Path.Combine(programs, "arm2", "main.pro")));
+            AnswerName("conveyor");
+            Click("belt", "btnRename");
+            Assert.False(Directory.Exists(Path.Combine(programs, "belt")));
+            Click("conveyor", "btnDelete");
+            Assert.False(Directory.Exists(Path.Combine(programs, "conveyor")));
+            Click("arm", "btnDelete");
+            Assert.True(Directory.Exists(Path.Combine(programs, "arm")));
+        }
+
         [Fact]
         public void J30_BackupToTheLocalProjectWritesTheCheckedParameters()
         {
