@@ -417,10 +417,10 @@ namespace DevExpress.XtraTreeList
             CloseEditor();
             TreeListNode old = focusedNode;
             focusedNode = node;
-            if (node?.ViewNode != null && tree.SelectedNode != node.ViewNode)
+            if (tree.SelectedNode != node?.ViewNode)
             {
                 rendering = true;
-                try { tree.SelectedNode = node.ViewNode; }
+                try { tree.SelectedNode = node?.ViewNode; }
                 finally { rendering = false; }
             }
             FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(node, old));
@@ -726,7 +726,7 @@ namespace DevExpress.XtraTreeList
                 foreach (TreeListNode n in GetNodeList())
                     if (n.Expanded && n.ViewNode != null) n.ViewNode.Expand();
                 if (focusedNode != null && (focusedNode.ViewNode == null || focusedNode.TreeList != this)) focusedNode = null;
-                if (focusedNode?.ViewNode != null) tree.SelectedNode = focusedNode.ViewNode;
+                tree.SelectedNode = focusedNode?.ViewNode;
             }
             finally
             {
