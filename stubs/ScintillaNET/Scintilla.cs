@@ -630,10 +630,20 @@ namespace ScintillaNET
         /// <summary>Tints of the marked lines, by marker number (0 red, 1 yellow, 2 green, 3 blue, then again).</summary>
         private static readonly Color[] MarkerTints = { Color.Red, Color.Yellow, Color.LimeGreen, Color.DodgerBlue };
 
+        // The area the box's last paint drew again: the tint is laid there only, once over the text just drawn.
+        private Region _painted;
+
+        protected override void OnPaintBackground(PaintEventArgs e)
+        {
+            base.OnPaintBackground(e);
+            _painted = e.Graphics.Clip;
+            _painted.Intersect(e.ClipRectangle); // the clip reaches a pixel below each rectangle drawn again
+        }
+
         protected override void WndProc(ref Message m)
         {
             base.WndProc(ref m);
-            if (m.Msg == 0x000F && _lineMarkers.Count > 0) // WM_PAINT
+            if (m.Msg == 0x000F && _painted != null) // WM_PAINT
                 DrawMarkedLines();
         }
 
@@ -642,6 +652,9 @@ namespace ScintillaNET
         private void DrawMarkedLines()
         {
             using (Graphics g = CreateGraphics())
+            {
+                g.Clip = _painted;
+                _painted = null;
                 foreach (var pair in _lineMarkers)
                 {
                     if (pair.Key >= LineCount)
@@ -652,6 +665,7 @@ namespace ScintillaNET
                             using (var brush = new SolidBrush(Color.FromArgb(96, MarkerTints[marker % MarkerTints.Length])))
                                 g.FillRectangle(brush, 0, at.Y, ClientSize.Width, Font.Height);
                 }
+            }
         }
 
         /// <summary>Takes marker <paramref name="marker"/> (-1: every marker) off every line.</summary>
