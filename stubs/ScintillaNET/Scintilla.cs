@@ -652,9 +652,10 @@ namespace ScintillaNET
         private void DrawMarkedLines()
         {
             using (Graphics g = CreateGraphics())
+            using (Region painted = _painted)
             {
-                g.Clip = _painted;
                 _painted = null;
+                g.Clip = painted;
                 foreach (var pair in _lineMarkers)
                 {
                     if (pair.Key >= LineCount)
