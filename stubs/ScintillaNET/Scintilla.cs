@@ -88,6 +88,7 @@ namespace ScintillaNET
                     return;
                 }
                 base.Text = value;
+                Select(0, 0); // the caret at the start, nothing selected: a first focus does not select it all
             }
         }
 
@@ -647,8 +648,17 @@ namespace ScintillaNET
                 DrawMarkedLines();
         }
 
+        /// <summary>A character's place in the box. Mono's text box adds the vertical scroll where .NET takes it off;
+        /// the first character, at Y 1 unscrolled, tells the scroll.</summary>
+        public override Point GetPositionFromCharIndex(int index)
+        {
+            Point at = base.GetPositionFromCharIndex(index);
+            return new Point(at.X, at.Y - 2 * (base.GetPositionFromCharIndex(0).Y - 1));
+        }
+
         /// <summary>No margin is drawn: a line that carries markers other than the fold markers shows with its
-        /// background tinted in the colour of each (a breakpoint and the run line together: orange).</summary>
+        /// background tinted in the colour of each (a breakpoint and the run line together: orange), left of the vertical
+        /// scroll bar's column, whose corner below the bar no paint draws again.</summary>
         private void DrawMarkedLines()
         {
             using (Graphics g = CreateGraphics())
@@ -664,7 +674,7 @@ namespace ScintillaNET
                     for (int marker = 0; marker < Marker.FolderEnd; marker++)
                         if ((pair.Value & (1u << marker)) != 0)
                             using (var brush = new SolidBrush(Color.FromArgb(96, MarkerTints[marker % MarkerTints.Length])))
-                                g.FillRectangle(brush, 0, at.Y, ClientSize.Width, Font.Height);
+                                g.FillRectangle(brush, 0, at.Y, ClientSize.Width - SystemInformation.VerticalScrollBarWidth, Font.Height);
                 }
             }
         }
