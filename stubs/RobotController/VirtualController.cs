@@ -511,17 +511,20 @@ namespace FennoRex
 
         /// <summary>
         /// A project's delete, rename or paste (op 1, 2, 3 of ProjectOpState) is done at once on its folder under
-        /// TeachProgram: removed, moved to the new name, copied under the new name. Its state reads 1 (done), or -10
-        /// (failed) when the project is missing or the new name is taken.
+        /// TeachProgram: removed, moved to the new name, copied under the new name, its project file (name.prj)
+        /// renamed with it. Its state reads 1 (done), or -10 (failed) when the project is missing or the new name is taken.
         /// </summary>
         private void ProjectOp(string key)
         {
-            string from = MapPath("TeachProgram/" + Read<string>(key)), to = MapPath("TeachProgram/" + Read<string>(key, 1));
+            string name = Read<string>(key), newName = Read<string>(key, 1);
+            string from = MapPath("TeachProgram/" + name), to = MapPath("TeachProgram/" + newName);
             int op = key == "DeleteProject" ? 1 : key == "ReNameProject" ? 2 : 3;
             bool ok = Directory.Exists(from) && (op == 1 || !Directory.Exists(to));
             if (ok && op == 1) Directory.Delete(from, true);
             if (ok && op == 2) Directory.Move(from, to);
             if (ok && op == 3) CopyTree(from, to);
+            string prj = Path.Combine(to, name + ".prj");
+            if (ok && op > 1 && File.Exists(prj)) File.Move(prj, Path.Combine(to, newName + ".prj"));
             lock (_values) { _values["ProjectOpState[" + op + "]"] = new object[] { (short)(ok ? 1 : -10) }; }
         }
 
