@@ -6,7 +6,15 @@ namespace DevExpress.XtraBars.Ribbon
 {
     public class RecentControlContainerItem : RecentItemBase
     {
-        public RecentControlItemControlContainer ControlContainer { get; set; }
+        private RecentControlItemControlContainer controlContainer;
+
+        /// <summary>The control shown; one set after the item joined its panel is shown there in place of the empty one.</summary>
+        public RecentControlItemControlContainer ControlContainer
+        {
+            get => controlContainer;
+            set { controlContainer = value; View = null; OwnerPanel?.LayoutItems(); }
+        }
+
         public int ClientHeight { get; set; } = 100;
 
         internal override Control CreateView()

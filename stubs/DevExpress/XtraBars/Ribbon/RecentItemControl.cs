@@ -11,7 +11,7 @@ namespace DevExpress.XtraBars.Ribbon
     public class RecentItemControl : Panel, ISupportInitialize
     {
         public void BeginInit() { }
-        public void EndInit() { }
+        public void EndInit() => SelectedTab = selectedTab; // its panel may have been set after it was selected
 
         private readonly Label titleLabel;
         private readonly Panel contentArea;
