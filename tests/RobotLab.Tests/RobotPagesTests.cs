@@ -320,7 +320,13 @@ namespace RobotLab.Tests
                 var calib = TestUi.Find<ZeroPointRepairCalibrationView>(page);
                 WhileModal(() => TestUi.Find<SimpleButton>(calib, "btnCalibResultCount").PerformClick(), d => d.Close());
                 Assert.False(_vc.Has("ZeroPointRepairCalib")); // refused: the points are not all taught
-                for (int i = 0; i < 8; i++) { TestUi.Find<SimpleButton>(calib, "btnCalibPoint").PerformClick(); Pump(1200); }
+                var points = (GridView)TestUi.Find<GridControl>(calib, "gridPoints").MainView;
+                for (int i = 0; i < 8; i++)
+                {
+                    TestUi.Find<SimpleButton>(calib, "btnCalibPoint").PerformClick();
+                    // The list moves on to the next point a second later, off the UI thread (a loaded machine may take longer).
+                    for (int n = 0; n < 100 && points.FocusedRowHandle != Math.Min(i + 1, 7); n++) Pump(100);
+                }
                 WhileModal(() => TestUi.Find<SimpleButton>(calib, "btnCalibResultCount").PerformClick(), d => d.Close());
                 Assert.Equal(-2000, Convert.ToDouble(((GridView)TestUi.Find<GridControl>(calib, "gridAbsZero").MainView).GetRowCellValue(1, ZeroPointRepairPresenter.AfterCalib)));
                 Assert.Equal(150, Convert.ToDouble(((GridView)TestUi.Find<GridControl>(calib, "gridToolPara").MainView).GetRowCellValue(2, ZeroPointRepairPresenter.ValueName)));
@@ -331,7 +337,7 @@ namespace RobotLab.Tests
                 Assert.True(TestUi.Find<GridControl>(calib, "gridPoints").Width > 100);
 
                 _vc.Command("EmgeStopOn");
-                for (int i = 0; i < 100 && _controller.GetEmergenceState() != 1; i++) Pump(20);
+                for (int i = 0; i < 100 && _controller.GetEmergenceState() != 1; i++) Pump(100);
                 WhileModal(() => apply.PerformClick(), d => d.DialogResult = DialogResult.OK);
                 var absZero = new M_AXIS_DBPARAM();
                 Assert.Equal(0, DataSerManage.Inst().MReadAbsZero(ref absZero));
