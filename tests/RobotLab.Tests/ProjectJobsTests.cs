@@ -306,7 +306,8 @@ namespace RobotLab.Tests
 
         /// <summary>J9: two projects made in one folder get a folder each, which a build keeps; making the second closes
         /// the first one's editor, and (J23) its alarm, I/O label and BRD label pages, as opening another closes the
-        /// second's. With no name chosen nothing is made there.</summary>
+        /// second's. With no name chosen nothing is made there. A breakpoint set in the first is saved in its file: the
+        /// second starts with none, and the first opened again reads its own (J13).</summary>
         [Fact]
         public void J9_TwoProjectsMadeInOneFolderKeepTheirNamesAndFiles()
         {
@@ -327,6 +328,8 @@ namespace RobotLab.Tests
                 Assert.Equal(Path.Combine(folder, name, name + ".prj"), project.FullName);
                 Assert.True(File.Exists(project.FullName) && File.Exists(Path.Combine(folder, name, "main.pro")));
                 Assert.True(tabs.HasName(Path.Combine(folder, name, "main.pro")));
+                Assert.Empty(ControllerManager.GetActiveController().BreakPoints.GetProgBreaks("main.pro"));
+                if (name == "alpha") Assert.True(project.SetBreakpoint("main.pro", 3));
             }
 
             // 起始页 -> 打开工程: alpha.prj renamed delta.prj in the list, the edit ended by a click on blank space; opened.
@@ -345,6 +348,7 @@ namespace RobotLab.Tests
             StartPage("btnOpenSolution");
             Assert.Equal(Path.Combine(folder, "alpha", "delta.prj"), ControllerManager.GetActiveController().GetDefaultRcProject().FullName);
             Assert.Empty(LabelPages());
+            Assert.Equal(new[] { 3 }, ControllerManager.GetActiveController().BreakPoints.GetProgBreaks("main.pro"));
         }
 
         /// <summary>The alarm and label pages open in the main window.</summary>

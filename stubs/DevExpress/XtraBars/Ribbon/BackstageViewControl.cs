@@ -14,7 +14,7 @@ namespace DevExpress.XtraBars.Ribbon
     public class BackstageViewControl : Control, ISupportInitialize
     {
         public void BeginInit() { }
-        public void EndInit() { }
+        public void EndInit() => SelectedTab = selectedTab; // its content may have been set after it was selected
 
         private readonly Panel itemColumn;
         private readonly Panel contentArea;

@@ -684,6 +684,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 GlobalPositionVars.New(GlobalPositionVars.DefaultFileName);
                 GlobalJPosVars.New();
                 LabelSettings.New();
+                Controller.BreakPoints.RefreshData();
                 UserDefineWarings.New();
                 if (!SaveData())
                 {
@@ -747,6 +748,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             Modified = false;
             if (GlobalPositionVars.DefaultFileExistCheck()) GlobalPositionVars.Read();
             if (LabelSettings.FileExistCheck()) LabelSettings.RefreshData();
+            Controller.BreakPoints.RefreshData();
             if (UserDefineWarings.FileExistCheck()) UserDefineWarings.RefreshData();
             UpgradeRcProject(true);
             RefreshProramFileNodes();
