@@ -202,12 +202,15 @@ namespace MelraLia
 
         /// <summary>
         /// The sink is unregistered before it is destroyed, so the native side cannot call into
-        /// freed memory. _followCraft is dereferenced before any null check, so this must not run
-        /// once the pointer is null.
+        /// freed memory. _followCraft is dereferenced only while it is non-null, so a second call
+        /// does nothing harmful.
         /// </summary>
         private void ReleaseUnmanaged()
         {
-            _followCraft->PromptMsgEvent.Unregister(_events);
+            if (_followCraft != null)
+            {
+                _followCraft->PromptMsgEvent.Unregister(_events);
+            }
             if (_events != null)
             {
                 // The argument 1 asks the deleting destructor to free the sink's memory as well;
@@ -376,8 +379,11 @@ namespace MelraLia
         /// </summary>
         private void ReleaseUnmanaged()
         {
-            _safeParaSettingMgr->SafeIOStatusChangedEvent.Unregister(_events);
-            _safeParaSettingMgr->SafeResetStatusChangedEvent.Unregister(_events);
+            if (_safeParaSettingMgr != null)
+            {
+                _safeParaSettingMgr->SafeIOStatusChangedEvent.Unregister(_events);
+                _safeParaSettingMgr->SafeResetStatusChangedEvent.Unregister(_events);
+            }
             if (_safeParaSettingMgr != null)
             {
                 _safeParaSettingMgr = null;
@@ -522,20 +528,23 @@ namespace MelraLia
         /// <summary>
         /// All ten native events are unregistered from the one sink before it is deleted. Any event
         /// registered elsewhere must be added to this list, or the native side will call back into
-        /// freed memory. _controller must still be non-null at this point.
+        /// freed memory. _controller is dereferenced only while it is non-null.
         /// </summary>
         private void ReleaseUnmanaged()
         {
-            _controller->InitDataRefreshedEvent.Unregister(_events);
-            _controller->RunStatusChangedEvent.Unregister(_events);
-            _controller->WarningIdChangedEvent.Unregister(_events);
-            _controller->ErrorIdChangedEvent.Unregister(_events);
-            _controller->ModuleCommStateChangedEvent.Unregister(_events);
-            _controller->ToolWobjMatchStatusChangedEvent.Unregister(_events);
-            _controller->MechUnitStatusChangedEvent.Unregister(_events);
-            _controller->RealDataUpdatedEvent.Unregister(_events);
-            _controller->SafeDoorStateChangedEvent.Unregister(_events);
-            _controller->SystemDegradeProgressRefreshedEvent.Unregister(_events);
+            if (_controller != null)
+            {
+                _controller->InitDataRefreshedEvent.Unregister(_events);
+                _controller->RunStatusChangedEvent.Unregister(_events);
+                _controller->WarningIdChangedEvent.Unregister(_events);
+                _controller->ErrorIdChangedEvent.Unregister(_events);
+                _controller->ModuleCommStateChangedEvent.Unregister(_events);
+                _controller->ToolWobjMatchStatusChangedEvent.Unregister(_events);
+                _controller->MechUnitStatusChangedEvent.Unregister(_events);
+                _controller->RealDataUpdatedEvent.Unregister(_events);
+                _controller->SafeDoorStateChangedEvent.Unregister(_events);
+                _controller->SystemDegradeProgressRefreshedEvent.Unregister(_events);
+            }
             if (_controller != null)
             {
                 _controller = null;
