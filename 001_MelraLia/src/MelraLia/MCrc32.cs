@@ -54,7 +54,15 @@ public class MCrc32 : IDisposable
     {
         // The file name is marshalled to an ANSI string, so characters outside the current code
         // page may not reach the native side intact.
-        return (*(Crc32*)_crc32).M_FromFile(MCrc32.sysStr_pChar(fileFullName), (int)offset, crc);
+        sbyte* name = MCrc32.sysStr_pChar(fileFullName);
+        try
+        {
+            return (*(Crc32*)_crc32).M_FromFile(name, (int)offset, crc);
+        }
+        finally
+        {
+            Marshal.FreeHGlobal((IntPtr)name);
+        }
     }
 
     private static unsafe sbyte* sysStr_pChar(string s)
