@@ -67,9 +67,10 @@ namespace MelraLia
 			/// back into.
 			/// </summary>
 			unsafe private void dispose_DynamicBrake_mDynamicBrakeId(){
+	 		if(null!=_dynamicBrake){
 			NativeMethods.UnsetBoolListener((byte*)_dynamicBrake + 4, _events);
-	 		if(null!=_dynamicBrake)
 		 		_dynamicBrake = (FennoRex.IDynamicBrake * )(0);
+	 		}
 
 		 		// Clearing the pointer ensures the block is released only once.
 		 		if(null!=_events){
