@@ -70,9 +70,10 @@ namespace MelraLia
 			/// lands on freed memory.
 			/// </summary>
 			unsafe private void dispose_Emergency_mEmergencyId(){
-			NativeMethods.UnsetBoolListener((byte*)_emergency + 4, _events);
-	 		if(null!=_emergency)
+	 		if(null!=_emergency){
+			    NativeMethods.UnsetBoolListener((byte*)_emergency + 4, _events);
 		 		_emergency = (FennoRex.IEmergency * )(0);
+	 		}
 
 		 		// Clearing the pointer makes the release run at most once.
 		 		if(null!=_events){
