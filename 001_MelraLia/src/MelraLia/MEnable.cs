@@ -69,9 +69,10 @@ namespace MelraLia
 			/// otherwise the native side could call freed memory.
 			/// </summary>
 			unsafe private void dispose_Enable_mEnableId(){
-			NativeMethods.UnsetBoolListener((byte*)_enable + 4, _events);
-	 		if(null!=_enable)
+	 		if(null!=_enable){
+			    NativeMethods.UnsetBoolListener((byte*)_enable + 4, _events);
 		 		_enable = (FennoRex.IEnable * )(0);
+	 		}
 
 		 		// Nulling after release keeps repeated Dispose calls from freeing twice.
 		 		if(null!=_events){
