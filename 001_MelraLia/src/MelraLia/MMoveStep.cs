@@ -66,9 +66,10 @@ namespace MelraLia
 			/// The offset-4 grade listener is removed before the events block is released.
 			/// </summary>
 			unsafe private void dispose_MoveStep_mMoveStepId(){
+	 		if(null!=_moveStep){
 			NativeMethods.UnsetMoveStepGradeListener((byte*)_moveStep + 4, _events);
-	 		if(null!=_moveStep)
 		 		_moveStep = (FennoRex.IMoveStep * )(0);
+	 		}
 
 		 		// Nulling after release makes extra Dispose calls do nothing to the block.
 		 		if(null!=_events){
