@@ -79,8 +79,10 @@ namespace MelraLia
 			/// before the events block is released.
 			/// </summary>
 			unsafe private void dispose_Position_mPositionId(){
+			if(null!=_position){
 			NativeMethods.UnsetPosFormatListener((byte*)_position + 4, _events);
 			NativeMethods.UnsetBoolListener((byte*)_position + 20, _events);
+			}
 	 		if(null!=_position)
 		 		_position = (FennoRex.IPosition * )(0);
 
