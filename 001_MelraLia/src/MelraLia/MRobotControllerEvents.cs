@@ -87,33 +87,36 @@ namespace MelraLia
 
         /// <summary>
         /// Detaches every native callback from _events before _events is released. A callback that
-        /// fired after release would reach freed memory. Calling this a second time dereferences
-        /// _robotControllerEvents after it has been set to null.
+        /// fired after release would reach freed memory. Calling this a second time skips the
+        /// detach step, because _robotControllerEvents has already been set to null.
         /// </summary>
         private unsafe void DisposeNative()
         {
             // Each Module1 call receives the address of one native signal field together with
             // _events. Warm-up and zero sensor use different helpers, ewx and drk, because their
             // signals carry different argument types, M_WarmUpMachineInfo and bool.
-            Module1.cvi(&this._robotControllerEvents->OnIdentifyStatusChange, this._events);
-            Module1.ewx(&this._robotControllerEvents->OnWarmUpMachineInfoChange, this._events);
-            Module1.cvi(&this._robotControllerEvents->OnIndStatusChange, this._events);
-            Module1.cvi(&this._robotControllerEvents->OnDowelCheckStateChanged, this._events);
-            Module1.cvi(&this._robotControllerEvents->OnSignalMSTStateChanged, this._events);
-            Module1.cvi(&this._robotControllerEvents->OnSignalSlaveStateChanged, this._events);
-            Module1.cvi(&this._robotControllerEvents->OnSignalMonitorDeviceStateChanged, this._events);
-            Module1.cvi(&this._robotControllerEvents->OnSignalMonitorMasterDataChanged, this._events);
-            Module1.cvi(&this._robotControllerEvents->OnSignalMonitorSlaveDataChanged, this._events);
-            Module1.cvi(&this._robotControllerEvents->OnSignalInterfereZonesStateChange, this._events);
-            Module1.drk(&this._robotControllerEvents->OnSignalZeroSensorStateChanged, this._events);
-            Module1.cvi(&this._robotControllerEvents->OnSignalECATSlaveManageStateChange, this._events);
-            Module1.cvi(&this._robotControllerEvents->OnSignalEIPSlaveManageStateChange, this._events);
-            Module1.cvi(&this._robotControllerEvents->OnSignalEIPSlaveConnsStateChange, this._events);
-            Module1.cvi(&this._robotControllerEvents->OnMSignalMechUnitAuthorityStateChanged, this._events);
-            Module1.cvi(&this._robotControllerEvents->OnMSignalMechUnitConfigStateChanged, this._events);
-            Module1.cvi(&this._robotControllerEvents->OnAuthrityChanged, this._events);
-            Module1.cvi(&this._robotControllerEvents->OnSignalArmOffsetModeChange, this._events);
-            Module1.cvi(&this._robotControllerEvents->OnSignalReducerDataReadyStateChanged, this._events);
+            if (this._robotControllerEvents != null)
+            {
+                Module1.cvi(&this._robotControllerEvents->OnIdentifyStatusChange, this._events);
+                Module1.ewx(&this._robotControllerEvents->OnWarmUpMachineInfoChange, this._events);
+                Module1.cvi(&this._robotControllerEvents->OnIndStatusChange, this._events);
+                Module1.cvi(&this._robotControllerEvents->OnDowelCheckStateChanged, this._events);
+                Module1.cvi(&this._robotControllerEvents->OnSignalMSTStateChanged, this._events);
+                Module1.cvi(&this._robotControllerEvents->OnSignalSlaveStateChanged, this._events);
+                Module1.cvi(&this._robotControllerEvents->OnSignalMonitorDeviceStateChanged, this._events);
+                Module1.cvi(&this._robotControllerEvents->OnSignalMonitorMasterDataChanged, this._events);
+                Module1.cvi(&this._robotControllerEvents->OnSignalMonitorSlaveDataChanged, this._events);
+                Module1.cvi(&this._robotControllerEvents->OnSignalInterfereZonesStateChange, this._events);
+                Module1.drk(&this._robotControllerEvents->OnSignalZeroSensorStateChanged, this._events);
+                Module1.cvi(&this._robotControllerEvents->OnSignalECATSlaveManageStateChange, this._events);
+                Module1.cvi(&this._robotControllerEvents->OnSignalEIPSlaveManageStateChange, this._events);
+                Module1.cvi(&this._robotControllerEvents->OnSignalEIPSlaveConnsStateChange, this._events);
+                Module1.cvi(&this._robotControllerEvents->OnMSignalMechUnitAuthorityStateChanged, this._events);
+                Module1.cvi(&this._robotControllerEvents->OnMSignalMechUnitConfigStateChanged, this._events);
+                Module1.cvi(&this._robotControllerEvents->OnAuthrityChanged, this._events);
+                Module1.cvi(&this._robotControllerEvents->OnSignalArmOffsetModeChange, this._events);
+                Module1.cvi(&this._robotControllerEvents->OnSignalReducerDataReadyStateChanged, this._events);
+            }
             // The pointer is only forgotten here, not freed, because this class does not own the
             // native events object.
             if (this._robotControllerEvents != null)
