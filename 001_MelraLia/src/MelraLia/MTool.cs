@@ -139,11 +139,14 @@ namespace MelraLia
         /// </summary>
         unsafe private void dispose_Tool_mToolId()
         {
-			NativeMethods.UnsetUInt16Listener((byte*)_tool + 4, _events);
-			NativeMethods.UnsetUInt16Listener((byte*)_tool + 20, _events);
-			NativeMethods.UnsetIdentifyStatusListener((byte*)_tool + 36, _events);
-			NativeMethods.UnsetCalibErrorListener((byte*)_tool + 52, _events);
-			NativeMethods.UnsetDataListener((byte*)_tool + 68, _events);
+			if ((null != _tool))
+			{
+			    NativeMethods.UnsetUInt16Listener((byte*)_tool + 4, _events);
+			    NativeMethods.UnsetUInt16Listener((byte*)_tool + 20, _events);
+			    NativeMethods.UnsetIdentifyStatusListener((byte*)_tool + 36, _events);
+			    NativeMethods.UnsetCalibErrorListener((byte*)_tool + 52, _events);
+			    NativeMethods.UnsetDataListener((byte*)_tool + 68, _events);
+			}
 			// Nulling the pointers makes a second Dispose skip the release, so the events block is
 			// not freed twice.
 			if ((null != _tool))
