@@ -77,10 +77,11 @@ namespace MelraLia
 		/// before the events block is freed, so no callback reaches released memory.
 		/// </summary>
 		unsafe private void dispose_Wobj_mWobjId(){
-		NativeMethods.UnsetUInt16Listener((byte*)_wobj + 4, _events);
-		NativeMethods.UnsetUInt16Listener((byte*)_wobj + 20, _events);
-		if(null!=_wobj)
+		if(null!=_wobj){
+			NativeMethods.UnsetUInt16Listener((byte*)_wobj + 4, _events);
+			NativeMethods.UnsetUInt16Listener((byte*)_wobj + 20, _events);
 			_wobj = (FennoRex.IWobj * )(0);
+		}
 
 		// Clearing the pointer keeps a repeated Dispose from releasing the events block again.
 		if(null!=_events){
