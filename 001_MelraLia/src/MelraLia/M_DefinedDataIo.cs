@@ -277,7 +277,8 @@ namespace MelraLia
             }
             for (int i = 0; i < 26; i++)
             {
-                if (IRIoArr[i] != other.IRIoArr[i])
+                if (!ReferenceEquals(IRIoArr[i], other.IRIoArr[i]) &&
+                    (IRIoArr[i] == null || other.IRIoArr[i] == null || !IRIoArr[i].op_Equality(ref other.IRIoArr[i])))
                 {
                     return false;
                 }
@@ -416,8 +417,8 @@ namespace MelraLia
         public M_MODBUS_PARA_CONFIG op_Assign(M_MODBUS_PARA_CONFIG other)
         {
             this.ModbusAddrType = other.ModbusAddrType;
-            this.ModbusTcpPara = other.ModbusTcpPara;
-            this.ModbusRtuPara = other.ModbusRtuPara;
+            this.ModbusTcpPara = new M_MODBUS_TCP_PARA().op_Assign(other.ModbusTcpPara);
+            this.ModbusRtuPara = new M_MODBUS_RTU_PARA().op_Assign(other.ModbusRtuPara);
             return this;
         }
         #region 数据定义
@@ -457,8 +458,8 @@ namespace MelraLia
         public M_MODBUS_CONNECT_STS op_Assign(M_MODBUS_CONNECT_STS other)
         {
             this.ModbusAddrType = other.ModbusAddrType;
-            this.stModbusTcpPara = other.stModbusTcpPara;
-            this.stModbusRtuPara = other.stModbusRtuPara;
+            this.stModbusTcpPara = new M_MODBUS_TCP_PARA().op_Assign(other.stModbusTcpPara);
+            this.stModbusRtuPara = new M_MODBUS_RTU_PARA().op_Assign(other.stModbusRtuPara);
             for (int i = 0; i < 16; i++)
             {
                 this.ModbusTcpConnectFlag[i] = other.ModbusTcpConnectFlag[i];
