@@ -595,9 +595,9 @@ namespace MelraLia
             this.i16CoordNum = other.i16CoordNum;
             this.i16EncoderNum = other.i16EncoderNum;
             this.i16SensType = other.i16SensType;
-            // Assigns the reference, so both objects then share the same M_Pose instance; later
-            // edits to one are seen by the other.
-            this.stPosOffset = other.stPosOffset;
+            // Copies the pose values, so each object keeps its own M_Pose instance.
+            for (int i = 0; i < 6; ++i)
+                this.stPosOffset.Data[i] = other.stPosOffset.Data[i];
         }
         public void SetParaGrp1(M_CNVOR_PARA other)
         {
@@ -625,7 +625,8 @@ namespace MelraLia
             this.i16SnsObjType = other.i16SnsObjType;
             // Group 4 also copies dObjRpetRmvLen, which group 3 copies too, so either group
             // updates it.
-            this.stSnsTrigPos = other.stSnsTrigPos;
+            for (int i = 0; i < 6; ++i)
+                this.stSnsTrigPos.Data[i] = other.stSnsTrigPos.Data[i];
             this.dObjRpetRmvLen = other.dObjRpetRmvLen;
         }
         public void SetParaGrp5(M_CNVOR_PARA other)
@@ -658,10 +659,7 @@ namespace MelraLia
                     IsChanged |= (this.i16CoordNum != other.i16CoordNum) ? true : false;
                     IsChanged |= (this.i16EncoderNum != other.i16EncoderNum) ? true : false;
                     IsChanged |= (this.i16SensType != other.i16SensType) ? true : false;
-                    // Uses M_Pose's != operator; unless that type overloads it, this compares
-                    // references, so after a group-0 copy it reads as unchanged even if the pose
-                    // values later differ.
-                    IsChanged |= (this.stPosOffset != other.stPosOffset) ? true : false;
+                    IsChanged |= (!this.stPosOffset.Compare(other.stPosOffset)) ? true : false;
                     break;
                 case (short)CNVOR_PARA_GRP.CNVOR_PARA_GRP_1:
                     IsChanged |= (this.dRatio != other.dRatio) ? true : false;
@@ -683,7 +681,7 @@ namespace MelraLia
                     IsChanged |= (this.i16SnsTrigDiNum != other.i16SnsTrigDiNum) ? true : false;
                     IsChanged |= (this.i16SnsSignalType != other.i16SnsSignalType) ? true : false;
                     IsChanged |= (this.i16SnsObjType != other.i16SnsObjType) ? true : false;
-                    IsChanged |= (this.stSnsTrigPos != other.stSnsTrigPos) ? true : false;
+                    IsChanged |= (!this.stSnsTrigPos.Compare(other.stSnsTrigPos)) ? true : false;
                     IsChanged |= (this.dObjRpetRmvLen != other.dObjRpetRmvLen) ? true : false;
                     break;
                 case (short)CNVOR_PARA_GRP.CNVOR_PARA_GRP_5:
@@ -718,9 +716,9 @@ namespace MelraLia
             *(short*)((nint)umPara + 6) = i16CoordNum;
             *(short*)((nint)umPara + 8) = i16EncoderNum;
             *(short*)((nint)umPara + 10) = i16SensType;
-            // Pose offset occupies 12..60; dRatio then starts at 64 for 8-byte alignment.
+            // Pose offset occupies 16..64 for 8-byte alignment; dRatio then starts at 64.
             for (uint i = 0; i < 6; ++i)
-                *(double*)((nint)umPara + 12 + i * 8) = stPosOffset.Data[i];
+                *(double*)((nint)umPara + 16 + i * 8) = stPosOffset.Data[i];
             *(double*)((nint)umPara + 64) = dRatio;
             // Sixteen catch heights take 72..200, so dUpEdge lands at 200.
             for (uint i = 0; i < 16; ++i)
