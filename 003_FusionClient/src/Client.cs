@@ -67,6 +67,10 @@ namespace FusionClient
             catch (Exception e)
             {
                 Console.WriteLine(e.Message);
+                if (_handler != null)
+                {
+                    _handler.OnError();
+                }
             }
         }
         public void GetWorkDirectory()
@@ -81,6 +85,10 @@ namespace FusionClient
             catch (Exception e)
             {
                 Console.WriteLine(e.Message);
+                if (_handler != null)
+                {
+                    _handler.OnError();
+                }
             }
         }
 
@@ -134,11 +142,23 @@ namespace FusionClient
                 {
                     ((ICommunicationObject)_service).Close();
                 }
+                if (_channelFactory != null)
+                {
+                    _channelFactory.Close();
+                }
             }
             catch (Exception e)
             {
                 // A failed Close leaves the service null, so later requests do nothing; a
                 // successful Close keeps the reference.
+                if (_service != null)
+                {
+                    ((ICommunicationObject)_service).Abort();
+                }
+                if (_channelFactory != null)
+                {
+                    _channelFactory.Abort();
+                }
                 _service = null;
                 Console.WriteLine(e.Message);
             }
