@@ -28,8 +28,9 @@ namespace FusionServer
         public void GetDeviceInfo()
         {
             IFusionServiceCallback callback = OperationContext.Current.GetCallbackChannel<IFusionServiceCallback>();
-            // Each call adds the handler again, so a channel used for several calls raises OnClose
-            // once per call.
+            // The handler is removed before it is added, so a channel used for several calls raises
+            // OnClose only once.
+            OperationContext.Current.Channel.Closed -= OnClose;
             OperationContext.Current.Channel.Closed += OnClose;
             if (_handler != null)
             {
