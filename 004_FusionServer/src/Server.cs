@@ -61,9 +61,10 @@ namespace FusionServer
                 // When opening fails the host is cleared, so a later Stop does nothing.
                 Console.WriteLine(ex.Message);
                 _serviceHost = null;
+                return false;
             }
 
-            // Returns true even when opening failed.
+            // Returns true only when the host opened.
             return true;
         }
 
