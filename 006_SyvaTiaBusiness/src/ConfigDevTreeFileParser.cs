@@ -63,7 +63,7 @@ namespace SyvaTia.Business
             // The first child of CPU/device_type is taken as the controller; with no entries,
             // empty names give empty description and identity fields.
             string[] sCpuNames = GetSpecialDeviceTypes(Model.HwDevType.HDV_CPU);
-            string sName = (sCpuNames.Length == 0) ? string.Empty : sCpuNames[0];
+            string sName = (sCpuNames == null || sCpuNames.Length == 0) ? string.Empty : sCpuNames[0];
             Model.DeviceIdentification devID = GetDeviceIdentification(sName);
 
             Model.CANopenDeviceInfo info = new Model.CANopenDeviceInfo()
@@ -367,6 +367,11 @@ namespace SyvaTia.Business
                     cnt = cnt + 1;
                 }
 
+                if (cnt < deviceIdentificationList.Length)
+                {
+                    Array.Resize(ref deviceIdentificationList, cnt);
+                }
+
                 return deviceIdentificationList;
             }
             catch (Exception)
@@ -608,7 +613,12 @@ namespace SyvaTia.Business
         {
             bool bTypeDetect = false;
             bool bIdDetect = false;
-            XmlNodeList indexNodeList = _deviceTreeDescriptioinXml.SelectSingleNode("//CPU/device_type").ChildNodes;
+            XmlNode cpuTypeNode = _deviceTreeDescriptioinXml.SelectSingleNode("//CPU/device_type");
+            if (cpuTypeNode == null)
+            {
+                return null;
+            }
+            XmlNodeList indexNodeList = cpuTypeNode.ChildNodes;
 
             foreach (XmlNode n in indexNodeList)
             {
