@@ -51,6 +51,7 @@ namespace SyvaTia.Business
             cpu._bSelected = this._bSelected;
             cpu._graphic = this._graphic.ObjectClone();
             cpu.DevModel = this.DevModel;
+            cpu._sXmlFilePath = this._sXmlFilePath;
 
             List<IBus> busList = new List<IBus>();
             foreach (IBus bus in this._busList)
