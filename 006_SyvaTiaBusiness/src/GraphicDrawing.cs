@@ -124,6 +124,7 @@ namespace SyvaTia.Business
             g.ScaleTransform((float)rate, (float)rate);
             if (_scalePos == null)
             {
+                g.ResetTransform();
                 return;
             }
 
