@@ -112,7 +112,7 @@ namespace SyvaTia.Business
         /// </summary>
         public void ClearAllBusStationNo()
         {           
-            for (int i = 0; i < this._deviceObjStationNoDic.Count; i++)
+            foreach (int i in this._deviceObjStationNoDic.Keys)
             {
                 List<int> lst=null;
                 this._deviceObjStationNoDic.TryGetValue(i, out lst);
@@ -127,7 +127,7 @@ namespace SyvaTia.Business
         /// </summary>
         public void ClearAllDevObjectId()
         {
-            for (int i = 0; i < this._deviceObjIdDic.Count; i++)
+            foreach (int i in this._deviceObjIdDic.Keys)
             {
                 List<int> lst = null;
                 this._deviceObjIdDic.TryGetValue(i, out lst);
