@@ -48,9 +48,9 @@ namespace SyvaTia.Business
             }
             catch (Exception ex)
             {
-                // The placeholder is replaced before translation, so the translation lookup gets
-                // the text with the file name already in it.
-                LogHelper.LogError(DTOTools.GTR("解析EDS文件：{0}失败!".Replace("{0}", _sFileName)) + Environment.NewLine + ex.Message);
+                // The placeholder is replaced after translation, so the translation lookup gets
+                // the text with the placeholder still in it.
+                LogHelper.LogError(DTOTools.GTR("解析EDS文件：{0}失败!").Replace("{0}", _sFileName) + Environment.NewLine + ex.Message);
                 return false;
             }
         }
@@ -323,7 +323,7 @@ namespace SyvaTia.Business
         //记录解析Ini文件出现错误的信息
         private void showParseIniFileErrorInfo(int nLineNum)
         {
-            LogHelper.LogError(DTOTools.GTR("解析EDS文件：{0}失败,第{1}行有误!".Replace("{0}", _sFileName).Replace("{1}", nLineNum + "")));
+            LogHelper.LogError(DTOTools.GTR("解析EDS文件：{0}失败,第{1}行有误!").Replace("{0}", _sFileName).Replace("{1}", nLineNum + ""));
         }
 
         /// <summary>
