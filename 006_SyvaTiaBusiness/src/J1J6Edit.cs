@@ -117,7 +117,7 @@ namespace SyvaTia.Business
                     }
                 }
             }
-
+            brush.Dispose();
         }
 
         void InoEnabled(object sender, EventArgs e)
