@@ -64,7 +64,7 @@ namespace SyvaTia.Business
             // or from layout is replaced.
             if (Size != PosLabelMsg.FixSizeTwoRowsSixCol) Size = PosLabelMsg.FixSizeTwoRowsSixCol;
             Graphics g = e.Graphics;
-            Brush textBrush = new SolidBrush(Color.Black);
+            Brush textBrush = Brushes.Black;
             StringBuilder strbuilder = new StringBuilder();
             StringBuilder strbuilderTemp = new StringBuilder();
             List<Point> rowLocation_1 = PosLabelMsg.GetPointRowLocation_1;
