@@ -66,7 +66,7 @@ namespace SyvaTia.Business
             // Sets the size back to 480 by 16 on every paint, replacing any size given by layout.
             if (Size != PosLabelMsg.FixSizeOneRowsSixCol) Size = PosLabelMsg.FixSizeOneRowsSixCol;
             Graphics g = e.Graphics;
-            Brush textBrush = new SolidBrush(Color.Black);
+            Brush textBrush = Brushes.Black;
             StringBuilder strbuilder = new StringBuilder();
             List<Point> rowLocation_1 = PosLabelMsg.GetPointRowLocation_1;
             for (int i = 0; i < 6; i++)
