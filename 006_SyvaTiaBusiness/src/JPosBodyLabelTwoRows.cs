@@ -65,7 +65,7 @@ namespace SyvaTia.Business
             // Sets the size back to 240 by 42 on every paint, replacing any size given by layout.
             if (Size != PosLabelMsg.FixSizeTwoRowsThreeCol) Size = PosLabelMsg.FixSizeTwoRowsThreeCol;
             Graphics g = e.Graphics;
-            Brush textBrush = new SolidBrush(Color.Black);
+            Brush textBrush = Brushes.Black;
             StringBuilder strbuilder = new StringBuilder();
             List<Point> rowLocation_1 = PosLabelMsg.GetPointRowLocation_1;
             List<Point> rowLocation_2 = PosLabelMsg.GetPointRowLocation_2;
