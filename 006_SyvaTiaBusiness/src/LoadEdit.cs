@@ -135,10 +135,11 @@ namespace SyvaTia.Business
                 grfs.DrawString(PosEditMsg.LoadName[i + 6], Font, brush, labelL[i + 6]);
                 grfs.DrawString(PosEditMsg.IXYZUnit, Font, brush, unitL[i + 6]);
             }
+            brush.Dispose();
         }
 
         /// <summary>
-        /// Recolours every box to match the control's own enabled state.
+        /// Recolours every box to match the control's own enabled state and the joint count.
         /// </summary>
         void InoEnabled(object sender, EventArgs e)
         {
@@ -156,6 +157,7 @@ namespace SyvaTia.Business
                     t.BackColor = PosEditMsg.ColorDisEnable;
                 }
             }
+            EnableBaseOnRobotJointNum = robotJointNum;
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -207,7 +209,7 @@ namespace SyvaTia.Business
                 {
                     // Reads the masked text, so every value has three decimals, e.g. 12.34567
                     // typed shows and reads as 12.346.
-                    data[i] = Convert.ToDouble(textList[i].Text);
+                    double.TryParse(textList[i].Text, out data[i]);
                 }
                 return data;
             }
@@ -239,10 +241,15 @@ namespace SyvaTia.Business
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         void ValueValid(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            // Box text is parsed as-is; the numeric mask keeps it convertible.
+            // Box text is parsed as-is; a box whose text does not parse keeps focus.
             if (sender == null) return;
             TextEdit t = sender as TextEdit;
-            double val = Convert.ToDouble(t.Text);
+            double val;
+            if (!double.TryParse(t.Text, out val))
+            {
+                e.Cancel = true;
+                return;
+            }
             // Finds which box raised the event so its own limits and warning text apply.
             for (int i = 0; i < 9; i++)
             {
