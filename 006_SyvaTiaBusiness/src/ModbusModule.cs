@@ -61,6 +61,7 @@ namespace SyvaTia.Business
 
             imported._graphic = this._graphic.ObjectClone();
             imported.DevModel = this.DevModel;
+            imported._nStationNo = this._nStationNo;
 
             List<IBus> clonedBusList = new List<IBus>();
             foreach (IBus bus in this._busList)
