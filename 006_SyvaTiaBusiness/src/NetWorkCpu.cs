@@ -89,8 +89,8 @@ namespace SyvaTia.Business {
 
         public override void Draw(Graphics g) {
             if (_bSelected) {
-                SolidBrush solidBkColor = new SolidBrush(NetWorkDevBase.DEV_SEL_COLOR);
-                g.FillRectangle(solidBkColor, DrawingDeVRect.X, DrawingDeVRect.Y, DrawingDeVRect.Width, DrawingDeVRect.Heiht);
+                using (SolidBrush solidBkColor = new SolidBrush(NetWorkDevBase.DEV_SEL_COLOR))
+                    g.FillRectangle(solidBkColor, DrawingDeVRect.X, DrawingDeVRect.Y, DrawingDeVRect.Width, DrawingDeVRect.Heiht);
             }
             foreach (NetWorkDevBase dev in _devList) {
                 dev.Draw(g);
@@ -508,6 +508,7 @@ namespace SyvaTia.Business {
         /// 将绘图空间的删除点转换到标准空间的删除点
         /// </summary>
         private void ConvertToNormalDeletePoint() {
+            _deletePos.Clear();
             foreach (int port in _drawingDeletePos.Keys) {
                 _deletePos.Remove(port);
                 List<ConfigPoint> posList = new List<ConfigPoint>();
