@@ -352,7 +352,9 @@ namespace SyvaTia.Business
         /// <returns></returns>
         public INetworkDevice GetLastDev()
         {
-            // An empty list gives index -1 and the indexer throws.
+            // An empty list gives null, as GetTheFirstDev does.
+            if (_netConfigDevList.Count == 0)
+            { return null; }
             _nFindIndex = _netConfigDevList.Count - 1;
             return _netConfigDevList[_nFindIndex];
         }
