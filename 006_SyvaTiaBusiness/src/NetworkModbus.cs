@@ -70,7 +70,7 @@ namespace SyvaTia.Business
             {
                 _drawingDevRect = new ConfigRect(dev.DeVRect.X - 2, dev.DeVRect.Y - _ci.NetworkPortSize.Height - _ci.PortConnectorLen,
                                                     _ci.NetworkDevSize.Width + 4, _ci.PortConnectorLen + _ci.NetworkPortSize.Height + _ci.NetworkDevSize.Height);
-                _devRect = _devRect.ObjectClone();
+                _devRect = _drawingDevRect.ObjectClone();
             }
         }
 
@@ -149,8 +149,8 @@ namespace SyvaTia.Business
             {
                 // The selection fill is painted first so the children and base graphic are drawn
                 // over it.
-                SolidBrush sBrush = new SolidBrush(DEV_SEL_COLOR);
-                g.FillRectangle(sBrush, DrawingDeVRect.X, DrawingDeVRect.Y, DrawingDeVRect.Width, DrawingDeVRect.Heiht);
+                using (SolidBrush sBrush = new SolidBrush(DEV_SEL_COLOR))
+                { g.FillRectangle(sBrush, DrawingDeVRect.X, DrawingDeVRect.Y, DrawingDeVRect.Width, DrawingDeVRect.Heiht); }
                 GetDevInfoBlock().TextBackGroundDrawing = true;
             }
             else
