@@ -36,8 +36,8 @@ namespace SyvaTia.Business
 
         private IHardwareDevice CreateHardwareConifgDevice()
         {
-            // The current topology and port are saved but never restored, so after this call the
-            // hardware project stays on Modbus and this port.
+            // The current topology and port are saved, switched to Modbus and this port while the
+            // device is created, and then restored.
             DevBusType curtopology = _hwProj.CurrentBusTopologyDisp;
             int nCurport = _hwProj.CurrentPortNo;
             _hwProj.CurrentBusTopologyDisp = DevBusType.DBT_MODBUS;
@@ -52,6 +52,8 @@ namespace SyvaTia.Business
             ConfigRect rect = ConvertToModuleRect(_hwProj.GetSlotRect(nHwSlotNo, 0, DevBusType.DBT_MODBUS, _nPortNo));
             IHardwareDevice HdDev = _hwProj.CreateDevObj(HwDevType.HDV_MODBUS_MODULE, _sProductName, nHwSlotNo, 0, rect, _sDescription, _sPicName, _di, _hwProj.GetCpuModule(), null, null, null);
             HdDev.PortNo = _nPortNo;
+            _hwProj.CurrentBusTopologyDisp = curtopology;
+            _hwProj.CurrentPortNo = nCurport;
             return HdDev;
         }
 
