@@ -109,19 +109,18 @@ namespace SyvaTia.Business
                     continue;
                 }
                
-                AddtoStationNoList(item.AttachPortIndex, item.StationNo);
-                AddObjectIdToList(item.AttachPortIndex, item.DeviceObjectId);
-
                 ConfigPoint newBegin = nwCpu.GetCommModuleStartPoint(item.AttachPortIndex);
                 // Moves by an offset so the device's top sits one port height plus connector
                 // length below the CPU start point.
                 ConfigPoint tempBegin = new ConfigPoint(newBegin.X - item.DrawingDeVRect.X, 
                     newBegin.Y - item.DrawingDeVRect.Y  - _ci.PortConnectorLen - _ci.NetworkPortSize.Height);
                 item.PositionMove(tempBegin);
-                // Devices whose bus type matches no CPU port are repositioned and registered but
-                // never re-added.
+                // Devices whose bus type matches no CPU port are repositioned but never
+                // registered or re-added.
                 if (IsUsefulNetworkDeivce(item))
                 {
+                    AddtoStationNoList(item.AttachPortIndex, item.StationNo);
+                    AddObjectIdToList(item.AttachPortIndex, item.DeviceObjectId);
                     _netConfigProj.AddDev(item);
                 }
                 
@@ -160,9 +159,8 @@ namespace SyvaTia.Business
             int nIndex = cpuModule.GetUnusedMinPortIndex(nPortNo, portType);
             ConfigRect rect = nwBlockDev.DrawingDeVRect;
             ConfigPoint portPos = new ConfigPoint();
-            // The extra rect.Width / 2 shifts these ports right of where BuildDev places them,
-            // using the same step formula.
-            portPos.X = rect.X + rect.Width/2 + (rect.Width / (cpuModule.PortUseInfoArray.Length - 2+1)) * (nIndex + 1);
+            // These ports are placed where BuildDev places them, using the same step formula.
+            portPos.X = rect.X + (rect.Width / (cpuModule.PortUseInfoArray.Length - 2+1)) * (nIndex + 1);
             portPos.Y = rect.Y + rect.Heiht;
 
             pindexcBuilder.BuildPortDevOnly(portPos,nIndex,busType,Face.Down, nwCpu );
