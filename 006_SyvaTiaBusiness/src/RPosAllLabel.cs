@@ -67,7 +67,7 @@ namespace SyvaTia.Business
             List<Point> rowLocation_2 = PosLabelMsg.GetPointRowLocation_2;
 
             Graphics g = e.Graphics;
-            Brush textBrush = new SolidBrush(Color.Black);
+            Brush textBrush = Brushes.Black;
             StringBuilder stringBuilder = new StringBuilder();
             StringBuilder stringBuilderTemp = new StringBuilder();
             for (int i = 0; i < 6; i++)
