@@ -69,7 +69,7 @@ namespace SyvaTia.Business
             List<Point> rowLocation_1 = PosLabelMsg.GetPointRowLocation_1;
 
             Graphics g = e.Graphics;
-            Brush textBrush = new SolidBrush(Color.Black);
+            Brush textBrush = Brushes.Black;
             StringBuilder stringBuilder = new StringBuilder();
 
             for (int i = 0; i < 6; i++)
