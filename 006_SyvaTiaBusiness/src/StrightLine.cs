@@ -58,8 +58,8 @@ namespace SyvaTia.Business
 
         public override IGraphicDrawing ObjectClone()
         {
-            // The clone is given this line's rectangle and endpoint objects.
-            StrightLine sl = new StrightLine(_pos, _vType, _borderClr, _lineWidth, _lineType, _startPt, _endPt);
+            // The clone is given this line's rectangle and copies of its endpoint objects.
+            StrightLine sl = new StrightLine(_pos, _vType, _borderClr, _lineWidth, _lineType, _startPt.ObjectClone(), _endPt.ObjectClone());
             return sl;
         }
 
