@@ -88,7 +88,7 @@ namespace SyvaTia.Business
 
             string newStr = this._sText.Clone() as string;
             int nIndex = newStr.LastIndexOf("\n");
-            if (nIndex == -1)
+            if (nIndex <= 0)
             {
                 return this._sText;
             }
@@ -122,13 +122,13 @@ namespace SyvaTia.Business
                 }
 
                 // Two characters are dropped per pass until the text fits.
-                tmpString = tmpString.Substring(0, tmpString.Length - 2);
+                tmpString = tmpString.Substring(0, Math.Max(0, tmpString.Length - 2));
                 bSubLengthPress = true;
             }
 
             if (bSubLengthPress)
             {
-                tmpString = tmpString.Substring(0, tmpString.Length - 4) + "...";
+                tmpString = tmpString.Substring(0, Math.Max(0, tmpString.Length - 4)) + "...";
             }
 
 
