@@ -145,8 +145,9 @@ namespace SyvaTia.Business
         static public void ExpandAllGroups(GridControl gridControl)
         {
             // Walks every view of the control; only grouped ones are expanded.
-            foreach (GridView gridView in gridControl.ViewCollection)
+            foreach (BaseView baseView in gridControl.ViewCollection)
             {
+                GridView gridView = baseView as GridView;
                 if (gridView == null)
                     continue;
                 if (gridView.GroupCount > 0)
