@@ -397,12 +397,16 @@ namespace DralaRa.Business.Repository.Project
                 robotPoint.E5 = decimal.Parse(arr5[4].Trim());
                 robotPoint.E6 = decimal.Parse(arr5[5].Trim());
 
-                // The fourth group is taken as the name whatever its key says. Name and Notes are
-                // matched by position, not by key.
+                // The fourth group is taken as the name, unless its key is Notes, in which case it
+                // is the description of a point written without a name.
                 if (arr2.Length >= 4)
                 {
                     var arr6 = Text.ExtractWithSign(arr2[3], "=");
-                    if (arr6 != null && arr6.Length == 2)
+                    if (arr6 != null && arr6.Length == 2 && arr6[0].Trim().Equals("Notes", StringComparison.OrdinalIgnoreCase))
+                    {
+                        robotPoint.Description = arr6[1].Trim().Replace("\"", string.Empty).Replace("'", string.Empty);
+                    }
+                    else if (arr6 != null && arr6.Length == 2)
                     {
                         robotPoint.Tag = arr6[1].Trim();
                         robotPoint.Tag = robotPoint.Tag.Replace("\"", string.Empty);
@@ -608,7 +612,7 @@ namespace DralaRa.Business.Repository.Project
                         + jointPoint.E6.ToString("0.000000") + ";");
 
                     // Name is unquoted and Notes is quoted, the same as for robot points. The
-                    // reader matches them by position, not by key.
+                    // reader matches them by position, and recognises a Notes key in the name's place.
                     if (!string.IsNullOrEmpty(jointPoint.Tag))
                     {
                         pointText.Append("Name = " + jointPoint.Tag.Trim() + ";");
@@ -687,11 +691,16 @@ namespace DralaRa.Business.Repository.Project
                 jointPoint.E5 = decimal.Parse(arr4[4].Trim());
                 jointPoint.E6 = decimal.Parse(arr4[5].Trim());
 
-                // The third group becomes the tag whatever its key is.
+                // The third group becomes the tag, unless its key is Notes, in which case it is the
+                // description of a point written without a name.
                 if (arr2.Length >= 3)
                 {
                     var arr5 = Text.ExtractWithSign(arr2[2], "=");
-                    if (arr5 != null && arr5.Length == 2)
+                    if (arr5 != null && arr5.Length == 2 && arr5[0].Trim().Equals("Notes", StringComparison.OrdinalIgnoreCase))
+                    {
+                        jointPoint.Description = arr5[1].Trim().Replace("\"", string.Empty).Replace("'", string.Empty);
+                    }
+                    else if (arr5 != null && arr5.Length == 2)
                     {
                         jointPoint.Tag = arr5[1].Trim();
                         jointPoint.Tag = jointPoint.Tag.Replace("\"", string.Empty);
