@@ -165,7 +165,7 @@ namespace DralaRa.Business
                     int begin = charPosWithBeforeLine;
                     int end = charPosWithBeforeLine + lines[j].Length;
                     // Only lines that overlap the window are searched.
-                    if (begin < endPos && end >= beginPos)
+                    if (begin < endPos && end > beginPos)
                     {
                         // The window is converted to line-relative bounds. The negative begin on
                         // the first line and the over-long end on the last are clamped by
