@@ -282,7 +282,7 @@ namespace DralaRa.CANopen
                 setTPDOEnableStatus(view);
             }
 
-            if (e.Column.FieldName != PDOSelectName)
+            if (e.Column.FieldName != PDOSelectName || !isClickedPDORow(view, pdoType == PdoType.RPDO ? receivePdo : transPdo))
             {
                 return;
             }
