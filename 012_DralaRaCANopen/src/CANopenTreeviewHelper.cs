@@ -63,9 +63,8 @@ namespace DralaRa.CANopen
                 }
             }
 
-            // A single port needs no per-port node. With more ports, every port adds the full
-            // device list again under the same shared vendor nodes, so devices repeat once per
-            // port.
+            // A single port needs no per-port node. With more ports, every port gets its own
+            // vendor nodes holding the full device list for that port.
             if (nInter == 1)
                 addCANopenNode(branezaNode, thirdPartyNode, 0, fileParser);
             else
@@ -78,7 +77,16 @@ namespace DralaRa.CANopen
                     portNode.ImageIndex = 0;
                     portNode.SelectedImageIndex = 0;
                     canMaster.Nodes.Add(portNode);
-                    addCANopenNode(branezaNode, thirdPartyNode, i, fileParser);
+                    if (i == 0)
+                    {
+                        canMaster.Nodes.Remove(branezaNode);
+                        canMaster.Nodes.Remove(thirdPartyNode);
+                    }
+                    TreeNode portBranezaNode = (TreeNode)branezaNode.Clone();
+                    TreeNode portThirdPartyNode = (TreeNode)thirdPartyNode.Clone();
+                    portNode.Nodes.Add(portBranezaNode);
+                    portNode.Nodes.Add(portThirdPartyNode);
+                    addCANopenNode(portBranezaNode, portThirdPartyNode, i, fileParser);
                 }
             }
         }
@@ -121,15 +129,14 @@ namespace DralaRa.CANopen
 
             if (!bBranezaDevice)
             {
-                // The grouping node is found by product name, because its Name is the product name
-                // even though its Text is the vendor name. This means a new grouping node is made
-                // for each distinct product, not for each vendor.
-                var parentMatchResults = parentnNode.Nodes.Find(canOpenDevInfo.ProductName, true);
+                // The grouping node is found by vendor name, because both its Name and its Text are
+                // the vendor name. This means one grouping node is made for each vendor.
+                var parentMatchResults = parentnNode.Nodes.Find(canOpenDevInfo.VendorName, true);
                 if (parentMatchResults == null || parentMatchResults.Length == 0)
                 {
                     paraNode = new TreeNode();
                     paraNode.Text = canOpenDevInfo.VendorName;
-                    paraNode.Name = canOpenDevInfo.ProductName;
+                    paraNode.Name = canOpenDevInfo.VendorName;
                     paraNode.ImageIndex = 1;
                     paraNode.SelectedImageIndex = 1;
                     parentnNode.Nodes.Add(paraNode);
