@@ -103,6 +103,7 @@ namespace DralaRa.CANopen
             hwCanmodule._bSelected = _bSelected;
             hwCanmodule._graphic = _graphic.ObjectClone();
             hwCanmodule.DevModel = DevModel;
+            hwCanmodule._sEdsFilePath = _sEdsFilePath;
             List<IBus> busForClone = new List<IBus>();
             foreach (IBus bus in _busList)
             {
