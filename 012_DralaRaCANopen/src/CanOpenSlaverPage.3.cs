@@ -624,13 +624,20 @@ namespace DralaRa.CANopen
             {
                 return;
             }
-            if (comDataBase.SelectedIndex == 0)
+            try
             {
-                textData.Text = Convert.ToInt32(textData.Text).ToString("x2");
+                if (comDataBase.SelectedIndex == 0)
+                {
+                    textData.Text = Convert.ToInt32(textData.Text).ToString("x2");
+                }
+                else
+                {
+                    textData.Text = (Convert.ToInt32(textData.Text, 16)).ToString();
+                }
             }
-            else
+            catch (Exception ex)
             {
-                textData.Text = (Convert.ToInt32(textData.Text, 16)).ToString();
+                LogHelper.LogMessage(ex.ToString());
             }
         }
         #endregion 调试相关区域
