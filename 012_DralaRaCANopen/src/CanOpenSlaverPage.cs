@@ -299,10 +299,10 @@ namespace DralaRa.CANopen
             var value = spinEditNodeID.Value;
             if (value < 1 || value > 62)
             {
-                // Out-of-range values are pushed back to the nearest limit the code knows:
-                // anything below zero becomes 0 and anything else becomes 62. Setting Value raises
-                // this handler again before the warning is shown.
-                this.spinEditNodeID.Value = Convert.ToDecimal(value < 0 ? 0 : 62);
+                // Out-of-range values are pushed back to the nearest limit: anything below 1
+                // becomes 1 and anything above 62 becomes 62. Setting Value raises this handler
+                // again before the warning is shown.
+                this.spinEditNodeID.Value = Convert.ToDecimal(value < 1 ? 1 : 62);
 
                 MessageBoxHelper.ShowDialogOK(UITools.GTR("请输入一个在1到62之间的整数！"), MessageBoxIcon.Warning);
                 return;
@@ -351,14 +351,10 @@ namespace DralaRa.CANopen
                 // owner can find and rename its entry.
                 this._updateNodeId?.Invoke(this._curNodeId, this._newNodeId, oldName, newName, HwDevType.HDV_CANOPEN_MODULE);
                 FieldBusLogger.PrintTranslatedMessage("从站节点修改成功！");
-                // The global lists are updated on a worker thread. _curNodeId changes only after
-                // that work ends, so until then the tabs still look up data under the old node
-                // number.
-                _ = Task.Run(() =>
-                 {
-                     UpdateGlobalData(_curNodeId, _newNodeId);
-                     this._curNodeId = this._newNodeId;
-                 });
+                // The global lists are updated on the UI thread, and _curNodeId changes right
+                // after that work ends, so the tabs then look up data under the new node number.
+                UpdateGlobalData(_curNodeId, _newNodeId);
+                this._curNodeId = this._newNodeId;
 
             }
             catch (System.Exception ex)
@@ -382,8 +378,8 @@ namespace DralaRa.CANopen
         public CANopenDeviceInfo GetDeviceInfo()
         {
             var devName = _canopenDevice.DeviceName;
-            // NodeID comes from _curNodeId, which changes only after the background update has
-            // finished, not straight after Confirm.
+            // NodeID comes from _curNodeId, which changes once the global update on Confirm has
+            // finished.
             return new CANopenDeviceInfo
             {
                 NodeID = _curNodeId,
