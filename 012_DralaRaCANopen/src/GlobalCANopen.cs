@@ -95,9 +95,10 @@ namespace DralaRa.CANopen
         public static void UpdateSlavesCANopenNodeIDs(int curNodeId, int newNodeId)
         {
             SlavesCANopenNodeIDs.RemoveAll(p => p == curNodeId);
-            // Unlike AddSlavesCANopenNodeID this neither sorts nor checks for duplicates, so a
-            // later gap search may see an unsorted list.
-            SlavesCANopenNodeIDs.Add(newNodeId);
+            // Like AddSlavesCANopenNodeID this skips duplicates and keeps the list sorted for the
+            // later gap search.
+            if (!SlavesCANopenNodeIDs.Contains(newNodeId)) SlavesCANopenNodeIDs.Add(newNodeId);
+            SlavesCANopenNodeIDs.Sort();
         }
 
         //从站SDO
@@ -506,7 +507,13 @@ namespace DralaRa.CANopen
                 // format written when it was added.
                 string data = delMap.index + delMap.subIndex.Substring(2) + CommonProc.GetDataLength(delMap.dataSize);
                 if (sdos!=null)
+                {
+                    var delSdo = sdos.FirstOrDefault(p => p.index == mapIndex && p.data == data);
                     sdos.RemoveAll(p => p.index == mapIndex && p.data == data);
+                    if (delSdo != null)
+                        foreach (var s in sdos.Where(p => p.index == mapIndex && p.subIndex > delSdo.subIndex))
+                            s.subIndex--;
+                }
             }
         }
 
