@@ -739,9 +739,12 @@ namespace DralaRa.CANopen
 
             mandatorySDOs.RemoveAll(p => p.Index == "1016" && p.SubIndex == "00");
 
-            // This requires a 1017 entry in temp. FirstOrDefault returns null otherwise, and
-            // setting DefaultValue on it throws.
-            mandatorySDOs.Where(d => d.Index == "1017").FirstOrDefault().DefaultValue = 300.ToString();
+            // 1017 is optional, so its value is set only when a 1017 entry exists.
+            var oHeartbeat = mandatorySDOs.Where(d => d.Index == "1017").FirstOrDefault();
+            if (oHeartbeat != null)
+            {
+                oHeartbeat.DefaultValue = 300.ToString();
+            }
             return mandatorySDOs;
         }
 
@@ -1014,11 +1017,11 @@ namespace DralaRa.CANopen
                         alldata.AddRange(pds);
 
                         // j runs from 0 to the count inclusive, so it covers sub00 plus every
-                        // entry. A subindex missing from models adds a null to the list.
+                        // entry. A subindex missing from models is skipped.
                         for (int j = 0; j <= model.MappingParas.Count; j++)
                         {
                             var pdoMapping = models.Where(e => e.Index == recvMappIndex && e.SubIndex == j.ToString("00")).FirstOrDefault();
-                            alldata.Add(pdoMapping);
+                            if (pdoMapping != null) alldata.Add(pdoMapping);
                         }
                     }
                 }
@@ -1040,7 +1043,7 @@ namespace DralaRa.CANopen
                         for (int j = 0; j <= model.MappingParas.Count; j++)
                         {
                             var pdoMapping = models.Where(e => e.Index == tableIndex && e.SubIndex == j.ToString("00")).FirstOrDefault();
-                            alldata.Add(pdoMapping);
+                            if (pdoMapping != null) alldata.Add(pdoMapping);
                         }
                     }
                 }
@@ -1078,7 +1081,7 @@ namespace DralaRa.CANopen
                         for (int j = 0; j <= pdolen; j++)
                         {
                             var pdoMapping = models.Where(e => e.Index == recvMappIndex && e.SubIndex == j.ToString("00")).FirstOrDefault();
-                            alldata.Add(pdoMapping);
+                            if (pdoMapping != null) alldata.Add(pdoMapping);
                         }
                     }
                 }
@@ -1101,7 +1104,7 @@ namespace DralaRa.CANopen
                         for (int j = 0; j <= pdolen; j++)
                         {
                             var pdoMapping = models.Where(e => e.Index == tableIndex && e.SubIndex == j.ToString("00")).FirstOrDefault();
-                            alldata.Add(pdoMapping);
+                            if (pdoMapping != null) alldata.Add(pdoMapping);
                         }
                     }
                 }
@@ -1942,15 +1945,18 @@ namespace DralaRa.CANopen
             eDSDataDictionary.AccessType = item.AccessType;
             if (!string.IsNullOrEmpty(item.DefaultValue))
             {
-                // A negative decimal is shown in hex from the digits after '-'. Example: "-10"
-                // gives "0xA".
+                // A negative decimal is shown in hex as its two's complement in the object's bit
+                // length. Example: "-10" of a 16-bit object gives "0xFFF6".
                 if (!item.DefaultValue.StartsWith("-"))
                 {
                     eDSDataDictionary.DefaultValue = item.DefaultValue.IsHexNumber() ? item.DefaultValue : "0x" + Convert.ToUInt64(item.DefaultValue).ToString("X");
                 }
                 else
                 {
-                    eDSDataDictionary.DefaultValue = "0x" + Convert.ToInt64(item.DefaultValue.Substring(1)).ToString("X");
+                    int bits;
+                    int.TryParse(item.DataLength, out bits);
+                    long value = Convert.ToInt64(item.DefaultValue);
+                    eDSDataDictionary.DefaultValue = "0x" + (bits > 0 && bits < 64 ? value & ((1L << bits) - 1) : value).ToString("X");
                 }
             }
             eDSDataDictionary.DataType = item.DataType;
