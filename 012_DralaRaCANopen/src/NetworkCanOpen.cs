@@ -107,8 +107,8 @@ namespace DralaRa.CANopen
                 // port height 10 and connector length 5 gives a rectangle starting at (98, 35).
                 _drawingDevRect = new ConfigRect(dev.DeVRect.X - 2, dev.DeVRect.Y - _ci.NetworkPortSize.Height - _ci.PortConnectorLen,
                         _ci.NetworkDevSize.Width + 4, _ci.PortConnectorLen + _ci.NetworkPortSize.Height + _ci.NetworkDevSize.Height);
-                // _devRect is cloned from itself, not from the new drawing rectangle.
-                _devRect = _devRect.ObjectClone();
+                // _devRect is cloned from the new drawing rectangle.
+                _devRect = _drawingDevRect.ObjectClone();
             }
         }
 
@@ -185,6 +185,7 @@ namespace DralaRa.CANopen
                 // The selection background is filled before the members are drawn, so it lies
                 // underneath them.
                 g.FillRectangle(selectedBackGround, DrawingDeVRect.X, DrawingDeVRect.Y, DrawingDeVRect.Width, DrawingDeVRect.Heiht);
+                selectedBackGround.Dispose();
                 // 显示背景是否绘制
                 devInfo.TextBackGroundDrawing = true;
             }
