@@ -33,6 +33,12 @@ namespace DralaRa.DeviceNet
         private string _originalOutAddr;
         private string _originalOutSize;
 
+        /// <summary>
+        /// True while initSlaver resets and loads the mapping editors; change handlers skip
+        /// validation then.
+        /// </summary>
+        private bool _isLoading = false;
+
         private SlaveDeviceCustomInfo _slaveDevice = null;
         /// <summary>
         /// On a null slaveDevice this logs and returns early, so the name, editors and device
@@ -142,6 +148,7 @@ namespace DralaRa.DeviceNet
             List<string> OutdataType = new List<string>() { "OutB" };
             UIHelper.InitComboBox(comboBoxOut, OutdataType, false);
 
+            _isLoading = true;
             initAddress(spinEditInStartAddr);
             initAddress(spinEditOutStartAddr);
 
@@ -167,6 +174,7 @@ namespace DralaRa.DeviceNet
             _originalInSize = spinEditInSize.Text;
             _originalOutAddr = spinEditOutStartAddr.Text;
             _originalOutSize = spinEditOutSize.Text;
+            _isLoading = false;
         }
 
         private void initAddress(SpinEdit spinEdit)
@@ -273,11 +281,8 @@ namespace DralaRa.DeviceNet
                 FieldBusLogger.PrintTranslatedMessage("从站节点修改成功！");
                 // Global tables are re-keyed from the old ID to the new one. _curNodeId is
                 // advanced only after both updates, so later edits are filed under the new node.
-                Task.Run(() =>
-                {
-                    UpdateGlobalData(_curNodeId, _newNodeId);
-                    _curNodeId = _newNodeId;
-                });
+                UpdateGlobalData(_curNodeId, _newNodeId);
+                _curNodeId = _newNodeId;
             }
             catch (Exception ex)
             {
@@ -380,6 +385,7 @@ namespace DralaRa.DeviceNet
 
         private void spinEditIn_EditValueChanged(object sender, EventArgs e)
         {
+            if (_isLoading) return;
             var nowValue = spinEditInStartAddr.Text;
             // Returning when the text equals the baseline also stops the rollback assignment below
             // from validating a second time.
@@ -392,6 +398,7 @@ namespace DralaRa.DeviceNet
 
         private void spinEditInSize_EditValueChanged(object sender, EventArgs e)
         {
+            if (_isLoading) return;
             var nowValue = spinEditInSize.Text;
             if (nowValue == _originalInSize) return;
             if (!isInDataValid())
@@ -434,6 +441,7 @@ namespace DralaRa.DeviceNet
 
         private void spinEditOut_EditValueChanged(object sender, EventArgs e)
         {
+            if (_isLoading) return;
             var nowValue = spinEditOutStartAddr.Text;
             if (nowValue == _originalOutAddr) return;
             if (!isOutDataValid())
@@ -444,6 +452,7 @@ namespace DralaRa.DeviceNet
 
         private void spinEditOutSize_EditValueChanged(object sender, EventArgs e)
         {
+            if (_isLoading) return;
             var nowValue = spinEditOutSize.Text;
             if (nowValue == _originalOutSize) return;
             if (!isOutDataValid())
