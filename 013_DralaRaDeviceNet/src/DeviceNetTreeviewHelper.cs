@@ -129,15 +129,14 @@ namespace DralaRa.DeviceNet
             TreeNode lastNode = null;
             if (!bBranezaDevice)
             {
-                // The vendor node is looked up by product name, because that is the key it is
-                // created with. Devices whose product names differ each get their own vendor node,
-                // even when the vendor is the same.
-                TreeNode[] vendorNodeArr = parentnNode.Nodes.Find(deviceNetDevInfo.ProductName, true);
+                // The vendor node is looked up by vendor name among the branch's direct children,
+                // because that is the key it is created with, so products of one vendor share it.
+                TreeNode[] vendorNodeArr = parentnNode.Nodes.Find(deviceNetDevInfo.VendorName, false);
                 if (vendorNodeArr == null || vendorNodeArr.Length == 0)
                 {// 不存在
                     vendorNode = new TreeNode();
                     vendorNode.Text = deviceNetDevInfo.VendorName;// 节点名称
-                    vendorNode.Name = deviceNetDevInfo.ProductName;
+                    vendorNode.Name = deviceNetDevInfo.VendorName;
                     vendorNode.ImageIndex = 1;
                     vendorNode.SelectedImageIndex = 1;
                     parentnNode.Nodes.Add(vendorNode);
@@ -234,8 +233,7 @@ namespace DralaRa.DeviceNet
 
         /// <summary>
         /// Searches the whole subtree and returns the first node whose Text also equals the name.
-        /// Find matches only on Name, so third-party vendor nodes, whose Name is a product name,
-        /// are filtered out unless their text matches too.
+        /// Find matches only on Name, so nodes are filtered out unless their text matches too.
         /// </summary>
         private static TreeNode GetTreeNodeByName(TreeNodeCollection treeNode, string treeNodeName)
         {
