@@ -143,7 +143,20 @@ namespace DralaRa.DeviceNet
             {
                 string tmpLineStr = sLineArr[i];
                 // clear notes of line
-                int idxCharNote = tmpLineStr.IndexOf(';');
+                int idxCharNote = -1;
+                bool bInQuote = false;
+                for (int k = 0; k < tmpLineStr.Length; k++)
+                {
+                    if (tmpLineStr[k] == '"')
+                    {
+                        bInQuote = !bInQuote;
+                    }
+                    else if (tmpLineStr[k] == ';' && !bInQuote)
+                    {
+                        idxCharNote = k;
+                        break;
+                    }
+                }
                 if (idxCharNote >= 0)
                 {
                     tmpLineStr = tmpLineStr.Substring(0, idxCharNote);
