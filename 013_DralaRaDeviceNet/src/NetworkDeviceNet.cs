@@ -154,8 +154,10 @@ namespace DralaRa.DeviceNet
             if (_bSelected)
             {
                 // The selection fill is drawn before the children so that they paint over it.
-                SolidBrush FonSolidBrush = new SolidBrush(NetWorkDevBase.DEV_SEL_COLOR);
-                g.FillRectangle(FonSolidBrush, this.DrawingDeVRect.X, this.DrawingDeVRect.Y, this.DrawingDeVRect.Width, this.DrawingDeVRect.Heiht);
+                using (SolidBrush FonSolidBrush = new SolidBrush(NetWorkDevBase.DEV_SEL_COLOR))
+                {
+                    g.FillRectangle(FonSolidBrush, this.DrawingDeVRect.X, this.DrawingDeVRect.Y, this.DrawingDeVRect.Width, this.DrawingDeVRect.Heiht);
+                }
                 dev.TextBackGroundDrawing = true;
             }
             else
