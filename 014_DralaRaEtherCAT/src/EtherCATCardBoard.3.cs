@@ -436,7 +436,7 @@ namespace DralaRa.EtherCAT
             {
                 // The base menu only shows on the value column, because only those cells are
                 // converted.
-                if (e.HitInfo.Column.FieldName != GlobalEtherCAT.ValueName) return;
+                if (e.HitInfo.Column == null || e.HitInfo.Column.FieldName != GlobalEtherCAT.ValueName) return;
                 GridViewMenu menu = e.Menu;
                 if (menu != null)
                 {
