@@ -130,7 +130,7 @@ namespace DralaRa.EtherCAT
             // The ID is shown as vendor and product code in hex. For example, vendor 0x100000 with
             // product 0x10 gives "16#100000_10".
             labelID.Text = "16#" + Convert.ToInt32(_curSlave.VendorId).ToString("X") + "_" + _curSlave.productCode.ToString("X");
-            labelVersion.Text = "Revision=16#" + _curSlave.revisionNo.ToString();
+            labelVersion.Text = "Revision=16#" + Convert.ToInt64(_curSlave.revisionNo).ToString("X");
             labelPlate.Text = _slaveDevice.DeviceName;
             labelInstruction.Text = "EtherCAT Slave imported from Slave XML:" + _slaveDevice.DeviceName + ".xml Device:" + _slaveDevice.DeviceName;
         }
@@ -304,15 +304,15 @@ namespace DralaRa.EtherCAT
                 }
                 // Header rows use IN and OUT while entry rows use input and output.
                 // gridView_CustomDrawCell relies on that to make headers bold.
-                dtPDO.Rows.Add(new object[] { pdo.type == GlobalEtherCAT.TXPDO ? INPUT : OUTPUT, pdo.name, pdo.index.value.Replace("0x", "16#"), pdo.BitLength, (pdo.Fixed ? "F" : "") + (pdo.mandatory ? "M" : ""), pdo.sm });
+                dtPDO.Rows.Add(new object[] { pdo.type == GlobalEtherCAT.TXPDO ? INPUT : OUTPUT, pdo.name, pdo.index.value.Replace("0x", "16#").Replace("#x", "16#"), pdo.BitLength, (pdo.Fixed ? "F" : "") + (pdo.mandatory ? "M" : ""), pdo.sm });
                 foreach (var entry in pdo.entries)
                 {
                     if (entry == null)
                     {
                         return;
                     }
-                    // Entry indexes use the "#x" prefix, while PDO indexes use "0x". Each is
-                    // rewritten to the 16# display form.
+                    // Entry indexes use the "#x" prefix, as do PDO indexes. Each is rewritten
+                    // to the 16# display form.
                     dtPDO.Rows.Add(new object[] { pdo.type == GlobalEtherCAT.TXPDO ? "input" : "output", entry.name, entry.index.value.Replace("#x", "16#") + ":" + entry.subindex.ToString(), entry.bitlen, string.Empty, string.Empty });
                 }
             }
@@ -343,6 +343,7 @@ namespace DralaRa.EtherCAT
                         // it parses as hex and can be matched against the mapping by index and
                         // subindex.
                         EcatEntryInfo entry = entryList.FirstOrDefault(item => item.u16Index == Convert.ToUInt16(info.index.value.Replace("#x", "0x"), 16) && item.u8SubIndex == (Byte)info.subindex);
+                        if (entry == null) continue;
                         type = pdo.type == GlobalEtherCAT.TXPDO ? "InB" : "OutB";
                         // i16MemAddr is a bit address, and dividing by 8 gives the byte. Entries
                         // wider than one byte show a range. For example, address 16 with 16 bits
@@ -508,7 +509,7 @@ namespace DralaRa.EtherCAT
             if (e.MenuType == DevExpress.XtraGrid.Views.Grid.GridMenuType.Row)
             {
                 // The base menu is offered only on the value column.
-                if (e.HitInfo.Column.FieldName != GlobalEtherCAT.ValueName) return;
+                if (e.HitInfo.Column == null || e.HitInfo.Column.FieldName != GlobalEtherCAT.ValueName) return;
                 DevExpress.XtraGrid.Menu.GridViewMenu menu = e.Menu;
                 if (menu != null)
                 {
