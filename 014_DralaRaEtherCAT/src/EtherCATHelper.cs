@@ -377,8 +377,8 @@ namespace DralaRa.EtherCAT
                         }
                         // After this, the first per-slot init command in the new list sits at
                         // virSlotId.Count + 1. Entry 0 comes first, then Count - 1 slot commands,
-                        // then the total-count command. If there is only one slot, the value stays
-                        // 0.
+                        // then the total-count command. It is set again once that command is
+                        // added.
                         initcmdIndex = slaveInfo.virSlotId.Count + 1;
                     }
 
@@ -388,6 +388,7 @@ namespace DralaRa.EtherCAT
                     // data becomes "03".
                     baseInitcmdTotal.Data = Convert.ToString((slaveInfo.virSlotId.Count - 1), 16).ToUpper().PadLeft(2, '0');
                     newInitcmdList.Add(baseInitcmdTotal);
+                    initcmdIndex = newInitcmdList.Count;
 
                     //调整到DO的Initcmd
                     for (int i = 18; i < cSlave.Mailbox.Coe.Initcmds.List.Length; i++)
@@ -401,8 +402,7 @@ namespace DralaRa.EtherCAT
                     for (int j = 0; j < loopCount; j++)
                     {
                         // The offset assumes the tail commands start right after the slot and
-                        // total commands. With no slots (initcmdIndex 0), this overwrites entries
-                        // from the start of the new list.
+                        // total commands, which holds with or without plugged slots.
                         var initcmdTemp = newInitcmdList[j + initcmdIndex];
                         initcmdTemp.Data = slaveInfo.coe.initcmds[18 + j].data;
                     }
@@ -769,9 +769,8 @@ namespace DralaRa.EtherCAT
                 {
                     FieldBusLogger.PrintTranslatedError("EtherCAT：组态配置文件下载失败");
                 }
-                // A failed send still returns true. Only an exception or a controller that is too
-                // old return false.
-                return true;
+                // A failed send, an exception or a controller that is too old return false.
+                return false;
             }
             catch (Exception ex)
             {
