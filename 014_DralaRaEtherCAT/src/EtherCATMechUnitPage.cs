@@ -148,7 +148,7 @@ namespace DralaRa.EtherCAT
                 // Each PDO adds one header row with an uppercase direction, then one row per entry
                 // with a lowercase direction. The cell painter depends on this difference in case,
                 // so the two label styles must stay distinct.
-                dtPDO.Rows.Add((pdo.type == GlobalEtherCAT.TXPDO?INPUT:OUTPUT), pdo.name, pdo.index.value.Replace("0x", @"16#"), pdo.BitLength, (pdo.Fixed ? "F" : "") + (pdo.mandatory ? "M" : ""), pdo.sm);
+                dtPDO.Rows.Add((pdo.type == GlobalEtherCAT.TXPDO?INPUT:OUTPUT), pdo.name, pdo.index.value.Replace("0x", @"16#").Replace("#x", @"16#"), pdo.BitLength, (pdo.Fixed ? "F" : "") + (pdo.mandatory ? "M" : ""), pdo.sm);
                 foreach (Entry entry in pdo.entries)
                 {
                     // A null entry likewise ends the whole refresh rather than skipping the entry.
