@@ -172,10 +172,10 @@ namespace DralaRa.EtherCAT
 
                     ParaList.Add(entryInfo);
                     int motorStartAdress = entryInfo.i16MemAddr / GlobalData.BYTE_LENTH;
-                    // isUpdate is set if any matched entry's current byte address differs from the
+                    // isUpdate is set if the first matched entry's current byte address differs from the
                     // chosen start. Entries with no match in pdosInfo are ignored for this test
                     // and for the overlap test.
-                    if (startAddr != motorStartAdress)
+                    if (ParaList.Count == 1 && startAddr != motorStartAdress)
                     {
                         isUpdate = true;
                     }
