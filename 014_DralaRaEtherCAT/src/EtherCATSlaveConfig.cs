@@ -67,9 +67,8 @@ namespace DralaRa.EtherCAT
             else
                 pdos= new List<Pdo>();
             List<Initcmd> initcmds;
-            // Mailbox and Coe are dereferenced without a check. Only a missing Initcmds falls back
-            // to an empty command list.
-            if (slave.Mailbox.Coe.Initcmds != null)
+            // A missing Mailbox, Coe or Initcmds falls back to an empty command list.
+            if (slave.Mailbox != null && slave.Mailbox.Coe != null && slave.Mailbox.Coe.Initcmds != null)
                 initcmds = GetCoEInfo(slave.Mailbox.Coe.Initcmds.List);
             else
                 initcmds = new List<Initcmd>();
@@ -133,14 +132,13 @@ namespace DralaRa.EtherCAT
                 {
                     // A light read fills only identity fields, leaving slots, PDOs and CoE
                     // commands unset, and never touches the cache. Revisionno goes through
-                    // Convert.ToInt32 here, so values beyond the int range throw on this path
-                    // only.
+                    // Convert.ToInt64 here, as on the full path.
                     EtherCATSlaveInfo xmlInfo = new EtherCATSlaveInfo
                     {
                         isSlaveDev = isSlave,
                         name = slave.Info.Name.InnerText,
                         productCode = Convert.ToInt64(slave.Info.Productcode),
-                        revisionNo = Convert.ToInt32(slave.Info.Revisionno),
+                        revisionNo = Convert.ToInt64(slave.Info.Revisionno),
                         VendorId = slave.Info.Vendorid
                     };
                     return xmlInfo;
