@@ -90,6 +90,10 @@ namespace DralaRa.EtherCAT
             // is created.
             EcatSlaveMap curMap = GlobalEtherCAT.EtherCATMappingInfo.Find(c => c.u16SlaveIndex - servoNum + 1 == stationNo);
             EtherCATSlaveInfo curSlave = GlobalEtherCAT.EtherCATSlavesCache.Find(c => c.nodeID == stationNo);
+            if (curMap == null || curSlave == null)
+            {
+                return false;
+            }
             int tempIndex;
             string tempValue;
             
@@ -446,7 +450,7 @@ namespace DralaRa.EtherCAT
             int rowIndex = view.FocusedRowHandle;
             // Both "16#" and "#x" prefixes are normalised to "0x", and Convert.ToInt32 with base
             // 16 accepts that prefix.
-            string title = view.GetFocusedRowCellValue(GlobalEtherCAT.IndexSubIndex).ToString().Replace("16#", "0x").Replace("#x", "0x");
+            string title = Convert.ToString(view.GetFocusedRowCellValue(GlobalEtherCAT.IndexSubIndex)).Replace("16#", "0x").Replace("#x", "0x");
             if (string.IsNullOrEmpty(title))
                 return null;
             object pdoObj = null;
@@ -583,6 +587,10 @@ namespace DralaRa.EtherCAT
 
             foreach (PropertyInfo property in properties)
             {
+                if (property.GetIndexParameters().Length > 0)
+                {
+                    continue;
+                }
                 object value = property.GetValue(obj);
                 if (value != null)
                 {
@@ -629,7 +637,10 @@ namespace DralaRa.EtherCAT
             if (!currentController.ConfirmUserAuthority((MelraLia.M_EUSER_MODE)3, true))
             {
                 errorTxt = DTOTools.GTR("用户权不符，操作无效");
-                FieldBusLogger.PrintTranslatedMessage(errorTxt);
+                if (bPrintMessage)
+                {
+                    FieldBusLogger.PrintTranslatedMessage(errorTxt);
+                }
                 return -1;
             }
 
@@ -652,7 +663,10 @@ namespace DralaRa.EtherCAT
                 XtraMessageBox.Show(UITools.GTR("从站使能管理功能开启成功，请重启控制柜及所有从站模块"), UITools.GTR("提示"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return 0;
             }
-            FieldBusLogger.PrintTranslatedMessage(errorTxt);
+            if (bPrintMessage && !string.IsNullOrEmpty(errorTxt))
+            {
+                FieldBusLogger.PrintTranslatedMessage(errorTxt);
+            }
 
             return ret;
         }
@@ -708,7 +722,10 @@ namespace DralaRa.EtherCAT
             {
                 errorTxt = DTOTools.GTR("设置从站状态失败") + "，" + DTOTools.GTR("返回值") + "：" + ret.ToString();
             }
-            FieldBusLogger.PrintTranslatedMessage(errorTxt);
+            if (!string.IsNullOrEmpty(errorTxt))
+            {
+                FieldBusLogger.PrintTranslatedMessage(errorTxt);
+            }
 
             return ret;
         }
