@@ -162,7 +162,7 @@ namespace DralaRa.EtherCAT
                 }
                 string type = item.type == GlobalEtherCAT.TXPDO ? INPUT : OUTPUT;
                 // The flag column combines "F" for fixed and "M" for mandatory and may be empty.
-                dtPDO.Rows.Add(type, item.name, item.index.value.Replace("0x", "16#"), item.BitLength, (item.Fixed ? "F" : "") + (item.mandatory ? "M" : ""), item.sm);
+                dtPDO.Rows.Add(type, item.name, item.index.value.Replace("0x", "16#").Replace("#x", "16#"), item.BitLength, (item.Fixed ? "F" : "") + (item.mandatory ? "M" : ""), item.sm);
                 foreach (Entry entry in item.entries)
                 {
                     if (entry == null)
@@ -217,6 +217,7 @@ namespace DralaRa.EtherCAT
                         // The entry index is parsed as hex after "#x" is replaced with "0x", then
                         // matched on index and subindex against the slave mapping.
                         EcatEntryInfo pstSlaveEntryInfo = pstSlaveAxisMapping.FirstOrDefault(mapping => mapping.u16Index == Convert.ToUInt16(info.index.value.Replace("#x", "0x"), 16) && mapping.u8SubIndex == (byte)info.subindex);
+                        if (pstSlaveEntryInfo == null) continue;
                         pType = item.type == GlobalEtherCAT.TXPDO ? $"InB" : $"OutB";
                         // i16MemAddr is a bit offset and is divided by 8 to give a byte. An entry
                         // at bit 16 with 16 bits spans bytes 2~3, and entries of 8 bits or fewer
@@ -639,7 +640,7 @@ namespace DralaRa.EtherCAT
             if (textControl == null) return false;
             // Blank text and any value outside minVal..maxVal both fail this check. Blank text
             // fails without being parsed.
-            if (!string.IsNullOrWhiteSpace(textControl.Text) && !(Convert.ToDouble(textControl.Text) < (double)minVal) && !(Convert.ToDouble(textControl.Text) > (double)maxVal))
+            if (!string.IsNullOrWhiteSpace(textControl.Text) && double.TryParse(textControl.Text, out double analogInput) && !(analogInput < (double)minVal) && !(analogInput > (double)maxVal))
                 return true;
             if (warning)
             {
