@@ -56,7 +56,7 @@ namespace DralaRa.EtherCAT
             // is left untouched.
             if (e.MenuType != GridMenuType.Row)
                 return;
-            if (e.HitInfo.Column.FieldName != GlobalEtherCAT.ValueName)
+            if (e.HitInfo.Column == null || e.HitInfo.Column.FieldName != GlobalEtherCAT.ValueName)
                 return;
             if (e.Menu is GridViewMenu)
             {
