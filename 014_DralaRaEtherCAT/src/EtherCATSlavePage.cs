@@ -372,7 +372,7 @@ namespace DralaRa.EtherCAT
             labelNameECAT.Text = _slaveDevice.DeviceName;
             labelType.Text = "AnalogIO";
             labelID.Text = "16#" + (Convert.ToInt32(_curSlave.VendorId)).ToString("X") + "_" + _curSlave.productCode.ToString("X");
-            labelVersion.Text = "Revision=16#" + _curSlave.revisionNo.ToString();
+            labelVersion.Text = "Revision=16#" + _curSlave.revisionNo.ToString("X");
             labelPlate.Text = _slaveDevice.DeviceName;
             labelInstruction.Text = "EtherCAT Slave imported from Slave XML:" + _slaveDevice.DeviceName + ".xml Device:" + _slaveDevice.DeviceName;
         }
