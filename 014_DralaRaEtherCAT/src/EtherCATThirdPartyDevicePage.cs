@@ -170,7 +170,7 @@ namespace DralaRa.EtherCAT
                 // The flag column joins F for fixed and M for mandatory, so a PDO that is both
                 // shows "FM" and one that is neither shows nothing.
                 dtPDO.Rows.Add(item.type == GlobalEtherCAT.TXPDO ? INPUT : OUTPUT, item.name, item.index.value.Replace("0x", "16#"),
-                    item.BitLength, (item.Fixed ? "F" : "") + (item.mandatory ? "M" : ""), item.sm);
+                    item.BitLength, string.Empty, (item.Fixed ? "F" : "") + (item.mandatory ? "M" : ""), item.sm);
                 foreach (var entry in item.entries)
                 {
                     if (entry == null)
@@ -220,6 +220,10 @@ namespace DralaRa.EtherCAT
                         // parse as base 16. A mapping must match both the index and the subindex.
                         EcatEntryInfo entry = pstSlavePdoMapping.FirstOrDefault(mapping => mapping.u16Index == Convert.ToUInt16(info.index.value.Replace("#x", "0x"), 16) 
                                             && mapping.u8SubIndex == (byte)info.subindex);
+                        if (entry == null)
+                        {
+                            continue;
+                        }
 
                         IOType = item.type == GlobalEtherCAT.TXPDO ? "InB" : "OutB";
                         // i16MemAddr is a bit address, and dividing it by 8 gives the byte number.
