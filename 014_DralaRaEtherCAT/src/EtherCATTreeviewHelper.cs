@@ -39,7 +39,7 @@ namespace DralaRa.EtherCAT
                             // Only devices that have a CoE init command list get a count. In this
                             // folder, only those devices also get a tree node; vendor devices
                             // without one are recorded in EtherCATSlavesInfo but not shown.
-                            GlobalEtherCAT.ProductInitCmdsCount.Add(deviceInfo.productCode.ToString(), deviceInfo.coe.initcmds.Count);
+                            GlobalEtherCAT.ProductInitCmdsCount[deviceInfo.productCode.ToString()] = deviceInfo.coe.initcmds.Count;
                             if (deviceInfo.VendorId == "1048576")
                             {
                                 AddEtherCATNode(deviceInfo, files[i], branezaSlaveNode, portNo, true, fileParser);
@@ -50,11 +50,14 @@ namespace DralaRa.EtherCAT
                 path = Path.Combine(startupPath, ComDataPath.EcatCardBoardPath);
                 if (!Directory.Exists(path))
                 {
-                    // Returning here also skips the mech-unit, follow-craft and third-party
-                    // folders that follow.
-                    return;
+                    // A missing board folder only skips the board files; the mech-unit,
+                    // follow-craft and third-party folders that follow are still loaded.
+                    files = new string[0];
                 }
-                files = Directory.GetFiles(path, "*.xml");
+                else
+                {
+                    files = Directory.GetFiles(path, "*.xml");
+                }
                 for (int i = 0; i < files.Length; i++)
                 {
                     // Only the board files are wrapped in try/catch. The slave loops rely on
@@ -304,20 +307,28 @@ namespace DralaRa.EtherCAT
             }
             else
             {
-                // Each port pass reloads every folder into the same two group nodes. Group nodes
-                // are reused through Find, but each pass adds its own device leaves, tagged with
-                // that pass's port number.
+                // Each port pass reloads every folder into its own two group nodes under the
+                // port node, and its device leaves are tagged with that pass's port number.
                 for (int i = 0; i < nTotalInterfaceNum; i++)
                 {
                     TreeNode node4 = new TreeNode();
-                    // These port nodes carry no Name and no Tag. The devices are not placed under
+                    // These port nodes carry no Name and no Tag. The devices are placed under
                     // them.
                     node4.Text = "ECAT_" + i.ToString();
                     node4.Tag = null;
                     node4.ImageIndex = 0;
                     node4.SelectedImageIndex = 0;
                     node.Nodes.Add(node4);
-                    addEtherCATNode(node2, node3, i, fileParser);
+                    if (i == 0)
+                    {
+                        node.Nodes.Remove(node2);
+                        node.Nodes.Remove(node3);
+                    }
+                    TreeNode portBranezaNode = (TreeNode)node2.Clone();
+                    TreeNode portThirdPartyNode = (TreeNode)node3.Clone();
+                    node4.Nodes.Add(portBranezaNode);
+                    node4.Nodes.Add(portThirdPartyNode);
+                    addEtherCATNode(portBranezaNode, portThirdPartyNode, i, fileParser);
                 }
             }
         }
