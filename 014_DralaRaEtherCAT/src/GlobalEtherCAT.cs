@@ -189,11 +189,10 @@ namespace DralaRa.EtherCAT
                 return result;
             //遍历每个从站，那个从站从int型组成数字队列里断开 那么返回断开的数字即为模块ID
             int NodeIDBottom = 0;
-            // Walks the IDs in list order looking for the first gap after a run starting at 1; for
+            // Walks the distinct IDs in ascending order looking for the first gap after a run starting at 1; for
             // example, with the list 1,2,4 it returns 2, and with 1,2,3 it returns the maximum, 3.
-            // The walk relies on the list being in ascending order, and a list whose first value
-            // is not 1 returns 0.
-            foreach (int num in SlavesEtherCATNodeIDs)
+            // A list whose lowest value is not 1 returns 0.
+            foreach (int num in SlavesEtherCATNodeIDs.Distinct().OrderBy(n => n))
             {
                 if (num - NodeIDBottom == 1)
                 {
