@@ -151,7 +151,7 @@ namespace DralaRa.EtherCAT
             {
                 _drawingDevRect = new ConfigRect(dev.DeVRect.X - 2, dev.DeVRect.Y - _ci.NetworkPortSize.Height - _ci.PortConnectorLen,
                      _ci.NetworkDevSize.Width + 4, _ci.PortConnectorLen + _ci.NetworkPortSize.Height + _ci.NetworkDevSize.Height);
-                _devRect = _devRect.ObjectClone();
+                _devRect = _drawingDevRect.ObjectClone();
             }
         }
 
@@ -209,6 +209,7 @@ namespace DralaRa.EtherCAT
             {
                 SolidBrush solidBrush = new SolidBrush(DEV_SEL_COLOR);
                 g.FillRectangle(solidBrush, DrawingDeVRect.X, DrawingDeVRect.Y, DrawingDeVRect.Width, DrawingDeVRect.Heiht);
+                solidBrush.Dispose();
                 info.TextBackGroundDrawing = true;
             }
             else
