@@ -134,9 +134,9 @@ namespace DralaRa.EthernetIP
                     var strConn = InifileParseHelper.ReadString(sConnection, sConnectionName + (k + 1).ToString(), string.Empty);
                     if (strConn == string.Empty)
                         continue;
-                    // The connection line is split on every comma, including commas inside quotes.
-                    // The fixed indexes below count on this.
-                    string[] sInfo = strConn.Split(',');
+                    // The connection line is split on commas outside quotes, so quoted text keeps
+                    // its commas. The fixed indexes below count on this.
+                    string[] sInfo = splitConnFields(strConn);
 
                     for (int j = 0; j < sInfo.Length; j++)
                     {
@@ -323,6 +323,26 @@ namespace DralaRa.EthernetIP
         }
 
 
+        private static string[] splitConnFields(string line)
+        {
+            string[] parts = line.Split(',');
+            List<string> fields = new List<string>();
+            for (int m = 0; m < parts.Length; m++)
+            {
+                string temp = parts[m];
+                if (temp.Trim().StartsWith("\""))
+                {
+                    while (!(temp.Trim().Length > 1 && temp.Trim().EndsWith("\"")) && m + 1 < parts.Length)
+                    {
+                        m++;
+                        temp += "," + parts[m];
+                    }
+                }
+                fields.Add(temp);
+            }
+            return fields.ToArray();
+        }
+
         /// <summary>
         /// 默认范围值参数：param
         /// 默认常规值：default
@@ -445,7 +465,7 @@ namespace DralaRa.EthernetIP
                         // is caught by getConnectInfo, which then rejects the whole device.
                         for (int index = 6; index < sInfo.Count; index += 2)
                         {
-                            bool isHave = true;
+                            bool isHave = isFirst;
                             if (isFirst)
                             {
                                 if (sInfo[index] != string.Empty)
