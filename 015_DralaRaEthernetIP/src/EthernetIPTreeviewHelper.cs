@@ -66,9 +66,8 @@ namespace DralaRa.EthernetIP
 			}
 
 			// One port puts devices straight under the vendor groups with port 0. With more ports
-			// an "Ethernet_i" node is added per port, but devices still go under the shared vendor
-			// groups, so each port adds one more copy of every device. A count of 0 adds no
-			// devices at all.
+			// an "Ethernet_i" node is added per port, each holding its own vendor groups for that
+			// port's devices. A count of 0 adds no devices at all.
 			if (nInterfaceNum == 1)
             {
 				addEthernetIPNode(branezaSlaveNode, theThirdParySlaveNode, 0, fileParser);
@@ -83,7 +82,24 @@ namespace DralaRa.EthernetIP
                     ethIFNode.ImageIndex = 0;
                     ethIFNode.SelectedImageIndex = 0;
 					ethProtNode.Nodes.Add(ethIFNode);
-					addEthernetIPNode(branezaSlaveNode, theThirdParySlaveNode, i, fileParser);
+					if (i == 0)
+					{
+						ethProtNode.Nodes.Remove(branezaSlaveNode);
+						ethProtNode.Nodes.Remove(theThirdParySlaveNode);
+					}
+					TreeNode portBranezaNode = new TreeNode();
+					portBranezaNode.Text = ComConst.BRANEZA;
+					portBranezaNode.Name = ComConst.BRANEZA;
+					portBranezaNode.ImageIndex = 1;
+					portBranezaNode.SelectedImageIndex = 1;
+					ethIFNode.Nodes.Add(portBranezaNode);
+					TreeNode portThirdPartyNode = new TreeNode();
+					portThirdPartyNode.Text = ComConst.THE_THIRD_PARTY_COMPANY;
+					portThirdPartyNode.Name = ComConst.THE_THIRD_PARTY_COMPANY;
+					portThirdPartyNode.ImageIndex = 1;
+					portThirdPartyNode.SelectedImageIndex = 1;
+					ethIFNode.Nodes.Add(portThirdPartyNode);
+					addEthernetIPNode(portBranezaNode, portThirdPartyNode, i, fileParser);
                 }
 			}
 		}
@@ -113,7 +129,8 @@ namespace DralaRa.EthernetIP
 
                 if (parserSuccess)
                 {
-                    GlobalEthernetIP.EIPSlavesConfigInfo.Add(result);
+                    if (portNo == 0)
+                        GlobalEthernetIP.EIPSlavesConfigInfo.Add(result);
                     // Vendor grouping is a case-insensitive substring test on the vendor name, so
                     // any vendor name containing the constant lands in the first group.
                     if (result.VendorName.ToUpper().Contains(ComConst.BRANEZA_UPPER))
@@ -133,16 +150,15 @@ namespace DralaRa.EthernetIP
 			TreeNode tVendorNode;
 			if (bBranezaDevice == false)
 			{
-				// Third-party grouping nodes are keyed by product name (Name) and show the vendor
-				// name (Text). Products from one vendor with different product names each get
-				// their own vendor node. The search is recursive, so it can also match a device
-				// node of the same name from an earlier file.
-				var matchVedorNodes = parentnNode.Nodes.Find(deviceNetDevInfo.ProductName, true);
+				// Third-party grouping nodes are keyed by vendor name (Name) and show the vendor
+				// name (Text), so all products from one vendor share one vendor node. Only the
+				// direct children are searched.
+				var matchVedorNodes = parentnNode.Nodes.Find(deviceNetDevInfo.VendorName, false);
 				if (matchVedorNodes == null || matchVedorNodes.Length == 0)
 				{
 					tVendorNode = new TreeNode();
 					tVendorNode.Text = deviceNetDevInfo.VendorName;
-					tVendorNode.Name = deviceNetDevInfo.ProductName;
+					tVendorNode.Name = deviceNetDevInfo.VendorName;
 					tVendorNode.ImageIndex = 1;
 					tVendorNode.SelectedImageIndex = 1;
 					parentnNode.Nodes.Add(tVendorNode);
