@@ -442,7 +442,7 @@ namespace DralaRa.EthernetIP
                 EIPDeviceInfo eipCfg = EIPSlavesInfo.stEipSlvCfgArr.Find(c => c.u16SlaveIndex == nodeID);
                 ModifytIOMapping(eipCfg, EIPIOAction.EIPIODel);
                 EIPSlavesInfo.stEipSlvCfgArr.RemoveAll(c => c.u16SlaveIndex == nodeID);
-                EIPSlavesInfo.stEipSlvCfgArr.OrderBy(obj => obj.u16SlaveIndex).ToList();
+                EIPSlavesInfo.stEipSlvCfgArr = EIPSlavesInfo.stEipSlvCfgArr.OrderBy(obj => obj.u16SlaveIndex).ToList();
             }
         }
         /// <summary>
