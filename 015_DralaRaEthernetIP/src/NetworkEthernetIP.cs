@@ -113,8 +113,8 @@ namespace DralaRa.EthernetIP
             // A selected device gets a filled highlight under its children and a text background.
             if (_bSelected)
             {
-                System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(DEV_SEL_COLOR);
-                g.FillRectangle(brush, DrawingDeVRect.X, DrawingDeVRect.Y, DrawingDeVRect.Width, DrawingDeVRect.Heiht);
+                using (System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(DEV_SEL_COLOR))
+                    g.FillRectangle(brush, DrawingDeVRect.X, DrawingDeVRect.Y, DrawingDeVRect.Width, DrawingDeVRect.Heiht);
                 deviceInfo.TextBackGroundDrawing = true;
 
             }
