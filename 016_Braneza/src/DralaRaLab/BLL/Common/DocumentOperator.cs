@@ -316,8 +316,15 @@ namespace Braneza.DralaRaLab.BLL.Common
 
             var fileName = Path.GetFileName(fullFileName);
 
-            // Tabs are scanned in tab order, so an unbound tab ahead of the task's own tab is
-            // claimed first.
+            // A tab already bound to the task is preferred over claiming an unbound one.
+            foreach (var ped in pedList)
+            {
+                if (ped.DebuggingInfo.TaskId == taskId)
+                {
+                    return ped;
+                }
+            }
+
             foreach (var ped in pedList)
             {
                 var tId = ped.DebuggingInfo.TaskId;
