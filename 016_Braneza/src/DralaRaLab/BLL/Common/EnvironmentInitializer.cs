@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Linq;
 using System.Diagnostics;
 using Braneza.DralaRaLab.BLL.Core;
 
@@ -43,11 +44,12 @@ namespace Braneza.DralaRaLab.BLL.Common
 
 
             // With several args, a quoted path is taken from the raw command line. Its second
-            // quote-split piece is the first quoted argument after the executable. This keeps a
+            // non-blank quote-split piece is the first quoted argument after the executable. This keeps a
             // path with spaces whole.
-            if (args.Length > 1 && Environment.CommandLine.Split(new[] { '"' }, StringSplitOptions.RemoveEmptyEntries).Length > 1)
+            var quotePieces = Environment.CommandLine.Split(new[] { '"' }, StringSplitOptions.RemoveEmptyEntries).Where(p => !string.IsNullOrWhiteSpace(p)).ToArray();
+            if (args.Length > 1 && quotePieces.Length > 1)
             {
-                StartUpRcSolution = Environment.CommandLine.Split(new[] { '"' }, StringSplitOptions.RemoveEmptyEntries)[1];
+                StartUpRcSolution = quotePieces[1];
             }
             if (args.Length == 1)
             {
