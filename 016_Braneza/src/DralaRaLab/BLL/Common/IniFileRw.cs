@@ -10,7 +10,7 @@ namespace Braneza.DralaRaLab.BLL.Common
     public class IniFileRw
     {
         [DllImport("kernel32")]
-        private static extern long WritePrivateProfileString(string section, string key, string val, string filePath);//写配置文件
+        private static extern int WritePrivateProfileString(string section, string key, string val, string filePath);//写配置文件
 
         [DllImport("kernel32")]
         private static extern long GetPrivateProfileString(string section, string key, string def, StringBuilder retVal, int size, string filePath);//读配置文件
