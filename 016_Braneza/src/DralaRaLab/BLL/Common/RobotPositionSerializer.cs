@@ -1,6 +1,7 @@
 using Braneza.DralaRaLab.BLL.Core;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text.RegularExpressions;
 
 namespace Braneza.DralaRaLab.BLL.Common
@@ -57,7 +58,7 @@ namespace Braneza.DralaRaLab.BLL.Common
             input.Sort((x, y) => x.PointNo.CompareTo(y.PointNo));
             foreach (var posItem in input)
             {
-                string text = string.Format(PositionFormat, posItem.PointNo, posItem.mPos.PosData[0], posItem.mPos.PosData[1], posItem.mPos.PosData[2], posItem.mPos.PosData[3], posItem.mPos.PosData[4], posItem.mPos.PosData[5], posItem.mPos.ArmParm[0], posItem.mPos.ArmParm[1], posItem.mPos.ArmParm[2], posItem.mPos.ArmParm[3], posItem.mPos.Coord, posItem.mPos.ToolNo, posItem.mPos.UserNo);
+                string text = string.Format(CultureInfo.InvariantCulture, PositionFormat, posItem.PointNo, posItem.mPos.PosData[0], posItem.mPos.PosData[1], posItem.mPos.PosData[2], posItem.mPos.PosData[3], posItem.mPos.PosData[4], posItem.mPos.PosData[5], posItem.mPos.ArmParm[0], posItem.mPos.ArmParm[1], posItem.mPos.ArmParm[2], posItem.mPos.ArmParm[3], posItem.mPos.Coord, posItem.mPos.ToolNo, posItem.mPos.UserNo);
                 // Uses repeated string concatenation, so cost grows quadratically with the number
                 // of points.
                 result += text;
@@ -122,7 +123,7 @@ namespace Braneza.DralaRaLab.BLL.Common
                 for (int i = MelraLia.PosItemIndex.PosData1; i <= MelraLia.PosItemIndex.PosData6; ++i)
                 {
                     int index = i - MelraLia.PosItemIndex.PosData1;
-                    item.mPos.PosData[index] = Double.Parse(collection[i].ToString());
+                    item.mPos.PosData[index] = Double.Parse(collection[i].ToString(), CultureInfo.InvariantCulture);
                     // Magnitudes below 0.001 become 0.0, for example -0.0004 → 0. This removes
                     // noise below the 3-decimal output precision.
                     if (Math.Abs(item.mPos.PosData[index]) < 0.001)
