@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Globalization;
 using System.Text;
 using MelraLia;
 using Braneza.DralaRaLab.BLL.Log;
@@ -76,7 +77,7 @@ namespace Braneza.DralaRaLab.BLL.Common
 			foreach (M_JPosItemV22 posItem in posItems)
 			{
 				// Any pKind other than the J kind produces "LJP" lines; there is no third choice.
-				string posStr = string.Format((pKind == (int)JPointKind.J ? PositionFormat : LPositionFormat),
+				string posStr = string.Format(CultureInfo.InvariantCulture, (pKind == (int)JPointKind.J ? PositionFormat : LPositionFormat),
 							 posItem.PointNo,
 							 posItem.Pos.JointData[0],
 							 posItem.Pos.JointData[1],
@@ -124,7 +125,7 @@ namespace Braneza.DralaRaLab.BLL.Common
 				return posStr;
 			}
 
-			posStr = string.Format((pKind == (int)JPointKind.J ? PositionFormat : LPositionFormat),
+			posStr = string.Format(CultureInfo.InvariantCulture, (pKind == (int)JPointKind.J ? PositionFormat : LPositionFormat),
 						 posItem.PointNo,
 						 posItem.Pos.JointData[0],
 						 posItem.Pos.JointData[1],
@@ -296,7 +297,7 @@ namespace Braneza.DralaRaLab.BLL.Common
 						try {
 						for (int i = 0; i < pos.Pos.JointData.Length; ++i)
 						{
-							pos.Pos.JointData[i] = subStrs.Length >= i + 1 ? Convert.ToDouble(subStrs[i]) : 0;
+							pos.Pos.JointData[i] = subStrs.Length >= i + 1 ? Convert.ToDouble(subStrs[i], CultureInfo.InvariantCulture) : 0;
 						}
 						}
 						catch(Exception exception) 
@@ -310,7 +311,7 @@ namespace Braneza.DralaRaLab.BLL.Common
 						{
 						for (int i = 0; i < pos.Pos.EPosData.Length; ++i)
 						{
-							pos.Pos.EPosData[i] = subStrs.Length >= i + 1 ? Convert.ToDouble(subStrs[i]) : 0;
+							pos.Pos.EPosData[i] = subStrs.Length >= i + 1 ? Convert.ToDouble(subStrs[i], CultureInfo.InvariantCulture) : 0;
 						}
 						}
 						catch(Exception exception) 
@@ -324,7 +325,7 @@ namespace Braneza.DralaRaLab.BLL.Common
 						subStrs = playNoContent.Split(';');
 						foreach (string sub in subStrs)
 						{
-							if (sub.Contains("Name") && sub.Contains("="))
+							if (sub.TrimStart().StartsWith("Name") && sub.Contains("="))
 							{
 								pos.LabelName = sub.Replace("Name", "").Replace("=", "").Trim();
 								continue;
@@ -402,19 +403,19 @@ namespace Braneza.DralaRaLab.BLL.Common
 			string[] subStrs = GetSubStrs(ref playNoContent);
 			for (int i = 0; i < pos.Pos.JointData.Length; ++i)
 			{
-				pos.Pos.JointData[i] = subStrs.Length >= i + 1 ? Convert.ToDouble(subStrs[i]) : 0;
+				pos.Pos.JointData[i] = subStrs.Length >= i + 1 ? Convert.ToDouble(subStrs[i], CultureInfo.InvariantCulture) : 0;
 			}
 
 			subStrs = GetSubStrs(ref playNoContent);
 			for (int i = 0; i < pos.Pos.EPosData.Length; ++i)
 			{
-				pos.Pos.EPosData[i] = subStrs.Length >= i + 1 ? Convert.ToDouble(subStrs[i]) : 0;
+				pos.Pos.EPosData[i] = subStrs.Length >= i + 1 ? Convert.ToDouble(subStrs[i], CultureInfo.InvariantCulture) : 0;
 			}
 
 			subStrs = playNoContent.Split(';');
 			foreach (string sub in subStrs)
 			{
-				if (sub.Contains("Name") && sub.Contains("="))
+				if (sub.TrimStart().StartsWith("Name") && sub.Contains("="))
 				{
 					pos.LabelName = sub.Replace("Name", "").Replace("=", "").Trim();
 					continue;
