@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Globalization;
 using MelraLia;
 using Braneza.DralaRaLab.BLL.Log;
 using Braneza.DralaRaLab.BLL.Helper;
@@ -76,7 +77,7 @@ namespace Braneza.DralaRaLab.BLL.Common
 			foreach (M_RobPosItemV22 posItem in posItems)
 			{
 				// Any pKind other than the Ji kind produces "LP" lines.
-				string posStr = string.Format((pKind == (int)ZiXianKind.Ji ? PositionFormat : LPositionFormat),
+				string posStr = string.Format(CultureInfo.InvariantCulture, (pKind == (int)ZiXianKind.Ji ? PositionFormat : LPositionFormat),
 							 posItem.PointNo,
 							 posItem.Pos.RPosData[0],
 							 posItem.Pos.RPosData[1],
@@ -122,7 +123,7 @@ namespace Braneza.DralaRaLab.BLL.Common
 				return posStr;
 			}
 
-			posStr = string.Format((pKind == (int)ZiXianKind.Ji ? PositionFormat : LPositionFormat),
+			posStr = string.Format(CultureInfo.InvariantCulture, (pKind == (int)ZiXianKind.Ji ? PositionFormat : LPositionFormat),
 						 posItem.PointNo,
 						 posItem.Pos.RPosData[0],
 						 posItem.Pos.RPosData[1],
@@ -294,7 +295,7 @@ namespace Braneza.DralaRaLab.BLL.Common
 						try {
 						for (int i = 0; i < pos.Pos.RPosData.Length; ++i)
 						{
-							pos.Pos.RPosData[i] = subStrs.Length >= i + 1 ? Convert.ToDouble(subStrs[i]) : 0;
+							pos.Pos.RPosData[i] = subStrs.Length >= i + 1 ? Convert.ToDouble(subStrs[i], CultureInfo.InvariantCulture) : 0;
 						}
 						}
 						catch(Exception exception) 
@@ -324,7 +325,7 @@ namespace Braneza.DralaRaLab.BLL.Common
 						{
 						for (int i = 0; i < pos.Pos.EPosData.Length; ++i)
 						{
-							pos.Pos.EPosData[i] = subStrs.Length >= i + 1 ? Convert.ToDouble(subStrs[i]) : 0;
+							pos.Pos.EPosData[i] = subStrs.Length >= i + 1 ? Convert.ToDouble(subStrs[i], CultureInfo.InvariantCulture) : 0;
 						}
 						}
 						catch(Exception exception) 
@@ -409,7 +410,7 @@ namespace Braneza.DralaRaLab.BLL.Common
 			string[] subStrs = GetSubStrs(ref playNoContent);
 			for (int i = 0; i < pos.Pos.RPosData.Length; ++i)
 			{
-				pos.Pos.RPosData[i] = subStrs.Length >= i + 1 ? Convert.ToDouble(subStrs[i]) : 0;
+				pos.Pos.RPosData[i] = subStrs.Length >= i + 1 ? Convert.ToDouble(subStrs[i], CultureInfo.InvariantCulture) : 0;
 			}
 
 			subStrs = GetSubStrs(ref playNoContent);
@@ -421,7 +422,7 @@ namespace Braneza.DralaRaLab.BLL.Common
 			subStrs = GetSubStrs(ref playNoContent);
 			for (int i = 0; i < pos.Pos.EPosData.Length; ++i)
 			{
-				pos.Pos.EPosData[i] = subStrs.Length >= i + 1 ? Convert.ToDouble(subStrs[i]) : 0;
+				pos.Pos.EPosData[i] = subStrs.Length >= i + 1 ? Convert.ToDouble(subStrs[i], CultureInfo.InvariantCulture) : 0;
 			}
 
 			subStrs = playNoContent.Split(';');
