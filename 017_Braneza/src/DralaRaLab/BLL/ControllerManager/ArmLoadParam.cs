@@ -248,7 +248,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
         /// <summary>
         /// Replaces the current arm's parameters position by position, so the list must keep the
-        /// creator's order and length. Returns true even if the write fails.
+        /// creator's order and length. Returns false if the write fails.
         /// </summary>
         public bool WritePartParam(List<Parameter> parameterList)
         {
@@ -256,8 +256,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             {
                 Items[_curIndex].SubItems[i] = parameterList[i];
             }
-            WriteParameter();
-            return true;
+            return WriteParameter();
         }
     }
     #region 参数生成器
