@@ -57,9 +57,11 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                
                 if (!File.Exists(FullFileName))
                 {
-                    // With no file, the in-memory data is emptied but TotalCount keeps its old
-                    // value and nothing is sent.
+                    // With no file, the in-memory data and TotalCount are emptied and the empty
+                    // set is sent.
                     _data.InitZero();
+                    TotalCount = 0;
+                    SendData();
                     return false;
                 }
                 var liEncodingType = EncodingType.GetType(FullFileName);
