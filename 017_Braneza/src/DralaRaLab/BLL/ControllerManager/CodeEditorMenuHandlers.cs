@@ -408,6 +408,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             if (_mgr.CodeEditorState.Node != null)
             {
                 Controller controller = _mgr.GetController();
+                if (controller == null) return;
                 RcProject prj = controller.GetDefaultRcProject();
                 prj.OpenPositionView(docname);
             }
