@@ -661,9 +661,10 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                             // Line marks touch UI controls, so the work is posted to the tab
                             // control's UI context. Post does not wait, so several refreshes can
                             // be queued at once, and each one captures its own taskRunInfo.
+                            bool stoppedNow = openByStopped, errStopNow = openByErrStop;
                             tabService.SynContext.Post(new SendOrPostCallback(delegate (object state)//输出是主线程，同步方式
                             {
-                                RefreshProgramDocRunningLineMarks(taskRunInfo, openByStopped, openByErrStop, taskId);
+                                RefreshProgramDocRunningLineMarks(taskRunInfo, stoppedNow, errStopNow, taskId);
                                 ReturnToStart = false;
                             }), null);
                         }
@@ -825,13 +826,14 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
                         if (null != tabService)
                         {
+                            bool stoppedNow = openByTaskStopped, errStopNow = openByErrStop;
                             tabService.SynContext.Post(new SendOrPostCallback(delegate (object state)//输出是主线程，同步方式
                             {
                                 // The last snapshot is read when the delegate runs on the UI
                                 // thread, not when it is posted, and
                                 // RefreshProgramDocDebuggingLineMarks then replaces it with
                                 // curInfo. The snapshot is updated here rather than in the loop.
-                                RefreshProgramDocDebuggingLineMarks(_lastTasksRunInfo, tasksRunInfo, openByTaskStopped, openByErrStop, taskId);
+                                RefreshProgramDocDebuggingLineMarks(_lastTasksRunInfo, tasksRunInfo, stoppedNow, errStopNow, taskId);
                                 ReturnToStart = false;
                             }), null);
                         }
