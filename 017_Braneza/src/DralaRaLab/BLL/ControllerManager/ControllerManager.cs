@@ -93,26 +93,26 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             // The controller is disconnected and listeners are told before its key leaves the
             // registry, so handlers can still look it up by path code.
             RobotControllers[pathCode].Disconnect(true);
-            ControllerDeleted(RobotControllers[pathCode]);
-
-            RobotControllers.Remove(pathCode);
 
             var node = workstationserver.GetNodeDataByPathCode(pathCode);
             if (node == null)
             {
+                ControllerDeleted(RobotControllers[pathCode]);
+                RobotControllers.Remove(pathCode);
                 return;
             }
 
             var parentNode = workstationserver.GetParentNodeData(node);
-            // If the parent rejects the delete, the entry is already gone from RobotControllers
-            // and listeners were told, but the tree node and the workstation's controller record
-            // stay.
+            // If the parent rejects the delete, the entry stays in RobotControllers, listeners
+            // are not told, and the tree node and the workstation's controller record stay.
             int ret = Command.SendCommand(parentNode.PathCode, 18u, pathCode, 0u);
             if (ret < 0)
             {
                 ErrorAnalyser.Parse(parentNode.PathCode, DTOTools.GTR("控制器节点删除失败"));
                 return;
             }
+            ControllerDeleted(RobotControllers[pathCode]);
+            RobotControllers.Remove(pathCode);
             workstationserver.DeleteWorkstationNode(node);
             workstationserver.DeleteRobotController(pathCode);
         }
