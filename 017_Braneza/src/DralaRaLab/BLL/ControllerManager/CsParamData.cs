@@ -275,6 +275,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             int index = 0;
             if (recordFlags == null)
                 recordFlags = new bool[8];
+            System.Array.Clear(RecordFlags, 0, RecordFlags.Length);
             foreach (var name in CsCalibMethod.GetToolCalibPointNames(method))
             {
                 M_Position pos = null;
