@@ -727,12 +727,12 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                     FormsManage.CreateWaitingForm("等待轴运动停止".GTR(), "最多等待1min".GTR());
 
                     DateTime timer = DateTime.Now;
-                    // The wait window is 100 * 60 seconds even though the waiting form text says
-                    // one minute.
-                    timer = timer.AddSeconds(100 * 60);
+                    // The wait window is one minute, matching the waiting form text.
+                    timer = timer.AddSeconds(60);
                     long timerDiff = timer.Ticks;
+                    bool stopped = false;
                     // Exits when motion stops and then leaves debug mode (run mode debug or 3); if
-                    // motion never stops, it returns true when the window expires.
+                    // motion never stops, it returns false when the window expires.
                     while (DateTime.Now.Ticks < timerDiff)
                     {
                         if (!Controller.IsInMotion)
@@ -752,6 +752,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                                 FormsManage.CloseWaitingForm();//退出等待窗体
                                 return false;
                             }
+                            stopped = true;
                             break;
                         }
                         Thread.Sleep(200);
@@ -759,6 +760,11 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                     Thread.Sleep(200);
 
                     FormsManage.CloseWaitingForm();//退出等待窗体
+                    if (!stopped)
+                    {
+                        Logger.PrintTranslatedMessage("运动过程中不允许此操作");
+                        return false;
+                    }
                     return true;
                 }
                 else
