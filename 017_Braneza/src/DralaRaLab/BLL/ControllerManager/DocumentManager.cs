@@ -52,11 +52,14 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 }
 
                 // The companion ".pts" file of a ".pro" program is saved first, so its points are
-                // on disk with the program. The Replace acts on every ".pro" occurrence in the
-                // path, not only the extension.
-                if (service.HasName(fullFileName.Replace(".pro", ".pts")))
+                // on disk with the program. Only the trailing ".pro" extension is swapped, never
+                // the rest of the path.
+                string ptsFileName = fullFileName.EndsWith(".pro", System.StringComparison.Ordinal)
+                    ? fullFileName.Substring(0, fullFileName.Length - 4) + ".pts"
+                    : fullFileName;
+                if (service.HasName(ptsFileName))
                 {
-                    IDocument doc = service.GetPresenterOf(fullFileName.Replace(".pro", ".pts")) as IDocument;
+                    IDocument doc = service.GetPresenterOf(ptsFileName) as IDocument;
 
                     if (doc != null)
                     {
