@@ -58,7 +58,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             // 删除标准入的文件头
             int start = -1;
             int end = -1;
-            for (int i = 0; i < lines.Length - 1; i++)
+            for (int i = 0; i < lines.Length; i++)
             {
                 if(lines[i].Trim() == "ProgramInfo")
                 {
@@ -80,7 +80,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             }
 
             // Returns if either marker is missing or EndProgramInfo comes before ProgramInfo.
-            if (start >= end) return;
+            if (start == -1 || start >= end) return;
 
             for (int i = start; i <= end; i++)
             {
