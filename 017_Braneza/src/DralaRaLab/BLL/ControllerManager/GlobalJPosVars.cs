@@ -242,7 +242,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 // serialized points.
                 File.WriteAllText(fileName, headLine + strContent, new UTF8Encoding(false));
 
-                this._gps.Clear();
+                if (!object.ReferenceEquals(this._gps, positions))
+                    this._gps.Clear();
                 // The caller's list becomes the cache directly, so later changes to it show up
                 // here.
                 _gps = positions;
