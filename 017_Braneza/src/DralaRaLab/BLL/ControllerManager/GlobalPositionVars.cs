@@ -240,10 +240,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 //171129:PSB和P文件为UTF8格式
                 File.WriteAllText(fullFileName, vec + content, new UTF8Encoding(false));
 
-                // Clearing before reassigning empties the caller's list whenever positions is not
-                // the same object as _gps, such as when New passes _gps itself; a cleared list
-                // then gets written nowhere else.
-                _gps.Clear();
+                // The old list is cleared only when positions is a different object, so a caller
+                // passing back the cached list, as New does, keeps its points.
+                if (!ReferenceEquals(_gps, positions)) _gps.Clear();
                 _gps = positions;
 
                 //171129:通知所有已打开文档标签已经更新:参照PSB的机制
