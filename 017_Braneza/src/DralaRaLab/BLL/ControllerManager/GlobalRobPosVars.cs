@@ -207,7 +207,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         {
             try
             {
-                _gps.Clear();
+                _gps = new List<M_RobPosItemV22>();
                 string file = GetFullFileName(DefaultFileName);
                 string fileContent = FileHelper.GetFileContent(file);
                 // Deserialize replaces _gps with a new list, so a PosItems array or a list
@@ -218,7 +218,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             }
             catch (Exception exc)
             {
-                // On failure null is returned, and _gps may already be emptied by the Clear above,
+                // On failure null is returned, and _gps may already be replaced by an empty list above,
                 // so the cache and the label array can be left out of step with the file.
                 Logger.LogException(exc);
                 return null;
@@ -299,7 +299,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
                 if (fileName == DefaultFileName)
                 {
-                    _gps.Clear();
+                    _gps = new List<M_RobPosItemV22>();
                     // The caller's list becomes the cache itself, not a copy, so later changes the
                     // caller makes to positions show up in PosItems and in the labels after the
                     // next refresh.
@@ -570,7 +570,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             {
                 return false;
             }
-            if (File.Exists(newBin))
+            if (File.Exists(newBin) && !string.Equals(oldBin, newBin, StringComparison.OrdinalIgnoreCase))
             {
                 if (DialogResult.No == MessageBox.Show(string.Format(DTOTools.GTR("检测到工程目录{0}下已存在位置点位文件{1}，是否选择覆盖？\r\n\"是\"将覆盖目录下已存在的同名文件\r\n\"否\"将取消本次操作"), Path.GetDirectoryName(newBin), newFileName), DTOTools.GTR("提示"), MessageBoxButtons.YesNo))
                 {
@@ -580,16 +580,15 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 File.Delete(newBin);
             }
 
-            // File.Move throws when the old and new names are the same path, after the target file
-            // has already been deleted above.
+            // File.Move throws when the old and new names are the same path.
             File.Move(oldBin, newBin);
             if (!File.Exists(newBin))
             {
                 return false;
             }
             // After a successful move the old path no longer exists, so this delete finds nothing
-            // to remove.
-            File.Delete(oldBin);
+            // to remove; a case-only rename points at the same file and is skipped.
+            if (!string.Equals(oldBin, newBin, StringComparison.OrdinalIgnoreCase)) File.Delete(oldBin);
             // The old name is removed before the new one is added, so the count stays correct even
             // when only the case changes.
             DelNameFromProject(oldFileName);
