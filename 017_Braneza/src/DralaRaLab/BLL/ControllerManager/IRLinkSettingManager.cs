@@ -241,6 +241,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             {
                 return error = -1;
             }
+            List<IRLinkStaiton> previousStationList = new List<IRLinkStaiton>(_stationList);
             error = RefreshStationInfo();
             if (error != 0)
             {
@@ -252,6 +253,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             error = RefreshSlaveInfo();
             if (error != 0)
             {
+                _stationList = previousStationList;
                 Logger.PrintError("获取IR-Link模块信息失败");
                 return error;
             }
@@ -340,12 +342,12 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                         /*暂时中断，以考虑组合模块的影响*/
                         break;
                     }
-                    // A slave with zero sub-modules keeps its placeholder, and slaveIndex is not
-                    // advanced for it. Later slaves in the layout then read from this same
-                    // controller slot.
+                    // A slave with zero sub-modules keeps its placeholder, and slaveIndex is still
+                    // advanced for it, as in the write path.
                     if (curModnum == 0)//无模块
                     {
                         /*new条目已在执行前执行*/
+                        slaveIndex += 1;//索引增加
                     }
                     else//存在模块
                     {
@@ -510,8 +512,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 {
                     int curModnum = _stationList[i].SlaveList[j].ModNum;
                     // A slave with no sub-modules sends nothing, but it still uses up a write
-                    // index. This differs from the read path, which does not advance the index for
-                    // such a slave.
+                    // index. The read path advances the index for such a slave in the same way.
                     for (int k = 0; k < curModnum; k++)
                     {
                         error = Command.SetData(GetConfigPathcode(), asynReadEnum.ID_INTERNAL_IR_SLAVE_INDEX, curWriteIndex);
