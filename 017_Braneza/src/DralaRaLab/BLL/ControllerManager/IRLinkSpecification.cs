@@ -134,6 +134,12 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 return false;
             }
 
+            if (IsOverPowerLimitInRtu(controllerType, _stationList, targetStation, addingSlaveType))
+            {
+                Log.Logger.PrintError("该IR-Link站点的功率超出限制");
+                return false;
+            }
+
             return true;
         }
 
@@ -177,12 +183,18 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         private static int CalcStationPowerIfAddSlave(IRLinkStaiton station, eIRSlaveType addingSlaveType)
         {
             int powerResult = 0;
-            // Only modules already present are summed; the adding type is not included. The power
+            // Modules already present and the adding type are summed. The power
             // for each type comes from the integer value of an eIRSlavePower member, and unlisted
             // types add nothing.
+            var slaveTypes = new List<eIRSlaveType>();
             foreach (var slave in station.SlaveList)
             {
-                switch (slave.Type)
+                slaveTypes.Add(slave.Type);
+            }
+            slaveTypes.Add(addingSlaveType);
+            foreach (var slaveType in slaveTypes)
+            {
+                switch (slaveType)
                 {
                     case eIRSlaveType.UNKNOW:
                         powerResult += eIRSlavePower.UNKNOW.GetHashCode();
