@@ -37,9 +37,12 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
             object getParam = new object();
             error = Command.GetData(GetConfigPathcode(), asynReadEnum.ID_PERI_MODBUS_TCP_INFO, ref getParam);
-            // The cast runs even when GetData reports an error, so a failed read can throw or null
-            // out tcpPara instead of leaving the old value in place.
-            tcpPara = (M_MODBUS_TCP_PARA)getParam;
+            // The result is taken only when GetData filled in the expected type, so a failed read
+            // leaves the old value of tcpPara in place.
+            if (getParam is M_MODBUS_TCP_PARA)
+            {
+                tcpPara = (M_MODBUS_TCP_PARA)getParam;
+            }
             return error;
         }
 
@@ -57,8 +60,11 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
             object getParam = new object();
             error = Command.GetData(GetConfigPathcode(), asynReadEnum.ID_PERI_MODBUS_RTU_INFO, ref getParam);
-            // As in the TCP read, the result is cast without checking the error first.
-            rtuPara = (M_MODBUS_RTU_PARA)getParam;
+            // As in the TCP read, the result is taken only when it has the expected type.
+            if (getParam is M_MODBUS_RTU_PARA)
+            {
+                rtuPara = (M_MODBUS_RTU_PARA)getParam;
+            }
             return error;
         }
 
