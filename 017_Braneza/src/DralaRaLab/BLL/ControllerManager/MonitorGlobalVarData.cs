@@ -440,6 +440,11 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
                 var rangeStr = regStr.Substring(leftIndex + 1, rightIndex - leftIndex - 1);
                 var indexOfColon = rangeStr.IndexOf(@":");
+                if (indexOfColon < 0)
+                {
+                    regStr = regStr.Substring(rightIndex + 1);
+                    continue;
+                }
 
                 string lowerStr = rangeStr.Substring(0, indexOfColon);
                 string upperStr = rangeStr.Substring(indexOfColon + 1, rangeStr.Length - indexOfColon - 1);
@@ -559,18 +564,17 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         {
             DataRow node = Rows.Find(nodeId);
             var arrayInfo = (M_ArrayInfo)node[Tag];
-            // The node's old subtree is removed before the range is applied; if the dimension
-            // check below fails, the node is left with no children.
+            List<int[]> indexs = GetRangInfoFromMaskName(nodeName);
+            // The range must give one group per array dimension, otherwise the node keeps its
+            // old subtree.
+            if (indexs.Count != arrayInfo.RowCount)// 表示数组的表格模式 与 添加到监控数据表格中的维度不相等
+                return;
+
             var subIds = GetAllSubNodes(nodeId);
             foreach (var id in subIds)
                 DeleteNode(id);
 
             string nodeFullName = GetNodeFullName(nodeId);
-
-            List<int[]> indexs = GetRangInfoFromMaskName(nodeName);
-            // The range must give one group per array dimension, otherwise nothing is rebuilt.
-            if (indexs.Count != arrayInfo.RowCount)// 表示数组的表格模式 与 添加到监控数据表格中的维度不相等
-                return;
 
             AddArraySubNode(nodeId, nodeFullName, indexs);
         }
@@ -584,9 +588,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             if (!(nodeName.Contains(":") && nodeName.Contains("[")) || !nodeName.EndsWith("]"))
                 return;
 
-            var lastIndexOfLeftBracket = nodeName.LastIndexOf('[');
-            // Removes only the last bracket group, so the part left must be the bare array name
-            // for the dimension count to match.
+            var lastIndexOfLeftBracket = nodeName.LastIndexOf('[', nodeName.IndexOf(':'));
+            // Removes every range group from the first one onward, so the part left is the bare
+            // array name for the dimension count to match.
             string arrName = nodeName.Remove(lastIndexOfLeftBracket);
 
             M_ArrayInfo arrayInfo = RcInterpreter.GetArrayInfo(arrName);
