@@ -209,8 +209,7 @@ for (int i = 0; i < parameterList.Count; i++)
 Items[_curIndex].SubItems[i] = parameterList[i];
 }
 //保存参数
-WriteParameter();
-return true;
+return WriteParameter();
 }
 }
 }
