@@ -243,9 +243,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
             //伺服调试软件使用的简易工程文件存储于工作站根目录下的RobotServoData文件夹，
             //保证本控制器下所有相关的伺服调试软件都可以访问到。
-            string strCurProjPath = Path.Combine(Environment.CurrentDirectory, "RobotServoData");
-            // This folder sits under the current directory, unlike the executable, which is under
-            // the startup path.
+            string strCurProjPath = Path.Combine(Application.StartupPath, "RobotServoData");
+            // This folder sits under the startup path, like the executable.
             if (!Directory.Exists(strCurProjPath))
             {
                 Directory.CreateDirectory(strCurProjPath);
@@ -343,7 +342,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                         ipBytes[i] = (byte)allServoInfo.arrayServoInfos[num].sAddress[i];
                     }
                     device_Other.IP = System.Text.Encoding.Default.GetString(ipBytes);
-                    if (device_Other.IP.IndexOf("\0") > 0)
+                    if (device_Other.IP.IndexOf("\0") >= 0)
                     {
                         device_Other.IP = device_Other.IP.Substring(0, device_Other.IP.IndexOf("\0"));
                     }
