@@ -77,9 +77,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                     {
                         return string.Empty;
                     }
-                    // No separator is inserted between the project name and "Data", so the name is
-                    // joined directly to "Data".
-                    string remoteProjectPath = $"/media/sdcard1/TeachProgram/{activeProjectInRc}Data";
+                    // A separator is inserted between the project name and "Data".
+                    string remoteProjectPath = $"/media/sdcard1/TeachProgram/{activeProjectInRc}/Data";
                     string localProjectPath = Path.Combine(Environment.CurrentDirectory, "RcProject", activeProjectInRc,"Data");
                     if (!Directory.Exists(localProjectPath))
                     {
@@ -97,16 +96,16 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                     string RpcString = JsonConvert.SerializeObject(fileSync, Formatting.None);
                     RobotParamCommandType SyncType = RobotParamCommandType.SynFileToLocal;
                     var result = _rcProject.Controller.RobotCollect.CurrentRobot.GetRobotParamManager().SendData(RpcString, SyncType);
-                    // The local file is read only when SendData returns false. On success the
+                    // The local file is read only when SendData returns true. On failure the
                     // result stays empty for this call and later calls use the cached blank
                     // defaults.
-                    if (!result)
+                    if (result)
                     {
                         if (File.Exists(localProjectPathFileName))
                         {
                             string localJsonPath = JsonHelper.ReadDataFromFileNoEncrypt(localProjectPathFileName);
                             OtherDescriptionParamData otherDescriptionParamData = JsonConvert.DeserializeObject<OtherDescriptionParamData>(localJsonPath);
-                            if (RpcString != null)
+                            if (otherDescriptionParamData != null)
                             {
                                 _currentOtherDescriptionData = otherDescriptionParamData;
                                 return GetDescription(id, installParamType, otherDescriptionParamData);
