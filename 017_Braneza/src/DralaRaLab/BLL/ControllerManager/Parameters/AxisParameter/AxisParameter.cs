@@ -14,6 +14,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager.Parameters.AxisParameter
         private bool isTotalParmInitialized = false;
         public static IDictionary<M_RBTTYPE_E, ParameterListCreator> Templates;
         private bool _isContainOverHeat = false;//limLoadRate/limTorqRate
+        private IDictionary<M_RBTTYPE_E, ParameterListCreator> _templates;
         /// <summary>
         /// Queries item 137 once in the constructor to learn whether the controller has the load
         /// and torque rate limits. A failed read counts as absent.
@@ -44,7 +45,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager.Parameters.AxisParameter
             // constructor. Templates is static, so the most recently initialized instance replaces
             // the shared table.
             if (isTotalParmInitialized) return;
-            Templates = new Dictionary<M_RBTTYPE_E, ParameterListCreator>
+            Templates = _templates = new Dictionary<M_RBTTYPE_E, ParameterListCreator>
             {
                 {M_RBTTYPE_E.RBTYPE_SCARA_A, new ScaraAxisParamCreator(_isContainOverHeat)},
                 {M_RBTTYPE_E.RBTYPE_SCARA_R, new ScaraAxisParamCreator(_isContainOverHeat)},
@@ -73,35 +74,38 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager.Parameters.AxisParameter
             object _limLoadRate = new object();
             object _limTorqRate = new object();
 
-            // Return codes are not checked, so a failed read leaves a bare object in the list.
-            Command.GetData(getPathCode3, 130u,ref _samplingAcc,null);
+            // Any nonzero return code makes the read fail before the list is filled.
+            int result = Command.GetData(getPathCode3, 130u,ref _samplingAcc,null);
 
-            Command.GetData(getPathCode3, 131u,ref _maxJointVel,null);
+            result |= Command.GetData(getPathCode3, 131u,ref _maxJointVel,null);
 
-            Command.GetData(getPathCode3, 134u,ref _maxJointAccel,null);
+            result |= Command.GetData(getPathCode3, 134u,ref _maxJointAccel,null);
 
-            Command.GetData(getPathCode3, 132u,ref _maxFilterForce,null);
+            result |= Command.GetData(getPathCode3, 132u,ref _maxFilterForce,null);
 
-            Command.GetData(getPathCode3, 133u,ref _angleLimit,null);
+            result |= Command.GetData(getPathCode3, 133u,ref _angleLimit,null);
 
             if (_isContainOverHeat)
             {         
-                Command.GetData(getPathCode3, 135u, ref _limLoadRate, null);           
-                Command.GetData(getPathCode3, 136u, ref _limTorqRate, null);            
+                result |= Command.GetData(getPathCode3, 135u, ref _limLoadRate, null);           
+                result |= Command.GetData(getPathCode3, 136u, ref _limTorqRate, null);            
             }
+
+            if (result != 0)
+                return false;
 
             if (_isContainOverHeat)
             {
                 // The list order (items 130, 131, 134, 132, 133, then 135 and 136) must match the
                 // order the creator's FillParameterCollect expects.
-                Templates[RobotType].FillParameterCollect(ParameterList, new List<object>
+                _templates[RobotType].FillParameterCollect(ParameterList, new List<object>
                 {
                      _samplingAcc, _maxJointVel, _maxJointAccel, _maxFilterForce, _angleLimit, _limLoadRate, _limTorqRate
                 });
             }
             else
             {
-                Templates[RobotType].FillParameterCollect(ParameterList, new List<object>
+                _templates[RobotType].FillParameterCollect(ParameterList, new List<object>
                 {
                      _samplingAcc, _maxJointVel, _maxJointAccel, _maxFilterForce, _angleLimit
                 });
@@ -116,7 +120,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager.Parameters.AxisParameter
             string getPathCode3 =  Command.GetItemPathCode(getPathCode2, 302056192u);
             // Throws KeyNotFoundException for robot types other than the three registered in
             // InitParameter.
-            Templates[RobotType].SaveParameters(getPathCode3, ParameterList);
+            _templates[RobotType].SaveParameters(getPathCode3, ParameterList);
             return true;
         }
 
