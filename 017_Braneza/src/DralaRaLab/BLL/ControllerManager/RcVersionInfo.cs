@@ -110,14 +110,17 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 if (item.StartsWith("IEC_ver:"))
                     IecVerStr = StringHelper.GetSubBetween(item, ':', ';').Trim();
             }
-            // IsValid is still set to true on the next line whatever ControllerVerStr holds.
+            // IsValid is true only when ControllerVerStr holds a value.
             if (string.IsNullOrWhiteSpace(ControllerVerStr))
             {
                 IsValid = false;
             }
-            // Reached whenever the file exists, even if no key matched and every property is still
-            // null.
-            IsValid = true;
+            else
+            {
+                // Reached when ControllerVerStr holds a value, even if other properties are still
+                // null.
+                IsValid = true;
+            }
             return true;
         }
     }
