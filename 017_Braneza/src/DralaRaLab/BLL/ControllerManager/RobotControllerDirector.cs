@@ -40,12 +40,13 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
             Builder.BuildResourceNode();
 
-            // The handler is added on every call and never removed, so building twice runs it
-            // twice per change.
+            // The handler is static and removed before it is added, so however many controllers
+            // are built it runs once per change.
+            RobotController.IsVirtualControllerDelegate -= IsVirtualController;
             RobotController.IsVirtualControllerDelegate += IsVirtualController;
         }
 
-        private void IsVirtualController(bool val)
+        private static void IsVirtualController(bool val)
         {
             if (val)
             {
@@ -59,7 +60,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             }
         }
 
-        private void SetNodeVisble(NodeItemType[] nodeItemTypes,bool val)
+        private static void SetNodeVisble(NodeItemType[] nodeItemTypes,bool val)
         {
             var wsVPService=ServiceLocator.Instance().GetService<IWorkstationViewPresenterService>();
             if (wsVPService == null) return;
