@@ -54,18 +54,18 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             object ovlpacc = new object();
 
 
-            // Each value is read into its own boxed slot. If a read fails, nothing checks it here.
-            Command.GetData(defaultPathCode, (uint)CTLRUNPARAMSSCLS_BTYPE_E.CTL_CVELRATIO, ref cvelratio);
-            Command.GetData(defaultPathCode, (uint)CTLRUNPARAMSSCLS_BTYPE_E.CTL_CACCTIME, ref cacctime);
-            Command.GetData(defaultPathCode, (uint)CTLRUNPARAMSSCLS_BTYPE_E.CTL_CVELCAND, ref cvelcand);
-            Command.GetData(defaultPathCode, (uint)CTLRUNPARAMSSCLS_BTYPE_E.CTL_JVELRATIO, ref jvelratio);
-            Command.GetData(defaultPathCode, (uint)CTLRUNPARAMSSCLS_BTYPE_E.CTL_JACCTIME, ref jacctime);
-            Command.GetData(defaultPathCode, (uint)CTLRUNPARAMSSCLS_BTYPE_E.CTL_JVELCAND, ref jvelcand);
-            Command.GetData(defaultPathCode, (uint)CTLRUNPARAMSSCLS_BTYPE_E.CTL_MOVEVELRATIO, ref movevelratio);
-            Command.GetData(defaultPathCode, (uint)CTLRUNPARAMSSCLS_BTYPE_E.CTL_MOVEACCTIME, ref moveacctime);
-            Command.GetData(defaultPathCode, (uint)CTLRUNPARAMSSCLS_BTYPE_E.CTL_MOVEVELCAND, ref movevelcand);
-            Command.GetData(defaultPathCode, (uint)CTLRUNPARAMSSCLS_BTYPE_E.CTL_OVLPVEL, ref ovlpvel);
-            Command.GetData(defaultPathCode, (uint)CTLRUNPARAMSSCLS_BTYPE_E.CTL_OVLPACC, ref ovlpacc);
+            // Each value is read into its own boxed slot. If a read fails, this is treated as a read failure.
+            if (Command.GetData(defaultPathCode, (uint)CTLRUNPARAMSSCLS_BTYPE_E.CTL_CVELRATIO, ref cvelratio) < 0) { return false; }
+            if (Command.GetData(defaultPathCode, (uint)CTLRUNPARAMSSCLS_BTYPE_E.CTL_CACCTIME, ref cacctime) < 0) { return false; }
+            if (Command.GetData(defaultPathCode, (uint)CTLRUNPARAMSSCLS_BTYPE_E.CTL_CVELCAND, ref cvelcand) < 0) { return false; }
+            if (Command.GetData(defaultPathCode, (uint)CTLRUNPARAMSSCLS_BTYPE_E.CTL_JVELRATIO, ref jvelratio) < 0) { return false; }
+            if (Command.GetData(defaultPathCode, (uint)CTLRUNPARAMSSCLS_BTYPE_E.CTL_JACCTIME, ref jacctime) < 0) { return false; }
+            if (Command.GetData(defaultPathCode, (uint)CTLRUNPARAMSSCLS_BTYPE_E.CTL_JVELCAND, ref jvelcand) < 0) { return false; }
+            if (Command.GetData(defaultPathCode, (uint)CTLRUNPARAMSSCLS_BTYPE_E.CTL_MOVEVELRATIO, ref movevelratio) < 0) { return false; }
+            if (Command.GetData(defaultPathCode, (uint)CTLRUNPARAMSSCLS_BTYPE_E.CTL_MOVEACCTIME, ref moveacctime) < 0) { return false; }
+            if (Command.GetData(defaultPathCode, (uint)CTLRUNPARAMSSCLS_BTYPE_E.CTL_MOVEVELCAND, ref movevelcand) < 0) { return false; }
+            if (Command.GetData(defaultPathCode, (uint)CTLRUNPARAMSSCLS_BTYPE_E.CTL_OVLPVEL, ref ovlpvel) < 0) { return false; }
+            if (Command.GetData(defaultPathCode, (uint)CTLRUNPARAMSSCLS_BTYPE_E.CTL_OVLPACC, ref ovlpacc) < 0) { return false; }
 
             // The template consumes these values by position, so this list order must match the
             // template's field order.
