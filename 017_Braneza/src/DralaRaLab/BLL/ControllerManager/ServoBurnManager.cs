@@ -134,8 +134,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 {
                     System.Data.DataRow newRow = burnFileTable.NewRow();
                     // 获取芯片型号及该型号下的序号列表
-                    newRow["驱动型号"] = System.Text.Encoding.Default.GetString(_servoBurnData.FileInfoArray[i].PType).Replace("\0", "");//只获取型号，不获取芯片型号参数
-                    newRow["芯片型号"] = System.Text.Encoding.Default.GetString(_servoBurnData.FileInfoArray[i].CType).Replace("\0", "");//只获取型号，不获取芯片型号参数
+                    newRow["驱动型号".GTR()] = System.Text.Encoding.Default.GetString(_servoBurnData.FileInfoArray[i].PType).Replace("\0", "");//只获取型号，不获取芯片型号参数
+                    newRow["芯片型号".GTR()] = System.Text.Encoding.Default.GetString(_servoBurnData.FileInfoArray[i].CType).Replace("\0", "");//只获取型号，不获取芯片型号参数
                     newRow["芯片序号".GTR()] = _servoBurnData.FileInfoArray[i].ChipNumber.ToString();
                     burnFileTable.Rows.Add(newRow);
                 }
@@ -285,7 +285,11 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                         TType ttype = new TType();
                         ttype = (TType)Marshal.PtrToStructure(new IntPtr(pErrmsg.ToInt32()), typeof(TType));
                         string strErrMsg = "底层烧录库报错:{0}".GTR().Replace("{0}", System.Text.Encoding.Default.GetString(ttype.PType) ?? "");
-                        strErrMsg = strErrMsg.Substring(0, strErrMsg.IndexOf("\0"));
+                        int nZeroPos = strErrMsg.IndexOf('\0');
+                        if (nZeroPos >= 0)
+                        {
+                            strErrMsg = strErrMsg.Substring(0, nZeroPos);
+                        }
                         curWorker.ReportProgress(0, strErrMsg); // 进度信息，底层给的上报信息，直接输出
                         e.Cancel = true;
                         return;
