@@ -193,8 +193,8 @@ public override void UpdateAuthority()
 {
 }
 /// <summary>
-/// Copies sub-items by position into the current tool entry and saves; the returned true does not
-/// reflect the write result.
+/// Copies sub-items by position into the current tool entry and saves; the returned value
+/// reflects the write result.
 /// </summary>
 public bool WritePartParam(List<Parameter> parameterList)
 {
@@ -203,8 +203,7 @@ for (int i = 0; i < parameterList.Count; i++)
 Items[_curIndex].SubItems[i] = parameterList[i];
 }
 //保存参数
-WriteParameter();
-return true;
+return WriteParameter();
 }
 }
 }
