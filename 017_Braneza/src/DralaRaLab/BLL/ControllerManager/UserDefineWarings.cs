@@ -55,12 +55,13 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             var projectDir = _rcProject.Dir;
             var filename = Path.Combine(projectDir, RelativeName);
 
-            // With no file, the existing list is blanked in place rather than replaced, so the
-            // count stays the same.
+            // With no file, the existing list is refilled in place with MaxUserWarningCount empty
+            // texts rather than replaced.
             if (!File.Exists(filename))
             {
+                Data.Warings.Clear();
                 for (int i = 0; i < MaxUserWarningCount; i++)
-                    Data.Warings[i] = "";
+                    Data.Warings.Add("");
                 return;
             }
 
