@@ -170,6 +170,11 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             var row = Rows.Find(nodeId);
             //大小
             TelveRia.M_ArrayInfo arrayInfo = (TelveRia.M_ArrayInfo)row[VarMonitorData.Tag];
+            List<Int32[]> rangeInfos1 = GetRangInfoFromMaskName(nodeName);
+
+            //大小-范围个数不满足
+            if (rangeInfos1.Count != arrayInfo.RowCount) return;
+
             //子元素ID
             var subIds = GetAllSubNodes(nodeId);
 
@@ -180,11 +185,6 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             //ID
             String varStrNew = GetNodeFullName(nodeId);//   [0][0]
                                                        //[0:0][0:0]
-            List<Int32[]> rangeInfos1 = GetRangInfoFromMaskName(nodeName);
-
-            //大小-范围个数不满足
-            if (rangeInfos1.Count != arrayInfo.RowCount) return;
-
             AddArraySubNode(nodeId, varStrNew, rangeInfos1);
         }
 
@@ -414,8 +414,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         //检查索引模式编辑输入是否正确
         public static void CheckIndexMaskNameEditorInput(Guid nodeId, string oldName, string maskName)
         {
-            // Indexes come back last dimension first, so the loop below compares them to LenInfos
-            // in reverse dimension order.
+            // Indexes come back last dimension first, so the loop below reads them from the end to
+            // compare each with the length of its own dimension.
             List<Int32> varIndexes = GetIndexInfoFromMaskName(maskName);
             String varName = StringHelper.GetNameWithOutAttrs(oldName);
             var arrayInfo = RcInterpreter.GetArrayInfo(varName);
@@ -427,7 +427,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
             for (int i = 0; i < arrayInfo.RowCount; i++)
             {
-                if (varIndexes[i] >= arrayInfo.LenInfos[i])
+                if (varIndexes[arrayInfo.RowCount - 1 - i] >= arrayInfo.LenInfos[i])
                     throw new Exception(DTOTools.GTR("输入的数组索引范围超限，该数组第{0}维最大索引值为{1}").Replace("{0}", i.ToString()).Replace("{1}", (arrayInfo.LenInfos[i] - 1).ToString()));
             }
         }
@@ -463,6 +463,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                         indexs.Add(0);
                     }
                 }
+                tmpName = tmpName.Remove(rightIndex);
             }
             return indexs;
         }
@@ -1181,6 +1182,11 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 int indexRight = tmpName.IndexOf(']');
                 string subStr = tmpName.Substring(indexLeft + 1, indexRight - indexLeft - 1);
                 int index = subStr.IndexOf(':');
+                if (index < 0)
+                {
+                    tmpName = tmpName.Substring(indexRight + 1);
+                    continue;
+                }
                 string val1Str = subStr.Substring(0, index);
                 string val2Str = subStr.Substring(index + 1, subStr.Length - index - 1);
                 int val1 = Convert.ToInt32(val1Str);
