@@ -101,7 +101,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
         /// <summary>
         /// Success is read from a static flag set by ProcessResult. If nothing changed,
-        /// ProcessResult is skipped and the flag keeps its value from the previous save.
+        /// ProcessResult is skipped and the flag is set to true.
         /// </summary>
         protected override bool WriteParameter()
         {
@@ -484,10 +484,10 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             SaveWorkOriginParameters(pathCode, ref parameters, axisNum, exAxisNum);
             if(!RobotController.IsVritualController) SaveWorkOriginOffsetParameters(pathCode, ref parameters, axisNum, exAxisNum);
 
-            // In virtual mode only 5 sections are counted, so this test never reaches 10 there and
-            // ProcessResult always runs.
-            if (recordNeedSaved == 10)
+            // In virtual mode only 5 sections are counted, so 5 means nothing changed there.
+            if (recordNeedSaved == (RobotController.IsVritualController ? 5 : 10))
             {
+                isWriteParameterSucess = true;
                 Logger.PrintWarning(DTOTools.GTR("提示：当前页面无变更！"));
             }
             else ProcessResult();
@@ -569,8 +569,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                         if (pchResult.JointData[jIndex] < ((ContinuousDoublef3)parameters[count + jIndex]).Lower ||
                            pchResult.JointData[jIndex] > ((ContinuousDoublef3)parameters[count + jIndex]).Upper)
                         {
-                            // An out-of-range value marks the group as failed but is still sent
-                            // below and still marked Saved.
+                            // An out-of-range value marks the group as failed, so it is neither
+                            // sent below nor marked Saved.
                             stateWorkOrigin[group] = 0xFFFF;
                         }
                     }
@@ -583,6 +583,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                             stateWorkOrigin[group] = 0xFFFF;
                         }
                     }
+
+                    if (stateWorkOrigin[group] != 0) continue;
 
                     // 软件下发操作（偏移值为0）
                     for (var index = 0; index < axisNum + exAxisNum; index++) parameters[count + index].Saved = true;
@@ -629,6 +631,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                             stateWorkOrigin[group] = 0xFFFF;
                         }
                     }
+
+                    if (stateWorkOrigin[group] != 0) continue;
 
                     // The position fields are marked Saved before SetData, whatever its result.
                     // SetData's return value is not checked.
