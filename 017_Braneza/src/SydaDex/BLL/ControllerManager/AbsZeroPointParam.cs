@@ -80,7 +80,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 return;
             }
 
-            creator.SetCurrentValue(this.Controller.PathCode, this.ParameterList);
+            string controllerCode = Command.GetItemPathCode(this.Controller.PathCode, (uint)DTO.Core.STModuletype.A2RobotData_CLASSID);
+            string axesCode = Command.GetItemPathCode(controllerCode, (uint)DTO.Core.STModuletype.A3RobotAxis_CLASSID);
+            creator.SetCurrentValue(axesCode, this.ParameterList);
         }
 
         public void SetCurrentValueSingleAxis(int axisIndex)
@@ -91,7 +93,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 return;
             }
 
-            creator.SetCurrentValueSingleAxis(this.Controller.PathCode, this.ParameterList, axisIndex);
+            string controllerCode = Command.GetItemPathCode(this.Controller.PathCode, (uint)DTO.Core.STModuletype.A2RobotData_CLASSID);
+            string axesCode = Command.GetItemPathCode(controllerCode, (uint)DTO.Core.STModuletype.A3RobotAxis_CLASSID);
+            creator.SetCurrentValueSingleAxis(axesCode, this.ParameterList, axisIndex);
         }
 
         /// <summary>
