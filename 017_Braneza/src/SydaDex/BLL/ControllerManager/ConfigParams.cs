@@ -115,9 +115,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 this.ACapa = 5;
             if (this.BCapa < 10 || this.BCapa > 150)
                 this.BCapa = 30;
-            // Throws NullReferenceException if MachineName was never set, since Length is read
-            // without a null check.
-            if (this.MachineName.Length == 0)
+            // A missing, empty or all-null MachineName is replaced by the default name.
+            if (this.MachineName == null || this.MachineName.Length == 0 || Array.TrueForAll(this.MachineName, c => c == '\0'))
             {
                 this.MachineName = new char[32];
                 byte[] charBytes = Encoding.ASCII.GetBytes("Robot");
