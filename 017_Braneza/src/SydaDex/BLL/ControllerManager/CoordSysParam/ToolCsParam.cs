@@ -113,7 +113,11 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager.CoordSysParam
         /// </summary>
         public void SyncToRc()
         {
-            SaveData();
+            if (!SaveData())
+            {
+                Logger.PrintTranslatedWarning("工具参数保存到本地失败");
+                return;
+            }
             Logger.PrintTranslatedMessage("工具参数已保存到本地工程路径");
             Synchronized = false;
             if (!_rcProject.Controller.IsConnected())
