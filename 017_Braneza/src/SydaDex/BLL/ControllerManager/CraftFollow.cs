@@ -1710,7 +1710,11 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 }
                 for (int k = 0; k < 2; k++)
                 {
-                    temp[i * 2 + k] = Convert.ToDouble(strCoord[k]);
+                    if (!double.TryParse(strCoord[k], out temp[i * 2 + k]))
+                    {
+                        Logger.PrintError(DTOTools.GTR("视觉数据格式不正确！"));
+                        return false;
+                    }
                 }
             }
 
@@ -1999,8 +2003,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 if (isShowMsg) Logger.PrintMessage(DTOTools.GTR("将跟随工艺配置文件下发至控制器成功"));
 
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                Logger.PrintError(ex.Message);
             }
         }
 
@@ -2068,14 +2073,18 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 return;
             }
             M_RobPos pos = new M_RobPos();
-            // If the position read fails, x, y and z keep their incoming values while the encoder
-            // read still runs.
+            // If the position read fails, it is logged and the encoder is not read.
             if (GetCurUsrPos(ref pos))
             {
                 x = pos.RPosData[0];
                 y = pos.RPosData[1];
                 z = pos.RPosData[2];
 
+            }
+            else
+            {
+                Logger.PrintError(DTOTools.GTR("获取机器人当前位置失败"));
+                return;
             }
 
             if (!GetBeltPos((int)GetBeltPositionMethod.CurBeltPos, ref pluse))
