@@ -269,8 +269,10 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 							flag = 0;
 							nRet = DataSerManage.Inst().MGet_ADocuFlag(ref flag);
 							// A flag of 0x01 means the controller has finished a recording.
-							if (nRet == 0 && flag == 0x01)//new data done
+							if (nRet == 0 && flag == 0x01 && Monitor.TryEnter(FTPBusinessLock))//new data done
 							{
+								try
+								{
 								msg = string.Empty;
 
 								#region download
@@ -350,6 +352,11 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 								}
 
 								#endregion
+								}
+								finally
+								{
+									Monitor.Exit(FTPBusinessLock);
+								}
 							}
 						}
 					}
@@ -416,15 +423,18 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 							}
 
 						}
+						else
+							return;
 					}
 					catch (Exception ex)
 					{
 						RTMLogger.LogException(ex);
+						nRet = -1;
 						return;
 					}
 					finally
 					{
-						if (Monitor.IsEntered(FTPBusinessLock))
+						if (nRet != 0 && Monitor.IsEntered(FTPBusinessLock))
 							Monitor.Exit(FTPBusinessLock);
 					}
 					try//lock and catch exception, for data read
@@ -465,6 +475,11 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 					catch (Exception ex)
 					{
 						RTMLogger.LogException(ex);
+					}
+					finally
+					{
+						if (Monitor.IsEntered(FTPBusinessLock))
+							Monitor.Exit(FTPBusinessLock);
 					}
 				}
 			});
@@ -653,6 +668,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 				}
 				FileList.Add(fileRoute);
 			}
+			ftpClient.LogOff();
 			RTMLogger.LogMessage(string.Format("download: {0}", string.Join(", ", FileList.Select(Path.GetFileName))));
 			// Files that were also in the previous round stay downloaded but are removed from
 			// FileList, so listeners get only new names. For example, a previous round {a, b} and
