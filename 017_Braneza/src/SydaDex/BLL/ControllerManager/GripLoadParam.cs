@@ -137,8 +137,11 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// </summary>
         public void SyncToRc()
         {
-            SaveData(true);
-            // The saved message is logged even if the save failed.
+            if (!SaveData(true))
+            {
+                return;
+            }
+            // The saved message is logged only after a successful save.
             Braneza.DralaRaLab.BLL.Log.Logger.PrintTranslatedMessage("夹持负载参数已保存到本地工程路径");
 
             Synchronized = false;
