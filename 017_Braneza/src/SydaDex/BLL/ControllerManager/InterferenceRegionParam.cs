@@ -77,8 +77,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             }
             // Every region is sent to the controller, not only the edited one, because flags and
             // coordinates go down as whole blocks.
-            this.WriteParameter();
-            return true;
+            return this.WriteParameter();
         }
 
         protected override void InitParameter()
