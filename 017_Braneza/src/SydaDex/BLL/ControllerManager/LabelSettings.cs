@@ -1166,12 +1166,31 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             {
                 _labelInfoDt.Rows.Add(new object[]
                 {
-                    info.GetType(),
+                    GetLabelType(info),
                     title.sOriginalName,
                     title.sLabel,
                     title.sDescription
                 });
             }
+        }
+
+        /// <summary>
+        /// Returns the label type code of a group, using the same numbering as GetOriginalName.
+        /// </summary>
+        private int GetLabelType(LabelGroupInfo info)
+        {
+            if (ReferenceEquals(info, AllLabels.InputBitLabels)) return 1;
+            if (ReferenceEquals(info, AllLabels.OutputBitLabels)) return 2;
+            if (ReferenceEquals(info, AllLabels.InputByteLabels)) return 3;
+            if (ReferenceEquals(info, AllLabels.OutputByteLabels)) return 4;
+            if (ReferenceEquals(info, AllLabels.InputWordLabels)) return 5;
+            if (ReferenceEquals(info, AllLabels.OutputWordLabels)) return 6;
+            if (ReferenceEquals(info, AllLabels.AdLabels)) return 7;
+            if (ReferenceEquals(info, AllLabels.DaLabels)) return 8;
+            if (ReferenceEquals(info, AllLabels.BVarLabels)) return 9;
+            if (ReferenceEquals(info, AllLabels.RVarLabels)) return 10;
+            if (ReferenceEquals(info, AllLabels.DVarLabels)) return 11;
+            return 0;
         }
         #endregion
 
@@ -1336,9 +1355,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
         /// <summary>
         /// Maps ECAT analog points to a zero-based array by subtracting indexStart, so label index
-        /// 64 lands in slot 0 and 79 in slot 15. Indexes below indexStart are skipped; an index of
-        /// indexStart + maxCount or more has no upper check and will throw
-        /// IndexOutOfRangeException.
+        /// 64 lands in slot 0 and 79 in slot 15. Indexes below indexStart or at indexStart +
+        /// maxCount and above are skipped.
         /// </summary>
         private LabelItem[] GetEcatLabelItems(LabelGroupInfo info, int indexStart, int maxCount)
         {
@@ -1346,7 +1364,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             IList<LabelTitle> titles = info.LabelsArray;
             foreach (var title in titles)
             {
-                if (title.nIndex < indexStart)
+                if (title.nIndex < indexStart || title.nIndex >= indexStart + maxCount)
                     continue;
                 items[title.nIndex - indexStart] = new LabelItem()
                 {
