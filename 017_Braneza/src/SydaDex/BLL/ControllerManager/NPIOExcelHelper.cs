@@ -223,9 +223,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             int j = 0;
             int count = 0;
             ISheet sheet = null;
-            // The file is opened with OpenOrCreate, but the workbook is built new, so the file
-            // gets only this one sheet.
-            using (FileStream fs = new FileStream(_fileName, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite))
+            // The file is opened with Create, so it is truncated and the new workbook gives the
+            // file only this one sheet.
+            using (FileStream fs = new FileStream(_fileName, FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite))
             {
                 if (_fileName.IndexOf(".xlsx") > 0)
                     _workbook = new XSSFWorkbook();
@@ -339,7 +339,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
                     if (sheet != null)
                     {
-                        IRow headerRow = sheet.GetRow(0);
+                        IRow headerRow = sheet.GetRow(sheet.FirstRowNum);
                         if (headerRow == null)
                         {
                             return null;
@@ -352,7 +352,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                         if (isFirstRowColumn == true)
                         {
                             //添加列
-                            for (int j = headerRow.FirstCellNum; j < cellCount; ++j)
+                            for (int j = 0; j < cellCount; ++j)
                             {
                                 ICell cell = headerRow.GetCell(j);
                                 if (cell != null)
@@ -364,22 +364,33 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                                         //重复列过滤
                                         if (!data.Columns.Contains(column.ColumnName))
                                         {
-                                            // Duplicate or empty header names are added only once,
-                                            // so the table may have fewer columns than the sheet.
-                                            // A data row wider than the column list then throws,
-                                            // and the whole read returns null.
+                                            // Duplicate header names are added only once; later
+                                            // repeats get a default column name so each sheet
+                                            // position keeps its own column.
                                             data.Columns.Add(column);
                                         }
+                                        else
+                                        {
+                                            data.Columns.Add();
+                                        }
                                     }
+                                }
+                                else
+                                {
+                                    data.Columns.Add();
                                 }
                             }
 
                             // When the first row is the header, data starts one row below
-                            // FirstRowNum. The header itself is always taken from row 0.
+                            // FirstRowNum. The header itself is taken from the first used row.
                             startRow = sheet.FirstRowNum + 1;
                         }
                         else
                         {
+                            for (int j = 0; j < cellCount; ++j)
+                            {
+                                data.Columns.Add();
+                            }
                             startRow = sheet.FirstRowNum;
                         }
 
@@ -447,11 +458,12 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                     robotName = RobotParamTypeHelper.GetRobotName(robotName, false);
                 }
                 SetExcelFileName(fileName);
-                // A sheet that is not found only logs an error. The table then stays empty, or
-                // keeps the last data if the file name did not change.
+                // A sheet that is not found logs an error and leaves the table empty, so lookups
+                // return their fallback values.
                 DataTable dataTable = ExcelToDataTable(robotName, true);
                 if (dataTable == null)
                 {
+                    _paraMetersDataTable = new System.Data.DataTable();
                     Logger.PrintError(DTOTools.GTR("未找到对应机型{0}的数据").Replace("{0}", robotName ?? ""));
                 }
             }
