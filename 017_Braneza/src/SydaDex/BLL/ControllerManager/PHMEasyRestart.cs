@@ -541,6 +541,12 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
             op_ret = MelraLia.DataSerManage.Inst().MGet_SampleConfig(ref sampleConfig);
 
+            if (0 != op_ret)
+            {
+                Logger.PrintError(DTOTools.GTR("获取数据采集配置失败"));
+                return -5;
+            }
+
             // Eg机台名，采样间隔以及采样模式必须维持一致
             if (!this.Val_FileMoniConfig.MachineName.SequenceEqual(sampleConfig.MachineName))
             {
