@@ -207,8 +207,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                     var data = _paraMetersDataModels.FirstOrDefault(p => p.NodePathName == paraStructName + "->" + paraName);
                     if (data != null)
                     {
-                        // A null MinValue throws here, and the empty catch returns
-                        // Double.MinValue.
+                        // A null MinValue throws here; the exception is logged and
+                        // Double.MinValue is returned.
                         if (data.MinValue.Equals("-∞") || data.MinValue.Equals("﹣∞"))
                         {
                             res = Double.MinValue;
@@ -220,8 +220,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Logger.LogException(ex);
             }
             return res;
         }
