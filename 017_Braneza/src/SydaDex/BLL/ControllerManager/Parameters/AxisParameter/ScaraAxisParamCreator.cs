@@ -307,12 +307,12 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager.Parameters.AxisParameter
             // data must hold, in order: tracking error, band error, band hold time, the torque
             // limit pair, the average load pair and, only with overheat support, two ushort flags.
             // The casts here assume that order.
-            ushort torqueincludeSoftLimit = (ushort)torqueLimitArray[0];
-            int[] torqueLimitValue = torqueLimitArray[1] as int[];
+            ushort torqueincludeSoftLimit = torqueLimitArray != null ? (ushort)torqueLimitArray[0] : (ushort)0;
+            int[] torqueLimitValue = torqueLimitArray != null ? torqueLimitArray[1] as int[] : null;
 
             object[] avgLoadArray = data[4] as object[];
-            ushort avgLoadincludeSoftLimit = (ushort)avgLoadArray[0];
-            int[] avgLoadValue = avgLoadArray[1] as int[];
+            ushort avgLoadincludeSoftLimit = avgLoadArray != null ? (ushort)avgLoadArray[0] : (ushort)0;
+            int[] avgLoadValue = avgLoadArray != null ? avgLoadArray[1] as int[] : null;
 
             // If any block is missing, the method returns before touching the list, so every
             // parameter keeps its earlier value, including the torque and average load flags.
