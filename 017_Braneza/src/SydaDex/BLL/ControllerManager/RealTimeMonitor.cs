@@ -1862,11 +1862,11 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 {
                     continue;
                 }
-                for (var axisI = 0; axisI < AxisTunnels.Length && axisI < Basic_AxisNum && axisI < Collec_Hi[startPos].Count; axisI++)
+                for (int axisI = 0, hiI = 0; axisI < AxisTunnels.Length && axisI < Basic_AxisNum && hiI < Collec_Hi[startPos].Count; axisI++)
                 {
                     if (!AxisTunnels[axisI])
                         continue;
-                    if (Collec_Hi[startPos][axisI] != 0)
+                    if (Collec_Hi[startPos][hiI++] != 0)
                         overThreshQueue[axisI]++;
                     else
                         overThreshQueue[axisI] = 0;
@@ -1996,6 +1996,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             {
                 // Subscribes under the lock and resets the window and run counts. Without the
                 // reset, results from a previous run would merge into this one.
+                FileMonitor.Inst().FileSignal -= OnFileSignal;
                 FileMonitor.Inst().FileSignal += OnFileSignal;
                 RealTimeMonitorOn = true;
 
