@@ -730,8 +730,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                         // The new item's num is one more than the largest num on that axis.
                         // Example: nums 1, 2, 5 give 6. An axis with no items makes Max throw.
                         var num = items.Select(p => p.num).Max() + 1;
-                        servoUIItem.num = num;
-                        items.Add(servoUIItem);
+                        var axisItem = JsonConvert.DeserializeObject<SERVO_PARAM_UI_ITEM>(JsonConvert.SerializeObject(servoUIItem));
+                        axisItem.num = num;
+                        items.Add(axisItem);
                         servoUIParam.item_total = items.Count;
                         servoUIParam.items = items.ToArray();
                     }
@@ -1531,7 +1532,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                     // JSON array.
                     suffix = "]";
                     var dataType = DataTypeHelper.GetDataType(type);
-                    if (dataType == RobotParamDataType.IntArray || dataType == RobotParamDataType.DoubleArray)
+                    if (dataType == RobotParamDataType.Double2DArray || dataType == RobotParamDataType.Float2DArray)
                     {
                         // A jagged or two-level array ends at "]]", not at the first "]". With a
                         // single "]" the slice would stop after the first inner row.
@@ -1567,7 +1568,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 var fromIndex = nameIndex + titlePanam.Length + 1;
                 var index = json.IndexOf(suffix, fromIndex);
                 if (objectType == RobotParamObjectType.Array)
-                    value = json.Substring(fromIndex, index - fromIndex + 1);
+                    value = json.Substring(fromIndex, index - fromIndex + suffix.Length);
                 else if (objectType == RobotParamObjectType.Simple)
                     value = json.Substring(fromIndex, index - fromIndex + 1 - 1);
 
@@ -1640,58 +1641,60 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             if (paramNodes == null) return;
             foreach (var paramNode in paramNodes)
             {
-                // Only the first stTeach or stPlayback node found is processed, and then the walk
-                // stops. Both the teach and the playback pairs are looked up among that node's
-                // direct children.
+                // When the first stTeach or stPlayback node is found, the teach and the playback
+                // pairs are looked up among the direct children of their own section in that
+                // list, and then the walk stops.
                 if (paramNode.Definition == "stTeach" || paramNode.Definition == "stPlayback")
                 {
+                    var teachItems = paramNodes.FirstOrDefault(p => p.Definition == "stTeach")?.Items ?? new List<RobotParamNode>();
+                    var playbackItems = paramNodes.FirstOrDefault(p => p.Definition == "stPlayback")?.Items ?? new List<RobotParamNode>();
                     //Teach Joint速度上下限对应
                     var sourceParentDePath = "stMotion->stTeach->stJoint";
                     var targetParentDePath = "stMotion->stTeach->stJointLimit";
                     // Each limit pair copies the source parameter's MinValue and MaxValue into the
                     // Low and High entries of the matching limit structure.
-                    reCalcArrayParamLowHigh(paramNode.Items, sourceParentDePath, sourceParentDePath + "->dMaxVel", targetParentDePath
+                    reCalcArrayParamLowHigh(teachItems, sourceParentDePath, sourceParentDePath + "->dMaxVel", targetParentDePath
                         , targetParentDePath + "->dMaxVelLow", targetParentDePath + "->dMaxVelHigh");
                     //Teach Joint加速度上下限对应
-                    reCalcArrayParamLowHigh(paramNode.Items, sourceParentDePath, sourceParentDePath + "->dMaxAcc", targetParentDePath
+                    reCalcArrayParamLowHigh(teachItems, sourceParentDePath, sourceParentDePath + "->dMaxAcc", targetParentDePath
                         , targetParentDePath + "->dMaxAccLow", targetParentDePath + "->dMaxAccHigh");
                     //Teach Cartesian速度上下限对应
                     sourceParentDePath = "stMotion->stTeach->stCartesian";
                     targetParentDePath = "stMotion->stTeach->stCartesianLimit";
-                    reCalcSimpleParamLowHigh(paramNode.Items, sourceParentDePath, sourceParentDePath + "->dMaxVel", targetParentDePath
+                    reCalcSimpleParamLowHigh(teachItems, sourceParentDePath, sourceParentDePath + "->dMaxVel", targetParentDePath
                         , targetParentDePath + "->dMaxVelLow", targetParentDePath + "->dMaxVelHigh");
                     //Teach Cartesian加速度上下限对应
-                    reCalcSimpleParamLowHigh(paramNode.Items, sourceParentDePath, sourceParentDePath + "->dMaxAcc", targetParentDePath
+                    reCalcSimpleParamLowHigh(teachItems, sourceParentDePath, sourceParentDePath + "->dMaxAcc", targetParentDePath
                         , targetParentDePath + "->dAccLow", targetParentDePath + "->dAccHigh");
                     //Teach Cartesian旋转速度上下限对应
-                    reCalcSimpleParamLowHigh(paramNode.Items, sourceParentDePath, sourceParentDePath + "->dMaxRVel", targetParentDePath
+                    reCalcSimpleParamLowHigh(teachItems, sourceParentDePath, sourceParentDePath + "->dMaxRVel", targetParentDePath
                         , targetParentDePath + "->dMaxRVelLow", targetParentDePath + "->dMaxRVelHigh");
                     //Teach Cartesian旋转加速度上下限对应
-                    reCalcSimpleParamLowHigh(paramNode.Items, sourceParentDePath, sourceParentDePath + "->dMaxRAcc", targetParentDePath
+                    reCalcSimpleParamLowHigh(teachItems, sourceParentDePath, sourceParentDePath + "->dMaxRAcc", targetParentDePath
                         , targetParentDePath + "->dRAccLow", targetParentDePath + "->dRAccHigh");
 
                     //Playback Joint速度上下限对应
                     sourceParentDePath = "stMotion->stPlayback->stJoint";
                     targetParentDePath = "stMotion->stPlayback->stJointLimit";
-                    reCalcArrayParamLowHigh(paramNode.Items, sourceParentDePath, sourceParentDePath + "->dMaxVel", targetParentDePath
+                    reCalcArrayParamLowHigh(playbackItems, sourceParentDePath, sourceParentDePath + "->dMaxVel", targetParentDePath
                         , targetParentDePath + "->dMaxVelLow", targetParentDePath + "->dMaxVelHigh");
                     //Playback Joint加速度上下限对应
-                    reCalcArrayParamLowHigh(paramNode.Items, sourceParentDePath, sourceParentDePath + "->dMaxAcc", targetParentDePath
+                    reCalcArrayParamLowHigh(playbackItems, sourceParentDePath, sourceParentDePath + "->dMaxAcc", targetParentDePath
                         , targetParentDePath + "->dMaxAccLow", targetParentDePath + "->dMaxAccHigh");
                     //Playback Cartesian速度上下限对应
                     sourceParentDePath = "stMotion->stPlayback->stCartesian";
                     targetParentDePath = "stMotion->stPlayback->stCartesianLimit";
-                    reCalcSimpleParamLowHigh(paramNode.Items, sourceParentDePath, sourceParentDePath + "->dMaxVel", targetParentDePath
+                    reCalcSimpleParamLowHigh(playbackItems, sourceParentDePath, sourceParentDePath + "->dMaxVel", targetParentDePath
                         , targetParentDePath + "->dMaxVelLow", targetParentDePath + "->dMaxVelHigh");
 
                     //Playback Cartesian加速度上下限对应
-                    reCalcSimpleParamLowHigh(paramNode.Items, sourceParentDePath, sourceParentDePath + "->dMaxAcc", targetParentDePath
+                    reCalcSimpleParamLowHigh(playbackItems, sourceParentDePath, sourceParentDePath + "->dMaxAcc", targetParentDePath
                         , targetParentDePath + "->dAccLow", targetParentDePath + "->dAccHigh");
                     //Playback Cartesian旋转速度上下限对应
-                    reCalcSimpleParamLowHigh(paramNode.Items, sourceParentDePath, sourceParentDePath + "->dMaxRVel", targetParentDePath
+                    reCalcSimpleParamLowHigh(playbackItems, sourceParentDePath, sourceParentDePath + "->dMaxRVel", targetParentDePath
                         , targetParentDePath + "->dMaxRVelLow", targetParentDePath + "->dMaxRVelHigh");
                     //Playback Cartesian旋转加速度上下限对应
-                    reCalcSimpleParamLowHigh(paramNode.Items, sourceParentDePath, sourceParentDePath + "->dMaxRAcc", targetParentDePath
+                    reCalcSimpleParamLowHigh(playbackItems, sourceParentDePath, sourceParentDePath + "->dMaxRAcc", targetParentDePath
                         , targetParentDePath + "->dRAccLow", targetParentDePath + "->dRAccHigh");
                     break;
                 }
