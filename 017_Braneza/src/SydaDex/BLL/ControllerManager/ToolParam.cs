@@ -329,7 +329,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 }
                 else
                 {
-                    if (!Directory.Exists(directorName))
+                    if (!string.IsNullOrEmpty(directorName) && !Directory.Exists(directorName))
                     {
                         Directory.CreateDirectory(directorName);
                     }
@@ -374,7 +374,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 int iJsnPosCount = 0;
                 iJsnPosCount = DataJsn.Items.Count;
                 // ReSharper disable once InvertIf
-                if (iJsnPosCount != MaxCount || DataJsn.LoadParams.Count != MaxCount || DataJsn.MethodDatas.Count != MaxCount)
+                if (iJsnPosCount > MaxCount || DataJsn.LoadParams.Count > MaxCount || DataJsn.MethodDatas.Count > MaxCount)
                 {
                     return false;
                 }
