@@ -139,7 +139,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         }
         public M_LoadData GetLoadParam()
         {
-            // Throws if the Loads table has no rows, unlike GetParamResult.
+            // Returns null if the Loads table has no rows, like GetParamResult.
+            if (LoadParamDt.Rows.Count == 0) return null;
             var param = new M_LoadData();
             param.mass = (double)LoadParamDt.Rows[0]["Value1"];
             param.cog[0] = (double)LoadParamDt.Rows[0]["Value2"];
