@@ -183,8 +183,11 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// </summary>
         public void SyncToRc()
         {
-            SaveData();
-            // The message is logged even when SaveData returned false.
+            if (!SaveData())
+            {
+                return;
+            }
+            // The message is logged only when SaveData returned true.
             Braneza.DralaRaLab.BLL.Log.Logger.PrintTranslatedMessage("用户参数已保存到本地工程路径");
 
             Synchronized = false;
