@@ -498,7 +498,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             }
             visionObj.VisualCorrd = val;
 
-            var r = Command.SetData(GetVisionPathCode(), (uint)RI.CalibrateResult, _curVisionParaIndex);
+            var r = Command.SetData(GetVisionPathCode(), (uint)RI.CalibrateResult, val, _curVisionParaIndex);
             if (r != 0)
             {
                 Logger.PrintMessage(DTOTools.GTR("视觉参数写入失败"));
@@ -644,6 +644,10 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             }
 
             int err = Command.SetData(GetVisionPathCode(), (uint)RI.CalibrateError, val);
+            if (err != 0)
+            {
+                Logger.PrintMessage(DTOTools.GTR("视觉参数写入失败"));
+            }
         }
 
         /// <summary>
@@ -1398,6 +1402,10 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 Logger.PrintError(DTOTools.GTR("获取机器人点失败！"));
                 isSuccess = false;
             }
+            else
+            {
+                curPos = robotAxisPosCheck;
+            }
             if (GetCameraPoints(curIndex) != 0)
             {
                 Logger.PrintError(DTOTools.GTR("获取视觉点失败！"));
@@ -1425,11 +1433,11 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                     Logger.PrintMessage(DTOTools.GTR("请正确设置分隔符和结束符！"));
                     return 1;
                 }
-                // All three of frame head, separator and terminator must be non-empty before the
-                // camera is triggered. Otherwise code 1 is returned and nothing is sent.
-                if (ReceiceData[0].Length == 0 || ReceiceData[1].Length == 0 || ReceiceData[2].Length == 0)
+                // Separator and terminator must be non-empty before the camera is triggered; the
+                // frame head may be empty. Otherwise code 1 is returned and nothing is sent.
+                if (ReceiceData[1].Length == 0 || ReceiceData[2].Length == 0)
                 {
-                    Logger.PrintMessage(DTOTools.GTR("请正确设置帧头、分隔符和结束符！"));
+                    Logger.PrintMessage(DTOTools.GTR("请正确设置分隔符和结束符！"));
                     return 1;
                 }
                 //发送触发信号          
