@@ -304,7 +304,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 }
                 else
                 {
-                    if (!Directory.Exists(directorName))
+                    if (!string.IsNullOrEmpty(directorName) && !Directory.Exists(directorName))
                     {
                         Directory.CreateDirectory(directorName);
                     }
@@ -347,8 +347,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 int iJsnPosCount = 0;
                 iJsnPosCount = DataJsn.Items.Count;
                 // Workpieces have no load data, so only Items and MethodDatas must each hold
-                // exactly 16 entries.
-                if (iJsnPosCount != MaxCount || DataJsn.MethodDatas.Count != MaxCount)
+                // at most 16 entries.
+                if (iJsnPosCount > MaxCount || DataJsn.MethodDatas.Count > MaxCount)
                 {
                     return false;
                 }
