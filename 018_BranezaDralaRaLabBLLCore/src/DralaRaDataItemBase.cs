@@ -695,9 +695,9 @@ namespace Braneza.DralaRaLab.BLL.Core
             // If there is a file to deal
             if (File.Exists(strDirSrc))
             {
-                // A file source is copied into the destination without overwrite, so File.Copy
-                // throws if the name already exists there.
-                File.Copy(strDirSrc, Path.Combine(strDirDest, Path.GetFileName(strDirSrc)));
+                // A file source is copied into the destination, overwriting an existing file of
+                // the same name when bOverwrite is set.
+                File.Copy(strDirSrc, Path.Combine(strDirDest, Path.GetFileName(strDirSrc)), bOverwrite);
                 return;
             }
 
@@ -712,7 +712,7 @@ namespace Braneza.DralaRaLab.BLL.Core
 
             // Get the subdirectories for the specified directory.
             DirectoryInfo[] dirs = dir.GetDirectories();
-            // Only the files directly in the source directory are copied below.
+            // The files directly in the source directory are copied below, then the subdirectories.
             FileInfo[] files = dir.GetFiles();
 
             // Copies the source directory files to destination directory
@@ -731,6 +731,14 @@ namespace Braneza.DralaRaLab.BLL.Core
                 }
                 string strDestFile = Path.Combine(strDirDest, file.Name);
                 file.CopyTo(strDestFile, bOverwrite);
+            }
+
+            if (bCopySubDirs)
+            {
+                foreach (DirectoryInfo subdir in dirs)
+                {
+                    CopyDirectory(subdir.FullName, Path.Combine(strDirDest, subdir.Name), strFilter, bCopySubDirs, bOverwrite);
+                }
             }
         }
 
@@ -877,6 +885,7 @@ namespace Braneza.DralaRaLab.BLL.Core
         private void WaitSaveDone(string strPathCode)
         {
             MelraLia.DataSerManage pDataSvrMgr = RobotController.GetDataSvrManage(strPathCode);
+            if (pDataSvrMgr == null) return;
             int iFlag = 0;
             DateTime tStart = DateTime.Now;
 
