@@ -159,7 +159,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                     {
                         if (_pluginErroCodeInfo == null)
                         {
-                            _pluginErroCodeInfo = errCodeInfo;
+                            _pluginErroCodeInfo = XmlSerializeUtil.Deserialize(typeof(ErroCodeInfo), doc.ToString()) as ErroCodeInfo;
                         }
                         else
                         {
