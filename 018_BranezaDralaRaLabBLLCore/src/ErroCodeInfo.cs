@@ -46,10 +46,10 @@ namespace Braneza.DralaRaLab.BLL.Core
         public string GetDescriptionByID(string id, ErrorInfoLanguage language = ErrorInfoLanguage.Chinese)
         {
             // The language argument is always overwritten by the controller's current language:
-            // "ZH-CN" (exact case) gives Chinese and anything else English. GetReasonByID instead
-            // compares case-insensitively through JudgeCurrentLanguage.
+            // "ZH-CN" in any letter case gives Chinese and anything else English, as GetReasonByID
+            // decides through JudgeCurrentLanguage.
             var sysLan = MelraLia.MController.GetInstance().GetLanguage().GetLanguage();
-            switch (sysLan.Current.Code)
+            switch ((sysLan.Current.Code ?? string.Empty).ToUpperInvariant())
             {
                 case "ZH-CN":
                     language = ErrorInfoLanguage.Chinese;
