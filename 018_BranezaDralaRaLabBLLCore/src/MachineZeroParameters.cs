@@ -36,8 +36,8 @@ namespace Braneza.DralaRaLab.BLL.Core
         }
 
         /// <summary>
-        /// Expects a ParametersGroup. A null parameter returns -1. The read status in iRet is
-        /// discarded and the method always returns 0 past the guards.
+        /// Expects a ParametersGroup. A null parameter returns -1. Past the guards the read status
+        /// in iRet is returned.
         /// </summary>
         public override int Refresh(object objParameter)
         {
@@ -72,7 +72,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                 default:
                     break;
             }
-            return 0;
+            return iRet;
 
         }
 
@@ -138,8 +138,7 @@ namespace Braneza.DralaRaLab.BLL.Core
 
                     break;
                 // Homing options and home offsets are written directly. The follow-up Write then
-                // falls to its default case, and its -1 is ignored, as are all follow-up Write
-                // results.
+                // falls to its default case, and its -1 is ignored.
                 case MachineZeroParametersParaType.HOMING_OPT:
                     iRet = pDataSerMag.MWriteHomingOpt((M_ST_HOMING_OPT)objData);
                     break;
@@ -158,7 +157,10 @@ namespace Braneza.DralaRaLab.BLL.Core
                     ParameterId = u32ParameterId,
                     ObjExtParameters = objExtParameters
                 };
-                Write(stParaGroup);
+                int iWriteRet = Write(stParaGroup);
+                if ((MachineZeroParametersParaType)u32ParameterId == MachineZeroParametersParaType.ABS_ZERO_POINT
+                    || (MachineZeroParametersParaType)u32ParameterId == MachineZeroParametersParaType.WORK_ORG_POINT)
+                    iRet = iWriteRet;
             }
 
 
