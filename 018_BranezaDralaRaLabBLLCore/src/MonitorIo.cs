@@ -556,6 +556,8 @@ namespace Braneza.DralaRaLab.BLL.Core
                 return iRes;
 
             iRes = dataSvrManage.MReadDAPageValue(8, ref _aoStatus);
+            if (iRes != 0)
+                return iRes;
 
             // EtherCAT analog channels are read only when an EtherCAT instance exists. The
             // returned channel counts are what GetData hands out for ECAT_AO_NUM and ECAT_AI_NUM.
@@ -1480,9 +1482,9 @@ namespace Braneza.DralaRaLab.BLL.Core
                             {
                                 // Converts the controller channel id to a slot. ChannelId 66 gives
                                 // slot 2. An id below 64 gives a negative slot, which fails the
-                                // length test and is not stored locally but is still sent.
+                                // range test and is not stored locally but is still sent.
                                 var chnnel = (short)(stCmd.ChannelId - EcatADStart);
-                                if (_ecatOutStatus != null && _ecatOutStatus.Length > chnnel)
+                                if (_ecatOutStatus != null && chnnel >= 0 && _ecatOutStatus.Length > chnnel)
                                 {
                                     _ecatOutStatus[chnnel] = stStatus;
                                 }
@@ -1494,6 +1496,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                                 {
                                     MController.GetInstance().GetEtherCAT().EtherCATADDAStateRead((short)EcatAdMode.EcatAdMode_DA, ref _ecatOutChannelNum, ref _ecatOutStatus);
                                 }
+                                return (int)ret;
                             }
                         }
                     }
