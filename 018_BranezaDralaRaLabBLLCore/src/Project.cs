@@ -1313,13 +1313,19 @@ namespace Braneza.DralaRaLab.BLL.Core
                 theFtpClient.LogOff();
                 return -2;
             }
-            // When the project folder is missing it is created, but the working directory is not
-            // changed into it, so the upload then goes to TeachProgram itself.
+            // When the project folder is missing it is created and then entered, so the upload
+            // goes into the project folder.
             isCd = theFtpClient.Cd(_strProjectName);
             if (!isCd)
             {
                 bool isMake = theFtpClient.MakeDir(_strProjectName);
                 if (!isMake)
+                {
+                    theFtpClient.LogOff();
+                    return -3;
+                }
+                isCd = theFtpClient.Cd(_strProjectName);
+                if (!isCd)
                 {
                     theFtpClient.LogOff();
                     return -3;
