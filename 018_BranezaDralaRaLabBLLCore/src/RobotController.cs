@@ -1362,7 +1362,7 @@ namespace Braneza.DralaRaLab.BLL.Core
             {
                 if (lineValid != 0)
                 {
-                    string localDir = Path.GetDirectoryName(_curProgramFileName);
+                    string localDir = string.IsNullOrEmpty(_curProgramFileName) ? "" : Path.GetDirectoryName(_curProgramFileName);
                     string fileName = Path.GetFileName(remoteFileName);
                     ProgramFileLine fileLine = new ProgramFileLine() { FileName = Path.Combine(localDir, fileName), LineNum = lineNum };
                     CallbackRegisteredFunction(CallbackID.LINE_NUMBER, fileLine);
@@ -2467,7 +2467,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                     break;
                 case (uint)RobotControllerParaType.FollowCraftCfgFile:
                     // The upload is tried up to three times, 500 ms apart after a failed result;
-                    // exceptions are ignored.
+                    // an exception counts as a failed attempt.
                     int retryTimes = 0;
                     while (retryTimes < 3)
                     {
@@ -2480,7 +2480,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                             }
                             Thread.Sleep(500);
                         }
-                        catch { }
+                        catch { iRet = -1; }
                         retryTimes++;
                     }
                     break;
@@ -3068,7 +3068,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                             }
                             Thread.Sleep(500);
                         }
-                        catch {}
+                        catch { iRet = -1; }
                         retryTimes ++;
                     }
                     break;
@@ -3846,8 +3846,16 @@ namespace Braneza.DralaRaLab.BLL.Core
             string localDir = Path.GetDirectoryName(localFullName);
             // The local project folder is emptied and recreated, so local files not on the
             // controller are lost.
-            if (Directory.Exists(localDir)) Braneza.DralaRaLab.BLL.Helper.FileHelper.DeleteDir(localDir, false);
-            Directory.CreateDirectory(localDir);
+            try
+            {
+                if (Directory.Exists(localDir)) Braneza.DralaRaLab.BLL.Helper.FileHelper.DeleteDir(localDir, false);
+                Directory.CreateDirectory(localDir);
+            }
+            catch
+            {
+                client.LogOff();
+                throw;
+            }
             string[] fileList = new string[0];
             if (!client.List(ref fileList))
             {
@@ -3990,7 +3998,15 @@ namespace Braneza.DralaRaLab.BLL.Core
         /// <returns>0-成功， 其它-失败</returns>
         private int SyncGlobalPointsToFile(string strGpFilePath)
         {
-            StreamWriter file = new StreamWriter(strGpFilePath);
+            StreamWriter file;
+            try
+            {
+                file = new StreamWriter(strGpFilePath);
+            }
+            catch (Exception)
+            {
+                return -1;
+            }
             string sTextLine = null;
             try
             {
