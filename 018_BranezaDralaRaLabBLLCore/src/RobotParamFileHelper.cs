@@ -62,6 +62,7 @@ namespace Braneza.DralaRaLab.BLL.Core
             var newRcVersionFolderCheckAgain = rcPararFileFolderFileNames.Where(fileObj => fileObj.Equals(RobotParamCommonData.RobotParamFileRemotePathName));
             if (!newRcVersionFolderCheckAgain.Any())
             {
+                ftpClient.LogOff();
                 return -5;
             }
 
@@ -71,6 +72,7 @@ namespace Braneza.DralaRaLab.BLL.Core
 
             if (!inoTelnet.Connect())
             {
+                ftpClient.LogOff();
                 return -6;
             }
             // Each WaitFor must see its prompt before the next Send. Sending early would type the
@@ -86,8 +88,7 @@ namespace Braneza.DralaRaLab.BLL.Core
             inoTelnet.WaitFor(RcInstallRules.TelnetFinishFlag);
 
 
-            // -5 and -6 return without LogOff, and every exit after this point skips closing the
-            // Telnet session.
+            // Every exit after this point skips closing the Telnet session.
             inoTelnet.Send("exit");
 
             bool cdSuccess = ftpClient.Cd(RobotParamCommonData.RobotParamFileRemotePathName);
@@ -141,7 +142,11 @@ namespace Braneza.DralaRaLab.BLL.Core
             bool change = false;
             if (newRcVersionFolderCheck.Any())
             {
-                ftpClient.Cd(RobotParamCommonData.RobotParamFileRemotePathName);
+                if (!ftpClient.Cd(RobotParamCommonData.RobotParamFileRemotePathName))
+                {
+                    ftpClient.LogOff();
+                    return FTPResponseType.CD_FAILED;
+                }
                 string[] rcPararFileFolderFilesNames = new string[0];
                 bool listSuccess1 = ftpClient.List(ref rcPararFileFolderFilesNames);
                 if (!listSuccess1)
