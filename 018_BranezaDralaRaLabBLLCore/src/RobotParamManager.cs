@@ -225,7 +225,8 @@ namespace Braneza.DralaRaLab.BLL.Core
             var newRcVersionFolderCheck1 = rcPararFileFolderFileNames1.Where(fileObj => fileObj.Equals(RobotParamCommonData.RobotParamFileRemotePathName));
             if (!newRcVersionFolderCheck1.Any())
             {
-                // -5 returns without LogOff.
+                // -5 logs off and returns.
+                ftpClient.LogOff();
                 return -5;
             }
             bool cdSuccess = ftpClient.Cd(RobotParamCommonData.RobotParamFileRemotePathName);
