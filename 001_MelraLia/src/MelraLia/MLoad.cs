@@ -116,10 +116,11 @@ namespace MelraLia
 			/// happens before the events block is released.
 			/// </summary>
 			unsafe private void dispose_Load_mLoadId(){
+	 		if(null!=_load){
 			NativeMethods.UnsetUInt16Listener((byte*)_load + 4, _events);
 			NativeMethods.UnsetDataListener((byte*)_load + 36, _events);
-	 		if(null!=_load)
 		 		_load = (FennoRex.ILoad * )(0);
+	 		}
 
 		 		// Nulling after release makes repeated Dispose calls harmless for the events
 		 		// block.

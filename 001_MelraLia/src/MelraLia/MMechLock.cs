@@ -57,9 +57,10 @@ namespace MelraLia
 			/// Listener removal at offset 4 precedes the release of the events block it targets.
 			/// </summary>
 			unsafe private void dispose_MechLock_mMechLockId(){
+	 		if(null!=_mechLock){
 			NativeMethods.UnsetBoolListener((byte*)_mechLock + 4, _events);
-	 		if(null!=_mechLock)
 		 		_mechLock = (FennoRex.IMechLock * )(0);
+	 		}
 
 		 		// Pointer reset keeps the events block from being freed twice.
 		 		if(null!=_events){

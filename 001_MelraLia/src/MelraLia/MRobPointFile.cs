@@ -36,7 +36,10 @@ namespace MelraLia
         /// </summary>
         private unsafe void DisposeNative()
         {
-            Module1.ehc(&this._robPointFile->OnCurPointFileChange, this._events);
+            if (this._robPointFile != null)
+            {
+                Module1.ehc(&this._robPointFile->OnCurPointFileChange, this._events);
+            }
             if (this._robPointFile != null)
             {
                 this._robPointFile = null;

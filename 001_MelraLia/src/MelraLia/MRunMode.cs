@@ -67,9 +67,10 @@ namespace MelraLia
 			/// The run mode listener at offset 4 is removed before its events block is released.
 			/// </summary>
 			unsafe private void dispose_RunMode_mRunModeId(){
+	 		if(null!=_runMode){
 			NativeMethods.UnsetRunModeListener((byte*)_runMode + 4, _events);
-	 		if(null!=_runMode)
 		 		_runMode = (FennoRex.IRunMode * )(0);
+	 		}
 
 		 		// Nulling makes a repeated Dispose skip the release.
 		 		if(null!=_events){

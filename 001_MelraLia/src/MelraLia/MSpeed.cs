@@ -68,9 +68,10 @@ namespace MelraLia
 			/// Unsets the listener at offset 4 before freeing the events block it calls into.
 			/// </summary>
 			unsafe private void dispose_Speed_mSpeedId(){
+	 		if(null!=_speed){
 			NativeMethods.UnsetUInt16Listener((byte*)_speed + 4, _events);
-	 		if(null!=_speed)
 		 		_speed = (FennoRex.ISpeed * )(0);
+	 		}
 
 		 		// The pointer is cleared, so a second Dispose does not release it again.
 		 		if(null!=_events){

@@ -39,14 +39,16 @@ namespace MelraLia
 
         /// <summary>
         /// Detaches all three zero-point callbacks from _events. Unlike the other wrappers, this
-        /// method never frees or nulls _events, and it dereferences _zeroPoint without checking it
-        /// for null first.
+        /// method never frees or nulls _events; _zeroPoint is dereferenced only while it is non-null.
         /// </summary>
         private unsafe void DisposeNative()
         {
-            Module1.fof(&this._zeroPoint->OnStateChange, this._events);
-            Module1.drk(&this._zeroPoint->OnCalibrateIsSuccessed, this._events);
-            Module1.drk(&this._zeroPoint->OnCalibrateIsExit, this._events);
+            if (this._zeroPoint != null)
+            {
+                Module1.fof(&this._zeroPoint->OnStateChange, this._events);
+                Module1.drk(&this._zeroPoint->OnCalibrateIsSuccessed, this._events);
+                Module1.drk(&this._zeroPoint->OnCalibrateIsExit, this._events);
+            }
             if (this._zeroPoint != null)
             {
                 this._zeroPoint = null;
