@@ -58,6 +58,7 @@ namespace SyvaTia.Business
             m._graphic = _graphic.ObjectClone();
 
             m.DevModel = DevModel;
+            m._sEdsFilePath = _sEdsFilePath;
 
             List<IBus> bus = new List<IBus>();
 

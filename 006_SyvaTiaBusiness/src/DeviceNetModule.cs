@@ -51,6 +51,7 @@ namespace SyvaTia.Business
             cpu._bSelected = this._bSelected;
             cpu._graphic = this._graphic.ObjectClone();
             cpu.DevModel = this.DevModel;
+            cpu._sEdsFilePath = this._sEdsFilePath;
 
             List<IBus> busList = new List<IBus>();
             foreach (IBus bus in this._busList)
