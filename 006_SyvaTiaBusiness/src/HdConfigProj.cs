@@ -305,6 +305,10 @@ namespace SyvaTia.Business
             // none matches, no CPU is created.
             ConfigDevTreeFileParser parser = ConfigDevTreeFileParser.GetInstance();
             string[] devTypes = parser.GetSpecialDeviceTypes(HwDevType.HDV_CPU);
+            if (devTypes == null)
+            {
+                return;
+            }
             for (int i = 0; i < devTypes.Length; i++)
             {
                 if (4102 == parser.GetDeviceIdentification(devTypes[i]).Type)
