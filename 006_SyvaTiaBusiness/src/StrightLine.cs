@@ -72,6 +72,7 @@ namespace SyvaTia.Business
             g.ScaleTransform((float)rate, (float)rate);
             if (_scaleStartPt == null || _scaleEndPt == null)
             {
+                g.ResetTransform();
                 return;
             }
 

@@ -191,6 +191,7 @@ namespace SyvaTia.Business
             g.ScaleTransform((float)rate, (float)rate);
             if (_scalRect == null)
             {
+                g.ResetTransform();
                 return;
             }
 
