@@ -40,7 +40,7 @@ namespace Braneza.DralaRaLab.UI.View
             if (this.Enabled == false) { return; } //Enabled设置为false的情况
             if (this.Size != PosLabelMsg.FixSizeTwoRowsSixCol) { this.Size = PosLabelMsg.FixSizeTwoRowsSixCol; }
             var g = e.Graphics;
-            var MyBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
+            var MyBrush = System.Drawing.Brushes.Black;
             System.Text.StringBuilder JPosstrBuilder = new System.Text.StringBuilder();
             System.Text.StringBuilder EPosstrBuilder = new System.Text.StringBuilder();
             var jpRowLocation_1 = PosLabelMsg.GetPointRowLocation_1;

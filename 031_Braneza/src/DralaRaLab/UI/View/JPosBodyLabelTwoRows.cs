@@ -40,7 +40,7 @@ namespace Braneza.DralaRaLab.UI.View
             if (this.Enabled == false) { return; } //Enabled设置为false的情况
             if (this.Size != PosLabelMsg.FixSizeTwoRowsThreeCol) { this.Size = PosLabelMsg.FixSizeTwoRowsThreeCol; }
             var g = e.Graphics;
-            var MyBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
+            var MyBrush = System.Drawing.Brushes.Black;
             System.Text.StringBuilder strBuilder = new System.Text.StringBuilder();
             var jpRowLocation_1 = PosLabelMsg.GetPointRowLocation_1;
             var jpRowLocation_2 = PosLabelMsg.GetPointRowLocation_2;

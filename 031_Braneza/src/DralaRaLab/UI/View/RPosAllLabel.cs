@@ -43,7 +43,7 @@ namespace Braneza.DralaRaLab.UI.View
             var rPosRowLocaiton_1 = PosLabelMsg.GetPointRowLocation_1;
             var rPosRowLocaiton_2 = PosLabelMsg.GetPointRowLocation_2;
             var g = e.Graphics;
-            var MyBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
+            var MyBrush = System.Drawing.Brushes.Black;
             System.Text.StringBuilder RPosstrBuilder = new System.Text.StringBuilder();
             System.Text.StringBuilder EPosstrBuilder = new System.Text.StringBuilder();
 

@@ -42,7 +42,7 @@ namespace Braneza.DralaRaLab.UI.View
             if (this.Size != PosLabelMsg.FixSizeOneRowsSixCol) { this.Size = PosLabelMsg.FixSizeOneRowsSixCol; }
             var rPosRowLocaiton_1 = PosLabelMsg.GetPointRowLocation_1;
             var g = e.Graphics;
-            var MyBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
+            var MyBrush = System.Drawing.Brushes.Black;
             System.Text.StringBuilder strBuilder = new System.Text.StringBuilder();
 
             for (int i = 0; i < 6; i++)
