@@ -166,7 +166,7 @@ namespace SyvaTia.Business
                 for (int i = 0; i < 6; i++)
                 {
                     // Only the first six slots are refreshed; slots 6 and 7 keep zero.
-                    data[i] = Convert.ToDouble(textList[i].Text);
+                    double.TryParse(textList[i].Text, out data[i]);
                 }
                 return data;
             }
@@ -201,7 +201,12 @@ namespace SyvaTia.Business
             if (sender == null) return;
             TextEdit t = sender as TextEdit;
             // Matches the sender to its box so that box's own limits and warning apply.
-            double val = Convert.ToDouble(t.Text);
+            double val;
+            if (!double.TryParse(t.Text, out val))
+            {
+                e.Cancel = true;
+                return;
+            }
             for (int i = 0; i < 6; i++)
             {
                 if (t == textList[i])

@@ -144,7 +144,7 @@ namespace SyvaTia.Business
                 this.Size = PosEditMsg.FixSizeTwoRows;
             }
             Graphics g = e.Graphics;
-            Brush brush = new SolidBrush(Color.Black);
+            Brush brush = Brushes.Black;
             List<PointF> LabelPos = PosEditMsg.GetLabelNameLocation;
             List<PointF> UnitPos = PosEditMsg.GetUnitLocation;
             // Draws the top row (indices 0 to 2) on every pass. The second row (3 to 5) is drawn
@@ -214,7 +214,7 @@ namespace SyvaTia.Business
             {
                 for (int i = 0; i < 6; i++)
                 {
-                    data[i] = Convert.ToDouble(textList[i].Text);
+                    double.TryParse(textList[i].Text, out data[i]);
                 }
                 // Requests a repaint after each read.
                 this.Invalidate();
@@ -262,7 +262,12 @@ namespace SyvaTia.Business
             // Only the box that raised the event is checked, against its own index's limits.
             if (sender == null) return;
             var TextBox = sender as DevExpress.XtraEditors.TextEdit;
-            double InputValue = Convert.ToDouble(TextBox.Text);
+            double InputValue;
+            if (!double.TryParse(TextBox.Text, out InputValue))
+            {
+                e.Cancel = true;
+                return;
+            }
             for (int i = 0; i < 6; i++)
             {
                 if (TextBox == textList[i])
@@ -366,7 +371,7 @@ namespace SyvaTia.Business
                 this.Size = PosEditMsg.FixSizeOneRows;
             }
             Graphics g = e.Graphics;
-            Brush brush = new SolidBrush(Color.Black);
+            Brush brush = Brushes.Black;
             List<PointF> LabelPos = PosEditMsg.GetLabelNameLocation;
             List<PointF> UnitPos = PosEditMsg.GetUnitLocation;
             for (int i = 0; i < 3; i++)
@@ -423,7 +428,7 @@ namespace SyvaTia.Business
             {
                 for (int i = 0; i < 3; i++)
                 {
-                    data[i] = Convert.ToDouble(textList[i].Text);
+                    double.TryParse(textList[i].Text, out data[i]);
                 }
                 this.Invalidate();
                 return data;
@@ -464,7 +469,12 @@ namespace SyvaTia.Business
         {
             if (sender == null) return;
             var TextBox = sender as DevExpress.XtraEditors.TextEdit;
-            double InputValue = Convert.ToDouble(TextBox.Text);
+            double InputValue;
+            if (!double.TryParse(TextBox.Text, out InputValue))
+            {
+                e.Cancel = true;
+                return;
+            }
             for (int i = 0; i < 3; i++)
             {
                 if (TextBox == textList[i])
@@ -572,7 +582,7 @@ namespace SyvaTia.Business
                 this.Size = PosEditMsg.FixSizeOneRows;
             }
             Graphics g = e.Graphics;
-            Brush brush = new SolidBrush(Color.Black);
+            Brush brush = Brushes.Black;
             List<PointF> LabelPos = PosEditMsg.GetLabelNameLocation;
             List<PointF> UnitPos = PosEditMsg.GetUnitLocation;
             for (int i = 0; i < 3; i++)
@@ -652,7 +662,7 @@ namespace SyvaTia.Business
             {
                 for (int i = 0; i < 3; i++)
                 {
-                    data[i] = Convert.ToDouble(textList[i].Text);
+                    double.TryParse(textList[i].Text, out data[i]);
                 }
                 this.Invalidate();
                 return data;
@@ -694,7 +704,12 @@ namespace SyvaTia.Business
         {
             if (sender == null) return;
             var TextBox = sender as DevExpress.XtraEditors.TextEdit;
-            double InputValue = Convert.ToDouble(TextBox.Text);
+            double InputValue;
+            if (!double.TryParse(TextBox.Text, out InputValue))
+            {
+                e.Cancel = true;
+                return;
+            }
             for (int i = 0; i < 3; i++)
             {
                 if (TextBox == textList[i])
@@ -796,7 +811,7 @@ namespace SyvaTia.Business
                 this.Size = PosEditMsg.FixSizeOneRows;
             }
             Graphics g = e.Graphics;
-            Brush brush = new SolidBrush(Color.Black);
+            Brush brush = Brushes.Black;
             List<PointF> LabelPos = PosEditMsg.GetLabelNameLocation;
             List<PointF> UnitPos = PosEditMsg.GetUnitLocation;
             for (int i = 0; i < 3; i++)
@@ -853,7 +868,7 @@ namespace SyvaTia.Business
             {
                 for (int i = 0; i < 3; i++)
                 {
-                    data[i] = Convert.ToDouble(textList[i].Text);
+                    double.TryParse(textList[i].Text, out data[i]);
                 }
                 this.Invalidate();
                 return data;
@@ -895,7 +910,12 @@ namespace SyvaTia.Business
         {
             if (sender == null) return;
             var TextBox = sender as DevExpress.XtraEditors.TextEdit;
-            double InputValue = Convert.ToDouble(TextBox.Text);
+            double InputValue;
+            if (!double.TryParse(TextBox.Text, out InputValue))
+            {
+                e.Cancel = true;
+                return;
+            }
             for (int i = 0; i < 3; i++)
             {
                 if (TextBox == textList[i])

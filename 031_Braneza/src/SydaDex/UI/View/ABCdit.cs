@@ -99,7 +99,7 @@ namespace Braneza.DralaRaLab.UI.View
             // Resets to the one-row size on every paint, overriding any outside resize.
             if (Size != PosEditMsg.FixSizeOneRows) { Size = PosEditMsg.FixSizeOneRows; }
             var g = e.Graphics;
-            Brush br = new SolidBrush(Color.Black);
+            Brush br = Brushes.Black;
             List<PointF> pointFs = PosEditMsg.GetLabelNameLocation;
             List<PointF> pointF1s = PosEditMsg.GetUnitLocation;
             for (int i = 0; i < 3; i++)
@@ -155,12 +155,12 @@ namespace Braneza.DralaRaLab.UI.View
         {
             get
             {
-                // Parses with the current culture; text that cannot be parsed throws here. The
+                // Parses with the current culture; text that cannot be parsed reads as 0. The
                 // shared data array is overwritten on each read.
                 for (int i = 0; i < 3; i++)
                 {
                     //手动转换确保为数值，不能确定textList[i].EditValue转换是否稳定不报错
-                    data[i] = Convert.ToDouble(textList[i].Text);
+                    double.TryParse(textList[i].Text, out data[i]);
                 }
                 //强制重绘，刷新数值
                 Invalidate();
@@ -203,7 +203,12 @@ namespace Braneza.DralaRaLab.UI.View
             TextEdit te = sender as TextEdit;
             // Checked when the box loses focus; an out-of-range value shows RWarningStr[i] with
             // the min and max, and cancels so focus stays in the box.
-            double value = Convert.ToDouble(te.Text);
+            double value;
+            if (!double.TryParse(te.Text, out value))
+            {
+                e.Cancel = true;
+                return;
+            }
             for (int i = 0; i < 3; i++)
             {
                 if (sender == textList[i])

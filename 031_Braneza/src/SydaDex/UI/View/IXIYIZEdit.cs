@@ -113,7 +113,7 @@ namespace Braneza.DralaRaLab.UI.View
             // from outside (for example by Dock) is undone on the next repaint.
             if (Size != PosEditMsg.FixSizeOneRows) { Size = PosEditMsg.FixSizeOneRows; }
             var g = e.Graphics;
-            Brush br = new SolidBrush(Color.Black);
+            Brush br = Brushes.Black;
             List<PointF> pointFs = PosEditMsg.GetLabelNameLocation;
             List<PointF> pointF1s = PosEditMsg.GetUnitLocation;
             for (int i = 0; i < 3; i++)
@@ -196,7 +196,7 @@ namespace Braneza.DralaRaLab.UI.View
                 for (int i = 0; i < 3; i++)
                 {
                     //手动转换确保为数值，不能确定textList[i].EditValue转换是否稳定不报错
-                    data[i] = Convert.ToDouble(textList[i].Text);
+                    double.TryParse(textList[i].Text, out data[i]);
                 }
                 //强制重绘，刷新数值
                 Invalidate();
@@ -241,7 +241,12 @@ namespace Braneza.DralaRaLab.UI.View
             TextEdit te = sender as TextEdit;
             // Runs when a box loses focus; the parsed value is checked against the limits at that
             // box's index.
-            double value = Convert.ToDouble(te.Text);
+            double value;
+            if (!double.TryParse(te.Text, out value))
+            {
+                e.Cancel = true;
+                return;
+            }
             for (int i = 0; i < 3; i++)
             {
                 if (sender == textList[i])

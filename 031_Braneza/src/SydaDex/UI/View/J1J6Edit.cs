@@ -218,7 +218,7 @@ namespace Braneza.DralaRaLab.UI.View
             // Resets to the two-row size on every paint, overriding any outside resize.
             if (Size != PosEditMsg.FixSizeTwoRows) { Size = PosEditMsg.FixSizeTwoRows; }
             var g = e.Graphics;
-            Brush br = new SolidBrush(Color.Black);
+            Brush br = Brushes.Black;
             List<PointF> pointFs = PosEditMsg.GetLabelNameLocation;
             List<PointF> pointF1s = PosEditMsg.GetUnitLocation;
             for (int i = 0; i < 3; i++)
@@ -287,12 +287,12 @@ namespace Braneza.DralaRaLab.UI.View
         {
             get
             {
-                // Parses with the current culture; text that cannot be parsed throws. Entries 6
+                // Parses with the current culture; text that cannot be parsed reads as 0. Entries 6
                 // and 7 of the returned array are never filled.
                 for (int i = 0; i < 6; i++)
                 {
                     //手动转换确保为数值，不能确定textList[i].EditValue转换是否稳定不报错
-                    data[i] = Convert.ToDouble(textList[i].Text);
+                    double.TryParse(textList[i].Text, out data[i]);
                 }
                 return data;
             }
@@ -333,8 +333,13 @@ namespace Braneza.DralaRaLab.UI.View
             //验证是否输入值的合法性
             TextEdit te = sender as TextEdit;
             // The value is parsed but never compared with MinValue or MaxValue, so the limits have
-            // no effect in this control. Text that cannot be parsed still throws here.
-            double value = Convert.ToDouble(te.Text);
+            // no effect in this control. Text that cannot be parsed keeps the focus in the box.
+            double value;
+            if (!double.TryParse(te.Text, out value))
+            {
+                e.Cancel = true;
+                return;
+            }
         }
 
         /// <summary>

@@ -163,7 +163,7 @@ namespace Braneza.DralaRaLab.UI.View
             // Resets to the three-row size on every paint, overriding any outside resize.
             if (Size != PosEditMsg.FixSizeThreeRows) { Size = PosEditMsg.FixSizeThreeRows; }
             var g = e.Graphics;
-            Brush br = new SolidBrush(Color.Black);
+            Brush br = Brushes.Black;
             List<PointF> pointFs = PosEditMsg.GetLabelNameLocation;
             List<PointF> pointF1s = PosEditMsg.GetUnitLocation;
             // One pass draws a full column: row i, row i+3 and row i+6, each with its own unit.
@@ -249,11 +249,11 @@ namespace Braneza.DralaRaLab.UI.View
         {
             get
             {
-                // Parses with the current culture; text that cannot be parsed throws. The same
+                // Parses with the current culture; text that cannot be parsed reads as 0. The same
                 // data array is returned on every call.
                 for (int i = 0; i < 9; i++)
                 {
-                    data[i] = Convert.ToDouble(textList[i].Text);
+                    double.TryParse(textList[i].Text, out data[i]);
                 }
                 return data;
             }
@@ -292,7 +292,12 @@ namespace Braneza.DralaRaLab.UI.View
             TextEdit te = sender as TextEdit;
             // The value is checked when focus leaves the box; an out-of-range value shows
             // LoadWarningStr[i] and cancels, so focus stays in the box.
-            double value = Convert.ToDouble(te.Text);
+            double value;
+            if (!double.TryParse(te.Text, out value))
+            {
+                e.Cancel = true;
+                return;
+            }
             for (int i = 0; i < 9; i++)
             {
                 if (sender == textList[i])

@@ -116,9 +116,8 @@ namespace Braneza.DralaRaLab.UI.View
                 Size = PosEditMsg.FixSizeTwoRows;
             }
             Graphics g = e.Graphics;//绘制对象是从Control继承来的，所以获得的graphics是这个control的
-            // The labels and units are drawn here rather than created as controls. The brush is
-            // created on every paint.
-            Brush textBrush = new SolidBrush(Color.Black);  //g.DrawString(“”)等参数
+            // The labels and units are drawn here rather than created as controls.
+            Brush textBrush = Brushes.Black;  //g.DrawString(“”)等参数
             List<PointF> nameLocation = PosEditMsg.GetLabelNameLocation;
             List<PointF> unitLocation = PosEditMsg.GetUnitLocation;
             // Index i is X/Y/Z and i+3 is the matching A/B/C; the A/B/C labels are drawn only when
@@ -183,7 +182,7 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 for (int i = 0; i < 6; i++)
                 {
-                    data[i] = Convert.ToDouble(textList[i].Text);
+                    double.TryParse(textList[i].Text, out data[i]);
                 }
                 Invalidate();
                 return data;
@@ -228,7 +227,12 @@ namespace Braneza.DralaRaLab.UI.View
             TextEdit edit = sender as TextEdit;
             // An out-of-range value shows the axis warning formatted with its min and max, and
             // cancels Validating, which keeps focus in the editor.
-            double currentValue = Convert.ToDouble(edit.Text);
+            double currentValue;
+            if (!double.TryParse(edit.Text, out currentValue))
+            {
+                e.Cancel = true;
+                return;
+            }
             for (int i = 0; i < 6; i++)
             {
                 if (edit == textList[i])

@@ -89,7 +89,7 @@ namespace Braneza.DralaRaLab.UI.View
                 Size = PosEditMsg.FixSizeOneRows;
             }
             Graphics g = e.Graphics;//绘制对象是从Control继承来的，所以获得的graphics是这个control的
-            Brush textBrush = new SolidBrush(Color.Black);  //g.DrawString(“”)等参数
+            Brush textBrush = Brushes.Black;  //g.DrawString(“”)等参数
             List<PointF> nameLocation = PosEditMsg.GetLabelNameLocation;
             List<PointF> unitLocation = PosEditMsg.GetUnitLocation;
             for (int i = 0; i < 3; i++)
@@ -147,9 +147,9 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 for (int i = 0; i < 3; i++)
                 {
-                    // Text that does not parse throws here; the same three-element array is
+                    // Text that does not parse reads as 0; the same three-element array is
                     // returned on every call.
-                    data[i] = Convert.ToDouble(textList[i].Text);
+                    double.TryParse(textList[i].Text, out data[i]);
                 }
                 Invalidate();
                 return data;
@@ -190,7 +190,12 @@ namespace Braneza.DralaRaLab.UI.View
         {
             if (sender == null) return;
             TextEdit edit = sender as TextEdit;
-            double currentValue = Convert.ToDouble(edit.Text);
+            double currentValue;
+            if (!double.TryParse(edit.Text, out currentValue))
+            {
+                e.Cancel = true;
+                return;
+            }
             for (int i = 0; i < 3; i++)
             {
                 if (edit == textList[i])
