@@ -494,8 +494,9 @@ namespace Braneza.DralaRaLab.UI.View
 
 		public virtual void ExpandAllGroups(GridControl gridControl)
 		{
-			foreach (GridView view in gridControl.ViewCollection)
+			foreach (BaseView baseView in gridControl.ViewCollection)
 			{
+				GridView view = baseView as GridView;
 				if (view == null)
 				{
 					continue;

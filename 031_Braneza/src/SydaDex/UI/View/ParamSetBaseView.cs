@@ -291,8 +291,9 @@ namespace Braneza.DralaRaLab.UI.View
         public void ExpandAllGroups()
         {
             // Views that have no groups are skipped, and so is any entry that is not a GridView.
-            foreach (GridView gridView in GridControl.ViewCollection)
+            foreach (BaseView baseView in GridControl.ViewCollection)
             {
+                GridView gridView = baseView as GridView;
                 if (gridView == null)
                 {
                     continue;

@@ -76,8 +76,9 @@ namespace Braneza.DralaRaLab.UI.View
             gridViewMaintenance.Columns["Threshold"].Visible = false;
 
             // Collapsing and then expanding leaves every group level open after a rebind.
-            foreach (GridView item in gridMaintenance.ViewCollection)
+            foreach (BaseView baseView in gridMaintenance.ViewCollection)
             {
+                GridView item = baseView as GridView;
                 if (item == null)
                 {
 

@@ -169,8 +169,9 @@ namespace Braneza.DralaRaLab.UI.View
 
         public static void ExpandAllGroups(GridControl gridControl)
         {
-            foreach (GridView gridView in gridControl.ViewCollection)
+            foreach (BaseView baseView in gridControl.ViewCollection)
             {
+                GridView gridView = baseView as GridView;
                 if (gridView == null)
                     continue;
                 if (gridView.GroupCount > 0)
