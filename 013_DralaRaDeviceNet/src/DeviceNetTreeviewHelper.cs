@@ -71,9 +71,8 @@ namespace DralaRa.DeviceNet
             }
             else
             {
-                // With several ports, each pass adds a "Can_i" node and then loads every EDS file
-                // again for port i. Devices are added under the shared vendor branches, not under
-                // the "Can_" node, so two ports list each device twice.
+                // With several ports, each pass adds a "Can_i" node with its own vendor branches
+                // and loads every EDS file into them for port i.
                 for (int i = 0; i < canOpenPortMun; i++)
                 {
                     TreeNode node = new TreeNode();
@@ -82,7 +81,16 @@ namespace DralaRa.DeviceNet
                     node.ImageIndex = 0;
                     node.SelectedImageIndex = 0;
                     deviceNetNode.Nodes.Add(node);
-                    addDeviceNetNode(branezaSlaveNode, theThirdParySlaveNode, i, fileParser);
+                    if (i == 0)
+                    {
+                        deviceNetNode.Nodes.Remove(branezaSlaveNode);
+                        deviceNetNode.Nodes.Remove(theThirdParySlaveNode);
+                    }
+                    TreeNode portBranezaSlaveNode = (TreeNode)branezaSlaveNode.Clone();
+                    TreeNode portTheThirdParySlaveNode = (TreeNode)theThirdParySlaveNode.Clone();
+                    node.Nodes.Add(portBranezaSlaveNode);
+                    node.Nodes.Add(portTheThirdParySlaveNode);
+                    addDeviceNetNode(portBranezaSlaveNode, portTheThirdParySlaveNode, i, fileParser);
                 }
             }
         }
