@@ -77,7 +77,7 @@ namespace DralaRa.DeviceNet
                 // the port and connector above it.
                 _drawingDevRect = new ConfigRect(dev.DeVRect.X - 2, dev.DeVRect.Y - _ci.NetworkPortSize.Height - _ci.PortConnectorLen, _ci.NetworkDevSize.Width + 4,
                     _ci.PortConnectorLen + _ci.NetworkPortSize.Height + _ci.NetworkDevSize.Height);
-                _devRect = _devRect.ObjectClone();
+                _devRect = _drawingDevRect.ObjectClone();
             }
         }
 
