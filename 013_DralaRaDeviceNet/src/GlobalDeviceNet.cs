@@ -92,10 +92,11 @@ namespace DralaRa.DeviceNet
         /// <param name="newNodeId"></param>
         public static void UpdateSlavesDeviceNetNodeIDs(int curNodeId, int newNodeId)
         {
-            // The new ID is appended without sorting or a duplicate check, so the gap search can
-            // see an unsorted list until the next AddSlavesDeviceNetNodeID call sorts it.
+            // Like AddSlavesDeviceNetNodeID this skips duplicates and keeps the list sorted for
+            // the gap search.
             SlavesDeviceNetNodeIDs.RemoveAll(p => p == curNodeId);
-            SlavesDeviceNetNodeIDs.Add(newNodeId);
+            if (!SlavesDeviceNetNodeIDs.Contains(newNodeId)) SlavesDeviceNetNodeIDs.Add(newNodeId);
+            SlavesDeviceNetNodeIDs.Sort();
         }
         #endregion
 
