@@ -81,7 +81,7 @@ namespace DralaRa.EtherCAT
             labelType.Text = moduleName;
             // The ID is the vendor id and the card code, both shown in hex.
             labelID.Text = "16#" + Convert.ToInt32(_cardConfigInfo.Info.Vendorid).ToString("X") + "_" + Convert.ToInt32(_cardBoardCode).ToString("X");
-            labelVersion.Text = "Revision=16#" + _cardConfigInfo.Info.Revisionno.ToString();
+            labelVersion.Text = "Revision=16#" + Convert.ToInt64(_cardConfigInfo.Info.Revisionno).ToString("X");
             labelPlate.Text = _cardConfigInfo.Info.Name.Data;
             labelInstruction.Text = "EtherCAT Slave imported from Slave XML: GL20-RTU-ECT.xml Device:" + _cardConfigInfo.Info.Name.Data;
         }
