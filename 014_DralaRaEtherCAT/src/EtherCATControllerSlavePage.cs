@@ -157,7 +157,7 @@ namespace DralaRa.EtherCAT
                 {
                         pdo.type ==GlobalEtherCAT.TXPDO?INPUT:OUTPUT,
                         pdo.name,
-                        pdo.index.value.Replace("0x","16#"),
+                        pdo.index.value.Replace("0x","16#").Replace("#x","16#"),
                         pdo.BitLength,
                         (pdo.Fixed?"F":"")+((pdo.mandatory)?"M":""),
                         pdo.sm

@@ -169,7 +169,7 @@ namespace DralaRa.EtherCAT
                 }
                 // The flag column joins F for fixed and M for mandatory, so a PDO that is both
                 // shows "FM" and one that is neither shows nothing.
-                dtPDO.Rows.Add(item.type == GlobalEtherCAT.TXPDO ? INPUT : OUTPUT, item.name, item.index.value.Replace("0x", "16#"),
+                dtPDO.Rows.Add(item.type == GlobalEtherCAT.TXPDO ? INPUT : OUTPUT, item.name, item.index.value.Replace("0x", "16#").Replace("#x", "16#"),
                     item.BitLength, string.Empty, (item.Fixed ? "F" : "") + (item.mandatory ? "M" : ""), item.sm);
                 foreach (var entry in item.entries)
                 {
@@ -177,8 +177,8 @@ namespace DralaRa.EtherCAT
                     {
                         return;
                     }
-                    // Entry indexes use the "#x" prefix, unlike the PDO index above, which uses
-                    // "0x". Both are shown as "16#".
+                    // Entry indexes use the "#x" prefix, as does the PDO index above. Both are
+                    // shown as "16#".
                     dtPDO.Rows.Add(item.type == GlobalEtherCAT.TXPDO ? "input" : "output", entry.name, entry.index.value.Replace("#x", "16#") + ":" + entry.subindex.ToString(),
                         entry.bitlen, string.Empty, string.Empty);
                 }
