@@ -758,7 +758,7 @@ namespace DralaRa.EtherCAT
             if (e.MenuType == GridMenuType.Row)
             {
                 // The base menu is added only for cells in the value column.
-                if (e.HitInfo.Column.FieldName != GlobalEtherCAT.ValueName) return;
+                if (e.HitInfo.Column == null || e.HitInfo.Column.FieldName != GlobalEtherCAT.ValueName) return;
                 var menu = e.Menu;
                 if (menu != null)
                 {
