@@ -4,6 +4,7 @@ using Braneza.DralaRaLab.DTO.Core;
 using MelraLia;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 
 
@@ -63,9 +64,9 @@ namespace Braneza.DralaRaLab.BLL.Common
 
             foreach (var item in posItems)
             {
-                // Each coordinate is written with six decimals (F6) using the current culture, so
-                // Deserialize must run under a culture that reads the same decimal separator back.
-                string power = string.Format(pKind == 0 ? PositionFormat : LPositionFormat, item.PointNo, item.mPos.PosData[0], item.mPos.PosData[1], item.mPos.PosData[2], item.mPos.PosData[3], item.mPos.PosData[4], item.mPos.PosData[5], item.mPos.ArmParm[0], item.mPos.ArmParm[1], item.mPos.ArmParm[2], item.mPos.ArmParm[3], item.mPos.Coord, item.mPos.ToolNo, item.mPos.UserNo);
+                // Each coordinate is written with six decimals (F6) in the invariant culture, the
+                // one Deserialize reads back, so the decimal point never clashes with the commas.
+                string power = string.Format(CultureInfo.InvariantCulture, pKind == 0 ? PositionFormat : LPositionFormat, item.PointNo, item.mPos.PosData[0], item.mPos.PosData[1], item.mPos.PosData[2], item.mPos.PosData[3], item.mPos.PosData[4], item.mPos.PosData[5], item.mPos.ArmParm[0], item.mPos.ArmParm[1], item.mPos.ArmParm[2], item.mPos.ArmParm[3], item.mPos.Coord, item.mPos.ToolNo, item.mPos.UserNo);
                 sb.Append(power);
                 if (!string.IsNullOrWhiteSpace(item.LabelName))
                     sb.Append($"Name = {item.LabelName.Trim()};");
@@ -84,7 +85,7 @@ namespace Braneza.DralaRaLab.BLL.Common
 
             if (posItem == null) return result;
 
-            result = string.Format(pKind == 0 ? PositionFormat : LPositionFormat, posItem.PointNo, posItem.mPos.PosData[0], posItem.mPos.PosData[1], posItem.mPos.PosData[2], posItem.mPos.PosData[3], posItem.mPos.PosData[4], posItem.mPos.PosData[5], posItem.mPos.ArmParm[0], posItem.mPos.ArmParm[1], posItem.mPos.ArmParm[2], posItem.mPos.ArmParm[3], posItem.mPos.Coord, posItem.mPos.ToolNo, posItem.mPos.UserNo);
+            result = string.Format(CultureInfo.InvariantCulture, pKind == 0 ? PositionFormat : LPositionFormat, posItem.PointNo, posItem.mPos.PosData[0], posItem.mPos.PosData[1], posItem.mPos.PosData[2], posItem.mPos.PosData[3], posItem.mPos.PosData[4], posItem.mPos.PosData[5], posItem.mPos.ArmParm[0], posItem.mPos.ArmParm[1], posItem.mPos.ArmParm[2], posItem.mPos.ArmParm[3], posItem.mPos.Coord, posItem.mPos.ToolNo, posItem.mPos.UserNo);
             if (!string.IsNullOrWhiteSpace(posItem.LabelName))
                 result += $"Name = {posItem.LabelName.Trim()};";
             if (!string.IsNullOrWhiteSpace(posItem.Description))
@@ -183,14 +184,14 @@ namespace Braneza.DralaRaLab.BLL.Common
                     string[] subContents = GetSubStrs(ref content);
                     // Missing coordinate fields default to 0, and the array always has eight
                     // slots. For example, "1,2,3" gives {1,2,3,0,0,0,0,0}.
-                    newPos.mPos.PosData = new double[]{ subContents.Length >= 1 ? Convert.ToDouble(subContents[0]) : 0,
-                    subContents.Length >= 2 ? Convert.ToDouble(subContents[1]) : 0,
-                    subContents.Length >= 3 ? Convert.ToDouble(subContents[2]) : 0,
-                    subContents.Length >= 4 ? Convert.ToDouble(subContents[3]) : 0,
-                    subContents.Length >= 5 ? Convert.ToDouble(subContents[4]) : 0,
-                    subContents.Length >= 6 ? Convert.ToDouble(subContents[5]) : 0,
-                    subContents.Length >= 7 ? Convert.ToDouble(subContents[6]) : 0,
-                    subContents.Length >= 8 ? Convert.ToDouble(subContents[7]) : 0};
+                    newPos.mPos.PosData = new double[]{ subContents.Length >= 1 ? Convert.ToDouble(subContents[0], CultureInfo.InvariantCulture) : 0,
+                    subContents.Length >= 2 ? Convert.ToDouble(subContents[1], CultureInfo.InvariantCulture) : 0,
+                    subContents.Length >= 3 ? Convert.ToDouble(subContents[2], CultureInfo.InvariantCulture) : 0,
+                    subContents.Length >= 4 ? Convert.ToDouble(subContents[3], CultureInfo.InvariantCulture) : 0,
+                    subContents.Length >= 5 ? Convert.ToDouble(subContents[4], CultureInfo.InvariantCulture) : 0,
+                    subContents.Length >= 6 ? Convert.ToDouble(subContents[5], CultureInfo.InvariantCulture) : 0,
+                    subContents.Length >= 7 ? Convert.ToDouble(subContents[6], CultureInfo.InvariantCulture) : 0,
+                    subContents.Length >= 8 ? Convert.ToDouble(subContents[7], CultureInfo.InvariantCulture) : 0};
                     subContents = GetSubStrs(ref content);
                     // Exactly four arm settings are required. Fewer fields throw, which ends the
                     // whole parse in the catch below.
@@ -207,10 +208,10 @@ namespace Braneza.DralaRaLab.BLL.Common
                     subContents = content.Split(';');
                     foreach (var childContent in subContents)
                     {
-                        // The rest of the line is split on ';'. A piece containing both "Name" and
-                        // '=' becomes the label, and the "Name" test comes first, so a note whose
-                        // text contains "Name" is read as a label.
-                        if (childContent.Contains("Name") && childContent.Contains("="))
+                        // The rest of the line is split on ';'. A piece starting with "Name" and
+                        // holding '=' becomes the label, so a note whose text contains "Name" stays
+                        // a note.
+                        if (childContent.TrimStart().StartsWith("Name") && childContent.Contains("="))
                         {
                             newPos.LabelName = childContent.Replace("Name", "").Replace("=", "").Trim();
                         }
@@ -251,12 +252,12 @@ namespace Braneza.DralaRaLab.BLL.Common
 
             string[] subContents = GetSubStrs(ref content);
             // Exactly six coordinates are required here. The last two slots are always 0.
-            newPos.mPos.PosData = new double[]{Convert.ToDouble(subContents[0]),
-            Convert.ToDouble(subContents[1]),
-            Convert.ToDouble(subContents[2]),
-            Convert.ToDouble(subContents[3]),
-            Convert.ToDouble(subContents[4]),
-            Convert.ToDouble(subContents[5]),0,0};
+            newPos.mPos.PosData = new double[]{Convert.ToDouble(subContents[0], CultureInfo.InvariantCulture),
+            Convert.ToDouble(subContents[1], CultureInfo.InvariantCulture),
+            Convert.ToDouble(subContents[2], CultureInfo.InvariantCulture),
+            Convert.ToDouble(subContents[3], CultureInfo.InvariantCulture),
+            Convert.ToDouble(subContents[4], CultureInfo.InvariantCulture),
+            Convert.ToDouble(subContents[5], CultureInfo.InvariantCulture),0,0};
             subContents = GetSubStrs(ref content);
             for (int i = 0; i < 4; i++)
             {
@@ -271,7 +272,7 @@ namespace Braneza.DralaRaLab.BLL.Common
             subContents = content.Split(';');
             foreach (var childContent in subContents)
             {
-                if (childContent.Contains("Name") && childContent.Contains("="))
+                if (childContent.TrimStart().StartsWith("Name") && childContent.Contains("="))
                 {
                     newPos.LabelName = childContent.Replace("Name", "").Replace("=", "").Trim();
                 }

@@ -337,7 +337,7 @@ namespace Braneza.DralaRaLab.BLL.Common
 						subStrs = playNoContent.Split(';');
 						foreach (string sub in subStrs)
 						{
-							if (sub.Contains("Name") && sub.Contains("="))
+							if (sub.TrimStart().StartsWith("Name") && sub.Contains("="))
 							{
 								pos.LabelName = sub.Replace("Name", "").Replace("=", "").Trim();
 								continue;
@@ -428,7 +428,7 @@ namespace Braneza.DralaRaLab.BLL.Common
 			subStrs = playNoContent.Split(';');
 			foreach (string sub in subStrs)
 			{
-				if (sub.Contains("Name") && sub.Contains("="))
+				if (sub.TrimStart().StartsWith("Name") && sub.Contains("="))
 				{
 					pos.LabelName = sub.Replace("Name", "").Replace("=", "").Trim();
 					continue;
