@@ -415,7 +415,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             else
             {
                 // 退路
-                RcProject.OpenPositionView(null, docname.Replace(".pro", ".pts"));
+                RcProject.OpenPositionView(null, docname.EndsWith(".pro") ? docname.Substring(0, docname.Length - 4) + ".pts" : docname);
             }
         }
     }

@@ -889,7 +889,7 @@ namespace Braneza.DralaRaLab.UI.View
             // the active controller's default project opens the position view by program name.
             if (string.IsNullOrWhiteSpace(presenter.PathCode))
             {
-                RcProject.OpenPositionView(null, programName.Replace(".pro", ".pts"));
+                RcProject.OpenPositionView(null, programName.EndsWith(".pro") ? programName.Substring(0, programName.Length - 4) + ".pts" : programName);
             }
             else
             {
