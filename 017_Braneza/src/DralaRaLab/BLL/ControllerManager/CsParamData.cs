@@ -321,6 +321,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             int index = 0;
             if (recordFlags == null)
                 recordFlags = new bool[8];
+            System.Array.Clear(RecordFlags, 0, RecordFlags.Length);
             foreach (var name in CsCalibMethod.GetUserCalibPointNames(method))
             {
                 M_Position pos = null;
