@@ -202,7 +202,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         {
             try
             {
-                _gps.Clear();
+                _gps = new List<M_JPosItemV22>();
                 string fileName = GetFullFileName();
                 string fileContent = FileHelper.GetFileContent(fileName);
                 // A null result logs the file content and returns an empty list. An exception

@@ -255,7 +255,6 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 // other file leaves the cached points and labels untouched.
                 if (fileName == DefaultFileName)
                 {
-                    _gps.Clear();
                     _gps = gps;
                     RefreshLabels();
                 }
