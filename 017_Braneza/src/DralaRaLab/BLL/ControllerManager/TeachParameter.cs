@@ -58,13 +58,13 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
             // The six reads must stay in this order, because the creators index data by position:
             // 0 pos speed, 1 angle speed, 2 joint speed array, 3 pos acc, 4 angle acc, 5 joint acc
-            // array.
-            Command.GetData(paramPathCode, (int)ParamCommandID.TEACHPARAM_MAXPOSSPEED, ref posSpeed);
-            Command.GetData(paramPathCode, (int)ParamCommandID.TEACHPARAM_MAXANGLESPEED, ref angleSpeed);
-            Command.GetData(paramPathCode, (int)ParamCommandID.TEACHPARAM_MAXJOINTSPEED, ref jointSpeed);
-            Command.GetData(paramPathCode, (int)ParamCommandID.TEACHPARAM_MAXPOSACC, ref posAcc);
-            Command.GetData(paramPathCode, (int)ParamCommandID.TEACHPARAM_MAXANGLEACC, ref angleAcc);
-            Command.GetData(paramPathCode, (int)ParamCommandID.TEACHPARAM_MAXJOINTACC, ref jointAcc);
+            // array. A failed read is treated as a read failure.
+            if (Command.GetData(paramPathCode, (int)ParamCommandID.TEACHPARAM_MAXPOSSPEED, ref posSpeed) < 0) { return false; }
+            if (Command.GetData(paramPathCode, (int)ParamCommandID.TEACHPARAM_MAXANGLESPEED, ref angleSpeed) < 0) { return false; }
+            if (Command.GetData(paramPathCode, (int)ParamCommandID.TEACHPARAM_MAXJOINTSPEED, ref jointSpeed) < 0) { return false; }
+            if (Command.GetData(paramPathCode, (int)ParamCommandID.TEACHPARAM_MAXPOSACC, ref posAcc) < 0) { return false; }
+            if (Command.GetData(paramPathCode, (int)ParamCommandID.TEACHPARAM_MAXANGLEACC, ref angleAcc) < 0) { return false; }
+            if (Command.GetData(paramPathCode, (int)ParamCommandID.TEACHPARAM_MAXJOINTACC, ref jointAcc) < 0) { return false; }
 
             // Robot types without a template skip filling, so their parameter list is left as
             // created.
