@@ -2111,6 +2111,11 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 z = pos.RPosData[2];
                 a = pos.RPosData[3];
             }
+            else
+            {
+                Logger.PrintError(DTOTools.GTR("获取机器人当前位置失败"));
+                return;
+            }
 
             if (!GetBeltPos((int)GetBeltPositionMethod.CurBeltPos, ref pluse))
             {
