@@ -170,13 +170,13 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager.Parameters.AxisParameter
             // data[3] is an object[] holding a ushort enable flag and an int[] of per-axis torque
             // limits.
             var obj3 = data[3] as object[];
-            // This is an unboxing cast, so the boxed value must be exactly a ushort, and obj3 must
-            // be non-null, before the null guard below runs.
-            ushort customBrake = (ushort)obj3[0];
-            var resultTorqueLimitRangeData = obj3[1] as int[];
+            // This is an unboxing cast, so the boxed value must be exactly a ushort; a missing
+            // obj3 or obj4 leaves its array null for the null guard below.
+            ushort customBrake = obj3 != null ? (ushort)obj3[0] : (ushort)0;
+            var resultTorqueLimitRangeData = obj3 != null ? obj3[1] as int[] : null;
             var obj4 = data[4] as object[];
-            ushort avgLoadRateCount = (ushort)obj4[0];
-            var resultAvgLoadRateRangeData = obj4[1] as int[];
+            ushort avgLoadRateCount = obj4 != null ? (ushort)obj4[0] : (ushort)0;
+            var resultAvgLoadRateRangeData = obj4 != null ? obj4[1] as int[] : null;
             // The alarm flags are written before the null guard, so they are applied even when the
             // array data is missing.
             if (_isContainOverHeat)
