@@ -22,8 +22,8 @@ namespace Braneza.DralaRaLab.BLL.Helper
   /// <param name="filePath">文件路径</param>
   public static DataTable ReadExcel(string filePath)
   {
-   // Reads the first sheet with row 0 as the header. Returns null when row 0 is absent. Every
-   // value is stored as the cell's display text.
+   // Reads the first sheet with its first used row as the header. Returns null when that row is
+   // absent. Every value is stored as the cell's display text.
    DataTable dt = new DataTable();
    List<string> listValue = new List<string>();
    using (FileStream fs = new FileStream(filePath, FileMode.Open))
@@ -38,7 +38,7 @@ namespace Braneza.DralaRaLab.BLL.Helper
      wk = new HSSFWorkbook(fs);
     ISheet sheet = wk.GetSheetAt(0);
     //表头
-    IRow header = sheet.GetRow(0);
+    IRow header = sheet.GetRow(sheet.FirstRowNum);
     if (header == null)
     {
      return null;
