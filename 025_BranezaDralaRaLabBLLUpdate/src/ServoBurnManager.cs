@@ -342,7 +342,11 @@ namespace Braneza.DralaRaLab.BLL.Update
                         worker.ReportProgress(0, DTOTools.GTR("烧录失败"));
                         TType stErrorMessage = (TType)Marshal.PtrToStructure(new IntPtr(pStruErrMessage.ToInt32()), typeof(TType)); ;
                         string strErrMessage = DTOTools.GTR("底层烧录库报错:{0}").Replace("{0}",System.Text.Encoding.Default.GetString(stErrorMessage.PType));
-                        strErrMessage = strErrMessage.Substring(0, strErrMessage.IndexOf("\0"));
+                        int nZeroPos = strErrMessage.IndexOf('\0');
+                        if (nZeroPos >= 0)
+                        {
+                            strErrMessage = strErrMessage.Substring(0, nZeroPos);
+                        }
                         worker.ReportProgress(0, strErrMessage);
                         //给 底层记录本次日志的时间
                         System.Threading.Thread.Sleep(500);

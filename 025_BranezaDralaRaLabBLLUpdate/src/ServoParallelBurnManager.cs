@@ -421,7 +421,11 @@ namespace Braneza.DralaRaLab.BLL.Update
                         tmpType = (TType)Marshal.PtrToStructure(new IntPtr(tmp.ToInt64()), typeof(TType));
                         string strCommand = DTOTools.GTR("底层烧录库报错:{0}").Replace("{0}", Encoding.Default.GetString(tmpType.PType));
                         //测试添加删除"\0"
-                        strCommand = strCommand.Substring(0, strCommand.IndexOf("\0"));
+                        int nZeroPos = strCommand.IndexOf('\0');
+                        if (nZeroPos >= 0)
+                        {
+                            strCommand = strCommand.Substring(0, nZeroPos);
+                        }
                         worker.ReportProgress(0, strCommand);
                         Thread.Sleep(500);
                     }
