@@ -197,7 +197,11 @@ namespace Braneza.DralaRaLab.BLL.Core
             var newRcVersionFolderCheck = rcPararFileFolderFileNames.Where(fileObj => fileObj.Equals(RobotParamCommonData.RobotParamFileRemotePathName));
             if (newRcVersionFolderCheck.Any())
             {
-                ftpClient.Cd(RobotParamCommonData.RobotParamFileRemotePathName);
+                if (!ftpClient.Cd(RobotParamCommonData.RobotParamFileRemotePathName))
+                {
+                    ftpClient.LogOff();
+                    return -6;
+                }
                 string[] rcPararFileFolderFilesNames = new string[0];
                 bool listSuccess1 = ftpClient.List(ref rcPararFileFolderFilesNames);
                 if (!listSuccess1)
