@@ -202,6 +202,12 @@ namespace RobotLab.Tests
             Reopen(ide, view);
             ShowsTheErrors(Application.OpenForms.Cast<Form>().SelectMany(All).OfType<MainViewPage>().Single());
             Assert.Equal(new double[] { 0.4, 0, 260, 0, 0.5, -150, 0, 0, 1 }, VisionCaliManager.Instance.GetVisionParameterObj().CalibrateResult.Select(v => Math.Round(v, 9)));
+            // The camera set without a frame head (帧头 empty, its reply "7,9;") still gives the point.
+            VisionCaliManager.Instance.ReceiceData = new[] { "", ",", ";" }.ToList();
+            FennoRex.VirtualController.Instance.JointPos[0] = 7;
+            FennoRex.VirtualController.Instance.JointPos[1] = 9;
+            Assert.Equal(0, VisionCaliManager.Instance.GetCameraPoints(0));
+            Assert.Equal(new double[] { 7, 9 }, VisionCaliManager.Instance.GetVisionParameterObj().ListVisionPoint[0]);
             File.Delete(file);
         }
 

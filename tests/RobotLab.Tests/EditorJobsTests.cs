@@ -304,6 +304,9 @@ namespace RobotLab.Tests
                 Menu(view, "保存到文件");
                 string[] saved = File.ReadAllLines(Path.Combine(_dir, "Data", "P.pts")).Where(l => l.StartsWith("P[")).ToArray();
                 Assert.StartsWith("P[6] = 410.000000, 25.000000, 300.000000, 180.000000, 0.000000, 90.000000;", Assert.Single(saved));
+                // 保存 on the point file's node (its context menu) writes it again and keeps its point in the project.
+                project.SaveRobPointFile("P.pts");
+                Assert.Equal(6, Assert.Single(project.GlobalPositionVars.PosItems).PointNo);
             }
             finally
             {

@@ -36,6 +36,7 @@ namespace RobotLab.Tests
           <ethercat bus_type=""3"" interface_type=""5"" showNetwork=""true"" both_support_master_slave=""true""><master_identify><dev_type>8</dev_type><dev_id>10</dev_id></master_identify></ethercat>
         </bus_field>
         <configuration_list>
+          <!-- digital I/O -->
           <io16><dev_type>12</dev_type><dev_id>3</dev_id><dev_version>1.0</dev_version></io16>
         </configuration_list>
       </RC_A>
@@ -89,6 +90,8 @@ namespace RobotLab.Tests
             Assert.Equal(new[] { CommunicationPortType.CPT_CAN_PORT, CommunicationPortType.CPT_ETHERCAT_NET_PORT, CommunicationPortType.CPT_ETHERCAT_NET_PORT },
                 cpu.PortUseInfoArray.Select(p => p._portType).ToArray());
             Assert.Equal(new[] { 0, 0, 1 }, cpu.PortUseInfoArray.Select(p => p._nPortNo).ToArray());
+            // A comment among the configured devices is no device.
+            Assert.Equal(new[] { "io16" }, cpu.DeviceIdentificatioinArray.Select(d => d.DeviceName).ToArray());
 
             // The CPU is walked as the only device of EtherCAT port 0.
             Assert.Same(cpu, project.GetTheFirstDev(DevBusType.DBT_ETHERCAT, 0));
@@ -180,13 +183,19 @@ namespace RobotLab.Tests
         public void EtherCATMasterKeepsDefaultsForOmittedElements()
         {
             string file = Path.Combine(Path.GetTempPath(), "ecat-" + Guid.NewGuid().ToString("N") + ".xml");
-            File.WriteAllText(file, "<EtherCATConfig><Config><Master><cycleTime>4000</cycleTime></Master></Config></EtherCATConfig>");
+            File.WriteAllText(file, "<EtherCATConfig><Config><Master><cycleTime>4000</cycleTime></Master>"
+                + "<Slave><Info><Name><![CDATA[IO-16IN]]></Name><VendorId>1048576</VendorId><ProductCode>284430368</ProductCode><RevisionNo>0</RevisionNo></Info></Slave>"
+                + "</Config></EtherCATConfig>");
             try
             {
                 CMaster master = XmlHelper.XmlRead<CEtherCATConfig>(file).Config.Master;
                 Assert.Equal("4000", master.Cycletime);
                 Assert.Equal("1", master.Syshwcfg);
                 Assert.Equal("250", master.Shifttime);
+                // A slave without a mailbox (a plain IO terminal) is read back with no init commands.
+                EtherCATSlaveInfo slave = new EtherCATSlaveConfig().SetDeviceCache(file).Single();
+                Assert.Equal("IO-16IN", slave.name);
+                Assert.Empty(slave.coe.initcmds);
             }
             finally
             {

@@ -39,6 +39,10 @@ namespace RobotLab.Tests
             List<SearchResultItem> keywords = result.ResultItemChildren(fileRow.ItemID);
             Assert.Equal(new[] { 0, 20, 32 }, keywords.Select(k => k.HighlightIndex));
             Assert.Equal(new[] { 0, 0, 12 }, keywords.Select(k => k.HighlightIndexForContent));
+
+            // Find in a selection that starts where line 1's text ends (10 to 22): only line 2 is searched.
+            SearchResultFile selection = DralaRa.Business.Tools.SearchProgramFile("MAIN.pro", "MoveJ P[1]\r\nmovej P[2]", "movej", false, true, 10, 22);
+            Assert.Equal(new[] { 2 }, selection.SearchResultLines.Select(l => l.LineNumber));
         }
 
         /// <summary>Hits in a program's points are listed under the point file's name (.pts), not the program's.</summary>

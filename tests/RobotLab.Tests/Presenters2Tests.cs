@@ -24,6 +24,20 @@ namespace RobotLab.Tests
             Assert.Equal(code, new ProgramFile().ParseCodeFrom(content));
             Assert.Single(RobotPositionSerializerV22.Deserialize(content, 1, false));
             Assert.Equal(4024, ProgramFile.GetFileVersion(content));
+
+            // Saved and read back where the decimal separator is a comma, the point keeps its value.
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                points[0].Pos.RPosData[0] = 1.5;
+                string saved = RobotPositionSerializerV22.Serialize(points, 1);
+                Assert.Equal(1.5, Assert.Single(RobotPositionSerializerV22.Deserialize(saved, 1, false)).Pos.RPosData[0]);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
     }
 }

@@ -1002,6 +1002,15 @@ namespace RobotLab.Tests
                 load.Text = "load1";
                 Pump();
                 Assert.Equal(80, box.EditValue[2]);
+                // A box cleared and left keeps the focus, without a message, until a number is typed.
+                var cogX = TestUi.Find<TextEdit>(box);
+                cogX.Focus();
+                cogX.SelectAll();
+                TestUi.Find<TextBox>(cogX).SelectedText = "";
+                Assert.Equal(0, TypeAndTab(cogX, ""));
+                Assert.True(cogX.ContainsFocus);
+                Assert.Equal(0, TypeAndTab(cogX, "30"));
+                Assert.Equal(30, box.EditValue[0]);
 
                 load.Text = "load2";
                 Pump();

@@ -643,7 +643,7 @@ namespace RobotLab.Tests
             StartWindowTests.Pump();
         }
 
-        /// <summary>J27: an IR-Link station with three modules (0808, 4AD, 1616) added and saved is on the controller, each
+        /// <summary>J27: an IR-Link station with three modules (0808, 4AD, 1616) added (a module past its power refused) and saved is on the controller, each
         /// module of its kind, when the page is read again (also after a second save); two new mechanical units reach the controller's unit list, renaming one to the other's name is
         /// refused.</summary>
         [Fact]
@@ -658,6 +658,17 @@ namespace RobotLab.Tests
                 available.FocusedRowHandle = module;
                 Find<SimpleButton>(irlink, "btnAddSlave").PerformClick();
             }
+            // Four 2ENC (2880 each) still fit the station's power (1440 + 11520); an 8AD more would pass 15000 and is
+            // refused. The four are taken away again.
+            GridView added = (GridView)Find<GridControl>(irlink, "gridControlSlave").MainView;
+            foreach (int module in new[] { 7, 7, 7, 7, 6 })
+            {
+                available.FocusedRowHandle = module;
+                Find<SimpleButton>(irlink, "btnAddSlave").PerformClick();
+            }
+            Assert.Equal(new[] { "0808", "4AD", "1616", "2ENC", "2ENC", "2ENC", "2ENC" }, Enumerable.Range(0, added.RowCount).Select(r => (string)added.GetRowCellValue(r, "已选模块")));
+            for (int i = 0; i < 4; i++) Find<SimpleButton>(irlink, "btnMinusSlave").PerformClick();
+            Assert.Equal(3, added.RowCount);
             CalibTests.WhileModal(() => Save(window), dialog => { });
             GridView stations = (GridView)Find<GridControl>(irlink, "gridControlStation").MainView;
             GridView modules = (GridView)Find<GridControl>(irlink, "gridControlSlave").MainView;
