@@ -71,9 +71,8 @@ namespace DralaRa.DeviceNet
             }
             else
             {
-                // With several ports, each pass adds a "Can_i" node and then loads every EDS file
-                // again for port i. Devices are added under the shared vendor branches, not under
-                // the "Can_" node, so two ports list each device twice.
+                // With several ports, each pass adds a "Can_i" node with its own vendor branches
+                // and loads every EDS file into them for port i.
                 for (int i = 0; i < canOpenPortMun; i++)
                 {
                     TreeNode node = new TreeNode();
@@ -82,7 +81,16 @@ namespace DralaRa.DeviceNet
                     node.ImageIndex = 0;
                     node.SelectedImageIndex = 0;
                     deviceNetNode.Nodes.Add(node);
-                    addDeviceNetNode(branezaSlaveNode, theThirdParySlaveNode, i, fileParser);
+                    if (i == 0)
+                    {
+                        deviceNetNode.Nodes.Remove(branezaSlaveNode);
+                        deviceNetNode.Nodes.Remove(theThirdParySlaveNode);
+                    }
+                    TreeNode portBranezaSlaveNode = (TreeNode)branezaSlaveNode.Clone();
+                    TreeNode portTheThirdParySlaveNode = (TreeNode)theThirdParySlaveNode.Clone();
+                    node.Nodes.Add(portBranezaSlaveNode);
+                    node.Nodes.Add(portTheThirdParySlaveNode);
+                    addDeviceNetNode(portBranezaSlaveNode, portTheThirdParySlaveNode, i, fileParser);
                 }
             }
         }
@@ -129,15 +137,14 @@ namespace DralaRa.DeviceNet
             TreeNode lastNode = null;
             if (!bBranezaDevice)
             {
-                // The vendor node is looked up by product name, because that is the key it is
-                // created with. Devices whose product names differ each get their own vendor node,
-                // even when the vendor is the same.
-                TreeNode[] vendorNodeArr = parentnNode.Nodes.Find(deviceNetDevInfo.ProductName, true);
+                // The vendor node is looked up by vendor name among the branch's direct children,
+                // because that is the key it is created with, so products of one vendor share it.
+                TreeNode[] vendorNodeArr = parentnNode.Nodes.Find(deviceNetDevInfo.VendorName, false);
                 if (vendorNodeArr == null || vendorNodeArr.Length == 0)
                 {// 不存在
                     vendorNode = new TreeNode();
                     vendorNode.Text = deviceNetDevInfo.VendorName;// 节点名称
-                    vendorNode.Name = deviceNetDevInfo.ProductName;
+                    vendorNode.Name = deviceNetDevInfo.VendorName;
                     vendorNode.ImageIndex = 1;
                     vendorNode.SelectedImageIndex = 1;
                     parentnNode.Nodes.Add(vendorNode);
@@ -234,8 +241,7 @@ namespace DralaRa.DeviceNet
 
         /// <summary>
         /// Searches the whole subtree and returns the first node whose Text also equals the name.
-        /// Find matches only on Name, so third-party vendor nodes, whose Name is a product name,
-        /// are filtered out unless their text matches too.
+        /// Find matches only on Name, so nodes are filtered out unless their text matches too.
         /// </summary>
         private static TreeNode GetTreeNodeByName(TreeNodeCollection treeNode, string treeNodeName)
         {

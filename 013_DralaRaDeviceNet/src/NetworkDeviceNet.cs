@@ -77,7 +77,7 @@ namespace DralaRa.DeviceNet
                 // the port and connector above it.
                 _drawingDevRect = new ConfigRect(dev.DeVRect.X - 2, dev.DeVRect.Y - _ci.NetworkPortSize.Height - _ci.PortConnectorLen, _ci.NetworkDevSize.Width + 4,
                     _ci.PortConnectorLen + _ci.NetworkPortSize.Height + _ci.NetworkDevSize.Height);
-                _devRect = _devRect.ObjectClone();
+                _devRect = _drawingDevRect.ObjectClone();
             }
         }
 
@@ -154,8 +154,10 @@ namespace DralaRa.DeviceNet
             if (_bSelected)
             {
                 // The selection fill is drawn before the children so that they paint over it.
-                SolidBrush FonSolidBrush = new SolidBrush(NetWorkDevBase.DEV_SEL_COLOR);
-                g.FillRectangle(FonSolidBrush, this.DrawingDeVRect.X, this.DrawingDeVRect.Y, this.DrawingDeVRect.Width, this.DrawingDeVRect.Heiht);
+                using (SolidBrush FonSolidBrush = new SolidBrush(NetWorkDevBase.DEV_SEL_COLOR))
+                {
+                    g.FillRectangle(FonSolidBrush, this.DrawingDeVRect.X, this.DrawingDeVRect.Y, this.DrawingDeVRect.Width, this.DrawingDeVRect.Heiht);
+                }
                 dev.TextBackGroundDrawing = true;
             }
             else

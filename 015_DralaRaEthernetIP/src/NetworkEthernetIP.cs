@@ -57,7 +57,7 @@ namespace DralaRa.EthernetIP
             {
                 _drawingDevRect = new ConfigRect(dev.DeVRect.X - 2, dev.DeVRect.Y - _ci.NetworkPortSize.Height - _ci.PortConnectorLen,
                        _ci.NetworkDevSize.Width + 4, _ci.PortConnectorLen + _ci.NetworkPortSize.Height + _ci.NetworkDevSize.Height);
-                _devRect = _devRect.ObjectClone();
+                _devRect = _drawingDevRect.ObjectClone();
             }
         }
 
@@ -113,8 +113,8 @@ namespace DralaRa.EthernetIP
             // A selected device gets a filled highlight under its children and a text background.
             if (_bSelected)
             {
-                System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(DEV_SEL_COLOR);
-                g.FillRectangle(brush, DrawingDeVRect.X, DrawingDeVRect.Y, DrawingDeVRect.Width, DrawingDeVRect.Heiht);
+                using (System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(DEV_SEL_COLOR))
+                    g.FillRectangle(brush, DrawingDeVRect.X, DrawingDeVRect.Y, DrawingDeVRect.Width, DrawingDeVRect.Heiht);
                 deviceInfo.TextBackGroundDrawing = true;
 
             }

@@ -197,7 +197,11 @@ namespace Braneza.DralaRaLab.BLL.Core
             var newRcVersionFolderCheck = rcPararFileFolderFileNames.Where(fileObj => fileObj.Equals(RobotParamCommonData.RobotParamFileRemotePathName));
             if (newRcVersionFolderCheck.Any())
             {
-                ftpClient.Cd(RobotParamCommonData.RobotParamFileRemotePathName);
+                if (!ftpClient.Cd(RobotParamCommonData.RobotParamFileRemotePathName))
+                {
+                    ftpClient.LogOff();
+                    return -6;
+                }
                 string[] rcPararFileFolderFilesNames = new string[0];
                 bool listSuccess1 = ftpClient.List(ref rcPararFileFolderFilesNames);
                 if (!listSuccess1)
@@ -225,7 +229,8 @@ namespace Braneza.DralaRaLab.BLL.Core
             var newRcVersionFolderCheck1 = rcPararFileFolderFileNames1.Where(fileObj => fileObj.Equals(RobotParamCommonData.RobotParamFileRemotePathName));
             if (!newRcVersionFolderCheck1.Any())
             {
-                // -5 returns without LogOff.
+                // -5 logs off and returns.
+                ftpClient.LogOff();
                 return -5;
             }
             bool cdSuccess = ftpClient.Cd(RobotParamCommonData.RobotParamFileRemotePathName);

@@ -408,13 +408,14 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             if (_mgr.CodeEditorState.Node != null)
             {
                 Controller controller = _mgr.GetController();
+                if (controller == null) return;
                 RcProject prj = controller.GetDefaultRcProject();
                 prj.OpenPositionView(docname);
             }
             else
             {
                 // 退路
-                RcProject.OpenPositionView(null, docname.Replace(".pro", ".pts"));
+                RcProject.OpenPositionView(null, docname.EndsWith(".pro") ? docname.Substring(0, docname.Length - 4) + ".pts" : docname);
             }
         }
     }

@@ -202,7 +202,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         {
             try
             {
-                _gps.Clear();
+                _gps = new List<M_JPosItemV22>();
                 string fileName = GetFullFileName();
                 string fileContent = FileHelper.GetFileContent(fileName);
                 // A null result logs the file content and returns an empty list. An exception
@@ -242,7 +242,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 // serialized points.
                 File.WriteAllText(fileName, headLine + strContent, new UTF8Encoding(false));
 
-                this._gps.Clear();
+                if (!object.ReferenceEquals(this._gps, positions))
+                    this._gps.Clear();
                 // The caller's list becomes the cache directly, so later changes to it show up
                 // here.
                 _gps = positions;
