@@ -289,10 +289,6 @@ namespace SyvaTia.Business
                 null, this._sDeviceDescription, this._sPictureName, _deviceIdentification,
                 _electricInterfaceArray, _busDesArray, _deviceIdentificationArray);
             bModule._bSelected = this._bSelected;
-            for (int i = 0; i < this._electricInterfaceArray.Length; i++)
-            {
-                bModule._electricInterfaceArray[i] = this._electricInterfaceArray[i].ObjectClone();
-            }
             for (int i = 0; i < this._puiArray.Length; i++)
             {
                 bModule._puiArray[i]._nIndex = this._puiArray[i]._nIndex;

@@ -87,17 +87,9 @@ namespace DralaRa.EthernetIP
 						ethProtNode.Nodes.Remove(branezaSlaveNode);
 						ethProtNode.Nodes.Remove(theThirdParySlaveNode);
 					}
-					TreeNode portBranezaNode = new TreeNode();
-					portBranezaNode.Text = ComConst.BRANEZA;
-					portBranezaNode.Name = ComConst.BRANEZA;
-					portBranezaNode.ImageIndex = 1;
-					portBranezaNode.SelectedImageIndex = 1;
+					TreeNode portBranezaNode = (TreeNode)branezaSlaveNode.Clone();
+					TreeNode portThirdPartyNode = (TreeNode)theThirdParySlaveNode.Clone();
 					ethIFNode.Nodes.Add(portBranezaNode);
-					TreeNode portThirdPartyNode = new TreeNode();
-					portThirdPartyNode.Text = ComConst.THE_THIRD_PARTY_COMPANY;
-					portThirdPartyNode.Name = ComConst.THE_THIRD_PARTY_COMPANY;
-					portThirdPartyNode.ImageIndex = 1;
-					portThirdPartyNode.SelectedImageIndex = 1;
 					ethIFNode.Nodes.Add(portThirdPartyNode);
 					addEthernetIPNode(portBranezaNode, portThirdPartyNode, i, fileParser);
                 }

@@ -596,8 +596,7 @@ namespace MelraLia
             this.i16EncoderNum = other.i16EncoderNum;
             this.i16SensType = other.i16SensType;
             // Copies the pose values, so each object keeps its own M_Pose instance.
-            for (int i = 0; i < 6; ++i)
-                this.stPosOffset.Data[i] = other.stPosOffset.Data[i];
+            this.stPosOffset = other.stPosOffset.Copy();
         }
         public void SetParaGrp1(M_CNVOR_PARA other)
         {
@@ -625,8 +624,7 @@ namespace MelraLia
             this.i16SnsObjType = other.i16SnsObjType;
             // Group 4 also copies dObjRpetRmvLen, which group 3 copies too, so either group
             // updates it.
-            for (int i = 0; i < 6; ++i)
-                this.stSnsTrigPos.Data[i] = other.stSnsTrigPos.Data[i];
+            this.stSnsTrigPos = other.stSnsTrigPos.Copy();
             this.dObjRpetRmvLen = other.dObjRpetRmvLen;
         }
         public void SetParaGrp5(M_CNVOR_PARA other)

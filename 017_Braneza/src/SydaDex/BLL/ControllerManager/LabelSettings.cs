@@ -1143,54 +1143,35 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 RefreshData();
                 _labelInfoDt.Rows.Clear();
                 //IO
-                RefreshToLabelInfoDt(AllLabels.InputBitLabels); //Input 位               
-                RefreshToLabelInfoDt(AllLabels.InputByteLabels);//Input 字节
-                RefreshToLabelInfoDt(AllLabels.InputWordLabels); //Input 字 
-                RefreshToLabelInfoDt(AllLabels.OutputBitLabels); //Output 位
-                RefreshToLabelInfoDt(AllLabels.OutputByteLabels);  //Output 字节
-                RefreshToLabelInfoDt(AllLabels.OutputWordLabels); //Output 字
-                RefreshToLabelInfoDt(AllLabels.AdLabels);//AD
-                RefreshToLabelInfoDt(AllLabels.DaLabels);//DA
+                RefreshToLabelInfoDt(AllLabels.InputBitLabels, ELabelType.DinBit); //Input 位               
+                RefreshToLabelInfoDt(AllLabels.InputByteLabels, ELabelType.DinByte);//Input 字节
+                RefreshToLabelInfoDt(AllLabels.InputWordLabels, ELabelType.DinWord); //Input 字 
+                RefreshToLabelInfoDt(AllLabels.OutputBitLabels, ELabelType.DoutBit); //Output 位
+                RefreshToLabelInfoDt(AllLabels.OutputByteLabels, ELabelType.DoutByte);  //Output 字节
+                RefreshToLabelInfoDt(AllLabels.OutputWordLabels, ELabelType.DoutWord); //Output 字
+                RefreshToLabelInfoDt(AllLabels.AdLabels, ELabelType.Ad);//AD
+                RefreshToLabelInfoDt(AllLabels.DaLabels, ELabelType.Da);//DA
 
                 //变量
-                RefreshToLabelInfoDt(AllLabels.BVarLabels); //B变量
-                RefreshToLabelInfoDt(AllLabels.RVarLabels); //R变量
-                RefreshToLabelInfoDt(AllLabels.DVarLabels); //D变量
+                RefreshToLabelInfoDt(AllLabels.BVarLabels, ELabelType.BVar); //B变量
+                RefreshToLabelInfoDt(AllLabels.RVarLabels, ELabelType.RVar); //R变量
+                RefreshToLabelInfoDt(AllLabels.DVarLabels, ELabelType.DVar); //D变量
                 return _labelInfoDt;
             }
         }
 
-        private void RefreshToLabelInfoDt(LabelGroupInfo info)
+        private void RefreshToLabelInfoDt(LabelGroupInfo info, ELabelType type)
         {
             foreach (LabelTitle title in info.LabelsArray)
             {
                 _labelInfoDt.Rows.Add(new object[]
                 {
-                    GetLabelType(info),
+                    (int)type,
                     title.sOriginalName,
                     title.sLabel,
                     title.sDescription
                 });
             }
-        }
-
-        /// <summary>
-        /// Returns the label type code of a group, using the same numbering as GetOriginalName.
-        /// </summary>
-        private int GetLabelType(LabelGroupInfo info)
-        {
-            if (ReferenceEquals(info, AllLabels.InputBitLabels)) return 1;
-            if (ReferenceEquals(info, AllLabels.OutputBitLabels)) return 2;
-            if (ReferenceEquals(info, AllLabels.InputByteLabels)) return 3;
-            if (ReferenceEquals(info, AllLabels.OutputByteLabels)) return 4;
-            if (ReferenceEquals(info, AllLabels.InputWordLabels)) return 5;
-            if (ReferenceEquals(info, AllLabels.OutputWordLabels)) return 6;
-            if (ReferenceEquals(info, AllLabels.AdLabels)) return 7;
-            if (ReferenceEquals(info, AllLabels.DaLabels)) return 8;
-            if (ReferenceEquals(info, AllLabels.BVarLabels)) return 9;
-            if (ReferenceEquals(info, AllLabels.RVarLabels)) return 10;
-            if (ReferenceEquals(info, AllLabels.DVarLabels)) return 11;
-            return 0;
         }
         #endregion
 
