@@ -202,12 +202,16 @@ namespace RobotLab.Tests
             Reopen(ide, view);
             ShowsTheErrors(Application.OpenForms.Cast<Form>().SelectMany(All).OfType<MainViewPage>().Single());
             Assert.Equal(new double[] { 0.4, 0, 260, 0, 0.5, -150, 0, 0, 1 }, VisionCaliManager.Instance.GetVisionParameterObj().CalibrateResult.Select(v => Math.Round(v, 9)));
-            // The camera set without a frame head (帧头 empty, its reply "7,9;") still gives the point.
+            // The camera set without a frame head (帧头 empty, its reply "7,9;") still gives the point. The joints are
+            // put back after, as the jog tests start from them.
             VisionCaliManager.Instance.ReceiceData = new[] { "", ",", ";" }.ToList();
-            FennoRex.VirtualController.Instance.JointPos[0] = 7;
-            FennoRex.VirtualController.Instance.JointPos[1] = 9;
+            double[] joints = FennoRex.VirtualController.Instance.JointPos, before = { joints[0], joints[1] };
+            joints[0] = 7;
+            joints[1] = 9;
             Assert.Equal(0, VisionCaliManager.Instance.GetCameraPoints(0));
             Assert.Equal(new double[] { 7, 9 }, VisionCaliManager.Instance.GetVisionParameterObj().ListVisionPoint[0]);
+            joints[0] = before[0];
+            joints[1] = before[1];
             File.Delete(file);
         }
 
