@@ -1140,7 +1140,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                 int nTemp = dataSvrManage.MCheckBackupStatus(ref u16Status);
                 if (nTemp != (int)M_RETURN_CODE.SUCC)
                 {
-                    nResult = nTemp;
+                    u16Status = nTemp;
                     break;
                 }
 
@@ -1162,8 +1162,8 @@ namespace Braneza.DralaRaLab.BLL.Core
                 }
             }
 
-            // On success this is 0; otherwise it is the last status read, which can be 100 after a
-            // timeout.
+            // On success this is 0; otherwise it is the last status read or the failed read code,
+            // and the status can be 100 after a timeout.
             nResult = nRet == 0 ? 0 : u16Status;
 
             if (nFlag >= 900)
@@ -1232,7 +1232,7 @@ namespace Braneza.DralaRaLab.BLL.Core
             {
                 MLog.PrintMsg(M_PRINT_TYPE.ERR, string.Format(DTO.Core.DTOTools.GTR("升级过程发生了超时，状态({0})，进度({1})"),
                     status.Status, status.Progress));
-                nResult = 0;
+                nResult = -1;
             }
 
             if (nRet1 == 0)
@@ -1356,6 +1356,9 @@ namespace Braneza.DralaRaLab.BLL.Core
 
                 ++nFlag;
             }
+
+            if (nFlag >= 3)
+                return -1;
 
             // 读取控制器配置状态，控制器处于“忙碌”的情况下不允许进行操作
             int u16Status = 0;
@@ -1632,8 +1635,8 @@ namespace Braneza.DralaRaLab.BLL.Core
             // 连续计数
             int nFlag = 0;
             M_SysMaintenanceInfo info = new M_SysMaintenanceInfo();
-            // Up to 199 polls of about 1 s each. If the format is still in state 1 at the end, 0
-            // is returned as if done.
+            // Up to 199 polls of about 1 s each. If the format is still in state 1 at the end, -1
+            // is returned.
             while ((++nFlag) < 200)
             {
                 nResult = dataSvrManage.MReadSDFormatStatus(ref sdstate);
@@ -1662,6 +1665,9 @@ namespace Braneza.DralaRaLab.BLL.Core
                 else
                     return nResult;
             }
+
+            if (sdstate == 1)
+                return -1;
 
             return nResult;
         }
@@ -1929,6 +1935,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                 ftp.LogOff();
                 return -3;
             }
+            ftp.LogOff();
             return 0;
         }
     }
