@@ -105,10 +105,10 @@ namespace Braneza.DralaRaLab.BLL.Core
                     serializer.Serialize(writer, obj, namespaces);
                     writer.Flush();
                     writer.Close();
-                    // Decoded with the same encoding as written, so a preamble the writer emitted
-                    // can remain as a leading character. obj must not be null, because GetType is
+                    // Decoded with the same encoding as written; a leading preamble character the
+                    // writer emitted is removed. obj must not be null, because GetType is
                     // called on it.
-                    xmlString = encoding.GetString(stream.ToArray());
+                    xmlString = encoding.GetString(stream.ToArray()).TrimStart('\uFEFF');
                 }
             }
             catch
