@@ -203,6 +203,8 @@ namespace Braneza.DralaRaLab.BLL.Core
 
                 case CoordinateParametersParaType.LOCAL_TOOL_PARAM:     // 获取下位机的工具参数，不再使用本地文件。
                     {
+                        if (dSvrMgr == null)
+                            return -1;
                         M_AXIS_DBPARAM localPara = new M_AXIS_DBPARAM();
                         // The result of the controller read is not checked; on failure a
                         // default-constructed parameter is returned with EMR_OK.
@@ -214,6 +216,8 @@ namespace Braneza.DralaRaLab.BLL.Core
 
                 case CoordinateParametersParaType.LOCAL_USER_PARAM:     // 获取下位机的用户坐标系参数。
                     {
+                        if (dSvrMgr == null)
+                            return -1;
                         M_AXIS_DBPARAM localPara = new M_AXIS_DBPARAM();
                         dSvrMgr.MGetUserParameters((int)objExtParameters, ref localPara);
                         objData = localPara;
