@@ -230,20 +230,13 @@ namespace Braneza.DralaRaLab.BLL.Core
                 }
                 unsafe
                 {
-                    // These writes change the string instance in place; they replace a trailing
-                    // separator with '\0', and the string length stays the same.
-                    fixed (char* pName = projectName)
-                    {
-                        if (*(pName + projectName.Length - 1) == '/'
-                            || *(pName + projectName.Length - 1) == '\\')
-                            *(pName + projectName.Length - 1) = '\0';
-                    }
-                    fixed (char* pLocalPath = projLocalDir)
-                    {
-                        if (*(pLocalPath + projLocalDir.Length - 1) == '/'
-                            || *(pLocalPath + projLocalDir.Length - 1) == '\\')
-                            *(pLocalPath + projLocalDir.Length - 1) = '\0';
-                    }
+                    // A single trailing separator is removed by taking a shorter copy of the string.
+                    if (projectName.Length > 0 && (projectName[projectName.Length - 1] == '/'
+                        || projectName[projectName.Length - 1] == '\\'))
+                        projectName = projectName.Substring(0, projectName.Length - 1);
+                    if (projLocalDir.Length > 0 && (projLocalDir[projLocalDir.Length - 1] == '/'
+                        || projLocalDir[projLocalDir.Length - 1] == '\\'))
+                        projLocalDir = projLocalDir.Substring(0, projLocalDir.Length - 1);
                 }
                 string strProjShortName = null;
                 // 找最后一个"/"标记从而计算出项目名称
@@ -254,8 +247,8 @@ namespace Braneza.DralaRaLab.BLL.Core
                 }
                 else
                 {
-                    // For "a/b" this yields "b". A name ending in '/' leaves an empty last
-                    // element, and that empty string becomes the short name.
+                    // For "a/b" this yields "b". A name ending in "//" still ends in '/' after the
+                    // trim above, so its empty last element becomes the short name.
                     string[] shortNames = projectName.Split("/".ToCharArray());
                     if (shortNames.Length > 1)
                     {
@@ -282,9 +275,9 @@ namespace Braneza.DralaRaLab.BLL.Core
 
                 if (!Directory.Exists(projLocalDir))
                     Directory.CreateDirectory(projLocalDir);
-                // The return value of the copy is ignored; the child node is created even when the
-                // copy failed.
-                CopyFilesFromRemote(projRemoteDir, projLocalDir);
+                // The child node is created only when the copy succeeded.
+                if (CopyFilesFromRemote(projRemoteDir, projLocalDir) != 0)
+                    return null;
 
                 string retPathCode = base.CreateChildNodeManually(strList[0], u32CreateMode);
                 if (retPathCode == null)
