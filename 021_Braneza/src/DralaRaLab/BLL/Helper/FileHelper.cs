@@ -116,7 +116,7 @@ namespace Braneza.DralaRaLab.BLL.Helper
                             Directory.CreateDirectory(destPath + "\\" + i.Name);
                         }
                         //递归调用复制子文件夹 
-                        CopyDirectory(i.FullName, destPath + "\\" + i.Name);
+                        if (!CopyDirectory(i.FullName, destPath + "\\" + i.Name)) return false;
                     }
                     else
                     {
@@ -208,7 +208,7 @@ namespace Braneza.DralaRaLab.BLL.Helper
             // come back as the same text.
             Encoding encoding = EncodingType.GetType(fullFileName);
 
-            using (FileStream fs = File.Open(fullFileName, FileMode.Open))
+            using (FileStream fs = File.Open(fullFileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
                 // Reads the whole file in one call and assumes it fits in an int length.
                 byte[] array = new byte[fs.Length];
@@ -239,6 +239,7 @@ namespace Braneza.DralaRaLab.BLL.Helper
                     {
                         if (File.Exists(str))
                         {
+                            File.SetAttributes(str, FileAttributes.Normal);
                             File.Delete(str);
                         }
                         else
