@@ -360,8 +360,10 @@ namespace Braneza.DralaRaLab.BLL.Helper
    HwndNoTopmost = -2
   }
 
-  [DllImport("user32.dll")]
-  public static extern IntPtr SetWindowPos(IntPtr hwd, IntPtr hWndInsetAfter, int x, int y, int width, int higth);
+  public static IntPtr SetWindowPos(IntPtr hwd, IntPtr hWndInsetAfter, int x, int y, int width, int higth)
+  {
+   return new IntPtr(SetWindowPos(hwd, hWndInsetAfter, x, y, width, higth, 0));
+  }
 
   [DllImport("User32.dll")]
   public static extern int SetWindowPos(IntPtr hwnd, IntPtr hWndInsertAfter, int x, int y, int cx, int cy, int wFlags);
