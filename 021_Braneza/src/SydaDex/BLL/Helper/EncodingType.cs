@@ -61,6 +61,7 @@ namespace Braneza.DralaRaLab.BLL.Helper
 
             int i;
             int.TryParse(fs.Length.ToString(), out i);
+            fs.Seek(-ss.Length, SeekOrigin.Current);
             ss = r.ReadBytes(i);
 
             if (IsUtf8Bytes(ss))
@@ -94,9 +95,9 @@ namespace Braneza.DralaRaLab.BLL.Helper
                     return Encoding.UTF8;
             }
 
-            int num = data.Length - 3;
+            int num = data.Length;
             byte[] new_data = new byte[num];
-            Buffer.BlockCopy(data, 3, new_data, 0, num);
+            Buffer.BlockCopy(data, 0, new_data, 0, num);
             if (IsUtf8Bytes(new_data))
                 return Encoding.UTF8;
 
