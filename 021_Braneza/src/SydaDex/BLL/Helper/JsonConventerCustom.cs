@@ -61,7 +61,11 @@ namespace Braneza.DralaRaLab.BLL.Helper
             Type type = value.GetType();
             if (type == doubleType)
             {
-                writer.WriteRawValue(Convert.ToDecimal(value).ToString(CultureInfo.InvariantCulture));
+                double d = (double)value;
+                if (double.IsNaN(d) || Math.Abs(d) >= (double)decimal.MaxValue)
+                    writer.WriteValue(d);
+                else
+                    writer.WriteRawValue(Convert.ToDecimal(value).ToString(CultureInfo.InvariantCulture));
             }
             else if (type == floatType)
             {
