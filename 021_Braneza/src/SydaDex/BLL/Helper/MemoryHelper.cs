@@ -21,8 +21,9 @@ namespace Braneza.DralaRaLab.BLL.Helper
             try
             {
                 // 使用性能计数器
-                PerformanceCounter pc = new PerformanceCounter("Memory", "Available MBytes");
-                float available = pc.NextValue();
+                float available;
+                using (PerformanceCounter pc = new PerformanceCounter("Memory", "Available MBytes"))
+                    available = pc.NextValue();
                 StringBuilder sb = new StringBuilder();
                 Process p = Process.GetCurrentProcess();
 
@@ -45,6 +46,7 @@ namespace Braneza.DralaRaLab.BLL.Helper
                 sb.AppendLine("PeakVirtualMemorySize64进程的虚拟内存的峰值大小:" + peakvirtualEvy);
 
                 long pageEvy = p.PagedMemorySize64 / (1024 * 1024);
+                p.Dispose();
                 sb.AppendLine("PagedMemorySize64进程分页文件的大小:" + pageEvy);
 
                 debugLog = sb.ToString();
