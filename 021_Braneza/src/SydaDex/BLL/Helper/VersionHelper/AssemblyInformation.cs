@@ -7,7 +7,7 @@ namespace Braneza.DralaRaLab.BLL.Helper.VersionHelper
 {
     public class AssemblyInformation
     {
-        static Assembly m_assembly = Assembly.LoadFrom(Path.Combine(Environment.CurrentDirectory, "RobotLab.exe"));
+        static Assembly m_assembly = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RobotLab.exe"));
 
         /// <summary>
         /// 程序集名称
