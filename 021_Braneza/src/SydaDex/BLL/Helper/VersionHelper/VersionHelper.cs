@@ -126,8 +126,8 @@ namespace Braneza.DralaRaLab.BLL.Helper.VersionHelper
             aliasStr.Append(string.Format("S{0}.", versionDes.MajorVersion.PadLeft(2, '0').Trim()));
             aliasStr.Append(versionDes.MinorVersion);
 
-            string buildPart1 = versionDes.BuildNumber.Substring(0, 1);
-            string buildPart2 = versionDes.BuildNumber.Substring(1, 2);
+            string buildPart1 = versionDes.BuildNumber.Length >= 3 ? versionDes.BuildNumber.Substring(0, 1) : string.Empty;
+            string buildPart2 = versionDes.BuildNumber.Length >= 3 ? versionDes.BuildNumber.Substring(1, 2) : string.Empty;
 
 
             switch (buildPart1)
@@ -213,7 +213,7 @@ namespace Braneza.DralaRaLab.BLL.Helper.VersionHelper
 
                 if (versionV_Index <= versionR_Index && versionR_Index <= versionC_Index && versionC_Index >= versionV_Index)
                 {
-                    string strVnum = tempVersion.Substring(1, versionR_Index - 1);
+                    string strVnum = tempVersion.Substring(versionV_Index + 1, versionR_Index - versionV_Index - 1);
                     string strRnum = tempVersion.Substring(versionR_Index + 1, versionC_Index - versionR_Index - 1);
                     string strCnum = tempVersion.Substring(versionC_Index + 1, tempVersion.Length - versionC_Index - 1);
 
