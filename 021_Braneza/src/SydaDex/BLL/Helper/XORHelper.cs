@@ -62,7 +62,7 @@ namespace Braneza.DralaRaLab.BLL.Helper
                     }
                     catch (Exception)
                     {
-                        break;
+                        continue;
                     }
                 }
             }
