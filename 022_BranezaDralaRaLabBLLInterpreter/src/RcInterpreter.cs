@@ -553,8 +553,7 @@ namespace Braneza.DralaRaLab.BLL.Interpreter
             try
             {
                 // Members are cleared before the native call refills them through
-                // OnAddAStringToTable. On an exception the method returns 0, the same value as
-                // success.
+                // OnAddAStringToTable. On an exception the method returns -2, a failure code.
                 Inst()._mebs.Clear();
                 Inst()._mebFunInfos.Clear();
                 return TelveRia.MInterpreter.MUpdateMebListForRobotLab(strName);
@@ -564,7 +563,7 @@ namespace Braneza.DralaRaLab.BLL.Interpreter
                 Logger.LogException(ex);
                 Logger.PrintTranslatedMessage("成员变量更新调用异常");
                 TelveRia.MInterpreter.MPraseReInit();
-                return 0;
+                return -2;
             }
         }
 
@@ -716,10 +715,9 @@ namespace Braneza.DralaRaLab.BLL.Interpreter
         {
             try
             {
-                Inst()._progLines.Clear();
                 // The list is replaced by the caller's instance rather than copied, so changes the
-                // caller makes to `lines` during parsing are visible. Clearing the old list first
-                // also empties whatever list the previous caller had passed in.
+                // caller makes to `lines` during parsing are visible. The list the previous caller
+                // had passed in is released without being emptied.
                 Inst()._progLines = null;
                 Inst()._progLines = lines;
                 // The cursor must be reset before MAutoPaserLineStart, which pulls lines through
