@@ -123,13 +123,19 @@ namespace Braneza.DralaRaLab.BLL.Log
                     // The file is reopened per batch in Append mode and closed again, so other
                     // tools can read it between writes. Any I/O failure drops that batch silently.
                     LogStream = File.Open(fullPath, FileMode.Append);
-                    StreamWriter logWriter = new StreamWriter(LogStream);
-                    foreach (string s in countList)
+                    try
                     {
-                        logWriter.WriteLine(s);
+                        StreamWriter logWriter = new StreamWriter(LogStream);
+                        foreach (string s in countList)
+                        {
+                            logWriter.WriteLine(s);
+                        }
+                        logWriter.Close();
                     }
-                    logWriter.Close();
-                    LogStream.Close();
+                    finally
+                    {
+                        LogStream.Close();
+                    }
                 }
             }
             catch (Exception)
