@@ -209,9 +209,7 @@ namespace Braneza.DralaRaLab.BLL.Log
                         if (count == 9 && IsFirstOutput
                             && RobotController.IsActionFinishFlag)
                         {
-#pragma warning disable CS4014 // 由于此调用不会等待，因此在调用完成前将继续执行当前方法
-                            Task.Delay(1000);
-#pragma warning restore CS4014 // 由于此调用不会等待，因此在调用完成前将继续执行当前方法
+                            Task.Delay(1000).Wait();
                             RobotController.VirtualControllerReConnectDelegate?.Invoke(RobotController.CurrentVirtualController, true);
                             IsFirstOutput = false;
                         }
