@@ -80,10 +80,19 @@ namespace Braneza.DralaRaLab.BLL.PluginManager.FtpClientHelper
                 goto work;
 
             //推送本地默认的文件到远程
-            DirectoryInfo dir = new DirectoryInfo(ftp.LocalStorePath);
+            FileSystemInfo[] fileinfo;
+            try
+            {
+                DirectoryInfo dir = new DirectoryInfo(ftp.LocalStorePath);
 
-            //获取目录下所有问价和子目录
-            FileSystemInfo[] fileinfo = dir.GetFileSystemInfos();
+                //获取目录下所有问价和子目录
+                fileinfo = dir.GetFileSystemInfos();
+            }
+            catch
+            {
+                ftpClient.LogOff();
+                throw;
+            }
             // Only top-level files are pushed; subdirectories are skipped and not recursed into.
             foreach (FileSystemInfo file in fileinfo)
             {
@@ -176,8 +185,17 @@ namespace Braneza.DralaRaLab.BLL.PluginManager.FtpClientHelper
                 goto work;
             }
             //只需要获取控制器下文件名不是文件，去空
-            DirectoryInfo dir = new DirectoryInfo(ftp.LocalStorePath);
-            FileSystemInfo[] fileinfo = dir.GetFileSystemInfos();
+            FileSystemInfo[] fileinfo;
+            try
+            {
+                DirectoryInfo dir = new DirectoryInfo(ftp.LocalStorePath);
+                fileinfo = dir.GetFileSystemInfos();
+            }
+            catch
+            {
+                ftpClient.LogOff();
+                throw;
+            }
             string data1 = string.Empty;
             // Names without the extension, ".", "..", and names with invalid file name characters
             // are ignored.
@@ -331,8 +349,8 @@ namespace Braneza.DralaRaLab.BLL.PluginManager.FtpClientHelper
             string data1 = string.Empty;
             for (int i = 0; i < items.Length; i++)
             {
-                // data1 is not reset per item, so a name without the extension is compared using
-                // the previous package's base name.
+                // data1 is reset per item, so a name without the extension matches no local entry.
+                data1 = string.Empty;
                 if (items[i].Contains(ftp.PluginPackExtension))
                     data1 = items[i].Substring(0, items[i].LastIndexOf(ftp.PluginPackExtension));
 
