@@ -100,8 +100,8 @@ namespace Braneza.DralaRaLab.BLL.PluginManager
         }
 
         /// <summary>
-        /// Unlike ==, this never takes the Id and Name shortcut, so == and Equals can disagree on
-        /// the same pair.
+        /// Same rules as ==, including the Id and Name shortcut, so == and Equals agree on the
+        /// same pair.
         /// </summary>
         public override bool Equals(object obj)
         {
@@ -109,20 +109,18 @@ namespace Braneza.DralaRaLab.BLL.PluginManager
 
             if ((object)v2 != null)
             {
-                return this.Id == v2.Id && this.ViewName == v2.ViewName && this.EntranceLibName == v2.EntranceLibName &&
-                    this.FullName == v2.FullName && this.InvokeLibName == v2.InvokeLibName && this.Version == v2.Version;
+                return this == v2;
             }
 
             return false;
         }
 
         /// <summary>
-        /// Uses the reference hash, so items that compare equal can still land in different hash
-        /// buckets.
+        /// Uses the Id hash, since every pair of items that compare equal shares the same Id.
         /// </summary>
         public override int GetHashCode()
         {
-            return (base.GetHashCode());
+            return (Id == null ? 0 : Id.GetHashCode());
         }
     }
 
