@@ -53,7 +53,8 @@ namespace Braneza.DralaRaLab.BLL.Update
                 // A length over int.MaxValue fails to parse and leaves len at 0, so no bytes are
                 // read and the check passes as UTF-8.
                 Int32.TryParse(fs.Length.ToString(), out len);
-                // Reads from after the first three bytes, so the UTF-8 check starts mid-stream.
+                // Reads from the start of the stream, so the UTF-8 check sees every byte.
+                fs.Seek(0, SeekOrigin.Begin);
                 buffer = br.ReadBytes(len);
                 if (IsUtf8Bytes(buffer))
                 {
@@ -80,9 +81,9 @@ namespace Braneza.DralaRaLab.BLL.Update
                 if (data[0] == 0xEF && data[1] == 0xBB && data[2] == 0xBF) return Encoding.UTF8;
             }
             // hack  
-            Int32 length = data.Length - 3;
+            Int32 length = data.Length;
             Byte[] realData = new Byte[length];
-            Buffer.BlockCopy(data, 3, realData, 0, length);
+            Buffer.BlockCopy(data, 0, realData, 0, length);
             if (IsUtf8Bytes(realData)) return Encoding.UTF8;
             else return Encoding.Default;
         }
