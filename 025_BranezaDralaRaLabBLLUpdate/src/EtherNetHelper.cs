@@ -206,6 +206,7 @@ namespace Braneza.DralaRaLab.BLL.Update
                 ps.StartInfo.CreateNoWindow = true;  //不显示窗口
 
                 long endTicks = DateTime.Now.AddSeconds(timeOut).Ticks;
+                using (ps)
                 while (DateTime.Now.Ticks < endTicks)
                 {
                     msg = string.Empty;
