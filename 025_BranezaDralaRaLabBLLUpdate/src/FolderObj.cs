@@ -144,7 +144,10 @@ namespace Braneza.DralaRaLab.BLL.Update
                 return -1;
             }
 
-            LoadFolder(srcFullName);
+            if (!LoadFolder(srcFullName))
+            {
+                return -1;
+            }
             return CopyToTargetPath(tgtFullPath);
         }
 
@@ -186,9 +189,9 @@ namespace Braneza.DralaRaLab.BLL.Update
 
             foreach (FolderObj folder in FolderList)
             {
-                // Stripping Name plus a backslash leaves only the leaf folder name, because
+                // Taking the last path part leaves only the leaf folder name, because
                 // subfolder names are full paths under Name.
-                string relativeName = folder.Name.Replace(Name + "\\", "");
+                string relativeName = Path.GetFileName(folder.Name);
                 string tgtFolder = Path.Combine(tgtFullPath, relativeName);
                 int result = CopyFiles(tgtFolder, folder);
                 if (result != 0)
@@ -201,7 +204,7 @@ namespace Braneza.DralaRaLab.BLL.Update
 
         /// <summary>
         /// Each target subfolder is wiped and recreated first, so subfolders match the source
-        /// exactly, unlike the root. Results from nested calls are ignored.
+        /// exactly, unlike the root. A failure from a nested call is returned.
         /// </summary>
         private int CopyFiles(string tgtFullPath, FolderObj folderObj)
         {
@@ -228,9 +231,13 @@ namespace Braneza.DralaRaLab.BLL.Update
 
             foreach (FolderObj folder in folderObj.FolderList)
             {
-                string relativeName = folder.Name.Replace(folderObj.Name + "\\", "");
+                string relativeName = Path.GetFileName(folder.Name);
                 string tgtFolder = Path.Combine(tgtFullPath, relativeName);
-                CopyFiles(tgtFolder, folder);
+                int result = CopyFiles(tgtFolder, folder);
+                if (result != 0)
+                {
+                    return result;
+                }
             }
             return 0;
         }
