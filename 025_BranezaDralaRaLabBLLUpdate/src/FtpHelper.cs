@@ -122,6 +122,7 @@ namespace Braneza.DralaRaLab.BLL.Update
 
             if (!hasInstallFolder.Any())
             {
+                cli.LogOff();
                 return new Tuple<bool, string>(false, DTOTools.GTR("获取运动配置文件失败，创建文件夹{0}失败").Replace("{0}", RcInstallPathRule.RemoteInstallFolderName));
             }
 
@@ -129,6 +130,7 @@ namespace Braneza.DralaRaLab.BLL.Update
             InoTelnet telnet = new InoTelnet(targetIp, RcInstallRules.TelnetPort, RcInstallRules.TelnetTimeout);
             if (!telnet.Connect())
             {
+                cli.LogOff();
                 return new Tuple<bool, string>(false, DTOTools.GTR("获取运动配置文件失败，无法建立Telnet连接"));
             }
 
