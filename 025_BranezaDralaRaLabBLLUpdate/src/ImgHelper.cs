@@ -58,6 +58,7 @@ namespace Braneza.DralaRaLab.BLL.Update
             // The wait is capped at 60 seconds and the exit code is never read. If the tool is
             // still running when the cap is reached, unpacking just carries on.
             if (tool != null) tool.WaitForExit(60000);
+            tool.Dispose();
             DateTime lastCheckTime = DateTime.Now;
 
             // iTickCount holds elapsed milliseconds rather than a loop count. The poll therefore
@@ -131,6 +132,7 @@ namespace Braneza.DralaRaLab.BLL.Update
             // The wait is capped at 10 seconds. The copied script is deleted right after that,
             // even if the script is still running.
             if (p != null) p.WaitForExit(10000);
+            p.Dispose();
             File.Delete(newFile);
 
 
@@ -164,7 +166,7 @@ namespace Braneza.DralaRaLab.BLL.Update
             // NullReferenceException here, not the FileNotFoundException below.
             if (outImgFileName == string.Empty || !outImgFileName.Contains("."))
             {
-                throw new FileNotFoundException(DTOTools.GTR("重新压缩升级包时，所指定压缩包名称'{0}'格式不符").Replace("{0}", imgModuleCfgFile ?? ""));
+                throw new FileNotFoundException(DTOTools.GTR("重新压缩升级包时，所指定压缩包名称'{0}'格式不符").Replace("{0}", outImgFileName ?? ""));
             }
 
             //读取image.cfg和addfiles.cfg文件内容，并解析成一个独立文件
@@ -296,6 +298,7 @@ namespace Braneza.DralaRaLab.BLL.Update
             // The wait is capped at 60 seconds and then the copied script is deleted. The result
             // is always true, whatever the script did.
             if (curProcess != null) curProcess.WaitForExit(60000);
+            curProcess.Dispose();
             File.Delete(curBatFile);
 
             return bReturn;
