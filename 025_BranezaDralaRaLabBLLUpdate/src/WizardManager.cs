@@ -410,9 +410,8 @@ namespace Braneza.DralaRaLab.BLL.Update
                                     this._pageDic[WizardNode.RangeSelectWithoutServo].PrevNode = WizardNode.VersionSelect;
                                     this._pageDic[WizardNode.RangeSelectWithoutServo].NextNode = WizardNode.RcInstallSelect;
                                     // On this USB path RcInstallSelect points back to
-                                    // VersionSelect, not to RangeSelectWithoutServo, unlike the
-                                    // Net branch below.
-                                    this._pageDic[WizardNode.RcInstallSelect].PrevNode = WizardNode.VersionSelect;
+                                    // RangeSelectWithoutServo, as in the Net branch below.
+                                    this._pageDic[WizardNode.RcInstallSelect].PrevNode = WizardNode.RangeSelectWithoutServo;
                                     this._pageDic[WizardNode.RcInstallSelect].NextNode = WizardNode.RcUsb;
                                     this._pageDic[WizardNode.RcUsb].PrevNode = WizardNode.RcInstallSelect;
                                     this._pageDic[WizardNode.RcUsb].NextNode = WizardNode.Finish;
@@ -422,9 +421,9 @@ namespace Braneza.DralaRaLab.BLL.Update
                                 case RobotControllerInstalWay.Net:
                                     this._pageDic[WizardNode.VersionSelect].NextNode = WizardNode.RangeSelectWithoutServo;
                                     this._pageDic[WizardNode.RangeSelectWithoutServo].PrevNode = WizardNode.VersionSelect;
-                                    // With the Net method the range page goes straight to RcNet,
-                                    // skipping RcInstallSelect.
-                                    this._pageDic[WizardNode.RangeSelectWithoutServo].NextNode = WizardNode.RcNet;
+                                    // With the Net method the range page goes to RcInstallSelect,
+                                    // then on to RcNet.
+                                    this._pageDic[WizardNode.RangeSelectWithoutServo].NextNode = WizardNode.RcInstallSelect;
                                     this._pageDic[WizardNode.RcInstallSelect].PrevNode = WizardNode.RangeSelectWithoutServo;
                                     this._pageDic[WizardNode.RcInstallSelect].NextNode = WizardNode.RcNet;
                                     this._pageDic[WizardNode.RcNet].PrevNode = WizardNode.RcInstallSelect;
