@@ -196,6 +196,8 @@ namespace Braneza.DralaRaLab.DTO.Core
                     robotBodyName = sp[1];
                     if (robotBodyName.Contains("TS"))
                         robot_body_type = RobotBodyType.SCARA_R;
+                    else if (robotBodyName.Contains("SCARA"))
+                        robot_body_type = RobotBodyType.SCARA_A;
                     else if (robotBodyName.Contains("R"))
                         robot_body_type = RobotBodyType.ArticulatedArm_A;
                     else
