@@ -742,10 +742,9 @@ namespace Braneza.DralaRaLab.DTO.Core
                     int maxRatio = 100;
                     // If peak/max is above 0.9 the maximum is 100. Otherwise it is 0.9 × max /
                     // peak × 100, truncated. Peak 95 and max 100 give 0.95, so 100. Peak 50 and
-                    // max 100 give 0.9 × 100 / 50 × 100 = 180. A zero max gives infinity or NaN
-                    // here, not an exception; that value fails the comparison and goes to the
-                    // formula below.
-                    if (((double)peakTorqueValue[offset] / maxTorqueValue[offset]) > 0.9)
+                    // max 100 give 0.9 × 100 / 50 × 100 = 180. A zero peak gives 100, as it would
+                    // divide by zero below.
+                    if (peakTorqueValue[offset] == 0 || ((double)peakTorqueValue[offset] / maxTorqueValue[offset]) > 0.9)
                     {
                         maxRatio = 100;
                     }
