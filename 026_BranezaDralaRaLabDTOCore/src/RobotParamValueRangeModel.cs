@@ -38,11 +38,11 @@ namespace Braneza.DralaRaLab.DTO.Core
 
 
         /// <summary>
-        /// The sum of the member hashes. It wraps on overflow in the default unchecked context.
+        /// The sum of the hashes of Value's text and both bounds, with null counting as 0. It wraps on overflow in the default unchecked context.
         /// </summary>
         public override int GetHashCode()
         {
-            return this.Value.GetHashCode() + this.MinValue.GetHashCode() + this.MaxValue.GetHashCode();
+            return (this.Value?.ToString()?.GetHashCode() ?? 0) + (this.MinValue?.GetHashCode() ?? 0) + (this.MaxValue?.GetHashCode() ?? 0);
         }
 
     }
