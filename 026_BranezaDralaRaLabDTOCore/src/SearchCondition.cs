@@ -70,7 +70,9 @@ namespace Braneza.DralaRaLab.DTO.Core
             // Used to tell whether two searches used the same conditions. Null keys count as
             // empty, the range enters as its int value, and each flag as "True" or "False", so any
             // changed field gives a different hash.
-            return Security.Md5((this.SearchKey ?? string.Empty) + (this.ReplaceKey ?? string.Empty) + ((int)this.SearchRange).ToString() + this.IsRangeProgram.ToString() + this.IsRangeProgramPoint.ToString() + this.IsRangePoint.ToString() + this.IsRangeLabel.ToString() + this.IsRangeWarning.ToString() + this.IsCaseSensitive.ToString() + this.IsMatchWhole.ToString());
+            string searchKey = this.SearchKey ?? string.Empty;
+            string replaceKey = this.ReplaceKey ?? string.Empty;
+            return Security.Md5(searchKey.Length.ToString() + ":" + searchKey + replaceKey.Length.ToString() + ":" + replaceKey + ((int)this.SearchRange).ToString() + this.IsRangeProgram.ToString() + this.IsRangeProgramPoint.ToString() + this.IsRangePoint.ToString() + this.IsRangeLabel.ToString() + this.IsRangeWarning.ToString() + this.IsCaseSensitive.ToString() + this.IsMatchWhole.ToString());
         }
     }
 
