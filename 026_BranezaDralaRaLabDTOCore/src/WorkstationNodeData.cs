@@ -23,11 +23,11 @@ namespace Braneza.DralaRaLab.DTO.Core
         /// <param name="nodeDr">表格中的一行</param>
         public WorkstationNodeData(DataRow nodeDr)
         {
-            // Each cast unboxes the cell directly, so a DBNull or a differently typed column
-            // throws InvalidCastException. A null Guid cell must be DBNull-free, or this cast
-            // fails.
-            this.SelfId = (Guid?)nodeDr[WorkstationNodeCustom.KeyFieldName];
-            this.ParentId = (Guid?)nodeDr[WorkstationNodeCustom.ParentFieldName];
+            // Each cast unboxes the cell directly, so a differently typed column throws
+            // InvalidCastException. The Guid cells map DBNull to null; a DBNull in any other
+            // cell still fails its cast.
+            this.SelfId = nodeDr.IsNull(WorkstationNodeCustom.KeyFieldName) ? (Guid?)null : (Guid)nodeDr[WorkstationNodeCustom.KeyFieldName];
+            this.ParentId = nodeDr.IsNull(WorkstationNodeCustom.ParentFieldName) ? (Guid?)null : (Guid)nodeDr[WorkstationNodeCustom.ParentFieldName];
             this.Name = (string)nodeDr[WorkstationNodeCustom.SelfName];
             // The column must hold a uint exactly. An int cell fails to unbox even when its value
             // fits.
