@@ -100,14 +100,16 @@ namespace Braneza.DralaRaLab.UI.Presenter
             try
             {
                 // The selector text is one-based, so "1" maps to index 0.
-                _armIndex = int.Parse(item) - 1;
-                RefreshDataAt(_armIndex);
+                var index = int.Parse(item) - 1;
+                RefreshDataAt(index);
+                _armIndex = index;
 
                 var image = ArmLoadParam.Image(_armIndex);
                 View.ShowImage(image);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Logger.LogException(ex);
             }
         }
         #endregion
