@@ -123,7 +123,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
 
     
-            View.RobotPoint = VisionCaliManager.Instance.GetVisionParameterObj().CentrlPoint.JointData;
+            View.RobotPoint = command == "5"
+                ? VisionCaliManager.Instance.GetVisionParameterObj().CentrlPoint.JointData
+                : VisionCaliManager.Instance.GetVisionParameterObj().ListRobotPoint[int.Parse(command) - 1];
         }
 
         /// <summary>
@@ -170,6 +172,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             if (!CalibrationCommom.IsCalibration(Controller)) return;
             if (CalcNinePoint())
             {
+                stopCalibration = false;
                 IsRunState = true;
             }
         }
@@ -457,6 +460,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
                             }
                             else
                             {
+                                View.OneKeyCalibrationBtnState = true;
+                                View.StopCalibrationBtnState = false;
                                 break;
                             }
                         }
