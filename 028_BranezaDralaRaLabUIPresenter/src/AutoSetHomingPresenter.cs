@@ -410,6 +410,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 System.Threading.Thread.Sleep(200);
 
                 M_ST_HOMING_RES homingRes = new M_ST_HOMING_RES();
+                // Start is also the result's reset value, so a homing that never begins is
+                // waited on for 5 s at most.
+                long startEnd = DateTime.Now.AddSeconds(5).Ticks;
                 while (true)
                 {
                     System.Threading.Thread.Sleep(100);
@@ -432,13 +435,13 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         if (state == HomingState.Success)
                         {
                             short v = GetAxisNum(View.SelectJointName);
-                            // A result for a different axis is not accepted; the loop keeps
-                            // polling until a non-Homing state ends it.
+                            // A result for a different axis is not accepted; polling ends
+                            // without recording a success.
                             if (v != homingRes.axis)
                             {
                                 View.StateShow(DTOTools.GTR("反馈校准轴号异常(axis={0})")
                                     .Replace("{0}", homingRes.axis + ""));
-                                continue;
+                                break;
                             }
                             ZeroPos = homingRes.zeroAbsPos;
                             View.UpdateModifyZero(v, homingRes.zeroAbsPos);
@@ -451,8 +454,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         break;
                     }
 
-                    // Start also ends polling, since only Homing continues the loop.
-                    if (state != HomingState.Homing)
+                    // Homing continues the loop, and Start for up to 5 s; any other state ends
+                    // polling.
+                    if (state != HomingState.Homing && (state != HomingState.Start || DateTime.Now.Ticks > startEnd))
                     {
                         break;
                     }
