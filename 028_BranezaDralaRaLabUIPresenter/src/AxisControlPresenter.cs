@@ -394,7 +394,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             }
 
             // Controller type 0 reads the robot's axis count; every other type is taken as 6 axes.
-            RobotAxisCount = (ControllerManager.GetActiveController().MechUnitManager._controller.ControllerType == 0)
+            RobotAxisCount = (_mMechUnitManage._controller.ControllerType == 0)
                     ? MController.GetInstance().GetRobotMechUnitAxisNum()
                     : (byte)6;
 
@@ -448,7 +448,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         strSupport.Append(DTOTools.GTR("是"));
                     else
                         return false;
-                        var axisName = (ControllerManager.GetActiveController().MechUnitManager._controller.ControllerType == 0)
+                        var axisName = (_mMechUnitManage._controller.ControllerType == 0)
                     ? DTOTools.GTR("轴") + Convert.ToString(_cfgData.IndAxisParamItems[i].AxisSNInMech)
                     : "J" + Convert.ToString(_cfgData.IndAxisParamItems[i].AxisSNInMech);
                     StringBuilder strAxisName = new StringBuilder(axisName);
@@ -488,6 +488,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             catch (Exception e)
             {
                 Logger.LogException(e);
+                return false;
             }
 
             return true;
