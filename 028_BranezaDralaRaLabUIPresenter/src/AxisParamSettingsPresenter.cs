@@ -53,10 +53,12 @@ namespace Braneza.DralaRaLab.UI.Presenter
             ClearParameters();
             var current = Controller.RobotCollect.CurrentRobot;
             AxisParameter param = current.GetAxisParameter();
-            // A null axis parameter is still added to the collection; only reading it is skipped.
+            // A null axis parameter is neither read nor added to the collection.
             if (null != param)
+            {
                 param.GetParameter();
-            ParameterCollect.Add(param);
+                ParameterCollect.Add(param);
+            }
             LoadParamToDataTable();
             Logger.LogTranslatedOperation("控制器参数配置->运动参数->轴参数设置->刷新");
         }
