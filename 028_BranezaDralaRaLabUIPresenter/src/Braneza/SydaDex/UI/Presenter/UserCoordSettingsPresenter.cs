@@ -222,11 +222,11 @@ namespace Braneza.DralaRaLab.UI.Presenter
             MelraLia.M_Position dest = CoordParams[0].GetPoint(currCaliPoint);
 
             var jointPosition = new MelraLia.M_Position();
-            // A failed conversion only logs; the move is still sent with the default joint
-            // position.
+            // A failed conversion is logged and no move is sent.
             if (RcInterpreter.AlltoJointCrd(dest, ref jointPosition) != 0)
             {
                 Logger.PrintTranslatedError("坐标系变换失败");
+                return;
             }
             int res = Command.SendCommand(Controller.PathCode, (uint)CommandType.MOVJ_2_POSITION,
                 jointPosition, 0);
@@ -261,9 +261,10 @@ namespace Braneza.DralaRaLab.UI.Presenter
             if (Controller.ToolCoordParam.CalculateCalibResult(param) != 0)
             {
                 Logger.PrintTranslatedError("标定失败");
+                return;
             }
 
-            // The result is read and shown even when calculation failed.
+            // The result is read and shown only when calculation succeeded.
             var axisParams = Controller.UserCoordParam.ReadCalibResult(33);
             CoordParams[0].RefreshCoordData(axisParams);
             RefreshDataSet();
