@@ -424,7 +424,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             if (!FileInfoCreatorFactory.VersionCheck(version, GetController().PathCode))
             {
                 string msg =
-                    string.Format(GTR(@"程序文件{0}的版本信息未知或过低").Replace("{0}", ProgramFile.FullFileName));
+                    GTR(@"程序文件{0}的版本信息未知或过低").Replace("{0}", ProgramFile.FullFileName);
                 Logger.PrintMessage(msg);
             }
         }
@@ -491,6 +491,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 {
                     return;
                 }
+                Modified = true;
                 // Only documents tied to a workstation node mark the controller for sync and
                 // request a rebuild.
                 if (e.NodeData != null && !string.IsNullOrWhiteSpace(e.NodeData.PathCode))
@@ -499,10 +500,10 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     GetController().GetDefaultRcProject().ProgramFilesSynchronized = false;
                     _isNeedBuild = true;
                 }
-                Modified = true;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Logger.LogException(ex);
             }
         }
 
@@ -832,7 +833,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// <param name="contain">左3位为工程标签，中3位为任务标签，右一位为基础坐标标签</param>
         public void NontifyRefreshLabels(uint contain = 0x00000007)
         {
-            RefreshLabelsAutoCompeleteItems();
+            RefreshLabelsAutoCompeleteItems(contain);
         }
 
         /// <summary>
