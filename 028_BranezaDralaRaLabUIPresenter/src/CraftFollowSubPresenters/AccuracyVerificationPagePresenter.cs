@@ -232,8 +232,8 @@ namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
             }
 
             // 将脉冲转换为 角度
-            double angleCnv = (cnvPulseCountCurTime - cnvPulseCountLastTime) / encoderRatio;
-            // The quotient is treated as radians and turned into degrees. Example: 0.5 becomes
+            double angleCnv = (cnvPulseCountCurTime - cnvPulseCountLastTime) / encoderRatio * Math.PI / 180.0;
+            // The value above is in radians and is turned into degrees here. Example: 0.5 becomes
             // about 28.648°.
             angleCnv = angleCnv * 180.0 / Math.PI;
 
