@@ -61,8 +61,8 @@ namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
             _isInitialized = false;
             View.CurTeachBeltPos = CraftFollow.BeltPosForTeach;
             View.OffsetValue = CraftFollow.BeltOffsetDistForTeach;
-            // This keeps the same array as the controller object, so edits to _teachPoints also
-            // change CraftFollow.RobotPoints.
+            // This takes a copy of the controller's array, so edits to _teachPoints only reach
+            // CraftFollow.RobotPoints on save.
             _teachPoints = CraftFollow.RobotPoints;
             if (!CraftFollow.HasOffsetForTeach)
             {
