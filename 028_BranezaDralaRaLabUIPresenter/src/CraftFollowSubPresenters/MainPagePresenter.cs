@@ -360,11 +360,12 @@ namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
                     {
                         //返回了编码器通道为机器人组，保持Flash下载显示界面Flash下载结果
                         CraftFollow.IsVaild = _lastIsVaild;
-                        // This branch restores validity and device type but leaves the member
-                        // count as edited.
+                        // This branch restores validity, device type and member count.
                         CraftFollow.DeviceType = _lastDeviceType;
+                        CraftFollow.MemberNum = _lastMemberNum;
                         View.IsVaild = CraftFollow.IsVaild;
                         View.DeviceType = CraftFollow.DeviceType;
+                        View.MemberNum = CraftFollow.MemberNum;
                         _isMasterSlaveSaved = true;
                         //主从配置下载失败，中断保存
                         return -1;
@@ -661,7 +662,8 @@ namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
         {
             if (View.MemberNum == -1)
                 CraftFollow.MemberNum = _lastMemberNum;
-            CraftFollow.MemberNum = View.MemberNum;
+            else
+                CraftFollow.MemberNum = View.MemberNum;
         }
 
         /// <summary>
