@@ -124,7 +124,7 @@ namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
             double bbottom = View.Point4[0] - View.Point4[1] / kbottom;
             // The pick offset must be strictly less than the gap between the edges; in the
             // example, L under 200.
-            if (bbottom - btop <= View.Point5)
+            if (double.IsNaN(bbottom - btop) || double.IsInfinity(bbottom - btop) || bbottom - btop <= View.Point5)
             {
                 Logger.PrintError("参数不符合，拾取下界未在工作区域内".GTR());
                 return false;
