@@ -94,9 +94,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 if(View.VirtualControllers == null) View.VirtualControllers = new List<VirtualController>();
                 if (View.VirtualControllers.Count > 0)
                 {
-                    // Names must be unique in the store. The match is exact and case-sensitive, so
-                    // "Abc" and "abc" count as different names.
-                    VirtualController res = View.VirtualControllers.FirstOrDefault(d => d.DeviceName == deviceName);
+                    // Names must be unique in the store. The match ignores case, so
+                    // "Abc" and "abc" count as the same name.
+                    VirtualController res = View.VirtualControllers.FirstOrDefault(d => string.Equals(d.DeviceName, deviceName, StringComparison.OrdinalIgnoreCase));
                     if (res != null)
                     {
                         Logger.PrintMessage(DTOTools.GTR("{0}虚拟设备本地已存在，请重新设定名称！").Replace("{0}", res.DeviceName));
@@ -138,6 +138,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 autoReset.WaitOne();
                 await robotController.CopyDirectoryAsync(absRPCabi, Application.StartupPath + relativeRobotParamPath, View.RobotCabinetType, "ControllerParams.json", autoReset);
                 autoReset.WaitOne();
+                autoReset.Dispose();
                 // The mapping and version files are copied as they are, overwriting any copy
                 // already at the target.
                 File.Copy(absRPMapp, Application.StartupPath + relativeRobotParamPath + "\\" + Path.GetFileName(absRPMapp), true);
@@ -167,9 +168,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 // over the elevation prompt. The finally block closes it again on every path,
                 // including failures.
                 service.CloseWaittingView();
-                // The script path is built from the process's current directory, not from
-                // Application.StartupPath like the copy targets.
-                string createSoftLinkBatFilePath = Path.Combine(Environment.CurrentDirectory, "VC", "Systems", deviceName, "robot", "SystemInfo", "CreateSoftLink.bat");
+                // The script path is built from Application.StartupPath, like the copy targets.
+                string createSoftLinkBatFilePath = Path.Combine(Application.StartupPath, "VC", "Systems", deviceName, "robot", "SystemInfo", "CreateSoftLink.bat");
                 RunasScript(createSoftLinkBatFilePath);
                 Logger.PrintMessage(DTOTools.GTR("创建虚拟控制器成功"));
                 View.IsCreateFinish = true;
@@ -197,7 +197,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // This blocks the calling thread until the script exits. Declining elevation makes
             // Start throw, and that surfaces in the caller's catch.
             proc.WaitForExit();
-            return proc.ExitCode;
+            int exitCode = proc.ExitCode;
+            proc.Dispose();
+            return exitCode;
         }
         public void LoadData(object sender, EventArgs e)
         {
@@ -363,6 +365,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 Task.Run(() =>
                 {
+                    try
+                    {
                     string destDirName = destPath + "\\" + fileName;
                     if (!Directory.Exists(destDirName)) Directory.CreateDirectory(destDirName);
                     DirectoryInfo dir = new DirectoryInfo(srcPath);
@@ -376,10 +380,13 @@ namespace Braneza.DralaRaLab.UI.Presenter
                             if (!Directory.Exists(destDirName + @"\" + i))
                             {
                                 Directory.CreateDirectory(destDirName + @"\" + i.Name);
-                                // The recursive call shares the same event. The outer task waits
+                                // The recursive call uses its own event. The outer task waits
                                 // for the inner one's Set before it goes on.
-                                CopyDirectory(i.FullName, destDirName + "\\" + i.Name, i.Name, autoReset);
-                                autoReset.WaitOne();
+                                using (AutoResetEvent subReset = new AutoResetEvent(false))
+                                {
+                                    CopyDirectory(i.FullName, destDirName, i.Name, subReset);
+                                    subReset.WaitOne();
+                                }
                             }
                         }
                         else
@@ -390,7 +397,15 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     // The source is removed only after every entry has been copied. The Set
                     // afterwards releases the waiter.
                     Directory.Delete(srcPath, true);
-                    autoReset.Set();
+                    }
+                    catch (Exception ex)
+                    {
+                        Logger.PrintMessage(ex.Message);
+                    }
+                    finally
+                    {
+                        autoReset.Set();
+                    }
                 });
             }
             catch (Exception e)
