@@ -456,9 +456,11 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         private bool checkMemory()
         {
-            PerformanceCounter counter = new PerformanceCounter("Memory", "Available Bytes");
-
-            long avi = counter.RawValue;
+            long avi;
+            using (PerformanceCounter counter = new PerformanceCounter("Memory", "Available Bytes"))
+            {
+                avi = counter.RawValue;
+            }
             // Bytes become MiB by dividing by 1048576; more than 100 MiB free is needed, e.g.
             // 150000000 bytes is 143.
             long aviSize = avi / 1048576;
