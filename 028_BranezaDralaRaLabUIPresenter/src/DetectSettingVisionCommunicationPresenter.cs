@@ -21,6 +21,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         private bool _isSave = true;
 
+        private readonly object _paramLock = new object();
+
         public DetectSettingVisionCommunicationPresenter(IDetectSettingVisionCommunicationPage view) : base(view)
         {
             _connectParam = new MelraLia.M_VisionConnectCfg();
@@ -66,7 +68,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         public void OnRefreshData(object sender, EventArgs e)
         {
             View.SetFocusControl();
-            _connectParam.From(CraftFollow.VisionConnectPara);
+            lock (_paramLock) _connectParam.From(CraftFollow.VisionConnectPara);
             // While the flag is false, change events raised by filling the fields below do not
             // mark the page as modified.
             _isInitlized = false;
@@ -145,23 +147,29 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 // The buffer is cleared before the copy so a shorter address leaves no trailing
                 // characters from a longer one; an address longer than the buffer makes Array.Copy
                 // throw.
-                Array.Clear(_connectParam.IPAddr, 0, _connectParam.IPAddr.Length);
-                Array.Copy(strIP.ToCharArray(), _connectParam.IPAddr, strIP.ToCharArray().Length);
-                _connectParam.PortNum = nIPort;
-                // Flag 5 sends the connect command; flag 3 below sends disconnect.
-                _connectParam.SendRcvFlag = 5;
-                if (CraftFollow.WriteCnvorVisionParam(_connectParam))
+                lock (_paramLock)
                 {
-                    Logger.PrintMessage(DTOTools.GTR("相机连接命令下发成功"));
+                    Array.Clear(_connectParam.IPAddr, 0, _connectParam.IPAddr.Length);
+                    Array.Copy(strIP.ToCharArray(), _connectParam.IPAddr, strIP.ToCharArray().Length);
+                    _connectParam.PortNum = nIPort;
+                    // Flag 5 sends the connect command; flag 3 below sends disconnect.
+                    _connectParam.SendRcvFlag = 5;
+                    if (CraftFollow.WriteCnvorVisionParam(_connectParam))
+                    {
+                        Logger.PrintMessage(DTOTools.GTR("相机连接命令下发成功"));
+                    }
                 }
             }
             else
             {
-                // Disconnect reuses the last address and port written to _connectParam.
-                _connectParam.SendRcvFlag = 3;
-                if (CraftFollow.WriteCnvorVisionParam(_connectParam))
+                lock (_paramLock)
                 {
-                    Logger.PrintMessage(DTOTools.GTR("相机断开连接成功"));
+                    // Disconnect reuses the last address and port written to _connectParam.
+                    _connectParam.SendRcvFlag = 3;
+                    if (CraftFollow.WriteCnvorVisionParam(_connectParam))
+                    {
+                        Logger.PrintMessage(DTOTools.GTR("相机断开连接成功"));
+                    }
                 }
             }
         }
@@ -177,17 +185,20 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
             // Each buffer is cleared then refilled from the view so the test uses the current,
             // unsaved field values.
-            Array.Clear(_connectParam.IPAddr, 0, _connectParam.IPAddr.Length);
-            Array.Copy(View.VisionIP.ToCharArray(), _connectParam.IPAddr, View.VisionIP.ToCharArray().Length);
-            _connectParam.PortNum = View.VisionPortNum;
-            Array.Clear(_connectParam.Data, 0, _connectParam.Data.Length);
-            Array.Copy(View.SendString.ToCharArray(), _connectParam.Data, View.SendString.ToCharArray().Length);
-            Array.Clear(_connectParam.Separator, 0, _connectParam.Separator.Length);
-            Array.Copy(View.Separate.ToCharArray(), _connectParam.Separator, View.Separate.ToCharArray().Length);
-            Array.Clear(_connectParam.Terminator, 0, _connectParam.Terminator.Length);
-            Array.Copy(View.Terminator.ToCharArray(), _connectParam.Terminator, View.Terminator.ToCharArray().Length);
-            Array.Clear(_connectParam.HeadTcp, 0, _connectParam.HeadTcp.Length);
-            Array.Copy(View.FrameHeader.ToCharArray(), _connectParam.HeadTcp, View.FrameHeader.ToCharArray().Length);
+            lock (_paramLock)
+            {
+                Array.Clear(_connectParam.IPAddr, 0, _connectParam.IPAddr.Length);
+                Array.Copy(View.VisionIP.ToCharArray(), _connectParam.IPAddr, View.VisionIP.ToCharArray().Length);
+                _connectParam.PortNum = View.VisionPortNum;
+                Array.Clear(_connectParam.Data, 0, _connectParam.Data.Length);
+                Array.Copy(View.SendString.ToCharArray(), _connectParam.Data, View.SendString.ToCharArray().Length);
+                Array.Clear(_connectParam.Separator, 0, _connectParam.Separator.Length);
+                Array.Copy(View.Separate.ToCharArray(), _connectParam.Separator, View.Separate.ToCharArray().Length);
+                Array.Clear(_connectParam.Terminator, 0, _connectParam.Terminator.Length);
+                Array.Copy(View.Terminator.ToCharArray(), _connectParam.Terminator, View.Terminator.ToCharArray().Length);
+                Array.Clear(_connectParam.HeadTcp, 0, _connectParam.HeadTcp.Length);
+                Array.Copy(View.FrameHeader.ToCharArray(), _connectParam.HeadTcp, View.FrameHeader.ToCharArray().Length);
+            }
             CameraTest();
         }
 
@@ -199,18 +210,22 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             await Task.Run(() =>
             {
-                // Flag 1 writes the test data, then after a 300 ms wait flag 2 reads the camera
-                // reply back into the same buffer.
-                _connectParam.SendRcvFlag = 1;
-                if (CraftFollow.WriteCnvorVisionParam(_connectParam))
+                lock (_paramLock)
                 {
-                    Thread.Sleep(300);
-                    _connectParam.SendRcvFlag = 2;
-                    if (CraftFollow.ReadCnvorVisionParam(ref _connectParam))
+                    // Flag 1 writes the test data, then after a 300 ms wait flag 2 reads the camera
+                    // reply back into the same buffer.
+                    _connectParam.SendRcvFlag = 1;
+                    if (CraftFollow.WriteCnvorVisionParam(_connectParam))
                     {
-                        // The view is touched only through its synchronization context, because
-                        // this code runs off the UI thread.
-                        View.SyncContext.Post(state => View.ShowTestString(new string(_connectParam.Data)), null);
+                        Thread.Sleep(300);
+                        _connectParam.SendRcvFlag = 2;
+                        if (CraftFollow.ReadCnvorVisionParam(ref _connectParam))
+                        {
+                            var reply = new string(_connectParam.Data);
+                            // The view is touched only through its synchronization context, because
+                            // this code runs off the UI thread.
+                            View.SyncContext.Post(state => View.ShowTestString(reply), null);
+                        }
                     }
                 }
             });
