@@ -118,7 +118,12 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // 保存黑匣子开关状态
             bool bRet =
                 MController.GetInstance().SetOSDiagnosisSwitch(tmp);
-            // The success dialog appears whatever SetOSDiagnosisSwitch returned in bRet.
+            if (!bRet)
+            {
+                Logger.PrintWarning("保存系统黑匣子记录状态失败");
+                return;
+            }
+            // The success dialog appears only when SetOSDiagnosisSwitch returned true in bRet.
             XtraMessageBox.Show(UserLookAndFeel.Default, "保存成功", "提示", System.Windows.Forms.MessageBoxButtons.OK);
         }
         /// <summary>
@@ -150,7 +155,13 @@ namespace Braneza.DralaRaLab.UI.Presenter
             sbyte sysOPDiagnosisSwitchStatus = 0;
             bool bRet = MController.GetInstance().GetOSDiagnosisSwitch(out sysOPDiagnosisSwitchStatus);
 
-            // bRet is not checked. If the read fails, the toggle shows the initial 0.
+            // If the read fails, the toggle shows Unknown, as the axis toggle does.
+            if (!bRet)
+            {
+                Logger.PrintWarning("读取系统黑匣子记录状态失败");
+                _view.SetOSDiagnosisToggle(DeveloperSwitchSts.Unknown);
+                return;
+            }
             _view.SetOSDiagnosisToggle((DeveloperSwitchSts)Convert.ToInt32(sysOPDiagnosisSwitchStatus));
         }
     }
