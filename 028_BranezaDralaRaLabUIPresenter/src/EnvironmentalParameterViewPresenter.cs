@@ -124,10 +124,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 var pathName302055680 = Command.GetItemPathCode(pathName302055424, 0x12010100);
                 // 配置 读取温度及校准数据
                 object outData = new object();
-                // Only a negative state counts as failure here, while the save path treats any
-                // non-zero state as failure.
+                // Any non-zero state counts as failure here, as it does in the save path.
                 int getState = Command.GetData(pathName302055680, 96, ref outData, null);
-                if (getState < 0)
+                if (getState != 0)
                 {
                     Logger.PrintTranslatedWarning("环境温度刷新失败");
                 }
