@@ -264,6 +264,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // A wait result of 1 is treated as failure for every prompt.
             if (waitRet == 1)
             {
+                telnetUtil.Send("exit");
                 return DTOTools.GTR("控制器执行更新FPGA模块失败0");
             }
             //执行FPGA升级指令
@@ -271,12 +272,14 @@ namespace Braneza.DralaRaLab.UI.Presenter
             waitRet = telnetUtil.WaitFor(RcInstallRules.TelnetPasswordMsg);
             if (waitRet == 1)
             {
+                telnetUtil.Send("exit");
                 return DTOTools.GTR("控制器执行更新FPGA模块失败, {0}").Replace("{0}", "网络异常断开");
             }
             telnetUtil.Send(RcInstallRules.TelnetPassword);
             waitRet = telnetUtil.WaitFor(RcInstallRules.TelnetFinishFlag);
             if (waitRet == 1)
             {
+                telnetUtil.Send("exit");
                 return DTOTools.GTR("控制器执行更新FPGA模块失败, {0}").Replace("{0}", "网络异常断开");
             }
             // The chmod and flash commands run from /media/sdcard1/, so the cd must come first.
@@ -285,12 +288,14 @@ namespace Braneza.DralaRaLab.UI.Presenter
             waitRet = telnetUtil.WaitFor(RcInstallRules.TelnetFinishFlag);
             if (waitRet == 1)
             {
+                telnetUtil.Send("exit");
                 return DTOTools.GTR("控制器执行更新FPGA模块失败, {0}").Replace("{0}", "网络异常断开");
             }
             telnetUtil.Send(RcInstallRules.TelnetChMod);
             waitRet = telnetUtil.WaitFor(RcInstallRules.TelnetFinishFlag);
             if (waitRet == 1)
             {
+                telnetUtil.Send("exit");
                 return DTOTools.GTR("控制器执行更新FPGA模块失败, {0}").Replace("{0}", "网络异常断开");
             }
             string strCmdRC = string.Format("fpga-flash NotWaitBootDone");
