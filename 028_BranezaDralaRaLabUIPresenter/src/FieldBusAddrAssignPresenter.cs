@@ -107,7 +107,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         /// <summary>
         /// Reloads the model from the controller. The view is updated only when ReadParam succeeds.
-        /// Any exception is swallowed, so a failed read leaves the previous values on screen.
+        /// Any exception is logged, and a failed read leaves the previous values on screen.
         /// </summary>
         public override void RefreshData(object sender, EventArgs e)
         {
@@ -130,9 +130,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
                 Logger.LogTranslatedOperation("控制器参数配置->外设配置->总线配置->地址分配设置->刷新");
             }
-            catch(Exception)
+            catch(Exception ex)
             {
-
+                Logger.LogException(ex);
             }
             finally
             {
