@@ -475,7 +475,9 @@ namespace Braneza.DralaRaLab.UI.Presenter {
                 SetDataToView();
                 SetMCDataToView();
             }
-            IsReadingConfig = false;
+            View.SyncContext.Post((state) => {
+                IsReadingConfig = false;
+            }, null);
         }
 
         private void GetDataFromView() {
@@ -1091,8 +1093,7 @@ namespace Braneza.DralaRaLab.UI.Presenter {
         {
             await Task.Run(() => {
                 // This blocks Refresh_MC for the whole poll: up to 10 reads at 100 ms each, about
-                // one second. The flag is cleared only at the end, and only when every read
-                // succeeds.
+                // one second. The flag is cleared at the end, or when a read fails.
                 _isMCIp_ConnectionClicked = true;
                 bool activeChanged = false;
                 bool connectChanged = false;
@@ -1108,7 +1109,10 @@ namespace Braneza.DralaRaLab.UI.Presenter {
                     {
                         bool b = Controller.RobotCollect.CurrentRobot.GetFieldBusSwitchManager().ReadMCSwitchActiveSts(ref par);
                         if (!b)
+                        {
+                            _isMCIp_ConnectionClicked = false;
                             return;
+                        }
                         if (_jsnParamMgr.MCPara.ActiveCmd != par.activeCmd)
                         {
                             _jsnParamMgr.MCPara.ActiveCmd = par.activeCmd;
@@ -1119,7 +1123,10 @@ namespace Braneza.DralaRaLab.UI.Presenter {
                     {
                         bool b = Controller.RobotCollect.CurrentRobot.GetFieldBusSwitchManager().ReadMCIpConnectConfig(ref list);
                         if (!b)
+                        {
+                            _isMCIp_ConnectionClicked = false;
                             return;
+                        }
                         for (int i = 0; i < _jsnParamMgr.MCPara.para.Length; i++)
                         {
                             // Only ConnectFlag is compared. The list must hold at least as many
@@ -1507,6 +1514,8 @@ namespace Braneza.DralaRaLab.UI.Presenter {
         public bool IsFiledBusInstalled(FiledBusInstallFlag flag) {
                     object data = new object();
                     int nResult = Command.GetData(BusConnPathCode, VISIONCMDENUM.MPeINT_CMD_ENUM_M_FILE_BUS_INSTALL_STS, ref data);
+                    if (nResult != 0)
+                        return false;
                     uint value = (uint)data;
                     // Each install flag is one bit of the returned word. For example, with flag 3
                     // and value 0b1000, (8 >> 3) & 1 = 1, so the method returns true.
