@@ -97,6 +97,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// </summary>
         private void RefreshView()
         {
+            _isCurrentValid = false;
+
             try
             {
                 object rt = new object();
