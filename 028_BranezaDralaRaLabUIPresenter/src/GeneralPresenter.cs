@@ -168,9 +168,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
             basicInfo.BusConnectionStatus.EthernetIpConnectionInfo.IP,
             basicInfo.BusConnectionStatus.EthernetIpConnectionInfo.Port);
 
-          // This row's caption is looked up from the EthernetIpConnectionInfo property while its
+          // This row's caption is looked up from the EtherCATConnectionInfo property, and its
           // IP and port come from EtherCATConnectionInfo.
-          BusConnectionStatusDt.Rows.Add(ControllerStatusVars.GetDescription(typeof(BusConnectionStatus), nameof(basicInfo.BusConnectionStatus.EthernetIpConnectionInfo)),
+          BusConnectionStatusDt.Rows.Add(ControllerStatusVars.GetDescription(typeof(BusConnectionStatus), nameof(basicInfo.BusConnectionStatus.EtherCATConnectionInfo)),
             basicInfo.BusConnectionStatus.EtherCATConnectionInfo.IP,
             basicInfo.BusConnectionStatus.EtherCATConnectionInfo.Port);
         }
