@@ -203,7 +203,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         }
 
         /// <summary>
-        /// Exceptions are swallowed and Modified is cleared even when the sync failed.
+        /// Exceptions are logged and Modified is cleared only when the sync succeeded.
         /// </summary>
         public void OnSave(object sender, EventArgs e)
         {
@@ -212,12 +212,12 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 var loadParam = LoadParam.GetData();
                 RcProject.GripLoadParam.Data.LoadParams = loadParam;
                 RcProject.GripLoadParam.SyncToRc();
+                Modified = false;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // ignored
+                Logger.LogException(ex);
             }
-            Modified = false;
         }
 
         /// <summary>
