@@ -85,7 +85,22 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// DataTable：表格对象，维护多行多行数据，再加上其他一些属性
         /// 各属性之间关系复杂，无显式的构造函数赋值操作
         /// </summary>
-        public DataTable PositionDataTable { get; set; }
+        public DataTable PositionDataTable
+        {
+            get => _positionDataTable;
+            set
+            {
+                // A table swapped in for one already in use takes over its RowDeleted handler.
+                if (_positionDataTable != null && value != null && value != _positionDataTable)
+                {
+                    _positionDataTable.RowDeleted -= OnDataRowChanged;
+                    value.RowDeleted += OnDataRowChanged;
+                }
+                _positionDataTable = value;
+            }
+        }
+
+        private DataTable _positionDataTable;
 
         /// <summary>
         /// Stored as an int in the RowEditStatus column. Save only moves Modified to Saved; Init
@@ -676,7 +691,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     {
                         if (!_pointOp.GetCurJPos(ref position))
                         {
-                            return;
+                            break;
                         }
                     }
 
@@ -811,6 +826,11 @@ namespace Braneza.DralaRaLab.UI.Presenter
             for (int i = 0; i < selectedRows.Count; i++)
             {
                 newIndexList.Add(i + indexValue);
+            }
+            if (newIndexList[newIndexList.Count - 1] > MaxPointNoLimit)
+            {
+                Logger.ShowModal(DTOTools.GTR("最大点位编号不能超过9999"));
+                return;
             }
 
             // Conflicts are checked only against unselected rows, so selected rows may swap or
@@ -997,7 +1017,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 return null;
 
             M_JPosItemV22 posItem = DataRowToPosItem(foundRow);
-            return posItem.Pos;
+            return (posItem == null) ? null : posItem.Pos;
         }
 
         /// <summary>
@@ -1157,7 +1177,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         /// <summary>
         /// Works on a copy and then swaps the table, so the grid rebinds once. The RowDeleted
-        /// handler attached in OnViewLoad stays on the old table.
+        /// handler is moved from the old table to the new one.
         /// </summary>
         private void DeleteSelectedPoints()
         {
@@ -1366,8 +1386,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
             catch (Exception ex)
             {
                 // Keeps whatever was added before the failure. If the failure came before cloning,
-                // clonedDataTable is still null.
-                PositionDataTable = clonedDataTable;
+                // the current table is kept.
+                if (clonedDataTable != null)
+                    PositionDataTable = clonedDataTable;
                 View.BindData(PositionDataTable);
                 Logger.PrintError(ex.Message);
             }
