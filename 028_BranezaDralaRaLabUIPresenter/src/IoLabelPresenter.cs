@@ -244,7 +244,11 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // Open cell editors are closed first, so their pending value reaches the table before
             // it is copied back to the project.
             CloseEditors();
-            SaveData();
+            if (!SaveData())
+            {
+                Logger.PrintTranslatedError("I/O标签页面保存出错");
+                return false;
+            }
             return true;
         }
 
