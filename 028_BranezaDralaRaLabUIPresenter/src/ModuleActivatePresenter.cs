@@ -88,7 +88,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
         }
         public void OnViewDestroyed(object sender, EventArgs e)
         {
-            ControllerAtPresenter.ModuleActivatePresenter = null;
+            if (ControllerAtPresenter != null)
+                ControllerAtPresenter.ModuleActivatePresenter = null;
         }
         /// <summary>
         /// [ModuleAcivateView显示事件处理]
@@ -274,7 +275,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             if (ModuleActivateService != null)
                 ret = ModuleActivateService.Prepare_import_activate_file(active_license_path);
 
-            MessageBox.Show(DTOTools.GTR("模块激活->导入激活文件"));
+            Logger.LogOperation(DTOTools.GTR("模块激活->导入激活文件"));
 
             // Every result except success returns here. Because of that, the wait and refresh
             // steps below run only after a successful import.
