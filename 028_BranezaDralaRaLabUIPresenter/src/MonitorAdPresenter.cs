@@ -528,9 +528,10 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 // The row being clicked in its value column is left alone for 500 ms after the
                 // click. This keeps the timer from overwriting it while the cell editor opens.
                 if (View.FocusRow == AdDt.Rows[i] && View.FocusColName == ValueName && TimeDiff.ByMilliseconds(View.ClickDateTime, DateTime.Now) <= 500) { continue; }
-                // As with DA, the last cached state is kept when a read fails. Unlike the DA loop,
-                // there is no null check here before the state's fields are read.
+                // As with DA, the last cached state is kept when a read fails, and a channel that
+                // was never read successfully is skipped.
                 _aiStatus[i] = (M_DA_STATE)GetData(17, i) ?? _aiStatus[i];
+                if (_aiStatus[i] == null) { continue; }
 
                 AdDt.Rows[i][TypeName] = _aiStatus[i].DAKind == 0 ? "电流".GTR() : "电压".GTR();
                 string mark = _aiStatus[i].DAKind == 0 ? " mA" : " V";
@@ -568,6 +569,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 // Parameter 96 reads one ECAT output state, and the same id is used to write it in
                 // setDAState.
                 _aoEcatStatus[i] = (M_EcatAdDaState)GetData(96, i) ?? _aoEcatStatus[i];
+                if (_aoEcatStatus[i] == null) { continue; }
                 DaEtherCatDt.Rows[i][TypeName] = _aoEcatStatus[i].i32DAKind == 0 ? "电流".GTR() : "电压".GTR();
                 string mark = _aoEcatStatus[i].i32DAKind == 0 ? " mA" : " V";
                 DaEtherCatDt.Rows[i][RangeName] = string.Format("{0:F1}~{1:F1}", _aoEcatStatus[i].f64MinValue, _aoEcatStatus[i].f64MaxValue) + mark;
@@ -596,7 +598,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
             for (int i = 0; i < count; i++)
             {
-                if (AdEtherCatDt.Rows.Count < i)
+                if (AdEtherCatDt.Rows.Count <= i)
                 {
                     continue;
                 }
@@ -604,6 +606,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 // Parameter 97 reads one ECAT input state, at the array slot equal to the row
                 // index.
                 _aiEcatStatus[i] = (M_EcatAdDaState)GetData(97, i) ?? _aiEcatStatus[i];
+                if (_aiEcatStatus[i] == null) { continue; }
                 AdEtherCatDt.Rows[i][TypeName] = _aiEcatStatus[i].i32DAKind == 0 ? "电流".GTR() : "电压".GTR();
                 string mark = _aiEcatStatus[i].i32DAKind == 0 ? " mA" : " V";
                 AdEtherCatDt.Rows[i][RangeName] = string.Format("{0:F1}~{1:F1}", _aiEcatStatus[i].f64MinValue, _aiEcatStatus[i].f64MaxValue) + mark;
@@ -831,9 +834,10 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // index minus EcatADStart.
             int index = Convert.ToInt32(StringHelper.GetAttrFrom((string)View.FocusRow[SelfName]));
             M_EcatAdDaState newState = new M_EcatAdDaState();
-            // newState stays a fresh, empty state unless the slot index is below the array length,
-            // so a known cached state is sent back with only the switch or the value changed.
-            if (_aoEcatStatus.Length > (index - EcatADStart))
+            // newState stays a fresh, empty state unless the slot index is below the array length
+            // and the slot holds a cached state, so a known cached state is sent back with only
+            // the switch or the value changed.
+            if (_aoEcatStatus.Length > (index - EcatADStart) && _aoEcatStatus[index - EcatADStart] != null)
                 newState = _aoEcatStatus[index - EcatADStart];
             // Only the field named by the flag is changed. The other fields keep the values last
             // read by the refresh timer, so a switch change resends the last read value and a
