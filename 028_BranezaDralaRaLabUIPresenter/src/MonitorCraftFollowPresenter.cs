@@ -177,12 +177,15 @@ namespace Braneza.DralaRaLab.UI.Presenter
             }
 
             // The workpiece count is capped at 10. For example, 14 detected shows rows 1 to 10. A
-            // count of zero clears the table, and if it is already empty no rebind is done.
+            // count of zero clears the table, and if it is already empty only the rebind is done.
             int minWorkpieceNum = (cnvorMonitor.i16WorkpieceNum < MaxWorkpieceCount) ? cnvorMonitor.i16WorkpieceNum : MaxWorkpieceCount;
             if (minWorkpieceNum == 0)
             {
                 if (_dtCraftFollow.Rows.Count == 0)
+                {
+                    base.View.BindDataSource(_dtCraftFollow);
                     return;
+                }
                 _dtCraftFollow.Rows.Clear();
                 base.View.BindDataSource(_dtCraftFollow);
             }
