@@ -410,16 +410,15 @@ namespace Braneza.DralaRaLab.UI.Presenter
             if (ret == (int)MControllerError.SUCCESS)
             {
                 // Modbus counts as active if either its RTU or its TCP side reports ACTIVE. The
-                // output size is taken whenever the read succeeds.
+                // sizes are taken only when Modbus is active.
                 if (((M_MODBUS_CONNECT_STS)data2).stModbusRtuPara.sts
                     == (uint)M_FIELDBUS_PROTOCOL.ACTIVE
                     || ((M_MODBUS_CONNECT_STS)data2).stModbusTcpPara.sts
                     == (uint)M_FIELDBUS_PROTOCOL.ACTIVE)
                 {
                     _inputBusMemAssignedByteSize = fieldBusMemData.modbusConfig.inputSize;
+                    _outputBusMemAssignedByteSize = fieldBusMemData.modbusConfig.outputSize;
                 }
-
-                _outputBusMemAssignedByteSize = fieldBusMemData.modbusConfig.outputSize;
             }
             // Each protocol read below overwrites the sizes set earlier, so the last active
             // protocol in the order Modbus, EtherNet/IP, EtherCAT, MC, PROFINET decides the sizes.
@@ -1947,7 +1946,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         break;
                     }
                     SetData((uint)MonitorIOParaType.FIELDBUS_MASTER_OUT_DATA, tmpIndex, _doStatus);
-                    Logger.LogOperation(DTOTools.GTR("I/O监控->主站现场总线I/O(DOSTATUS):Out[{{0}] {1}").
+                    Logger.LogOperation(DTOTools.GTR("I/O监控->主站现场总线I/O(DOSTATUS):Out[{0}] {1}").
                         Replace("{0}", tmpIndex.ToString("D3")).
                         Replace("{1}", DTOTools.GTR("切换ON")));
                     break;
