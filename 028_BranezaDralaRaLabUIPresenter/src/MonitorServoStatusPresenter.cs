@@ -443,30 +443,30 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 case 5:
                     value = StrInsertPoint(str, 2);
                     break;
-                case 11:
-                case 28:
-                case 30:
+                case 10:
+                case 27:
+                case 29:
                     value = StrToShort(str);
                     break;
-                case 12:
+                case 11:
                     value = StrToShortReduce(str, 1);
                     break;
-                case 14:
-                case 16:
+                case 13:
+                case 15:
                     value = StrReduce(str, 1);
                     break;
+                case 16:
                 case 17:
-                case 18:
                     value = intStr_hexStr(str);
                     break;
-                case 20:
+                case 19:
                     value = ErrcodeStr(strToHex(str), 3);
                     break;
+                case 20:
                 case 21:
-                case 22:
                     value = ErrcodeStr(strToHex(str), 4);
                     break;
-                case 23:
+                case 22:
                     value = StrReduce(str, 2);
                     break;
                 default:
@@ -505,7 +505,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 Command.GetData(strServoAxisStatePath, 16u, ref data, Index);
                 state = data as MelraLia.M_SERVO_AXIS_STATE;
-                if (state.stStateItem[0].cStateItem[0] != 0)
+                if (state != null && state.stStateItem[0].cStateItem[0] != 0)
                 {
                     break;
                 }
@@ -562,11 +562,14 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 strRet = str.Replace("-", "");
             }
             while (strRet.Length < rpos + 1) strRet = "0" + strRet;
-            // A value whose last digit is 0 has that digit dropped with no point inserted: "120"
-            // with rpos 1 gives "12", and "0" gives an empty string.
+            // A value whose last digit is 0 has that digit dropped, and a point is inserted only
+            // when rpos is above 1: "120" with rpos 1 gives "12", and "1230" with rpos 2 gives "12.3".
             if (strRet.EndsWith("0"))
             {
-                return (isFlag ? "-" : "") + strRet.Substring(0, strRet.Length - 1);
+                string trimmed = strRet.Substring(0, strRet.Length - 1);
+                if (rpos > 1)
+                    trimmed = trimmed.Insert(trimmed.Length - (rpos - 1), ".");
+                return (isFlag ? "-" : "") + trimmed;
             }
             if (!isFlag)
                 return strRet.Insert(strRet.Length - rpos, ".");
