@@ -236,14 +236,14 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 var dataString = data as string;
                 if (string.IsNullOrWhiteSpace(dataString))
                     return;
-                // 清空上次处理
-                _recvData?.Clear();
-                _recvData = JsonConvert.DeserializeObject<VarMonitorJsonObj>(dataString);
-                if (_recvData == null || _visibleNodes == null)
+                // 解析本次数据
+                var recvData = JsonConvert.DeserializeObject<VarMonitorJsonObj>(dataString);
+                _recvData = recvData;
+                if (recvData == null || _visibleNodes == null)
                     return;
                 // No updates are posted until the visible nodes are known, since there is nothing
                 // to match the values against yet.
-                View.SyncContext.Post(OnShowRecvDataCallback, null);
+                View.SyncContext.Post(OnShowRecvDataCallback, recvData);
             }
             catch (Exception)
             {
@@ -263,7 +263,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 return;
             if (View.IsExpandingOrCollapsing)
                 return;
-            if (_recvData.Items.Count == 0)
+            var recvData = state as VarMonitorJsonObj;
+            if (recvData == null || recvData.Items.Count == 0)
                 return;
             if (_visibleNodes == null)
                 return;
@@ -281,7 +282,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         continue;
                     // Only the first task item is read, which matches the single item that is
                     // subscribed.
-                    var vars = _recvData.Items[0].Vars;
+                    var vars = recvData.Items[0].Vars;
                     foreach (var item in vars)
                     {
                         if (item.Key == path)
@@ -353,8 +354,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 Controller.MonitorGlobalVarDataFile.SaveData(Data.GetRootNodeNames());
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Logger.LogException(ex);
             }
         }
 
