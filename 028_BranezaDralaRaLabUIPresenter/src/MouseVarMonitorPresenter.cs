@@ -82,9 +82,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 }
 
                 // Example: 1200 characters gives 1200 / 500 + 1 = 3 batches; with 10 rows,
-                // rowForPage = round(10 / 3.0) = 3, so the batches hold 3, 3 and 4 rows.
-                var dataSplit = resultByte / _maxDataByte + 1;
-                var row = Math.Round(theRows.Count / (double) dataSplit);
+                // rowForPage = floor(10 / 3.0) = 3, so the batches hold 3, 3 and 4 rows.
+                var dataSplit = Math.Min(resultByte / _maxDataByte + 1, theRows.Count);
+                var row = Math.Floor(theRows.Count / (double) dataSplit);
                 var rowForPage = Convert.ToInt32(row);
                 for (var k = 0; k < dataSplit - 1; k++)
                 {
