@@ -108,6 +108,10 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             object dr = new object();
             int result = Command.GetData(GetMonitorDevPathCode(), 18, ref dr);
+            if (result != 0)
+            {
+                return;
+            }
             this.View.DeviceCommStatusDesc = (M_DeviceCommStatusDesc)dr;
         }
         /// <summary>
