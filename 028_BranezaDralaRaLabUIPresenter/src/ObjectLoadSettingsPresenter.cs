@@ -68,8 +68,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// <param name="index">索引</param>
         private void RefreshDataAt(int index)
         {
-            ClearParameters();
             var pparam = GetParamAt(index);
+            ClearParameters();
             ParameterCollect.Add(pparam);
             LoadParamToDataTable();
             View.ExpandAllGroups();
@@ -101,8 +101,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 // Unlike the arm presenter, the index is used exactly as typed with no minus-one
                 // shift, so "0" selects the first entry.
-                _selectedIndex = int.Parse(item);
-                RefreshDataAt(_selectedIndex);
+                var index = int.Parse(item);
+                RefreshDataAt(index);
+                _selectedIndex = index;
             }
             catch (Exception)
             {
