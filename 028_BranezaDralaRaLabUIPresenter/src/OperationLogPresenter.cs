@@ -65,9 +65,12 @@ namespace Braneza.DralaRaLab.UI.Presenter
                             {
                                 // Each line is split at a fixed width: the first 23 characters
                                 // hold the timestamp in yyyy-MM-dd HH:mm:ss.fff format, and after
-                                // one separator comes the text. Shorter lines throw, and the catch
-                                // block stops the load.
-                                _operationLogDataList.Insert(0, new OperationLogData(i + 1, fileTxts[i].Substring(0, 23), fileTxts[i].Substring(24)));
+                                // one separator comes the text. Shorter lines are kept whole as
+                                // text with no timestamp.
+                                var line = fileTxts[i];
+                                _operationLogDataList.Insert(0, line.Length >= 24
+                                    ? new OperationLogData(i + 1, line.Substring(0, 23), line.Substring(24))
+                                    : new OperationLogData(i + 1, string.Empty, line));
                             }
                             View.BindDataList(_operationLogDataList);
                             View.SetSelectRow(0);
@@ -75,8 +78,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Logger.LogException(ex);
             }
         }
 
