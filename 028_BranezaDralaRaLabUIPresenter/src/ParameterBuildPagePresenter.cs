@@ -126,7 +126,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     // Column 0 is the sequence number, so column j maps to joint j-1. The unboxing
                     // cast throws on an empty cell, and the loop writes into the existing arrays,
                     // so the table must not have more rows than stored points.
-                    visionParameter.ListRobotPoint[i][j - 1] = (double)RobotCoordDT.Rows[i][j];
+                    if (j - 1 < visionParameter.ListRobotPoint[i].Length)
+                        visionParameter.ListRobotPoint[i][j - 1] = (double)RobotCoordDT.Rows[i][j];
                 }
             }
         }
