@@ -46,14 +46,12 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 if (DialogResult.OK == openFile.ShowDialog())
                 {
                     int number = PluginManager.GetInstance().GetPluginCount().Count;
-                    // A count equal to TotalMaxPluginNum still installs; only a strictly larger
-                    // count is rejected.
-                    if (number > PluginManager.GetInstance().TotalMaxPluginNum)
+                    // A count that has already reached TotalMaxPluginNum is rejected.
+                    if (number >= PluginManager.GetInstance().TotalMaxPluginNum)
                     {
-                        // The message shows the integer quotient of count and limit, so it reads 1
-                        // at the limit (for example 10/10); the install is refused only when the
-                        // count exceeds the limit, so exactly reaching it still passes.
-                        Logger.PrintMessage(Language.GTR("安装的插件数量已达到最大的容量:{0},请卸载一些插件再进行安装...").Replace("{0}", $"({number / PluginManager.GetInstance().TotalMaxPluginNum})"));
+                        // The message shows the count and the limit (for example 10/10); the
+                        // install is refused once the count reaches the limit.
+                        Logger.PrintMessage(Language.GTR("安装的插件数量已达到最大的容量:{0},请卸载一些插件再进行安装...").Replace("{0}", $"({number}/{PluginManager.GetInstance().TotalMaxPluginNum})"));
                         return;
                     }
 
@@ -93,6 +91,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         {
                             // Rethrowing keeps only the message text; the original exception type
                             // and stack trace are dropped before the outer catch logs the message.
+                            PluginManager.GetInstance().DeletePluginDirectoryBy(deletePlugin);
                             throw new Exception(ex.Message);
                         }
 
@@ -426,7 +425,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         // 模式检测
                         if (item == null)
                         {
-                            PluginManager.GetInstance().DeletePluginDirectoryBy(deletePlugin);
+                            PluginManager.GetInstance().DeletePluginDirectoryBy(delTempUnPackagePath);
                             throw new Exception(Language.GTR("插件安装失败，可能原因，插件化参数有误，请检查！"));
                         }
 
