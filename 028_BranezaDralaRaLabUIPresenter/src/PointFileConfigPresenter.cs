@@ -54,7 +54,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         public PointFileConfigPresenter(IPointFileConfigView view) : base(view)
         {
-            // A single-index error list is filled by RefreshTableData, which never clears it;
+            // A single-index error list is filled by RefreshTableData, which clears it first;
             // RefreshErrConfigIndexList rebuilds it from scratch.
             _errConfigIndexList.Clear();
         }
@@ -220,6 +220,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         public void RefreshTableData(List<MPointFileConfig> configList)
         {
             _pointFileDataTable.Clear();
+            _errConfigIndexList.Clear();
             foreach (var v in configList)
             {
                 _pointFileDataTable.Rows.Add(v.id, v.name);
@@ -359,6 +360,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 if (!ftpClient.Cd(RcProject.ControlDataDir))
                 {
                     Logger.PrintTranslatedError("FTP进入工程目录失败");
+                    ftpClient.LogOff();
                     return;
                 }
                 string[] name = new string[0];
@@ -366,6 +368,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 if (!ftpClient.List(ref name))
                 {
                     Logger.PrintTranslatedError("FTP获取工程目录文件列表失败");
+                    ftpClient.LogOff();
                     return;
                 }
                 // With no mapping file on the controller, the list falls back to one entry with
@@ -378,6 +381,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     defaultConfig.name = RcProject.GlobalPositionVars.DefaultFileName;
                     configList.Clear();
                     configList.Add(defaultConfig);
+                    ftpClient.LogOff();
                     return;
                 }
 
@@ -390,10 +394,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     return;
                 }
                 //加载本地文件
-                string currentDirectory = Path.GetDirectoryName(Application.ExecutablePath);
-                // The download used a relative path while this reads beside the executable; the
-                // two match only when the working directory is the executable folder.
-                string localFileName = Path.Combine(currentDirectory, LocalConfigFileNameTmp);
+                // The download used a relative path, so it is resolved against the working directory.
+                string localFileName = Path.GetFullPath(LocalConfigFileNameTmp);
                 if (!File.Exists(localFileName))
                 {
                     ftpClient.LogOff();
