@@ -172,7 +172,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 // The points document shares its base name with the program; a .pro name is mapped
                 // to the .pts document name.
-                newName = newName.Replace(".pro", ".pts");
+                if (newName.EndsWith(".pro"))
+                    newName = newName.Substring(0, newName.Length - ".pro".Length) + ".pts";
 
                 var sourceName = View.Name;
                 var myRename = new Rename
@@ -434,8 +435,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // from pushing the whole list to the program editor.
             if (_isRecordingPoint) return;
 
-            // ArmDataMatchWithJoint sets this flag after rewriting the display columns itself, so
-            // the next row event is consumed once instead of marking the document modified again.
+            // ArmDataMatchWithJoint sets this flag only while it refreshes the program editor, so
+            // a row event raised meanwhile is consumed instead of marking the document modified.
             if (_isCellValueChangedByCode)
             {
                 _isCellValueChangedByCode = false;
@@ -731,7 +732,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 {
                     // Index below -8 is handled separately from the table lookup.
                     var offset = -720 - 90 * (-8 - armParas[3]);
-                    j4RangeStr = "-" + offset + "°~-" + (offset + 90) + "°";
+                    j4RangeStr = offset + "°~" + (offset + 90) + "°";
                 }
                 else
                 {
@@ -978,12 +979,12 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     return;
                 }
 
-                _isRecordingPoint = true;
-
                 var updateGuids = sender as List<Guid>;
-                // Returning here skips the reset below, so _isRecordingPoint stays true after an
-                // empty selection.
+                // Returning here happens before _isRecordingPoint is set, so an empty selection
+                // leaves it false.
                 if (updateGuids == null || updateGuids.Count == 0) return;
+
+                _isRecordingPoint = true;
                 foreach (var guid in updateGuids)
                 {
                     var cellRow = PositionDataTable.Rows.Find(guid);
@@ -1045,11 +1046,11 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     return;
                 }
 
-                _isRecordingPoint = true;
-
                 var updateGuids = sender as List<Guid>;
-                // An empty selection returns here with _isRecordingPoint still set.
+                // An empty selection returns here before _isRecordingPoint is set.
                 if (updateGuids == null || updateGuids.Count == 0) return;
+
+                _isRecordingPoint = true;
                 foreach (var guid in updateGuids)
                 {
                     var cellRow = PositionDataTable.Rows.Find(guid);
@@ -1255,8 +1256,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
             var row = PositionDataTable.Rows.Find(id);
             if (row == null) return null;
             var posItem = DataRowToPosItem(row);
-            // DataRowToPosItem returns null for an unconvertible row, and this line then throws.
-            return posItem.Pos;
+            // DataRowToPosItem returns null for an unconvertible row, which is passed on as null.
+            return posItem?.Pos;
         }
 
         /// <summary>
@@ -1347,10 +1348,11 @@ namespace Braneza.DralaRaLab.UI.Presenter
             dataRow[LeftOrRightName] = leftOrRightStr;
             dataRow[J4RangeName] = j4RangeStr;
 
-            // Set before the refresh so the next row-change event raised by this code path is
-            // skipped once in OnDataRowChanged.
+            // Set only for the duration of the refresh and cleared after it, so a later row
+            // deletion is not skipped in OnDataRowChanged.
             _isCellValueChangedByCode = true;
             RefreshDataToProgramFile();
+            _isCellValueChangedByCode = false;
             Modified = true;
         }
 
@@ -1558,7 +1560,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             var oldVisualIndex = View.TopRowIndex;
 
             var dt = PositionDataTable.Copy();
-            var min = 0; //删除点的最小点号
+            var min = -1; //删除点的最小点号
             foreach (var pointId in selectedPointIds)
             {
                 // Empty Guids in the selection are skipped.
@@ -1570,9 +1572,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 // A Guid not present in the table gives a null row and throws on the cast below.
                 var row = dt.Rows.Find(pointId);
                 var idValue = (int)row[IndexName];
-                // min starts at 0, which doubles as "not set yet". A deleted point numbered 0
-                // therefore lets a later larger number replace it as the minimum.
-                if (min == 0) min = idValue;
+                // min starts at -1, which means "not set yet".
+                if (min == -1) min = idValue;
                 if (idValue < min) min = idValue;
 
                 dt.Rows.Remove(row);
@@ -1591,9 +1592,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 }
             }
 
-            // Deletion works on a copy and then swaps the table in and rebinds the view. Because
-            // of that, the RowDeleted handler attached in OnViewLoad does not follow the new
-            // table, so the explicit refresh and Modified below are required.
+            // Deletion works on a copy and then swaps the table in and rebinds the view. The
+            // RowDeleted handler moves to the new table only after the rows were removed from the
+            // copy, so the explicit refresh and Modified below are required.
             PositionDataTable = dt;
             View.BindData(PositionDataTable);
             // Rebinding resets the scroll position, so the previous top row is restored after
@@ -1885,8 +1886,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
                 pointIds.Add(pointId);
             }
-            // pointIds cannot be empty when the clipboard had at least one in-range number. If
-            // every number is out of range, pointIds[0] throws here.
+            // pointIds is empty only when every number is out of range, and then nothing is
+            // pasted.
+            if (pointIds.Count == 0) return;
             pointIds.Sort();
             var minPointId = pointIds[0];
             var maxPointId = pointIds[pointIds.Count - 1];
@@ -2137,7 +2139,22 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         public bool IsInitialized { get; private set; }
 
-        public DataTable PositionDataTable { get; set; }
+        private DataTable _positionDataTable;
+
+        public DataTable PositionDataTable
+        {
+            get => _positionDataTable;
+            set
+            {
+                // A table swapped in for one already in use takes over its RowDeleted handler.
+                if (_positionDataTable != null && value != null && value != _positionDataTable)
+                {
+                    _positionDataTable.RowDeleted -= OnDataRowChanged;
+                    value.RowDeleted += OnDataRowChanged;
+                }
+                _positionDataTable = value;
+            }
+        }
 
         private ProgramFile ProgramFile { get; set; }
 
