@@ -600,6 +600,11 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 {
                     Directory.Delete(backupFolder, true);
                 }
+                else
+                {
+                    errMsg = "参数文件压缩失败！".GTR();
+                    return false;
+                }
             }
             else
             {
@@ -734,10 +739,11 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 }
                 catch (Exception err)
                 {
-                    // This inner failure path closes the file and logs, but leaves errMsg empty.
+                    // This inner failure path closes the file, sets errMsg and logs.
                     sw.Flush();
                     sw.Close();
                     fs.Close();
+                    errMsg = "处理config文件失败，请联系厂家处理！".GTR();
                     BLL.Log.Logger.LogException(err);
                     BLL.Log.Logger.PrintError(err.Message);
                     return false;
