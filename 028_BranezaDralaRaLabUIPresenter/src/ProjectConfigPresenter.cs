@@ -256,14 +256,12 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 }
 
                 //5、检查本地文件
-                var exePath = Application.ExecutablePath;
-                string dir = Path.GetDirectoryName(exePath);
-                string pathtmp = Path.Combine(dir, LocalConfigFileNameTmp);
-                // The file is written relative to the current directory but read back from the
-                // executable directory. If those differ, the load stops silently here, and the
-                // temp file and FTP session are left open.
+                string pathtmp = Path.GetFullPath(LocalConfigFileNameTmp);
+                // The file is read back from the same path it was downloaded to. If it is missing,
+                // the load stops here after closing the FTP session.
                 if (!File.Exists(pathtmp))
                 {
+                    ftpClient.LogOff();
                     return;
                 }
 
@@ -410,6 +408,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // The header and each line "number-name" use CRLF endings, and loadConfig parses them
             // back. Rows are written in table order, column 0 first and then column 1.
             strIniContent.Append("S03.21-projmappingVer 1.0\r\n");
+            MFtpClient ftpClient = new MFtpClient();
             try
             {
                 for (int i = 0; i < _projectDataTable.Rows.Count; i++)
@@ -427,7 +426,6 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 File.WriteAllText(LocalConfigFileNameTmp, strIniContent.ToString(), Encoding.ASCII);
 
                 //3、Ftp连接，url到TeachProgram
-                MFtpClient ftpClient = new MFtpClient();
                 if (!ftpClient.LogOn(Controller.Ip(), IdeConfig.Data.RemoteFtpPort, "robot", "<FTP_PASSWORD>"))//robot是特权用户
                 {
                     Logger.ShowModal(DTOTools.GTR("FTP操作失败"));
@@ -460,6 +458,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
             }
             catch (Exception exception)
             {
+                ftpClient.LogOff();
+                Logger.ShowModal(DTOTools.GTR("工程序号配置保存失败"));
                 Logger.LogException(exception);
             }
         }
