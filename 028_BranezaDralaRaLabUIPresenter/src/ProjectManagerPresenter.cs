@@ -94,6 +94,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// </summary>
         private void RefreshList()
         {
+            MelraLia.MFtpClient mobjFtpClient = null;
             try
             {
                 View.ActiveProject = null;
@@ -118,7 +119,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     return;
                 }
 
-                MelraLia.MFtpClient mobjFtpClient = new MelraLia.MFtpClient();
+                mobjFtpClient = new MelraLia.MFtpClient();
 
                 bool bRes = false;
 
@@ -150,6 +151,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     return;
                 }
 
+                mobjFtpClient.LogOff();
+                mobjFtpClient = null;
+
                 var list = plistBuf.ToList();
                 var fileList =
                     list.Select(fileItem => new FileWithAttr(fileItem)).ToList();
@@ -167,6 +171,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 // matches the not-connected and failed-logon paths.
                 Logger.PrintTranslatedWarning("页面加载失败");
                 Logger.LogException(ex);
+                mobjFtpClient?.LogOff();
                 View.CloseView();
             }
         }
