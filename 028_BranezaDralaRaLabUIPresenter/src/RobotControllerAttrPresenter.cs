@@ -394,6 +394,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             };
             dt.SystemPath = sysPath;
             RobotController.CurrentVirtualController = dt;
+            RobotController.IsVritualController = true;
             //记录控制器类型
             MelraLia.MController.GetInstance().MSetControllerType(1);
             // Type 1 and the virtual root must be recorded before Connect, mirroring the
