@@ -301,8 +301,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// </summary>
         private void InitRobotBodyList(List<RobotBodyInfo> robotBodyInfos)
         {
-            // An empty list returns early, so the old models stay in the tree.
-            if (robotBodyInfos == null || robotBodyInfos.Count == 0)
+            // A null list returns early; an empty list removes the old models from the tree.
+            if (robotBodyInfos == null)
                 return;
             //移除以前的，加载新的
             _robotTreeNodes.RemoveAll(p => p.RobotBodyType != RobotBodyUIType.VirtualContainer && p.RobotBodyType != RobotBodyUIType.List);
