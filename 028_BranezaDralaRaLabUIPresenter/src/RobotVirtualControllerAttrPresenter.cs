@@ -223,8 +223,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 base.View.Controller.Disconnect();
             await Task.Delay(500);
             var isSuccessRun = true;
-            // The callback can only mark the start as failed; if it is never called, isSuccessRun
-            // stays true and the connect still runs.
+            // The callback marks the start as failed when the controller process does not run
+            // after it; the connect then does not run.
             await OpenVCServerExeAsync(virtualController, (isRun) =>
             {
                 if (!isRun)
@@ -300,6 +300,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
             }
             // Allows the started processes to come up before the connect loop begins.
             await Task.Delay(5000);
+            // Reports whether the controller process, which the connect needs, runs after the start.
+            callback?.Invoke(virtualController.CheckExeIsExist(virtualController.ControllerExeName));
         }
 
         private void IsNetworkAvailable(VirtualController virtualController, int port, string msg, Action<bool> failback)
