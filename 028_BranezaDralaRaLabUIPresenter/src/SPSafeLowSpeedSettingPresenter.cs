@@ -17,6 +17,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
         public MelraLia.M_SAFELOWSPEED SafeLowSpeedPara;
 
         public Controller Controller { get; set; }
+
+        private bool _writeFailed;
+
         public SPSafeLowSpeedSettingPresenter(ISafeLowSpeedSettingView view)
             : base(view)
         {
@@ -42,10 +45,10 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         public override int JigsaWrite()
         {
-            // Always reports success. Exceptions from WriteData are logged and swallowed, so
-            // callers cannot see a failed set.
+            // Returns -1 if MSet throws. WriteData logs the exception and does not rethrow it.
+            _writeFailed = false;
             WriteData();
-            return 0;
+            return _writeFailed ? -1 : 0;
         }
 
         public override int JigsawSave()
@@ -68,6 +71,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             catch (System.Exception ex)
             {
                 Logger.LogException(ex);
+                _writeFailed = true;
             }
         }
 
