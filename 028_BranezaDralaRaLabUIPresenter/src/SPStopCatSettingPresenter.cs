@@ -15,6 +15,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
     {
         public M_STOPCONF StopConfPara;
 
+        private bool writeFailed;
+
         public Controller Controller { get; set; }
         public SPStopCatSettingPresenter(IStopCatSettingView view)
             : base(view)
@@ -45,20 +47,21 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         public override int JigsawLoad()
         {
-            // The result of the get is discarded and 0 is returned. A failed load still counts as
-            // success, and StopConfPara keeps whatever it held before.
+            // The result of the get is returned to the caller. On a failed load StopConfPara keeps
+            // whatever it held before.
             var nResult = MController.GetInstance().GetSafeParaSettingMgr().MGet_SP_STOPCONF(ref StopConfPara);
 
-            return 0;
+            return nResult;
         }
 
         public override int JigsaWrite()
         {         
-            // Returns 0 even if MSet throws, because WriteData logs the exception and does not
+            // Returns -1 if MSet throws. WriteData logs the exception and does not
             // rethrow it.
+            writeFailed = false;
             WriteData();
 
-            return 0;
+            return writeFailed ? -1 : 0;
         }
 
         public override int JigsawSave()
@@ -78,6 +81,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             }
             catch (System.Exception ex)
             {
+                writeFailed = true;
                 Logger.LogException(ex);
             }
         }
