@@ -18,6 +18,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         private MTool _tool;
 
+        private bool _writeFailed;
+
         public MTool MTool
         {
             get { return _tool; }
@@ -55,11 +57,11 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         public override int JigsawLoad()
         {
-            // The return value is ignored, so JigsawLoad reports 0 whether or not the copy
-            // succeeded.
+            // The return value of the copy is passed back, so a failed copy is reported to the
+            // caller.
             var nResult = MController.GetInstance().GetSafeParaSettingMgr().MGet_SP_SafeToolMode(ref SafeToolModePara);
 
-            return 0;
+            return nResult;
         }
 
         public override int JigsaWrite()
@@ -96,6 +98,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
             #endregion
             // Staging is reached only after both checks pass, or when the mode is not 0.
             WriteData();
+            if (_writeFailed)
+                return -1;
 
             return 0;
         }
@@ -111,11 +115,13 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             try
             {
+               _writeFailed = false;
                MController.GetInstance().GetSafeParaSettingMgr().MSet_SP_SafeToolMode(ref SafeToolModePara);
             }
             catch (System.Exception ex)
             {
                 Logger.LogException(ex);
+                _writeFailed = true;
             }
         }
 
