@@ -202,7 +202,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
             var query1 = from fileObj in sss where fileObj.Equals("SafeFW") select fileObj;
             if (!query1.Any())
             {    
-                // This return, unlike the others, skips LogOff.
+                // This return, like the others, calls LogOff first.
+                ftpClient.LogOff();
                 return -5;
             }
 
@@ -296,12 +297,13 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 var query2 = from fileObj in ss2 where fileObj.Equals(strFolderName) select fileObj;
                 if (!query2.Any())
                 {
-                    // Here a failed MakeDir is not checked; the following Cd and uploads are still
-                    // tried.
-                    ftpClient.MakeDir(strFolderName);
+                    // A failed MakeDir stops the copy here.
+                    if (!ftpClient.MakeDir(strFolderName))
+                        return -1;
                 }
 
-                ftpClient.Cd(strFolderName);
+                if (!ftpClient.Cd(strFolderName))
+                    return -1;
                 int iCpRet = CopyFileToRc(ftpClient, folder);
                 if (iCpRet != 0)
                     return-1;
