@@ -153,7 +153,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             // A null or empty table covers both a file with no chips and a parse that threw, since
             // e.Result is not read when Error is set.
-            DataTable dt = e.Result as DataTable;
+            DataTable dt = e.Error == null ? e.Result as DataTable : null;
             if (dt != null && dt.Rows.Count > 0)
             {
                 // Controls are enabled only after chip info has been parsed, and start relies on
