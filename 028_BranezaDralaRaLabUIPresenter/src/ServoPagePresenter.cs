@@ -161,7 +161,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         public async Task<bool> OnSelectBurnFile(object sender, EventArgs e)
         {
             //通过等待延时，使前端有足够的时间更新ui
-            Thread.Sleep(300);
+            await Task.Delay(300);
             // Must run first. It sets CbType, _isJz and ServoFilePath, which the file check below
             // reads.
             bool bRet = CheckCabinetType();
@@ -171,7 +171,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 return false;
             }
 
-            Thread.Sleep(500);
+            await Task.Delay(500);
             string strServoFile = ServoFilePath;
             if (!File.Exists(strServoFile))
             {
@@ -468,7 +468,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 if (strprobeWray != string.Empty)
                 {
                     string showMsg = DTOTools.GTR("以下待烧录伺服未被探测到：\n{0}请确认是否在已自动探测到伺服的情况下，手动勾选了多余的伺服，若未手动勾选，请确认：\n").Replace("{0}", strprobeWray);
-                    ShowServoNetWarning(showMsg);
+                    if (!_autoOp) ShowServoNetWarning(showMsg);
+                    else _burnView.PageCompleted();
                     return;
                 }
             }
