@@ -50,7 +50,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             int ret = Command.SetData(GetPathCode(), 0x39, buttonMode);
             if (ret != 0)
             {
-                Logger.PrintWarning(DTOTools.GTR("保存按钮模式失败，返回值0x{0:x4}").Replace("{0}", ret.ToString("x4")));
+                Logger.PrintWarning(DTOTools.GTR("保存按钮模式失败，返回值0x{0:x4}").Replace("{0:x4}", ret.ToString("x4")));
                 return;
             }
             Logger.PrintTranslatedMessage("保存按钮模式成功");
