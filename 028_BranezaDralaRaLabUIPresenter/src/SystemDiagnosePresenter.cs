@@ -98,7 +98,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// Sets the oscilloscope's IsSystemDiagnoseRunning first and clears it on each early
         /// return. The flag stays set after a start command has been sent; the progress timer
         /// clears it when the run ends. The early return for a run already in progress leaves it
-        /// set.
+        /// set only while this presenter's progress timer is polling.
         /// </summary>
         public async void OnStartDiagnose()
         {
@@ -123,6 +123,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 t2.nRet == (int)eExportSts.EXPORT_ING)
             {
                 Logger.PrintTranslatedWarning("正在进行上一次系统诊断过程，重新启动请先点击停止");
+                _controller.Oscilloscope.IsSystemDiagnoseRunning = _timerDiagProgress.Enabled;
                 return;
             }
 
