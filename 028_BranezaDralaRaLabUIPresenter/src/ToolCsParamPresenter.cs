@@ -523,15 +523,15 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 };
                 RcProject.ToolCsParam.Data.LoadParams[_curToolNo] = loadData;
 
-                // Unlike Save, this pushes the data to the controller. Modified is cleared after
-                // the try block, whether or not the sync threw.
+                // Unlike Save, this pushes the data to the controller. Modified is cleared only
+                // when the sync succeeds.
                 RcProject.ToolCsParam.SyncToRc(); //同步到控制器
+                Modified = false;
             }
-            catch (Exception)
+            catch (Exception exception)
             {
+                Logger.LogException(exception);
             }
-
-            Modified = false;
         }
 
         public void OnClearCalibPts(object sender, EventArgs e)
@@ -542,6 +542,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 // recorded points.
                 CsParamData.SetData(new M_Position());
                 CalibPointsData.ClearData(_curMethod);
+                RcProject.ToolCsParam.Synchronized = false;
+                Modified = true;
 
                 Logger.LogOperation(DTOTools.GTR("工具标定->TOOL{0}清除所有标定点和结果").Replace("{0}", _curToolNo.ToString()));
             }
