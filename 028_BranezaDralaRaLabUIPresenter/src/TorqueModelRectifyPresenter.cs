@@ -84,8 +84,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
         }
 
         /// <summary>
-        /// The columns are added without being cleared first, so calling this again on an existing
-        /// table would add the same column names twice. Only the rows are reset. With no controller
+        /// The rows and columns of an existing table are cleared first, so calling this again
+        /// rebuilds the same columns. With no controller
         /// the table has columns but no rows.
         /// </summary>
         private void InitialDatatable(ref DataTable dt)
@@ -97,6 +97,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             else
             {
                 dt.Clear();
+                dt.Columns.Clear();
             }
             // 列名
             dt.Columns.Add(TorqueModelRectifyDataStr.ParaName, typeof(string));
@@ -325,7 +326,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             }
             else if (autoLearnParaTmp == null)
             {
-                Logger.PrintWarning("读取力矩模型校正自动学习结果数量异常");
+                Logger.PrintTranslatedWarning("读取力矩模型校正自动学习结果数量异常");
             }
             else
             {
