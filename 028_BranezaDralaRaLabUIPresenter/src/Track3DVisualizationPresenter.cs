@@ -33,7 +33,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
     private int _dataCount = 0;
 
     //3D图中x，y，z轴对应的标签名
-    private List<string> _crossHairLabel = new List<string>();
+    private List<string> _crossHairLabel = new List<string> { string.Empty, string.Empty, string.Empty };
 
     public List<string> ParaNames = new List<string>();//施加到3D轨迹图上的参数名称
 
@@ -404,7 +404,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
       List<Track3DPointValue> p = new List<Track3DPointValue>();
       // The index is truncated; the end index is inclusive and capped by the sample count, and the
       // slice is not downsampled.
-      int startIndex = (int)(startXAxis / View.ControllerTrackData.SampleTime);
+      int startIndex = Math.Max(0, (int)(startXAxis / View.ControllerTrackData.SampleTime));
       int endIndex = (int)(endXAxis / View.ControllerTrackData.SampleTime);
       View.DisplaySampleTime(View.ControllerTrackData.SampleTime);
       for (int i = startIndex; i <= endIndex && i < _dataCount; i++)
