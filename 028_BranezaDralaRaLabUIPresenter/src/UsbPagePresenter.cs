@@ -122,6 +122,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 {
                     if (!PresenterHelper.HandlerDspFw(Ch1DspFw, out message, null))
                     {
+                        WizardManager.Instance.CloseWaitForm();
                         DevMessageboxHelper.Show(message);
                         _isCreating = false;
                         return;
@@ -134,6 +135,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     var dfAutodetectPath = Path.Combine(WizardManager.Instance.VerFilesFolder, RcUpdatePathNew.RobotParamFolderName);
                     if (!PresenterHelper.CopyParamFileToTagetFolder(Ch1DspFw, Ch1DspPf, dfAutodetectPath, out message))
                     {
+                        WizardManager.Instance.CloseWaitForm();
                         DevMessageboxHelper.Show(message);
                         _isCreating = false;
                         return;
@@ -622,6 +624,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         }
                         else
                         {
+                            WizardManager.Instance.CloseWaitForm();
                             DevMessageboxHelper.Show(DTOTools.GTR("机器人版本更新SD卡制作出错，Dsp相关文件缺失"));
                             _isCreating = false;
                             return;
