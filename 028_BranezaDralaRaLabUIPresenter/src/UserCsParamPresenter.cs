@@ -381,8 +381,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
             return true;
         }
         /// <summary>
-        /// Unlike Save, this pushes the data to the controller; failures are swallowed and Modified
-        /// is cleared even when the sync threw.
+        /// Unlike Save, this pushes the data to the controller; failures are logged and Modified
+        /// stays set when the sync threw.
         /// </summary>
         public void OnSave(object sender, EventArgs e)
         {
@@ -398,12 +398,12 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     Points = calibPoints
                 };
                 RcProject.UserCsParam.SyncToRc();
+                Modified = false;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // ignored
+                Logger.LogException(ex);
             }
-            Modified = false;
         }
 
         public void OnClearCalibPts(object sender, EventArgs e)
@@ -414,6 +414,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 // just the points.
                 CsParamData.SetData(new M_Position());
                 CalibPointsData.ClearData(_curMethod);
+                Modified = true;
                 Logger.LogOperation(DTOTools.GTR("用户标定->USER{0}清除所有标定点").Replace("{0}", _curUserNo.ToString()));
             }
             catch (Exception ex)
