@@ -94,8 +94,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 Data.SaveToFile();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Logger.LogException(ex);
             }
         }
 
@@ -160,13 +161,13 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         public void ShowRecvData(string jsStr)
         {
-            _recvData.Clear();
-            // The received object is replaced by the new one, so the earlier Clear only empties
-            // the previous instance.
-            _recvData = JsonConvert.DeserializeObject<VarMonitorJsonObj>(jsStr);
+            // Each frame is deserialized into a new object that is handed to the UI callback, so
+            // an object already being read there is never modified.
+            var recvData = JsonConvert.DeserializeObject<VarMonitorJsonObj>(jsStr);
             // Nothing is shown until the visible nodes have been calculated at least once.
-            if (_recvData == null || _visibleNodes == null) return;
-            View.SyncContext.Post(OnShowRecvDataCallback, null);
+            if (recvData == null || _visibleNodes == null) return;
+            _recvData = recvData;
+            View.SyncContext.Post(OnShowRecvDataCallback, recvData);
         }
 
         private void OnShowRecvDataCallback(object state)
@@ -196,7 +197,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     {
                         continue;
                     }
-                    var val = _recvData.FindVarVal(node);
+                    var val = ((VarMonitorJsonObj)state).FindVarVal(node);
 
                     // A bool is displayed as ON/OFF only when the interpreter reports the variable
                     // as a BOOL kind; otherwise it falls through to the generic path.
