@@ -357,6 +357,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                             bool ret = RefreshRobotParamLists();
                             if (!ret)
                             {
+                                _hasVerPackage = false;
                                 WizardManager.Instance.CloseWaitForm();
                                 return;
                             }
@@ -366,10 +367,11 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     else
                     {
                         // Only an explicit Yes continues. Any other answer leaves the page
-                        // uncompleted, even though HasVerPackage is already true.
+                        // uncompleted and HasVerPackage false.
                         System.Windows.Forms.DialogResult result = DevMessageboxHelper.Show(DTOTools.GTR("版本包不含机型参数，请确认是否继续？"), DTOTools.GTR("提示"), MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
                         if (result != System.Windows.Forms.DialogResult.Yes)
                         {
+                            _hasVerPackage = false;
                             WizardManager.Instance.CloseWaitForm();
                             return;
                         }
@@ -424,9 +426,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
             else
             {
                 string sysVer = string.Empty;
-                // This path is relative to the process current directory, not the startup path
-                // used elsewhere. A changed working directory makes the read fail.
-                string strTeachPadVersionPath = System.IO.Path.Combine(Environment.CurrentDirectory, "Config\\TeachPadVersion.ini");
+                // This path is relative to the startup path, like the other paths used here.
+                string strTeachPadVersionPath = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "Config\\TeachPadVersion.ini");
                 string[] TeachPadVersionLines = FileHelper.ReadTxtFile(strTeachPadVersionPath);
                 if (TeachPadVersionLines != null)
                 {
