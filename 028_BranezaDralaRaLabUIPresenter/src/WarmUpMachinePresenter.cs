@@ -48,7 +48,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             Logger.LogTranslatedOperation("控制器参数配置->安装参数->自动热机参数->保存");
             M_WarmUpMachineParam viewParam = base.View.ViewParam;
-            WriteWaraUpMachineParam(viewParam);
+            if (WriteWaraUpMachineParam(viewParam) != 0) return;
             //更新自动热机状态
             MController.GetInstance().GetWarmUpMachine().SetActiveStatus(viewParam.mode == 0 ? false : true);
 
