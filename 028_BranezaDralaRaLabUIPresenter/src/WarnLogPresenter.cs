@@ -193,7 +193,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
                             // any other length are skipped silently.
                             string id = "0x" + v.Substring(17);
                             string d = v.Substring(0, 17);
-                            DateTime dt = DateTime.ParseExact(d, "yyyyMMddHHmmssfff", null);
+                            DateTime dt;
+                            if (!DateTime.TryParseExact(d, "yyyyMMddHHmmssfff", null, System.Globalization.DateTimeStyles.None, out dt)) continue;
                             // The version is re-read for every record line, so a file with many
                             // lines repeats this lookup each time.
                             string ctrlVersoion = FileHelper.GetControllerVersion("");
