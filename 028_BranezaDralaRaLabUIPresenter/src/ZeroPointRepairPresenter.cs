@@ -331,10 +331,11 @@ namespace Braneza.DralaRaLab.UI.Presenter
             }
 
             var ratio = getRatio();
-            if (ratio != null)
+            if (ratio == null)
             {
-                Array.Copy(ratio, zpRepairCalibItem.f64Ratio, ParamArrayCount);
+                return false;
             }
+            Array.Copy(ratio, zpRepairCalibItem.f64Ratio, ParamArrayCount);
 
             // Point count follows the table, 8 or 15, matching the chosen method.
             zpRepairCalibItem.iPosDataNum = Convert.ToUInt16(_calibPointsDt.Rows.Count);
@@ -373,7 +374,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             byte iSuccessFlag = 0;
             DateTime Start = DateTime.Now;
             // Polls every 3 s within a 10 s window, so at most about four reads happen. If the
-            // flag never becomes 1, the last read result is used anyway.
+            // flag never becomes 1, the calculation is treated as failed.
             while (TimeDiff.ByMilliseconds(Start, DateTime.Now) < 10000)
             {
                 Thread.Sleep(3000);
@@ -386,7 +387,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
             Logger.LogMessage("M_ZeroPointRepairCalibResult =" + result);
             FormsManage.CloseWaitingForm();
-            if (!result)
+            if (!result || iSuccessFlag != (byte)1)
             {
                 return false;
             }
@@ -490,8 +491,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             return dataSvrAbsZeroManagePathCode;
         }
         /// <summary>
-        /// On read failure the error is logged but the default-initialised values are still
-        /// returned, so callers may get an untouched array rather than null.
+        /// On read failure the error is logged and null is returned.
         /// </summary>
         private double[] getAbsZeroPoint()
         {
@@ -506,6 +506,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             if (nRet != 0)
             {
                 Logger.PrintError(DTOTools.GTR("从控制器获取零点参数失败：") + nRet);
+                return null;
             }
             if (axisZeroPointValue != null)
             {
@@ -533,6 +534,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             if (nRet != 0)
             {
                 Logger.PrintError(DTOTools.GTR("从控制器获取减速比失败：") + nRet);
+                return null;
             }
             if (axisZeroPointValue != null)
             {
