@@ -342,8 +342,9 @@ namespace Braneza.DralaRaLab.UI.View
                 }
             }
 
-            // For a label the tip is still empty here, so an over-length label fails with blank
-            // error text.
+            // For a label the tip is still empty here, so the plain length message is used.
+            if (string.IsNullOrEmpty(tip))
+                tip = DTOTools.GTR("输入的字符长度不应大于{0}").Replace("{0}", validLength + "");
             if (newValue.Length > validLength)
             {
                 e.ErrorText = tip;
