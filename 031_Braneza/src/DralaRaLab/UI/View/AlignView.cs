@@ -158,6 +158,8 @@ namespace Braneza.DralaRaLab.UI.View
 
 		private void btnAlign_MouseDown(object sender, MouseEventArgs e)
 		{
+			if (e.Button != MouseButtons.Left)
+				return;
 			if (e.Button != MouseButtons.Left || MController.GetInstance().GetMotion() == null)
 			{
 				IsMouseKeyDown = false;
@@ -177,6 +179,8 @@ namespace Braneza.DralaRaLab.UI.View
 		{
 			// Releases with no successful press, or with a button other than left, never call
 			// AlignStop.
+			if (e.Button != MouseButtons.Left)
+				return;
 			if (!IsMouseKeyDown || e.Button != MouseButtons.Left || MController.GetInstance().GetMotion() == null)
 			{
 				IsMouseKeyDown = false;
