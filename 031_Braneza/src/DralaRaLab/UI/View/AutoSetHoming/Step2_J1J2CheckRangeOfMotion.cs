@@ -55,10 +55,10 @@ namespace Braneza.DralaRaLab.UI.View.AutoSetHoming
             await Task.Run(() =>
             {
                 //下面的代码处理界面刷新后 btnNextStep上会有一个焦点框
+                // Waits 200 ms off the UI thread, so the focus is set after the refresh.
+                Thread.Sleep(200);
                 _synContext.Post(state =>
                 {
-                    // Blocks the UI thread for 200 ms, so the focus is set after the refresh.
-                    Thread.Sleep(200);
                     btnNextStep.Focus();
                 }, null);
             });
@@ -102,9 +102,11 @@ namespace Braneza.DralaRaLab.UI.View.AutoSetHoming
             if (ensure == false)
                 return;
      
-            ResetParamForm form = new ResetParamForm(_parentView);
-            // Modal. Returns only after the reset form closes.
-            form.ShowDialog();
+            using (ResetParamForm form = new ResetParamForm(_parentView))
+            {
+                // Modal. Returns only after the reset form closes.
+                form.ShowDialog();
+            }
         }
 
         protected override void Dispose(bool disposing)
