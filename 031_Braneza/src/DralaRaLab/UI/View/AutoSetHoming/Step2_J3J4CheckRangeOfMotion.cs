@@ -97,8 +97,10 @@ namespace Braneza.DralaRaLab.UI.View.AutoSetHoming
             // click does nothing.
             if (!activeController.ConfirmUserAuthority(M_EUSER_MODE.USER_MANAGE, true))
                 return;
-            var resetParamForm = new ResetParamForm(_parentView);
-            resetParamForm.ShowDialog();
+            using (var resetParamForm = new ResetParamForm(_parentView))
+            {
+                resetParamForm.ShowDialog();
+            }
         }
     }
 }
