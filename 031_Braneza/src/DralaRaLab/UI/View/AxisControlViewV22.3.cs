@@ -479,7 +479,7 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 if (rcProject == null) return;
 
-                if (string.IsNullOrEmpty(combPoint.SelectedItem.ToString()))
+                if (combPoint.SelectedItem == null || string.IsNullOrEmpty(combPoint.SelectedItem.ToString()))
                 {
                     Logger.PrintTranslatedMessage("请选择一个点");
                     return;
@@ -490,8 +490,8 @@ namespace Braneza.DralaRaLab.UI.View
                     return;
                 }
 
-                // A result of -1 blocks the start here. The release handlers instead block on 0.
-                if (MelraLia.MController.GetInstance().GetIndAxisStatus().IsAnyIndAxisOnMoving() == -1)
+                // A result of 0 blocks the start here, as it blocks the release handlers.
+                if (MelraLia.MController.GetInstance().GetIndAxisStatus().IsAnyIndAxisOnMoving() == 0)
                 {
                     Logger.PrintTranslatedWarning("【运动到点】");
                     return;
@@ -515,7 +515,7 @@ namespace Braneza.DralaRaLab.UI.View
                         foreach (var o in documentPresenters)
                         {
                             p = o as GlobalRobPosVarPresenter;
-                            if (p != null)
+                            if (p != null && fileName == p.FileName)
                             {
                                 // The move reads the point file from the project, not from the
                                 // editor. Unsaved edits in an open document would otherwise be
