@@ -333,11 +333,11 @@ namespace Braneza.DralaRaLab.UI.View
                 }
             }
 
-            // For a label the tip is still empty here, so an over-length label fails with blank
-            // error text.
+            // For a label the tip is still empty here, so the general length message is used
+            // instead.
             if (newValue.Length > validLength)
             {
-                e.ErrorText = tip;
+                e.ErrorText = string.IsNullOrEmpty(tip) ? DTOTools.GTR("输入的字符长度不应大于{0}").Replace("{0}", validLength + "") : tip;
                 e.Valid = false;
                 return;
             }
@@ -356,12 +356,13 @@ namespace Braneza.DralaRaLab.UI.View
                     return;
                 }
 
-                // There is no return here, so the duplicate or file-name check below can replace
+                // A keyword returns here, so the duplicate or file-name check below cannot replace
                 // this error text.
                 if (RcProject.IsKeyWord(newValue))
                 {
                     e.ErrorText = UITools.GTR("字符串{0}是关键字，不可作为标签名").Replace("{0}", newValue);
                     e.Valid = false;
+                    return;
                 }
 
                 //是否重复
