@@ -269,6 +269,7 @@ namespace Braneza.DralaRaLab.UI.View
                 // otherwise the switch goes ahead without asking.
                 if (!IsChangeMode(UITools.GTR("请确认是否切换至客户端模式，若确认切换，将关闭服务器，且当前服务器模式下的所有连接将被断开")))
                 {
+                    SetSelect();
                     return;
                 }
 
@@ -294,6 +295,7 @@ namespace Braneza.DralaRaLab.UI.View
 
                 if (!IsChangeMode(UITools.GTR("请确认是否切换至服务器模式，若确认切换，当前客户端模式下的所有连接将被断开")))
                 {
+                    SetSelect();
                     return;
                 }
 
