@@ -251,8 +251,8 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 MessageBox.Show(UITools.GTR("此控制权下，在手动模式下远程急停指令将失效！"));
             }
-            // The flag is only set to true here. The first call after a load therefore never shows
-            // the remote-I/O-manual warning, and later calls do.
+            // The flag is also set to true at the end of the load handler, so clicks after a load
+            // show the remote-I/O-manual warning.
             _isInitFinished = true;
         }
 
@@ -390,6 +390,8 @@ namespace Braneza.DralaRaLab.UI.View
 
             ////产生一个“视图加载完毕事件”
             EventTrigger.TriggerEvent(ViewLoadEvent, null, null);
+
+            _isInitFinished = true;
         }
 
         #region 设计器生成
