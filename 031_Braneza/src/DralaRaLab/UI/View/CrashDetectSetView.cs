@@ -31,9 +31,9 @@ namespace Braneza.DralaRaLab.UI.View
             SetSimpleButtonAppearance(applyRecomBtn);
             SetSimpleButtonAppearance(resetRecomBtn);
 
-            // Recommended-value buttons start hidden and are shown only by turning the switch on.
-            applyRecomBtn.Visible = false;
-            resetRecomBtn.Visible = false;
+            // Recommended-value buttons follow the switch, so they stay hidden while it is off.
+            applyRecomBtn.Visible = showRecomSwitch.IsOn;
+            resetRecomBtn.Visible = showRecomSwitch.IsOn;
 
             string controllerVersion = BLL.Helper.FileHelper.GetControllerVersion("");
             controllerVersion = BLL.Helper.FileHelper.GetVRCVersion(controllerVersion, true);
