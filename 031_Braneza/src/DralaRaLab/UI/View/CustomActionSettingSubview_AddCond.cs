@@ -302,7 +302,7 @@ namespace Braneza.DralaRaLab.UI.View
 
                 if (!checkEdit_0.Checked) //至少选中一行
                 {
-                    break;
+                    return;
                 }
 
                 //判断RowItem0
