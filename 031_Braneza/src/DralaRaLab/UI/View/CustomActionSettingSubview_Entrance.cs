@@ -62,6 +62,7 @@ namespace Braneza.DralaRaLab.UI.View
             // These defaults stay in place when the controller is not connected. When it is
             // connected, they are overwritten with its values below.
             textEdit_TimeOut.Text = "3000";
+            checkClick = false;
             checkEdit_Activate.Checked = false;
             // The data is loaded before it is bound, so the grid gets the current EntaranceDt
             // table.
