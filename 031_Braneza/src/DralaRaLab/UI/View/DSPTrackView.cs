@@ -59,8 +59,9 @@ namespace Braneza.DralaRaLab.UI.View
             foreach (var item in ControllerTrackFileInfo.FileList)
             {
                 string fileName = Path.GetFileName(item);
-                // Entries are keyed by file name only. If two paths share a name, the later one
-                // wins and the combo lists that name twice, yet both entries open the same path.
+                // Entries are keyed by file name. If two paths share a name, the later one is
+                // keyed and listed by its full path so each entry opens its own file.
+                if (_fileList.ContainsKey(fileName)) fileName = item;
                 _fileList[fileName] = item;
                 comboFilePath.Properties.Items.Add(fileName);
             }
