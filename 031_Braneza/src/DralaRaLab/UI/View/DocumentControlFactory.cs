@@ -28,8 +28,7 @@ namespace Braneza.DralaRaLab.UI.View
 
 
         /// <summary>
-        /// Holds the last created view so that a call marshalled through Invoke can return it to
-        /// the calling thread.
+        /// Holds the last view created on the UI thread.
         /// </summary>
         private object _document;
         public static IDocumentService Instance()
@@ -57,12 +56,11 @@ namespace Braneza.DralaRaLab.UI.View
                 IMainViewPresenterService mainPresenterService = ServiceLocator.Instance().GetService<IMainViewPresenterService>();
                 Parent = mainPresenterService.GetMainForm() as Form;
             }
-            // Invoke runs the creation synchronously on the UI thread, and that call stores its
-            // result in _document before this return reads it.
+            // Invoke runs the creation synchronously on the UI thread and passes back that call's
+            // result.
             if (Parent.InvokeRequired)
             {
-                Parent.Invoke(new CreateDocumentDelegate(CreateDocumentBy), type, param);
-                return _document;
+                return Parent.Invoke(new CreateDocumentDelegate(CreateDocumentBy), type, param);
             }
 
             //创建对话框改为显示状态，防止切换语言是框要保持最大化
