@@ -252,7 +252,8 @@ namespace Braneza.DralaRaLab.UI.View
                     // FileShare.ReadWrite lets the icon be opened while another process holds the
                     // file for writing.
                     using (FileStream fs = new FileStream(strImagePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-                        barButtonItem.ImageOptions.LargeImage = Image.FromStream(fs);
+                    using (Image img = Image.FromStream(fs))
+                        barButtonItem.ImageOptions.LargeImage = new Bitmap(img);
                 }
 
                 // The Tag carries the plugin item. UpdateViewDataBy and OnPluginViwShow match
@@ -308,11 +309,10 @@ namespace Braneza.DralaRaLab.UI.View
             Logger.PrintMessage(UITools.GTR("插件管理-->设置保存成功，下次启动时生效"));
         }
 
-        public void UpdatePlguinData(PluginParamsItem pluginParams)
+        public async void UpdatePlguinData(PluginParamsItem pluginParams)
         {
-            // The unload is not awaited. AddPluginToViewBy runs as soon as the unload reaches its
-            // first await.
-            UnLoadPluginFromViewBy(pluginParams);
+            // The unload is awaited. AddPluginToViewBy runs only after the unload has finished.
+            await UnLoadPluginFromViewBy(pluginParams);
             AddPluginToViewBy(pluginParams);
         }
 
@@ -379,13 +379,13 @@ namespace Braneza.DralaRaLab.UI.View
                         }
                     }
 
-                    // A group left with no links is disposed and removed from ribbonPagePlugin,
-                    // even when the page passed in is a different one. The outer break then stops
+                    // A group left with no links is disposed and removed from the page passed in,
+                    // unless it is a shared group that is reused later. The outer break then stops
                     // the scan after the first emptied group.
-                    if (ribbonPageGroup.ItemLinks.Count == 0)
+                    if (ribbonPageGroup.ItemLinks.Count == 0 && ribbonPageGroup != defaultPageGroup)
                     {
                         ribbonPageGroup.Dispose();
-                        ribbonPagePlugin.Groups.Remove(ribbonPageGroup);
+                        ribbonPage.Groups.Remove(ribbonPageGroup);
                         break;
                     }
                 }
