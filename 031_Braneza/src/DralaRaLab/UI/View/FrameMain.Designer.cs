@@ -648,6 +648,9 @@ namespace Braneza.DralaRaLab.UI.View
                 BLL.Core.DralaRaLabBllCore.MsgServerRecvied -= OnMsgServerRecvied;
 
                 MelraLia.MController.GetInstance().GetFollowCraft().FollowCraftPromptMsg -= OnFollowCraftPromptMsg;
+
+                MelraLia.MController.GetInstance().GetConnection().ConnectionStatusChanged -=
+                    FrameMain_ConnectionStatusChanged;
             };
 
             MelraLia.MController.GetInstance().GetConnection().ConnectionStatusChanged +=
