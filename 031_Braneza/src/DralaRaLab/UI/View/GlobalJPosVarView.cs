@@ -334,10 +334,10 @@ namespace Braneza.DralaRaLab.UI.View
             InitColumnsEditors();
             InitBandShow();
             InitPointOperateView();
-            // The panel is told -1 when no row is focused and 0 otherwise.
+            // The panel is told -1 when no row is focused and the focused row's point number otherwise.
             DataRow row = bandedGridView.GetFocusedDataRow();
             if (row == null) FocusPointNo = -1;
-            else FocusPointNo = 0;
+            else FocusPointNo = FocusPointNo;
 
             // Applies the ReadOnly edit state once all columns exist.
             ViewShowRefresh(null, 0);
@@ -579,15 +579,15 @@ namespace Braneza.DralaRaLab.UI.View
 
             // An unchanged value returns early, so the row is not marked as changing just by
             // opening and closing an editor.
-            if (e.Value.ToString() == oldString || (e.Value == null && oldString == null)) return;
+            if (e.Value?.ToString() == oldString || (e.Value == null && oldString == null)) return;
 
             //点击变量更改表格中值有校验
             if (fileName != GlobalJPosVarPresenter.LabelName && fileName != GlobalJPosVarPresenter.DescriptionName)
             { }
             else
             {
-                string oldStr = (string)bandedGridView.FocusedValue;
-                string newStr = e.Value as string;
+                string oldStr = bandedGridView.FocusedValue as string;
+                string newStr = e.Value as string ?? string.Empty;
                 // Label limit is 20 characters. Description limit is 100, halved to 50 when it
                 // contains Chinese. For example, a 60-character description passes with Latin text
                 // only and fails if any Chinese character is present.
@@ -1024,7 +1024,7 @@ namespace Braneza.DralaRaLab.UI.View
                     int index = 0;
                     // In a descending sort the last given index is the top row, so focus goes
                     // there. Otherwise it goes to the first.
-                    index = bandedGridView.GetRowHandle(bandedGridView.FocusedColumn.SortOrder == DevExpress.Data.ColumnSortOrder.Descending ? rowIndexs[rowIndexs.Length - 1] : rowIndexs[0]);
+                    index = bandedGridView.GetRowHandle(bandedGridView.Columns[GlobalJPosVarPresenter.IndexName].SortOrder == DevExpress.Data.ColumnSortOrder.Descending ? rowIndexs[rowIndexs.Length - 1] : rowIndexs[0]);
                     bandedGridView.FocusedRowHandle = index;
                     // Focus moves to the hidden KeyID column, so no visible cell is left focused.
                     bandedGridView.FocusedColumn = bandedGridView.Columns["KeyID"];
