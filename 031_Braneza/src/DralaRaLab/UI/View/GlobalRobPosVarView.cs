@@ -340,13 +340,13 @@ namespace Braneza.DralaRaLab.UI.View
             InitColumnsEditors();
             InitBandShow();
             InitPointOperateView();
-            // The move panel gets -1 when the grid has no focused row. Otherwise it gets 0 as its
-            // starting value, not the focused point's index.
+            // The move panel gets -1 when the grid has no focused row. Otherwise it gets the
+            // focused point's index.
             var rFocusRow = bandedGridView.GetFocusedDataRow();
             if (rFocusRow == null)
                 FocusPointNo = -1;
             else
-                FocusPointNo = 0;
+                FocusPointNo = (int)rFocusRow[GlobalRobPosVarPresenter.IndexName];
             ViewShowRefresh(null, 0);
         }
         /// <summary>
@@ -628,12 +628,12 @@ namespace Braneza.DralaRaLab.UI.View
             }
 
             //编辑未影响
-            if (e.Value.ToString() == innerVal || (e.Value == null && innerVal == null)) return;
+            if (e.Value?.ToString() == innerVal || (e.Value == null && innerVal == null)) return;
 
             if (colName == GlobalRobPosVarPresenter.LabelName || colName == GlobalRobPosVarPresenter.DescriptionName)
             {
                 var oldValue = (string)bandedGridView.FocusedValue;
-                var newValue = e.Value as string;
+                var newValue = e.Value as string ?? string.Empty;
                 // Label text may hold at most 20 characters. Description reuses J4RangeWidth (100)
                 // as its length limit, so changing that column width also changes the description
                 // limit.
@@ -653,8 +653,11 @@ namespace Braneza.DralaRaLab.UI.View
                         tipInfo = DTOTools.GTR("输入的字符长度不应大于{0}").Replace("{0}", maxLength.ToString());
                     }
                 }
-                // For the label column tipInfo is still empty here, so an over-long label is
-                // rejected with an empty error text.
+                else
+                {
+                    tipInfo = DTOTools.GTR("输入的字符长度不应大于{0}").Replace("{0}", maxLength.ToString());
+                }
+                // An over-long label or description is rejected with the length message.
                 if (newValue.Length > maxLength)
                 {
                     e.ErrorText = tipInfo ;
@@ -1236,11 +1239,11 @@ namespace Braneza.DralaRaLab.UI.View
                 foreach (var rowIndex in rowIndexs)
                     bandedGridView.SelectRow(bandedGridView.GetRowHandle(rowIndex));
                 // With a descending sort the last given index gets the focus, otherwise the first
-                // one, so the focused row is the top one shown. If FocusedColumn is null, the
-                // exception is swallowed and no focus is set.
+                // one, so the focused row is the top one shown. The sort order is read from the
+                // index column.
                 var gridIndex = 0;
                 gridIndex =
-                    bandedGridView.GetRowHandle(bandedGridView.FocusedColumn.SortOrder == ColumnSortOrder.Descending
+                    bandedGridView.GetRowHandle(bandedGridView.Columns[GlobalRobPosVarPresenter.IndexName].SortOrder == ColumnSortOrder.Descending
                         ? rowIndexs[rowIndexs.Length - 1]
                         : rowIndexs[0]);
                 bandedGridView.FocusedRowHandle = gridIndex;
