@@ -123,6 +123,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.Disposed += (object sender, EventArgs args) =>
             {
                 if (this._mvvmContext != null) this._mvvmContext.Dispose();
+                if (this.FlyoutPanel != null) this.FlyoutPanel.Dispose();
                 this.SystempDiagnoseHisFile = null;
                 this._mvvmContext = null;
             };
@@ -214,6 +215,7 @@ namespace Braneza.DralaRaLab.UI.View
 
         private void NewFlyoutPanel(string id, string description, string reason, string resolvent)
         {
+            if (FlyoutPanel != null) FlyoutPanel.Dispose();
             ErrorDetailInfoView errorDescription = new ErrorDetailInfoView(id, description, reason, resolvent);
             // A new panel is built on every double-click and sized to the detail view it holds. It
             // closes on an outside click or when the grid is hidden.
@@ -238,7 +240,7 @@ namespace Braneza.DralaRaLab.UI.View
             // Text that is not a known file name is ignored.
             if (!this._fileList.ContainsKey(comboBoxFile.Text)) return;
             // The path is updated before the presenter is notified.
-            this.HistoricalAlarmFilePath = this._fileList[(string)comboBoxFile.Text];
+            this.HistoricalAlarmFilePath = this.SystempDiagnoseHisFile.FileList[comboBoxFile.SelectedIndex];
             EventTrigger.TriggerEvent((EventHandler)this._presenter.SettingsChangedEvent, sender, e);
         }
         #endregion
