@@ -210,9 +210,14 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         public string ImagePath
         {
-            // Each assignment loads a new image from disk; the previous image is replaced, not
+            // Each assignment loads a new image from disk; the previous image is replaced and
             // disposed here. A missing file throws from Image.FromFile.
-            set => pictureEdit.Image = System.Drawing.Image.FromFile(value);
+            set
+            {
+                var oldImage = pictureEdit.Image;
+                pictureEdit.Image = System.Drawing.Image.FromFile(value);
+                oldImage?.Dispose();
+            }
         }
 
         /// <summary>
@@ -225,12 +230,13 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 _axisCount = value;
                 // Only 4 counts as a 4-axis robot; every other value takes the 6-axis branch.
-                // Buttons are only hidden here and never shown again, so switching from 4 to 6
-                // axes and back leaves both movable pairs hidden.
+                // Each branch shows the movable pair for its axis count and hides the other pair.
                 if (value == 4)
                 {
                     btn2.Enabled = true;
                     btn3.Enabled = true;
+                    btn2.Visible = true;
+                    btn3.Visible = true;
                     btn4.Visible = false;
                     btn5.Visible = false;
                 }
@@ -240,6 +246,8 @@ namespace Braneza.DralaRaLab.UI.View
                     btn3.Visible = false;
                     btn4.Enabled = true;
                     btn5.Enabled = true;
+                    btn4.Visible = true;
+                    btn5.Visible = true;
                 }
                 
             }
