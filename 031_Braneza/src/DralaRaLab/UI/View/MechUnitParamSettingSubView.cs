@@ -291,7 +291,7 @@ namespace Braneza.DralaRaLab.UI.View
 
             _doublef3Edit = new RepositoryItemTextEdit();
             _doublef3Edit.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
-            _doublef3Edit.Mask.EditMask = @"(-)?[0-9]+(.[0-9]{1,3})?";
+            _doublef3Edit.Mask.EditMask = @"(-)?[0-9]+(\.[0-9]{1,3})?";
             _doublef3Edit.Mask.AutoComplete = DevExpress.XtraEditors.Mask.AutoCompleteType.Default;
             _doublef3Edit.Mask.UseMaskAsDisplayFormat = true;
             _doublef3Edit.Appearance.BackColor = Color.FromArgb(255, 255, 255);
