@@ -186,6 +186,7 @@ namespace Braneza.DralaRaLab.UI.View
            bool visible = false, int width = 50, bool allowEdit = false, bool isBindDoubleRepositoryItem = true, bool allowSort = false)
         {
             column.Visible = visible;
+            column.Width = width;
             column.OptionsColumn.AllowEdit = allowEdit;
             column.OptionsColumn.AllowSort = allowSort ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False;
             // Numeric columns share one f3 editor, so values are entered and displayed with three
