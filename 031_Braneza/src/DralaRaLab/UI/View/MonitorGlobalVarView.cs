@@ -239,18 +239,17 @@ namespace Braneza.DralaRaLab.UI.View
             if (id == Guid.Empty)
                 return;
             // Waits 100 ms off the UI thread so the tree can finish rebuilding from its data
-            // before the key lookup; setting the focus is posted back to the captured UI context.
+            // before the key lookup; the lookup and setting the focus are posted back to the
+            // captured UI context.
             await Task.Run(() =>
             {
                 Thread.Sleep(100);
-                TreeListNode node = treeListMonitorGlobalVar.FindNodeByKeyID(id);
-                if (node != null)
+                SyncContext.Post(delegate (Object state)
                 {
-                    SyncContext.Post(delegate (Object state)
-                    {
+                    TreeListNode node = treeListMonitorGlobalVar.FindNodeByKeyID(id);
+                    if (node != null)
                         treeListMonitorGlobalVar.FocusedNode = node;
-                    }, null);
-                }
+                }, null);
             });
         }
 
@@ -336,6 +335,8 @@ namespace Braneza.DralaRaLab.UI.View
                         e.Cancel = false;
                         return;
                     }
+                    e.Cancel = true;
+                    return;
                 }
 
                 // 数组变量
