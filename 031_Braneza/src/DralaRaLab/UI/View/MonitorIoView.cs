@@ -617,9 +617,9 @@ namespace Braneza.DralaRaLab.UI.View
                     DelayRefreshCols(newDataSource);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // ignored
+                Logger.LogException(ex);
             }
         }
 
