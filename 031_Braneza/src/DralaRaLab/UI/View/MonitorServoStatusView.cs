@@ -171,7 +171,7 @@ namespace Braneza.DralaRaLab.UI.View
                 // rebuilds its columns for the new table.
                 GridControl.DataSource = null;
                 // A missing key in AxisDtDict, or a missing named column below, throws and is
-                // swallowed, which can leave the grid empty or only partly styled.
+                // logged, which can leave the grid empty or only partly styled.
                 GridControl.DataSource = _presenter.AxisDtDict[index];
 
                 //设置列宽
@@ -191,6 +191,7 @@ namespace Braneza.DralaRaLab.UI.View
             }
             catch (Exception ex)
             {
+                Braneza.DralaRaLab.BLL.Log.Logger.LogException(ex);
             }	
 		}
 
