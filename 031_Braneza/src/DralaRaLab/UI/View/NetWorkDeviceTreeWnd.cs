@@ -26,6 +26,7 @@ namespace Braneza.DralaRaLab.UI.View
     public partial class NetWorkDeviceTreeWnd : DevExpress.XtraEditors.XtraUserControl
     {
         private TreeNode _currentTreeNode;
+        private ContextMenu _treeContextMenu;
         private NetworkConfigForm _nwForm = null;
         public DevTreeViewBase NetworkDevTreeView;
 
@@ -33,6 +34,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             InitializeComponent();
             initUI();
+            this.Disposed += (s, a) => { if (_treeContextMenu != null) _treeContextMenu.Dispose(); };
         }
 
         private void initUI()
@@ -256,7 +258,9 @@ namespace Braneza.DralaRaLab.UI.View
                 // Kept for ImportEDS and DeleteEDS, because the menu handlers do not receive the
                 // clicked node.
                 _currentTreeNode = selectedNode;
+                if (_treeContextMenu != null) _treeContextMenu.Dispose();
                 System.Windows.Forms.ContextMenu m_MenuRightButtonDown = new ContextMenu();
+                _treeContextMenu = m_MenuRightButtonDown;
                 m_MenuRightButtonDown.MenuItems.Add(new System.Windows.Forms.MenuItem(DTOTools.GTR("导入EDS"), new EventHandler(ImportEDS)));
                 m_MenuRightButtonDown.MenuItems.Add(new System.Windows.Forms.MenuItem(DTOTools.GTR("卸载EDS"), new EventHandler(DeleteEDS)));
                 m_MenuRightButtonDown.Show(nwDevTreeView, e.Location);
