@@ -135,12 +135,9 @@ namespace Braneza.DralaRaLab.UI.View
         /// <param name="refreshType">界面刷新类型</param>
         public void ViewShowRefresh(object controller, uint refreshType)
         {
-            // Each call adds another Disposed handler; the null check keeps repeated handlers from
-            // disposing the context twice.
-            this.Disposed += new EventHandler((object sender, EventArgs args) =>
-            {
-                if (_mvvmContext != null) _mvvmContext.Dispose(); _mvvmContext = null;
-            });
+            // Reloads the fields on a refresh (showing the page reloads them through LoadData);
+            // the MVVM context is released once by the handler registered in DoAfterDisposed.
+            this.LoadData();
         }
 
         /// <summary>  
