@@ -116,6 +116,7 @@ namespace Braneza.DralaRaLab.UI.View
             // Replaces the file info and starts a new flyout, so a calendar opened after a refresh
             // reads the new file list.
             SystempDiagnoseLogFile = (SystemDiagnoseFileInfo)obj;
+            FlyoutPanel?.Dispose();
             FlyoutPanel = new DevExpress.Utils.FlyoutPanel();
             _presenter.OnViewLoad(null, null);
         }
@@ -266,6 +267,8 @@ namespace Braneza.DralaRaLab.UI.View
             };
             FlyoutPanel.Appearance.BackColor = Color.Transparent;
             FlyoutPanel.Appearance.Options.UseBackColor = true;
+            while (FlyoutPanel.Controls.Count > 0)
+                FlyoutPanel.Controls[0].Dispose();
             FlyoutPanel.Controls.Add(calendarSystemView);
             // Overridden by Options.Location below; kept only as the panel's initial position.
             FlyoutPanel.Location = new System.Drawing.Point(operationGridControl.Right - calendarSystemView.Width, operationGridControl.Top);
@@ -274,7 +277,7 @@ namespace Braneza.DralaRaLab.UI.View
             FlyoutPanel.OwnerControl = operationGridControl;
             FlyoutPanel.Size = new System.Drawing.Size(calendarSystemView.Width, calendarSystemView.Height);
             FlyoutPanel.TabIndex = 10;
-            FlyoutPanel.Options.AnchorType = DevExpress.Utils.Win.PopupToolWindowAnchor.TopRight;
+            FlyoutPanel.Options.AnchorType = DevExpress.Utils.Win.PopupToolWindowAnchor.Manual;
             FlyoutPanel.Options.AnimationType = DevExpress.Utils.Win.PopupToolWindowAnimation.Slide;
             FlyoutPanel.Options.CloseOnHidingOwner = true;
             FlyoutPanel.Options.CloseOnOuterClick = true;
