@@ -283,6 +283,10 @@ namespace Braneza.DralaRaLab.UI.View
             // Row 0 is taken out of the selection so it is never deleted.
             gridView1.UnselectRow(0);
             int[] rows = gridView1.GetSelectedRows();
+            if (rows.Length == 0)
+            {
+                return;
+            }
             // Sorted so the last entry is the highest selected row handle.
             Array.Sort(rows);
             int lastRowIndex = rows[rows.Length - 1];
