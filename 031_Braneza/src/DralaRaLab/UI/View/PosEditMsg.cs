@@ -66,12 +66,12 @@ namespace Braneza.DralaRaLab.UI.View
         };
         public static readonly List<string> JWarningStr = new List<string>
         {
-            UITools.GTR("J1范围：{0}-{1} kg·m²"),
-            UITools.GTR("J2范围：{0}-{1} kg·m²"),
-            UITools.GTR("J3范围：{0}-{1} kg·m²"),
-            UITools.GTR("J4范围：{0}-{1} kg·m²"),
-            UITools.GTR("J5范围：{0}-{1} kg·m²"),
-            UITools.GTR("J6范围：{0}-{1} kg·m²")
+            UITools.GTR("J1范围：{0}-{1} °"),
+            UITools.GTR("J2范围：{0}-{1} °"),
+            UITools.GTR("J3范围：{0}-{1} °"),
+            UITools.GTR("J4范围：{0}-{1} °"),
+            UITools.GTR("J5范围：{0}-{1} °"),
+            UITools.GTR("J6范围：{0}-{1} °")
         };
         /// <summary>
         /// This list has the same order as LoadName, so index i gives the warning for load field i.
