@@ -174,6 +174,10 @@ namespace Braneza.DralaRaLab.UI.View
                 }
                 rbFlange.Visible = false;
             }
+            else
+            {
+                rbFlange.Visible = true;
+            }
         }
 
         /// <summary>
