@@ -376,7 +376,7 @@ namespace Braneza.DralaRaLab.UI.View
             // The blank-to-zero step must run before this comparison, so clearing a cell that
             // already shows 0 counts as "no change". An unchanged value returns early and leaves
             // the row's edit status as it was.
-            if (e.Value.ToString() == oldStr || (e.Value == null && oldStr == null))//新值和老值保持一致不用变更数据列表
+            if ((e.Value == null && oldStr == null) || e.Value?.ToString() == oldStr)//新值和老值保持一致不用变更数据列表
                 return;
 
             //标签名检查
@@ -384,7 +384,7 @@ namespace Braneza.DralaRaLab.UI.View
                 colName == PositionVarInProgramFilePresenter.DescriptionName)
             {
                 string oldValue = (string)bandedGridView.FocusedValue;
-                string curValue = (string)e.Value;
+                string curValue = (string)e.Value ?? string.Empty;
                 // Label text is limited to 20 characters. Description text reuses J4RangeWidth
                 // (100) as its character limit, so a description may hold 100 characters.
                 var widthLimit = colName == PositionVarInProgramFilePresenter.LabelName ? 20 : J4RangeWidth;
@@ -443,11 +443,13 @@ namespace Braneza.DralaRaLab.UI.View
                     {
                         e.ErrorText = UITools.GTR("字符串{0}是关键字，不可作为标签名").Replace("{0}", curValue);
                         e.Valid = false;
+                        return;
                     }
                     if (_presenter.IsProgramFileName(curValue))
                     {
                         e.ErrorText = UITools.GTR("字符串{0}是程序文件名，不可作为标签名").Replace("{0}", curValue);
                         e.Valid = false;
+                        return;
                     }
 
                 }
