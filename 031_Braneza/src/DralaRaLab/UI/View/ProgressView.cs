@@ -62,6 +62,7 @@ namespace Braneza.DralaRaLab.UI.View
 
         private void OnConfirm(object sender, EventArgs e)
         {
+            _timer.Stop();
             if (_isOpenInFrame)
                 _frame.Close();
             else
