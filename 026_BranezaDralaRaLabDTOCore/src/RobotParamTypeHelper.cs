@@ -485,6 +485,9 @@ namespace Braneza.DralaRaLab.DTO.Core
                             case var llIRIndex4 when machineInfoArr[1].Contains("TS"):
                                 robotType = RobotBodyType.SCARA_R;
                                 break;
+                            case var llIRIndexS when machineInfoArr[1].Contains("SCARA"):
+                                robotType = RobotBodyType.SCARA_A;
+                                break;
                             case var llIRIndex5 when machineInfoArr[1].Contains("R"):
                                 robotType = RobotBodyType.ArticulatedArm_A;
                                 break;
