@@ -852,8 +852,8 @@ namespace Braneza.DralaRaLab.DTO.Core
                 {
                     int maxRatio = 100;
                     // The ratio rule matches addModelForRunTorqueLimit: above 0.9 gives 100,
-                    // otherwise it is 0.9 × max / peak × 100, truncated.
-                    if (((double)peakTorqueValue[offset] / maxTorqueValue[offset]) > 0.9)
+                    // otherwise it is 0.9 × max / peak × 100, truncated; a zero peak gives 100.
+                    if (peakTorqueValue[offset] == 0 || ((double)peakTorqueValue[offset] / maxTorqueValue[offset]) > 0.9)
                     {
                         maxRatio = 100;
                     }
