@@ -300,6 +300,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             if (!(CalibrationCommom.IsCalibration(Controller))) return;
             if (Cal9Point())
             {
+                stopCalibration = false;
                 IsRunState = true;
                 ProcessWorkStart();
             }
@@ -560,6 +561,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
                             }
                             else
                             {
+                                View.OneKeyCalibrationBtnState = true;
+                                View.StopCalibrationBtnState = false;
                                 break;
                             }
                         }
