@@ -138,9 +138,9 @@ namespace Braneza.DralaRaLab.BLL.Update
                     // document is missing.
                     xtw.Close();
 
-                    // The bytes are decoded with the same encoding; with UTF-8 they may begin with
-                    // a byte order mark, which ends up in the string.
-                    serializeStr = encoding.GetString(ms.ToArray());
+                    // The bytes are decoded with the same encoding; a leading byte order mark the
+                    // writer emitted is removed.
+                    serializeStr = encoding.GetString(ms.ToArray()).TrimStart('\uFEFF');
                 }
             }
             catch (Exception)
@@ -179,7 +179,7 @@ namespace Braneza.DralaRaLab.BLL.Update
                     xtw.Flush();
                     xtw.Close();
 
-                    serializeStr = encoding.GetString(ms.ToArray());
+                    serializeStr = encoding.GetString(ms.ToArray()).TrimStart('\uFEFF');
                 }
             }
             catch (Exception)
