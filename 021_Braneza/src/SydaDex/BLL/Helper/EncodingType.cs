@@ -16,7 +16,7 @@ namespace Braneza.DralaRaLab.BLL.Helper
         /// <returns>文件的编码类型</returns>
         public static Encoding GetType(string fileName)
         {
-            FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read);
+            FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             Encoding r = GetType(fs);
             fs.Close();
             return r;
