@@ -343,8 +343,17 @@ namespace Braneza.DralaRaLab.BLL.PluginManager.FtpClientHelper
                 goto Next;
 
             //只需要获取控制器下文件名不是文件，去空
-            DirectoryInfo dir = new DirectoryInfo(ftp.LocalStorePath);
-            FileSystemInfo[] fileinfo = dir.GetFileSystemInfos();
+            FileSystemInfo[] fileinfo;
+            try
+            {
+                DirectoryInfo dir = new DirectoryInfo(ftp.LocalStorePath);
+                fileinfo = dir.GetFileSystemInfos();
+            }
+            catch
+            {
+                ftpClient.LogOff();
+                throw;
+            }
 
             string data1 = string.Empty;
             for (int i = 0; i < items.Length; i++)
