@@ -26,7 +26,7 @@ namespace Braneza.DralaRaLab.BLL.Helper
    // absent. Every value is stored as the cell's display text.
    DataTable dt = new DataTable();
    List<string> listValue = new List<string>();
-   using (FileStream fs = new FileStream(filePath, FileMode.Open))
+   using (FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
    {
     fs.Position = 0;
     IWorkbook wk = null;
@@ -36,6 +36,7 @@ namespace Braneza.DralaRaLab.BLL.Helper
      wk = new XSSFWorkbook(fs);
     else if (filePath.IndexOf(".xls") > 0)//2003版本
      wk = new HSSFWorkbook(fs);
+    else return dt;
     ISheet sheet = wk.GetSheetAt(0);
     //表头
     IRow header = sheet.GetRow(sheet.FirstRowNum);
@@ -242,10 +243,9 @@ namespace Braneza.DralaRaLab.BLL.Helper
      { dt.Columns.Add(cell.ToString()); }
     }
     //数据
-    for (int i = sheet.FirstRowNum + 3+1; i <= sheet.LastRowNum; i++)
+    for (int i = 3+1; i <= sheet.LastRowNum; i++)
     {
-     // Data rows start at FirstRowNum + 4. When the sheet's first row is index 0, that is index 4,
-     // just under the header.
+     // Data rows start at index 4, just under the header.
      IRow row = sheet.GetRow(i);
      if (row == null)
       continue;
