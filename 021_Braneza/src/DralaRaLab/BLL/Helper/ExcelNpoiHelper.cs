@@ -127,7 +127,7 @@ namespace Braneza.DralaRaLab.BLL.Helper
    // null.
    DataTable dt = new DataTable();
    List<string> listValue = new List<string>();
-   using (FileStream fs = new FileStream(filePath, FileMode.Open))
+   using (FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
    {
     fs.Position = 0;
     IWorkbook wk = null;
@@ -186,7 +186,7 @@ namespace Braneza.DralaRaLab.BLL.Helper
   {
    DataTable dt = new DataTable();
    List<string> listValue = new List<string>();
-   using (FileStream fs = new FileStream(filePath, FileMode.Open))
+   using (FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
    {
     fs.Position = 0;
     IWorkbook wk = null;
@@ -209,7 +209,7 @@ namespace Braneza.DralaRaLab.BLL.Helper
    // name.
    DataTable dt = new DataTable();
    List<string> listValue = new List<string>();
-   using (FileStream fs = new FileStream(filePath, FileMode.Open))
+   using (FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
    {
     fs.Position = 0;
     IWorkbook wk = null;
@@ -287,7 +287,7 @@ namespace Braneza.DralaRaLab.BLL.Helper
   public static List<string> GetAllSheetNames(string filePath)
   {
    List<string> sheetNames = new List<string>();
-   using (FileStream fs = new FileStream(filePath, FileMode.Open))
+   using (FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
    {
     fs.Position = 0;
     IWorkbook wk = null;
