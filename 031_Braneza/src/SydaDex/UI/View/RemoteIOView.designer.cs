@@ -152,7 +152,7 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 return;
             }
-            this.IoConfigFilePath = _fileList[this.comboBoxFile.Text];
+            this.IoConfigFilePath = this.SystempDiagnoseRemoteFile.FileList[this.comboBoxFile.SelectedIndex];
             EventTrigger.TriggerEvent(_presenter.SettingsChangedEvent, null, null);
         }
 
