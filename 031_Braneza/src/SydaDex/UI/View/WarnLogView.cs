@@ -118,6 +118,7 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void NewFlyoutPanel(String id, string description, String reason, string resolvent)
         {
+            if (FlyoutPanel != null) FlyoutPanel.Dispose();
             ErrorDetailInfoView errorDetailInfoView = new ErrorDetailInfoView
                 (id, description, reason, resolvent);
             FlyoutPanel = new DevExpress.Utils.FlyoutPanel();
@@ -218,6 +219,8 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 if (this._mvvmContext != null)
                     this._mvvmContext.Dispose();
+                if (this.FlyoutPanel != null)
+                    this.FlyoutPanel.Dispose();
                 this._mvvmContext = null;
             };
         }
