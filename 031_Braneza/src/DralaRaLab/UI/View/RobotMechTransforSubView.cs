@@ -305,6 +305,7 @@ namespace Braneza.DralaRaLab.UI.View
         private void GridviewColumnAuthoritySetting(GridColumn column, bool visible = false, int width = 50, bool allowEdit = false, bool isBindDoubleRepositoryItem = true, bool allowSort = false)
         {
             column.Visible = visible;
+            column.Width = width;
             column.OptionsColumn.AllowEdit = allowEdit;
             column.OptionsColumn.AllowSort = allowSort ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False;
             if (isBindDoubleRepositoryItem)
