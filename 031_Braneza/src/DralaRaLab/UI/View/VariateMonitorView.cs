@@ -237,18 +237,14 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 //等待纠正列表后执行焦点变化，避免把非UI线程赋值给UI导致非线程异常
                 Thread.Sleep(100);
-                DevExpress.XtraTreeList.Nodes.TreeListNode node = treeListMonitorVar.FindNodeByKeyID(id);
-                if (node != null)
+                // The lookup and the focus change are posted to the UI context, so the control is
+                // only read and changed on its own thread.
+                SyncContext.Post((state) =>
                 {
-                    // The focus change is posted to the UI context, so the control is only changed
-                    // on its own thread.
-                    SyncContext.Post((state) =>
-                    {
-                        {
-                            treeListMonitorVar.FocusedNode = node;
-                        }
-                    }, null);
-                }
+                    DevExpress.XtraTreeList.Nodes.TreeListNode node = treeListMonitorVar.FindNodeByKeyID(id);
+                    if (node != null)
+                        treeListMonitorVar.FocusedNode = node;
+                }, null);
             });
         }
 
@@ -344,6 +340,8 @@ namespace Braneza.DralaRaLab.UI.View
 
                     return;
                 }
+                e.Cancel = true;
+                return;
             }
 
             //var user want to edit index
