@@ -198,6 +198,8 @@ namespace Braneza.DralaRaLab.UI.View
             CalendarView cal = new CalendarView();
             FlyoutPanel.Appearance.BackColor = Color.Transparent;
             FlyoutPanel.Appearance.Options.UseBackColor = true;
+            while (FlyoutPanel.Controls.Count > 0)
+                FlyoutPanel.Controls[0].Dispose();
             FlyoutPanel.Controls.Add(cal);
             FlyoutPanel.Location = new System.Drawing.Point(operationGridControl.Right - cal.Width, operationGridControl.Top);
             FlyoutPanel.Name = "FlyoutPanel";
@@ -206,7 +208,7 @@ namespace Braneza.DralaRaLab.UI.View
             // The panel takes its size from the calendar, so it matches the control it hosts.
             FlyoutPanel.Size = new Size(cal.Width, cal.Height);
             FlyoutPanel.TabIndex = 10;
-            FlyoutPanel.Options.AnchorType = DevExpress.Utils.Win.PopupToolWindowAnchor.TopRight;
+            FlyoutPanel.Options.AnchorType = DevExpress.Utils.Win.PopupToolWindowAnchor.Manual;
             FlyoutPanel.Options.AnimationType = DevExpress.Utils.Win.PopupToolWindowAnimation.None;
             FlyoutPanel.Options.CloseOnHidingOwner = true;
             FlyoutPanel.Options.CloseOnOuterClick = true;
