@@ -231,6 +231,10 @@ namespace Braneza.DralaRaLab.UI.View
 				return;
 			}
 			int[] selectedRows = this.gridView1.GetSelectedRows();
+			if (selectedRows.Length == 0)
+			{
+				return;
+			}
 			Array.Sort<int>(selectedRows);
 			// The highest selected handle is kept so that focus can land on the row just above it.
 			// Example: with handles 2 and 5 selected, focus moves to handle 4, or to the last row
