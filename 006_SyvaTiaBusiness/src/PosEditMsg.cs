@@ -41,12 +41,12 @@ UITools.GTR("IZ范围：{0}-{1} kg·m²")
         /// One entry per joint, formatted with the minimum and maximum as {0} and {1}.
         /// </summary>
         public static readonly List<string> JWarningStr = new List<string>() {
-UITools.GTR("J1范围：{0}-{1} kg·m²"),
-UITools.GTR("J2范围：{0}-{1} kg·m²"),
-UITools.GTR("J3范围：{0}-{1} kg·m²"),
-UITools.GTR("J4范围：{0}-{1} kg·m²"),
-UITools.GTR("J5范围：{0}-{1} kg·m²"),
-UITools.GTR("J6范围：{0}-{1} kg·m²")
+UITools.GTR("J1范围：{0}-{1} °"),
+UITools.GTR("J2范围：{0}-{1} °"),
+UITools.GTR("J3范围：{0}-{1} °"),
+UITools.GTR("J4范围：{0}-{1} °"),
+UITools.GTR("J5范围：{0}-{1} °"),
+UITools.GTR("J6范围：{0}-{1} °")
 };
         /// <summary>
         /// Indexed like LoadEdit's boxes: 0-2 length, 3-5 angle, 6-8 inertia.
