@@ -259,14 +259,14 @@ namespace Braneza.DralaRaLab.UI.Presenter
         public void OnMoveToPoint(MoveType moveType, List<double> listJumpValue)
         {
             int currCaliPoint = View.GetCurrentPointIndex();
-            // A failed conversion only logs; the move is still sent with the unconverted, default
-            // joint position.
+            // A failed conversion is logged and no move is sent.
             MelraLia.M_Position dest = CoordParams[0].GetPoint(currCaliPoint);
 
             var jointPosition = new MelraLia.M_Position();
             if (RcInterpreter.AlltoJointCrd(dest, ref jointPosition) != 0)
             {
                 Logger.PrintTranslatedError("坐标系变换失败");
+                return;
             }
             int res = Command.SendCommand(Controller.PathCode, (uint)CommandType.MOVJ_2_POSITION,
                 jointPosition, 0);
@@ -288,6 +288,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             if (RcInterpreter.AlltoJointCrd(dest, ref jointPosition) != 0)
             {
                 Logger.PrintTranslatedError("坐标系变换失败");
+                return;
             }
             int res = Command.SendCommand(Controller.PathCode, (uint)CommandType.MOVJ_2_POSITION,
                 jointPosition, 0);
@@ -333,10 +334,10 @@ namespace Braneza.DralaRaLab.UI.Presenter
             if (Controller.ToolCoordParam.CalculateCalibResult(param) != 0)
             {
                 Logger.PrintTranslatedError("标定失败");
+                return;
             }
 
-            // The result is read and shown even when calculation failed, so stale or default
-            // values may appear.
+            // The result is read and shown only when calculation succeeded.
             var axisParams = Controller.UserCoordParam.ReadCalibResult(32);
             CoordParams[0].RefreshCoordData(axisParams);
             RefreshDataSet();
