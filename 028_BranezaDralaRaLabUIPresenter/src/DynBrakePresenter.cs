@@ -84,6 +84,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// </summary>
         private void RefreshView()
         {
+            _isCurrentValid = false;
+
             object rt = new object();
             int ret = Command.GetData(GetSysConfigPathCode(), (int)SysConfig.DynamicBreakingSwitch, ref rt);
 
