@@ -59,8 +59,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// <param name="index">索引</param>
         private void RefreshDataAt(int index)
         {
-            ClearParameters();
             var pparam = GetParamAt(index);
+            ClearParameters();
             ParameterCollect.Add(pparam);
             LoadParamToDataTable();
             View.ExpandAllGroups();
@@ -90,8 +90,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             // There is no try/catch here, unlike the other load presenters, so text that is not a
             // number throws to the caller.
-            _selectIndex = int.Parse(item);
-            RefreshDataAt(_selectIndex);
+            var index = int.Parse(item);
+            RefreshDataAt(index);
+            _selectIndex = index;
         }
         #endregion
     }
