@@ -67,8 +67,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// <param name="index">索引</param>
         private void RefreshDataAt(int index)
         {
-            ClearParameters();
             var pparam = GetParameterAt(index);
+            ClearParameters();
             ParameterCollect.Add(pparam);
             LoadParamToDataTable();
             View.ExpandAllGroups();
