@@ -576,8 +576,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     return;
                 }
                 //加载本地文件
-                string currentDirectory = Path.GetDirectoryName(Application.ExecutablePath);
-                string localFileName = Path.Combine(currentDirectory, LocalPrjFileNameTmp);
+                // The download used a relative path, so it is resolved against the working directory.
+                string localFileName = Path.GetFullPath(LocalPrjFileNameTmp);
                 if (!File.Exists(localFileName))
                 {
                     ftpClient.LogOff();
