@@ -107,13 +107,18 @@ namespace Braneza.DralaRaLab.UI.Presenter
             JsonHelper.CompressJsonFiles(fileList);
 
             // The zip is written beside the folder, for example "C:\\out\\pkg" gives
-            // "C:\\out\\pkg.zip". The folder is deleted only when compression succeeds, so after a
-            // failure the unzipped files are still there.
+            // "C:\\out\\pkg.zip". The folder is deleted only when compression succeeds; a failure
+            // is returned with errMsg set.
             string tarZipPackPath = backupFolder + ".zip";
             bool result = ZipHelper.Compress(backupFolder, tarZipPackPath);
             if (result)
             {
                 Directory.Delete(backupFolder, true);
+            }
+            else
+            {
+                errMsg = "参数文件压缩失败！".GTR();
+                return false;
             }
             return true;
         }
