@@ -189,7 +189,22 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// <summary>
         /// 屏幕数据表
         /// </summary>
-        public DataTable PositionDataTable { get; set; }
+        public DataTable PositionDataTable
+        {
+            get => _positionDataTable;
+            set
+            {
+                // A table swapped in for one already in use takes over its RowDeleted handler.
+                if (_positionDataTable != null && value != null && value != _positionDataTable)
+                {
+                    _positionDataTable.RowDeleted -= OnDataRowChanged;
+                    value.RowDeleted += OnDataRowChanged;
+                }
+                _positionDataTable = value;
+            }
+        }
+
+        private DataTable _positionDataTable;
 
         /// <summary>
         /// 当前打开的工程
@@ -1036,14 +1051,14 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     M_RobPos posVar = new M_RobPos();
                     Controller controller = ControllerManager.GetActiveController();
                     // The live pose is read again for every point added, so each new row holds the
-                    // pose at the moment of its own read. A failed read stops the loop but keeps
-                    // the rows already added, and in that case Modified is not set.
+                    // pose at the moment of its own read. A failed read stops the loop; the rows
+                    // already added are kept, selected and marked modified.
                     if (controller.IsConnected())
                     {
                         if (!GetCurPos(ref posVar))
                         {
                             Logger.PrintTranslatedError("新增点失败");
-                            return;
+                            break;
                         }
                     }
 
@@ -1226,6 +1241,11 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 newIndexs.Add(i + startIndex);
             }
+            if (newIndexs[newIndexs.Count - 1] > MaxPointNoLimit)
+            {
+                Logger.ShowModal(DTOTools.GTR("最大点位编号不能超过9999"));
+                return;
+            }
 
             List<int> unSelectedExsitIndexs = new List<int>();
             foreach (DataRow dataRow in PositionDataTable.Rows)
@@ -1313,9 +1333,6 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 dataRow[LeftOrRightName] = leftOrRightStr;
                 dataRow[J4RangeName] = j4RangeStr;
             }
-            // Marks the next OnDataRowChanged call as caused by this code, so that call clears the
-            // flag and leaves Modified unchanged.
-            _isCellValueChangedByCode = true;
         }
 
         /// <summary>
@@ -1463,7 +1480,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             else
             {
                 M_RobPosItemV22 posItem = DataRowToPosItem(dataRow);
-                return posItem.Pos;
+                return posItem is null ? null : posItem.Pos;
             }
         }
 
@@ -1667,7 +1684,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // Deletes from a copy and then swaps and rebinds the whole table. The grid therefore
             // refreshes once rather than once per removed row.
             DataTable userTable = PositionDataTable.Copy();
-            int minPointIndex = 0;
+            int minPointIndex = -1;
             for (int i = 0; i < selectedKeyIDs.Count; i++)
             {
                 if (selectedKeyIDs[i] == Guid.Empty)
@@ -1676,9 +1693,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 }
                 DataRow dataRow = userTable.Rows.Find(selectedKeyIDs[i]);
                 int index = (int)dataRow[IndexName];
-                // 0 doubles as the "not yet set" value, so the smallest selected number is tracked
-                // as the first nonzero one seen or any smaller one after it.
-                if (minPointIndex == 0) minPointIndex = index;
+                // -1 means "not yet set", so the smallest selected number is tracked as the first
+                // one seen or any smaller one after it.
+                if (minPointIndex == -1) minPointIndex = index;
                 if (index < minPointIndex) minPointIndex = index;
                 userTable.Rows.Remove(dataRow);
             }
@@ -1759,9 +1776,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
             List<M_RobPosItemV22> posVarInfos = FromClipboard();
             if (posVarInfos == null || posVarInfos.Count == 0) return;
             Guid curPointGuid = View.CurPointGuid;
-            DataTable newTable = new DataTable();
+            DataTable newTable = null;
             List<DataRow> addedRows = new List<DataRow>();
-            newTable.Clear();
             addedRows.Clear();
             int expectedCount = posVarInfos.Count;
             int addedCount = 0;
@@ -1850,7 +1866,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
             catch (Exception exception)
             {
                 //如果新增失败直接恢复表格
-                PositionDataTable = newTable;
+                if (newTable != null)
+                    PositionDataTable = newTable;
                 View.BindData(PositionDataTable);
                 Logger.PrintError(exception.Message);
             }
@@ -1890,6 +1907,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 else
                     exsitSequenceIntSlice.Add(id);
             }
+            // Nothing is pasted when every number is out of range.
+            if (exsitSequenceIntSlice.Count == 0) return;
             exsitSequenceIntSlice.Sort();
             // After sorting, the first and last entries are the smallest and largest valid pasted
             // numbers shown in the prompt.
