@@ -1190,7 +1190,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
             DataTable tempTable = PositionDataTable.Copy();
 
-            int currentPointId = 0;
+            int currentPointId = -1;
 
             for (int i = 0; i < selectePointIds.Count; ++i)
             {
@@ -1198,9 +1198,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     continue;
                 var selectedRow = tempTable.Rows.Find(selectePointIds[i]);
                 var pointId = (int)selectedRow[IndexName];
-                // Tracks the lowest deleted number. Because 0 is also the unset marker, a deleted
-                // point 0 is replaced by the next deleted number.
-                if (currentPointId == 0) currentPointId = pointId;
+                // Tracks the lowest deleted number; -1 is the unset marker.
+                if (currentPointId == -1) currentPointId = pointId;
                 if (pointId < currentPointId)
                     currentPointId = pointId;
                 tempTable.Rows.Remove(selectedRow);
@@ -1445,6 +1444,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     }
                 }
             }
+            // Nothing is pasted when every number is out of range.
+            if (posIndexes.Count == 0)
+                return;
             posIndexes.Sort();
 
             var minIndex = posIndexes[0];
