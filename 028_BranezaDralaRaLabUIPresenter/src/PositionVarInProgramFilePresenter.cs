@@ -869,7 +869,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     {
                         if (!GetCurPos(ref posVar))
                         {
-                            return;
+                            break;
                         }
                     }
 
@@ -1170,6 +1170,11 @@ namespace Braneza.DralaRaLab.UI.Presenter
             for (var i = 0; i < selectedPointIds.Count; i++)
             {
                 targetIndexList.Add(i + firstIndexValue);
+            }
+            if (targetIndexList[targetIndexList.Count - 1] > MaxPointNoLimit)
+            {
+                Logger.ShowModal(DTOTools.GTR("最大点位编号不能超过9999"));
+                return;
             }
 
             //1. 若要更改到的序号范围中在未选中的序号中有重复。
@@ -1712,9 +1717,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
             var targetRowIndex = View.CurPointGuid;
 
-            var currentTb = new DataTable();
+            DataTable currentTb = null;
             var dataRows = new List<DataRow>();
-            currentTb.Clear();
             dataRows.Clear();
 
             var totalCopyNum = clipboards.Count; //剪切板中点的数量
@@ -1837,7 +1841,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
             }
             catch (Exception ex)
             {
-                PositionDataTable = currentTb;
+                if (currentTb != null)
+                    PositionDataTable = currentTb;
                 View.BindData(PositionDataTable);
                 Logger.PrintError(ex.Message);
             }
