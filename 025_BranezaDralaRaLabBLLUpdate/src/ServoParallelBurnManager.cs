@@ -87,6 +87,7 @@ namespace Braneza.DralaRaLab.BLL.Update
         private int _tryTime = 0;//烧录失败重试次数
         private bool _manualCancel = false;//人为终止烧录标志
         private bool _fromClosed = false;  // 意外异常，突然关闭烧录窗口
+        private volatile bool _monitorTimedOut = false;//监控线程超时退出标志
 
 
         private const string strViewName = "ServoBurnView";
@@ -342,6 +343,16 @@ namespace Braneza.DralaRaLab.BLL.Update
         }
         public void StartWorker(int index)
         {
+            //等待旧的监控线程退出后再清空芯片烧录状态
+            if (_progressMonitorWorker != null && _progressMonitorWorker.IsBusy)
+            {
+                _progressMonitorWorker.CancelAsync();
+                while (_progressMonitorWorker.IsBusy)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(50);
+                }
+            }
             // After the window is closed no new burn round is started, including retries from the
             // completed handler.
             if (_fromClosed)
@@ -350,6 +361,7 @@ namespace Braneza.DralaRaLab.BLL.Update
             }
             //清空芯片烧录状态
             InitChipFinishState();
+            _monitorTimedOut = false;
 
             //设置主站IP
             for (int i = 0; i < _servoBurnData.TargetIpArray.Length; i++)
@@ -559,8 +571,19 @@ namespace Braneza.DralaRaLab.BLL.Update
                 {
                     return;
                 }
+                if (_manualCancel)
+                { //人为终止烧录
+                    AbortEvent();
+                    return;
+                }
+                if (_monitorTimedOut)
+                {
+                    MessageEvent(DTOTools.GTR("等待当前芯片烧录完成信号超时，烧录被中断"));
+                    AbortEvent();
+                    return;
+                }
                 // FinishEvent fires only after the monitor has stopped or was never running, and
-                // not after the window closed.
+                // not after the window closed, a Stop or a monitor timeout.
                 FinishEvent(span);
             }
         }
@@ -611,10 +634,12 @@ namespace Braneza.DralaRaLab.BLL.Update
                     return;
                 }
                 timeout = DateTime.Now - start;
-                // Leaving on timeout returns without setting Cancel, so the completed handler
-                // reports a normal exit even though not every chip reached 100.
+                // Leaving on timeout sets Cancel and the timeout flag, so the exit is not
+                // reported as normal when not every chip reached 100.
                 if (timeout > curburnServoData.OverTime)
                 {
+                    _monitorTimedOut = true;
+                    e.Cancel = true;
                     return;
                 }
 
