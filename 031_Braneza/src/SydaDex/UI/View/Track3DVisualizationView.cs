@@ -411,6 +411,18 @@ namespace Braneza.DralaRaLab.UI.View
             this._presenter.ResetTrend();
         }
 
+        /// <summary>
+        /// Text that is not a number is refused: both boxes show the last accepted times again.
+        /// </summary>
+        private bool RestoreIfNotNumber(string startTime, string endTime)
+        {
+            double number;
+            if ((startTime == string.Empty || double.TryParse(startTime, out number)) && (endTime == string.Empty || double.TryParse(endTime, out number))) return false;
+            this.textStartTime.Text = StrStartTime;
+            this.textEndTime.Text = StrEndTime;
+            return true;
+        }
+
         private void startTimeTextEdit_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == '\r') 
@@ -423,6 +435,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
            var StartTime = this.textStartTime.Text;
             var EndTime = this.textEndTime.Text;
+            if (RestoreIfNotNumber(StartTime, EndTime)) return;
             double dBStartTime = 0;
             double dBEndTime = 0;
             // 更改起始时间
@@ -508,6 +521,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             var StartTime = this.textStartTime.Text;
             var EndTime = this.textEndTime.Text;
+            if (RestoreIfNotNumber(StartTime, EndTime)) return;
             double dBStartTime = 0;
             double dBEndTime = 0;
             // 更改结束时间
