@@ -82,9 +82,10 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 dt = new DataTable();
             }
 
-            // Clear removes rows only, so calling this a second time on the same table adds the
-            // columns again and Columns.Add throws on the duplicate name.
+            // Rows and columns are both cleared, so calling this a second time on the same table
+            // rebuilds the same columns.
             dt.Clear();
+            dt.Columns.Clear();
             dt.Columns.Add(CrashDetectionDataStr.ParaName, typeof(string));
             dt.Columns.Add(CrashDetectionDataStr.SwitchSts, typeof(bool));
             dt.Columns.Add(CrashDetectionDataStr.Sensitivity, typeof(double));

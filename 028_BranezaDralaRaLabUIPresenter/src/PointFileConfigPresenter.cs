@@ -77,8 +77,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
         }
 
         /// <summary>
-        /// Columns are added on every call, so calling this twice on the same table throws on the
-        /// duplicate column name.
+        /// Rows and columns are cleared on every call, so calling this twice on the same table
+        /// rebuilds the same columns.
         /// </summary>
         private void InitialDatatable(ref DataTable dt)
         {
@@ -87,6 +87,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 dt = new DataTable();
             }
             dt.Clear();
+            dt.Columns.Clear();
             dt.Columns.Add(PointConfigDataStr.Index, typeof(int));
             dt.Columns.Add(PointConfigDataStr.Name, typeof(string));
         }

@@ -74,8 +74,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
         }
 
         /// <summary>
-        /// Adds the two columns on every call, so it should run only once per table. Calling it
-        /// again on the same table throws a duplicate-column error.
+        /// Clears the rows and columns and adds the two columns, so calling it again on the same
+        /// table rebuilds them.
         /// </summary>
         private void InitialDatatable(ref DataTable dt)
         {
@@ -84,6 +84,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 dt = new DataTable();
             }
             dt.Clear();
+            dt.Columns.Clear();
             dt.Columns.Add(ProjectConfigDataStr.PrjNo, typeof(Int32));
             dt.Columns.Add(ProjectConfigDataStr.PrjName, typeof(String));
         }
