@@ -277,7 +277,7 @@ namespace Braneza.DralaRaLab.UI.View
             // duplicate check.
             if (newValue.Equals(oldValue)) return;
 
-            string lenErrInfo = "";
+            string lenErrInfo = DTOTools.GTR("输入的字符长度不应大于{0}").Replace("{0}", maxLen.ToString());
             if (fieldName == IoLabelPresenter.DescriptionName)
             {
                 if (StringHelper.ContainChinese(newValue))
