@@ -592,7 +592,7 @@ namespace Braneza.DralaRaLab.UI.View
                 // contains Chinese. For example, a 60-character description passes with Latin text
                 // only and fails if any Chinese character is present.
                 int length = fileName == GlobalJPosVarPresenter.LabelName ? 20 : 100;
-                string referText = "";
+                string referText = DTOTools.GTR("输入的字符长度不应大于{0}").Replace("{0}", length.ToString());
                 if (fileName == GlobalJPosVarPresenter.DescriptionName)
                 {
                     if (StringHelper.ContainChinese(newStr))
@@ -605,8 +605,7 @@ namespace Braneza.DralaRaLab.UI.View
                         referText = DTOTools.GTR("输入的字符长度不应大于{0}").Replace("{0}", length.ToString());
                     }
                 }
-                // Label errors leave referText empty, so an over-long label is rejected with no
-                // message text.
+                // An over-long label or description is rejected with the length message.
                 if (newStr.Length > length)
                 {
                     e.ErrorText = referText;
