@@ -383,12 +383,12 @@ namespace Braneza.DralaRaLab.UI.View
             if (colName == PositionVarInProgramFilePresenter.LabelName ||
                 colName == PositionVarInProgramFilePresenter.DescriptionName)
             {
-                string oldValue = (string)bandedGridView.FocusedValue;
+                string oldValue = bandedGridView.FocusedValue as string;
                 string curValue = (string)e.Value ?? string.Empty;
                 // Label text is limited to 20 characters. Description text reuses J4RangeWidth
                 // (100) as its character limit, so a description may hold 100 characters.
                 var widthLimit = colName == PositionVarInProgramFilePresenter.LabelName ? 20 : J4RangeWidth;
-                var errorText = "";
+                var errorText = DTOTools.GTR("输入的字符长度不应大于{0}").Replace("{0}", widthLimit.ToString());
                 if (colName == PositionVarInProgramFilePresenter.DescriptionName)
                 {
                     if (StringHelper.ContainChinese(curValue))
