@@ -632,7 +632,7 @@ namespace Braneza.DralaRaLab.UI.View
 
             if (colName == GlobalRobPosVarPresenter.LabelName || colName == GlobalRobPosVarPresenter.DescriptionName)
             {
-                var oldValue = (string)bandedGridView.FocusedValue;
+                var oldValue = bandedGridView.FocusedValue as string;
                 var newValue = e.Value as string ?? string.Empty;
                 // Label text may hold at most 20 characters. Description reuses J4RangeWidth (100)
                 // as its length limit, so changing that column width also changes the description
