@@ -44,11 +44,10 @@ namespace Braneza.DralaRaLab.UI.View.AutoSetHoming
             IsOpening = true;
             await Task.Run(() => 
             {
+                // Waits 200 ms off the UI thread, so focus moves to Next after the refresh.
+                Thread.Sleep(200);
                 _synContext.Post((object state) =>
                 {
-                    // This callback runs on the UI thread, so the 200 ms sleep blocks the UI
-                    // before focus moves to Next.
-                    Thread.Sleep(200);
                     btnNextStep.Focus();
                 }, null);
             });
