@@ -99,11 +99,10 @@ namespace Braneza.DralaRaLab.UI.View.AutoSetHoming
             await Task.Run(() =>
             {
                 //下面的代码处理界面刷新后 btnNextStep上会有一个焦点框
+                // Waits 200 ms off the UI thread, so the focus lands after the page has refreshed.
+                Thread.Sleep(200);
                 _synContext.Post(state =>
                 {
-                    // Runs on the UI thread through the posted context, so the UI blocks for 200
-                    // ms. The focus lands after the page has finished refreshing.
-                    Thread.Sleep(200);
                     btnNextStep.Focus();
                 }, null);
             });
