@@ -42,7 +42,7 @@ namespace Braneza.DralaRaLab.UI.View
                     return;
                 }
 
-                if (string.IsNullOrEmpty(this.combPoint.SelectedItem.ToString()))
+                if (this.combPoint.SelectedItem == null || string.IsNullOrEmpty(this.combPoint.SelectedItem.ToString()))
                 {
                     Logger.PrintTranslatedMessage(UITools.GTR("请选择一个点"));
                     return;
