@@ -366,11 +366,12 @@ namespace Braneza.DralaRaLab.UI.View
                     return;
                 }
 
-                // There is no return here, so a later failing check can replace this error text.
+                // A keyword returns here, so a later failing check cannot replace this error text.
                 if (RcProject.IsKeyWord(newValue))
                 {
                     e.ErrorText = UITools.GTR("字符串{0}是关键字，不可作为标签名").Replace("{0}", newValue);
                     e.Valid = false;
+                    return;
                 }
 
                 //是否重复
