@@ -315,12 +315,13 @@ namespace Braneza.DralaRaLab.UI.View
                     return;
                 }
 
-                // The checks below do not return, so when several of them fail, the message from
-                // the last failing check is the one shown.
+                // A keyword returns here. The checks after it do not return, so when both fail,
+                // the message from the last failing check is the one shown.
                 if (RcProject.IsKeyWord(newValue))
                 {
                     e.ErrorText = UITools.GTR("字符串{0}是关键字，不可作为标签名").Replace("{0}", newValue);
                     e.Valid = false;
+                    return;
                 }
 
                 if (_presenter.IsContain(newValue))
