@@ -101,8 +101,7 @@ namespace Braneza.DralaRaLab.UI.View
             }
             if (Parent.InvokeRequired)
             {
-                Parent.Invoke(new Func<string, object, object>(CreatePluginDocumentBy), type, param);
-                return _document;
+                return Parent.Invoke(new Func<string, object, object>(CreatePluginDocumentBy), type, param);
             }
             if (type == null || param == null)
             {
