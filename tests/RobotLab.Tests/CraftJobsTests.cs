@@ -358,6 +358,25 @@ namespace RobotLab.Tests
             File.Delete(file);
         }
 
+        /// <summary>J29 craft follow, as manager: belt 0 a circle belt of 100 pulse/°, its 精度验证 page with the photograph
+        /// position at pulse 0 and the teach position at pulse 1000; 计算 shows the belt turned by 10°.</summary>
+        [Fact]
+        public void J29_FollowAccuracyPageShowsTheTurnOfACircleBeltInDegrees()
+        {
+            string file = Path.Combine(FennoRex.VirtualController.Instance.MapPath(FollowCraftResource.RemoteCfgPath), FollowCraftResource.FileName);
+            CraftFollowView view = OpenFollow(file);
+            CalibTests.WhileModal(() => Field<SimpleButton>(All(view).OfType<MainPage>().Single(), "btnAccuracyVerification").PerformClick(), f => { });
+            AccuracyVerificationPage page = All(view).OfType<AccuracyVerificationPage>().Single();
+            _controller.CraftManager.CraftFollow.BeltType = (short)CraftFollow.BeltTypes.Circle;
+            _controller.CraftManager.CraftFollow.EncoderRatio = 100;
+            page.VisionPoint = page.RobotPoint = new double[3];
+            page.BeltPhotographPos = 0;
+            page.BeltTeachPos = 1000;
+            Field<SimpleButton>(page, "btn_Calculate").PerformClick();
+            Assert.Equal(10d, page.Distance, 3);
+            File.Delete(file);
+        }
+
         /// <summary>J29 vision calibration: coordinate 3 made current by its 编辑 box, the page closed and opened again from
         /// the tree shows coordinate 3 current and ticked.</summary>
         [Fact]
@@ -415,7 +434,8 @@ namespace RobotLab.Tests
         /// DralaRaLab/InstallConfig.json and the platform folders). One whose PluginCheck.txt is not this installation's
         /// is refused and removed; one carrying the installation's own (the file the check writes beside the program) but
         /// not its library fails and leaves nothing behind; with it, it is installed, loaded and listed (its button opens
-        /// one captioned tab), upgraded to its next version, and uninstalled (each closes the tab).</summary>
+        /// one captioned tab), upgraded to its next version (a package with an empty InstallConfig.json is refused and
+        /// leaves it installed), and uninstalled (each closes the tab).</summary>
         [Fact]
         public void J38_OwnPluginIsInstalledUpgradedAndUninstalledAndAForeignSignatureRefused()
         {
@@ -428,10 +448,10 @@ namespace RobotLab.Tests
             var built = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromFile(options,
                 Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "WeldPlugin.cs"));
             Assert.Empty(built.Errors);
-            string Package(string folder, string version, string check, bool library = true)
+            string Package(string folder, string version, string check, bool library = true, bool config = true)
             {
                 string content = Path.Combine(work, folder, "content", "DralaRaLab");
-                File.WriteAllText(Directory.CreateDirectory(content).FullName + "/InstallConfig.json", "{\"Id\":\"" + id + "\",\"Name\":\"" + id
+                File.WriteAllText(Directory.CreateDirectory(content).FullName + "/InstallConfig.json", !config ? "" : "{\"Id\":\"" + id + "\",\"Name\":\"" + id
                     + "\",\"ViewName\":\"WeldView\",\"PluginRole\":\"PC\",\"FullName\":\"Weld.WeldModule\",\"EntranceLibName\":\"Weld\",\"Version\":\""
                     + version + "\",\"Status\":1,\"Activitybar\":[]}");
                 foreach (string bits in new[] { "64bit", "32bit" })
@@ -493,6 +513,11 @@ namespace RobotLab.Tests
                     Assert.Equal(id, Tabs().Single().Text);
                 }
                 Open();
+
+                // An upgrade package whose InstallConfig.json is empty is refused and leaves the installed plug-in's folder.
+                view.SelectePlugins.Add(PluginManager.GetInstance().GetPluginItemBy(id));
+                Choose(presenter.OnPluginUpdate, Package("noconfig", "V4R24C4", own, config: false), "插件化参数有误");
+                Assert.True(File.Exists(Path.Combine(installed, "DralaRaLab", "InstallConfig.json")));
 
                 view.SelectePlugins.Add(PluginManager.GetInstance().GetPluginItemBy(id));
                 Choose(presenter.OnPluginUpdate, Package("v4", "V4R24C4", own), "插件升级完成");

@@ -126,6 +126,31 @@ namespace RobotLab.Tests
             Assert.Equal(new[] { "GLOBAL INT count = 3;", "#    count = 5;", "#    count = 6;", "#    count = 7;", "#    count = 8;" }, Lines("barButtonComment"));
             Assert.Equal(new[] { "GLOBAL INT count = 3;", "    count = 5;", "    count = 6;", "    count = 7;", "#    count = 8;" }, Lines("barButtonUnComment"));
         }
+
+        /// <summary>J11: a main.pro without the version header, in a project folder whose name holds braces, opens in the
+        /// editor with its text, and the output says its version is unknown.</summary>
+        [Fact]
+        public void J11_AProgramWithoutHeaderInAFolderWithBracesOpens()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "editorjobs-{1}-" + Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            try
+            {
+                File.Copy(Path.Combine(_dir, "demo.prj"), Path.Combine(dir, "demo.prj"));
+                File.WriteAllText(Path.Combine(dir, "main.pro"), "Start;\r\nEnd;\r\n");
+                _main = _ide.Start();
+                Assert.True(ControllerManager.GetActiveController().GetDefaultRcProject().Open(Path.Combine(dir, "demo.prj")));
+                Pump(300);
+                DoubleClick("main.pro");
+                CodeEditorView view = Assert.Single(All(_main).OfType<CodeEditorView>());
+                Assert.Contains("Start;", All(view).OfType<ScintillaNET.Scintilla>().Single().Text);
+                Assert.Contains("版本信息未知或过低", Output());
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
         /// <summary>A right click in a grid, as the mouse gives it, at a point of the grid.</summary>
         private static void RightClick(GridControl grid, System.Drawing.Point at)
         {
@@ -307,6 +332,11 @@ namespace RobotLab.Tests
                 // 保存 on the point file's node (its context menu) writes it again and keeps its point in the project.
                 project.SaveRobPointFile("P.pts");
                 Assert.Equal(6, Assert.Single(project.GlobalPositionVars.PosItems).PointNo);
+                // Closed and opened again: before any click, the move goes to the point shown, 6.
+                Braneza.DralaRaLab.BLL.Framework.ServiceLocator.Instance().GetService<Braneza.DralaRaLab.BLL.Framework.ITabbedControlViewPresenterService>().CloseDocument(view.Name);
+                Pump(200);
+                DoubleClick("P.pts");
+                Assert.Equal(6, All(_main).OfType<GlobalRobPosVarView>().Single().PointOperateView.FocusPointNo);
             }
             finally
             {

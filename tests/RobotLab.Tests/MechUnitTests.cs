@@ -80,6 +80,52 @@ namespace RobotLab.Tests
             controller.Disconnect(false);
         }
 
+        /// <summary>J15: 运动到点 on the axis control panel, a point of the project's JP.pts chosen: while an
+        /// independent axis has moved (IsAnyIndAxisOnMoving answers 0) holding the button starts no move; once none
+        /// has, holding it moves the robot to the point and releasing it stops the move.</summary>
+        [Fact]
+        public void MoveToPointIsRefusedWhileAnIndependentAxisHasMoved()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "movetopoint-" + Path.GetRandomFileName());
+            Directory.CreateDirectory(Path.Combine(dir, "Data"));
+            File.WriteAllText(Path.Combine(dir, "Demo.prj"), Newtonsoft.Json.JsonConvert.SerializeObject(new RcProjectData()));
+            File.WriteAllText(Path.Combine(dir, "Data", "JP.pts"), "JP[1] = 10, 20, 30, 0, 0, 0, 0, 0; 0, 0, 0, 0, 0, 0;\r\n");
+            ServiceLocator.Instance().AddService(NoMainWindow<ITabbedControlViewPresenterService>.Service);
+            Controller controller = ConnectedController();
+            var vc = FennoRex.VirtualController.Instance;
+            vc.ServoEnabled = true;
+            try
+            {
+                Assert.True(controller.GetDefaultRcProject().Open(Path.Combine(dir, "Demo.prj")));
+                int before = vc.Commands.Count;
+                using (var view = new AxisControlViewV22(new DocumentInfo { Name = "AxisControlViewV22", Text = "轴控制面板", Tag = controller }))
+                using (Host(view))
+                {
+                    Find<DevExpress.XtraEditors.ComboBoxEdit>(view, "combPointFile").SelectedItem = "JP.pts";
+                    Application.DoEvents();
+                    var button = Find<Control>(view, "btnMovePoint");
+                    vc.IndAxisMoving = 0;
+                    Mouse(button, "OnMouseDown");
+                    Mouse(button, "OnMouseUp");
+                    Assert.DoesNotContain(vc.Commands.Skip(before), c => c.Key == "JointMoveToPoint");
+                    vc.IndAxisMoving = 1;
+                    Mouse(button, "OnMouseDown");
+                    Mouse(button, "OnMouseUp");
+                }
+                var sent = vc.Commands.Skip(before).ToList();
+                Assert.Contains(sent, c => c.Key == "JointMoveToPoint");
+                Assert.Contains(sent, c => c.Key == "MoveToPointStop");
+            }
+            finally
+            {
+                vc.IndAxisMoving = 1;
+                vc.ServoEnabled = false;
+                controller.Disconnect(false);
+                ServiceLocator.Instance().RemoveService<ITabbedControlViewPresenterService>();
+                Directory.Delete(dir, true);
+            }
+        }
+
         /// <summary>Closes each message box a page shows while the test drives it.</summary>
         private static Timer CloseMessageBoxes(Form host)
         {

@@ -78,6 +78,7 @@ namespace RobotLab.Tests
                 Controller controller = ConnectedController();
                 RcProject project = controller.GetDefaultRcProject();
                 Assert.True(project.Open(prj));
+                ToolCsParamData Saved() => Newtonsoft.Json.JsonConvert.DeserializeObject<ToolCsParamData>(System.IO.File.ReadAllText(System.IO.Path.Combine(dir, "Data", "ToolCoordSysParam.jsn")));
                 using (var view = new ToolCsParamView(new DocumentInfo { Name = "ToolCsParamView", Text = "工具参数", Tag = project }))
                 using (Host(view))
                 {
@@ -93,13 +94,16 @@ namespace RobotLab.Tests
                         main.CloseEditor();
                     }
                     Assert.True(((IDocument)view.Presenter).Save());
+                    var saved = Saved();
+                    Assert.Equal(12.5, saved.Items[1].PosData[0]);
+                    Assert.Equal(180d, saved.Items[1].PosData[3]);
+                    Assert.Contains(_docks.Lines, l => l.Contains("[-180,180]"));
+                    Assert.Equal(0d, saved.Items[0].PosData[0]);
+                    // 清除标定点, then saved: the file holds Tool 1 cleared.
+                    All(view).OfType<DevExpress.XtraEditors.SimpleButton>().First(b => b.Name == "btnClearCalibPts").PerformClick();
+                    Assert.True(((IDocument)view.Presenter).Save());
                 }
-                string file = System.IO.Path.Combine(dir, "Data", "ToolCoordSysParam.jsn");
-                var saved = Newtonsoft.Json.JsonConvert.DeserializeObject<ToolCsParamData>(System.IO.File.ReadAllText(file));
-                Assert.Equal(12.5, saved.Items[1].PosData[0]);
-                Assert.Equal(180d, saved.Items[1].PosData[3]);
-                Assert.Contains(_docks.Lines, l => l.Contains("[-180,180]"));
-                Assert.Equal(0d, saved.Items[0].PosData[0]);
+                Assert.Equal(0d, Saved().Items[1].PosData[0]);
                 controller.Disconnect(false);
             }
             finally

@@ -867,6 +867,35 @@ namespace RobotLab.Tests
             Assert.Equal(new[] { "In[12]", "In[3]" }, new[] { 1, 3 }.Select(r => Convert.ToString(view.GridControl.Grid.Rows[r].Cells[3].FormattedValue)));
         }
 
+        /// <summary>J14 位置点文件配置: the controller's active project has no mapping file, so the page lists its default
+        /// point file alone, as row 0, which 删除 keeps; with that row selected, 删除 deletes nothing.</summary>
+        [Fact]
+        public void J14_DeleteWithOnlyTheDefaultPointFileRowSelectedDeletesNothing()
+        {
+            string root = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "rc-" + System.IO.Path.GetRandomFileName());
+            System.IO.Directory.CreateDirectory(System.IO.Path.Combine(root, "arm", "Data"));
+            System.IO.File.WriteAllText(System.IO.Path.Combine(root, ".ftpusers"), "robot:FTP_PASSWORD_PLACEHOLDER\n"); // the page's account
+            string oldRoot = Environment.GetEnvironmentVariable("RobotControllerRoot");
+            Environment.SetEnvironmentVariable("RobotControllerRoot", root);
+            var vc = FennoRex.VirtualController.Instance;
+            try
+            {
+                ParameterSettingsView window = OpenWindow();
+                vc.Write("ActiveProjectDir", "arm");
+                GridView view = (GridView)Find<GridControl>(Page(window, "位置点文件配置"), "gridControl1").MainView;
+                Assert.Equal(1, view.RowCount);
+                view.SelectRow(0);
+                Find<SimpleButton>(window, "delBtn").PerformClick();
+                Assert.Equal(1, view.RowCount);
+            }
+            finally
+            {
+                vc.Remove("ActiveProjectDir");
+                Environment.SetEnvironmentVariable("RobotControllerRoot", oldRoot);
+                System.IO.Directory.Delete(root, true);
+            }
+        }
+
         /// <summary>J29 safety-I/O actions (安全I/O动作): two actions made on the page (新增, note and instruction, 保存)
         /// are the controller's and listed again; one whose safe-area size is not a number is refused.</summary>
         [Fact]

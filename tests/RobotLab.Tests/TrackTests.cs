@@ -162,7 +162,8 @@ namespace RobotLab.Tests
         /// J31: the update wizard's page that builds the package of one robot type. Activated for an
         /// old-style package, it lists the package's robot types (dsp_fw.list) and, for the chosen type,
         /// its cabinets (dsp_pf.list). An export before a robot type is chosen is refused on the page;
-        /// the export writes a zip of the version files marked for that robot type.
+        /// the export writes a zip of the version files (a nested folder too) marked for that robot type,
+        /// and leaves the version folder whole.
         /// </summary>
         [Fact]
         public void SpecifiedRobotTypePackListsThePackageTypesAndExportsOne()
@@ -173,6 +174,8 @@ namespace RobotLab.Tests
             File.WriteAllText(Path.Combine(ver, "dsp_fw.list"), "R6:Robot six\nR4:Robot four\n");
             File.WriteAllText(Path.Combine(ver, "dsp_pf.list"), "C1:Cabinet one\n");
             File.WriteAllText(Path.Combine(ver, "version"), "1.0");
+            string chip = Directory.CreateDirectory(Path.Combine(ver, "ServoDriver", "chip")).FullName;
+            File.WriteAllText(Path.Combine(chip, "a.bin"), "fw");
             WizardManager.Instance.ClearData();
             var manager = WizardManager.Instance;
             var page = new MakeSpecifiedRobotTypePackView(WizardNode.MakeSpecifiedRobotTypePack);
@@ -198,6 +201,9 @@ namespace RobotLab.Tests
                 Assert.True(ZipHelper.Decompress(zip, unpacked));
                 Assert.True(File.Exists(Path.Combine(unpacked, "R4_C1", "R4.small")));
                 Assert.True(File.Exists(Path.Combine(unpacked, "R4_C1", "version")));
+                // The version folder keeps its nested folder, and the package holds it too.
+                Assert.True(File.Exists(Path.Combine(chip, "a.bin")));
+                Assert.True(File.Exists(Path.Combine(unpacked, "R4_C1", "ServoDriver", "chip", "a.bin")));
             }
             finally
             {

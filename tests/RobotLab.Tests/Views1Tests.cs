@@ -175,6 +175,9 @@ namespace RobotLab.Tests
                 var left = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
                 press.Invoke(button, new object[] { left });
                 Assert.True(view.IsMouseKeyDown);
+                var right = new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0);
+                press.Invoke(button, new object[] { right });
+                release.Invoke(button, new object[] { right });
                 release.Invoke(button, new object[] { left });
                 Assert.False(view.IsMouseKeyDown);
             }
