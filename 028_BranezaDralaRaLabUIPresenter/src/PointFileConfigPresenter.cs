@@ -54,7 +54,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         public PointFileConfigPresenter(IPointFileConfigView view) : base(view)
         {
-            // A single-index error list is filled by RefreshTableData, which never clears it;
+            // A single-index error list is filled by RefreshTableData, which clears it first;
             // RefreshErrConfigIndexList rebuilds it from scratch.
             _errConfigIndexList.Clear();
         }
@@ -77,8 +77,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
         }
 
         /// <summary>
-        /// Columns are added on every call, so calling this twice on the same table throws on the
-        /// duplicate column name.
+        /// Rows and columns are cleared on every call, so calling this twice on the same table
+        /// rebuilds the same columns.
         /// </summary>
         private void InitialDatatable(ref DataTable dt)
         {
@@ -87,6 +87,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 dt = new DataTable();
             }
             dt.Clear();
+            dt.Columns.Clear();
             dt.Columns.Add(PointConfigDataStr.Index, typeof(int));
             dt.Columns.Add(PointConfigDataStr.Name, typeof(string));
         }
@@ -220,6 +221,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         public void RefreshTableData(List<MPointFileConfig> configList)
         {
             _pointFileDataTable.Clear();
+            _errConfigIndexList.Clear();
             foreach (var v in configList)
             {
                 _pointFileDataTable.Rows.Add(v.id, v.name);
@@ -359,6 +361,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 if (!ftpClient.Cd(RcProject.ControlDataDir))
                 {
                     Logger.PrintTranslatedError("FTP进入工程目录失败");
+                    ftpClient.LogOff();
                     return;
                 }
                 string[] name = new string[0];
@@ -366,6 +369,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 if (!ftpClient.List(ref name))
                 {
                     Logger.PrintTranslatedError("FTP获取工程目录文件列表失败");
+                    ftpClient.LogOff();
                     return;
                 }
                 // With no mapping file on the controller, the list falls back to one entry with
@@ -378,6 +382,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     defaultConfig.name = RcProject.GlobalPositionVars.DefaultFileName;
                     configList.Clear();
                     configList.Add(defaultConfig);
+                    ftpClient.LogOff();
                     return;
                 }
 
@@ -390,10 +395,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     return;
                 }
                 //加载本地文件
-                string currentDirectory = Path.GetDirectoryName(Application.ExecutablePath);
-                // The download used a relative path while this reads beside the executable; the
-                // two match only when the working directory is the executable folder.
-                string localFileName = Path.Combine(currentDirectory, LocalConfigFileNameTmp);
+                // The download used a relative path, so it is resolved against the working directory.
+                string localFileName = Path.GetFullPath(LocalConfigFileNameTmp);
                 if (!File.Exists(localFileName))
                 {
                     ftpClient.LogOff();
@@ -574,8 +577,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     return;
                 }
                 //加载本地文件
-                string currentDirectory = Path.GetDirectoryName(Application.ExecutablePath);
-                string localFileName = Path.Combine(currentDirectory, LocalPrjFileNameTmp);
+                // The download used a relative path, so it is resolved against the working directory.
+                string localFileName = Path.GetFullPath(LocalPrjFileNameTmp);
                 if (!File.Exists(localFileName))
                 {
                     ftpClient.LogOff();

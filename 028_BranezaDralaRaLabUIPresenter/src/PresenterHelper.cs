@@ -107,13 +107,18 @@ namespace Braneza.DralaRaLab.UI.Presenter
             JsonHelper.CompressJsonFiles(fileList);
 
             // The zip is written beside the folder, for example "C:\\out\\pkg" gives
-            // "C:\\out\\pkg.zip". The folder is deleted only when compression succeeds, so after a
-            // failure the unzipped files are still there.
+            // "C:\\out\\pkg.zip". The folder is deleted only when compression succeeds; a failure
+            // is returned with errMsg set.
             string tarZipPackPath = backupFolder + ".zip";
             bool result = ZipHelper.Compress(backupFolder, tarZipPackPath);
             if (result)
             {
                 Directory.Delete(backupFolder, true);
+            }
+            else
+            {
+                errMsg = "参数文件压缩失败！".GTR();
+                return false;
             }
             return true;
         }
@@ -600,6 +605,11 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 {
                     Directory.Delete(backupFolder, true);
                 }
+                else
+                {
+                    errMsg = "参数文件压缩失败！".GTR();
+                    return false;
+                }
             }
             else
             {
@@ -734,10 +744,11 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 }
                 catch (Exception err)
                 {
-                    // This inner failure path closes the file and logs, but leaves errMsg empty.
+                    // This inner failure path closes the file, sets errMsg and logs.
                     sw.Flush();
                     sw.Close();
                     fs.Close();
+                    errMsg = "处理config文件失败，请联系厂家处理！".GTR();
                     BLL.Log.Logger.LogException(err);
                     BLL.Log.Logger.PrintError(err.Message);
                     return false;

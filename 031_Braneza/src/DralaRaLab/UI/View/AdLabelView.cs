@@ -342,8 +342,9 @@ namespace Braneza.DralaRaLab.UI.View
                 }
             }
 
-            // For a label the tip is still empty here, so an over-length label fails with blank
-            // error text.
+            // For a label the tip is still empty here, so the plain length message is used.
+            if (string.IsNullOrEmpty(tip))
+                tip = DTOTools.GTR("输入的字符长度不应大于{0}").Replace("{0}", validLength + "");
             if (newValue.Length > validLength)
             {
                 e.ErrorText = tip;
@@ -365,11 +366,12 @@ namespace Braneza.DralaRaLab.UI.View
                     return;
                 }
 
-                // There is no return here, so a later failing check can replace this error text.
+                // A keyword returns here, so a later failing check cannot replace this error text.
                 if (RcProject.IsKeyWord(newValue))
                 {
                     e.ErrorText = UITools.GTR("字符串{0}是关键字，不可作为标签名").Replace("{0}", newValue);
                     e.Valid = false;
+                    return;
                 }
 
                 //是否重复

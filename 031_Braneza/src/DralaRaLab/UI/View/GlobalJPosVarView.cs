@@ -334,10 +334,10 @@ namespace Braneza.DralaRaLab.UI.View
             InitColumnsEditors();
             InitBandShow();
             InitPointOperateView();
-            // The panel is told -1 when no row is focused and 0 otherwise.
+            // The panel is told -1 when no row is focused and the focused row's point number otherwise.
             DataRow row = bandedGridView.GetFocusedDataRow();
             if (row == null) FocusPointNo = -1;
-            else FocusPointNo = 0;
+            else FocusPointNo = FocusPointNo;
 
             // Applies the ReadOnly edit state once all columns exist.
             ViewShowRefresh(null, 0);
@@ -579,20 +579,20 @@ namespace Braneza.DralaRaLab.UI.View
 
             // An unchanged value returns early, so the row is not marked as changing just by
             // opening and closing an editor.
-            if (e.Value.ToString() == oldString || (e.Value == null && oldString == null)) return;
+            if (e.Value?.ToString() == oldString || (e.Value == null && oldString == null)) return;
 
             //点击变量更改表格中值有校验
             if (fileName != GlobalJPosVarPresenter.LabelName && fileName != GlobalJPosVarPresenter.DescriptionName)
             { }
             else
             {
-                string oldStr = (string)bandedGridView.FocusedValue;
-                string newStr = e.Value as string;
+                string oldStr = bandedGridView.FocusedValue as string;
+                string newStr = e.Value as string ?? string.Empty;
                 // Label limit is 20 characters. Description limit is 100, halved to 50 when it
                 // contains Chinese. For example, a 60-character description passes with Latin text
                 // only and fails if any Chinese character is present.
                 int length = fileName == GlobalJPosVarPresenter.LabelName ? 20 : 100;
-                string referText = "";
+                string referText = DTOTools.GTR("输入的字符长度不应大于{0}").Replace("{0}", length.ToString());
                 if (fileName == GlobalJPosVarPresenter.DescriptionName)
                 {
                     if (StringHelper.ContainChinese(newStr))
@@ -605,8 +605,7 @@ namespace Braneza.DralaRaLab.UI.View
                         referText = DTOTools.GTR("输入的字符长度不应大于{0}").Replace("{0}", length.ToString());
                     }
                 }
-                // Label errors leave referText empty, so an over-long label is rejected with no
-                // message text.
+                // An over-long label or description is rejected with the length message.
                 if (newStr.Length > length)
                 {
                     e.ErrorText = referText;
@@ -1024,7 +1023,7 @@ namespace Braneza.DralaRaLab.UI.View
                     int index = 0;
                     // In a descending sort the last given index is the top row, so focus goes
                     // there. Otherwise it goes to the first.
-                    index = bandedGridView.GetRowHandle(bandedGridView.FocusedColumn.SortOrder == DevExpress.Data.ColumnSortOrder.Descending ? rowIndexs[rowIndexs.Length - 1] : rowIndexs[0]);
+                    index = bandedGridView.GetRowHandle(bandedGridView.Columns[GlobalJPosVarPresenter.IndexName].SortOrder == DevExpress.Data.ColumnSortOrder.Descending ? rowIndexs[rowIndexs.Length - 1] : rowIndexs[0]);
                     bandedGridView.FocusedRowHandle = index;
                     // Focus moves to the hidden KeyID column, so no visible cell is left focused.
                     bandedGridView.FocusedColumn = bandedGridView.Columns["KeyID"];
