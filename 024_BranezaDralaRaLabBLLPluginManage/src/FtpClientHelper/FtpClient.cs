@@ -80,19 +80,8 @@ namespace Braneza.DralaRaLab.BLL.PluginManager.FtpClientHelper
                 goto work;
 
             //推送本地默认的文件到远程
-            FileSystemInfo[] fileinfo;
-            try
-            {
-                DirectoryInfo dir = new DirectoryInfo(ftp.LocalStorePath);
-
-                //获取目录下所有问价和子目录
-                fileinfo = dir.GetFileSystemInfos();
-            }
-            catch
-            {
-                ftpClient.LogOff();
-                throw;
-            }
+            //获取目录下所有问价和子目录
+            FileSystemInfo[] fileinfo = GetLocalStoreEntries(ftpClient, ftp);
             // Only top-level files are pushed; subdirectories are skipped and not recursed into.
             foreach (FileSystemInfo file in fileinfo)
             {
@@ -185,17 +174,7 @@ namespace Braneza.DralaRaLab.BLL.PluginManager.FtpClientHelper
                 goto work;
             }
             //只需要获取控制器下文件名不是文件，去空
-            FileSystemInfo[] fileinfo;
-            try
-            {
-                DirectoryInfo dir = new DirectoryInfo(ftp.LocalStorePath);
-                fileinfo = dir.GetFileSystemInfos();
-            }
-            catch
-            {
-                ftpClient.LogOff();
-                throw;
-            }
+            FileSystemInfo[] fileinfo = GetLocalStoreEntries(ftpClient, ftp);
             string data1 = string.Empty;
             // Names without the extension, ".", "..", and names with invalid file name characters
             // are ignored.
@@ -343,17 +322,7 @@ namespace Braneza.DralaRaLab.BLL.PluginManager.FtpClientHelper
                 goto Next;
 
             //只需要获取控制器下文件名不是文件，去空
-            FileSystemInfo[] fileinfo;
-            try
-            {
-                DirectoryInfo dir = new DirectoryInfo(ftp.LocalStorePath);
-                fileinfo = dir.GetFileSystemInfos();
-            }
-            catch
-            {
-                ftpClient.LogOff();
-                throw;
-            }
+            FileSystemInfo[] fileinfo = GetLocalStoreEntries(ftpClient, ftp);
 
             string data1 = string.Empty;
             for (int i = 0; i < items.Length; i++)
@@ -386,6 +355,23 @@ namespace Braneza.DralaRaLab.BLL.PluginManager.FtpClientHelper
             result.IsSuccess = true;
             return result;
 
+        }
+
+        /// <summary>
+        /// The entries of the local store folder. A failed read logs the session off before the
+        /// error goes on.
+        /// </summary>
+        private static FileSystemInfo[] GetLocalStoreEntries(MelraLia.MFtpClient ftpClient, FtpInfo ftp)
+        {
+            try
+            {
+                return new DirectoryInfo(ftp.LocalStorePath).GetFileSystemInfos();
+            }
+            catch
+            {
+                ftpClient.LogOff();
+                throw;
+            }
         }
 
         /// <summary>
