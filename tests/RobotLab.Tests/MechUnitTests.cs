@@ -93,6 +93,8 @@ namespace RobotLab.Tests
             ServiceLocator.Instance().AddService(NoMainWindow<ITabbedControlViewPresenterService>.Service);
             Controller controller = ConnectedController();
             var vc = FennoRex.VirtualController.Instance;
+            // The joints are put back after the move, as the jog tests start from them.
+            double[] joints = (double[])vc.JointPos.Clone();
             vc.ServoEnabled = true;
             try
             {
@@ -120,6 +122,7 @@ namespace RobotLab.Tests
             {
                 vc.IndAxisMoving = 1;
                 vc.ServoEnabled = false;
+                joints.CopyTo(vc.JointPos, 0);
                 controller.Disconnect(false);
                 ServiceLocator.Instance().RemoveService<ITabbedControlViewPresenterService>();
                 Directory.Delete(dir, true);
