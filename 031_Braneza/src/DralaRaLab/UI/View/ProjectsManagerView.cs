@@ -58,6 +58,8 @@ namespace Braneza.DralaRaLab.UI.View
 
         private Timer _timer;
 
+        private Font _activeFont;
+
         #region IControllerView
 
         public Controller Controller { get; set; }
@@ -156,7 +158,12 @@ namespace Braneza.DralaRaLab.UI.View
                 (String)e.Node[ProjectManagerPresenter.ProjectName] == this.ActiveProject)
             {
                 var font = e.Appearance.Font.Name;
-                e.Appearance.Font = new Font(font, 10, FontStyle.Bold);
+                if (this._activeFont == null || this._activeFont.Name != font)
+                {
+                    this._activeFont?.Dispose();
+                    this._activeFont = new Font(font, 10, FontStyle.Bold);
+                }
+                e.Appearance.Font = this._activeFont;
             }
         }
         #endregion
@@ -261,6 +268,8 @@ namespace Braneza.DralaRaLab.UI.View
                     if (this._mvvmContext != null)
                         this._mvvmContext.Dispose();
                     this._mvvmContext = null;
+                    this._activeFont?.Dispose();
+                    this._activeFont = null;
                 };
         }
 
