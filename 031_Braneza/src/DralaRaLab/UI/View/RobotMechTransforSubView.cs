@@ -113,11 +113,16 @@ namespace Braneza.DralaRaLab.UI.View
             _isInitilized = false;
             this.Presenter.UpdateRobotIndAxisAttributeDt();
             // The J6 independent-axis table is shown only for six-axis robots on a valid
-            // controller cabinet. It is hidden here but never shown again.
+            // controller cabinet. It is hidden otherwise and shown again when the unit qualifies.
             if (this.Presenter.RobotAxisCount != 6 || !this.Presenter.IsValidControllerCabinet(true))
             {
                 this.gridControl_RobotIndAxis.Visible = false;
                 this.labelJ6IndAxis.Visible = false;
+            }
+            else
+            {
+                this.gridControl_RobotIndAxis.Visible = true;
+                this.labelJ6IndAxis.Visible = true;
             }
 
             // The grid is pointed at a copy first so that clearing and refilling the presenter's
@@ -169,12 +174,16 @@ namespace Braneza.DralaRaLab.UI.View
             authority = ControllerManager.GetActiveController().IsDebugging ? false : authority;
             this.btn_CalidBase_World.Enabled = authority;
             this.rad_RobotFixed.Enabled = authority;
-            // The track combo is enabled only when the robot is fixed; when it is on a track, the
-            // combo keeps the state given by the install radio buttons.
-            if (authority && rad_RobotFixed.Checked)
+            // The track combo is enabled only when the robot is on a track and editing is
+            // allowed.
+            if (authority && rad_InstallToTrack.Checked)
             {
                 this.rad_RobotFixed.Enabled = authority;
                 this.cmb_TrackName.Enabled = authority;
+            }
+            else
+            {
+                this.cmb_TrackName.Enabled = false;
             }
 
         }
