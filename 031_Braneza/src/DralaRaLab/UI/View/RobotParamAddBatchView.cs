@@ -408,7 +408,7 @@ namespace Braneza.DralaRaLab.UI.View
 
                         // The spreadsheet code must be a suffix of the adjusted name. If several
                         // rows match, the first row in spreadsheet order wins.
-                        var unOrderMatchDB = listDBValue.FirstOrDefault(p => newRobotName.EndsWith(p.整机编码));
+                        var unOrderMatchDB = listDBValue.FirstOrDefault(p => !string.IsNullOrWhiteSpace(p.整机编码) && newRobotName.EndsWith(p.整机编码));
 
                         var isBrealDB = false;
                         if (unOrderMatchDB == null)
