@@ -118,7 +118,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.emergencylabel.Size = new System.Drawing.Size(108, 14);
             this.emergencylabel.TabIndex = 7;
             this.emergencylabel.Text = UITools.GTR("DI 外部保护性停止: 停机方式");
-            this.emergencylabel.UseWaitCursor = true;
+            this.emergencylabel.UseWaitCursor = false;
             // 
             // tableLayoutPanel1
             // 
