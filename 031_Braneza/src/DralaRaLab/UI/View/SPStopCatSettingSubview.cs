@@ -84,7 +84,7 @@ namespace Braneza.DralaRaLab.UI.View
                         textEdit.SelectAll();
                         arg.Cancel = true;
                     }
-                    else if (value < 0 || value > 3000)
+                    else if (value < 1 || value > 3000)
                     {
                         textEdit.ErrorText = DTOTools.GTR("(0, 3000]");
                         textEdit.SelectAll();
@@ -111,13 +111,13 @@ namespace Braneza.DralaRaLab.UI.View
                 {
                     textEdit.ErrorText = DTOTools.GTR("(0, 3000]");
                     textEdit.SelectAll();
-                    arg.Cancel = false;
+                    arg.Cancel = true;
                 }
                 else if (value < 1 || value > 3000)
                 {
                     textEdit.ErrorText = DTOTools.GTR("(0, 3000]");
                     textEdit.SelectAll();
-                    arg.Cancel = false;
+                    arg.Cancel = true;
                 }
                 else
                 {
