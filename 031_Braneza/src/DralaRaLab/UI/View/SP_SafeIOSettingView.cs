@@ -73,6 +73,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             this.Disposed += new System.EventHandler((sender, args) =>
             {
+                MelraLia.MController.GetInstance().GetSafeParaSettingMgr().SafeIOStatusChanged -= SP_SafeIOSettingSubview_SafeIOStatusChanged;
                 if (_mvvmContext != null) _mvvmContext.Dispose();
                 _mvvmContext = null;
             });
