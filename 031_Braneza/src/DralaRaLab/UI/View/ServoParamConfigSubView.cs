@@ -84,7 +84,14 @@ namespace Braneza.DralaRaLab.UI.View
                         if (newParamNode != null)//从控制器参数文件
                         {
                             _currentParam = newParamNode;
-                            servoUIList = JsonConvert.DeserializeObject<List<ServoUIParam>>(_currentParam.Value.ToString());
+                            try
+                            {
+                                servoUIList = JsonConvert.DeserializeObject<List<ServoUIParam>>(_currentParam.Value.ToString());
+                            }
+                            catch (Exception ex)
+                            {
+                                Logger.LogException(ex);
+                            }
                         }
                     }
 
