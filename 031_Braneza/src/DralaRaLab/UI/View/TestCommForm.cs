@@ -419,7 +419,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.Name = "TestCommForm";
             this.Padding = new System.Windows.Forms.Padding(5);
             this.Text = UITools.GTR("通讯测试");
-            this.WindowState = System.Windows.Forms.FormWindowState.Minimized;
+            this.WindowState = System.Windows.Forms.FormWindowState.Normal;
             this.inoTableLayoutPanel1.ResumeLayout(false);
             this.inoTableLayoutPanel1.PerformLayout();
             this.ResumeLayout(false);
