@@ -310,8 +310,13 @@ namespace Braneza.DralaRaLab.UI.View
                     }
                     break;
                 case M_MaintenanceModule.BALANCE_CYLINDER_SPRINT:
-                    // The balance spring path has no permission check of its own. It writes the
+                    // The balance spring path checks the same modify permission. It writes the
                     // whole spring property object, with only the threshold replaced.
+                    if (!MController.GetInstance().ControllerOperationValid(M_ControllerOperationType.CONTROLLER_OPERATION_TYPE_MAINT_THRESHOLD))
+                    {
+                        this.Close();
+                        return;
+                    }
                     DialogResult result = DevExpress.XtraEditors.XtraMessageBox.Show(DTOTools.GTR("确认下发平衡缸弹簧的阈值吗？"), DTOTools.GTR("提示"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (result == DialogResult.Yes)
                     {
