@@ -53,13 +53,14 @@ namespace Braneza.DralaRaLab.UI.View
                 //更新GridControl列表参数
                 updateGridControl();
 
-                // Cleared only after the first grid fill; if an exception skips this line the flag
-                // stays set and later read failures are also silent.
+                // Cleared after the first grid fill; if an exception skips this line the catch
+                // below clears it, so later read failures are still reported.
                 _initFlag = false;
             }
             catch (Exception ex)
             {
                 Logger.LogException(ex);
+                _initFlag = false;
             }
         }
 
