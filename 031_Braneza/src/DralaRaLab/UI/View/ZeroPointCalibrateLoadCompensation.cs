@@ -74,9 +74,13 @@ namespace Braneza.DralaRaLab.UI.View
                 {
                     TextEdit txt = this.Controls.Find("textJ" + (i + 1), true)[0] as TextEdit;
                     // Relies on textEdit_Leave having normalised the text; a value typed without
-                    // leaving the editor is parsed as is, and a parse failure is only logged with
-                    // nothing written.
-                    compensation[i] = Convert.ToDouble(txt.Text);
+                    // leaving the editor is parsed as is, and text that does not parse is reported
+                    // with nothing written.
+                    if (!double.TryParse(txt.Text, out compensation[i]))
+                    {
+                        CommFunClass.ShowDialogOK(DTOTools.GTR("负载补偿参数保存失败！"), "提示", MessageBoxIcon.Asterisk);
+                        return;
+                    }
                 }
                 int err = MController.GetInstance().GetZeroPointCalibrate().WriteLoadCompensation(compensation);
                 // Only a nonzero return code from the controller is shown to the operator;
@@ -106,10 +110,10 @@ namespace Braneza.DralaRaLab.UI.View
                     txt.Text = "0";
                     return;
                 }
-                // Text is at most a sign and ten digits here, so it always fits a long; the int
+                // Text that is not a number or does not fit a long is rejected, and the int
                 // check below rejects values like 9999999999 that would overflow int.
-                long num = Convert.ToInt64(txt.Text);
-                if (num < int.MinValue || num > int.MaxValue)
+                long num;
+                if (!long.TryParse(txt.Text, out num) || num < int.MinValue || num > int.MaxValue)
                 {
                     string message = DTOTools.GTR("请在正确范围内输入！({0}~{1})").Replace("{0}", int.MinValue.ToString()).Replace("{1}", int.MaxValue.ToString());
                     CommFunClass.ShowDialogError(message);
