@@ -43,6 +43,7 @@ namespace Braneza.DralaRaLab.UI.View
         private static readonly object zeroPointCalibrateUpdateLock = new object();
 
         private int calibrateMode;                                //标定模式
+        private bool isClearingCheckBoxes = false;                //复选框复位中
         /// <summary>
         /// This is the test-mode value read from the controller, which disables Apply and hides
         /// calibration values.
@@ -147,6 +148,10 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 return;
             }
+            if (isClearingCheckBoxes)
+            {
+                return;
+            }
             CheckEdit checkEdit = sender as CheckEdit;
             {
                 if (checkEdit != null)
@@ -211,7 +216,7 @@ namespace Braneza.DralaRaLab.UI.View
                         {
                             // A single axis cannot change while calibration or dowel-pin checking
                             // is running. The box is put back to the presenter's value.
-                            if (MController.GetInstance().GetZeroPointCalibrate().ThreadIsRunning() || MController.GetInstance().GetZeroPointCalibrate().GetIsDowelChecking())
+                            if (MController.GetInstance().GetZeroPointCalibrate().ThreadIsRunning())
                             {
                                 if (!_presenter.GetAxisIsChecked(index))
                                     checkEdit.Checked = false;
@@ -593,20 +598,29 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void refreshCheckBoxAndLabelStatus()
         {
-            // The same guard as in refreshCurValAndCalVal. Clearing the boxes below re-enters the
-            // check handler for each box.
+            // The same guard as in refreshCurValAndCalVal. Clearing the boxes below does not run
+            // the check handler; the presenter's axis selection is cleared alongside.
             if (Controls == null || Controls.Count == 0)
                 return;
             //刷新复选框
-            checkAll.Checked = false;
-            for (int i = 0; i < AXIS_NUM_SIX; i++)
+            isClearingCheckBoxes = true;
+            try
             {
-                CheckEdit check = (CheckEdit)this.Controls.Find("checkJ" + (i + 1), true)[0] as CheckEdit;
-                if (check != null)
-                    check.Checked = false;
-                LabelControl lbl = (LabelControl)this.Controls.Find("labelStatusJ" + (i + 1), true)[0] as LabelControl;
-                if (lbl != null)
-                    lbl.Text = "-";
+                checkAll.Checked = false;
+                for (int i = 0; i < AXIS_NUM_SIX; i++)
+                {
+                    _presenter.SetAxisIsChecked(i, false);
+                    CheckEdit check = (CheckEdit)this.Controls.Find("checkJ" + (i + 1), true)[0] as CheckEdit;
+                    if (check != null)
+                        check.Checked = false;
+                    LabelControl lbl = (LabelControl)this.Controls.Find("labelStatusJ" + (i + 1), true)[0] as LabelControl;
+                    if (lbl != null)
+                        lbl.Text = "-";
+                }
+            }
+            finally
+            {
+                isClearingCheckBoxes = false;
             }
         }
         #endregion
@@ -757,9 +771,9 @@ namespace Braneza.DralaRaLab.UI.View
                 if (sender is int)
                 {
                     result = (int)sender;
-                    // Only the beginning state marks dowel-pin checking as active. Every other
-                    // reported state clears it, including intermediate progress states.
-                    if (result == (int)EDowelCheckState.E_DOWEL_BEGINING)
+                    // The beginning and in-progress states mark dowel-pin checking as active.
+                    // Every other reported state clears it.
+                    if (result == (int)EDowelCheckState.E_DOWEL_BEGINING || result == (int)EDowelCheckState.E_DOWEL_PROC)
                         MController.GetInstance().GetZeroPointCalibrate().SetIsDowelChecking(true);
                     else
                         MController.GetInstance().GetZeroPointCalibrate().SetIsDowelChecking(false);
