@@ -184,6 +184,13 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 components.Dispose();
             }
+            if (disposing && _viewsDic != null)
+            {
+                foreach (Control page in _viewsDic.Values)
+                {
+                    if (page.Parent == null) page.Dispose();
+                }
+            }
             base.Dispose(disposing);
         }
 
