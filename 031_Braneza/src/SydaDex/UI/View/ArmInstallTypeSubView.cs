@@ -234,7 +234,9 @@ namespace Braneza.DralaRaLab.UI.View
         {
             try
             {
+                var oldImage = _pictureEdit.Image;
                 _pictureEdit.Image = System.Drawing.Image.FromFile(imageName);
+                oldImage?.Dispose();
             }
             catch (Exception ex)
             {
