@@ -87,11 +87,10 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 if (this._mvvmContext != null) this._mvvmContext.Dispose();
                 this._mvvmContext = null;
-            };
 
-            // This runs straight away when called from the constructor, not when the control is
-            // disposed, so it only disposes an image that is already present at construction.
-            if (this._comboxPictureView.pictureEdit.Image != null) this._comboxPictureView.pictureEdit.Image.Dispose();             
+                // Dispose the shown image when the control is disposed, which releases its file.
+                if (this._comboxPictureView.pictureEdit.Image != null) this._comboxPictureView.pictureEdit.Image.Dispose();
+            };
         }
 
         private void ArmLoadSettingsView_Load(object sender, EventArgs e)
@@ -112,7 +111,9 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 // Image.FromFile keeps the file locked until the image is disposed. A missing or
                 // unreadable file hides the wizard panel instead of raising.
+                Image oldImage = this._comboxPictureView.pictureEdit.Image;
                 this._comboxPictureView.pictureEdit.Image = Image.FromFile(imageName);
+                if (oldImage != null) oldImage.Dispose();
                 ShowWizardPanel();
             }
             catch (Exception)
