@@ -172,7 +172,7 @@ namespace Braneza.DralaRaLab.UI.View
                 // Only an array that passes this length check fills the six joint boxes from
                 // indexes 0 to 5. Null or shorter input shows "***" in all six instead of keeping
                 // the old values.
-                if (value != null && value.Length > 6)
+                if (value != null && value.Length >= 6)
                 {
                     this.editCoord1.Text = String.Format("{0:F3}", value[0]);
                     this.editCoord2.Text = String.Format("{0:F3}", value[1]);
@@ -272,7 +272,9 @@ namespace Braneza.DralaRaLab.UI.View
                         // Loads each image from disk in step with the control list, so the path
                         // list must hold at least as many entries as there are controls; a shorter
                         // list throws on indexing, and a missing file throws from Image.FromFile.
+                        var oldImage = picEdit.Image;
                         picEdit.Image = Image.FromFile(value[i]);
+                        oldImage?.Dispose();
                         //第一张视觉点位图选中状态
                         if (value[i] == ImageHelper.VisionNinePointBlue || value[i] == ImageHelper.VisionNinePointGreen)
                         {
