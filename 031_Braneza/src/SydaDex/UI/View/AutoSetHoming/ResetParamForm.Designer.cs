@@ -588,7 +588,7 @@ namespace Braneza.DralaRaLab.UI.View.AutoSetHoming
             this.textCurrentJ1.Properties.Appearance.Options.UseFont = true;
             this.textCurrentJ1.Properties.MaskSettings.Set("MaskManagerType", typeof(DevExpress.Data.Mask.RegExpMaskManager));
             this.textCurrentJ1.Properties.MaskSettings.Set("allowBlankInput", true);
-            this.textCurrentJ1.Properties.MaskSettings.Set("mask", "[-]?[0-9]{1,10}?(\\.\\d{2})");
+            this.textCurrentJ1.Properties.MaskSettings.Set("mask", "[-]?[0-9]{1,10}(\\.\\d{2})?");
             this.textCurrentJ1.Properties.MaskSettings.Set("placeholder", '0');
             this.textCurrentJ1.Properties.Name = "textCurrentJ1";
             this.textCurrentJ1.Size = new System.Drawing.Size(90, 30);
@@ -605,7 +605,7 @@ namespace Braneza.DralaRaLab.UI.View.AutoSetHoming
             this.textCurrentJ2.Properties.Appearance.Options.UseFont = true;
             this.textCurrentJ2.Properties.MaskSettings.Set("MaskManagerType", typeof(DevExpress.Data.Mask.RegExpMaskManager));
             this.textCurrentJ2.Properties.MaskSettings.Set("allowBlankInput", true);
-            this.textCurrentJ2.Properties.MaskSettings.Set("mask", "[-]?[0-9]{1,10}?(\\.\\d{2})");
+            this.textCurrentJ2.Properties.MaskSettings.Set("mask", "[-]?[0-9]{1,10}(\\.\\d{2})?");
             this.textCurrentJ2.Properties.MaskSettings.Set("placeholder", '0');
             this.textCurrentJ2.Size = new System.Drawing.Size(90, 30);
             this.textCurrentJ2.TabIndex = 27;
@@ -621,7 +621,7 @@ namespace Braneza.DralaRaLab.UI.View.AutoSetHoming
             this.textCurrentJ3.Properties.Appearance.Options.UseFont = true;
             this.textCurrentJ3.Properties.MaskSettings.Set("MaskManagerType", typeof(DevExpress.Data.Mask.RegExpMaskManager));
             this.textCurrentJ3.Properties.MaskSettings.Set("allowBlankInput", true);
-            this.textCurrentJ3.Properties.MaskSettings.Set("mask", "[-]?[0-9]{1,10}?(\\.\\d{2})");
+            this.textCurrentJ3.Properties.MaskSettings.Set("mask", "[-]?[0-9]{1,10}(\\.\\d{2})?");
             this.textCurrentJ3.Properties.MaskSettings.Set("placeholder", '0');
             this.textCurrentJ3.Size = new System.Drawing.Size(90, 30);
             this.textCurrentJ3.TabIndex = 28;
@@ -637,7 +637,7 @@ namespace Braneza.DralaRaLab.UI.View.AutoSetHoming
             this.textCurrentJ4.Properties.Appearance.Options.UseFont = true;
             this.textCurrentJ4.Properties.MaskSettings.Set("MaskManagerType", typeof(DevExpress.Data.Mask.RegExpMaskManager));
             this.textCurrentJ4.Properties.MaskSettings.Set("allowBlankInput", true);
-            this.textCurrentJ4.Properties.MaskSettings.Set("mask", "[-]?[0-9]{1,10}?(\\.\\d{2})");
+            this.textCurrentJ4.Properties.MaskSettings.Set("mask", "[-]?[0-9]{1,10}(\\.\\d{2})?");
             this.textCurrentJ4.Properties.MaskSettings.Set("placeholder", '0');
             this.textCurrentJ4.Size = new System.Drawing.Size(90, 30);
             this.textCurrentJ4.TabIndex = 29;
@@ -653,7 +653,7 @@ namespace Braneza.DralaRaLab.UI.View.AutoSetHoming
             this.textCurrentJ5.Properties.Appearance.Options.UseFont = true;
             this.textCurrentJ5.Properties.MaskSettings.Set("MaskManagerType", typeof(DevExpress.Data.Mask.RegExpMaskManager));
             this.textCurrentJ5.Properties.MaskSettings.Set("allowBlankInput", true);
-            this.textCurrentJ5.Properties.MaskSettings.Set("mask", "[-]?[0-9]{1,10}?(\\.\\d{2})");
+            this.textCurrentJ5.Properties.MaskSettings.Set("mask", "[-]?[0-9]{1,10}(\\.\\d{2})?");
             this.textCurrentJ5.Properties.MaskSettings.Set("placeholder", '0');
             this.textCurrentJ5.Size = new System.Drawing.Size(90, 30);
             this.textCurrentJ5.TabIndex = 30;
@@ -669,7 +669,7 @@ namespace Braneza.DralaRaLab.UI.View.AutoSetHoming
             this.textCurrentJ6.Properties.Appearance.Options.UseFont = true;
             this.textCurrentJ6.Properties.MaskSettings.Set("MaskManagerType", typeof(DevExpress.Data.Mask.RegExpMaskManager));
             this.textCurrentJ6.Properties.MaskSettings.Set("allowBlankInput", true);
-            this.textCurrentJ6.Properties.MaskSettings.Set("mask", "[-]?[0-9]{1,10}?(\\.\\d{2})");
+            this.textCurrentJ6.Properties.MaskSettings.Set("mask", "[-]?[0-9]{1,10}(\\.\\d{2})?");
             this.textCurrentJ6.Properties.MaskSettings.Set("placeholder", '0');
             this.textCurrentJ6.Size = new System.Drawing.Size(90, 30);
             this.textCurrentJ6.TabIndex = 31;
