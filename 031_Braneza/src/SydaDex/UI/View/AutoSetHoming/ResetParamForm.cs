@@ -187,7 +187,8 @@ namespace Braneza.DralaRaLab.UI.View.AutoSetHoming
             if (string.IsNullOrWhiteSpace(textEdit.Text)) textEdit.Text = "0";
             else if (textEdit.Name.Contains("Current"))//电流
             {
-                double val = Convert.ToDouble(textEdit.Text);
+                double val;
+                if (!double.TryParse(textEdit.Text, out val)) val = 0;
                 if (val < CURRENT_MIN || val > CURRENT_MAX)
                 {
                     string info = "请在正确范围内输入！({0}~{1})".GTR()
@@ -200,7 +201,8 @@ namespace Braneza.DralaRaLab.UI.View.AutoSetHoming
             }
             else
             {
-                double val = Convert.ToDouble(textEdit.Text);
+                double val;
+                if (!double.TryParse(textEdit.Text, out val)) val = 0;
                 // Offsets must fit in an int because GetValueFromView casts them to int when
                 // saving.
                 if (val < int.MinValue || val > int.MaxValue)
