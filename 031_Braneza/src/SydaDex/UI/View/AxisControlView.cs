@@ -622,7 +622,7 @@ namespace Braneza.DralaRaLab.UI.View
             MoveType = radio_Move.Checked
                 ? (int)MoveTypes.MC_JOG_CONTINUOUS
                 : (int)MoveTypes.MC_JOG_INCREMENTAL;
-            bool bMoveTypeGoodSetted = MoveType == (int)MoveTypes.MC_JOG_CONTINUOUS;
+            bool bMoveTypeGoodSetted = MoveType != (int)MoveTypes.MC_JOG_CONTINUOUS;
             Logger.LogOperation(UITools.GTR("轴操作面板") + "->" + UITools.GTR("运动类型：") + (MoveType == (int)MoveTypes.MC_JOG_CONTINUOUS ? UITools.GTR("持续运动") : UITools.GTR("寸动")));
             #region 事件通知  
             ResultEventArg args = new ResultEventArg();
@@ -710,16 +710,18 @@ namespace Braneza.DralaRaLab.UI.View
             ResultEventArg args = new ResultEventArg();
             EventTrigger.TriggerEvent(UserNumChangedEvent, null, args);
             #endregion
-            #region 日志通知
-            Logger.LogOperation(UITools.GTR("轴操作面板->用户号：{0}").Replace("{0}", (string)UserNo.ToString() ?? ""));
-            #endregion
             SetNoFocus();
             if (!args.ResultBool)
             {
                 comboBox_UserNo.EditValue = comboBox_UserNo.OldEditValue;
             }
             else
+            {
+                #region 日志通知
+                Logger.LogOperation(UITools.GTR("轴操作面板->用户号：{0}").Replace("{0}", (string)UserNo.ToString() ?? ""));
+                #endregion
                 _manualOpTime = System.DateTime.Now;
+            }
         }
 
         private void comboBox_ToolNo_EditValueChanged(object sender, EventArgs e)
