@@ -54,12 +54,14 @@ namespace Braneza.DralaRaLab.UI.View
                 }
 
                 // A text that does not parse as a ushort, or overflows, throws before this point
-                // and is swallowed by the empty catch. In that case no speed is sent and the
-                // controls keep whatever the operator typed.
+                // and is handled by the catch. In that case no speed is sent and the
+                // controls are rolled back to the value held before editing.
                 MController.GetInstance().GetSpeed().SetValue(speedNew);
             }
             catch (Exception)
             {
+                txtSpeed.EditValue = speedEditValueBeforeSubmit;
+                tbcSpeed.EditValue = speedEditValueBeforeSubmit;
             }
             finally
             {
@@ -128,11 +130,14 @@ namespace Braneza.DralaRaLab.UI.View
                 return;
             }
 
+            if (MController.GetInstance().GetSpeed() == null)
+                return;
+
             // The trackbar is set before sending. Its EditValueChanged rewrites txtSpeed with the
             // same number.
             tbcSpeed.Value = speed;
             Logger.LogTranslatedOperation(GetStateChangedStrs("设置速度{0}", speed.ToString()));
-            // Unlike the MouseUp path, this does not check GetSpeed() for null first.
+            // As in the MouseUp path, GetSpeed() has been checked for null above.
             MController.GetInstance().GetSpeed().SetValue((ushort)speed);
         }
 
