@@ -550,9 +550,8 @@ namespace Braneza.DralaRaLab.UI.View
             if (MController.GetInstance().GetMotion() != null) MController.GetInstance().GetMotion().MoveToPointCompleted += moveToPointCompletedHandler;
 
             
-            // Subscribes to the project captured at construction time, while ReleaseModelEvents
-            // unsubscribes from the active controller's default project; if those differ, the
-            // handlers stay attached to the first project.
+            // Subscribes to the project captured at construction time, and ReleaseModelEvents
+            // unsubscribes from that same project.
             if (rcProject != null)
             {
                 rcProject.ProjectOpenedEvent += projectOpenedEventHandler;
@@ -598,16 +597,20 @@ namespace Braneza.DralaRaLab.UI.View
             if (MController.GetInstance().GetMechLock() != null) MController.GetInstance().GetMechLock().StatusChanged -= mechLockStatusChangedHandler;
             if (MController.GetInstance().GetDynamicBrake() != null) MController.GetInstance().GetDynamicBrake().StatusChanged -= dynamicBrakeStatusChangedHandler;
             if (MController.GetInstance().GetCooperate() != null) MController.GetInstance().GetCooperate().RobotCooperateMechUnitNameChanged -= robotCooperateMechUnitNameChangedHandler;
+            if (MController.GetInstance().GetSingAreaHandle() != null) MController.GetInstance().GetSingAreaHandle().StatusChanged -= singAreaHandleStatusChangedHandler;
+            if (MController.GetInstance().GetConnection() != null) MController.GetInstance().GetConnection().ConnectionStatusChanged -= singAreaHandleStatusChangeConnection;
             MController.GetInstance().MechUnitStatusChanged -= mechUnitStatusChangedHandler;
             MController.GetInstance().GetRobotControllerEvents().IndAxisStatusChanged -= indAxisStatusChangedHandler;
             if (MController.GetInstance().GetMoveStep() != null) MController.GetInstance().GetMoveStep().GradeChanged -= moveStepGradeChangedHandler;
             if (MController.GetInstance().GetMotion() != null) MController.GetInstance().GetMotion().MoveToPointCompleted -= moveToPointCompletedHandler;
-            // The saved-event handlers for global position and JPos variables are not removed
-            // here.
-            if (ControllerManager.GetActiveController() != null && ControllerManager.GetActiveController().GetDefaultRcProject() != null)
+            // The saved-event handlers for global position and JPos variables are removed
+            // here as well.
+            if (rcProject != null)
             {
-                ControllerManager.GetActiveController().GetDefaultRcProject().ProjectOpenedEvent -= projectOpenedEventHandler;
-                ControllerManager.GetActiveController().GetDefaultRcProject().ProjectClosedEvent -= projectClosedEventHandler;
+                rcProject.ProjectOpenedEvent -= projectOpenedEventHandler;
+                rcProject.ProjectClosedEvent -= projectClosedEventHandler;
+                if(rcProject.GlobalPositionVars != null) rcProject.GlobalPositionVars.SavedEvent -= globalPositionVarsSavedEventHandler;
+                if(rcProject.GlobalJPosVars != null) rcProject.GlobalJPosVars.SavedEvent -= globalJPosVarsSavedEventHandler;
             }
             if (MController.GetInstance().GetRunMode() != null)
             {
