@@ -281,6 +281,7 @@ namespace Braneza.DralaRaLab.UI.View
 
         private void LoadCombox()
         {
+            int storedWobjNo = BLL.ControllerManager.VisionCaliManager.Instance.GetVisionParameterObj().WobjNo;
             // The handler is hooked before the items are filled, so selecting the first item below
             // already writes WobjNo into the parameters.
             comboBoxWobjNo.SelectedValueChanged += comboBoxUserNo_SelectedValueChanged;
@@ -294,9 +295,9 @@ namespace Braneza.DralaRaLab.UI.View
             if (txtUserNos.Count > 0)
                 comboBoxWobjNo.SelectedItem = txtUserNos[0];
             BLL.ControllerManager.VisionParameter visionParameter = BLL.ControllerManager.VisionCaliManager.Instance.GetVisionParameterObj();
-            // Resets the stored work-object number to the value from the first entry, 0. LoadData
-            // later restores the saved number.
-            visionParameter.WobjNo = WobjNo;
+            // Puts back the stored work-object number that selecting the first entry overwrote, so
+            // LoadData can apply the saved number.
+            visionParameter.WobjNo = storedWobjNo;
         }
 
         public int WobjNo
