@@ -47,6 +47,7 @@ namespace Braneza.DralaRaLab.UI.View
 				// "tabNavigationPage_{i}".
 				tabNavigationPage.Controls.AddRange(this.CreatControl(string.Format("tabPage_{0}", i)).ToArray());
 				this.tabPane1.Controls.Add(tabNavigationPage);
+				this.tabPane1.Pages.Add(tabNavigationPage);
 			}
 
 		}
