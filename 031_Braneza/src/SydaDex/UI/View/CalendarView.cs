@@ -77,7 +77,13 @@ namespace Braneza.DralaRaLab.UI.View
         {
             // The Log folder is rescanned for every day cell drawn, so files added while the
             // calendar is open are shown on the next repaint.
-            GetLogFilesHelper.GetAllLogFiles();
+            try
+            {
+                GetLogFilesHelper.GetAllLogFiles();
+            }
+            catch (System.IO.DirectoryNotFoundException)
+            {
+            }
 
             if (GetLogFilesHelper.HasLogFile(e.Date))
             {
