@@ -245,11 +245,14 @@ namespace Braneza.DralaRaLab.UI.View
                 {
                 }
             };
-            ServiceLocator.Instance().RemoveService<ICodeEditorView>();
             Disposed += (sender, args) =>
             {
                 try
                 {
+                    // Only this view's own registration is removed; the first editor opened holds
+                    // it, and closing another editor leaves it in place.
+                    if (ServiceLocator.Instance().ContainsService<ICodeEditorView>() && ReferenceEquals(ServiceLocator.Instance().GetService<ICodeEditorView>(), this))
+                        ServiceLocator.Instance().RemoveService<ICodeEditorView>();
                     if (_mvvmContext != null)
                     {
                         _mvvmContext.Dispose();
@@ -351,7 +354,7 @@ namespace Braneza.DralaRaLab.UI.View
 
         public void RemoveEmptyLine()
         {
-            for (int i = programEditor.Lines.Count; i >= 0; --i)
+            for (int i = programEditor.Lines.Count - 1; i >= 0; --i)
             {
                 Line line = programEditor.Lines[i];
                 if (string.IsNullOrWhiteSpace(line.Text))
@@ -965,7 +968,7 @@ namespace Braneza.DralaRaLab.UI.View
                     break;
                 lineNumber--;
 
-            } while (lineNumber > 0);
+            } while (lineNumber >= 0);
             return resultOneLineCode;
         }
 
@@ -1393,9 +1396,9 @@ namespace Braneza.DralaRaLab.UI.View
                     return;
                 foreach (int num in lineNums)
                 {
-                    // Only numbers from 1 to Count - 1 are accepted. The incoming numbers are
+                    // Only numbers from 1 to Count are accepted. The incoming numbers are
                     // 1-based, like those returned by BreakPoints.
-                    if (num < 1 || num > programEditor.Lines.Count - 1)
+                    if (num < 1 || num > programEditor.Lines.Count)
                     {
                         continue;
                     }
