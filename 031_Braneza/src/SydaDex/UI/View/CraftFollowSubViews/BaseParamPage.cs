@@ -437,7 +437,9 @@ namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
         {
             // Image.FromFile throws if the file is missing and keeps the file open for as long as
             // the image lives.
+            System.Drawing.Image oldImage = pictureEdit1.Image;
             pictureEdit1.Image = System.Drawing.Image.FromFile(fileName);
+            oldImage?.Dispose();
         }
 
     }
