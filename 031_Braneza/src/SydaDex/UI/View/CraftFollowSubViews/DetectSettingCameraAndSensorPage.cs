@@ -203,9 +203,8 @@ namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
 
         public int SensorDINo
         {
-            // Convert.ToInt32 throws FormatException on an empty box, and the mask allows blank
-            // input.
-            get { return Convert.ToInt32(textSensorDINo.Text); }
+            // An empty box, which the mask allows, reads as 0.
+            get { return string.IsNullOrWhiteSpace(textSensorDINo.Text) ? 0 : Convert.ToInt32(textSensorDINo.Text); }
             set { textSensorDINo.Text = string.Format("{0}", value); }
         }
 
