@@ -148,6 +148,8 @@ namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
                 if (_mvvmContext != null)
                     _mvvmContext.Dispose();
                 _mvvmContext = null;
+                if (_timer != null)
+                    _timer.Dispose();
             };
         }
         #endregion
@@ -314,10 +316,10 @@ namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
                 picConnectState.Image = value ? (System.Drawing.Image)View.Properties.Resources.StatusGreen : (System.Drawing.Image)View.Properties.Resources.StatusRed;
                 labelConnectState.Text = value ? UITools.GTR("已连接") : UITools.GTR("未连接");
                 // While connected, the IP and port fields are locked so the address cannot change
-                // under an open connection. Disconnecting unlocks them again, even though
-                // RefreshControlShow may have set them from permission.
-                textVisionIP.Enabled = value ? false : true;
-                textVisionPort.Enabled = value ? false : true;
+                // under an open connection. Disconnecting restores them to the permission state
+                // that RefreshControlShow applies.
+                textVisionIP.Enabled = value ? false : _presenter.Authority;
+                textVisionPort.Enabled = value ? false : _presenter.Authority;
             }
         }
 
