@@ -79,8 +79,8 @@ namespace Braneza.DralaRaLab.UI.View
 
             this.InitView(param);
 
-            // This instance is passed to the main page; the field is replaced further down, so
-            // that page keeps a separate manager from the one shown and saved here.
+            // This instance is passed to the main page and is the same manager shown and saved
+            // here.
             this._subPageMgr = new SubPageMgr(param.Tag, this) { Dock = DockStyle.Fill };
             this._subPageMgr.BackToMainPageEvent += this.OnBackToMainPage;
 
@@ -95,9 +95,6 @@ namespace Braneza.DralaRaLab.UI.View
             // changes.
             this._mainPage.MasterSlaveSetClicked += this.OnMasterSetClicked;
             this._mainPage.MasterAndSlaveTypeChangedEvent += this.SelectTypeChanged;
-
-            this._subPageMgr = new SubPageMgr(param.Tag, this) { Dock = DockStyle.Fill };
-            this._subPageMgr.BackToMainPageEvent += this.OnBackToMainPage;
 
             this._accuracyVerificationPage = new AccuracyVerificationPage(param.Tag, this) { Dock = DockStyle.Fill };
             this._accuracyVerificationPage.BackToMainPageEvent += this.OnBackToMainPage;
@@ -234,14 +231,16 @@ namespace Braneza.DralaRaLab.UI.View
                 MelraLia.MController.GetInstance().GetConnection().ConnectionStatusChanged -= this._presenter.OnConnectionStatusChange;
 
 
-                // _mainPage is not disposed here; it may be freed along with panelBase when that
-                // is its current child.
+                // _mainPage may already be freed along with panelBase when that is its current
+                // child; disposing it again is harmless.
+                if (this._mainPage != null) this._mainPage.Dispose();
                 if (this._mvvmContext != null) this._mvvmContext.Dispose();
                 if (this._subPageMgr != null) this._subPageMgr.Dispose();
                 if (this._accuracyVerificationPage != null) this._accuracyVerificationPage.Dispose();
                 if (this._masterPage != null) this._masterPage.Dispose();
                 if (this._slavePage != null) this._slavePage.Dispose();
 
+                this._mainPage = null;
                 this._mvvmContext = null;
                 this._subPageMgr = null;
                 this._accuracyVerificationPage = null;
