@@ -189,7 +189,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.editRebackDist.Name = "editRebackDist";
             this.editRebackDist.Properties.BeepOnError = true;
             this.editRebackDist.Properties.MaskSettings.Set("MaskManagerType", typeof(DevExpress.Data.Mask.RegExpMaskManager));
-            this.editRebackDist.Properties.MaskSettings.Set("mask", "[5-9]|[1-9]\\d|100\n");
+            this.editRebackDist.Properties.MaskSettings.Set("mask", "[5-9]|[1-9]\\d|100");
             this.editRebackDist.Properties.UseMaskAsDisplayFormat = true;
             this.editRebackDist.Size = new System.Drawing.Size(100, 20);
             this.editRebackDist.TabIndex = 6;
@@ -314,7 +314,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.editRebackDist1.Name = "editRebackDist1";
             this.editRebackDist1.Properties.BeepOnError = true;
             this.editRebackDist1.Properties.MaskSettings.Set("MaskManagerType", typeof(DevExpress.Data.Mask.RegExpMaskManager));
-            this.editRebackDist1.Properties.MaskSettings.Set("mask", "[5-9]|[1-9]\\d|100\n");
+            this.editRebackDist1.Properties.MaskSettings.Set("mask", "[5-9]|[1-9]\\d|100");
             this.editRebackDist1.Properties.UseMaskAsDisplayFormat = true;
             this.editRebackDist1.Size = new System.Drawing.Size(100, 20);
             this.editRebackDist1.TabIndex = 10;
