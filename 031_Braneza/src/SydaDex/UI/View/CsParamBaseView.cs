@@ -388,6 +388,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             FlyoutPanel.HidePopup(true);
             Point pLocation = FlyoutPanel.Options.Location;
+            var oldPanel = FlyoutPanel;
             switch (moveType)
             {
                 case MoveType.Movj:
@@ -409,6 +410,7 @@ namespace Braneza.DralaRaLab.UI.View
             // else should be hosted there.
             this.gridControlCalib.Controls.Clear();
             this.gridControlCalib.Controls.Add(this.FlyoutPanel);
+            if (oldPanel != FlyoutPanel) oldPanel.Dispose();
             FlyoutPanel.ShowPopup();
         }
 
