@@ -274,7 +274,7 @@ namespace Braneza.DralaRaLab.UI.View
                 // grow on every refresh. Extension-keyed icons are shared and kept.
                 foreach (ListViewItem item in listViewFiles.Items)
                 {
-                    if (item.Text.EndsWith(".exe"))
+                    if (item.Text.EndsWith(".exe") || Path.GetExtension(item.Text) == "")
                     {
                         imageList.Images.RemoveByKey(item.Text);
                     }
@@ -606,11 +606,12 @@ namespace Braneza.DralaRaLab.UI.View
                 if (_isMove)
                 {
                     // A move is a recursive copy followed by a recursive delete of the source. If
-                    // CopyAndPasteDirectory returns early after its self-nesting check, the source
-                    // is still deleted.
+                    // CopyAndPasteDirectory returns early after its self-nesting check, the
+                    // destination is not created and the source is kept.
                     CopyAndPasteDirectory(dir, new DirectoryInfo(dest));
                     //移动时删除源文件夹
-                    Directory.Delete(sourcePath, true);
+                    if (Directory.Exists(dest))
+                        Directory.Delete(sourcePath, true);
                 }
                 else
                 {
@@ -653,9 +654,9 @@ namespace Braneza.DralaRaLab.UI.View
 
             foreach (FileInfo fileInfo in sourceDirInfo.GetFiles())
             {
-                // CopyTo without overwrite throws if the file already exists. When a drop merges
-                // into an existing folder, the first existing file aborts the rest of the copy.
-                fileInfo.CopyTo(Path.Combine(destDirInfo.FullName, fileInfo.Name));
+                // CopyTo overwrites a file that already exists. When a drop merges into an
+                // existing folder, existing files are replaced.
+                fileInfo.CopyTo(Path.Combine(destDirInfo.FullName, fileInfo.Name), true);
             }
             foreach (DirectoryInfo subdir in sourceDirInfo.GetDirectories())
             {
@@ -1218,7 +1219,16 @@ namespace Braneza.DralaRaLab.UI.View
                 {
                     // The Tag still holds the old path, so FileInfo is used only to get the parent
                     // folder for the new path.
-                    myComputer.FileSystem.RenameFile(item.Tag.ToString(), label);
+                    try
+                    {
+                        myComputer.FileSystem.RenameFile(item.Tag.ToString(), label);
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message, UITools.GTR("错误"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        e.CancelEdit = true;
+                        return;
+                    }
                     FileInfo file = new FileInfo(item.Tag.ToString());
                     string oldPath = Path.GetDirectoryName(file.FullName);
                     string newPath = Path.Combine(oldPath, label);
@@ -1235,7 +1245,16 @@ namespace Braneza.DralaRaLab.UI.View
                 }
                 else
                 {
-                    myComputer.FileSystem.RenameDirectory(item.Tag.ToString(), label);
+                    try
+                    {
+                        myComputer.FileSystem.RenameDirectory(item.Tag.ToString(), label);
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message, UITools.GTR("错误"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        e.CancelEdit = true;
+                        return;
+                    }
                     string oldFullName = string.Empty;
                     string newFullName = string.Empty; ;
                     DirectoryInfo dirInfo = new DirectoryInfo(item.Tag.ToString());
@@ -1376,8 +1395,7 @@ namespace Braneza.DralaRaLab.UI.View
                         }
 
                         // Confirming the overwrite of a folder merges into it.
-                        // CopyAndPasteDirectory throws on the first existing file, and the outer
-                        // catch only logs it.
+                        // CopyAndPasteDirectory overwrites existing files with the dropped ones.
                         CopyAndPasteDirectory(new DirectoryInfo(s), new DirectoryInfo(dest));
                         continue;
                     }
