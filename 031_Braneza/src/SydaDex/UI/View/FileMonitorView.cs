@@ -277,9 +277,10 @@ namespace Braneza.DralaRaLab.UI.View
         private void WidgetSrategy_SampleConfig()
         {
             MSampleConfig sampleConfig = new MSampleConfig();
-            // The result code is not checked. The config that was passed in is shown whatever the
-            // call returned.
+            // The editors are only refreshed when the read succeeds.
             int result = DataSerManage.Inst().MGet_SampleConfig(ref sampleConfig);
+            if (result.CheckResult_NotOpSucceeded(DTOTools.GTR("查询数据采集配置")))
+                return;
 
             this.ViewSampleConfig = sampleConfig;
         }
@@ -332,10 +333,10 @@ namespace Braneza.DralaRaLab.UI.View
                 _sampleConfig = sampleConfig;
                 return sampleConfig;
             }
-            // The setter decodes the whole name buffer and copies each field into its editor, then
-            // keeps the same instance as the cached config.
+            // The setter decodes the name buffer without its zero padding and copies each field into
+            // its editor, then keeps the same instance as the cached config.
             set {
-                this.textEdit_Info.Text = Encoding.UTF8.GetString(value.MachineName);
+                this.textEdit_Info.Text = Encoding.UTF8.GetString(value.MachineName).TrimEnd('\0');
                 this.textEdit_Freq.Text = value.SampleFreq.ToString();
                 this.textEdit_Dormacy.Text = value.Dormacy.ToString();
                 this.checkEdit_FollowProject.Checked = value.FollowProject == 1 ? true : false;
@@ -494,15 +495,22 @@ namespace Braneza.DralaRaLab.UI.View
             }
 
             // The address reported by the active controller is handed to the monitor before
-            // listening starts. The cast assumes the call put a string into ip.
+            // listening starts. Listening does not start unless the call succeeds with a string.
             object ip = null;
             int result = Command.GetData(ControllerManager.GetActiveController().PathCode, 16u, ref ip, null);
-            FileMonitor.Inst().SetFtpIP((string)ip);
+            if (result.CheckResult_NotOpSucceeded(DTOTools.GTR("查询控制器地址")) || !(ip is string ftpIp))
+                return;
+            FileMonitor.Inst().SetFtpIP(ftpIp);
 
             // The path, capacity, attachment flag and frame setting are copied into the monitor
             // before the flag is set, so listening starts with the values shown on screen.
             FileMonitor.Inst().LocalDest = this.textEdit_FileRoute.Text;
-            FileMonitor.Inst().CacheCapa = Convert.ToUInt16(this.textEdit_FileCapa.Text);
+            if (!ushort.TryParse(this.textEdit_FileCapa.Text, out ushort cacheCapa))
+            {
+                Logger.PrintError(DTOTools.GTR("设置缓存容量失败"));
+                return;
+            }
+            FileMonitor.Inst().CacheCapa = cacheCapa;
             FileMonitor.Inst().AttachFile = this.checkEdit_DecryptFile.Checked;
             FileMonitor.Inst().FrameExtract = Convert.ToUInt16(this.textEdit_FrameExtract.Text);
 
