@@ -434,7 +434,7 @@ namespace Braneza.DralaRaLab.UI.View
 				// Each column is checked for presence first, so views without these fields are
 				// left unchanged.
 				if (gridView.Columns[Parameter.FieldParamName] != null) gridView.Columns[Parameter.FieldParamName].SortOrder = ColumnSortOrder.None;
-				if (gridView.Columns[Parameter.FieldParamObject] != null) gridView.Columns[Parameter.FieldParamObject].Visible = true;
+				if (gridView.Columns[Parameter.FieldParamObject] != null) gridView.Columns[Parameter.FieldParamObject].Visible = false;
 				// The group level columns are hidden. Grouping by level A below still works on a
 				// hidden column.
 				if (gridView.Columns[Parameter.FieldGroupLevelNameA] != null) gridView.Columns[Parameter.FieldGroupLevelNameA].Visible = false;
