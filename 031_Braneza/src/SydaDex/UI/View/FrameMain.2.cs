@@ -576,7 +576,7 @@ namespace Braneza.DralaRaLab.UI.View
                                 // Only processes whose start file lies under this application's
                                 // folder are killed, so a same-named program installed elsewhere
                                 // is left running.
-                                if (!process.StartInfo.FileName.StartsWith(Application.StartupPath))
+                                if (!process.MainModule.FileName.StartsWith(Application.StartupPath))
                                 {
                                     continue;
                                 }
@@ -629,7 +629,8 @@ namespace Braneza.DralaRaLab.UI.View
                 string path = Path.Combine(Environment.CurrentDirectory, "Manuals", language.Current.Code);
                 string fileName = sender as string;
                 // Any process whose main window title equals the file name without ".chm" is
-                // killed, e.g. "Guide.chm" closes a window titled "Guide".
+                // killed, e.g. "Guide.chm" closes a window titled "Guide". The three viewers tracked
+                // below are kept, so that a second click brings them back to the front.
                 var txtName = fileName.Replace(".chm", "");
 
 
@@ -638,7 +639,8 @@ namespace Braneza.DralaRaLab.UI.View
                 {
                     foreach (var process in processArr)
                     {
-                        if (process.MainWindowTitle == txtName)
+                        if (process.MainWindowTitle == txtName && process.Id != (_manualDocProcess?.Id ?? -1)
+                            && process.Id != (_manualRemoteIOProcess?.Id ?? -1) && process.Id != (_manualRemoteEtherProcess?.Id ?? -1))
                             process.Kill();
                     }
                 }
