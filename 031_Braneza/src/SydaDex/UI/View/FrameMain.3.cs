@@ -292,17 +292,17 @@ namespace Braneza.DralaRaLab.UI.View
         public void WithdrawalPermissionDialog(string title, object obj, bool isModal)
         {
             WithdrawalPermissionDialog ret = new WithdrawalPermissionDialog(title, obj);
-            // Modal mode waits for the user. In both modes Close is called right after the show
-            // call returns.
+            // Modal mode waits for the user, and Close is called right after ShowDialog returns.
+            // Non-modal mode leaves the dialog open.
             if (isModal)
             {
                 ret.ShowDialog();
+                ret.Close();
             }
             else
             {
                 ret.Show();
             }
-            ret.Close();
         }
         /// <summary>
         /// 调出权限回收提示框（invoke）
@@ -662,11 +662,17 @@ namespace Braneza.DralaRaLab.UI.View
                     return;
                 }
 
-                MelraLia.MController.GetInstance().GetSpeed().SetValue(speed);
+                // A speed the controller refuses puts both controls back as well.
+                if (!MelraLia.MController.GetInstance().GetSpeed().SetValue(speed))
+                {
+                    barMainSpeed.EditValue = speedEditValueBeforeSubmit;
+                    barMainSpeedTrack.EditValue = speedEditValueBeforeSubmit;
+                }
             }
             catch
             {
-
+                barMainSpeed.EditValue = speedEditValueBeforeSubmit;
+                barMainSpeedTrack.EditValue = speedEditValueBeforeSubmit;
             }
             finally
             {
@@ -790,20 +796,22 @@ namespace Braneza.DralaRaLab.UI.View
                     // 适配不同控制器型号最大支持机械单元数量，设置控件不可见或者设置为需要显示的内容
                     barMURobot.Caption = activeMechUnitR.Name;
                     barMURobot.Visibility = BarItemVisibility.Always;
-                    // Index 0 is shown by the robot button. Indexes 1 to 4 go to the four extra
-                    // buttons, and any unit past index 4 gets no button.
+                    // The robot unit is shown by the robot button. The other units go to the four
+                    // extra buttons in list order, and any unit past the fourth gets no button.
+                    int slot = 0;
                     for (int i = 0; i < mechUnits.Count; i++)
                     {
-                        if (i == 0)
+                        if (mechUnits[i] == activeMechUnitR)
                         {
 
                         }
                         else
                         {
+                            slot++;
                             var unit = mechUnits[i];
                             if (unit == null)
                                 continue;
-                            switch (i)
+                            switch (slot)
                             {
                                 case 1:
                                     barMUEx1.Caption = unit.Name;
