@@ -75,9 +75,7 @@ namespace Braneza.DralaRaLab.UI.View {
 
             LocalSettingOpenEvent += p.OnOpenLocalSetting;
 
-            // ManualDocmentOpenClicked is also subscribed above, so one click runs
-            // OnOpenManualDocmentView twice.
-            ManualDocmentOpenClicked += p.OnOpenManualDocmentView;
+            // ManualDocmentOpenClicked is subscribed once, above.
             FormClosedEvent += p.OnFormClosed;
             ShowUserLoginFrameClick += p.OnShowUserLoginFrameClick;
             ShowJointSettingFrameClick += p.OnShowJointSettingFrameClick;
@@ -455,13 +453,12 @@ namespace Braneza.DralaRaLab.UI.View {
         /// </summary>
         public bool IsBreakPointsEnable {
             get {
-                return barButtonEnableBreakPoints.Visibility == BarItemVisibility.Always;
+                return barButtonDisableBreakPoints.Visibility == BarItemVisibility.Always;
             }
 
             set {
                 // Only one of Enable and Disable is visible at a time. When breakpoints are
-                // enabled, only Disable shows, so the getter returns true when breakpoints are
-                // disabled.
+                // enabled, only Disable shows, so the getter reads the Disable button.
                 barButtonEnableBreakPoints.Visibility = !value
                     ? BarItemVisibility.Always
                     : BarItemVisibility.Never;
