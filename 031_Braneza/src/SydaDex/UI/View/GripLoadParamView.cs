@@ -82,6 +82,7 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private System.Threading.SynchronizationContext _syncContext;// 当前 UI 线程的 synchronization context。
         private bool _isCurNumChangedByUi = true;
+        private int _lastUseNum = 0;
         private readonly string[] _colunmArray = new string[] { GripLoadParamDt.IndexName };
         #endregion
 
@@ -280,10 +281,14 @@ namespace Braneza.DralaRaLab.UI.View
             // here.
             GridView gridView = sender as GridView;
 
-            // Mass is clamped to the range configured under the "LoadParam" group; blank input is
-            // not converted first, so the cast inside LimitSet needs a double.
+            // Mass is clamped to the range configured under the "LoadParam" group; blank input
+            // becomes 0 first, so the cast inside LimitSet always sees a double.
             if (gridView.FocusedColumn.FieldName == GripLoadParamDt.LoadMass)
             {
+                if (StringHelper.IsBlankInput(e.Value))
+                {
+                    e.Value = 0d;
+                }
                 double maxlimit = ParameterRangeHelper.GetInstance().GetMaxValue("质量(kg)", "LoadParam");
                 double minlimit = ParameterRangeHelper.GetInstance().GetMinValue("质量(kg)", "LoadParam");
                 var newValue = e.Value;
@@ -418,20 +423,29 @@ namespace Braneza.DralaRaLab.UI.View
                 // controller check.
                 if (this._isCurNumChangedByUi)
                 {
-                    // The controller may refuse the switch. The combo keeps its new index, but no
-                    // change event goes out.
+                    // The controller may refuse the switch. The combo then goes back to its last
+                    // applied index, and no change event goes out.
                     bool cancontinue = BLL.ControllerManager.ControllerManager.GetActiveController().ConfirmCanChangeToolOrUser(true);
-                    if (!cancontinue) { return; }
+                    if (!cancontinue) { RevertCurUseNum(); return; }
 
 
                     EventTrigger.TriggerEvent(this.CurUseNumChangedEvent, null, EventArgs.Empty);
                 }
+                this._lastUseNum = this.comboCsNo.SelectedIndex;
             }
             catch (Exception)
             {
+                RevertCurUseNum();
             }
 
 
+        }
+
+        private void RevertCurUseNum()
+        {
+            _isCurNumChangedByUi = false;
+            comboCsNo.SelectedIndex = _lastUseNum;
+            _isCurNumChangedByUi = true;
         }
 
         private void OnCellValueChanged(object sender, CellValueChangedEventArgs e)
