@@ -62,7 +62,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             set
             {
-                List<string> fileFilters = value as List<string>;
+                List<string> fileFilters = value.ToList();
 
                 float maxLen = 0f;
 
@@ -255,8 +255,8 @@ namespace Braneza.DralaRaLab.UI.View
             foreach (var fileName in selectFileNames)
             {
                 // Extensions are dropped here and added back from CurrentFileFilter on read, e.g.
-                // "a.ino" and "b.ino" become "a;b;".
-                string name = Path.GetFileNameWithoutExtension(fileName);
+                // "a.ino" and "b.ino" become "a;b;". With no CurrentFileFilter the full name is kept.
+                string name = string.IsNullOrEmpty(CurrentFileFilter) ? Path.GetFileName(fileName) : Path.GetFileNameWithoutExtension(fileName);
                 strBuilder.AppendFormat("{0};", name);
             }
 
@@ -276,6 +276,7 @@ namespace Braneza.DralaRaLab.UI.View
 
             if (string.IsNullOrWhiteSpace(fileFilter))
             {
+                CurrentFileFilter = null;
                 fileManagerView.FileFilter = null;
                 fileManagerView.RefreshShow();
             }
@@ -294,10 +295,11 @@ namespace Braneza.DralaRaLab.UI.View
 
                 string filter = fileFilter.Substring(index + 1, index1 - index - 1);
 
-                // "All" and a blank entry show every file but keep the previous CurrentFileFilter,
-                // so returned names still get the earlier extension.
+                // "All" and a blank entry show every file and clear CurrentFileFilter,
+                // so returned names keep their own extension.
                 if (filter == "All")
                 {
+                    CurrentFileFilter = null;
                     fileManagerView.FileFilter = null;
                     fileManagerView.RefreshShow();
                 }
