@@ -193,9 +193,9 @@ namespace Braneza.DralaRaLab.UI.View
                     remFirstCol = sizeScale;
                     setNameFlag = false;
                 }
-                if (OptionsView.ShowHorzLines)
+                if (OptionsView.ShowColumns)
                 {
-                    size = graphics.MeasureString(Columns[i].Name, Font);
+                    size = graphics.MeasureString(Columns[i].Caption, Font);
                     nodesWidth.Add((int)size.Width + 1 + sizeScale);
                 }
                 if (parent != null && parent.GetValue(i) is string s)
