@@ -386,7 +386,9 @@ namespace Braneza.DralaRaLab.UI.View
                 this.labelControl_CP2X.Text = "Lx";
                 this.labelControl_CP2Y.Text = "Ly";
                 this.labelControl_CP2Z.Text = "Lz";
+                Image oldImage = this.pictureEdit_Coord.Image;
                 this.pictureEdit_Coord.Image = Image.FromFile(ImageHelper.SettingInterferenceArea_BaseOffset);
+                oldImage?.Dispose();
                 textEdit_CP1X.Text = _baseView?._presenter?._interferZoneTmp.f32PointL[0].ToString("0.000");
                 textEdit_CP1Y.Text = _baseView?._presenter?._interferZoneTmp.f32PointL[1].ToString("0.000");
                 textEdit_CP1Z.Text = _baseView?._presenter?._interferZoneTmp.f32PointL[2].ToString("0.000");
@@ -403,7 +405,9 @@ namespace Braneza.DralaRaLab.UI.View
                 this.labelControl_CP2X.Text = "X";
                 this.labelControl_CP2Y.Text = "Y";
                 this.labelControl_CP2Z.Text = "Z";
+                Image oldImage = this.pictureEdit_Coord.Image;
                 this.pictureEdit_Coord.Image = Image.FromFile(ImageHelper.SettingInterferenceArea_Diagnal);
+                oldImage?.Dispose();
                 textEdit_CP1X.Text = _baseView?._presenter?._interferZoneTmp.f32Diagonal[0].ToString("0.000");
                 textEdit_CP1Y.Text = _baseView?._presenter?._interferZoneTmp.f32Diagonal[1].ToString("0.000");
                 textEdit_CP1Z.Text = _baseView?._presenter?._interferZoneTmp.f32Diagonal[2].ToString("0.000");
