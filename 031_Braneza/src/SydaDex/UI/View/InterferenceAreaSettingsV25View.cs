@@ -151,6 +151,10 @@ namespace Braneza.DralaRaLab.UI.View
                     this._iToolSetView.ReleaseModelEvents();
                     this._iAreaSetView2.ReleaseModelEvents();
 
+                    if (_navigateDict != null)
+                        foreach (Control page in _navigateDict.Values)
+                            page?.Dispose();
+
                     _mvvmContext?.Dispose();
                     _mvvmContext = null;
                 }
