@@ -259,6 +259,12 @@ namespace Braneza.DralaRaLab.UI.View
         {
             M_ToolData t = new M_ToolData();
             bool reuslt = MController.GetInstance().GetTool().GetToolParam(toolId, ref t);            
+            if (!reuslt)
+            {
+                Logger.PrintTranslatedError("附加点配置有误");
+                XtraMessageBox.Show(DTOTools.GTR("附加点配置有误"));
+                return;
+            }
             for (int i = 0; i < 6; i++)
             {
                 // Six values per row: X, Y, Z in mm then A, B, C in degrees, matching the text
