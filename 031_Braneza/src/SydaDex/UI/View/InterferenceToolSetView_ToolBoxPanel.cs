@@ -85,10 +85,15 @@ namespace Braneza.DralaRaLab.UI.View
             foreach (Control ctrl in container.Controls)
             {
                 // A DevExpress ComboBoxEdit derives from TextEdit, so the method combo also enters
-                // this branch. The name check below stops it from getting a Validating handler.
+                // this branch. The name check below skips it, so it gets neither the numeric mask
+                // nor a Validating handler.
                 if ((ctrl) as DevExpress.XtraEditors.TextEdit != null)
                 {
                     var tslk = (ctrl) as DevExpress.XtraEditors.TextEdit;
+                    if (tslk.Name == "comboBoxEdit_LocationMethod")
+                    {
+                        continue;
+                    }
                     //确定需要用掩码输入
                     tslk.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
                     // A numeric mask with three decimals, matching the "0.000" format used
@@ -98,10 +103,6 @@ namespace Braneza.DralaRaLab.UI.View
                     {
                         //输入验证事件
                         tslk.Validating += new System.ComponentModel.CancelEventHandler(textEdit_Height_Validating);
-                    }
-                    else if (tslk.Name == "comboBoxEdit_LocationMethod")
-                    {
-                        continue;
                     }
                     else if (tslk.Name.StartsWith("textEdit_Point1"))
                     {
@@ -349,7 +350,7 @@ namespace Braneza.DralaRaLab.UI.View
             // If any link in the presenter chain is null, both lifted comparisons are false and
             // the selection falls back to 0, the diagonal mode.
             if (_baseView?._baseView?._presenter?._interferToolTmp.stToolBox.u16SetType >= 0 &&
-                _baseView?._baseView?._presenter?._interferToolTmp.stToolBox.u16SetType <= 3)
+                _baseView?._baseView?._presenter?._interferToolTmp.stToolBox.u16SetType <= 2)
             {
                 // Setting SelectedIndex raises SelectedIndexChanged only when the value actually
                 // changes. The three calls below repeat that refresh so the fields, layout and
