@@ -246,6 +246,8 @@ namespace Braneza.DralaRaLab.UI.View
             gridView.OptionsView.ColumnAutoWidth = false;
             gridView.Columns[IoLabelPresenter.IndexName].OptionsColumn.AllowEdit = false;
             gridView.Columns[IoLabelPresenter.SelfName].OptionsColumn.AllowEdit = false;
+            gridView.Columns[IoLabelPresenter.LabelName].OptionsColumn.AllowEdit = !ReadOnly;
+            gridView.Columns[IoLabelPresenter.DescriptionName].OptionsColumn.AllowEdit = !ReadOnly;
 
             gridView.Columns[IoLabelPresenter.IndexName].Width = 50;
             gridView.Columns[IoLabelPresenter.SelfName].Width = 80;
