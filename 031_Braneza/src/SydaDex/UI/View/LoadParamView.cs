@@ -109,11 +109,11 @@ namespace Braneza.DralaRaLab.UI.View
 
         public void DoAfterDisposed()
         {
-            // Repository items and the data source are released when the handle goes away, which
-            // can happen before Disposed.
+            // Repository items and the data source are released when the handle goes away while
+            // the control is being disposed, which can happen before Disposed.
             HandleDestroyed += (sender, args) =>
             {
-                if (this.gridControl != null)
+                if (this.gridControl != null && (this.Disposing || this.IsDisposed))
                 {
                     this.gridControl.RepositoryItems.Clear();
                     this.gridControl.DataSource = null;
