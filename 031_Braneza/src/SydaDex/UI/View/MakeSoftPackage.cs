@@ -218,6 +218,7 @@ namespace Braneza.DralaRaLab.UI.View
                 {
                     return false;
                 }
+                _outputSoftPackageDir = Directory.GetDirectories(strReleasePath)[0];
                 // Any params_package.zip shipped in the imported package is removed now, because
                 // btnConfirm_Click later uses File.Copy without overwrite into this same name and
                 // would throw if the file were still present.
@@ -519,8 +520,7 @@ namespace Braneza.DralaRaLab.UI.View
 
                     string errMsg = string.Empty;
                     // errMsg is captured by reference through the lambda and filled by
-                    // GetParamZip; an empty errMsg is taken as success, so an empty return value
-                    // from a failed copy would reach File.Copy below and throw into the catch.
+                    // GetParamZip on every failure; an empty errMsg is taken as success.
                     targetZipFile = await Task.Run<string>(() =>
                     {
                         return GetParamZip(zipFullPath, GlobalRobotLibData.CurrentVersion, ref errMsg);
@@ -676,6 +676,10 @@ namespace Braneza.DralaRaLab.UI.View
 
                     return targetZipFile;
                 }
+                else
+                {
+                    errMsg = UITools.GTR("参数包目录复制失败");
+                }
 
             }
             catch (Exception ex)
@@ -684,7 +688,7 @@ namespace Braneza.DralaRaLab.UI.View
                 errMsg = ex.Message;
             }
             // An empty string is returned both on exception and when the directory copy fails;
-            // only the exception case sets errMsg.
+            // both cases set errMsg.
             return string.Empty;
         }
 
