@@ -213,7 +213,10 @@ namespace Braneza.DralaRaLab.UI.View
                         // value needs at least as many entries as PictureListControl, indexed in
                         // TabIndex order. Image.FromFile throws if a path is missing or is not an
                         // image.
-                        pic.Image = Image.FromFile(value[i]);
+                        Image oldImage = pic.Image;
+                        using (Image loaded = Image.FromFile(value[i]))
+                            pic.Image = new Bitmap(loaded);
+                        oldImage?.Dispose();
                         // Only the picture whose path equals the blue image gets focus, so at most
                         // one point shows as current when paths are unique.
                         if (value[i] == ImageHelper.VisionNinePointBlue)
