@@ -512,8 +512,7 @@ namespace Braneza.DralaRaLab.UI.View
                 {
                     // The double-axis rotary base reads its method from index CurRelativeObj - 2,
                     // while other relative objects use CurRelativeObj - 1. SaveCurMechUnitData
-                    // always writes CurRelativeObj - 1, so for this case the loaded index and the
-                    // saved index are not the same.
+                    // writes to the same index, so the loaded index and the saved index match.
                     this.CalibMethodType = CalibData.MethodItem[(int)this.Presenter.CurRelativeObj - 2].MethodType;
                 }
                 else
@@ -558,6 +557,10 @@ namespace Braneza.DralaRaLab.UI.View
             if (this.Presenter.CurRelativeObj == MRelativeObject.WORLD || this.Presenter.CurRelativeObj == MRelativeObject.BASE)
             {
                 CalibData.MethodItem[0].MethodType = CalibMethodType;
+            }
+            else if (this.Presenter.CurRelativeObj == MRelativeObject.J3)
+            {
+                CalibData.MethodItem[(int)this.Presenter.CurRelativeObj - 2].MethodType = CalibMethodType;
             }
             else
             {
@@ -756,9 +759,9 @@ namespace Braneza.DralaRaLab.UI.View
         {
             column.Visible = visible;
             column.OptionsColumn.AllowEdit = allowEdit;
-            // The allowSort argument is inverted: true disables sorting and false enables it. All
-            // three calls pass false, so sorting stays enabled.
-            column.OptionsColumn.AllowSort = allowSort == true ? DevExpress.Utils.DefaultBoolean.False : DevExpress.Utils.DefaultBoolean.True;
+            // The allowSort argument maps directly: true enables sorting and false disables it. All
+            // three calls pass false, so sorting stays disabled.
+            column.OptionsColumn.AllowSort = allowSort == true ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False;
         }
 
         /// <summary>
@@ -1142,7 +1145,7 @@ namespace Braneza.DralaRaLab.UI.View
             int toolId = Convert.ToInt32(sender);
             SyncContext.Post(state =>
             {
-                label_CurToolNum.Text = string.Format("{0}", toolId);
+                label_CurToolNum.Text = string.Format("Tool{0}", toolId);
             }, null);
         }
 
