@@ -187,9 +187,10 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void btn_Delete_Click(object sender, EventArgs e)
         {
-            // This reads the focused row with no null check, so the click assumes a row is
+            // This reads the focused row and does nothing when no row is
             // focused.
             var dr = gridView_MechUnitList.GetFocusedDataRow();
+            if (dr == null) return;
             int foucusHanle = gridView_MechUnitList.FocusedRowHandle;
             var result = XtraMessageBox.Show(UITools.GTR("将删除机械单元{0},是否继续？").Replace("{0}", dr[MechUnitConfigPresenter.Name].ToString()??""), UITools.GTR("提示"), MessageBoxButtons.OKCancel);
             if (result != DialogResult.OK) return;
@@ -271,6 +272,7 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 components.Dispose();
             }
+            if (disposing) _inoNewMechanicalUnitDlg?.Dispose();
             base.Dispose(disposing);
         }
 
