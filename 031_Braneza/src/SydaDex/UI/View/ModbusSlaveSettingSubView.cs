@@ -37,6 +37,7 @@ namespace Braneza.DralaRaLab.UI.View
         private void InitialViewControls()
         {
             tsModbusTcp.IsOn = false;
+            nudTcpPort.Maximum = 65535;
             nudTcpPort.Value = 502;
             nudTcpFrameInterval.Value = 1;
             tsModbusRtu.IsOn = false;
@@ -150,8 +151,8 @@ namespace Braneza.DralaRaLab.UI.View
 
                 // Tcp端口号
                 var port = tcpPara.port;
-                // The range check allows up to 65535, but the control's Maximum is 10000. A larger
-                // value makes the assignment throw, and the catch below only logs it.
+                // The range check allows up to 65535, matching the control's Maximum set in
+                // InitialViewControls.
                 if (port >= 0 && port <= 65535)
                 {
                     nudTcpPort.Value = port;
