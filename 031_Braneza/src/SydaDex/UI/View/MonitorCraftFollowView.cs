@@ -367,9 +367,9 @@ namespace Braneza.DralaRaLab.UI.View
                 // other text gives conveyor 0.
                 if(this.cmb_Belt.Text.StartsWith(UITools.GTR("传送带")))
                 {
-                    // Only the final character of the text is converted. For example, an item
-                    // built from belt number 3 ends in "3" and gives 3.
-                    return Convert.ToInt32(this.cmb_Belt.Text.Substring(this.cmb_Belt.Text.Length-1));
+                    // The text after the prefix is converted. For example, an item
+                    // built from belt number 12 ends in "12" and gives 12.
+                    return Convert.ToInt32(this.cmb_Belt.Text.Substring(UITools.GTR("传送带").Length));
                 }
                 return 0;
             }
