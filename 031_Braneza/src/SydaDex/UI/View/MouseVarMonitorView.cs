@@ -343,7 +343,9 @@ namespace Braneza.DralaRaLab.UI.View
                     Graphics richGraphicsM = CreateGraphics();
                     // Measured with the same font as the tree (Times New Roman 9), so the width
                     // follows what is drawn.
-                    SizeF bitmapSizeM = richGraphicsM.MeasureString(cellStr, new Font("Times New Roman", 9));
+                    SizeF bitmapSizeM;
+                    using (var measureFont = new Font("Times New Roman", 9))
+                        bitmapSizeM = richGraphicsM.MeasureString(cellStr, measureFont);
                     richGraphicsM.Dispose();
 
                     // Text width plus a 70 margin, capped at 470 before indentation is added; each
@@ -438,7 +440,7 @@ namespace Braneza.DralaRaLab.UI.View
                 //获得"值"列的值
                 var cellValue = info.Node.GetValue(info.Column);
                 //值为空字符串
-                var stcell = cellValue.ToString();
+                var stcell = cellValue?.ToString();
                 //值为NULL
                 if (string.IsNullOrWhiteSpace(stcell))
                     return;
