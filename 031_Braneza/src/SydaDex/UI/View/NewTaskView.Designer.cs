@@ -197,7 +197,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.panelOp.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             this.panelOp.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             this.panelOp.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            this.panelOp.Controls.Add(this.btnCancel, 1, 2);
+            this.panelOp.Controls.Add(this.btnCancel, 4, 2);
             this.panelOp.Controls.Add(this.treeList, 0, 0);
             this.panelOp.Controls.Add(this.labelTaskId, 0, 1);
             this.panelOp.Controls.Add(this.comboTaskId, 1, 1);
