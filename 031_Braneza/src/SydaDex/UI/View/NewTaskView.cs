@@ -157,6 +157,7 @@ namespace Braneza.DralaRaLab.UI.View
             ImageList imgList = new ImageList();//图片索引加载
             imgList.Images.Add(Properties.Resources.ProgramFile);
             treeList.SelectImageList = imgList;
+            this.Disposed += (sender, args) => imgList.Dispose();
         }
         #endregion
 
@@ -233,8 +234,8 @@ namespace Braneza.DralaRaLab.UI.View
             if (node == null)
                 return;
             string name = (string)node[NewTaskFileListData.Name];
-            // Every ".pro" in the name is removed, not just a trailing one: "a.pro" becomes "a".
-            Enterprogram = name.Replace(".pro", "");
+            // Only a trailing ".pro" is removed: "a.pro" becomes "a".
+            Enterprogram = name.EndsWith(".pro", StringComparison.Ordinal) ? name.Substring(0, name.Length - 4) : name;
         }
 
         #endregion
