@@ -117,7 +117,7 @@ namespace Braneza.DralaRaLab.UI.View
         private void InitDoublef3Edit()
         {
             Doublef3Edit = new RepositoryItemTextEdit();
-            Doublef3Edit.Mask.MaskType = MaskType.RegEx;
+            Doublef3Edit.Mask.MaskType = MaskType.Numeric;
             // Up to nine integer digits and exactly three decimals, for example 12.500. The mask
             // is also used for display.
             Doublef3Edit.Mask.EditMask = @"########0.000";
@@ -137,7 +137,7 @@ namespace Braneza.DralaRaLab.UI.View
         private void InitDoublef6Edit()
         {
             Doublef6Edit = new RepositoryItemTextEdit();
-            Doublef6Edit.Mask.MaskType = MaskType.RegEx;
+            Doublef6Edit.Mask.MaskType = MaskType.Numeric;
             // Same pattern as Doublef3Edit, with six decimals.
             Doublef6Edit.Mask.EditMask = @"########0.000000";
             Doublef6Edit.Mask.AutoComplete = AutoCompleteType.None;
@@ -156,7 +156,7 @@ namespace Braneza.DralaRaLab.UI.View
         private void InitDoublef10Edit()
         {
             Doublef10Edit = new RepositoryItemTextEdit();
-            Doublef10Edit.Mask.MaskType = MaskType.RegEx;
+            Doublef10Edit.Mask.MaskType = MaskType.Numeric;
             // Same pattern as Doublef3Edit, with ten decimals.
             Doublef10Edit.Mask.EditMask = @"########0.0000000000";
             Doublef10Edit.Mask.AutoComplete = AutoCompleteType.None;
@@ -175,8 +175,8 @@ namespace Braneza.DralaRaLab.UI.View
         private void InitIntEdit()
         {
             IntEdit = new RepositoryItemTextEdit();
-            IntEdit.Mask.MaskType = MaskType.RegEx;
-            // Regular-expression mask for integer input.
+            IntEdit.Mask.MaskType = MaskType.Numeric;
+            // Numeric mask for integer input.
             IntEdit.Mask.EditMask = @"d";
             IntEdit.Mask.AutoComplete = AutoCompleteType.None;
             IntEdit.Mask.UseMaskAsDisplayFormat = true;
@@ -918,8 +918,10 @@ namespace Braneza.DralaRaLab.UI.View
             // This part runs for every cell before the type checks, so the cell's painter editor
             // turns away wheel scrolling in all columns.
             GridCellInfo CI = e.Cell as GridCellInfo;
+            CI.Editor.MouseWheel -= Editor_MouseWheel;
             CI.Editor.MouseWheel += Editor_MouseWheel;
             CI.Editor.AllowMouseWheel = false;
+            CI.Editor.EditValueChanging -= Editor_EditValueChanging;
             CI.Editor.EditValueChanging += Editor_EditValueChanging;
 
             RepositoryItem newRepoItem = new RepositoryItem();
