@@ -93,6 +93,7 @@ namespace Braneza.DralaRaLab.UI.View
             // The designer marks this column read-only; it is made editable here so the checkbox
             // can be ticked.
             IsSelecte.ReadOnly = false;
+            dgvPluginData.CellContentDoubleClick += dgvPluginData_CellContentClick;
 
             dgvPluginData.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             dgvPluginData.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
