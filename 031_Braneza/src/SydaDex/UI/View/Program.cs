@@ -30,6 +30,7 @@ namespace Braneza.DralaRaLab.UI.View
         private static extern IntPtr SetUnhandledExceptionFilter(IntPtr lpTopLevelExceptionFilter);
         [UnmanagedFunctionPointer(CallingConvention.StdCall)]
         private delegate Int32 TopLevelExceptionFilterDelegate(IntPtr exceptionPointers);
+        private static readonly TopLevelExceptionFilterDelegate exceptionFilter = new TopLevelExceptionFilterDelegate(CustomExceptionHandler);
         private const int SW_SHOWMAXIMIZED = 3;
         private static string flagDir = Path.Combine(Application.StartupPath, "StartFlag");
         private static string flagFilePath;
@@ -52,7 +53,7 @@ namespace Braneza.DralaRaLab.UI.View
                 AppDomain.CurrentDomain.UnhandledException += OnCurrentDomainUnhandleException;
 
                 //设置Native异常捕获,在main()方法第一行尽可能早的调用
-                SetUnhandledExceptionFilter(Marshal.GetFunctionPointerForDelegate(new TopLevelExceptionFilterDelegate(CustomExceptionHandler)));
+                SetUnhandledExceptionFilter(Marshal.GetFunctionPointerForDelegate(exceptionFilter));
 
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
@@ -78,10 +79,12 @@ namespace Braneza.DralaRaLab.UI.View
 
                 if (langInfo != null) Thread.CurrentThread.CurrentUICulture = new CultureInfo(langInfo.Current.Code); //解决打开窗口时多语言的默认语言问题
 
-                // Only the decimal separator is forced to "."; other culture settings such as the
-                // group separator stay as the user's culture has them.
+                // The decimal separator is forced to "."; a group separator of "." becomes ",",
+                // and other culture settings stay as the user's culture has them.
                 CultureInfo myCulture = (CultureInfo)CultureInfo.CurrentCulture.Clone();
                 myCulture.NumberFormat.NumberDecimalSeparator = ".";//避免与英文因逗号界定符导致莫名错误
+                if (myCulture.NumberFormat.NumberGroupSeparator == ".")
+                    myCulture.NumberFormat.NumberGroupSeparator = ",";
                 Thread.CurrentThread.CurrentCulture = myCulture;
 
                 //获取TMP目录所在盘剩余容量并给出提示
@@ -273,12 +276,19 @@ namespace Braneza.DralaRaLab.UI.View
                 Directory.CreateDirectory(flagDir);
             }
 
-            // The named mutex only lives for this block; the handle is not waited on, so it does
-            // not by itself serialize concurrent launches, and scanning and writing the flag files
-            // runs while it exists.
-            using (new Mutex(true, "ProcessControl"))
+            // The named mutex is held while the flag files are scanned and written, so
+            // concurrent launches run this block one at a time.
+            using (var mutex = new Mutex(false, "ProcessControl"))
             {
+                try
+                {
+                    mutex.WaitOne();
+                }
+                catch (AbandonedMutexException)
+                {
+                }
                 bool result = false;
+                Process owner = null;
                 try
                 {
                     int id = Process.GetCurrentProcess().Id;
@@ -309,6 +319,7 @@ namespace Braneza.DralaRaLab.UI.View
                             {
                                 if (prcesssIds.Exists(p => p == fileNames[i]))
                                 {
+                                    owner = processes.FirstOrDefault(p => p.Id.ToString() == fileNames[i]);
                                     result = false;
                                     break;
                                 }
@@ -341,14 +352,18 @@ namespace Braneza.DralaRaLab.UI.View
                         SaveLog(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
                         SaveLog("[Message] StartFlag File Exist,Not Start APP...");
                         MessageBox.Show(DTO.Core.DTOTools.GTR("当前路径的SydaDex软件已经打开，如需打开多个，请选择打开其他路径的软件!"));
-                        // Returns this process itself, not the owner of the folder, so the
-                        // activation that follows targets this process's own main window handle.
-                        return Process.GetCurrentProcess();
+                        // Returns the process that owns the folder, so the activation that follows
+                        // targets its main window; this process is returned when the owner is unknown.
+                        return owner ?? Process.GetCurrentProcess();
                     }
                 }
                 catch (Exception ex)
                 {
                     SaveLogForException(ex);
+                }
+                finally
+                {
+                    mutex.ReleaseMutex();
                 }
                 // Any exception while checking is treated as "another instance is running", so
                 // startup stops rather than risking two copies in one folder.
