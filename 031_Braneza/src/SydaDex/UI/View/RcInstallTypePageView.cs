@@ -216,6 +216,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.inoTableLayoutPanel2.RowStyles.Add(new RowStyle(SizeType.Absolute, 109F));
             this.inoTableLayoutPanel2.Size = new Size(160, 109);
             this.inoTableLayoutPanel2.TabIndex = 1;
+            this.inoTableLayoutPanel2.MouseClick += new MouseEventHandler(this.inoTableLayoutPanel2_MouseClick);
             // 
             // labelControl2
             // 
@@ -259,6 +260,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.inoTableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, 109F));
             this.inoTableLayoutPanel1.Size = new Size(160, 109);
             this.inoTableLayoutPanel1.TabIndex = 1;
+            this.inoTableLayoutPanel1.MouseClick += new MouseEventHandler(this.inoTableLayoutPanel1_MouseClick);
             // 
             // labelControl1
             // 
