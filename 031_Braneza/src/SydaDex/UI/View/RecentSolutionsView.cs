@@ -63,9 +63,10 @@ namespace Braneza.DralaRaLab.UI.View
                 this.viewModel.Entities.Add(new Entity(this.viewModel.Entities.Count + 1, Properties.Resources.RobotController, solutionName, path));
             }
 
-            // The static event keeps a reference to this view, and nothing shown here unsubscribes
-            // it.
+            // The static event keeps a reference to this view, so it is unsubscribed when the
+            // view is disposed.
             IdeConfig.SolutionChanged += IdeConfig_SolutionChanged;
+            this.Disposed += (s, e) => IdeConfig.SolutionChanged -= IdeConfig_SolutionChanged;
         }
 
         /// <summary>
