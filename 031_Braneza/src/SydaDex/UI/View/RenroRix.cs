@@ -44,6 +44,8 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         private int offsetRowHeightBeacuseOfUIDelegate = 0;
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        private DataTable boundTable;
 
         /// <summary>
         /// Defaults: 5 px margin, 50x50 start size, 6/3 px cell text padding, a 100 ms debounce
@@ -99,7 +101,8 @@ namespace Braneza.DralaRaLab.UI.View
             }
             // Estimated height uses the header row plus one row per data row plus 18 for a
             // possible scrollbar. Example: 5 rows at RowHeight 20 gives 6*20+18 = 138.
-            int tempHeight = (view.RowCount + 1) * view.RowHeight + 18;//视图中第一行的行、列标题表格，视图中每行的高度、视图中的水平滚动条（如果存在）
+            int rowHeightForWidth = view.RowHeight == -1 ? 14 + InoCellTextMargin.Top + InoCellTextMargin.Bottom : view.RowHeight;
+            int tempHeight = (view.RowCount + 1) * rowHeightForWidth + 18;//视图中第一行的行、列标题表格，视图中每行的高度、视图中的水平滚动条（如果存在）
             // When the content is taller than the control a vertical scrollbar will appear, so 20
             // px is kept for it; otherwise only 2 px is added.
             if (tempHeight > Size.Height) tempWidth += 20;
@@ -145,6 +148,12 @@ namespace Braneza.DralaRaLab.UI.View
             }
             // Sizing runs right away instead of waiting for the timer.
             TimeOut(null, null);
+            if (boundTable != null && !ReferenceEquals(boundTable, DataSource))
+            {
+                boundTable.RowChanged -= InoNeedResize;
+                boundTable.ColumnChanged -= InoNeedResize;
+                boundTable = null;
+            }
             if (DataSource is DataTable)
             {
                 DataTable table = DataSource as DataTable;//现阶段仅考虑DataTable，后面可以拓展到List
@@ -154,6 +163,7 @@ namespace Braneza.DralaRaLab.UI.View
                 table.RowChanged += InoNeedResize;
                 table.ColumnChanged -= InoNeedResize;
                 table.ColumnChanged += InoNeedResize;
+                boundTable = table;
             }
             // Unlike the handlers above, this one is added without removing it first, so each
             // data-source change attaches EditOver one more time.
