@@ -663,7 +663,7 @@ namespace Braneza.DralaRaLab.UI.View
                 // platform + screw rod + reducers + non-standard code. For example, arm 600 and Z
                 // stroke 200 give "-60Z20". Any part whose selection maps to empty simply drops
                 // out of the name.
-                _robotNameWithoutCode = "IR-" + _seriesID + _productCategory + _load + "-" + (Convert.ToInt32(_armLength) / 10).ToString()
+                _robotNameWithoutCode = "IR-" + _seriesID + _productCategory + _load + "-" + (int.TryParse(_armLength, out int armLength) ? armLength / 10 : 0).ToString()
                     + zAxisStroke + _installEnvironment + _wireID + "-" + _controllerPaltform + _bodyPaltform + _screwRod + _reducer1 + _reducer2
                     + _reducer3 + _noStandardID;
 
@@ -676,7 +676,7 @@ namespace Braneza.DralaRaLab.UI.View
                 // This matches setComboBoxValue, which only reads a screw rod character for SCARA
                 // bodies, and setReducerValueNew, which starts the reducers one character earlier
                 // for ArticulatedArm bodies.
-                _robotNameWithoutCode = "IR-" + _seriesID + _productCategory + _load + "-" + (Convert.ToInt32(_armLength) / 10).ToString()
+                _robotNameWithoutCode = "IR-" + _seriesID + _productCategory + _load + "-" + (int.TryParse(_armLength, out int armLength) ? armLength / 10 : 0).ToString()
                     + _installEnvironment + _wireID + "-" + _controllerPaltform + _bodyPaltform + _reducer1 + _reducer2 + _reducer3 + _noStandardID;
                 textEditRobotNameNew.Text = _robotNameWithoutCode + ((string.IsNullOrWhiteSpace(_machineCode)) ? "" : ("_" + _machineCode));
             }
@@ -913,7 +913,7 @@ namespace Braneza.DralaRaLab.UI.View
                     }
                 }
 
-                if (!RobotFileHelper.WriteDatasToFile(dspPfFilePath, dspPfDatas))
+                if (dspPfDatas == null)
                 {
                     Logger.LogError(UITools.GTR("新增机型（{0}）到文件（{1}）失败！").Replace("{0}", robotName).Replace("{1}", dspPfFilePath));
                 }
