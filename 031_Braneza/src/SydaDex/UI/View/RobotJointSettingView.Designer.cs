@@ -70,11 +70,11 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 if (radioFourthAxis.Checked)
                 {
-                    return (int)radioFourthAxis.Tag;
+                    return 4;
                 }
                 else if (radioSixAxis.Checked)
                 {
-                    return (int)radioSixAxis.Tag;
+                    return 6;
                 }
 
                 return 4;
