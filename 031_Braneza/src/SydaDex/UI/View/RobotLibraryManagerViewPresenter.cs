@@ -618,8 +618,9 @@ namespace Braneza.DralaRaLab.UI.View
             var parFileDatas = RobotFileHelper.ReadFileLineDatas(parFile);
             if (parFileDatas != null && parFileDatas.Count > 0)
             {
-                // Every line ending with the robot name is removed.
-                parFileDatas.RemoveAll(p => p.EndsWith(robotName));
+                // Every line ending with the whole robot name is removed.
+                parFileDatas.RemoveAll(p => p.EndsWith(robotName)
+                    && (p.Length == robotName.Length || !char.IsLetterOrDigit(p[p.Length - robotName.Length - 1])));
                 if (!RobotFileHelper.WriteDatasToFile(parFile, parFileDatas))
                     Logger.LogError(UITools.GTR("从文件（{0}）删除机型（{1}）失败！").Replace("{0}", $"{parFile}").Replace("{1}", $"{robotName}"));
             }
