@@ -207,6 +207,7 @@ namespace Braneza.DralaRaLab.UI.View
 
             UserControl ctrl = new MaintTooltipsView(module);
             //弹出框窗口
+            if (Tooltips != null) Tooltips.Dispose();
             Tooltips = new FlyoutPanel();
             Tooltips.Appearance.BackColor = Color.Transparent;
             Tooltips.Appearance.Options.UseBackColor = true;
@@ -290,9 +291,11 @@ namespace Braneza.DralaRaLab.UI.View
 
             // The dialog opens with the threshold of the first selected row, even when the
             // selected axes have different thresholds.
-            ThresholdSettingView view = new ThresholdSettingView(list.First().Module, list.Select(m => m.AxisNo).ToArray(),
-                list.First().Threshold, _presenter);
-            view.ShowDialog();
+            using (ThresholdSettingView view = new ThresholdSettingView(list.First().Module, list.Select(m => m.AxisNo).ToArray(),
+                list.First().Threshold, _presenter))
+            {
+                view.ShowDialog();
+            }
         }
 
         /// <summary>
@@ -347,9 +350,11 @@ namespace Braneza.DralaRaLab.UI.View
                 return;
             }
 
-            MaintSettingsView view = new MaintSettingsView(list.First().Module, list.Select(m => m.AxisNo).ToArray(),
-                _presenter);
-            view.ShowDialog();
+            using (MaintSettingsView view = new MaintSettingsView(list.First().Module, list.Select(m => m.AxisNo).ToArray(),
+                _presenter))
+            {
+                view.ShowDialog();
+            }
         }
 
         /// <summary>
