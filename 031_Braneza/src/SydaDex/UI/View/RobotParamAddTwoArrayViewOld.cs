@@ -156,6 +156,7 @@ namespace Braneza.DralaRaLab.UI.View
                 CommFunClass.ShowDialogOK(UITools.GTR("请选择至少一个行数据！"), System.Windows.Forms.MessageBoxIcon.Asterisk); return;
             }
 
+            Array.Sort(indexs);
             // Rows are deleted from the highest selected handle down, so each earlier handle still
             // points at the same row after a later one is removed.
             for (int i = indexs.Length - 1; i >= 0; i--)
