@@ -166,6 +166,11 @@ namespace Braneza.DralaRaLab.UI.View
                     return;
                 }
 
+                if (!isPanelMainHasChild())
+                {
+                    CommFunClass.ShowDialogOK(UITools.GTR("没有匹配当前数据类型的数值页面"), failTitle, MessageBoxIcon.Information);
+                    return;
+                }
                 var robotParamView = panelMain.Controls[0];
                 var thisRobotValue = robotParamView as RobotParamValueBase;
                 // The node is saved only if the editor's GetRobotParam accepts the values. On
