@@ -166,6 +166,7 @@ namespace Braneza.DralaRaLab.UI.View
                 if (!Directory.Exists(paramParentPath))
                 {
                     CommFunClass.ShowDialogOK("导入失败：导入的文件不是正常的版本包！", MessageBoxIcon.Asterisk);
+                    this.selectFilePath = this.upZipPath = string.Empty;
                     return;
                 }
 
@@ -175,6 +176,7 @@ namespace Braneza.DralaRaLab.UI.View
                 if (!IsFilesAllExist(paramParentPath))
                 {
                     CommFunClass.ShowDialogOK("导入失败：导入的文件不是正常的版本包【新机型参数】！", MessageBoxIcon.Asterisk);
+                    this.selectFilePath = this.upZipPath = string.Empty;
                     return;
                 }
 
