@@ -60,9 +60,18 @@ namespace Braneza.DralaRaLab.UI.View
                         // The model being edited is never offered as a copy target.
                         if (robotName == GlobalRobotLibData.CurrentRobotName) continue;
                         string filepath = RobotParamHelper.GetRobotFilePathByParentPath(GlobalRobotLibData.CurrentRobotParamPath, robotName);
-                        string robotJson = JsonHelper.ReadDataFromFile(filepath);
-                        List<RobotParamNode> robotParamList = Newtonsoft.Json.JsonConvert.DeserializeObject<List<RobotParamNode>>(robotJson);
-                        List<RobotParamNode> expandRobotParamList = RobotParamHelper.ExpandRobotParamNodes(robotParamList);
+                        List<RobotParamNode> expandRobotParamList;
+                        try
+                        {
+                            string robotJson = JsonHelper.ReadDataFromFile(filepath);
+                            List<RobotParamNode> robotParamList = Newtonsoft.Json.JsonConvert.DeserializeObject<List<RobotParamNode>>(robotJson);
+                            expandRobotParamList = RobotParamHelper.ExpandRobotParamNodes(robotParamList);
+                        }
+                        catch (Exception ex)
+                        {
+                            Logger.LogMessage(ex.ToString());
+                            continue;
+                        }
                         // A model is listed only if no node at any depth already has the current
                         // parameter's NamePath. Models whose file fails to deserialize, or expands
                         // to null, are left out.
