@@ -20,9 +20,9 @@ namespace Braneza.DralaRaLab.UI.View
         {
             InitializeComponent();
             initUi(param);
-            initRobotName();
-
             SyncContext = System.Threading.SynchronizationContext.Current;
+
+            initRobotName();
         }
         private void initUi(DocumentInfo param)
         {
@@ -57,20 +57,31 @@ namespace Braneza.DralaRaLab.UI.View
                             continue;
                         }
                         var dataPath = RobotParamHelper.GetRobotFilePathByParentPath(GlobalRobotLibData.CurrentRobotParamPath, item);
-                        var paramsJson = JsonHelper.ReadDataFromFile(dataPath);
-                        var currentRobotParams = JsonConvert.DeserializeObject<List<RobotParamNode>>(paramsJson);
-                        var currentRobotExpParams = RobotParamHelper.ExpandRobotParamNodes(currentRobotParams);
-
-                        // The expanded list is searched so that parameters nested under nodes also
-                        // match by NamePath.
-                        if (currentRobotExpParams != null
-                            && currentRobotExpParams.Exists(p => p.NamePath == namePath))
+                        if (string.IsNullOrEmpty(dataPath))
                         {
-                            // Send blocks the worker until the UI thread has added the row. Rows
-                            // therefore arrive in order and numbering stays sequential. The bound
-                            // DataTable is also only changed on the UI thread.
-                            SyncContext.Send(addDtRow, new { count = num, robotName = item });
-                            num++;
+                            continue;
+                        }
+                        try
+                        {
+                            var paramsJson = JsonHelper.ReadDataFromFile(dataPath);
+                            var currentRobotParams = JsonConvert.DeserializeObject<List<RobotParamNode>>(paramsJson);
+                            var currentRobotExpParams = RobotParamHelper.ExpandRobotParamNodes(currentRobotParams);
+
+                            // The expanded list is searched so that parameters nested under nodes also
+                            // match by NamePath.
+                            if (currentRobotExpParams != null
+                                && currentRobotExpParams.Exists(p => p.NamePath == namePath))
+                            {
+                                // Send blocks the worker until the UI thread has added the row. Rows
+                                // therefore arrive in order and numbering stays sequential. The bound
+                                // DataTable is also only changed on the UI thread.
+                                SyncContext.Send(addDtRow, new { count = num, robotName = item });
+                                num++;
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            Logger.LogException(ex);
                         }
                     }
                 }
