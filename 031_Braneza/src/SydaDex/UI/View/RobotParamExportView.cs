@@ -83,6 +83,7 @@ namespace Braneza.DralaRaLab.UI.View
             itemsCollection.BeginUpdate();
             try
             {
+                itemsCollection.Clear();
                 var lstRobotNames = RobotParamHelper.GetRobotNamesByParentPath(GlobalRobotLibData.CurrentRobotParamPath);
                 if (lstRobotNames != null && lstRobotNames.Count > 0)
                 {
