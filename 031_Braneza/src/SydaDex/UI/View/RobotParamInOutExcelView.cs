@@ -252,9 +252,10 @@ namespace Braneza.DralaRaLab.UI.View
                 {
                     items[i].Indexes = i + 1;
                     items[i].SubIndexes = -1;
-                    this.m_IndexsCount = 1;
-                    // m_IndexsCount restarts at 1 for each top-level node, so sub-indexes are
-                    // numbered per top-level index, starting from 1, in depth-first order.
+                    this.m_IndexsCount = this.getMaxSubIndexes(new List<RobotParamNode>() { items[i] }) + 1;
+                    // m_IndexsCount restarts after the highest sub-index already present in each
+                    // top-level node, so new sub-indexes are numbered per top-level index, starting
+                    // from 1 when none exist, in depth-first order.
                     this.setIndexs(new List<RobotParamNode>() { items[i] }, items[i].Indexes);
                 }
                 // The new indexes are saved to the source JSON before the sheet is built, so later
@@ -270,6 +271,17 @@ namespace Braneza.DralaRaLab.UI.View
             }
 
             return true;
+        }
+
+        private long getMaxSubIndexes(List<RobotParamNode> Items)
+        {
+            long max = 0;
+            if (Items == null) return max;
+            foreach (var item in Items)
+            {
+                max = Math.Max(max, Math.Max(item.SubIndexes, this.getMaxSubIndexes(item.Items)));
+            }
+            return max;
         }
 
         /// <summary>
@@ -374,10 +386,10 @@ namespace Braneza.DralaRaLab.UI.View
                     param.DataType == RobotParamDataType.FloatArray ||
                     param.DataType == RobotParamDataType.UIntArray)
                 {
-                    // Int, string, float and contact arrays are all parsed as List<int> here. Each
+                    // Int, string, float and contact arrays are all parsed as List<object> here. Each
                     // element becomes its own row that copies all 17 columns of the parent row and
                     // replaces only the sub-index and default value.
-                    List<int> values = JsonConvert.DeserializeObject<List<int>>(param.Value.ToString());
+                    List<object> values = JsonConvert.DeserializeObject<List<object>>(param.Value.ToString());
                     for (int i = 0; i < values.Count; i++)
                     {
                         var newObj = dataTable.NewRow();
@@ -543,7 +555,7 @@ namespace Braneza.DralaRaLab.UI.View
                                 // Stops importing this file without writing the JSON, so edits
                                 // from earlier rows in the same workbook are discarded.
                                 CommFunClass.ShowDialogOK(UITools.GTR("导入失败，请查看日志！"), MessageBoxIcon.Information);
-                                return;
+                                throw new InvalidDataException("Array elements not found for id " + id);
                             }
                             List<double> values = tlist.Select(p => p.Value).ToList();
                             if (strType.ToLower().IndexOf("int") > -1)
@@ -562,9 +574,9 @@ namespace Braneza.DralaRaLab.UI.View
                             robotParamNode.MaxValue = string.Join(",", tlist.Select(p => p.MaxValue).ToList());
                             robotParamNode.MinValue = string.Join(",", tlist.Select(p => p.MinValue).ToList());
                             // Skips past the element rows just consumed, so each array is applied
-                            // once. This assumes its element rows are contiguous and start at the
-                            // current row.
-                            i = i + values.Count - 1;
+                            // once. This assumes its element rows are contiguous and in slot
+                            // order, with the current row at slot subId.
+                            i = Math.Max(i, i + values.Count - subId);
                         }
                         else
                         {
@@ -623,7 +635,12 @@ namespace Braneza.DralaRaLab.UI.View
                         {
                             sValue = dataTable.Rows[j][UITools.GTR("默认值")].ToString();
                         }
-                        double valueTemp = Convert.ToDouble(sValue);
+                        double valueTemp;
+                        if (!double.TryParse(sValue, out valueTemp))
+                        {
+                            Logger.LogMessage("Invalid array element value: " + sValue);
+                            return null;
+                        }
                         string sMinValue = dataTable.Rows[j][UITools.GTR("最小值")].ToString();
                         string sMaxValue = dataTable.Rows[j][UITools.GTR("最大值")].ToString();
                         // If a duplicate slot makes dict.Add throw, that row is logged and
