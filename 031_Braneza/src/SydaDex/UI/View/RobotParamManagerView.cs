@@ -386,8 +386,8 @@ namespace Braneza.DralaRaLab.UI.View
                     }
                     else
                     {
-                        // For parameter entries the import item keeps whatever visibility it had
-                        // from the previous popup, since only the node branch sets it.
+                        // For parameter entries the import item is hidden.
+                        this.barButtonImportData.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
                         this.barButtonModifyRobotParam.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
                         this.barButtonDeleteRobotParam.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
                         this.barButtonAddNode.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
@@ -565,6 +565,14 @@ namespace Braneza.DralaRaLab.UI.View
             return nameValue != null ? nameValue.ToString() : null;
         }
 
+        private static string getParentNamePath(RobotParamNode param)
+        {
+            string suffix = "->" + param.Name;
+            if (param.NamePath.EndsWith(suffix, StringComparison.Ordinal))
+                return param.NamePath.Substring(0, param.NamePath.Length - suffix.Length);
+            return string.Empty;
+        }
+
 
         /// <summary>
         /// 将参数迁移到其他版本
@@ -612,10 +620,10 @@ namespace Braneza.DralaRaLab.UI.View
                         // in every model and version; the parent ID is the hash of the path with
                         // "->Name" removed, e.g. "A->B->C" gives parent path "A->B".
                         currentParam.ID = HashHelper.GetMD5(currentParam.NamePath, 16);
-                        // Replace removes every occurrence of "->Name", not only the last one, so
-                        // a name repeated higher up the path also drops that ancestor from the
-                        // parent path.
-                        string parentNamePath = currentParam.NamePath.Replace("->" + currentParam.Name, "");
+                        // Only the trailing "->Name" is removed, so an ancestor with the same name
+                        // stays in the parent path; a root-level parameter has an empty parent
+                        // path.
+                        string parentNamePath = getParentNamePath(currentParam);
                         currentParam.Parent = HashHelper.GetMD5(parentNamePath, 16);
                         // 修改最外层的Parent
 
@@ -647,7 +655,7 @@ namespace Braneza.DralaRaLab.UI.View
                     {
                         // 修改当前机型的ID和parentId为另一台机型的ID和parentId
                         robotParam.ID = HashHelper.GetMD5(robotParam.NamePath, 16);
-                        string parentNamePath = robotParam.NamePath.Replace("->" + robotParam.Name, "");
+                        string parentNamePath = getParentNamePath(robotParam);
                         robotParam.Parent = HashHelper.GetMD5(parentNamePath, 16);
 
                         // 修改最外层的Parent
@@ -676,7 +684,7 @@ namespace Braneza.DralaRaLab.UI.View
 
             // Parent path is derived the same way as in the caller, so it matches the Parent hash
             // that was just assigned.
-            string parentNamePath = currentParam.NamePath.Replace("->" + currentParam.Name, "");
+            string parentNamePath = getParentNamePath(currentParam);
             // 添加的参数的全父名字路径
 
             string uiFilePath = Path.Combine(selectPath, "Body", robotName, RobotParamCommonData.RobotParamUIFileName);
