@@ -53,11 +53,11 @@ namespace Braneza.DralaRaLab.UI.View
         public RobotParamModifyView(DocumentInfo param)
         {
             InitializeComponent();
+            // The context is captured before initUi starts the background scan; the scan reads it
+            // only once it finds a matching model.
+            SyncContext = SynchronizationContext.Current;
             initUi();
             initData(param);
-            // The context is captured after initUi has already started the background scan; the
-            // scan reads it only once it finds a matching model.
-            SyncContext = SynchronizationContext.Current;
         }
 
         void initUi()
@@ -192,11 +192,13 @@ namespace Braneza.DralaRaLab.UI.View
                 if (!string.IsNullOrWhiteSpace(GlobalRobotLibData.CurrentRobotParam.MinValue) && !string.IsNullOrWhiteSpace(_arrayParamOldMinValue))
                 {
                     //数组类型的范围取旧值并替换填写新值
-                    minValue = GlobalRobotLibData.CurrentRobotParam.MinValue.Replace(_arrayParamOldMinValue, textMinValue.Text);
+                    minValue = string.Join(",", GlobalRobotLibData.CurrentRobotParam.MinValue.Split(',')
+                        .Select(p => p == _arrayParamOldMinValue ? textMinValue.Text : p));
                 }
                 if (!string.IsNullOrWhiteSpace(GlobalRobotLibData.CurrentRobotParam.MaxValue) && !string.IsNullOrWhiteSpace(_arrayParamOldMaxValue))
                 {
-                    maxValue = GlobalRobotLibData.CurrentRobotParam.MaxValue.Replace(_arrayParamOldMaxValue, textMaxValue.Text);
+                    maxValue = string.Join(",", GlobalRobotLibData.CurrentRobotParam.MaxValue.Split(',')
+                        .Select(p => p == _arrayParamOldMaxValue ? textMaxValue.Text : p));
                 }
             }
         }
@@ -272,10 +274,19 @@ namespace Braneza.DralaRaLab.UI.View
                         // The current robot model is already row 1, so it is skipped here and
                         // other models are numbered from 2.
                         if (name == GlobalRobotLibData.CurrentRobotName) continue;
-                        var robotParamPath = RobotParamHelper.GetRobotFilePathByParentPath(GlobalRobotLibData.CurrentRobotParamPath, name);
-                        string jsonStr = JsonHelper.ReadDataFromFile(robotParamPath);
-                        List<RobotParamNode> filteredRobotParams = JsonConvert.DeserializeObject<List<RobotParamNode>>(jsonStr);
-                        List<RobotParamNode> paramNodes = RobotParamHelper.ExpandRobotParamNodes(filteredRobotParams);
+                        List<RobotParamNode> paramNodes;
+                        try
+                        {
+                            var robotParamPath = RobotParamHelper.GetRobotFilePathByParentPath(GlobalRobotLibData.CurrentRobotParamPath, name);
+                            string jsonStr = JsonHelper.ReadDataFromFile(robotParamPath);
+                            List<RobotParamNode> filteredRobotParams = JsonConvert.DeserializeObject<List<RobotParamNode>>(jsonStr);
+                            paramNodes = RobotParamHelper.ExpandRobotParamNodes(filteredRobotParams);
+                        }
+                        catch (Exception ex)
+                        {
+                            Logger.LogException(ex);
+                            continue;
+                        }
                         // The current parameter can be cleared while this background scan runs;
                         // the scan then stops, leaving only the rows added so far.
                         if (GlobalRobotLibData.CurrentRobotParam == null) return;
