@@ -120,7 +120,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.txtIndex.MinimumSize = new System.Drawing.Size(70, 20);
             this.txtIndex.Name = "txtIndex";
             this.txtIndex.Properties.MaskSettings.Set("MaskManagerType", typeof(DevExpress.Data.Mask.RegExpMaskManager));
-            this.txtIndex.Properties.MaskSettings.Set("mask", "[0-9]+");
+            this.txtIndex.Properties.MaskSettings.Set("mask", "[0-9A-Fa-f]+");
             this.txtIndex.Properties.MaskSettings.Set("placeholder", '\0');
             this.txtIndex.Properties.MaskSettings.Set("showPlaceholders", false);
             this.txtIndex.Properties.MaxLength = 9;
@@ -137,7 +137,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.txtSubIndex.Properties.MaskSettings.Set("MaskManagerType", typeof(DevExpress.Data.Mask.RegExpMaskManager));
             this.txtSubIndex.Properties.MaskSettings.Set("showPlaceholders", false);
             this.txtSubIndex.Properties.MaskSettings.Set("placeholder", '\0');
-            this.txtSubIndex.Properties.MaskSettings.Set("mask", "[0-9]+");
+            this.txtSubIndex.Properties.MaskSettings.Set("mask", "[0-9A-Fa-f]+");
             this.txtSubIndex.Properties.MaxLength = 9;
             this.txtSubIndex.Size = new System.Drawing.Size(165, 20);
             this.txtSubIndex.TabIndex = 14;
