@@ -146,6 +146,7 @@ namespace Braneza.DralaRaLab.UI.View
            {
                _mvvmContext?.Dispose();
                _mvvmContext = null;
+               ServoMonitor.Instance.MonitorUpdatedEvent -= Instance_MonitorUpdatedEvent;
            };
         }
         #region 数据获取
@@ -269,13 +270,14 @@ namespace Braneza.DralaRaLab.UI.View
                 Dictionary<int, List<ServoMonitorDataItem>> dicCacheServoData = new Dictionary<int, List<ServoMonitorDataItem>>();
                 foreach (ServoUIParam server in _currentServoUIList)
                 {
-                    if(null != server.items && server.items.Length > 0)
+                    if(null != server.items && server.items.Length > 0 && !dicCacheServoData.ContainsKey(server.axis_index))
                         dicCacheServoData.Add(server.axis_index, server.items.Select(m => new ServoMonitorDataItem() { Index = m.index, Subindex = m.subindex, Value = 0 }).ToList());
                 }
                 ServoMonitor.Instance.Data = dicCacheServoData;
 
-                // This subscribes again on every refresh click and never unsubscribes, so after N
-                // clicks the handler runs N times per update.
+                // Removed before adding so repeated refresh clicks keep a single subscription; the
+                // handler is also removed when the control is disposed.
+                ServoMonitor.Instance.MonitorUpdatedEvent -= Instance_MonitorUpdatedEvent;
                 ServoMonitor.Instance.MonitorUpdatedEvent += Instance_MonitorUpdatedEvent;
                 ServoMonitor.Instance.IsFromClosed = false;
 
@@ -299,13 +301,15 @@ namespace Braneza.DralaRaLab.UI.View
             if (null == ServoMonitor.Instance.Data || ServoMonitor.Instance.Data.Count == 0)
                 return;
 
-            //获取到的伺服总线编号
-            int axisIndex = (int)comboBoxValue.SelectedItem - 1;
-            if (!ServoMonitor.Instance.Data.ContainsKey(axisIndex))
-                return;
-
             SyncContext.Post((state) =>
             {
+                //获取到的伺服总线编号
+                if (null == comboBoxValue.SelectedItem)
+                    return;
+                int axisIndex = (int)comboBoxValue.SelectedItem - 1;
+                if (!ServoMonitor.Instance.Data.ContainsKey(axisIndex))
+                    return;
+
                 foreach (DataRow row in _servoData[axisIndex].Rows)
                 {
                     setServoCurrentValue(axisIndex, row);
