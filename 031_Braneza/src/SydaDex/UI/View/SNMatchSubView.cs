@@ -79,6 +79,7 @@ namespace Braneza.DralaRaLab.UI.View
             _refreshTimer.Interval = 100;
             _refreshTimer.Enabled = false;
             _refreshTimer.Tick += OnTimerTick;
+            Disposed += (s, e) => { _refreshTimer.Tick -= OnTimerTick; _refreshTimer.Dispose(); };
         }
 
         /// <summary>
