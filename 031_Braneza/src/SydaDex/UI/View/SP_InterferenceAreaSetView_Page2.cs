@@ -291,7 +291,9 @@ namespace Braneza.DralaRaLab.UI.View
                 labelControl_CP2Z.Text = "Lz";
 
                 // 装载基准点位图片
+                Image oldImage = pictureEdit_Coord.Image;
                 pictureEdit_Coord.Image = Image.FromFile(ImageHelper.SettingInterferenceArea_BaseOffset);
+                oldImage?.Dispose();
 
                 // 刷新LCS下的点数值
                 textEdit_CP1X.Text = _baseView?._presenter?._interferZoneTmp.f32PointL[0].ToString("0.000");
@@ -312,7 +314,9 @@ namespace Braneza.DralaRaLab.UI.View
                 labelControl_CP2Z.Text = "Z";
 
                 // 装载对角点位图片
+                Image oldImage = pictureEdit_Coord.Image;
                 pictureEdit_Coord.Image = Image.FromFile(ImageHelper.SettingInterferenceArea_Diagnal);
+                oldImage?.Dispose();
 
                 // 刷新WCS下的点数值
                 textEdit_CP1X.Text = _baseView?._presenter?._interferZoneTmp.f32Diagonal[0].ToString("0.000");
