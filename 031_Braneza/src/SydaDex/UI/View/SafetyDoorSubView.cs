@@ -261,7 +261,7 @@ namespace Braneza.DralaRaLab.UI.View
             }
             else
             {
-                this.panelStopMachineMehtod.Visible = false;
+                this.panelStopMachineMehtod.Visible = true;
             }
         }
 
@@ -292,8 +292,9 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void InitTime()
         {
-            using (Timer timer = new Timer())
+            Timer timer = new Timer();
             {
+                this.Disposed += (s, e) => timer.Dispose();
                 timer.Interval = 200; // 设置Timer的Tick间隔时间为200毫秒
                 timer.Tick += timer_Tick; // 创建Timer的Tick事件处理程序
                 timer.Start(); // 启动Timer
