@@ -341,7 +341,9 @@ namespace Braneza.DralaRaLab.UI.View
 
                         // Every set loads every image from disk again, even when the paths have
                         // not changed.
+                        var oldImage = CurPictureEdit.Image;
                         CurPictureEdit.Image = System.Drawing.Image.FromFile(value[i]);
+                        oldImage?.Dispose();
                         // The cell whose path equals the blue image path is treated as the current
                         // point and takes focus. If several cells match, the last one keeps focus.
                         if (value[i] == ImageHelper.VisionNinePointBlue)// 当前点
