@@ -253,7 +253,12 @@ namespace Braneza.DralaRaLab.UI.View
             if (sender == null)
                 return;
             DevExpress.XtraEditors.TextEdit textEdit = (DevExpress.XtraEditors.TextEdit)sender;
-            double value = Convert.ToDouble(textEdit.Text);
+            double value;
+            if (!double.TryParse(textEdit.Text, out value))
+            {
+                e.Cancel = true;
+                return;
+            }
             if (!_presenter.CheckActionValueValid(paraIndexList[textEdit.Name], value))
                 e.Cancel = true;
         }
