@@ -239,12 +239,15 @@ namespace Braneza.DralaRaLab.UI.View
             for (int i = _solutionItems.Count - 1; i >= 0; i--)
             {
                 this.tableLayout.Controls.Remove(_solutionItems[i]);
+                _solutionItems[i].Dispose();
                 _solutionItems.RemoveAt(i);
             }
 
             // This restores the designer row count. The first item is only hidden, not removed,
             // because it is reused by the next AddRecentSolutionItem.
             this.tableLayout.RowCount = 7; //只剩下自己，把初始化的行数加上
+            while (this.tableLayout.RowStyles.Count > 7)
+                this.tableLayout.RowStyles.RemoveAt(this.tableLayout.RowStyles.Count - 2);
             this.firestSolutionItem.Visible = false;
             // The next first add subscribes the reused item again.
             this.firestSolutionItem.ItemDoubleClicked -= RecentRcSolutionItemDoubleClicked;
