@@ -178,8 +178,8 @@ namespace Braneza.DralaRaLab.UI.View
 					return true;
 				}
 
-				// A parse failure here lands in the empty catch and CheckValid returns true, so
-				// non-numeric text is accepted.
+				// A parse failure here lands in the catch: non-numeric text is rejected, while empty
+				// text passes as before (the callers skip an empty result).
 				double value = Convert.ToDouble(this.EditContent);
 				// Both bounds are inclusive: with Range {0, 10}, 0 and 10 pass, -0.5 and 10.5
 				// fail. The default {0, 0} admits only zero.
@@ -200,6 +200,7 @@ namespace Braneza.DralaRaLab.UI.View
 			}
 			catch (Exception)
 			{
+				return string.IsNullOrWhiteSpace(this.EditContent);
 			}
 
 			return true;
