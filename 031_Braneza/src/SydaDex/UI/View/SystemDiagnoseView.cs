@@ -195,6 +195,7 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         public void ShowWaiting(string str)
         {
+            _waitingFrame?.Dispose();
             _waitingFrame = null;
             _waitingFrame = new FrameWaiting();
             _waitingFrame.SetCaption(str);
