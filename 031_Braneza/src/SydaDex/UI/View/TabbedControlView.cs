@@ -143,11 +143,12 @@ namespace Braneza.DralaRaLab.UI.View
             var control = document as System.Windows.Forms.Control;
             if (control == null) return;
 
-            // A document with the same control name that is already open is activated first. The
-            // add below still runs for the new control, so each call still adds a document.
+            // A document with the same control name that is already open is activated instead of
+            // adding a second document with that name.
             if (HasName(control.Name) && active)
             {
                 SetDocumentActivate(control.Name);
+                return;
             }
 
             try
@@ -438,6 +439,8 @@ namespace Braneza.DralaRaLab.UI.View
                     break;
                 }
             }
+            if (renameDoc.Control == null)
+                return;
             renameDoc.Control.Name = rename.DestName;
             renameDoc.Caption = Path.GetFileName(rename.DestName);
             var dataView = renameDoc.Control as IView;
@@ -490,6 +493,7 @@ namespace Braneza.DralaRaLab.UI.View
         public void ClosePluginDocument(string name)
         {
             BaseDocument matchDoc = new Document();
+            bool posted = false;
             try
             {
                 foreach (var document in AllDocuments())
@@ -507,7 +511,7 @@ namespace Braneza.DralaRaLab.UI.View
                 {
                     // The removal of a docked plugin document is posted to the synchronization
                     // context captured in the constructor. It therefore runs later on the UI
-                    // thread, and may run after the Dispose in the finally block.
+                    // thread, and the document is disposed there once it has been removed.
                     SynContext.Post(v =>
                     {
                         this.RemoveDocument(matchDoc.Control);
@@ -519,7 +523,9 @@ namespace Braneza.DralaRaLab.UI.View
                                 frm.Close();
                             }
                         }
+                        matchDoc.Dispose();
                     }, null);
+                    posted = true;
                 }
             }
             catch (Exception ex)
@@ -528,7 +534,8 @@ namespace Braneza.DralaRaLab.UI.View
             }
             finally
             {
-                matchDoc?.Dispose();
+                if (!posted)
+                    matchDoc?.Dispose();
             }
         }
 
@@ -561,13 +568,13 @@ namespace Braneza.DralaRaLab.UI.View
             {
             }
 
-            // Closing a floating form removes it from FloatDocuments, which is why index 0 is
-            // closed repeatedly until the collection is empty.
-            while (this.FloatDocuments.Count > 0)
+            // Closing a floating form removes it from FloatDocuments, which is why the forms are
+            // closed from the end backwards.
+            for (int i = this.FloatDocuments.Count - 1; i >= 0; i--)
             {
                 try
                 {
-                    this.FloatDocuments[0].Form.Close();
+                    this.FloatDocuments[i].Form.Close();
                 }
                 catch (Exception )
                 {
@@ -744,7 +751,7 @@ namespace Braneza.DralaRaLab.UI.View
                 // "Close all" is inserted just before the close-others item. If that item is not
                 // found, the new menu item is created but never inserted.
                 var closeAllDocumentsMenuItem = new DXMenuItem(UITools.GTR("关闭所有"), this.CloseAllDocumentClicked);
-                var closeOtherDocumentsMenuItem = GetMenuItem(items, UITools.GTR("除此之外全部关闭"));
+                var closeOtherDocumentsMenuItem = GetMenuItem(items, UITools.GTR("除此外全部关闭"));
                 if (closeOtherDocumentsMenuItem != null)
                     items.Insert(items.IndexOf(closeOtherDocumentsMenuItem), closeAllDocumentsMenuItem);
 
