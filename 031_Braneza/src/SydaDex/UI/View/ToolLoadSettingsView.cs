@@ -123,7 +123,9 @@ namespace Braneza.DralaRaLab.UI.View
                 // The image is reloaded on every call. The flag is set only after a successful
                 // load, so a failure rebuilds the list next time.
                 var imageName = this._presenter.ToolLoadParam.Image();
+                var oldImage = this._pictureView.pictureEdit.Image;
                 this._pictureView.pictureEdit.Image = Image.FromFile(imageName);
+                if (oldImage != null) oldImage.Dispose();
                 ShowWizardPanel();
                 this.isViewInitialized = true;
             }
