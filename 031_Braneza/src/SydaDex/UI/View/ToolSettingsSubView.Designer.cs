@@ -568,6 +568,8 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 components.Dispose();
             }
+            if (disposing)
+                RobotController.IsVirtualControllerDelegate -= IsVirtualController;
             base.Dispose(disposing);
         }
 
@@ -631,6 +633,7 @@ namespace Braneza.DralaRaLab.UI.View
             MController.GetInstance().SetIdentifyPermitFlag(true);
             _timer.Stop();   //终止定时器
             _timer.Tick -= PageTextChange; //去除tick函数
+            RobotController.IsVirtualControllerDelegate -= IsVirtualController;
             _timer.Dispose();  //关闭定时器
 
         }
@@ -741,6 +744,7 @@ namespace Braneza.DralaRaLab.UI.View
             InitDescription();
 
             //订阅回调
+            RobotController.IsVirtualControllerDelegate -= IsVirtualController;
             RobotController.IsVirtualControllerDelegate += IsVirtualController;
         }
         
@@ -850,6 +854,8 @@ namespace Braneza.DralaRaLab.UI.View
 
         private void setImage(bool isHold, bool isSixAxisRobot)
         {
+            Image oldFrameImage = _panelTool.picTFrame.Image;
+            Image oldLoadImage = _panelTool.picTLoad.Image;
             if (isHold == true)
             {
                 if (isSixAxisRobot == false)
@@ -896,6 +902,11 @@ namespace Braneza.DralaRaLab.UI.View
                     _panelTool.picTLoad.Image = Image.FromFile(DTO.Core.ImageHelper.ImageHelper.ToolLoadUnhold6);
                 }
             }
+
+            if (oldFrameImage != null)
+                oldFrameImage.Dispose();
+            if (oldLoadImage != null)
+                oldLoadImage.Dispose();
         }
         /// <summary>
         /// 根据当前工具是否是末端通讯工具来切换对应的界面
@@ -1863,7 +1874,8 @@ namespace Braneza.DralaRaLab.UI.View
             _panelCalib.gridPoints.InoResizeGridControlWidth(null, null);
 
             RobPos = pos;
-            Task.Run(() => GridViewNextFocus(_panelCalib.gridViewPoints.FocusedRowHandle));
+            int focusedRowHandle = _panelCalib.gridViewPoints.FocusedRowHandle;
+            Task.Run(() => GridViewNextFocus(focusedRowHandle));
             _isCalibPointDataModified = true;
         }
 
@@ -1877,6 +1889,8 @@ namespace Braneza.DralaRaLab.UI.View
 
             SyncContext.Post(delegate (object state)
             {
+                if (_panelCalib.gridViewPoints.FocusedRowHandle != rowHandle)
+                    return;
                 _panelCalib.gridViewPoints.FocusedRowHandle = rowHandle + 1;
                 DataRow dr = _panelCalib.gridViewPoints.GetFocusedDataRow();
                 if (dr == null)
