@@ -217,25 +217,25 @@ namespace Braneza.DralaRaLab.UI.View
                     return;
                 }
                 string str_value = e.Value.ToString();
-                // A stored multiple of 0 is treated as 1. A rejected edit then falls back to 1 and
-                // never restores a zero factor.
+                // A stored multiple of 0 is treated as 1.
                 if (TrackVisualizationData.Multiple == 0)
                     TrackVisualizationData.Multiple = 1;
                 // The mask accepts an empty string, so an empty value has to be caught here. The
-                // editor value is then reset to the last accepted multiple.
+                // editor value is then reset to the row's own multiple.
                 if (str_value == string.Empty)
                 {
                     CommFunClass.ShowDialogWarning(DTOTools.GTR("内容不能为空！"), CommFunClass.StrError, MessageBoxIcon.Warning);
-                    e.Value = TrackVisualizationData.Multiple;
+                    e.Value = gridViewTrack.GetFocusedRowCellValue(TrackVisualizationDataStr.MultipleFieldName);
                 }
                 else
                 {
-                    double v = Convert.ToDouble(str_value);
+                    double v;
+                    double.TryParse(str_value, out v);
                     // A zero multiple is refused because the crosshair divides by it.
                     if (v == 0)
                     {
                         CommFunClass.ShowDialogWarning(DTOTools.GTR("输入的数值不能为0！"), CommFunClass.StrError, MessageBoxIcon.Warning);
-                        e.Value = TrackVisualizationData.Multiple;
+                        e.Value = gridViewTrack.GetFocusedRowCellValue(TrackVisualizationDataStr.MultipleFieldName);
                     }
                     else
                     {
@@ -455,7 +455,9 @@ namespace Braneza.DralaRaLab.UI.View
             ColorEdit colorEdit = (ColorEdit)sender;
             if (colorEdit == null)
                 return;
-            // The colour edit value is unboxed straight to Color.
+            // A cleared colour cell carries no Color, so there is nothing to apply.
+            if (!(colorEdit.EditValue is Color))
+                return;
             TrackVisualizationData.DrawColor = (Color)colorEdit.EditValue;
             EventTrigger.TriggerEvent(_presenter.EditColor, null, null);
         }
