@@ -1029,8 +1029,8 @@ namespace Braneza.DralaRaLab.UI.View
                 {
                     return true;
                 }
-                double minValue = Convert.ToDouble(minValueStr);
-                double maxValue = Convert.ToDouble(maxValueStr);
+                double minValue = minValueStr == "-∞" ? double.NegativeInfinity : Convert.ToDouble(minValueStr);
+                double maxValue = maxValueStr == "+∞" ? double.PositiveInfinity : Convert.ToDouble(maxValueStr);
                 if (minValue > maxValue)
                 {
                     //最小值大于最大值
