@@ -304,6 +304,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.Disposed += (sender, args) =>
             {
                 RobotController.IsVirtualControllerDelegate -= VirtualControllerShowStrategy;
+                MController.GetInstance().GetConnection().ConnectionStatusChanged -= VersionInfoView_ConnectionStatusChanged;
 
                 if (_mvvmContext != null) _mvvmContext.Dispose();
                 _mvvmContext = null;
