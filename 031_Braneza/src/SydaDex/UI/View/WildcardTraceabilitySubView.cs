@@ -97,7 +97,10 @@ namespace Braneza.DralaRaLab.UI.View
                 // already set.
                 if (openMatchSwitch.IsOn != value)
                 {
+                    bool prevChangedByUI = isChangedByUI;
+                    isChangedByUI = false;
                     openMatchSwitch.IsOn = value;
+                    isChangedByUI = prevChangedByUI;
                 }
             }
         }
@@ -117,6 +120,7 @@ namespace Braneza.DralaRaLab.UI.View
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             // Always reached because every exception is caught above, so the guard cannot stay
             // stuck at false.
