@@ -686,6 +686,8 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void setImage(bool isHold, bool isSixAxisRobot)
         {
+            System.Drawing.Image oldUFrameImage = _panelWobj.picUFrame.Image;
+            System.Drawing.Image oldOFrameImage = _panelWobj.picOFrame.Image;
             if (isHold)
             {
                 if (!isSixAxisRobot)
@@ -731,6 +733,11 @@ namespace Braneza.DralaRaLab.UI.View
                     _panelWobj.picOFrame.Image = System.Drawing.Image.FromFile(ImageHelper.WobjOframeCoordUnhold6);
                 }
             }
+
+            if (oldUFrameImage != null && oldUFrameImage != _panelWobj.picUFrame.Image)
+                oldUFrameImage.Dispose();
+            if (oldOFrameImage != null && oldOFrameImage != _panelWobj.picOFrame.Image)
+                oldOFrameImage.Dispose();
         }
 
         private void setImage()
@@ -1274,6 +1281,11 @@ namespace Braneza.DralaRaLab.UI.View
                 {
                     _lastWobjID = WobjId;
                     _isSaved = true;
+
+                    M_WobjData wData = new M_WobjData();
+                    if (!Presenter.MWobj.Refresh((ushort)WobjId, ref wData))
+                        return;
+                    WobjData = wData;
                 }
                 else
                 {
