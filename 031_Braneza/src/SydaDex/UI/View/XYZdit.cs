@@ -61,7 +61,7 @@ namespace Braneza.DralaRaLab.UI.View
                 temp.Properties.AutoHeight = false;
                 temp.Size = PosEditMsg.EditSize;
                 temp.Location = locations[i];
-                // Editor names and warnings use the entries at index +3, but the painted labels
+                // Editor names use the entries at index +3, but the painted labels
                 // use index 0-2, so the names and the labels come from different halves of RName.
                 temp.Name = "edit" + PosEditMsg.RName[i + 3];
                 temp.Properties.Mask.EditMask = "f3";
@@ -202,9 +202,9 @@ namespace Braneza.DralaRaLab.UI.View
                 {
                     if (currentValue > MaxValue[i] || currentValue < MinValue[i])
                     {
-                        // The warning string comes from the A/B/C half of RWarningStr, but the
+                        // The warning string comes from the X/Y/Z half of RWarningStr, and the
                         // limits come from index i of this control's three-element arrays.
-                        XtraMessageBox.Show(string.Format(PosEditMsg.RWarningStr[i + 3], MinValue[i], MaxValue[i]), UITools.GTR("警告"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        XtraMessageBox.Show(string.Format(PosEditMsg.RWarningStr[i], MinValue[i], MaxValue[i]), UITools.GTR("警告"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         e.Cancel = true;
                         return;
                     }
