@@ -132,6 +132,8 @@ namespace Braneza.DralaRaLab.UI.View
                 {
                     radioStandardMode.Checked = true;
                     radioHighPrecisionMode.Checked = false;
+                    checkLoadRecord.Visible = false;
+                    comboBoxTool.Enabled = false;
                 }
                 else
                 {
