@@ -166,7 +166,7 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         ~ZeroPointCalibrateViewMain()
         {
-            _timer.Dispose();
+            _timer?.Dispose();
         }
 
         /// <summary>
@@ -914,7 +914,7 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 // Ignores toggles caused by Timer_Elapsed setting IsOn, so the polled state is
                 // never written back to the controller.
-                if (!_presenter.CheckUserPermission(false, true) || this._periodicUpdate)
+                if (this._periodicUpdate || !_presenter.CheckUserPermission(false, true))
                 {
                     return;
                 }
