@@ -184,10 +184,11 @@ namespace Braneza.DralaRaLab.UI.View
         private void InoEnabled(object sender, EventArgs e)
         {
             // Only the background colour is changed here, so an earlier call to
-            // EnableBaseOnRobotJointNum or SetEnable still decides which boxes are enabled.
+            // EnableBaseOnRobotJointNum or SetEnable still decides which boxes are enabled; a box
+            // that stays disabled keeps the disabled colour.
             if (Enabled)
             {
-                foreach (TextEdit te in textList) { te.BackColor = PosEditMsg.ColorEnable; }
+                foreach (TextEdit te in textList) { te.BackColor = te.Enabled ? PosEditMsg.ColorEnable : PosEditMsg.ColorDisEnable; }
             }
             else
             {
