@@ -128,6 +128,7 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 if (_mvvmContext != null) _mvvmContext.Dispose();
                 _mvvmContext = null;
+                _activeFont?.Dispose();
             };
         }
         public IPresenter<IView> Presenter { get; private set; }
@@ -645,6 +646,8 @@ namespace Braneza.DralaRaLab.UI.View
             }
         }
 
+        private Font _activeFont;
+
         private void treeList_CustomDrawNodeCell(object sender, CustomDrawNodeCellEventArgs e)
         {
             // Only the Name column is styled.
@@ -653,7 +656,7 @@ namespace Braneza.DralaRaLab.UI.View
             // Active controllers and tasks are drawn in bold.
             if (_presenter.IsActivedController((Guid)e.Node["ID"]) ||
                 _presenter.IsActivedTaskNode((Guid)e.Node["ID"]))
-                e.Appearance.Font = new Font("", 8, FontStyle.Bold);
+                e.Appearance.Font = _activeFont ?? (_activeFont = new Font("", 8, FontStyle.Bold));
 
             // Draws the click highlight only when the tree has no focused node. Otherwise the
             // tree's own focus appearance applies.
