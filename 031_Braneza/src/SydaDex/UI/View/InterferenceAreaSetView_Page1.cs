@@ -143,6 +143,11 @@ namespace Braneza.DralaRaLab.UI.View
                 // Fields are written one at a time. If a later conversion throws, the fields
                 // before it stay written and the method returns -1.
                 _baseView._presenter._interferZoneTmp.cRemarks = textEdit_Description.Text;
+                // 输入输出
+                _baseView._presenter._interferZoneTmp.i32Input = Convert.ToInt32(textEdit_In.Text);
+                _baseView._presenter._interferZoneTmp.i32Output = Convert.ToInt32(textEdit_Out.Text);
+                // 警报
+                _baseView._presenter._interferZoneTmp.u16IsAlert = comboBoxEdit_AlarmTrig.SelectedIndex == 1 ? (ushort)1 : (ushort)0;
                 // 内外侧
                 _baseView._presenter._interferZoneTmp.u16Scope = Convert.ToUInt16(comboBoxEdit_CofS.SelectedIndex);
                 // 安全距离
