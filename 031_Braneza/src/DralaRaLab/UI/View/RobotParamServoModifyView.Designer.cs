@@ -496,7 +496,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.Padding = new System.Windows.Forms.Padding(5);
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = UITools.GTR("修改伺服参数");
-            this.WindowState = System.Windows.Forms.FormWindowState.Minimized;
+            this.WindowState = System.Windows.Forms.FormWindowState.Normal;
             this.Load += new System.EventHandler(this.RobotParamServoModifyView_Load);
             ((System.ComponentModel.ISupportInitialize)(this.txtFuncCode.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtIndex.Properties)).EndInit();

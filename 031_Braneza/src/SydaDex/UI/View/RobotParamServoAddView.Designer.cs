@@ -468,7 +468,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.Padding = new System.Windows.Forms.Padding(5);
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = UITools.GTR("增加伺服参数");
-            this.WindowState = System.Windows.Forms.FormWindowState.Minimized;
+            this.WindowState = System.Windows.Forms.FormWindowState.Normal;
             this.Load += new System.EventHandler(this.RobotParamServoAddView_Load);
             ((System.ComponentModel.ISupportInitialize)(this.txtFuncCode.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtIndex.Properties)).EndInit();
