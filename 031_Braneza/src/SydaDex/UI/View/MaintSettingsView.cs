@@ -346,6 +346,11 @@ namespace Braneza.DralaRaLab.UI.View
                     }
                     else
                     {
+                        if (!MController.GetInstance().ControllerOperationValid(M_ControllerOperationType.CONTROLLER_OPERATION_TYPE_MAINT_SETTING))
+                        {
+                            this.Close();
+                            return;
+                        }
                         DialogResult result = XtraMessageBox.Show(DTOTools.GTR("确认提交平衡缸弹簧的维护设置吗？"), DTOTools.GTR("提示"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                         if (result == DialogResult.Yes)
                         {
