@@ -435,6 +435,13 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 components.Dispose();
             }
+            if (disposing && _pagesDic != null)
+            {
+                foreach (Control page in _pagesDic.Values)
+                {
+                    if (page.Parent == null) page.Dispose();
+                }
+            }
             base.Dispose( disposing );
         }
 
