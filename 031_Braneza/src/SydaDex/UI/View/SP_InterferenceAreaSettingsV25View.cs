@@ -137,6 +137,9 @@ namespace Braneza.DralaRaLab.UI.View
                 {
                     _iToolSetView.ReleaseModelEvents();
                     _iAreaSetView2.ReleaseModelEvents();
+                    if (_navigateDict != null)
+                        foreach (Control page in _navigateDict.Values)
+                            page?.Dispose();
                     if (_mvvmContext != null) _mvvmContext.Dispose();
                     _mvvmContext = null;
 
