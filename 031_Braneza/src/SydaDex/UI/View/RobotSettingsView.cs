@@ -81,7 +81,9 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 if (!string.IsNullOrWhiteSpace(imageName))
                 {
+                    Image oldImage = _pictureEdit.Image;
                     _pictureEdit.Image = Image.FromFile(imageName);
+                    if (oldImage != null) oldImage.Dispose();
                     ShowWizardPanel();
                     return;
                 }
