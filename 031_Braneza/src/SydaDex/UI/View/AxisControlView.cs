@@ -623,7 +623,6 @@ namespace Braneza.DralaRaLab.UI.View
                 ? (int)MoveTypes.MC_JOG_CONTINUOUS
                 : (int)MoveTypes.MC_JOG_INCREMENTAL;
             bool bMoveTypeGoodSetted = MoveType != (int)MoveTypes.MC_JOG_CONTINUOUS;
-            Logger.LogOperation(UITools.GTR("轴操作面板") + "->" + UITools.GTR("运动类型：") + (MoveType == (int)MoveTypes.MC_JOG_CONTINUOUS ? UITools.GTR("持续运动") : UITools.GTR("寸动")));
             #region 事件通知  
             ResultEventArg args = new ResultEventArg();
             EventTrigger.TriggerEvent(MoveTypeChanged, null, args);
@@ -633,6 +632,8 @@ namespace Braneza.DralaRaLab.UI.View
                 radio_Move.Checked = bMoveTypeGoodSetted;
                 radio_Jog.Checked = !bMoveTypeGoodSetted;
             }
+            else
+                Logger.LogOperation(UITools.GTR("轴操作面板") + "->" + UITools.GTR("运动类型：") + (MoveType == (int)MoveTypes.MC_JOG_CONTINUOUS ? UITools.GTR("持续运动") : UITools.GTR("寸动")));
             //切换的是自己主动操作,在TimeNow时刻。
             _manualOpTime = System.DateTime.Now;
             #endregion
@@ -735,16 +736,18 @@ namespace Braneza.DralaRaLab.UI.View
             ResultEventArg args = new ResultEventArg();
             EventTrigger.TriggerEvent(ToolNumChangedEvent, null, args);
             #endregion
-            #region 日志通知
-            Logger.LogOperation(UITools.GTR("轴操作面板->工具号：{0}").Replace("{0}", (string)ToolNo.ToString() ?? ""));
-            #endregion
             SetNoFocus();
             if (!args.ResultBool)
             {
                 comboBox_ToolNo.EditValue = comboBox_ToolNo.OldEditValue;
             }
             else
+            {
+                #region 日志通知
+                Logger.LogOperation(UITools.GTR("轴操作面板->工具号：{0}").Replace("{0}", (string)ToolNo.ToString() ?? ""));
+                #endregion
                 _manualOpTime = System.DateTime.Now;
+            }
         }
 
         private void RefreshToolNoCombo(object sender, EventArgs args)
