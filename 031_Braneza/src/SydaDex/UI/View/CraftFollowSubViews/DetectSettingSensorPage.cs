@@ -109,7 +109,9 @@ namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
 
         public void SetImage(string fileName)
         {
+            Image oldImage = pictureEdit.Image;
             pictureEdit.Image = Image.FromFile(fileName);
+            oldImage?.Dispose();
         }
 
         /// <summary>
