@@ -235,13 +235,12 @@ namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
         {
             get
             {
-                // The text "null" stands for no output. It maps to -1 in both directions, so -1 is
-                // never written as a number.
-                if(textCameraDONo.Text == "null")
+                // The text "null" stands for no output, and so does an empty box, which the mask
+                // permits. It maps to -1 in both directions, so -1 is never written as a number.
+                if(textCameraDONo.Text == "null" || string.IsNullOrWhiteSpace(textCameraDONo.Text))
                 {
                     return -1;
                 }
-                // Throws on blank text, which the mask permits.
                 return Convert.ToInt32(textCameraDONo.Text);
             }
             set
