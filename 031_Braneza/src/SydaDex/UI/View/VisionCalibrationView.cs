@@ -180,9 +180,12 @@ namespace Braneza.DralaRaLab.UI.View
                     _mvvmContext.Dispose();
                 if (_procedurePage != null) 
                     _procedurePage.Dispose();
+                if (_mainViewPage != null)
+                    _mainViewPage.Dispose();
 
                 _mvvmContext = null;
                 _procedurePage = null;
+                _mainViewPage = null;
             };
         }
 
