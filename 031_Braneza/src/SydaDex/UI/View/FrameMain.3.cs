@@ -723,8 +723,10 @@ namespace Braneza.DralaRaLab.UI.View
             }
             else if (Convert.ToUInt16(barMainSpeedTrack.EditValue) != speed)
             {
-                barMainSpeedTrack.EditValue = speed;
-                MelraLia.MController.GetInstance().GetSpeed().SetValue(speed);
+                if (MelraLia.MController.GetInstance().GetSpeed().SetValue(speed))
+                    barMainSpeedTrack.EditValue = speed;
+                else
+                    barMainSpeed.EditValue = barMainSpeedTrack.EditValue;
             }
 
         }
