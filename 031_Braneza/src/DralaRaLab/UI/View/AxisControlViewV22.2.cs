@@ -70,14 +70,15 @@ namespace Braneza.DralaRaLab.UI.View
                     // The robot label always takes the first robot-type unit, wherever it sits in
                     // the list.
                     labRobotName.Text = robot.Name;
+                    int slot = 0;
                     for (int i = 0; i < mechUnitList.Count; i++)
                     {
-                        // Index 0 is skipped on the assumption that it holds the robot. Indexes 1
-                        // to 4 feed the four external panels, and any entries from index 5 on are
-                        // ignored by the default case. For example, a list of robot, A, B puts A
-                        // in panel 1 and B in panel 2, and panels 3 and 4 stay hidden.
-                        if (i == 0)
+                        // The robot unit is skipped. The other units feed the four external panels
+                        // in list order, and any past the fourth are ignored by the default case.
+                        // For example, a list of A, robot, B puts A in panel 1 and B in panel 2.
+                        if (mechUnitList[i] == robot)
                             continue;
+                        slot++;
 
                         MMechUnit mechUnit = mechUnitList[i];
                         // A null entry leaves its panel hidden, and the later entries keep their
@@ -85,7 +86,7 @@ namespace Braneza.DralaRaLab.UI.View
                         if (mechUnit == null)
                             continue;
 
-                        switch (i)
+                        switch (slot)
                         {
                             case 1:
                                 // A unit with one axis or fewer gets the single-axis image. Two or
