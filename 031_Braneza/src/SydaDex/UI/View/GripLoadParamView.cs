@@ -331,6 +331,7 @@ namespace Braneza.DralaRaLab.UI.View
                     // Each position axis has its own configured range, looked up on every
                     // validation.
                     case "X(mm)":
+                        if (StringHelper.IsBlankInput(e.Value)) e.Value = 0d;
                         double maxlimit2 = ParameterRangeHelper.GetInstance().GetMaxValue("X(mm)", "LoadParam");
                         double minlimit2 = ParameterRangeHelper.GetInstance().GetMinValue("X(mm)", "LoadParam");
                         var newValue2 = e.Value;
@@ -338,6 +339,7 @@ namespace Braneza.DralaRaLab.UI.View
                             e.Value = newValue2;
                         break;
                     case "Y(mm)":
+                        if (StringHelper.IsBlankInput(e.Value)) e.Value = 0d;
                         double maxlimit3 = ParameterRangeHelper.GetInstance().GetMaxValue("Y(mm)", "LoadParam");
                         double minlimit3 = ParameterRangeHelper.GetInstance().GetMinValue("Y(mm)", "LoadParam");
                         var newValue3 = e.Value;
@@ -345,6 +347,7 @@ namespace Braneza.DralaRaLab.UI.View
                             e.Value = newValue3;
                         break;
                     case "Z(mm)":
+                        if (StringHelper.IsBlankInput(e.Value)) e.Value = 0d;
                         double maxlimit4 = ParameterRangeHelper.GetInstance().GetMaxValue("Z(mm)", "LoadParam");
                         double minlimit4 = ParameterRangeHelper.GetInstance().GetMinValue("Z(mm)", "LoadParam");
                         var newValue4 = e.Value;
