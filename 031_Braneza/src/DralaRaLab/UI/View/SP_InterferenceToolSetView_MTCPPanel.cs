@@ -353,9 +353,13 @@ namespace Braneza.DralaRaLab.UI.View
         {
 
             MelraLia.M_ToolData paramTmp = new MelraLia.M_ToolData();
-            // The returned result is not checked. If the lookup fails, paramTmp keeps the values
-            // of a freshly constructed M_ToolData.
             bool result = MelraLia.MController.GetInstance().GetTool().GetToolParam(toolId, ref paramTmp);
+            if (!result)
+            {
+                Logger.PrintTranslatedError("附加点配置有误");
+                XtraMessageBox.Show(DTOTools.GTR("附加点配置有误"));
+                return;
+            }
             for (int j = 0; j < 6; j++) // 一个附加点需要六个位置值
             {
                 this._baseView._baseView._presenter._interferToolMTCPToolParamTmp.InterTFramePos[j + rowId * 6] = paramTmp.TFrame.Data[j];
