@@ -325,10 +325,10 @@ namespace Braneza.DralaRaLab.UI.View
             // height row.
             Size = new System.Drawing.Size(560, 225);
 
-            // Stored set types inside 0..3 select that combo entry; anything else, or a missing
+            // Stored set types inside 0..2 select that combo entry; anything else, or a missing
             // presenter, falls back to 0 (two corner points). Example: a stored 7 shows as index
             // 0.
-            comboBoxEdit_LocationMethod.SelectedIndex = (_baseView?._baseView?._presenter?._interferToolTmp.stToolBox.u16SetType >= 0 && _baseView?._baseView?._presenter?._interferToolTmp.stToolBox.u16SetType <= 3) ? (_baseView?._baseView?._presenter?._interferToolTmp.stToolBox.u16SetType).Value : 0;
+            comboBoxEdit_LocationMethod.SelectedIndex = (_baseView?._baseView?._presenter?._interferToolTmp.stToolBox.u16SetType >= 0 && _baseView?._baseView?._presenter?._interferToolTmp.stToolBox.u16SetType <= 2) ? (_baseView?._baseView?._presenter?._interferToolTmp.stToolBox.u16SetType).Value : 0;
             // The fields are filled before the visibility switch, and the robot-state check runs
             // last. That way its Point1 enable rule overrides the Enabled = true set by
             // whenLoacateMethodChanged.
