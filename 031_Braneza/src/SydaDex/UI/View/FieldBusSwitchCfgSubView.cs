@@ -110,6 +110,7 @@ namespace Braneza.DralaRaLab.UI.View
             tsModbusTcp.IsOn = false;
             // These defaults are set before the sync handlers are attached below, so the defaults
             // themselves do not raise change events.
+            nudTcpPort.Maximum = 65535;
             nudTcpPort.Value = 502;
             nudTcpFrameInterval.Value = 1;
 
@@ -461,9 +462,8 @@ namespace Braneza.DralaRaLab.UI.View
                 }
 
                 System.Int32 port = tcpPara.port;
-                // Ports outside 0..65535 fall back to 502. The spinner itself tops out at 10000,
-                // so a larger in-range port makes the Value assignment throw, which the catch
-                // below logs.
+                // Ports outside 0..65535 fall back to 502; the spinner's Maximum is raised to
+                // 65535 in InitialViewControls.
                 if (port >= 0 && port <= 65535)
                 {
                     this.nudTcpPort.Value = port;
