@@ -41,10 +41,9 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 if (cmb_Belt.Text.StartsWith(UITools.GTR("传送带")))
                 {
-                    // Only the last character is parsed, so this works for conveyor numbers 0 to
-                    // 9; for example "传送带2" gives 2. Any text without the translated prefix gives
-                    // -1.
-                    return Convert.ToInt32(cmb_Belt.Text.Substring(cmb_Belt.Text.Length - 1));
+                    // The text after the prefix is parsed; for example "传送带12" gives 12. Any
+                    // text without the translated prefix gives -1.
+                    return Convert.ToInt32(cmb_Belt.Text.Substring(UITools.GTR("传送带").Length));
                 }
                 else
                     return -1;
