@@ -212,7 +212,8 @@ namespace Braneza.DralaRaLab.UI.View
                 CommFunClass.ShowDialogOK(UITools.GTR("请选择至少一个行数据！"), MessageBoxIcon.Information);
                 return;
             }
-            // Rows are deleted from the last selected handle to the first, so removing a row does
+            Array.Sort(rows);
+            // Rows are deleted from the highest selected handle down, so removing a row does
             // not move the handles of rows not yet handled.
             for (int i = rows.Length - 1; i >= 0; i--)
             {
