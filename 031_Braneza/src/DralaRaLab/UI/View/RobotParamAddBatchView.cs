@@ -225,8 +225,11 @@ namespace Braneza.DralaRaLab.UI.View
                     return;
                 }            
 
-                // This throws when no value view was ever added (no data type chosen), and the
-                // outer catch turns that into the generic error dialog.
+                if (!isPanelMainHasChild())
+                {
+                    CommFunClass.ShowDialogOK(UITools.GTR("没有匹配当前数据类型的数值页面"), failTitle, MessageBoxIcon.Asterisk);
+                    return;
+                }
                 Control c = this.panelMain.Controls[0];
                 if (c is RobotParamValueBase view)
                 {
