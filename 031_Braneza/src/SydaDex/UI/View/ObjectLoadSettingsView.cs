@@ -132,7 +132,7 @@ namespace Braneza.DralaRaLab.UI.View
                 // The image is reloaded on every call. The flag is set only after the image loads,
                 // so a failure rebuilds the list next time.
                 var imageName = this._presenter.ObjectLoadParam.Image();
-                this._pictureView.pictureEdit.Image = Image.FromFile(imageName);
+                this._pictureView.SetImage(imageName);
                 ShowWizardPanel();
                 this.isViewInitialized = true;
             }
