@@ -144,11 +144,11 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         public void DoAfterDisposed()
         {
-            // Repository items and the data source are dropped when the window handle goes away,
-            // which happens before Disposed. Later grid refreshes then find no stale data.
+            // Repository items and the data source are dropped when the window handle goes away
+            // while the control is being disposed, which happens before Disposed.
             HandleDestroyed += (sender, args) =>
             {
-                if (gridControl != null)
+                if (gridControl != null && (this.Disposing || this.IsDisposed))
                 {
                     gridControl.RepositoryItems.Clear();
                     gridControl.DataSource = null;

@@ -72,9 +72,11 @@ namespace Braneza.DralaRaLab.UI.View
         private void DoAfterDisposed()
         {
             // Detaching the data sources when the handle goes away stops the grids from holding on
-            // to or reacting to the bound tables after the view closes.
+            // to or reacting to the bound tables after the view closes; a handle recreated
+            // while the view stays open keeps them.
             this.HandleDestroyed += (object sender, EventArgs args) =>
             {
+                if (!this.Disposing && !this.IsDisposed) return;
                 if (gridControl != null) gridControl.DataSource = null;
                 if (gridControlCalib != null) gridControlCalib.DataSource = null;
                 if (gridControlLoad != null) gridControlLoad.DataSource = null;

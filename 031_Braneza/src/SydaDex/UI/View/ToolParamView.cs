@@ -98,11 +98,11 @@ namespace Braneza.DralaRaLab.UI.View
 
         public void DoAfterDisposed()
         {
-            // Clearing the grid on handle destruction drops the bound data and editors before the
-            // control itself is disposed.
+            // Clearing the grid on handle destruction during disposal drops the bound data and
+            // editors before the control itself is disposed.
             this.HandleDestroyed += (object sender, EventArgs args) =>
             {
-                if (gridControl != null)
+                if (gridControl != null && (this.Disposing || this.IsDisposed))
                 {
                     gridControl.RepositoryItems.Clear();
                     gridControl.DataSource = null;
