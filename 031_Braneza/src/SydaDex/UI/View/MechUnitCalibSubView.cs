@@ -955,7 +955,8 @@ namespace Braneza.DralaRaLab.UI.View
             // Focus moves to the next row after one second, off the UI thread, so the operator can
             // see the captured position first. On the last row the handle goes past the end, and
             // then the display is left unchanged.
-            Task.Run(() => GridViewNextFocus(this.gridView_TeachPoint.FocusedRowHandle));
+            int focusedRowHandle = this.gridView_TeachPoint.FocusedRowHandle;
+            Task.Run(() => GridViewNextFocus(focusedRowHandle));
             _isCalibPointDataModified = true;
         }
 
@@ -964,6 +965,7 @@ namespace Braneza.DralaRaLab.UI.View
             Thread.Sleep(1000);
             SyncContext.Post(state =>
             {
+                if (this.gridView_TeachPoint.FocusedRowHandle != rowHandle) return;
                 // The flag stops FocusedRowChanged from also refreshing, because the display is
                 // refreshed directly just below.
                 this._isModifingByCode = true;

@@ -1584,7 +1584,8 @@ namespace Braneza.DralaRaLab.UI.View
             RobPos = rPos;
 
             //取点后，自动跳转下一个
-            Task.Run(() => GridViewNextFocus(_panelCalib.gridViewPoints.FocusedRowHandle));
+            int focusedRowHandle = _panelCalib.gridViewPoints.FocusedRowHandle;
+            Task.Run(() => GridViewNextFocus(focusedRowHandle));
             #endregion 保存数据到对应的点表中
 
             _isCalibPointDataModified = true;
@@ -1597,6 +1598,8 @@ namespace Braneza.DralaRaLab.UI.View
             // is.
             Thread.Sleep(1000);
             SyncContext.Post(delegate {
+                if (_panelCalib.gridViewPoints.FocusedRowHandle != rowHandle)
+                    return;
                 _panelCalib.gridViewPoints.FocusedRowHandle = rowHandle + 1;
                 DataRow dataRow = _panelCalib.gridViewPoints.GetFocusedDataRow();
                 if (dataRow == null) return;

@@ -291,7 +291,8 @@ namespace Braneza.DralaRaLab.UI.View
                     this.RobPosBody = rPos;
                     // The one-second wait runs off the UI thread so the window stays responsive.
                     // The focus change itself is marshalled back in GridViewNextFocus.
-                    Task.Run(() => this.GridViewNextFocus(this.gridViewPoints.FocusedRowHandle));
+                    int focusedRowHandle = this.gridViewPoints.FocusedRowHandle;
+                    Task.Run(() => this.GridViewNextFocus(focusedRowHandle));
                     // Once this flag is set, leaving the screen asks for confirmation until a
                     // calculation succeeds.
                     _isCalibPointDataModified = true;
@@ -312,6 +313,7 @@ namespace Braneza.DralaRaLab.UI.View
             Thread.Sleep(1000);
             _syncContext.Post((state) =>
             {
+                if (this.gridViewPoints.FocusedRowHandle != rowHandle) return;
                 // On the last row, rowHandle + 1 points past the data. The focused row then yields
                 // no DataRow and the method returns without changing the labels.
                 this.gridViewPoints.FocusedRowHandle = rowHandle + 1;
