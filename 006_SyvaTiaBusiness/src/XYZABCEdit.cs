@@ -483,7 +483,7 @@ namespace SyvaTia.Business
                     // validation so focus stays in the box.
                     if (InputValue > MaxValue[i] || InputValue < MinValue[i])
                     {
-                        DevExpress.XtraEditors.XtraMessageBox.Show(string.Format(PosEditMsg.RWarningStr[i+3], MinValue[i], MaxValue[i]),
+                        DevExpress.XtraEditors.XtraMessageBox.Show(string.Format(PosEditMsg.RWarningStr[i], MinValue[i], MaxValue[i]),
                               UITools.GTR("警告"), MessageBoxButtons.OK,
                               MessageBoxIcon.Information);
                         e.Cancel = true;
@@ -924,7 +924,7 @@ namespace SyvaTia.Business
                     // range.
                     if (InputValue > MaxValue[i] || InputValue < MinValue[i])
                     {
-                        DevExpress.XtraEditors.XtraMessageBox.Show(string.Format(PosEditMsg.RWarningStr[i], MinValue[i], MaxValue[i]),
+                        DevExpress.XtraEditors.XtraMessageBox.Show(string.Format(PosEditMsg.RWarningStr[i + 3], MinValue[i], MaxValue[i]),
                               UITools.GTR("警告"), MessageBoxButtons.OK,
                               MessageBoxIcon.Information);
                         e.Cancel = true;

@@ -201,7 +201,7 @@ namespace Braneza.DralaRaLab.UI.View
             if (sender == null) { return; }
             //验证是否输入值的合法性
             TextEdit te = sender as TextEdit;
-            // Checked when the box loses focus; an out-of-range value shows RWarningStr[i] with
+            // Checked when the box loses focus; an out-of-range value shows RWarningStr[i + 3] with
             // the min and max, and cancels so focus stays in the box.
             double value;
             if (!double.TryParse(te.Text, out value))
@@ -215,7 +215,7 @@ namespace Braneza.DralaRaLab.UI.View
                 {
                     if (value > MaxValue[i] || value < MinValue[i])
                     {
-                        XtraMessageBox.Show(string.Format(PosEditMsg.RWarningStr[i], MinValue[i], MaxValue[i]), UITools.GTR("警告"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        XtraMessageBox.Show(string.Format(PosEditMsg.RWarningStr[i + 3], MinValue[i], MaxValue[i]), UITools.GTR("警告"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         //阻止继续输入错误数字
                         e.Cancel = true;
                         return;
