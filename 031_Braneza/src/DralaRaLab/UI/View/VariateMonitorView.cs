@@ -144,9 +144,9 @@ namespace Braneza.DralaRaLab.UI.View
         {
             this.HandleDestroyed += (sender, args) =>
             {
-                // Unbinding when the handle goes away stops the tree from reading the table after
-                // the control is gone.
-                if (treeListMonitorVar != null)
+                // Unbinding when the handle goes away during disposal stops the tree from reading
+                // the table after the control is gone.
+                if (treeListMonitorVar != null && (Disposing || IsDisposed))
                     treeListMonitorVar.DataSource = null;
             };
 
