@@ -188,6 +188,8 @@ namespace RobotLab.Tests
                     Click(next);
                     Assert.NotNull(Find<Control>(view, "btnStart"));
                     ((DevExpress.XtraEditors.CheckEdit)Find<Control>(view, "checkJ1")).Checked = true;
+                    // One axis box ticks that axis alone.
+                    Assert.False(((DevExpress.XtraEditors.CheckEdit)Find<Control>(view, "checkJ2")).Checked);
                     Click(Find<Control>(view, "btnStart"));
                     vc.Command("EmgeStopOn");
                     for (int i = 0; i < 100 && controller.GetEmergenceState() != 1; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }

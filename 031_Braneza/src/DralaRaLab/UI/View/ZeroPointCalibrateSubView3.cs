@@ -159,9 +159,9 @@ namespace Braneza.DralaRaLab.UI.View
                     if (_presenter == null)
                         return;
 
-                    // The single-axis boxes (checkJ1 to checkJ6) end in their axis number;
-                    // checkAll has none and is left alone here.
-                    if (!checkEdit.Name.Contains("All"))
+                    // Only checkAll has "All" in its name, so this branch handles select-all.
+                    // Every other box is treated as a single axis.
+                    if (checkEdit.Name.Contains("All"))
                     {
                         if (!_presenter.CheckUserPermission(false, true))
                         {
