@@ -144,15 +144,26 @@ namespace RobotLab.Tests
                 Control step2 = view.Controls.Find("Step2_J1J2CheckRangeOfMotion", true)[0];
                 Assert.True(step2.Visible);
                 bool filled = false;
+                Exception leaveError = null;
+                string j3Left = null;
                 WhileModal(() => Click(Find<Control>(step2, "btnResetParam")), dialog =>
                 {
                     if (!(dialog is ResetParamForm)) return;
                     Find<Control>(dialog, "textJ1").Text = "1234";
                     Find<Control>(dialog, "textJ2").Text = "-56";
+                    // A lone "-" (the mask lets it through) in J3, left by moving the focus on; checked after the
+                    // dialog, so that a throw fails the test rather than leaving the dialog open.
+                    Control j3 = Find<Control>(dialog, "textJ3");
+                    j3.Focus();
+                    j3.Text = "-";
+                    leaveError = Record.Exception(() => Find<Control>(dialog, "textJ4").Focus());
+                    j3Left = j3.Text;
                     filled = true;
                     Click(Find<Control>(dialog, "btnSave"));
                 });
                 Assert.True(filled);
+                Assert.Null(leaveError);
+                Assert.Equal("0", j3Left);
             }
             var read = new M_ZeroPointResetParam();
             Assert.Equal(0, MController.GetInstance().GetZeroPointCalibrate().ReadZeroParam(ref read));

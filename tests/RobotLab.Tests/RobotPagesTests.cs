@@ -454,6 +454,21 @@ namespace RobotLab.Tests
             Assert.Equal(1, TestUi.Find<ComboBoxEdit>(edit, "comboBoxEdit_LocateMethod").SelectedIndex);
             Assert.Equal("-50.000", TestUi.Find<TextEdit>(edit, "textEdit_CP2Y").Text);
             TestUi.Find<SimpleButton>(edit, "returnButton").PerformClick();
+            // Back on page 1: input 5 typed (its box ticked) and 警报 是, 下一步 and 完成并保存: the zone holds them.
+            var first = All(page).OfType<InterferenceAreaSetView_Page1>().Single(v => v.Visible);
+            TestUi.Find<CheckEdit>(first, "checkEdit_IOInActivated").Checked = true;
+            TextEdit input = TestUi.Find<TextEdit>(first, "textEdit_In");
+            input.Focus();
+            input.SelectAll();
+            TestUi.TypeKeys(input, "5");
+            TestUi.Find<ComboBox>(TestUi.Find<ComboBoxEdit>(first, "comboBoxEdit_AlarmTrig")).SelectedIndex = 1;
+            TestUi.Find<SimpleButton>(first, "nexPageButton").PerformClick(); // 下一步
+            Pump();
+            Assert.Equal(0, Finish(edit));
+            Assert.Null(edit.Parent);
+            Assert.Equal(0, zonesAndTools.MReadInterferenceZoneSingle(ref saved));
+            Assert.Equal(5, saved.i32Input);
+            Assert.Equal(1, saved.u16IsAlert);
             MController.GetInstance().GetWobj().SetCurrentId(0);
             MController.GetInstance().GetTool().SetToolParam(MController.GetInstance().GetTool().GetCurrentId(), new M_ToolData());
 
