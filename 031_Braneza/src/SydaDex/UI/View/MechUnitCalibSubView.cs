@@ -512,8 +512,7 @@ namespace Braneza.DralaRaLab.UI.View
                 {
                     // The double-axis rotary base reads its method from index CurRelativeObj - 2,
                     // while other relative objects use CurRelativeObj - 1. SaveCurMechUnitData
-                    // always writes CurRelativeObj - 1, so for this case the loaded index and the
-                    // saved index are not the same.
+                    // writes to the same index, so the loaded index and the saved index match.
                     this.CalibMethodType = CalibData.MethodItem[(int)this.Presenter.CurRelativeObj - 2].MethodType;
                 }
                 else
@@ -558,6 +557,10 @@ namespace Braneza.DralaRaLab.UI.View
             if (this.Presenter.CurRelativeObj == MRelativeObject.WORLD || this.Presenter.CurRelativeObj == MRelativeObject.BASE)
             {
                 CalibData.MethodItem[0].MethodType = CalibMethodType;
+            }
+            else if (this.Presenter.CurRelativeObj == MRelativeObject.J3)
+            {
+                CalibData.MethodItem[(int)this.Presenter.CurRelativeObj - 2].MethodType = CalibMethodType;
             }
             else
             {
@@ -756,9 +759,9 @@ namespace Braneza.DralaRaLab.UI.View
         {
             column.Visible = visible;
             column.OptionsColumn.AllowEdit = allowEdit;
-            // The allowSort argument is inverted: true disables sorting and false enables it. All
-            // three calls pass false, so sorting stays enabled.
-            column.OptionsColumn.AllowSort = allowSort == true ? DevExpress.Utils.DefaultBoolean.False : DevExpress.Utils.DefaultBoolean.True;
+            // The allowSort argument maps directly: true enables sorting and false disables it. All
+            // three calls pass false, so sorting stays disabled.
+            column.OptionsColumn.AllowSort = allowSort == true ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False;
         }
 
         /// <summary>
@@ -952,7 +955,8 @@ namespace Braneza.DralaRaLab.UI.View
             // Focus moves to the next row after one second, off the UI thread, so the operator can
             // see the captured position first. On the last row the handle goes past the end, and
             // then the display is left unchanged.
-            Task.Run(() => GridViewNextFocus(this.gridView_TeachPoint.FocusedRowHandle));
+            int focusedRowHandle = this.gridView_TeachPoint.FocusedRowHandle;
+            Task.Run(() => GridViewNextFocus(focusedRowHandle));
             _isCalibPointDataModified = true;
         }
 
@@ -961,6 +965,7 @@ namespace Braneza.DralaRaLab.UI.View
             Thread.Sleep(1000);
             SyncContext.Post(state =>
             {
+                if (this.gridView_TeachPoint.FocusedRowHandle != rowHandle) return;
                 // The flag stops FocusedRowChanged from also refreshing, because the display is
                 // refreshed directly just below.
                 this._isModifingByCode = true;
@@ -1142,7 +1147,7 @@ namespace Braneza.DralaRaLab.UI.View
             int toolId = Convert.ToInt32(sender);
             SyncContext.Post(state =>
             {
-                label_CurToolNum.Text = string.Format("{0}", toolId);
+                label_CurToolNum.Text = string.Format("Tool{0}", toolId);
             }, null);
         }
 

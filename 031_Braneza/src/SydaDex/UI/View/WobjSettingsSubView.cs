@@ -686,6 +686,8 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private void setImage(bool isHold, bool isSixAxisRobot)
         {
+            System.Drawing.Image oldUFrameImage = _panelWobj.picUFrame.Image;
+            System.Drawing.Image oldOFrameImage = _panelWobj.picOFrame.Image;
             if (isHold)
             {
                 if (!isSixAxisRobot)
@@ -731,6 +733,11 @@ namespace Braneza.DralaRaLab.UI.View
                     _panelWobj.picOFrame.Image = System.Drawing.Image.FromFile(ImageHelper.WobjOframeCoordUnhold6);
                 }
             }
+
+            if (oldUFrameImage != null && oldUFrameImage != _panelWobj.picUFrame.Image)
+                oldUFrameImage.Dispose();
+            if (oldOFrameImage != null && oldOFrameImage != _panelWobj.picOFrame.Image)
+                oldOFrameImage.Dispose();
         }
 
         private void setImage()
@@ -1274,6 +1281,11 @@ namespace Braneza.DralaRaLab.UI.View
                 {
                     _lastWobjID = WobjId;
                     _isSaved = true;
+
+                    M_WobjData wData = new M_WobjData();
+                    if (!Presenter.MWobj.Refresh((ushort)WobjId, ref wData))
+                        return;
+                    WobjData = wData;
                 }
                 else
                 {
@@ -1572,7 +1584,8 @@ namespace Braneza.DralaRaLab.UI.View
             RobPos = rPos;
 
             //取点后，自动跳转下一个
-            Task.Run(() => GridViewNextFocus(_panelCalib.gridViewPoints.FocusedRowHandle));
+            int focusedRowHandle = _panelCalib.gridViewPoints.FocusedRowHandle;
+            Task.Run(() => GridViewNextFocus(focusedRowHandle));
             #endregion 保存数据到对应的点表中
 
             _isCalibPointDataModified = true;
@@ -1585,6 +1598,8 @@ namespace Braneza.DralaRaLab.UI.View
             // is.
             Thread.Sleep(1000);
             SyncContext.Post(delegate {
+                if (_panelCalib.gridViewPoints.FocusedRowHandle != rowHandle)
+                    return;
                 _panelCalib.gridViewPoints.FocusedRowHandle = rowHandle + 1;
                 DataRow dataRow = _panelCalib.gridViewPoints.GetFocusedDataRow();
                 if (dataRow == null) return;

@@ -203,9 +203,8 @@ namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
 
         public int SensorDINo
         {
-            // Convert.ToInt32 throws FormatException on an empty box, and the mask allows blank
-            // input.
-            get { return Convert.ToInt32(textSensorDINo.Text); }
+            // An empty box, which the mask allows, reads as 0.
+            get { return string.IsNullOrWhiteSpace(textSensorDINo.Text) ? 0 : Convert.ToInt32(textSensorDINo.Text); }
             set { textSensorDINo.Text = string.Format("{0}", value); }
         }
 
@@ -236,13 +235,12 @@ namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
         {
             get
             {
-                // The text "null" stands for no output. It maps to -1 in both directions, so -1 is
-                // never written as a number.
-                if(textCameraDONo.Text == "null")
+                // The text "null" stands for no output, and so does an empty box, which the mask
+                // permits. It maps to -1 in both directions, so -1 is never written as a number.
+                if(textCameraDONo.Text == "null" || string.IsNullOrWhiteSpace(textCameraDONo.Text))
                 {
                     return -1;
                 }
-                // Throws on blank text, which the mask permits.
                 return Convert.ToInt32(textCameraDONo.Text);
             }
             set
