@@ -79,7 +79,7 @@ namespace RobotLab.Tests
         /// then one on coordinate 0's; the camera typed on the basic-parameter page is connected and disconnected with 连接,
         /// and, finished, is in the vision calibration file on the controller.</summary>
         [Fact]
-        public void J29_VisionCameraParametersReachTheController()
+        public void VisionCameraParametersReachTheController()
         {
             OpenNode(NodeItemType.CRAFT_VISION_CALIB);
             VisionCalibrationView view = Application.OpenForms.Cast<Form>().SelectMany(All).OfType<VisionCalibrationView>().Single();
@@ -120,7 +120,7 @@ namespace RobotLab.Tests
         /// pressed (1-固定仰视式), 半自动标定 and the base points, and reaches the semi-automatic
         /// nine-point page, and the automatic one; back to 手动标定, the nine points taught by hand reach the table of 标定内容.</summary>
         [Fact]
-        public void J29_VisionWizardGoesThroughAMountingToTheNinePointPage()
+        public void VisionWizardGoesThroughAMountingToTheNinePointPage()
         {
             FrameMain ide = OpenNode(NodeItemType.CRAFT_VISION_CALIB, M_EUSER_MODE.USER_MANAGE);
             VisionCalibrationView view = Application.OpenForms.Cast<Form>().SelectMany(All).OfType<VisionCalibrationView>().Single();
@@ -218,7 +218,7 @@ namespace RobotLab.Tests
         /// <summary>J29 vision calibration: with coordinate 2 current, a click on the 编辑 box of the half-shown bottom row, which
         /// the grid scrolls into view under the mouse, ticks that row alone and makes it current.</summary>
         [Fact]
-        public void J29_AClickOnAHalfShownRowsBoxTicksThatRow()
+        public void AClickOnAHalfShownRowsBoxTicksThatRow()
         {
             OpenNode(NodeItemType.CRAFT_VISION_CALIB);
             MainViewPage main = Application.OpenForms.Cast<Form>().SelectMany(All).OfType<MainViewPage>().Single();
@@ -253,7 +253,7 @@ namespace RobotLab.Tests
         /// <summary>J24 传送带监控, belt 1 monitored (as 跟随工艺's 监控 box saves it): its 工况数据 tab lists belt 1 and shows
         /// the two workpieces the controller reports for it, then the three it reports next.</summary>
         [Fact]
-        public void J24_TheConveyorMonitorShowsTheWorkpiecesOfTheBeltChosenAndRefreshes()
+        public void TheConveyorMonitorShowsTheWorkpiecesOfTheBeltChosenAndRefreshes()
         {
             string file = Path.Combine(FennoRex.VirtualController.Instance.MapPath(FollowCraftResource.RemoteCfgPath), FollowCraftResource.FileName);
             M_CNVOR_MONITOR_PARA Reported(short count)
@@ -288,7 +288,7 @@ namespace RobotLab.Tests
         /// <summary>J29 craft follow, as manager: the page floats at a size that shows it whole; belt 0 enabled, then belt 1 made the edited belt and enabled, and saved,
         /// is what the follow-craft file on the controller holds; a third belt is refused (two at most).</summary>
         [Fact]
-        public void J29_FollowBeltsEnabledReachTheController()
+        public void FollowBeltsEnabledReachTheController()
         {
             string file = Path.Combine(FennoRex.VirtualController.Instance.MapPath(FollowCraftResource.RemoteCfgPath), FollowCraftResource.FileName);
             CraftFollowView view = OpenFollow(file);
@@ -333,7 +333,7 @@ namespace RobotLab.Tests
         /// (保存) is the height in the follow-craft file on the controller; 下一步 leads through the boundary page to the
         /// camera detection page, where trigger DO 5 typed and 下一步 is the belt's and shows the vision points.</summary>
         [Fact]
-        public void J29_FollowWizardPassesTheHeightAndCameraPagesToTheVisionPoints()
+        public void FollowWizardPassesTheHeightAndCameraPagesToTheVisionPoints()
         {
             string file = Path.Combine(FennoRex.VirtualController.Instance.MapPath(FollowCraftResource.RemoteCfgPath), FollowCraftResource.FileName);
             CraftFollowView view = OpenFollow(file);
@@ -361,7 +361,7 @@ namespace RobotLab.Tests
         /// <summary>J29 craft follow, as manager: belt 0 a circle belt of 100 pulse/°, its 精度验证 page with the photograph
         /// position at pulse 0 and the teach position at pulse 1000; 计算 shows the belt turned by 10°.</summary>
         [Fact]
-        public void J29_FollowAccuracyPageShowsTheTurnOfACircleBeltInDegrees()
+        public void FollowAccuracyPageShowsTheTurnOfACircleBeltInDegrees()
         {
             string file = Path.Combine(FennoRex.VirtualController.Instance.MapPath(FollowCraftResource.RemoteCfgPath), FollowCraftResource.FileName);
             CraftFollowView view = OpenFollow(file);
@@ -380,7 +380,7 @@ namespace RobotLab.Tests
         /// <summary>J29 vision calibration: coordinate 3 made current by its 编辑 box, the page closed and opened again from
         /// the tree shows coordinate 3 current and ticked.</summary>
         [Fact]
-        public void J29_VisionPageOpenedAgainKeepsTheCoordinateMadeCurrent()
+        public void VisionPageOpenedAgainKeepsTheCoordinateMadeCurrent()
         {
             FrameMain ide = OpenNode(NodeItemType.CRAFT_VISION_CALIB);
             VisionCalibrationView first = null;
@@ -418,7 +418,7 @@ namespace RobotLab.Tests
         /// <summary>J32, as manager: 工具 -> 机型数据管理 -> 机型参数导入 is refused, as the build has it: its model
         /// parameters are the old scheme (RobotController.IsRobotParamPFfile), so no import page opens.</summary>
         [Fact]
-        public void J32_ModelParameterImportIsRefusedForTheOldScheme()
+        public void ModelParameterImportIsRefusedForTheOldScheme()
         {
             FrameMain main = Connected(M_EUSER_MODE.USER_MANAGE);
             Field<DevExpress.XtraBars.BarItem>(main, "barBtnItemRobotParam").PerformClick();
@@ -437,7 +437,7 @@ namespace RobotLab.Tests
         /// one captioned tab), upgraded to its next version (a package with an empty InstallConfig.json is refused and
         /// leaves it installed), and uninstalled (each closes the tab).</summary>
         [Fact]
-        public void J38_OwnPluginIsInstalledUpgradedAndUninstalledAndAForeignSignatureRefused()
+        public void OwnPluginIsInstalledUpgradedAndUninstalledAndAForeignSignatureRefused()
         {
             string id = "Weld" + Guid.NewGuid().ToString("N").Substring(0, 6);
             string work = Path.Combine(Path.GetTempPath(), id);

@@ -85,7 +85,7 @@ namespace RobotLab.Tests
         /// <summary>J11: main.pro opened from the tree; two lines typed after "Start;", each ended with Enter, read
         /// as typed, each line where it was typed.</summary>
         [Fact]
-        public void J11_LinesTypedWithEnterReadAsTyped()
+        public void LinesTypedWithEnterReadAsTyped()
         {
             Start();
             DoubleClick("main.pro");
@@ -130,7 +130,7 @@ namespace RobotLab.Tests
         /// <summary>J11: a main.pro without the version header, in a project folder whose name holds braces, opens in the
         /// editor with its text, and the output says its version is unknown.</summary>
         [Fact]
-        public void J11_AProgramWithoutHeaderInAFolderWithBracesOpens()
+        public void AProgramWithoutHeaderInAFolderWithBracesOpens()
         {
             string dir = Path.Combine(Path.GetTempPath(), "editorjobs-{1}-" + Path.GetRandomFileName());
             Directory.CreateDirectory(dir);
@@ -217,7 +217,7 @@ namespace RobotLab.Tests
         /// number cell then 重命名 renames it, one on the focused X then 取当前点 takes the robot's X; saved (保存到文件), the file
         /// holds the taught point only.</summary>
         [Fact]
-        public void J14_PointsAreAddedTaughtAndDeletedFromTheGridsMenu()
+        public void PointsAreAddedTaughtAndDeletedFromTheGridsMenu()
         {
             RcProject project = Start();
             Controller controller = ControllerManager.GetActiveController();
@@ -348,7 +348,7 @@ namespace RobotLab.Tests
         /// mistakes are typed into it (a statement without ';', a statement outside any block) and saved, and the
         /// build lists both, each with its line.</summary>
         [Fact]
-        public void J12_ASavedProgramBuildsAndTwoMistakesAreBothListed()
+        public void ASavedProgramBuildsAndTwoMistakesAreBothListed()
         {
             Start();
             Field<BarItem>(_main, "barButtonBuild").PerformClick();
@@ -377,7 +377,7 @@ namespace RobotLab.Tests
         /// <summary>J16: with the built project on the controller, 全局变量监控 opened from the tree; its 添加 takes
         /// two global variables, which then show the values their declarations give.</summary>
         [Fact]
-        public void J16_GlobalVariablesAddedToTheMonitorShowTheirValues()
+        public void GlobalVariablesAddedToTheMonitorShowTheirValues()
         {
             RcProject project = Start();
             Controller controller = ControllerManager.GetActiveController();
@@ -424,7 +424,7 @@ namespace RobotLab.Tests
         /// globals) opened from the start page's recent list and built: the variable monitor shows lab12b's list and the I/O
         /// monitor its input label, and a variable added then goes to lab12b's list alone; lab12b closed from the tree, the I/O monitor shows no label.</summary>
         [Fact]
-        public void J16_TheOpenMonitorsShowTheItemsOfTheProjectOpenedNext()
+        public void TheOpenMonitorsShowTheItemsOfTheProjectOpenedNext()
         {
             string other = _dir + "-lab12b", list = Path.Combine(other, "Data", "MonitorGlobalVars.jsn");
             Directory.CreateDirectory(Path.Combine(other, "Data"));
@@ -498,7 +498,7 @@ namespace RobotLab.Tests
         /// is the task's), 逐语句 twice goes on to lines 7 and 8, 停止 holds it there and 返回起始行 brings it back to
         /// line 4; P.pts opened then is read-only until 退出 (J14).</summary>
         [Fact]
-        public void J13_ASyncedProgramRunsStopsAtABreakpointStepsAndStops()
+        public void ASyncedProgramRunsStopsAtABreakpointStepsAndStops()
         {
             string root = Path.Combine(Path.GetTempPath(), "rc-" + Path.GetRandomFileName());
             Directory.CreateDirectory(root);

@@ -109,7 +109,7 @@ namespace RobotLab.Tests
         }
 
         [Fact]
-        public void J7_AManagerLogsInWithThePasswordOfTheControllersFileAWrongOneIsRefusedAndAChangeIsKept()
+        public void AManagerLogsInWithThePasswordOfTheControllersFileAWrongOneIsRefusedAndAChangeIsKept()
         {
             string passwords = Path.Combine(_root, VirtualController.PasswordFile);
             File.WriteAllText(passwords, "3:135790\n");
@@ -151,7 +151,7 @@ namespace RobotLab.Tests
         }
 
         [Fact]
-        public void J7_AManagerHandsControlToTheRemoteClientAndBackToThisSoftware()
+        public void AManagerHandsControlToTheRemoteClientAndBackToThisSoftware()
         {
             Connected();
             _controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
@@ -188,7 +188,7 @@ namespace RobotLab.Tests
         }
 
         [Fact]
-        public void J15_HoldingJ1PlusTurnsJointOneUntilReleasedJ2MinusTurnsJointTwoBackAndXPlusInBaseMovesTheShownX()
+        public void HoldingJ1PlusTurnsJointOneUntilReleasedJ2MinusTurnsJointTwoBackAndXPlusInBaseMovesTheShownX()
         {
             // The controller's units: the robot, a track (X轴滑动变位机, one axis) and a two-axis positioner.
             VirtualController.Instance.MechUnits.Add(Tuple.Create("TRK14", (int)MMechUnitType.MECH_UNIT_X_AXIS_TRACK, 1));

@@ -73,7 +73,7 @@ namespace RobotLab.Tests
         private static string Output(FrameMain main) => All(main).OfType<OutputViewV2>().Single().Content;
 
         [Fact]
-        public void J5_ConnectingFromThePageAndTheTreeRelabelsTheControllerAndTheControlPanelFollows()
+        public void ConnectingFromThePageAndTheTreeRelabelsTheControllerAndTheControlPanelFollows()
         {
             FrameMain main = Start();
             Controller controller = ControllerManager.GetActiveController();
@@ -126,7 +126,7 @@ namespace RobotLab.Tests
         }
 
         [Fact]
-        public void J8_EnableEmergencyStopModeAndTypedSpeedReachThePanelTheOutputAndTheController()
+        public void EnableEmergencyStopModeAndTypedSpeedReachThePanelTheOutputAndTheController()
         {
             FrameMain main = Start();
             Controller controller = ControllerManager.GetActiveController();
@@ -203,7 +203,7 @@ namespace RobotLab.Tests
         }
 
         [Fact]
-        public void J9_TheTitleNamesTheProjectOpenedFromTheStartPageAndTheRecentListKeepsIt()
+        public void TheTitleNamesTheProjectOpenedFromTheStartPageAndTheRecentListKeepsIt()
         {
             string dir = Path.Combine(Path.GetTempPath(), "MainWindowStateTests", Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
@@ -238,7 +238,7 @@ namespace RobotLab.Tests
         }
 
         [Fact]
-        public void J9_BothRecentListsShowTheProjectsOpenedInThisRunAndASelectedBackstageItemLetsTheNextOpen()
+        public void BothRecentListsShowTheProjectsOpenedInThisRunAndASelectedBackstageItemLetsTheNextOpen()
         {
             string dir = Path.Combine(Path.GetTempPath(), "MainWindowStateTests", Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);

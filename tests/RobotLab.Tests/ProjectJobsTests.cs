@@ -169,7 +169,7 @@ namespace RobotLab.Tests
         /// and deleted from the tree. J23: its alarms read back when their page opens again and are kept by the next edit;
         /// 导出标签 writes its labels.</summary>
         [Fact]
-        public void J9_ANewProjectsFilesAreMadeOpenedRenamedAndDeletedFromTheTree()
+        public void ANewProjectsFilesAreMadeOpenedRenamedAndDeletedFromTheTree()
         {
             RcProject project = NewProject("demo", folderGone: true);
             string dir = project.Dir, prj = Path.Combine(_dir, "demo", "demo.prj");
@@ -270,7 +270,7 @@ namespace RobotLab.Tests
         /// saved: the ribbon's 查找 -> 查找全部 over 当前文件 lists the lines that hold "cnt", and 替换 -> 替换全部 over
         /// 所选内容 (one line chosen) replaces it on that line only; no box but the count of replacements shows.</summary>
         [Fact]
-        public void J11_FindAllAndReplaceInTheSelectionWorkInANewProject()
+        public void FindAllAndReplaceInTheSelectionWorkInANewProject()
         {
             NewProject("finder");
             AnswerName("sub1");
@@ -309,7 +309,7 @@ namespace RobotLab.Tests
         /// second's. With no name chosen nothing is made there. A breakpoint set in the first is saved in its file: the
         /// second starts with none, and the first opened again reads its own (J13).</summary>
         [Fact]
-        public void J9_TwoProjectsMadeInOneFolderKeepTheirNamesAndFiles()
+        public void TwoProjectsMadeInOneFolderKeepTheirNamesAndFiles()
         {
             string folder = Path.Combine(_dir, "projects");
             NewProject("", folder);
@@ -360,7 +360,7 @@ namespace RobotLab.Tests
         /// title and the recent list name, and the program typed and not saved; no tab edits the old project's program.
         /// Saved onto a folder that holds another project, it is refused.</summary>
         [Fact]
-        public void J9_ARenamedProjectKeepsItsNameThroughABuild()
+        public void ARenamedProjectKeepsItsNameThroughABuild()
         {
             RcProject project = NewProject("beta");
             string renamed = Path.Combine(project.Dir, "beta2.prj");
@@ -422,7 +422,7 @@ namespace RobotLab.Tests
         /// No drops both edits. The tree's 删除 (Yes) takes the project out of the recent list, the start page's and the
         /// backstage's; so does the start page's 删除 on another, which stays open.</summary>
         [Fact]
-        public void J9_ClosingAProjectAsksToSaveItsModifiedProgramAndPointsAndADeletedOneLeavesTheRecentLists()
+        public void ClosingAProjectAsksToSaveItsModifiedProgramAndPointsAndADeletedOneLeavesTheRecentLists()
         {
             var asked = new List<string>();
             var answers = new Queue<DialogResult>();
@@ -519,7 +519,7 @@ namespace RobotLab.Tests
         }
 
         [Fact]
-        public void J10_TheProjectGoesToTheControllerComesBackWithItsOpenEntryAndIsSyncedToLocal()
+        public void TheProjectGoesToTheControllerComesBackWithItsOpenEntryAndIsSyncedToLocal()
         {
             RcProject project = NewProject("cell");
             // The controller's folder (what FTP reaches) is the test's own, with the account the code names.
@@ -590,7 +590,7 @@ namespace RobotLab.Tests
         /// <summary>J10: 工具 -> 工程管理 pastes a copy of a controller's project under a new name, renames another and
         /// deletes it: the controller's project folders follow; the active project is not deleted.</summary>
         [Fact]
-        public void J10_ProjectManagementPastesRenamesAndDeletesTheControllersProjects()
+        public void ProjectManagementPastesRenamesAndDeletesTheControllersProjects()
         {
             _main = _ide.Start();
             Environment.SetEnvironmentVariable("RobotControllerRoot", Path.Combine(_dir, "rc"));
@@ -626,7 +626,7 @@ namespace RobotLab.Tests
         }
 
         [Fact]
-        public void J30_BackupToTheLocalProjectWritesTheCheckedParameters()
+        public void BackupToTheLocalProjectWritesTheCheckedParameters()
         {
             RcProject project = NewProject("backup");
             Connect();

@@ -126,7 +126,7 @@ namespace RobotLab.Tests
         /// pressed (its row alone chosen, the mouse let go, its editor keeps the focus after the box); saving outside
         /// emergency stop is refused, in emergency stop the controller holds the two values and 刷新 shows them.</summary>
         [Fact]
-        public void J17_AbsoluteZeroTypedIsSavedInEmergencyStopAndReadBack()
+        public void AbsoluteZeroTypedIsSavedInEmergencyStopAndReadBack()
         {
             ParameterSettingsView window = OpenWindow();
             var page = Page<AbsoluteZeroPointSettingsView>(window, ParameterNodeType.AbsoluteZeroPointSettings);
@@ -180,7 +180,7 @@ namespace RobotLab.Tests
         /// in zero mode are calibrated, verified and applied in turn (下一步 before the run is refused); the absolute zero
         /// holds both values.</summary>
         [Fact]
-        public void J17_ZeroPointWizardAppliesTwoAxesInTurn()
+        public void ZeroPointWizardAppliesTwoAxesInTurn()
         {
             var before = new M_AXIS_DBPARAM();
             MZeroPointCalibrate model = MController.GetInstance().GetZeroPointCalibrate();
@@ -238,7 +238,7 @@ namespace RobotLab.Tests
         /// leaves the homing mode for teach; 应用 presses the emergency stop, which drops the servo enable, and writes
         /// the zero found into the absolute zero.</summary>
         [Fact]
-        public void J17_HomingOfJ1EntersTheHomingModeAndLeavesItOnStop()
+        public void HomingOfJ1EntersTheHomingModeAndLeavesItOnStop()
         {
             int robotType = _vc.RobotType;
             M_AXIS_DBPARAM before = null;
@@ -300,7 +300,7 @@ namespace RobotLab.Tests
         /// is refused; the eight points taught, the calculation shows the controller's result per axis, and 零点写入控制器
         /// in emergency stop writes its zero pulses into the absolute zero. The page is usable at its normal size.</summary>
         [Fact]
-        public void J17_ZeroPointRepairWritesTheCalculatedZeroIntoTheController()
+        public void ZeroPointRepairWritesTheCalculatedZeroIntoTheController()
         {
             int robotType = _vc.RobotType;
             string version = _vc.ControllerVersion;
@@ -356,7 +356,7 @@ namespace RobotLab.Tests
         /// the overview; an operator's save is refused, a manager holding control saves them and 刷新 shows them; on
         /// 轴极限设置 J1's forward and backward soft limits saved reach the controller.</summary>
         [Fact]
-        public void J21_TwoInterferenceZonesSwitchedOnAreSavedAndReadBack()
+        public void TwoInterferenceZonesSwitchedOnAreSavedAndReadBack()
         {
             ParameterSettingsView window = OpenWindow(("SafeParaCabinet", 1));
             var page = Page<InterferenceAreaSettingsV25View>(window, ParameterNodeType.InterferenceRegionSettings);
@@ -489,7 +489,7 @@ namespace RobotLab.Tests
         /// refused; with the right one, safety input 1 given the external emergency stop on 功能安全IO and synchronised
         /// is what the controller holds.</summary>
         [Fact]
-        public void J20_SafetyInputSetBehindThePasswordReachesTheController()
+        public void SafetyInputSetBehindThePasswordReachesTheController()
         {
             string root = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "rc-" + System.IO.Path.GetRandomFileName());
             System.IO.Directory.CreateDirectory(root);
@@ -535,7 +535,7 @@ namespace RobotLab.Tests
         /// <summary>J19 (运动参数 -> 示教参数设置 and 运行参数设置): a manager holding control changes the J1 teach speed and the
         /// run page's first value; a text typed for a speed is refused; saved, the pages read the two values back.</summary>
         [Fact]
-        public void J19_TeachAndRunParametersChangedAreSavedAndATextRefused()
+        public void TeachAndRunParametersChangedAreSavedAndATextRefused()
         {
             ParameterSettingsView window = OpenWindow();
             _controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
@@ -573,7 +573,7 @@ namespace RobotLab.Tests
         /// <summary>J19 (运动参数 -> 高级功能 -> 力矩模型校正): a manager holding control types the J1 and J2 coefficients; a
         /// third beyond the rule's 0.5-1.5 is not taken (1.5 stays); saved, the controller holds them and 刷新 shows them.</summary>
         [Fact]
-        public void J19_TorqueModelCoefficientsTypedAreSavedAndOneBeyondTheRangeNotTaken()
+        public void TorqueModelCoefficientsTypedAreSavedAndOneBeyondTheRangeNotTaken()
         {
             ParameterSettingsView window = OpenWindow();
             _controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
@@ -602,7 +602,7 @@ namespace RobotLab.Tests
         /// (5-100 mm) and 100 mm typed saved (its mask forces a line break after it); 刷新 shows what the controller
         /// holds.</summary>
         [Fact]
-        public void J19_CollisionSwitchAndSensitivitySavedAndARetreatBeyondTheRangeRefused()
+        public void CollisionSwitchAndSensitivitySavedAndARetreatBeyondTheRangeRefused()
         {
             DataSerManage.Inst().MWriteColDetectPara_Teach(new M_COLDETECTPARA());
             DataSerManage.Inst().MWriteColDetectPara_PlayBack(new M_COLDETECTPARA());
@@ -665,7 +665,7 @@ namespace RobotLab.Tests
         /// 200; J2's 2 stays in its open editor while the recommended values refresh (the grid resized, which Mono's grid
         /// reports as a scroll), and they show the list the controller's settings give.</summary>
         [Fact]
-        public void J19_CollisionSensitivityOfANewerControllerTakenAsItsMaskCompletesIt()
+        public void CollisionSensitivityOfANewerControllerTakenAsItsMaskCompletesIt()
         {
             string version = _vc.ControllerVersion, settings = System.IO.Path.Combine(_vc.Root, FennoRex.VirtualController.SettingsFile);
             string before = System.IO.File.Exists(settings) ? System.IO.File.ReadAllText(settings) : null;
@@ -713,7 +713,7 @@ namespace RobotLab.Tests
         /// with one box, and that box lets the mouse go. The page opens at all: its load box once painted
         /// and laid out without end.</summary>
         [Fact]
-        public void J18_TwoToolsTypedAreSavedAndReadBack()
+        public void TwoToolsTypedAreSavedAndReadBack()
         {
             ParameterSettingsView window = OpenWindow();
             _controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
@@ -770,7 +770,7 @@ namespace RobotLab.Tests
         /// 考虑轴温度与热机时间 (not yet temperature-calibrated, the page says so once); it and the time saved reach the
         /// controller.</summary>
         [Fact]
-        public void J19_WarmUpTemperatureStrategyOfferedAndSaved()
+        public void WarmUpTemperatureStrategyOfferedAndSaved()
         {
             ParameterSettingsView window = OpenWindow(("OverHeatSupportFlag", 1));
             MWarmUpMachine warmUp = MController.GetInstance().GetWarmUpMachine();
@@ -803,7 +803,7 @@ namespace RobotLab.Tests
         /// <summary>J18 (安装参数 -> 工件): a user frame typed for wobj1 and saved reaches the controller; a robot-held work
         /// object whose user frame is not fixed is refused and the controller keeps what it had.</summary>
         [Fact]
-        public void J18_WorkObjectFrameTypedIsSavedAndAHeldOneWithALooseFrameRefused()
+        public void WorkObjectFrameTypedIsSavedAndAHeldOneWithALooseFrameRefused()
         {
             ParameterSettingsView window = OpenWindow();
             _controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
@@ -830,7 +830,7 @@ namespace RobotLab.Tests
         /// by three points where the robot stands (origin, a point on +X, one in the XY plane) is calculated and applied to
         /// the controller; the list, 修改位置 and 应用 lie within their groups (the page's layout under Mono).</summary>
         [Fact]
-        public void J18_WorkObjectFrameByThreePointsIsCalibratedAndApplied()
+        public void WorkObjectFrameByThreePointsIsCalibratedAndApplied()
         {
             MTool tools = MController.GetInstance().GetTool();
             MWobj wobjs = MController.GetInstance().GetWobj();
@@ -894,7 +894,7 @@ namespace RobotLab.Tests
         /// taught where the robot stands, give the TCP (0, 0, 50), 应用 writes it to the controller, and 标定 again lists
         /// the taught points the controller keeps.</summary>
         [Fact]
-        public void J18_ToolTcpByThreePointsIsCalibratedAndApplied()
+        public void ToolTcpByThreePointsIsCalibratedAndApplied()
         {
             MTool tools = MController.GetInstance().GetTool();
             ParameterSettingsView window = OpenWindow();
@@ -967,7 +967,7 @@ namespace RobotLab.Tests
         /// typed, the end's other joints the start's, and
         /// 所有轨迹使用推荐值 keeps the points while the controller has no trajectory to recommend and shows the one it has.</summary>
         [Fact]
-        public void J18_LoadTypedIsSavedAndAnIdentifiedLoadApplied()
+        public void LoadTypedIsSavedAndAnIdentifiedLoadApplied()
         {
             MLoad loads = MController.GetInstance().GetLoad();
             MTool tools = MController.GetInstance().GetTool();

@@ -95,7 +95,7 @@ namespace RobotLab.Tests
         /// that level (2 + 8); one forced OFF again shows OFF, and the other's forcing cancelled gives its own state back.
         /// The system I/O rows show the descriptions of the controller's cabinet type (1), from the program's SysIO.dat.</summary>
         [Fact]
-        public void J24_TwoOutputsSwitchedAndTwoInputsForcedInTheIoMonitorShowOnAndOneSwitchedBackShowsOff()
+        public void TwoOutputsSwitchedAndTwoInputsForcedInTheIoMonitorShowOnAndOneSwitchedBackShowsOff()
         {
             var vc = FennoRex.VirtualController.Instance;
             string[] keptStates = new[] { "FieldBusOutputStatus/", "FieldBusInputStatus/", "FieldBusInputForceHighStatus/", "FieldBusInputForceLowStatus/" };
@@ -171,7 +171,7 @@ namespace RobotLab.Tests
         /// <summary>J24: a double click on a memory output byte's value opens the write dialog: 300 is refused there (the
         /// click on 确定 held, the dialog open, nothing written), 5 is written, and the main window is usable again.</summary>
         [Fact]
-        public void J24_AByteWrittenFromTheIoMonitorsDialogLeavesTheWindowUsableAndTooLargeARefused()
+        public void AByteWrittenFromTheIoMonitorsDialogLeavesTheWindowUsableAndTooLargeARefused()
         {
             var vc = FennoRex.VirtualController.Instance;
             vc.Remove("FieldBusOutputStatus/");
@@ -218,7 +218,7 @@ namespace RobotLab.Tests
         }
 
         [Fact]
-        public void J24_TheAdMonitorShowsEachChannelReadFromTheController()
+        public void TheAdMonitorShowsEachChannelReadFromTheController()
         {
             DoubleClickNode(NodeItemType.MONITOR_AD);
             MonitorAdView view = All(_main).OfType<MonitorAdView>().Single();
@@ -229,7 +229,7 @@ namespace RobotLab.Tests
         }
 
         [Fact]
-        public void J24_OutputBytesAndDaChannelsShowTheColumnsOfTheirOwnTables()
+        public void OutputBytesAndDaChannelsShowTheColumnsOfTheirOwnTables()
         {
             // Each monitor clears its columns and binds the node's table: the columns are that table's, not the last one's.
             string[] Columns(GridControl grid) => ((DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView).Columns.Select(c => c.FieldName).ToArray();
@@ -253,7 +253,7 @@ namespace RobotLab.Tests
         /// <summary>J24: DA[02] typed 25 (beyond 0-20 mA) is refused and nothing written; its editor stays on its row,
         /// keeping the focus, while another row or cell is chosen, and Escape leaves no trace of it.</summary>
         [Fact]
-        public void J24_ADaValueBeyondItsRangeKeepsItsEditorUntilEscape()
+        public void ADaValueBeyondItsRangeKeepsItsEditorUntilEscape()
         {
             DoubleClickNode(NodeItemType.MONITOR_AD);
             MonitorAdView ad = All(_main).OfType<MonitorAdView>().Single();
@@ -282,7 +282,7 @@ namespace RobotLab.Tests
         }
 
         [Fact]
-        public void J36_AnEmergencyStopShowsInTheAlarmHistoryAndClearingEmptiesIt()
+        public void AnEmergencyStopShowsInTheAlarmHistoryAndClearingEmptiesIt()
         {
             // No emergency stop and no alarm history before (another test may leave them).
             var vc = FennoRex.VirtualController.Instance;
@@ -361,7 +361,7 @@ namespace RobotLab.Tests
         /// <summary>J28: two client connections made show in the list; 服务器模式 then cuts them; a server opened on port 8500
         /// shows that port, also in the tab opened again, and a second open on it asks nothing.</summary>
         [Fact]
-        public void J28_TwoClientConnectionsMadeInTheCommunicationServicesShowInItsList()
+        public void TwoClientConnectionsMadeInTheCommunicationServicesShowInItsList()
         {
             var vc = FennoRex.VirtualController.Instance;
             object[] before = { vc.Read<object[][]>("CommonNetStatusInfo"), vc.Read<ushort>("CommonNetStatusInfo", 1) };
@@ -420,7 +420,7 @@ namespace RobotLab.Tests
         }
 
         [Fact]
-        public void J4_TheVersionWindowShowsTheVersionOfTheControllersSettingsFromTheFirstConnection()
+        public void TheVersionWindowShowsTheVersionOfTheControllersSettingsFromTheFirstConnection()
         {
             // The window reads the IDE's version (Config/TeachPadVersion.ini) and the controller's (VerInfo.ini, which
             // the controller writes on connecting) beside Application.ExecutablePath, the program's folder.
@@ -449,7 +449,7 @@ namespace RobotLab.Tests
         }
 
         [Fact]
-        public void J2_EnglishAppliedInTheLanguageViewIsTheControllersLanguageAfterARestart()
+        public void EnglishAppliedInTheLanguageViewIsTheControllersLanguageAfterARestart()
         {
             _window.Click("barButtonLanguage");
             LanguageView view = Application.OpenForms.Cast<Form>().SelectMany(All).OfType<LanguageView>().Distinct().Single();
@@ -476,7 +476,7 @@ namespace RobotLab.Tests
         }
 
         [Fact]
-        public void J39_TheMessageServerAnswersTwoCommandsOnItsConnectionSetsTheSpeedShownAndRefusesAMalformedOne()
+        public void TheMessageServerAnswersTwoCommandsOnItsConnectionSetsTheSpeedShownAndRefusesAMalformedOne()
         {
             var free = new TcpListener(IPAddress.Loopback, 0);
             free.Start();

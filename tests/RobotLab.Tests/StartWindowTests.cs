@@ -165,7 +165,7 @@ namespace RobotLab.Tests
         }
 
         [Fact]
-        public void J1_TheStartShowsTheMainWindowWithTheWorkstationAndItsController()
+        public void TheStartShowsTheMainWindowWithTheWorkstationAndItsController()
         {
             FrameMain main = Start();
             Assert.True(main.Visible);
@@ -183,7 +183,7 @@ namespace RobotLab.Tests
         /// flag stays; a flag named after a live process of another program (as after a reboot) is stale: it is deleted
         /// and the start goes on.</summary>
         [Fact]
-        public void J1_AStartInTheFolderOfALiveIdeIsRefusedAndItsFlagKept()
+        public void AStartInTheFolderOfALiveIdeIsRefusedAndItsFlagKept()
         {
             object Check()
             {
@@ -230,7 +230,7 @@ namespace RobotLab.Tests
         }
 
         [Fact]
-        public void J2_TheLanguageViewListsTheControllersLanguagesAndRefusesAChangeWhileDisconnected()
+        public void TheLanguageViewListsTheControllersLanguagesAndRefusesAChangeWhileDisconnected()
         {
             MController.GetInstance().GetConnection().Disconnect();
             Start();
@@ -247,7 +247,7 @@ namespace RobotLab.Tests
         }
 
         [Fact]
-        public void J3_TheLayoutResetWritesTheDefaultLayoutAndTheLocalSettingsAskTheManagerPassword()
+        public void TheLayoutResetWritesTheDefaultLayoutAndTheLocalSettingsAskTheManagerPassword()
         {
             Start();
             string layout = Path.Combine(_cwd, "Layout", "ZH-CN_LayoutDefault.xml");
@@ -283,7 +283,7 @@ namespace RobotLab.Tests
         }
 
         [Fact]
-        public void J4_VersionInformationOpensInItsOwnWindowAndAMissingManualStartsNothing()
+        public void VersionInformationOpensInItsOwnWindowAndAMissingManualStartsNothing()
         {
             Start();
             Click("barButtonVersion");
@@ -307,7 +307,7 @@ namespace RobotLab.Tests
         /// address are back. A runtime left running is asked about above the waiting window, which the main window owns (so
         /// it stays above it).</summary>
         [Fact]
-        public void J6_AVirtualControllerIsCreatedWithTheWizardStartedConnectedAndStopped()
+        public void AVirtualControllerIsCreatedWithTheWizardStartedConnectedAndStopped()
         {
             MController.GetInstance().GetConnection().Disconnect();
             string vcRoot = Path.Combine(Application.StartupPath, "VC"), version = Path.Combine(vcRoot, "Versions", "V1");
@@ -451,7 +451,7 @@ namespace RobotLab.Tests
         /// sampling runs and reports each recording; listening fetches it over FTP into the local folder, where the
         /// file monitor reads its header (machine name, six axes).</summary>
         [Fact]
-        public void J35_SamplingProducesDataThatListeningDownloads()
+        public void SamplingProducesDataThatListeningDownloads()
         {
             var vc = FennoRex.VirtualController.Instance;
             string users = Path.Combine(vc.Root, ".ftpusers"), saved = File.Exists(users) ? File.ReadAllText(users) : null;

@@ -111,7 +111,7 @@ namespace RobotLab.Tests
         /// are read back; 伺服参数设置 reads them back (from a virtual controller: its own copy, then FTP), and the
         /// window opens again without the warning.</summary>
         [Fact]
-        public void J22_TheParameterWindowWarnsOfUnreadRangesUntilTheRobotParametersAreReadBack()
+        public void TheParameterWindowWarnsOfUnreadRangesUntilTheRobotParametersAreReadBack()
         {
             string system = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "vc-" + Guid.NewGuid().ToString("N"));
             string root = System.IO.Path.Combine(system, "media", "sdcard1"), copy = System.IO.Path.Combine(system, "RobotParams");
@@ -167,7 +167,7 @@ namespace RobotLab.Tests
         /// a maintenance threshold (J1 sync belt) confirmed in its dialog reaches the controller, one past its
         /// range is refused and leaves it.</summary>
         [Fact]
-        public void J22_TimeNetworkAndMaintenanceReachTheController()
+        public void TimeNetworkAndMaintenanceReachTheController()
         {
             ParameterSettingsView window = OpenWindow();
             Control time = Page(window, "时间设置");
@@ -252,7 +252,7 @@ namespace RobotLab.Tests
         /// operator's switching is put back. The EtherCAT slave's link enhancement switch (J26, offered by a controller
         /// of the new properties layout), PROFINET with 25 frame drops and two MC server rows read back as set.</summary>
         [Fact]
-        public void J25_SlaveBusesSwitchedOnAreOnTheController()
+        public void SlaveBusesSwitchedOnAreOnTheController()
         {
             ParameterSettingsView window = OpenWindow();
             var vc = FennoRex.VirtualController.Instance;
@@ -381,7 +381,7 @@ namespace RobotLab.Tests
         /// 同步到本地, and so does the EtherCAT configuration sent with it: its three drives (one for each axis of a track and a
         /// two-axis positioner) are found again, so a second download asks nothing.</summary>
         [Fact]
-        public void J26_TwoCanopenDevicesAreSavedToTheControllerAndReadBackAndASecondCanMasterRefused()
+        public void TwoCanopenDevicesAreSavedToTheControllerAndReadBackAndASecondCanMasterRefused()
         {
             // The device tree is read once per process, from the program's folder, when the page first asks for it.
             var instance = typeof(SyvaTia.Business.ConfigDevTreeFileParser).GetField("_instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
@@ -512,7 +512,7 @@ namespace RobotLab.Tests
         /// (a wrong one is refused first); 恢复出厂设置 runs the reset on the controller and its progress reaches 100, and
         /// so does 存储卡格式化, formatting the controller's storage card.</summary>
         [Fact]
-        public void J30_ConfigurationBackedUpIsLoadedBackAndTheFactoryResetFinishes()
+        public void ConfigurationBackedUpIsLoadedBackAndTheFactoryResetFinishes()
         {
             string root = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "rc-" + System.IO.Path.GetRandomFileName());
             string pc = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "pc-" + System.IO.Path.GetRandomFileName());
@@ -599,7 +599,7 @@ namespace RobotLab.Tests
         /// the start reaches the controller as its diagnosis configuration (enabled, those two channels on); while it
         /// runs a second start is refused, and 停止诊断 (confirmed) stops it on the controller.</summary>
         [Fact]
-        public void J33_SystemDiagnosisStartsWithTheObjectsChosenAndNotWithout()
+        public void SystemDiagnosisStartsWithTheObjectsChosenAndNotWithout()
         {
             ParameterSettingsView window = OpenWindow();
             Control page = Page(window, "系统诊断");
@@ -647,7 +647,7 @@ namespace RobotLab.Tests
         /// module of its kind, when the page is read again (also after a second save); two new mechanical units reach the controller's unit list, renaming one to the other's name is
         /// refused.</summary>
         [Fact]
-        public void J27_IrLinkModulesAndTwoMechanicalUnitsReachTheController()
+        public void IrLinkModulesAndTwoMechanicalUnitsReachTheController()
         {
             ParameterSettingsView window = OpenWindow();
             Control irlink = Page(window, "IR-Link设置");
@@ -731,7 +731,7 @@ namespace RobotLab.Tests
         /// them back from the controller when the window is opened again and after a new connection; a unit of its name
         /// made after it is deleted starts from 0.</summary>
         [Fact]
-        public void J27_ExternalAxisParametersAreCheckedAndKeptByTheController()
+        public void ExternalAxisParametersAreCheckedAndKeptByTheController()
         {
             var typed = new[] { (12, "800"), (11, "500"), (11, "900"), (6, "180"), (7, "-180"), (8, "250"), (9, "1500") };
             var refused = new List<string>();
@@ -820,7 +820,7 @@ namespace RobotLab.Tests
         /// <summary>J22 安全I/O动作's 到位判断超时 (21-10000 ms): 5 typed is refused by the field and not saved by its
         /// button; corrected to 250, it is saved.</summary>
         [Fact]
-        public void J22_SafetyIoTimeoutOutOfRangeIsNotSavedAndACorrectedOneIs()
+        public void SafetyIoTimeoutOutOfRangeIsNotSavedAndACorrectedOneIs()
         {
             ParameterSettingsView window = OpenWindow();
             Control page = Page(window, "安全I/O动作");
@@ -846,7 +846,7 @@ namespace RobotLab.Tests
         /// <summary>J25 I/O映射关系设置: 程序停止 typed as 12 and 使能 picked from its list as In[3] (each cell's editor
         /// opening after the other's value) are saved, and read back when the window is opened again.</summary>
         [Fact]
-        public void J25_TwoIoMappingsAreSavedAndReadBack()
+        public void TwoIoMappingsAreSavedAndReadBack()
         {
             ParameterSettingsView window = OpenWindow();
             var view = (GridView)Find<GridControl>(Page(window, "I/O映射关系设置")).MainView;
@@ -870,7 +870,7 @@ namespace RobotLab.Tests
         /// <summary>J14 位置点文件配置: the controller's active project has no mapping file, so the page lists its default
         /// point file alone, as row 0, which 删除 keeps; with that row selected, 删除 deletes nothing.</summary>
         [Fact]
-        public void J14_DeleteWithOnlyTheDefaultPointFileRowSelectedDeletesNothing()
+        public void DeleteWithOnlyTheDefaultPointFileRowSelectedDeletesNothing()
         {
             string root = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "rc-" + System.IO.Path.GetRandomFileName());
             System.IO.Directory.CreateDirectory(System.IO.Path.Combine(root, "arm", "Data"));
@@ -899,7 +899,7 @@ namespace RobotLab.Tests
         /// <summary>J29 safety-I/O actions (安全I/O动作): two actions made on the page (新增, note and instruction, 保存)
         /// are the controller's and listed again; one whose safe-area size is not a number is refused.</summary>
         [Fact]
-        public void J29_TwoSafetyIoActionsAreSavedToTheControllerAndABadAreaIsRefused()
+        public void TwoSafetyIoActionsAreSavedToTheControllerAndABadAreaIsRefused()
         {
             ParameterSettingsView window = OpenWindow();
             Control page = Page(window, "安全I/O动作");
