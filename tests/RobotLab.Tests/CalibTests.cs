@@ -128,7 +128,7 @@ namespace RobotLab.Tests
             finally { timer.Stop(); timer.Dispose(); }
         }
 
-        /// <summary>J17 (automatic homing, 回零校准): the zero offsets typed into the reset-parameter form of the
+        /// <summary>Automatic homing (回零校准): the zero offsets typed into the reset-parameter form of the
         /// J1/J2 step reach the controller's zero-point reset parameters.</summary>
         [Fact]
         public void HomingResetOffsetsReachTheController()
@@ -172,7 +172,7 @@ namespace RobotLab.Tests
             controller.Disconnect(false);
         }
 
-        /// <summary>J17 (零点校准): through the wizard's steps, J1 checked and calibrated; the value the controller
+        /// <summary>零点校准: through the wizard's steps, J1 checked and calibrated; the value the controller
         /// found for it, applied in emergency stop, becomes J1's absolute zero.</summary>
         [Fact]
         public void ZeroPointCalibratedForJ1IsAppliedAsItsAbsoluteZero()
@@ -215,7 +215,7 @@ namespace RobotLab.Tests
             controller.Disconnect(false);
         }
 
-        /// <summary>J33 (松抱闸): outside emergency stop the brake dialog is refused; in emergency stop the J1
+        /// <summary>松抱闸: outside emergency stop the brake dialog is refused; in emergency stop the J1
         /// brake is released: the controller reports J1 released and the other joints engaged.</summary>
         [Fact]
         public void BrakeOfJ1IsReleasedOnlyInEmergencyStop()
@@ -257,7 +257,7 @@ namespace RobotLab.Tests
             controller.Disconnect(false);
         }
 
-        /// <summary>J33 (自动热机): the warm-up mode, time and joints saved as the parameter window saves reach the
+        /// <summary>自动热机: the warm-up mode, time and joints saved as the parameter window saves reach the
         /// controller.</summary>
         [Fact]
         public void WarmUpParametersSavedReachTheController()
@@ -280,7 +280,7 @@ namespace RobotLab.Tests
             controller.Disconnect(false);
         }
 
-        /// <summary>J29 (视觉标定工艺): the camera IP and port typed into the basic-parameter page are saved to the
+        /// <summary>视觉标定工艺: the camera IP and port typed into the basic-parameter page are saved to the
         /// vision calibration file when the page is finished.</summary>
         [Fact]
         public void VisionBasicParametersAreSaved()
@@ -312,7 +312,7 @@ namespace RobotLab.Tests
             controller.Disconnect(false);
         }
 
-        /// <summary>J17 (零点校准 from the parameter settings): the wizard records the aligned position, switches the
+        /// <summary>零点校准 from the parameter settings: the wizard records the aligned position, switches the
         /// controller to zero mode and, with J1 chosen, goes on to the collision-tool step.</summary>
         [Fact]
         public void ZeroPointWizardRecordsThePositionAndEntersZeroMode()

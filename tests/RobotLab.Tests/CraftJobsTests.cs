@@ -22,7 +22,7 @@ using static RobotLab.Tests.TestUi;
 
 namespace RobotLab.Tests
 {
-    /// <summary>The craft pages of the workstation tree (J29) and the plug-in manager (J38), connected to the stand-in
+    /// <summary>The craft pages of the workstation tree and the plug-in manager, connected to the stand-in
     /// controller.</summary>
     public class CraftJobsTests : IDisposable
     {
@@ -41,7 +41,7 @@ namespace RobotLab.Tests
         public void Dispose()
         {
             _controller?.Disconnect(false);
-            // The servo off, as the controller starts (J29 switches it on for 一键标定).
+            // The servo off, as the controller starts (the vision calibration switches it on for 一键标定).
             FennoRex.VirtualController.Instance.ServoEnabled = false;
             _ide.Dispose();
             if (_savedUsers == null) File.Delete(_users); else File.WriteAllText(_users, _savedUsers);
@@ -75,7 +75,7 @@ namespace RobotLab.Tests
             return main;
         }
 
-        /// <summary>J29 vision calibration: a click on coordinate 1's 编辑 box ticks that row alone and makes it current,
+        /// <summary>Vision calibration: a click on coordinate 1's 编辑 box ticks that row alone and makes it current,
         /// then one on coordinate 0's; the camera typed on the basic-parameter page is connected and disconnected with 连接,
         /// and, finished, is in the vision calibration file on the controller.</summary>
         [Fact]
@@ -116,7 +116,7 @@ namespace RobotLab.Tests
             File.Delete(file);
         }
 
-        /// <summary>J29 vision calibration, as manager: coordinate 2 made current, its 视觉标定 wizard takes the camera, the mounting
+        /// <summary>Vision calibration, as manager: coordinate 2 made current, its 视觉标定 wizard takes the camera, the mounting
         /// pressed (1-固定仰视式), 半自动标定 and the base points, and reaches the semi-automatic
         /// nine-point page, and the automatic one; back to 手动标定, the nine points taught by hand reach the table of 标定内容.</summary>
         [Fact]
@@ -215,7 +215,7 @@ namespace RobotLab.Tests
             File.Delete(file);
         }
 
-        /// <summary>J29 vision calibration: with coordinate 2 current, a click on the 编辑 box of the half-shown bottom row, which
+        /// <summary>Vision calibration: with coordinate 2 current, a click on the 编辑 box of the half-shown bottom row, which
         /// the grid scrolls into view under the mouse, ticks that row alone and makes it current.</summary>
         [Fact]
         public void AClickOnAHalfShownRowsBoxTicksThatRow()
@@ -250,7 +250,7 @@ namespace RobotLab.Tests
             return view;
         }
 
-        /// <summary>J24 传送带监控, belt 1 monitored (as 跟随工艺's 监控 box saves it): its 工况数据 tab lists belt 1 and shows
+        /// <summary>传送带监控, belt 1 monitored (as 跟随工艺's 监控 box saves it): its 工况数据 tab lists belt 1 and shows
         /// the two workpieces the controller reports for it, then the three it reports next.</summary>
         [Fact]
         public void TheConveyorMonitorShowsTheWorkpiecesOfTheBeltChosenAndRefreshes()
@@ -285,7 +285,7 @@ namespace RobotLab.Tests
             }
         }
 
-        /// <summary>J29 craft follow, as manager: the page floats at a size that shows it whole; belt 0 enabled, then belt 1 made the edited belt and enabled, and saved,
+        /// <summary>Craft follow, as manager: the page floats at a size that shows it whole; belt 0 enabled, then belt 1 made the edited belt and enabled, and saved,
         /// is what the follow-craft file on the controller holds; a third belt is refused (two at most).</summary>
         [Fact]
         public void FollowBeltsEnabledReachTheController()
@@ -329,7 +329,7 @@ namespace RobotLab.Tests
             Whole(All(view).OfType<SubPageMgr>().Single(s => s.Visible));
         }
 
-        /// <summary>J29 craft follow, as manager: belt 0's 参数设置, 工件高度校准 chosen by its step label, 35.5 typed and saved
+        /// <summary>Craft follow, as manager: belt 0's 参数设置, 工件高度校准 chosen by its step label, 35.5 typed and saved
         /// (保存) is the height in the follow-craft file on the controller; 下一步 leads through the boundary page to the
         /// camera detection page, where trigger DO 5 typed and 下一步 is the belt's and shows the vision points.</summary>
         [Fact]
@@ -358,7 +358,7 @@ namespace RobotLab.Tests
             File.Delete(file);
         }
 
-        /// <summary>J29 craft follow, as manager: belt 0 a circle belt of 100 pulse/°, its 精度验证 page with the photograph
+        /// <summary>Craft follow, as manager: belt 0 a circle belt of 100 pulse/°, its 精度验证 page with the photograph
         /// position at pulse 0 and the teach position at pulse 1000; 计算 shows the belt turned by 10°.</summary>
         [Fact]
         public void FollowAccuracyPageShowsTheTurnOfACircleBeltInDegrees()
@@ -377,7 +377,7 @@ namespace RobotLab.Tests
             File.Delete(file);
         }
 
-        /// <summary>J29 vision calibration: coordinate 3 made current by its 编辑 box, the page closed and opened again from
+        /// <summary>Vision calibration: coordinate 3 made current by its 编辑 box, the page closed and opened again from
         /// the tree shows coordinate 3 current and ticked.</summary>
         [Fact]
         public void VisionPageOpenedAgainKeepsTheCoordinateMadeCurrent()
@@ -415,7 +415,7 @@ namespace RobotLab.Tests
             Pump();
         }
 
-        /// <summary>J32, as manager: 工具 -> 机型数据管理 -> 机型参数导入 is refused, as the build has it: its model
+        /// <summary>As manager: 工具 -> 机型数据管理 -> 机型参数导入 is refused, as the build has it: its model
         /// parameters are the old scheme (RobotController.IsRobotParamPFfile), so no import page opens.</summary>
         [Fact]
         public void ModelParameterImportIsRefusedForTheOldScheme()
@@ -429,7 +429,7 @@ namespace RobotLab.Tests
             Assert.Empty(Application.OpenForms.Cast<Form>().SelectMany(All).OfType<RobotParamDownloadView>());
         }
 
-        /// <summary>J38, as manager: Add-Ins -> 插件管理 with a plug-in of one's own (Data/WeldPlugin.cs, compiled here
+        /// <summary>As manager: Add-Ins -> 插件管理 with a plug-in of one's own (Data/WeldPlugin.cs, compiled here
         /// against the IDE), packed as the code reads a package (a zip holding <name>.plugin, itself a zip of
         /// DralaRaLab/InstallConfig.json and the platform folders). One whose PluginCheck.txt is not this installation's
         /// is refused and removed; one carrying the installation's own (the file the check writes beside the program) but

@@ -15,8 +15,8 @@ using static RobotLab.Tests.TestUi;
 namespace RobotLab.Tests
 {
     /// <summary>
-    /// 017 ControllerManager: a controller of the workstation as the presenters drive it (J5 connect, J6 virtual
-    /// controller, J10 project exchange), over the in-process controller stand-in.
+    /// 017 ControllerManager: a controller of the workstation as the presenters drive it (connect, virtual
+    /// controller, project exchange), over the in-process controller stand-in.
     /// </summary>
     public class CtrlTests
     {
@@ -27,7 +27,7 @@ namespace RobotLab.Tests
             return seen;
         }
 
-        /// <summary>J5: connecting and disconnecting are seen as status changes; a port below 1024 is refused with
+        /// <summary>Connecting and disconnecting are seen as status changes; a port below 1024 is refused with
         /// its error and makes no connection.</summary>
         [Fact]
         public void ConnectAndDisconnectAreSeen()
@@ -63,7 +63,7 @@ namespace RobotLab.Tests
             File.WriteAllText(path, text);
         }
 
-        /// <summary>J6: a virtual controller is created from a controller version as the wizard creates it, started
+        /// <summary>A virtual controller is created from a controller version as the wizard creates it, started
         /// and connected over loopback as the attribute page does (it is then the current, virtual controller) and
         /// stopped with the close command. Before its runtime runs, a virtual connection is refused.</summary>
         [Fact]
@@ -134,7 +134,7 @@ namespace RobotLab.Tests
             }
         }
 
-        /// <summary>J10: a local project is sent to the controller (its files arrive in the controller's folder) and
+        /// <summary>A local project is sent to the controller (its files arrive in the controller's folder) and
         /// taken back as the project the controller uses (its files come back equal).</summary>
         [Fact]
         public void ProjectIsSentToTheControllerAndTakenBack()

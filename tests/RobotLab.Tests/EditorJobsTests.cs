@@ -18,8 +18,8 @@ using static RobotLab.Tests.TestUi;
 namespace RobotLab.Tests
 {
     /// <summary>
-    /// Programs and points of a project opened at the IDE's start: the editor (J11), the build (J12), the points
-    /// (J14) and the global variable monitor (J16).
+    /// Programs and points of a project opened at the IDE's start: the editor, the build, the points
+    /// and the global variable monitor.
     /// </summary>
     public class EditorJobsTests : IDisposable
     {
@@ -82,7 +82,7 @@ namespace RobotLab.Tests
 
         private string Output() => string.Join("\n", All(_main).OfType<OutputViewV2>().SelectMany(v => All(v)).OfType<TextBoxBase>().Select(t => t.Text));
 
-        /// <summary>J11: main.pro opened from the tree; two lines typed after "Start;", each ended with Enter, read
+        /// <summary>main.pro opened from the tree; two lines typed after "Start;", each ended with Enter, read
         /// as typed, each line where it was typed.</summary>
         [Fact]
         public void LinesTypedWithEnterReadAsTyped()
@@ -127,7 +127,7 @@ namespace RobotLab.Tests
             Assert.Equal(new[] { "GLOBAL INT count = 3;", "    count = 5;", "    count = 6;", "    count = 7;", "#    count = 8;" }, Lines("barButtonUnComment"));
         }
 
-        /// <summary>J11: a main.pro without the version header, in a project folder whose name holds braces, opens in the
+        /// <summary>A main.pro without the version header, in a project folder whose name holds braces, opens in the
         /// editor with its text, and the output says its version is unknown.</summary>
         [Fact]
         public void AProgramWithoutHeaderInAFolderWithBracesOpens()
@@ -206,7 +206,7 @@ namespace RobotLab.Tests
             Pump(100);
         }
 
-        /// <summary>J14: JP.pts opened from its tree node shows the joint points; P.pts opened from the tree, connected; a right click in its grid shows the context menu:
+        /// <summary>JP.pts opened from its tree node shows the joint points; P.pts opened from the tree, connected; a right click in its grid shows the context menu:
         /// two points added (新增); 重命名 point 0 to 5 with a value typed into it keeps the focus and the value on it (Delete
         /// in its editor deletes no point); a click on point 1's row indicator focuses it; its X's editor opened and closed by
         /// 复制; with point 5 chosen too (ctrl on its indicator), ctrl+c then ctrl+v, keys to the control that has the focus,
@@ -344,7 +344,7 @@ namespace RobotLab.Tests
                 controller.Disconnect(false);
             }
         }
-        /// <summary>J12: the saved main.pro (with the header the IDE writes) builds from the ribbon's 编译; then two
+        /// <summary>The saved main.pro (with the header the IDE writes) builds from the ribbon's 编译; then two
         /// mistakes are typed into it (a statement without ';', a statement outside any block) and saved, and the
         /// build lists both, each with its line.</summary>
         [Fact]
@@ -374,7 +374,7 @@ namespace RobotLab.Tests
             Assert.Contains("编译失败", output);
         }
 
-        /// <summary>J16: with the built project on the controller, 全局变量监控 opened from the tree; its 添加 takes
+        /// <summary>With the built project on the controller, 全局变量监控 opened from the tree; its 添加 takes
         /// two global variables, which then show the values their declarations give.</summary>
         [Fact]
         public void GlobalVariablesAddedToTheMonitorShowTheirValues()
@@ -390,7 +390,7 @@ namespace RobotLab.Tests
             try
             {
                 Field<BarItem>(_main, "barButtonBuild").PerformClick();
-                // The project as the sync (J10) hands it to the controller.
+                // The project as the sync hands it to the controller.
                 Directory.CreateDirectory(remote);
                 File.Copy(Path.Combine(_dir, "main.pro"), Path.Combine(remote, "main.pro"), true);
                 vc.ProjectFolder = remote;
@@ -420,7 +420,7 @@ namespace RobotLab.Tests
             }
         }
 
-        /// <summary>J16: 全局变量监控 and I/O监控 opened from the tree, count and speed added to the first; lab12b (its own
+        /// <summary>全局变量监控 and I/O监控 opened from the tree, count and speed added to the first; lab12b (its own
         /// globals) opened from the start page's recent list and built: the variable monitor shows lab12b's list and the I/O
         /// monitor its input label, and a variable added then goes to lab12b's list alone; lab12b closed from the tree, the I/O monitor shows no label.</summary>
         [Fact]
@@ -493,10 +493,10 @@ namespace RobotLab.Tests
             return controller.GetTasksInfo().Infos[0];
         }
 
-        /// <summary>J13: the built project synced to the controller (in teach mode, enabled); main.pro opened from
+        /// <summary>The built project synced to the controller (in teach mode, enabled); main.pro opened from
         /// the tree, F9 on line 6; 启动 runs the main task until it stops before line 6 at the breakpoint (the tab
         /// is the task's), 逐语句 twice goes on to lines 7 and 8, 停止 holds it there and 返回起始行 brings it back to
-        /// line 4; P.pts opened then is read-only until 退出 (J14).</summary>
+        /// line 4; P.pts opened then is read-only until 退出.</summary>
         [Fact]
         public void ASyncedProgramRunsStopsAtABreakpointStepsAndStops()
         {
@@ -520,7 +520,7 @@ namespace RobotLab.Tests
                 controller.SetEnable();
                 for (int i = 0; i < 100 && !controller.IsEnabled(); i++) Pump(100);
                 Field<BarItem>(_main, "barButtonBuild").PerformClick();
-                // What the sync dialog (同步到控制器, J10) hands on: the project file, programs and points.
+                // What the sync dialog (同步到控制器) hands on: the project file, programs and points.
                 var parsed = MelraLia.M_RcProjectParseState.Err;
                 Assert.True(project.SynProjectToController(new sbyte[] { 1, 1, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0 }, ref parsed));
                 Assert.Equal(4, MainTask(controller, t => t.StartLineNum == 4).StartLineNum);

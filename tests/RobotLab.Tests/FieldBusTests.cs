@@ -11,7 +11,7 @@ using Xunit;
 namespace RobotLab.Tests
 {
     /// <summary>
-    /// J26 (field-bus master configuration), hardware side: a device tree description (in the form of
+    /// Field-bus master configuration, hardware side: a device tree description (in the form of
     /// Data/DeviceTreeDescription.xml) read by ConfigDevTreeFileParser into the hardware project.
     /// </summary>
     public class FieldBusTests
@@ -139,7 +139,7 @@ namespace RobotLab.Tests
         }
 
         /// <summary>
-        /// J26, EtherCAT side: the master configuration file (EtherCATConfig XML) written and read
+        /// EtherCAT side: the master configuration file (EtherCATConfig XML) written and read
         /// back through the EtherCAT plug-in's own model and XmlHelper.
         /// </summary>
         [Fact]

@@ -43,7 +43,7 @@ namespace RobotLab.Tests
         }
 
         /// <summary>
-        /// J26: a CANopen network (master, one slave with an SDO and a mapped RPDO) is saved as the
+        /// A CANopen network (master, one slave with an SDO and a mapped RPDO) is saved as the
         /// configuration pages save it, downloaded to the controller's CANopen folder while its master
         /// reports stopped, and fetched back from there as the network upload fetches it: the same network.
         /// </summary>
@@ -90,7 +90,7 @@ namespace RobotLab.Tests
         }
 
         /// <summary>
-        /// J38: a plug-in whose files were put into the controller's Plugins folder is installed,
+        /// A plug-in whose files were put into the controller's Plugins folder is installed,
         /// upgraded and uninstalled there through the process manager, as the plug-in manager asks it;
         /// an install whose files are not all there, or an uninstall of a plug-in not installed, fails.
         /// </summary>
@@ -118,7 +118,7 @@ namespace RobotLab.Tests
         }
 
         /// <summary>
-        /// J38, signature check: a plug-in package is accepted only when its platform PluginCheck.txt
+        /// Signature check: a plug-in package is accepted only when its platform PluginCheck.txt
         /// equals the signature of this installation's controller libraries; without one, or with
         /// another, it is refused.
         /// </summary>

@@ -18,7 +18,7 @@ using static RobotLab.Tests.TestUi;
 namespace RobotLab.Tests
 {
     /// <summary>
-    /// J7 (log-in, control authority) and J15 (jogging) from the main window (the start-window tests' start),
+    /// Log-in, control authority and jogging from the main window (the start-window tests' start),
     /// its controller connected to the stand-in, whose root is a folder of the test's own.
     /// </summary>
     public class LoginTests : IDisposable

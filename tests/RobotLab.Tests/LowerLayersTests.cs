@@ -19,7 +19,7 @@ using ProgramFile = DralaRa.Business.Model.Project.ProgramFile;
 
 namespace RobotLab.Tests
 {
-    /// <summary>The lower layers the jobs rest on: 011 project model, 021 helpers, 026 DTOs.</summary>
+    /// <summary>The lower layers the IDE rests on: 011 project model, 021 helpers, 026 DTOs.</summary>
     public class LowerLayersTests
     {
         /// <summary>Find in files (FindAndReplacePresenter): a program searched through 011 Tools, its hits turned into

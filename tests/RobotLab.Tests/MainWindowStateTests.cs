@@ -23,7 +23,7 @@ namespace RobotLab.Tests
 {
     /// <summary>
     /// What the main window shows of the controller and the project: the connection from the property page and the
-    /// tree (J5), the control panel and the quick bar's speed (J8), the title and recent list (J9), the ribbon.
+    /// tree, the control panel and the quick bar's speed, the title and recent list, the ribbon.
     /// </summary>
     public class MainWindowStateTests : IDisposable
     {

@@ -55,7 +55,7 @@ namespace RobotLab.Tests
                 .Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
         }
 
-        /// <summary>J15: on the axis control panel (轴控制面板), holding J1+ jogs the robot's first axis in the
+        /// <summary>On the axis control panel (轴控制面板), holding J1+ jogs the robot's first axis in the
         /// positive direction and releasing the button stops it.</summary>
         [Fact]
         public void HoldingJ1PlusJogsTheFirstAxisAndReleaseStopsIt()
@@ -80,7 +80,7 @@ namespace RobotLab.Tests
             controller.Disconnect(false);
         }
 
-        /// <summary>J15: 运动到点 on the axis control panel, a point of the project's JP.pts chosen: while an
+        /// <summary>运动到点 on the axis control panel, a point of the project's JP.pts chosen: while an
         /// independent axis has moved (IsAnyIndAxisOnMoving answers 0) holding the button starts no move; once none
         /// has, holding it moves the robot to the point and releasing it stops the move.</summary>
         [Fact]

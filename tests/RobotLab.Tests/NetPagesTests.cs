@@ -8,7 +8,7 @@ using static RobotLab.Tests.TestUi;
 namespace RobotLab.Tests
 {
     /// <summary>
-    /// J26 (field-bus master configuration), the master page the network view opens for
+    /// Field-bus master configuration, the master page the network view opens for
     /// "DeviceNet(Master)".
     /// </summary>
     public class NetPagesTests

@@ -62,7 +62,7 @@ namespace RobotLab.Tests
             }
         }
 
-        /// <summary>J18 tool frames of the project (资源 → 工具参数): for Tool 1 the X offset and an angle typed into the
+        /// <summary>Tool frames of the project (资源 → 工具参数): for Tool 1 the X offset and an angle typed into the
         /// page are saved as the document is saved, into the project's Data\ToolCoordSysParam.jsn; an angle past 180°
         /// is clamped to 180° with a message.</summary>
         [Fact]
@@ -113,7 +113,7 @@ namespace RobotLab.Tests
             }
         }
 
-        /// <summary>J22 maintenance: while the teach pendant holds control, confirming a maintenance is refused by
+        /// <summary>Maintenance: while the teach pendant holds control, confirming a maintenance is refused by
         /// the controller's operation check; the dialog closes and no maintenance time is written.</summary>
         [Fact]
         public void MaintenanceRefusedWithoutPcControl()

@@ -23,7 +23,7 @@ using static RobotLab.Tests.StartWindowTests;
 namespace RobotLab.Tests
 {
     /// <summary>
-    /// Projects (J9, J10, J30): the IDE started as StartWindowTests starts it, a project made from the start page,
+    /// Projects: the IDE started as StartWindowTests starts it, a project made from the start page,
     /// its files handled from the workstation tree's context menus, the project taken to the controller stand-in
     /// and back, the controller's parameters backed up into it. Modal windows are answered as a person would.
     /// </summary>
@@ -164,9 +164,9 @@ namespace RobotLab.Tests
             Assert.True(TestUi.Wait(_controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false, true)));
         }
 
-        /// <summary>J9: a project made with a name typed and no folder given by the dialog has its full path, which the
+        /// <summary>A project made with a name typed and no folder given by the dialog has its full path, which the
         /// title and the recent list name once, and the output window shows no error; its files are made, opened, renamed
-        /// and deleted from the tree. J23: its alarms read back when their page opens again and are kept by the next edit;
+        /// and deleted from the tree. Its alarms read back when their page opens again and are kept by the next edit;
         /// 导出标签 writes its labels.</summary>
         [Fact]
         public void ANewProjectsFilesAreMadeOpenedRenamedAndDeletedFromTheTree()
@@ -234,7 +234,7 @@ namespace RobotLab.Tests
             Assert.Equal(new[] { "main.pro", "motion.pro", "weld.pro", "arc.pro" }, project.Data.ProgramFiles.ToArray());
             Assert.True(File.Exists(Path.Combine(dir, "arc.pro")) && HasNode(NodeItemType.PROGRAM_FILE, "weld.pro"));
 
-            // J23: 用户自定义报警 opened from the tree, an alarm typed into row 0 and the page closed; opened again it shows
+            // 用户自定义报警 opened from the tree, an alarm typed into row 0 and the page closed; opened again it shows
             // that alarm, and one typed into row 1 is saved beside it.
             string[] alarms = { "Gripper open", "Fence breach" };
             for (int i = 0; i < 2; i++)
@@ -266,7 +266,7 @@ namespace RobotLab.Tests
             Assert.Equal(File.ReadAllText(Path.Combine(dir, "Data", "Labels.jsn")), File.ReadAllText(Path.Combine(_dir, "labels.jsn")));
         }
 
-        /// <summary>J11: in a project made by 新建, sub1.pro added by 新建程序文件 and left untyped, main.pro typed in and
+        /// <summary>In a project made by 新建, sub1.pro added by 新建程序文件 and left untyped, main.pro typed in and
         /// saved: the ribbon's 查找 -> 查找全部 over 当前文件 lists the lines that hold "cnt", and 替换 -> 替换全部 over
         /// 所选内容 (one line chosen) replaces it on that line only; no box but the count of replacements shows.</summary>
         [Fact]
@@ -304,10 +304,10 @@ namespace RobotLab.Tests
             Assert.Equal(new[] { string.Format(DTOTools.GTR("成功替换{0}项"), 2) }, boxes);
         }
 
-        /// <summary>J9: two projects made in one folder get a folder each, which a build keeps; making the second closes
-        /// the first one's editor, and (J23) its alarm, I/O label and BRD label pages, as opening another closes the
+        /// <summary>Two projects made in one folder get a folder each, which a build keeps; making the second closes
+        /// the first one's editor, and its alarm, I/O label and BRD label pages, as opening another closes the
         /// second's. With no name chosen nothing is made there. A breakpoint set in the first is saved in its file: the
-        /// second starts with none, and the first opened again reads its own (J13).</summary>
+        /// second starts with none, and the first opened again reads its own.</summary>
         [Fact]
         public void TwoProjectsMadeInOneFolderKeepTheirNamesAndFiles()
         {
@@ -354,7 +354,7 @@ namespace RobotLab.Tests
         /// <summary>The alarm and label pages open in the main window.</summary>
         private IEnumerable<Control> LabelPages() => All(_main).Where(c => c is UserDefineWarningView || c is TreeSwitchGridView);
 
-        /// <summary>J9: the project renamed in the tree keeps its name through a build, and the title and the recent
+        /// <summary>The project renamed in the tree keeps its name through a build, and the title and the recent
         /// list name its file as it now is; a name cleared is refused and the node shows its name again; a new project
         /// of its old name, in its folder, is refused. Saved as another, the copy gets a folder of its name, which the
         /// title and the recent list name, and the program typed and not saved; no tab edits the old project's program.
@@ -417,7 +417,7 @@ namespace RobotLab.Tests
             Assert.Equal(copy, IdeConfig.Data.RecentRcSolutionFullNames.Last());
         }
 
-        /// <summary>J9: main.pro typed in and a JP.pts point added (新增), neither saved: 新建工程 asks for each (已修改,是否保存？)
+        /// <summary>main.pro typed in and a JP.pts point added (新增), neither saved: 新建工程 asks for each (已修改,是否保存？)
         /// and Yes saves both into the old project; 打开 with nothing modified asks nothing; the tree's 关闭 asks again and
         /// No drops both edits. The tree's 删除 (Yes) takes the project out of the recent list, the start page's and the
         /// backstage's; so does the start page's 删除 on another, which stays open.</summary>
@@ -587,7 +587,7 @@ namespace RobotLab.Tests
             Assert.False(File.Exists(Path.Combine(project.Dir, "cell.prj")));
         }
 
-        /// <summary>J10: 工具 -> 工程管理 pastes a copy of a controller's project under a new name, renames another and
+        /// <summary>工具 -> 工程管理 pastes a copy of a controller's project under a new name, renames another and
         /// deletes it: the controller's project folders follow; the active project is not deleted.</summary>
         [Fact]
         public void ProjectManagementPastesRenamesAndDeletesTheControllersProjects()

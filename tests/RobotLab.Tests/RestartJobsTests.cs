@@ -13,8 +13,8 @@ using static RobotLab.Tests.TestUi;
 namespace RobotLab.Tests
 {
     /// <summary>
-    /// The IDE started again, from a copy of the program's folder: after the local settings rewrote its configuration
-    /// (J3), and by the restart helper that a language change starts (J2, J41).
+    /// The IDE started again, from a copy of the program's folder: after the local settings rewrote its configuration,
+    /// and by the restart helper that a language change starts.
     /// </summary>
     public class RestartJobsTests
     {
@@ -57,7 +57,7 @@ namespace RobotLab.Tests
             return up;
         }
 
-        /// <summary>J3 (关于 -> 设置): a manager saves the exit settings and the connection lock, which rewrites the
+        /// <summary>关于 -> 设置: a manager saves the exit settings and the connection lock, which rewrites the
         /// program's configuration (Configuration.Save keeps only the sections it knows) and shows them saved; the
         /// program starts again on that configuration.</summary>
         [Fact]
@@ -98,7 +98,7 @@ namespace RobotLab.Tests
             }
         }
 
-        /// <summary>J2/J41 (关于 -> 语言设置 -> 应用): the IDE switched the controller's language and started the restart
+        /// <summary>关于 -> 语言设置 -> 应用: the IDE switched the controller's language and started the restart
         /// helper with "1,&lt;its pid&gt;" from its folder, in a terminal; once it has ended, the helper brings it back
         /// from that folder, in the language the controller now holds.</summary>
         [Fact]

@@ -19,7 +19,7 @@ using static RobotLab.Tests.StartWindowTests;
 namespace RobotLab.Tests
 {
     /// <summary>
-    /// The robot pages of the parameter window (控制器参数配置, J17-J21): the IDE started as StartWindowTests starts
+    /// The robot pages of the parameter window (控制器参数配置): the IDE started as StartWindowTests starts
     /// it, connected to the controller stand-in, the window opened by a double click on the workstation tree's
     /// node, each page chosen in the window's own tree and saved with the window's 保存.
     /// </summary>
@@ -122,7 +122,7 @@ namespace RobotLab.Tests
             Field<SimpleButton>(window, "buttonSave").PerformClick();
         }
 
-        /// <summary>J17 (零点设置 -> 绝对零点): J1 and J2 typed, a value beyond the pulse range refused as another row is
+        /// <summary>零点设置 -> 绝对零点: J1 and J2 typed, a value beyond the pulse range refused as another row is
         /// pressed (its row alone chosen, the mouse let go, its editor keeps the focus after the box); saving outside
         /// emergency stop is refused, in emergency stop the controller holds the two values and 刷新 shows them.</summary>
         [Fact]
@@ -176,7 +176,7 @@ namespace RobotLab.Tests
             Assert.Equal(1234, Convert.ToInt32(grid.GetRowCellValue(0, "Value1")));
         }
 
-        /// <summary>J17 (零点设置 -> 零点校准, the axis-by-axis wizard, a manufacturer holding control): axes 2 and 3 chosen
+        /// <summary>零点设置 -> 零点校准 (the axis-by-axis wizard, a manufacturer holding control): axes 2 and 3 chosen
         /// in zero mode are calibrated, verified and applied in turn (下一步 before the run is refused); the absolute zero
         /// holds both values.</summary>
         [Fact]
@@ -232,7 +232,7 @@ namespace RobotLab.Tests
             }
         }
 
-        /// <summary>J17 (零点设置 -> 零点校准 on a model without zero-point calibration: automatic homing, a manufacturer):
+        /// <summary>零点设置 -> 零点校准 (on a model without zero-point calibration: automatic homing, a manufacturer):
         /// J1 chosen, step 2's 下一步 enters the homing mode and opens the homing form; its start sends J1's homing
         /// start, the form shows it done with the zero found (J1 at its home position), its stop sends the stop and
         /// leaves the homing mode for teach; 应用 presses the emergency stop, which drops the servo enable, and writes
@@ -296,7 +296,7 @@ namespace RobotLab.Tests
             }
         }
 
-        /// <summary>J17 (零点设置 -> 零点修复, a manager, repair offered to managers): 标定计算 before every point is taught
+        /// <summary>零点设置 -> 零点修复 (a manager, repair offered to managers): 标定计算 before every point is taught
         /// is refused; the eight points taught, the calculation shows the controller's result per axis, and 零点写入控制器
         /// in emergency stop writes its zero pulses into the absolute zero. The page is usable at its normal size.</summary>
         [Fact]
@@ -352,7 +352,7 @@ namespace RobotLab.Tests
             }
         }
 
-        /// <summary>J21 (工作空间, the controller's safety module in its cabinet): on 干涉区设置 zones 2 and 4 switched on in
+        /// <summary>工作空间 (the controller's safety module in its cabinet): on 干涉区设置 zones 2 and 4 switched on in
         /// the overview; an operator's save is refused, a manager holding control saves them and 刷新 shows them; on
         /// 轴极限设置 J1's forward and backward soft limits saved reach the controller.</summary>
         [Fact]
@@ -485,7 +485,7 @@ namespace RobotLab.Tests
             Assert.Equal(-165, negative.dbValue[0]);
         }
 
-        /// <summary>J20 (功能安全设置, behind its password): opening the group asks for the safety password, a wrong one is
+        /// <summary>功能安全设置 (behind its password): opening the group asks for the safety password, a wrong one is
         /// refused; with the right one, safety input 1 given the external emergency stop on 功能安全IO and synchronised
         /// is what the controller holds.</summary>
         [Fact]
@@ -532,7 +532,7 @@ namespace RobotLab.Tests
             }
         }
 
-        /// <summary>J19 (运动参数 -> 示教参数设置 and 运行参数设置): a manager holding control changes the J1 teach speed and the
+        /// <summary>运动参数 -> 示教参数设置 and 运行参数设置: a manager holding control changes the J1 teach speed and the
         /// run page's first value; a text typed for a speed is refused; saved, the pages read the two values back.</summary>
         [Fact]
         public void TeachAndRunParametersChangedAreSavedAndATextRefused()
@@ -570,7 +570,7 @@ namespace RobotLab.Tests
             Assert.Equal(120.5, Convert.ToDouble(grid.GetRowCellValue(2, "Value1")));
         }
 
-        /// <summary>J19 (运动参数 -> 高级功能 -> 力矩模型校正): a manager holding control types the J1 and J2 coefficients; a
+        /// <summary>运动参数 -> 高级功能 -> 力矩模型校正: a manager holding control types the J1 and J2 coefficients; a
         /// third beyond the rule's 0.5-1.5 is not taken (1.5 stays); saved, the controller holds them and 刷新 shows them.</summary>
         [Fact]
         public void TorqueModelCoefficientsTypedAreSavedAndOneBeyondTheRangeNotTaken()
@@ -596,7 +596,7 @@ namespace RobotLab.Tests
             Assert.Equal(1.2, Convert.ToDouble(grid.GetRowCellValue(0, coefficient)));
         }
 
-        /// <summary>J19 (运动参数 -> 碰撞检测): on a controller whose collision records are new (trigger action 0, which the
+        /// <summary>运动参数 -> 碰撞检测: on a controller whose collision records are new (trigger action 0, which the
         /// page does not list), J1's switch and J2's sensitivity are saved, J1's 20 (below 25) refused, J3's cell clicked (the
         /// narrow grid scrolls it into view) takes 500 typed as 50; with 立即回退 a retreat of 150 mm is refused
         /// (5-100 mm) and 100 mm typed saved (its mask forces a line break after it); 刷新 shows what the controller
@@ -661,7 +661,7 @@ namespace RobotLab.Tests
             Assert.Equal(150.5, Convert.ToDouble(grid.GetRowCellValue(1, CrashDetectionDataStr.Sensitivity)));
         }
 
-        /// <summary>J19 (运动参数 -> 碰撞检测 on a V4R24C06 controller, 25-200%): J1's 20 is saved as the mask completes it,
+        /// <summary>运动参数 -> 碰撞检测 (on a V4R24C06 controller, 25-200%): J1's 20 is saved as the mask completes it,
         /// 200; J2's 2 stays in its open editor while the recommended values refresh (the grid resized, which Mono's grid
         /// reports as a scroll), and they show the list the controller's settings give.</summary>
         [Fact]
@@ -707,7 +707,7 @@ namespace RobotLab.Tests
             }
         }
 
-        /// <summary>J18 (安装参数 -> 工具): tools 1 and 2 typed (the frame, the load's mass, tool 1 held by the robot) and
+        /// <summary>安装参数 -> 工具: tools 1 and 2 typed (the frame, the load's mass, tool 1 held by the robot) and
         /// saved reach the controller; chosen again, tool 1 shows what the controller holds. Tool 2's mass of 25 kg, left
         /// by Tab, is refused with one box and keeps the keyboard focus; 30 left by a press on another box is refused
         /// with one box, and that box lets the mouse go. The page opens at all: its load box once painted
@@ -766,7 +766,7 @@ namespace RobotLab.Tests
             Assert.Equal(8, Convert.ToDouble(mass.Text));
         }
 
-        /// <summary>J19 (安装参数 -> 自动热机参数): a controller supporting overheat protection is offered the strategy
+        /// <summary>安装参数 -> 自动热机参数: a controller supporting overheat protection is offered the strategy
         /// 考虑轴温度与热机时间 (not yet temperature-calibrated, the page says so once); it and the time saved reach the
         /// controller.</summary>
         [Fact]
@@ -800,7 +800,7 @@ namespace RobotLab.Tests
             }
         }
 
-        /// <summary>J18 (安装参数 -> 工件): a user frame typed for wobj1 and saved reaches the controller; a robot-held work
+        /// <summary>安装参数 -> 工件: a user frame typed for wobj1 and saved reaches the controller; a robot-held work
         /// object whose user frame is not fixed is refused and the controller keeps what it had.</summary>
         [Fact]
         public void WorkObjectFrameTypedIsSavedAndAHeldOneWithALooseFrameRefused()
@@ -826,7 +826,7 @@ namespace RobotLab.Tests
             Assert.Equal(100, saved.UFrame.Data[0]);
         }
 
-        /// <summary>J18 (安装参数 -> 工件 -> 标定, 目标标定 三点法): with a robot-held tool active, wobj1's object frame taught
+        /// <summary>安装参数 -> 工件 -> 标定 (目标标定 三点法): with a robot-held tool active, wobj1's object frame taught
         /// by three points where the robot stands (origin, a point on +X, one in the XY plane) is calculated and applied to
         /// the controller; the list, 修改位置 and 应用 lie within their groups (the page's layout under Mono).</summary>
         [Fact]
@@ -889,7 +889,7 @@ namespace RobotLab.Tests
             }
         }
 
-        /// <summary>J18 (安装参数 -> 工具 -> 标定, 手持工具 ROB_HOLD_TOOL_3TCP): for tool1 held by the robot, 应用 before any
+        /// <summary>安装参数 -> 工具 -> 标定 (手持工具 ROB_HOLD_TOOL_3TCP): for tool1 held by the robot, 应用 before any
         /// point is taught is refused (the calculation found nothing); three flange poses pointing at one fixed point,
         /// taught where the robot stands, give the TCP (0, 0, 50), 应用 writes it to the controller, and 标定 again lists
         /// the taught points the controller keeps.</summary>
@@ -956,7 +956,7 @@ namespace RobotLab.Tests
             }
         }
 
-        /// <summary>J18 (安装参数 -> 负载): load1's mass, centre and inertia typed and saved reach the controller and show
+        /// <summary>安装参数 -> 负载: load1's mass, centre and inertia typed and saved reach the controller and show
         /// again when chosen; a mass of 21 kg, beyond the robot's 20 kg, left by Tab is refused with one box and keeps the
         /// keyboard focus, where 6.5 typed is saved. 负载辨识 for load2 (axis limits ±170, tool1 held
         /// by the robot): the no-load calibration runs and ends (确认 shows the trajectory calibrated), the identification

@@ -18,7 +18,7 @@ using Xunit;
 namespace RobotLab.Tests
 {
     /// <summary>
-    /// J32: robot-model parameter data, opened from the robot library as the IDE opens it and edited through the views.
+    /// Robot-model parameter data, opened from the robot library as the IDE opens it and edited through the views.
     /// </summary>
     public class RobotParamTests
     {

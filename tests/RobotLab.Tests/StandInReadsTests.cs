@@ -27,9 +27,9 @@ namespace RobotLab.Tests
 {
     /// <summary>
     /// What the IDE reads back from the controller, walked from the main window with its controller connected: the
-    /// outputs and analog inputs of the monitors (J24), the alarm history and the operation log's calendar (J36),
-    /// the communication services (J28), the version information (J4), the language kept across a restart (J2) and
-    /// the message server (J39).
+    /// outputs and analog inputs of the monitors, the alarm history and the operation log's calendar,
+    /// the communication services, the version information, the language kept across a restart and
+    /// the message server.
     /// </summary>
     public class StandInReadsTests : IDisposable
     {
@@ -90,7 +90,7 @@ namespace RobotLab.Tests
             Pump(1000);
         }
 
-        /// <summary>J24: two standard outputs switched on by a double click on their state show ON, one switched back OFF;
+        /// <summary>Two standard outputs switched on by a double click on their state show ON, one switched back OFF;
         /// two inputs forced (强制开关) and forced ON by a double click on their state show ON, and InB[000] reads them at
         /// that level (2 + 8); one forced OFF again shows OFF, and the other's forcing cancelled gives its own state back.
         /// The system I/O rows show the descriptions of the controller's cabinet type (1), from the program's SysIO.dat.</summary>
@@ -168,7 +168,7 @@ namespace RobotLab.Tests
             }
         }
 
-        /// <summary>J24: a double click on a memory output byte's value opens the write dialog: 300 is refused there (the
+        /// <summary>A double click on a memory output byte's value opens the write dialog: 300 is refused there (the
         /// click on 确定 held, the dialog open, nothing written), 5 is written, and the main window is usable again.</summary>
         [Fact]
         public void AByteWrittenFromTheIoMonitorsDialogLeavesTheWindowUsableAndTooLargeARefused()
@@ -250,7 +250,7 @@ namespace RobotLab.Tests
             Assert.Equal(Fields(grid), Columns(grid));
         }
 
-        /// <summary>J24: DA[02] typed 25 (beyond 0-20 mA) is refused and nothing written; its editor stays on its row,
+        /// <summary>DA[02] typed 25 (beyond 0-20 mA) is refused and nothing written; its editor stays on its row,
         /// keeping the focus, while another row or cell is chosen, and Escape leaves no trace of it.</summary>
         [Fact]
         public void ADaValueBeyondItsRangeKeepsItsEditorUntilEscape()
@@ -358,7 +358,7 @@ namespace RobotLab.Tests
             return (T)typeof(FrameMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_main);
         }
 
-        /// <summary>J28: two client connections made show in the list; 服务器模式 then cuts them; a server opened on port 8500
+        /// <summary>Two client connections made show in the list; 服务器模式 then cuts them; a server opened on port 8500
         /// shows that port, also in the tab opened again, and a second open on it asks nothing.</summary>
         [Fact]
         public void TwoClientConnectionsMadeInTheCommunicationServicesShowInItsList()

@@ -23,9 +23,9 @@ using static RobotLab.Tests.TestUi;
 namespace RobotLab.Tests
 {
     /// <summary>
-    /// The IDE's start as Program.Main runs it (J1) up to the main window shown, and what opens from its ribbon:
-    /// the language view (J2), the local settings and the layout reset (J3), the version information and the
-    /// manuals (J4).
+    /// The IDE's start as Program.Main runs it up to the main window shown, and what opens from its ribbon:
+    /// the language view, the local settings and the layout reset, the version information and the
+    /// manuals.
     /// </summary>
     public class StartWindowTests : IDisposable
     {
@@ -178,7 +178,7 @@ namespace RobotLab.Tests
             Assert.True(main.IsDisposed);
         }
 
-        /// <summary>J1: a start in the folder that a live IDE holds (its process id names its flag in StartFlag/; under
+        /// <summary>A start in the folder that a live IDE holds (its process id names its flag in StartFlag/; under
         /// Mono that process is the runtime with RobotLab.exe on its command line) is refused with a message, and that
         /// flag stays; a flag named after a live process of another program (as after a reboot) is stale: it is deleted
         /// and the start goes on.</summary>
@@ -298,7 +298,7 @@ namespace RobotLab.Tests
             Assert.EndsWith(Path.Combine("Manuals", "ZH-CN", "用户手册.chm"), viewer.StartInfo.FileName);
             Assert.Throws<InvalidOperationException>(() => viewer.Id);
         }
-        /// <summary>J6 from the controller node's 虚拟控制器 entry: the wizard refuses a name with other than letters and
+        /// <summary>From the controller node's 虚拟控制器 entry: the wizard refuses a name with other than letters and
         /// digits and creates VC1 from the installed version; the page lists it, connecting it starts its runtime and
         /// connects to it as the virtual controller (the tree names it, the real controller's page closes),
         /// disconnecting closes and stops it, and the real controller's node and page show what they did before (no
@@ -447,7 +447,7 @@ namespace RobotLab.Tests
                 if (Directory.Exists(vcRoot)) Directory.Delete(vcRoot, true);
             }
         }
-        /// <summary>J35 data sampling and listening from PHM -> 数据采集: the controller records its joint state while
+        /// <summary>Data sampling and listening from PHM -> 数据采集: the controller records its joint state while
         /// sampling runs and reports each recording; listening fetches it over FTP into the local folder, where the
         /// file monitor reads its header (machine name, six axes).</summary>
         [Fact]

@@ -21,8 +21,8 @@ using WorkstationNodeEventArgs = Braneza.DralaRaLab.BLL.EventArgs.WorkstationNod
 namespace RobotLab.Tests
 {
     /// <summary>
-    /// The parameter window's system, field-bus, extension, custom-action, backup and diagnosis pages (J22, J25-J27,
-    /// J29, J30, J33), each walked from the main window: the workstation tree's 控制器参数配置 double-clicked with the
+    /// The parameter window's system, field-bus, extension, custom-action, backup and diagnosis pages,
+    /// each walked from the main window: the workstation tree's 控制器参数配置 double-clicked with the
     /// controller connected, then the page chosen in the window's own tree.
     /// </summary>
     public class SystemPagesTests : IDisposable
@@ -75,7 +75,7 @@ namespace RobotLab.Tests
             _main = _start.Start();
             _controller = ControllerManager.GetActiveController();
             _user = _controller.UserAuthority.Authority;
-            // A manager holding control at this software (the log-in and the hand-over of control are J7's).
+            // A manager holding control at this software (the log-in and the hand-over of control are LoginTests').
             _controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
             FennoRex.VirtualController.Instance.ControlAuthority = (int)M_CTL_AUTHORITY.AUTHORITY_TEACHPAD;
             Assert.True(Wait(_controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false, true)));
@@ -107,7 +107,7 @@ namespace RobotLab.Tests
             StartWindowTests.Pump();
         }
 
-        /// <summary>J22: the parameter window warns that the parameter ranges are not read until the robot parameters
+        /// <summary>The parameter window warns that the parameter ranges are not read until the robot parameters
         /// are read back; 伺服参数设置 reads them back (from a virtual controller: its own copy, then FTP), and the
         /// window opens again without the warning.</summary>
         [Fact]
@@ -162,7 +162,7 @@ namespace RobotLab.Tests
             }
         }
 
-        /// <summary>J22: the controller's clock set to the PC's time is read back on the time page and runs on; a static address
+        /// <summary>The controller's clock set to the PC's time is read back on the time page and runs on; a static address
         /// saved on the network page is the controller's, and an address out of range is refused by the field;
         /// a maintenance threshold (J1 sync belt) confirmed in its dialog reaches the controller, one past its
         /// range is refused and leaves it.</summary>
@@ -246,10 +246,10 @@ namespace RobotLab.Tests
             public override void Send(System.Threading.SendOrPostCallback d, object state) => _inner.Send(d, state);
         }
 
-        /// <summary>J25: the controller as a field-bus slave (开关设置): Modbus TCP on port 1502, then EtherNet/IP, then
+        /// <summary>The controller as a field-bus slave (开关设置): Modbus TCP on port 1502, then EtherNet/IP, then
         /// the EtherCAT slave with site alias 2 are switched on (only one bus at a time: the page offers to close
         /// the others) and saved; each is on the controller when read back, and 地址分配设置 assigns the one on. An
-        /// operator's switching is put back. The EtherCAT slave's link enhancement switch (J26, offered by a controller
+        /// operator's switching is put back. The EtherCAT slave's link enhancement switch (offered by a controller
         /// of the new properties layout), PROFINET with 25 frame drops and two MC server rows read back as set.</summary>
         [Fact]
         public void SlaveBusesSwitchedOnAreOnTheController()
@@ -373,7 +373,7 @@ namespace RobotLab.Tests
             "[1018sub2]", "ParameterName=Product code", "ObjectType=0x7", "DataType=0x0007", "AccessType=ro", "DefaultValue=" + code,
             "[1018sub3]", "ParameterName=Revision", "ObjectType=0x7", "DataType=0x0007", "AccessType=ro", "DefaultValue=0x10000");
 
-        /// <summary>J26 主站总线配置: the page shows the controller the program's device tree names (Data/
+        /// <summary>主站总线配置: the page shows the controller the program's device tree names (Data/
         /// DeviceTreeDescription.xml beside the program) and its device list (the CANopen descriptions imported before,
         /// which 导入EDS puts in Data/EDS/CANopen); two devices double-clicked there join a CANopen network, whose master
         /// is made for them (ticked on the controller's form); the DeviceNet master beside it is refused; 同步到控制器 (in emergency stop, as the page
@@ -506,7 +506,7 @@ namespace RobotLab.Tests
             }
         }
 
-        /// <summary>J30 系统备份与加载: 配置文件备份 saves the controller's configuration on the PC under the name typed (its
+        /// <summary>系统备份与加载: 配置文件备份 saves the controller's configuration on the PC under the name typed (its
         /// ':' refused); a
         /// setting changed afterwards is put back by 配置文件加载 of that file, behind the functional-safety password
         /// (a wrong one is refused first); 恢复出厂设置 runs the reset on the controller and its progress reaches 100, and
@@ -595,7 +595,7 @@ namespace RobotLab.Tests
             }
         }
 
-        /// <summary>J33 系统诊断: starting with no diagnosis object chosen is refused; with I/O and the logic data chosen
+        /// <summary>系统诊断: starting with no diagnosis object chosen is refused; with I/O and the logic data chosen
         /// the start reaches the controller as its diagnosis configuration (enabled, those two channels on); while it
         /// runs a second start is refused, and 停止诊断 (confirmed) stops it on the controller.</summary>
         [Fact]
@@ -643,7 +643,7 @@ namespace RobotLab.Tests
             StartWindowTests.Pump();
         }
 
-        /// <summary>J27: an IR-Link station with three modules (0808, 4AD, 1616) added (a module past its power refused) and saved is on the controller, each
+        /// <summary>An IR-Link station with three modules (0808, 4AD, 1616) added (a module past its power refused) and saved is on the controller, each
         /// module of its kind, when the page is read again (also after a second save); two new mechanical units reach the controller's unit list, renaming one to the other's name is
         /// refused.</summary>
         [Fact]
@@ -725,7 +725,7 @@ namespace RobotLab.Tests
             }
         }
 
-        /// <summary>J27 机械单元配置: a new track is offered every external axis in 轴逻辑 and given E2; on both axes of a new
+        /// <summary>机械单元配置: a new track is offered every external axis in 轴逻辑 and given E2; on both axes of a new
         /// 双轴旋转变位机, offered E1, E3-E6, given E3 and E4, 停机减速度 800 then 最大加速度 500 are taken and 900
         /// refused (above 停机减速度), 正限位 180, 负限位 -180, 示教速度 250 and 示教加速度 1500 taken; saved, the page reads
         /// them back from the controller when the window is opened again and after a new connection; a unit of its name
@@ -817,7 +817,7 @@ namespace RobotLab.Tests
             }
         }
 
-        /// <summary>J22 安全I/O动作's 到位判断超时 (21-10000 ms): 5 typed is refused by the field and not saved by its
+        /// <summary>安全I/O动作's 到位判断超时 (21-10000 ms): 5 typed is refused by the field and not saved by its
         /// button; corrected to 250, it is saved.</summary>
         [Fact]
         public void SafetyIoTimeoutOutOfRangeIsNotSavedAndACorrectedOneIs()
@@ -843,7 +843,7 @@ namespace RobotLab.Tests
             }
         }
 
-        /// <summary>J25 I/O映射关系设置: 程序停止 typed as 12 and 使能 picked from its list as In[3] (each cell's editor
+        /// <summary>I/O映射关系设置: 程序停止 typed as 12 and 使能 picked from its list as In[3] (each cell's editor
         /// opening after the other's value) are saved, and read back when the window is opened again.</summary>
         [Fact]
         public void TwoIoMappingsAreSavedAndReadBack()
@@ -867,7 +867,7 @@ namespace RobotLab.Tests
             Assert.Equal(new[] { "In[12]", "In[3]" }, new[] { 1, 3 }.Select(r => Convert.ToString(view.GridControl.Grid.Rows[r].Cells[3].FormattedValue)));
         }
 
-        /// <summary>J14 位置点文件配置: the controller's active project has no mapping file, so the page lists its default
+        /// <summary>位置点文件配置: the controller's active project has no mapping file, so the page lists its default
         /// point file alone, as row 0, which 删除 keeps; with that row selected, 删除 deletes nothing.</summary>
         [Fact]
         public void DeleteWithOnlyTheDefaultPointFileRowSelectedDeletesNothing()
@@ -896,7 +896,7 @@ namespace RobotLab.Tests
             }
         }
 
-        /// <summary>J29 safety-I/O actions (安全I/O动作): two actions made on the page (新增, note and instruction, 保存)
+        /// <summary>Safety-I/O actions (安全I/O动作): two actions made on the page (新增, note and instruction, 保存)
         /// are the controller's and listed again; one whose safe-area size is not a number is refused.</summary>
         [Fact]
         public void TwoSafetyIoActionsAreSavedToTheControllerAndABadAreaIsRefused()

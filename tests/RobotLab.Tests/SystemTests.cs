@@ -22,7 +22,7 @@ using static RobotLab.Tests.TestUi;
 namespace RobotLab.Tests
 {
     /// <summary>
-    /// The field-bus, communication-service and I/O views (J23-J28) opened as the IDE opens them, the result
+    /// The field-bus, communication-service and I/O views opened as the IDE opens them, the result
     /// read back from the controller stand-in.
     /// </summary>
     public class SystemTests : IDisposable
@@ -95,7 +95,7 @@ namespace RobotLab.Tests
         }
 
         /// <summary>
-        /// J28: in client mode a new connection to a remote server is sent to the controller as a connect
+        /// In client mode a new connection to a remote server is sent to the controller as a connect
         /// operation (peer address and port, local port); a client port the controller reserves for itself
         /// (3333) is refused and nothing is sent.
         /// </summary>
@@ -141,7 +141,7 @@ namespace RobotLab.Tests
         }
 
         /// <summary>
-        /// J23: a label typed for a standard output in the project's I/O labels (标签 → I/O标签) is saved at once
+        /// A label typed for a standard output in the project's I/O labels (标签 → I/O标签) is saved at once
         /// to the project's Data\Labels.jsn; so is one typed into BRD标签's B table as it opens (its cells edited in the
         /// grid's own text box), whose grid keeps the keyboard after Escape in a cell's editor.
         /// </summary>
@@ -253,7 +253,7 @@ namespace RobotLab.Tests
         }
 
         /// <summary>
-        /// J24: in the I/O monitor (监控 → I/O监控) a double click on the state of a standard output switches it
+        /// In the I/O monitor (监控 → I/O监控) a double click on the state of a standard output switches it
         /// on at the controller.
         /// </summary>
         [Fact]

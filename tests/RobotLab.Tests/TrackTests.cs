@@ -22,8 +22,8 @@ using static RobotLab.Tests.TestUi;
 namespace RobotLab.Tests
 {
     /// <summary>
-    /// The service and maintenance jobs of the track scope: module activation (J37), system diagnosis
-    /// (J33) and the update wizard's package for one robot type (J31), each view opened as the IDE opens it.
+    /// The service and maintenance features: module activation, system diagnosis
+    /// and the update wizard's package for one robot type, each view opened as the IDE opens it.
     /// </summary>
     public class TrackTests
     {
@@ -126,7 +126,7 @@ namespace RobotLab.Tests
         }
 
         /// <summary>
-        /// J37: the module-activation window opened from the ribbon (About → 模块激活) for the connected
+        /// The module-activation window opened from the ribbon (About → 模块激活) for the connected
         /// controller. Importing a licence is refused before any file is asked for: the controller has no
         /// encryption chip to activate (the stand-in holds no activation and accepts none).
         /// </summary>
@@ -159,7 +159,7 @@ namespace RobotLab.Tests
         }
 
         /// <summary>
-        /// J31: the update wizard's page that builds the package of one robot type. Activated for an
+        /// The update wizard's page that builds the package of one robot type. Activated for an
         /// old-style package, it lists the package's robot types (dsp_fw.list) and, for the chosen type,
         /// its cabinets (dsp_pf.list). An export before a robot type is chosen is refused on the page;
         /// the export writes a zip of the version files (a nested folder too) marked for that robot type,
@@ -214,7 +214,7 @@ namespace RobotLab.Tests
         }
 
         /// <summary>
-        /// J31: the update wizard (Tool → 机器人软件更新) with a package whose servo software holds three chips, on to
+        /// The update wizard (Tool → 机器人软件更新) with a package whose servo software holds three chips, on to
         /// 伺服模块; the controller's cabinet is read from its config file over FTP, then the page probes its default
         /// drive addresses (none answers). The drives typed are this machine's addresses: with 127.0.0.2, 127.0.0.3 and
         /// 127.255.255.255 (nothing answers it) ticked, 启动 burns nothing; without the last one the three chips are
@@ -304,7 +304,7 @@ namespace RobotLab.Tests
         }
 
         /// <summary>
-        /// J31: the update wizard (Tool → 机器人软件更新) opens on its start page with no way back; 下一步 goes on
+        /// The update wizard (Tool → 机器人软件更新) opens on its start page with no way back; 下一步 goes on
         /// to the version selection, and 上一步 from there back to the start.
         /// </summary>
         [Fact]

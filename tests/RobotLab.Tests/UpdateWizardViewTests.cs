@@ -9,7 +9,7 @@ namespace RobotLab.Tests
     /// <summary>The update wizard's pages (031) reporting to the program's wizard manager (025).</summary>
     public class UpdateWizardViewTests
     {
-        /// <summary>J31 step 1: the start page is complete at once; when it reports so, the wizard goes on to the
+        /// <summary>Step 1: the start page is complete at once; when it reports so, the wizard goes on to the
         /// version selection, and from the start page there is no way back.</summary>
         [Fact]
         public void StartPageCompletedOpensVersionSelection()
@@ -30,7 +30,7 @@ namespace RobotLab.Tests
             home.Dispose();
         }
 
-        /// <summary>J31 servo burn, as the servo page's presenter drives the burn library: a servo software file with a
+        /// <summary>Servo burn, as the servo page's presenter drives the burn library: a servo software file with a
         /// line that is no chip is refused; one of two chips is parsed into the page's chip table, both chosen and burned
         /// into the one drive chosen (the local address picked in the dialog), which then holds them.</summary>
         [Fact]

@@ -57,7 +57,7 @@ namespace RobotLab.Tests
             return new DocumentInfo { Name = name, Text = name, Tag = controller };
         }
 
-        /// <summary>J22 system settings: the dynamic brake switched on and saved as the parameter window saves reaches
+        /// <summary>System settings: the dynamic brake switched on and saved as the parameter window saves reaches
         /// the controller, and a page opened afterwards reads it back as on.</summary>
         [Fact]
         public void DynamicBrakeSwitchedOnIsReadBack()
@@ -80,7 +80,7 @@ namespace RobotLab.Tests
             controller.Disconnect(false);
         }
 
-        /// <summary>J22: the quick-stop trigger saved as the parameter window saves is read back; saving with no
+        /// <summary>The quick-stop trigger saved as the parameter window saves is read back; saving with no
         /// trigger chosen is refused and leaves the controller's value as it was.</summary>
         [Fact]
         public void QuickStopTriggerSavedAndEmptyChoiceRefused()
@@ -110,7 +110,7 @@ namespace RobotLab.Tests
             controller.Disconnect(false);
         }
 
-        /// <summary>J19 collision detection: with a trigger action chosen for both modes, the page opened as the
+        /// <summary>Collision detection: with a trigger action chosen for both modes, the page opened as the
         /// parameter window opens it saves its values to the controller, and a page opened afterwards reads the
         /// action back.</summary>
         [Fact]
@@ -135,7 +135,7 @@ namespace RobotLab.Tests
             controller.Disconnect(false);
         }
 
-        /// <summary>J33 diagnosis: the EMMC check switch opened and saved from its parameter page reaches the
+        /// <summary>Diagnosis: the EMMC check switch opened and saved from its parameter page reaches the
         /// controller, and a page opened afterwards reads it back as open.</summary>
         [Fact]
         public void EmmcCheckSwitchSavedIsReadBack()
@@ -157,7 +157,7 @@ namespace RobotLab.Tests
             controller.Disconnect(false);
         }
 
-        /// <summary>J15 posture alignment: holding the align button with the world system chosen starts the
+        /// <summary>Posture alignment: holding the align button with the world system chosen starts the
         /// alignment on the controller and releasing it stops it.</summary>
         [Fact]
         public void AlignButtonHeldStartsAndReleaseStopsAlignment()

@@ -39,7 +39,7 @@ namespace RobotLab.Tests
 
         /// <summary>A connected controller of the workstation, built and activated as the workstation does.</summary>
 
-        /// <summary>J24 working condition (Monitor -> 工况监控): the page shows, per axis, the load ratio and the present
+        /// <summary>Working condition (Monitor -> 工况监控): the page shows, per axis, the load ratio and the present
         /// and highest currents the controller reports; a refresh after the link is lost shows none.</summary>
         [Fact]
         public void WorkingConditionShowsTheControllersLoadAndCurrents()
@@ -68,7 +68,7 @@ namespace RobotLab.Tests
                 Assert.Equal(0, current.Rows.Count);
             }
         }
-        /// <summary>J22 mechanical lock (系统设置 -> 机械锁定): choosing the lock and saving as the parameter window saves
+        /// <summary>Mechanical lock (系统设置 -> 机械锁定): choosing the lock and saving as the parameter window saves
         /// puts the controller into mechanical lock; while the servo is enabled the change is refused and the mode
         /// stays.</summary>
         [Fact]

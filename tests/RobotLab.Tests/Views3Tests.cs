@@ -24,7 +24,7 @@ namespace RobotLab.Tests
     public class Views3Tests
     {
         /// <summary>
-        /// J36: the operation-log dock lists today's log file of the IDE's Log folder, newest first.
+        /// The operation-log dock lists today's log file of the IDE's Log folder, newest first.
         /// </summary>
         [Fact]
         public void OperationLogDockListsTodaysLogNewestFirst()
@@ -61,7 +61,7 @@ namespace RobotLab.Tests
         }
 
         /// <summary>
-        /// J13/J22: the line-number reset policy page of the parameter tree (行号重置策略) shows the
+        /// The line-number reset policy page of the parameter tree (行号重置策略) shows the
         /// controller's policy and writes the one chosen on save; a user below the manager level is refused
         /// and the controller keeps its policy.
         /// </summary>

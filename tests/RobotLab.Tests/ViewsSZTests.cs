@@ -33,7 +33,7 @@ namespace RobotLab.Tests
             return builder.Controller;
         }
 
-        /// <summary>J23: the project's user alarm texts (用户自定义报警). A text typed into a row is saved at once to
+        /// <summary>The project's user alarm texts (用户自定义报警). A text typed into a row is saved at once to
         /// Data\UserDefineWarning.jsn and the controller is marked for synchronisation; a text longer than 40
         /// characters is refused in the cell and not saved.</summary>
         [Fact]

@@ -1,4 +1,4 @@
-// Test data (J38): the smallest plug-in the plug-in manager loads, compiled against the IDE. Its InstallConfig.json
+// Test data: the smallest plug-in the plug-in manager loads, compiled against the IDE. Its InstallConfig.json
 // names this class by FullName (the library is that name up to its last dot, plus "dll"). The loader builds it with
 // the Plugin and calls LoadPluginModule, which adds the plug-in to the IDE (its ribbon button and list entry), and
 // UnLoadPluginModule on uninstall and upgrade; its button opens it as a document, built with a Plugin whose PluginName
