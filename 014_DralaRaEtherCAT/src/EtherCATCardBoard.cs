@@ -63,7 +63,7 @@ namespace DralaRa.EtherCAT
         private CGL20Card _cardConfigInfo;
         private DataTable _sdoDt;
         private int _slotNum;
-#if SECOND_COPY // components: the copy built is the one in EtherCATCardBoard.2.Designer.cs
+#if SECOND_COPY // components: the copy built is the one in EtherCATCardBoard.AnalogChannels.Designer.cs
         private System.ComponentModel.IContainer components = null;
 #endif
         private RadioButton DARadio2_1;

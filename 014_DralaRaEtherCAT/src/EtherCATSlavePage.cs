@@ -77,7 +77,7 @@ namespace DralaRa.EtherCAT
         Color _colorB = Color.FromArgb(182, 221, 232);
         #endregion 颜色
         #region 下拉框选项
-#if SECOND_COPY // optionsTransMode: the copy built is the fuller table in EtherCATSlavePage.4.cs
+#if SECOND_COPY // optionsTransMode: the copy built is the fuller table in EtherCATSlavePage.TransModes.cs
         private static readonly Dictionary<int, string> optionsTransMode = new Dictionary<int, string>
         {
             { (int)E_TRANSFORM_MODE.BETWEEN_PLUS_NEGATIVE_10V ,DTOTools.GTR("±10V(输出：0~3.8V)") },

@@ -681,7 +681,7 @@ namespace DralaRa.EtherCAT
             return true;
         }
 
-#if SECOND_COPY // Dispose: the copy built is the one in EtherCATCardBoard.2.Designer.cs (same body)
+#if SECOND_COPY // Dispose: the copy built is the one in EtherCATCardBoard.AnalogChannels.Designer.cs (same body)
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
