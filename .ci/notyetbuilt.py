@@ -6,7 +6,7 @@ import collections, os, re, subprocess, sys
 
 PROJ = 'RobotLab.csproj'
 BEGIN, END = '<!-- BEGIN NOT YET BUILT -->', '<!-- END NOT YET BUILT -->'
-ERR = re.compile(r'^(?:/work/[^/]+/|.*?/)?([0-9]{3}_[^(:]+\.cs)\(\d+,\d+\): error (CS\d+)')
+ERR = re.compile(r'^(?:/work/[^/]+/|.*?/)?(src/[^(:]+\.cs)\(\d+,\d+\): error (CS\d+)')
 ROOT = os.getcwd() + '/'
 
 
@@ -22,9 +22,9 @@ def write(files):
     lines, part = [], None
     program = any(f.endswith('/UI/View/Program.cs') for f in files)
     for f in sorted(files):
-        if f[:3] != part:
-            part = f[:3]
-            lines.append('    <!-- %s -->' % f.split('/')[0])
+        if f.split('/')[1] != part:
+            part = f.split('/')[1]
+            lines.append('    <!-- %s -->' % f.split('/')[1])
         lines.append('    <Compile Remove="%s" />' % f)
     body = '\n'.join(lines)
     prop = ('\n  <!-- Until Program.Main compiles, the IDE builds as a library. -->\n'
@@ -62,7 +62,7 @@ def main():
                 print('\n'.join(sorted(set(other))[:20]))
             break
         files |= bad
-    print('per part:', dict(sorted(collections.Counter(f[:3] for f in files).items())))
+    print('per part:', dict(sorted(collections.Counter(f.split('/')[1] for f in files).items())))
 
 
 main()
