@@ -3,7 +3,7 @@ using System;
 namespace MelraLia
 {
     /// <summary>
-    /// The members the business layer core (018) calls that the other DataSerManage files do not
+    /// The members the business layer core (BLL.Core) calls that the other DataSerManage files do not
     /// have: values kept on and read back from the controller, like the neighbouring members.
     /// </summary>
     public unsafe partial class DataSerManage

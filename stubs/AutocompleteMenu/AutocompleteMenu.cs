@@ -1,6 +1,6 @@
 // Stand-in for AutocompleteMenuNS.AutocompleteMenu, the IDE vendor's customised AutocompleteMenu (a
-// completion list for text boxes), as the robot-program editor uses it (031 CodeEditorView and
-// RobotLanguageStyleAdapter set it up; 028 CodeEditorPresenter and RobotGrammarParser feed it
+// completion list for text boxes), as the robot-program editor uses it (CodeEditorView and
+// RobotLanguageStyleAdapter set it up; CodeEditorPresenter and RobotGrammarParser feed it
 // items, snippets and the dynamic slots). A list box shown under the caret of the attached editor
 // while a word is typed; Up/Down choose, Enter (or Tab) inserts, Escape closes.
 using System;

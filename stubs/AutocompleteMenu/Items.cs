@@ -1,6 +1,6 @@
 // Stand-in for AutocompleteMenuNS, the IDE vendor's customised AutocompleteMenu (a completion list
-// for text boxes): the list entries and event data as the robot-program editor uses them (028
-// CodeEditorPresenter, RobotGrammarParser; 031 RobotLanguageStyleAdapter, CodeEditorView).
+// for text boxes): the list entries and event data as the robot-program editor uses them
+// (CodeEditorPresenter, RobotGrammarParser; RobotLanguageStyleAdapter, CodeEditorView).
 using System;
 using System.Drawing;
 

@@ -1,5 +1,5 @@
 // Stand-in for AutocompleteMenuNS.ScintillaWrapper, the IDE vendor's customised AutocompleteMenu's
-// adapter to the Scintilla editor (031 CodeEditorView attaches it on load): what the menu reads from
+// adapter to the Scintilla editor (CodeEditorView attaches it on load): what the menu reads from
 // and writes to the editor.
 using System;
 using System.Drawing;

@@ -1,4 +1,4 @@
-// Stand-in for the native DSP library's track-file analysis that 001's DSPInvokeCon calls. The
+// Stand-in for the native DSP library's track-file analysis that DSPInvokeCon calls. The
 // native track format is not in the code: this stand-in reads its own plain text form, one line
 // "SampleTime=<seconds>" and one line per parameter "<group>;<name>;<value>;<value>;...".
 using System;

@@ -1,4 +1,4 @@
-// Stand-in for the native client SDK's FTPHelper: the FTP client 001's MFtpClient wraps. It reaches
+// Stand-in for the native client SDK's FTPHelper: the FTP client MFtpClient wraps. It reaches
 // the virtual controller's file system (the folder VirtualController.Root names) directly, no network.
 // The controller's FTP accounts are the "user:password" lines of the file ".ftpusers" in that folder;
 // without a matching line the log-on is refused.

@@ -1,8 +1,8 @@
 // Stand-in for the native client SDK's controller interfaces (IController and the sub-objects it
 // hands out: ITool, IWobj, ILoad, IRunMode, ISpeed, IPosition, IEnable, IEmergency, IMechLock,
-// IDynamicBrake, IMoveStep, ICoord, ...). Each is a native object the wrappers in 001 hold by pointer;
+// IDynamicBrake, IMoveStep, ICoord, ...). Each is a native object the wrappers in MelraLia hold by pointer;
 // its members act on the VirtualController and its event members are raised when that state changes.
-// Only the members 001 calls are here.
+// Only the members MelraLia calls are here.
 using System;
 using System.Runtime.InteropServices;
 

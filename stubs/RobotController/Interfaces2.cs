@@ -1,5 +1,5 @@
-// Stand-in for the native client SDK's other controller interfaces that 001 holds by pointer.
-// Each carries the event members 001 registers its sinks on; the members 001 calls are added as
+// Stand-in for the native client SDK's other controller interfaces that MelraLia holds by pointer.
+// Each carries the event members MelraLia registers its sinks on; the members MelraLia calls are added as
 // the wrappers use them.
 using System;
 using System.Runtime.InteropServices;

@@ -1,6 +1,6 @@
-// Stand-in for the native client SDK's data structures that 001's ToUm/FromUm code reads and writes
+// Stand-in for the native client SDK's data structures that MelraLia's ToUm/FromUm code reads and writes
 // through pointers. Field names, types and order follow what that code reads and writes; the records
-// 001 addresses by byte offset (_ToolData_, _WobjData_, _Load_Para) have those sizes, packed.
+// MelraLia addresses by byte offset (_ToolData_, _WobjData_, _Load_Para) have those sizes, packed.
 using System.Runtime.InteropServices;
 using InSideService;
 using TalreTorRunTime;

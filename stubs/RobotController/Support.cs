@@ -1,4 +1,4 @@
-// Stand-in for the helpers of the native client SDK and its runtime that 001's managed code calls:
+// Stand-in for the helpers of the native client SDK and its runtime that MelraLia's managed code calls:
 // the listener (un)registration helpers and std::vector element access (Module1.*, compiled from the
 // SDK headers; the wrappers call them when they detach), the std string and vector types (std.*), LangInfo's string conversion, FensaDexUtil's
 // allocator, Crc32 and enums, and InoRobUtil's position format.

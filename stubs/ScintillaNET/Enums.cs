@@ -1,5 +1,5 @@
 // Stand-in for ScintillaNET (the Scintilla code-editor control for WinForms): the enums the IDE's
-// code editor (031 CodeEditorView, RobotLanguageStyleAdapter) sets. Values are kept as editor state.
+// code editor (CodeEditorView, RobotLanguageStyleAdapter) sets. Values are kept as editor state.
 using System;
 
 namespace ScintillaNET

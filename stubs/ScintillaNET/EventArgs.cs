@@ -1,5 +1,5 @@
 // Stand-in for ScintillaNET (the Scintilla code-editor control for WinForms): the event data of
-// the editor events the IDE's code editor (031 CodeEditorView) handles.
+// the editor events the IDE's code editor (CodeEditorView) handles.
 using System;
 
 namespace ScintillaNET

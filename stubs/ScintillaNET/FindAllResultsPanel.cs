@@ -1,5 +1,5 @@
 // Stand-in for ScintillaNET.FindReplaceDialog (the find/replace add-on of ScintillaNET): its
-// "find all" results panel, which the IDE's find results view (031 FindResultsView) declares as a
+// "find all" results panel, which the IDE's find results view (FindResultsView) declares as a
 // field.
 using System.Windows.Forms;
 

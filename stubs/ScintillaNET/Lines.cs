@@ -1,5 +1,5 @@
 // Stand-in for ScintillaNET (the Scintilla code-editor control for WinForms): the document's lines
-// as the IDE's code editor (031 CodeEditorView, RobotLanguageStyleAdapter, ScintillaHelper) reads
+// as the IDE's code editor (CodeEditorView, RobotLanguageStyleAdapter, ScintillaHelper) reads
 // and edits them. A line ends after "\r\n", "\n" or "\r"; its text includes that ending.
 using System;
 using System.Collections;

@@ -1,6 +1,6 @@
 // Stand-in for ScintillaNET's add-on libraries whose namespaces the IDE imports without using a type
-// from them: ScintillaNET.FindReplaceDialog (031 FrameMain.2.cs) and ScintillaControlPlugin (031
-// FrameMain.2.cs).
+// from them: ScintillaNET.FindReplaceDialog (FrameMain.ControllerEvents.cs) and ScintillaControlPlugin
+// (FrameMain.RibbonCommands.cs).
 namespace ScintillaNET.FindReplaceDialog
 {
     /// <summary>Holds the namespace that FrameMain imports.</summary>

@@ -1,5 +1,5 @@
 // Stand-in for ScintillaNET's Scintilla control (the Scintilla code editor for WinForms), as the
-// IDE's robot-program editor (031 CodeEditorView, RobotLanguageStyleAdapter, ScintillaHelper; 028
+// IDE's robot-program editor (CodeEditorView, RobotLanguageStyleAdapter, ScintillaHelper;
 // CodeEditorPresenter through the view) uses it. It is a multi-line WinForms TextBox: the text,
 // positions, lines, selection, targets and search, undo/redo (with undo groups and a save point),
 // zoom and the typing events are real; markers, indicators, margins, styles, keywords, lexer and

@@ -1,5 +1,5 @@
 // Stand-in for ScintillaNET (the Scintilla code-editor control for WinForms): text styles, markers,
-// margins and indicators as the IDE's code editor (031 RobotLanguageStyleAdapter, CodeEditorView)
+// margins and indicators as the IDE's code editor (RobotLanguageStyleAdapter, CodeEditorView)
 // sets them. They are kept as editor state; the default style's font and colours are applied to the
 // text box the editor is built on.
 using System;

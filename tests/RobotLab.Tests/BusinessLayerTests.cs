@@ -16,7 +16,7 @@ using Xunit;
 
 namespace RobotLab.Tests
 {
-    /// <summary>The business layer (016-023): IDE settings, the data item tree, the logger, the interpreter facade.</summary>
+    /// <summary>The business layer: IDE settings, the data item tree, the logger, the interpreter facade.</summary>
     public class BusinessLayerTests
     {
         /// <summary>The start reads the IDE settings and the IDE saves them on exit: what was saved is read again,

@@ -5,8 +5,8 @@ using DtoProgramFile = Braneza.DralaRaLab.DTO.Core.ProgramFile;
 namespace RobotLab.Tests
 {
     /// <summary>
-    /// 017 BLL.ControllerManager. The part itself is not in the build yet (it waits for the 018 core, the 023
-    /// logger and the 001 members it calls); what its project upgrade rests on is tested here.
+    /// BLL.ControllerManager. The part itself is not in the build yet (it waits for BLL.Core, the BLL.Log
+    /// logger and the MelraLia members it calls); what its project upgrade rests on is tested here.
     /// </summary>
     public class ControllerManagerTests
     {

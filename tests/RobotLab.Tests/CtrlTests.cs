@@ -15,7 +15,7 @@ using static RobotLab.Tests.TestUi;
 namespace RobotLab.Tests
 {
     /// <summary>
-    /// 017 ControllerManager: a controller of the workstation as the presenters drive it (connect, virtual
+    /// BLL.ControllerManager: a controller of the workstation as the presenters drive it (connect, virtual
     /// controller, project exchange), over the in-process controller stand-in.
     /// </summary>
     public class CtrlTests

@@ -19,7 +19,7 @@ using static RobotLab.Tests.TestUi;
 namespace RobotLab.Tests
 {
     /// <summary>
-    /// Field-bus pages and helpers (006, 012-015) and the plug-in manager (024) as the IDE joins them,
+    /// Field-bus pages and helpers (SyvaTia.Business, DralaRa's field-bus libraries) and the plug-in manager as the IDE joins them,
     /// over the in-process controller stand-in.
     /// </summary>
     public class FieldbusJobsTests

@@ -19,11 +19,11 @@ using ProgramFile = DralaRa.Business.Model.Project.ProgramFile;
 
 namespace RobotLab.Tests
 {
-    /// <summary>The lower layers the IDE rests on: 011 project model, 021 helpers, 026 DTOs.</summary>
+    /// <summary>The lower layers the IDE rests on: the project model (DralaRa.Business), helpers (BLL.Helper), DTOs (DTO.Core).</summary>
     public class LowerLayersTests
     {
-        /// <summary>Find in files (FindAndReplacePresenter): a program searched through 011 Tools, its hits turned into
-        /// the result tree of 026 SearchResult: a file row, a row per hit line, a keyword row per hit.</summary>
+        /// <summary>Find in files (FindAndReplacePresenter): a program searched through DralaRa.Business.Tools, its hits turned into
+        /// the result tree of SearchResult: a file row, a row per hit line, a keyword row per hit.</summary>
         [Fact]
         public void FindInProgramBuildsFileLineAndKeywordRows()
         {
@@ -89,7 +89,7 @@ namespace RobotLab.Tests
             }
         }
 
-        /// <summary>Open a project (BusinessHelper.ProjectBuild): the files of a project saved through the 011
+        /// <summary>Open a project (BusinessHelper.ProjectBuild): the files of a project saved through the DralaRa.Business
         /// repository (project file, program with its local points, global points, alarms, labels) load again; a
         /// global point added and saved through the project is there on the next load.</summary>
         [Fact]

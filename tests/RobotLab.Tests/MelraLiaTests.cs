@@ -6,7 +6,7 @@ using Xunit;
 namespace RobotLab.Tests
 {
     /// <summary>
-    /// The controller client library (001) as the IDE uses it: MController's sub-objects,
+    /// The controller client library (MelraLia) as the IDE uses it: MController's sub-objects,
     /// DataSerManage and MFtpClient, over the in-process virtual controller.
     /// </summary>
     public class MelraLiaTests

@@ -19,7 +19,7 @@ using static RobotLab.Tests.TestUi;
 namespace RobotLab.Tests
 {
     /// <summary>
-    /// The parameter pages (031 settings views over ParamSetBaseView) as the parameter window opens them: a
+    /// The parameter pages (settings views over ParamSetBaseView) as the parameter window opens them: a
     /// view built with its DocumentInfo (the controller in its tag), edited through its grid, saved as the
     /// window's save button saves it, and read back through a page opened afterwards.
     /// </summary>

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace RobotLab.Tests
 {
-    /// <summary>The plug-in manager (024): plug-in packages mirrored to and from the controller, plug-in texts.</summary>
+    /// <summary>The plug-in manager (BLL.PluginManager): plug-in packages mirrored to and from the controller, plug-in texts.</summary>
     public class PluginTests
     {
         private static string NewFolder(string name)

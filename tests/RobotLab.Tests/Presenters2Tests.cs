@@ -6,7 +6,7 @@ using Xunit;
 
 namespace RobotLab.Tests
 {
-    /// <summary>028 (main window, editor): rules the code editor's load holds.</summary>
+    /// <summary>Presenters (main window, editor): rules the code editor's load holds.</summary>
     public class Presenters2Tests
     {
         /// <summary>

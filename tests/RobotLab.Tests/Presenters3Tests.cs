@@ -5,7 +5,7 @@ using Xunit;
 namespace RobotLab.Tests
 {
     /// <summary>
-    /// Rules and error paths that the 028 presenters brought in by presenters3 hold themselves.
+    /// Rules and error paths that the presenters hold themselves.
     /// </summary>
     public class Presenters3Tests
     {

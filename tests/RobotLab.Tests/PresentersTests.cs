@@ -6,7 +6,7 @@ using Xunit;
 namespace RobotLab.Tests
 {
     /// <summary>
-    /// 027/028: rules the presenters hold that no view test reaches.
+    /// Rules the presenters hold that no view test reaches.
     /// </summary>
     public class PresentersTests
     {

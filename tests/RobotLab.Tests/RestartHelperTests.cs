@@ -6,7 +6,7 @@ using Xunit;
 
 namespace RobotLab.Tests
 {
-    /// <summary>The restart helper (032) as the IDE starts it: "1,&lt;pid&gt;" from the install folder; what it
+    /// <summary>The restart helper as the IDE starts it: "1,&lt;pid&gt;" from the install folder; what it
     /// refuses (the restart itself: RestartJobsTests).</summary>
     public class RestartHelperTests
     {

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace RobotLab.Tests
 {
-    /// <summary>The update wizard's package checks (025) and the interpreter bridge (030).</summary>
+    /// <summary>The update wizard's package checks (BLL.Update) and the interpreter bridge (TelveRia).</summary>
     public class UpdateAndInterpreterTests
     {
         private static string NewFolder(string name)

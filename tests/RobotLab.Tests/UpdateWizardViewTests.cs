@@ -6,7 +6,7 @@ using Xunit;
 
 namespace RobotLab.Tests
 {
-    /// <summary>The update wizard's pages (031) reporting to the program's wizard manager (025).</summary>
+    /// <summary>The update wizard's pages reporting to the program's wizard manager (BLL.Update).</summary>
     public class UpdateWizardViewTests
     {
         /// <summary>Step 1: the start page is complete at once; when it reports so, the wizard goes on to the

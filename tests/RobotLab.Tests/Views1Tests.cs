@@ -17,7 +17,7 @@ using static RobotLab.Tests.TestUi;
 namespace RobotLab.Tests
 {
     /// <summary>
-    /// 031 views A-E as the parameter window opens them (a view built with its DocumentInfo, the controller in
+    /// Views A-E as the parameter window opens them (a view built with its DocumentInfo, the controller in
     /// its tag), driven through their controls, the result read back from the controller stand-in.
     /// </summary>
     public class Views1Tests : IDisposable

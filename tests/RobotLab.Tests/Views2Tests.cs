@@ -18,7 +18,7 @@ using static RobotLab.Tests.TestUi;
 namespace RobotLab.Tests
 {
     /// <summary>
-    /// 031 views F-M as the IDE opens them (a view built with its DocumentInfo, the controller in its tag), the
+    /// Views F-M as the IDE opens them (a view built with its DocumentInfo, the controller in its tag), the
     /// result read back from the controller stand-in.
     /// </summary>
     public class Views2Tests : IDisposable

@@ -20,7 +20,7 @@ using static RobotLab.Tests.TestUi;
 
 namespace RobotLab.Tests
 {
-    /// <summary>The views of 031 from N to R, opened as the IDE opens them.</summary>
+    /// <summary>The views from N to R, opened as the IDE opens them.</summary>
     public class Views3Tests
     {
         /// <summary>

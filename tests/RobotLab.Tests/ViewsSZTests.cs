@@ -19,7 +19,7 @@ using Xunit;
 namespace RobotLab.Tests
 {
     /// <summary>
-    /// 031 views S-Z, opened with their DocumentInfo as the IDE opens them and driven through their controls.
+    /// Views S-Z, opened with their DocumentInfo as the IDE opens them and driven through their controls.
     /// </summary>
     public class ViewsSZTests
     {

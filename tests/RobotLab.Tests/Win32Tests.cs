@@ -9,7 +9,7 @@ namespace RobotLab.Tests
     /// libuser32.so beside the program): Program.Main's crash filter and FrameMain_Load's keyboard state.</summary>
     public class Win32Tests
     {
-        // Program.Main's declaration (031 Program.cs), with the same signature.
+        // Program.Main's declaration (Program.cs), with the same signature.
         [DllImport("kernel32")]
         private static extern IntPtr SetUnhandledExceptionFilter(IntPtr lpTopLevelExceptionFilter);
         [UnmanagedFunctionPointer(CallingConvention.StdCall)]

@@ -47,7 +47,7 @@ namespace Braneza.DralaRaLab.UI.View
         /// <summary>
         /// 默认布局
         /// </summary>
-        // The stored value, as 006's copy has it: Mono's layout reads this property, and Fill stretched the box that
+        // The stored value, as the SyvaTia.Business copy has it: Mono's layout reads this property, and Fill stretched the box that
         // InoPaint sets back to its fixed size, so it painted and laid out without end.
         public override DockStyle Dock { get => base.Dock; }
 
