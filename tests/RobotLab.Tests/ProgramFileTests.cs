@@ -7,7 +7,7 @@ using Xunit;
 namespace RobotLab.Tests
 {
     /// <summary>Presenters (main window, editor): rules the code editor's load holds.</summary>
-    public class Presenters2Tests
+    public class ProgramFileTests
     {
         /// <summary>
         /// A program file as the editor saves it (header, local points, code) loads back into the

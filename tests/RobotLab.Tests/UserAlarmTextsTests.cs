@@ -19,9 +19,9 @@ using Xunit;
 namespace RobotLab.Tests
 {
     /// <summary>
-    /// Views S-Z, opened with their DocumentInfo as the IDE opens them and driven through their controls.
+    /// The user alarm texts view, opened with its DocumentInfo as the IDE opens it and driven through its controls.
     /// </summary>
-    public class ViewsSZTests
+    public class UserAlarmTextsTests
     {
         /// <summary>The controller node and its Controller, built as the workstation builds them.</summary>
         private static Controller NewController()

@@ -17,10 +17,10 @@ using static RobotLab.Tests.TestUi;
 namespace RobotLab.Tests
 {
     /// <summary>
-    /// Views A-E as the parameter window opens them (a view built with its DocumentInfo, the controller in
+    /// Safety setting views as the parameter window opens them (a view built with its DocumentInfo, the controller in
     /// its tag), driven through their controls, the result read back from the controller stand-in.
     /// </summary>
-    public class Views1Tests : IDisposable
+    public class SafetySettingsTests : IDisposable
     {
         /// <summary>What the main window's output and operation-log docks would show.</summary>
         private class Docks : IOutputViewPresenterService, IOperationLogService
@@ -38,7 +38,7 @@ namespace RobotLab.Tests
 
         private readonly Docks _docks = new Docks();
 
-        public Views1Tests()
+        public SafetySettingsTests()
         {
             ServiceLocator.Instance().AddService<IOutputViewPresenterService>(_docks);
             ServiceLocator.Instance().AddService<IOperationLogService>(_docks);

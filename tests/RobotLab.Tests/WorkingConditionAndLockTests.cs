@@ -18,12 +18,12 @@ using static RobotLab.Tests.TestUi;
 namespace RobotLab.Tests
 {
     /// <summary>
-    /// Views F-M as the IDE opens them (a view built with its DocumentInfo, the controller in its tag), the
-    /// result read back from the controller stand-in.
+    /// The working-condition and mechanical-lock views as the IDE opens them (a view built with its DocumentInfo,
+    /// the controller in its tag), the result read back from the controller stand-in.
     /// </summary>
-    public class Views2Tests : IDisposable
+    public class WorkingConditionAndLockTests : IDisposable
     {
-        public Views2Tests()
+        public WorkingConditionAndLockTests()
         {
             ServiceLocator.Instance().AddService(NoMainWindow<IMainViewPresenterService>.Service);
             ServiceLocator.Instance().AddService(NoMainWindow<IOutputViewPresenterService>.Service);

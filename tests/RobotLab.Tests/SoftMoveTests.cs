@@ -7,7 +7,7 @@ namespace RobotLab.Tests
     /// <summary>
     /// Rules and error paths that the presenters hold themselves.
     /// </summary>
-    public class Presenters3Tests
+    public class SoftMoveTests
     {
         private class SoftMoveView : ISoftMoveView
         {

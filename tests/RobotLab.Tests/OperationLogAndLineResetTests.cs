@@ -20,8 +20,8 @@ using static RobotLab.Tests.TestUi;
 
 namespace RobotLab.Tests
 {
-    /// <summary>The views from N to R, opened as the IDE opens them.</summary>
-    public class Views3Tests
+    /// <summary>The operation-log dock and the line-number reset policy page, opened as the IDE opens them.</summary>
+    public class OperationLogAndLineResetTests
     {
         /// <summary>
         /// The operation-log dock lists today's log file of the IDE's Log folder, newest first.

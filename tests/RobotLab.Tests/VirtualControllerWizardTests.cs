@@ -8,7 +8,7 @@ namespace RobotLab.Tests
     /// <summary>
     /// Rules the presenters hold that no view test reaches.
     /// </summary>
-    public class PresentersTests
+    public class VirtualControllerWizardTests
     {
         /// <summary>The wizard's view as the presenter sees it: plain state.</summary>
         private class WizardView : ICreateVirtualControllerWizardAttrView
