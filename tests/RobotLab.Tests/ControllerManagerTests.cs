@@ -5,8 +5,7 @@ using DtoProgramFile = Braneza.DralaRaLab.DTO.Core.ProgramFile;
 namespace RobotLab.Tests
 {
     /// <summary>
-    /// BLL.ControllerManager. The part itself is not in the build yet (it waits for BLL.Core, the BLL.Log
-    /// logger and the MelraLia members it calls); what its project upgrade rests on is tested here.
+    /// BLL.ControllerManager: what its project upgrade rests on.
     /// </summary>
     public class ControllerManagerTests
     {
