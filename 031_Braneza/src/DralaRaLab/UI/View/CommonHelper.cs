@@ -98,7 +98,7 @@ namespace Braneza.DralaRaLab.UI.View
             };
             string str = JsonConvert.SerializeObject(newParam, Formatting.None);
             RobotParamCommandType robotParamCommandType = RobotParamCommandType.RobotParamFileChanged;
-            var commandExecErr = (int)controller.RobotCollect.CurrentRobot.GetRobotParamManager().SendDataWithMonitor(str, robotParamCommandType);
+            var commandExecErr = controller.RobotCollect.CurrentRobot.GetRobotParamManager().SendDataWithMonitor(str, robotParamCommandType);
             Logger.LogMessage(UITools.GTR("写入{0}数据结果:{1}，请求数据：{2}").Replace("{0}", robotParamCommandType.ToString()).Replace("{1}", commandExecErr.ToString()).Replace("{2}", str));
             Logger.LogWrite();
             return commandExecErr;
@@ -302,7 +302,7 @@ namespace Braneza.DralaRaLab.UI.View
         public static int RobotParamFileCompare(Controller controller)
         {
             RobotParamCommandType robotParamCommandType = RobotParamCommandType.SyncFileToControllerCompare;
-            var commExecErr = (int)controller.RobotCollect.CurrentRobot.GetRobotParamManager().SendDataWithMonitor(string.Empty, robotParamCommandType);
+            var commExecErr = controller.RobotCollect.CurrentRobot.GetRobotParamManager().SendDataWithMonitor(string.Empty, robotParamCommandType);
 
             Logger.LogMessage("写入{" + robotParamCommandType.ToString() + "}数据结果:" + commExecErr);
             Logger.LogWrite();

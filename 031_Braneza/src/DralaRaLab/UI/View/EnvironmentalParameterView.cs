@@ -109,7 +109,7 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 try
                 {
-                    if ((object)_subview != null)
+                    if (_subview != null)
                         _subview.Dispose();
 
                     if (_mvvmContext != null)

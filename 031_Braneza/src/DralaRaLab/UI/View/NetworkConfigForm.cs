@@ -506,7 +506,7 @@ namespace Braneza.DralaRaLab.UI.View
 
             // The stored manage status is written back unchanged, so only the switch state
             // changes. The final false selects the switch-state write.
-            bManageStatus = (byte)DralaRa.EtherCAT.EtherCATSlaveHelper.ECATSlaveManageState.sEcatSlaveInfo[lslaveId].u8ManageStatus;
+            bManageStatus = DralaRa.EtherCAT.EtherCATSlaveHelper.ECATSlaveManageState.sEcatSlaveInfo[lslaveId].u8ManageStatus;
 
             DralaRa.EtherCAT.EtherCATSlaveHelper.WriteEtherCatManageState(lslaveId, cNowStatus, bManageStatus, false);
 
@@ -529,7 +529,7 @@ namespace Braneza.DralaRaLab.UI.View
             byte bIsSupport = 0;
             // The stored support flag is written back unchanged, so only the manage state changes.
             // The final true selects the manage-state write.
-            bIsSupport = (byte)DralaRa.EtherCAT.EtherCATSlaveHelper.ECATSlaveManageState.sEcatSlaveInfo[lslaveId].u8IsSupport;
+            bIsSupport = DralaRa.EtherCAT.EtherCATSlaveHelper.ECATSlaveManageState.sEcatSlaveInfo[lslaveId].u8IsSupport;
 
 
             //设置取得选择
@@ -567,7 +567,7 @@ namespace Braneza.DralaRaLab.UI.View
             byte manageStatus = 0;
             // The stored manage status is written back unchanged so that only the switch state
             // changes.
-            manageStatus = (byte)DralaRa.EthernetIP.EthernetIPSlaveHelper.EIPSlaveManageState.sEIPSlaveInfo[slaveId].u8ManageStatus;
+            manageStatus = DralaRa.EthernetIP.EthernetIPSlaveHelper.EIPSlaveManageState.sEIPSlaveInfo[slaveId].u8ManageStatus;
             DralaRa.EthernetIP.EthernetIPSlaveHelper.WriteEthernetIPManageState(slaveId, curStatus, manageStatus, false);
         }
 
@@ -586,7 +586,7 @@ namespace Braneza.DralaRaLab.UI.View
             byte isSupport = 0;
             // The stored support flag is written back unchanged so that only the manage state
             // changes.
-            isSupport = (byte)DralaRa.EthernetIP.EthernetIPSlaveHelper.EIPSlaveManageState.sEIPSlaveInfo[slaveId].u8IsSupport;
+            isSupport = DralaRa.EthernetIP.EthernetIPSlaveHelper.EIPSlaveManageState.sEIPSlaveInfo[slaveId].u8IsSupport;
             //设置取得选择
             byte curStatus = 0;
             if (currentItem.Text == GlobalData.SlaveEnable)

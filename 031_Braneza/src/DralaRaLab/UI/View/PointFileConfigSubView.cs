@@ -236,7 +236,7 @@ namespace Braneza.DralaRaLab.UI.View
 
                 // The edited row's own stored number is in this list, so re-entering it also
                 // counts as a duplicate.
-                var ilist = _presenter.PointFileDatatable.AsEnumerable().Select(d => d.Field<int>(PointConfigDataStr.Index)).ToList<int>() as List<int>;
+                var ilist = _presenter.PointFileDatatable.AsEnumerable().Select(d => d.Field<int>(PointConfigDataStr.Index)).ToList<int>();
                 if (ilist.Contains(fileIndex))
                 {
                     e.ErrorText = UITools.GTR("文件序号重复，请重新输入");
@@ -256,7 +256,7 @@ namespace Braneza.DralaRaLab.UI.View
                 {
                     return;
                 }
-                var nlist = _presenter.PointFileDatatable.AsEnumerable().Select(d => d.Field<string>(PointConfigDataStr.Name)).ToList<string>() as List<string>;
+                var nlist = _presenter.PointFileDatatable.AsEnumerable().Select(d => d.Field<string>(PointConfigDataStr.Name)).ToList<string>();
                 if (nlist.Contains(fileName))
                 {
                     e.ErrorText = UITools.GTR("文件名重复，请重新选择");

@@ -29,8 +29,8 @@ namespace Braneza.DralaRaLab.UI.View
     private bool isSyncing = false;
     private string _selectRobotName = "";
     private string upZipPath;
-    private RobotTypeSelectView _robCfgView = (RobotTypeSelectView) null;
-    private IContainer components = (IContainer) null;
+    private RobotTypeSelectView _robCfgView = null;
+    private IContainer components = null;
     private InoSimpleButton btnDownload;
     private InoTextEdit textEditFileName;
     private InoSimpleButton btnSelectFile;
@@ -52,7 +52,7 @@ namespace Braneza.DralaRaLab.UI.View
       // Captured on the UI thread during construction.
       this.SyncContext = SynchronizationContext.Current;
       this._robCfgView = new RobotTypeSelectView();
-      ((BaseEdit) this.textEditFileName).ReadOnly = true;
+      this.textEditFileName.ReadOnly = true;
       this.InitData(param);
     }
 
@@ -60,7 +60,7 @@ namespace Braneza.DralaRaLab.UI.View
     {
       this.Name = param.Name;
       this.Text = param.Text;
-      ((Control) this.labelRobotName).Text = IdeConfig.Data.RobotStructName;
+      this.labelRobotName.Text = IdeConfig.Data.RobotStructName;
     }
 
     private async void btnSelectFile_Click(object sender, EventArgs e)
@@ -72,14 +72,14 @@ namespace Braneza.DralaRaLab.UI.View
         {
           dlg.Caption = UITools.GTR("选择机型参数包");
           dlg.ButtonOpenText = UITools.GTR("确定");
-          dlg.FileFilters = (IList<string>) new List<string>()
+          dlg.FileFilters = new List<string>()
           {
             UITools.GTR("机型参数包(.zip)")
           };
           if (dlg.ShowDialog() != DialogResult.OK)
             return;
           this.selectFilePath = Path.Combine(dlg.CurDiertory, dlg.FileName);
-          ((Control) this.textEditFileName).Text = dlg.FileName;
+          this.textEditFileName.Text = dlg.FileName;
         }
         if (!File.Exists(selectFilePath))
         {
@@ -105,7 +105,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.upZipPath = string.Empty;
             WaitFormCustom waitFormCustom = new WaitFormCustom(this.ParentForm);
             waitFormCustom.ShowForm(UITools.GTR("参数包解压"), UITools.GTR("解压中..."));
-            bool ret = await System.Threading.Tasks.Task.Run<bool>((Func<bool>) (() =>
+            bool ret = await System.Threading.Tasks.Task.Run<bool>(() =>
             {
               try
               {
@@ -128,7 +128,7 @@ namespace Braneza.DralaRaLab.UI.View
                 Logger.LogMessage(UITools.GTR("导入机型参数，解析文件报错：{0}").Replace("{0}", ex?.ToString() ?? ""));
                 return false;
               }
-            }));
+            });
             waitFormCustom.CloseForm();
             if (!ret)
             {
@@ -170,7 +170,7 @@ namespace Braneza.DralaRaLab.UI.View
 
     private void clearFileSelect()
     {
-      ((Control) this.textEditFileName).Text = string.Empty;
+      this.textEditFileName.Text = string.Empty;
       this.selectFilePath = string.Empty;
     }
 
@@ -182,7 +182,7 @@ namespace Braneza.DralaRaLab.UI.View
     private bool IsFilesAllExist(string targetDir)
     {
       // Only top-level files are compared, and by name alone.
-      List<string> filePaths = ((IEnumerable<string>) Directory.GetFiles(targetDir)).ToList<string>();
+      List<string> filePaths = Directory.GetFiles(targetDir).ToList<string>();
       List<string> fileNames = new List<string>();
       foreach (string str in filePaths)
         fileNames.Add(Path.GetFileName(str));
@@ -227,7 +227,7 @@ namespace Braneza.DralaRaLab.UI.View
           // upZipPath is combined here without a check; it is set only by a completed selection in
           // btnSelectFile_Click.
           string paramParentPath = Path.Combine(this.upZipPath, RobotParamCommonData.RobotParamBodyPath);
-          if (this.popupRobotSelectView(paramParentPath, ((Control) this.labelRobotName).Text))
+          if (this.popupRobotSelectView(paramParentPath, this.labelRobotName.Text))
           {
             this._selectRobotName = this._robCfgView.SelectRobotName;
             if (!this.isAllowSync(this._selectRobotName))
@@ -264,7 +264,7 @@ namespace Braneza.DralaRaLab.UI.View
               string log = UITools.GTR("导入机型参数");
               // The actual transfer runs off the UI thread so the wait form keeps repainting. The
               // two false flags are passed through unchanged to the helper.
-              bool ret = await System.Threading.Tasks.Task.Run<bool>((Func<bool>) (() => CommonHelper.IsSyncRobotParamToControllerSuccess(this.Controller, false, false)));
+              bool ret = await System.Threading.Tasks.Task.Run<bool>(() => CommonHelper.IsSyncRobotParamToControllerSuccess(this.Controller, false, false));
               if (ret)
               {
                 // The temp directory is emptied as soon as the sync succeeds, before the notify
@@ -361,7 +361,7 @@ namespace Braneza.DralaRaLab.UI.View
     {
       RobotBodyType selectBodyType = RobotParamTypeHelper.GetRobotBodyType(selectRobotName);
       // The current type is taken from the label text, which InitData fills from IdeConfig.
-      RobotBodyType currentBodyType = RobotParamTypeHelper.GetRobotBodyType(((Control) this.labelRobotName).Text);
+      RobotBodyType currentBodyType = RobotParamTypeHelper.GetRobotBodyType(this.labelRobotName.Text);
       if (currentBodyType != RobotBodyType.ArticulatedArm_A && selectBodyType == RobotBodyType.ArticulatedArm_A)
       {
         CommFunClass.ShowDialogOK(UITools.GTR("导入失败：当前控制器是4轴，不允许导入6轴机型！"), MessageBoxIcon.Asterisk);

@@ -352,7 +352,7 @@ namespace Braneza.DralaRaLab.UI.View
             }
             //启用状态
             bool enableState = false;
-            if ((int)cmbMode.SelectedIndex == (int)WarmUpMode.TempAndTime)
+            if (cmbMode.SelectedIndex == (int)WarmUpMode.TempAndTime)
             {
                 enableState = true;
             }

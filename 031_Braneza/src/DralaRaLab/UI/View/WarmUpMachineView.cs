@@ -99,7 +99,7 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 try
                 {
-                    if ((object)_subView != null)
+                    if (_subView != null)
                         _subView.Dispose();
 
                     if (_mvvmContext != null)

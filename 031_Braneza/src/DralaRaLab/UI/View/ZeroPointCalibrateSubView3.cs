@@ -194,7 +194,7 @@ namespace Braneza.DralaRaLab.UI.View
                             // throws.
                             CheckEdit check = (CheckEdit)this.Controls.Find(
 
-                            strName, true)[0] as CheckEdit;
+                            strName, true)[0];
                             if (check != null)
                                 check.Checked = checkEdit.Checked;
                         }
@@ -234,7 +234,7 @@ namespace Braneza.DralaRaLab.UI.View
                             {
                                 // Changing a single axis also needs engineer authority. If that is
                                 // refused, the box is cleared and the presenter is left unchanged.
-                                if (!Controller.ConfirmUserAuthority((M_EUSER_MODE)M_EUSER_MODE.USER_MANAGE, true))
+                                if (!Controller.ConfirmUserAuthority(M_EUSER_MODE.USER_MANAGE, true))
                                     checkEdit.Checked = false;
                                 else
                                 {
@@ -400,7 +400,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             // The reset button is shown only for manufacturer-level users. This runs once, from
             // initControls.
-            if (Controller.ConfirmUserAuthority((M_EUSER_MODE)M_EUSER_MODE.USER_FACTORY, false))
+            if (Controller.ConfirmUserAuthority(M_EUSER_MODE.USER_FACTORY, false))
                 btnReset.Visible = true;
             else
                 btnReset.Visible = false;
@@ -474,7 +474,7 @@ namespace Braneza.DralaRaLab.UI.View
                 for (int i = 0; i < AXIS_NUM_SIX; i++)
                 {
                     string strCurValLbl = "labelCurValJ" + (i + 1);
-                    LabelControl curLbl = (LabelControl)Controls.Find(strCurValLbl, true)[0] as LabelControl;
+                    LabelControl curLbl = (LabelControl)Controls.Find(strCurValLbl, true)[0];
                     if (curLbl != null)
                     {
                         if (readRet != 0)
@@ -483,7 +483,7 @@ namespace Braneza.DralaRaLab.UI.View
                             curLbl.Text = writeCurData[i].ToString();
                     }
                     strCurValLbl = "labelCalValJ" + (i + 1);
-                    LabelControl calLbl = (LabelControl)Controls.Find(strCurValLbl, true)[0] as LabelControl;
+                    LabelControl calLbl = (LabelControl)Controls.Find(strCurValLbl, true)[0];
                     if (calLbl != null)
                     {
                         calLbl.Text = "-";
@@ -503,7 +503,7 @@ namespace Braneza.DralaRaLab.UI.View
                 for (int i = 0; i < AXIS_NUM_SIX; i++)
                 {
                     string strCurValLbl = "labelCurValJ" + (i + 1);
-                    LabelControl curLbl = (LabelControl)Controls.Find(strCurValLbl, true)[0] as LabelControl;
+                    LabelControl curLbl = (LabelControl)Controls.Find(strCurValLbl, true)[0];
                     if (curLbl != null)
                     {
                         if (data == null)
@@ -516,7 +516,7 @@ namespace Braneza.DralaRaLab.UI.View
                             curLbl.Text = data[i].ToString();
                     }
                     strCurValLbl = "labelCalValJ" + (i + 1);
-                    LabelControl calLbl = (LabelControl)Controls.Find(strCurValLbl, true)[0] as LabelControl;
+                    LabelControl calLbl = (LabelControl)Controls.Find(strCurValLbl, true)[0];
                     if (calLbl != null)
                     {
                         calLbl.Text = "-";
@@ -610,10 +610,10 @@ namespace Braneza.DralaRaLab.UI.View
                 for (int i = 0; i < AXIS_NUM_SIX; i++)
                 {
                     _presenter.SetAxisIsChecked(i, false);
-                    CheckEdit check = (CheckEdit)this.Controls.Find("checkJ" + (i + 1), true)[0] as CheckEdit;
+                    CheckEdit check = (CheckEdit)this.Controls.Find("checkJ" + (i + 1), true)[0];
                     if (check != null)
                         check.Checked = false;
-                    LabelControl lbl = (LabelControl)this.Controls.Find("labelStatusJ" + (i + 1), true)[0] as LabelControl;
+                    LabelControl lbl = (LabelControl)this.Controls.Find("labelStatusJ" + (i + 1), true)[0];
                     if (lbl != null)
                         lbl.Text = "-";
                 }
@@ -667,24 +667,24 @@ namespace Braneza.DralaRaLab.UI.View
                         {
                             case (int)EZeroPointCalibrateState.E_STATUS_COMM_BREAK:                            //"通讯中断"
                                 {
-                                    LabelControl lbl = (LabelControl)Controls.Find("labelStatusJ" + (index + 1), true)[0] as LabelControl;
+                                    LabelControl lbl = (LabelControl)Controls.Find("labelStatusJ" + (index + 1), true)[0];
                                     if (lbl != null)
                                         lbl.Text = DTOTools.GTR("通讯中断");
-                                    LabelControl lblCal = (LabelControl)Controls.Find("labelCalValJ" + (index + 1), true)[0] as LabelControl;
+                                    LabelControl lblCal = (LabelControl)Controls.Find("labelCalValJ" + (index + 1), true)[0];
                                     if (lblCal != null)
                                         lblCal.Text = "-";
                                 }
                                 break;
                             case (int)EZeroPointCalibrateState.E_STATUS_ZERO_START:                            //"校准开始"
                                 {
-                                    LabelControl lbl = (LabelControl)Controls.Find("labelStatusJ" + (index + 1), true)[0] as LabelControl;
+                                    LabelControl lbl = (LabelControl)Controls.Find("labelStatusJ" + (index + 1), true)[0];
                                     if (lbl != null)
                                         lbl.Text = DTOTools.GTR("校准开始");
                                 }
                                 break;
                             case (int)EZeroPointCalibrateState.E_STATUS_ZERO_SPARKING:                         //"校准中..."
                                 {
-                                    LabelControl lbl = (LabelControl)Controls.Find("labelStatusJ" + (index + 1), true)[0] as LabelControl;
+                                    LabelControl lbl = (LabelControl)Controls.Find("labelStatusJ" + (index + 1), true)[0];
                                     if (lbl != null)
                                         lbl.Text = DTOTools.GTR("校准中...");
                                 }
@@ -705,32 +705,32 @@ namespace Braneza.DralaRaLab.UI.View
                                     DataSerManage.Inst().MReadTestMode_RC(ref mode);
                                     if (mode == TEST_MODE)
                                         CalVal = "-";
-                                    LabelControl lbl = (LabelControl)Controls.Find("labelStatusJ" + (index + 1), true)[0] as LabelControl;
+                                    LabelControl lbl = (LabelControl)Controls.Find("labelStatusJ" + (index + 1), true)[0];
                                     if (lbl != null)
                                         lbl.Text = strStatus;
-                                    LabelControl lblCal = (LabelControl)Controls.Find("labelCalValJ" + (index + 1), true)[0] as LabelControl;
+                                    LabelControl lblCal = (LabelControl)Controls.Find("labelCalValJ" + (index + 1), true)[0];
                                     if (lblCal != null)
                                         lblCal.Text = CalVal;
                                 }
                                 break;
                             case (int)EZeroPointCalibrateState.E_STATUS_ZERO_INTERRUPTION:                     //"校准中断"
                                 {
-                                    LabelControl lbl = (LabelControl)Controls.Find("labelStatusJ" + (index + 1), true)[0] as LabelControl;
+                                    LabelControl lbl = (LabelControl)Controls.Find("labelStatusJ" + (index + 1), true)[0];
                                     if (lbl != null)
                                         lbl.Text = DTOTools.GTR("校准中断");
 
-                                    LabelControl lblCal = (LabelControl)Controls.Find("labelCalValJ" + (index + 1), true)[0] as LabelControl;
+                                    LabelControl lblCal = (LabelControl)Controls.Find("labelCalValJ" + (index + 1), true)[0];
                                     if (lblCal != null)
                                         lblCal.Text = "-";
                                 }
                                 break;
                             case (int)EZeroPointCalibrateState.E_STATUS_ZERO_FAILED:                           //"校准失败"
                                 {
-                                    LabelControl lbl = (LabelControl)Controls.Find("labelStatusJ" + (index + 1), true)[0] as LabelControl;
+                                    LabelControl lbl = (LabelControl)Controls.Find("labelStatusJ" + (index + 1), true)[0];
                                     if (lbl != null)
                                         lbl.Text = DTOTools.GTR("校准失败");
 
-                                    LabelControl lblCal = (LabelControl)Controls.Find("labelCalValJ" + (index + 1), true)[0] as LabelControl;
+                                    LabelControl lblCal = (LabelControl)Controls.Find("labelCalValJ" + (index + 1), true)[0];
                                     if (lblCal != null)
                                         lblCal.Text = "-";
                                 }
@@ -739,7 +739,7 @@ namespace Braneza.DralaRaLab.UI.View
                             // already shown is left in place.
                             case (int)EZeroPointCalibrateState.E_STATUS_ZERO_STOP:                             //"校准停止"
                                 {
-                                    LabelControl lbl = (LabelControl)Controls.Find("labelStatusJ" + (index + 1), true)[0] as LabelControl;
+                                    LabelControl lbl = (LabelControl)Controls.Find("labelStatusJ" + (index + 1), true)[0];
                                     if (lbl != null)
                                         lbl.Text = DTOTools.GTR("校准停止");
                                 }

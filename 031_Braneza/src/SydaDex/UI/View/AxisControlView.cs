@@ -719,7 +719,7 @@ namespace Braneza.DralaRaLab.UI.View
             else
             {
                 #region 日志通知
-                Logger.LogOperation(UITools.GTR("轴操作面板->用户号：{0}").Replace("{0}", (string)UserNo.ToString() ?? ""));
+                Logger.LogOperation(UITools.GTR("轴操作面板->用户号：{0}").Replace("{0}", UserNo.ToString() ?? ""));
                 #endregion
                 _manualOpTime = System.DateTime.Now;
             }
@@ -744,7 +744,7 @@ namespace Braneza.DralaRaLab.UI.View
             else
             {
                 #region 日志通知
-                Logger.LogOperation(UITools.GTR("轴操作面板->工具号：{0}").Replace("{0}", (string)ToolNo.ToString() ?? ""));
+                Logger.LogOperation(UITools.GTR("轴操作面板->工具号：{0}").Replace("{0}", ToolNo.ToString() ?? ""));
                 #endregion
                 _manualOpTime = System.DateTime.Now;
             }
@@ -779,7 +779,7 @@ ServiceLocator.Instance().GetService<ITabbedControlViewPresenterService>();
                 EventTrigger.TriggerEvent(SpeedChangedEvent, null, null);
                 #endregion
                 #region 日志通知
-                Logger.LogOperation(UITools.GTR("轴操作面板->速度设置：{0}").Replace("{0}", (string)trackBar_Speed.Value.ToString() ?? ""));
+                Logger.LogOperation(UITools.GTR("轴操作面板->速度设置：{0}").Replace("{0}", trackBar_Speed.Value.ToString() ?? ""));
                 #endregion
             }
         }
@@ -940,7 +940,7 @@ ServiceLocator.Instance().GetService<ITabbedControlViewPresenterService>();
                     EventTrigger.TriggerEvent(SpeedChangedEvent, null, null);
                     #endregion
                     #region 日志通知
-                    Logger.LogOperation(UITools.GTR("轴操作面板->速度设置：{0}").Replace("{0}", (string)trackBar_Speed.Value.ToString() ?? ""));
+                    Logger.LogOperation(UITools.GTR("轴操作面板->速度设置：{0}").Replace("{0}", trackBar_Speed.Value.ToString() ?? ""));
                     #endregion
                 }
                 _editSpeedEditing = false;

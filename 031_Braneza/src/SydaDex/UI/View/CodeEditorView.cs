@@ -845,7 +845,7 @@ namespace Braneza.DralaRaLab.UI.View
                 {
                     return;
                 }
-                Line line = programEditor.Lines[startLine - 1] as Line;
+                Line line = programEditor.Lines[startLine - 1];
                 // If the line already carries the marker, the method returns without scrolling.
                 // Otherwise only one start marker is kept and the view scrolls to it.
                 if ((line.MarkerGet() & StartLineMarkMask) != 0)
@@ -881,7 +881,7 @@ namespace Braneza.DralaRaLab.UI.View
                 {
                     return;
                 }
-                Line line = programEditor.Lines[runLineNum - 1] as Line;
+                Line line = programEditor.Lines[runLineNum - 1];
                 if ((line.MarkerGet() & RunLineMarkMask) != 0)
                     return;
                 programEditor.MarkerDeleteAll(RunLineMark);
@@ -1402,7 +1402,7 @@ namespace Braneza.DralaRaLab.UI.View
                     {
                         continue;
                     }
-                    Line line = programEditor.Lines[num - 1] as Line;
+                    Line line = programEditor.Lines[num - 1];
                     if (line == null)
                     {
                         continue;

@@ -605,7 +605,7 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 _bAutoSetValue = false;
             }
-            else if ((int)staticDetecComb.SelectedIndex != 0)
+            else if (staticDetecComb.SelectedIndex != 0)
             {
                 var re = XtraMessageBox.Show(DTOTools.GTR("非\"低等级\"静态碰撞检测可能会无法有效预防电机烧机风险，请结合实际工况酌情设置。")
                     , DTOTools.GTR("提示"), MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -435,7 +435,7 @@ namespace Braneza.DralaRaLab.UI.View
                         // Attach holds "labelType,direction,dataSize" as integers. Anything but
                         // exactly three parts is ignored, and a part that is not a number makes
                         // int.Parse throw.
-                        string[] strAttachInfo = ((object)itemInfo.Attach).ToString().Split(new char[] { ',' });
+                        string[] strAttachInfo = itemInfo.Attach.ToString().Split(new char[] { ',' });
                         if (strAttachInfo == null || strAttachInfo.Length != 3) return;
 
                         LabelType labelType = (LabelType)int.Parse(strAttachInfo[0]);

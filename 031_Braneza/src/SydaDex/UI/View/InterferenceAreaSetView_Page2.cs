@@ -567,7 +567,7 @@ namespace Braneza.DralaRaLab.UI.View
             if (tmp > MController.GetInstance().GetWobj().GetCount())
                 return -2;
             M_WobjData wobjTmp = new M_WobjData();
-            MController.GetInstance().GetWobj().GetWobjParam((ushort)(tmp), ref wobjTmp);
+            MController.GetInstance().GetWobj().GetWobjParam(tmp, ref wobjTmp);
 
             for (int i = 0; i < 6; i++)
             {
@@ -591,7 +591,7 @@ namespace Braneza.DralaRaLab.UI.View
                     return;
 
                 M_WobjData wobjTmp = new M_WobjData();
-                bool ret = MController.GetInstance().GetWobj().GetWobjParam((ushort)tmp, ref wobjTmp);
+                bool ret = MController.GetInstance().GetWobj().GetWobjParam(tmp, ref wobjTmp);
                 if (ret == true)
                 {
                     for (int i = 0; i < 6; i++)

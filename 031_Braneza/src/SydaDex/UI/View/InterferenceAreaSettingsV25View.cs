@@ -91,7 +91,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             // The flag travels boxed in the sender argument, so subscribers must read it from
             // sender, not from the event args.
-            object obj = (object)openFlag;
+            object obj = openFlag;
             ButtonVisableChanged?.Invoke(obj, null);
         }
 

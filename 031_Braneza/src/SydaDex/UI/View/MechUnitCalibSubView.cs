@@ -914,7 +914,7 @@ namespace Braneza.DralaRaLab.UI.View
             // The presenter reports two checks through one call. The return value tells whether
             // the tool is known, and the ref argument tells whether the world frame matches. The
             // unknown-tool case is checked first.
-            bool isToolMatching = this.Presenter.IsToolMatchingWhenCalib((MRelativeObject)this.Presenter.CurRelativeObj, ref isWorldMatching);
+            bool isToolMatching = this.Presenter.IsToolMatchingWhenCalib(this.Presenter.CurRelativeObj, ref isWorldMatching);
             if (!isToolMatching)
             {
                 XtraMessageBox.Show(UITools.GTR("当前工具未知，请检查"), UITools.GTR("提示"), MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -875,7 +875,7 @@ namespace Braneza.DralaRaLab.UI.View
                 CommFunClass.ShowDialogOKCancel("请选择一个设备", MessageBoxIcon.Asterisk);
                 return;
             }
-            var selectedDev = (DeviceNetSlaveInfo)GlobalDeviceNet.DeviceNetSlaveInfos.FirstOrDefault(p => p.nodeID == selDev.StationNo);
+            var selectedDev = GlobalDeviceNet.DeviceNetSlaveInfos.FirstOrDefault(p => p.nodeID == selDev.StationNo);
             if (selectedDev == null) return;
 
             // Toggles between the two states with a double XOR: a device in either state flips to

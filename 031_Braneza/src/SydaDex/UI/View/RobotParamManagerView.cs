@@ -306,7 +306,7 @@ namespace Braneza.DralaRaLab.UI.View
 
         private void treeList_FocusedNodeChanged(object sender, FocusedNodeChangedEventArgs e)
         {
-            TreeListNode focusNode = treeList.FocusedNode as TreeListNode;
+            TreeListNode focusNode = treeList.FocusedNode;
             if (focusNode == null)
                 return;
             // Direct unboxing requires the NodeType column to hold a uint; any other numeric type

@@ -89,7 +89,7 @@ namespace Braneza.DralaRaLab.UI.View
                 // A number outside 0 to 3 skips the refresh, but the Add below still throws
                 // KeyNotFoundException, which is logged. The panel is then left empty.
                 if (pageNum >= 0 && pageNum <= 3)
-                    ((InterferenceZoneSubView)(object)_navigateDict[pageNum])?.RefreshView();
+                    ((InterferenceZoneSubView)_navigateDict[pageNum])?.RefreshView();
 
                 panelData.Controls.Add(_navigateDict[pageNum]);
             }

@@ -87,7 +87,7 @@ namespace Braneza.DralaRaLab.UI.View.AutoSetHoming
 
         private void btnResetParam_Click(object sender, EventArgs e)
         {
-            Controller activeController = ControllerManager.GetActiveController() as Controller;
+            Controller activeController = ControllerManager.GetActiveController();
             if (activeController == null)
             {
                 return;

@@ -241,7 +241,7 @@ namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
         /// </summary>
         public void DoDataBind()
         {
-            _presenter = _mvvmContext.GetViewModel<MainPagePresenter>() as MainPagePresenter;
+            _presenter = _mvvmContext.GetViewModel<MainPagePresenter>();
             ViewLoadEvent += _presenter.OnViewLoad;
             CheckChangedEvent += _presenter.OnCheckChanged;
             PosOffSetChanged += _presenter.OnPosOffSetChanged;
