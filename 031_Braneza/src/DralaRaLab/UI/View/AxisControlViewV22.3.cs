@@ -548,18 +548,18 @@ namespace Braneza.DralaRaLab.UI.View
                         case "MOVJ":
                             // Each move uses the tool and work object currently active on the
                             // controller.
-                            isMovePointStartSuccess = MelraLia.MController.GetInstance().GetMotion().MovjToPointStart(data.Pos, MelraLia.MController.GetInstance().GetTool().GetCurrentId(), (MelraLia.M_ReferObj)(int)MelraLia.MController.GetInstance().GetWobj().GetCurrentId());
+                            isMovePointStartSuccess = MelraLia.MController.GetInstance().GetMotion().MovjToPointStart(data.Pos, MelraLia.MController.GetInstance().GetTool().GetCurrentId(), (MelraLia.M_ReferObj)MelraLia.MController.GetInstance().GetWobj().GetCurrentId());
                             break;
                         case "MOVL":
-                            isMovePointStartSuccess = MelraLia.MController.GetInstance().GetMotion().MovlToPointStart(data.Pos, MelraLia.MController.GetInstance().GetTool().GetCurrentId(), (MelraLia.M_ReferObj)(int)MelraLia.MController.GetInstance().GetWobj().GetCurrentId());
+                            isMovePointStartSuccess = MelraLia.MController.GetInstance().GetMotion().MovlToPointStart(data.Pos, MelraLia.MController.GetInstance().GetTool().GetCurrentId(), (MelraLia.M_ReferObj)MelraLia.MController.GetInstance().GetWobj().GetCurrentId());
                             break;
                         case "JUMP":
                             // Jump heights are read from the three height fields, in the order LH,
                             // MH, RH.
-                            isMovePointStartSuccess = MelraLia.MController.GetInstance().GetMotion().JumpToPointStart(data.Pos, MelraLia.MController.GetInstance().GetTool().GetCurrentId(), (MelraLia.M_ReferObj)(int)MelraLia.MController.GetInstance().GetWobj().GetCurrentId(), double.Parse(txtJumpLH.Text.Trim()), double.Parse(txtJumpMH.Text.Trim()), double.Parse(txtJumpRH.Text.Trim()));
+                            isMovePointStartSuccess = MelraLia.MController.GetInstance().GetMotion().JumpToPointStart(data.Pos, MelraLia.MController.GetInstance().GetTool().GetCurrentId(), (MelraLia.M_ReferObj)MelraLia.MController.GetInstance().GetWobj().GetCurrentId(), double.Parse(txtJumpLH.Text.Trim()), double.Parse(txtJumpMH.Text.Trim()), double.Parse(txtJumpRH.Text.Trim()));
                             break;
                         case "JUMPL":
-                            isMovePointStartSuccess = MelraLia.MController.GetInstance().GetMotion().JumplToPointStart(data.Pos, MelraLia.MController.GetInstance().GetTool().GetCurrentId(), (MelraLia.M_ReferObj)(int)MelraLia.MController.GetInstance().GetWobj().GetCurrentId(), double.Parse(txtJumpLH.Text.Trim()), double.Parse(txtJumpMH.Text.Trim()), double.Parse(txtJumpRH.Text.Trim()));
+                            isMovePointStartSuccess = MelraLia.MController.GetInstance().GetMotion().JumplToPointStart(data.Pos, MelraLia.MController.GetInstance().GetTool().GetCurrentId(), (MelraLia.M_ReferObj)MelraLia.MController.GetInstance().GetWobj().GetCurrentId(), double.Parse(txtJumpLH.Text.Trim()), double.Parse(txtJumpMH.Text.Trim()), double.Parse(txtJumpRH.Text.Trim()));
 
                             break;
                     }

@@ -530,7 +530,7 @@ namespace Braneza.DralaRaLab.UI.View
             // The grid is first pointed at a copy of the current table so it stays bound to the
             // old rows while UpdateTeachPointDt rebuilds the presenter's table. Rebinding to the
             // live table afterwards shows the rebuilt rows.
-            this.Presenter.UpdateTeachPointDt((MMechUnitCalibMethod)(int)CalibMethodType);
+            this.Presenter.UpdateTeachPointDt((MMechUnitCalibMethod)CalibMethodType);
             this.gridControl_TeachPoint.DataSource = this.Presenter.TeachPointDt;
 
             this._isInitilized = true;
@@ -594,7 +594,7 @@ namespace Braneza.DralaRaLab.UI.View
             M_MechUnit MechUnit = (M_MechUnit)this.Presenter.CurMechUnit["UnitParam"];
 
             // 根据当前的类型来设置标定方式和标定状态
-            switch ((MMechUnitType)(int)MechUnit.Type)
+            switch ((MMechUnitType)MechUnit.Type)
             {
                 case MMechUnitType.MECH_UNIT_XYZ_AXIS_TRACK:
                     {
@@ -675,7 +675,7 @@ namespace Braneza.DralaRaLab.UI.View
                 // value. Types 4 to 6 then override it with a fixed name.
                 if (Enum.IsDefined(typeof(MRelativeObject), this.Presenter.CurRelativeObj))
                 {
-                    mechUnitName = this.Presenter.MMechUnitManage.RelativeObjNameSearch((MMechUnitType)(int)MechUnit.Type, this.Presenter.CurRelativeObj); // robot, ROT_DEVICE_1_AXIS, ROT_DEVICE_2_AXIS
+                    mechUnitName = this.Presenter.MMechUnitManage.RelativeObjNameSearch((MMechUnitType)MechUnit.Type, this.Presenter.CurRelativeObj); // robot, ROT_DEVICE_1_AXIS, ROT_DEVICE_2_AXIS
                 }
                 if (MechUnit.Type.Equals((ushort)4) || MechUnit.Type.Equals((ushort)5) || MechUnit.Type.Equals((ushort)6))
                 {
@@ -683,7 +683,7 @@ namespace Braneza.DralaRaLab.UI.View
                 }
             }
             this.MechUnitName = this.Presenter.CurMechUnit[MechUnitConfigPresenter.Name].ToString();
-            this.Caption = UITools.GTR("{0}位置标定{1}").Replace("{0}", this.Presenter.MMechUnitManage.MechUnitTypeNameSearch((MMechUnitType)(int)MechUnit.Type) ?? "").Replace("{1}", mechUnitName ?? "");
+            this.Caption = UITools.GTR("{0}位置标定{1}").Replace("{0}", this.Presenter.MMechUnitManage.MechUnitTypeNameSearch((MMechUnitType)MechUnit.Type) ?? "").Replace("{1}", mechUnitName ?? "");
             _isCalibSucess = false;
             // This runs last, because RefreshDataShow sets the method index, so the combo items
             // must already be filled.
@@ -825,7 +825,7 @@ namespace Braneza.DralaRaLab.UI.View
             this._isModifingByCode = true;
             // 记录上一次的TeachPointDt
             this.gridControl_TeachPoint.DataSource = this.Presenter.TeachPointDt.Copy();
-            this.Presenter.SetTeachPoint((MMechUnitCalibMethod)(int)CalibMethodType);
+            this.Presenter.SetTeachPoint((MMechUnitCalibMethod)CalibMethodType);
             this.gridControl_TeachPoint.DataSource = this.Presenter.TeachPointDt;
             this._isModifingByCode = false;
             // 刷新点位数据
@@ -840,7 +840,7 @@ namespace Braneza.DralaRaLab.UI.View
                 RobPosText = (M_RobPos)focusedRow["Tag"];
             _isCalibSucess = false;
             // 记录操作日志
-            Logger.LogOperation(UITools.GTR("外设配置->机械单元配置->机械单元标定界面->方法->{0}").Replace("{0}", this.Presenter.MMechUnitManage.CalibMethodNameSearch((MMechUnitCalibMethod)(int)CalibMethodType) ?? ""));
+            Logger.LogOperation(UITools.GTR("外设配置->机械单元配置->机械单元标定界面->方法->{0}").Replace("{0}", this.Presenter.MMechUnitManage.CalibMethodNameSearch((MMechUnitCalibMethod)CalibMethodType) ?? ""));
         }
 
         /// <summary>
@@ -937,7 +937,7 @@ namespace Braneza.DralaRaLab.UI.View
 
             // 取得当前位置
             M_RobPos curRobPos = new M_RobPos();
-            bool result = this.Presenter.GetCurRobPos((MMechUnitCalibMethod)(int)CalibMethodType, ref curRobPos);
+            bool result = this.Presenter.GetCurRobPos((MMechUnitCalibMethod)CalibMethodType, ref curRobPos);
             if (!result)
                 return;
             // 保存标定点位置
@@ -1000,7 +1000,7 @@ namespace Braneza.DralaRaLab.UI.View
             Logger.LogTranslatedOperation("【控制器参数配置】-【外设配置】-【机械单元配置】-【标定RobotBase-Track】-【执行运动】:按下");
             // Motion runs only while the button is held down. MouseUp calls StopToPoint, which
             // makes it a hold-to-run action.
-            this.Presenter.MoveToPoint((MMechUnitCalibMethod)(int)CalibMethodType, (MMoveType)MoveType, point, LH, MH, RH);
+            this.Presenter.MoveToPoint((MMechUnitCalibMethod)CalibMethodType, (MMoveType)MoveType, point, LH, MH, RH);
 
         }
 
@@ -1044,7 +1044,7 @@ namespace Braneza.DralaRaLab.UI.View
                     calibResult[i] = new M_Pose();
                 }
                 // 标定执行运动操作
-                result = Presenter.CalculateTrackCalibResult((MMechUnitCalibMethod)(int)CalibMethodType, ref calibResult,
+                result = Presenter.CalculateTrackCalibResult((MMechUnitCalibMethod)CalibMethodType, ref calibResult,
                     MechUnit.Type);
                 if (!result)//标定结果有误
                 {
@@ -1093,7 +1093,7 @@ namespace Braneza.DralaRaLab.UI.View
                 bool result;
 
                 // 标定执行运动操作
-                result = Presenter.CalculateCalibResult((MMechUnitCalibMethod)(int)CalibMethodType, ref calibResult);
+                result = Presenter.CalculateCalibResult((MMechUnitCalibMethod)CalibMethodType, ref calibResult);
                 if (!result)
                     return;
                 // 成功保存当前的机械单元数据

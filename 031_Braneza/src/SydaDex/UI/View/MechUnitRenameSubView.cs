@@ -108,7 +108,7 @@ namespace Braneza.DralaRaLab.UI.View
         public void RefreshDataShow()
         {
             M_MechUnit mechUnit = (M_MechUnit)Presenter.CurMechUnit["UnitParam"];
-            MechUnitType = Presenter.MMechUnitManage.MechUnitTypeNameSearch((MMechUnitType)(int)(mechUnit.Type));
+            MechUnitType = Presenter.MMechUnitManage.MechUnitTypeNameSearch((MMechUnitType)(mechUnit.Type));
             MechUnitName = Presenter.CurMechUnit[MechUnitConfigPresenter.Name].ToString();
 
             // The stored name is an sbyte array; it is reinterpreted as bytes and decoded as
@@ -122,7 +122,7 @@ namespace Braneza.DralaRaLab.UI.View
             bool _Modif = Presenter.MMechUnitManage.CheckPlatformModifAuthority(mechUnitName, false);
 
             //轴参考点为非机械单元，不支持改名
-            if ((MMechUnitType)(int)(mechUnit.Type) == MMechUnitType.AxisRefPoint || !_Modif)
+            if ((MMechUnitType)(mechUnit.Type) == MMechUnitType.AxisRefPoint || !_Modif)
                 MechUnitNameEnable = false;
             else
                 MechUnitNameEnable = true;
