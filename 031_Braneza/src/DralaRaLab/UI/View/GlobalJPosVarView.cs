@@ -551,11 +551,11 @@ namespace Braneza.DralaRaLab.UI.View
         {
 
             //当打开修改内容为空时给默认值
-            string fileName = bandedGridView.FocusedColumn.FieldName;
+            string fieldName = bandedGridView.FocusedColumn.FieldName;
             // The old value is taken from the focused cell before the editor value is applied.
             string oldString = bandedGridView.FocusedValue.ToString();
             object curValue = e.Value;
-            switch (fileName)
+            switch (fieldName)
             {
                 case "J1":
                 case "J2":
@@ -582,7 +582,7 @@ namespace Braneza.DralaRaLab.UI.View
             if (e.Value?.ToString() == oldString || (e.Value == null && oldString == null)) return;
 
             //点击变量更改表格中值有校验
-            if (fileName != GlobalJPosVarPresenter.LabelName && fileName != GlobalJPosVarPresenter.DescriptionName)
+            if (fieldName != GlobalJPosVarPresenter.LabelName && fieldName != GlobalJPosVarPresenter.DescriptionName)
             { }
             else
             {
@@ -591,9 +591,9 @@ namespace Braneza.DralaRaLab.UI.View
                 // Label limit is 20 characters. Description limit is 100, halved to 50 when it
                 // contains Chinese. For example, a 60-character description passes with Latin text
                 // only and fails if any Chinese character is present.
-                int length = fileName == GlobalJPosVarPresenter.LabelName ? 20 : 100;
+                int length = fieldName == GlobalJPosVarPresenter.LabelName ? 20 : 100;
                 string referText = DTOTools.GTR("输入的字符长度不应大于{0}").Replace("{0}", length.ToString());
-                if (fileName == GlobalJPosVarPresenter.DescriptionName)
+                if (fieldName == GlobalJPosVarPresenter.DescriptionName)
                 {
                     if (StringHelper.ContainChinese(newStr))
                     {
@@ -612,7 +612,7 @@ namespace Braneza.DralaRaLab.UI.View
                     e.Valid = false;
                     return;
                 }
-                if (fileName == GlobalJPosVarPresenter.LabelName)
+                if (fieldName == GlobalJPosVarPresenter.LabelName)
                 {
                     string conflictLabel = "";
                     // Checks run in order: duplicate label, then reserved keyword, then program

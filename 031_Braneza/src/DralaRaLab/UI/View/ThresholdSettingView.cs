@@ -118,41 +118,41 @@ namespace Braneza.DralaRaLab.UI.View
                     dataTable.Columns.Add(DTOTools.GTR("组件类型"), typeof(string));
                     dataTable.Columns.Add(DTOTools.GTR("阈值(小时)"), typeof(string));
                     dataTable.Columns.Add(DTOTools.GTR("范围(小时)"), typeof(string));
-                    string action1 = DTOTools.GTR("编码器电池");
+                    string batteryName = DTOTools.GTR("编码器电池");
                     // Hour-based limits are shown truncated to whole numbers to match the
                     // digits-only key filter. A value of 1234.9 is shown as 1234.
-                    string extra1 = ((int)thresholdValue).ToString();
-                    string location1 = "[0,50000]";
-                    dataTable.Rows.Add(action1, extra1, location1);
+                    string batteryThreshold = ((int)thresholdValue).ToString();
+                    string batteryRange = "[0,50000]";
+                    dataTable.Rows.Add(batteryName, batteryThreshold, batteryRange);
                     break;
                 case M_MaintenanceModule.SCREW_GREASE_USETIME:
                     dataTable.Columns.Add(DTOTools.GTR("组件类型"), typeof(string));
                     dataTable.Columns.Add(DTOTools.GTR("阈值(%)"), typeof(string));
                     dataTable.Columns.Add(DTOTools.GTR("范围(%)"), typeof(string));
-                    string button2 = DTOTools.GTR("丝杆油脂");
+                    string screwGreaseName = DTOTools.GTR("丝杆油脂");
                     // Two decimals are shown because screw grease accepts a decimal point. A value
                     // of 35 is shown as 35.00.
-                    string file2 = thresholdValue.ToString("0.00");
-                    string file2Line = "[0,100]";
-                    dataTable.Rows.Add(button2, file2, file2Line);
+                    string screwGreaseThreshold = thresholdValue.ToString("0.00");
+                    string screwGreaseRange = "[0,100]";
+                    dataTable.Rows.Add(screwGreaseName, screwGreaseThreshold, screwGreaseRange);
                     break;
                 case M_MaintenanceModule.SYNC_BELT_USETIME:
                     dataTable.Columns.Add(DTOTools.GTR("组件类型"), typeof(string));
                     dataTable.Columns.Add(DTOTools.GTR("阈值(小时)"), typeof(string));
                     dataTable.Columns.Add(DTOTools.GTR("范围(小时)"), typeof(string));
-                    string sender3 = DTOTools.GTR("同步带使用时间");
-                    string extra3 = ((int)thresholdValue).ToString();
-                    string action3 = "[0,10000]";
-                    dataTable.Rows.Add(sender3, extra3, action3);
+                    string syncBeltName = DTOTools.GTR("同步带使用时间");
+                    string syncBeltThreshold = ((int)thresholdValue).ToString();
+                    string syncBeltRange = "[0,10000]";
+                    dataTable.Rows.Add(syncBeltName, syncBeltThreshold, syncBeltRange);
                     break;
                 case M_MaintenanceModule.REDUCER_GREASE_USETIME:
                     dataTable.Columns.Add(DTOTools.GTR("组件类型"), typeof(string));
                     dataTable.Columns.Add(DTOTools.GTR("阈值(小时)"), typeof(string));
                     dataTable.Columns.Add(DTOTools.GTR("范围(小时)"), typeof(string));
-                    string item4 = DTOTools.GTR("减速机油脂");
-                    string file4 = ((int)thresholdValue).ToString();
-                    string path4 = "[0,50000]";
-                    dataTable.Rows.Add(item4, file4, path4);
+                    string reducerGreaseName = DTOTools.GTR("减速机油脂");
+                    string reducerGreaseThreshold = ((int)thresholdValue).ToString();
+                    string reducerGreaseRange = "[0,50000]";
+                    dataTable.Rows.Add(reducerGreaseName, reducerGreaseThreshold, reducerGreaseRange);
                     break;
                 // The balance spring row reads its limit, range and current use count from the
                 // presenter rather than from thresholdValue. It also adds a fourth, read-only
@@ -162,19 +162,19 @@ namespace Braneza.DralaRaLab.UI.View
                     dataTable.Columns.Add(DTOTools.GTR("阈值(次)"), typeof(string));
                     dataTable.Columns.Add(DTOTools.GTR("范围(次)"), typeof(string));
                     dataTable.Columns.Add(DTOTools.GTR("当前使用次数(次)"), typeof(string));
-                    string modelName = DTOTools.GTR("平衡缸弹簧");
-                    string buttonText = ((int)(this.Presenter.SpringProperty.d64Threshold)).ToString();
-                    string entityName = "";
+                    string springName = DTOTools.GTR("平衡缸弹簧");
+                    string springThreshold = ((int)(this.Presenter.SpringProperty.d64Threshold)).ToString();
+                    string springRange = "";
                     // The range comes from the presenter's range list entry named "Threshold". If
                     // there is no such entry the range text stays empty, and every later edit is
                     // rejected as a failed range lookup.
                     RobotMaintenanceRangeObj springThresholdRange = this.Presenter.RobotMaintenanceRange.Where(p => p.NodeName == "Threshold").FirstOrDefault();
                     if (springThresholdRange != null)
                     {
-                        entityName = "[" + ((int)springThresholdRange.MinValue).ToString() + "," + ((int)springThresholdRange.MaxValue).ToString() + "]";
+                        springRange = "[" + ((int)springThresholdRange.MinValue).ToString() + "," + ((int)springThresholdRange.MaxValue).ToString() + "]";
                     }
                     string gasSpringValue = ((int)(this.Presenter.SpringCurrentUsage.d64SpringUseCount)).ToString();
-                    dataTable.Rows.Add(modelName, buttonText, entityName, gasSpringValue); break;
+                    dataTable.Rows.Add(springName, springThreshold, springRange, gasSpringValue); break;
             }
             // Columns are generated from the table when it is bound, so the per-column edit flags
             // can only be set after this line.

@@ -27,14 +27,14 @@ namespace Braneza.DralaRaLab.UI.View
                 resolvent = resolvent.Replace("\\n", "<br>");
             }
 
-            string str1 = UITools.GTR("错误码");
-            string str2 = UITools.GTR("描述");
-            string str3 = UITools.GTR("故障原因");
-            string str4 = UITools.GTR("处理方法");
+            string idCaption = UITools.GTR("错误码");
+            string descriptionCaption = UITools.GTR("描述");
+            string reasonCaption = UITools.GTR("故障原因");
+            string resolventCaption = UITools.GTR("处理方法");
 
             // Produces four bold caption lines, each followed by its value on the next line, all
             // at size 9. Values are inserted raw, so any markup they contain is rendered as well.
-            labelControl.Text = string.Format("<size=9><b>{0}</b>：<br><size=9>{1}<br><size=9><b>{2}</b>：<br><size=9>{3}<br><size=9><b>{4}</b>：<br><size=9>{5}<br><size=9><b>{6}</b>：<br><size=9>{7}<br>", str1, id, str2, description, str3, reason, str4, resolvent);
+            labelControl.Text = string.Format("<size=9><b>{0}</b>：<br><size=9>{1}<br><size=9><b>{2}</b>：<br><size=9>{3}<br><size=9><b>{4}</b>：<br><size=9>{5}<br><size=9><b>{6}</b>：<br><size=9>{7}<br>", idCaption, id, descriptionCaption, description, reasonCaption, reason, resolventCaption, resolvent);
 
             labelControl.AutoSizeMode = LabelAutoSizeMode.Vertical;
             // Height is taken after vertical auto-size has wrapped the text, plus 10 pixels of

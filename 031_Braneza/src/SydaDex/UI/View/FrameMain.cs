@@ -382,13 +382,13 @@ namespace Braneza.DralaRaLab.UI.View {
                 RobotParamCommonData.MacConfigList = new List<string>();
 
                 string robotLibMacPath = Path.Combine(Environment.CurrentDirectory, "Config\\RobotConfig\\RobotLibmac");
-                List<string> list1 = getMacList(robotLibMacPath);
+                List<string> localMacList = getMacList(robotLibMacPath);
                 // The local config is read first, then a fixed path on drive C. Union removes
                 // duplicate entries between the two.
                 robotLibMacPath = @"C:\RobotLibmac";
-                List<string> list2 = getMacList(robotLibMacPath);
+                List<string> driveCMacList = getMacList(robotLibMacPath);
                 //获取配置文件列表
-                RobotParamCommonData.MacConfigList = list1.Union(list2).ToList();
+                RobotParamCommonData.MacConfigList = localMacList.Union(driveCMacList).ToList();
 
                 //根据主机IP获取其对应的Mac地址
                 RobotParamCommonData.MacLocalList = MacAddressHelper.GetMacByIpList();

@@ -285,15 +285,15 @@ namespace Braneza.DralaRaLab.UI.View
                 // The extension is the text between the first '(' and the first ')', e.g. "Program
                 // (.ino)" gives ".ino". A label with no parentheses leaves the shown filter and
                 // CurrentFileFilter unchanged.
-                int index = fileFilter.IndexOf('(');
-                int index1 = fileFilter.IndexOf(')');
+                int openIndex = fileFilter.IndexOf('(');
+                int closeIndex = fileFilter.IndexOf(')');
 
-                if (index < 0 || index1 < 0)
+                if (openIndex < 0 || closeIndex < 0)
                 {
                     return;
                 }
 
-                string filter = fileFilter.Substring(index + 1, index1 - index - 1);
+                string filter = fileFilter.Substring(openIndex + 1, closeIndex - openIndex - 1);
 
                 // "All" and a blank entry show every file and clear CurrentFileFilter,
                 // so returned names keep their own extension.

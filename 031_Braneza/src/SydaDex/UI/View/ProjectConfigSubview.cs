@@ -155,13 +155,13 @@ namespace Braneza.DralaRaLab.UI.View
 			{
 				"NULL"
 			}).ToList<string>();
-			List<string> list2 = this._presenter.ProjectNameList.Except(list).ToList<string>();
-			List<string> list3 = new List<string>
+			List<string> freeNames = this._presenter.ProjectNameList.Except(list).ToList<string>();
+			List<string> choices = new List<string>
 			{
 				"NULL"
-			}.Concat(list2).ToList<string>();
+			}.Concat(freeNames).ToList<string>();
 			this.prjNames.Items.Clear();
-			this.prjNames.Items.AddRange(list3);
+			this.prjNames.Items.AddRange(choices);
 			if (!this.gridControl1.RepositoryItems.Contains(this.prjNames))
 			{
 				this.gridControl1.RepositoryItems.Add(this.prjNames);
@@ -212,9 +212,9 @@ namespace Braneza.DralaRaLab.UI.View
 				{
 					return;
 				}
-				List<string> list2 = (from d in this._presenter.ProjectDatatable.AsEnumerable()
+				List<string> usedNames = (from d in this._presenter.ProjectDatatable.AsEnumerable()
 				select d.Field<string>(ProjectConfigDataStr.PrjName)).ToList<string>();
-				if (list2.Contains(text))
+				if (usedNames.Contains(text))
 				{
 					e.ErrorText = UITools.GTR("工程名重复，请重新选择");
 					e.Valid = false;
@@ -239,20 +239,20 @@ namespace Braneza.DralaRaLab.UI.View
 			// The highest selected handle is kept so that focus can land on the row just above it.
 			// Example: with handles 2 and 5 selected, focus moves to handle 4, or to the last row
 			// if fewer rows remain.
-			int num2 = selectedRows[selectedRows.Length - 1];
+			int lastSelectedHandle = selectedRows[selectedRows.Length - 1];
 			this.gridView1.DeleteSelectedRows();
 			// After deleting, the table is re-sorted and rebound, so the handles refer to the new
 			// order.
 			this._presenter.DataSort();
 			this.gridControl1.DataSource = this._presenter.ProjectDatatable;
-			int num3 = ((num2 > 0) ? (num2 - 1) : 0);
-			if (num3 >= this.gridView1.RowCount && this.gridView1.RowCount > 0)
+			int focusHandle = ((lastSelectedHandle > 0) ? (lastSelectedHandle - 1) : 0);
+			if (focusHandle >= this.gridView1.RowCount && this.gridView1.RowCount > 0)
 			{
-				num3 = this.gridView1.RowCount - 1;
+				focusHandle = this.gridView1.RowCount - 1;
 			}
 			this.gridView1.UnselectRow(0);
-			this.gridView1.FocusedRowHandle = num3;
-			this.gridView1.SelectRow(num3);
+			this.gridView1.FocusedRowHandle = focusHandle;
+			this.gridView1.SelectRow(focusHandle);
 		}
 
 		private void OnAddRecv(object sender, EventArgs e)
