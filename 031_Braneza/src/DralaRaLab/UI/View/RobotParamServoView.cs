@@ -450,8 +450,7 @@ namespace Braneza.DralaRaLab.UI.View
         /// <returns></returns>
         private string[] getParamValueFromDataTable()
         {
-            var ret = valueDT.AsEnumerable().Select(d => d.Field<string>(ValueName)).ToArray();
-            return ret;
+            return valueDT.AsEnumerable().Select(d => d.Field<string>(ValueName)).ToArray();
         }
         #endregion 
          

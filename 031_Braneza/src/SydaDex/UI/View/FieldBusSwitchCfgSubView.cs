@@ -758,8 +758,7 @@ namespace Braneza.DralaRaLab.UI.View
                 default:
                     break;
             }
-            int iTemp = (int)System.Math.Ceiling(delayTemp);
-            return iTemp;
+            return (int)System.Math.Ceiling(delayTemp);
         }
         #region 连接开关
 

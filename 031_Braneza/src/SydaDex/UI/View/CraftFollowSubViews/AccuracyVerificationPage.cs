@@ -302,8 +302,7 @@ namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
             // FormatException on non-numeric text.
             get
             {
-                long flag = Convert.ToInt64(this.text_BeltPhotographPos.Text);
-                return flag;
+                return Convert.ToInt64(this.text_BeltPhotographPos.Text);
             }
         }
         /// <summary>
@@ -317,8 +316,7 @@ namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
             }
             get
             {
-                long flag = Convert.ToInt64(this.text_BeltTeachPos.Text);
-                return flag;
+                return Convert.ToInt64(this.text_BeltTeachPos.Text);
             }
         }
 
@@ -352,8 +350,7 @@ namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
             }
             get
             {
-                double flag = Convert.ToDouble(this.text_Mov.Text);
-                return flag;
+                return Convert.ToDouble(this.text_Mov.Text);
             }
         }
 
