@@ -727,28 +727,28 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private int getPageIndex(int status)
         {
-            int flag = 1;
+            int pageIndex = 1;
             int runningflag = MController.GetInstance().GetLoad().GetRunningFlag();
             if (status == 0)
             {
                 if (runningflag == 0)
                 {
-                    flag = -1;
+                    pageIndex = -1;
                 }
                 else if (runningflag == 1)
                 {
-                    flag = -2;
+                    pageIndex = -2;
                 }
             }
             else if (status == 1)
             {
                 if (runningflag == 0)
                 {
-                    flag = 4;
+                    pageIndex = 4;
                 }
                 else if (runningflag == 1)
                 {
-                    flag = 8;
+                    pageIndex = 8;
                 }
                 MController.GetInstance().SetIdentifyState(false);
             }
@@ -756,15 +756,15 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 if (runningflag == 0)
                 {
-                    flag = 2;
+                    pageIndex = 2;
                 }
                 else if (runningflag == 1)
                 {
-                    flag = 6;
+                    pageIndex = 6;
                 }
                 MController.GetInstance().SetIdentifyState(false);
             }
-            return flag;
+            return pageIndex;
         }
 
         private void LabelColorful(byte curEditTrajNo)

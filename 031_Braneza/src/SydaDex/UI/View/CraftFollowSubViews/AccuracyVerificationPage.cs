@@ -332,11 +332,11 @@ namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
             }
             get
             {
-                double[] flag = new double[3];
-                flag[0] = Convert.ToDouble(this.text_ErrX.Text);
-                flag[1] = Convert.ToDouble(this.text_ErrY.Text);
-                flag[2] = Convert.ToDouble(this.text_ErrA.Text);
-                return flag;
+                double[] errors = new double[3];
+                errors[0] = Convert.ToDouble(this.text_ErrX.Text);
+                errors[1] = Convert.ToDouble(this.text_ErrY.Text);
+                errors[2] = Convert.ToDouble(this.text_ErrA.Text);
+                return errors;
             }
         }
         /// <summary>
@@ -365,11 +365,11 @@ namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
             }
             get
             {
-                double[] flag = new double[3];
-                flag[0] = Convert.ToDouble(this.text_TransX.Text);
-                flag[1] = Convert.ToDouble(this.text_TransY.Text);
-                flag[2] = Convert.ToDouble(this.text_TransA.Text);
-                return flag;
+                double[] result = new double[3];
+                result[0] = Convert.ToDouble(this.text_TransX.Text);
+                result[1] = Convert.ToDouble(this.text_TransY.Text);
+                result[2] = Convert.ToDouble(this.text_TransA.Text);
+                return result;
             }
         }
         /// <summary>
