@@ -344,7 +344,7 @@ namespace Braneza.DralaRaLab.UI.View
                 SetSelect();
                 return false;
             }
-            if ((int)Controller.UserAuthority.Authority < 3)
+            if (Controller.UserAuthority.Authority < MelraLia.M_EUSER_MODE.USER_MANAGE)
             {
                 Logger.PrintTranslatedMessage("当前用户权限下，无法进行切换");
                 SetSelect();

@@ -757,7 +757,7 @@ namespace Braneza.DralaRaLab.UI.View
                 #endregion
                 #region 角度范围输入框
                 // The J4 range choices depend on the robot type reported by the controller.
-                maskBoxEdit.Items.AddRange((int)_presenter.GetController().RobotCollect.CurrentRobot.RobotType == 4110 ? PositionVarInProgramFilePresenter.DictJ4RArmParaToRange.Values : PositionVarInProgramFilePresenter.DictJ4ArmParaToRange.Values);
+                maskBoxEdit.Items.AddRange(_presenter.GetController().RobotCollect.CurrentRobot.RobotType == M_RBTTYPE_E.RBTYPE_SCARA_R ? PositionVarInProgramFilePresenter.DictJ4RArmParaToRange.Values : PositionVarInProgramFilePresenter.DictJ4ArmParaToRange.Values);
                 gridControl.RepositoryItems.Add(maskBoxEdit);
                 maskBoxEdit.AccessibleName = "comboJ4Range";
                 bandedGridView.Columns[PositionVarInProgramFilePresenter.J4RangeName].ColumnEdit = maskBoxEdit;
@@ -822,8 +822,8 @@ namespace Braneza.DralaRaLab.UI.View
                 else
                 {
                     bandedGridView.Columns["[1]"].ColumnEdit = maskBoxEdit2;
-                    bandedGridView.Columns["[2]"].ColumnEdit = (int)_presenter.GetController().RobotCollect.CurrentRobot.RobotType == 4110 ? maskBoxEdit4 : maskBoxEdit3;
-                    bandedGridView.Columns["[3]"].ColumnEdit = (int)_presenter.GetController().RobotCollect.CurrentRobot.RobotType == 4110 ? maskBoxEdit4 : maskBoxEdit3;
+                    bandedGridView.Columns["[2]"].ColumnEdit = _presenter.GetController().RobotCollect.CurrentRobot.RobotType == M_RBTTYPE_E.RBTYPE_SCARA_R ? maskBoxEdit4 : maskBoxEdit3;
+                    bandedGridView.Columns["[3]"].ColumnEdit = _presenter.GetController().RobotCollect.CurrentRobot.RobotType == M_RBTTYPE_E.RBTYPE_SCARA_R ? maskBoxEdit4 : maskBoxEdit3;
                     bandedGridView.Columns["[4]"].ColumnEdit = maskBoxEdit7;
                 }
                 #endregion

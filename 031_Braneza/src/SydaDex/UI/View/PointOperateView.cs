@@ -190,7 +190,7 @@ namespace Braneza.DralaRaLab.UI.View
                 M_RBTTYPE_E RobotType = this.Controller.RobotCollect.CurrentRobot.RobotType;
                 // Four-axis robots additionally get the Jump and ArcJump modes, which use the LH,
                 // MH and RH heights.
-                if (RobotType == M_RBTTYPE_E.RBTYPE_SCARA_A || (int)RobotType == 4110)
+                if (RobotType == M_RBTTYPE_E.RBTYPE_SCARA_A || RobotType == M_RBTTYPE_E.RBTYPE_SCARA_R)
                 {
                     this.moveMethod.Properties.Items.Add(DralaRaLab.DTO.Core.MoveType.Movl);
                     this.moveMethod.Properties.Items.Add(DralaRaLab.DTO.Core.MoveType.Movj);
