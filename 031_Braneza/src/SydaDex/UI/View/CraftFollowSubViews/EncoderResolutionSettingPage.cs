@@ -432,7 +432,7 @@ namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
       }
     }
 
-    private string isLegalEncoderRatio = "1.000";
+    private string lastLegalEncoderRatio = "1.000";
 
     /// <summary>
     /// 界面数据发生改动 事件
@@ -464,14 +464,14 @@ namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
         if (DevExpress.XtraEditors.XtraMessageBox.Show(UITools.GTR("编码器分辨率不可为0"), UITools.GTR("警告")
                         , MessageBoxButtons.OK, MessageBoxIcon.Information) == DialogResult.OK)
         {
-          txt.Text = isLegalEncoderRatio;
-          _presenter.Controller.CraftManager.CraftFollow.EncoderRatioPageTemp = Convert.ToDouble(isLegalEncoderRatio);
+          txt.Text = lastLegalEncoderRatio;
+          _presenter.Controller.CraftManager.CraftFollow.EncoderRatioPageTemp = Convert.ToDouble(lastLegalEncoderRatio);
           e.Cancel = false;
         }
       }
       else
       {
-        isLegalEncoderRatio = txt.Text;
+        lastLegalEncoderRatio = txt.Text;
         _presenter.Controller.CraftManager.CraftFollow.EncoderRatioPageTemp = Convert.ToDouble(txt.Text);
       }
     }
