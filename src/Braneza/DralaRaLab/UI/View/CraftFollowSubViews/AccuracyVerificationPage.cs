@@ -302,8 +302,7 @@ namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
             // FormatException on non-numeric text.
             get
             {
-                long flag = Convert.ToInt64(this.text_BeltPhotographPos.Text);
-                return flag;
+                return Convert.ToInt64(this.text_BeltPhotographPos.Text);
             }
         }
         /// <summary>
@@ -317,8 +316,7 @@ namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
             }
             get
             {
-                long flag = Convert.ToInt64(this.text_BeltTeachPos.Text);
-                return flag;
+                return Convert.ToInt64(this.text_BeltTeachPos.Text);
             }
         }
 
@@ -334,11 +332,11 @@ namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
             }
             get
             {
-                double[] flag = new double[3];
-                flag[0] = Convert.ToDouble(this.text_ErrX.Text);
-                flag[1] = Convert.ToDouble(this.text_ErrY.Text);
-                flag[2] = Convert.ToDouble(this.text_ErrA.Text);
-                return flag;
+                double[] errors = new double[3];
+                errors[0] = Convert.ToDouble(this.text_ErrX.Text);
+                errors[1] = Convert.ToDouble(this.text_ErrY.Text);
+                errors[2] = Convert.ToDouble(this.text_ErrA.Text);
+                return errors;
             }
         }
         /// <summary>
@@ -352,8 +350,7 @@ namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
             }
             get
             {
-                double flag = Convert.ToDouble(this.text_Mov.Text);
-                return flag;
+                return Convert.ToDouble(this.text_Mov.Text);
             }
         }
 
@@ -368,11 +365,11 @@ namespace Braneza.DralaRaLab.UI.View.CraftFollowSubViews
             }
             get
             {
-                double[] flag = new double[3];
-                flag[0] = Convert.ToDouble(this.text_TransX.Text);
-                flag[1] = Convert.ToDouble(this.text_TransY.Text);
-                flag[2] = Convert.ToDouble(this.text_TransA.Text);
-                return flag;
+                double[] result = new double[3];
+                result[0] = Convert.ToDouble(this.text_TransX.Text);
+                result[1] = Convert.ToDouble(this.text_TransY.Text);
+                result[2] = Convert.ToDouble(this.text_TransA.Text);
+                return result;
             }
         }
         /// <summary>
