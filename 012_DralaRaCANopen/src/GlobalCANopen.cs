@@ -559,13 +559,13 @@ namespace DralaRa.CANopen
                 map.dataSize = mapping.dataSize;
 
                 var sdos = getSDOData(nodeId);                
-                int index1414 = item.mapParams.IndexOf(map);//第几列
+                int mapParamIndex = item.mapParams.IndexOf(map);//第几列
                 string mapIndex = item.mapModel.index;
                 if (sdos != null)
                 {
                     // The SDO for a mapping sits at its 1-based position in mapParams, so this
                     // must run after the entry is edited in place, not moved.
-                    var sdo = sdos.Where(p => p.index == mapIndex && p.subIndex == index1414 + 1).FirstOrDefault();
+                    var sdo = sdos.Where(p => p.index == mapIndex && p.subIndex == mapParamIndex + 1).FirstOrDefault();
                     if (sdo != null)
                     {
                         string data = mapping.index + mapping.subIndex.Substring(2) + (mapping.dataSize * 8).ToString(ComConst.HexTwoCharacters);//Mapping索引

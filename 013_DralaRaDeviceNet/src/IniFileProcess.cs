@@ -201,16 +201,16 @@ namespace DralaRa.DeviceNet
         private bool splitString(string sSplitedString, char[] seperator, LineSplitedStrings strList)
         {
             //是否是双引号
-            var bDoubleQuotation6 = false;
+            var bInDoubleQuotes = false;
             int nStartPos = 0;
             for (int i = 0; i < sSplitedString.Length; i++)
             {
                 var ch = sSplitedString[i];
 
                 var bSeparatChar = false;
-                foreach (char ch2 in seperator)
+                foreach (char separatorChar in seperator)
                 {
-                    if (ch2 == ch)
+                    if (separatorChar == ch)
                     {
                         bSeparatChar = true;
                     }
@@ -220,13 +220,13 @@ namespace DralaRa.DeviceNet
                 // of the text. Empty pieces are skipped.
                 if (ch == '"')
                 {
-                    if (!bDoubleQuotation6)
+                    if (!bInDoubleQuotes)
                     {
-                        bDoubleQuotation6 = true;
+                        bInDoubleQuotes = true;
                     }
                     else
                     {
-                        bDoubleQuotation6 = false;
+                        bInDoubleQuotes = false;
                     }
                 }
 
@@ -235,7 +235,7 @@ namespace DralaRa.DeviceNet
                     continue;
                 }
 
-                if (!bDoubleQuotation6)
+                if (!bInDoubleQuotes)
                 {
                     string tmp = sSplitedString.Substring(nStartPos, i - nStartPos).Trim();
                     if (tmp != null && tmp != "")

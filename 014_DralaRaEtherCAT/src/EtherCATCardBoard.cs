@@ -354,12 +354,12 @@ namespace DralaRa.EtherCAT
                         {
                             CheckEdit edit = base.Controls.Find("checkEnableChannel" + i, true)[0] as CheckEdit;
                             edit.CheckedChanged += new EventHandler(this.checkEnableChannel_CheckedChanged);
-                            ComboBoxEdit edit2 = base.Controls.Find("comboBoxValueRange" + i, true)[0] as ComboBoxEdit;
-                            edit2.SelectedIndexChanged += new EventHandler(this.valueRange_SelectedIndexChanged);
-                            edit2 = base.Controls.Find("comboBoxTransMode" + i, true)[0] as ComboBoxEdit;
-                            edit2.SelectedIndexChanged += new EventHandler(this.transformMode_SelectedIndexChanged);
-                            edit2 = base.Controls.Find("comboBoxFilterParam" + i, true)[0] as ComboBoxEdit;
-                            edit2.SelectedIndexChanged += new EventHandler(this.filterParam_SelectedIndexChanged);
+                            ComboBoxEdit comboBox = base.Controls.Find("comboBoxValueRange" + i, true)[0] as ComboBoxEdit;
+                            comboBox.SelectedIndexChanged += new EventHandler(this.valueRange_SelectedIndexChanged);
+                            comboBox = base.Controls.Find("comboBoxTransMode" + i, true)[0] as ComboBoxEdit;
+                            comboBox.SelectedIndexChanged += new EventHandler(this.transformMode_SelectedIndexChanged);
+                            comboBox = base.Controls.Find("comboBoxFilterParam" + i, true)[0] as ComboBoxEdit;
+                            comboBox.SelectedIndexChanged += new EventHandler(this.filterParam_SelectedIndexChanged);
                             for (int j = 0; j < 4; j++)
                             {
                                 // The checkbox suffix j+1 follows the 1-based detect positions
@@ -379,10 +379,10 @@ namespace DralaRa.EtherCAT
                     {
                         CheckEdit edit = base.Controls.Find("checkEnableChannel" + i, true)[0] as CheckEdit;
                         edit.CheckedChanged += new EventHandler(this.checkEnableChannel_CheckedChanged);
-                        ComboBoxEdit edit3 = base.Controls.Find("comboBoxValueRange" + i, true)[0] as ComboBoxEdit;
-                        edit3.SelectedIndexChanged += new EventHandler(this.valueRange_SelectedIndexChanged);
-                        edit3 = base.Controls.Find("comboBoxTransMode" + i, true)[0] as ComboBoxEdit;
-                        edit3.SelectedIndexChanged += new EventHandler(this.transformMode_SelectedIndexChanged);
+                        ComboBoxEdit comboBox = base.Controls.Find("comboBoxValueRange" + i, true)[0] as ComboBoxEdit;
+                        comboBox.SelectedIndexChanged += new EventHandler(this.valueRange_SelectedIndexChanged);
+                        comboBox = base.Controls.Find("comboBoxTransMode" + i, true)[0] as ComboBoxEdit;
+                        comboBox.SelectedIndexChanged += new EventHandler(this.transformMode_SelectedIndexChanged);
                         for (int j = 0; j < 3; j++)
                         {
                             // The radio suffixes 1 to 3 line up with ToZeroPos, MaintainPos and
@@ -390,8 +390,8 @@ namespace DralaRa.EtherCAT
                             System.Windows.Forms.RadioButton button = base.Controls.Find("DARadio" + i + "_" + (j + 1), true)[0] as System.Windows.Forms.RadioButton;
                             button.Click += new EventHandler(this.radioBtnStopOutputStatus_Click);
                         }
-                        TextEdit edit2 = base.Controls.Find("textAnalogQuantity" + i, true)[0] as TextEdit;
-                        edit2.Leave += new EventHandler(this.EditValueChanged);
+                        TextEdit textEdit = base.Controls.Find("textAnalogQuantity" + i, true)[0] as TextEdit;
+                        textEdit.Leave += new EventHandler(this.EditValueChanged);
                         NumericUpDown numeric = base.Controls.Find("numericDigitalquantity" + i, true)[0] as NumericUpDown;
                         numeric.Leave += new EventHandler(this.EditValueChanged);
                     }
@@ -426,8 +426,8 @@ namespace DralaRa.EtherCAT
                 {
                     for (int i = 0; i < 2; i++)
                     {
-                        ComboBoxEdit edit4 = base.Controls.Find("comFilterTime" + i, true)[0] as ComboBoxEdit;
-                        edit4.SelectedIndexChanged += new EventHandler(this.filterTime_SelectedIndexChanged);
+                        ComboBoxEdit comboBox = base.Controls.Find("comFilterTime" + i, true)[0] as ComboBoxEdit;
+                        comboBox.SelectedIndexChanged += new EventHandler(this.filterTime_SelectedIndexChanged);
                     }
                     break;
                 }
@@ -513,7 +513,7 @@ namespace DralaRa.EtherCAT
             // with the coupler's own command count (keyed by productCode) and adds the counts of
             // slots 1 to _slotNum-1. Example: coupler 4, slot 1 has 6, slot 2 has 5; for slot 3
             // the offset is 15.
-            int num = GlobalEtherCAT.ProductInitCmdsCount[this._cardBoardInfo.productCode.ToString()];
+            int offset = GlobalEtherCAT.ProductInitCmdsCount[this._cardBoardInfo.productCode.ToString()];
             // Slot 0 is never added here, because the coupler's own count above already starts the
             // offset. A preceding slot whose code is not in ProductInitCmdsCount adds nothing, so
             // later offsets assume that slot had no commands.
@@ -521,7 +521,7 @@ namespace DralaRa.EtherCAT
             {
                 if (GlobalEtherCAT.ProductInitCmdsCount.ContainsKey(this._cardBoardInfo.virSlotId[i].ToString()))
                 {
-                    num += GlobalEtherCAT.ProductInitCmdsCount[this._cardBoardInfo.virSlotId[i].ToString()];
+                    offset += GlobalEtherCAT.ProductInitCmdsCount[this._cardBoardInfo.virSlotId[i].ToString()];
                 }
             }
             // The current slot's count must be known, unlike preceding slots, because it sets how
@@ -530,10 +530,10 @@ namespace DralaRa.EtherCAT
             {
                 throw new System.Exception(Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("未找到该板卡的配置信息！"));
             }
-            int num3 = GlobalEtherCAT.ProductInitCmdsCount[this._cardBoardInfo.virSlotId[this._slotNum].ToString()];
-            // The window [num, num + num3) must lie inside coe.initcmds. A shorter list makes the
+            int slotCmdCount = GlobalEtherCAT.ProductInitCmdsCount[this._cardBoardInfo.virSlotId[this._slotNum].ToString()];
+            // The window [offset, offset + slotCmdCount) must lie inside coe.initcmds. A shorter list makes the
             // indexer throw, and the constructor catches and logs that.
-            for (int j = num; j < (num + num3); j++)
+            for (int j = offset; j < (offset + slotCmdCount); j++)
             {
                 // _initCmds holds only this slot's commands in their list order. The init*Data
                 // methods below read from it, so it must be filled before they run.

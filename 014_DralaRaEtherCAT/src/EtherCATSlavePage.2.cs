@@ -599,21 +599,21 @@ namespace DralaRa.EtherCAT
             ComboBoxEdit comboBox = this.Controls.Find("comboBoxTransMode" + index.ToString(), true)[0] as ComboBoxEdit;
             if (comboBox == null) return false;
             bool temp = true;
-            string str = string.Empty;
-            string str2 = string.Empty;
-            int num = comboBox.Text.IndexOf("(");
-            int num2 = comboBox.Text.IndexOf(")");
-            if (num != -1 && num2 != -1)
+            string analogRangeText = string.Empty;
+            string digitalRangeText = string.Empty;
+            int openIndex = comboBox.Text.IndexOf("(");
+            int closeIndex = comboBox.Text.IndexOf(")");
+            if (openIndex != -1 && closeIndex != -1)
             {
-                str = comboBox.Text.Substring(0, num);
-                str2 = comboBox.Text.Substring(num + 1, num2 - num - 1);
+                analogRangeText = comboBox.Text.Substring(0, openIndex);
+                digitalRangeText = comboBox.Text.Substring(openIndex + 1, closeIndex - openIndex - 1);
             }
             // The text before the parenthesis holds the physical range, for example "-10V~10V",
             // which yields -10 and 10 through groups 1 and 3. Only the lower bound may carry a
             // minus sign.
             string pattern = "(-?\\d+)(\\D+)~(\\d+)(\\D+)";
-            Match match = Regex.Match(str, pattern);
-            if (match.Success && int.TryParse(match.Groups[1].Value, out var num3) && int.TryParse(match.Groups[3].Value, out var num4) && !inputRange(index, num3, num4, warning))
+            Match match = Regex.Match(analogRangeText, pattern);
+            if (match.Success && int.TryParse(match.Groups[1].Value, out var analogMin) && int.TryParse(match.Groups[3].Value, out var analogMax) && !inputRange(index, analogMin, analogMax, warning))
             {
                 temp = false;
             }
@@ -621,12 +621,12 @@ namespace DralaRa.EtherCAT
             // It becomes the numeric control's Minimum and Maximum, so later Value assignments
             // must stay inside it.
             pattern = "(-?\\d+)~(\\d+)";
-            match = Regex.Match(str2, pattern);
-            if (match.Success && int.TryParse(match.Groups[1].Value, out var num5) && int.TryParse(match.Groups[2].Value, out var num6))
+            match = Regex.Match(digitalRangeText, pattern);
+            if (match.Success && int.TryParse(match.Groups[1].Value, out var digitalMin) && int.TryParse(match.Groups[2].Value, out var digitalMax))
             {
                 NumericUpDown numericDigital = this.Controls.Find("numericDigitalquantity" + index.ToString(), true)[0] as NumericUpDown;
-                numericDigital.Minimum = num5;
-                numericDigital.Maximum = num6;
+                numericDigital.Minimum = digitalMin;
+                numericDigital.Maximum = digitalMax;
             }
             return temp;
         }

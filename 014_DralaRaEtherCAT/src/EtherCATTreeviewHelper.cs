@@ -96,28 +96,28 @@ namespace DralaRa.EtherCAT
                 files = Directory.GetFiles(path, "*.xml");
                 for (int i = 0; i < files.Length; i++)
                 {
-                    IEtherCATSlaveConfig config2 = new EtherCATSlaveConfig();
-                    EtherCATSlaveInfo info3 = config2.GetDeviceInfo(files[i], true, true);
-                    if (info3 == null)
+                    IEtherCATSlaveConfig config = new EtherCATSlaveConfig();
+                    EtherCATSlaveInfo mechUnitInfo = config.GetDeviceInfo(files[i], true, true);
+                    if (mechUnitInfo == null)
                     {
                         LogHelper.LogError(string.Format("Ecat Slave File:{0},Parse Failed", files[i]));
                     }
                     else
                     {
-                        GlobalEtherCAT.EtherCATSlavesInfo.Add(info3);
-                        if (info3.VendorId == "1048576")
+                        GlobalEtherCAT.EtherCATSlavesInfo.Add(mechUnitInfo);
+                        if (mechUnitInfo.VendorId == "1048576")
                         {
                             // Spot-gun drives are left out of the tree when the mech-unit spot-gun
                             // flag is set. They are still recorded in EtherCATSlavesInfo above.
-                            if (info3.name.Contains(GlobalEtherCAT.SV660N_SPOT) && manage.ReadSpotGunFlag())
+                            if (mechUnitInfo.name.Contains(GlobalEtherCAT.SV660N_SPOT) && manage.ReadSpotGunFlag())
                             {
                                 continue;
                             }
                             // Example: "InoAB" becomes "AB_1Axis". A name without the prefix only
                             // gets the suffix.
-                            info3.name = info3.name.StartsWith("Ino") ? info3.name.Substring("Ino".Length) : info3.name;
-                            info3.name = info3.name + "_1Axis";
-                            AddEtherCATNode(info3, files[i], branezaSlaveNode, portNo, true, fileParser);
+                            mechUnitInfo.name = mechUnitInfo.name.StartsWith("Ino") ? mechUnitInfo.name.Substring("Ino".Length) : mechUnitInfo.name;
+                            mechUnitInfo.name = mechUnitInfo.name + "_1Axis";
+                            AddEtherCATNode(mechUnitInfo, files[i], branezaSlaveNode, portNo, true, fileParser);
                         }
                     }
                 }
@@ -125,32 +125,32 @@ namespace DralaRa.EtherCAT
                 files = Directory.GetFiles(path, "*.xml");
                 for (int i = 0; i < files.Length; i++)
                 {
-                    IEtherCATSlaveConfig config3 = new EtherCATSlaveConfig();
-                    EtherCATSlaveInfo info4 = config3.GetDeviceInfo(files[i], true, true);
-                    if (info4 == null)
+                    IEtherCATSlaveConfig config = new EtherCATSlaveConfig();
+                    EtherCATSlaveInfo followCraftInfo = config.GetDeviceInfo(files[i], true, true);
+                    if (followCraftInfo == null)
                     {
                         LogHelper.LogError(string.Format("Ecat Slave File:{0},Parse Failed", files[i]));
                     }
                     else
                     {
-                        GlobalEtherCAT.EtherCATSlavesInfo.Add(info4);
-                        if (info4.VendorId == "1048576")
+                        GlobalEtherCAT.EtherCATSlavesInfo.Add(followCraftInfo);
+                        if (followCraftInfo.VendorId == "1048576")
                         {
                             // The regex captures the text inside the first pair of parentheses.
                             // For example, "Drive (InoAB)" gives "AB". A name with no parentheses
                             // is kept unchanged.
                             Regex regex = new Regex(@"\(([^)]*)\)");
-                            Match match = regex.Match(info4.name);
+                            Match match = regex.Match(followCraftInfo.name);
                             if (match.Success)
                             {
                                 if (match.Groups.Count == 0)
                                 {
                                     return;
                                 }
-                                string str2 = match.Groups[1].Value;
-                                info4.name = str2.StartsWith("Ino") ? str2.Substring("Ino".Length) : str2;
+                                string innerName = match.Groups[1].Value;
+                                followCraftInfo.name = innerName.StartsWith("Ino") ? innerName.Substring("Ino".Length) : innerName;
                             }
-                            AddEtherCATNode(info4, files[i], branezaSlaveNode, portNo, true, fileParser);
+                            AddEtherCATNode(followCraftInfo, files[i], branezaSlaveNode, portNo, true, fileParser);
                         }
                     }
                 }
@@ -158,8 +158,8 @@ namespace DralaRa.EtherCAT
                 files = Directory.GetFiles(path, "*.xml");
                 for (int i = 0; i < files.Length; i++)
                 {
-                    IEtherCATSlaveConfig config4 = new EtherCATSlaveConfig();
-                    EtherCATSlaveInfo deviceInfo = config4.GetDeviceInfo(files[i], true, true);
+                    IEtherCATSlaveConfig config = new EtherCATSlaveConfig();
+                    EtherCATSlaveInfo deviceInfo = config.GetDeviceInfo(files[i], true, true);
                     if (deviceInfo == null)
                     {
                         LogHelper.LogError(string.Format("Ecat Slave File:{0},Parse Failed", files[i]));
@@ -177,8 +177,8 @@ namespace DralaRa.EtherCAT
 
         private static void AddEtherCATNode(EtherCATSlaveInfo etherCATDevInfo, string sFilePath, TreeNode parentnNode, int nPortNo, bool bBranezaDevice, IConfigDevTreeFileParser fileParser)
         {
-            TreeNode node = null;
-            TreeNode node2 = null;
+            TreeNode groupNode = null;
+            TreeNode deviceNode = null;
             ECATDevType ecatDevType = ECATDevType.EtherCAT_Unkown;
             if (!bBranezaDevice)
             {
@@ -187,28 +187,28 @@ namespace DralaRa.EtherCAT
                 TreeNode[] nodeArray = parentnNode.Nodes.Find(etherCATDevInfo.VendorId, true);
                 if ((nodeArray == null) || (nodeArray.Length == 0))
                 {
-                    node = new TreeNode();
+                    groupNode = new TreeNode();
                     // The node Name keeps the decimal vendor id string used for lookup, while the
                     // Text shows it in hex. For example, "4660" is displayed as "1234". A
                     // non-numeric id makes Convert.ToInt64 throw.
-                    node.Text = Convert.ToInt64(etherCATDevInfo.VendorId).ToString("X");
-                    node.Name = etherCATDevInfo.VendorId;
-                    node.ImageIndex = 1;
-                    node.SelectedImageIndex = 1;
-                    parentnNode.Nodes.Add(node);
+                    groupNode.Text = Convert.ToInt64(etherCATDevInfo.VendorId).ToString("X");
+                    groupNode.Name = etherCATDevInfo.VendorId;
+                    groupNode.ImageIndex = 1;
+                    groupNode.SelectedImageIndex = 1;
+                    parentnNode.Nodes.Add(groupNode);
                 }
                 else
                 {
-                    node = nodeArray[0];
+                    groupNode = nodeArray[0];
                 }
-                node2 = new TreeNode();
-                node2.ImageIndex = 2;
-                node2.SelectedImageIndex = 2;
-                node.Nodes.Add(node2);
+                deviceNode = new TreeNode();
+                deviceNode.ImageIndex = 2;
+                deviceNode.SelectedImageIndex = 2;
+                groupNode.Nodes.Add(deviceNode);
                 // Device leaves are not looked up first, so the same name can appear more than
                 // once under one group.
-                node2.Text = etherCATDevInfo.name;
-                node2.Name = etherCATDevInfo.name;
+                deviceNode.Text = etherCATDevInfo.name;
+                deviceNode.Name = etherCATDevInfo.name;
             }
             else
             {
@@ -217,33 +217,33 @@ namespace DralaRa.EtherCAT
                 EtherCATTypeModel productTypeName = EtherCATHelper.GetProductTypeName(etherCATDevInfo.productCode.ToString());
                 ecatDevType = productTypeName.ECATDevType;
                 string productTypeStr = productTypeName.ProductTypeName;
-                TreeNode[] nodeArray2 = parentnNode.Nodes.Find(productTypeStr, true);
-                if ((nodeArray2 == null) || (nodeArray2.Length == 0))
+                TreeNode[] nodeArray = parentnNode.Nodes.Find(productTypeStr, true);
+                if ((nodeArray == null) || (nodeArray.Length == 0))
                 {
-                    node = new TreeNode();
-                    node.Text = productTypeStr;
-                    node.Name = productTypeStr;
-                    node.ImageIndex = 1;
-                    node.SelectedImageIndex = 1;
-                    parentnNode.Nodes.Add(node);
+                    groupNode = new TreeNode();
+                    groupNode.Text = productTypeStr;
+                    groupNode.Name = productTypeStr;
+                    groupNode.ImageIndex = 1;
+                    groupNode.SelectedImageIndex = 1;
+                    parentnNode.Nodes.Add(groupNode);
                 }
                 else
                 {
-                    node = nodeArray2[0];
+                    groupNode = nodeArray[0];
                 }
-                node2 = new TreeNode();
-                node2.ImageIndex = 2;
-                node2.SelectedImageIndex = 2;
-                node.Nodes.Add(node2);
-                node2.Text = etherCATDevInfo.name;
-                node2.Name = etherCATDevInfo.name;
+                deviceNode = new TreeNode();
+                deviceNode.ImageIndex = 2;
+                deviceNode.SelectedImageIndex = 2;
+                groupNode.Nodes.Add(deviceNode);
+                deviceNode.Text = etherCATDevInfo.name;
+                deviceNode.Name = etherCATDevInfo.name;
             }
             // The tag holds the description file path and port number that later configuration
             // reads from the selected node.
-            node2.Tag = new NetworkEtherCATTag(HwDevType.HDV_ETHERCAT_MODULE, "Ethercat_protocol", fileParser, sFilePath, CommunicationPortType.CPT_ETHERCAT_NET_PORT, nPortNo, etherCATDevInfo.productCode.ToString(), etherCATDevInfo.name, ecatDevType);
-            string str2 = "Name: " + etherCATDevInfo.name + "\n";
-            str2 = str2 + "Vendor: " + etherCATDevInfo.productCode.ToString() + "\n";
-            node2.ToolTipText = str2;
+            deviceNode.Tag = new NetworkEtherCATTag(HwDevType.HDV_ETHERCAT_MODULE, "Ethercat_protocol", fileParser, sFilePath, CommunicationPortType.CPT_ETHERCAT_NET_PORT, nPortNo, etherCATDevInfo.productCode.ToString(), etherCATDevInfo.name, ecatDevType);
+            string toolTip = "Name: " + etherCATDevInfo.name + "\n";
+            toolTip = toolTip + "Vendor: " + etherCATDevInfo.productCode.ToString() + "\n";
+            deviceNode.ToolTipText = toolTip;
             // Every device that is added to the tree is also registered here, keyed by name, file
             // and product code.
             GlobalData.AddDeviceCustomInfo(new SlaveDeviceCustomInfo { 
@@ -267,43 +267,43 @@ namespace DralaRa.EtherCAT
             {
                 treeView.Nodes.Remove(nodeArray[0]);
             }
-            TreeNode node = new TreeNode();
-            node.Text = ComConst.TREE_NODE_ECAT_PROT;
-            node.Name = ComConst.TREE_NODE_ECAT_PROT;
-            node.Tag = null;
-            node.ImageIndex = 0;
-            node.SelectedImageIndex = 0;
-            treeView.Nodes.Add(node);
-            TreeNode node2 = new TreeNode();
-            node2.Text = ComConst.BRANEZA;
-            node2.Name = ComConst.BRANEZA;
-            node2.Tag = null;
-            node2.ImageIndex = 1;
-            node2.SelectedImageIndex = 1;
-            node.Nodes.Add(node2);
-            TreeNode node3 = new TreeNode();
-            node3.Text = ComConst.THE_THIRD_PARTY_COMPANY;
-            node3.Name = ComConst.THE_THIRD_PARTY_COMPANY;
-            node3.Tag = null;
-            node3.ImageIndex = 1;
-            node3.SelectedImageIndex = 1;
-            node.Nodes.Add(node3);
+            TreeNode etherCATNode = new TreeNode();
+            etherCATNode.Text = ComConst.TREE_NODE_ECAT_PROT;
+            etherCATNode.Name = ComConst.TREE_NODE_ECAT_PROT;
+            etherCATNode.Tag = null;
+            etherCATNode.ImageIndex = 0;
+            etherCATNode.SelectedImageIndex = 0;
+            treeView.Nodes.Add(etherCATNode);
+            TreeNode branezaSlaveNode = new TreeNode();
+            branezaSlaveNode.Text = ComConst.BRANEZA;
+            branezaSlaveNode.Name = ComConst.BRANEZA;
+            branezaSlaveNode.Tag = null;
+            branezaSlaveNode.ImageIndex = 1;
+            branezaSlaveNode.SelectedImageIndex = 1;
+            etherCATNode.Nodes.Add(branezaSlaveNode);
+            TreeNode thirdPartySlaveNode = new TreeNode();
+            thirdPartySlaveNode.Text = ComConst.THE_THIRD_PARTY_COMPANY;
+            thirdPartySlaveNode.Name = ComConst.THE_THIRD_PARTY_COMPANY;
+            thirdPartySlaveNode.Tag = null;
+            thirdPartySlaveNode.ImageIndex = 1;
+            thirdPartySlaveNode.SelectedImageIndex = 1;
+            etherCATNode.Nodes.Add(thirdPartySlaveNode);
             ElectricInterface[] electricInterFaceArray = cpuModule.ElectricInterFaceArray;
             int nTotalInterfaceNum = 0;
-            foreach (ElectricInterface interface2 in electricInterFaceArray)
+            foreach (ElectricInterface electricInterface in electricInterFaceArray)
             {
-                if (interface2.interfaceType == CommunicationPortType.CPT_ETHERCAT_NET_PORT)
+                if (electricInterface.interfaceType == CommunicationPortType.CPT_ETHERCAT_NET_PORT)
                 {
                     // If several interfaces are of type ECAT, the last one in the array sets the
                     // port count.
-                    nTotalInterfaceNum = interface2.nTotalInterfaceNum;
+                    nTotalInterfaceNum = electricInterface.nTotalInterfaceNum;
                 }
             }
             // A single port puts devices straight under the vendor groups with port number 0. With
             // zero ECAT interfaces neither branch loads anything, so the catalogue stays empty.
             if (nTotalInterfaceNum == 1)
             {
-                addEtherCATNode(node2, node3, 0, fileParser);
+                addEtherCATNode(branezaSlaveNode, thirdPartySlaveNode, 0, fileParser);
             }
             else
             {
@@ -311,23 +311,23 @@ namespace DralaRa.EtherCAT
                 // port node, and its device leaves are tagged with that pass's port number.
                 for (int i = 0; i < nTotalInterfaceNum; i++)
                 {
-                    TreeNode node4 = new TreeNode();
+                    TreeNode portNode = new TreeNode();
                     // These port nodes carry no Name and no Tag. The devices are placed under
                     // them.
-                    node4.Text = "ECAT_" + i.ToString();
-                    node4.Tag = null;
-                    node4.ImageIndex = 0;
-                    node4.SelectedImageIndex = 0;
-                    node.Nodes.Add(node4);
+                    portNode.Text = "ECAT_" + i.ToString();
+                    portNode.Tag = null;
+                    portNode.ImageIndex = 0;
+                    portNode.SelectedImageIndex = 0;
+                    etherCATNode.Nodes.Add(portNode);
                     if (i == 0)
                     {
-                        node.Nodes.Remove(node2);
-                        node.Nodes.Remove(node3);
+                        etherCATNode.Nodes.Remove(branezaSlaveNode);
+                        etherCATNode.Nodes.Remove(thirdPartySlaveNode);
                     }
-                    TreeNode portBranezaNode = (TreeNode)node2.Clone();
-                    TreeNode portThirdPartyNode = (TreeNode)node3.Clone();
-                    node4.Nodes.Add(portBranezaNode);
-                    node4.Nodes.Add(portThirdPartyNode);
+                    TreeNode portBranezaNode = (TreeNode)branezaSlaveNode.Clone();
+                    TreeNode portThirdPartyNode = (TreeNode)thirdPartySlaveNode.Clone();
+                    portNode.Nodes.Add(portBranezaNode);
+                    portNode.Nodes.Add(portThirdPartyNode);
                     addEtherCATNode(portBranezaNode, portThirdPartyNode, i, fileParser);
                 }
             }
