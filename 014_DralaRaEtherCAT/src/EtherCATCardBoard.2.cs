@@ -433,11 +433,11 @@ namespace DralaRa.EtherCAT
                     int bitLength = 0;
                    // Pad width in digits is the bit length for base 2 and a quarter of it for base
                    // 16. For base 10 it stays 0, so no padding is added.
-                   if(_currentBaseType == 2)
+                   if(_currentBaseType == (int)IBaseType.BIN)
                     {
                         bitLength = _initCmds[i].bitlen;                       
                     }
-                    else if(_currentBaseType == 16)
+                    else if(_currentBaseType == (int)IBaseType.HEX)
                     {
                         bitLength = _initCmds[i].bitlen / 4;
                     }
@@ -454,9 +454,9 @@ namespace DralaRa.EtherCAT
                     Int64 value = Convert.ToInt64(data, 16);
                     // Data is already hex, so only other bases are re-encoded from the parsed
                     // value.
-                    if (_currentBaseType != 16) data = Convert.ToString(value, _currentBaseType);
+                    if (_currentBaseType != (int)IBaseType.HEX) data = Convert.ToString(value, _currentBaseType);
                     // Bases 2 and 16 get a prefix from the helper. Decimal is shown bare.
-                    if (_currentBaseType != 10) data = EtherCATHelper.BaseConversion(_currentBaseType, data.PadLeft(bitLength,'0'), EtherCATHelper.EOperatePrefix.ADDPrefix);
+                    if (_currentBaseType != (int)IBaseType.DEC) data = EtherCATHelper.BaseConversion(_currentBaseType, data.PadLeft(bitLength,'0'), EtherCATHelper.EOperatePrefix.ADDPrefix);
                     _sdoDt.Rows.Add(i + 1, readIndex, _initCmds[i].comment, data, _initCmds[i].bitlen);
                 }
             }

@@ -447,22 +447,22 @@ namespace DralaRa.EtherCAT
                         // The base is stored only when the conversion succeeds, so
                         // _currentBaseType always tells the next conversion which base the cells
                         // are in now.
-                        if (EtherCATHelper.ConvertColumnDataToBase(view, 2, _currentBaseType))
-                            _currentBaseType = 2;
+                        if (EtherCATHelper.ConvertColumnDataToBase(view, (int)IBaseType.BIN, _currentBaseType))
+                            _currentBaseType = (int)IBaseType.BIN;
                     };
 
                     DXMenuItem valMenuItem10 = new DXMenuItem(DTOTools.GTR("十进制"));
                     valMenuItem10.Click += delegate (object s, System.EventArgs arg)
                     {
-                        if (EtherCATHelper.ConvertColumnDataToBase(view, 10, _currentBaseType))
-                            _currentBaseType = 10;
+                        if (EtherCATHelper.ConvertColumnDataToBase(view, (int)IBaseType.DEC, _currentBaseType))
+                            _currentBaseType = (int)IBaseType.DEC;
                     };
 
                     DXMenuItem valMenuItem16 = new DXMenuItem(DTOTools.GTR("十六进制"));
                     valMenuItem16.Click += delegate (object s, System.EventArgs arg)
                     {
-                        if (EtherCATHelper.ConvertColumnDataToBase(view, 16, _currentBaseType))
-                            _currentBaseType = 16;
+                        if (EtherCATHelper.ConvertColumnDataToBase(view, (int)IBaseType.HEX, _currentBaseType))
+                            _currentBaseType = (int)IBaseType.HEX;
                     };
 
                     menu.Items.Add(valMenuItem2);

@@ -455,7 +455,7 @@ namespace DralaRa.EtherCAT
                 throw new System.Exception(Braneza.DralaRaLab.DTO.Core.DTOTools.GTR("板卡界面变量创建为空！"));
             }
             // Start base for number display; 16 matches the hex parse of command data below.
-            _currentBaseType = 16;
+            _currentBaseType = (int)IBaseType.HEX;
             // This builds one list of mode captions per digital range, in _digitalRange order.
             // Each list has 8 entries in _optionsTransMode order, so a combo index can serve as a
             // transform-mode byte. Bipolar modes show a span of minus to plus the range, and

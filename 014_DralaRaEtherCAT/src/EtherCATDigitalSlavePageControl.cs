@@ -249,11 +249,11 @@ namespace DralaRa.EtherCAT
                 int widthCurrentBase = 0;
                 // widthCurrentBase is the digit count used for zero padding. For example, an 8-bit
                 // value pads to 8 binary digits or 2 hex digits. Decimal gets no padding.
-                if (currentBaseType == 2)
+                if (currentBaseType == (int)IBaseType.BIN)
                 {
                     widthCurrentBase = item.bitlen;
                 }
-                else if (currentBaseType == 16)
+                else if (currentBaseType == (int)IBaseType.HEX)
                 {
                     widthCurrentBase = item.bitlen / 4;
                 }

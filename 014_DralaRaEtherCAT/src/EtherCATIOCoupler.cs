@@ -266,7 +266,7 @@ namespace DralaRa.EtherCAT
                 {
                     Initcmd item = _curSlave.coe.initcmds[i];
                     int bitLen = 0;
-                    if (_currentBaseType == 2)
+                    if (_currentBaseType == (int)IBaseType.BIN)
                     {
                         bitLen = item.bitlen;
                     }
@@ -293,11 +293,11 @@ namespace DralaRa.EtherCAT
                     // At this point value is always hex text, whether raw or byte-swapped. Decimal
                     // and binary output are derived from this number.
                     c = Convert.ToInt64(value, 16);
-                    if (_currentBaseType != 16)
+                    if (_currentBaseType != (int)IBaseType.HEX)
                     {
                         value = Convert.ToString(c, _currentBaseType);
                     }
-                    if (_currentBaseType != 10)
+                    if (_currentBaseType != (int)IBaseType.DEC)
                     {
                         // The prefix is added only for binary and hex. Decimal values are shown
                         // bare.
@@ -767,12 +767,12 @@ namespace DralaRa.EtherCAT
                     {
                         // The current base changes only when every cell converts. Otherwise
                         // refreshSdoData would format with a base the grid does not show.
-                        if (EtherCATHelper.ConvertColumnDataToBase(view, 2, this._currentBaseType)) this._currentBaseType = 2;
+                        if (EtherCATHelper.ConvertColumnDataToBase(view, (int)IBaseType.BIN, this._currentBaseType)) this._currentBaseType = (int)IBaseType.BIN;
                     };
                     var subItem2 = new DevExpress.Utils.Menu.DXMenuItem(DTOTools.GTR("十进制"));
                     subItem2.Click += (object s, EventArgs arg) =>
                     {
-                        if (EtherCATHelper.ConvertColumnDataToBase(view, 10, this._currentBaseType)) this._currentBaseType = 10;
+                        if (EtherCATHelper.ConvertColumnDataToBase(view, (int)IBaseType.DEC, this._currentBaseType)) this._currentBaseType = (int)IBaseType.DEC;
                     };
                     var subItem3 = new DevExpress.Utils.Menu.DXMenuItem(DTOTools.GTR("十六进制"));
                     subItem3.Click += (object s, EventArgs arg) =>

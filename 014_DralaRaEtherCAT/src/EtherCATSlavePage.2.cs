@@ -111,19 +111,19 @@ namespace DralaRa.EtherCAT
                 // temp is the digit count to pad to: bitlen digits in binary, bitlen/4 in hex. In
                 // decimal it stays 0, and no prefixed padding is applied.
                 int temp = 0;
-                if (currentBaseType == 2)
+                if (currentBaseType == (int)IBaseType.BIN)
                 {
                     temp = initcmd.bitlen;
                 }
-                else if (currentBaseType == 16)
+                else if (currentBaseType == (int)IBaseType.HEX)
                 {
                     temp = initcmd.bitlen / 4;
                 }
                 // Every branch above builds a hex string, so the value is parsed as base 16 before
                 // it is re-expressed in the selected base.
                 Int64 val = Convert.ToInt64(value, 16);
-                if (currentBaseType != 16) value = Convert.ToString(val, currentBaseType);
-                if (currentBaseType != 10) value = EtherCATHelper.BaseConversion(currentBaseType, value.PadLeft(temp, '0'), EtherCATHelper.EOperatePrefix.ADDPrefix);
+                if (currentBaseType != (int)IBaseType.HEX) value = Convert.ToString(val, currentBaseType);
+                if (currentBaseType != (int)IBaseType.DEC) value = EtherCATHelper.BaseConversion(currentBaseType, value.PadLeft(temp, '0'), EtherCATHelper.EOperatePrefix.ADDPrefix);
                 // The index is shown as "16#" plus the hex index, a colon and the subindex.
                 dtSDO.Rows.Add(row, $"16#{initcmd.index.ToString("X")}:{initcmd.subindex}", initcmd.comment, value, initcmd.bitlen);
                 row++;

@@ -66,23 +66,23 @@ namespace DralaRa.EtherCAT
                     // The conversion is told the current base so it can read the existing text.
                     // currentBaseType moves only when the conversion reports success, so a failed
                     // conversion leaves the column and the recorded base in step.
-                    bool ret = EtherCATHelper.ConvertColumnDataToBase(view, 2, currentBaseType);
+                    bool ret = EtherCATHelper.ConvertColumnDataToBase(view, (int)IBaseType.BIN, currentBaseType);
                     if (ret)
-                        currentBaseType = 2;
+                        currentBaseType = (int)IBaseType.BIN;
                 };
                 DXMenuItem item1 = new DXMenuItem(DTOTools.GTR("十进制"));
                 item1.Click += (s, arg) =>
                 {
-                    bool ret = EtherCATHelper.ConvertColumnDataToBase(view, 10, currentBaseType);
+                    bool ret = EtherCATHelper.ConvertColumnDataToBase(view, (int)IBaseType.DEC, currentBaseType);
                     if (ret)
-                        currentBaseType = 10;
+                        currentBaseType = (int)IBaseType.DEC;
                 };
                 DXMenuItem item2 = new DXMenuItem(DTOTools.GTR("十六进制"));
                 item2.Click += (s, arg) =>
                 {
-                    bool ret = EtherCATHelper.ConvertColumnDataToBase(view, 16, currentBaseType);
+                    bool ret = EtherCATHelper.ConvertColumnDataToBase(view, (int)IBaseType.HEX, currentBaseType);
                     if (ret)
-                        currentBaseType = 16;
+                        currentBaseType = (int)IBaseType.HEX;
                 };
                 e.Menu.Items.Add(item);
                 e.Menu.Items.Add(item1);

@@ -250,7 +250,7 @@ namespace DralaRa.EtherCAT
             // Mapping entries are indexed after the servo slaves, so subtracting the servo count
             // and adding one lines the mapping index up with the station number.
             _slaveMap = GlobalEtherCAT.EtherCATMappingInfo.Find(c => (c.u16SlaveIndex - servoNum + 1) == _curNodeId);
-            currentBaseType = 16;
+            currentBaseType = (int)IBaseType.HEX;
 
             initTransformModeData();
             if (_type == ECATDevType.EtherCAT_AD)
