@@ -65,8 +65,7 @@ namespace SyvaTia.Business
             foreach (IBus b in _busList)
             {
 
-                // Every attached bus must also be an IHardwareDevice, otherwise the cast throws.
-                bus.Add((((IHardwareDevice)b).ObjectClone()) as IBus);
+                bus.Add(b.ObjectClone() as IBus);
             }
             m._busList = bus;
             return m;

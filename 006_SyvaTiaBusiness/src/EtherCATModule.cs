@@ -56,9 +56,7 @@ namespace SyvaTia.Business
             List<IBus> busList = new List<IBus>();
             foreach (IBus bus in this._busList)
             {
-                // Each bus must also implement IHardwareDevice, or the cast throws
-                // InvalidCastException.
-                busList.Add(((IHardwareDevice)bus).ObjectClone() as IBus);
+                busList.Add(bus.ObjectClone() as IBus);
             }
             cpu._busList = busList;
             return cpu;

@@ -136,7 +136,7 @@ namespace SyvaTia.Business {
                 if (pt.X >= DrawingDeVRect.X && pt.X <= DrawingDeVRect.X + DrawingDeVRect.Width && pt.Y >= DrawingDeVRect.Y && pt.Y <= DrawingDeVRect.Y + DrawingDeVRect.Heiht) {
                     ResetDevSelState();
                     Selected = true;
-                    selDev = (NetWorkDevBase)this;
+                    selDev = this;
                     return selDev;
                 }
             }

@@ -75,7 +75,7 @@ namespace SyvaTia.Business
                 // Connector runs downward from pt, so the box starts at pt.Y + PortConnectorLen.
                 stLine = (IStrightLine)stlFact.CreateStrightLine(configRect, VectorType.VT_LINE, Color.Black.ToArgb(), 2, 1, pt,
                                                                     new ConfigPoint(pt.X, pt.Y + _ci.PortConnectorLen));
-                ((IGraphicGroup)_graphic).AddGraphic((IGraphicDrawing)stLine);
+                ((IGraphicGroup)_graphic).AddGraphic(stLine);
 
                 // The box is NetworkPortSize.Width on both sides and centred on pt.X; e.g. width
                 // 10 at pt.X 100 gives X 95.
@@ -87,7 +87,7 @@ namespace SyvaTia.Business
                 // Connector runs upward from pt toward smaller Y.
                 stLine = (IStrightLine)stlFact.CreateStrightLine(configRect, VectorType.VT_LINE, Color.Black.ToArgb(), 2, 1, pt,
                                                                     new ConfigPoint(pt.X, pt.Y - _ci.PortConnectorLen));
-                ((IGraphicGroup)_graphic).AddGraphic((IGraphicDrawing)stLine);
+                ((IGraphicGroup)_graphic).AddGraphic(stLine);
 
                 // The box sits fully above the connector, so its top is pt.Y minus the connector
                 // length minus the box side.

@@ -155,7 +155,7 @@ namespace SyvaTia.Business
             INetworkDeviceFactory pindexcBuilder = new NetworkCpuFactory();
 
             INetworkCpu nwCpu = (INetworkCpu)_netConfigProj.GetNwCpuModule();
-            INetworkDevice nwBlockDev = ((INetworkDevice)nwCpu).GetDevInfoBlock();
+            INetworkDevice nwBlockDev = nwCpu.GetDevInfoBlock();
             int nIndex = cpuModule.GetUnusedMinPortIndex(nPortNo, portType);
             ConfigRect rect = nwBlockDev.DrawingDeVRect;
             ConfigPoint portPos = new ConfigPoint();
@@ -164,7 +164,7 @@ namespace SyvaTia.Business
             portPos.Y = rect.Y + rect.Heiht;
 
             pindexcBuilder.BuildPortDevOnly(portPos,nIndex,busType,Face.Down, nwCpu );
-            ((INetworkDevice)nwCpu).DrawingScaleMappingToNormalSpec();
+            nwCpu.DrawingScaleMappingToNormalSpec();
 
             
 

@@ -103,7 +103,7 @@ namespace DralaRa.CANopen
             var fileList = Directory.GetFiles(sPath, "*.eds");
             for (int i = 0; i < fileList.Length; i++)
             {
-                CANopenDeviceInfo canopenDevInfo = ((ICANopenSlaveConfig)new CANopenSlaveConfig()).GetCanOpenDeviceInfo(fileList[i]);
+                CANopenDeviceInfo canopenDevInfo = new CANopenSlaveConfig().GetCanOpenDeviceInfo(fileList[i]);
                 if (canopenDevInfo == null || canopenDevInfo.VendorName == null) { continue; }
 
                 if (canopenDevInfo.VendorName.ToUpper().Contains("BRANEZA"))
@@ -197,7 +197,7 @@ namespace DralaRa.CANopen
             isThirdParyDevice = false;
             TreeNode treeCanNode = GetTreeNodeByName(treeView.Nodes, ComConst.TREE_NODE_CAN_PROT);
             if (treeCanNode == null) { return; }
-            CANopenDeviceInfo canopenDevInfo = ((ICANopenSlaveConfig)new CANopenSlaveConfig()).GetCanOpenDeviceInfo(edsFilePath);
+            CANopenDeviceInfo canopenDevInfo = new CANopenSlaveConfig().GetCanOpenDeviceInfo(edsFilePath);
             if (canopenDevInfo == null || canopenDevInfo.VendorName == null) { return; }
             TreeNode curSalveNode;
             if (canopenDevInfo.VendorName.ToUpper().Contains(ComConst.BRANEZA_UPPER))

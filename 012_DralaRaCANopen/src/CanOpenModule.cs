@@ -107,9 +107,8 @@ namespace DralaRa.CANopen
             List<IBus> busForClone = new List<IBus>();
             foreach (IBus bus in _busList)
             {
-                // Each bus must also be an IHardwareDevice; a bus that is not makes this cast
-                // throw, and a clone that is not an IBus is stored as null.
-                busForClone.Add(((IHardwareDevice)bus).ObjectClone() as IBus);
+                // A clone that is not an IBus is stored as null.
+                busForClone.Add(bus.ObjectClone() as IBus);
             }
             // The clone gets its own list of cloned buses, so attaching a bus to one module does
             // not change the other.

@@ -89,7 +89,7 @@ namespace DralaRa.CANopen
             Color color = Color.Black;
             // The name label is placed 5 units to the right of the device's drawing rectangle and
             // 5 units below its top, in an 80 by 100 box.
-            var slaveObjTextOj = slaveObj.GetDevInfoBlock() as INetworkDevice;
+            var slaveObjTextOj = slaveObj.GetDevInfoBlock();
             ConfigRect cgTextRect = slaveObjTextOj.DrawingDeVRect;
             string drawingDeviceDisplayName = slaveObj.GetDeviceDisplayText();
             slaveObjTextOj.CreateTextOjbect(drawingDeviceDisplayName,

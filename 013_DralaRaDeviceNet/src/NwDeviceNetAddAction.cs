@@ -68,7 +68,7 @@ namespace DralaRa.DeviceNet
             {
                 return;
             }
-            INetworkDeviceFactory nwDevFactory = new NetworkDeviceNetFactory() as  INetworkDeviceFactory;
+            INetworkDeviceFactory nwDevFactory = new NetworkDeviceNetFactory();
             BuildDevParamModel pm = new BuildDevParamModel(_nwActionPM)
             {
                 HwDev = hwSlave,

@@ -111,7 +111,7 @@ namespace DralaRa.EthernetIP
                 this._connInfo.i8ConnIsConfig = 1;
 
                 this._connInfo.cConnNameArr = currentFocusConnInfo.ConnName; //连接名称
-                this._connInfo.u32RPI = (uint)currentFocusConnInfo.RPI.value;
+                this._connInfo.u32RPI = currentFocusConnInfo.RPI.value;
                 this._connInfo.cConnRoutePath = currentFocusConnInfo.ConnRoutePath;
                 // The route size is the character count of the route path string.
                 this._connInfo.u8ConnRouteSize = (ushort)currentFocusConnInfo.ConnRoutePath.Length;

@@ -259,7 +259,7 @@ namespace DralaRa.EthernetIP
             else
                 manageText = "\n\n" + GlobalData.SlaveDisable;
 
-            switch ((EIPSlvStatusManageEnum.EIPSlaveComState)(Byte)EIPSlaveManageState.sEIPSlaveInfo[slaveID].u8comStatus)
+            switch ((EIPSlvStatusManageEnum.EIPSlaveComState)EIPSlaveManageState.sEIPSlaveInfo[slaveID].u8comStatus)
             {
                 case EIPSlvStatusManageEnum.EIPSlaveComState.SlaveDisconnect:
                     comText = "\n\n" + DTOTools.GTR("通信断开");

@@ -47,7 +47,7 @@ namespace DralaRa.EthernetIP
             ConfigRect rc = ConvertToModuleRect(_hwProj.GetSlotRect(nCol, 0, _hwProj.CurrentBusTopologyDisp, _hwProj.CurrentPortNo));
             IHardwareDevice hwSlave = _hwProj.CreateDevObj(HwDevType.HDV_ETHERNETIP_MODULE, _sProductName, nCol, 0, rc, _sDescription, _sPicName, _di, _hwProj.GetCpuModule(), null, null, null);
             hwSlave.PortNo = _nPortNo;
-            ((IEthernetIPModule)(object)hwSlave).EDSFilePath = _sEdsFile;
+            ((IEthernetIPModule)hwSlave).EDSFilePath = _sEdsFile;
             return hwSlave;
         }
 
