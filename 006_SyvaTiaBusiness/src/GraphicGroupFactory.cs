@@ -10,8 +10,7 @@ namespace SyvaTia.Business
     {
         public IGraphicDrawing CreateGraphicGroup(ConfigRect rect)
         {
-            GraphicDrawing graphicGroup = new GraphicGroup(rect);
-            return graphicGroup;
+            return new GraphicGroup(rect);
         }
     }
 }

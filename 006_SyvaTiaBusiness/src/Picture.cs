@@ -61,8 +61,7 @@ namespace SyvaTia.Business
 
         public override IGraphicDrawing ObjectClone()
         {
-            Picture picture = new Picture(_sPath, _pos);
-            return picture;
+            return new Picture(_sPath, _pos);
         }
       
     }

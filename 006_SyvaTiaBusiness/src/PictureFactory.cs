@@ -10,8 +10,7 @@ namespace SyvaTia.Business
     {
        public IGraphicDrawing CreatePicture(string sPath, ConfigRect rect)
         {
-            GraphicDrawing graphic = new Picture(sPath, rect);
-            return graphic;
+            return new Picture(sPath, rect);
         }
     }
 }

@@ -31,8 +31,7 @@ namespace SyvaTia.Business
         /// </summary>
         public  override IGraphicDrawing ObjectClone()
         {
-            RectangleShape rect = new RectangleShape(this._pos, this._vType, this._borderClr, this._lineWidth, this._lineType, this._fillClr);
-            return rect;
+            return new RectangleShape(this._pos, this._vType, this._borderClr, this._lineWidth, this._lineType, this._fillClr);
         }
         /// <summary>
         /// Draws the base figure first, then the outline, then the fill, all in scaled coordinates.

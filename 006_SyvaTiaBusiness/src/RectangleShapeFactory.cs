@@ -12,8 +12,7 @@ namespace SyvaTia.Business
         /// </summary>
         public IGraphicDrawing CreateConfigRectangleShape(ConfigRect pos, VectorType vt, int borderClr, int lineWidth, int lineType, int fillClr)
         {
-            GraphicDrawing rectangle = new RectangleShape(pos, VectorType.VT_RECT,Color.BlueViolet.ToArgb(), 2, 1,Color.BlueViolet.ToArgb());
-            return rectangle;
+            return new RectangleShape(pos, VectorType.VT_RECT,Color.BlueViolet.ToArgb(), 2, 1,Color.BlueViolet.ToArgb());
         }
     }
 }

@@ -59,8 +59,7 @@ namespace SyvaTia.Business
         public override IGraphicDrawing ObjectClone()
         {
             // The clone is given this line's rectangle and copies of its endpoint objects.
-            StrightLine sl = new StrightLine(_pos, _vType, _borderClr, _lineWidth, _lineType, _startPt.ObjectClone(), _endPt.ObjectClone());
-            return sl;
+            return new StrightLine(_pos, _vType, _borderClr, _lineWidth, _lineType, _startPt.ObjectClone(), _endPt.ObjectClone());
         }
 
         public override void DrawingScaleMappingToNormalSpec(float fScale, Graphics g)

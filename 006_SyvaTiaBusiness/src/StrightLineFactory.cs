@@ -11,8 +11,7 @@ namespace SyvaTia.Business
     {
        public IGraphicDrawing CreateStrightLine(ConfigRect pos, VectorType vt, int borderClr,int lineWidth,int lineType,ConfigPoint nStartPt,ConfigPoint nEndPt)
         {
-            GraphicDrawing strightLine = new StrightLine(pos, vt, borderClr, lineWidth, lineType,nStartPt, nEndPt);
-            return strightLine;
+            return new StrightLine(pos, vt, borderClr, lineWidth, lineType,nStartPt, nEndPt);
         }
     }
 }

@@ -546,8 +546,7 @@ namespace DralaRa.CANopen
 
             try
             {
-                int v = Convert.ToInt32(result, result.IsHexNumber() ? 16 : 10);
-                return v;
+                return Convert.ToInt32(result, result.IsHexNumber() ? 16 : 10);
             }
             catch (Exception ex)
             {

@@ -53,8 +53,7 @@ namespace DralaRa.DeviceNet
                 // return null.
                 if (!string.IsNullOrWhiteSpace(jsonStr))
                 {
-                    var deviceNetDoc = JsonConvert.DeserializeObject<DeviceNetDoc>(jsonStr);
-                    return deviceNetDoc;
+                    return JsonConvert.DeserializeObject<DeviceNetDoc>(jsonStr);
                 }
             }
             catch (Exception e)

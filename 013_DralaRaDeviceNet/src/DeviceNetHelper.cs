@@ -125,8 +125,7 @@ namespace DralaRa.DeviceNet
                         //循环检查主站是否已停止...
                         if (isMasterStopped(controller))
                         {
-                            bool downResult = jsonDownNew(controller, localFilePath);
-                            return downResult;
+                            return jsonDownNew(controller, localFilePath);
                         }
                         else
                         {

@@ -20,8 +20,7 @@ namespace DralaRa.DeviceNet
             var iniFileProcess = new IniFileProcess();
             if (importEds(iniFileProcess, sEdsFilePath))
             {
-                var deviceInfo = iniFileProcess.GetDeviceNetDeviceInfo();
-                return deviceInfo;
+                return iniFileProcess.GetDeviceNetDeviceInfo();
             }
             return null;
         }

@@ -125,8 +125,7 @@ namespace DralaRa.EtherCAT
                     // The raw slave is cached before the record is built. If building it later
                     // throws, the cache still holds the slave.
                     GlobalEtherCAT.AddEtherCATSlaveDictionary(slave);//加入从站缓存表
-                    EtherCATSlaveInfo xmlInfo = getSlaveInfo(slave, isSlave);
-                    return xmlInfo;
+                    return getSlaveInfo(slave, isSlave);
                 }
                 else
                 {

@@ -157,8 +157,7 @@ namespace DralaRa.EtherCAT
             // XML-serialisable. Concurrent calls share one file.
             string curModuleXmlPath = System.IO.Path.Combine(Environment.CurrentDirectory, ComDataPath.EcatTempSlaveCachePath);
             XmlHelper.XmlWrite<T>(model, curModuleXmlPath);
-            T result = XmlHelper.XmlRead<T>(curModuleXmlPath);
-            return result;
+            return XmlHelper.XmlRead<T>(curModuleXmlPath);
         }
         /// <summary>
         /// 复制从站管理信息到新的对象中

@@ -89,8 +89,7 @@ namespace DralaRa.EtherCAT
                 // later edits do not change the shared cached entry; each call overwrites the same
                 // file.
                 XmlHelper.XmlWrite(slave, path);
-                CSlave _newSlave = XmlHelper.XmlRead<CSlave>(path);
-                return _newSlave;
+                return XmlHelper.XmlRead<CSlave>(path);
             }
             return null;
         }

@@ -275,8 +275,7 @@ namespace DralaRa.EthernetIP
                     break;
             }
 
-            string text = supportText + manageText + comText;
-            return text;
+            return supportText + manageText + comText;
         }
 
         public static string GetSlaveManageStateText(int slaveIndex)
