@@ -258,12 +258,12 @@ namespace SyvaTia.Business
             }
             if (newAddr != null)
             {
-                foreach (int item1 in newAddr)
+                foreach (int item in newAddr)
                 {
                     // Adding an address already present is skipped, so the list holds no
                     // duplicates.
-                    if (!IOUsed.Contains(item1))
-                        IOUsed.Add(item1);
+                    if (!IOUsed.Contains(item))
+                        IOUsed.Add(item);
                 }
             }
         }

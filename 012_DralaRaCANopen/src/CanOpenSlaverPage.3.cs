@@ -174,10 +174,10 @@ namespace DralaRa.CANopen
                 {
                     // Only the first address of a range like "OutB4...OutB6" is used; letters are
                     // stripped, leaving 4.
-                    int flag = variableString.IndexOf("...");
-                    if (flag != -1)
+                    int ellipsisIndex = variableString.IndexOf("...");
+                    if (ellipsisIndex != -1)
                     {
-                        variableString = variableString.Substring(0, flag);
+                        variableString = variableString.Substring(0, ellipsisIndex);
                     }
                     int.TryParse(Regex.Replace(variableString, "[a-z]", "", RegexOptions.IgnoreCase), out startAddr);
                 }

@@ -110,8 +110,8 @@ namespace DralaRa.EtherCAT
                 string name = controller.RobotName;
                 string version = RobotController.Version;
                 // A non-zero result from the writer counts as failure.
-                int flag = MEtherCATConfigFile.ToFile(jsonFilePath, json, name, version);
-                if (flag != 0)
+                int result = MEtherCATConfigFile.ToFile(jsonFilePath, json, name, version);
+                if (result != 0)
                     return false;
                 return true;
             }
