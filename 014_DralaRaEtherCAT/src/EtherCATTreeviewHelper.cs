@@ -40,7 +40,7 @@ namespace DralaRa.EtherCAT
                             // folder, only those devices also get a tree node; vendor devices
                             // without one are recorded in EtherCATSlavesInfo but not shown.
                             GlobalEtherCAT.ProductInitCmdsCount[deviceInfo.productCode.ToString()] = deviceInfo.coe.initcmds.Count;
-                            if (deviceInfo.VendorId == "1048576")
+                            if (deviceInfo.VendorId == ConstantECAT.VendorIdBraneza)
                             {
                                 AddEtherCATNode(deviceInfo, files[i], branezaSlaveNode, portNo, true, fileParser);
                             }
@@ -105,7 +105,7 @@ namespace DralaRa.EtherCAT
                     else
                     {
                         GlobalEtherCAT.EtherCATSlavesInfo.Add(mechUnitInfo);
-                        if (mechUnitInfo.VendorId == "1048576")
+                        if (mechUnitInfo.VendorId == ConstantECAT.VendorIdBraneza)
                         {
                             // Spot-gun drives are left out of the tree when the mech-unit spot-gun
                             // flag is set. They are still recorded in EtherCATSlavesInfo above.
@@ -134,7 +134,7 @@ namespace DralaRa.EtherCAT
                     else
                     {
                         GlobalEtherCAT.EtherCATSlavesInfo.Add(followCraftInfo);
-                        if (followCraftInfo.VendorId == "1048576")
+                        if (followCraftInfo.VendorId == ConstantECAT.VendorIdBraneza)
                         {
                             // The regex captures the text inside the first pair of parentheses.
                             // For example, "Drive (InoAB)" gives "AB". A name with no parentheses
