@@ -259,7 +259,7 @@ namespace DralaRa.EthernetIP
             else
                 manageText = "\n\n" + GlobalData.SlaveDisable;
 
-            switch ((EIPSlvStatusManageEnum.EIPSlaveComState)(Byte)EIPSlaveManageState.sEIPSlaveInfo[slaveID].u8comStatus)
+            switch ((EIPSlvStatusManageEnum.EIPSlaveComState)EIPSlaveManageState.sEIPSlaveInfo[slaveID].u8comStatus)
             {
                 case EIPSlvStatusManageEnum.EIPSlaveComState.SlaveDisconnect:
                     comText = "\n\n" + DTOTools.GTR("通信断开");
@@ -275,8 +275,7 @@ namespace DralaRa.EthernetIP
                     break;
             }
 
-            string text = supportText + manageText + comText;
-            return text;
+            return supportText + manageText + comText;
         }
 
         public static string GetSlaveManageStateText(int slaveIndex)
