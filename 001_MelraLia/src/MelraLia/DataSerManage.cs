@@ -2029,9 +2029,9 @@ namespace MelraLia
         /// <summary>
         /// Releases resources only when called from Dispose(), not from finalization.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0) { ReleaseResources(); }
+            if (disposing) { ReleaseResources(); }
         }
 
         public void Dispose()

@@ -30,12 +30,12 @@ namespace MelraLia
 		}
 
 		/// <summary>
-		/// A_0 is true from Dispose() and false otherwise. Both paths end in ReleaseNative, so
+		/// disposing is true from Dispose() and false otherwise. Both paths end in ReleaseNative, so
 		/// clearing the pointer happens either way.
 		/// </summary>
-		[HandleProcessCorruptedStateExceptions]protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		[HandleProcessCorruptedStateExceptions]protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				this.DisposeManaged();
 			}

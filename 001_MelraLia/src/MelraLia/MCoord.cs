@@ -78,9 +78,9 @@ namespace MelraLia
 			this.raise_CurrentCoordTypeChanged(coordType, null);
 		}
 
-		[HandleProcessCorruptedStateExceptions]protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		[HandleProcessCorruptedStateExceptions]protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				this.DisposeManaged();
 			}

@@ -71,11 +71,11 @@ public class MCrc32 : IDisposable
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         // true means an explicit Dispose call and false means a finalizer path; both run the same
         // destruction steps.
-        if (A_0)
+        if (disposing)
             DestroyCrc32();
         else
             FinalizeCrc32();

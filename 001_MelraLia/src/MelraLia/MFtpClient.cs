@@ -64,11 +64,11 @@ public partial class MFtpClient : IDisposable
     private unsafe bool IsFtpValid() => _FtpClient != null && this._isLogOn;
 
     [HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         // true means an explicit Dispose call and false means a finalizer path; both run the same
         // teardown.
-        if (A_0)
+        if (disposing)
             DestroyFtpClient();
         else
             FinalizeFtpClient();

@@ -75,9 +75,9 @@ namespace MelraLia
 			this.raise_IndAxisStatusRefreshed(para, null);
 		}
 
-		[HandleProcessCorruptedStateExceptions]protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		[HandleProcessCorruptedStateExceptions]protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				this.DisposeManaged();
 			}

@@ -63,10 +63,10 @@ namespace MelraLia
 				mechUnitPromptMsg(value0, value1);
 			}
 		}
-		public void OnMechUnitDataChange([MarshalAs(UnmanagedType.U1)] bool A_0)
+		public void OnMechUnitDataChange([MarshalAs(UnmanagedType.U1)] bool changed)
 		{
 			// The bool arrives as a one-byte value and is boxed as the sender.
-			this.raise_MechUnitDataChange(A_0, null);
+			this.raise_MechUnitDataChange(changed, null);
 		}
 
 		public void OnMechUnitPromptMsg(M_PromptMsg msg)
@@ -76,11 +76,11 @@ namespace MelraLia
 		}
 
 		/// <summary>
-		/// The native subscriptions are released only when A_0 is true, as it is from Dispose().
+		/// The native subscriptions are released only when disposing is true, as it is from Dispose().
 		/// </summary>
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				this.ReleaseNative();
 			}

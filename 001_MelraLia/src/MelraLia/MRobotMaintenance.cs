@@ -27,12 +27,12 @@ namespace MelraLia
 		}
 
 		/// <summary>
-		/// There is no finalizer path here: the pointer is cleared only when A_0 is true, as it is
+		/// There is no finalizer path here: the pointer is cleared only when disposing is true, as it is
 		/// from Dispose().
 		/// </summary>
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				this.ReleaseNative();
 			}
