@@ -177,12 +177,12 @@ namespace MelraLia
         /// Copies the delegate to a local first, so a handler removed on another thread between the
         /// null check and the call cannot cause a null dereference.
         /// </summary>
-        protected void raise_FollowCraftPromptMsg(object value0, EventArgs value1)
+        protected void raise_FollowCraftPromptMsg(object sender, EventArgs e)
         {
             EventHandler handler = FollowCraftPromptMsg;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
 
@@ -338,23 +338,23 @@ namespace MelraLia
 
         public event EventHandler SafeIOStatusChanged;
 
-        protected void raise_SafeIOStatusChanged(object value0, EventArgs value1)
+        protected void raise_SafeIOStatusChanged(object sender, EventArgs e)
         {
             EventHandler handler = SafeIOStatusChanged;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
 
         public event EventHandler SafeResetStatusChanged;
 
-        protected void raise_SafeResetStatusChanged(object value0, EventArgs value1)
+        protected void raise_SafeResetStatusChanged(object sender, EventArgs e)
         {
             EventHandler handler = SafeResetStatusChanged;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
 
@@ -557,12 +557,12 @@ namespace MelraLia
         }
 
         public event EventHandler InitDataRefreshed;
-        protected void raise_InitDataRefreshed(object value0, EventArgs value1)
+        protected void raise_InitDataRefreshed(object sender, EventArgs e)
         {
             EventHandler handler = InitDataRefreshed;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
         /// <summary>
@@ -573,12 +573,12 @@ namespace MelraLia
             raise_InitDataRefreshed(nothing, null);
         }
         public event EventHandler RunStatusChanged;
-        protected void raise_RunStatusChanged(object value0, EventArgs value1)
+        protected void raise_RunStatusChanged(object sender, EventArgs e)
         {
             EventHandler handler = RunStatusChanged;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
         /// <summary>
@@ -590,12 +590,12 @@ namespace MelraLia
             raise_RunStatusChanged(runStatus, null);
         }
         public event EventHandler WarningIdChanged;
-        protected void raise_WarningIdChanged(object value0, EventArgs value1)
+        protected void raise_WarningIdChanged(object sender, EventArgs e)
         {
             EventHandler handler = WarningIdChanged;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
         public void OnWarningIdChange(int warningId)
@@ -603,12 +603,12 @@ namespace MelraLia
             raise_WarningIdChanged(warningId, null);
         }
         public event EventHandler ErrorIdChanged;
-        protected void raise_ErrorIdChanged(object value0, EventArgs value1)
+        protected void raise_ErrorIdChanged(object sender, EventArgs e)
         {
             EventHandler handler = ErrorIdChanged;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
         public void OnErrorIdChange(int errorId)
@@ -616,12 +616,12 @@ namespace MelraLia
             raise_ErrorIdChanged(errorId, null);
         }
         public event EventHandler ModuleCommStateChanged;
-        protected void raise_ModuleCommStateChanged(object value0, EventArgs value1)
+        protected void raise_ModuleCommStateChanged(object sender, EventArgs e)
         {
             EventHandler handler = ModuleCommStateChanged;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
         public void OnModuleCommStateChange(bool nothing)
@@ -629,12 +629,12 @@ namespace MelraLia
             raise_ModuleCommStateChanged(nothing, null);
         }
         public event EventHandler ToolWobjMatchStatusChanged;
-        protected void raise_ToolWobjMatchStatusChanged(object value0, EventArgs value1)
+        protected void raise_ToolWobjMatchStatusChanged(object sender, EventArgs e)
         {
             EventHandler handler = ToolWobjMatchStatusChanged;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
         public void OnToolWobjMatchStatusChange(M_ToolWobjMatchStatus status)
@@ -642,12 +642,12 @@ namespace MelraLia
             raise_ToolWobjMatchStatusChanged(status, null);
         }
         public event EventHandler RealDataUpdated;
-        protected void raise_RealDataUpdated(object value0, EventArgs value1)
+        protected void raise_RealDataUpdated(object sender, EventArgs e)
         {
             EventHandler handler = RealDataUpdated;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
         public void OnRealDataUpdate(int data)
@@ -655,12 +655,12 @@ namespace MelraLia
             raise_RealDataUpdated(data, null);
         }
         public event EventHandler SafeDoorStateChanged;
-        protected void raise_SafeDoorStateChanged(object value0, EventArgs value1)
+        protected void raise_SafeDoorStateChanged(object sender, EventArgs e)
         {
             EventHandler handler = SafeDoorStateChanged;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
         /// <summary>
@@ -672,12 +672,12 @@ namespace MelraLia
             raise_SafeDoorStateChanged(data, null);
         }
         public event EventHandler MechUnitStatusChanged;
-        protected void raise_MechUnitStatusChanged(object value0, EventArgs value1)
+        protected void raise_MechUnitStatusChanged(object sender, EventArgs e)
         {
             EventHandler handler = MechUnitStatusChanged;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
         public void OnMechUnitStatusChange(bool nothing)
@@ -685,12 +685,12 @@ namespace MelraLia
             raise_MechUnitStatusChanged(nothing, null);
         }
         public event EventHandler SystemDegradeProgressRefreshed;
-        protected void raise_SystemDegradeProgressRefreshed(object value0, EventArgs value1)
+        protected void raise_SystemDegradeProgressRefreshed(object sender, EventArgs e)
         {
             EventHandler handler = SystemDegradeProgressRefreshed;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
         public void OnSystemDegradeProgressRefresh(int upperState)

@@ -58,7 +58,7 @@ namespace MelraLia
 				_robotCooperateMechUnitNameChanged = (EventHandler)Delegate.Remove(_robotCooperateMechUnitNameChanged, value);
 			}
 		}
-		protected void raise_RobotCooperateMechUnitNameChanged(object value0, EventArgs value1)
+		protected void raise_RobotCooperateMechUnitNameChanged(object sender, EventArgs e)
 		{
 			EventHandler robotCooperateMechUnitNameChanged = null;
 			// Taking a local copy keeps the invocation from seeing a null that a concurrent remove
@@ -66,7 +66,7 @@ namespace MelraLia
 			robotCooperateMechUnitNameChanged = _robotCooperateMechUnitNameChanged;
 			if ((object)robotCooperateMechUnitNameChanged != null)
 			{
-				robotCooperateMechUnitNameChanged(value0, value1);
+				robotCooperateMechUnitNameChanged(sender, e);
 			}
 		}
 

@@ -59,7 +59,7 @@ namespace MelraLia
 				_currentCoordTypeChanged = (EventHandler)Delegate.Remove(_currentCoordTypeChanged, value);
 			}
 		}
-		protected void raise_CurrentCoordTypeChanged(object value0, EventArgs value1)
+		protected void raise_CurrentCoordTypeChanged(object sender, EventArgs e)
 		{
 			EventHandler currentCoordTypeChanged = null;
 			// Reading the field once means a handler removed on another thread after this line
@@ -67,7 +67,7 @@ namespace MelraLia
 			currentCoordTypeChanged = _currentCoordTypeChanged;
 			if ((object)currentCoordTypeChanged != null)
 			{
-				currentCoordTypeChanged(value0, value1);
+				currentCoordTypeChanged(sender, e);
 			}
 		}
 

@@ -28,13 +28,13 @@ namespace MelraLia
 	        /// Reads the delegate once into a local to survive a concurrent unsubscribe between the
 	        /// check and the call.
 	        /// </summary>
-	        protected void raise_StatusChanged(object value0,System.EventArgs value1)
+	        protected void raise_StatusChanged(object sender,System.EventArgs e)
 	            {
 		               System.EventHandler temp = null;
 		               temp = StatusChanged;
 		               if ((null != temp))
 		                {
-		                     temp(value0,value1);
+		                     temp(sender,e);
 		                }
                 	}
 			/// <summary>

@@ -29,13 +29,13 @@ namespace MelraLia
 	        /// Reads the delegate once, so a concurrent unsubscribe cannot cause a null call
 	        /// between the check and the invoke.
 	        /// </summary>
-	        protected void raise_StatusChanged(object value0,System.EventArgs value1)
+	        protected void raise_StatusChanged(object sender,System.EventArgs e)
 	            {
 		               System.EventHandler temp = null;
 		               temp = StatusChanged;
 		               if ((null != temp))
 		                {
-		                     temp(value0,value1);
+		                     temp(sender,e);
 		                }
                 	}
 			/// <summary>

@@ -30,13 +30,13 @@ namespace MelraLia
 	        /// The local copy avoids a null invoke if the last handler unsubscribes on another
 	        /// thread mid-check.
 	        /// </summary>
-	        protected void raise_StatusChanged(object value0,System.EventArgs value1)
+	        protected void raise_StatusChanged(object sender,System.EventArgs e)
 	            {
 		               System.EventHandler temp = null;
 		               temp = StatusChanged;
 		               if ((null != temp))
 		                {
-		                     temp(value0,value1);
+		                     temp(sender,e);
 		                }
                 	}
 			/// <summary>

@@ -57,7 +57,7 @@ namespace MelraLia
 				_indAxisStatusRefreshed = (EventHandler)Delegate.Remove(_indAxisStatusRefreshed, value);
 			}
 		}
-		protected void raise_IndAxisStatusRefreshed(object value0, EventArgs value1)
+		protected void raise_IndAxisStatusRefreshed(object sender, EventArgs e)
 		{
 			EventHandler indAxisStatusRefreshed = null;
 			// A local snapshot protects against a concurrent remove nulling the field before the
@@ -65,7 +65,7 @@ namespace MelraLia
 			indAxisStatusRefreshed = _indAxisStatusRefreshed;
 			if ((object)indAxisStatusRefreshed != null)
 			{
-				indAxisStatusRefreshed(value0, value1);
+				indAxisStatusRefreshed(sender, e);
 			}
 		}
 

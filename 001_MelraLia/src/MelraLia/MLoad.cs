@@ -42,13 +42,13 @@ namespace MelraLia
 	        /// Reads the delegate once into a local, so a handler removed concurrently cannot cause
 	        /// a null invocation.
 	        /// </summary>
-	        protected void raise_CurrentIdChanged(object value0,System.EventArgs value1)
+	        protected void raise_CurrentIdChanged(object sender,System.EventArgs e)
 	            {
 		               System.EventHandler temp = null;
 		               temp = CurrentIdChanged;
 		               if ((null != temp))
 		                {
-		                     temp(value0,value1);
+		                     temp(sender,e);
 		                }
                 	}
 			/// <summary>
@@ -59,13 +59,13 @@ namespace MelraLia
 	                    {
 		    raise_CurrentIdChanged(currentId, null);
 		}
-		protected void raise_IdentifyStatusChanged(object value0,System.EventArgs value1)
+		protected void raise_IdentifyStatusChanged(object sender,System.EventArgs e)
 			{
 			       System.EventHandler temp = null;
 			       temp = IdentifyStatusChanged;
 			       if ((null != temp))
 			        {
-			             temp(value0,value1);
+			             temp(sender,e);
 			        }
 			}
 	/// <summary>
@@ -75,13 +75,13 @@ namespace MelraLia
 	    {
 		raise_IdentifyStatusChanged(index, null);
 	    }
-	protected void raise_LoadDataChanged(object value0,System.EventArgs value1)
+	protected void raise_LoadDataChanged(object sender,System.EventArgs e)
 		{
 		       System.EventHandler temp = null;
 		       temp = LoadDataChanged;
 		       if ((null != temp))
 		        {
-		             temp(value0,value1);
+		             temp(sender,e);
 		        }
 		}
 	/// <summary>

@@ -19,13 +19,13 @@ namespace MelraLia
 	        /// Copies the delegate first, so a handler removed on another thread cannot make the
 	        /// call hit null.
 	        /// </summary>
-	        protected void raise_StatusChanged(object value0,System.EventArgs value1)
+	        protected void raise_StatusChanged(object sender,System.EventArgs e)
 	            {
 		               System.EventHandler temp = null;
 		               temp = StatusChanged;
 		               if ((null != temp))
 		                {
-		                     temp(value0,value1);
+		                     temp(sender,e);
 		                }
                 	}
 			/// <summary>

@@ -30,14 +30,14 @@ namespace MelraLia
 				this._mechUnitDataChange = (EventHandler)Delegate.Remove(this._mechUnitDataChange, value);
 			}
 		}
-		protected void raise_MechUnitDataChange(object value0, EventArgs value1)
+		protected void raise_MechUnitDataChange(object sender, EventArgs e)
 		{
 			EventHandler mechUnitDataChange = null;
 			// A local copy guards against a concurrent remove between the null check and the call.
 			mechUnitDataChange = this._mechUnitDataChange;
 			if ((object)mechUnitDataChange != null)
 			{
-				mechUnitDataChange(value0, value1);
+				mechUnitDataChange(sender, e);
 			}
 		}
 
@@ -54,13 +54,13 @@ namespace MelraLia
 				this._mechUnitPromptMsg = (EventHandler)Delegate.Remove(this._mechUnitPromptMsg, value);
 			}
 		}
-		protected void raise_MechUnitPromptMsg(object value0, EventArgs value1)
+		protected void raise_MechUnitPromptMsg(object sender, EventArgs e)
 		{
 			EventHandler mechUnitPromptMsg = null;
 			mechUnitPromptMsg = this._mechUnitPromptMsg;
 			if ((object)mechUnitPromptMsg != null)
 			{
-				mechUnitPromptMsg(value0, value1);
+				mechUnitPromptMsg(sender, e);
 			}
 		}
 		public void OnMechUnitDataChange([MarshalAs(UnmanagedType.U1)] bool changed)

@@ -49,7 +49,7 @@ namespace MelraLia
 				_moveToPointCompleted = (EventHandler)Delegate.Remove(_moveToPointCompleted, value);
 			}
 		}
-		protected void raise_MoveToPointCompleted(object value0, EventArgs value1)
+		protected void raise_MoveToPointCompleted(object sender, EventArgs e)
 		{
 			EventHandler moveToPointCompleted = null;
 			// Copying the field to a local guards against a concurrent remove leaving it null
@@ -57,7 +57,7 @@ namespace MelraLia
 			moveToPointCompleted = _moveToPointCompleted;
 			if ((object)moveToPointCompleted != null)
 			{
-				moveToPointCompleted(value0, value1);
+				moveToPointCompleted(sender, e);
 			}
 		}
 

@@ -27,13 +27,13 @@ namespace MelraLia
 	        /// <summary>
 	        /// The local copy prevents a null invocation under concurrent unsubscription.
 	        /// </summary>
-	        protected void raise_GradeChanged(object value0,System.EventArgs value1)
+	        protected void raise_GradeChanged(object sender,System.EventArgs e)
 	            {
 		               System.EventHandler temp = null;
 		               temp = GradeChanged;
 		               if ((null != temp))
 		                {
-		                     temp(value0,value1);
+		                     temp(sender,e);
 		                }
                 	}
 			/// <summary>

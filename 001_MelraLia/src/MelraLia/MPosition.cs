@@ -21,13 +21,13 @@ namespace MelraLia
 	        /// The local copy keeps the check and the invoke consistent under concurrent
 	        /// unsubscription. The value is passed as the sender.
 	        /// </summary>
-	        protected void raise_PosFormatChanged(object value0,System.EventArgs value1)
+	        protected void raise_PosFormatChanged(object sender,System.EventArgs e)
 	            {
 		               System.EventHandler temp = null;
 		               temp = PosFormatChanged;
 		               if ((null != temp))
 		                {
-		                     temp(value0,value1);
+		                     temp(sender,e);
 		                }
                 	}
 			/// <summary>
@@ -37,13 +37,13 @@ namespace MelraLia
 	                    {
 		    raise_PosFormatChanged(posFormat, null);
 		}
-		protected void raise_CurrentPositionChanged(object value0,System.EventArgs value1)
+		protected void raise_CurrentPositionChanged(object sender,System.EventArgs e)
 			{
 			       System.EventHandler temp = null;
 			       temp = CurrentPositionChanged;
 			       if ((null != temp))
 			        {
-			             temp(value0,value1);
+			             temp(sender,e);
 			        }
 			}
 	/// <summary>

@@ -68,13 +68,13 @@ namespace MelraLia
         }
 
         [SpecialName]
-        protected void raise_CurRobPointFileRefreshed(object value0, EventArgs value1)
+        protected void raise_CurRobPointFileRefreshed(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._curRobPointFileRefreshed;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 

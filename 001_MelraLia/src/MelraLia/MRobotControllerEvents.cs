@@ -157,13 +157,13 @@ namespace MelraLia
         /// thread between the check and the call cannot cause a null invocation.
         /// </summary>
         [SpecialName]
-        protected void raise_IdentifyStatusChanged(object value0, EventArgs value1)
+        protected void raise_IdentifyStatusChanged(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._identifyStatusChanged;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 
@@ -190,13 +190,13 @@ namespace MelraLia
         }
 
         [SpecialName]
-        protected void raise_WarmUpMachineInfoChanged(object value0, EventArgs value1)
+        protected void raise_WarmUpMachineInfoChanged(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._warmUpMachineInfoChanged;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 
@@ -224,13 +224,13 @@ namespace MelraLia
         }
 
         [SpecialName]
-        protected void raise_IndAxisStatusChanged(object value0, EventArgs value1)
+        protected void raise_IndAxisStatusChanged(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._indAxisStatusChanged;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 
@@ -254,13 +254,13 @@ namespace MelraLia
         }
 
         [SpecialName]
-        protected void raise_DowelCheckStatusChanged(object value0, EventArgs value1)
+        protected void raise_DowelCheckStatusChanged(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._dowelCheckStatusChanged;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 
@@ -284,13 +284,13 @@ namespace MelraLia
         }
 
         [SpecialName]
-        protected void raise_SignalMasterStateChanged(object value0, EventArgs value1)
+        protected void raise_SignalMasterStateChanged(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._signalMasterStateChanged;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 
@@ -314,13 +314,13 @@ namespace MelraLia
         }
 
         [SpecialName]
-        protected void raise_SignalSlaveStateChanged(object value0, EventArgs value1)
+        protected void raise_SignalSlaveStateChanged(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._signalSlaveStateChanged;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 
@@ -344,13 +344,13 @@ namespace MelraLia
         }
 
         [SpecialName]
-        protected void raise_SignalMonitorDeviceStateChanged(object value0, EventArgs value1)
+        protected void raise_SignalMonitorDeviceStateChanged(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._signalMonitorDeviceStateChanged;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 
@@ -374,13 +374,13 @@ namespace MelraLia
         }
 
         [SpecialName]
-        protected void raise_SignalMonitorMasterDataChanged(object value0, EventArgs value1)
+        protected void raise_SignalMonitorMasterDataChanged(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._signalMonitorMasterDataChanged;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 
@@ -404,13 +404,13 @@ namespace MelraLia
         }
 
         [SpecialName]
-        protected void raise_SignalMonitorSlaveDataChanged(object value0, EventArgs value1)
+        protected void raise_SignalMonitorSlaveDataChanged(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._signalMonitorSlaveDataChanged;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 
@@ -434,13 +434,13 @@ namespace MelraLia
         }
 
         [SpecialName]
-        protected void raise_SignalInterferZonesStatusChanged(object value0, EventArgs value1)
+        protected void raise_SignalInterferZonesStatusChanged(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._signalInterferZonesStatusChanged;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 
@@ -464,13 +464,13 @@ namespace MelraLia
         }
 
         [SpecialName]
-        protected void raise_SignalECATSlaveManageStatusChanged(object value0, EventArgs value1)
+        protected void raise_SignalECATSlaveManageStatusChanged(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._signalECATSlaveManageStatusChanged;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 
@@ -494,13 +494,13 @@ namespace MelraLia
         }
 
         [SpecialName]
-        protected void raise_SignalZeroPointSensorStatusChanged(object value0, EventArgs value1)
+        protected void raise_SignalZeroPointSensorStatusChanged(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._signalZeroPointSensorStatusChanged;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 
@@ -527,13 +527,13 @@ namespace MelraLia
         }
 
         [SpecialName]
-        protected void raise_SignalEIPSlaveManageStatusChanged(object value0, EventArgs value1)
+        protected void raise_SignalEIPSlaveManageStatusChanged(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._signalEIPSlaveManageStatusChanged;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 
@@ -557,13 +557,13 @@ namespace MelraLia
         }
 
         [SpecialName]
-        protected void raise_SignalEIPSlaveConnsStatusChanged(object value0, EventArgs value1)
+        protected void raise_SignalEIPSlaveConnsStatusChanged(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._signalEIPSlaveConnsStatusChanged;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 
@@ -587,13 +587,13 @@ namespace MelraLia
         }
 
         [SpecialName]
-        protected void raise_MSignalMechUnitAuthorityChanged(object value0, EventArgs value1)
+        protected void raise_MSignalMechUnitAuthorityChanged(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._mSignalMechUnitAuthorityChanged;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 
@@ -617,13 +617,13 @@ namespace MelraLia
         }
 
         [SpecialName]
-        protected void raise_MSignalMechUnitConfigChanged(object value0, EventArgs value1)
+        protected void raise_MSignalMechUnitConfigChanged(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._mSignalMechUnitConfigChanged;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 
@@ -647,13 +647,13 @@ namespace MelraLia
         }
 
         [SpecialName]
-        protected void raise_AuthorityChanged(object value0, EventArgs value1)
+        protected void raise_AuthorityChanged(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._authorityChanged;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 
@@ -680,13 +680,13 @@ namespace MelraLia
         }
 
         [SpecialName]
-        protected void raise_SignalArmOffsetModeChanged(object value0, EventArgs value1)
+        protected void raise_SignalArmOffsetModeChanged(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._signalArmOffsetModeChanged;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 
@@ -710,13 +710,13 @@ namespace MelraLia
         }
 
         [SpecialName]
-        protected void raise_SignalReducerDataReadyChanged(object value0, EventArgs value1)
+        protected void raise_SignalReducerDataReadyChanged(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._signalReducerDataReadyChanged;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 

@@ -28,13 +28,13 @@ namespace MelraLia
 	        /// <summary>
 	        /// The local copy guards the invoke against concurrent handler removal.
 	        /// </summary>
-	        protected void raise_ModeChanged(object value0,System.EventArgs value1)
+	        protected void raise_ModeChanged(object sender,System.EventArgs e)
 	            {
 		               System.EventHandler temp = null;
 		               temp = ModeChanged;
 		               if ((null != temp))
 		                {
-		                     temp(value0,value1);
+		                     temp(sender,e);
 		                }
                 	}
 			/// <summary>

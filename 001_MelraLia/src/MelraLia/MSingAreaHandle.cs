@@ -57,7 +57,7 @@ namespace MelraLia
 				_statusChanged = (EventHandler)Delegate.Remove(_statusChanged, value);
 			}
 		}
-		protected void raise_StatusChanged(object value0, EventArgs value1)
+		protected void raise_StatusChanged(object sender, EventArgs e)
 		{
 			EventHandler statusChanged = null;
 			// Reading the field once avoids a null call if the last handler is removed
@@ -65,7 +65,7 @@ namespace MelraLia
 			statusChanged = _statusChanged;
 			if ((object)statusChanged != null)
 			{
-				statusChanged(value0, value1);
+				statusChanged(sender, e);
 			}
 		}
 

@@ -28,13 +28,13 @@ namespace MelraLia
 	        /// Copies the delegate to a local, so a concurrent removal cannot null it between the
 	        /// check and the call.
 	        /// </summary>
-	        protected void raise_ValueChanged(object value0,System.EventArgs value1)
+	        protected void raise_ValueChanged(object sender,System.EventArgs e)
 	            {
 		               System.EventHandler temp = null;
 		               temp = ValueChanged;
 		               if ((null != temp))
 		                {
-		                     temp(value0,value1);
+		                     temp(sender,e);
 		                }
                 	}
 			/// <summary>

@@ -34,7 +34,7 @@ namespace MelraLia
         /// Copies the delegate to a local first, so an unsubscribe on another thread between the
         /// null check and the call cannot leave a null delegate to invoke.
         /// </summary>
-        protected void raise_CurrentIdChanged(object value0, System.EventArgs value1)
+        protected void raise_CurrentIdChanged(object sender, System.EventArgs e)
         {
             System.EventHandler temp = null;
             temp = CurrentIdChanged;
@@ -42,7 +42,7 @@ namespace MelraLia
             {
                 // The changed value is passed as the sender and the EventArgs is null, so handlers
                 // must read the value from sender, not from the args.
-                temp(value0, value1);
+                temp(sender, e);
             }
         }
         /// <summary>
@@ -53,13 +53,13 @@ namespace MelraLia
         {
             raise_CurrentIdChanged(currentId, null);
         }
-        protected void raise_ToolDataChanged(object value0, System.EventArgs value1)
+        protected void raise_ToolDataChanged(object sender, System.EventArgs e)
         {
             System.EventHandler temp = null;
             temp = ToolDataChanged;
             if ((null != temp))
             {
-                temp(value0, value1);
+                temp(sender, e);
             }
         }
         /// <summary>
@@ -70,13 +70,13 @@ namespace MelraLia
         {
             raise_ToolDataChanged(toolId, null);
         }
-        protected void raise_IdentifyStatusChanged(object value0, System.EventArgs value1)
+        protected void raise_IdentifyStatusChanged(object sender, System.EventArgs e)
         {
             System.EventHandler temp = null;
             temp = IdentifyStatusChanged;
             if ((null != temp))
             {
-                temp(value0, value1);
+                temp(sender, e);
             }
         }
         /// <summary>
@@ -86,13 +86,13 @@ namespace MelraLia
         {
             raise_IdentifyStatusChanged(index, null);
         }
-        protected void raise_ToolCalibErr(object value0, System.EventArgs value1)
+        protected void raise_ToolCalibErr(object sender, System.EventArgs e)
         {
             System.EventHandler temp = null;
             temp = ToolCalibErr;
             if ((null != temp))
             {
-                temp(value0, value1);
+                temp(sender, e);
             }
         }
         /// <summary>

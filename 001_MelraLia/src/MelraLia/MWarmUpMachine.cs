@@ -58,7 +58,7 @@ namespace MelraLia
 				_warmUpMachineInfoRefreshed = (EventHandler)Delegate.Remove(_warmUpMachineInfoRefreshed, value);
 			}
 		}
-		protected void raise_WarmUpMachineInfoRefreshed(object value0, EventArgs value1)
+		protected void raise_WarmUpMachineInfoRefreshed(object sender, EventArgs e)
 		{
 			EventHandler warmUpMachineInfoRefreshed = null;
 			// A local copy keeps a concurrent remove from leaving the delegate null between the
@@ -66,7 +66,7 @@ namespace MelraLia
 			warmUpMachineInfoRefreshed = _warmUpMachineInfoRefreshed;
 			if ((object)warmUpMachineInfoRefreshed != null)
 			{
-				warmUpMachineInfoRefreshed(value0, value1);
+				warmUpMachineInfoRefreshed(sender, e);
 			}
 		}
 

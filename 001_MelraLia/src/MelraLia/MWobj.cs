@@ -20,13 +20,13 @@ namespace MelraLia
                 /// A local copy guards against a concurrent unsubscribe between the check and the
                 /// call. The value travels as the sender, and the args are null.
                 /// </summary>
-                protected void raise_CurrentIdChanged(object value0,System.EventArgs value1)
+                protected void raise_CurrentIdChanged(object sender,System.EventArgs e)
                     {
                                System.EventHandler temp = null;
                                temp = CurrentIdChanged;
                                if ((null != temp))
                                 {
-                                     temp(value0,value1);
+                                     temp(sender,e);
                                 }
                     }
         /// <summary>
@@ -36,13 +36,13 @@ namespace MelraLia
                     {
         raise_CurrentIdChanged(currentId, null);
                             }
-                protected void raise_WobjDataChanged(object value0,System.EventArgs value1)
+                protected void raise_WobjDataChanged(object sender,System.EventArgs e)
                     {
                                System.EventHandler temp = null;
                                temp = WobjDataChanged;
                                if ((null != temp))
                                 {
-                                     temp(value0,value1);
+                                     temp(sender,e);
                                 }
                     }
         /// <summary>

@@ -70,13 +70,13 @@ namespace MelraLia
         }
 
         [SpecialName]
-        protected void raise_SignalZeroPointStateChanged(object value0, EventArgs value1)
+        protected void raise_SignalZeroPointStateChanged(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._signalZeroPointStateChanged;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 
@@ -104,13 +104,13 @@ namespace MelraLia
         }
 
         [SpecialName]
-        protected void raise_SignalZeroPointCalibrateIsSuccessed(object value0, EventArgs value1)
+        protected void raise_SignalZeroPointCalibrateIsSuccessed(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._signalZeroPointCalibrateIsSuccessed;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 
@@ -137,13 +137,13 @@ namespace MelraLia
         }
 
         [SpecialName]
-        protected void raise_SignalZeroPointCalibrateIsExit(object value0, EventArgs value1)
+        protected void raise_SignalZeroPointCalibrateIsExit(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._signalZeroPointCalibrateIsExit;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 
