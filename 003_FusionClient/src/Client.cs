@@ -48,12 +48,12 @@ namespace FusionClient
         private IFusionServiceCallback _serviceCallback;
         private DuplexChannelFactory<IFusionService> _channelFactory;
         private Handler _handler;
-        public Client(IFusionClientCallback _interactor)
+        public Client(IFusionClientCallback interactor)
         {
             _service = null;
             _serviceCallback = null;
             _channelFactory = null;
-            _handler = new Handler(_interactor);
+            _handler = new Handler(interactor);
         }
         public void GetDevices()
         {

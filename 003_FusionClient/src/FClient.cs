@@ -8,9 +8,9 @@ namespace FusionClient
     public class FClient
     {
         private Client _client;
-        public FClient(IFusionClientCallback _interactor)
+        public FClient(IFusionClientCallback interactor)
         {
-            _client = new Client(_interactor);
+            _client = new Client(interactor);
         }
         /// <summary>
         /// Returns false when the channel could not be created, not when the service is

@@ -33,17 +33,17 @@ namespace FusionClient
             for (int i = 0; i < size; i++)
             {
                 Device device = new Device();
-                var dd = deviceInfo.Content.Devices[i];
-                device.IP = dd.IP;
-                device.Port = dd.Port;
+                var detail = deviceInfo.Content.Devices[i];
+                device.IP = detail.IP;
+                device.Port = detail.Port;
                 // Unlike the device list, axes are counted from the array length, so a null Shafts
                 // array throws NullReferenceException.
-                int dds = dd.Shafts.Length;
-                for (int j = 0; j < dds; j++)
+                int shaftCount = detail.Shafts.Length;
+                for (int j = 0; j < shaftCount; j++)
                 {
                     Shaft shaft = new Shaft ();
-                    shaft.Name = dd.Shafts[j].Name;
-                    shaft.Enable = dd.Shafts[j].Enable;
+                    shaft.Name = detail.Shafts[j].Name;
+                    shaft.Enable = detail.Shafts[j].Enable;
                     device.Add(shaft);
                 }
                 devices.Add(device);

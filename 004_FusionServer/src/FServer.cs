@@ -8,9 +8,9 @@ namespace FusionServer
     {
         private Server _server;
 
-        public FServer(IFusionServerCallback _interactor)
+        public FServer(IFusionServerCallback interactor)
         {
-            _server = new Server(_interactor);         
+            _server = new Server(interactor);         
         }
 
         /// <summary>

@@ -15,9 +15,9 @@ namespace FusionServer
         private FusionService _service;
         private Handler _handler;
 
-        public Server(IFusionServerCallback _interactor)
+        public Server(IFusionServerCallback interactor)
         {
-            _handler = new Handler(_interactor);
+            _handler = new Handler(interactor);
             _service = new FusionService(_handler);
             _serviceHost = null;        
         }
