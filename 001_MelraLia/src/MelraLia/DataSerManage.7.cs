@@ -539,18 +539,18 @@ namespace MelraLia
         }
 
         /// <summary>读 CnvorCaliResult (由对应的写入存入控制器)</summary>
-        public int MReadCnvorCaliResult(M_CNVOR_CALI_POINT result11, ref M_CNVOR_CALI_RESULT result12)
+        public int MReadCnvorCaliResult(M_CNVOR_CALI_POINT caliPoint, ref M_CNVOR_CALI_RESULT caliResult)
         {
             int nErr = 0;
-            if (nErr == 0) nErr = Load(Key("CnvorCaliResult", result11), 0, ref result12);
+            if (nErr == 0) nErr = Load(Key("CnvorCaliResult", caliPoint), 0, ref caliResult);
             return nErr;
         }
 
         /// <summary>读 CnvorMonitorPara (由对应的写入存入控制器)</summary>
-        public int MReadCnvorMonitorPara(ushort index, ref M_CNVOR_MONITOR_PARA para1)
+        public int MReadCnvorMonitorPara(ushort index, ref M_CNVOR_MONITOR_PARA monitorPara)
         {
             int nErr = 0;
-            if (nErr == 0) nErr = Load(Key("CnvorMonitorPara", index), 0, ref para1);
+            if (nErr == 0) nErr = Load(Key("CnvorMonitorPara", index), 0, ref monitorPara);
             return nErr;
         }
 
@@ -563,10 +563,10 @@ namespace MelraLia
         }
 
         /// <summary>读 CnvorVisionTestData (由对应的写入存入控制器)</summary>
-        public int MReadCnvorVisionTestData(ref M_VisionConnectCfg para2)
+        public int MReadCnvorVisionTestData(ref M_VisionConnectCfg testData)
         {
             int nErr = 0;
-            if (nErr == 0) nErr = Load("CnvorVisionTestData", 0, ref para2);
+            if (nErr == 0) nErr = Load("CnvorVisionTestData", 0, ref testData);
             return nErr;
         }
 
@@ -642,10 +642,10 @@ namespace MelraLia
         }
 
         /// <summary>读 ConnectType (由对应的写入存入控制器)</summary>
-        public int MReadConnectType(ref byte result5)
+        public int MReadConnectType(ref byte connectType)
         {
             int nErr = 0;
-            if (nErr == 0) nErr = Load("ConnectType", 0, ref result5);
+            if (nErr == 0) nErr = Load("ConnectType", 0, ref connectType);
             return nErr;
         }
 
@@ -857,10 +857,10 @@ namespace MelraLia
         }
 
         /// <summary>读 EyeToHandPoint (由对应的写入存入控制器)</summary>
-        public int MReadEyeToHandPoint(ushort visionId, double[] point, ref double[] result13)
+        public int MReadEyeToHandPoint(ushort visionId, double[] point, ref double[] eyeToHandPoint)
         {
             int nErr = 0;
-            if (nErr == 0) nErr = Load(Key("EyeToHandPoint", visionId, point), 0, ref result13);
+            if (nErr == 0) nErr = Load(Key("EyeToHandPoint", visionId, point), 0, ref eyeToHandPoint);
             return nErr;
         }
 
@@ -1158,10 +1158,10 @@ namespace MelraLia
         }
 
         /// <summary>读 OffsetTeachPoints (由对应的写入存入控制器)</summary>
-        public int MReadOffsetTeachPoints(ref M_CNVOR_OFFSET_POINT result10)
+        public int MReadOffsetTeachPoints(ref M_CNVOR_OFFSET_POINT teachPoints)
         {
             int nErr = 0;
-            if (nErr == 0) nErr = Load("OffsetTeachPoints", 0, ref result10);
+            if (nErr == 0) nErr = Load("OffsetTeachPoints", 0, ref teachPoints);
             return nErr;
         }
 
@@ -1212,10 +1212,10 @@ namespace MelraLia
         }
 
         /// <summary>读 PathRecoverFlag (由对应的写入存入控制器)</summary>
-        public int MReadPathRecoverFlag(ref int result3)
+        public int MReadPathRecoverFlag(ref int pathRecoverFlag)
         {
             int nErr = 0;
-            if (nErr == 0) nErr = Load("PathRecoverFlag", 0, ref result3);
+            if (nErr == 0) nErr = Load("PathRecoverFlag", 0, ref pathRecoverFlag);
             return nErr;
         }
 
@@ -1243,10 +1243,10 @@ namespace MelraLia
         }
 
         /// <summary>读 ProjectNeedReTrans (由对应的写入存入控制器)</summary>
-        public int MReadProjectNeedReTrans(ref sbyte result6)
+        public int MReadProjectNeedReTrans(ref sbyte needReTrans)
         {
             int nErr = 0;
-            if (nErr == 0) nErr = Load("ProjectNeedReTrans", 0, ref result6);
+            if (nErr == 0) nErr = Load("ProjectNeedReTrans", 0, ref needReTrans);
             return nErr;
         }
 
@@ -1259,10 +1259,10 @@ namespace MelraLia
         }
 
         /// <summary>读 ProjectParserFlag (由对应的写入存入控制器)</summary>
-        public int MReadProjectParserFlag(ref sbyte result1)
+        public int MReadProjectParserFlag(ref sbyte parserFlag)
         {
             int nErr = 0;
-            if (nErr == 0) nErr = Load("ProjectParserFlag", 0, ref result1);
+            if (nErr == 0) nErr = Load("ProjectParserFlag", 0, ref parserFlag);
             return nErr;
         }
 

@@ -998,13 +998,13 @@ namespace MelraLia
         /// </summary>
         public M_PosItemV19 Copy()
         {
-          M_PosItemV19 out1 = null;
-          out1 = new M_PosItemV19();
-          out1.PointNo = this.PointNo;
-          out1.LabelName = string.Copy(this.LabelName);
-          out1.Description = string.Copy(this.Description);
-          out1.mPos = this.mPos.Copy();
-          return out1;
+          M_PosItemV19 copy = null;
+          copy = new M_PosItemV19();
+          copy.PointNo = this.PointNo;
+          copy.LabelName = string.Copy(this.LabelName);
+          copy.Description = string.Copy(this.Description);
+          copy.mPos = this.mPos.Copy();
+          return copy;
         }
     }
 

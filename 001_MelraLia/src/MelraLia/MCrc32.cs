@@ -45,8 +45,8 @@ public class MCrc32 : IDisposable
         // Copies the managed bytes into a native block of buffer.Length bytes; the size argument
         // is passed on separately and is not checked against that length.
         byte* ptr = (byte*)FensaDexUtil.FensaDexLibrary.GUI_Malloc((uint)num);
-        for (uint num2 = 0U; num2 < num; num2++)
-            *(sbyte*)(ptr + num2) = (sbyte)buffer[(int)((nint)num2)];
+        for (uint i = 0U; i < num; i++)
+            *(sbyte*)(ptr + i) = (sbyte)buffer[(int)((nint)i)];
         return (*(Crc32*)_crc32).M_FromData(ptr, size, crc);
     }
 
