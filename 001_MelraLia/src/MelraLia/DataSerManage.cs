@@ -134,8 +134,7 @@ namespace MelraLia
         {
             // Unboxing cast: throws InvalidCastException if the boxed value is not exactly a bool,
             // and NullReferenceException if it is null. An int 0 or 1 is rejected too.
-            bool bDisconnMaunal2 = (bool)bDisconnMaunal;
-            TConvertFunc.ToCSharpFunc_ibk(s_pDataSrv, bDisconnMaunal2);
+            TConvertFunc.ToCSharpFunc_ibk(s_pDataSrv, (bool)bDisconnMaunal);
         }
 
         #endregion
@@ -205,9 +204,7 @@ namespace MelraLia
             // Both enum casts are value-for-value. The managed M_ enums must keep the same numeric
             // values as the native enums, or the axis turns the wrong way, or a press is read as a
             // release.
-            ROTATE_DIR TurnDir2 = (ROTATE_DIR)TurnDir;
-            PRESS_STATE PressState2 = (PRESS_STATE)PressState;
-            int nErr = TConvertFunc.ToCSharpFunc_ibb(s_pDataSrv, AxisId, TurnDir2, PressState2);
+            int nErr = TConvertFunc.ToCSharpFunc_ibb(s_pDataSrv, AxisId, (ROTATE_DIR)TurnDir, (PRESS_STATE)PressState);
             return nErr;
         }
 
@@ -457,8 +454,7 @@ namespace MelraLia
         {
             // Sends the press and the release as separate calls with the button state. Callers
             // must send the release too, or the native side still sees the key as held.
-            PRESS_STATE PressState2 = (PRESS_STATE)PressState;
-            int nErr = TConvertFunc.ToCSharpFunc_iaf(s_pDataSrv, PressState2);
+            int nErr = TConvertFunc.ToCSharpFunc_iaf(s_pDataSrv, (PRESS_STATE)PressState);
             return nErr;
         }
 
@@ -825,9 +821,7 @@ namespace MelraLia
         public int MWriteVibCtrMode(ushort nMode)
         {
             int nErr;
-            // Plain copy with no narrowing. The ushort reaches the native side unchanged.
-            ushort nMode2 = nMode;
-            nErr = TConvertFunc.ToCSharpFunc_htx(s_pDataSrv, nMode2);
+            nErr = TConvertFunc.ToCSharpFunc_htx(s_pDataSrv, nMode);
 
             return nErr;
         }
@@ -874,8 +868,7 @@ namespace MelraLia
         public int MWriteGryoErrSenMode(ushort nMode)
         {
             int nErr;
-            ushort nMode2 = nMode;
-            nErr = TConvertFunc.ToCSharpFunc_htl(s_pDataSrv, nMode2);
+            nErr = TConvertFunc.ToCSharpFunc_htl(s_pDataSrv, nMode);
 
 
             return nErr;
