@@ -85,6 +85,6 @@ public class MCrc32 : IDisposable
     {
         this.Dispose(true);
         // Tells the runtime not to run a finalizer for this object once it has been disposed.
-        GC.SuppressFinalize((object)this);
+        GC.SuppressFinalize(this);
     }
 }

@@ -23,8 +23,8 @@ public class MFileInfo
 
     public void Initialize()
     {
-        this.MajVersion = (ushort)0;
-        this.MinVersion = (ushort)0;
+        this.MajVersion = 0;
+        this.MinVersion = 0;
         // CheckFlag starts as true while CheckResult starts as false, so a header that has not
         // been checked reads as failing.
         this.CheckFlag = true;

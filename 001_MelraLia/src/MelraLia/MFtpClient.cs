@@ -77,6 +77,6 @@ public partial class MFtpClient : IDisposable
     public void Dispose()
     {
         this.Dispose(true);
-        GC.SuppressFinalize((object)this);
+        GC.SuppressFinalize(this);
     }
 }

@@ -58,12 +58,12 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._curRobPointFileRefreshed = (EventHandler)Delegate.Combine((Delegate)this._curRobPointFileRefreshed, (Delegate)value);
+                this._curRobPointFileRefreshed = (EventHandler)Delegate.Combine(this._curRobPointFileRefreshed, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._curRobPointFileRefreshed = (EventHandler)Delegate.Remove((Delegate)this._curRobPointFileRefreshed, (Delegate)value);
+                this._curRobPointFileRefreshed = (EventHandler)Delegate.Remove(this._curRobPointFileRefreshed, value);
             }
         }
 

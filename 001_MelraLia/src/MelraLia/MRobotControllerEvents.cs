@@ -143,12 +143,12 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._identifyStatusChanged = (EventHandler)Delegate.Combine((Delegate)this._identifyStatusChanged, (Delegate)value);
+                this._identifyStatusChanged = (EventHandler)Delegate.Combine(this._identifyStatusChanged, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._identifyStatusChanged = (EventHandler)Delegate.Remove((Delegate)this._identifyStatusChanged, (Delegate)value);
+                this._identifyStatusChanged = (EventHandler)Delegate.Remove(this._identifyStatusChanged, value);
             }
         }
 
@@ -180,12 +180,12 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._warmUpMachineInfoChanged = (EventHandler)Delegate.Combine((Delegate)this._warmUpMachineInfoChanged, (Delegate)value);
+                this._warmUpMachineInfoChanged = (EventHandler)Delegate.Combine(this._warmUpMachineInfoChanged, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._warmUpMachineInfoChanged = (EventHandler)Delegate.Remove((Delegate)this._warmUpMachineInfoChanged, (Delegate)value);
+                this._warmUpMachineInfoChanged = (EventHandler)Delegate.Remove(this._warmUpMachineInfoChanged, value);
             }
         }
 
@@ -214,12 +214,12 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._indAxisStatusChanged = (EventHandler)Delegate.Combine((Delegate)this._indAxisStatusChanged, (Delegate)value);
+                this._indAxisStatusChanged = (EventHandler)Delegate.Combine(this._indAxisStatusChanged, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._indAxisStatusChanged = (EventHandler)Delegate.Remove((Delegate)this._indAxisStatusChanged, (Delegate)value);
+                this._indAxisStatusChanged = (EventHandler)Delegate.Remove(this._indAxisStatusChanged, value);
             }
         }
 
@@ -244,12 +244,12 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._dowelCheckStatusChanged = (EventHandler)Delegate.Combine((Delegate)this._dowelCheckStatusChanged, (Delegate)value);
+                this._dowelCheckStatusChanged = (EventHandler)Delegate.Combine(this._dowelCheckStatusChanged, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._dowelCheckStatusChanged = (EventHandler)Delegate.Remove((Delegate)this._dowelCheckStatusChanged, (Delegate)value);
+                this._dowelCheckStatusChanged = (EventHandler)Delegate.Remove(this._dowelCheckStatusChanged, value);
             }
         }
 
@@ -274,12 +274,12 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._signalMasterStateChanged = (EventHandler)Delegate.Combine((Delegate)this._signalMasterStateChanged, (Delegate)value);
+                this._signalMasterStateChanged = (EventHandler)Delegate.Combine(this._signalMasterStateChanged, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._signalMasterStateChanged = (EventHandler)Delegate.Remove((Delegate)this._signalMasterStateChanged, (Delegate)value);
+                this._signalMasterStateChanged = (EventHandler)Delegate.Remove(this._signalMasterStateChanged, value);
             }
         }
 
@@ -304,12 +304,12 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._signalSlaveStateChanged = (EventHandler)Delegate.Combine((Delegate)this._signalSlaveStateChanged, (Delegate)value);
+                this._signalSlaveStateChanged = (EventHandler)Delegate.Combine(this._signalSlaveStateChanged, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._signalSlaveStateChanged = (EventHandler)Delegate.Remove((Delegate)this._signalSlaveStateChanged, (Delegate)value);
+                this._signalSlaveStateChanged = (EventHandler)Delegate.Remove(this._signalSlaveStateChanged, value);
             }
         }
 
@@ -334,12 +334,12 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._signalMonitorDeviceStateChanged = (EventHandler)Delegate.Combine((Delegate)this._signalMonitorDeviceStateChanged, (Delegate)value);
+                this._signalMonitorDeviceStateChanged = (EventHandler)Delegate.Combine(this._signalMonitorDeviceStateChanged, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._signalMonitorDeviceStateChanged = (EventHandler)Delegate.Remove((Delegate)this._signalMonitorDeviceStateChanged, (Delegate)value);
+                this._signalMonitorDeviceStateChanged = (EventHandler)Delegate.Remove(this._signalMonitorDeviceStateChanged, value);
             }
         }
 
@@ -364,12 +364,12 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._signalMonitorMasterDataChanged = (EventHandler)Delegate.Combine((Delegate)this._signalMonitorMasterDataChanged, (Delegate)value);
+                this._signalMonitorMasterDataChanged = (EventHandler)Delegate.Combine(this._signalMonitorMasterDataChanged, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._signalMonitorMasterDataChanged = (EventHandler)Delegate.Remove((Delegate)this._signalMonitorMasterDataChanged, (Delegate)value);
+                this._signalMonitorMasterDataChanged = (EventHandler)Delegate.Remove(this._signalMonitorMasterDataChanged, value);
             }
         }
 
@@ -394,12 +394,12 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._signalMonitorSlaveDataChanged = (EventHandler)Delegate.Combine((Delegate)this._signalMonitorSlaveDataChanged, (Delegate)value);
+                this._signalMonitorSlaveDataChanged = (EventHandler)Delegate.Combine(this._signalMonitorSlaveDataChanged, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._signalMonitorSlaveDataChanged = (EventHandler)Delegate.Remove((Delegate)this._signalMonitorSlaveDataChanged, (Delegate)value);
+                this._signalMonitorSlaveDataChanged = (EventHandler)Delegate.Remove(this._signalMonitorSlaveDataChanged, value);
             }
         }
 
@@ -424,12 +424,12 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._signalInterferZonesStatusChanged = (EventHandler)Delegate.Combine((Delegate)this._signalInterferZonesStatusChanged, (Delegate)value);
+                this._signalInterferZonesStatusChanged = (EventHandler)Delegate.Combine(this._signalInterferZonesStatusChanged, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._signalInterferZonesStatusChanged = (EventHandler)Delegate.Remove((Delegate)this._signalInterferZonesStatusChanged, (Delegate)value);
+                this._signalInterferZonesStatusChanged = (EventHandler)Delegate.Remove(this._signalInterferZonesStatusChanged, value);
             }
         }
 
@@ -454,12 +454,12 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._signalECATSlaveManageStatusChanged = (EventHandler)Delegate.Combine((Delegate)this._signalECATSlaveManageStatusChanged, (Delegate)value);
+                this._signalECATSlaveManageStatusChanged = (EventHandler)Delegate.Combine(this._signalECATSlaveManageStatusChanged, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._signalECATSlaveManageStatusChanged = (EventHandler)Delegate.Remove((Delegate)this._signalECATSlaveManageStatusChanged, (Delegate)value);
+                this._signalECATSlaveManageStatusChanged = (EventHandler)Delegate.Remove(this._signalECATSlaveManageStatusChanged, value);
             }
         }
 
@@ -484,12 +484,12 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._signalZeroPointSensorStatusChanged = (EventHandler)Delegate.Combine((Delegate)this._signalZeroPointSensorStatusChanged, (Delegate)value);
+                this._signalZeroPointSensorStatusChanged = (EventHandler)Delegate.Combine(this._signalZeroPointSensorStatusChanged, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._signalZeroPointSensorStatusChanged = (EventHandler)Delegate.Remove((Delegate)this._signalZeroPointSensorStatusChanged, (Delegate)value);
+                this._signalZeroPointSensorStatusChanged = (EventHandler)Delegate.Remove(this._signalZeroPointSensorStatusChanged, value);
             }
         }
 
@@ -517,12 +517,12 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._signalEIPSlaveManageStatusChanged = (EventHandler)Delegate.Combine((Delegate)this._signalEIPSlaveManageStatusChanged, (Delegate)value);
+                this._signalEIPSlaveManageStatusChanged = (EventHandler)Delegate.Combine(this._signalEIPSlaveManageStatusChanged, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._signalEIPSlaveManageStatusChanged = (EventHandler)Delegate.Remove((Delegate)this._signalEIPSlaveManageStatusChanged, (Delegate)value);
+                this._signalEIPSlaveManageStatusChanged = (EventHandler)Delegate.Remove(this._signalEIPSlaveManageStatusChanged, value);
             }
         }
 
@@ -547,12 +547,12 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._signalEIPSlaveConnsStatusChanged = (EventHandler)Delegate.Combine((Delegate)this._signalEIPSlaveConnsStatusChanged, (Delegate)value);
+                this._signalEIPSlaveConnsStatusChanged = (EventHandler)Delegate.Combine(this._signalEIPSlaveConnsStatusChanged, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._signalEIPSlaveConnsStatusChanged = (EventHandler)Delegate.Remove((Delegate)this._signalEIPSlaveConnsStatusChanged, (Delegate)value);
+                this._signalEIPSlaveConnsStatusChanged = (EventHandler)Delegate.Remove(this._signalEIPSlaveConnsStatusChanged, value);
             }
         }
 
@@ -577,12 +577,12 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._mSignalMechUnitAuthorityChanged = (EventHandler)Delegate.Combine((Delegate)this._mSignalMechUnitAuthorityChanged, (Delegate)value);
+                this._mSignalMechUnitAuthorityChanged = (EventHandler)Delegate.Combine(this._mSignalMechUnitAuthorityChanged, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._mSignalMechUnitAuthorityChanged = (EventHandler)Delegate.Remove((Delegate)this._mSignalMechUnitAuthorityChanged, (Delegate)value);
+                this._mSignalMechUnitAuthorityChanged = (EventHandler)Delegate.Remove(this._mSignalMechUnitAuthorityChanged, value);
             }
         }
 
@@ -607,12 +607,12 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._mSignalMechUnitConfigChanged = (EventHandler)Delegate.Combine((Delegate)this._mSignalMechUnitConfigChanged, (Delegate)value);
+                this._mSignalMechUnitConfigChanged = (EventHandler)Delegate.Combine(this._mSignalMechUnitConfigChanged, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._mSignalMechUnitConfigChanged = (EventHandler)Delegate.Remove((Delegate)this._mSignalMechUnitConfigChanged, (Delegate)value);
+                this._mSignalMechUnitConfigChanged = (EventHandler)Delegate.Remove(this._mSignalMechUnitConfigChanged, value);
             }
         }
 
@@ -637,12 +637,12 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._authorityChanged = (EventHandler)Delegate.Combine((Delegate)this._authorityChanged, (Delegate)value);
+                this._authorityChanged = (EventHandler)Delegate.Combine(this._authorityChanged, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._authorityChanged = (EventHandler)Delegate.Remove((Delegate)this._authorityChanged, (Delegate)value);
+                this._authorityChanged = (EventHandler)Delegate.Remove(this._authorityChanged, value);
             }
         }
 
@@ -670,12 +670,12 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._signalArmOffsetModeChanged = (EventHandler)Delegate.Combine((Delegate)this._signalArmOffsetModeChanged, (Delegate)value);
+                this._signalArmOffsetModeChanged = (EventHandler)Delegate.Combine(this._signalArmOffsetModeChanged, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._signalArmOffsetModeChanged = (EventHandler)Delegate.Remove((Delegate)this._signalArmOffsetModeChanged, (Delegate)value);
+                this._signalArmOffsetModeChanged = (EventHandler)Delegate.Remove(this._signalArmOffsetModeChanged, value);
             }
         }
 
@@ -700,12 +700,12 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._signalReducerDataReadyChanged = (EventHandler)Delegate.Combine((Delegate)this._signalReducerDataReadyChanged, (Delegate)value);
+                this._signalReducerDataReadyChanged = (EventHandler)Delegate.Combine(this._signalReducerDataReadyChanged, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._signalReducerDataReadyChanged = (EventHandler)Delegate.Remove((Delegate)this._signalReducerDataReadyChanged, (Delegate)value);
+                this._signalReducerDataReadyChanged = (EventHandler)Delegate.Remove(this._signalReducerDataReadyChanged, value);
             }
         }
 

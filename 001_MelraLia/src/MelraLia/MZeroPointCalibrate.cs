@@ -60,12 +60,12 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._signalZeroPointStateChanged = (EventHandler)Delegate.Combine((Delegate)this._signalZeroPointStateChanged, (Delegate)value);
+                this._signalZeroPointStateChanged = (EventHandler)Delegate.Combine(this._signalZeroPointStateChanged, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._signalZeroPointStateChanged = (EventHandler)Delegate.Remove((Delegate)this._signalZeroPointStateChanged, (Delegate)value);
+                this._signalZeroPointStateChanged = (EventHandler)Delegate.Remove(this._signalZeroPointStateChanged, value);
             }
         }
 
@@ -94,12 +94,12 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._signalZeroPointCalibrateIsSuccessed = (EventHandler)Delegate.Combine((Delegate)this._signalZeroPointCalibrateIsSuccessed, (Delegate)value);
+                this._signalZeroPointCalibrateIsSuccessed = (EventHandler)Delegate.Combine(this._signalZeroPointCalibrateIsSuccessed, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._signalZeroPointCalibrateIsSuccessed = (EventHandler)Delegate.Remove((Delegate)this._signalZeroPointCalibrateIsSuccessed, (Delegate)value);
+                this._signalZeroPointCalibrateIsSuccessed = (EventHandler)Delegate.Remove(this._signalZeroPointCalibrateIsSuccessed, value);
             }
         }
 
@@ -127,12 +127,12 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._signalZeroPointCalibrateIsExit = (EventHandler)Delegate.Combine((Delegate)this._signalZeroPointCalibrateIsExit, (Delegate)value);
+                this._signalZeroPointCalibrateIsExit = (EventHandler)Delegate.Combine(this._signalZeroPointCalibrateIsExit, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._signalZeroPointCalibrateIsExit = (EventHandler)Delegate.Remove((Delegate)this._signalZeroPointCalibrateIsExit, (Delegate)value);
+                this._signalZeroPointCalibrateIsExit = (EventHandler)Delegate.Remove(this._signalZeroPointCalibrateIsExit, value);
             }
         }
 

@@ -705,9 +705,9 @@ namespace MelraLia
             // Any nonzero byte reads as enabled. ToUm writes back only 0 or 1, so a round trip
             // turns any other nonzero value into 1.
             SafeSpaceEnable = um->SafeSpaceEnable != 0;
-            X = (float)um->X;
-            Y = (float)um->Y;
-            Z = (float)um->Z;
+            X = um->X;
+            Y = um->Y;
+            Z = um->Z;
             SideLength = um->SideLength;
         }
 
