@@ -1243,8 +1243,7 @@ namespace MelraLia
         [return: MarshalAs(UnmanagedType.U1)]
         public bool MGetSafeDoorState()
         {
-            bool sefeDoorSw = TConvertFunc.ToCSharpFunc_hoy(s_pGlobalParam);
-            return sefeDoorSw;
+            return TConvertFunc.ToCSharpFunc_hoy(s_pGlobalParam);
         }
 
         /// <summary>
@@ -1357,8 +1356,7 @@ namespace MelraLia
         /// <returns></returns>
         public uint MGetCurSysLoginMode()
         {
-            uint modeTmp = TConvertFunc.ToCSharpFunc_hce(s_pGlobalParam);
-            return modeTmp;
+            return TConvertFunc.ToCSharpFunc_hce(s_pGlobalParam);
         }
 
         /// <summary>
@@ -1377,8 +1375,7 @@ namespace MelraLia
         /// <returns></returns>
         public double MGetControllerVerHead()
         {
-            double vontroller_ver = TConvertFunc.ToCSharpFunc_hef(s_pGlobalParam);
-            return vontroller_ver;
+            return TConvertFunc.ToCSharpFunc_hef(s_pGlobalParam);
         }
 
         /// <summary>
@@ -1605,8 +1602,7 @@ namespace MelraLia
             {
                 rst = 0;
             }
-            bool bTmp = (rst == 0) ? false : true;
-            return bTmp;
+            return (rst == 0) ? false : true;
         }
 
         /// <summary>
@@ -1625,8 +1621,7 @@ namespace MelraLia
             {
                 rst = 0;
             }
-            bool bTmp = (rst == 0) ? false : true;
-            return bTmp;
+            return (rst == 0) ? false : true;
         }
         #endregion
 
@@ -1811,8 +1806,7 @@ namespace MelraLia
         public static string pChar_sysStr(SByte* pchar)
         {
             // Reads up to the first zero byte. A null pointer returns null.
-            string s = System.Runtime.InteropServices.Marshal.PtrToStringAnsi((System.IntPtr)pchar);
-            return s;
+            return System.Runtime.InteropServices.Marshal.PtrToStringAnsi((System.IntPtr)pchar);
         }
 
         public static void MPosition_Position(M_Position mPos, _Position* umPos)
