@@ -247,8 +247,7 @@ namespace MelraLia
         {
             // Value cast from M_COORD_TYPE to CoordType. The two enums must keep the same
             // numbering.
-            CoordType type = (CoordType)nType;
-            int nErr = TConvertFunc.ToCSharpFunc_iaw(s_pDataSrv, type);
+            int nErr = TConvertFunc.ToCSharpFunc_iaw(s_pDataSrv, (CoordType)nType);
             return nErr;
         }
 
@@ -1037,8 +1036,7 @@ namespace MelraLia
         public int MWriteECatVerSet(M_ECAT_VER eECatVer)
         {
             // Value cast between enums, so M_ECAT_VER must keep the native numbering.
-            ECAT_VER eCatVerTmp = (ECAT_VER)eECatVer;
-            int nErr = TConvertFunc.ToCSharpFunc_hrv(s_pDataSrv, eCatVerTmp);
+            int nErr = TConvertFunc.ToCSharpFunc_hrv(s_pDataSrv, (ECAT_VER)eECatVer);
             return nErr;
         }
 
@@ -1049,8 +1047,7 @@ namespace MelraLia
         /// <returns></returns>
         public int MWriteServoWorkMode(M_SERVO_MODE eMode)
         {
-            SERVO_MODE eModeTmp = (SERVO_MODE)eMode;
-            int nErr = TConvertFunc.ToCSharpFunc_hrt(s_pDataSrv, eModeTmp);
+            int nErr = TConvertFunc.ToCSharpFunc_hrt(s_pDataSrv, (SERVO_MODE)eMode);
             return nErr;
         }
 
@@ -1084,8 +1081,7 @@ namespace MelraLia
         public int MWriteIRVerSet(M_IR_VER eIRVer)
         {
             // Value cast between enums, so M_IR_VER must keep the native numbering.
-            IR_VER eIRVerTmp = (IR_VER)eIRVer;
-            int nErr = TConvertFunc.ToCSharpFunc_hrk(s_pDataSrv, eIRVerTmp);
+            int nErr = TConvertFunc.ToCSharpFunc_hrk(s_pDataSrv, (IR_VER)eIRVer);
             return nErr;
         }
 
@@ -1096,8 +1092,7 @@ namespace MelraLia
         /// <returns></returns>
         public int MWriteIRServoWorkMode(M_SERVO_MODE eMode)
         {
-            SERVO_MODE eModeTmp = (SERVO_MODE)eMode;
-            int nErr = TConvertFunc.ToCSharpFunc_hri(s_pDataSrv, eModeTmp);
+            int nErr = TConvertFunc.ToCSharpFunc_hri(s_pDataSrv, (SERVO_MODE)eMode);
             return nErr;
         }
 
