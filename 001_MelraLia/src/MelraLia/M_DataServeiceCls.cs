@@ -307,13 +307,13 @@ namespace MelraLia
         /// <summary>
         /// Same as Init() except that index is taken from the argument.
         /// </summary>
-        public void Init(int tmp)
+        public void Init(int index)
         {
             for (uint i = 0; i < 8; i++)
                 JointOffsetData[i] = 0.01;
             for (uint i = 0; i < 6; i++)
                 EPosOffsetData[i] = 0.01;
-            index = tmp;
+            this.index = index;
             mode = (int)E_HOMETRIGGER_MODE.NO_EXT_TRIGGER_MODE;
             outNum = -1;
         }
