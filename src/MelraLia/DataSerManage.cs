@@ -134,8 +134,7 @@ namespace MelraLia
         {
             // Unboxing cast: throws InvalidCastException if the boxed value is not exactly a bool,
             // and NullReferenceException if it is null. An int 0 or 1 is rejected too.
-            bool bDisconnMaunal2 = (bool)bDisconnMaunal;
-            TConvertFunc.ToCSharpFunc_ibk(s_pDataSrv, bDisconnMaunal2);
+            TConvertFunc.ToCSharpFunc_ibk(s_pDataSrv, (bool)bDisconnMaunal);
         }
 
         #endregion
@@ -205,9 +204,7 @@ namespace MelraLia
             // Both enum casts are value-for-value. The managed M_ enums must keep the same numeric
             // values as the native enums, or the axis turns the wrong way, or a press is read as a
             // release.
-            ROTATE_DIR TurnDir2 = (ROTATE_DIR)TurnDir;
-            PRESS_STATE PressState2 = (PRESS_STATE)PressState;
-            int nErr = TConvertFunc.ToCSharpFunc_ibb(s_pDataSrv, AxisId, TurnDir2, PressState2);
+            int nErr = TConvertFunc.ToCSharpFunc_ibb(s_pDataSrv, AxisId, (ROTATE_DIR)TurnDir, (PRESS_STATE)PressState);
             return nErr;
         }
 
@@ -250,8 +247,7 @@ namespace MelraLia
         {
             // Value cast from M_COORD_TYPE to CoordType. The two enums must keep the same
             // numbering.
-            CoordType type = (CoordType)nType;
-            int nErr = TConvertFunc.ToCSharpFunc_iaw(s_pDataSrv, type);
+            int nErr = TConvertFunc.ToCSharpFunc_iaw(s_pDataSrv, (CoordType)nType);
             return nErr;
         }
 
@@ -457,8 +453,7 @@ namespace MelraLia
         {
             // Sends the press and the release as separate calls with the button state. Callers
             // must send the release too, or the native side still sees the key as held.
-            PRESS_STATE PressState2 = (PRESS_STATE)PressState;
-            int nErr = TConvertFunc.ToCSharpFunc_iaf(s_pDataSrv, PressState2);
+            int nErr = TConvertFunc.ToCSharpFunc_iaf(s_pDataSrv, (PRESS_STATE)PressState);
             return nErr;
         }
 
@@ -825,9 +820,7 @@ namespace MelraLia
         public int MWriteVibCtrMode(ushort nMode)
         {
             int nErr;
-            // Plain copy with no narrowing. The ushort reaches the native side unchanged.
-            ushort nMode2 = nMode;
-            nErr = TConvertFunc.ToCSharpFunc_htx(s_pDataSrv, nMode2);
+            nErr = TConvertFunc.ToCSharpFunc_htx(s_pDataSrv, nMode);
 
             return nErr;
         }
@@ -874,8 +867,7 @@ namespace MelraLia
         public int MWriteGryoErrSenMode(ushort nMode)
         {
             int nErr;
-            ushort nMode2 = nMode;
-            nErr = TConvertFunc.ToCSharpFunc_htl(s_pDataSrv, nMode2);
+            nErr = TConvertFunc.ToCSharpFunc_htl(s_pDataSrv, nMode);
 
 
             return nErr;
@@ -1044,8 +1036,7 @@ namespace MelraLia
         public int MWriteECatVerSet(M_ECAT_VER eECatVer)
         {
             // Value cast between enums, so M_ECAT_VER must keep the native numbering.
-            ECAT_VER eCatVerTmp = (ECAT_VER)eECatVer;
-            int nErr = TConvertFunc.ToCSharpFunc_hrv(s_pDataSrv, eCatVerTmp);
+            int nErr = TConvertFunc.ToCSharpFunc_hrv(s_pDataSrv, (ECAT_VER)eECatVer);
             return nErr;
         }
 
@@ -1056,8 +1047,7 @@ namespace MelraLia
         /// <returns></returns>
         public int MWriteServoWorkMode(M_SERVO_MODE eMode)
         {
-            SERVO_MODE eModeTmp = (SERVO_MODE)eMode;
-            int nErr = TConvertFunc.ToCSharpFunc_hrt(s_pDataSrv, eModeTmp);
+            int nErr = TConvertFunc.ToCSharpFunc_hrt(s_pDataSrv, (SERVO_MODE)eMode);
             return nErr;
         }
 
@@ -1091,8 +1081,7 @@ namespace MelraLia
         public int MWriteIRVerSet(M_IR_VER eIRVer)
         {
             // Value cast between enums, so M_IR_VER must keep the native numbering.
-            IR_VER eIRVerTmp = (IR_VER)eIRVer;
-            int nErr = TConvertFunc.ToCSharpFunc_hrk(s_pDataSrv, eIRVerTmp);
+            int nErr = TConvertFunc.ToCSharpFunc_hrk(s_pDataSrv, (IR_VER)eIRVer);
             return nErr;
         }
 
@@ -1103,8 +1092,7 @@ namespace MelraLia
         /// <returns></returns>
         public int MWriteIRServoWorkMode(M_SERVO_MODE eMode)
         {
-            SERVO_MODE eModeTmp = (SERVO_MODE)eMode;
-            int nErr = TConvertFunc.ToCSharpFunc_hri(s_pDataSrv, eModeTmp);
+            int nErr = TConvertFunc.ToCSharpFunc_hri(s_pDataSrv, (SERVO_MODE)eMode);
             return nErr;
         }
 
@@ -1250,8 +1238,7 @@ namespace MelraLia
         [return: MarshalAs(UnmanagedType.U1)]
         public bool MGetSafeDoorState()
         {
-            bool sefeDoorSw = TConvertFunc.ToCSharpFunc_hoy(s_pGlobalParam);
-            return sefeDoorSw;
+            return TConvertFunc.ToCSharpFunc_hoy(s_pGlobalParam);
         }
 
         /// <summary>
@@ -1364,8 +1351,7 @@ namespace MelraLia
         /// <returns></returns>
         public uint MGetCurSysLoginMode()
         {
-            uint modeTmp = TConvertFunc.ToCSharpFunc_hce(s_pGlobalParam);
-            return modeTmp;
+            return TConvertFunc.ToCSharpFunc_hce(s_pGlobalParam);
         }
 
         /// <summary>
@@ -1384,8 +1370,7 @@ namespace MelraLia
         /// <returns></returns>
         public double MGetControllerVerHead()
         {
-            double vontroller_ver = TConvertFunc.ToCSharpFunc_hef(s_pGlobalParam);
-            return vontroller_ver;
+            return TConvertFunc.ToCSharpFunc_hef(s_pGlobalParam);
         }
 
         /// <summary>
@@ -1612,8 +1597,7 @@ namespace MelraLia
             {
                 rst = 0;
             }
-            bool bTmp = (rst == 0) ? false : true;
-            return bTmp;
+            return (rst == 0) ? false : true;
         }
 
         /// <summary>
@@ -1632,8 +1616,7 @@ namespace MelraLia
             {
                 rst = 0;
             }
-            bool bTmp = (rst == 0) ? false : true;
-            return bTmp;
+            return (rst == 0) ? false : true;
         }
         #endregion
 
@@ -1818,8 +1801,7 @@ namespace MelraLia
         public static string pChar_sysStr(SByte* pchar)
         {
             // Reads up to the first zero byte. A null pointer returns null.
-            string s = System.Runtime.InteropServices.Marshal.PtrToStringAnsi((System.IntPtr)pchar);
-            return s;
+            return System.Runtime.InteropServices.Marshal.PtrToStringAnsi((System.IntPtr)pchar);
         }
 
         public static void MPosition_Position(M_Position mPos, _Position* umPos)
@@ -2029,9 +2011,9 @@ namespace MelraLia
         /// <summary>
         /// Releases resources only when called from Dispose(), not from finalization.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0) { ReleaseResources(); }
+            if (disposing) { ReleaseResources(); }
         }
 
         public void Dispose()

@@ -59,7 +59,7 @@ namespace MelraLia
 				_currentCoordTypeChanged = (EventHandler)Delegate.Remove(_currentCoordTypeChanged, value);
 			}
 		}
-		protected void raise_CurrentCoordTypeChanged(object value0, EventArgs value1)
+		protected void raise_CurrentCoordTypeChanged(object sender, EventArgs e)
 		{
 			EventHandler currentCoordTypeChanged = null;
 			// Reading the field once means a handler removed on another thread after this line
@@ -67,7 +67,7 @@ namespace MelraLia
 			currentCoordTypeChanged = _currentCoordTypeChanged;
 			if ((object)currentCoordTypeChanged != null)
 			{
-				currentCoordTypeChanged(value0, value1);
+				currentCoordTypeChanged(sender, e);
 			}
 		}
 
@@ -78,9 +78,9 @@ namespace MelraLia
 			this.raise_CurrentCoordTypeChanged(coordType, null);
 		}
 
-		[HandleProcessCorruptedStateExceptions]protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		[HandleProcessCorruptedStateExceptions]protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				this.DisposeManaged();
 			}

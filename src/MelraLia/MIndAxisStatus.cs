@@ -57,7 +57,7 @@ namespace MelraLia
 				_indAxisStatusRefreshed = (EventHandler)Delegate.Remove(_indAxisStatusRefreshed, value);
 			}
 		}
-		protected void raise_IndAxisStatusRefreshed(object value0, EventArgs value1)
+		protected void raise_IndAxisStatusRefreshed(object sender, EventArgs e)
 		{
 			EventHandler indAxisStatusRefreshed = null;
 			// A local snapshot protects against a concurrent remove nulling the field before the
@@ -65,7 +65,7 @@ namespace MelraLia
 			indAxisStatusRefreshed = _indAxisStatusRefreshed;
 			if ((object)indAxisStatusRefreshed != null)
 			{
-				indAxisStatusRefreshed(value0, value1);
+				indAxisStatusRefreshed(sender, e);
 			}
 		}
 
@@ -75,9 +75,9 @@ namespace MelraLia
 			this.raise_IndAxisStatusRefreshed(para, null);
 		}
 
-		[HandleProcessCorruptedStateExceptions]protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		[HandleProcessCorruptedStateExceptions]protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				this.DisposeManaged();
 			}

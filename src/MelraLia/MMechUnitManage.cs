@@ -30,14 +30,14 @@ namespace MelraLia
 				this._mechUnitDataChange = (EventHandler)Delegate.Remove(this._mechUnitDataChange, value);
 			}
 		}
-		protected void raise_MechUnitDataChange(object value0, EventArgs value1)
+		protected void raise_MechUnitDataChange(object sender, EventArgs e)
 		{
 			EventHandler mechUnitDataChange = null;
 			// A local copy guards against a concurrent remove between the null check and the call.
 			mechUnitDataChange = this._mechUnitDataChange;
 			if ((object)mechUnitDataChange != null)
 			{
-				mechUnitDataChange(value0, value1);
+				mechUnitDataChange(sender, e);
 			}
 		}
 
@@ -54,19 +54,19 @@ namespace MelraLia
 				this._mechUnitPromptMsg = (EventHandler)Delegate.Remove(this._mechUnitPromptMsg, value);
 			}
 		}
-		protected void raise_MechUnitPromptMsg(object value0, EventArgs value1)
+		protected void raise_MechUnitPromptMsg(object sender, EventArgs e)
 		{
 			EventHandler mechUnitPromptMsg = null;
 			mechUnitPromptMsg = this._mechUnitPromptMsg;
 			if ((object)mechUnitPromptMsg != null)
 			{
-				mechUnitPromptMsg(value0, value1);
+				mechUnitPromptMsg(sender, e);
 			}
 		}
-		public void OnMechUnitDataChange([MarshalAs(UnmanagedType.U1)] bool A_0)
+		public void OnMechUnitDataChange([MarshalAs(UnmanagedType.U1)] bool changed)
 		{
 			// The bool arrives as a one-byte value and is boxed as the sender.
-			this.raise_MechUnitDataChange(A_0, null);
+			this.raise_MechUnitDataChange(changed, null);
 		}
 
 		public void OnMechUnitPromptMsg(M_PromptMsg msg)
@@ -76,11 +76,11 @@ namespace MelraLia
 		}
 
 		/// <summary>
-		/// The native subscriptions are released only when A_0 is true, as it is from Dispose().
+		/// The native subscriptions are released only when disposing is true, as it is from Dispose().
 		/// </summary>
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				this.ReleaseNative();
 			}

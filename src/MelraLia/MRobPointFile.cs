@@ -58,23 +58,23 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._curRobPointFileRefreshed = (EventHandler)Delegate.Combine((Delegate)this._curRobPointFileRefreshed, (Delegate)value);
+                this._curRobPointFileRefreshed = (EventHandler)Delegate.Combine(this._curRobPointFileRefreshed, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._curRobPointFileRefreshed = (EventHandler)Delegate.Remove((Delegate)this._curRobPointFileRefreshed, (Delegate)value);
+                this._curRobPointFileRefreshed = (EventHandler)Delegate.Remove(this._curRobPointFileRefreshed, value);
             }
         }
 
         [SpecialName]
-        protected void raise_CurRobPointFileRefreshed(object value0, EventArgs value1)
+        protected void raise_CurRobPointFileRefreshed(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._curRobPointFileRefreshed;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 

@@ -143,12 +143,12 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._identifyStatusChanged = (EventHandler)Delegate.Combine((Delegate)this._identifyStatusChanged, (Delegate)value);
+                this._identifyStatusChanged = (EventHandler)Delegate.Combine(this._identifyStatusChanged, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._identifyStatusChanged = (EventHandler)Delegate.Remove((Delegate)this._identifyStatusChanged, (Delegate)value);
+                this._identifyStatusChanged = (EventHandler)Delegate.Remove(this._identifyStatusChanged, value);
             }
         }
 
@@ -157,13 +157,13 @@ namespace MelraLia
         /// thread between the check and the call cannot cause a null invocation.
         /// </summary>
         [SpecialName]
-        protected void raise_IdentifyStatusChanged(object value0, EventArgs value1)
+        protected void raise_IdentifyStatusChanged(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._identifyStatusChanged;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 
@@ -180,23 +180,23 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._warmUpMachineInfoChanged = (EventHandler)Delegate.Combine((Delegate)this._warmUpMachineInfoChanged, (Delegate)value);
+                this._warmUpMachineInfoChanged = (EventHandler)Delegate.Combine(this._warmUpMachineInfoChanged, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._warmUpMachineInfoChanged = (EventHandler)Delegate.Remove((Delegate)this._warmUpMachineInfoChanged, (Delegate)value);
+                this._warmUpMachineInfoChanged = (EventHandler)Delegate.Remove(this._warmUpMachineInfoChanged, value);
             }
         }
 
         [SpecialName]
-        protected void raise_WarmUpMachineInfoChanged(object value0, EventArgs value1)
+        protected void raise_WarmUpMachineInfoChanged(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._warmUpMachineInfoChanged;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 
@@ -214,23 +214,23 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._indAxisStatusChanged = (EventHandler)Delegate.Combine((Delegate)this._indAxisStatusChanged, (Delegate)value);
+                this._indAxisStatusChanged = (EventHandler)Delegate.Combine(this._indAxisStatusChanged, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._indAxisStatusChanged = (EventHandler)Delegate.Remove((Delegate)this._indAxisStatusChanged, (Delegate)value);
+                this._indAxisStatusChanged = (EventHandler)Delegate.Remove(this._indAxisStatusChanged, value);
             }
         }
 
         [SpecialName]
-        protected void raise_IndAxisStatusChanged(object value0, EventArgs value1)
+        protected void raise_IndAxisStatusChanged(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._indAxisStatusChanged;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 
@@ -244,23 +244,23 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._dowelCheckStatusChanged = (EventHandler)Delegate.Combine((Delegate)this._dowelCheckStatusChanged, (Delegate)value);
+                this._dowelCheckStatusChanged = (EventHandler)Delegate.Combine(this._dowelCheckStatusChanged, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._dowelCheckStatusChanged = (EventHandler)Delegate.Remove((Delegate)this._dowelCheckStatusChanged, (Delegate)value);
+                this._dowelCheckStatusChanged = (EventHandler)Delegate.Remove(this._dowelCheckStatusChanged, value);
             }
         }
 
         [SpecialName]
-        protected void raise_DowelCheckStatusChanged(object value0, EventArgs value1)
+        protected void raise_DowelCheckStatusChanged(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._dowelCheckStatusChanged;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 
@@ -274,23 +274,23 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._signalMasterStateChanged = (EventHandler)Delegate.Combine((Delegate)this._signalMasterStateChanged, (Delegate)value);
+                this._signalMasterStateChanged = (EventHandler)Delegate.Combine(this._signalMasterStateChanged, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._signalMasterStateChanged = (EventHandler)Delegate.Remove((Delegate)this._signalMasterStateChanged, (Delegate)value);
+                this._signalMasterStateChanged = (EventHandler)Delegate.Remove(this._signalMasterStateChanged, value);
             }
         }
 
         [SpecialName]
-        protected void raise_SignalMasterStateChanged(object value0, EventArgs value1)
+        protected void raise_SignalMasterStateChanged(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._signalMasterStateChanged;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 
@@ -304,23 +304,23 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._signalSlaveStateChanged = (EventHandler)Delegate.Combine((Delegate)this._signalSlaveStateChanged, (Delegate)value);
+                this._signalSlaveStateChanged = (EventHandler)Delegate.Combine(this._signalSlaveStateChanged, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._signalSlaveStateChanged = (EventHandler)Delegate.Remove((Delegate)this._signalSlaveStateChanged, (Delegate)value);
+                this._signalSlaveStateChanged = (EventHandler)Delegate.Remove(this._signalSlaveStateChanged, value);
             }
         }
 
         [SpecialName]
-        protected void raise_SignalSlaveStateChanged(object value0, EventArgs value1)
+        protected void raise_SignalSlaveStateChanged(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._signalSlaveStateChanged;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 
@@ -334,23 +334,23 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._signalMonitorDeviceStateChanged = (EventHandler)Delegate.Combine((Delegate)this._signalMonitorDeviceStateChanged, (Delegate)value);
+                this._signalMonitorDeviceStateChanged = (EventHandler)Delegate.Combine(this._signalMonitorDeviceStateChanged, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._signalMonitorDeviceStateChanged = (EventHandler)Delegate.Remove((Delegate)this._signalMonitorDeviceStateChanged, (Delegate)value);
+                this._signalMonitorDeviceStateChanged = (EventHandler)Delegate.Remove(this._signalMonitorDeviceStateChanged, value);
             }
         }
 
         [SpecialName]
-        protected void raise_SignalMonitorDeviceStateChanged(object value0, EventArgs value1)
+        protected void raise_SignalMonitorDeviceStateChanged(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._signalMonitorDeviceStateChanged;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 
@@ -364,23 +364,23 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._signalMonitorMasterDataChanged = (EventHandler)Delegate.Combine((Delegate)this._signalMonitorMasterDataChanged, (Delegate)value);
+                this._signalMonitorMasterDataChanged = (EventHandler)Delegate.Combine(this._signalMonitorMasterDataChanged, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._signalMonitorMasterDataChanged = (EventHandler)Delegate.Remove((Delegate)this._signalMonitorMasterDataChanged, (Delegate)value);
+                this._signalMonitorMasterDataChanged = (EventHandler)Delegate.Remove(this._signalMonitorMasterDataChanged, value);
             }
         }
 
         [SpecialName]
-        protected void raise_SignalMonitorMasterDataChanged(object value0, EventArgs value1)
+        protected void raise_SignalMonitorMasterDataChanged(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._signalMonitorMasterDataChanged;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 
@@ -394,23 +394,23 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._signalMonitorSlaveDataChanged = (EventHandler)Delegate.Combine((Delegate)this._signalMonitorSlaveDataChanged, (Delegate)value);
+                this._signalMonitorSlaveDataChanged = (EventHandler)Delegate.Combine(this._signalMonitorSlaveDataChanged, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._signalMonitorSlaveDataChanged = (EventHandler)Delegate.Remove((Delegate)this._signalMonitorSlaveDataChanged, (Delegate)value);
+                this._signalMonitorSlaveDataChanged = (EventHandler)Delegate.Remove(this._signalMonitorSlaveDataChanged, value);
             }
         }
 
         [SpecialName]
-        protected void raise_SignalMonitorSlaveDataChanged(object value0, EventArgs value1)
+        protected void raise_SignalMonitorSlaveDataChanged(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._signalMonitorSlaveDataChanged;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 
@@ -424,23 +424,23 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._signalInterferZonesStatusChanged = (EventHandler)Delegate.Combine((Delegate)this._signalInterferZonesStatusChanged, (Delegate)value);
+                this._signalInterferZonesStatusChanged = (EventHandler)Delegate.Combine(this._signalInterferZonesStatusChanged, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._signalInterferZonesStatusChanged = (EventHandler)Delegate.Remove((Delegate)this._signalInterferZonesStatusChanged, (Delegate)value);
+                this._signalInterferZonesStatusChanged = (EventHandler)Delegate.Remove(this._signalInterferZonesStatusChanged, value);
             }
         }
 
         [SpecialName]
-        protected void raise_SignalInterferZonesStatusChanged(object value0, EventArgs value1)
+        protected void raise_SignalInterferZonesStatusChanged(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._signalInterferZonesStatusChanged;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 
@@ -454,23 +454,23 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._signalECATSlaveManageStatusChanged = (EventHandler)Delegate.Combine((Delegate)this._signalECATSlaveManageStatusChanged, (Delegate)value);
+                this._signalECATSlaveManageStatusChanged = (EventHandler)Delegate.Combine(this._signalECATSlaveManageStatusChanged, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._signalECATSlaveManageStatusChanged = (EventHandler)Delegate.Remove((Delegate)this._signalECATSlaveManageStatusChanged, (Delegate)value);
+                this._signalECATSlaveManageStatusChanged = (EventHandler)Delegate.Remove(this._signalECATSlaveManageStatusChanged, value);
             }
         }
 
         [SpecialName]
-        protected void raise_SignalECATSlaveManageStatusChanged(object value0, EventArgs value1)
+        protected void raise_SignalECATSlaveManageStatusChanged(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._signalECATSlaveManageStatusChanged;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 
@@ -484,23 +484,23 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._signalZeroPointSensorStatusChanged = (EventHandler)Delegate.Combine((Delegate)this._signalZeroPointSensorStatusChanged, (Delegate)value);
+                this._signalZeroPointSensorStatusChanged = (EventHandler)Delegate.Combine(this._signalZeroPointSensorStatusChanged, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._signalZeroPointSensorStatusChanged = (EventHandler)Delegate.Remove((Delegate)this._signalZeroPointSensorStatusChanged, (Delegate)value);
+                this._signalZeroPointSensorStatusChanged = (EventHandler)Delegate.Remove(this._signalZeroPointSensorStatusChanged, value);
             }
         }
 
         [SpecialName]
-        protected void raise_SignalZeroPointSensorStatusChanged(object value0, EventArgs value1)
+        protected void raise_SignalZeroPointSensorStatusChanged(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._signalZeroPointSensorStatusChanged;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 
@@ -517,23 +517,23 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._signalEIPSlaveManageStatusChanged = (EventHandler)Delegate.Combine((Delegate)this._signalEIPSlaveManageStatusChanged, (Delegate)value);
+                this._signalEIPSlaveManageStatusChanged = (EventHandler)Delegate.Combine(this._signalEIPSlaveManageStatusChanged, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._signalEIPSlaveManageStatusChanged = (EventHandler)Delegate.Remove((Delegate)this._signalEIPSlaveManageStatusChanged, (Delegate)value);
+                this._signalEIPSlaveManageStatusChanged = (EventHandler)Delegate.Remove(this._signalEIPSlaveManageStatusChanged, value);
             }
         }
 
         [SpecialName]
-        protected void raise_SignalEIPSlaveManageStatusChanged(object value0, EventArgs value1)
+        protected void raise_SignalEIPSlaveManageStatusChanged(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._signalEIPSlaveManageStatusChanged;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 
@@ -547,23 +547,23 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._signalEIPSlaveConnsStatusChanged = (EventHandler)Delegate.Combine((Delegate)this._signalEIPSlaveConnsStatusChanged, (Delegate)value);
+                this._signalEIPSlaveConnsStatusChanged = (EventHandler)Delegate.Combine(this._signalEIPSlaveConnsStatusChanged, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._signalEIPSlaveConnsStatusChanged = (EventHandler)Delegate.Remove((Delegate)this._signalEIPSlaveConnsStatusChanged, (Delegate)value);
+                this._signalEIPSlaveConnsStatusChanged = (EventHandler)Delegate.Remove(this._signalEIPSlaveConnsStatusChanged, value);
             }
         }
 
         [SpecialName]
-        protected void raise_SignalEIPSlaveConnsStatusChanged(object value0, EventArgs value1)
+        protected void raise_SignalEIPSlaveConnsStatusChanged(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._signalEIPSlaveConnsStatusChanged;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 
@@ -577,23 +577,23 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._mSignalMechUnitAuthorityChanged = (EventHandler)Delegate.Combine((Delegate)this._mSignalMechUnitAuthorityChanged, (Delegate)value);
+                this._mSignalMechUnitAuthorityChanged = (EventHandler)Delegate.Combine(this._mSignalMechUnitAuthorityChanged, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._mSignalMechUnitAuthorityChanged = (EventHandler)Delegate.Remove((Delegate)this._mSignalMechUnitAuthorityChanged, (Delegate)value);
+                this._mSignalMechUnitAuthorityChanged = (EventHandler)Delegate.Remove(this._mSignalMechUnitAuthorityChanged, value);
             }
         }
 
         [SpecialName]
-        protected void raise_MSignalMechUnitAuthorityChanged(object value0, EventArgs value1)
+        protected void raise_MSignalMechUnitAuthorityChanged(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._mSignalMechUnitAuthorityChanged;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 
@@ -607,23 +607,23 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._mSignalMechUnitConfigChanged = (EventHandler)Delegate.Combine((Delegate)this._mSignalMechUnitConfigChanged, (Delegate)value);
+                this._mSignalMechUnitConfigChanged = (EventHandler)Delegate.Combine(this._mSignalMechUnitConfigChanged, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._mSignalMechUnitConfigChanged = (EventHandler)Delegate.Remove((Delegate)this._mSignalMechUnitConfigChanged, (Delegate)value);
+                this._mSignalMechUnitConfigChanged = (EventHandler)Delegate.Remove(this._mSignalMechUnitConfigChanged, value);
             }
         }
 
         [SpecialName]
-        protected void raise_MSignalMechUnitConfigChanged(object value0, EventArgs value1)
+        protected void raise_MSignalMechUnitConfigChanged(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._mSignalMechUnitConfigChanged;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 
@@ -637,23 +637,23 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._authorityChanged = (EventHandler)Delegate.Combine((Delegate)this._authorityChanged, (Delegate)value);
+                this._authorityChanged = (EventHandler)Delegate.Combine(this._authorityChanged, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._authorityChanged = (EventHandler)Delegate.Remove((Delegate)this._authorityChanged, (Delegate)value);
+                this._authorityChanged = (EventHandler)Delegate.Remove(this._authorityChanged, value);
             }
         }
 
         [SpecialName]
-        protected void raise_AuthorityChanged(object value0, EventArgs value1)
+        protected void raise_AuthorityChanged(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._authorityChanged;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 
@@ -670,23 +670,23 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._signalArmOffsetModeChanged = (EventHandler)Delegate.Combine((Delegate)this._signalArmOffsetModeChanged, (Delegate)value);
+                this._signalArmOffsetModeChanged = (EventHandler)Delegate.Combine(this._signalArmOffsetModeChanged, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._signalArmOffsetModeChanged = (EventHandler)Delegate.Remove((Delegate)this._signalArmOffsetModeChanged, (Delegate)value);
+                this._signalArmOffsetModeChanged = (EventHandler)Delegate.Remove(this._signalArmOffsetModeChanged, value);
             }
         }
 
         [SpecialName]
-        protected void raise_SignalArmOffsetModeChanged(object value0, EventArgs value1)
+        protected void raise_SignalArmOffsetModeChanged(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._signalArmOffsetModeChanged;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 
@@ -700,23 +700,23 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._signalReducerDataReadyChanged = (EventHandler)Delegate.Combine((Delegate)this._signalReducerDataReadyChanged, (Delegate)value);
+                this._signalReducerDataReadyChanged = (EventHandler)Delegate.Combine(this._signalReducerDataReadyChanged, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._signalReducerDataReadyChanged = (EventHandler)Delegate.Remove((Delegate)this._signalReducerDataReadyChanged, (Delegate)value);
+                this._signalReducerDataReadyChanged = (EventHandler)Delegate.Remove(this._signalReducerDataReadyChanged, value);
             }
         }
 
         [SpecialName]
-        protected void raise_SignalReducerDataReadyChanged(object value0, EventArgs value1)
+        protected void raise_SignalReducerDataReadyChanged(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._signalReducerDataReadyChanged;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 

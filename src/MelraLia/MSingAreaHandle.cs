@@ -57,7 +57,7 @@ namespace MelraLia
 				_statusChanged = (EventHandler)Delegate.Remove(_statusChanged, value);
 			}
 		}
-		protected void raise_StatusChanged(object value0, EventArgs value1)
+		protected void raise_StatusChanged(object sender, EventArgs e)
 		{
 			EventHandler statusChanged = null;
 			// Reading the field once avoids a null call if the last handler is removed
@@ -65,7 +65,7 @@ namespace MelraLia
 			statusChanged = _statusChanged;
 			if ((object)statusChanged != null)
 			{
-				statusChanged(value0, value1);
+				statusChanged(sender, e);
 			}
 		}
 
@@ -77,9 +77,9 @@ namespace MelraLia
 			this.raise_StatusChanged(status, null);
 		}
 
-		[HandleProcessCorruptedStateExceptions]protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		[HandleProcessCorruptedStateExceptions]protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				this.DisposeManaged();
 			}

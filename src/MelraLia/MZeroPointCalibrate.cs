@@ -60,23 +60,23 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._signalZeroPointStateChanged = (EventHandler)Delegate.Combine((Delegate)this._signalZeroPointStateChanged, (Delegate)value);
+                this._signalZeroPointStateChanged = (EventHandler)Delegate.Combine(this._signalZeroPointStateChanged, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._signalZeroPointStateChanged = (EventHandler)Delegate.Remove((Delegate)this._signalZeroPointStateChanged, (Delegate)value);
+                this._signalZeroPointStateChanged = (EventHandler)Delegate.Remove(this._signalZeroPointStateChanged, value);
             }
         }
 
         [SpecialName]
-        protected void raise_SignalZeroPointStateChanged(object value0, EventArgs value1)
+        protected void raise_SignalZeroPointStateChanged(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._signalZeroPointStateChanged;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 
@@ -94,23 +94,23 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._signalZeroPointCalibrateIsSuccessed = (EventHandler)Delegate.Combine((Delegate)this._signalZeroPointCalibrateIsSuccessed, (Delegate)value);
+                this._signalZeroPointCalibrateIsSuccessed = (EventHandler)Delegate.Combine(this._signalZeroPointCalibrateIsSuccessed, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._signalZeroPointCalibrateIsSuccessed = (EventHandler)Delegate.Remove((Delegate)this._signalZeroPointCalibrateIsSuccessed, (Delegate)value);
+                this._signalZeroPointCalibrateIsSuccessed = (EventHandler)Delegate.Remove(this._signalZeroPointCalibrateIsSuccessed, value);
             }
         }
 
         [SpecialName]
-        protected void raise_SignalZeroPointCalibrateIsSuccessed(object value0, EventArgs value1)
+        protected void raise_SignalZeroPointCalibrateIsSuccessed(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._signalZeroPointCalibrateIsSuccessed;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 
@@ -127,23 +127,23 @@ namespace MelraLia
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this._signalZeroPointCalibrateIsExit = (EventHandler)Delegate.Combine((Delegate)this._signalZeroPointCalibrateIsExit, (Delegate)value);
+                this._signalZeroPointCalibrateIsExit = (EventHandler)Delegate.Combine(this._signalZeroPointCalibrateIsExit, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this._signalZeroPointCalibrateIsExit = (EventHandler)Delegate.Remove((Delegate)this._signalZeroPointCalibrateIsExit, (Delegate)value);
+                this._signalZeroPointCalibrateIsExit = (EventHandler)Delegate.Remove(this._signalZeroPointCalibrateIsExit, value);
             }
         }
 
         [SpecialName]
-        protected void raise_SignalZeroPointCalibrateIsExit(object value0, EventArgs value1)
+        protected void raise_SignalZeroPointCalibrateIsExit(object sender, EventArgs e)
         {
             EventHandler eventHandler = null;
             eventHandler = this._signalZeroPointCalibrateIsExit;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 
