@@ -201,7 +201,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                         return result;
                     }
 
-                    objData = (object)fieldBusType;
+                    objData = fieldBusType;
                     break;
                 //当前工业总线IO映射数量
                 case FieldBusParaType.CurIOMapCount:
@@ -212,7 +212,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                         return result;
                     }
 
-                    objData = (object)busIoMapCount;
+                    objData = busIoMapCount;
                     break;
                 //工业网络内存分配
                 case FieldBusParaType.MemoryAssignCfg:

@@ -103,7 +103,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                     }
                     // DownloadCanOpenJsonFile falls back to a default local file when the path is
                     // empty or whitespace, so only null or non-string data is rejected here.
-                    ret = (int)DownloadCanOpenJsonFile(fullFileName);
+                    ret = DownloadCanOpenJsonFile(fullFileName);
                     break;
                 case FieldBusNwParaType.CanOpenJsonFileChanged:
                     if (objData == null)
@@ -279,7 +279,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                     // The error code name says SET even on this read path; it is the same code
                     // SetData uses.
                     this.SetLastErrorCode(ErrorCode.SET_PARA_ID_INVALID);
-                    ret = (int)-1;
+                    ret = -1;
                     break;
             }
             return ret;
@@ -339,7 +339,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                     break;
                 default:
                     this.SetLastErrorCode(ErrorCode.SET_PARA_ID_INVALID);
-                    ret = (int)-1;
+                    ret = -1;
                     break;
             }
             return ret;

@@ -1496,7 +1496,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                                 {
                                     MController.GetInstance().GetEtherCAT().EtherCATADDAStateRead((short)EcatAdMode.EcatAdMode_DA, ref _ecatOutChannelNum, ref _ecatOutStatus);
                                 }
-                                return (int)ret;
+                                return ret;
                             }
                         }
                     }

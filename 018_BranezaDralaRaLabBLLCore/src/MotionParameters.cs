@@ -684,7 +684,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                     break;
             }
             //write the new value to real output
-            Write((object)u32ParameterId);
+            Write(u32ParameterId);
             return 0;
         }
         /// <summary>

@@ -82,13 +82,13 @@ namespace Braneza.DralaRaLab.BLL.Core
         {
             if (objParameter == null)
             {
-                return (int) (int)NodeReturnType.ARG_INVALID;
+                return (int)NodeReturnType.ARG_INVALID;
             }
 
-            DataSerManage svr_manage = (DataSerManage) RobotController.GetDataSvrManage(GetPathCode());
+            DataSerManage svr_manage = RobotController.GetDataSvrManage(GetPathCode());
             if (svr_manage == null)
             {
-                return (int)(int)NodeReturnType.CLASS_INVALID;
+                return (int)NodeReturnType.CLASS_INVALID;
             }
 
             int iRetVal = 0;
@@ -136,7 +136,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                      iRetVal = svr_manage.MReadModbusSlave(ModbusRtuIndex, ref _modbusTcpPara, ref _modbusRtuPara);
                      break;
                 default:
-                    iRetVal = (int)(int)NodeReturnType.PARA_INVALID;
+                    iRetVal = (int)NodeReturnType.PARA_INVALID;
                     break;
             }
 
@@ -151,7 +151,7 @@ namespace Braneza.DralaRaLab.BLL.Core
         {
             if (objParameter == null)
             {
-                return (int)(int)NodeReturnType.ARG_INVALID;
+                return (int)NodeReturnType.ARG_INVALID;
             }
 
             int iRetVal = 0;
@@ -160,10 +160,10 @@ namespace Braneza.DralaRaLab.BLL.Core
                 return iRetVal;
             }
 
-            DataSerManage svr_manage = (DataSerManage)RobotController.GetDataSvrManage(GetPathCode());
+            DataSerManage svr_manage = RobotController.GetDataSvrManage(GetPathCode());
             if (svr_manage == null)
             {
-                return (int)(int)NodeReturnType.CLASS_INVALID;
+                return (int)NodeReturnType.CLASS_INVALID;
             }
             
             uint para_type = (uint) objParameter;
@@ -184,18 +184,18 @@ namespace Braneza.DralaRaLab.BLL.Core
                     iRetVal = svr_manage.MWriteIRSubStationNumb(_slaveSunInAllRtu);
                     return iRetVal;
                 case PeripheralParametersParaType.IRLINK_MODULE_TYPE_FOR_ALL:
-                    iRetVal = (int)(int)NodeReturnType.OK;
+                    iRetVal = (int)NodeReturnType.OK;
                     return iRetVal;
                 // These ids address the module parameter write and have no store of their own.
                 // They report OK without contacting the service.
                 case PeripheralParametersParaType.IRLINK_SLAVE_ID:
-                    iRetVal = (int)(int)NodeReturnType.OK;
+                    iRetVal = (int)NodeReturnType.OK;
                     return iRetVal;
                 case PeripheralParametersParaType.IRLINK_MODULE_NUM:
-                    iRetVal = (int)(int)NodeReturnType.OK;
+                    iRetVal = (int)NodeReturnType.OK;
                     return iRetVal;
                 case PeripheralParametersParaType.IRLINK_MODULE_ID:
-                    iRetVal = (int)(int)NodeReturnType.OK;
+                    iRetVal = (int)NodeReturnType.OK;
                     return iRetVal;
                 case PeripheralParametersParaType.IRLINK_MODULE_TYPE:
                     return iRetVal;
@@ -206,7 +206,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                 // sent, so a partial write leaves only the RTU block unchanged.
                 case PeripheralParametersParaType.MODBUS:
                     iRetVal = svr_manage.MWriteModbusSlave(ModbusTcpIndex, _modbusTcpPara, _modbusRtuPara);
-                    if (iRetVal != (int) (int) NodeReturnType.OK)
+                    if (iRetVal != (int) NodeReturnType.OK)
                     {
                         return iRetVal;
                     }
@@ -216,11 +216,11 @@ namespace Braneza.DralaRaLab.BLL.Core
                     iRetVal = svr_manage.MWriteModbusSlave(ModbusRtuIndex, _modbusTcpPara, _modbusRtuPara);
                     break;
                 default:
-                    iRetVal = (int)(int)NodeReturnType.PARA_INVALID;
+                    iRetVal = (int)NodeReturnType.PARA_INVALID;
                 break;
             }
 
-            if (iRetVal != (int)(int)NodeReturnType.OK)
+            if (iRetVal != (int)NodeReturnType.OK)
             {
                 return iRetVal;
             }
@@ -237,7 +237,7 @@ namespace Braneza.DralaRaLab.BLL.Core
 
             if (objData == null)
             {
-                return (int)(int)NodeReturnType.ARG_INVALID;
+                return (int)NodeReturnType.ARG_INVALID;
             }
 
             int iRetVal = 0;
@@ -302,13 +302,13 @@ namespace Braneza.DralaRaLab.BLL.Core
                     _modbusRtuPara = (M_MODBUS_RTU_PARA) objExtParameters;
                     break;
                 default:
-                    iRetVal = (int)(int)NodeReturnType.PARA_INVALID;
+                    iRetVal = (int)NodeReturnType.PARA_INVALID;
                 break;
             }
 
             // iRetVal starts at 0 and changes only in the default case, so an unknown id skips the
             // write.
-            if (iRetVal == (int)(int)NodeReturnType.OK)
+            if (iRetVal == (int)NodeReturnType.OK)
             {
                 iRetVal = Write(u32ParameterId);
             }
@@ -324,13 +324,13 @@ namespace Braneza.DralaRaLab.BLL.Core
         {
             if (objData == null)
             {
-                return (int)(int)NodeReturnType.ARG_INVALID;
+                return (int)NodeReturnType.ARG_INVALID;
             }
             
             // Ids that Refresh does not handle, including the combined MODBUS id, fail here with
             // PARA_INVALID before the switch is reached.
             int iRetVal = Refresh(u32ParameterId);
-            if (iRetVal != (int)(int)NodeReturnType.OK)
+            if (iRetVal != (int)NodeReturnType.OK)
             {
                 return iRetVal;
             }

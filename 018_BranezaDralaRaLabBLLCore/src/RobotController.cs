@@ -621,7 +621,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                 return -1;
             }
             //初始化当前控制器的参数
-            _authority = (M_CTL_AUTHORITY)plant.GetControlAuthority();
+            _authority = plant.GetControlAuthority();
             _eControlCabinetType = (ushort)plant.GetElectricControlCabinetType();//读初始化数据的时候读取一次电气柜类型！
             //极限写加
             double[] test = plant.GetAxisNegativeLimit();
@@ -2342,7 +2342,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                     _iPort = (ushort)objData;
                     break;
                 case (uint)RobotControllerParaType.CUR_ROBOT_PATHCODE:
-                    _strCurRobotPathCode = (string)objData.ToString();
+                    _strCurRobotPathCode = objData.ToString();
                     break;
                 case (uint)RobotControllerParaType.StartLineNum:
                     if (objData == null) break;
@@ -2846,7 +2846,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                     }
                     else
                     {
-                        re = (uint)((cnn.GetConnectionStatus() == MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED) ? (uint)Constant.DEV_CONN_STAT.DEV_CONNECTED : (uint)Constant.DEV_CONN_STAT.DEV_DISCONNECTED);
+                        re = (cnn.GetConnectionStatus() == MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED) ? (uint)Constant.DEV_CONN_STAT.DEV_CONNECTED : (uint)Constant.DEV_CONN_STAT.DEV_DISCONNECTED;
                         objData = re;
                     }
                     break;
@@ -2897,7 +2897,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                     objData = _aoStates;
                     break;  
                 case (uint)RobotControllerParaType.IRLINK_CFG_AUTH:
-                    objData = (int)MController.GetInstance().GetIrLinkAuthority();
+                    objData = MController.GetInstance().GetIrLinkAuthority();
                     break;
                 case (uint)RobotControllerParaType.CUR_MOTOR_POS:
                     if (!(_dataServiceManage.MIsDevOnline()))
@@ -3168,7 +3168,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                     break;
                 case (uint)RobotControllerParaType.HARDWAREVERSION:
                     iRet = 0;
-                    objData = (uint)_ihardWareVer;
+                    objData = _ihardWareVer;
                     break;
                 case (uint)RobotControllerParaType.VISION_OTM_MUTEX:
                     M_VisionOTMFnMutex vm_otm = new M_VisionOTMFnMutex();

@@ -736,7 +736,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                     return 0;
             }
 
-            return Write((object)u32ParameterId);
+            return Write(u32ParameterId);
         }
 
         /// <summary>
@@ -749,7 +749,7 @@ namespace Braneza.DralaRaLab.BLL.Core
         {
             if (objData == null)
                 return -1;
-            int nResult = Refresh((object)u32ParameterId);
+            int nResult = Refresh(u32ParameterId);
             MelraLia.DataSerManage dataSvrManage = RobotController.GetDataSvrManage(GetPathCode());
             if (dataSvrManage == null)
                 return -1;
@@ -757,19 +757,19 @@ namespace Braneza.DralaRaLab.BLL.Core
             switch ((SystemConfigParaType)u32ParameterId)
             {
                 case SystemConfigParaType.CONTROL_AUTHORITY:
-                    objData = (object)_i16ControlAuthority;
+                    objData = _i16ControlAuthority;
                     break;
                 case SystemConfigParaType.LOG_SWITCH:
-                    objData = (object)_stDbgLogSwitch;
+                    objData = _stDbgLogSwitch;
                     break;
                 case SystemConfigParaType.MACHINE_LOCK:
-                    objData = (object)_i32MachineLock;
+                    objData = _i32MachineLock;
                     break;
                 case SystemConfigParaType.SERIAL_PORT_STATUS:
-                    objData = (object)_i32SerialPortStatus;
+                    objData = _i32SerialPortStatus;
                     break;
                 case SystemConfigParaType.PING_ACK:
-                    objData = (object)_strLastPingACK;
+                    objData = _strLastPingACK;
                     break;
                 case SystemConfigParaType.SET_PWD:
                     if (objExtParameters == null)
@@ -780,41 +780,41 @@ namespace Braneza.DralaRaLab.BLL.Core
                     // read back.
                     if (dataSvrManage.MReadUserPwd(ref stPwd) != (int)M_RETURN_CODE.SUCC)
                         break;
-                    objData = (object)stPwd;
+                    objData = stPwd;
                     nResult = (int)M_RETURN_CODE.SUCC;
                     break;
                 case SystemConfigParaType.SPEED_GRADE:
-                    objData = (object)_i32SpeedGrade;
+                    objData = _i32SpeedGrade;
                     break;
                 case SystemConfigParaType.USER_DEF_ALARM:
-                    objData = (object)_stUserDefinedAlarmConfig;
+                    objData = _stUserDefinedAlarmConfig;
                     break;
                 case SystemConfigParaType.CUR_DI_NUM:
-                    objData = (object)MController.GetInstance().GetInputNum();
+                    objData = MController.GetInstance().GetInputNum();
                     break;
                 case SystemConfigParaType.CUR_DO_NUM:
-                    objData = (object)MController.GetInstance().GetOutputNum();
+                    objData = MController.GetInstance().GetOutputNum();
                     break;
                 case SystemConfigParaType.CUR_AI_NUM:
-                    objData = (object)MController.GetInstance().GetAdNum();
+                    objData = MController.GetInstance().GetAdNum();
                     break;
                 case SystemConfigParaType.CUR_AO_NUM:
-                    objData = (object)MController.GetInstance().GetDaNum();
+                    objData = MController.GetInstance().GetDaNum();
                     break;
                 case SystemConfigParaType.ETHERNET_CONFIG:
-                    objData = (object)_ethConfig;
+                    objData = _ethConfig;
                     break;
                 case SystemConfigParaType.VISION_CONFIG:
-                    objData = new object[2] { (object)_i16VisionPort, (object)_i16ServerPort };
+                    objData = new object[2] { _i16VisionPort, _i16ServerPort };
                     break;
                 case SystemConfigParaType.TASK_CONFIG:
-                    objData = (object)_tasksConfigs;
+                    objData = _tasksConfigs;
                     break;
                 case SystemConfigParaType.UDF_LABELS:
-                    objData = (object)_udfLabels;
+                    objData = _udfLabels;
                     break;
                 case SystemConfigParaType.ETHCONNECTIONINFO:
-                    objData = new object[2] { (object)_ethCommInfo, (object)_serverStatus };
+                    objData = new object[2] { _ethCommInfo, _serverStatus };
                     break;
                 case SystemConfigParaType.SAFE_DOOR:
                     objData = new byte[2] { _safeDoorSwitch, _safeDoorMode };
@@ -837,25 +837,25 @@ namespace Braneza.DralaRaLab.BLL.Core
                 case SystemConfigParaType.CONTROLLER_TIME:
                     MelraLia.M_SYSTEMTIME systemTime = new MelraLia.M_SYSTEMTIME();
                     nResult = dataSvrManage.MReadDevSysTime(ref systemTime);
-                    objData = (object)systemTime;
+                    objData = systemTime;
                     break;
                 case SystemConfigParaType.CUR_BVAR_NUM:
-                    objData = (object)BRDVarNumCfg.BVarNum;
+                    objData = BRDVarNumCfg.BVarNum;
                     break;
                 case SystemConfigParaType.CUR_RVAR_NUM:
-                    objData = (object)BRDVarNumCfg.RVarNum;
+                    objData = BRDVarNumCfg.RVarNum;
                     break;
                 case SystemConfigParaType.CUR_DVAR_NUM:
-                    objData = (object)BRDVarNumCfg.DVarNum;
+                    objData = BRDVarNumCfg.DVarNum;
                     break;
                 case SystemConfigParaType.EMG_TRIG_TYPE:
-                    objData = (object)_emgTrigType;
+                    objData = _emgTrigType;
                     break;
                 case SystemConfigParaType.EMG_STOP_TYPE:
-                    objData = (object)_emgStopType;
+                    objData = _emgStopType;
                     break;
                 case SystemConfigParaType.SAFEDOOR_TRIG_STOP_TYPE:
-                    objData = (object)_safedoorStopType;
+                    objData = _safedoorStopType;
                     break;
                 case SystemConfigParaType.SN_CHECK_SWITCH:
                     objData = _snCheckSwitch;

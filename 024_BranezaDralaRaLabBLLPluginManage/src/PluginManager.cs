@@ -654,7 +654,7 @@ namespace Braneza.DralaRaLab.BLL.PluginManager
         {
             if (PluginService.CurrentPluginCount.ContainsKey(id))
             {
-                return PluginService.CurrentPluginCount[id] as PluginParamsItem;
+                return PluginService.CurrentPluginCount[id];
             }
             return null;
         }
@@ -1084,7 +1084,7 @@ namespace Braneza.DralaRaLab.BLL.PluginManager
                 {
                     foreach (var view in ab.Views)
                     {
-                        var iPluginViewObserver = GetPluginViewBy(plugin, view) as IPluginViewObserver;
+                        var iPluginViewObserver = GetPluginViewBy(plugin, view);
                         RegisterPluginView(ab.ViewContainers, iPluginViewObserver);
                     }
                 }

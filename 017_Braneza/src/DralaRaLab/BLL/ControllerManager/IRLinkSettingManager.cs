@@ -163,7 +163,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             {
                 // The cast to object picks the params overload of Rows.Add, so the name fills the
                 // single column.
-                _availableSlaveDt.Rows.Add((object)tmp.Name);
+                _availableSlaveDt.Rows.Add(tmp.Name);
             }
         }
 
@@ -610,7 +610,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             for (int i = 0; i < _stationList[rtuIndex].SlaveNum; i++)
             {
                 string slaveName = _stationList[rtuIndex].SlaveList[i].Name;
-                _slaveDt.Rows.Add(i + 1, (object)slaveName);
+                _slaveDt.Rows.Add(i + 1, slaveName);
             }
         }
 

@@ -167,7 +167,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 }
                 foreach (var parameter in ParameterList)
                 {
-                    if ((int)((Parameter)parameter).Value >= 0)
+                    if ((int)parameter.Value >= 0)
                     {
                         return true;
                     }
@@ -189,7 +189,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 ReadParameter();
                 foreach (var parameter in ParameterList)
                 {
-                    if ((int)((Parameter)parameter).Value >= 0)
+                    if ((int)parameter.Value >= 0)
                     {
                         return true;
                     }
@@ -849,7 +849,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 {
                     // Every parameter value is converted back to a bit address, including the "no
                     // map" value.
-                    funcObj.MemAddr = _memMgr.OtherAddrToBitAddr(param.Length, (int)param.Value);
+                    funcObj.MemAddr = _memMgr.OtherAddrToBitAddr(param.Length, param.Value);
                 }
             }
         }

@@ -92,7 +92,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 return false;
 
             var pathCode = GetPathCode();
-            var ret = (int)Command.SetData(pathCode, CmdID.BACKUP_SELFLEARNING_DATAFILE, localPath, null);
+            var ret = Command.SetData(pathCode, CmdID.BACKUP_SELFLEARNING_DATAFILE, localPath, null);
             return ret == (int)ERR_CODE.OK;
         }
 
@@ -146,7 +146,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 // Must run before the upload so that newFile records whether the file was in the
                 // old format. When it was, a message tells the operator the data has been updated.
                 MSelfLearningVibrationControlFile.IsNewFormatFile(filePath, ref newFile);
-                int ret = (int)Command.SetData(GetPathCode(), CmdID.UPLOAD_SELFLEARNING_DATAFILE, filePath, null);
+                int ret = Command.SetData(GetPathCode(), CmdID.UPLOAD_SELFLEARNING_DATAFILE, filePath, null);
 
                 if (ret != (int)ERR_CODE.OK)
                 {
@@ -208,7 +208,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             iViewP?.ShowWaitingForm(DTOTools.GTR("正在升级数据，请稍候"));
 
             // 控制器获取数据文件
-            int ret = (int) Command.SetData(GetPathCode(), CmdID.BACKUP_SELFLEARNING_DATAFILE, localPath, null);
+            int ret = Command.SetData(GetPathCode(), CmdID.BACKUP_SELFLEARNING_DATAFILE, localPath, null);
             if (ret != (int) ERR_CODE.OK)
             {
                 Logger.PrintError(DTOTools.GTR("数据升级命令下发失败，从控制器获取数据文件失败({0})")
@@ -218,7 +218,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             }
 
             // 上位机发送数据文件供控制器读取
-            ret = (int) Command.SetData(GetPathCode(), CmdID.UPLOAD_SELFLEARNING_DATAFILE, localPath, null);
+            ret = Command.SetData(GetPathCode(), CmdID.UPLOAD_SELFLEARNING_DATAFILE, localPath, null);
             if (ret != (int) ERR_CODE.OK)
             {
                 Logger.PrintError(DTOTools.GTR("数据升级命令下发失败，更新控制器数据文件失败({0})")
@@ -254,7 +254,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             }
 
             // Takes effect only after the controller restarts.
-            int ret = (int)Command.SetData(GetPathCode(), CmdID.RESTORE_DEFAULT_SETTINGS, true);
+            int ret = Command.SetData(GetPathCode(), CmdID.RESTORE_DEFAULT_SETTINGS, true);
             if (ret != (int)ERR_CODE.OK)
             {
                 Logger.PrintError(DTOTools.GTR("数据恢复默认命令下发失败({0})")
@@ -284,7 +284,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 return false;
             }
 
-            int ret = (int)Command.SetData(GetPathCode(), CmdID.CLEAR_DATA_CURRENT_POSITION, true);
+            int ret = Command.SetData(GetPathCode(), CmdID.CLEAR_DATA_CURRENT_POSITION, true);
             if (ret != (int)ERR_CODE.OK)
             {
                 Logger.PrintError(DTOTools.GTR("清除当前位置的学习数据命令下发失败({0})")

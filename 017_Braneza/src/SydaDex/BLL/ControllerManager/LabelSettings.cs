@@ -197,7 +197,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                     // New ECAT entries get label ids that continue after the existing ones. For
                     // example, with 5 existing AD labels and 3 new ECAT labels, the new ids are 5,
                     // 6 and 7, and the count becomes 8.
-                    int offset = (int)AllLabels.AdLabels.nNumberOfLabels;
+                    int offset = AllLabels.AdLabels.nNumberOfLabels;
                     //更改变量计数器
                     AllLabels.AdLabels.nNumberOfLabels += info.nNumberOfLabels;
 
@@ -234,7 +234,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 if (info != null && info.LabelsArray != null)
                 {
                     // Same id continuation as the ECAT AD setter, applied to the DA group.
-                    int offset = (int)AllLabels.DaLabels.nNumberOfLabels;
+                    int offset = AllLabels.DaLabels.nNumberOfLabels;
                     //更改变量计数器
                     AllLabels.DaLabels.nNumberOfLabels += info.nNumberOfLabels;
 

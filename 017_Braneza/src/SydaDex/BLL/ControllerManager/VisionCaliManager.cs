@@ -493,7 +493,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 }
                 else if (i == 9)
                 {
-                    val[i] = (byte)visionObj.CameraStyle;
+                    val[i] = visionObj.CameraStyle;
                 }
             }
             visionObj.VisualCorrd = val;

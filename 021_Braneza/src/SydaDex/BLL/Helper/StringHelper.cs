@@ -1295,7 +1295,7 @@ namespace Braneza.DralaRaLab.BLL.Helper
 
             // A frame of exactly three lines (Start, name, End) carries a null value.
             if (iLen == 3)//变量值为null
-                return new Tuple<string, object>(varName, (object)null);
+                return new Tuple<string, object>(varName, null);
 
             StringBuilder bulder = new StringBuilder();
             for (int i = 2; i < iLen - 1; i++)
