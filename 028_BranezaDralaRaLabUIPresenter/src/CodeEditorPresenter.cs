@@ -1180,7 +1180,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         {
                             if (taskInfo.TaskId == taskId)
                             {
-                              if (taskInfo.TaskType == (uint)TaskType.Teach)
+                              if (taskInfo.TaskType == TaskType.Teach)
                             {
                                 isTeachingTask = true;
                              }

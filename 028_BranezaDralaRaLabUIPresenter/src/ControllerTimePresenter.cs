@@ -42,7 +42,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         public void GetControllerTime()
         {
             object data = new object();
-            string pathCode = Command.GetItemPathCode(View.Controller.PathCode, (uint)DTOPathLib.pathSystemConfig);
+            string pathCode = Command.GetItemPathCode(View.Controller.PathCode, DTOPathLib.pathSystemConfig);
             // data is cast to M_SYSTEMTIME before nRet is checked. On failure the cast runs on
             // whatever object GetData left in data.
             int nRet = Command.GetData(pathCode, (uint)SysConfig.SysTimeRead, ref data);
@@ -92,7 +92,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             int opCode = 1;
             int ret = -1;
             object[] data = new object[] { opCode, sysTime };
-            string pathCode = Command.GetItemPathCode(View.Controller.PathCode, (uint)DTOPathLib.pathSystemConfig);
+            string pathCode = Command.GetItemPathCode(View.Controller.PathCode, DTOPathLib.pathSystemConfig);
             ret = Command.SetData(pathCode, (uint)SysConfig.SysTimeSet, data);
 
             string strMsg = "";

@@ -132,7 +132,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private string GetSysConfigPathCode()
         {
             // Requires Controller to be set, otherwise it throws NullReferenceException.
-            return Command.GetItemPathCode(Controller.PathCode, (uint)DTOPathLib.pathSystemConfig);
+            return Command.GetItemPathCode(Controller.PathCode, DTOPathLib.pathSystemConfig);
         }
     }
 }

@@ -93,7 +93,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
             // Enum.ToObject accepts values that have no named EMMC member, so an unknown code
             // reaches the view unchanged.
-            View.SetEMMC((EMMC)Enum.ToObject(typeof(EMMC), (ushort)ecEmmc));
+            View.SetEMMC((EMMC)Enum.ToObject(typeof(EMMC), ecEmmc));
 
 
         }

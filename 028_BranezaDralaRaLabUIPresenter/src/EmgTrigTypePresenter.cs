@@ -34,7 +34,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 return null;
             }
 
-            return Command.GetItemPathCode(Controller.PathCode, (uint)DTOPathLib.pathSystemConfig);
+            return Command.GetItemPathCode(Controller.PathCode, DTOPathLib.pathSystemConfig);
         }
 
         public override void SaveData(object sender, EventArgs e)

@@ -81,7 +81,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // 关节0的配置 获取其路径  
             var pathName302055680 = Command.GetItemPathCode(pathName302055424, 0x12010100);
             // 配置 配置温度并下发配置
-            int sendState = Command.SetData(pathName302055680, 96, (object)_currentTemperatureValue, isEncoderCalib);
+            int sendState = Command.SetData(pathName302055680, 96, _currentTemperatureValue, isEncoderCalib);
             if (sendState == 0)
             {
                 Logger.PrintTranslatedMessage("环境温度下发成功");

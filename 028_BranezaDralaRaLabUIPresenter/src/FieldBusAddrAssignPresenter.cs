@@ -831,8 +831,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // type.
             if(View.FieldBusType == FieldBusType.Profinet)
             {
-                View.InputSize = (int)MemoryDefaultAssignManager.ProfinetDefaultInputSize;
-                View.OutputSize = (int)MemoryDefaultAssignManager.ProfinetDefaultOutputSize;
+                View.InputSize = MemoryDefaultAssignManager.ProfinetDefaultInputSize;
+                View.OutputSize = MemoryDefaultAssignManager.ProfinetDefaultOutputSize;
             }
             else
             {

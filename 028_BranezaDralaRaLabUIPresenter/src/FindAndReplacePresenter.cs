@@ -95,7 +95,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 var serviceLocator = ServiceLocator.Instance().GetService<ITabbedControlViewPresenterService>();
                 var documentPresenters = serviceLocator.GetAllDocumentPresenters();
                 //所有文件范围和当前文件范围
-                switch (((SearchRange)result.Condition.SearchRange))
+                switch (result.Condition.SearchRange)
                 {
                     case SearchRange.SelectedProgram:
                     {

@@ -130,7 +130,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// <returns></returns>
         private string GetSysConfigPathCode()
         {
-            return Command.GetItemPathCode(Controller.PathCode, (uint)DTOPathLib.pathSystemConfig);
+            return Command.GetItemPathCode(Controller.PathCode, DTOPathLib.pathSystemConfig);
         }
     }
 }

@@ -796,10 +796,10 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// <param name="j4RangeStr">J4范围</param>
         private void GetArmTypeNameForScara(int[] armParas, ref string leftOrRightStr, ref string j4RangeStr)
         {
-            int robAxis = (int)RcProject.Controller.AxisCount;
+            int robAxis = RcProject.Controller.AxisCount;
             // The L/R and J4 texts are filled only for 4-axis controllers. For any other axis
             // count both stay as the empty strings the caller passed in.
-            if ((int)robAxis == 4)
+            if (robAxis == 4)
             {
                 leftOrRightStr = DictArmParaToLrName.ContainsKey(armParas[0])
                         ? DictArmParaToLrName[armParas[0]]
@@ -836,7 +836,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// <param name="armParas">机械臂参数</param>
         private void GetArmParasForScara(string leftOrRightStr, string j4RangeStr, ref int[] armParas)
         {
-            int robAxis = (int)RcProject.Controller.AxisCount;
+            int robAxis = RcProject.Controller.AxisCount;
             if (robAxis == 4)
             {
                 // FirstOrDefault returns key 0 when the text matches no table value. An unknown
@@ -1512,16 +1512,16 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // moving.
             switch (View.MoveType)
             {
-                case (int)0:
+                case 0:
                     MController.GetInstance().GetMotion().MovjToPointStart(pointVar, toolIndex, (M_ReferObj)coordIndex);
                     break;
-                case (int)1:
+                case 1:
                     MController.GetInstance().GetMotion().MovlToPointStart(pointVar, toolIndex, (M_ReferObj)coordIndex);
                     break;
-                case (int)2:
+                case 2:
                     MController.GetInstance().GetMotion().JumpToPointStart(pointVar, toolIndex, (M_ReferObj)coordIndex, View.LhValue, View.MhValue, View.RhValue);
                     break;
-                case (int)3:
+                case 3:
                     MController.GetInstance().GetMotion().JumplToPointStart(pointVar, toolIndex, (M_ReferObj)coordIndex, View.LhValue, View.MhValue, View.RhValue);
                     break;
                 default:

@@ -176,7 +176,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             base.View.InitControls();
 
             //设置初始显示的总线界面
-            base.View.CurNodeType = (uint)FindNodeKeyIdBy(1);
+            base.View.CurNodeType = FindNodeKeyIdBy(1);
             // Modbus TCP (ID 1) is the initial selection. FindNodeKeyIdBy returns 0 if that row is
             // missing, and 0 matches no case in RefreshData.
             IsFieldBusAuthorized();

@@ -93,13 +93,13 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // Before the distance column is relabelled, the view is bound to a copy, and it is
             // rebound to the live table afterwards. Belt type 0 means mm and 1 means degrees; any
             // other value keeps the previous caption.
-            base.View.BeltType = (int)CraftFollow.FollowCfgIo.CoorCfgList[(int)base.View.CurConveyorNo].BasicPara.BeltType;
+            base.View.BeltType = (int)CraftFollow.FollowCfgIo.CoorCfgList[base.View.CurConveyorNo].BasicPara.BeltType;
             base.View.BindDataSource(_dtCraftFollow.Copy());
-            if (CraftFollow.FollowCfgIo.CoorCfgList[(int)base.View.CurConveyorNo].BasicPara.BeltType == 0)
+            if (CraftFollow.FollowCfgIo.CoorCfgList[base.View.CurConveyorNo].BasicPara.BeltType == 0)
             {
                 _dtCraftFollow.Columns[2].Caption = "工件距离(mm)".GTR();
             }
-            else if (CraftFollow.FollowCfgIo.CoorCfgList[(int)base.View.CurConveyorNo].BasicPara.BeltType == 1)
+            else if (CraftFollow.FollowCfgIo.CoorCfgList[base.View.CurConveyorNo].BasicPara.BeltType == 1)
             {
                 _dtCraftFollow.Columns[2].Caption = "工件距离(°)".GTR();
             }
@@ -163,14 +163,14 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // The view is bound to a copy while the caption and rows are rebuilt, then rebound to
             // the live table.
             base.View.BindDataSource(_dtCraftFollow.Copy());
-            if (!(CraftFollow.FollowCfgIo.CoorCfgList[(int)base.View.CurConveyorNo].BasicPara.BeltType == base.View.BeltType))
+            if (!(CraftFollow.FollowCfgIo.CoorCfgList[base.View.CurConveyorNo].BasicPara.BeltType == base.View.BeltType))
             {
-                base.View.BeltType = (int)CraftFollow.FollowCfgIo.CoorCfgList[(int)base.View.CurConveyorNo].BasicPara.BeltType;
-                if (CraftFollow.FollowCfgIo.CoorCfgList[(int)base.View.CurConveyorNo].BasicPara.BeltType == 0)
+                base.View.BeltType = (int)CraftFollow.FollowCfgIo.CoorCfgList[base.View.CurConveyorNo].BasicPara.BeltType;
+                if (CraftFollow.FollowCfgIo.CoorCfgList[base.View.CurConveyorNo].BasicPara.BeltType == 0)
                 {
                     _dtCraftFollow.Columns[2].Caption = "工件距离(mm)".GTR();
                 }
-                else if (CraftFollow.FollowCfgIo.CoorCfgList[(int)base.View.CurConveyorNo].BasicPara.BeltType == 1)
+                else if (CraftFollow.FollowCfgIo.CoorCfgList[base.View.CurConveyorNo].BasicPara.BeltType == 1)
                 {
                     _dtCraftFollow.Columns[2].Caption = "工件距离(°)".GTR();
                 }

@@ -325,7 +325,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             var item = sender as VirtualController;
             // The item's processes are closed only when the close command succeeds (ret >= 0); on
             // failure they keep running and the error is logged.
-            int ret = Command.SendCommand(base.View.Controller.PathCode, (uint)Command.ControllerCmdGlobal.CmdClose, null, 0);
+            int ret = Command.SendCommand(base.View.Controller.PathCode, Command.ControllerCmdGlobal.CmdClose, null, 0);
             if (ret < 0)
             {
                 ErrorAnalyser.Parse(base.View.Controller.PathCode, DTOTools.GTR("{0}设备关闭失败").Replace("{0}", item.DeviceName));
@@ -341,7 +341,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             var item = sender as VirtualController;
             // Same close as DisconncteController, but failures are dropped without a message,
             // since the network is already down.
-            int ret = Command.SendCommand(base.View.Controller.PathCode, (uint)Command.ControllerCmdGlobal.CmdClose, null, 0);
+            int ret = Command.SendCommand(base.View.Controller.PathCode, Command.ControllerCmdGlobal.CmdClose, null, 0);
             if (ret < 0)
             {
                 return;

@@ -27,7 +27,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private ISystemDiagnoseView _view;
 
         private int _diagEnable = 0;
-        private int _diagProgress = (int)0;
+        private int _diagProgress = 0;
 
         // 选择的目标/范围/导出目的地
         // 配置文件路径在 pathcode 301989888 下面
@@ -216,7 +216,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             int totalNum = 0;
             foreach (var item in _targetArray)
             {
-                totalNum = totalNum + (int)item;
+                totalNum = totalNum + item;
             }
             if (totalNum <= 0)
             {
@@ -315,7 +315,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             int totalNum = 0;
             foreach (var item in _targetArray)
             {
-                totalNum = totalNum + (int)item;
+                totalNum = totalNum + item;
             }
             if (totalNum <= 0)
             {

@@ -511,44 +511,44 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 //工作站上下文
                 case (uint)NodeItemType.SOLUTION:
-                    contextDatas = WorkstationManager.ContextManager.GetOperation(null) as IDictionary<string, ContextData>;
+                    contextDatas = WorkstationManager.ContextManager.GetOperation(null);
                     break;
                 //控制器上下文
                 case (uint)NodeItemType.ROBOT_CONTROLLER:
-                    contextDatas = GetControllerBy(nodeData).ContextManager.GetOperation(null) as IDictionary<string, ContextData>;
+                    contextDatas = GetControllerBy(nodeData).ContextManager.GetOperation(null);
                     break;
                 //工程遍历上下文
                 case (uint)NodeItemType.PROJECT_COLLECT:
                     var contextManager = GetControllerBy(nodeData).ProjectCollectContextMgr;
-                    contextDatas = contextManager.GetOperation(null) as IDictionary<string, ContextData>;
+                    contextDatas = contextManager.GetOperation(null);
                     break;               
                 //工程上下文
                 case (uint)NodeItemType.PROJECT:
-                    contextDatas = GetControllerBy(nodeData).GetDefaultRcProject().ProjectContext.GetOperation(null) as IDictionary<string, ContextData>;
+                    contextDatas = GetControllerBy(nodeData).GetDefaultRcProject().ProjectContext.GetOperation(null);
                     break;
                 //程序文件上下文
                 case (uint)NodeItemType.PROGRAM_FILE:
-                    contextDatas = GetControllerBy(nodeData).GetDefaultRcProject().ProgramFileContext.GetOperation(null) as IDictionary<string, ContextData>;
+                    contextDatas = GetControllerBy(nodeData).GetDefaultRcProject().ProgramFileContext.GetOperation(null);
                     break;
                 //点位文件上下文
                 case (uint)NodeItemType.GLOBAL_ROBOT_POINTS_FILE:
-                    contextDatas = GetControllerBy(nodeData).GetDefaultRcProject().PointFileContext.GetOperation(null) as IDictionary<string, ContextData>;
+                    contextDatas = GetControllerBy(nodeData).GetDefaultRcProject().PointFileContext.GetOperation(null);
                     break;
                 //任务组上下文
                 case (uint)NodeItemType.PLC_TASK:
-                    contextDatas = GetControllerBy(nodeData).GetDefaultRcProject().MultiTaskContext.GetOperation(null) as IDictionary<string, ContextData>;
+                    contextDatas = GetControllerBy(nodeData).GetDefaultRcProject().MultiTaskContext.GetOperation(null);
                     break;
                 //任务上下文
                 case (uint)NodeItemType.PLC_TASK_SUB:
-                    contextDatas = GetControllerBy(nodeData).GetDefaultRcProject().MainTaskContext.GetOperation(null) as IDictionary<string, ContextData>;
+                    contextDatas = GetControllerBy(nodeData).GetDefaultRcProject().MainTaskContext.GetOperation(null);
                     break;
                 //模块文件夹上下文
                 case (uint)NodeItemType.MODULES:
-                    contextDatas = GetControllerBy(nodeData).GetDefaultRcProject().ModulesContext.GetOperation(null) as IDictionary<string, ContextData>;
+                    contextDatas = GetControllerBy(nodeData).GetDefaultRcProject().ModulesContext.GetOperation(null);
                     break;
                 //大地坐标系上下文
                 case (uint)NodeItemType.GLOBAL_ROBOT_POINTS:
-                    contextDatas = GetControllerBy(nodeData).GetDefaultRcProject().PointContext.GetOperation(null) as IDictionary<string, ContextData>;
+                    contextDatas = GetControllerBy(nodeData).GetDefaultRcProject().PointContext.GetOperation(null);
                     break;
                 default:
                     return;

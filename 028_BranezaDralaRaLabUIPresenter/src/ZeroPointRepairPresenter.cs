@@ -263,7 +263,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             M_RobPos curRobPos = new M_RobPos();
             M_ReadCurPosState iRobotAxisValueState = 0;
             // Cartesian position is read in base coordinates with the currently active tool.
-            UInt16 iCurToolId = (UInt16)MController.GetInstance().GetTool().GetCurrentId();
+            UInt16 iCurToolId = MController.GetInstance().GetTool().GetCurrentId();
             bool result = mPosition.GetCurPos(iCurToolId, M_ReferObj.ReferBase, ref iRobotAxisValueState,
                 ref curRobPos, false);
             if (!result)
