@@ -72,17 +72,14 @@ namespace Braneza.DralaRaLab.BLL.Core
             sbyte* sByteDictionary = (sbyte*)(void*)(intPtr);
 
             // write sbyte array to pro file
-            int iret = MelraLia.DataSerManage.Inst().Prepare_export_activate_file(_str, sByteDictionary);
-
-            return iret;
+            return MelraLia.DataSerManage.Inst().Prepare_export_activate_file(_str, sByteDictionary);
         }
 
         public unsafe int Prepare_import_activate_file(string importRoute)
         {
             var strPtrA = Marshal.StringToHGlobalAnsi(importRoute);
             sbyte* _str = (sbyte*)(void*)(strPtrA);
-            int iret = MelraLia.DataSerManage.Inst().Prepare_import_activate_file(_str);
-            return iret;
+            return MelraLia.DataSerManage.Inst().Prepare_import_activate_file(_str);
         }
 
         public unsafe int After_import_activate_file()
@@ -225,9 +222,7 @@ namespace Braneza.DralaRaLab.BLL.Core
         {
             var strPtrA = Marshal.StringToHGlobalAnsi(exportRoute);
             sbyte* _str = (sbyte*)(void*)(strPtrA);
-            int iret = MelraLia.DataSerManage.Inst().ModulesActivateReverse(_str);
-
-            return iret;
+            return MelraLia.DataSerManage.Inst().ModulesActivateReverse(_str);
         }
     }
 }

@@ -422,9 +422,7 @@ namespace Braneza.DralaRaLab.BLL.Core
         /// <returns>刷新是否成功</returns>
         public override int Refresh(object objParameter)
         {
-            int i32Result = 0;
-
-            return i32Result;
+            return 0;
         }
 
         /// <summary>

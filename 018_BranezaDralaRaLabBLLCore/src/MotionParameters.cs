@@ -484,8 +484,7 @@ namespace Braneza.DralaRaLab.BLL.Core
         {
             // Persists through the base class's Write with a null argument. This is not the
             // controller write above, which returns -1 for null.
-            int iRet=base.Write(null);
-            return iRet;
+            return base.Write(null);
         }
         /// <summary>
         /// set data to base class memory directly

@@ -65,8 +65,7 @@ namespace Braneza.DralaRaLab.BLL.Core
 
         public static DralaRaDataItemBase PeripheralParametersCreator(string strPathCode, string strLocalCode, object objExParameter)
         {
-            var pr =  new PeripheralParameters(strPathCode, strLocalCode);
-            return pr;
+            return new PeripheralParameters(strPathCode, strLocalCode);
         }
 
         public override uint NodeItemType()

@@ -1753,9 +1753,7 @@ namespace Braneza.DralaRaLab.BLL.Core
         /// <returns></returns>
         private bool CheckMachineEnabled()
         {
-            bool bEnable = MController.GetInstance().GetEnable().GetStatus();
-
-            return bEnable;
+            return MController.GetInstance().GetEnable().GetStatus();
         }
         
         /// <summary>
@@ -1850,8 +1848,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                 return -1;
             }
 
-            int iRet = _dataServiceManage.MSetSpeedJogGrade(nJogGrade);
-            return iRet;
+            return _dataServiceManage.MSetSpeedJogGrade(nJogGrade);
         }
         /// <summary>
         /// 设置工具坐标系号
@@ -2579,8 +2576,7 @@ namespace Braneza.DralaRaLab.BLL.Core
             byte taskId = (byte)paraList[0];
             string remoteFullName = paraList[1] as string;
             ushort startLne = (ushort)paraList[2];
-            int re = _dataServiceManage.MSetTaskStartRunLine(taskId, startLne, remoteFullName);
-            return re;
+            return _dataServiceManage.MSetTaskStartRunLine(taskId, startLne, remoteFullName);
         }
 
         /// <summary>
@@ -2589,8 +2585,7 @@ namespace Braneza.DralaRaLab.BLL.Core
         /// <returns></returns>
         private int SetAllTasksBackToStartLine()
         {
-            int re = _dataServiceManage.MSetAllTasksBackToStartLine();
-            return re;
+            return _dataServiceManage.MSetAllTasksBackToStartLine();
         }
 
         /// <summary>
@@ -2600,8 +2595,7 @@ namespace Braneza.DralaRaLab.BLL.Core
         /// <returns></returns>
         private int SetTaskBackStartLine(byte taskId)
         {
-            int re = _dataServiceManage.MSetTaskBackStartLine(taskId);
-            return re;
+            return _dataServiceManage.MSetTaskBackStartLine(taskId);
         }
 
         /// <summary>
@@ -2611,8 +2605,7 @@ namespace Braneza.DralaRaLab.BLL.Core
         /// <returns></returns>
         private int WriteCnvorPara(M_CNVOR_PARA param, ushort funcIndex)
         {
-            int result = _dataServiceManage.MWriteCnvorPara(param, funcIndex);
-            return result;
+            return _dataServiceManage.MWriteCnvorPara(param, funcIndex);
         }
 
         /// <summary>

@@ -579,8 +579,7 @@ namespace Braneza.DralaRaLab.BLL.Interpreter
         /// <returns>0-成功，其他-失败</returns>
         public static int AllToToolCrd(M_Position posInfo, ref M_Position toolPosInfo, int toolNo)
         {
-            var iRet = TelveRia.MInterpreter.MrAlltoToolCrdForLab(ref posInfo, ref toolPosInfo, toolNo);
-            return iRet;
+            return TelveRia.MInterpreter.MrAlltoToolCrdForLab(ref posInfo, ref toolPosInfo, toolNo);
         }
 
         /// <summary>
@@ -592,8 +591,7 @@ namespace Braneza.DralaRaLab.BLL.Interpreter
         /// <returns>0-成功，其他-失败</returns>
         public static int AlltoUserCrd(M_Position posInfo, ref M_Position userPosInfo, int userNo)
         {
-            var iRet = TelveRia.MInterpreter.MrAlltoUserCrdForLab(ref posInfo, ref userPosInfo, userNo);
-            return iRet;
+            return TelveRia.MInterpreter.MrAlltoUserCrdForLab(ref posInfo, ref userPosInfo, userNo);
         }
 
         /// <summary>
@@ -604,8 +602,7 @@ namespace Braneza.DralaRaLab.BLL.Interpreter
         /// <returns>0-成功，其他-失败</returns>
         public static int AlltoJointCrd(M_Position posInfo, ref M_Position jointInfo)
         {
-            var iRet = TelveRia.MInterpreter.MrAlltoJointCrdForLab(ref posInfo, ref jointInfo);
-            return iRet;
+            return TelveRia.MInterpreter.MrAlltoJointCrdForLab(ref posInfo, ref jointInfo);
         }
 
         /// <summary>
@@ -616,8 +613,7 @@ namespace Braneza.DralaRaLab.BLL.Interpreter
         /// <returns>0-成功，其他-失败</returns>
         public static int AlltoBaseCrd(M_Position posInfo, ref M_Position basePosInfo)
         {
-            var iRet = TelveRia.MInterpreter.MrAlltoBaseCrdForLab(ref posInfo, ref basePosInfo);
-            return iRet;
+            return TelveRia.MInterpreter.MrAlltoBaseCrdForLab(ref posInfo, ref basePosInfo);
         }
 
         /// <summary>
@@ -629,8 +625,7 @@ namespace Braneza.DralaRaLab.BLL.Interpreter
         /// <returns>0-成功，其他-失败</returns>
         public static int AddDifPos(M_Position posInfo1, M_Position difPos, ref M_Position posInfo2)
         {
-            var iRet = TelveRia.MInterpreter.MrAddDifPosForLab(ref posInfo1, ref difPos, ref posInfo2);
-            return iRet;
+            return TelveRia.MInterpreter.MrAddDifPosForLab(ref posInfo1, ref difPos, ref posInfo2);
         }
         /// <summary>
         /// 叠加增量到TCP坐标
@@ -641,8 +636,7 @@ namespace Braneza.DralaRaLab.BLL.Interpreter
         /// <returns>0-成功，其他-失败</returns>
         public static int AddDifPosTcp(M_Position posInfo1, M_Position difPos, ref M_Position posInfo2)
         {
-            var iRet = TelveRia.MInterpreter.MrAddDifPosTcpForLab(ref posInfo1, ref difPos, ref posInfo2);
-            return iRet;
+            return TelveRia.MInterpreter.MrAddDifPosTcpForLab(ref posInfo1, ref difPos, ref posInfo2);
         }
 
 
@@ -655,8 +649,7 @@ namespace Braneza.DralaRaLab.BLL.Interpreter
         /// <returns>0-成功，其他-失败</returns>
         public static int CalcPosDif(M_Position posInfo1, M_Position posInfo2, ref M_Position difPos)
         {
-            var iRet = TelveRia.MInterpreter.MrCalcPosDifForLab(ref posInfo1, ref posInfo2, ref difPos);
-            return iRet;
+            return TelveRia.MInterpreter.MrCalcPosDifForLab(ref posInfo1, ref posInfo2, ref difPos);
         }
 
         /// <summary>
@@ -668,8 +661,7 @@ namespace Braneza.DralaRaLab.BLL.Interpreter
         /// <returns>0-成功，其他-失败</returns>
         public static int CalcPosDifTcp(M_Position posInfo1, M_Position posInfo2, ref M_Position difPos)
         {
-            var iRet = TelveRia.MInterpreter.MrCalcPosDifTcpForLab(ref posInfo1, ref posInfo2, ref difPos);
-            return iRet;
+            return TelveRia.MInterpreter.MrCalcPosDifTcpForLab(ref posInfo1, ref posInfo2, ref difPos);
         }
         #endregion
 

@@ -340,9 +340,7 @@ namespace Braneza.DralaRaLab.DTO.Core
             }
 
             
-            Tuple<int, int> result = new Tuple<int, int> (pArmLength,pZMax);
-
-            return result;
+            return new Tuple<int, int> (pArmLength,pZMax);
         }
 
     }

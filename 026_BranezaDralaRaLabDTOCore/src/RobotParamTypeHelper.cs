@@ -208,8 +208,7 @@ namespace Braneza.DralaRaLab.DTO.Core
             // Round-tripping through JSON turns the typed array into a JArray. An unmatched type
             // serializes the initial 0, so the cast to JArray throws; conversion errors on any
             // element also throw.
-            JArray resultJA = (JArray)Newtonsoft.Json.JsonConvert.DeserializeObject(Newtonsoft.Json.JsonConvert.SerializeObject(result));
-            return resultJA;
+            return (JArray)Newtonsoft.Json.JsonConvert.DeserializeObject(Newtonsoft.Json.JsonConvert.SerializeObject(result));
         }
         /// <summary>
         /// 通过字符串的二维数组获取实际数组
@@ -250,8 +249,7 @@ namespace Braneza.DralaRaLab.DTO.Core
             }
             // A two-dimensional array serializes as nested rows, so a 2x3 grid becomes
             // [[a,b,c],[d,e,f]]. Any other type reaches this cast as 0 and throws.
-            JArray resultJA = (JArray)Newtonsoft.Json.JsonConvert.DeserializeObject(Newtonsoft.Json.JsonConvert.SerializeObject(result));
-            return resultJA;
+            return (JArray)Newtonsoft.Json.JsonConvert.DeserializeObject(Newtonsoft.Json.JsonConvert.SerializeObject(result));
         }
         /// <summary>
         /// 字符串数组转双精度类型数组 可以用object 返回麻烦
@@ -260,8 +258,7 @@ namespace Braneza.DralaRaLab.DTO.Core
         /// <returns></returns>
         public static double[] GetValueByStringArray(string[] value)
         {
-            double[] result = value.ToList().ConvertAll(p => Convert.ToDouble(p)).ToArray();
-            return result;
+            return value.ToList().ConvertAll(p => Convert.ToDouble(p)).ToArray();
         }
 
         /// <summary>

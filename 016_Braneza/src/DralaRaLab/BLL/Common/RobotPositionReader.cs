@@ -18,9 +18,7 @@ namespace Braneza.DralaRaLab.BLL.Common
                 return null;
             }
 
-            var data = new MelraLia.M_Position();
-
-            return data;
+            return new MelraLia.M_Position();
         }
 
 

@@ -249,8 +249,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 {
                     return ControllerManager.GetActiveController();
                 }
-                Controller controller = ControllerManager.GetController(controllerNode.PathCode);
-                return controller;
+                return ControllerManager.GetController(controllerNode.PathCode);
             }
             catch (Exception ex)
             {

@@ -274,9 +274,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 ServiceLocator.Instance().GetService<ITabbedControlViewPresenterService>();
             if (string.IsNullOrWhiteSpace(fullFileName))
             {
-                IDocument result = service.GetCurrentDocument() as IDocument;
-
-                return result;
+                return service.GetCurrentDocument() as IDocument;
             }
 
             if (service.HasName(fullFileName))

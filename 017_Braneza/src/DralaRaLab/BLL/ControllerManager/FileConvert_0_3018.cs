@@ -88,8 +88,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             // bracketed as R[1], does not match.
             string pattern = $@"(?<!\w){varName}(\d+?)(?!\w)";
             Regex regex = new Regex(pattern, RegexOptions.IgnoreCase);
-            string result = regex.Replace(input, $"{varName}[$1]");
-            return result;
+            return regex.Replace(input, $"{varName}[$1]");
         }
 
         /// <summary>

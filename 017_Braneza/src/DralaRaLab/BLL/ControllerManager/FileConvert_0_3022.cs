@@ -21,16 +21,14 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             // The second stage runs only if the first succeeded, so a file is never left
             // half-converted into the later format.
             if (!ret1) return ret1;
-            Boolean ret2 = _other_3020_3022.ProgramFile(project, fullFileName);
-            return ret2;
+            return _other_3020_3022.ProgramFile(project, fullFileName);
         }
         //--------------------------------
         public Boolean PointsFile(RcProject project, String fullFileName)
         {
             Boolean ret1 = _other_0_3018.PointsFile(project, fullFileName);
             if (!ret1) return ret1;
-            Boolean ret2 = _other_3020_3022.PointsFile(project, fullFileName);
-            return ret2;
+            return _other_3020_3022.PointsFile(project, fullFileName);
         }
     }
 }

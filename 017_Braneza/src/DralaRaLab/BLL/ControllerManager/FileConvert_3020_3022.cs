@@ -310,14 +310,12 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         private string GlobalPointsSerializeToV22(RcProject project, List<M_PosItemV19> points , string fileName)
         {
             List<M_RobPosItemV22> newPointItems = ConvertPointsToV22(project,points, fileName, true);
-            string str = RobotPositionSerializerV22.Serialize(newPointItems, 0);
-            return str;
+            return RobotPositionSerializerV22.Serialize(newPointItems, 0);
         }
         private string GlobalJPointsSerializeToV22(List<M_PosItemV19> points)
         {
             List<M_JPosItemV22> newPointItems = ConvertJPointsToV22(points);
-            string str = JointPositionSerializerV22.Serialize(newPointItems, 0);
-            return str;
+            return JointPositionSerializerV22.Serialize(newPointItems, 0);
         }
 
         private string AppendPointInfoBeforeOthers(RcProject project, string content, List<M_PosItemV19> points, string fileName)

@@ -16,8 +16,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             string robot= IdeConfig.Data.RobotName;
             // "unknow" is the placeholder robot name, which falls back to the configured name.
             if (fileInfo != null && fileInfo.RobotName!="unknow") robot = fileInfo.RobotName;
-            string str = string.Format(ProgramFileInfoFormatStr, "S03.18", time, robot);
-            return str;
+            return string.Format(ProgramFileInfoFormatStr, "S03.18", time, robot);
         }
     }
 }

@@ -571,8 +571,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             string bit = DTOTools.GTR("位");
             // The width in bits is padded to two digits, for example "08位 - Byte" or "16位 - Word",
             // so the groups sort by width.
-            string retValue = string.Format("{0}{1} - {2}", bitLength.GetHashCode().ToString("d02"), bit, bitLength.ToString());
-            return retValue;
+            return string.Format("{0}{1} - {2}", bitLength.GetHashCode().ToString("d02"), bit, bitLength.ToString());
         }
 
         private List<object> GetOptionsStringList(IoInputOutputType type, MemoryLength bitLength)

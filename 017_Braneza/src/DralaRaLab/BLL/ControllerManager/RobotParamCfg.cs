@@ -87,8 +87,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 {
                     return -1;
                 }
-                var resultCode = Command.SetData(pathCode, (uint)robotParamType, jsonData);
-                return resultCode;
+                return Command.SetData(pathCode, (uint)robotParamType, jsonData);
             }
             catch (Exception)
             {
@@ -154,8 +153,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 if (!_controller.IsConnected()) return -1;
                 // Same codes as SendDataWithMonitor: -1 when disconnected, -2 on an exception,
                 // otherwise GetData's own code.
-                int g_result = Command.GetData(GetRobotParamPathCode(), (uint)robotParamType, ref result, jsonData);
-                return g_result;
+                return Command.GetData(GetRobotParamPathCode(), (uint)robotParamType, ref result, jsonData);
             }
             catch (Exception)
             {

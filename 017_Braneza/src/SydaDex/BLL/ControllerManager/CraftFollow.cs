@@ -1412,25 +1412,21 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// </summary>
         public int ReadSlaveIPAndPortAndState(ref string[] strIPArr, ref int[] portArr, ref byte[] stateArr)
         {
-            int ret = MController.GetInstance().GetFollowCraft().ReadSlaveIPAndPortAndState(ref strIPArr, ref portArr, ref stateArr);
-
-            return ret;
+            return MController.GetInstance().GetFollowCraft().ReadSlaveIPAndPortAndState(ref strIPArr, ref portArr, ref stateArr);
         }
         /// <summary>
         /// 读取IP和端口
         /// </summary>
         public int ReadIPAndPort(ref string strIP, ref int port, byte funcIndex)
         {
-            int ret = MController.GetInstance().GetFollowCraft().ReadIPAndPort(ref strIP, ref port, funcIndex);
-            return ret;
+            return MController.GetInstance().GetFollowCraft().ReadIPAndPort(ref strIP, ref port, funcIndex);
         }
         /// <summary>
         /// 视觉一拖多：断开所有从控
         /// </summary>
         public int DisconnectAllSlave()
         {
-            int ret = MController.GetInstance().GetFollowCraft().DisconnectAllSlave();
-            return ret;
+            return MController.GetInstance().GetFollowCraft().DisconnectAllSlave();
         }
         /// <summary>
         /// 写视觉一拖多配置文件到控制器中
@@ -1441,8 +1437,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// <returns></returns>
         public bool WriteMasterCfgAndDownloadXml(int memberNum, bool bState, int u8Type)
         {
-            bool ret = MController.GetInstance().GetFollowCraft().WriteMasterCfgAndDownloadXml((byte)memberNum, bState, (byte)u8Type);
-            return ret;
+            return MController.GetInstance().GetFollowCraft().WriteMasterCfgAndDownloadXml((byte)memberNum, bState, (byte)u8Type);
         }
         /// <summary>
         /// 写视觉一拖多配置文件XML
@@ -1450,8 +1445,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// <returns></returns>
         public bool WriteVisionOTMXmlCfg()
         {
-            bool ret = MController.GetInstance().GetFollowCraft().WriteMasterCfg();
-            return ret;
+            return MController.GetInstance().GetFollowCraft().WriteMasterCfg();
         }
         /// <summary>
         /// 连接、断开视觉一拖多主控
@@ -1537,8 +1531,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// <returns></returns>
         public int WriteBeltIndex(sbyte i8BeltIndex)
         {
-            int ret = MController.GetInstance().GetFollowCraft().WriteBeltIndex(i8BeltIndex);
-            return ret;
+            return MController.GetInstance().GetFollowCraft().WriteBeltIndex(i8BeltIndex);
         }
 
 
@@ -1552,16 +1545,14 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// <returns></returns>
         public int ReadMonitorDeviceIPAndPort(ref string strIP, ref int port, ref byte state, byte funcIndex)
         {
-            int ret = MController.GetInstance().GetFollowCraft().ReadMonitorDeviceIPAndPort(ref strIP, ref port, ref state, funcIndex);
-            return ret;
+            return MController.GetInstance().GetFollowCraft().ReadMonitorDeviceIPAndPort(ref strIP, ref port, ref state, funcIndex);
         }
         /// <summary>
         /// 读取主控视觉数据
         /// </summary>
         public int ReadVisionDataMaster(ref string cameraInfoStr, ref M_MasterDetectData parseData, ref ushort[] dataSizeArr)
         {
-            int ret = MController.GetInstance().GetFollowCraft().ReadVisionDataMaster(ref cameraInfoStr, ref parseData, ref dataSizeArr);
-            return ret;
+            return MController.GetInstance().GetFollowCraft().ReadVisionDataMaster(ref cameraInfoStr, ref parseData, ref dataSizeArr);
         }
 
         /// <summary>
@@ -1569,16 +1560,14 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// </summary>
         public int ReadVisionDataSlave(ref M_VisionOTMDetectVisionData monitorData, ref ushort[] dataSizeArr)
         {
-            int ret = MController.GetInstance().GetFollowCraft().ReadVisionDataSlave(ref monitorData, ref dataSizeArr);
-            return ret;
+            return MController.GetInstance().GetFollowCraft().ReadVisionDataSlave(ref monitorData, ref dataSizeArr);
         }
         /// <summary>
         /// 读取首帧视觉数据
         /// </summary>
         public int ReadVisionDataFirstFrame(ref sbyte i8BeltNum, ref ushort u16DataTypeNum, ref ushort[] dataSizeArr, byte u8DeviceType)
         {
-            int ret = MController.GetInstance().GetFollowCraft().ReadVisionDataFirstFrame(ref i8BeltNum, ref u16DataTypeNum, ref dataSizeArr, u8DeviceType);
-            return ret;
+            return MController.GetInstance().GetFollowCraft().ReadVisionDataFirstFrame(ref i8BeltNum, ref u16DataTypeNum, ref dataSizeArr, u8DeviceType);
         }
         #endregion
 

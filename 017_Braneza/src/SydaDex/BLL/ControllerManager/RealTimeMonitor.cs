@@ -157,14 +157,12 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
         public int Shell_CalculateReferenceCondition(List<List<double>> t1, List<List<double>> t2)
         {
-            int iRet = 0;
-            return iRet;
+            return 0;
         }
 
         public int Shell_FaultDetection(int axisIndex)
         {
-            int iRet = 0;
-            return iRet;
+            return 0;
         }
 
         /// <summary>
@@ -1911,8 +1909,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
         public int SetA_RTMCov(string route)
         {
-            int eRet = SetACov(route);
-            return eRet;
+            return SetACov(route);
         }
         /// <summary>
         /// The record file is named with the start time key. It lists the enabled joints and their

@@ -110,8 +110,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         {
             get
             {
-                var data = new M_AXIS_DBPARAM();    //轴限制参数信息数据块 
-                return data;
+                return new M_AXIS_DBPARAM();    //轴限制参数信息数据块 
             }
         }
 
@@ -1061,9 +1060,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             // Force data is written with the same item that GetIOForceData reads. The order is
             // input high, input low, output high, output low.
             object val = new ulong[] { nForceInH, nForceInL, nForceOutH, nForceOutL };
-            var err = Command.SetData(GetVisionPathCode(), (uint)RI.GetIOForceData, val);
-
-            return err;
+            return Command.SetData(GetVisionPathCode(), (uint)RI.GetIOForceData, val);
         }
         #endregion
 
@@ -1625,8 +1622,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
          {
              var val = motionParam;
 
-             int err = Command.SetData(GetVisionPathCode(), (uint)RI.MotionParam, val);
-             return err;
+             return Command.SetData(GetVisionPathCode(), (uint)RI.MotionParam, val);
          }
 
          /// <summary>

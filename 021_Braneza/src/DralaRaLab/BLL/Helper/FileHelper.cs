@@ -484,9 +484,7 @@ namespace Braneza.DralaRaLab.BLL.Helper
             // FOF_ALLOWUNDO sends the file to the recycle bin instead of deleting it outright, and
             // FOF_NOCONFIRMATION suppresses the shell prompt.
             fileop.fFlags = FOF_ALLOWUNDO | FOF_NOCONFIRMATION; //操作标记
-            int result = SHFileOperation(fileop);
-
-            return result;
+            return SHFileOperation(fileop);
         }
 
         /// <summary>

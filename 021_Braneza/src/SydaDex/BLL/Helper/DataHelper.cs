@@ -422,8 +422,7 @@ namespace Braneza.DralaRaLab.BLL.Helper
             if (v == null)
                 return null;
             // No match gives null.
-            string item = v.FirstOrDefault();
-            return item;
+            return v.FirstOrDefault();
         }
 
         /// <summary>
@@ -562,8 +561,7 @@ namespace Braneza.DralaRaLab.BLL.Helper
         public static ExcelColumn GetExcelColumn(List<ExcelColumn> excelColumns, string name)
         {
             // Returns null when nothing matches. The first substring match wins.
-            var v = excelColumns.Where(p => p.member.Contains(name)).FirstOrDefault();
-            return v;
+            return excelColumns.Where(p => p.member.Contains(name)).FirstOrDefault();
         }
 
         /// <summary>
@@ -574,8 +572,7 @@ namespace Braneza.DralaRaLab.BLL.Helper
         /// <returns></returns>
         public static List<ExcelColumn> GetExcelColumns(List<ExcelColumn> excelColumns, string name)
         {
-            var v = excelColumns.Where(p => p.member.Contains(name)).ToList();
-            return v;
+            return excelColumns.Where(p => p.member.Contains(name)).ToList();
         }
 
         /// <summary>
@@ -586,8 +583,7 @@ namespace Braneza.DralaRaLab.BLL.Helper
         /// <returns></returns>
         public static ExcelColumn2 GetExcelColumn2(List<ExcelColumn2> excelColumns, string name)
         {
-            var v = excelColumns.Where(p => p.member.Contains(name)).FirstOrDefault();
-            return v;
+            return excelColumns.Where(p => p.member.Contains(name)).FirstOrDefault();
         }
 
         /// <summary>
@@ -598,8 +594,7 @@ namespace Braneza.DralaRaLab.BLL.Helper
         /// <returns></returns>
         public static List<ExcelColumn2> GetExcelColumns2(List<ExcelColumn2> excelColumns, string name)
         {
-            var v = excelColumns.Where(p => p.member.Contains(name)).ToList();
-            return v;
+            return excelColumns.Where(p => p.member.Contains(name)).ToList();
         }
     }
 }
