@@ -257,8 +257,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             var telnetUtil = new InoTelnet(rcIp, RcInstallRules.TelnetPort, RcInstallRules.TelnetTimeout);
             if (!telnetUtil.Connect())
             {
-                string strTmp = DTOTools.GTR("Telnet连接出错，执行FPGA模块更新失败");
-                return strTmp;
+                return DTOTools.GTR("Telnet连接出错，执行FPGA模块更新失败");
             }
             var waitRet = telnetUtil.WaitFor(RcInstallRules.TelnetLoginMsg);
             // A wait result of 1 is treated as failure for every prompt.

@@ -2173,8 +2173,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             ushort coordIndex = _controllerModule.GetWobj().GetCurrentId();
             // Accepts a pose in any read state, using the current tool and work object.
             M_ReadCurPosState state = M_ReadCurPosState.READ_POS_ING;
-            bool ret = _pointOp.GetCurPos(toolIndex, (M_ReferObj)coordIndex, ref state, ref pos);
-            return ret;
+            return _pointOp.GetCurPos(toolIndex, (M_ReferObj)coordIndex, ref state, ref pos);
         }
 
         /// <summary>

@@ -924,8 +924,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         }
         private string GetFieldBusPathCode()
         {
-            string path = Command.GetItemPathCode(RcProject.Controller.PathCode, 0x14070000u);
-            return path;
+            return Command.GetItemPathCode(RcProject.Controller.PathCode, 0x14070000u);
         }
         private void GetIoTypeAddr(string ioName, out IoInputOutputType type, out MemoryLength bitLength, out int bitAddr)
         {

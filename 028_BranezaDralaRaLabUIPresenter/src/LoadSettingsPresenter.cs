@@ -340,8 +340,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
             // The controller fills the existing _identifyPoint arrays; the presenter keeps the
             // same instances.
-            var res = MController.GetInstance().GetLoad().GetIdentifyTrajectoryFromRc(_identifyPoint);
-            return res;
+            return MController.GetInstance().GetLoad().GetIdentifyTrajectoryFromRc(_identifyPoint);
         }
 
         public bool GetRecommenPoint(int pointIndex, M_LoadIdentifyRecommendTraj recommendTraj, bool isOneTraj)

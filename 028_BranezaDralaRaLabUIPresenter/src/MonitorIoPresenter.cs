@@ -372,9 +372,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         private string GetFieldBusPathCode()
         {
-            string pathcode = Command.GetItemPathCode(Controller.PathCode, 0x14070000);
-
-            return pathcode;
+            return Command.GetItemPathCode(Controller.PathCode, 0x14070000);
         }
 
         private void ResetMemAssignCfg()

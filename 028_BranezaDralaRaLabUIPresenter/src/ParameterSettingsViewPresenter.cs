@@ -46,9 +46,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // The check is repeated on every access.
             get
             {
-                bool rlt = FileHelper.CheckVRCVersion(CurRcVersion, 4024, 4);
-
-                return rlt;
+                return FileHelper.CheckVRCVersion(CurRcVersion, 4024, 4);
             }
         }
         /// <summary>
@@ -64,9 +62,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 MController controller = MController.GetInstance();
                 controller.GetRcVersionNum(ref MajorVersion, ref MinorVersion, ref ReleaseVersion);
 
-                bool rlt = ((MajorVersion == 4) && (MinorVersion == 24) && (ReleaseVersion == 5));
-
-                return rlt;
+                return ((MajorVersion == 4) && (MinorVersion == 24) && (ReleaseVersion == 5));
             }
         }
 

@@ -181,8 +181,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             string bit = DTOTools.GTR("位");
             // The width is printed as a two-digit number from the enum value followed by its name,
             // e.g. 8 becomes "08".
-            string strRes = string.Format("{0}{1} - {2}", ((int)bitLength).ToString("d02"), bit, bitLength.ToString());
-            return strRes;
+            return string.Format("{0}{1} - {2}", ((int)bitLength).ToString("d02"), bit, bitLength.ToString());
         }
 
         private string GetOptionString(IoInputOutputType type, MemoryLength bitLength, int addr)

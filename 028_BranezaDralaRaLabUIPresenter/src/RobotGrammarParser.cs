@@ -117,8 +117,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         
         private static bool NeedCheckSyntax(OneLineCode lineCode)
         {
-            var ret = lineCode.LineNumber != uint.MaxValue && !string.IsNullOrWhiteSpace(lineCode.CodeContent);
-            return ret;
+            return lineCode.LineNumber != uint.MaxValue && !string.IsNullOrWhiteSpace(lineCode.CodeContent);
         }
 
         private static bool HasSyntaxError(SyntaxAnalyseResult analyseResult)

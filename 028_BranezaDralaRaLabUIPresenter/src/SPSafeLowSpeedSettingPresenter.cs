@@ -32,15 +32,13 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {           
             // Reads one block of the SafeLowSpeed type, starting at index 0, into the parameter
             // manager. JigsawLoad then copies that block out.
-            var nResult = MController.GetInstance().GetSafeParaSettingMgr().MRead((int)MSafeParaId.SafeLowSpeed, 0, 1);
-            return nResult;
+            return MController.GetInstance().GetSafeParaSettingMgr().MRead((int)MSafeParaId.SafeLowSpeed, 0, 1);
         }
 
         public override int JigsawLoad()
         {
            // SafeLowSpeedPara is overwritten by ref. Any unsaved edits held in the field are lost.
-           var nResult = MController.GetInstance().GetSafeParaSettingMgr().MGet_SP_SAFELOWSPEED(ref SafeLowSpeedPara);
-            return nResult;
+            return MController.GetInstance().GetSafeParaSettingMgr().MGet_SP_SAFELOWSPEED(ref SafeLowSpeedPara);
         }
 
         public override int JigsaWrite()
@@ -56,9 +54,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // Only this parameter type is persisted. Other safety blocks staged in the manager are
             // not written by this call.
             int[] spTypeList = {(int)MSafeParaId.SafeLowSpeed};
-            var nResult = MController.GetInstance().GetSafeParaSettingMgr().MWrite(spTypeList);
-
-            return nResult;
+            return MController.GetInstance().GetSafeParaSettingMgr().MWrite(spTypeList);
         }
 
         public override void WriteData()

@@ -49,9 +49,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             // The result of the get is returned to the caller. On a failed load StopConfPara keeps
             // whatever it held before.
-            var nResult = MController.GetInstance().GetSafeParaSettingMgr().MGet_SP_STOPCONF(ref StopConfPara);
-
-            return nResult;
+            return MController.GetInstance().GetSafeParaSettingMgr().MGet_SP_STOPCONF(ref StopConfPara);
         }
 
         public override int JigsaWrite()
@@ -68,8 +66,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             // Saves only the StopConf type. Other staged types are left unsaved.
             int[] spTypeList = {(int)MSafeParaId.StopConf };
-            var nResult = MController.GetInstance().GetSafeParaSettingMgr().MWrite(spTypeList);
-            return nResult;
+            return MController.GetInstance().GetSafeParaSettingMgr().MWrite(spTypeList);
         }
 
         public override void WriteData()

@@ -59,9 +59,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             // The return value of the copy is passed back, so a failed copy is reported to the
             // caller.
-            var nResult = MController.GetInstance().GetSafeParaSettingMgr().MGet_SP_SafeToolMode(ref SafeToolModePara);
-
-            return nResult;
+            return MController.GetInstance().GetSafeParaSettingMgr().MGet_SP_SafeToolMode(ref SafeToolModePara);
         }
 
         public override int JigsaWrite()
@@ -107,8 +105,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         public override int JigsawSave()
         {
             int[] spTypeList = { (int)MSafeParaId.SafeToolMode }; 
-            var nResult = MController.GetInstance().GetSafeParaSettingMgr().MWrite(spTypeList);
-            return nResult;
+            return MController.GetInstance().GetSafeParaSettingMgr().MWrite(spTypeList);
         }
 
         public override void WriteData()

@@ -134,8 +134,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 vecIds[1 + i] = 8 + i;
             }
-            int nRes = MController.GetInstance().GetSafeParaSettingMgr().MWrite(vecIds);
-            return nRes;
+            return MController.GetInstance().GetSafeParaSettingMgr().MWrite(vecIds);
         }
 
         /// <summary>

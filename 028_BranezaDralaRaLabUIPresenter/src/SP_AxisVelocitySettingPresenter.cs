@@ -152,8 +152,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 tmpIndexs[i + 1] = 16 + i;
             }
 
-            int nErrorCode = MController.GetInstance().GetSafeParaSettingMgr().MWrite(tmpIndexs);
-            return nErrorCode;
+            return MController.GetInstance().GetSafeParaSettingMgr().MWrite(tmpIndexs);
         }
 
         public int WriteDataTable()

@@ -134,8 +134,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 tmpIndexs[i + 1] = 26 + i;
             }
 
-            int nErrorCode = MController.GetInstance().GetSafeParaSettingMgr().MWrite(tmpIndexs);
-            return nErrorCode;
+            return MController.GetInstance().GetSafeParaSettingMgr().MWrite(tmpIndexs);
         }
 
         public int WriteDataTable()

@@ -593,8 +593,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                                           5,
                                           130,
                                           164};
-            int reval = MController.GetInstance().GetSafeParaSettingMgr().MWrite(aydbIndex);
-            return reval;
+            return MController.GetInstance().GetSafeParaSettingMgr().MWrite(aydbIndex);
         }
 
         /// <summary>

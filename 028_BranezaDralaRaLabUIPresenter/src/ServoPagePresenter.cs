@@ -187,8 +187,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             //将烧录文件加入芯片烧录工具
             Task<DataTable> task = Task.Run(() =>
             {
-                DataTable dt = _burnManager.SetBurnFile(strServoFile);
-                return dt;
+                return _burnManager.SetBurnFile(strServoFile);
             });
             DataTable chipInfo = await task;
             _burnView.SyncContext.Post(state =>

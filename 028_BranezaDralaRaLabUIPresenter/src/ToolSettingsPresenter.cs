@@ -509,8 +509,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         public bool GetIdentifyTrajectoryFromRc()
         {
-            bool flag = MelraLia.MController.GetInstance().GetLoad().GetIdentifyTrajectoryFromRc(_identifyPoint);
-            return flag;
+            return MelraLia.MController.GetInstance().GetLoad().GetIdentifyTrajectoryFromRc(_identifyPoint);
         }
 
         public bool GetRecommenPoint(int pointIndex, MelraLia.M_LoadIdentifyRecommendTraj recommendTraj, bool isOneTraj)

@@ -304,9 +304,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
       string yLabel = @" " + _crossHairLabel[1] + Environment.NewLine;
       string zLabel = @" " + _crossHairLabel[2];
 
-      string TEST = "X:{X:F3}" + xLabel + "Y:{Y:F3}" + yLabel + "Z:{V:F3}" + zLabel;
-
-      return TEST;
+      return "X:{X:F3}" + xLabel + "Y:{Y:F3}" + yLabel + "Z:{V:F3}" + zLabel;
     }
 
     private SeriesPoint3DSourceBase createPointSource(List<Track3DPointValue> source)

@@ -154,8 +154,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// <returns></returns>
         private bool GetPowerDownSaveType()
         {
-            bool b = MelraLia.MController.GetInstance().GetIsPowerDownSave();
-            return b;
+            return MelraLia.MController.GetInstance().GetIsPowerDownSave();
         }
         /// <summary>
         /// 获取FPGA版本信息

@@ -383,8 +383,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             WorkstationNodeData RcNode = GetAncestorNodeData(node, (uint)NodeItemType.ROBOT_CONTROLLER);
             if (null == RcNode)
                 return null;
-            Controller controller = ControllerManager.GetController(RcNode.PathCode);
-            return controller;
+            return ControllerManager.GetController(RcNode.PathCode);
         }
         public string GetControllerPathCodeBy(WorkstationNodeData node)
         {

@@ -620,8 +620,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             if (_mZeroPointRepair != null)
             {
-                bool bRet = _mZeroPointRepair.MZeroPointRepairCanVisible();
-                return bRet;
+                return _mZeroPointRepair.MZeroPointRepairCanVisible();
             }
             return false;
         }
