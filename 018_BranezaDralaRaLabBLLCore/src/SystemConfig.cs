@@ -993,8 +993,8 @@ namespace Braneza.DralaRaLab.BLL.Core
             uint u32ModeId = 2;
             switch ((int)stLoginInfo.eUserMode)
             {
-                case 3:
-                case 4:
+                case (int)M_EUSER_MODE.USER_MANAGE:
+                case (int)M_EUSER_MODE.USER_FACTORY:
                     u32ModeId = (uint)stLoginInfo.eUserMode;
                     break;
                 default:

@@ -276,7 +276,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 if (controller == null) return true;
                 if (!controller.IsConnected()) return true;
                 bool editable = !controller.IsDebugging && //不能处于调试状态下
-                                               controller.RunMode() != 2 && //不能处于在线模式下
+                                               controller.RunMode() != (int)RobotControllerRunMode.Auto && //不能处于在线模式下
                                                controller.CtrlAuthority.Authority == M_CTL_AUTHORITY.AUTHORITY_TEACHPAD; //只允许应用程序编辑，不允许示教器编辑.PC默认RemoteAuthority
 
                 return editable;
@@ -328,7 +328,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                         controller.Debugger.TaskState != ETaskStatus.Stop) return false;
                 }
 
-                bool canSetStartLine = controller.RunMode() != 2 && //不能处于在线模式下
+                bool canSetStartLine = controller.RunMode() != (int)RobotControllerRunMode.Auto && //不能处于在线模式下
                                 controller.CtrlAuthority.Authority == M_CTL_AUTHORITY.AUTHORITY_TEACHPAD; //只允许应用程序编辑，不允许示教器编辑.PC默认RemoteAuthority
                 return canSetStartLine;
             }

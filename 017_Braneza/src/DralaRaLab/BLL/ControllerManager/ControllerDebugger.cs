@@ -231,7 +231,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
                 // Single-step is refused in run mode 2, checked before control rights are asked
                 // for.
-                if (Controller.RunMode() == 2)
+                if (Controller.RunMode() == (int)RobotControllerRunMode.Auto)
                 {
                     Logger.PrintTranslatedMessage("当前为自动模式，操作无效");
                     return false;
@@ -1031,7 +1031,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 ReturnToStart = true;
                 // Debugging is switched on except in run mode 2. Start-line marks will then be
                 // refreshed from the start position.
-                if (!(Controller.RunMode() == 2))
+                if (!(Controller.RunMode() == (int)RobotControllerRunMode.Auto))
                 {
                     Controller.IsDebugging = true;
                 }

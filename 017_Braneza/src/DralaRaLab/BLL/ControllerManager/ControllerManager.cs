@@ -105,7 +105,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             var parentNode = workstationserver.GetParentNodeData(node);
             // If the parent rejects the delete, the entry stays in RobotControllers, listeners
             // are not told, and the tree node and the workstation's controller record stay.
-            int ret = Command.SendCommand(parentNode.PathCode, 18u, pathCode, 0u);
+            int ret = Command.SendCommand(parentNode.PathCode, (uint)CommandType.DELETE_NODE, pathCode, 0u);
             if (ret < 0)
             {
                 ErrorAnalyser.Parse(parentNode.PathCode, DTOTools.GTR("控制器节点删除失败"));

@@ -64,7 +64,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         public M_CTL_AUTHORITY GetAuthority()
         {
             object data = new object();
-            int result = Command.GetData(SysConfigPathCode(), 16, ref data);
+            int result = Command.GetData(SysConfigPathCode(), (uint)SystemConfigParaType.CONTROL_AUTHORITY, ref data);
 
             if (result != 0)
             {
@@ -821,7 +821,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// </summary>
         private bool CheckAuthorityFromTeachPadToOthers()
         {
-            if (Controller.RunMode() == 2)
+            if (Controller.RunMode() == (int)RobotControllerRunMode.Auto)
             {
                 Logger.PrintTranslatedMessage("自动模式不允许此操作");
                 return false;

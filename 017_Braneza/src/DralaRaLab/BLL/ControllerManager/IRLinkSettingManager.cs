@@ -88,9 +88,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             IRLinkSlave tmp = new IRLinkSlave();//0808
             tmp.Type = eIRSlaveType.ID_SLAVE_TYPE_0808;
             M_IR_MOD_PARAM tmppara = new M_IR_MOD_PARAM();
-            tmppara.eType = (M_EIR_IO_TYPE)(1);  // ID_IO_TYPE_DO
+            tmppara.eType = M_EIR_IO_TYPE.IR_IO_DO;  // ID_IO_TYPE_DO
             M_IR_MOD_PARAM tmppara2 = new M_IR_MOD_PARAM();
-            tmppara2.eType = (M_EIR_IO_TYPE)(2); // ID_IO_TYPE_DI
+            tmppara2.eType = M_EIR_IO_TYPE.IR_IO_DI; // ID_IO_TYPE_DI
             tmp.ModParaList.Add(tmppara);
             tmp.ModParaList.Add(tmppara2);
             _avaSlaveList.Add(tmp);
@@ -98,9 +98,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             IRLinkSlave tmp2 = new IRLinkSlave();//0016
             tmp2.Type = eIRSlaveType.ID_SLAVE_TYPE_16DO;
             M_IR_MOD_PARAM tmppara3 = new M_IR_MOD_PARAM();
-            tmppara3.eType = (M_EIR_IO_TYPE)(1);  // ID_IO_TYPE_DO
+            tmppara3.eType = M_EIR_IO_TYPE.IR_IO_DO;  // ID_IO_TYPE_DO
             M_IR_MOD_PARAM tmppara4 = new M_IR_MOD_PARAM();
-            tmppara4.eType = (M_EIR_IO_TYPE)(1); // ID_IO_TYPE_DO
+            tmppara4.eType = M_EIR_IO_TYPE.IR_IO_DO; // ID_IO_TYPE_DO
             tmp2.ModParaList.Add(tmppara3);
             tmp2.ModParaList.Add(tmppara4);
             _avaSlaveList.Add(tmp2);
@@ -108,9 +108,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             IRLinkSlave tmp3 = new IRLinkSlave();//1600
             tmp3.Type = eIRSlaveType.ID_SLAVE_TYPE_16DI;
             M_IR_MOD_PARAM tmppara5 = new M_IR_MOD_PARAM();
-            tmppara5.eType = (M_EIR_IO_TYPE)(2);  // ID_IO_TYPE_DI
+            tmppara5.eType = M_EIR_IO_TYPE.IR_IO_DI;  // ID_IO_TYPE_DI
             M_IR_MOD_PARAM tmppara6 = new M_IR_MOD_PARAM();
-            tmppara6.eType = (M_EIR_IO_TYPE)(2); // ID_IO_TYPE_DI
+            tmppara6.eType = M_EIR_IO_TYPE.IR_IO_DI; // ID_IO_TYPE_DI
             tmp3.ModParaList.Add(tmppara5);
             tmp3.ModParaList.Add(tmppara6);
             _avaSlaveList.Add(tmp3);
@@ -120,9 +120,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             M_IR_MOD_PARAM tmppara11 = new M_IR_MOD_PARAM();
             // This slave type is made of two different sub-module types, 8 then 9, and
             // RefreshSlaveInfo recognizes it only in that order.
-            tmppara11.eType = (M_EIR_IO_TYPE)(8);  // ID_IO_TYPE_HDIO
+            tmppara11.eType = M_EIR_IO_TYPE.IR_IO_32DO;  // ID_IO_TYPE_HDIO
             M_IR_MOD_PARAM tmppara12 = new M_IR_MOD_PARAM();
-            tmppara12.eType = (M_EIR_IO_TYPE)(9); // ID_IO_TYPE_HDIO
+            tmppara12.eType = M_EIR_IO_TYPE.IR_IO_32DI; // ID_IO_TYPE_HDIO
             tmp4.ModParaList.Add(tmppara11);
             tmp4.ModParaList.Add(tmppara12);
             _avaSlaveList.Add(tmp4);
@@ -130,28 +130,28 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             IRLinkSlave tmp5 = new IRLinkSlave();//4DA
             tmp5.Type = eIRSlaveType.ID_SLAVE_TYPE_4DA;
             M_IR_MOD_PARAM tmppara15 = new M_IR_MOD_PARAM();
-            tmppara15.eType = (M_EIR_IO_TYPE)(3);  // ID_IO_TYPE_AO
+            tmppara15.eType = M_EIR_IO_TYPE.IR_IO_DAC;  // ID_IO_TYPE_AO
             tmp5.ModParaList.Add(tmppara15);
             _avaSlaveList.Add(tmp5);
 
             IRLinkSlave tmp6 = new IRLinkSlave();//4AD
             tmp6.Type = eIRSlaveType.ID_SLAVE_TYPE_4AD;
             M_IR_MOD_PARAM tmppara17 = new M_IR_MOD_PARAM();
-            tmppara17.eType = (M_EIR_IO_TYPE)(10);  // ID_IO_TYPE_HAI
+            tmppara17.eType = M_EIR_IO_TYPE.IR_IO_4AD;  // ID_IO_TYPE_HAI
             tmp6.ModParaList.Add(tmppara17);
             _avaSlaveList.Add(tmp6);
 
             IRLinkSlave tmp7 = new IRLinkSlave();//8AD
             tmp7.Type = eIRSlaveType.ID_SLAVE_TYPE_8AD;
             M_IR_MOD_PARAM tmppara19 = new M_IR_MOD_PARAM();
-            tmppara19.eType = (M_EIR_IO_TYPE)(4);  // ID_IO_TYPE_AI
+            tmppara19.eType = M_EIR_IO_TYPE.IR_IO_ADC;  // ID_IO_TYPE_AI
             tmp7.ModParaList.Add(tmppara19);
             _avaSlaveList.Add(tmp7);
 
             IRLinkSlave tmp8 = new IRLinkSlave();//2ENC
             tmp8.Type = eIRSlaveType.ID_SLAVE_TYPE_2ENC;
             M_IR_MOD_PARAM tmppara21 = new M_IR_MOD_PARAM();
-            tmppara21.eType = (M_EIR_IO_TYPE)(5);  // ID_IO_TYPE_ENC
+            tmppara21.eType = M_EIR_IO_TYPE.IR_IO_ENC;  // ID_IO_TYPE_ENC
             tmp8.ModParaList.Add(tmppara21);
             _avaSlaveList.Add(tmp8);
         }
@@ -173,9 +173,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// </summary>
         private string GetConfigPathcode()
         {
-            string temp1 = Command.GetItemPathCode(_controller.PathCode, 301989888);
-            string temp2 = Command.GetItemPathCode(temp1, 302055424);
-            string temp3 = Command.GetItemPathCode(temp2, 302055936);
+            string temp1 = Command.GetItemPathCode(_controller.PathCode, (uint)NodeItemType.SYS_CONFIG);
+            string temp2 = Command.GetItemPathCode(temp1, (uint)NodeItemType.ROBOT_CONFIG);
+            string temp3 = Command.GetItemPathCode(temp2, (uint)NodeItemType.PERIPHERAL);
             return temp3;
         }
 
@@ -408,39 +408,39 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
                         eIRSlaveType temType = eIRSlaveType.UNKNOW;
                         //判断模块类型
-                        if ((_stationList[i].SlaveList[j].ModParaList[0].eType == (M_EIR_IO_TYPE)(1))
-                            && (_stationList[i].SlaveList[j].ModParaList[1].eType == (M_EIR_IO_TYPE)(2)))       //0808
+                        if ((_stationList[i].SlaveList[j].ModParaList[0].eType == M_EIR_IO_TYPE.IR_IO_DO)
+                            && (_stationList[i].SlaveList[j].ModParaList[1].eType == M_EIR_IO_TYPE.IR_IO_DI))       //0808
                         {
                             temType = eIRSlaveType.ID_SLAVE_TYPE_0808;
                         }
-                        else if ((_stationList[i].SlaveList[j].ModParaList[0].eType == (M_EIR_IO_TYPE)(1))
-                            && (_stationList[i].SlaveList[j].ModParaList[1].eType == (M_EIR_IO_TYPE)(1)))       //0016
+                        else if ((_stationList[i].SlaveList[j].ModParaList[0].eType == M_EIR_IO_TYPE.IR_IO_DO)
+                            && (_stationList[i].SlaveList[j].ModParaList[1].eType == M_EIR_IO_TYPE.IR_IO_DO))       //0016
                         {
                             temType = eIRSlaveType.ID_SLAVE_TYPE_16DO;
                         }
-                        else if ((_stationList[i].SlaveList[j].ModParaList[0].eType == (M_EIR_IO_TYPE)(2))
-                            && (_stationList[i].SlaveList[j].ModParaList[1].eType == (M_EIR_IO_TYPE)(2)))       //1600
+                        else if ((_stationList[i].SlaveList[j].ModParaList[0].eType == M_EIR_IO_TYPE.IR_IO_DI)
+                            && (_stationList[i].SlaveList[j].ModParaList[1].eType == M_EIR_IO_TYPE.IR_IO_DI))       //1600
                         {
                             temType = eIRSlaveType.ID_SLAVE_TYPE_16DI;
                         }
-                        else if ((_stationList[i].SlaveList[j].ModParaList[0].eType == (M_EIR_IO_TYPE)(8))
-                            && (_stationList[i].SlaveList[j].ModParaList[1].eType == (M_EIR_IO_TYPE)(9)))       //1616
+                        else if ((_stationList[i].SlaveList[j].ModParaList[0].eType == M_EIR_IO_TYPE.IR_IO_32DO)
+                            && (_stationList[i].SlaveList[j].ModParaList[1].eType == M_EIR_IO_TYPE.IR_IO_32DI))       //1616
                         {
                             temType = eIRSlaveType.ID_SLAVE_TYPE_3232;
                         }
-                        else if (_stationList[i].SlaveList[j].ModParaList[0].eType == (M_EIR_IO_TYPE)(3))       //4DA
+                        else if (_stationList[i].SlaveList[j].ModParaList[0].eType == M_EIR_IO_TYPE.IR_IO_DAC)       //4DA
                         {
                             temType = eIRSlaveType.ID_SLAVE_TYPE_4DA;
                         }
-                        else if (_stationList[i].SlaveList[j].ModParaList[0].eType == (M_EIR_IO_TYPE)(10))       //4AD
+                        else if (_stationList[i].SlaveList[j].ModParaList[0].eType == M_EIR_IO_TYPE.IR_IO_4AD)       //4AD
                         {
                             temType = eIRSlaveType.ID_SLAVE_TYPE_4AD;
                         }
-                        else if (_stationList[i].SlaveList[j].ModParaList[0].eType == (M_EIR_IO_TYPE)(4))       //8AD
+                        else if (_stationList[i].SlaveList[j].ModParaList[0].eType == M_EIR_IO_TYPE.IR_IO_ADC)       //8AD
                         {
                             temType = eIRSlaveType.ID_SLAVE_TYPE_8AD;
                         }
-                        else if (_stationList[i].SlaveList[j].ModParaList[0].eType == (M_EIR_IO_TYPE)(5))       //2ENC
+                        else if (_stationList[i].SlaveList[j].ModParaList[0].eType == M_EIR_IO_TYPE.IR_IO_ENC)       //2ENC
                         {
                             temType = eIRSlaveType.ID_SLAVE_TYPE_2ENC;
                         }
@@ -733,29 +733,29 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                         break;
 
                     case eIRSlaveType.ID_SLAVE_TYPE_0808:
-                        if (i == 0) { temppara.eType = (M_EIR_IO_TYPE)(1); } else { temppara.eType = (M_EIR_IO_TYPE)(2); }
+                        if (i == 0) { temppara.eType = M_EIR_IO_TYPE.IR_IO_DO; } else { temppara.eType = M_EIR_IO_TYPE.IR_IO_DI; }
                         break;
 
                     case eIRSlaveType.ID_SLAVE_TYPE_16DO:
-                        temppara.eType = (M_EIR_IO_TYPE)(1);
+                        temppara.eType = M_EIR_IO_TYPE.IR_IO_DO;
                         break;
                     case eIRSlaveType.ID_SLAVE_TYPE_16DI:
-                        temppara.eType = (M_EIR_IO_TYPE)(2);
+                        temppara.eType = M_EIR_IO_TYPE.IR_IO_DI;
                         break;
                     case eIRSlaveType.ID_SLAVE_TYPE_3232:
-                        if (i == 0) { temppara.eType = (M_EIR_IO_TYPE)(8); } else { temppara.eType = (M_EIR_IO_TYPE)(9); }
+                        if (i == 0) { temppara.eType = M_EIR_IO_TYPE.IR_IO_32DO; } else { temppara.eType = M_EIR_IO_TYPE.IR_IO_32DI; }
                         break;
                     case eIRSlaveType.ID_SLAVE_TYPE_4DA:
-                        temppara.eType = (M_EIR_IO_TYPE)(3);
+                        temppara.eType = M_EIR_IO_TYPE.IR_IO_DAC;
                         break;
                     case eIRSlaveType.ID_SLAVE_TYPE_4AD:
-                        temppara.eType = (M_EIR_IO_TYPE)(10);
+                        temppara.eType = M_EIR_IO_TYPE.IR_IO_4AD;
                         break;
                     case eIRSlaveType.ID_SLAVE_TYPE_8AD:
-                        temppara.eType = (M_EIR_IO_TYPE)(4);
+                        temppara.eType = M_EIR_IO_TYPE.IR_IO_ADC;
                         break;
                     case eIRSlaveType.ID_SLAVE_TYPE_2ENC:
-                        temppara.eType = (M_EIR_IO_TYPE)(5);
+                        temppara.eType = M_EIR_IO_TYPE.IR_IO_ENC;
                         break;
 
                 }

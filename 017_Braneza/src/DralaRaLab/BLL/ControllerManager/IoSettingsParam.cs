@@ -624,7 +624,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         private string GetFieldBusPathCode()
         {
             // This is the fixed item code for the fieldbus node under this controller's path.
-            string pathCode = Command.GetItemPathCode(this.Controller.PathCode, 336003072u);
+            string pathCode = Command.GetItemPathCode(this.Controller.PathCode, (uint)NodeItemType.FIELDBUS);
             return pathCode;
         }
 

@@ -49,7 +49,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             // Both calls use data type code 17; the read and the write pass the same code.
             string pathCode = Command.GetItemPathCode(this.Controller.PathCode, (uint)GlobalVariablesCoreId.MachineLockStatus);
             object data = new object();
-            int ret = Command.GetData(pathCode, 17, ref data);
+            int ret = Command.GetData(pathCode, (uint)SystemConfigParaType.MACHINE_LOCK, ref data);
             if (ret != 0)
             {
                 Logger.PrintTranslatedMessage("获取当前锁定状态失败");
@@ -75,11 +75,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// <returns></returns>
         public bool SetMachineLock(int lockStatus)
         {
-            // The write uses a literal item id rather than
-            // GlobalVariablesCoreId.MachineLockStatus, which the read uses.
-            string pathCode = Command.GetItemPathCode(this.Controller.PathCode, 301989888u);
+            string pathCode = Command.GetItemPathCode(this.Controller.PathCode, (uint)GlobalVariablesCoreId.MachineLockStatus);
             // lockStatus is sent as given, with no check against LockStatusNameDict.
-            int ret = Command.SetData(pathCode, 17, lockStatus);
+            int ret = Command.SetData(pathCode, (uint)SystemConfigParaType.MACHINE_LOCK, lockStatus);
             if (ret != 0)
             {
                 Logger.PrintTranslatedMessage("设置机械锁定失败");

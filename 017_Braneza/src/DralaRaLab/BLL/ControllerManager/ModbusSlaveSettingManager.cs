@@ -18,9 +18,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
         private string GetConfigPathcode()
         {
-            string temp1 = Command.GetItemPathCode(_controller.PathCode, 301989888);
-            string temp2 = Command.GetItemPathCode(temp1, 302055424);
-            string temp3 = Command.GetItemPathCode(temp2, 302055936);
+            string temp1 = Command.GetItemPathCode(_controller.PathCode, (uint)NodeItemType.SYS_CONFIG);
+            string temp2 = Command.GetItemPathCode(temp1, (uint)NodeItemType.ROBOT_CONFIG);
+            string temp3 = Command.GetItemPathCode(temp2, (uint)NodeItemType.PERIPHERAL);
             return temp3;
         }
         /// <summary>

@@ -151,9 +151,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// </summary>
         private string GetMotionPathCode()
         {
-            string sCodeRob = Command.GetItemPathCode(_controller.PathCode, 0x12000000u);
-            string sCodeMotion = Command.GetItemPathCode(sCodeRob, 0x12010000u);
-            string sCodeMoMotion = Command.GetItemPathCode(sCodeMotion, 0x12010300u);
+            string sCodeRob = Command.GetItemPathCode(_controller.PathCode, (uint)NodeItemType.SYS_CONFIG);
+            string sCodeMotion = Command.GetItemPathCode(sCodeRob, (uint)NodeItemType.ROBOT_CONFIG);
+            string sCodeMoMotion = Command.GetItemPathCode(sCodeMotion, (uint)NodeItemType.MOTION);
             return sCodeMoMotion;
         }
 

@@ -80,9 +80,9 @@ Items = _creators[this.RobotType].Creator();
 protected override bool ReadParameter()
 {
 if (!Controller.IsConnected()) return true;
-string robotCode = Command.GetItemPathCode(Controller.PathCode, 301989888u);//机械臂管理
-string groupCode = Command.GetItemPathCode(robotCode, 302055424u);//组播
-string robotItemCode = Command.GetItemPathCode(groupCode, 302057216u);
+string robotCode = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);//机械臂管理
+string groupCode = Command.GetItemPathCode(robotCode, (uint)NodeItemType.ROBOT_CONFIG);//组播
+string robotItemCode = Command.GetItemPathCode(groupCode, (uint)NodeItemType.LOAD);
 if (string.IsNullOrWhiteSpace(robotItemCode))
 {
 return false;
@@ -131,9 +131,9 @@ return true;
 }
 protected override bool WriteParameter()
 {
-string robotCode = Command.GetItemPathCode(Controller.PathCode, 301989888u); //机械臂管理
-string groupCode = Command.GetItemPathCode(robotCode, 302055424u); //组播
-string robotItemCode = Command.GetItemPathCode(groupCode, 302057216u);
+string robotCode = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG); //机械臂管理
+string groupCode = Command.GetItemPathCode(robotCode, (uint)NodeItemType.ROBOT_CONFIG); //组播
+string robotItemCode = Command.GetItemPathCode(groupCode, (uint)NodeItemType.LOAD);
 if (string.IsNullOrWhiteSpace(robotItemCode))
 {
 return false;

@@ -77,9 +77,9 @@ protected override bool ReadParameter()
 {
 // Offline reads report success and leave Items unchanged.
 if (!Controller.IsConnected()) return true;
-string robotCode = Command.GetItemPathCode(Controller.PathCode, 301989888u);//机械臂管理
-string groupCode = Command.GetItemPathCode(robotCode, 302055424u);//组播
-string robotItemCode = Command.GetItemPathCode(groupCode, 302057216u);
+string robotCode = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);//机械臂管理
+string groupCode = Command.GetItemPathCode(robotCode, (uint)NodeItemType.ROBOT_CONFIG);//组播
+string robotItemCode = Command.GetItemPathCode(groupCode, (uint)NodeItemType.LOAD);
 if (string.IsNullOrWhiteSpace(robotItemCode))
 {
 return false;
@@ -126,9 +126,9 @@ return true;
 }
 protected override bool WriteParameter()
 {
-string robotCode = Command.GetItemPathCode(Controller.PathCode, 301989888u); //机械臂管理
-string groupCode = Command.GetItemPathCode(robotCode, 302055424u); //组播
-string robotItemCode = Command.GetItemPathCode(groupCode, 302057216u);
+string robotCode = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG); //机械臂管理
+string groupCode = Command.GetItemPathCode(robotCode, (uint)NodeItemType.ROBOT_CONFIG); //组播
+string robotItemCode = Command.GetItemPathCode(groupCode, (uint)NodeItemType.LOAD);
 if (string.IsNullOrWhiteSpace(robotItemCode))
 {
 return false;

@@ -33,7 +33,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         public UserAuthority(Controller controller)
         {
             Controller = controller;
-            _sysConfigPathCode = GetItemPathCode(Controller.PathCode, 301989888u);
+            _sysConfigPathCode = GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);
         }
 
         public MelraLia.M_EUSER_MODE Authority

@@ -2242,7 +2242,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             // The rules, in order: connected, control authority code 0, user authority at least
             // maintain, not debugging, not in auto mode.
             if (!_controller.IsConnected()) return false;
-            if ((int)_controller.CtrlAuthority.Authority != 0) return false;
+            if ((int)_controller.CtrlAuthority.Authority != (int)M_CTL_AUTHORITY.AUTHORITY_TEACHPAD) return false;
             if ((int)_controller.UserAuthority.Authority < (int)MelraLia.M_EUSER_MODE.USER_MANAGE) return false;
             if (_controller.IsDebugging) return false;
             // The mode is compared with the enum's hash code, which for an enum is its underlying

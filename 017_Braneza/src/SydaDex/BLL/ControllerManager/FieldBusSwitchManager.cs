@@ -65,7 +65,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         {
             // The same fixed item code under the controller path is used for every switch read and
             // write in this class.
-            string code = Command.GetItemPathCode(Controller.PathCode, 0x14070000u);
+            string code = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.FIELDBUS);
             return code;
         }
 

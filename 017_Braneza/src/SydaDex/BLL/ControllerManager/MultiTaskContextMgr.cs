@@ -81,7 +81,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 Controller robotController = _rcProject.Controller;
                 // Switching type needs no debug session, a run mode other than 2, and an authority
                 // value of 0; it does not check the connection itself.
-                if (!robotController.IsDebugging && robotController.RunMode() != 2 && robotController.CtrlAuthority.Authority == 0)
+                if (!robotController.IsDebugging && robotController.RunMode() != (int)RobotControllerRunMode.Auto && robotController.CtrlAuthority.Authority == MelraLia.M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)
                     return true;
                 return false;
             }
@@ -99,7 +99,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                      && robotController.Debugger.TaskState != ETaskStatus.Finished)
                      )
                     return false;
-                else if (robotController.RunMode() == 2)
+                else if (robotController.RunMode() == (int)RobotControllerRunMode.Auto)
                     return false;
                 else
                     return true;

@@ -23,9 +23,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager.Parameters.AxisParameter
         {
             object data = new object();
             int result;
-            string getPathCode = Command.GetItemPathCode(Controller.PathCode, 301989888u);//get module path code
-            string getPathCode2 = Command.GetItemPathCode(getPathCode, 302055424u); 
-            string getPathCode3 =  Command.GetItemPathCode(getPathCode2, 302056192u);
+            string getPathCode = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);//get module path code
+            string getPathCode2 = Command.GetItemPathCode(getPathCode, (uint)NodeItemType.ROBOT_CONFIG); 
+            string getPathCode3 =  Command.GetItemPathCode(getPathCode2, (uint)NodeItemType.MOTION);
 
             result = Command.GetData(getPathCode3, 137u,ref data,null);
 
@@ -63,9 +63,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager.Parameters.AxisParameter
             if (!Controller.IsConnected())
                 return true;
 
-            string getPathCode = Command.GetItemPathCode(Controller.PathCode, 301989888u);//get module path code
-            string getPathCode2 = Command.GetItemPathCode(getPathCode, 302055424u); 
-            string getPathCode3 =  Command.GetItemPathCode(getPathCode2, 302056192u);
+            string getPathCode = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);//get module path code
+            string getPathCode2 = Command.GetItemPathCode(getPathCode, (uint)NodeItemType.ROBOT_CONFIG); 
+            string getPathCode3 =  Command.GetItemPathCode(getPathCode2, (uint)NodeItemType.MOTION);
             object _samplingAcc = new object();       
             object _maxJointVel= new object(); 
             object _maxJointAccel = new object(); 
@@ -115,9 +115,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager.Parameters.AxisParameter
         protected override bool WriteParameter()
         {
 
-            string getPathCode = Command.GetItemPathCode(Controller.PathCode, 301989888u);//get module path code
-            string getPathCode2 = Command.GetItemPathCode(getPathCode, 302055424u); 
-            string getPathCode3 =  Command.GetItemPathCode(getPathCode2, 302056192u);
+            string getPathCode = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);//get module path code
+            string getPathCode2 = Command.GetItemPathCode(getPathCode, (uint)NodeItemType.ROBOT_CONFIG); 
+            string getPathCode3 =  Command.GetItemPathCode(getPathCode2, (uint)NodeItemType.MOTION);
             // Throws KeyNotFoundException for robot types other than the three registered in
             // InitParameter.
             _templates[RobotType].SaveParameters(getPathCode3, ParameterList);
