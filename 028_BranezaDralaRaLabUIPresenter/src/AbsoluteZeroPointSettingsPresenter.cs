@@ -55,7 +55,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         public void GetCurrentValue()
         {
             // Run mode 2 is treated as automatic, where taking the current position is refused.
-            if (Controller.RunMode() == 2)
+            if (Controller.RunMode() == (int)RobotControllerRunMode.Auto)
             {
                 Logger.PrintTranslatedMessage("自动模式下，不允许取绝对零点");
                 return;
@@ -75,7 +75,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         public void GetCurrentValueSingleAxis(int axisIndex)
         {
-            if (Controller.RunMode() == 2)
+            if (Controller.RunMode() == (int)RobotControllerRunMode.Auto)
             {
                 Logger.PrintTranslatedMessage("自动模式下，不允许取绝对零点");
                 return;

@@ -283,7 +283,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 return false;
 
             //运行状态
-            if (Controller.RunMode() == 2)
+            if (Controller.RunMode() == (int)BLL.ControllerManager.RobotControllerRunMode.Auto)
             {
                 Logger.PrintTranslatedMessage("自动模式不允许此操作");
                 return false;
@@ -670,7 +670,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     return false;
 
                 //运行状态
-                if (Controller.RunMode() == 2)
+                if (Controller.RunMode() == (int)BLL.ControllerManager.RobotControllerRunMode.Auto)
                     return false;
                 if (Controller.IsDebugging)
                     return false;
@@ -740,7 +740,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_TEACHPAD))
                 return false;
             //运行状态
-            if (Controller.RunMode() == 2)
+            if (Controller.RunMode() == (int)BLL.ControllerManager.RobotControllerRunMode.Auto)
             {
                 Logger.PrintTranslatedMessage("自动模式不允许此操作");
                 return false;

@@ -61,7 +61,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             CurJogParameters = new JogParameters();
             // ReadOnly is computed once, when the presenter is built. A later change to debugging
             // or run mode does not update it.
-            this.ReadOnly = this.View.Controller.IsDebugging || this.View.Controller.RunMode() == 2; //处于调试模式下，该面板操作无效
+            this.ReadOnly = this.View.Controller.IsDebugging || this.View.Controller.RunMode() == (int)RobotControllerRunMode.Auto; //处于调试模式下，该面板操作无效
         }
 
         public void OnViewLoad(object sender, EventArgs e)
@@ -309,7 +309,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 return;
             }
 
-            if (this.View.Controller.RunMode() != 1)
+            if (this.View.Controller.RunMode() != (int)RobotControllerRunMode.Manual)
             {
                 Logger.PrintTranslatedMessage("非手动模式下，不允许该操作");
                 return;

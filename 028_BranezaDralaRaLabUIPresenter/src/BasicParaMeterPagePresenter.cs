@@ -117,8 +117,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     object obj = new object();
                     // Reads item 29 under this path code; a failed read or a result without
                     // exactly two entries ends without any message.
-                    string itemPathCode = Command.GetItemPathCode(Controller.PathCode, 0x12000000);
-                    int dataRet = Command.GetData(itemPathCode, 29u, ref obj, null);
+                    string itemPathCode = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);
+                    int dataRet = Command.GetData(itemPathCode, (uint)SystemConfigParaType.VISION_CONFIG, ref obj, null);
                     if (dataRet != 0)
                     {
                         return;

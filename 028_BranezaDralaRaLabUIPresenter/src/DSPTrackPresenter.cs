@@ -92,7 +92,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     FormsManage.CloseWaitingForm();
                     // Any nonzero code is a failure; TrackData and TrackLabel then stay as the
                     // empty lists created above.
-                    if (DSPAnalyseResult != 0)
+                    if (DSPAnalyseResult != DSPAnalyseCode.DLL_SUCCESS)
                     {
                         //解析失败
                         string errorDspDescription = ErrorCode.GetErrorCodeName(DSPAnalyseResult);

@@ -77,7 +77,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 var localR = BusinessHelper.ProjectBuild(rcProject.FullName, false);
                 // Any non-zero code is a failure; its message is logged and the user sees a
                 // generic prompt.
-                if (localR.Code != 0)
+                if (localR.Code != ResultCode.Succ)
                 {
                     XtraMessageBox.Show(UserLookAndFeel.Default, DTOTools.GTR("数据初始化失败"), DTOTools.GTR("提示"), MessageBoxButtons.OK);
                     Logger.LogError(localR.Message);

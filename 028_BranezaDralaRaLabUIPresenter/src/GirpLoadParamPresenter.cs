@@ -257,9 +257,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         public ushort ReadCurUseIndex()
         {
-            var g0 = Command.GetItemPathCode(RcProject.Controller.PathCode, 301989888u);
-            var g1 = Command.GetItemPathCode(g0, 302055424u);
-            var parm = Command.GetItemPathCode(g1, 302057216u);
+            var g0 = Command.GetItemPathCode(RcProject.Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);
+            var g1 = Command.GetItemPathCode(g0, (uint)NodeItemType.ROBOT_CONFIG);
+            var parm = Command.GetItemPathCode(g1, (uint)NodeItemType.LOAD);
             object value = new object();
             Command.GetData(parm, 64u, ref value);
             // The read value is unboxed to ushort; any other boxed type throws.
@@ -268,9 +268,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         public void WriteCurUseIndex(ushort index)
         {
-            var g0 = Command.GetItemPathCode(RcProject.Controller.PathCode, 301989888u);
-            var g1 = Command.GetItemPathCode(g0, 302055424u);
-            var parm = Command.GetItemPathCode(g1, 302057216u);
+            var g0 = Command.GetItemPathCode(RcProject.Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);
+            var g1 = Command.GetItemPathCode(g0, (uint)NodeItemType.ROBOT_CONFIG);
+            var parm = Command.GetItemPathCode(g1, (uint)NodeItemType.LOAD);
             Command.SetData(parm, 64u, index, null);
         }
         public void OnViewDestroyed(object sender, EventArgs e)

@@ -286,11 +286,11 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 }
                 // Presets readState to -1, so GetCurPos must overwrite it. A state left at -1, or
                 // a state of 0, counts as a failure even when the call returns true.
-                MelraLia.M_ReadCurPosState readState = (MelraLia.M_ReadCurPosState)(-1);
+                MelraLia.M_ReadCurPosState readState = MelraLia.M_ReadCurPosState.READ_POS_ERR;
                 // Casts the current work object id to the reference-object enum, so the position
                 // is expressed in that work object's frame.
                 bool ret = MelraLia.MController.GetInstance().GetPosition().GetCurPos(curToolID, (MelraLia.M_ReferObj)(int)curWobjId, ref readState, ref robPos, true);
-                if (!ret || readState == (M_ReadCurPosState)(-1) || readState == (M_ReadCurPosState)(0))
+                if (!ret || readState == M_ReadCurPosState.READ_POS_ERR || readState == M_ReadCurPosState.READ_POS_ING)
                 {
                     BLL.Log.Logger.PrintTranslatedError("取当前点失败");
                     return false;
@@ -329,10 +329,10 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     BLL.Log.Logger.PrintTranslatedError("取当前点失败, 使用了非夹持工件");
                     return false;
                 }
-                MelraLia.M_ReferObj referObj = (MelraLia.M_ReferObj)(-3);
-                MelraLia.M_ReadCurPosState readState = (MelraLia.M_ReadCurPosState)(-1);
+                MelraLia.M_ReferObj referObj = MelraLia.M_ReferObj.ReferNoSense;
+                MelraLia.M_ReadCurPosState readState = MelraLia.M_ReadCurPosState.READ_POS_ERR;
                 bool ret = MelraLia.MController.GetInstance().GetPosition().GetCurPos(curToolID, referObj, ref readState, ref robPos, true);
-                if (!ret || readState == (M_ReadCurPosState)(-1) || readState == (M_ReadCurPosState)(0))
+                if (!ret || readState == M_ReadCurPosState.READ_POS_ERR || readState == M_ReadCurPosState.READ_POS_ING)
                 {
                     BLL.Log.Logger.PrintTranslatedError("取当前点失败");
 

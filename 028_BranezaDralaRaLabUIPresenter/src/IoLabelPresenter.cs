@@ -825,7 +825,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             _outputBusMemAssignedByteSize = BusMemoryArea.FieldBusIoByteLen;
             if (!RcProject.Controller.IsConnected()) return;
             object obj = new object();
-            int ret = Command.GetData(GetFieldBusPathCode(), 5, ref obj);
+            int ret = Command.GetData(GetFieldBusPathCode(), (int)FieldBusParaType.MemoryAssignCfg, ref obj);
             if (ret != 0)
             {
                 Logger.PrintMessage(string.Format("读取总线地址分配失败，返回值={0}".GTR(), ret));
@@ -836,7 +836,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             #region 协议激活状态
             {
                 object obj2 = new object();
-                int ret2 = Command.GetData(GetFieldBusPathCode(), 1, ref obj2);
+                int ret2 = Command.GetData(GetFieldBusPathCode(), (int)FieldBusParaType.ModbusCfg, ref obj2);
                 if (ret2 == 0)
                 {
                     if (((MelraLia.M_MODBUS_CONNECT_STS)obj2).stModbusRtuPara.sts == 1 ||
@@ -850,7 +850,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
             {
                 object obj2 = new object();
-                int ret2 = Command.GetData(GetFieldBusPathCode(), 2, ref obj2);
+                int ret2 = Command.GetData(GetFieldBusPathCode(), (int)FieldBusParaType.EipCfg, ref obj2);
                 if (ret2 == 0)
                 {
                     if (((MelraLia.M_ETHERNET_IP_STS)obj2).activeSts == 1)
@@ -863,7 +863,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
             {
                 object obj2 = new object();
-                int ret2 = Command.GetData(GetFieldBusPathCode(), 3, ref obj2);
+                int ret2 = Command.GetData(GetFieldBusPathCode(), (int)FieldBusParaType.EtherCATSlaveCfg, ref obj2);
                 if (ret2 == 0)
                 {
                     if (((MelraLia.M_ETHCAT_STS)obj2).activeSts == 1)
@@ -907,7 +907,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
             {
                 object obj2 = new object();
-                int ret2 = Command.GetData(GetFieldBusPathCode(), 16, ref obj2);
+                int ret2 = Command.GetData(GetFieldBusPathCode(), (int)FieldBusParaType.ProfinetCfg, ref obj2);
                 if (ret2 == 0)
                 {
                     if (((MelraLia.M_PN_CONNECT_STS)obj2).ActiveSts == 1)
@@ -924,7 +924,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         }
         private string GetFieldBusPathCode()
         {
-            return Command.GetItemPathCode(RcProject.Controller.PathCode, 0x14070000u);
+            return Command.GetItemPathCode(RcProject.Controller.PathCode, (uint)NodeItemType.FIELDBUS);
         }
         private void GetIoTypeAddr(string ioName, out IoInputOutputType type, out MemoryLength bitLength, out int bitAddr)
         {

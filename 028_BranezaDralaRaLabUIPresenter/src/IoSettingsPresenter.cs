@@ -205,7 +205,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             MemoryZoneType memoryZoneType = View.GetResetType();
             // For any zone other than zero, every zone is first reset with NULL, and then the
             // chosen zone is reset. Zero skips this first step.
-            if (memoryZoneType != 0)
+            if (memoryZoneType != MemoryZoneType.Unknow)
             {
                 Controller.RobotCollect.CurrentRobot.GetIoSettingsParam().ResetIoMapping(MemoryZoneType.Unknow);
             }

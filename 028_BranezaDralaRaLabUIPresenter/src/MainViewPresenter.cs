@@ -1640,7 +1640,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 return null;
             }
             else
-                return Command.GetItemPathCode(Controller.PathCode, 0x12000000u);
+                return Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);
         }
 
         public void GetDebugButtonMode(Object sender, EventArgs e)
@@ -1653,7 +1653,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             Object packMessage = new Object();
             // Data id 0x39 reads the debug button mode as one byte. A nonzero result keeps the
             // current mode.
-            int nRet = Command.GetData(GetPathCode(), 0x00000039, ref packMessage, null);
+            int nRet = Command.GetData(GetPathCode(), (uint)SystemConfigParaType.DEBUG_BYN_MODE, ref packMessage, null);
             if (nRet != 0)
                 return;
 

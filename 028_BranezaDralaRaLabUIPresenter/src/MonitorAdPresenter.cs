@@ -204,8 +204,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 // The monitor path code is built in two steps from the controller's path code. It
                 // is rebuilt on every access, so it follows a change of Controller.
-                string codeController = Command.GetItemPathCode(Controller.PathCode, 0x13000000);
-                return Command.GetItemPathCode(codeController, 0x13030000);
+                string codeController = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.MONITOR);
+                return Command.GetItemPathCode(codeController, (uint)NodeItemType.MONITOR_IO);
             }
         }
         /// <summary>

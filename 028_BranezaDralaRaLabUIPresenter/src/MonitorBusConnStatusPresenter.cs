@@ -160,7 +160,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// Path code for the bus-connection monitor item, derived from the controller's own path
         /// code. It is recomputed on every access.
         /// </summary>
-        private string MonitorBusConnPathCode => Command.GetItemPathCode(Command.GetItemPathCode(Controller.PathCode, 318767104u), 319225856u);
+        private string MonitorBusConnPathCode => Command.GetItemPathCode(Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.MONITOR), (uint)NodeItemType.MONITOR_BUS_CONNECT_STATUS);
 
         public MonitorBusConnStatusPresenter(IMonitorBusConnStatusView view) : base(view)
         {

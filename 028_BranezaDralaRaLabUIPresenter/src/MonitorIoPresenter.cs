@@ -372,7 +372,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         private string GetFieldBusPathCode()
         {
-            return Command.GetItemPathCode(Controller.PathCode, 0x14070000);
+            return Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.FIELDBUS);
         }
 
         private void ResetMemAssignCfg()

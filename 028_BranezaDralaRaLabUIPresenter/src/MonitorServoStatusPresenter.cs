@@ -134,8 +134,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private int GetServoAxisType()
         {
             object data = new object();
-            string itemPath = Command.GetItemPathCode(Controller.PathCode, 301989888u);
-            int ret = Command.GetData(itemPath, 38u, ref data);
+            string itemPath = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);
+            int ret = Command.GetData(itemPath, (uint)SystemConfigParaType.SERVO_TYPE, ref data);
 
             // The 8-element array is replaced by the cast on the next line; the type code is
             // whatever the controller returns for the axis index.
@@ -490,8 +490,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         private MelraLia.M_SERVO_AXIS_STATE GetServoAxisStateByAxis(int axisNum)
         {
-            string strServoRootPath = Command.GetItemPathCode(Controller.PathCode, 318767104u);
-            string strServoAxisStatePath = Command.GetItemPathCode(strServoRootPath, 318898176u);
+            string strServoRootPath = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.MONITOR);
+            string strServoAxisStatePath = Command.GetItemPathCode(strServoRootPath, (uint)NodeItemType.MONITOR_SERVO);
             object data = new object();
 
             // The index pair is the axis number and the row count of the current table, so the

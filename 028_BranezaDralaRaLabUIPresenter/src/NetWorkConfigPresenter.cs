@@ -129,7 +129,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             M_ControllerEthCfg item = new M_ControllerEthCfg();
             item.strcEth0.strDHCP = dhcp;
             item.strcEth0.strIP = ip;
-            string controllerPathCode = Command.GetItemPathCode(Controller.PathCode, 301989888);
+            string controllerPathCode = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);
             // Only a fixed address ("0") is checked against the vision feature; an automatic
             // address is always written directly.
             if (dhcp == "0")
@@ -197,8 +197,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             // The monitor path is built from the controller path in two steps, and the first
             // step's result feeds the second.
-            string controllerPathCode = Command.GetItemPathCode(Controller.PathCode, 318767104);
-            string monitorDevPathCode = Command.GetItemPathCode(controllerPathCode, 319094784);
+            string controllerPathCode = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.MONITOR);
+            string monitorDevPathCode = Command.GetItemPathCode(controllerPathCode, (uint)NodeItemType.MONITOR_DEVICES);
             return monitorDevPathCode;
         }
 

@@ -367,9 +367,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
             bool bContainsToolStress_bool = false;
             // The path codes are resolved step by step, each from its parent, before the tool
             // stress value is read at index 137.
-            string strEnv_PathCode = Command.GetItemPathCode(Controller.PathCode, 301989888u);
-            string strTool_PathCode = Command.GetItemPathCode(strEnv_PathCode, 302055424u);
-            string strToolParam_PathCode = Command.GetItemPathCode(strTool_PathCode, 302056192u);
+            string strEnv_PathCode = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);
+            string strTool_PathCode = Command.GetItemPathCode(strEnv_PathCode, (uint)NodeItemType.ROBOT_CONFIG);
+            string strToolParam_PathCode = Command.GetItemPathCode(strTool_PathCode, (uint)NodeItemType.MOTION);
             int ret = Command.GetData(strToolParam_PathCode, 137, ref bContainsToolStress);
 
             // Any non-zero return counts as a failed read and hides the environment page. Only a

@@ -48,7 +48,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             get
             {
-                return Command.GetItemPathCode(Controller.PathCode, 301989888u);
+                return Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);
             }
         }
 
@@ -61,14 +61,14 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         private string GetConfigPathcode()
         {
-            return Command.GetItemPathCode(Controller.PathCode, 301989888u);
+            return Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);
         }
 
         private string GetMotionPathcode()
         {
-            var tmp1 = Command.GetItemPathCode(Controller.PathCode, 301989888u);
-            var tmp2 = Command.GetItemPathCode(tmp1, 302055424u);
-            return Command.GetItemPathCode(tmp2, 302056192u);
+            var tmp1 = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);
+            var tmp2 = Command.GetItemPathCode(tmp1, (uint)NodeItemType.ROBOT_CONFIG);
+            return Command.GetItemPathCode(tmp2, (uint)NodeItemType.MOTION);
         }
 
         public void InitialDataTable()
@@ -511,7 +511,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 // Writing -1 to item 67 asks the controller to reload the mapping; reading 0 back
                 // below is taken as success, anything else as failure.
                 object enumIdx = -1;
-                err = Command.SetData(SysConfigPathCode, 67u, enumIdx, null);
+                err = Command.SetData(SysConfigPathCode, (uint)SystemConfigParaType.ROB_POINT_FILE_CONFIG, enumIdx, null);
                 if (err != 0)
                 {
                     Logger.PrintTranslatedError("位置点位文件序号配置保存异常，通知控制器更新序号配置失败");
@@ -519,7 +519,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     return;
                 }
                 enumIdx = -1;
-                err = Command.GetData(SysConfigPathCode, 67u, ref enumIdx, null);
+                err = Command.GetData(SysConfigPathCode, (uint)SystemConfigParaType.ROB_POINT_FILE_CONFIG, ref enumIdx, null);
                 if (err != 0 || (int)enumIdx != 0)
                 {
                     Logger.PrintTranslatedError("位置点位文件序号配置保存异常，控制器更新序号配置失败");

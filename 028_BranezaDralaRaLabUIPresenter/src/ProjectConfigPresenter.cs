@@ -52,15 +52,15 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             // This path code is derived from the controller path code; the save request in
             // saveConfig is sent to it.
-            string teachPathCode = Command.GetItemPathCode(Controller.PathCode, 0x12000000u);
+            string teachPathCode = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);
             return teachPathCode;
         }
 
         private string GetMotionPathcode()
         {
-            string settingPathCode = Command.GetItemPathCode(Controller.PathCode, 0x12000000u);
-            string systemPathCode = Command.GetItemPathCode(settingPathCode, 0x12010000u);
-            string motionPathcode = Command.GetItemPathCode(systemPathCode, 0x12010300u);
+            string settingPathCode = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);
+            string systemPathCode = Command.GetItemPathCode(settingPathCode, (uint)NodeItemType.ROBOT_CONFIG);
+            string motionPathcode = Command.GetItemPathCode(systemPathCode, (uint)NodeItemType.MOTION);
             return motionPathcode;
         }
         /// <summary>
@@ -450,7 +450,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
                 // Sent only after the upload succeeds, so the controller reloads the newly written
                 // mapping file.
-                int nRes = Command.SendCommand(GetConfigPathcode(), 0x4100u, 0, 0);
+                int nRes = Command.SendCommand(GetConfigPathcode(), (uint)BLL.Core.CommandType.PROJECT_CONFIG, 0, 0);
                 if (nRes < 0)
                 {
                     Logger.PrintTranslatedError("请求工程序号配置失败");

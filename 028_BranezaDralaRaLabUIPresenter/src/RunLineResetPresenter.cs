@@ -27,7 +27,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 return null;
             }
-            return Command.GetItemPathCode(Controller.PathCode, 301989888);
+            return Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);
         }
 
         /// <summary>

@@ -31,7 +31,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 return null;
             }
-            return Command.GetItemPathCode(Controller.PathCode, 301989888);
+            return Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);
         }
 
         public override void SaveData(object sender, EventArgs e)
@@ -51,7 +51,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // Sent as a ushort under property 0x32. The message that follows says it takes effect
             // after the next power-up.
             ushort onff = Convert.ToUInt16(selection.GetHashCode());
-            int ret = Command.SetData(GetPathCode(), 0x32, onff);
+            int ret = Command.SetData(GetPathCode(), (uint)SystemConfigParaType.SN_CHECK_SWITCH, onff);
             if (ret != 0)
             {
                 XtraMessageBox.Show(UserLookAndFeel.Default, DTOTools.GTR("设置SN码匹配开关状态失败，返回值={0}").Replace("{0}", ret.ToString()), DTOTools.GTR("提示"), MessageBoxButtons.OK);
@@ -71,7 +71,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             }
 
             object onff = new object();
-            int ret = Command.GetData(GetPathCode(), 0x32, ref onff);
+            int ret = Command.GetData(GetPathCode(), (uint)SystemConfigParaType.SN_CHECK_SWITCH, ref onff);
             if (ret != 0)
             {
                 Logger.PrintWarning(DTOTools.GTR("读取SN码匹配开关状态失败，返回值={0}").Replace("{0}", ret.ToString()));
@@ -95,7 +95,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 return;
             }
 
-            int ret = Command.SetData(GetPathCode(), 0x33, 0);
+            int ret = Command.SetData(GetPathCode(), (uint)SystemConfigParaType.SN_RESET_CMD, 0);
             if (ret != 0)
             {
                 Logger.PrintWarning(DTOTools.GTR("重置SN码失败，返回值={0}").Replace("{0}", ret.ToString()));
@@ -118,7 +118,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             }
 
             object progressValue = new object();
-            int ret = Command.GetData(GetPathCode(), 0x34, ref progressValue);
+            int ret = Command.GetData(GetPathCode(), (uint)SystemConfigParaType.SN_RESET_PROGRESS_READING, ref progressValue);
             if (ret != 0)
             {
                 Logger.PrintWarning(DTOTools.GTR("获取SN码重置进度失败，返回值={0}").Replace("{0}", ret.ToString()));

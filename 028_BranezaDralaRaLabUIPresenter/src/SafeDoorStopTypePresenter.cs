@@ -40,7 +40,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             }
             // Every panel in this group addresses the same controller item, 301989888
             // (0x12000000); the property codes passed with it select the parameter.
-            return Command.GetItemPathCode(Controller.PathCode, 301989888);
+            return Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);
         }
 
         /// <summary>
@@ -52,7 +52,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             object typesObj = new object();
             // Property 0x30 holds the emergency-stop type as a pair of ushorts, in the same layout
             // as the safety-door pair under 0x31.
-            int ret = Command.GetData(GetPathCode(), 0x30, ref typesObj);
+            int ret = Command.GetData(GetPathCode(), (uint)SystemConfigParaType.EMG_STOP_TYPE, ref typesObj);
             if (ret != 0)
             {
                 Logger.PrintWarning(DTOTools.GTR("读取急停停机方式失败，返回值={0}").Replace("{0}", ret.ToString()));
@@ -173,7 +173,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 param[0] = 2;
             }
 
-            ret = Command.SetData(GetPathCode(), 0x31, param);
+            ret = Command.SetData(GetPathCode(), (uint)SystemConfigParaType.SAFEDOOR_TRIG_STOP_TYPE, param);
 
             if (ret != 0)
             {
@@ -197,7 +197,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             }
 
             object retObj = new object();
-            int ret = Command.GetData(GetPathCode(), 0x31, ref retObj);
+            int ret = Command.GetData(GetPathCode(), (uint)SystemConfigParaType.SAFEDOOR_TRIG_STOP_TYPE, ref retObj);
             if (ret != 0)
             {
                 Logger.PrintWarning(DTOTools.GTR("读取安全门停机方式失败，返回值={0}").Replace("{0}", ret.ToString()));

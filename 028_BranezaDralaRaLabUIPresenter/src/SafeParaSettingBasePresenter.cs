@@ -158,7 +158,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
             var cntlRight = MelraLia.MController.GetInstance().GetControlAuthority();
             // Zero is treated as the software side holding control authority.
-            if ((uint)cntlRight != 0)
+            if (cntlRight != M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)
             {
                 Logger.PrintTranslatedWarning("控制权不在应用软件端,不允许修改");
                 return false;

@@ -82,7 +82,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 System.Convert.ToByte((int)View.SafetyDoorChecked),
                 System.Convert.ToByte((int)View.StopMachineChecked)
             };
-            int ret = Command.SetData(Command.GetItemPathCode(View.Controller.PathCode, 0x12000000), 0x22, param);
+            int ret = Command.SetData(Command.GetItemPathCode(View.Controller.PathCode, (uint)NodeItemType.SYS_CONFIG), (uint)SystemConfigParaType.SAFE_DOOR, param);
             // Only a negative return counts as a failure here; zero and positive values are
             // reported as saved.
             if (ret < 0)
@@ -135,7 +135,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             string operateState = "";
             object param = new object[] { };
-            int ret = Command.GetData(Command.GetItemPathCode(View.Controller.PathCode, 0x12000000), 0x22, ref param);
+            int ret = Command.GetData(Command.GetItemPathCode(View.Controller.PathCode, (uint)NodeItemType.SYS_CONFIG), (uint)SystemConfigParaType.SAFE_DOOR, ref param);
             bytes = (byte[])param;
 
             if(!(ret >= 0 && bytes != null) || !(bytes.Length == 2))

@@ -61,7 +61,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             // Writes the selected state to item 18 under the system config path; a nonzero result
             // means failure and the shown state is left unchanged.
-            var result = Command.SetData(SysConfigPathCode(), 18u, View.IsOpenSelected, null);
+            var result = Command.SetData(SysConfigPathCode(), (uint)SystemConfigParaType.SERIAL_PORT_STATUS, View.IsOpenSelected, null);
             if (result != 0)
             {
                 Logger.PrintTranslatedMessage("串口状态切换失败");
@@ -80,7 +80,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             object data = new object();
             // Reads the same item 18 that ConfirmSelect writes.
-            var result = Command.GetData(SysConfigPathCode(), 18u, ref data, null);
+            var result = Command.GetData(SysConfigPathCode(), (uint)SystemConfigParaType.SERIAL_PORT_STATUS, ref data, null);
             if (result != 0)
             {
                 Logger.PrintTranslatedMessage("获取串口状态失败");
@@ -101,7 +101,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             // Every read and write here goes through this code, so both use the same system config
             // node of the current controller.
-            return Command.GetItemPathCode(Controller.PathCode, 301989888u);
+            return Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);
         }
     }
 }

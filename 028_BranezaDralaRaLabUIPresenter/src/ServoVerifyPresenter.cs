@@ -30,7 +30,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 return null;
             }
-            return Command.GetItemPathCode(Controller.PathCode, 301989888);
+            return Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);
         }
 
         /// <summary>
@@ -55,7 +55,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             ushort verify = Convert.ToUInt16(selection.GetHashCode());
             // The value is sent under property 0x37 at the shared item. The message that follows
             // says it only takes effect after a restart.
-            int ret = Command.SetData(GetPathCode(), 0x37, verify);
+            int ret = Command.SetData(GetPathCode(), (uint)SystemConfigParaType.SERVO_CHECK_SWITCH, verify);
             if (ret != 0)
             {
                 Logger.PrintWarning(DTOTools.GTR("保存伺服校验开关状态失败，返回值={0}").Replace("{0}", ret.ToString()));
@@ -78,7 +78,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             }
 
             object verify = new object();
-            int ret = Command.GetData(GetPathCode(), 0x37, ref verify);
+            int ret = Command.GetData(GetPathCode(), (uint)SystemConfigParaType.SERVO_CHECK_SWITCH, ref verify);
             if (ret != 0)
             {
                 Logger.PrintWarning(DTOTools.GTR("读取伺服校验开关状态失败，返回值={0}").Replace("{0}", ret.ToString()));

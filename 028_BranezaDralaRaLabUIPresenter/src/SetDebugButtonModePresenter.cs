@@ -28,7 +28,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 return null;
             }
-            return Command.GetItemPathCode(Controller.PathCode, 301989888);
+            return Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);
         }
 
         public override void SaveData(object sender, EventArgs e)
@@ -47,7 +47,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
             // Sends the enum's underlying value as one byte under property 0x39.
             byte buttonMode = Convert.ToByte(mode.GetHashCode());
-            int ret = Command.SetData(GetPathCode(), 0x39, buttonMode);
+            int ret = Command.SetData(GetPathCode(), (uint)SystemConfigParaType.DEBUG_BYN_MODE, buttonMode);
             if (ret != 0)
             {
                 Logger.PrintWarning(DTOTools.GTR("保存按钮模式失败，返回值0x{0:x4}").Replace("{0:x4}", ret.ToString("x4")));
@@ -70,7 +70,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
             object buttonMode = new object();
             // A failed read returns silently and leaves the view and the shared mode unchanged.
-            int ret = Command.GetData(GetPathCode(), 0x39, ref buttonMode);
+            int ret = Command.GetData(GetPathCode(), (uint)SystemConfigParaType.DEBUG_BYN_MODE, ref buttonMode);
             if (ret != 0)
             {
                 return;

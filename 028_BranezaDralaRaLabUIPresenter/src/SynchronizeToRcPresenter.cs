@@ -170,7 +170,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
             // The -99 only seeds pState because it is passed by ref; the value the sync call
             // writes back is not read afterwards.
-            M_RcProjectParseState pState = (M_RcProjectParseState)(-99);
+            M_RcProjectParseState pState = M_RcProjectParseState.Unknow;
             // Program files, global points, global joint points and labels are project items, so
             // slot 0 is set and slot 15 is given 2 when any of them is ticked. Otherwise slot 15
             // stays 0. User warnings and the tool, workpiece and load slots do not affect slot 0.

@@ -498,7 +498,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             // Format, restore, upgrade, load and backup use the command codes 12288 to 12292. A
             // nonzero return from SendCommand is decoded by ErrorAnalyser.
-            int errCode = Command.SendCommand(SysConfigPathCode, 12292, null, (uint)CommandXqtMode.ASYNC);
+            int errCode = Command.SendCommand(SysConfigPathCode, (uint)CommandType.FORMAT_SD_CARD, null, (uint)CommandXqtMode.ASYNC);
             if (errCode != 0)
             {
                 ErrorAnalyser.Parse(SysConfigPathCode, DTOTools.GTR("执行存储卡格式化失败"));
@@ -546,7 +546,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// </summary>
         private void Restore()
         {
-            int errCode = Command.SendCommand(SysConfigPathCode, 12291, null, (uint)CommandXqtMode.ASYNC);
+            int errCode = Command.SendCommand(SysConfigPathCode, (uint)CommandType.RESTORE_FACTORY_SETTING, null, (uint)CommandXqtMode.ASYNC);
             if (errCode != 0)
             {
                 ErrorAnalyser.Parse(SysConfigPathCode, DTOTools.GTR("执行恢复出厂设置失败"));
@@ -623,7 +623,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             }
 
 
-            int ret = Command.SendCommand(SysConfigPathCode, 12290, paramList, (uint)CommandXqtMode.ASYNC);
+            int ret = Command.SendCommand(SysConfigPathCode, (uint)CommandType.SYSTEM_UPGRADE, paramList, (uint)CommandXqtMode.ASYNC);
             if (ret != 0)
             {
                 ErrorAnalyser.Parse(SysConfigPathCode, DTOTools.GTR("执行系统升级失败"));
@@ -689,7 +689,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             DialogResult result = CommFunClass.ShowDialogYesNo(
                 DTOTools.GTR("即将开始备份，备份过程中请保持线路稳定，中途中断将可能导致备份异常。") + Environment.NewLine + DTOTools.GTR("是否继续？"), DTOTools.GTR("配置文件备份"), MessageBoxIcon.Information);
             if (result == DialogResult.No) return;
-            int errCode = Command.SendCommand(SysConfigPathCode, 12288, _tgtDirName, (uint)CommandXqtMode.ASYNC);//下发配置文件备份命令
+            int errCode = Command.SendCommand(SysConfigPathCode, (uint)CommandType.BACKUP_CONFIGURE, _tgtDirName, (uint)CommandXqtMode.ASYNC);//下发配置文件备份命令
             if (errCode != 0)
             {
                 ErrorAnalyser.Parse(SysConfigPathCode, DTOTools.GTR("执行配置文件备份失败"));
@@ -827,7 +827,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 DTOTools.GTR("配置文件加载"), MessageBoxIcon.Information);
             if (result == DialogResult.No) return;
 
-            int errCode = Command.SendCommand(SysConfigPathCode, 12289, fullName, (uint)CommandXqtMode.ASYNC);//下发配置文件加载命令
+            int errCode = Command.SendCommand(SysConfigPathCode, (uint)CommandType.LOAD_CONFIGURE, fullName, (uint)CommandXqtMode.ASYNC);//下发配置文件加载命令
             if (errCode != 0)
             {
                 ErrorAnalyser.Parse(SysConfigPathCode, DTOTools.GTR("执行配置文件加载失败"));

@@ -86,7 +86,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         // 获取配置文件的pathcode
         private string GetConfigPathcode()
         {
-            return Command.GetItemPathCode(this.View.Controller.PathCode, 301989888);
+            return Command.GetItemPathCode(this.View.Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);
         }
 
         public int[] OnDiagnoseTargetSelected()

@@ -50,7 +50,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             set => _taskRunInfo = value;
         }
 
-        private string SysConfigPath => Command.GetItemPathCode(Controller.PathCode, 0x12000000u);//获取系统配置对象路径码
+        private string SysConfigPath => Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);//获取系统配置对象路径码
 
         /// <summary>
         /// 初始化任务表格
@@ -166,7 +166,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // mode.
             if (taskType == ETaskType.DynamicTask || taskType == ETaskType.BackGroundTask)
             {
-                var ret = Command.SendCommand(Controller.PathCode, 25u, View.FocusTaskId, 0u);
+                var ret = Command.SendCommand(Controller.PathCode, (uint)BLL.Core.CommandType.MultiTaskStartOrContinue, View.FocusTaskId, 0u);
                 if (ret != 0)
                     ErrorAnalyser.Parse(Controller.PathCode, DTOTools.GTR("执行任务开始操作失败"));
             }
@@ -174,7 +174,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 // Run mode 2 is treated as automatic here and in the activation check, so it uses
                 // run start instead of debug start.
-                if (Controller.RunMode() == 2)
+                if (Controller.RunMode() == (int)RobotControllerRunMode.Auto)
                     RunStart();
                 else
                     DebugStart();
@@ -220,13 +220,13 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // program-wide stop, unlike start.
             if (taskType == ETaskType.DynamicTask)
             {
-                var ret = Command.SendCommand(Controller.PathCode, 26u, View.FocusTaskId, 0u);
+                var ret = Command.SendCommand(Controller.PathCode, (uint)BLL.Core.CommandType.MultiTaskStop, View.FocusTaskId, 0u);
                 if (ret != 0)
                     ErrorAnalyser.Parse(Controller.PathCode, DTOTools.GTR("执行任务停止操作失败"));
             }
             else
             {
-                if (Controller.RunMode() == 2)
+                if (Controller.RunMode() == (int)RobotControllerRunMode.Auto)
                     RunStop();
                 else
                     DebugStop();
@@ -443,7 +443,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 if (!Controller.ConfirmConnected()) return; // 未连接控制器提示
                 if (!Controller.ConfirmNeedSync(false)) return; // 未同步工程提示
                 if (!Controller.ConfirmCtrlAuthority(M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)) return; // 不具备相关权限提示
-                if (Controller.RunMode() == 2)
+                if (Controller.RunMode() == (int)RobotControllerRunMode.Auto)
                 {
                     PrintTranslatedMessage("自动模式中，不允许手动切换激活状态");
                     return;
@@ -542,7 +542,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private void RefreshBtnEnableShow()
         {
             // Any authority value other than 0 disables both buttons.
-            if (!Controller.IsConnected() || Controller.CtrlAuthority.Authority != 0)
+            if (!Controller.IsConnected() || Controller.CtrlAuthority.Authority != M_CTL_AUTHORITY.AUTHORITY_TEACHPAD)
             {
                 View.BtnStartEnable = false;
                 View.BtnStopEnable = false;

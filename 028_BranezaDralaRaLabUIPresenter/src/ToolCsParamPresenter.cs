@@ -604,7 +604,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             }
 
             // Command 4115 both starts and stops the move. Passing null arguments means stop.
-            var lRes = Command.SendCommand(RcProject.Controller.PathCode, 4115u, inPara, 0u);
+            var lRes = Command.SendCommand(RcProject.Controller.PathCode, (uint)CommandType.DirectMove, inPara, 0u);
             if (0 != lRes)
                 ErrorAnalyser.Parse(RcProject.Controller.PathCode,
                     DTOTools.GTR("执行 {0} 运动到点失败").Replace("{0}", View.MoveType.ToString()));
@@ -617,7 +617,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 #pragma warning restore 618
 
             //停止到点并不需要传参数
-            var lRes = Command.SendCommand(RcProject.Controller.PathCode, 4115u, null, 0u);
+            var lRes = Command.SendCommand(RcProject.Controller.PathCode, (uint)CommandType.DirectMove, null, 0u);
             if (0 != lRes)
                 ErrorAnalyser.Parse(RcProject.Controller.PathCode,
                     DTOTools.GTR("执行 {0} 停止到点失败").Replace("{0}", View.MoveType.ToString()));

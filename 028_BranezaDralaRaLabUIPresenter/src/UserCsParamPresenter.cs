@@ -482,7 +482,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     , View.LhValue, View.MhValue, View.RhValue};
                     break;
             }
-            var code = Command.SendCommand(RcProject.Controller.PathCode, 4115u, param, 0u);
+            var code = Command.SendCommand(RcProject.Controller.PathCode, (uint)CommandType.DirectMove, param, 0u);
             if (code != 0)
                 ErrorAnalyser.Parse(RcProject.Controller.PathCode,
                     DTOTools.GTR("执行 {0} 运动到点失败").Replace("{0}", View.MoveType.ToString()));
@@ -493,7 +493,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             RcProject.Controller.TagetPoint = null;
             // The same command with a null parameter stops the motion; the target point is cleared
             // first.
-            var code = Command.SendCommand(RcProject.Controller.PathCode, 4115u, null, 0u);
+            var code = Command.SendCommand(RcProject.Controller.PathCode, (uint)CommandType.DirectMove, null, 0u);
             if (code != 0)
                 ErrorAnalyser.Parse(RcProject.Controller.PathCode,
                     DTOTools.GTR("执行 {0} 停止到点失败").Replace("{0}", View.MoveType.ToString()));

@@ -27,9 +27,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// </summary>
         private string GetPathCode()
         {
-            string path_code = Command.GetItemPathCode(Controller.PathCode, 301989888u);
-            path_code = Command.GetItemPathCode(path_code, 302055424u);
-            path_code = Command.GetItemPathCode(path_code, 302056192u);
+            string path_code = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);
+            path_code = Command.GetItemPathCode(path_code, (uint)NodeItemType.ROBOT_CONFIG);
+            path_code = Command.GetItemPathCode(path_code, (uint)NodeItemType.MOTION);
             return path_code;
         }
 

@@ -303,7 +303,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 // Asks the controller to produce the error record file. The directory is created
                 // first so the file has somewhere to land. Returns the command result, or -1 on
                 // exception.
-                ret = Command.SendCommand(ControllerManager.GetActiveController().PathCode, 8197u, null, 0u);
+                ret = Command.SendCommand(ControllerManager.GetActiveController().PathCode, (uint)CommandType.READ_ERROR_RECORD_FILE, null, 0u);
             }
             catch (Exception ex)
             {

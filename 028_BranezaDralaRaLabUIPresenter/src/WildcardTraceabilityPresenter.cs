@@ -152,7 +152,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             string setString = string.Empty;
             // Item 65 with an empty string starts the body-side collection. The status polled in
             // GetBodyInfoStatus only means something after this request has been accepted.
-            int ret = Command.SetData(SysConfigPathCode, 65, setString);
+            int ret = Command.SetData(SysConfigPathCode, (uint)SystemConfigParaType.BODY_WILDCARD_INFO_START, setString);
             if (ret != 0)
             {
                 Logger.PrintTranslatedError("下发获取本体通配信息请求失败");

@@ -485,9 +485,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// </summary>
         private string getAbsZeroPointPathCode()
         {
-            string deviceResponsePathCode = Command.GetItemPathCode(Controller.PathCode, 0x12000000);
-            string extendParaInstancePathCode = Command.GetItemPathCode(deviceResponsePathCode, 0x12010000);
-            string dataSvrAbsZeroManagePathCode = Command.GetItemPathCode(extendParaInstancePathCode, 0x12010400);
+            string deviceResponsePathCode = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);
+            string extendParaInstancePathCode = Command.GetItemPathCode(deviceResponsePathCode, (uint)NodeItemType.ROBOT_CONFIG);
+            string dataSvrAbsZeroManagePathCode = Command.GetItemPathCode(extendParaInstancePathCode, (uint)NodeItemType.MACHINEZERO);
             return dataSvrAbsZeroManagePathCode;
         }
         /// <summary>
@@ -521,9 +521,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private double[] getRatio()
         {
             int nRet = -1;
-            string deviceResponsePathCode = Command.GetItemPathCode(Controller.PathCode, 0x12000000);
-            string extendParaInstancePathCode = Command.GetItemPathCode(deviceResponsePathCode, 0x12010000);
-            string dataSvrSpeedDownRatio = Command.GetItemPathCode(extendParaInstancePathCode, 0x12010100);
+            string deviceResponsePathCode = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);
+            string extendParaInstancePathCode = Command.GetItemPathCode(deviceResponsePathCode, (uint)NodeItemType.ROBOT_CONFIG);
+            string dataSvrSpeedDownRatio = Command.GetItemPathCode(extendParaInstancePathCode, (uint)NodeItemType.MACHINE_PARAMETER);
             string strDataSvrManageCode = dataSvrSpeedDownRatio;
             DataSerManage pDataSerManage = RobotController.GetDataSvrManage(strDataSvrManageCode);
             M_AXIS_DBPARAM axisZeroPointValue = new M_AXIS_DBPARAM();
