@@ -75,13 +75,13 @@ namespace Braneza.DralaRaLab.UI.Presenter
             object isEncoderCalib = View.IsEncoderCalib ? 1 : 0;
             #region 控制器 灵巧关节 0 配置 下发
             // 字典 路径名称
-            string pathName301989888 = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);
+            string sysConfigPathCode = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);
             // 关节0  获取其路径
-            var pathName302055424 = Command.GetItemPathCode(pathName301989888, (uint)NodeItemType.ROBOT_CONFIG);
+            var robotConfigPathCode = Command.GetItemPathCode(sysConfigPathCode, (uint)NodeItemType.ROBOT_CONFIG);
             // 关节0的配置 获取其路径  
-            var pathName302055680 = Command.GetItemPathCode(pathName302055424, (uint)NodeItemType.MACHINE_PARAMETER);
+            var machineParameterPathCode = Command.GetItemPathCode(robotConfigPathCode, (uint)NodeItemType.MACHINE_PARAMETER);
             // 配置 配置温度并下发配置
-            int sendState = Command.SetData(pathName302055680, 96, _currentTemperatureValue, isEncoderCalib);
+            int sendState = Command.SetData(machineParameterPathCode, 96, _currentTemperatureValue, isEncoderCalib);
             if (sendState == 0)
             {
                 Logger.PrintTranslatedMessage("环境温度下发成功");
@@ -117,15 +117,15 @@ namespace Braneza.DralaRaLab.UI.Presenter
             try
             {
                 // 字典 路径名称
-                string pathName301989888 = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);
+                string sysConfigPathCode = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);
                 // 关节0  获取其路径
-                var pathName302055424 = Command.GetItemPathCode(pathName301989888, (uint)NodeItemType.ROBOT_CONFIG);
+                var robotConfigPathCode = Command.GetItemPathCode(sysConfigPathCode, (uint)NodeItemType.ROBOT_CONFIG);
                 // 关节0的配置 获取其路径  
-                var pathName302055680 = Command.GetItemPathCode(pathName302055424, (uint)NodeItemType.MACHINE_PARAMETER);
+                var machineParameterPathCode = Command.GetItemPathCode(robotConfigPathCode, (uint)NodeItemType.MACHINE_PARAMETER);
                 // 配置 读取温度及校准数据
                 object outData = new object();
                 // Any non-zero state counts as failure here, as it does in the save path.
-                int getState = Command.GetData(pathName302055680, 96, ref outData, null);
+                int getState = Command.GetData(machineParameterPathCode, 96, ref outData, null);
                 if (getState != 0)
                 {
                     Logger.PrintTranslatedWarning("环境温度刷新失败");

@@ -257,21 +257,21 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         public ushort ReadCurUseIndex()
         {
-            var g0 = Command.GetItemPathCode(RcProject.Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);
-            var g1 = Command.GetItemPathCode(g0, (uint)NodeItemType.ROBOT_CONFIG);
-            var parm = Command.GetItemPathCode(g1, (uint)NodeItemType.LOAD);
+            var sysConfigPathCode = Command.GetItemPathCode(RcProject.Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);
+            var robotConfigPathCode = Command.GetItemPathCode(sysConfigPathCode, (uint)NodeItemType.ROBOT_CONFIG);
+            var loadPathCode = Command.GetItemPathCode(robotConfigPathCode, (uint)NodeItemType.LOAD);
             object value = new object();
-            Command.GetData(parm, 64u, ref value);
+            Command.GetData(loadPathCode, 64u, ref value);
             // The read value is unboxed to ushort; any other boxed type throws.
             return (ushort) value;
         }
 
         public void WriteCurUseIndex(ushort index)
         {
-            var g0 = Command.GetItemPathCode(RcProject.Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);
-            var g1 = Command.GetItemPathCode(g0, (uint)NodeItemType.ROBOT_CONFIG);
-            var parm = Command.GetItemPathCode(g1, (uint)NodeItemType.LOAD);
-            Command.SetData(parm, 64u, index, null);
+            var sysConfigPathCode = Command.GetItemPathCode(RcProject.Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);
+            var robotConfigPathCode = Command.GetItemPathCode(sysConfigPathCode, (uint)NodeItemType.ROBOT_CONFIG);
+            var loadPathCode = Command.GetItemPathCode(robotConfigPathCode, (uint)NodeItemType.LOAD);
+            Command.SetData(loadPathCode, 64u, index, null);
         }
         public void OnViewDestroyed(object sender, EventArgs e)
         {

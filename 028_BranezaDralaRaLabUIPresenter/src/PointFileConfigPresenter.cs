@@ -66,9 +66,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         private string GetMotionPathcode()
         {
-            var tmp1 = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);
-            var tmp2 = Command.GetItemPathCode(tmp1, (uint)NodeItemType.ROBOT_CONFIG);
-            return Command.GetItemPathCode(tmp2, (uint)NodeItemType.MOTION);
+            var sysConfigPathCode = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);
+            var robotConfigPathCode = Command.GetItemPathCode(sysConfigPathCode, (uint)NodeItemType.ROBOT_CONFIG);
+            return Command.GetItemPathCode(robotConfigPathCode, (uint)NodeItemType.MOTION);
         }
 
         public void InitialDataTable()

@@ -173,10 +173,10 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// </summary>
         private string GetConfigPathcode()
         {
-            string temp1 = Command.GetItemPathCode(_controller.PathCode, (uint)NodeItemType.SYS_CONFIG);
-            string temp2 = Command.GetItemPathCode(temp1, (uint)NodeItemType.ROBOT_CONFIG);
-            string temp3 = Command.GetItemPathCode(temp2, (uint)NodeItemType.PERIPHERAL);
-            return temp3;
+            string sysConfigPathCode = Command.GetItemPathCode(_controller.PathCode, (uint)NodeItemType.SYS_CONFIG);
+            string robotConfigPathCode = Command.GetItemPathCode(sysConfigPathCode, (uint)NodeItemType.ROBOT_CONFIG);
+            string peripheralPathCode = Command.GetItemPathCode(robotConfigPathCode, (uint)NodeItemType.PERIPHERAL);
+            return peripheralPathCode;
         }
 
         private IDocument GetUpCommitDataHelper()

@@ -1082,9 +1082,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 			{
 				if (item is List<double>)
 				{
-					var list1 = item as List<double>;
-					list1.Clear();
-					list1 = null;
+					var doubleList = item as List<double>;
+					doubleList.Clear();
+					doubleList = null;
 				}
 				else if (item is List<object>)
 				{
@@ -1093,9 +1093,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 					{
 						if (subItem is List<double>)
 						{
-							var list2 = subItem as List<double>;
-							list2.Clear();
-							list2 = null;
+							var subDoubleList = subItem as List<double>;
+							subDoubleList.Clear();
+							subDoubleList = null;
 						}
 						//D)第二种情况：内部嵌套了List<object>，那么递归
 						else if (subItem is List<object>)

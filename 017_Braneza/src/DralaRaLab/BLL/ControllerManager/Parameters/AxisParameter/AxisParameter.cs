@@ -23,11 +23,11 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager.Parameters.AxisParameter
         {
             object data = new object();
             int result;
-            string getPathCode = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);//get module path code
-            string getPathCode2 = Command.GetItemPathCode(getPathCode, (uint)NodeItemType.ROBOT_CONFIG); 
-            string getPathCode3 =  Command.GetItemPathCode(getPathCode2, (uint)NodeItemType.MOTION);
+            string sysConfigPathCode = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);//get module path code
+            string robotConfigPathCode = Command.GetItemPathCode(sysConfigPathCode, (uint)NodeItemType.ROBOT_CONFIG); 
+            string motionPathCode =  Command.GetItemPathCode(robotConfigPathCode, (uint)NodeItemType.MOTION);
 
-            result = Command.GetData(getPathCode3, 137u,ref data,null);
+            result = Command.GetData(motionPathCode, 137u,ref data,null);
 
             if(result != 0)
             {
@@ -63,9 +63,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager.Parameters.AxisParameter
             if (!Controller.IsConnected())
                 return true;
 
-            string getPathCode = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);//get module path code
-            string getPathCode2 = Command.GetItemPathCode(getPathCode, (uint)NodeItemType.ROBOT_CONFIG); 
-            string getPathCode3 =  Command.GetItemPathCode(getPathCode2, (uint)NodeItemType.MOTION);
+            string sysConfigPathCode = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);//get module path code
+            string robotConfigPathCode = Command.GetItemPathCode(sysConfigPathCode, (uint)NodeItemType.ROBOT_CONFIG); 
+            string motionPathCode =  Command.GetItemPathCode(robotConfigPathCode, (uint)NodeItemType.MOTION);
             object _samplingAcc = new object();       
             object _maxJointVel= new object(); 
             object _maxJointAccel = new object(); 
@@ -75,20 +75,20 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager.Parameters.AxisParameter
             object _limTorqRate = new object();
 
             // Any nonzero return code makes the read fail before the list is filled.
-            int result = Command.GetData(getPathCode3, 130u,ref _samplingAcc,null);
+            int result = Command.GetData(motionPathCode, 130u,ref _samplingAcc,null);
 
-            result |= Command.GetData(getPathCode3, 131u,ref _maxJointVel,null);
+            result |= Command.GetData(motionPathCode, 131u,ref _maxJointVel,null);
 
-            result |= Command.GetData(getPathCode3, 134u,ref _maxJointAccel,null);
+            result |= Command.GetData(motionPathCode, 134u,ref _maxJointAccel,null);
 
-            result |= Command.GetData(getPathCode3, 132u,ref _maxFilterForce,null);
+            result |= Command.GetData(motionPathCode, 132u,ref _maxFilterForce,null);
 
-            result |= Command.GetData(getPathCode3, 133u,ref _angleLimit,null);
+            result |= Command.GetData(motionPathCode, 133u,ref _angleLimit,null);
 
             if (_isContainOverHeat)
             {         
-                result |= Command.GetData(getPathCode3, 135u, ref _limLoadRate, null);           
-                result |= Command.GetData(getPathCode3, 136u, ref _limTorqRate, null);            
+                result |= Command.GetData(motionPathCode, 135u, ref _limLoadRate, null);           
+                result |= Command.GetData(motionPathCode, 136u, ref _limTorqRate, null);            
             }
 
             if (result != 0)
@@ -115,12 +115,12 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager.Parameters.AxisParameter
         protected override bool WriteParameter()
         {
 
-            string getPathCode = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);//get module path code
-            string getPathCode2 = Command.GetItemPathCode(getPathCode, (uint)NodeItemType.ROBOT_CONFIG); 
-            string getPathCode3 =  Command.GetItemPathCode(getPathCode2, (uint)NodeItemType.MOTION);
+            string sysConfigPathCode = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);//get module path code
+            string robotConfigPathCode = Command.GetItemPathCode(sysConfigPathCode, (uint)NodeItemType.ROBOT_CONFIG); 
+            string motionPathCode =  Command.GetItemPathCode(robotConfigPathCode, (uint)NodeItemType.MOTION);
             // Throws KeyNotFoundException for robot types other than the three registered in
             // InitParameter.
-            _templates[RobotType].SaveParameters(getPathCode3, ParameterList);
+            _templates[RobotType].SaveParameters(motionPathCode, ParameterList);
             return true;
         }
 
