@@ -251,7 +251,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private int AxisCount()
         {
             object axDevCount = new object();
-            int ret = Command.GetData(Controller.PathCode, 37u, ref axDevCount);
+            int ret = Command.GetData(Controller.PathCode, (uint)RobotControllerParaType.AXIS_NUMBER, ref axDevCount);
             if (ret != 0)
             {
                 Logger.PrintTranslatedMessage("获取轴数失败");

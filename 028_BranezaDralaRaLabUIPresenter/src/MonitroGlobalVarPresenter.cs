@@ -609,7 +609,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 .Replace("{1}", $"{obj}"));
 
             // 3. 调用设置接口
-            Command.SetData(Controller.PathCode, 94u, varInfo, null);
+            Command.SetData(Controller.PathCode, (uint)RobotControllerParaType.VarValue, varInfo, null);
         }
 
         public void OnItemsChanged(object sender, EventArgs e)

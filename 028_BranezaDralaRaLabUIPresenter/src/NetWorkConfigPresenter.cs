@@ -152,7 +152,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 {
                     M_VisionOTMFnMutex visionOTMFnMutex = new M_VisionOTMFnMutex();
                     object obj_visionOTMFnMutex = visionOTMFnMutex;
-                    int ret_visionOTMFnMutex = Command.GetData(Controller.PathCode, 136, ref obj_visionOTMFnMutex);
+                    int ret_visionOTMFnMutex = Command.GetData(Controller.PathCode, (uint)RobotControllerParaType.VISION_OTM_MUTEX, ref obj_visionOTMFnMutex);
                     if (ret_visionOTMFnMutex != 0)
                     {
                         Logger.PrintError(DTOTools.GTR("读取视觉一拖多功能状态失败。"));
@@ -176,7 +176,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     }
                 }
             }
-            int result = Command.SetData(controllerPathCode, 28, item);
+            int result = Command.SetData(controllerPathCode, (uint)SystemConfigParaType.ETHERNET_CONFIG, item);
             // The settings are read back after a 200 ms pause, so the view shows what the
             // controller now reports rather than what was typed.
             System.Threading.Thread.Sleep(200);

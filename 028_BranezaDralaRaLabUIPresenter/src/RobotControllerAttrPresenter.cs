@@ -58,7 +58,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // Item 16 is the same item that OnSaveBtnClick writes, so a saved IP comes back here
             // on the next load. A negative return or a null result falls back to a fixed default
             // address.
-            int ret = BLL.Core.Command.GetData(View.Controller.PathCode, 16u, ref dataObj);
+            int ret = BLL.Core.Command.GetData(View.Controller.PathCode, (uint)RobotControllerParaType.IP_ADDR, ref dataObj);
             if (ret < 0 || dataObj == null)
             {
                 View.Ip = "10.44.97.95";
@@ -82,7 +82,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             // Writes the IP text as entered; nothing here checks its format. A failure is only
             // logged, and the view keeps the unsaved value.
-            int nRet = BLL.Core.Command.SetData(View.Controller.PathCode, 16u, View.Ip);
+            int nRet = BLL.Core.Command.SetData(View.Controller.PathCode, (uint)RobotControllerParaType.IP_ADDR, View.Ip);
             if (nRet < 0)
                 Logger.PrintTranslatedError("IP地址保存失败，设置失败");
         }
@@ -175,7 +175,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 return -1;
             }
-            int ret = BLL.Core.Command.GetData(View.Controller.PathCode, 16u, ref dataObj);
+            int ret = BLL.Core.Command.GetData(View.Controller.PathCode, (uint)RobotControllerParaType.IP_ADDR, ref dataObj);
             // On a read failure ip gets a fallback address, but the method still returns -1 and
             // port is left unchanged.
             if (ret < 0)

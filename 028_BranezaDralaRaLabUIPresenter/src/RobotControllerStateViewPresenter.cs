@@ -149,7 +149,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 // printed only when it is non-empty and the ID is nonzero. X4 pads to at least
                 // four hex digits, e.g. 4660 becomes "0x1234".
                 object dataObj = new object();
-                int ret = BLL.Core.Command.GetData(GetActivedRcPathCode(), 34u, ref dataObj);
+                int ret = BLL.Core.Command.GetData(GetActivedRcPathCode(), (uint)RobotControllerParaType.ERROR_STRING, ref dataObj);
                 if (ret < 0)
                 {
                     return;
@@ -191,7 +191,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 //报警显示策略
                 //当前关注报警弹出显示与报警测试输出显示，不单独关注每个定义的报警内容
                 object dataObj = new object();
-                int ret = BLL.Core.Command.GetData(GetActivedRcPathCode(), 35u, ref dataObj);
+                int ret = BLL.Core.Command.GetData(GetActivedRcPathCode(), (uint)RobotControllerParaType.WARNING_STRING, ref dataObj);
                 if (ret < 0)
                 {
                     return;

@@ -171,7 +171,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             try
             {
                 // Any nonzero result, not only a negative one, counts as failure here.
-                int res = Command.SetData(_controller.PathCode, 62u, breakpointsStr, FullFileName);
+                int res = Command.SetData(_controller.PathCode, (uint)RobotControllerParaType.BREAKPOINTS_INFO, breakpointsStr, FullFileName);
                 if (res != 0)
                 {
                     return false;

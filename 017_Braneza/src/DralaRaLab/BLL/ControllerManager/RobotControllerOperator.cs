@@ -13,7 +13,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         public static void SetRobotControllerNeedSync(string pathCode,int modified=1)
         {
             string controllerPathCode = WorkstationNodeQueryer.GetSpecificPathCode(pathCode, (uint)WorkstationNodeCategoryFlag.RC);
-            int res = Command.SetData(controllerPathCode, 50u, modified);
+            int res = Command.SetData(controllerPathCode, (uint)RobotControllerParaType.NEED_SYNC, modified);
             if (res < 0)
             {
                 ErrorAnalyser.Parse(controllerPathCode, DTOTools.GTR("控制器修改状态设置失败"));

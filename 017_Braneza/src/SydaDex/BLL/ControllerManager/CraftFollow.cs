@@ -1384,7 +1384,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         {
             // Command 120 writes one group of settings for one belt; funcIndex is a
             // SaveParameterStep value that picks the group.
-            int ret = Command.SetData(_controller.PathCode, 120, beltIndex, funcIndex);
+            int ret = Command.SetData(_controller.PathCode, (uint)RobotControllerParaType.CNVOR_PARA, beltIndex, funcIndex);
             // Only negative codes are logged, but the caller treats any nonzero code as failure.
             if (ret < 0) Logger.PrintMessage(DTOTools.GTR("设置传送带参数失败"));
             return ret;
@@ -1481,7 +1481,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             // and u8Data[1] is the EtherCAT value read in IsConfigEtherCatSlave.
             M_VisionOTMFnMutex cfg = new M_VisionOTMFnMutex();
             object o = cfg;
-            int ret = Command.GetData(_controller.PathCode, 136, ref o);
+            int ret = Command.GetData(_controller.PathCode, (uint)RobotControllerParaType.VISION_OTM_MUTEX, ref o);
             // A failed read returns true, so the caller treats an unknown state as configured and
             // does not turn vision one-to-many on.
             if (ret != 0)
@@ -1506,7 +1506,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         {
             M_VisionOTMFnMutex cfg = new M_VisionOTMFnMutex();
             object o = cfg;
-            int ret = Command.GetData(_controller.PathCode, 136, ref o);
+            int ret = Command.GetData(_controller.PathCode, (uint)RobotControllerParaType.VISION_OTM_MUTEX, ref o);
             // As with the mechanical-unit check, a failed read returns true so that slave setup
             // stops.
             if (ret != 0)
@@ -1591,7 +1591,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             temp.Terminator = para.Terminator;
             temp.Data = para.Data;
 
-            int ret = Command.SetData(_controller.PathCode, 130, temp);
+            int ret = Command.SetData(_controller.PathCode, (uint)RobotControllerParaType.CNVOR_CAMERA_PARA, temp);
 
             if (ret != 0)
             {
@@ -1614,7 +1614,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             // The given para is sent as the request, so its SendRcvFlag decides what the
             // controller does for this read.
             object o = para;
-            int ret = Command.GetData(_controller.PathCode, 130, ref o);
+            int ret = Command.GetData(_controller.PathCode, (uint)RobotControllerParaType.CNVOR_CAMERA_PARA, ref o);
             if (ret != 0)
             {
                 return false;
@@ -1715,7 +1715,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
         public bool ClearWorkpieceBeyondBoundaryNum(ushort beltIndex)
         {
-            int ret = Command.SetData(_controller.PathCode, 129,
+            int ret = Command.SetData(_controller.PathCode, (uint)RobotControllerParaType.CLEAR_WORKPIECE_BEYOND_BOUNDARY_NUM,
                  beltIndex);
 
             if (ret != 0)
@@ -1730,7 +1730,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         public bool ReadCnvorMonitorPara(ushort beltIndex, ref M_CNVOR_MONITOR_PARA para)
         {
             object o = new object();
-            int ret = Command.GetData(_controller.PathCode, 128, ref o, beltIndex);
+            int ret = Command.GetData(_controller.PathCode, (uint)RobotControllerParaType.CNVOR_MONITOR_PARA, ref o, beltIndex);
             if (ret != 0)
             {
                 Logger.PrintMessage(DTOTools.GTR("读取传送带监控参数失败"));
@@ -1748,7 +1748,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         public bool EyeToHandPointCalc(double[] visionPoints, ref double[] robPoints)
         {
             object o = visionPoints;
-            int ret = Command.GetData(_controller.PathCode, 133,
+            int ret = Command.GetData(_controller.PathCode, (uint)RobotControllerParaType.CNVOR_EYE_TO_HAND_POINT,
                 ref o, (ushort)CurBeltIndex);
 
             if (ret != 0)
@@ -1787,7 +1787,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             }
 
             object o = offsetPoints;
-            int ret = Command.GetData(_controller.PathCode, 131,
+            int ret = Command.GetData(_controller.PathCode, (uint)RobotControllerParaType.CNVOR_OFFSET_TEACH_POINT,
                 ref o);
 
             if (ret != 0)
@@ -1808,7 +1808,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         public bool CalculateCaliResult(M_CNVOR_CALI_POINT caliPoint, ref M_CNVOR_CALI_RESULT caliResult)
         {
             object o = new object();
-            int ret = Command.GetData(_controller.PathCode, 132, ref o, caliPoint);
+            int ret = Command.GetData(_controller.PathCode, (uint)RobotControllerParaType.CNVOR_CALI_RESULT, ref o, caliPoint);
             if (ret != 0)
                 return false;
 
@@ -1845,7 +1845,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 // as "no file on the controller" further down, not as a failure.
                 for (int i = 0; i < 3; i++)
                 {
-                    ret = Command.GetData(_controller.PathCode, 93, ref packageName);
+                    ret = Command.GetData(_controller.PathCode, (uint)RobotControllerParaType.FollowCraftCfgFile, ref packageName);
                     if (ret == 0)
                     {
                         break;
@@ -1861,7 +1861,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                     {
 
                         FormsManage.CreateWaitingForm(DTOTools.GTR("加载"), DTOTools.GTR("跟随工艺文件传输中，请稍候!"));
-                        ret = Command.GetData(_controller.PathCode, 93, ref packageName);
+                        ret = Command.GetData(_controller.PathCode, (uint)RobotControllerParaType.FollowCraftCfgFile, ref packageName);
                         FormsManage.CloseWaitingForm();
                         if (ret != 0 && ret != -4)
                         {
@@ -1983,7 +1983,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
                 // The upload uses the same command code 93 as the read, with the configured FTP
                 // port as its argument.
-                int ret = Command.SetData(_controller.PathCode, 93, IdeConfig.Data.RemoteFtpPort);
+                int ret = Command.SetData(_controller.PathCode, (uint)RobotControllerParaType.FollowCraftCfgFile, IdeConfig.Data.RemoteFtpPort);
                 if (ret != 0)
                 {
                     Logger.PrintMessage(string.Format(DTOTools.GTR("将跟随工艺配置文件下发至控制器失败，返回值={0}"), ret));
@@ -2169,7 +2169,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             object point = new object();
             object argument = arg;
 
-            int ret = Command.GetData(_controller.PathCode, 121, ref point, argument);
+            int ret = Command.GetData(_controller.PathCode, (uint)RobotControllerParaType.CNVOR_BELT_POS, ref point, argument);
 
             if (ret != 0) return false;
 

@@ -173,7 +173,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             object objRetT = new object();
             // Data item 16 is read as the cabinet address; the same call is used in
             // Connect2Controller to compare against the saved IP.
-            int iRetT = Command.GetData(ControllerManager.GetActiveController().PathCode, 16, ref objRetT);
+            int iRetT = Command.GetData(ControllerManager.GetActiveController().PathCode, (uint)BLL.Core.RobotControllerParaType.IP_ADDR, ref objRetT);
             string ipStr = (string)objRetT;
 
             // 专用工程名称
@@ -469,7 +469,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             {
                 // 获取控制柜IP地址
                 object objRetT = new object();
-                int iRetT = Command.GetData(ControllerManager.GetActiveController().PathCode, 16, ref objRetT);
+                int iRetT = Command.GetData(ControllerManager.GetActiveController().PathCode, (uint)BLL.Core.RobotControllerParaType.IP_ADDR, ref objRetT);
 
                 // The live controller address must equal the saved Val_IP exactly; a connection to
                 // any other cabinet is refused rather than replaced, returning -2.
