@@ -81,7 +81,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // 关节0的配置 获取其路径  
             var machineParameterPathCode = Command.GetItemPathCode(robotConfigPathCode, (uint)NodeItemType.MACHINE_PARAMETER);
             // 配置 配置温度并下发配置
-            int sendState = Command.SetData(machineParameterPathCode, 96, _currentTemperatureValue, isEncoderCalib);
+            int sendState = Command.SetData(machineParameterPathCode, (uint)MachineParametersParaType.AMBIENT_TEMPERATURE_PARAMETER, _currentTemperatureValue, isEncoderCalib);
             if (sendState == 0)
             {
                 Logger.PrintTranslatedMessage("环境温度下发成功");
@@ -125,7 +125,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 // 配置 读取温度及校准数据
                 object outData = new object();
                 // Any non-zero state counts as failure here, as it does in the save path.
-                int getState = Command.GetData(machineParameterPathCode, 96, ref outData, null);
+                int getState = Command.GetData(machineParameterPathCode, (uint)MachineParametersParaType.AMBIENT_TEMPERATURE_PARAMETER, ref outData, null);
                 if (getState != 0)
                 {
                     Logger.PrintTranslatedWarning("环境温度刷新失败");

@@ -261,7 +261,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             var robotConfigPathCode = Command.GetItemPathCode(sysConfigPathCode, (uint)NodeItemType.ROBOT_CONFIG);
             var loadPathCode = Command.GetItemPathCode(robotConfigPathCode, (uint)NodeItemType.LOAD);
             object value = new object();
-            Command.GetData(loadPathCode, 64u, ref value);
+            Command.GetData(loadPathCode, (uint)LoadParaType.WORKPIECE_LOAD_CUR_USE_INDEX, ref value);
             // The read value is unboxed to ushort; any other boxed type throws.
             return (ushort) value;
         }
@@ -271,7 +271,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             var sysConfigPathCode = Command.GetItemPathCode(RcProject.Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);
             var robotConfigPathCode = Command.GetItemPathCode(sysConfigPathCode, (uint)NodeItemType.ROBOT_CONFIG);
             var loadPathCode = Command.GetItemPathCode(robotConfigPathCode, (uint)NodeItemType.LOAD);
-            Command.SetData(loadPathCode, 64u, index, null);
+            Command.SetData(loadPathCode, (uint)LoadParaType.WORKPIECE_LOAD_CUR_USE_INDEX, index, null);
         }
         public void OnViewDestroyed(object sender, EventArgs e)
         {

@@ -854,7 +854,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // The flag tells the controller which field of newState to apply, and ChannelId
             // carries the displayed channel number.
             EcatADModel ecatModel = new EcatADModel() { EcatDASetFlag = (int)ecatDaSetFlag, ChannelId = index };
-            Command.SetData(MonitorIoPathCode, 96, newState, ecatModel);
+            Command.SetData(MonitorIoPathCode, (uint)MonitorIOParaType.ECAT_AO_STATUS, newState, ecatModel);
         }
 
         /// <summary>

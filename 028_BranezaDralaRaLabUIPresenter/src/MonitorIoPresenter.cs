@@ -221,7 +221,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
             // Any read failure is treated as PROFINET inactive. The shared flag controls the byte
             // order used for word decoding.
-            int ret = Command.GetData(pathCode, 0x10, ref data, null);
+            int ret = Command.GetData(pathCode, (uint)FieldBusParaType.ProfinetCfg, ref data, null);
 
             if (ret == (int)MControllerError.SUCCESS)
             {

@@ -503,7 +503,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // anyway.
             for (int i = 0; i < 10; i++)
             {
-                Command.GetData(strServoAxisStatePath, 16u, ref data, Index);
+                Command.GetData(strServoAxisStatePath, (uint)MonitorServoParaType.SERVO_AXIS_STATE, ref data, Index);
                 state = data as MelraLia.M_SERVO_AXIS_STATE;
                 if (state != null && state.stStateItem[0].cStateItem[0] != 0)
                 {

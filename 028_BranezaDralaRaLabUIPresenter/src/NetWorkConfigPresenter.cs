@@ -66,7 +66,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 return;
             }
-            int result = Command.GetData(GetMonitorDevPathCode(), 16, ref dr);
+            int result = Command.GetData(GetMonitorDevPathCode(), (uint)MonitorDevicesParaType.RC_ETH_CONFIG, ref dr);
             if (result != 0)
             {
                 Logger.PrintTranslatedMessage("获取设备配置信息失败");
@@ -107,7 +107,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private void GetDeviceCommStatusDesc()
         {
             object dr = new object();
-            int result = Command.GetData(GetMonitorDevPathCode(), 18, ref dr);
+            int result = Command.GetData(GetMonitorDevPathCode(), (uint)MonitorDevicesParaType.RC_COMM_STATUS, ref dr);
             if (result != 0)
             {
                 return;

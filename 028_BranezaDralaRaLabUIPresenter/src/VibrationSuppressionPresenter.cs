@@ -62,7 +62,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
             // 写到控制器
             ushort value = Convert.ToUInt16(vibrationSuppressionSwitch.GetHashCode());
-            int nResult = Command.SetData(GetPathCode(), 208u, value, null);
+            int nResult = Command.SetData(GetPathCode(), (uint)MotionParametersParaType.VIB_CTRL_MODE, value, null);
             if (0 != nResult)
                 Logger.PrintWarning(DTOTools.GTR("保存振动抑制开关状态失败，返回值={0}").Replace("{0}", nResult.ToString()));
             else
@@ -76,7 +76,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // The sensitivity write runs even if the switch write failed; each result is reported
             // on its own.
             value = Convert.ToUInt16(sen.GetHashCode());
-            nResult = Command.SetData(GetPathCode(), 209u, value, null);
+            nResult = Command.SetData(GetPathCode(), (uint)MotionParametersParaType.GRYO_ERR_SEN_MODE, value, null);
             if (0 != nResult)
                 Logger.PrintWarning(DTOTools.GTR("保存数据采集板报警等级失败，返回值={0}").Replace("{0}", nResult.ToString()));
             else
@@ -99,14 +99,14 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 return;
 
             object switchdata = new object();
-            int result = Command.GetData(GetPathCode(), 208u, ref switchdata, null);
+            int result = Command.GetData(GetPathCode(), (uint)MotionParametersParaType.VIB_CTRL_MODE, ref switchdata, null);
             if (0 != result)
                 Logger.PrintWarning(DTOTools.GTR("读取振动抑制开关状态失败，返回值={0}").Replace("{0}", result.ToString()));
             else
                 View.SetSwitch((VibCtrlSwitch)Enum.ToObject(typeof(VibCtrlSwitch), (ushort)switchdata));
 
             object senData = new object();
-            result = Command.GetData(GetPathCode(), 209u, ref senData, null);
+            result = Command.GetData(GetPathCode(), (uint)MotionParametersParaType.GRYO_ERR_SEN_MODE, ref senData, null);
             if (0 != result)
                 Logger.PrintWarning(DTOTools.GTR("读取报警灵敏度等级失败，返回值={0}").Replace("{0}", result.ToString()));
             else

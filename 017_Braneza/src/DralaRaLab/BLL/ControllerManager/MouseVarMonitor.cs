@@ -179,7 +179,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             // counts as success.
             for (int i = 0; i < 3; i++)
             {
-                res = Command.GetData(GetMotionPathCode(), 241u, ref txt, null);
+                res = Command.GetData(GetMotionPathCode(), (uint)MotionParametersParaType.RECE_MOUSE_VAR_MONITOR_STR, ref txt, null);
                 if (res != 0)
                 {
                     Thread.Sleep(100);

@@ -90,7 +90,7 @@ return false;
 
 object result = new object();
 // _curIndex is passed as the entry number, since the controller returns one load entry per call.
-var resultState = Command.GetData(robotItemCode, 32u, ref result, _curIndex);
+var resultState = Command.GetData(robotItemCode, (uint)LoadParaType.WORKPIECE_LOAD_PARAS, ref result, _curIndex);
 if (resultState != 0)
 {
 Logger.PrintTranslatedMessage("参数读取失败");
@@ -175,7 +175,7 @@ gripLoadPara.load.inertia[2] = Convert.ToDouble(Items[_curIndex].SubItems[9].Val
 break;
 }
 var resultState = 0;
-resultState = Command.SetData(robotItemCode, 32u, gripLoadPara, null);
+resultState = Command.SetData(robotItemCode, (uint)LoadParaType.WORKPIECE_LOAD_PARAS, gripLoadPara, null);
 if (resultState != 0)
 {
 Logger.PrintTranslatedMessage("参数保存失败");

@@ -87,7 +87,7 @@ return false;
 
 object result = new object();
 // Item 16 is the tool load, where the object page uses 32; the cast below depends on this number.
-var resultState = Command.GetData(robotItemCode, 16u, ref result, _curIndex);
+var resultState = Command.GetData(robotItemCode, (uint)LoadParaType.TOOL_LOAD_PARAS, ref result, _curIndex);
 if (resultState != 0)
 {
 Logger.PrintTranslatedMessage("参数读取失败");
@@ -168,7 +168,7 @@ gripLoadPara.load.inertia[2] = Convert.ToDouble(Items[_curIndex].SubItems[9].Val
 break;
 }
 var resultState = 0;
-resultState = Command.SetData(robotItemCode, 16u, gripLoadPara, null);
+resultState = Command.SetData(robotItemCode, (uint)LoadParaType.TOOL_LOAD_PARAS, gripLoadPara, null);
 if (resultState != 0)
 {
 Logger.PrintTranslatedMessage("参数保存失败");

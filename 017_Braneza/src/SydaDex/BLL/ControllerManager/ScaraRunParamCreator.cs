@@ -396,7 +396,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             if (!Modified(0, 0, parameters)) return;
 
             double valuePx = Convert.ToDouble(parameters[0].Value);
-            Command.SetData(pathCode, 65u, valuePx);
+            Command.SetData(pathCode, (uint)MotionParametersParaType.RUN_SPEED_MAX_POS_SPEED, valuePx);
         }
 
         public void SaveMaxAngleSpeed(string pathCode, List<Parameter> parameters)
@@ -404,7 +404,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             if (!Modified(1, 1, parameters)) return;
 
             double valueAngle = Convert.ToDouble(parameters[1].Value);
-            Command.SetData(pathCode, 66u, valueAngle);
+            Command.SetData(pathCode, (uint)MotionParametersParaType.RUN_SPEED_MAX_ANGLE_SPEED, valueAngle);
         }
 
         public void SaveMaxJointSpeed(string pathCode, List<Parameter> parameters, int axisNum = 4)
@@ -421,7 +421,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             {
                 data.dbValue[i] = Convert.ToDouble(parameters[i + JointSpeedIdx].Value);
             }
-            Command.SetData(pathCode, 64u, data);
+            Command.SetData(pathCode, (uint)MotionParametersParaType.RUN_SPEED_MAX_JOINT_SPEED, data);
         }
 
         public void SaveMaxVelPercent(string pathCode, List<Parameter> parameters, int axisNum = 4)
@@ -430,7 +430,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             if (!Modified(dataIdx, dataIdx, parameters)) return;
 
             int valuePer = Convert.ToInt32(parameters[dataIdx].Value);
-            Command.SetData(pathCode, 67u, valuePer);
+            Command.SetData(pathCode, (uint)MotionParametersParaType.RUN_SPEED_PERCENT, valuePer);
         }
 
         public void SaveMaxPosAcc(string pathCode, List<Parameter> parameters, int axisNum = 4)
@@ -442,7 +442,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
             double valuePx = Convert.ToDouble(parameters[dataIdx].Value);
 
-            Command.SetData(pathCode, 81u, valuePx);
+            Command.SetData(pathCode, (uint)MotionParametersParaType.RUN_ACC_MAX_POS_ACC, valuePx);
         }
 
         public void SaveMaxAngleAcc(string pathCode, List<Parameter> parameters, int axisNum = 4)
@@ -452,7 +452,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             if (!Modified(dataIdx, dataIdx, parameters)) return;
 
             double valueAngleAcc = Convert.ToDouble(parameters[dataIdx].Value);
-            Command.SetData(pathCode, 82u, valueAngleAcc);
+            Command.SetData(pathCode, (uint)MotionParametersParaType.RUN_ACC_MAX_ANGLE_ACC, valueAngleAcc);
         }
 
         public void SaveMaxJointAcc(string pathCode, List<Parameter> parameters, int axisNum = 4)
@@ -468,7 +468,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 data.dbValue[i] = Convert.ToDouble(parameters[i + JointAccIdx].Value);
             }
 
-            Command.SetData(pathCode, 80u, data);
+            Command.SetData(pathCode, (uint)MotionParametersParaType.RUN_ACC_MAX_JOINT_ACC, data);
         }
 
         public void SaveMaxAccPercent(string pathCode, List<Parameter> parameters, int axisNum = 4)
@@ -477,7 +477,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             if (!Modified(dataIdx, dataIdx, parameters)) return;
 
             int valueAccPercentage = Convert.ToInt32(parameters[dataIdx].Value);
-            Command.SetData(pathCode, 83u, valueAccPercentage);
+            Command.SetData(pathCode, (uint)MotionParametersParaType.RUN_ACC_PERCENT, valueAccPercentage);
         }
 
         public void SaveMaxPosDec(string pathCode, List<Parameter> parameters, int axisNum = 4)
@@ -488,7 +488,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             if (!Modified(dataIdx, dataIdx, parameters)) return;
 
             double valuePx = Convert.ToDouble(parameters[dataIdx].Value);
-            Command.SetData(pathCode, 97u, valuePx);
+            Command.SetData(pathCode, (uint)MotionParametersParaType.RUN_DEC_MAX_POS_DEC, valuePx);
         }
 
         public void SaveMaxAngleDec(string pathCode, List<Parameter> parameters, int axisNum = 4)
@@ -498,7 +498,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             if (!Modified(dataIdx, dataIdx, parameters)) return;
 
             double valueAngleDec = Convert.ToDouble(parameters[dataIdx].Value);
-            Command.SetData(pathCode, 98u, valueAngleDec);
+            Command.SetData(pathCode, (uint)MotionParametersParaType.RUN_DEC_MAX_ANGLE_DEC, valueAngleDec);
         }
 
         public void SaveMaxJointDec(string pathCode, List<Parameter> parameters, int axisNum = 4)
@@ -514,7 +514,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 data.dbValue[i] = Convert.ToDouble(parameters[i + JointDecIdx].Value);
             }
 
-            Command.SetData(pathCode, 96u, data);
+            Command.SetData(pathCode, (uint)MotionParametersParaType.RUN_DEC_MAX_JOINT_DEC, data);
         }
 
         public void SaveJointTransient(string pathCode, List<Parameter> parameters, int axisNum = 4)
@@ -525,7 +525,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             if (!Modified(dataIdx, dataIdx, parameters)) return;
 
             double value = Convert.ToDouble(parameters[dataIdx].Value);
-            Command.SetData(pathCode, 112u, value);
+            Command.SetData(pathCode, (uint)MotionParametersParaType.TRANSIENT_JOINT_DISTANCE, value);
         }
 
         public void SavePosTransient(string pathCode, List<Parameter> parameters, int axisNum = 4)
@@ -535,7 +535,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             if (!Modified(dataIdx, dataIdx, parameters)) return;
 
             double value = Convert.ToDouble(parameters[dataIdx].Value);
-            Command.SetData(pathCode, 113u, value);
+            Command.SetData(pathCode, (uint)MotionParametersParaType.TRANSIENT_POS_DISTANCE, value);
         }
 
         public void SaveCircleInterpolation(string pathCode, List<Parameter> parameters, int axisNum = 4)
@@ -544,7 +544,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             if (!Modified(dataIdx, dataIdx, parameters)) return;
 
             int value = Convert.ToInt32(parameters[dataIdx].Value);
-            Command.SetData(pathCode, 115u, value);
+            Command.SetData(pathCode, (uint)MotionParametersParaType.TRANSIENT_CIRCULAR_INTERPOS_MODE, value);
         }
         #endregion
     }

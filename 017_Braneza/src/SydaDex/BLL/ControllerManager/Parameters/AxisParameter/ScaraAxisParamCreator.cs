@@ -391,7 +391,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager.Parameters.AxisParameter
             {
                 dbParams.dbValue[index] = Convert.ToDouble(parameters[index].Value);
             }
-            Command.SetData(pathCode, 0x82, dbParams);
+            Command.SetData(pathCode, (uint)MotionParametersParaType.AXIS_PARA_FOLLOW_ERRORS, dbParams);
         }
 
         public void SaveBandError(string pathCode, List<Parameter> parameters, int axisNum = 4)
@@ -407,7 +407,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager.Parameters.AxisParameter
             {
                 dbParams.dbValue[index] = Convert.ToDouble(parameters[index + axisNum].Value);
             }
-            Command.SetData(pathCode, 0x83, dbParams);
+            Command.SetData(pathCode, (uint)MotionParametersParaType.AXIS_PARA_BAND_ERRORS, dbParams);
 
         }
 
@@ -435,7 +435,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager.Parameters.AxisParameter
             dbParams.dbValue[6] = 1;
             dbParams.dbValue[7] = 1;
 
-            Command.SetData(pathCode, 0x86, dbParams);
+            Command.SetData(pathCode, (uint)MotionParametersParaType.AXIS_PARA_BAND_ERRORS_TIME, dbParams);
         }
 
         public void SaveTorqueLimit(string pathCode, List<Parameter> parameters, int axisNum = 4)
@@ -470,7 +470,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager.Parameters.AxisParameter
 
             // The payload is the flag followed by the eight-slot array, the same shape
             // FillParameterCollect reads back from data[3].
-            Command.SetData(pathCode, 0x84, new object[] { acStatus, iValue });
+            Command.SetData(pathCode, (uint)MotionParametersParaType.AXIS_PARA_TORAUE_LIMITS, new object[] { acStatus, iValue });
         }
 
         public void SaveAvgLoad(string pathCode, List<Parameter> parameters, int axisNum = 4)
@@ -506,7 +506,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager.Parameters.AxisParameter
             if (iValue[7] == 0)
                 iValue[7] = 100;
 
-            Command.SetData(pathCode, 0x85, new object[] { torqueincludeSoftLimit, iValue });
+            Command.SetData(pathCode, (uint)MotionParametersParaType.AXIS_PARA_AVG_LOAD_LIMITS, new object[] { torqueincludeSoftLimit, iValue });
         }
 
         public void SaveOverHeatLimit(string pathCode, List<Parameter> parameters, int axisNum = 4)
@@ -520,7 +520,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager.Parameters.AxisParameter
             overHeatincludeSoftLimit = (ushort)((bool)parameters[axisNum * 5 + 2].Value ? 1 : 0);
 
             // Only a single ushort flag is sent, with no per-axis values.
-            Command.SetData(pathCode, 0x87, overHeatincludeSoftLimit);
+            Command.SetData(pathCode, (uint)MotionParametersParaType.OVERHEAT_LIMIT, overHeatincludeSoftLimit);
         }
 
         public void SaveOverLoadLimit(string pathCode, List<Parameter> parameters, int axisNum = 4)
@@ -533,7 +533,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager.Parameters.AxisParameter
             ushort overLoadincludeSoftLimit = 0;
             overLoadincludeSoftLimit = (ushort)((bool)parameters[axisNum * 5 + 3].Value ? 1 : 0);
 
-            Command.SetData(pathCode, 0x88, overLoadincludeSoftLimit);
+            Command.SetData(pathCode, (uint)MotionParametersParaType.OVERLOAD_LIMIT, overLoadincludeSoftLimit);
         }
     }
 }
