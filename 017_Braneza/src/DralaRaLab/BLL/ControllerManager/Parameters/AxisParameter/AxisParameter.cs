@@ -27,7 +27,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager.Parameters.AxisParameter
             string robotConfigPathCode = Command.GetItemPathCode(sysConfigPathCode, (uint)NodeItemType.ROBOT_CONFIG); 
             string motionPathCode =  Command.GetItemPathCode(robotConfigPathCode, (uint)NodeItemType.MOTION);
 
-            result = Command.GetData(motionPathCode, 137u,ref data,null);
+            result = Command.GetData(motionPathCode, (uint)MotionParametersParaType.OVERHEAT_SUPPORT_FLAG,ref data,null);
 
             if(result != 0)
             {
@@ -66,29 +66,29 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager.Parameters.AxisParameter
             string sysConfigPathCode = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);//get module path code
             string robotConfigPathCode = Command.GetItemPathCode(sysConfigPathCode, (uint)NodeItemType.ROBOT_CONFIG); 
             string motionPathCode =  Command.GetItemPathCode(robotConfigPathCode, (uint)NodeItemType.MOTION);
-            object _samplingAcc = new object();       
-            object _maxJointVel= new object(); 
-            object _maxJointAccel = new object(); 
-            object _maxFilterForce= new object(); 
-            object _angleLimit = new object();
-            object _limLoadRate = new object();
-            object _limTorqRate = new object();
+            object followErrors = new object();       
+            object bandErrors= new object(); 
+            object bandErrorsTime = new object(); 
+            object torqueLimits= new object(); 
+            object avgLoadLimits = new object();
+            object overheatLimit = new object();
+            object overloadLimit = new object();
 
             // Any nonzero return code makes the read fail before the list is filled.
-            int result = Command.GetData(motionPathCode, 130u,ref _samplingAcc,null);
+            int result = Command.GetData(motionPathCode, (uint)MotionParametersParaType.AXIS_PARA_FOLLOW_ERRORS,ref followErrors,null);
 
-            result |= Command.GetData(motionPathCode, 131u,ref _maxJointVel,null);
+            result |= Command.GetData(motionPathCode, (uint)MotionParametersParaType.AXIS_PARA_BAND_ERRORS,ref bandErrors,null);
 
-            result |= Command.GetData(motionPathCode, 134u,ref _maxJointAccel,null);
+            result |= Command.GetData(motionPathCode, (uint)MotionParametersParaType.AXIS_PARA_BAND_ERRORS_TIME,ref bandErrorsTime,null);
 
-            result |= Command.GetData(motionPathCode, 132u,ref _maxFilterForce,null);
+            result |= Command.GetData(motionPathCode, (uint)MotionParametersParaType.AXIS_PARA_TORAUE_LIMITS,ref torqueLimits,null);
 
-            result |= Command.GetData(motionPathCode, 133u,ref _angleLimit,null);
+            result |= Command.GetData(motionPathCode, (uint)MotionParametersParaType.AXIS_PARA_AVG_LOAD_LIMITS,ref avgLoadLimits,null);
 
             if (_isContainOverHeat)
             {         
-                result |= Command.GetData(motionPathCode, 135u, ref _limLoadRate, null);           
-                result |= Command.GetData(motionPathCode, 136u, ref _limTorqRate, null);            
+                result |= Command.GetData(motionPathCode, (uint)MotionParametersParaType.OVERHEAT_LIMIT, ref overheatLimit, null);           
+                result |= Command.GetData(motionPathCode, (uint)MotionParametersParaType.OVERLOAD_LIMIT, ref overloadLimit, null);            
             }
 
             if (result != 0)
@@ -100,14 +100,14 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager.Parameters.AxisParameter
                 // order the creator's FillParameterCollect expects.
                 _templates[RobotType].FillParameterCollect(ParameterList, new List<object>
                 {
-                     _samplingAcc, _maxJointVel, _maxJointAccel, _maxFilterForce, _angleLimit, _limLoadRate, _limTorqRate
+                     followErrors, bandErrors, bandErrorsTime, torqueLimits, avgLoadLimits, overheatLimit, overloadLimit
                 });
             }
             else
             {
                 _templates[RobotType].FillParameterCollect(ParameterList, new List<object>
                 {
-                     _samplingAcc, _maxJointVel, _maxJointAccel, _maxFilterForce, _angleLimit
+                     followErrors, bandErrors, bandErrorsTime, torqueLimits, avgLoadLimits
                 });
             }          
             return true;
