@@ -305,7 +305,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 // The controller is told which bus to report on before its data is read. A
                 // non-zero result skips this tick and leaves the old rows visible.
-                int result = Command.SetData(MonitorBusConnPathCode, 0u, base.View.CurNodeType, null);
+                int result = Command.SetData(MonitorBusConnPathCode, (uint)MonitorBusConnType.CurMonitorBusType, base.View.CurNodeType, null);
                 if (result != 0) return;
 
                 switch (base.View.CurNodeType)
@@ -349,7 +349,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // Reads selector 1 (Modbus TCP). A non-zero return keeps the existing rows, while an
             // inactive server (sts != 1) clears them.
             object dataBlock = new object();
-            int ret = Command.GetData(MonitorBusConnPathCode, 1u, ref dataBlock, null);
+            int ret = Command.GetData(MonitorBusConnPathCode, (uint)MonitorBusConnType.ModbusConnectStatus, ref dataBlock, null);
             if (ret != 0) return;
             M_MODBUS_CONNECT_STS connectSts = (M_MODBUS_CONNECT_STS)dataBlock;
 
@@ -397,7 +397,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // Same read and client extraction as Refresh_ModbusTcp, followed by a diff against the
             // existing rows.
             object dataBlock = new object();
-            int ret = Command.GetData(MonitorBusConnPathCode, 1u, ref dataBlock, null);
+            int ret = Command.GetData(MonitorBusConnPathCode, (uint)MonitorBusConnType.ModbusConnectStatus, ref dataBlock, null);
             if (ret != 0) return;
             M_MODBUS_CONNECT_STS connectSts = (M_MODBUS_CONNECT_STS)dataBlock;
 
@@ -493,7 +493,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             }
 
             object dataBlock = new object();
-            int ret = Command.GetData(MonitorBusConnPathCode, 2u, ref dataBlock, null);
+            int ret = Command.GetData(MonitorBusConnPathCode, (uint)MonitorBusConnType.EthernetIpConnectStatus, ref dataBlock, null);
             if (ret != 0) return;
             M_ETHERNET_IP_STS connectSts = (M_ETHERNET_IP_STS)dataBlock;
 
@@ -533,7 +533,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // EtherCAT shows one status row. It shows none when the module is inactive, and shows
             // false when the module is active but not connected.
             object dataBlock = new object();
-            int ret = Command.GetData(MonitorBusConnPathCode, 3u, ref dataBlock, null);
+            int ret = Command.GetData(MonitorBusConnPathCode, (uint)MonitorBusConnType.EthercatConnectStatus, ref dataBlock, null);
             if (ret != 0) return;
             M_ETHCAT_STS connectSts = (M_ETHCAT_STS)dataBlock;
 
@@ -556,7 +556,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // MC returns one entry per configured connection, and every entry is shown whether or
             // not it is connected. This code assumes the result is a non-null array.
             object dataBlock = new object();
-            int ret = Command.GetData(MonitorBusConnPathCode, 5u, ref dataBlock, null);
+            int ret = Command.GetData(MonitorBusConnPathCode, (uint)MonitorBusConnType.MCConnectStatus, ref dataBlock, null);
             if (ret != 0) return;
             M_MC_CONNECT_PARA[] connectSts = (M_MC_CONNECT_PARA[])dataBlock;
 
@@ -587,7 +587,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
             object dataBlock = new object();
             if (MonitorBusConnPathCode == null) return;
-            int ret = Command.GetData(MonitorBusConnPathCode, 6u, ref dataBlock, null);
+            int ret = Command.GetData(MonitorBusConnPathCode, (uint)MonitorBusConnType.ProfinetConnectStatus, ref dataBlock, null);
             if (ret != 0) return;
             M_PN_CONNECT_STS connectSts = (M_PN_CONNECT_STS)dataBlock;
 
