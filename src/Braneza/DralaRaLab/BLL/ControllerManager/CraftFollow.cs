@@ -1384,7 +1384,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         {
             // Command 120 writes one group of settings for one belt; funcIndex is a
             // SaveParameterStep value that picks the group.
-            int ret = Command.SetData(_controller.PathCode, 120, beltIndex, funcIndex);
+            int ret = Command.SetData(_controller.PathCode, (uint)RobotControllerParaType.CNVOR_PARA, beltIndex, funcIndex);
             // Only negative codes are logged, but the caller treats any nonzero code as failure.
             if (ret < 0) Logger.PrintMessage(DTOTools.GTR("设置传送带参数失败"));
             return ret;
@@ -1412,25 +1412,21 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// </summary>
         public int ReadSlaveIPAndPortAndState(ref string[] strIPArr, ref int[] portArr, ref byte[] stateArr)
         {
-            int ret = MController.GetInstance().GetFollowCraft().ReadSlaveIPAndPortAndState(ref strIPArr, ref portArr, ref stateArr);
-
-            return ret;
+            return MController.GetInstance().GetFollowCraft().ReadSlaveIPAndPortAndState(ref strIPArr, ref portArr, ref stateArr);
         }
         /// <summary>
         /// 读取IP和端口
         /// </summary>
         public int ReadIPAndPort(ref string strIP, ref int port, byte funcIndex)
         {
-            int ret = MController.GetInstance().GetFollowCraft().ReadIPAndPort(ref strIP, ref port, funcIndex);
-            return ret;
+            return MController.GetInstance().GetFollowCraft().ReadIPAndPort(ref strIP, ref port, funcIndex);
         }
         /// <summary>
         /// 视觉一拖多：断开所有从控
         /// </summary>
         public int DisconnectAllSlave()
         {
-            int ret = MController.GetInstance().GetFollowCraft().DisconnectAllSlave();
-            return ret;
+            return MController.GetInstance().GetFollowCraft().DisconnectAllSlave();
         }
         /// <summary>
         /// 写视觉一拖多配置文件到控制器中
@@ -1441,8 +1437,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// <returns></returns>
         public bool WriteMasterCfgAndDownloadXml(int memberNum, bool bState, int u8Type)
         {
-            bool ret = MController.GetInstance().GetFollowCraft().WriteMasterCfgAndDownloadXml((byte)memberNum, bState, (byte)u8Type);
-            return ret;
+            return MController.GetInstance().GetFollowCraft().WriteMasterCfgAndDownloadXml((byte)memberNum, bState, (byte)u8Type);
         }
         /// <summary>
         /// 写视觉一拖多配置文件XML
@@ -1450,8 +1445,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// <returns></returns>
         public bool WriteVisionOTMXmlCfg()
         {
-            bool ret = MController.GetInstance().GetFollowCraft().WriteMasterCfg();
-            return ret;
+            return MController.GetInstance().GetFollowCraft().WriteMasterCfg();
         }
         /// <summary>
         /// 连接、断开视觉一拖多主控
@@ -1487,7 +1481,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             // and u8Data[1] is the EtherCAT value read in IsConfigEtherCatSlave.
             M_VisionOTMFnMutex cfg = new M_VisionOTMFnMutex();
             object o = cfg;
-            int ret = Command.GetData(_controller.PathCode, 136, ref o);
+            int ret = Command.GetData(_controller.PathCode, (uint)RobotControllerParaType.VISION_OTM_MUTEX, ref o);
             // A failed read returns true, so the caller treats an unknown state as configured and
             // does not turn vision one-to-many on.
             if (ret != 0)
@@ -1512,7 +1506,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         {
             M_VisionOTMFnMutex cfg = new M_VisionOTMFnMutex();
             object o = cfg;
-            int ret = Command.GetData(_controller.PathCode, 136, ref o);
+            int ret = Command.GetData(_controller.PathCode, (uint)RobotControllerParaType.VISION_OTM_MUTEX, ref o);
             // As with the mechanical-unit check, a failed read returns true so that slave setup
             // stops.
             if (ret != 0)
@@ -1537,8 +1531,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// <returns></returns>
         public int WriteBeltIndex(sbyte i8BeltIndex)
         {
-            int ret = MController.GetInstance().GetFollowCraft().WriteBeltIndex(i8BeltIndex);
-            return ret;
+            return MController.GetInstance().GetFollowCraft().WriteBeltIndex(i8BeltIndex);
         }
 
 
@@ -1552,16 +1545,14 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// <returns></returns>
         public int ReadMonitorDeviceIPAndPort(ref string strIP, ref int port, ref byte state, byte funcIndex)
         {
-            int ret = MController.GetInstance().GetFollowCraft().ReadMonitorDeviceIPAndPort(ref strIP, ref port, ref state, funcIndex);
-            return ret;
+            return MController.GetInstance().GetFollowCraft().ReadMonitorDeviceIPAndPort(ref strIP, ref port, ref state, funcIndex);
         }
         /// <summary>
         /// 读取主控视觉数据
         /// </summary>
         public int ReadVisionDataMaster(ref string cameraInfoStr, ref M_MasterDetectData parseData, ref ushort[] dataSizeArr)
         {
-            int ret = MController.GetInstance().GetFollowCraft().ReadVisionDataMaster(ref cameraInfoStr, ref parseData, ref dataSizeArr);
-            return ret;
+            return MController.GetInstance().GetFollowCraft().ReadVisionDataMaster(ref cameraInfoStr, ref parseData, ref dataSizeArr);
         }
 
         /// <summary>
@@ -1569,16 +1560,14 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// </summary>
         public int ReadVisionDataSlave(ref M_VisionOTMDetectVisionData monitorData, ref ushort[] dataSizeArr)
         {
-            int ret = MController.GetInstance().GetFollowCraft().ReadVisionDataSlave(ref monitorData, ref dataSizeArr);
-            return ret;
+            return MController.GetInstance().GetFollowCraft().ReadVisionDataSlave(ref monitorData, ref dataSizeArr);
         }
         /// <summary>
         /// 读取首帧视觉数据
         /// </summary>
         public int ReadVisionDataFirstFrame(ref sbyte i8BeltNum, ref ushort u16DataTypeNum, ref ushort[] dataSizeArr, byte u8DeviceType)
         {
-            int ret = MController.GetInstance().GetFollowCraft().ReadVisionDataFirstFrame(ref i8BeltNum, ref u16DataTypeNum, ref dataSizeArr, u8DeviceType);
-            return ret;
+            return MController.GetInstance().GetFollowCraft().ReadVisionDataFirstFrame(ref i8BeltNum, ref u16DataTypeNum, ref dataSizeArr, u8DeviceType);
         }
         #endregion
 
@@ -1602,7 +1591,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             temp.Terminator = para.Terminator;
             temp.Data = para.Data;
 
-            int ret = Command.SetData(_controller.PathCode, 130, temp);
+            int ret = Command.SetData(_controller.PathCode, (uint)RobotControllerParaType.CNVOR_CAMERA_PARA, temp);
 
             if (ret != 0)
             {
@@ -1625,7 +1614,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             // The given para is sent as the request, so its SendRcvFlag decides what the
             // controller does for this read.
             object o = para;
-            int ret = Command.GetData(_controller.PathCode, 130, ref o);
+            int ret = Command.GetData(_controller.PathCode, (uint)RobotControllerParaType.CNVOR_CAMERA_PARA, ref o);
             if (ret != 0)
             {
                 return false;
@@ -1726,7 +1715,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
         public bool ClearWorkpieceBeyondBoundaryNum(ushort beltIndex)
         {
-            int ret = Command.SetData(_controller.PathCode, 129,
+            int ret = Command.SetData(_controller.PathCode, (uint)RobotControllerParaType.CLEAR_WORKPIECE_BEYOND_BOUNDARY_NUM,
                  beltIndex);
 
             if (ret != 0)
@@ -1741,7 +1730,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         public bool ReadCnvorMonitorPara(ushort beltIndex, ref M_CNVOR_MONITOR_PARA para)
         {
             object o = new object();
-            int ret = Command.GetData(_controller.PathCode, 128, ref o, beltIndex);
+            int ret = Command.GetData(_controller.PathCode, (uint)RobotControllerParaType.CNVOR_MONITOR_PARA, ref o, beltIndex);
             if (ret != 0)
             {
                 Logger.PrintMessage(DTOTools.GTR("读取传送带监控参数失败"));
@@ -1759,7 +1748,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         public bool EyeToHandPointCalc(double[] visionPoints, ref double[] robPoints)
         {
             object o = visionPoints;
-            int ret = Command.GetData(_controller.PathCode, 133,
+            int ret = Command.GetData(_controller.PathCode, (uint)RobotControllerParaType.CNVOR_EYE_TO_HAND_POINT,
                 ref o, (ushort)CurBeltIndex);
 
             if (ret != 0)
@@ -1798,7 +1787,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             }
 
             object o = offsetPoints;
-            int ret = Command.GetData(_controller.PathCode, 131,
+            int ret = Command.GetData(_controller.PathCode, (uint)RobotControllerParaType.CNVOR_OFFSET_TEACH_POINT,
                 ref o);
 
             if (ret != 0)
@@ -1819,7 +1808,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         public bool CalculateCaliResult(M_CNVOR_CALI_POINT caliPoint, ref M_CNVOR_CALI_RESULT caliResult)
         {
             object o = new object();
-            int ret = Command.GetData(_controller.PathCode, 132, ref o, caliPoint);
+            int ret = Command.GetData(_controller.PathCode, (uint)RobotControllerParaType.CNVOR_CALI_RESULT, ref o, caliPoint);
             if (ret != 0)
                 return false;
 
@@ -1856,7 +1845,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 // as "no file on the controller" further down, not as a failure.
                 for (int i = 0; i < 3; i++)
                 {
-                    ret = Command.GetData(_controller.PathCode, 93, ref packageName);
+                    ret = Command.GetData(_controller.PathCode, (uint)RobotControllerParaType.FollowCraftCfgFile, ref packageName);
                     if (ret == 0)
                     {
                         break;
@@ -1872,7 +1861,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                     {
 
                         FormsManage.CreateWaitingForm(DTOTools.GTR("加载"), DTOTools.GTR("跟随工艺文件传输中，请稍候!"));
-                        ret = Command.GetData(_controller.PathCode, 93, ref packageName);
+                        ret = Command.GetData(_controller.PathCode, (uint)RobotControllerParaType.FollowCraftCfgFile, ref packageName);
                         FormsManage.CloseWaitingForm();
                         if (ret != 0 && ret != -4)
                         {
@@ -1994,7 +1983,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
                 // The upload uses the same command code 93 as the read, with the configured FTP
                 // port as its argument.
-                int ret = Command.SetData(_controller.PathCode, 93, IdeConfig.Data.RemoteFtpPort);
+                int ret = Command.SetData(_controller.PathCode, (uint)RobotControllerParaType.FollowCraftCfgFile, IdeConfig.Data.RemoteFtpPort);
                 if (ret != 0)
                 {
                     Logger.PrintMessage(string.Format(DTOTools.GTR("将跟随工艺配置文件下发至控制器失败，返回值={0}"), ret));
@@ -2180,7 +2169,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             object point = new object();
             object argument = arg;
 
-            int ret = Command.GetData(_controller.PathCode, 121, ref point, argument);
+            int ret = Command.GetData(_controller.PathCode, (uint)RobotControllerParaType.CNVOR_BELT_POS, ref point, argument);
 
             if (ret != 0) return false;
 
@@ -2253,7 +2242,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             // The rules, in order: connected, control authority code 0, user authority at least
             // maintain, not debugging, not in auto mode.
             if (!_controller.IsConnected()) return false;
-            if ((int)_controller.CtrlAuthority.Authority != 0) return false;
+            if ((int)_controller.CtrlAuthority.Authority != (int)M_CTL_AUTHORITY.AUTHORITY_TEACHPAD) return false;
             if ((int)_controller.UserAuthority.Authority < (int)MelraLia.M_EUSER_MODE.USER_MANAGE) return false;
             if (_controller.IsDebugging) return false;
             // The mode is compared with the enum's hash code, which for an enum is its underlying

@@ -167,7 +167,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 }
                 foreach (var parameter in ParameterList)
                 {
-                    if ((int)((Parameter)parameter).Value >= 0)
+                    if ((int)parameter.Value >= 0)
                     {
                         return true;
                     }
@@ -189,7 +189,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 ReadParameter();
                 foreach (var parameter in ParameterList)
                 {
-                    if ((int)((Parameter)parameter).Value >= 0)
+                    if ((int)parameter.Value >= 0)
                     {
                         return true;
                     }
@@ -571,8 +571,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             string bit = DTOTools.GTR("位");
             // The width in bits is padded to two digits, for example "08位 - Byte" or "16位 - Word",
             // so the groups sort by width.
-            string retValue = string.Format("{0}{1} - {2}", bitLength.GetHashCode().ToString("d02"), bit, bitLength.ToString());
-            return retValue;
+            return string.Format("{0}{1} - {2}", bitLength.GetHashCode().ToString("d02"), bit, bitLength.ToString());
         }
 
         private List<object> GetOptionsStringList(IoInputOutputType type, MemoryLength bitLength)
@@ -625,7 +624,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         private string GetFieldBusPathCode()
         {
             // This is the fixed item code for the fieldbus node under this controller's path.
-            string pathCode = Command.GetItemPathCode(this.Controller.PathCode, 336003072u);
+            string pathCode = Command.GetItemPathCode(this.Controller.PathCode, (uint)NodeItemType.FIELDBUS);
             return pathCode;
         }
 
@@ -849,7 +848,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 {
                     // Every parameter value is converted back to a bit address, including the "no
                     // map" value.
-                    funcObj.MemAddr = _memMgr.OtherAddrToBitAddr(param.Length, (int)param.Value);
+                    funcObj.MemAddr = _memMgr.OtherAddrToBitAddr(param.Length, param.Value);
                 }
             }
         }

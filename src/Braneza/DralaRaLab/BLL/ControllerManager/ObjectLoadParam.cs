@@ -80,9 +80,9 @@ Items = _creators[this.RobotType].Creator();
 protected override bool ReadParameter()
 {
 if (!Controller.IsConnected()) return true;
-string robotCode = Command.GetItemPathCode(Controller.PathCode, 301989888u);//机械臂管理
-string groupCode = Command.GetItemPathCode(robotCode, 302055424u);//组播
-string robotItemCode = Command.GetItemPathCode(groupCode, 302057216u);
+string robotCode = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);//机械臂管理
+string groupCode = Command.GetItemPathCode(robotCode, (uint)NodeItemType.ROBOT_CONFIG);//组播
+string robotItemCode = Command.GetItemPathCode(groupCode, (uint)NodeItemType.LOAD);
 if (string.IsNullOrWhiteSpace(robotItemCode))
 {
 return false;
@@ -90,7 +90,7 @@ return false;
 
 object result = new object();
 // _curIndex is passed as the entry number, since the controller returns one load entry per call.
-var resultState = Command.GetData(robotItemCode, 32u, ref result, _curIndex);
+var resultState = Command.GetData(robotItemCode, (uint)LoadParaType.WORKPIECE_LOAD_PARAS, ref result, _curIndex);
 if (resultState != 0)
 {
 Logger.PrintTranslatedMessage("参数读取失败");
@@ -131,9 +131,9 @@ return true;
 }
 protected override bool WriteParameter()
 {
-string robotCode = Command.GetItemPathCode(Controller.PathCode, 301989888u); //机械臂管理
-string groupCode = Command.GetItemPathCode(robotCode, 302055424u); //组播
-string robotItemCode = Command.GetItemPathCode(groupCode, 302057216u);
+string robotCode = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG); //机械臂管理
+string groupCode = Command.GetItemPathCode(robotCode, (uint)NodeItemType.ROBOT_CONFIG); //组播
+string robotItemCode = Command.GetItemPathCode(groupCode, (uint)NodeItemType.LOAD);
 if (string.IsNullOrWhiteSpace(robotItemCode))
 {
 return false;
@@ -175,7 +175,7 @@ gripLoadPara.load.inertia[2] = Convert.ToDouble(Items[_curIndex].SubItems[9].Val
 break;
 }
 var resultState = 0;
-resultState = Command.SetData(robotItemCode, 32u, gripLoadPara, null);
+resultState = Command.SetData(robotItemCode, (uint)LoadParaType.WORKPIECE_LOAD_PARAS, gripLoadPara, null);
 if (resultState != 0)
 {
 Logger.PrintTranslatedMessage("参数保存失败");

@@ -77,9 +77,9 @@ protected override bool ReadParameter()
 {
 // Offline reads report success and leave Items unchanged.
 if (!Controller.IsConnected()) return true;
-string robotCode = Command.GetItemPathCode(Controller.PathCode, 301989888u);//机械臂管理
-string groupCode = Command.GetItemPathCode(robotCode, 302055424u);//组播
-string robotItemCode = Command.GetItemPathCode(groupCode, 302057216u);
+string robotCode = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);//机械臂管理
+string groupCode = Command.GetItemPathCode(robotCode, (uint)NodeItemType.ROBOT_CONFIG);//组播
+string robotItemCode = Command.GetItemPathCode(groupCode, (uint)NodeItemType.LOAD);
 if (string.IsNullOrWhiteSpace(robotItemCode))
 {
 return false;
@@ -87,7 +87,7 @@ return false;
 
 object result = new object();
 // Item 16 is the tool load, where the object page uses 32; the cast below depends on this number.
-var resultState = Command.GetData(robotItemCode, 16u, ref result, _curIndex);
+var resultState = Command.GetData(robotItemCode, (uint)LoadParaType.TOOL_LOAD_PARAS, ref result, _curIndex);
 if (resultState != 0)
 {
 Logger.PrintTranslatedMessage("参数读取失败");
@@ -126,9 +126,9 @@ return true;
 }
 protected override bool WriteParameter()
 {
-string robotCode = Command.GetItemPathCode(Controller.PathCode, 301989888u); //机械臂管理
-string groupCode = Command.GetItemPathCode(robotCode, 302055424u); //组播
-string robotItemCode = Command.GetItemPathCode(groupCode, 302057216u);
+string robotCode = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG); //机械臂管理
+string groupCode = Command.GetItemPathCode(robotCode, (uint)NodeItemType.ROBOT_CONFIG); //组播
+string robotItemCode = Command.GetItemPathCode(groupCode, (uint)NodeItemType.LOAD);
 if (string.IsNullOrWhiteSpace(robotItemCode))
 {
 return false;
@@ -168,7 +168,7 @@ gripLoadPara.load.inertia[2] = Convert.ToDouble(Items[_curIndex].SubItems[9].Val
 break;
 }
 var resultState = 0;
-resultState = Command.SetData(robotItemCode, 16u, gripLoadPara, null);
+resultState = Command.SetData(robotItemCode, (uint)LoadParaType.TOOL_LOAD_PARAS, gripLoadPara, null);
 if (resultState != 0)
 {
 Logger.PrintTranslatedMessage("参数保存失败");

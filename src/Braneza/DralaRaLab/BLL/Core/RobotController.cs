@@ -621,7 +621,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                 return -1;
             }
             //初始化当前控制器的参数
-            _authority = (M_CTL_AUTHORITY)plant.GetControlAuthority();
+            _authority = plant.GetControlAuthority();
             _eControlCabinetType = (ushort)plant.GetElectricControlCabinetType();//读初始化数据的时候读取一次电气柜类型！
             //极限写加
             double[] test = plant.GetAxisNegativeLimit();
@@ -1753,9 +1753,7 @@ namespace Braneza.DralaRaLab.BLL.Core
         /// <returns></returns>
         private bool CheckMachineEnabled()
         {
-            bool bEnable = MController.GetInstance().GetEnable().GetStatus();
-
-            return bEnable;
+            return MController.GetInstance().GetEnable().GetStatus();
         }
         
         /// <summary>
@@ -1850,8 +1848,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                 return -1;
             }
 
-            int iRet = _dataServiceManage.MSetSpeedJogGrade(nJogGrade);
-            return iRet;
+            return _dataServiceManage.MSetSpeedJogGrade(nJogGrade);
         }
         /// <summary>
         /// 设置工具坐标系号
@@ -2342,7 +2339,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                     _iPort = (ushort)objData;
                     break;
                 case (uint)RobotControllerParaType.CUR_ROBOT_PATHCODE:
-                    _strCurRobotPathCode = (string)objData.ToString();
+                    _strCurRobotPathCode = objData.ToString();
                     break;
                 case (uint)RobotControllerParaType.StartLineNum:
                     if (objData == null) break;
@@ -2579,8 +2576,7 @@ namespace Braneza.DralaRaLab.BLL.Core
             byte taskId = (byte)paraList[0];
             string remoteFullName = paraList[1] as string;
             ushort startLne = (ushort)paraList[2];
-            int re = _dataServiceManage.MSetTaskStartRunLine(taskId, startLne, remoteFullName);
-            return re;
+            return _dataServiceManage.MSetTaskStartRunLine(taskId, startLne, remoteFullName);
         }
 
         /// <summary>
@@ -2589,8 +2585,7 @@ namespace Braneza.DralaRaLab.BLL.Core
         /// <returns></returns>
         private int SetAllTasksBackToStartLine()
         {
-            int re = _dataServiceManage.MSetAllTasksBackToStartLine();
-            return re;
+            return _dataServiceManage.MSetAllTasksBackToStartLine();
         }
 
         /// <summary>
@@ -2600,8 +2595,7 @@ namespace Braneza.DralaRaLab.BLL.Core
         /// <returns></returns>
         private int SetTaskBackStartLine(byte taskId)
         {
-            int re = _dataServiceManage.MSetTaskBackStartLine(taskId);
-            return re;
+            return _dataServiceManage.MSetTaskBackStartLine(taskId);
         }
 
         /// <summary>
@@ -2611,8 +2605,7 @@ namespace Braneza.DralaRaLab.BLL.Core
         /// <returns></returns>
         private int WriteCnvorPara(M_CNVOR_PARA param, ushort funcIndex)
         {
-            int result = _dataServiceManage.MWriteCnvorPara(param, funcIndex);
-            return result;
+            return _dataServiceManage.MWriteCnvorPara(param, funcIndex);
         }
 
         /// <summary>
@@ -2846,7 +2839,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                     }
                     else
                     {
-                        re = (uint)((cnn.GetConnectionStatus() == MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED) ? (uint)Constant.DEV_CONN_STAT.DEV_CONNECTED : (uint)Constant.DEV_CONN_STAT.DEV_DISCONNECTED);
+                        re = (cnn.GetConnectionStatus() == MControllerConnectionStatus.CONTROLLER_CONNECTION_STATUS_CONNECTED) ? (uint)Constant.DEV_CONN_STAT.DEV_CONNECTED : (uint)Constant.DEV_CONN_STAT.DEV_DISCONNECTED;
                         objData = re;
                     }
                     break;
@@ -2897,7 +2890,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                     objData = _aoStates;
                     break;  
                 case (uint)RobotControllerParaType.IRLINK_CFG_AUTH:
-                    objData = (int)MController.GetInstance().GetIrLinkAuthority();
+                    objData = MController.GetInstance().GetIrLinkAuthority();
                     break;
                 case (uint)RobotControllerParaType.CUR_MOTOR_POS:
                     if (!(_dataServiceManage.MIsDevOnline()))
@@ -3168,7 +3161,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                     break;
                 case (uint)RobotControllerParaType.HARDWAREVERSION:
                     iRet = 0;
-                    objData = (uint)_ihardWareVer;
+                    objData = _ihardWareVer;
                     break;
                 case (uint)RobotControllerParaType.VISION_OTM_MUTEX:
                     M_VisionOTMFnMutex vm_otm = new M_VisionOTMFnMutex();

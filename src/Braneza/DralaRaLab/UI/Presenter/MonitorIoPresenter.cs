@@ -221,7 +221,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
             // Any read failure is treated as PROFINET inactive. The shared flag controls the byte
             // order used for word decoding.
-            int ret = Command.GetData(pathCode, 0x10, ref data, null);
+            int ret = Command.GetData(pathCode, (uint)FieldBusParaType.ProfinetCfg, ref data, null);
 
             if (ret == (int)MControllerError.SUCCESS)
             {
@@ -372,9 +372,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         private string GetFieldBusPathCode()
         {
-            string pathcode = Command.GetItemPathCode(Controller.PathCode, 0x14070000);
-
-            return pathcode;
+            return Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.FIELDBUS);
         }
 
         private void ResetMemAssignCfg()

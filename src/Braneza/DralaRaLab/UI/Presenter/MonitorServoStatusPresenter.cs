@@ -134,8 +134,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private int GetServoAxisType()
         {
             object data = new object();
-            string itemPath = Command.GetItemPathCode(Controller.PathCode, 301989888u);
-            int ret = Command.GetData(itemPath, 38u, ref data);
+            string itemPath = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);
+            int ret = Command.GetData(itemPath, (uint)SystemConfigParaType.SERVO_TYPE, ref data);
 
             // The 8-element array is replaced by the cast on the next line; the type code is
             // whatever the controller returns for the axis index.
@@ -251,7 +251,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private int AxisCount()
         {
             object axDevCount = new object();
-            int ret = Command.GetData(Controller.PathCode, 37u, ref axDevCount);
+            int ret = Command.GetData(Controller.PathCode, (uint)RobotControllerParaType.AXIS_NUMBER, ref axDevCount);
             if (ret != 0)
             {
                 Logger.PrintTranslatedMessage("获取轴数失败");
@@ -490,8 +490,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         private MelraLia.M_SERVO_AXIS_STATE GetServoAxisStateByAxis(int axisNum)
         {
-            string strServoRootPath = Command.GetItemPathCode(Controller.PathCode, 318767104u);
-            string strServoAxisStatePath = Command.GetItemPathCode(strServoRootPath, 318898176u);
+            string strServoRootPath = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.MONITOR);
+            string strServoAxisStatePath = Command.GetItemPathCode(strServoRootPath, (uint)NodeItemType.MONITOR_SERVO);
             object data = new object();
 
             // The index pair is the axis number and the row count of the current table, so the
@@ -503,7 +503,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             // anyway.
             for (int i = 0; i < 10; i++)
             {
-                Command.GetData(strServoAxisStatePath, 16u, ref data, Index);
+                Command.GetData(strServoAxisStatePath, (uint)MonitorServoParaType.SERVO_AXIS_STATE, ref data, Index);
                 state = data as MelraLia.M_SERVO_AXIS_STATE;
                 if (state != null && state.stStateItem[0].cStateItem[0] != 0)
                 {

@@ -66,7 +66,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             {
                 return;
             }
-            int result = Command.GetData(GetMonitorDevPathCode(), 16, ref dr);
+            int result = Command.GetData(GetMonitorDevPathCode(), (uint)MonitorDevicesParaType.RC_ETH_CONFIG, ref dr);
             if (result != 0)
             {
                 Logger.PrintTranslatedMessage("获取设备配置信息失败");
@@ -107,7 +107,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private void GetDeviceCommStatusDesc()
         {
             object dr = new object();
-            int result = Command.GetData(GetMonitorDevPathCode(), 18, ref dr);
+            int result = Command.GetData(GetMonitorDevPathCode(), (uint)MonitorDevicesParaType.RC_COMM_STATUS, ref dr);
             if (result != 0)
             {
                 return;
@@ -129,7 +129,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             M_ControllerEthCfg item = new M_ControllerEthCfg();
             item.strcEth0.strDHCP = dhcp;
             item.strcEth0.strIP = ip;
-            string controllerPathCode = Command.GetItemPathCode(Controller.PathCode, 301989888);
+            string controllerPathCode = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);
             // Only a fixed address ("0") is checked against the vision feature; an automatic
             // address is always written directly.
             if (dhcp == "0")
@@ -152,7 +152,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 {
                     M_VisionOTMFnMutex visionOTMFnMutex = new M_VisionOTMFnMutex();
                     object obj_visionOTMFnMutex = visionOTMFnMutex;
-                    int ret_visionOTMFnMutex = Command.GetData(Controller.PathCode, 136, ref obj_visionOTMFnMutex);
+                    int ret_visionOTMFnMutex = Command.GetData(Controller.PathCode, (uint)RobotControllerParaType.VISION_OTM_MUTEX, ref obj_visionOTMFnMutex);
                     if (ret_visionOTMFnMutex != 0)
                     {
                         Logger.PrintError(DTOTools.GTR("读取视觉一拖多功能状态失败。"));
@@ -176,7 +176,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     }
                 }
             }
-            int result = Command.SetData(controllerPathCode, 28, item);
+            int result = Command.SetData(controllerPathCode, (uint)SystemConfigParaType.ETHERNET_CONFIG, item);
             // The settings are read back after a 200 ms pause, so the view shows what the
             // controller now reports rather than what was typed.
             System.Threading.Thread.Sleep(200);
@@ -197,8 +197,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             // The monitor path is built from the controller path in two steps, and the first
             // step's result feeds the second.
-            string controllerPathCode = Command.GetItemPathCode(Controller.PathCode, 318767104);
-            string monitorDevPathCode = Command.GetItemPathCode(controllerPathCode, 319094784);
+            string controllerPathCode = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.MONITOR);
+            string monitorDevPathCode = Command.GetItemPathCode(controllerPathCode, (uint)NodeItemType.MONITOR_DEVICES);
             return monitorDevPathCode;
         }
 

@@ -263,7 +263,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
             M_RobPos curRobPos = new M_RobPos();
             M_ReadCurPosState iRobotAxisValueState = 0;
             // Cartesian position is read in base coordinates with the currently active tool.
-            UInt16 iCurToolId = (UInt16)MController.GetInstance().GetTool().GetCurrentId();
+            UInt16 iCurToolId = MController.GetInstance().GetTool().GetCurrentId();
             bool result = mPosition.GetCurPos(iCurToolId, M_ReferObj.ReferBase, ref iRobotAxisValueState,
                 ref curRobPos, false);
             if (!result)
@@ -485,9 +485,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
         /// </summary>
         private string getAbsZeroPointPathCode()
         {
-            string deviceResponsePathCode = Command.GetItemPathCode(Controller.PathCode, 0x12000000);
-            string extendParaInstancePathCode = Command.GetItemPathCode(deviceResponsePathCode, 0x12010000);
-            string dataSvrAbsZeroManagePathCode = Command.GetItemPathCode(extendParaInstancePathCode, 0x12010400);
+            string deviceResponsePathCode = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);
+            string extendParaInstancePathCode = Command.GetItemPathCode(deviceResponsePathCode, (uint)NodeItemType.ROBOT_CONFIG);
+            string dataSvrAbsZeroManagePathCode = Command.GetItemPathCode(extendParaInstancePathCode, (uint)NodeItemType.MACHINEZERO);
             return dataSvrAbsZeroManagePathCode;
         }
         /// <summary>
@@ -521,9 +521,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
         private double[] getRatio()
         {
             int nRet = -1;
-            string deviceResponsePathCode = Command.GetItemPathCode(Controller.PathCode, 0x12000000);
-            string extendParaInstancePathCode = Command.GetItemPathCode(deviceResponsePathCode, 0x12010000);
-            string dataSvrSpeedDownRatio = Command.GetItemPathCode(extendParaInstancePathCode, 0x12010100);
+            string deviceResponsePathCode = Command.GetItemPathCode(Controller.PathCode, (uint)NodeItemType.SYS_CONFIG);
+            string extendParaInstancePathCode = Command.GetItemPathCode(deviceResponsePathCode, (uint)NodeItemType.ROBOT_CONFIG);
+            string dataSvrSpeedDownRatio = Command.GetItemPathCode(extendParaInstancePathCode, (uint)NodeItemType.MACHINE_PARAMETER);
             string strDataSvrManageCode = dataSvrSpeedDownRatio;
             DataSerManage pDataSerManage = RobotController.GetDataSvrManage(strDataSvrManageCode);
             M_AXIS_DBPARAM axisZeroPointValue = new M_AXIS_DBPARAM();
@@ -620,8 +620,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
         {
             if (_mZeroPointRepair != null)
             {
-                bool bRet = _mZeroPointRepair.MZeroPointRepairCanVisible();
-                return bRet;
+                return _mZeroPointRepair.MZeroPointRepairCanVisible();
             }
             return false;
         }
