@@ -470,6 +470,7 @@ namespace RobotLab.Tests
             Assert.Equal(5, saved.i32Input);
             Assert.Equal(1, saved.u16IsAlert);
             MController.GetInstance().GetWobj().SetCurrentId(0);
+            MController.GetInstance().GetWobj().SetWobjParam(1, new M_WobjData());
             MController.GetInstance().GetTool().SetToolParam(MController.GetInstance().GetTool().GetCurrentId(), new M_ToolData());
 
             // 轴极限设置: J1's forward and backward soft limits.

@@ -72,14 +72,17 @@ namespace Braneza.DralaRaLab.BLL.Core
             sbyte* sByteDictionary = (sbyte*)(void*)(intPtr);
 
             // write sbyte array to pro file
-            return MelraLia.DataSerManage.Inst().Prepare_export_activate_file(_str, sByteDictionary);
+            int iret = MelraLia.DataSerManage.Inst().Prepare_export_activate_file(_str, sByteDictionary);
+
+            return iret;
         }
 
         public unsafe int Prepare_import_activate_file(string importRoute)
         {
             var strPtrA = Marshal.StringToHGlobalAnsi(importRoute);
             sbyte* _str = (sbyte*)(void*)(strPtrA);
-            return MelraLia.DataSerManage.Inst().Prepare_import_activate_file(_str);
+            int iret = MelraLia.DataSerManage.Inst().Prepare_import_activate_file(_str);
+            return iret;
         }
 
         public unsafe int After_import_activate_file()
@@ -222,7 +225,9 @@ namespace Braneza.DralaRaLab.BLL.Core
         {
             var strPtrA = Marshal.StringToHGlobalAnsi(exportRoute);
             sbyte* _str = (sbyte*)(void*)(strPtrA);
-            return MelraLia.DataSerManage.Inst().ModulesActivateReverse(_str);
+            int iret = MelraLia.DataSerManage.Inst().ModulesActivateReverse(_str);
+
+            return iret;
         }
     }
 }
