@@ -825,6 +825,7 @@ namespace RobotLab.Tests
             Assert.True(MController.GetInstance().GetWobj().GetWobjParam(1, ref saved));
             Assert.False(saved.RobHold);
             Assert.Equal(100, saved.UFrame.Data[0]);
+            MController.GetInstance().GetWobj().SetWobjParam(1, new M_WobjData());
         }
 
         /// <summary>安装参数 -> 工件 -> 标定 (目标标定 三点法): with a robot-held tool active, wobj1's object frame taught
