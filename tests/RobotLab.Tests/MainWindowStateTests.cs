@@ -23,7 +23,7 @@ namespace RobotLab.Tests
 {
     /// <summary>
     /// What the main window shows of the controller and the project: the connection from the property page and the
-    /// tree (J5), the control panel and the quick bar's speed (J8), the title and recent list (J9), the ribbon.
+    /// tree, the control panel and the quick bar's speed, the title and recent list, the ribbon.
     /// </summary>
     public class MainWindowStateTests : IDisposable
     {
@@ -73,7 +73,7 @@ namespace RobotLab.Tests
         private static string Output(FrameMain main) => All(main).OfType<OutputViewV2>().Single().Content;
 
         [Fact]
-        public void J5_ConnectingFromThePageAndTheTreeRelabelsTheControllerAndTheControlPanelFollows()
+        public void ConnectingFromThePageAndTheTreeRelabelsTheControllerAndTheControlPanelFollows()
         {
             FrameMain main = Start();
             Controller controller = ControllerManager.GetActiveController();
@@ -126,7 +126,7 @@ namespace RobotLab.Tests
         }
 
         [Fact]
-        public void J8_EnableEmergencyStopModeAndTypedSpeedReachThePanelTheOutputAndTheController()
+        public void EnableEmergencyStopModeAndTypedSpeedReachThePanelTheOutputAndTheController()
         {
             FrameMain main = Start();
             Controller controller = ControllerManager.GetActiveController();
@@ -203,7 +203,7 @@ namespace RobotLab.Tests
         }
 
         [Fact]
-        public void J9_TheTitleNamesTheProjectOpenedFromTheStartPageAndTheRecentListKeepsIt()
+        public void TheTitleNamesTheProjectOpenedFromTheStartPageAndTheRecentListKeepsIt()
         {
             string dir = Path.Combine(Path.GetTempPath(), "MainWindowStateTests", Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
@@ -238,7 +238,7 @@ namespace RobotLab.Tests
         }
 
         [Fact]
-        public void J9_BothRecentListsShowTheProjectsOpenedInThisRunAndASelectedBackstageItemLetsTheNextOpen()
+        public void BothRecentListsShowTheProjectsOpenedInThisRunAndASelectedBackstageItemLetsTheNextOpen()
         {
             string dir = Path.Combine(Path.GetTempPath(), "MainWindowStateTests", Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);

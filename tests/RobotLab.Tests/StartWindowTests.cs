@@ -23,9 +23,9 @@ using static RobotLab.Tests.TestUi;
 namespace RobotLab.Tests
 {
     /// <summary>
-    /// The IDE's start as Program.Main runs it (J1) up to the main window shown, and what opens from its ribbon:
-    /// the language view (J2), the local settings and the layout reset (J3), the version information and the
-    /// manuals (J4).
+    /// The IDE's start as Program.Main runs it up to the main window shown, and what opens from its ribbon:
+    /// the language view, the local settings and the layout reset, the version information and the
+    /// manuals.
     /// </summary>
     public class StartWindowTests : IDisposable
     {
@@ -165,7 +165,7 @@ namespace RobotLab.Tests
         }
 
         [Fact]
-        public void J1_TheStartShowsTheMainWindowWithTheWorkstationAndItsController()
+        public void TheStartShowsTheMainWindowWithTheWorkstationAndItsController()
         {
             FrameMain main = Start();
             Assert.True(main.Visible);
@@ -178,12 +178,12 @@ namespace RobotLab.Tests
             Assert.True(main.IsDisposed);
         }
 
-        /// <summary>J1: a start in the folder that a live IDE holds (its process id names its flag in StartFlag/; under
+        /// <summary>A start in the folder that a live IDE holds (its process id names its flag in StartFlag/; under
         /// Mono that process is the runtime with RobotLab.exe on its command line) is refused with a message, and that
         /// flag stays; a flag named after a live process of another program (as after a reboot) is stale: it is deleted
         /// and the start goes on.</summary>
         [Fact]
-        public void J1_AStartInTheFolderOfALiveIdeIsRefusedAndItsFlagKept()
+        public void AStartInTheFolderOfALiveIdeIsRefusedAndItsFlagKept()
         {
             object Check()
             {
@@ -230,7 +230,7 @@ namespace RobotLab.Tests
         }
 
         [Fact]
-        public void J2_TheLanguageViewListsTheControllersLanguagesAndRefusesAChangeWhileDisconnected()
+        public void TheLanguageViewListsTheControllersLanguagesAndRefusesAChangeWhileDisconnected()
         {
             MController.GetInstance().GetConnection().Disconnect();
             Start();
@@ -247,7 +247,7 @@ namespace RobotLab.Tests
         }
 
         [Fact]
-        public void J3_TheLayoutResetWritesTheDefaultLayoutAndTheLocalSettingsAskTheManagerPassword()
+        public void TheLayoutResetWritesTheDefaultLayoutAndTheLocalSettingsAskTheManagerPassword()
         {
             Start();
             string layout = Path.Combine(_cwd, "Layout", "ZH-CN_LayoutDefault.xml");
@@ -283,7 +283,7 @@ namespace RobotLab.Tests
         }
 
         [Fact]
-        public void J4_VersionInformationOpensInItsOwnWindowAndAMissingManualStartsNothing()
+        public void VersionInformationOpensInItsOwnWindowAndAMissingManualStartsNothing()
         {
             Start();
             Click("barButtonVersion");
@@ -298,7 +298,7 @@ namespace RobotLab.Tests
             Assert.EndsWith(Path.Combine("Manuals", "ZH-CN", "用户手册.chm"), viewer.StartInfo.FileName);
             Assert.Throws<InvalidOperationException>(() => viewer.Id);
         }
-        /// <summary>J6 from the controller node's 虚拟控制器 entry: the wizard refuses a name with other than letters and
+        /// <summary>From the controller node's 虚拟控制器 entry: the wizard refuses a name with other than letters and
         /// digits and creates VC1 from the installed version; the page lists it, connecting it starts its runtime and
         /// connects to it as the virtual controller (the tree names it, the real controller's page closes),
         /// disconnecting closes and stops it, and the real controller's node and page show what they did before (no
@@ -307,7 +307,7 @@ namespace RobotLab.Tests
         /// address are back. A runtime left running is asked about above the waiting window, which the main window owns (so
         /// it stays above it).</summary>
         [Fact]
-        public void J6_AVirtualControllerIsCreatedWithTheWizardStartedConnectedAndStopped()
+        public void AVirtualControllerIsCreatedWithTheWizardStartedConnectedAndStopped()
         {
             MController.GetInstance().GetConnection().Disconnect();
             string vcRoot = Path.Combine(Application.StartupPath, "VC"), version = Path.Combine(vcRoot, "Versions", "V1");
@@ -447,11 +447,11 @@ namespace RobotLab.Tests
                 if (Directory.Exists(vcRoot)) Directory.Delete(vcRoot, true);
             }
         }
-        /// <summary>J35 data sampling and listening from PHM -> 数据采集: the controller records its joint state while
+        /// <summary>Data sampling and listening from PHM -> 数据采集: the controller records its joint state while
         /// sampling runs and reports each recording; listening fetches it over FTP into the local folder, where the
         /// file monitor reads its header (machine name, six axes).</summary>
         [Fact]
-        public void J35_SamplingProducesDataThatListeningDownloads()
+        public void SamplingProducesDataThatListeningDownloads()
         {
             var vc = FennoRex.VirtualController.Instance;
             string users = Path.Combine(vc.Root, ".ftpusers"), saved = File.Exists(users) ? File.ReadAllText(users) : null;

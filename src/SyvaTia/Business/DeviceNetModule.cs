@@ -1,0 +1,65 @@
+using SyvaTia.IBusiness;
+using SyvaTia.Model;
+using System.Collections.Generic;
+
+namespace SyvaTia.Business
+{
+    /// <summary>
+    /// DeviceNet bus module; keeps a reference to its CPU and the buses attached to it.
+    /// </summary>
+    public class DeviceNetModule : HdWareDevBase, IDeviceNetModule
+    {
+        private IHardwareDevice _hwCpu;
+        private string _sEdsFilePath;
+        public string EDSFilePath
+        {
+            get { return _sEdsFilePath; }
+            set
+            {
+                _sEdsFilePath = value;
+            }
+        }
+        /// <summary>
+        /// 总线列表
+        /// </summary>
+        private List<IBus> _busList = new List<IBus>();
+        public DeviceNetModule() { }
+        public DeviceNetModule(int nRackNo, int nSlotNo ,ConfigRect pos, string sDevModel, string sDeviceDescription, string sPictureName, DeviceIdentification di, IHardwareDevice hwCpu)
+            : base(nRackNo, nSlotNo, sDevModel, HwDevType.HDV_DEVICENET_MODULE, sDeviceDescription, sPictureName, di)
+        {
+            IPictureFactory factory = new PictureFactory();
+            this._graphic = factory.CreatePicture(sPictureName, pos);
+            this._hwCpu = hwCpu;
+        }
+        /// <summary>
+        /// No duplicate check: attaching the same bus twice lists it twice.
+        /// </summary>
+        public void AttachBus(IBus bus)
+        {
+            _busList.Add(bus);
+        }
+
+        /// <summary>
+        /// The picture, selection state, model and every attached bus are cloned, so the copy
+        /// shares no graphic or bus objects with the original; the CPU reference stays shared.
+        /// </summary>
+        public override IHardwareDevice ObjectClone()
+        {
+
+            // Model is passed as null here and copied from DevModel below.
+            DeviceNetModule cpu = new DeviceNetModule(this.RACKNO, this.SLOTNO, this._graphic.SrcPos, null, this._sDeviceDescription, this._sPictureName, this._deviceIdentification, this._hwCpu);
+            cpu._bSelected = this._bSelected;
+            cpu._graphic = this._graphic.ObjectClone();
+            cpu.DevModel = this.DevModel;
+            cpu._sEdsFilePath = this._sEdsFilePath;
+
+            List<IBus> busList = new List<IBus>();
+            foreach (IBus bus in this._busList)
+            {
+                busList.Add(bus.ObjectClone() as IBus);
+            }
+            cpu._busList = busList;
+            return cpu;
+        }
+    }
+}
