@@ -57,6 +57,7 @@ namespace RobotLab.Tests
             }
             Assert.Equal(M_RunMode.RUN_MODE_TEACH_RUN, runMode.GetMode());
             Assert.Equal(M_RunMode.RUN_MODE_TEACH_RUN, reported);
+            DataSerManage.Inst().MChangeMode((int)M_RunMode.RUN_MODE_TEACH); // teaching, as the controller starts
         }
 
         [Fact]
