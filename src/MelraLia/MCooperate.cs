@@ -26,11 +26,11 @@ namespace MelraLia
 
 		private unsafe void ReleaseNative()
 		{
-			// Unsubscribing goes through _cooperate, so this has to come before that pointer is
-			// cleared.
-			this._cooperate->peCooperatePowerInitSaftyPathPart.remove(this._events);
 			if (_cooperate != null)
 			{
+				// Unsubscribing goes through _cooperate, so this has to come before that pointer is
+				// cleared.
+				this._cooperate->peCooperatePowerInitSaftyPathPart.remove(this._events);
 				this._cooperate = null;
 			}
 			if (this._events != null)
