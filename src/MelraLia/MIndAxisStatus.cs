@@ -27,10 +27,10 @@ namespace MelraLia
 
 		private unsafe void ReleaseNative()
 		{
-			// Unsubscribing uses _indAxisStatus, so it precedes clearing that pointer.
-			this._indAxisStatus->peRobProgInstancePart2.remove(this._events);
 			if (_indAxisStatus != null)
 			{
+				// Unsubscribing uses _indAxisStatus, so it precedes clearing that pointer.
+				this._indAxisStatus->peRobProgInstancePart2.remove(this._events);
 				this._indAxisStatus = null;
 			}
 			if (this._events != null)
