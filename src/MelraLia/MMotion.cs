@@ -26,11 +26,11 @@ namespace MelraLia
 
 		private unsafe void ReleaseNative()
 		{
-			// Must run while _motion is still set, because removing the subscription goes through
-			// it.
-			this._motion->peRobProgInstancePart.remove(this._events);
 			if (_motion != null)
 			{
+				// Must run while _motion is still set, because removing the subscription goes through
+				// it.
+				this._motion->peRobProgInstancePart.remove(this._events);
 				// Only the service pointer is cleared here; _events is neither released nor
 				// cleared by this class.
 				this._motion = null;
