@@ -27,11 +27,11 @@ namespace MelraLia
 
 		private unsafe void ReleaseNative()
 		{
-			// This must run before _singAreaHandle is cleared, because the removal goes through
-			// that pointer.
-			this._singAreaHandle->peRobProgInstancePart2.remove(this._events);
 			if (_singAreaHandle != null)
 			{
+				// This must run before _singAreaHandle is cleared, because the removal goes through
+				// that pointer.
+				this._singAreaHandle->peRobProgInstancePart2.remove(this._events);
 				this._singAreaHandle = null;
 			}
 			if (this._events != null)
