@@ -27,11 +27,11 @@ namespace MelraLia
 
 		private unsafe void ReleaseNative()
 		{
-			// Removing the subscription needs the service pointer, so it comes before
-			// _warmUpMachine is cleared.
-			this._warmUpMachine->peRobProgInstancePart2.remove(this._events);
 			if (_warmUpMachine != null)
 			{
+				// Removing the subscription needs the service pointer, so it comes before
+				// _warmUpMachine is cleared.
+				this._warmUpMachine->peRobProgInstancePart2.remove(this._events);
 				this._warmUpMachine = null;
 			}
 			if (this._events != null)
