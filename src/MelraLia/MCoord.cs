@@ -26,11 +26,11 @@ namespace MelraLia
 
 		private unsafe void ReleaseNative()
 		{
-			// Unsubscribing needs the service pointer, so it must run before the pointer is
-			// cleared below.
-			this._coord->peComputControlPanelPart.remove(this._events);
 			if (_coord != null)
 			{
+				// Unsubscribing needs the service pointer, so it must run before the pointer is
+				// cleared below.
+				this._coord->peComputControlPanelPart.remove(this._events);
 				this._coord = null;
 			}
 			if (this._events != null)
