@@ -503,6 +503,7 @@ namespace Braneza.DralaRaLab.BLL.Core
             MelraLia.DataSerManage pDataSerManage = RobotController.GetDataSvrManage(GetPathCode());
             if (null == pDataSerManage)
                 return -1;
+            int iRet;
             switch ((MotionParametersParaType)u32ParameterId)
             {
                 // The popup service is stored on the base class and returns before the data
@@ -664,15 +665,16 @@ namespace Braneza.DralaRaLab.BLL.Core
                     }
                     break;
                 // The SLV ids run the file transfer or controller commands directly and return
-                // their own result, so nothing is written afterwards.
+                // their own result, so nothing is written afterwards. Those that change the
+                // controller's data make Write's permission check first.
                 case MotionParametersParaType.SLV_DOWNLODALOAD:
                     return SlvBackup(objData);
                 case MotionParametersParaType.SLV_UPLOAD:
-                    return SlvUpload(objData);
+                    return (iRet = CheckPermission()) != 0 ? iRet : SlvUpload(objData);
                 case MotionParametersParaType.SLV_RESTORE_DEFAULT:
-                    return pDataSerManage.MWriteLearnDataRestoreToDefault();
+                    return (iRet = CheckPermission()) != 0 ? iRet : pDataSerManage.MWriteLearnDataRestoreToDefault();
                 case MotionParametersParaType.SLV_RESET_CURPOS:
-                    return pDataSerManage.MWriteClearLearnData();
+                    return (iRet = CheckPermission()) != 0 ? iRet : pDataSerManage.MWriteClearLearnData();
                 case MotionParametersParaType.OVERHEAT_LIMIT:
                     _overHeatLimitSwitch=(ushort)objData;
                     break;
