@@ -624,12 +624,12 @@ namespace Braneza.DralaRaLab.UI.View
                         });
                         form.CheckRule = str =>
                         {
-                            // The rule returns 0 to accept and -1 to reject. Only the two listed
-                            // strings are accepted.
+                            // The rule returns 0 to accept and -1 to reject. Only the two
+                            // passwords set in the configuration are accepted.
                             int ret = -1;
 
                             //机器人权限密码/电信项目软件密码
-                            if (str == "000000" || str == "297995")
+                            if (str == ConfigurationManager.AppSettings["AdminPassword"] || str == ConfigurationManager.AppSettings["ProjectExitPassword"])
                             {
                                 ret = 0;
                             }

@@ -62,8 +62,9 @@ namespace Braneza.DralaRaLab.UI.View
         private void Login()
         {
             // The field's regex mask and MaxLength of 6 mean only up to six digits reach this
-            // comparison; a blank entry gives an empty string and takes the error branch.
-            if (PassWord == "000000")
+            // comparison; a blank entry gives an empty string and takes the error branch. The
+            // password is the AdminPassword setting, so a missing setting refuses every entry.
+            if (PassWord == System.Configuration.ConfigurationManager.AppSettings["AdminPassword"])
             {
                 // Setting DialogResult before Close lets a caller using ShowDialog read OK as the
                 // unlock signal.
