@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
 using System.Xml;
 using DralaRa.EtherCAT;
 using SyvaTia.Business;
@@ -176,6 +179,49 @@ namespace RobotLab.Tests
             finally
             {
                 File.Delete(file);
+            }
+        }
+
+        /// <summary>
+        /// A coupler card with both an input and an output PDO, added to a coupler slave (the
+        /// coupler page's add-module step), takes both PDOs and maps both entries.
+        /// </summary>
+        [Fact]
+        public void CouplerCardWithInputsAndOutputsAddsBothPdos()
+        {
+            var doc = new XmlDocument();
+            var card = new CGL20Card
+            {
+                Info = new CInfo { Name = doc.CreateCDataSection("IO-MIX-TEST"), Productcode = "9" },
+                TxPdo = new CTxPdo { Index = new CIndex { Value = "#x1A00" }, Entries = new[] { new CEntry { Index = new CIndex { Value = "#x6000" }, Subindex = "1", Bitlen = "8" } } },
+                RxPdo = new CRxPdo { Index = new CIndex { Value = "#x1600" }, Entries = new[] { new CEntry { Index = new CIndex { Value = "#x7000" }, Subindex = "1", Bitlen = "8" } } },
+                initcmds = new CInitcmds { List = new CInitcmd[0] },
+            };
+            var map = new EcatSlaveMap { u16SlaveIndex = 900, pstSlavePdoMapping = new List<EcatEntryInfo>() };
+            var slave = new EtherCATSlaveInfo { pdos = new List<Pdo>(), virSlotId = new List<int>(), coe = new Coe { initcmds = new List<Initcmd>() } };
+            var coupler = (EtherCATIOCoupler)FormatterServices.GetUninitializedObject(typeof(EtherCATIOCoupler));
+            GC.SuppressFinalize(coupler);
+            var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            typeof(EtherCATIOCoupler).GetField("_curSlave", flags).SetValue(coupler, slave);
+            typeof(EtherCATIOCoupler).GetField("_slaveMap", flags).SetValue(coupler, map);
+            GlobalData.IOAllByte.Clear();
+            GlobalData.IOUsedInByte.Clear();
+            GlobalData.IOUsedOutByte.Clear();
+            for (int i = ComConst.StartAddrIOMapping; i <= ComConst.EndAddrIOMapping; i++) GlobalData.IOAllByte.Add(i);
+            GlobalEtherCAT.ECATCardBoardsDictionary.Add(card);
+            GlobalEtherCAT.EtherCATMappingInfo.Add(map);
+            try
+            {
+                Assert.True((bool)typeof(EtherCATIOCoupler).GetMethod("addSlaveInfo", flags).Invoke(coupler, new object[] { "IO-MIX-TEST", 0 }));
+                Assert.Equal(new[] { GlobalEtherCAT.TXPDO, GlobalEtherCAT.RXPDO }, slave.pdos.Select(x => x.type).ToArray());
+                Assert.Equal(2, map.pstSlavePdoMapping.Count);
+            }
+            finally
+            {
+                GlobalEtherCAT.ECATCardBoardsDictionary.Remove(card);
+                GlobalEtherCAT.EtherCATMappingInfo.Remove(map);
+                GlobalData.IOUsedInByte.Clear();
+                GlobalData.IOUsedOutByte.Clear();
             }
         }
 

@@ -848,13 +848,14 @@ namespace DralaRa.EtherCAT
             // Cards over the limit for their product code are rejected before any cache is
             // changed.
             if (EtherCATHelper.IsOverLimit(cardInfo.Info.Productcode)) return false;
-            Pdo pdo = null;
-            if (cardInfo.TxPdo != null) pdo = GetPdoInfo(cardInfo.TxPdo, index, GlobalData.FieldBusIOType.FieldBusIOIn);
-            if (cardInfo.RxPdo != null) pdo = GetPdoInfo(cardInfo.RxPdo, index, GlobalData.FieldBusIOType.FieldBusIOOut);
-            if (pdo != null)
+            List<Pdo> pdos = new List<Pdo>();
+            if (cardInfo.TxPdo != null) pdos.Add(GetPdoInfo(cardInfo.TxPdo, index, GlobalData.FieldBusIOType.FieldBusIOIn));
+            if (cardInfo.RxPdo != null) pdos.Add(GetPdoInfo(cardInfo.RxPdo, index, GlobalData.FieldBusIOType.FieldBusIOOut));
+            foreach (Pdo pdo in pdos)
             {
-                // The mapping cache is updated before the PDO is added, so a failed mapping leaves
-                // the PDO list untouched.
+                if (pdo == null) continue;
+                // The mapping cache is updated before each PDO is added, so a failed mapping leaves
+                // that PDO out of the PDO list.
                 if (!EtherCATSlaveHelper.ModifyAddMappingCache(pdo, _slaveMap.u16SlaveIndex)) return false;
                 _curSlave.pdos.Add(pdo);
             }
