@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Xml;
+using DralaRa.DeviceNet;
 using DralaRa.EtherCAT;
 using SyvaTia.Business;
 using SyvaTia.IBusiness;
@@ -139,6 +140,22 @@ namespace RobotLab.Tests
             project.ExchangeStationNoInPort(2, 5);
             Assert.Equal(2, project.CreateStationNo(2));
             Assert.Equal(4, project.CreateStationNo(5));
+        }
+
+        [Fact]
+        public void ScannedDeviceNetSlavesWithTheSameOffsetsAreGivenTheirOwn()
+        {
+            GlobalData.IOAllByte.Clear();
+            GlobalData.IOUsedInByte.Clear();
+            GlobalData.IOUsedOutByte.Clear();
+            for (int i = ComConst.StartAddrIOMapping; i <= ComConst.EndAddrIOMapping; i++) GlobalData.IOAllByte.Add(i);
+            var slaves = Enumerable.Range(0, 2).Select(n => new DeviceNetSlaveInfo
+            {
+                Input = new DeviceNetIOMapping { Offset = 832, Size = 2 },
+                Output = new DeviceNetIOMapping { Offset = 832, Size = 2 },
+            }).ToList();
+            Assert.Equal(GlobalData.IOAddrState.AddrOK, GlobalDeviceNet.IsAddrComplyRequire(slaves, false, DeviceNetJsonSorceType.SCAN));
+            Assert.Equal(new[] { 832, 834 }, slaves.Select(s => s.Input.Offset).ToArray());
         }
 
         /// <summary>

@@ -181,7 +181,9 @@ namespace DralaRa.DeviceNet
                 slaveUsedInBytes.AddRange(inBytes);
             }
             //检查从站内IO是否存在重叠
-            if (GlobalData.HasDuplicates(slaveUsedOutBytes) || GlobalData.HasDuplicates(slaveUsedInBytes)) isIoaddrConflict = true;
+            // A scanned setup checked without download gets fresh offsets below, so the offsets it
+            // came with are not compared.
+            if ((download || jsonSorceType != DeviceNetJsonSorceType.SCAN) && (GlobalData.HasDuplicates(slaveUsedOutBytes) || GlobalData.HasDuplicates(slaveUsedInBytes))) isIoaddrConflict = true;
 
             //扫描情况下，将已使用IO地址重新分配，保证无冾
             if (!download)
