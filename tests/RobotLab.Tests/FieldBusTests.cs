@@ -143,6 +143,12 @@ namespace RobotLab.Tests
         }
 
         [Fact]
+        public void ObjectNameDropsTheBracketedPartAfterAStrayClosingBracket()
+        {
+            Assert.Equal("_a)b", new CommonInterface().ConvertToValidObjectName("a)b(c)"));
+        }
+
+        [Fact]
         public void ScannedDeviceNetSlavesWithTheSameOffsetsAreGivenTheirOwn()
         {
             GlobalData.IOAllByte.Clear();

@@ -385,10 +385,9 @@ namespace SyvaTia.Business
 
             while (true)
             {
-                // Removes each first "(" through the first ")". If the ")" comes before the "(",
-                // the count is negative and Remove throws.
+                // Removes each first "(" through the first ")" after it.
                 int n1 = strFile.IndexOf("(", 0);
-                int n2 = strFile.IndexOf(")", 0);
+                int n2 = strFile.IndexOf(")", n1 + 1);
 
                 if (n1 == -1 || n2 == -1)
                 {
