@@ -248,7 +248,7 @@ namespace DralaRa.CANopen
         /// </summary>
         /// <param name="edsModel"></param>
         /// <param name="pdoType"></param>
-        private static int getFirstSuitableIOAddr(EDSModel edsModel, PdoType pdoType)
+        internal static int getFirstSuitableIOAddr(EDSModel edsModel, PdoType pdoType)
         {
             // This fallback is only returned when edsModel is null; otherwise the first-fit search
             // below replaces it.

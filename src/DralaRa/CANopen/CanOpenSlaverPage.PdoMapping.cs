@@ -701,8 +701,9 @@ namespace DralaRa.CANopen
             edsModel.SubIndex = model.subIndex;
 
             // An RPDO receives data into the controller, so its entries take free output I/O. A
-            // TPDO's entries take free input I/O.
-            int startIO = pdoType == PdoType.RPDO ? GlobalData.GetFreeOutIO() : GlobalData.GetFreeInIO();
+            // TPDO's entries take free input I/O. The entry starts the first free run long enough
+            // for all its bytes.
+            int startIO = CANopenSlaverHelper.getFirstSuitableIOAddr(edsModel, pdoType);
             IOMapping IOModel = CANopenSlaverHelper.GetIOMapping(edsModel, pdoType, startIO);
 
             //新增的IO映射占用新通道
