@@ -80,5 +80,24 @@ namespace RobotLab.Tests
             Assert.True(File.Exists(Path.Combine(target, "version")));
             Assert.False(File.Exists(Path.Combine(root, "escaped.txt")));
         }
+
+        /// <summary>A two-byte telnet command (IAC NOP) in the controller's output is skipped and the text
+        /// around it is read.</summary>
+        [Fact]
+        public void TelnetSkipsTwoByteCommand()
+        {
+            var server = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            server.Start();
+            var telnet = new InoTelnet("127.0.0.1", ((System.Net.IPEndPoint)server.LocalEndpoint).Port, 5);
+            Assert.True(telnet.Connect());
+            using (var client = server.AcceptTcpClient())
+            {
+                client.GetStream().Write(new byte[] { (byte)'A', 255, 241, (byte)'B' }, 0, 4);
+                DateTime end = DateTime.Now.AddSeconds(5);
+                while (!telnet.SessionLog.Contains("AB") && DateTime.Now < end) System.Threading.Thread.Sleep(50);
+            }
+            server.Stop();
+            Assert.Contains("AB", telnet.SessionLog);
+        }
     }
 }

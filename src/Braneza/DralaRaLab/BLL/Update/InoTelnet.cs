@@ -274,7 +274,7 @@ namespace Braneza.DralaRaLab.BLL.Update
 
         /// <summary>
         /// Splits the chunk into display text and IAC sequences. DO, DONT, WILL and WONT use three
-        /// bytes, and subnegotiation runs up to SE. The display text is returned.
+        /// bytes, subnegotiation runs up to SE, and any other command uses two. The display text is returned.
         /// </summary>
         private string ProcessOptions(byte[] m_strLineToProcess)
         {
@@ -335,6 +335,11 @@ namespace Braneza.DralaRaLab.BLL.Update
                             strOption = inBuffer.Substring(m_intIAC, nextEndPos);
                             m_ListOptions.Add(strOption);
                             inBuffer = inBuffer.Substring(nextEndPos);
+                        }
+                        else
+                        {
+                            // Any other command (NOP, GA, ...) is two bytes, with no option byte.
+                            inBuffer = inBuffer.Substring(m_intIAC + 2);
                         }
                     }
                     else
