@@ -95,9 +95,14 @@ namespace RobotLab.Tests
                 client.GetStream().Write(new byte[] { (byte)'A', 255, 241, (byte)'B' }, 0, 4);
                 DateTime end = DateTime.Now.AddSeconds(5);
                 while (!telnet.SessionLog.Contains("AB") && DateTime.Now < end) System.Threading.Thread.Sleep(50);
+                // That chunk held no option to answer; the next chunk is still read.
+                client.GetStream().Write(new byte[] { (byte)'C' }, 0, 1);
+                end = DateTime.Now.AddSeconds(5);
+                while (!telnet.SessionLog.Contains("C") && DateTime.Now < end) System.Threading.Thread.Sleep(50);
             }
             server.Stop();
             Assert.Contains("AB", telnet.SessionLog);
+            Assert.Contains("C", telnet.SessionLog);
         }
     }
 }

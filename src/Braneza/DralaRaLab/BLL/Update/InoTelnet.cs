@@ -45,7 +45,7 @@ namespace Braneza.DralaRaLab.BLL.Update
         private const char ESC = '2';
         private const char USERVAR = '3';
 
-        private string m_strResp;
+        private string m_strResp = "";
         private Socket s;
         private IPEndPoint iep;
         private string address;
