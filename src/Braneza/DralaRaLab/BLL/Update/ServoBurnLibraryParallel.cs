@@ -14,8 +14,7 @@ namespace Braneza.DralaRaLab.BLL.Update
         
         public const int STRINGSIZE = 32;
 
-        [DllImport(DllName, CallingConvention = CallingConvention.StdCall)]
-        public static extern void SetRemoteIP(string RemoteIP);
+        public static void SetRemoteIP(string RemoteIP) { SetRemoteIP(RemoteIP, 0); }
 
         #region   烧录新增加
         [DllImport(DllName, CallingConvention = CallingConvention.StdCall)]
@@ -25,8 +24,8 @@ namespace Braneza.DralaRaLab.BLL.Update
         public static extern bool EOEBurn(IntPtr pErrMsg, int len);
 
         /// <summary>
-        /// No EntryPoint is given, so both SetRemoteIP overloads bind to the same export name.
-        /// Which one runs depends only on the C# arguments supplied.
+        /// The library's one SetRemoteIP export takes the device number; the overload without it
+        /// sets device 0 through this one.
         /// </summary>
         [DllImport(DllName, CallingConvention = CallingConvention.StdCall)]
         public static extern void SetRemoteIP(string RemoteIP,uint uDevNumber);
