@@ -1,4 +1,5 @@
 using System.IO;
+using Braneza.DralaRaLab.BLL.ControllerManager;
 using Xunit;
 using DtoProgramFile = Braneza.DralaRaLab.DTO.Core.ProgramFile;
 
@@ -37,6 +38,30 @@ namespace RobotLab.Tests
             finally
             {
                 Directory.Delete(dir, true);
+            }
+        }
+
+        /// <summary>Project upgrade of a point file while connected: when the controller's robot data cannot be read
+        /// (the link dropped), the file is not converted and keeps its points.</summary>
+        [Fact]
+        public void PointFileKeptWhenTheControllerCannotBeRead()
+        {
+            string pts = Path.Combine(Path.GetTempPath(), "ctrlmgr-" + Path.GetRandomFileName() + ".pts");
+            string text = "P[1]\t=\t1.000000,\t2.000000,\t3.000000,\t0.000000,\t0.000000,\t0.000000;\t0,\t0,\t0,\t0;\t2,\t0,\t0;\r\n";
+            File.WriteAllText(pts, text);
+            var controller = TestUi.ConnectedController();
+            FennoRex.VirtualController.Instance.Connected = false;
+            try
+            {
+                bool converted = new FileConvert_3020_3022().PointsFile(controller.GetDefaultRcProject(), pts);
+                Assert.Equal(text, File.ReadAllText(pts));
+                Assert.False(converted);
+            }
+            finally
+            {
+                FennoRex.VirtualController.Instance.Connected = true;
+                controller.Disconnect(false);
+                File.Delete(pts);
             }
         }
     }

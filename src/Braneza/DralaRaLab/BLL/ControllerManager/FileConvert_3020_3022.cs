@@ -64,6 +64,10 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
             //-- prepend point info
             srcContent = AppendPointInfoBeforeOthers(project,srcContent, pointsInProgram, Path.GetFileName(fullFileName));
+            if (srcContent == null)
+            {
+                return false;
+            }
 
             // Order matters: the header goes above the local point block, which goes above the
             // program body.
@@ -91,6 +95,10 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
             //serialize to new with new file fomat
             string Glocontent = GlobalPointsSerializeToV22(project,LogicalPointsInFile,Path.GetFileName(fullFileName));
+            if (Glocontent == null)
+            {
+                return false;
+            }
             // Joint points (Coord 1) go to a separate JP.pts file in the same folder; the
             // Cartesian ones stay in the original file.
             string Globcontent = GlobalJPointsSerializeToV22(LogicalPointsInFile);
@@ -113,8 +121,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
         
         /// <summary>
-        /// Returns an empty list if any controller read or kinematic init fails, so every point in
-        /// the file is dropped rather than marked invalid.
+        /// Returns null if any controller read or kinematic init fails, so the file is left as it
+        /// was rather than written without its points.
         /// </summary>
         List<M_RobPosItemV22> ConvertPointsToV22(RcProject project,List<M_PosItemV19> points, string fileName, bool isGlobalPt)
         {
@@ -128,7 +136,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 {
                     Logger.PrintTranslatedError("工程升级-点位转换失败，从控制器读取机器人信息失败");
                     newPointItems.Clear();
-                    return newPointItems;
+                    return null;
                 }
                 string RobotName = MelraLia.MController.GetInstance().GetRobotName();
                 M_RBTTYPE_E RobotType = MelraLia.MController.GetInstance().GetRobotType();
@@ -143,7 +151,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 {
                     Logger.PrintTranslatedError("工程升级-点位转换失败，从控制器读取机器人结构参数失败");
                     newPointItems.Clear();
-                    return newPointItems;
+                    return null;
                 }
                 Kinepara = Kinepara_tmp.dbValue;
 
@@ -153,7 +161,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 {
                     Logger.PrintTranslatedError("工程升级-点位转换失败，从控制器读取机器人补偿参数失败");
                     newPointItems.Clear();
-                    return newPointItems;
+                    return null;
                 }
                 // Only slots 0–12 are filled; 13–15 stay zero.
                 Compepara[0] = Compepara_tmp.alpha1;
@@ -201,14 +209,14 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 {
                     Logger.PrintTranslatedError("工程升级-点位转换失败，下发机器人结构参数失败");
                     newPointItems.Clear();
-                    return newPointItems;
+                    return null;
                 }
                 ret = MInterpreter.MInit22VerCoordinateData(project.ToolParam.DataDat.ToArray(), project.WobjParam.DataDat.ToArray());
                 if (ret != 0)
                 {
                     Logger.PrintTranslatedError("工程升级-点位转换失败，下发工具工件参数失败");
                     newPointItems.Clear();
-                    return newPointItems;
+                    return null;
                 }
             }
 
@@ -310,7 +318,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         private string GlobalPointsSerializeToV22(RcProject project, List<M_PosItemV19> points , string fileName)
         {
             List<M_RobPosItemV22> newPointItems = ConvertPointsToV22(project,points, fileName, true);
-            return RobotPositionSerializerV22.Serialize(newPointItems, 0);
+            return newPointItems == null ? null : RobotPositionSerializerV22.Serialize(newPointItems, 0);
         }
         private string GlobalJPointsSerializeToV22(List<M_PosItemV19> points)
         {
@@ -321,6 +329,10 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         private string AppendPointInfoBeforeOthers(RcProject project, string content, List<M_PosItemV19> points, string fileName)
         {
             List<M_RobPosItemV22> newPointItems = ConvertPointsToV22(project ,points, fileName, false);
+            if (newPointItems == null)
+            {
+                return null;
+            }
             string str = RobotPositionSerializerV22.Serialize(newPointItems, 1);
             // Local points are placed before the program body.
             return str + content;
