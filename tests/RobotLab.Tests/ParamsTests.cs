@@ -113,6 +113,26 @@ namespace RobotLab.Tests
             }
         }
 
+        /// <summary>User frames (用户坐标系设置, 保存): a frame the coordinate node refuses to take is not marked
+        /// saved.</summary>
+        [Fact]
+        public void UserFrameRefusedIsNotMarkedSaved()
+        {
+            Controller controller = ConnectedController();
+            try
+            {
+                UserCoordParam param = controller.UserCoordParam;
+                Assert.True(param.GetParameter(1));
+                param.CoordParams[0].CoordData.Value = 5.0;
+                param.SetParameter();
+                Assert.False(param.CoordParams[0].CoordData.Saved);
+            }
+            finally
+            {
+                controller.Disconnect(false);
+            }
+        }
+
         /// <summary>Maintenance: while the teach pendant holds control, confirming a maintenance is refused by
         /// the controller's operation check; the dialog closes and no maintenance time is written.</summary>
         [Fact]

@@ -55,7 +55,10 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         /// </summary>
         public bool SetParameter()
         {
-            WriteParameter();
+            if (!WriteParameter())
+            {
+                return false;
+            }
 
             SetSaved();
 

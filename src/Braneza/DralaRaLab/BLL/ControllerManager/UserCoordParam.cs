@@ -313,17 +313,18 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 (uint)MelraLia.EnumGroupType.GRP_ID_KinematicsSolution);
             string itemCode = Command.GetItemPathCode(groupCode,
                 (uint)MelraLia.EnumItemType.ITEM_KinematicsSolution_Parameter);
-            Command.SetData(itemCode,
-                (uint)MelraLia.EnumParameterId.PRM_ID_UserCoord, CoordParams[0].GetCoordParam());
-            Command.SendCommand(itemCode,
+            if (Command.SetData(itemCode,
+                (uint)MelraLia.EnumParameterId.PRM_ID_UserCoord, CoordParams[0].GetCoordParam()) != 0)
+            {
+                return false;
+            }
+            return Command.SendCommand(itemCode,
                 (uint)MelraLia.EnumCommandIndex.CMD_IDX_StandWriteParam,
                 new ParametersGroup()
                 {
                     ParameterId = (uint)MelraLia.EnumParameterId.PRM_ID_UserCoord,
                     ObjExtParameters = CoordIndex
-                });
-
-            return true;
+                }) == 0;
         }
 
         public void WritePosition(int posIdx)
