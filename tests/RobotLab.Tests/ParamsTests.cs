@@ -113,8 +113,8 @@ namespace RobotLab.Tests
             }
         }
 
-        /// <summary>User frames (用户坐标系设置, 保存): a frame the coordinate node refuses to take is not marked
-        /// saved.</summary>
+        /// <summary>User and tool frames (用户坐标系设置, 工具坐标系设置, 保存): a frame the coordinate node refuses to
+        /// take is not marked saved.</summary>
         [Fact]
         public void UserFrameRefusedIsNotMarkedSaved()
         {
@@ -126,6 +126,11 @@ namespace RobotLab.Tests
                 param.CoordParams[0].CoordData.Value = 5.0;
                 param.SetParameter();
                 Assert.False(param.CoordParams[0].CoordData.Saved);
+                UserCoordParam tool = controller.ToolCoordParam;
+                Assert.True(tool.GetParameter(1));
+                tool.CoordParams[0].CoordData.Value = 5.0;
+                tool.SetParameter();
+                Assert.False(tool.CoordParams[0].CoordData.Saved);
             }
             finally
             {

@@ -64,17 +64,18 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
             // Only the first entry, the coordinate values, is staged. The data is set before the
             // write command that sends it for CoordIndex.
-            Command.SetData(itemCode,
-                (uint)MelraLia.EnumParameterId.PRM_ID_ToolCoord, CoordParams[0].GetCoordParam());
-            Command.SendCommand(itemCode,
+            if (Command.SetData(itemCode,
+                (uint)MelraLia.EnumParameterId.PRM_ID_ToolCoord, CoordParams[0].GetCoordParam()) != 0)
+            {
+                return false;
+            }
+            return Command.SendCommand(itemCode,
                 (uint)MelraLia.EnumCommandIndex.CMD_IDX_StandWriteParam,
                 new ParametersGroup()
                 {
                     ParameterId = (uint)MelraLia.EnumParameterId.PRM_ID_ToolCoord,
                     ObjExtParameters = CoordIndex
-                });
-
-            return true;
+                }) == 0;
         }
 
         /// <summary>
