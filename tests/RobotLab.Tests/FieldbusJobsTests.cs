@@ -147,5 +147,15 @@ namespace RobotLab.Tests
                 Environment.CurrentDirectory = cwd;
             }
         }
+
+        /// <summary>Bus address assignment (总线地址分配): an MC entry made with its defaults (a new configuration,
+        /// or the MC part of an older file imported) has input and output sizes within the MC maximum.</summary>
+        [Fact]
+        public void NewMcAddressAssignmentIsWithinTheMcMaximum()
+        {
+            var mc = new McAddrAssignCfgIo();
+            Assert.InRange(mc.InputSize, 1, MemoryDefaultAssignManager.MCMaximumSize);
+            Assert.InRange(mc.OutputSize, 1, MemoryDefaultAssignManager.MCMaximumSize);
+        }
     }
 }

@@ -44,16 +44,16 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         public int McOutputRegSize { get => _mcOutputRegSize; set => _mcOutputRegSize = value; }
 
         /// <summary>
-        /// The start addresses and sizes are shared defaults, while the register sizes come from
+        /// The start addresses are shared defaults, while the sizes and register sizes come from
         /// the MC-specific defaults rather than the Modbus ones.
         /// </summary>
         public McAddrAssignCfgIo()
         {
-            _inputSize = MemoryDefaultAssignManager.DefaultInputSize;
+            _inputSize = MemoryDefaultAssignManager.MCDefaultInputSize;
             _mcInputStartAddress = MemoryDefaultAssignManager.DefaultInputStartAddress;
             _mcInputRegSize = MemoryDefaultAssignManager.MCDefaultInputRegSize;
 
-            _outputSize = MemoryDefaultAssignManager.DefaultOutputSize;
+            _outputSize = MemoryDefaultAssignManager.MCDefaultOutputSize;
             _mcOutputStartAddress = MemoryDefaultAssignManager.DefaultOutputStartAddress;
             _mcOutputRegSize = MemoryDefaultAssignManager.MCDefaultOutputRegSize;
         }
