@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using Braneza.DralaRaLab.BLL.PluginManager;
 using Braneza.DralaRaLab.BLL.PluginManager.Framework;
 using Braneza.DralaRaLab.BLL.PluginManager.FtpClientHelper;
 using Xunit;
@@ -100,6 +101,15 @@ namespace RobotLab.Tests
 
             language.RemovePluginPackage("Weld");
             Assert.Equal("WeldStart", language.PluginGTR("WeldStart"));
+        }
+
+        /// <summary>Two plug-in items read apart (two objects) with the same fields are the same plug-in.</summary>
+        [Fact]
+        public void PluginItemsWithTheSameFieldsAreEqual()
+        {
+            TestUi.NewController();
+            Func<PluginParamsItem> item = () => new PluginParamsItem { Id = "Weld", ViewName = "WeldView", EntranceLibName = "Weld.dll", FullName = "Weld.Entry", InvokeLibName = "Weld.dll", Version = "1.0" };
+            Assert.True(Braneza.DralaRaLab.BLL.PluginManager.PluginManager.GetInstance().IsEqual(item(), item()));
         }
     }
 }

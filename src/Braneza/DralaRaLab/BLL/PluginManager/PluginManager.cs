@@ -664,8 +664,6 @@ namespace Braneza.DralaRaLab.BLL.PluginManager
             if (ReferenceEquals(p1, p2)) return true;
             if (ReferenceEquals(p1, null) || ReferenceEquals(p2, null))
                 return false;
-            if (!ReferenceEquals(p1, p2))
-                return false;
 
             return p1.Id == p2.Id && p1.ViewName == p2.ViewName && p1.EntranceLibName == p2.EntranceLibName
                 && p1.FullName == p2.FullName && p1.InvokeLibName == p2.InvokeLibName && p1.Version == p2.Version;
