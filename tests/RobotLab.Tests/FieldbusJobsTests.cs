@@ -148,14 +148,24 @@ namespace RobotLab.Tests
             }
         }
 
-        /// <summary>Bus address assignment (总线地址分配): an MC entry made with its defaults (a new configuration,
-        /// or the MC part of an older file imported) has input and output sizes within the MC maximum.</summary>
+        /// <summary>Bus address assignment (总线地址分配), 导入配置: an older flat file keeps the MC entries' defaults,
+        /// whose input and output sizes are within the MC maximum.</summary>
         [Fact]
-        public void NewMcAddressAssignmentIsWithinTheMcMaximum()
+        public void OldAddressFileImportedKeepsTheMcSizesWithinTheMcMaximum()
         {
-            var mc = new McAddrAssignCfgIo();
-            Assert.InRange(mc.InputSize, 1, MemoryDefaultAssignManager.MCMaximumSize);
-            Assert.InRange(mc.OutputSize, 1, MemoryDefaultAssignManager.MCMaximumSize);
+            string file = Path.Combine(Path.GetTempPath(), "addr-" + Path.GetRandomFileName() + ".json");
+            File.WriteAllText(file, "{\"FileType\":\"FieldBusAddrAssignCfgIo\",\"InputSize\":64,\"OutputSize\":64}");
+            try
+            {
+                var cfg = new FieldBusAddrAssignCfgIo();
+                Assert.True(new FieldBusAddrAssignManager(TestUi.NewController()).ImportIoMappingFromFile(ref cfg, file));
+                Assert.All(cfg.McAddrAssignCfgIo, mc => Assert.InRange(mc.InputSize, 1, MemoryDefaultAssignManager.MCMaximumSize));
+                Assert.All(cfg.McAddrAssignCfgIo, mc => Assert.InRange(mc.OutputSize, 1, MemoryDefaultAssignManager.MCMaximumSize));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
         }
     }
 }
