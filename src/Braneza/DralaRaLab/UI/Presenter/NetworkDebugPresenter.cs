@@ -94,10 +94,10 @@ namespace Braneza.DralaRaLab.UI.Presenter
             var pathCode = Command.GetItemPathCode(Controller.PathCode,
                 (uint)NodeItemType.SYS_CONFIG);
             var result = new object();
-            // The error code of the read is not checked, so the cast below assumes the controller
-            // filled result with a string.
+            // The error code of the read is not checked; a read that leaves result unfilled gives
+            // no text.
             Command.GetData(pathCode, (uint)SystemConfigParaType.PING_ACK, ref result);
-            return (string)result;
+            return result as string;
         }
         #endregion
 
