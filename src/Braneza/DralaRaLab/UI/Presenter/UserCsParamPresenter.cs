@@ -519,6 +519,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 return;
             }
             var armParams = new M_AXIS_DBPARAM();
+            CalibPointsData.SetRow(row, robPos, true);
             RcProject.UserCsParam.Synchronized = false;
             Modified = true;
             View.IsGetPointData = true;
