@@ -633,6 +633,15 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 return;
             }
 
+            var robPos = new M_Position();
+            if (!ControllerManager.GetActiveController().GetCurPosition(ref robPos, false))
+            {
+                Logger.PrintTranslatedError("取当前点失败");
+                View.IsGetPointData = false;
+                return;
+            }
+            CalibPointsData.SetRow(curCalibPointIndex, robPos, true);
+
             // Recording a point changes the calibration data, so the page is marked unsynchronized
             // and modified.
             RcProject.ToolCsParam.Synchronized = false;
