@@ -266,8 +266,7 @@ namespace Braneza.DralaRaLab.UI.View
                     break;
             }
 
-            // This assumes ResultItems is not null; only Condition was checked above.
-            string strCondition = string.Format(condition, strSearchSource, _searchResult.Condition.SearchKey, _searchResult.ResultItems.Count(m => m.ItemLevel == SearchResultItemLevel.Keyword));
+            string strCondition = string.Format(condition, strSearchSource, _searchResult.Condition.SearchKey, _searchResult.ResultItems?.Count(m => m.ItemLevel == SearchResultItemLevel.Keyword) ?? 0);
             if (_searchResult.Condition.IsCaseSensitive) strCondition += ", " + UITools.GTR("区分大小写");
             if (_searchResult.Condition.IsMatchWhole) strCondition += ", " + UITools.GTR("全字匹配");
             // Leading spaces pad the band caption away from the edge.
