@@ -41,7 +41,7 @@ namespace Braneza.DralaRaLab.UI.View
             }
         }
         /// <summary>
-        /// This overload leaves Text, Name and Icon as InitializeComponent set them. Without a
+        /// This overload leaves Name and Icon as InitializeComponent set them. Without a
         /// caption the 16 and 38 margins are still added.
         /// </summary>
         public FrameBlank(Control control, string caption,bool showCaption)
@@ -50,6 +50,7 @@ namespace Braneza.DralaRaLab.UI.View
             InitializeComponent();
             
             this.Size = new Size(UseDefControl.Width + WidthAdd, UseDefControl.Height + HeightAdd);
+            this.Text = caption;
             this.StartPosition = FormStartPosition.CenterScreen;
             if (showCaption==false)
             {
