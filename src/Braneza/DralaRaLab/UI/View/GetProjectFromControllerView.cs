@@ -163,6 +163,7 @@ namespace Braneza.DralaRaLab.UI.View
 
         private void treeList_FocusedNodeChanged(object sender, DevExpress.XtraTreeList.FocusedNodeChangedEventArgs e)
         {
+            if (e.Node == null) return;
             // Updating ProjectName before raising the event lets the presenter read the new name
             // from the view.
             ProjectName = (string)e.Node[Braneza.DralaRaLab.UI.Presenter.GetProjectFromControllerPresenter.ProjectName];
