@@ -30,6 +30,11 @@ namespace Braneza.DralaRaLab.UI.View
         /// </summary>
         private uint heartbeatCount = 0;
 
+        /// <summary>
+        /// Held by a heartbeat send and by BrakeClose's send, so no open message follows the close.
+        /// </summary>
+        private readonly object heartbeatLock = new object();
+
         public Controller Controller { get; set; }
 
         public bool IsStateSync { get; set; }
@@ -155,17 +160,24 @@ namespace Braneza.DralaRaLab.UI.View
 
                 try
                 {
-                    //关闭抱闸状态
-                    BrakeSetData data = new BrakeSetData
+                    int errCode;
+                    lock (heartbeatLock)
                     {
-                        State = (byte)BrakeSetData.StateEnum.StateOpen, 
-                        Count = heartbeatCount++,
-                        AxisIndex = AxisIndex
-                    };
-                    // A failed send is not retried sooner; the next attempt comes one period
-                    // later.
-                    int errCode = Command.SetData(
-                        Controller.PathCode, (uint)RobotControllerParaType.BRAKE_STATE_SET, data, null);
+                        // Checked again under the lock: a close sent meanwhile has cleared it.
+                        if (!IsHeartbeat)
+                            continue;
+                        //关闭抱闸状态
+                        BrakeSetData data = new BrakeSetData
+                        {
+                            State = (byte)BrakeSetData.StateEnum.StateOpen, 
+                            Count = heartbeatCount++,
+                            AxisIndex = AxisIndex
+                        };
+                        // A failed send is not retried sooner; the next attempt comes one period
+                        // later.
+                        errCode = Command.SetData(
+                            Controller.PathCode, (uint)RobotControllerParaType.BRAKE_STATE_SET, data, null);
+                    }
                     if (errCode != ErrorDefinition.SUCCESS)
                     {
                         Thread.Sleep(HEARTBEAT_INTERVAL);
@@ -378,19 +390,23 @@ namespace Braneza.DralaRaLab.UI.View
                     return true;
                 }
 
-                //生成关抱闸报文并发送
-                BrakeSetData data = new BrakeSetData();
-                data.State = (byte)BrakeSetData.StateEnum.StateClose;
-                data.Count = heartbeatCount;
-                data.AxisIndex = AxisIndex;
+                int errCode;
+                lock (heartbeatLock)
+                {
+                    //生成关抱闸报文并发送
+                    BrakeSetData data = new BrakeSetData();
+                    data.State = (byte)BrakeSetData.StateEnum.StateClose;
+                    data.Count = heartbeatCount;
+                    data.AxisIndex = AxisIndex;
 
-                int errCode = Command.SetData(
-                    Controller.PathCode, (uint)RobotControllerParaType.BRAKE_STATE_SET, data, null);
+                    errCode = Command.SetData(
+                        Controller.PathCode, (uint)RobotControllerParaType.BRAKE_STATE_SET, data, null);
 
-                // The heartbeat stops even if the close request failed, so an open brake is no
-                // longer kept alive either way.
-                IsHeartbeat = false;
-                heartbeatCount = 0;
+                    // The heartbeat stops even if the close request failed, so an open brake is no
+                    // longer kept alive either way; under the lock, no heartbeat send comes between.
+                    IsHeartbeat = false;
+                    heartbeatCount = 0;
+                }
 
                 return errCode == ErrorDefinition.SUCCESS;
             }
