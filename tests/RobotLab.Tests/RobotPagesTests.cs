@@ -801,6 +801,42 @@ namespace RobotLab.Tests
             }
         }
 
+        /// <summary>安装参数 -> 自动热机参数 shown while overheat protection is not supported; once it is and the controller
+        /// holds the temperature strategy, 刷新 chooses that strategy and 保存 keeps it.</summary>
+        [Fact]
+        public void WarmUpTemperatureStrategyStoredIsChosenAfterSupportReturns()
+        {
+            ParameterSettingsView window = OpenWindow();
+            MWarmUpMachine warmUp = MController.GetInstance().GetWarmUpMachine();
+            var before = new M_WarmUpMachineParam();
+            Assert.Equal(0, warmUp.ReadWarmUpMachineParam(before));
+            try
+            {
+                _controller.UserAuthority.Authority = M_EUSER_MODE.USER_MANAGE;
+                var page = Page<WarmUpMachineView>(window, ParameterNodeType.WarmUpMachine);
+                var mode = TestUi.Find<ComboBoxEdit>(page, "cmbMode");
+                Assert.Equal(2, mode.Properties.Items.Count);
+                _vc.Write("OverHeatSupportFlag", 1);
+                var stored = new M_WarmUpMachineParam();
+                Assert.Equal(0, warmUp.ReadWarmUpMachineParam(stored));
+                stored.mode = 2;
+                Assert.Equal(0, warmUp.WriteWarmUpMachineParam(stored));
+                Pump(); // one operation at a time, 100 ms apart
+                WhileModal(() => Field<SimpleButton>(window, "buttonRefresh").PerformClick(), dialog => dialog.DialogResult = DialogResult.OK);
+                Assert.Equal(2, mode.SelectedIndex);
+                Save(window);
+                var read = new M_WarmUpMachineParam();
+                Assert.Equal(0, warmUp.ReadWarmUpMachineParam(read));
+                Assert.Equal(2, read.mode);
+            }
+            finally
+            {
+                warmUp.WriteWarmUpMachineParam(before);
+                _vc.Remove("OverHeatSupportFlag");
+                _vc.Remove("WarmUpActive");
+            }
+        }
+
         /// <summary>安装参数 -> 工件: a user frame typed for wobj1 and saved reaches the controller; a robot-held work
         /// object whose user frame is not fixed is refused and the controller keeps what it had.</summary>
         [Fact]

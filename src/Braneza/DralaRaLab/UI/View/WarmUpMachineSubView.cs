@@ -172,7 +172,6 @@ namespace Braneza.DralaRaLab.UI.View
 
             M_WarmUpMachineParam warmUpMachineParam = new M_WarmUpMachineParam();
             _presenter.ReadWarmUpMachineParam(out warmUpMachineParam);
-            SetDataToView(warmUpMachineParam);
             //是否支持过热报警信号量
             bool overHeatSupportState = false;
             _presenter.ReadOverHeatSupportState(out overHeatSupportState);
@@ -194,6 +193,8 @@ namespace Braneza.DralaRaLab.UI.View
                     cmbMode.Properties.Items.Insert((int)WarmUpMode.TempAndTime, UITools.GTR("考虑轴温度与热机时间"));
                 }
             }
+            // Set after the items are adjusted, so the stored strategy is chosen among the items offered.
+            SetDataToView(warmUpMachineParam);
             //读取监控前的必要条件
             ReadPreConditionAndRefreshView(false);
             // The warm-up routine is marked active for any strategy except Close.
