@@ -129,6 +129,35 @@ namespace RobotLab.Tests
             }
         }
 
+        /// <summary>执行运动 of a point page held, then released once an independent axis has moved (IsAnyIndAxisOnMoving
+        /// answers 0): the release still stops the move.</summary>
+        [Fact]
+        public void PointMoveReleasedAfterAnIndependentAxisMovedIsStopped()
+        {
+            Controller controller = ConnectedController();
+            var vc = FennoRex.VirtualController.Instance;
+            int moves = 0, stops = 0;
+            try
+            {
+                using (var view = new PointOperateView(controller, true))
+                using (Host(view))
+                {
+                    view.MoveToPointClick += (type, jump) => moves++;
+                    view.StopToPointClick += type => stops++;
+                    Mouse(view.buttonMove, "OnMouseDown");
+                    vc.IndAxisMoving = 0;
+                    Mouse(view.buttonMove, "OnMouseUp");
+                }
+                Assert.Equal(1, moves);
+                Assert.Equal(1, stops);
+            }
+            finally
+            {
+                vc.IndAxisMoving = 1;
+                controller.Disconnect(false);
+            }
+        }
+
         /// <summary>Closes each message box a page shows while the test drives it.</summary>
         private static Timer CloseMessageBoxes(Form host)
         {

@@ -304,12 +304,11 @@ namespace Braneza.DralaRaLab.UI.View
             // Only a left-button press that actually started a move may send a stop, so a release
             // after a blocked press sends nothing.
             if (!isMoveToPointPress || MouseButtons.Left != e.Button) return;
-            // The same independent-axis check gates the stop request. When it blocks, it returns
-            // before the press flag is cleared.
+            // The same independent-axis check only warns here: the move started must be stopped
+            // all the same.
             if (MController.GetInstance().GetIndAxisStatus().IsAnyIndAxisOnMoving() == 0)
             {
                 Logger.PrintTranslatedWarning("存在执行过运动指令的独立轴, 【点位文件】-【执行运动】无法使用.");
-                return;
             }
             isMoveToPointPress = false;
             Logger.LogTranslatedOperation("【点位文件】-【执行运动】:抬起");
@@ -324,7 +323,6 @@ namespace Braneza.DralaRaLab.UI.View
             if (MController.GetInstance().GetIndAxisStatus().IsAnyIndAxisOnMoving() == 0)
             {
                 Logger.PrintTranslatedWarning("存在执行过运动指令的独立轴, 【点位文件】-【执行运动】无法使用.");
-                return;
             }
             isMoveToPointPress = false;
             Logger.LogTranslatedOperation("【点位文件】-【执行运动】:打断");
