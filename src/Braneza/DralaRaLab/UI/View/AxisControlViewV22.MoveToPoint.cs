@@ -616,7 +616,6 @@ namespace Braneza.DralaRaLab.UI.View
             if (MelraLia.MController.GetInstance().GetIndAxisStatus().IsAnyIndAxisOnMoving() == 0)
             {
                 Logger.PrintTranslatedWarning(GetUseFailedStrs("【运动到点】"));
-                return;
             }
 
             Logger.LogTranslatedOperation(GetBtnStateStrs("【运动到点】", BtnState.Release));
@@ -644,7 +643,6 @@ namespace Braneza.DralaRaLab.UI.View
             if (MelraLia.MController.GetInstance().GetIndAxisStatus().IsAnyIndAxisOnMoving() == 0)
             {
                 Logger.PrintWarning(GetUseFailedStrs("【运动到点】"));
-                return;
             }
 
             Logger.LogOperation(string.Format("{0}-{1}:{2}",UITools.GTR("【轴操作面板】"),UITools.GTR("【运动到点】"), UITools.BtnStateDic[BtnState.Break]));
