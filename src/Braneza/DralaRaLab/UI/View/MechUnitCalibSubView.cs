@@ -1014,7 +1014,6 @@ namespace Braneza.DralaRaLab.UI.View
             if (MController.GetInstance().GetIndAxisStatus().IsAnyIndAxisOnMoving() == 0)
             {
                 Logger.PrintTranslatedWarning("存在执行过运动指令的独立轴, 【控制器参数配置】-【外设配置】-【机械单元配置】-【标定RobotBase-Track】-【执行运动】无法使用.");
-                return;
             }
 
             // 停止运动
