@@ -187,12 +187,11 @@ namespace Braneza.DralaRaLab.UI.Presenter
                 return;
             }
 
-            // The same independent-axis check applies, so a stop is not sent while this condition
-            // holds.
+            // The same independent-axis check only warns here: the move started must be stopped
+            // all the same.
             if (MController.GetInstance().GetIndAxisStatus().IsAnyIndAxisOnMoving() == 0)
             {
                 Logger.PrintTranslatedWarning($"存在执行过运动指令的独立轴，【控制器参数配置】-【零点设置】-【工作原点】-【运动到点】无法使用.");
-                return;
             }
 
             Logger.LogTranslatedOperation($"【控制器参数配置】-【零点设置】-【工作原点】-【运动到点】:抬起");
