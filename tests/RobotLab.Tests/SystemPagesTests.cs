@@ -930,5 +930,30 @@ namespace RobotLab.Tests
                 actions.CustomActionDelete(1);
             }
         }
+
+        /// <summary>IR-Link 2ENC配置 of a module whose stored sample time is beyond the list (no choice shown), confirmed
+        /// with OK: the module takes the first sample time and keeps its other settings.</summary>
+        [Fact]
+        public void EncoderModuleWithAStoredValueBeyondTheListIsConfigured()
+        {
+            var module = new M_IR_MOD_PARAM();
+            module.ENCParam.ch0reverse = 1;
+            module.ENCParam.samptime = 16;
+            var modules = new List<M_IR_MOD_PARAM> { module };
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    f.DialogResult = DialogResult.OK;
+            };
+            timer.Start();
+            using (var view = new IRLinkSettingSubView())
+            {
+                try { view.ConfigSlave(eIRSlaveType.ID_SLAVE_TYPE_2ENC, modules); }
+                finally { timer.Dispose(); }
+            }
+            Assert.Equal(1, module.ENCParam.ch0reverse);
+            Assert.Equal(0, module.ENCParam.samptime);
+        }
     }
 }

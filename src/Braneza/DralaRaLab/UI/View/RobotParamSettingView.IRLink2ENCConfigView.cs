@@ -16,8 +16,7 @@ namespace Braneza.DralaRaLab.UI.View
             get
             {
                 // The stored parameter equals the combo index, so 0 is "Not Reverse" and 1 is
-                // "Reverse". With nothing selected the index is -1, and Convert.ToByte throws
-                // OverflowException.
+                // "Reverse". With nothing selected the index is -1, which gives 0.
                 return this.CtrlIndexToPara(comboBox_Chn0Reverse.SelectedIndex);
             }
         }
@@ -137,8 +136,8 @@ namespace Braneza.DralaRaLab.UI.View
         /// <returns></returns>
         private byte CtrlIndexToPara(int ctrlIndex)
         {
-            // Convert.ToByte is checked, so values below 0 or above 255 throw instead of wrapping.
-            byte result = Convert.ToByte(ctrlIndex);
+            // No selection (-1) gives 0, the first choice, as the other module dialogs do.
+            byte result = Convert.ToByte(Math.Max(ctrlIndex, 0));
             return result;
         }
 
