@@ -138,6 +138,32 @@ namespace RobotLab.Tests
             }
         }
 
+        /// <summary>结构及运动学 (保存): values the controller does not take (its link dropped) are not marked saved, in
+        /// the structure table.</summary>
+        [Fact]
+        public void StructuralParametersNotTakenAreNotMarkedSaved()
+        {
+            Controller controller = ConnectedController();
+            try
+            {
+                Robot robot = controller.RobotCollect.CurrentRobot;
+                foreach (ParameterCollection param in new ParameterCollection[] { robot.GetStructuralParameter() })
+                {
+                    FennoRex.VirtualController.Instance.Connected = true;
+                    param.GetParameter();
+                    param.ParameterList[0].Value = 3.5;
+                    FennoRex.VirtualController.Instance.Connected = false;
+                    Assert.False(param.SetParameter());
+                    Assert.False(param.ParameterList[0].Saved);
+                }
+            }
+            finally
+            {
+                FennoRex.VirtualController.Instance.Connected = true;
+                controller.Disconnect(false);
+            }
+        }
+
         /// <summary>Maintenance: while the teach pendant holds control, confirming a maintenance is refused by
         /// the controller's operation check; the dialog closes and no maintenance time is written.</summary>
         [Fact]

@@ -25,6 +25,11 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
         }
 
         /// <summary>
+        /// 上次保存参数时控制器的返回值（0为成功）
+        /// </summary>
+        public int SaveResult { get; protected set; }
+
+        /// <summary>
         /// 保存参数
         /// </summary>
         /// <param name="pathCode"></param>

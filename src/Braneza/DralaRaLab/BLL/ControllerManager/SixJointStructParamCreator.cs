@@ -125,7 +125,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 dbArray.dbValue[i] = 0;
             }
 
-            Command.SetData(pathCode, (int)ParamCommandID.RBT_STRUCT, dbArray);
+            SaveResult = Command.SetData(pathCode, (int)ParamCommandID.RBT_STRUCT, dbArray);
         }
     }
 

@@ -89,7 +89,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             string RobotPathCode = Command.GetItemPathCode(SystemPathCode, PathCode.ROBOTPARAM);
 
             Templates[RobotType].SaveParameters(RobotPathCode, ParameterList);
-            return true;
+            return Templates[RobotType].SaveResult == 0;
         }
 
         #endregion Protected Method
@@ -200,8 +200,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             for (; i < dbParam.dbValue.Length; ++i)
                 dbParam.dbValue[i] = 0;
 
-            // The return code is ignored, and WriteParameter always reports success.
-            Command.SetData(pathCode, CmdID.ROBOT_STRUCT_PARAM, dbParam);
+            SaveResult = Command.SetData(pathCode, CmdID.ROBOT_STRUCT_PARAM, dbParam);
         }
     }
 }
