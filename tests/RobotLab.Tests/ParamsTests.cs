@@ -139,7 +139,7 @@ namespace RobotLab.Tests
         }
 
         /// <summary>结构及运动学 (保存): values the controller does not take (its link dropped) are not marked saved, in
-        /// the structure table.</summary>
+        /// the structure, reduction ratio and coupling tables.</summary>
         [Fact]
         public void StructuralParametersNotTakenAreNotMarkedSaved()
         {
@@ -147,7 +147,8 @@ namespace RobotLab.Tests
             try
             {
                 Robot robot = controller.RobotCollect.CurrentRobot;
-                foreach (ParameterCollection param in new ParameterCollection[] { robot.GetStructuralParameter() })
+                foreach (ParameterCollection param in new ParameterCollection[] { robot.GetStructuralParameter(),
+                    robot.GetReductionRatioParam(), robot.GetCouplingParameter() })
                 {
                     FennoRex.VirtualController.Instance.Connected = true;
                     param.GetParameter();

@@ -80,10 +80,9 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             var PathCode_Robot = Command.GetItemPathCode(PathCode_Standard, (uint)M_BPSM_STANDARD_E._ROBOT);
             var PathCode_BaseParameter = Command.GetItemPathCode(PathCode_Robot, (uint)_ROBOT_E.BASEPARAMATER);
 
-            // Unlike ReadParameter this does not check the connection first, and it returns true
-            // whatever happens inside SaveParameters.
+            // Unlike ReadParameter this does not check the connection first.
             Templates[RobotType].SaveParameters(PathCode_BaseParameter, ParameterList);
-            return true;
+            return Templates[RobotType].SaveResult == 0;
         }
 
         /// <summary>

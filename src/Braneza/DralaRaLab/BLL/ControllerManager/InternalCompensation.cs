@@ -56,7 +56,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
             Templates[RobotType].SaveParameters(sectionIdPathCode, ParameterList);
 
-            return true;
+            return Templates[RobotType].SaveResult == 0;
         }
 
         public override void UpdateAuthority()
@@ -169,7 +169,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 compensationPara.dCompensationParameters[i] = Convert.ToDouble(parameters[i].Value);
             }
 
-            DralaRaLab.BLL.Core.Command.SetData(pathCode, (uint)InterpreterReadDataExtendMode.IRDEM_USER_DATA, compensationPara);
+            SaveResult = DralaRaLab.BLL.Core.Command.SetData(pathCode, (uint)InterpreterReadDataExtendMode.IRDEM_USER_DATA, compensationPara);
         }
     }
 
@@ -327,7 +327,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 compensationPara.dCompensationParameters[i] = Convert.ToDouble(parameters[i].Value);
             }
 
-            DralaRaLab.BLL.Core.Command.SetData(pathCode, (uint)InterpreterReadDataExtendMode.IRDEM_USER_DATA, compensationPara);
+            SaveResult = DralaRaLab.BLL.Core.Command.SetData(pathCode, (uint)InterpreterReadDataExtendMode.IRDEM_USER_DATA, compensationPara);
         }
 
 

@@ -57,7 +57,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
 
         /// <summary>
         /// Unlike ReadParameter, this does not check the connection or the path code. It reports
-        /// success whatever the controller returns.
+        /// whether the controller took the values.
         /// </summary>
         protected override bool WriteParameter()
         {
@@ -65,7 +65,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             var armPathCode = Core.Command.GetItemPathCode(itemPathCode, 0x12008000);
             var pathCode = Core.Command.GetItemPathCode(armPathCode, 0x12008100);
             Templates[RobotType].SaveParameters(pathCode, ParameterList);
-            return true;
+            return Templates[RobotType].SaveResult == 0;
         }
 
         public override void UpdateAuthority()
@@ -169,7 +169,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             {
                 axis.dbValue[i] = 0;
             }
-            Core.Command.SetData(pathCode, 32u, axis, null);
+            SaveResult = Core.Command.SetData(pathCode, 32u, axis, null);
         }
     }
 
@@ -271,7 +271,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             {
                 axis.dbValue[i] = 0;
             }
-            Core.Command.SetData(pathCode, 32u, axis, null);
+            SaveResult = Core.Command.SetData(pathCode, 32u, axis, null);
         }
     }
 }

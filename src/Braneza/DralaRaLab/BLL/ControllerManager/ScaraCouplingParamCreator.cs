@@ -84,7 +84,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             newData.dCouplingParameters[(int)COUPLING_PARAM.COUP_J3NUM] = Convert.ToDouble(parameters[0].Value);
             newData.dCouplingParameters[(int)COUPLING_PARAM.COUP_J4DEN] = Convert.ToDouble(parameters[1].Value);
 
-            Command.SetData(pathCode, (uint)PARAMETERITEM_E.COUPLING_PARAM, newData);
+            SaveResult = Command.SetData(pathCode, (uint)PARAMETERITEM_E.COUPLING_PARAM, newData);
         }
     }
 }

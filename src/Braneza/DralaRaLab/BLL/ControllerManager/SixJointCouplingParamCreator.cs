@@ -86,7 +86,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             newData.dCouplingParameters[(int)COUPLING_PARAM.COUP_J5NUM] = Convert.ToDouble(parameters[0].Value);
             newData.dCouplingParameters[(int)COUPLING_PARAM.COUP_J6DEN] = Convert.ToDouble(parameters[1].Value);
 
-            Command.SetData(pathCode, (uint)PARAMETERITEM_E.COUPLING_PARAM, newData);
+            SaveResult = Command.SetData(pathCode, (uint)PARAMETERITEM_E.COUPLING_PARAM, newData);
         }
     }
 }
