@@ -165,6 +165,26 @@ namespace RobotLab.Tests
             }
         }
 
+        /// <summary>运动参数 -> 振动抑制 (保存): a mode the controller does not take (its link dropped) is reported as not
+        /// saved, as the page reports a failed write.</summary>
+        [Fact]
+        public void MotionParameterNotTakenIsReportedAsFailed()
+        {
+            Controller controller = ConnectedController();
+            try
+            {
+                string path = Command.GetItemPathCode(Command.GetItemPathCode(Command.GetItemPathCode(controller.PathCode,
+                    (uint)NodeItemType.SYS_CONFIG), (uint)NodeItemType.ROBOT_CONFIG), (uint)NodeItemType.MOTION);
+                FennoRex.VirtualController.Instance.Connected = false;
+                Assert.NotEqual(0, Command.SetData(path, (uint)MotionParametersParaType.VIB_CTRL_MODE, (ushort)1, null));
+            }
+            finally
+            {
+                FennoRex.VirtualController.Instance.Connected = true;
+                controller.Disconnect(false);
+            }
+        }
+
         /// <summary>Maintenance: while the teach pendant holds control, confirming a maintenance is refused by
         /// the controller's operation check; the dialog closes and no maintenance time is written.</summary>
         [Fact]

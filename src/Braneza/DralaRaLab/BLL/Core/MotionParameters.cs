@@ -472,8 +472,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                     break;
             }
 
-            // The result stays in iRet and is not returned.
-            return 0;
+            return iRet;
         }
         /// <summary>
         /// 存储到xml
@@ -685,8 +684,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                     break;
             }
             //write the new value to real output
-            Write(u32ParameterId);
-            return 0;
+            return Write(u32ParameterId);
         }
         /// <summary>
         /// Loads a local self-learning vibration data file into the controller. The file is checked
