@@ -204,6 +204,15 @@ namespace RobotLab.Tests
             }
         }
 
+        /// <summary>A label's description holding a line break (pasted into its cell) is kept on one line.</summary>
+        [Fact]
+        public void LabelDescriptionLineBreakIsRemoved()
+        {
+            LabelSettings labels = NewController().GetDefaultRcProject().LabelSettings;
+            labels.DaLabels = new[] { new LabelItem { Lable = "lamp", Description = "Door\r\nLamp" } };
+            Assert.Equal("DoorLamp", labels.DaLabels[0].Description);
+        }
+
         private static T FindType<T>(Control parent) where T : Control
         {
             foreach (Control c in parent.Controls)

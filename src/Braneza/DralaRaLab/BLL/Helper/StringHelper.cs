@@ -1366,9 +1366,8 @@ namespace Braneza.DralaRaLab.BLL.Helper
         public static string RemoveChars(string sourceStr, char[] chars)
         {
             string result = sourceStr;
-            // The chars argument is ignored. Only Path.GetInvalidPathChars are removed, and then
-            // outer whitespace is trimmed.
-            foreach (char invalidChar in Path.GetInvalidPathChars())
+            // The given chars are removed, and then outer whitespace is trimmed.
+            foreach (char invalidChar in chars)
             {
                 result = result.Replace(invalidChar.ToString(), string.Empty);
             }
