@@ -1324,6 +1324,11 @@ namespace Braneza.DralaRaLab.BLL.PluginManager
                     }
 
                 } while (nRangeCnt < 60);
+                if (!bRet)
+                {
+                    LogHelper.GetInstance.PrintError(Language.GTR("控制器升级插件失败"));
+                    return false;
+                }
                 GetWaitService().UpdateWaittingViewDescription($"{100}%-" + Language.GTR("控制器升级完成"));
                 await Task.Delay(delayTime);
                 return true;
