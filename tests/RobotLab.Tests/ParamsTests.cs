@@ -138,6 +138,53 @@ namespace RobotLab.Tests
             }
         }
 
+        /// <summary>结构及运动学 (保存): values the controller does not take (its link dropped) are not marked saved, in
+        /// the structure, reduction ratio and coupling tables.</summary>
+        [Fact]
+        public void StructuralParametersNotTakenAreNotMarkedSaved()
+        {
+            Controller controller = ConnectedController();
+            try
+            {
+                Robot robot = controller.RobotCollect.CurrentRobot;
+                foreach (ParameterCollection param in new ParameterCollection[] { robot.GetStructuralParameter(),
+                    robot.GetReductionRatioParam(), robot.GetCouplingParameter() })
+                {
+                    FennoRex.VirtualController.Instance.Connected = true;
+                    param.GetParameter();
+                    param.ParameterList[0].Value = 3.5;
+                    FennoRex.VirtualController.Instance.Connected = false;
+                    Assert.False(param.SetParameter());
+                    Assert.False(param.ParameterList[0].Saved);
+                }
+            }
+            finally
+            {
+                FennoRex.VirtualController.Instance.Connected = true;
+                controller.Disconnect(false);
+            }
+        }
+
+        /// <summary>运动参数 -> 振动抑制 (保存): a mode the controller does not take (its link dropped) is reported as not
+        /// saved, as the page reports a failed write.</summary>
+        [Fact]
+        public void MotionParameterNotTakenIsReportedAsFailed()
+        {
+            Controller controller = ConnectedController();
+            try
+            {
+                string path = Command.GetItemPathCode(Command.GetItemPathCode(Command.GetItemPathCode(controller.PathCode,
+                    (uint)NodeItemType.SYS_CONFIG), (uint)NodeItemType.ROBOT_CONFIG), (uint)NodeItemType.MOTION);
+                FennoRex.VirtualController.Instance.Connected = false;
+                Assert.NotEqual(0, Command.SetData(path, (uint)MotionParametersParaType.VIB_CTRL_MODE, (ushort)1, null));
+            }
+            finally
+            {
+                FennoRex.VirtualController.Instance.Connected = true;
+                controller.Disconnect(false);
+            }
+        }
+
         /// <summary>Maintenance: while the teach pendant holds control, confirming a maintenance is refused by
         /// the controller's operation check; the dialog closes and no maintenance time is written.</summary>
         [Fact]
