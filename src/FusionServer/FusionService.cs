@@ -9,7 +9,7 @@ namespace FusionServer
 {
     /// <summary>
     /// One shared instance serves every client with concurrent calls, so all calls share the same
-    /// Handler and its current client.
+    /// Handler and its current client; each reply goes to the callback of the call that asked.
     /// </summary>
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple)]
     class FusionService : IFusionService
@@ -34,11 +34,10 @@ namespace FusionServer
             OperationContext.Current.Channel.Closed += OnClose;
             if (_handler != null)
             {
-                // The most recent caller becomes the only client that receives replies and the
-                // exit notice.
+                // The most recent caller becomes the client that receives the exit notice.
                 _handler.Client = null;
                 _handler.Client = callback;
-                _handler.OnGetDeviceInfo();
+                _handler.OnGetDeviceInfo(callback);
             }
         }
 
@@ -49,7 +48,7 @@ namespace FusionServer
             {
                 _handler.Client = null;
                 _handler.Client = callback;
-                _handler.GetWorkDirectory();
+                _handler.GetWorkDirectory(callback);
             }
         }
 

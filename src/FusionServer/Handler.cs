@@ -5,7 +5,8 @@ using FusionService;
 namespace FusionServer
 {
     /// <summary>
-    /// Bridges the service calls to the host callback and keeps the single current client.
+    /// Bridges the service calls to the host callback and keeps the single current client, which
+    /// receives the exit notice; replies go to the client passed in.
     /// </summary>
     class Handler
     {
@@ -29,7 +30,7 @@ namespace FusionServer
             set { _client = value; }
         }
 
-        public void OnGetDeviceInfo()
+        public void OnGetDeviceInfo(IFusionServiceCallback client)
         {
             // A new device request counts as a fresh session, so a later unexpected close is
             // reported again.
@@ -42,13 +43,13 @@ namespace FusionServer
             }
             // When the host returns no Devices the builder would throw before this point, so no
             // reply is sent.
-            if (_client != null && message != null)
+            if (client != null && message != null)
             {
-                _client.OnGetDeviceInfo(message);
+                client.OnGetDeviceInfo(message);
             }
         }
 
-        public void GetWorkDirectory()
+        public void GetWorkDirectory(IFusionServiceCallback client)
         {
             string path = null;
             if (_interactor != null)
@@ -56,9 +57,9 @@ namespace FusionServer
                 path = _interactor.OnGetWorkDirectory();
             }
             // A null path from the host means nothing is sent to the client.
-            if (_client != null && path != null)
+            if (client != null && path != null)
             {
-                _client.OnGetWorkDirectory(path);
+                client.OnGetWorkDirectory(path);
             }
         }
 
