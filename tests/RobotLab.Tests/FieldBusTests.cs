@@ -271,5 +271,16 @@ namespace RobotLab.Tests
                 File.Delete(file);
             }
         }
+
+        [Fact]
+        public void EtherCATPortsListEachSlaveDeviceOnce()
+        {
+            Parser();
+            var project = new HdConfigProj();
+            project.CreateDefaultCpu();
+            // Two EtherCAT ports: the slave device folders are read once a port.
+            EtherCATTreeviewHelper.InitEtherCATNode(new System.Windows.Forms.TreeView(), (ICpuModule)project.GetCpuModule(), Parser());
+            Assert.Equal(new[] { "SV660N_1Axis" }, GlobalEtherCAT.EtherCATSlavesInfo.Select(s => s.name).ToArray());
+        }
     }
 }

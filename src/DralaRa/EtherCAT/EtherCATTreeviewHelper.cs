@@ -324,6 +324,12 @@ namespace DralaRa.EtherCAT
                         etherCATNode.Nodes.Remove(branezaSlaveNode);
                         etherCATNode.Nodes.Remove(thirdPartySlaveNode);
                     }
+                    else
+                    {
+                        // Each pass reads every folder again, so the lists it fills are emptied
+                        // first and hold each device once.
+                        GlobalEtherCAT.InitDictionary();
+                    }
                     TreeNode portBranezaNode = (TreeNode)branezaSlaveNode.Clone();
                     TreeNode portThirdPartyNode = (TreeNode)thirdPartySlaveNode.Clone();
                     portNode.Nodes.Add(portBranezaNode);
