@@ -38,6 +38,19 @@ namespace RobotLab.Tests
             Assert.Equal(new[] { Path.Combine(package, "SafeFW", "SafeFWABs.bin") }, IntegrityHelper.Instance.LostList);
         }
 
+        /// <summary>A version folder copied again into the same target (a repeated update) replaces its files.</summary>
+        [Fact]
+        public void CopyToTargetPathReplacesFilesOfAnEarlierCopy()
+        {
+            string source = NewFolder("version");
+            File.WriteAllText(Path.Combine(source, "version"), "V4R24");
+            string target = NewFolder("usb");
+            Assert.Equal(0, new FolderObj().CopyToTargetPath(source, target));
+            File.WriteAllText(Path.Combine(source, "version"), "V4R25");
+            Assert.Equal(0, new FolderObj().CopyToTargetPath(source, target));
+            Assert.Equal("V4R25", File.ReadAllText(Path.Combine(target, "version")));
+        }
+
         /// <summary>The wizard unpacks a version package with ZipHelper.Decompress: an intact package unpacks, a
         /// package whose data was damaged in transit is refused (the zip's CRC no longer matches).</summary>
         [Fact]

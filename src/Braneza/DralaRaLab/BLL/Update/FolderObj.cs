@@ -153,8 +153,7 @@ namespace Braneza.DralaRaLab.BLL.Update
 
         /// <summary>
         /// Returns 0 on success, -1 if the source is missing, -2 if the target cannot be created,
-        /// and -3 if a listed file has gone. Root files are not overwritten, so File.Copy throws if
-        /// the target file already exists.
+        /// and -3 if a listed file has gone. A root file already in the target is overwritten.
         /// </summary>
         public int CopyToTargetPath(string tgtFullPath)
         {
@@ -180,7 +179,7 @@ namespace Braneza.DralaRaLab.BLL.Update
                 {
                     return -3;
                 }
-                File.Copy(srcFile, tgtFile);
+                File.Copy(srcFile, tgtFile, true);
                 if (CopyFileEvent != null)
                 {
                     CopyFileEvent(file.Name, null);
