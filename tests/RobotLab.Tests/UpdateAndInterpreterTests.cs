@@ -117,5 +117,31 @@ namespace RobotLab.Tests
             Assert.Contains("AB", telnet.SessionLog);
             Assert.Contains("C", telnet.SessionLog);
         }
+
+        /// <summary>Output that comes after a command was sent is read once and in order.</summary>
+        [Fact]
+        public void TelnetReadsOutputAfterSendInOrder()
+        {
+            var server = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            server.Start();
+            var telnet = new InoTelnet("127.0.0.1", ((System.Net.IPEndPoint)server.LocalEndpoint).Port, 5);
+            Assert.True(telnet.Connect());
+            string expected = "";
+            using (var client = server.AcceptTcpClient())
+            {
+                telnet.Send("ls");
+                foreach (char c in "abc")
+                {
+                    var chunk = new string(c, 10000);
+                    client.GetStream().Write(System.Text.Encoding.ASCII.GetBytes(chunk), 0, chunk.Length);
+                    expected += chunk;
+                    System.Threading.Thread.Sleep(5);
+                }
+                DateTime end = DateTime.Now.AddSeconds(10);
+                while (!telnet.SessionLog.EndsWith(expected) && DateTime.Now < end) System.Threading.Thread.Sleep(50);
+            }
+            server.Stop();
+            Assert.True(telnet.SessionLog.EndsWith(expected));
+        }
     }
 }

@@ -469,7 +469,7 @@ namespace Braneza.DralaRaLab.BLL.Update
             }
         }
 
-        private void DispatchMessage(string strText)
+        private void DispatchMessage(string strText, bool receiveNext = true)
         {
             try
             {
@@ -483,15 +483,16 @@ namespace Braneza.DralaRaLab.BLL.Update
                     byteDateLine[i] = chArray;
                 }
 
-                // The receive callback is re-armed from inside the send callback. This pairing of
-                // send and receive is what keeps the session reading.
+                // The receive callback is re-armed from inside the send callback of the reply to a
+                // received chunk. This pairing of send and receive is what keeps the session
+                // reading; a command sent by Send arms none, so one receive is pending at a time.
                 var asyncSend = s.BeginSend(byteDateLine, 0, byteDateLine.Length, SocketFlags.None, new AsyncCallback((IAsyncResult ar) =>
                 {
                     try
                     {
                         Socket client = (Socket)ar.AsyncState;
 
-                        if (client.Connected)
+                        if (client.Connected && receiveNext)
                         {
                             var buffer2 = new AsyncCallback(OnRecievedData);
                             client.BeginReceive(m_byBuff, 0, m_byBuff.Length, SocketFlags.None,
@@ -701,8 +702,8 @@ namespace Braneza.DralaRaLab.BLL.Update
         {
             Thread.Sleep(100);
             DisplayText = "";
-            DispatchMessage(message);
-            DispatchMessage("\r\n");
+            DispatchMessage(message, false);
+            DispatchMessage("\r\n", false);
         }
 
         /// <summary>
