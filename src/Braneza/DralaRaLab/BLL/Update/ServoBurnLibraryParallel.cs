@@ -17,8 +17,11 @@ namespace Braneza.DralaRaLab.BLL.Update
         public static void SetRemoteIP(string RemoteIP) { SetRemoteIP(RemoteIP, 0); }
 
         #region   烧录新增加
-        [DllImport(DllName, CallingConvention = CallingConvention.StdCall)]
-        public static extern void GetBurnProcess(ref uint BurnProcess, ref uint ChipNumber);
+        /// <summary>
+        /// The library's one GetBurnProcess export takes the file and device numbers; this overload
+        /// reads the progress of file ChipNumber in device 0 through it.
+        /// </summary>
+        public static void GetBurnProcess(ref uint BurnProcess, ref uint ChipNumber) { GetBurnProcess(ref BurnProcess, ChipNumber, 0); }
 
         [DllImport(DllName, CallingConvention = CallingConvention.StdCall)]
         public static extern bool EOEBurn(IntPtr pErrMsg, int len);
