@@ -23,8 +23,10 @@ namespace Braneza.DralaRaLab.BLL.Update
         /// </summary>
         public static void GetBurnProcess(ref uint BurnProcess, ref uint ChipNumber) { GetBurnProcess(ref BurnProcess, ChipNumber, 0); }
 
-        [DllImport(DllName, CallingConvention = CallingConvention.StdCall)]
-        public static extern bool EOEBurn(IntPtr pErrMsg, int len);
+        /// <summary>
+        /// The library's one EOEBurn export takes the device selection; this overload burns device 0.
+        /// </summary>
+        public static bool EOEBurn(IntPtr pErrMsg, int len) { return EOEBurn(pErrMsg, len, 1); }
 
         /// <summary>
         /// The library's one SetRemoteIP export takes the device number; the overload without it
