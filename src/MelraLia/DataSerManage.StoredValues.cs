@@ -2035,10 +2035,17 @@ namespace MelraLia
             return nErr;
         }
 
-        /// <summary>写 NetPingParam</summary>
+        /// <summary>写 NetPingParam：控制器Ping该地址，状态1(完成)与结果存入 NetPingResult</summary>
         public int MWriteNetPingParam(M_net_check_para_t netChkPara)
         {
             int nErr = Store("NetPingParam", netChkPara);
+            if (nErr == 0)
+            {
+                var ret = new M_net_check_ret_t();
+                string addr = new string(Array.ConvertAll(netChkPara.addr, c => (char)c)).TrimEnd('\0');
+                MPing(ref ret.nsend, ref ret.nrec, ref ret.loss, ref ret.min, ref ret.max, ref ret.avg, addr);
+                nErr = Store("NetPingResult", (short)1, ret);
+            }
             return nErr;
         }
 

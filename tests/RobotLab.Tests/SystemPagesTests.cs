@@ -163,7 +163,8 @@ namespace RobotLab.Tests
         }
 
         /// <summary>The controller's clock set to the PC's time is read back on the time page and runs on; a static address
-        /// saved on the network page is the controller's, and an address out of range is refused by the field;
+        /// saved on the network page is the controller's, and an address out of range is refused by the field; a ping
+        /// from the network debug page reports the controller's answer;
         /// a maintenance threshold (J1 sync belt) confirmed in its dialog reaches the controller, one past its
         /// range is refused and leaves it.</summary>
         [Fact]
@@ -179,6 +180,18 @@ namespace RobotLab.Tests
             Assert.Equal(DateTime.Now.Date, given.Date);
             // The controller's clock runs on from the time it was given, as the page reads it each second.
             Assert.True(StandInReadsTests.Until(() => (DateTime)Find<DateEdit>(time, "dateEditController").EditValue > given));
+
+            // 网络调试's Ping from the controller: its own address answers all four packets.
+            Control debug = Page(window, "网络调试");
+            Find<TextEdit>(debug, "editIp").Text = "192.0.2.10";
+            using (var unanswered = new System.Threading.CancellationTokenSource())
+            {
+                // A ping the controller never reports on would hold the page: it is reported failed after 10 s instead.
+                Task.Delay(10000, unanswered.Token).ContinueWith(t => FennoRex.VirtualController.Instance.Write("NetPingResult", (short)-1), TaskContinuationOptions.OnlyOnRanToCompletion);
+                Find<SimpleButton>(debug, "btnPing").PerformClick();
+                unanswered.Cancel();
+            }
+            Assert.Contains("已接受 = 4", Find<MemoEdit>(debug, "editResult").Text);
 
             Control net = Page(window, "网络配置");
             Find<RadioButton>(net, "radioBtnGetUnderIp").Checked = true;
