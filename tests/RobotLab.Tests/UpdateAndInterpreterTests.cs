@@ -38,6 +38,19 @@ namespace RobotLab.Tests
             Assert.Equal(new[] { Path.Combine(package, "SafeFW", "SafeFWABs.bin") }, IntegrityHelper.Instance.LostList);
         }
 
+        /// <summary>A version folder copied again into the same target (a repeated update) replaces its files.</summary>
+        [Fact]
+        public void CopyToTargetPathReplacesFilesOfAnEarlierCopy()
+        {
+            string source = NewFolder("version");
+            File.WriteAllText(Path.Combine(source, "version"), "V4R24");
+            string target = NewFolder("usb");
+            Assert.Equal(0, new FolderObj().CopyToTargetPath(source, target));
+            File.WriteAllText(Path.Combine(source, "version"), "V4R25");
+            Assert.Equal(0, new FolderObj().CopyToTargetPath(source, target));
+            Assert.Equal("V4R25", File.ReadAllText(Path.Combine(target, "version")));
+        }
+
         /// <summary>The wizard unpacks a version package with ZipHelper.Decompress: an intact package unpacks, a
         /// package whose data was damaged in transit is refused (the zip's CRC no longer matches).</summary>
         [Fact]
@@ -103,6 +116,32 @@ namespace RobotLab.Tests
             server.Stop();
             Assert.Contains("AB", telnet.SessionLog);
             Assert.Contains("C", telnet.SessionLog);
+        }
+
+        /// <summary>Output that comes after a command was sent is read once and in order.</summary>
+        [Fact]
+        public void TelnetReadsOutputAfterSendInOrder()
+        {
+            var server = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            server.Start();
+            var telnet = new InoTelnet("127.0.0.1", ((System.Net.IPEndPoint)server.LocalEndpoint).Port, 5);
+            Assert.True(telnet.Connect());
+            string expected = "";
+            using (var client = server.AcceptTcpClient())
+            {
+                telnet.Send("ls");
+                foreach (char c in "abc")
+                {
+                    var chunk = new string(c, 10000);
+                    client.GetStream().Write(System.Text.Encoding.ASCII.GetBytes(chunk), 0, chunk.Length);
+                    expected += chunk;
+                    System.Threading.Thread.Sleep(5);
+                }
+                DateTime end = DateTime.Now.AddSeconds(10);
+                while (!telnet.SessionLog.EndsWith(expected) && DateTime.Now < end) System.Threading.Thread.Sleep(50);
+            }
+            server.Stop();
+            Assert.True(telnet.SessionLog.EndsWith(expected));
         }
     }
 }
