@@ -2042,8 +2042,7 @@ namespace MelraLia
             if (nErr == 0)
             {
                 var ret = new M_net_check_ret_t();
-                string addr = new string(Array.ConvertAll(netChkPara.addr, c => (char)c)).TrimEnd('\0');
-                MPing(ref ret.nsend, ref ret.nrec, ref ret.loss, ref ret.min, ref ret.max, ref ret.avg, addr);
+                MPing(ref ret.nsend, ref ret.nrec, ref ret.loss, ref ret.min, ref ret.max, ref ret.avg, IpText(netChkPara.addr));
                 nErr = Store("NetPingResult", (short)1, ret);
             }
             return nErr;
