@@ -132,6 +132,7 @@ namespace Braneza.DralaRaLab.UI.View
             waitFormCustom.CloseForm();
             if (!ret)
             {
+              this.clearFileSelect();
               return;
             }
             else
