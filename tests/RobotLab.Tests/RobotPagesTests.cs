@@ -600,8 +600,8 @@ namespace RobotLab.Tests
         /// <summary>运动参数 -> 碰撞检测: on a controller whose collision records are new (trigger action 0, which the
         /// page does not list), J1's switch and J2's sensitivity are saved, J1's 20 (below 25) refused, J3's cell clicked (the
         /// narrow grid scrolls it into view) takes 500 typed as 50; with 立即回退 a retreat of 150 mm is refused
-        /// (5-100 mm) and 100 mm typed saved (its mask forces a line break after it); 刷新 shows what the controller
-        /// holds.</summary>
+        /// (5-100 mm) and 100 mm typed saved (its mask forces a line break after it); 立即停止 saved with the retreat box
+        /// emptied; 刷新 shows what the controller holds.</summary>
         [Fact]
         public void CollisionSwitchAndSensitivitySavedAndARetreatBeyondTheRangeRefused()
         {
@@ -657,6 +657,11 @@ namespace RobotLab.Tests
             Assert.Equal(0, DataSerManage.Inst().MReadColDetectPara_Teach(ref teach));
             Assert.Equal((byte)CrashDetectionTrigActStr.CrashDetectTrigActVal.CRASH_DETECTTRIG_GOBACKWARING, teach.iTrigEvent);
             Assert.Equal(100, teach.i32CollDict);
+            Field<TextEdit>(sub, "editRebackDist").Text = "";
+            Field<ComboBoxEdit>(sub, "cbeTrigActTeach").SelectedItem = CrashDetectionTrigActStr.QuickStop;
+            Save(window);
+            Assert.Equal(0, DataSerManage.Inst().MReadColDetectPara_Teach(ref teach));
+            Assert.Equal((byte)CrashDetectionTrigActStr.CrashDetectTrigActVal.CRASH_DETECTTRIG_QUICKSTOP, teach.iTrigEvent);
             grid.SetRowCellValue(1, CrashDetectionDataStr.Sensitivity, 100d);
             Field<SimpleButton>(window, "buttonRefresh").PerformClick();
             Assert.Equal(150.5, Convert.ToDouble(grid.GetRowCellValue(1, CrashDetectionDataStr.Sensitivity)));

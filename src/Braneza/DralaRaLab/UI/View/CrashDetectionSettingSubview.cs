@@ -501,15 +501,15 @@ namespace Braneza.DralaRaLab.UI.View
             {
                 case CrashDetectMode.Teach:
                     if (!CheckDate(CrashDetectMode.Teach)) return false;
-                    int iTmpval1 = int.Parse(editRebackDist.Text);
+                    int.TryParse(editRebackDist.Text, out int iTmpval1);
                     // CheckDate enforces 5..100 only when the trigger action is Goback. With any
-                    // other action the text is parsed without a range check, and int.Parse throws
-                    // if the text is not numeric.
+                    // other action the text is parsed without a range check, and text that is not
+                    // numeric is saved as 0.
                     newData.i32CollDict = (byte)iTmpval1;
                     break;
                 case CrashDetectMode.Reappear:
                     if (!CheckDate(CrashDetectMode.Reappear)) return false;
-                    int iTmpval2 = int.Parse(editRebackDist1.Text);
+                    int.TryParse(editRebackDist1.Text, out int iTmpval2);
                     // The distance is cast to byte before storing. The range check keeps it within
                     // 5..100, which fits.
                     newData.i32CollDict = (byte)iTmpval2;
