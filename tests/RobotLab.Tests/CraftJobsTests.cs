@@ -359,7 +359,8 @@ namespace RobotLab.Tests
         }
 
         /// <summary>Craft follow, as manager: belt 0 a circle belt of 100 pulse/°, its 精度验证 page with the photograph
-        /// position at pulse 0 and the teach position at pulse 1000; 计算 shows the belt turned by 10°.</summary>
+        /// position at pulse 0 and the teach position at pulse 1000; 计算 shows the belt turned by 10°. The page, and the
+        /// slave page that 主从设定 opens (with its own 保存), hide the view's 保存, which would save another page.</summary>
         [Fact]
         public void FollowAccuracyPageShowsTheTurnOfACircleBeltInDegrees()
         {
@@ -374,6 +375,13 @@ namespace RobotLab.Tests
             page.BeltTeachPos = 1000;
             Field<SimpleButton>(page, "btn_Calculate").PerformClick();
             Assert.Equal(10d, page.Distance, 3);
+            Assert.False(Field<SimpleButton>(view, "btnSave").Visible);
+            CalibTests.WhileModal(() => Field<SimpleButton>(page, "btn_OK").PerformClick(), f => { });
+            MainPage main = All(view).OfType<MainPage>().Single();
+            main.IsVaild = true;
+            CalibTests.WhileModal(() => Field<SimpleButton>(main, "btnMasterSlaveSet").PerformClick(), f => { });
+            Assert.True(All(view).OfType<SlavePage>().Single().Visible);
+            Assert.False(Field<SimpleButton>(view, "btnSave").Visible);
             File.Delete(file);
         }
 

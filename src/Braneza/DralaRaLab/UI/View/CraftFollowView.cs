@@ -173,7 +173,7 @@ namespace Braneza.DralaRaLab.UI.View
             this.panelBase.Controls.Clear();
             this.panelBase.Controls.Add(this._mainPage);
 
-            // The save button shows on the main page; other pages leave it as they found it.
+            // The save button shows on the main page; the accuracy, master and slave pages hide it.
             this.CanSaveImmediatly = true;
             this._mainPage.PageEnter();
             this._isMainPage = true;
@@ -290,6 +290,7 @@ namespace Braneza.DralaRaLab.UI.View
                 this._masterPage.PageEnter();
             }
 
+            this.CanSaveImmediatly = false;
             this._isMainPage = false;
         }
 
@@ -304,6 +305,7 @@ namespace Braneza.DralaRaLab.UI.View
                 this._slavePage.PageEnter();
             }
 
+            this.CanSaveImmediatly = false;
             this._isMainPage = false;
         }
         #endregion
@@ -333,7 +335,7 @@ namespace Braneza.DralaRaLab.UI.View
         private void btnSave_Click(object sender, EventArgs e)
         {
             // The save goes to the main page or to the manager; accuracy, master and slave pages
-            // are not saved through this button.
+            // hide this button and are not saved through it.
             if (this._isMainPage) this._mainPage.PageDataSave(true, false);
             else this._subPageMgr.PageDataSave(true, false);
 
