@@ -109,10 +109,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             string paramPath = Command.GetItemPathCode(Controller.PathCode, (uint)DataServicePathCode.PATH_PARAMSERVICE);
             string rbmPath = Command.GetItemPathCode(paramPath, (uint)ParamPathType.PATH_RBM);
             string axisPath = Command.GetItemPathCode(rbmPath, (uint)ParamPathType.PATH_AXIS__SOFTLIMIT);
-            // SaveParameters logs a failed SetData but does not return it, so this method returns
-            // true even when the controller rejected the write.
             Templates[RobotType].SaveParameters(axisPath, ParameterList);
-            return true;
+            return Templates[RobotType].SaveResult == 0;
         }
 
         public override void UpdateAuthority()
@@ -268,8 +266,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             int m = Command.SetData(pathCode, (uint)axisPathType.PATHRIN_SRVAXS_SOFTLIMIT_DEF_d, mdefault);
             int n = Command.SetData(pathCode, (uint)axisPathType.PATHRIN_SRVAXS_SOFTLIMIT_RUN_d, mrunning);
 
-            // A failure is only logged. The caller cannot see it, and one array may have been
-            // stored while the other was not.
+            // One array may have been stored while the other was not; either failure is the result.
+            SaveResult = m != 0 ? m : n;
             if (m != 0 || n != 0)
             {
                 Logger.PrintTranslatedMessage("参数保存失败");
@@ -473,7 +471,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             int m = Command.SetData(pathCode, (uint)axisPathType.PATHRIN_SRVAXS_SOFTLIMIT_DEF_d, mdefault);
             int n = Command.SetData(pathCode, (uint)axisPathType.PATHRIN_SRVAXS_SOFTLIMIT_RUN_d, mrunning);
 
-            // A failure is only logged, so the caller cannot tell whether either array was stored.
+            SaveResult = m != 0 ? m : n;
             if (m != 0 || n != 0)
             {
                 Logger.PrintTranslatedMessage("参数保存失败");
