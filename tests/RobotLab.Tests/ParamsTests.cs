@@ -139,7 +139,7 @@ namespace RobotLab.Tests
         }
 
         /// <summary>结构及运动学 (保存): values the controller does not take (its link dropped) are not marked saved, in
-        /// the structure, reduction ratio and coupling tables; so too on 轴极限设置.</summary>
+        /// the structure, reduction ratio and coupling tables; so too on 轴极限设置 and 绝对零点.</summary>
         [Fact]
         public void StructuralParametersNotTakenAreNotMarkedSaved()
         {
@@ -148,7 +148,8 @@ namespace RobotLab.Tests
             {
                 Robot robot = controller.RobotCollect.CurrentRobot;
                 foreach (ParameterCollection param in new ParameterCollection[] { robot.GetStructuralParameter(),
-                    robot.GetReductionRatioParam(), robot.GetCouplingParameter(), robot.GetAxisLimitParameter() })
+                    robot.GetReductionRatioParam(), robot.GetCouplingParameter(), robot.GetAxisLimitParameter(),
+                    robot.GetAbsZeroPointParam() })
                 {
                     FennoRex.VirtualController.Instance.Connected = true;
                     param.GetParameter();

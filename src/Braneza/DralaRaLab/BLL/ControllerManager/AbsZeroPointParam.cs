@@ -49,10 +49,8 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             string controllerCode = Command.GetItemPathCode(this.Controller.PathCode, (uint)DTO.Core.STModuletype.A2RobotData_CLASSID);
             string axesCode = Command.GetItemPathCode(controllerCode, (uint)DTO.Core.STModuletype.A3RobotAxis_CLASSID);
             string absZeroPointCode = Command.GetItemPathCode(axesCode, (uint)DTO.Core.STModuletype.A4AxisAbsZeroPointSet_CLASSID);
-            // Always reports success; SaveParameters returns no status and ignores the result of
-            // SetData.
             AbsZeroPointParam.Templates[this.RobotType].SaveParameters(absZeroPointCode, this.ParameterList);
-            return true;
+            return AbsZeroPointParam.Templates[this.RobotType].SaveResult == 0;
         }
 
         public override void UpdateAuthority()
@@ -214,7 +212,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 // default values, not the controller's current ones.
                 dbParams.dbValue[i] = Convert.ToDouble(parameters[i].Value);
             }
-            Command.SetData(pathCode, (uint)DTO.Core.STMemberItem.A4AxisAbsZeroPointSet_dbValue, dbParams);
+            SaveResult = Command.SetData(pathCode, (uint)DTO.Core.STMemberItem.A4AxisAbsZeroPointSet_dbValue, dbParams);
         }
 
         public override void SetDefaultValue(List<Parameter> parameters)
@@ -352,7 +350,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
             {
                 dbParams.dbValue[i] = Convert.ToDouble(parameters[i].Value);
             }
-            Command.SetData(pathCode, (uint)DTO.Core.STMemberItem.A4AxisAbsZeroPointSet_dbValue, dbParams);
+            SaveResult = Command.SetData(pathCode, (uint)DTO.Core.STMemberItem.A4AxisAbsZeroPointSet_dbValue, dbParams);
         }
 
         public override void SetDefaultValue(List<Parameter> parameters)
