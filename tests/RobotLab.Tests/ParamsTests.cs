@@ -167,22 +167,40 @@ namespace RobotLab.Tests
         }
 
         /// <summary>运动参数 -> 振动抑制 (保存): a mode the controller does not take (its link dropped) is reported as not
-        /// saved, as the page reports a failed write.</summary>
+        /// saved, as the page reports a failed write; 自学习振动抑制 (加载): data the controller is still loading when the
+        /// 10 s wait ends is reported as not loaded.</summary>
         [Fact]
         public void MotionParameterNotTakenIsReportedAsFailed()
         {
+            string root = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "rc-" + System.IO.Path.GetRandomFileName());
+            System.IO.Directory.CreateDirectory(System.IO.Path.Combine(root, "robotConfParameter"));
+            // The controller's FTP account as the load uses it (its password stays the code's placeholder).
+            System.IO.File.WriteAllText(System.IO.Path.Combine(root, ".ftpusers"), "robot:<FTP_PASSWORD>\n");
+            Environment.SetEnvironmentVariable("RobotControllerRoot", root);
             Controller controller = ConnectedController();
+            string file = System.IO.Path.Combine(root, "SelfLearningData.dat");
             try
             {
                 string path = Command.GetItemPathCode(Command.GetItemPathCode(Command.GetItemPathCode(controller.PathCode,
                     (uint)NodeItemType.SYS_CONFIG), (uint)NodeItemType.ROBOT_CONFIG), (uint)NodeItemType.MOTION);
+                IntPtr data = System.Runtime.InteropServices.Marshal.AllocHGlobal(4);
+                Assert.Equal(0, MSelfLearningVibrationControlFile.ToFile(file, data, 4,
+                    RobotController.GetControllerItemOnPath(controller.PathCode).GetRobotName(), "S01.01"));
+                System.Runtime.InteropServices.Marshal.FreeHGlobal(data);
+                FennoRex.VirtualController.Instance.Write("LearnDataLoad", (short)2);
+                Assert.Equal(0, Command.SetData(path, (uint)MotionParametersParaType.SLV_UPLOAD, file, null));
+                FennoRex.VirtualController.Instance.Write("LearnDataLoad", (short)1);
+                Assert.NotEqual(0, Command.SetData(path, (uint)MotionParametersParaType.SLV_UPLOAD, file, null));
                 FennoRex.VirtualController.Instance.Connected = false;
                 Assert.NotEqual(0, Command.SetData(path, (uint)MotionParametersParaType.VIB_CTRL_MODE, (ushort)1, null));
             }
             finally
             {
                 FennoRex.VirtualController.Instance.Connected = true;
+                FennoRex.VirtualController.Instance.Remove("LearnDataLoad");
                 controller.Disconnect(false);
+                Environment.SetEnvironmentVariable("RobotControllerRoot", null);
+                System.IO.Directory.Delete(root, true);
             }
         }
 

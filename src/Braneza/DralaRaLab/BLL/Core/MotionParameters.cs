@@ -842,8 +842,8 @@ namespace Braneza.DralaRaLab.BLL.Core
                 return -1;
             }
             // Poll the load state for up to 10 seconds, once every 100 ms. States 0 and 1 mean
-            // keep waiting, and any other value stops the poll. After the loop, 0 is reported as a
-            // parse timeout and -1 as a parse error.
+            // keep waiting, and any other value stops the poll. After the loop, 0 or 1 is reported
+            // as a parse timeout and -1 as a parse error.
             System.Threading.Thread.Sleep(100);
             short value = 0;
             DateTime dateTimeStart = System.DateTime.Now;
@@ -860,7 +860,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                     break;
                 }
             }
-            if (0 == value)
+            if (0 == value || 1 == value)
             {
                 MelraLia.MLog.PrintMsg(MelraLia.M_PRINT_TYPE.MSG, DTO.Core.DTOTools.GTR("数据加载失败，文件解析超时"));
                 return -1;
