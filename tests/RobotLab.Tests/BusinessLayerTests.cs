@@ -68,6 +68,36 @@ namespace RobotLab.Tests
             Assert.Equal(-1, Command.SetData("no such path", M_MEMBER_ID.ID_CTL_AUTHORITY_SET_WORK_STATION_SPEED, 35));
         }
 
+        /// <summary>伺服状态监控: an axis's servo state read while the controller's link is down is reported as failed,
+        /// not handed out as the state last read for another axis.</summary>
+        [Fact]
+        public void ServoStateOfAnAxisNotReadIsReportedAsFailed()
+        {
+            var vc = FennoRex.VirtualController.Instance;
+            Braneza.DralaRaLab.BLL.ControllerManager.Controller controller = TestUi.ConnectedController();
+            try
+            {
+                string servo = Command.GetItemPathCode(Command.GetItemPathCode(controller.PathCode, (uint)NodeItemType.MONITOR),
+                    (uint)NodeItemType.MONITOR_SERVO);
+                var j1 = new M_SERVO_AXIS_STATE();
+                j1.stStateItem[0].cStateItem[0] = (sbyte)'5';
+                vc.Write("ServoStateByAxis[0,25]", j1);
+                object data = new object();
+                Assert.Equal(0, Command.GetData(servo, (uint)MonitorServoParaType.SERVO_AXIS_STATE, ref data, new object[] { 0, 25 }));
+                Assert.Equal((sbyte)'5', ((M_SERVO_AXIS_STATE)data).stStateItem[0].cStateItem[0]);
+                vc.Connected = false;
+                data = new object();
+                Assert.NotEqual(0, Command.GetData(servo, (uint)MonitorServoParaType.SERVO_AXIS_STATE, ref data, new object[] { 1, 25 }));
+                Assert.Null(data as M_SERVO_AXIS_STATE);
+            }
+            finally
+            {
+                vc.Connected = true;
+                vc.Remove("ServoStateByAxis");
+                controller.Disconnect(false);
+            }
+        }
+
         /// <summary>Records what the logger sends to the output window.</summary>
         private class OutputRecorder : IOutputViewPresenterService
         {

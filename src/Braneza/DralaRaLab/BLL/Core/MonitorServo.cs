@@ -159,8 +159,9 @@ namespace Braneza.DralaRaLab.BLL.Core
         }
 
         /// <summary>
-        /// Returns 0 for every parameter id. objData is left unchanged when the extra parameters
-        /// are missing or not exactly two items.
+        /// Returns 0 for every parameter id, or the read's own error code with objData left
+        /// unchanged. objData is also left unchanged when the extra parameters are missing or not
+        /// exactly two items.
         /// </summary>
         public override int GetData(ref object objData, uint u32ParameterId, object objExtParameters)
         {
@@ -182,7 +183,9 @@ namespace Braneza.DralaRaLab.BLL.Core
                         {
                             i32Axis = (int)(objList[0]);
                             i32LinkageId = (int)(objList[1]);
-                            dataService.MReadServoStateByAxis(i32Axis, i32LinkageId, ref _stMServoAxisState);
+                            int i32Ret = dataService.MReadServoStateByAxis(i32Axis, i32LinkageId, ref _stMServoAxisState);
+                            if (i32Ret != 0)
+                                return i32Ret;
                             // The same stored struct is handed out each time. Because it is boxed
                             // on assignment, the caller gets a copy taken at this moment.
                             objData = _stMServoAxisState;
@@ -190,7 +193,9 @@ namespace Braneza.DralaRaLab.BLL.Core
                     }
                     break;
                 case MonitorServoParaType.SERVO_STATE:
-                    dataService.MGetServoStateAll(ref _stMServoState);
+                    int i32StateRet = dataService.MGetServoStateAll(ref _stMServoState);
+                    if (i32StateRet != 0)
+                        return i32StateRet;
                     objData = _stMServoState;
                     break;
                 default:
