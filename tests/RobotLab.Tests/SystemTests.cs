@@ -97,7 +97,7 @@ namespace RobotLab.Tests
         /// <summary>
         /// In client mode a new connection to a remote server is sent to the controller as a connect
         /// operation (peer address and port, local port); a client port the controller reserves for itself
-        /// (3333) is refused and nothing is sent.
+        /// (3333), or an address with a digit too many, is refused and nothing is sent.
         /// </summary>
         [Fact]
         public void ClientConnectionIsSentToTheControllerAndAReservedPortIsRefused()
@@ -119,6 +119,11 @@ namespace RobotLab.Tests
                     Find<TextEdit>(client, "editServerIp").Text = "192.168.1.20";
                     Find<TextEdit>(client, "editServerPort").Text = "6000";
                     Find<TextEdit>(client, "editClientPort").Text = "3333";
+                    Find<SimpleButton>(client, "btnNewConn").PerformClick();
+                    Assert.False(FennoRex.VirtualController.Instance.Has("EthCommonOperation"));
+                    // An address with a digit too many is refused too.
+                    Find<TextEdit>(client, "editServerIp").Text = "192.168.1.2000";
+                    Find<TextEdit>(client, "editClientPort").Text = "5001";
                     Find<SimpleButton>(client, "btnNewConn").PerformClick();
                     Assert.False(FennoRex.VirtualController.Instance.Has("EthCommonOperation"));
 

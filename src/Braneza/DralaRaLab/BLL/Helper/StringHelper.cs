@@ -836,7 +836,7 @@ namespace Braneza.DralaRaLab.BLL.Helper
         {
             if (string.IsNullOrWhiteSpace(ip))
                 return false;
-            Regex re = new Regex(IpAddrMask);
+            Regex re = new Regex("^" + IpAddrMask + "$");
             Match m = re.Match(ip);
             return m.Success;
         }
