@@ -68,13 +68,14 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                 else
                 {
                     // The cache is set to 16 empty entries before the sync is tried, so every path
-                    // below it leaves a non-null cache.
+                    // below it but the one with no active project leaves a non-null cache.
                     _currentOtherDescriptionData = new OtherDescriptionParamData();
                     _currentOtherDescriptionData.Init();
                     string activeProjectInRc = _rcProject.Controller.GetActiveProjectInRc();
 
                     if (string.IsNullOrWhiteSpace(activeProjectInRc))
                     {
+                        _currentOtherDescriptionData = null;
                         return string.Empty;
                     }
                     // A separator is inserted between the project name and "Data".
