@@ -192,7 +192,7 @@ namespace Braneza.DralaRaLab.BLL.ControllerManager
                     {
                         Logger.PrintTranslatedError("工程升级-点位转换失败，从控制器读取机器人刚度参数失败");
                         newPointItems.Clear();
-                        return newPointItems;
+                        return null;
                     }
                     for (int i = 0; i < 10; i++)
                     {
