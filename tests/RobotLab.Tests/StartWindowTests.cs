@@ -173,9 +173,14 @@ namespace RobotLab.Tests
             var controller = tree.GetNodeList().Single(n => (uint)n.GetValue("NodeType") == (uint)NodeItemType.ROBOT_CONTROLLER);
             Assert.Equal((uint)NodeItemType.SOLUTION, (uint)controller.ParentNode.GetValue("NodeType"));
             Assert.Contains(All(main), c => c is StartPageView);
+            object panel = Field<DevExpress.Utils.MVVM.MVVMContext>(All(main).OfType<RobotControllerStateView>().Single(), "_mvvmContext").GetViewModel<object>();
             main.Close();
             Pump();
             Assert.True(main.IsDisposed);
+            // The control panel's presenter finalized while no controller is active (as before the tree's first load) throws nothing.
+            var workstation = ServiceLocator.Instance().GetService<IWorkstationViewPresenterService>();
+            workstation.GetType().GetProperty("CurActivatedRcPathCode").SetValue(workstation, null);
+            panel.GetType().GetMethod("Finalize", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly).Invoke(panel, null);
         }
 
         /// <summary>A start in the folder that a live IDE holds (its process id names its flag in StartFlag/; under

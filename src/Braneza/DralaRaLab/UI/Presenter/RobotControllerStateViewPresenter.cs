@@ -513,9 +513,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
         private string GetActivedRcPathCode()
         {
-            // Throws if there is no active controller; the callers' whitespace checks do not cover
-            // that.
-            return BLL.ControllerManager.ControllerManager.GetActiveController().PathCode;
+            // Null if there is no active controller; the callers' whitespace checks cover that.
+            return BLL.ControllerManager.ControllerManager.GetActiveController()?.PathCode;
         }
         #endregion
 
