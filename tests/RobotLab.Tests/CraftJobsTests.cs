@@ -118,7 +118,8 @@ namespace RobotLab.Tests
 
         /// <summary>Vision calibration, as manager: coordinate 2 made current, its 视觉标定 wizard takes the camera, the mounting
         /// pressed (1-固定仰视式), 半自动标定 and the base points, and reaches the semi-automatic
-        /// nine-point page, and the automatic one; back to 手动标定, the nine points taught by hand reach the table of 标定内容.</summary>
+        /// nine-point page (一键标定 stopped there leaves the vision uncalibrated), and the automatic one; back to 手动标定,
+        /// the nine points taught by hand reach the table of 标定内容.</summary>
         [Fact]
         public void VisionWizardGoesThroughAMountingToTheNinePointPage()
         {
@@ -157,8 +158,31 @@ namespace RobotLab.Tests
             }
             void Back() { wizard.btnStepLast.PerformClick(); wizard.btnStepLast.PerformClick(); Pump(); }
             // A corner taken with the camera (which sees where the robot stands) is kept.
-            Field<SimpleButton>(Way<SemiAutoNinePointTeachPage>("radioButtonSemiAuto"), "btnGetPresentPoint").PerformClick();
+            SemiAutoNinePointTeachPage semi = Way<SemiAutoNinePointTeachPage>("radioButtonSemiAuto");
+            Field<SimpleButton>(semi, "btnGetPresentPoint").PerformClick();
             Assert.True(VisionCaliManager.Instance.GetVisionParameterObj().ListIsPalletPointDefined[0]);
+            // The other two corners taken within the axes' range (±170), the servo on, 一键标定 stopped (停止标定) on its
+            // way to the first point: the vision is not calibrated.
+            var positive = new M_AXIS_DBPARAM();
+            var negative = new M_AXIS_DBPARAM();
+            DataSerManage.Inst().MReadPosLimt(ref positive);
+            DataSerManage.Inst().MReadNegLimt(ref negative);
+            DataSerManage.Inst().MWritePosLimt(new M_AXIS_DBPARAM { dbValue = Enumerable.Repeat(170.0, positive.dbValue.Length).ToArray() });
+            DataSerManage.Inst().MWriteNegLimt(new M_AXIS_DBPARAM { dbValue = Enumerable.Repeat(-170.0, negative.dbValue.Length).ToArray() });
+            FennoRex.VirtualController.Instance.JointPos[0] += 10;
+            Field<SimpleButton>(semi, "btnGetPresentPoint").PerformClick();
+            FennoRex.VirtualController.Instance.JointPos[1] += 10;
+            Field<SimpleButton>(semi, "btnGetPresentPoint").PerformClick();
+            if (!_controller.IsEnabled()) _controller.SetEnable();
+            SimpleButton oneKey = Field<SimpleButton>(semi, "btnOneKeyCalibration"), stop = Field<SimpleButton>(semi, "btnStopCalibration");
+            oneKey.PerformClick();
+            for (int wait = 0; wait < 40 && !stop.Enabled; wait++) Pump();
+            stop.PerformClick();
+            for (int wait = 0; wait < 40 && !oneKey.Enabled; wait++) Pump();
+            Pump(500);
+            Assert.False(VisionCaliManager.Instance.GetVisionParameterObj().IsVisionAlreadyCalibrated);
+            DataSerManage.Inst().MWritePosLimt(positive);
+            DataSerManage.Inst().MWriteNegLimt(negative);
             Back();
             // 全自动标定, the servo on: the centre taken with the camera, 一键标定 moves the robot through the nine points 5
             // apart and the camera sees each (the last at the centre plus 5, 5).

@@ -444,7 +444,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         View.OneKeyCalibrationBtnState = false;
                         View.StopCalibrationBtnState = true;
                         VisionParameter vcp = VisionCaliManager.Instance.GetVisionParameterObj();
-                        for (var i = 0; i < 9; i++)
+                        var i = 0;
+                        for (; i < 9; i++)
                         {
                             _isMoveFinish = false;
                             _isError = false;
@@ -547,8 +548,7 @@ namespace Braneza.DralaRaLab.UI.Presenter
                                 break;
                             }
                             // Any nonzero result here ends the nine-point loop without setting
-                            // stopCalibration, yet the code after the loop still marks the vision
-                            // as calibrated.
+                            // stopCalibration, and the vision is not marked as calibrated.
                             if (iCameraPoint == 0)
                             {
                                 Logger.PrintMessage(string.Format(DTOTools.GTR("获取视觉数据点{0}成功"), i + 1));
@@ -567,10 +567,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
                             }
                         }
                         IsRunState = false;
-                        // This runs after every exit from the for loop, including an interrupt, a
-                        // timeout or a failed camera read, so IsVisionAlreadyCalibrated becomes
-                        // true even when fewer than nine points were read.
-                        VisionCaliManager.Instance.GetVisionParameterObj().IsVisionAlreadyCalibrated = true;
+                        // Only a loop that read all nine points ends with i at 9; an interrupt, a
+                        // timeout or a failed camera read leaves the vision not calibrated.
+                        VisionCaliManager.Instance.GetVisionParameterObj().IsVisionAlreadyCalibrated = (i == 9);
                         _motion.SetIsVisionCalibrating(false);
                     }
                     else
