@@ -496,7 +496,7 @@ namespace RobotLab.Tests
         /// <summary>The built project synced to the controller (in teach mode, enabled); main.pro opened from
         /// the tree, F9 on line 6; 启动 runs the main task until it stops before line 6 at the breakpoint (the tab
         /// is the task's), 逐语句 twice goes on to lines 7 and 8, 停止 holds it there and 返回起始行 brings it back to
-        /// line 4; P.pts opened then is read-only until 退出.</summary>
+        /// line 4, F11 held down steps once; P.pts opened then is read-only until 退出.</summary>
         [Fact]
         public void ASyncedProgramRunsStopsAtABreakpointStepsAndStops()
         {
@@ -547,6 +547,13 @@ namespace RobotLab.Tests
                 Assert.Equal(new object[] { (byte)0, (ushort)8 }, new object[] { task.State, task.StartLineNum });
                 Ribbon("barButtonTasksBackToStart_ItemClick");
                 Assert.Equal(4, MainTask(controller, t => t.StartLineNum == 4).StartLineNum);
+                // F11 held down, its key repeated as the keyboard does, steps once (to line 5) until it is released.
+                Raise(_main, "OnKeyDown", new KeyEventArgs(Keys.F11));
+                Pump(200);
+                Raise(_main, "OnKeyDown", new KeyEventArgs(Keys.F11));
+                Pump(500);
+                Raise(_main, "OnKeyUp", new KeyEventArgs(Keys.F11));
+                Assert.Equal(5, MainTask(controller, t => t.StartLineNum != 4).StartLineNum);
                 // Still debugging: a point file opened now is read-only until 退出.
                 DoubleClick("P.pts");
                 GlobalRobPosVarView points = All(_main).OfType<GlobalRobPosVarView>().Single();

@@ -1813,8 +1813,10 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         service.TabActive(true);
                 }
             }
-            // Reset on every key down, so the repeat guard above lasts only for a single call.
-            IsKeyboardKeyDown = false;
+            // Reset on any other key down, and when a path recovery prompt took the key's release; the repeats of
+            // a held F5 or F11 keep the guard above until its key up.
+            if (args == null || (args.KeyCode != Keys.F5 && args.KeyCode != Keys.F11) || controller.Debugger._isInRecovery)
+                IsKeyboardKeyDown = false;
         }
 
         public void OnShortCuts_KeyUp(object key)
