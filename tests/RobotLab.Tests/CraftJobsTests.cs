@@ -118,7 +118,7 @@ namespace RobotLab.Tests
 
         /// <summary>Vision calibration, as manager: coordinate 2 made current, its 视觉标定 wizard takes the camera, the mounting
         /// pressed (1-固定仰视式), 半自动标定 and the base points, and reaches the semi-automatic
-        /// nine-point page (一键标定 stopped there leaves the vision uncalibrated), and the automatic one; back to 手动标定,
+        /// nine-point page (一键标定 stopped there leaves the vision uncalibrated), and the automatic one (likewise); back to 手动标定,
         /// the nine points taught by hand reach the table of 标定内容.</summary>
         [Fact]
         public void VisionWizardGoesThroughAMountingToTheNinePointPage()
@@ -192,6 +192,15 @@ namespace RobotLab.Tests
             AutoNinePointTeachPage auto = Way<AutoNinePointTeachPage>("radioButtonAuto");
             Field<TextEdit>(auto, "editSpacing").Text = "5";
             Field<SimpleButton>(auto, "btnGetPresentPoint").PerformClick();
+            // 一键标定 stopped on its way leaves it not calibrated, as on the semi-automatic page.
+            oneKey = Field<SimpleButton>(auto, "btnOneKeyCalibration");
+            stop = Field<SimpleButton>(auto, "btnStopCalibration");
+            oneKey.PerformClick();
+            for (int wait = 0; wait < 40 && oneKey.Enabled; wait++) Pump();
+            stop.PerformClick();
+            for (int wait = 0; wait < 40 && !oneKey.Enabled; wait++) Pump();
+            Pump(500);
+            Assert.False(VisionCaliManager.Instance.GetVisionParameterObj().IsVsionAlreadyCalibratedAuto);
             Field<SimpleButton>(auto, "btnOneKeyCalibration").PerformClick();
             for (int wait = 0; wait < 40 && VisionCaliManager.Instance.GetVisionParameterObj().ListVisionPoint[8][0] != 15; wait++) Pump();
             Assert.Equal(new double[] { 15, 25 }, VisionCaliManager.Instance.GetVisionParameterObj().ListVisionPoint[8]);

@@ -362,7 +362,8 @@ namespace Braneza.DralaRaLab.UI.Presenter
                         _motion.SetIsVisionCalibrating(true);
                         View.OneKeyCalibrationBtnState = false;
                         View.StopCalibrationBtnState = true;
-                        for (int i = 0; i < 9; i++)
+                        int i = 0;
+                        for (; i < 9; i++)
                         {
                             _isMoveFinish = false;
                             _isError = false;
@@ -468,9 +469,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
 
                         IsRunState = false;
 
-                        // This flag is set after any pass, including one that was aborted or
-                        // failed.
-                        VisionCaliManager.Instance.GetVisionParameterObj().IsVsionAlreadyCalibratedAuto = true;
+                        // Only a pass that read all nine points ends with i at 9; one that was
+                        // aborted or failed leaves the flag cleared.
+                        VisionCaliManager.Instance.GetVisionParameterObj().IsVsionAlreadyCalibratedAuto = (i == 9);
 
                         _motion.SetIsVisionCalibrating(false);
                     }
