@@ -339,6 +339,17 @@ namespace RobotLab.Tests
             SaveAndReadBack();
             Assert.True(Find<ToggleSwitch>(page, "pnSwitch").IsOn);
             Assert.Equal(25, Find<NumericUpDown>(page, "pnMaxFrameDropNum").Value);
+            // 地址分配设置 assigns PROFINET (sizes in words); the controller lost, it shows no bus, sizes in bytes.
+            assign = Page(window, "地址分配设置");
+            Assert.True(StandInReadsTests.Until(() => Find<Control>(assign, "CurFieldBusName").Text == "Profinet"));
+            Assert.Equal(DTOTools.GTR("字"), Find<Control>(assign, "InputSizeUnitLabel").Text);
+            _controller.Disconnect(false);
+            Assert.True(StandInReadsTests.Until(() => Find<Control>(assign, "CurFieldBusName").Text == DTOTools.GTR("无")));
+            StartWindowTests.Pump(1200);
+            Assert.Equal(DTOTools.GTR("字节"), Find<Control>(assign, "InputSizeUnitLabel").Text);
+            Assert.True(Wait(_controller.Connect(new ConnectParameters { Ip = "192.0.2.10", Port = 3333 }, false, true)));
+            Assert.True(StandInReadsTests.Until(() => Find<Control>(assign, "CurFieldBusName").Text == "Profinet"));
+            Assert.Same(page, Page(window, "开关设置"));
 
             // MC: a server row connected, then switched off for the next one (one connection at a time).
             Tab(page, "MCProtocolTab");

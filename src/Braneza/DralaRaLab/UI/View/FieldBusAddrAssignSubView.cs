@@ -161,7 +161,7 @@ namespace Braneza.DralaRaLab.UI.View
             // Controller must be set before the control loads or this throws.
             if (!this.Controller.IsConnected())
             {
-                SetCurFieldBusType(FieldBusType.Unknow);
+                FieldBusType = FieldBusType.Unknow;
                 return;
             }
 
