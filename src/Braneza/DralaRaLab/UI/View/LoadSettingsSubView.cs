@@ -428,9 +428,9 @@ namespace Braneza.DralaRaLab.UI.View
                 {
                     SyncContext.Post((state) =>
                     {
-                        //小工具不支持编辑详细信息
-                        LoadDescriptionEnable = ToolId != 0;
-                        LoadDescription = DescriptionPresenter.GetLoadDescription(ToolId, this.Presenter.LoadUserDataFromFile);
+                        //负载0不支持编辑详细信息
+                        LoadDescriptionEnable = LoadId != 0;
+                        LoadDescription = DescriptionPresenter.GetLoadDescription(LoadId, this.Presenter.LoadUserDataFromFile);
                     }, null);
                 }
             });
