@@ -122,6 +122,20 @@ namespace RobotLab.Tests
             Field<SimpleButton>(window, "buttonSave").PerformClick();
         }
 
+        /// <summary>The move button held, then let go once an independent axis has moved (IsAnyIndAxisOnMoving
+        /// answers 0): whether the release sent the controller a stop.</summary>
+        private bool ReleaseStopsAfterAnIndependentAxisMoved(Control button)
+        {
+            void Mouse(string method) => typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(button, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+            int before = _vc.Commands.Count;
+            Mouse("OnMouseDown");
+            _vc.IndAxisMoving = 0;
+            try { Mouse("OnMouseUp"); }
+            finally { _vc.IndAxisMoving = 1; }
+            return _vc.Commands.Skip(before).Any(c => c.Key == "MoveToPointStop");
+        }
+
         /// <summary>零点设置 -> 绝对零点: J1 and J2 typed, a value beyond the pulse range refused as another row is
         /// pressed (its row alone chosen, the mouse let go, its editor keeps the focus after the box); saving outside
         /// emergency stop is refused, in emergency stop the controller holds the two values and 刷新 shows them.</summary>
@@ -1072,6 +1086,7 @@ namespace RobotLab.Tests
                 void WaitFor(string name) { for (int i = 0; i < 100 && !Find(name).Visible; i++) Pump(100); Assert.True(Find(name).Visible, name); }
                 Click("btnIdentifyFuntion");
                 Click("btnIDReCalibrate");
+                Assert.True(ReleaseStopsAfterAnIndependentAxisMoved(Find("btnIDGoToCalibP1")));
                 WhileModal(() => Click("btnIDCalibStart"), dialog => dialog.DialogResult = DialogResult.OK);
                 WaitFor("btnIDCalibOK");
                 Click("btnIDCalibOK");

@@ -1724,7 +1724,6 @@ namespace Braneza.DralaRaLab.UI.View
             if (MController.GetInstance().GetIndAxisStatus().IsAnyIndAxisOnMoving() == 0)
             {
                 Logger.PrintTranslatedWarning("存在执行过运动指令的独立轴, 【控制器参数配置】-【安装参数】-【负载】-【负载辨识】-【运动到P1】无法使用.");
-                return;
             }
             MController.GetInstance().GetMotion().MoveToPointStop();
         }
@@ -1750,7 +1749,6 @@ namespace Braneza.DralaRaLab.UI.View
             if (MController.GetInstance().GetIndAxisStatus().IsAnyIndAxisOnMoving() == 0)
             {
                 Logger.PrintTranslatedWarning("存在执行过运动指令的独立轴, 【控制器参数配置】-【安装参数】-【负载】-【负载辨识】-【运动到P2】无法使用.");
-                return;
             }
             MController.GetInstance().GetMotion().MoveToPointStop();
         }
@@ -1777,7 +1775,6 @@ namespace Braneza.DralaRaLab.UI.View
             if (MController.GetInstance().GetIndAxisStatus().IsAnyIndAxisOnMoving() == 0)
             {
                 Logger.PrintTranslatedWarning("存在执行过运动指令的独立轴, 【控制器参数配置】-【安装参数】-【负载】-【负载辨识】-【运动到P1】无法使用.");
-                return;
             }
             MController.GetInstance().GetMotion().MoveToPointStop();
         }
@@ -1803,13 +1800,13 @@ namespace Braneza.DralaRaLab.UI.View
             if (MController.GetInstance().GetIndAxisStatus().IsAnyIndAxisOnMoving() == 0)
             {
                 Logger.PrintTranslatedWarning("存在执行过运动指令的独立轴, 【控制器参数配置】-【安装参数】-【负载】-【负载辨识】-【运动到P2】无法使用.");
-                return;
             }
             MController.GetInstance().GetMotion().MoveToPointStop();
         }
         /// <summary>
         /// Jog-to-point requires manual mode, a stopped program and no debugging. A result of 0
-        /// from IsAnyIndAxisOnMoving also blocks it. MouseUp passes false to skip only the first
+        /// from IsAnyIndAxisOnMoving also blocks it, but only warns on MouseUp, so the move
+        /// started is stopped all the same. MouseUp passes false to skip only the first
         /// warning, since MouseDown has already printed it.
         /// </summary>
         private bool MoveToPointCheck(bool printMsg = true)
@@ -1827,7 +1824,7 @@ namespace Braneza.DralaRaLab.UI.View
             if (MController.GetInstance().GetIndAxisStatus().IsAnyIndAxisOnMoving() == 0)
             {
                 Logger.PrintTranslatedWarning("存在执行过运动指令的独立轴, 运动到点功能无法使用.");
-                return false;
+                if (printMsg) return false;
             }
             return true;
         }
