@@ -999,6 +999,7 @@ namespace RobotLab.Tests
                 TestUi.Find<SimpleButton>(page, "btnCalibrate").PerformClick();
                 Pump();
                 Assert.Equal(taught.Select(p => p[0]), Enumerable.Range(0, 3).Select(r => ((M_RobPos)points.GetDataRow(r)["Tag"]).RPosData[0]));
+                Assert.True(ReleaseStopsAfterAnIndependentAxisMoved(TestUi.Find<Control>(page, "btnCalibPointMove")));
             }
             finally
             {

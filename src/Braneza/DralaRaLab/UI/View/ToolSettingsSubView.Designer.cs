@@ -1782,7 +1782,6 @@ namespace Braneza.DralaRaLab.UI.View
             if (((int)MController.GetInstance().GetIndAxisStatus().IsAnyIndAxisOnMoving()) == 0)
             {
                 Logger.PrintTranslatedWarning("存在执行过运动指令的独立轴, 【控制器参数配置】-【安装参数】-【工具】-【标定】-【执行运动】无法使用.");
-                return;
             }
 
             Logger.LogTranslatedOperation("【控制器参数配置】-【安装参数】-【工具】-【标定】-【执行运动】:抬起");
@@ -2918,7 +2917,7 @@ namespace Braneza.DralaRaLab.UI.View
             if (((int)MController.GetInstance().GetIndAxisStatus().IsAnyIndAxisOnMoving()) == 0)
             {
                 Logger.PrintTranslatedWarning("存在执行过运动指令的独立轴, 运动到点功能无法使用.");
-                return false;
+                if (printMsg) return false;
             }
             return true;
         }
