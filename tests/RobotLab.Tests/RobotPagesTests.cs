@@ -930,6 +930,7 @@ namespace RobotLab.Tests
                 Assert.True(wobjs.GetWobjParam(1, ref saved));
                 Assert.Equal(new double[] { 100, 50, 20, 0, 0, 0 }, saved.OFrame.Data.Select(v => Math.Round(v, 6)).ToArray());
                 Pump(1200); // the list moves on to the next point a second after each one is taught
+                Assert.True(ReleaseStopsAfterAnIndependentAxisMoved(TestUi.Find<Control>(page, "btnCalibPointMove")));
             }
             finally
             {

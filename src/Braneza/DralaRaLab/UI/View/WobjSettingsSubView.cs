@@ -1465,7 +1465,7 @@ namespace Braneza.DralaRaLab.UI.View
         {
             // Motion is allowed only in manual mode, with the controller idle and not debugging.
             // The same checks are repeated on MouseUp, so a stop is only sent when a move could
-            // have been started.
+            // have been started; there the independent-axis check only warns.
             if (MController.GetInstance().GetRunMode().GetMode() != M_RunMode.RUN_MODE_TEACH ||
                 MController.GetInstance().GetRunStatus() != MControllerRunStatus.CONTROLLER_RUN_STATUS_STOP ||
                 ControllerManager.GetActiveController().IsDebugging)
@@ -1517,7 +1517,6 @@ namespace Braneza.DralaRaLab.UI.View
             if (MController.GetInstance().GetIndAxisStatus().IsAnyIndAxisOnMoving() == 0)
             {
                 Logger.PrintTranslatedWarning("存在执行过运动指令的独立轴, 【控制器参数配置】-【安装参数】-【工件】-【标定】-【执行运动】无法使用.");
-                return;
             }
 
             Logger.LogTranslatedOperation("【控制器参数配置】-【安装参数】-【工件】-【标定】-【执行运动】:抬起");
