@@ -387,7 +387,7 @@ namespace RobotLab.Tests
             Assert.Equal(new[] { "192.0.2.30 5021 False", "192.0.2.31 5022 True" }, new[] { Row(1), Row(2) });
         }
 
-        /// <summary>A CANopen device description as a vendor gives it (the plainest: identity objects only).</summary>
+        /// <summary>A CANopen device description as a vendor gives it (the plainest: identity objects and one output).</summary>
         private static string Eds(string product, int code) => string.Join("\n",
             "[FileInfo]", "FileVersion=1", "FileRevision=0", "Description=" + product,
             "[DeviceInfo]", "VendorName=Acme Devices", "VendorNumber=0x123", "ProductName=" + product, "ProductNumber=" + code,
@@ -395,7 +395,10 @@ namespace RobotLab.Tests
             "[1000]", "ParameterName=Device type", "ObjectType=0x7", "DataType=0x0007", "AccessType=ro", "DefaultValue=0x191",
             "[1018sub1]", "ParameterName=Vendor ID", "ObjectType=0x7", "DataType=0x0007", "AccessType=ro", "DefaultValue=0x123",
             "[1018sub2]", "ParameterName=Product code", "ObjectType=0x7", "DataType=0x0007", "AccessType=ro", "DefaultValue=" + code,
-            "[1018sub3]", "ParameterName=Revision", "ObjectType=0x7", "DataType=0x0007", "AccessType=ro", "DefaultValue=0x10000");
+            "[1018sub3]", "ParameterName=Revision", "ObjectType=0x7", "DataType=0x0007", "AccessType=ro", "DefaultValue=0x10000",
+            "[MandatoryObjects]", "SupportedObjects=2", "1=0x1000", "2=0x1018", "[OptionalObjects]", "SupportedObjects=0",
+            "[ManufacturerObjects]", "SupportedObjects=1", "1=0x2000",
+            "[2000]", "ParameterName=Output byte", "ObjectType=0x7", "DataType=0x0005", "AccessType=rw", "DefaultValue=0");
 
         /// <summary>主站总线配置: the page shows the controller the program's device tree names (Data/
         /// DeviceTreeDescription.xml beside the program) and its device list (the CANopen descriptions imported before,
@@ -403,7 +406,8 @@ namespace RobotLab.Tests
         /// is made for them (ticked on the controller's form); the DeviceNet master beside it is refused; 同步到控制器 (in emergency stop, as the page
         /// asks) puts the network on the controller; the master removed on the page comes back with both devices by
         /// 同步到本地, and so does the EtherCAT configuration sent with it: its three drives (one for each axis of a track and a
-        /// two-axis positioner) are found again, so a second download asks nothing.</summary>
+        /// two-axis positioner) are found again, so a second download asks nothing; an SDO added on a device's page, which
+        /// had none, is shown and kept.</summary>
         [Fact]
         public void TwoCanopenDevicesAreSavedToTheControllerAndReadBackAndASecondCanMasterRefused()
         {
@@ -512,6 +516,30 @@ namespace RobotLab.Tests
                 using (StartWindowTests.OnMessageBox(box => { asked.Add(StartWindowTests.Field<string>(box, "msgbox_text")); All(box).OfType<Button>().OrderBy(b => b.Left).Last().PerformClick(); }))
                     StartWindowTests.Field<SimpleButton>(window, "simpleBtnDownload").PerformClick();
                 Assert.Empty(asked);
+
+                // IoNode1_1 opened (double-clicked in the network tree): its identity objects are not kept as SDOs, so
+                // it has none; an SDO added (its output byte picked) is SDO 1, shown and kept for the node.
+                nodes.FocusedNode = nodes.GetNodeList().Single(n => (string)n.GetValue("Name") == "IoNode1_1");
+                Invoke(nodes, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
+                StartWindowTests.Pump();
+                var slave = All(view).OfType<DralaRa.CANopen.CanOpenSlaverPage>().Single();
+                Find<DevExpress.XtraTab.XtraTabControl>(slave, "xtraTabControlSlaver").SelectedTabPage = StartWindowTests.Field<DevExpress.XtraTab.XtraTabPage>(slave, "tabSDO");
+                var sdo = (GridView)Find<GridControl>(slave, "gridControlSDO").MainView;
+                Assert.Equal(0, sdo.RowCount);
+                var listed = new List<string>();
+                CalibTests.WhileModal(() => Find<SimpleButton>(slave, "simpleBtnAddSDO").PerformClick(), dialog =>
+                {
+                    ListView objects = Find<ListView>(dialog, "listObjects");
+                    listed.AddRange(objects.Items.Cast<ListViewItem>().Select(item => item.SubItems[1].Text));
+                    if (listed.Count > 0) objects.Items[0].Selected = true;
+                    Find<Button>(dialog, "btnOK").PerformClick();
+                    dialog.Close(); // closed already once an object is taken
+                });
+                Assert.Equal(new[] { "Output byte" }, listed);
+                Assert.Equal(1, sdo.RowCount);
+                Assert.Equal("1", sdo.GetRowCellValue(0, sdo.Columns[0]));
+                var kept = DralaRa.CANopen.GlobalCANopen.CANOpenSDOs.Single(n => n.nodeID == 1).SDO.Single();
+                Assert.Equal(new object[] { 1, "0x2000", "Output byte" }, new object[] { kept.number, kept.index, kept.name });
             }
             finally
             {

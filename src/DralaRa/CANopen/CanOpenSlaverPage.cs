@@ -657,10 +657,9 @@ namespace DralaRa.CANopen
             var gv = gridViewSDO;
             var dt = SDODt;
             // The new number is one more than the number of the last grid row, so it assumes the
-            // rows are in ascending order. With an empty grid there is no last row and nothing is
-            // added.
+            // rows are in ascending order. With an empty grid the new number is 1.
             int rowCount = gridViewSDO.RowCount;
-            var endNoValue = gv.GetRowCellValue(rowCount - 1, NoName);
+            var endNoValue = rowCount == 0 ? 0 : gv.GetRowCellValue(rowCount - 1, NoName);
             if (endNoValue == null)
             {
                 return;
