@@ -236,7 +236,7 @@ namespace DralaRa.CANopen
         public static void AddCANOpenSDO(int curNodeId, CANopen_SDO item)
         {
             var model = CANOpenSDOs.Where(s => s.nodeID == curNodeId).FirstOrDefault();
-            if (model == null) return;
+            if (model == null) CANOpenSDOs.Add(model = new CANopenSDO { nodeID = curNodeId, SDO = new List<CANopen_SDO>() });
             if (model.SDO != null)
             {
                 model.SDO.Add(item);
