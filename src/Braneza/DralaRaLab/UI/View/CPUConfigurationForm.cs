@@ -323,9 +323,10 @@ namespace Braneza.DralaRaLab.UI.View
         private void CanopenMasterSelected(object state)
         {
             // Setting Checked raises CheckedChanged, which applies the style, but not Click. The
-            // bus therefore has to be applied explicitly on the next line.
+            // bus therefore has to be applied explicitly on the next line, unless CheckedChanged
+            // reverted the box because the DeviceNet master is checked.
             CANOPEN_MASTER_CHECK.Checked = true;
-            CanopenMasterChecked();
+            if (IsCanopenChecked()) CanopenMasterChecked();
         }
 
         public bool IsCanopenChecked()
@@ -475,7 +476,7 @@ namespace Braneza.DralaRaLab.UI.View
         private void DeviceNetMasterSelected(object state)
         {
             DEVICENET_MASTER_CHECK.Checked = true;
-            DeviceNetMasterChecked();
+            if (IsDeviceNetChecked()) DeviceNetMasterChecked();
         }
 
         public void SetDeviceNetUnchecked()
