@@ -122,6 +122,20 @@ namespace RobotLab.Tests
             Field<SimpleButton>(window, "buttonSave").PerformClick();
         }
 
+        /// <summary>The move button held, then let go once an independent axis has moved (IsAnyIndAxisOnMoving
+        /// answers 0): whether the release sent the controller a stop.</summary>
+        private bool ReleaseStopsAfterAnIndependentAxisMoved(Control button)
+        {
+            void Mouse(string method) => typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(button, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+            int before = _vc.Commands.Count;
+            Mouse("OnMouseDown");
+            _vc.IndAxisMoving = 0;
+            try { Mouse("OnMouseUp"); }
+            finally { _vc.IndAxisMoving = 1; }
+            return _vc.Commands.Skip(before).Any(c => c.Key == "MoveToPointStop");
+        }
+
         /// <summary>零点设置 -> 绝对零点: J1 and J2 typed, a value beyond the pulse range refused as another row is
         /// pressed (its row alone chosen, the mouse let go, its editor keeps the focus after the box); saving outside
         /// emergency stop is refused, in emergency stop the controller holds the two values and 刷新 shows them.</summary>
@@ -600,8 +614,8 @@ namespace RobotLab.Tests
         /// <summary>运动参数 -> 碰撞检测: on a controller whose collision records are new (trigger action 0, which the
         /// page does not list), J1's switch and J2's sensitivity are saved, J1's 20 (below 25) refused, J3's cell clicked (the
         /// narrow grid scrolls it into view) takes 500 typed as 50; with 立即回退 a retreat of 150 mm is refused
-        /// (5-100 mm) and 100 mm typed saved (its mask forces a line break after it); 刷新 shows what the controller
-        /// holds.</summary>
+        /// (5-100 mm) and 100 mm typed saved (its mask forces a line break after it); 立即停止 saved with the retreat box
+        /// emptied; 刷新 shows what the controller holds.</summary>
         [Fact]
         public void CollisionSwitchAndSensitivitySavedAndARetreatBeyondTheRangeRefused()
         {
@@ -657,6 +671,11 @@ namespace RobotLab.Tests
             Assert.Equal(0, DataSerManage.Inst().MReadColDetectPara_Teach(ref teach));
             Assert.Equal((byte)CrashDetectionTrigActStr.CrashDetectTrigActVal.CRASH_DETECTTRIG_GOBACKWARING, teach.iTrigEvent);
             Assert.Equal(100, teach.i32CollDict);
+            Field<TextEdit>(sub, "editRebackDist").Text = "";
+            Field<ComboBoxEdit>(sub, "cbeTrigActTeach").SelectedItem = CrashDetectionTrigActStr.QuickStop;
+            Save(window);
+            Assert.Equal(0, DataSerManage.Inst().MReadColDetectPara_Teach(ref teach));
+            Assert.Equal((byte)CrashDetectionTrigActStr.CrashDetectTrigActVal.CRASH_DETECTTRIG_QUICKSTOP, teach.iTrigEvent);
             grid.SetRowCellValue(1, CrashDetectionDataStr.Sensitivity, 100d);
             Field<SimpleButton>(window, "buttonRefresh").PerformClick();
             Assert.Equal(150.5, Convert.ToDouble(grid.GetRowCellValue(1, CrashDetectionDataStr.Sensitivity)));
@@ -916,6 +935,7 @@ namespace RobotLab.Tests
                 Assert.True(wobjs.GetWobjParam(1, ref saved));
                 Assert.Equal(new double[] { 100, 50, 20, 0, 0, 0 }, saved.OFrame.Data.Select(v => Math.Round(v, 6)).ToArray());
                 Pump(1200); // the list moves on to the next point a second after each one is taught
+                Assert.True(ReleaseStopsAfterAnIndependentAxisMoved(TestUi.Find<Control>(page, "btnCalibPointMove")));
             }
             finally
             {
@@ -985,6 +1005,7 @@ namespace RobotLab.Tests
                 TestUi.Find<SimpleButton>(page, "btnCalibrate").PerformClick();
                 Pump();
                 Assert.Equal(taught.Select(p => p[0]), Enumerable.Range(0, 3).Select(r => ((M_RobPos)points.GetDataRow(r)["Tag"]).RPosData[0]));
+                Assert.True(ReleaseStopsAfterAnIndependentAxisMoved(TestUi.Find<Control>(page, "btnCalibPointMove")));
             }
             finally
             {
@@ -1072,6 +1093,7 @@ namespace RobotLab.Tests
                 void WaitFor(string name) { for (int i = 0; i < 100 && !Find(name).Visible; i++) Pump(100); Assert.True(Find(name).Visible, name); }
                 Click("btnIdentifyFuntion");
                 Click("btnIDReCalibrate");
+                Assert.True(ReleaseStopsAfterAnIndependentAxisMoved(Find("btnIDGoToCalibP1")));
                 WhileModal(() => Click("btnIDCalibStart"), dialog => dialog.DialogResult = DialogResult.OK);
                 WaitFor("btnIDCalibOK");
                 Click("btnIDCalibOK");
