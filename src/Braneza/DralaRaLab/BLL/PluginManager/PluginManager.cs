@@ -1548,7 +1548,7 @@ namespace Braneza.DralaRaLab.BLL.PluginManager
                 }
 
             } while (nRangeCnt < 60);
-            return result;
+            return result && pluginResult.data.state == 1;
         }
 
         public bool NotifyControllerPluginUninstall(string pluginID)
