@@ -95,7 +95,8 @@ namespace RobotLab.Tests
         }
 
         /// <summary>A two-byte telnet command (IAC NOP) in the controller's output is skipped and the text
-        /// around it is read.</summary>
+        /// around it is read; text before an option negotiation is read once; a chunk that ends in IAC
+        /// does not stop the reading.</summary>
         [Fact]
         public void TelnetSkipsTwoByteCommand()
         {
@@ -112,10 +113,20 @@ namespace RobotLab.Tests
                 client.GetStream().Write(new byte[] { (byte)'C' }, 0, 1);
                 end = DateTime.Now.AddSeconds(5);
                 while (!telnet.SessionLog.Contains("C") && DateTime.Now < end) System.Threading.Thread.Sleep(50);
+                client.GetStream().Write(new byte[] { (byte)'D', 255, 253, 1, (byte)'E' }, 0, 5);
+                end = DateTime.Now.AddSeconds(5);
+                while (!telnet.SessionLog.Contains("E") && DateTime.Now < end) System.Threading.Thread.Sleep(50);
+                client.GetStream().Write(new byte[] { (byte)'F', 255 }, 0, 2);
+                System.Threading.Thread.Sleep(500);
+                client.GetStream().Write(new byte[] { (byte)'G' }, 0, 1);
+                end = DateTime.Now.AddSeconds(5);
+                while (!telnet.SessionLog.Contains("G") && DateTime.Now < end) System.Threading.Thread.Sleep(50);
             }
             server.Stop();
             Assert.Contains("AB", telnet.SessionLog);
             Assert.Contains("C", telnet.SessionLog);
+            Assert.Contains("CDE", telnet.SessionLog);
+            Assert.Contains("G", telnet.SessionLog);
         }
 
         /// <summary>Output that comes after a command was sent is read once and in order.</summary>

@@ -227,6 +227,8 @@ namespace Braneza.DralaRaLab.BLL.Update
                     }
                     catch (Exception ee)
                     {
+                        // The replies still go out, and with them the next receive is queued.
+                        RespondToOptions();
                         throw new Exception(DTOTools.GTR("接收数据的时候出错了! {0}")
                             .Replace("{0}",ee.Message??""));
                     }
@@ -315,7 +317,6 @@ namespace Braneza.DralaRaLab.BLL.Update
                         {
                             strOption = inBuffer.Substring(m_intIAC, 3);
                             m_ListOptions.Add(strOption);
-                            DisplayText = DisplayText + inBuffer.Substring(0, m_intIAC);
                             
                             string sTemp = inBuffer.Substring(m_intIAC + 3);
                             inBuffer = sTemp;
