@@ -168,7 +168,7 @@ namespace RobotLab.Tests
 
         /// <summary>运动参数 -> 振动抑制 (保存): a mode the controller does not take (its link dropped) is reported as not
         /// saved, as the page reports a failed write; 自学习振动抑制 (加载): data the controller is still loading when the
-        /// 10 s wait ends is reported as not loaded.</summary>
+        /// 10 s wait ends is reported as not loaded; average load limits read are taken back as they are.</summary>
         [Fact]
         public void MotionParameterNotTakenIsReportedAsFailed()
         {
@@ -191,6 +191,9 @@ namespace RobotLab.Tests
                 Assert.Equal(0, Command.SetData(path, (uint)MotionParametersParaType.SLV_UPLOAD, file, null));
                 FennoRex.VirtualController.Instance.Write("LearnDataLoad", (short)1);
                 Assert.NotEqual(0, Command.SetData(path, (uint)MotionParametersParaType.SLV_UPLOAD, file, null));
+                object avgLoad = new object();
+                Assert.Equal(0, Command.GetData(path, (uint)MotionParametersParaType.AXIS_PARA_AVG_LOAD_LIMITS, ref avgLoad, null));
+                Assert.Equal(0, Command.SetData(path, (uint)MotionParametersParaType.AXIS_PARA_AVG_LOAD_LIMITS, avgLoad, null));
                 FennoRex.VirtualController.Instance.Connected = false;
                 Assert.NotEqual(0, Command.SetData(path, (uint)MotionParametersParaType.VIB_CTRL_MODE, (ushort)1, null));
             }

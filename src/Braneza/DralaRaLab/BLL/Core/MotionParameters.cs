@@ -605,16 +605,15 @@ namespace Braneza.DralaRaLab.BLL.Core
                 case MotionParametersParaType.AXIS_PARA_TORAUE_LIMITS:
                     object[] objTorques=objData as object[];
                     // Unboxing must match the boxed type exactly. Element 0 must be a boxed ushort
-                    // here, but for average load limits below it must be a boxed int. Element 1
-                    // must be an int[], or the field becomes null.
+                    // here. Element 1 must be an int[], or the field becomes null.
                     this._axisTorqueLimitSwitch=(ushort)objTorques[0];
                     this._axisTorqueLimits=objTorques[1] as int[];
                     break;
                 case MotionParametersParaType.AXIS_PARA_AVG_LOAD_LIMITS:
                     object[] objAvgLoads=objData as object[];
-                    // Here element 0 must be a boxed int, which is then narrowed to ushort. A
-                    // boxed ushort would throw an InvalidCastException.
-                    this._axisAverageLoadLimitSwitch=(ushort)(int)objAvgLoads[0];
+                    // Element 0 may be a boxed int (as the axis page gives it) or the boxed ushort
+                    // that GetData returns; either is narrowed to ushort.
+                    this._axisAverageLoadLimitSwitch=Convert.ToUInt16(objAvgLoads[0]);
                     this._axisAverageLoadLimits=objAvgLoads[1] as int[];
                     break;
                 case MotionParametersParaType.INTERFERENCE_REGION_SET:
@@ -979,9 +978,8 @@ namespace Braneza.DralaRaLab.BLL.Core
             if (null == objData)
                 return -1;
 
-            // pDataSerManage is not null-checked here. Refresh returns -1 without reading when it
-            // is missing, but the upload-state, monitor-string and overheat-support ids call it
-            // directly.
+            // Refresh returns -1 without reading when pDataSerManage is missing; the upload-state,
+            // monitor-string and overheat-support ids, which call it directly, then return -1.
             MelraLia.DataSerManage pDataSerManage = RobotController.GetDataSvrManage(GetPathCode());
 
             // Refresh runs first so the value returned is current. Its result is ignored, so a
@@ -1078,9 +1076,8 @@ namespace Braneza.DralaRaLab.BLL.Core
                     objData = _stAxisBandErrorsTime;
                     break;
                 case MotionParametersParaType.AXIS_PARA_TORAUE_LIMITS:
-                    // Returned as a pair with a boxed ushort first and the int[] second. SetData
-                    // expects the same shape for torque limits, but it expects a boxed int first
-                    // for average load limits.
+                    // Returned as a pair with a boxed ushort first and the int[] second, the shape
+                    // SetData takes back for both torque and average load limits.
                     objData=new object[]{this._axisTorqueLimitSwitch,this._axisTorqueLimits};
                     break;
                 case MotionParametersParaType.AXIS_PARA_AVG_LOAD_LIMITS:
@@ -1135,14 +1132,14 @@ namespace Braneza.DralaRaLab.BLL.Core
                 // polls the same value.
                 case MotionParametersParaType.SLV_UPLOAD_STATE:
                     short state = 0;
-                    int iRet=pDataSerManage.MReadLearnDataLoad(ref state);
+                    int iRet=pDataSerManage?.MReadLearnDataLoad(ref state) ?? -1;
                     objData = state;
                     return iRet;
                 // The string is sent and received through the same field. The caller's input
                 // string is replaced with the controller's reply.
                 case MotionParametersParaType.RECE_MOUSE_VAR_MONITOR_STR:
                     _sendAndReceiveString = (string)objData;
-                    int mmsret = pDataSerManage.MReadMouseMonitorStr(ref _sendAndReceiveString);
+                    int mmsret = pDataSerManage?.MReadMouseMonitorStr(ref _sendAndReceiveString) ?? -1;
                     objData = _sendAndReceiveString;
                     return mmsret;
                 case MotionParametersParaType.ActualOverHeatRate:
@@ -1162,7 +1159,7 @@ namespace Braneza.DralaRaLab.BLL.Core
                     break;
                 // The support flag is read directly here because Refresh has no case for it.
                 case MotionParametersParaType.OVERHEAT_SUPPORT_FLAG:
-                    int ret = pDataSerManage.MReadOverHeatSupportFlag(ref _overHeatSupportFlag);
+                    int ret = pDataSerManage?.MReadOverHeatSupportFlag(ref _overHeatSupportFlag) ?? -1;
                     objData = _overHeatSupportFlag;
                     return ret;
                 default:
