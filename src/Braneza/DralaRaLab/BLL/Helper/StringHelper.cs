@@ -270,9 +270,8 @@ namespace Braneza.DralaRaLab.BLL.Helper
 
                 foreach (var iAttr in attrInfosArr)
                 {
-                    // StartsWith matches a prefix, so attrName "a" also matches "ab=3". Replace
-                    // then leaves "ab=3" unchanged, because "a=" does not occur in it.
-                    if (iAttr.StartsWith(attrName))
+                    // The name is matched with its "=", so attrName "a" does not match "ab=3".
+                    if (iAttr.StartsWith(attrName + "="))
                         return iAttr.Replace(attrName + "=", "");
                 }
             }
@@ -1227,11 +1226,10 @@ namespace Braneza.DralaRaLab.BLL.Helper
             foreach (var item in lines)
             {
                 // All spaces are stripped before matching, including spaces inside quoted values.
-                // The key is matched by prefix, so "ab=1" matches key "a" and is returned
-                // unchanged.
+                // The key is matched with its "=", so "ab=1" does not match key "a".
                 tempStr = item.Replace(" ", "");
 
-                if (tempStr.StartsWith(keyName))
+                if (tempStr.StartsWith(keyName + "="))
                 {
                     rec = tempStr.Replace(keyName + "=", "");
 
