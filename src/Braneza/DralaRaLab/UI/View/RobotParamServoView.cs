@@ -496,12 +496,12 @@ namespace Braneza.DralaRaLab.UI.View
             // The snapshot is rebuilt from the table, so the added row's value counts as already
             // saved for the change comparison.
             _valueList = valueDT.AsEnumerable().Select(d => d.Field<string>(ValueName)).ToList(); 
-            // The new item is appended to every axis, and item_total is updated, so all axes keep
-            // the same item list and count.
+            // A copy of the new item is appended to every axis, and item_total is updated, so all
+            // axes keep the same item list and count but each its own values.
             foreach(var val in dicArrayData)
             {
                 var mItems = val.Value.items.ToList();
-                mItems.Add(servoItem);
+                mItems.Add(JsonConvert.DeserializeObject<SERVO_PARAM_UI_ITEM>(JsonConvert.SerializeObject(servoItem)));
                 val.Value.item_total = mItems.Count;
                 val.Value.items = mItems.ToArray();
             }
@@ -563,7 +563,9 @@ namespace Braneza.DralaRaLab.UI.View
         {
             // Edit and delete both locate the focused item by its function code in the axis 1
             // list, whichever axis is shown.
-            string funcCode = gridViewValue.GetFocusedRowCellValue(FuncCode).ToString();
+            string funcCode = gridViewValue.GetFocusedRowCellValue(FuncCode)?.ToString();
+            if (funcCode == null)
+                return;
             SERVO_PARAM_UI_ITEM servoItem = null;
             if (dicArrayData.ContainsKey(1))
             {
@@ -627,7 +629,9 @@ namespace Braneza.DralaRaLab.UI.View
         /// <param name="e"></param>
         private void btnEditIndex_Click(object sender, EventArgs e)
         {
-            string funcCode = gridViewValue.GetFocusedRowCellValue(FuncCode).ToString();
+            string funcCode = gridViewValue.GetFocusedRowCellValue(FuncCode)?.ToString();
+            if (funcCode == null)
+                return;
             SERVO_PARAM_UI_ITEM servoItem = null;
             // As with edit and delete, the index dialog works on the axis 1 item list and finds
             // the focused item by its function code.
