@@ -395,7 +395,7 @@ namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
             }
 
             // Exceptions inside are logged and not rethrown. The waiting form still closes and the
-            // method returns 0.
+            // method returns -1, as a failed download does.
             FormsManage.CreateWaitingForm("正在保存当前页面配置".GTR(),
                "正在保存，请稍候...".GTR());
             try
@@ -440,6 +440,8 @@ namespace Braneza.DralaRaLab.UI.Presenter.CraftFollowSubPresenters
             catch (Exception ex)
             {
                 Logger.LogException(ex);
+                FormsManage.CloseWaitingForm();
+                return -1;
             }
             FormsManage.CloseWaitingForm();
 
