@@ -1625,8 +1625,9 @@ namespace Braneza.DralaRaLab.UI.Presenter
                     view.Save();
                 }
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                Logger.PrintError(ex.Message);
             }
             finally
             {
