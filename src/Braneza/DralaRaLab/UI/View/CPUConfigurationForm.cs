@@ -253,7 +253,7 @@ namespace Braneza.DralaRaLab.UI.View
                 busMs = Model.BusMsType.EthernetIP_Master;
             }
 
-            nwCfgView.AddTreeNode(busMs, networkDevice, DTO.Core.ParameterNodeType.NetWorkConfig);
+            nwCfgView?.AddTreeNode(busMs, networkDevice, DTO.Core.ParameterNodeType.NetWorkConfig);
 
             if (oldPortInfo._currentBusDes.BusType != Model.DevBusType.DBT_NULL
                     && oldPortInfo._currentBusDes.IsShowNetwork)
