@@ -18,13 +18,4 @@ namespace Braneza.DralaRaLab.BLL.PluginManager.Framework
         void DoDataBind();
         void DoAfterDisposed();
     }
-
-    /// <summary>
-    /// Covariant, so a presenter of a derived view can be used where one of a base view is
-    /// expected.
-    /// </summary>
-    public interface IPresenter<out T> where T : IView
-    {
-         T View { get; }
-    }
 }
