@@ -136,13 +136,14 @@ namespace RobotLab.Tests
         [Fact]
         public void LoggerWritesLevelsToLogFile()
         {
-            LogService.Instance();
+            // The file is named for the day the service started, which a run over midnight tells from today.
+            object day = typeof(LogService).GetProperty("StartUpDate", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(LogService.Instance());
             string tag = Guid.NewGuid().ToString("N");
             Logger.LogMessage("message " + tag);
             Logger.LogError("error " + tag);
             Logger.LogException(new InvalidOperationException("exception " + tag));
             Logger.LogWrite();
-            string file = Path.Combine(Environment.CurrentDirectory, @"Log\", "Log" + DateTime.Now.ToString("yyyyMMdd") + ".txt");
+            string file = Path.Combine(Environment.CurrentDirectory, @"Log\", "Log" + day + ".txt");
             string[] lines = new string[0];
             for (int i = 0; i < 30 && lines.Length < 3; i++)
             {
